@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.Net.Sockets;
+
+namespace DorvaTor.SubiektGt.SferaSerwer
+{
+    static class ClientController
+    {
+        public static List<Client> Clients = new List<Client>();
+
+        public static void AddClient(Socket socket, IPrzetwarzanieZadania przetwarzarka)
+        {
+            Clients.Add(new Client(socket, Clients.Count + 1, przetwarzarka));
+        }
+
+        public static void RemoveClient(int id)
+        {
+            Clients.RemoveAt(Clients.FindIndex(x => x.Id == id));
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DorvaTor.SubiektGt.SferaSerwer
+{
+    public interface IPrzetwarzanieZadania
+    {
+        string Przetworz(string zadanie);
+    }
+}

@@ -1,0 +1,36 @@
+namespace DorvaTor.External.Gls.Ade2 {
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [Serializable()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="https://adeplus.gls-poland.com/adeplus/pm1/ade_webapi2.php?wsdl")]
+    public partial class cCustomsDecPdf : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string file_pdfField;
+        
+        public string file_pdf {
+            get {
+                return this.file_pdfField;
+            }
+            set {
+                this.file_pdfField = value;
+                this.RaisePropertyChanged("file_pdf");
+            }
+        }
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace DorvaTor.External.PostInt.MODEL.ENUMS
+{
+    /// <summary>
+    /// Used only in parcel requests.
+    /// </summary>
+    enum ReceiveType
+    {
+        Adres,
+        Warehouse,
+        MmpOwarehouse
+    }
+}

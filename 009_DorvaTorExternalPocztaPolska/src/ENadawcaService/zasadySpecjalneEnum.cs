@@ -1,0 +1,20 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace DorvaTor.External.PocztaPolska.ENadawcaService
+{
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [XmlType(Namespace = "http://e-nadawca.poczta-polska.pl")]
+    public enum zasadySpecjalneEnum
+    {
+        ADMINISTRACYJNA,
+
+        PODATKOWA,
+
+        SADOWA_CYWILNA,
+
+        SADOWA_KARNA
+    }
+}

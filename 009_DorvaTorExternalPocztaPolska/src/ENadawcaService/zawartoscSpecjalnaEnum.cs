@@ -1,0 +1,24 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace DorvaTor.External.PocztaPolska.ENadawcaService
+{
+    [GeneratedCode("System.Xml", "4.8.4084.0")]
+    [Serializable]
+    [XmlType(Namespace = "http://e-nadawca.poczta-polska.pl")]
+    public enum zawartoscSpecjalnaEnum
+    {
+        OWADY,
+
+        PLYNY_LUB_GAZY,
+
+        PRZEDMIOTY_LATWO_TLUKACE_SIE_I_SZKLO,
+
+        RZECZY_LAMLIWE_I_KRUCHE,
+
+        ZYWE_PTAKI,
+
+        ZYWE_ROSLINY
+    }
+}

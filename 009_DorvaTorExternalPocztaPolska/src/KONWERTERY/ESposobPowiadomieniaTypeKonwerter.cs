@@ -1,0 +1,21 @@
+using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
+
+namespace DorvaTor.External.PocztaPolska.KONWERTERY
+{
+    class ESposobPowiadomieniaTypeKonwerter
+    {
+        /// <summary>
+        /// SMS and Email map directly. Any other value falls back to SMS instead of throwing.
+        /// </summary>
+        public static ENADAWCA.eSposobPowiadomieniaType Konwertuj(PP_ADRES.ENUMS.ESposobPowiadomieniaType sposob)
+        {
+            if (sposob == PP_ADRES.ENUMS.ESposobPowiadomieniaType.SMS)
+                return ENADAWCA.eSposobPowiadomieniaType.SMS;
+            else if (sposob == PP_ADRES.ENUMS.ESposobPowiadomieniaType.Email)
+                return ENADAWCA.eSposobPowiadomieniaType.EMAIL;
+
+            return ENADAWCA.eSposobPowiadomieniaType.SMS;
+        }
+    }
+}

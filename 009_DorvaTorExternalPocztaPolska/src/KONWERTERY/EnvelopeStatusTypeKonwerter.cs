@@ -1,0 +1,28 @@
+using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
+using System;
+
+namespace DorvaTor.External.PocztaPolska.KONWERTERY
+{
+    class EnvelopeStatusTypeKonwerter
+    {
+        /// <summary>
+        /// Maps each listed service status one to one. Any other status throws
+        /// NotImplementedException, so every value the service can return must have a branch here.
+        /// </summary>
+        public static DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.EnvelopeStatusType Konwertuj(ENADAWCA.envelopeStatusType status)
+        {
+            if (status == ENADAWCA.envelopeStatusType.BRAK)
+                return PP_ADRES.ENUMS.EnvelopeStatusType.Brak;
+            else if (status == ENADAWCA.envelopeStatusType.DOSTARCZONY)
+                return PP_ADRES.ENUMS.EnvelopeStatusType.Dostarczony;
+            else if (status == ENADAWCA.envelopeStatusType.PRZYJETY)
+                return PP_ADRES.ENUMS.EnvelopeStatusType.Przyjety;
+            else if (status == ENADAWCA.envelopeStatusType.WALIDOWANY)
+                return PP_ADRES.ENUMS.EnvelopeStatusType.Walidowany;
+            else if (status == ENADAWCA.envelopeStatusType.BLEDNY)
+                return PP_ADRES.ENUMS.EnvelopeStatusType.Blednu;
+            throw new NotImplementedException(string.Format("Brak metody konwersji statusu: {0}", status));
+        }
+    }
+}

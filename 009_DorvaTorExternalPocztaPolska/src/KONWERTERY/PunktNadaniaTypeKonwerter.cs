@@ -1,0 +1,32 @@
+using Externals = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PrzewozPrzesylkadOkPocztaPolskaEnvadaService = DorvaTor.External.PocztaPolska.ENadawcaService;
+
+namespace DorvaTor.External.PocztaPolska.KONWERTERY
+{
+    /// <summary>
+    /// Zodnie z logiką Poczty zakres może być tylko albo placówką albo kurierem
+    /// </summary>
+    public static class PunktNadaniaTypeKonwerter
+    {
+        /// <summary>
+        /// Zodnie z logiką Poczty zakres może być tylko albo placówką albo kurierem
+        /// </summary>
+        public static PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktNadaniaType Konwertuj(Externals.PunktNadaniaType input)
+        {
+            // An unset point gives null, so the request has no dispatch point. Only Placowka.id is
+            // sent, so a set point is expected to carry a post office.
+            if (input == null ||
+                !input.CzyUstawiony())
+            {
+                return null;
+            }
+
+            PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktNadaniaType result = new PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktNadaniaType
+            {
+                id = input.Placowka.id
+            };
+
+            return result;
+        }
+    }
+}

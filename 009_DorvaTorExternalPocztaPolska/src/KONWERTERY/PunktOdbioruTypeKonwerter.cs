@@ -1,0 +1,29 @@
+using Externals = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PrzewozPrzesylkadOkPocztaPolskaEnvadaService = DorvaTor.External.PocztaPolska.ENadawcaService;
+
+namespace DorvaTor.External.PocztaPolska.KONWERTERY
+{
+    public static class PunktOdbioruTypeKonwerter
+    {
+        /// <summary>
+        /// Mirrors the dispatch point rule: null or unset gives null, otherwise only the post
+        /// office id is sent.
+        /// </summary>
+        public static PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktOdbioruType Konwertuj(Externals.PunktOdbioruType input)
+        {
+            if (input == null ||
+                !input.CzyUstawiony())
+            {
+                return null;
+            }
+            
+
+            PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktOdbioruType result = new PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktOdbioruType
+            {
+                id = input.Placowka.id                
+            };
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using Models = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
+
+namespace DorvaTor.External.PocztaPolska.KONWERTERY
+{
+    internal class SposobDoreczeniaPotwierdzeniaTypeKonwerter
+    {
+        /// <summary>
+        /// The model uses mixed-case names and the service uses upper case. Each of the four ways
+        /// is mapped by hand, and unknown ways throw NotImplementedException.
+        /// </summary>
+        public static ENadawcaService.sposobDoreczeniaPotwierdzeniaType Konwertuj(Models.SposobDoreczeniaPotwierdzeniaType sposob)
+        {
+            switch (sposob)
+            {
+                case Models.SposobDoreczeniaPotwierdzeniaType.Telefon:
+                    return ENadawcaService.sposobDoreczeniaPotwierdzeniaType.TELEFON;
+                case Models.SposobDoreczeniaPotwierdzeniaType.Telefax:
+                    return ENadawcaService.sposobDoreczeniaPotwierdzeniaType.TELEFAX;
+                case Models.SposobDoreczeniaPotwierdzeniaType.SMS:
+                    return ENadawcaService.sposobDoreczeniaPotwierdzeniaType.SMS;
+                case Models.SposobDoreczeniaPotwierdzeniaType.Email:
+                    return ENadawcaService.sposobDoreczeniaPotwierdzeniaType.EMAIL;
+                default:
+                    throw new NotImplementedException(string.Format("Brak metody konwersji sposobu: {0}", sposob));
+            }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace DorvaTor.External.Ruch.ApiRuchTest {
+    using System.Diagnostics;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetAvailablePickups", WrapperNamespace="https://91.242.220.103/WebServicePwR", IsWrapped=true)]
+    internal partial class GetAvailablePickupsRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=0)]
+        public string PartnerID;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=1)]
+        public string PartnerKey;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=2)]
+        public string PostCode;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=3)]
+        public string City;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=4)]
+        public string Street;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=5)]
+        public string BuildingNo;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=6)]
+        public string Email;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=7)]
+        public string PartnerName;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=8)]
+        public string PersonName;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=9)]
+        public string PersonSurname;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="https://91.242.220.103/WebServicePwR", Order=10)]
+        public string Telephone;
+        
+        public GetAvailablePickupsRequest() {
+        }
+        
+        public GetAvailablePickupsRequest(string PartnerID, string PartnerKey, string PostCode, string City, string Street, string BuildingNo, string Email, string PartnerName, string PersonName, string PersonSurname, string Telephone) {
+            this.PartnerID = PartnerID;
+            this.PartnerKey = PartnerKey;
+            this.PostCode = PostCode;
+            this.City = City;
+            this.Street = Street;
+            this.BuildingNo = BuildingNo;
+            this.Email = Email;
+            this.PartnerName = PartnerName;
+            this.PersonName = PersonName;
+            this.PersonSurname = PersonSurname;
+            this.Telephone = Telephone;
+        }
+    }
+}

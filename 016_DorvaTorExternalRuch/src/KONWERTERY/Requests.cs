@@ -1,0 +1,3 @@
+namespace DorvaTor.External.Ruch.KONWERTERY
+{
+}

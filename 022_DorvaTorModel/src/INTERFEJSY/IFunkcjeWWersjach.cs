@@ -1,0 +1,14 @@
+using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.Model.LICENCJA;
+using DorvaTor.Model.PRZEWOZNIK.COMMON.ENUMS;
+
+namespace DorvaTor.Model.INTERFEJSY
+{
+    /// <summary>
+    /// Exposes the feature set enabled for the current product version.
+    /// </summary>
+    public interface IFunkcjeWWersjach
+    {
+        FunkcjeWWersjachProduktu FunkcjeWWersjach { get; }
+    }
+}

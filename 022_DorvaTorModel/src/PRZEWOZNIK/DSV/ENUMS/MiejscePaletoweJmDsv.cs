@@ -1,0 +1,10 @@
+namespace DorvaTor.Model.PRZEWOZNIK.DSV.ENUMS
+{
+    /// <summary>
+    /// DSV pallet-place unit.
+    /// </summary>
+    public enum MiejscePaletoweJmDsv
+    {
+        LM = 1
+    }
+}

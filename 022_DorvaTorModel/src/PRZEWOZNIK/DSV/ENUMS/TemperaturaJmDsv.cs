@@ -1,0 +1,11 @@
+namespace DorvaTor.Model.PRZEWOZNIK.DSV.ENUMS
+{
+    /// <summary>
+    /// DSV temperature unit.
+    /// </summary>
+    public enum TemperaturaJmDsv
+    {
+        C = 1,
+        F = 2,
+    }
+}

@@ -1,0 +1,22 @@
+using DorvaTor.ModelSTD.OPAKOWANIA;
+
+namespace DorvaTor.Model.PRZEWOZNIK.GLS_DE
+{
+    public static class PaczkaGlsDeKonwerter
+    {
+        public static PaczkaGlsDe ZOpakowania(Opakowanie opakowanie)
+        {
+            if (opakowanie == null)
+            {
+                return null;
+            }
+
+            // Only OpakowanieZapis packages convert; any other Opakowanie subtype makes this cast
+            // throw.
+            return new PaczkaGlsDe()
+            {
+                Waga = ((OpakowanieZapis)opakowanie).Waga
+            };
+        }
+    }
+}

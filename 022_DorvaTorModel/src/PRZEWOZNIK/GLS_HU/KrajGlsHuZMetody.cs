@@ -1,0 +1,27 @@
+using DorvaTor.Model.PRZEWOZNIK.GLS_HU.ENUMS;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using System;
+
+namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
+{
+    public static class KrajGlsHuZMetody
+    {
+        /// <summary>
+        /// Only the three GLSHU export methods have a country. Any other value throws a plain
+        /// Exception, not a typed one.
+        /// </summary>
+        public static KrajGlsHu Wyznacz(MetodaEksportuEnum metoda)
+        {
+            switch(metoda)
+            {
+                case MetodaEksportuEnum.GLSHU_WEGRY: return KrajGlsHu.Wegry;
+                case MetodaEksportuEnum.GLSHU_SLOWACJA: return KrajGlsHu.Slowacja;
+                case MetodaEksportuEnum.GLSHU_RUMUNIA: return KrajGlsHu.Rumunia;
+
+                default: throw new Exception($"Brak mechanizmu konwersji metody {metoda} na kraj  GLS");
+            }
+        }
+
+
+    }
+}

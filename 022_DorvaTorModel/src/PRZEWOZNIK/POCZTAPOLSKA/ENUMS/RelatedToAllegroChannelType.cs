@@ -1,0 +1,13 @@
+namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS
+{
+    /// <summary>
+    /// Nieznany is zero, so a default value means the channel is unknown.
+    /// </summary>
+    public enum RelatedToAllegroChannelType
+    {
+        Nieznany = 0,
+        WebApi,
+        Ms,
+        RestApi
+    }
+}

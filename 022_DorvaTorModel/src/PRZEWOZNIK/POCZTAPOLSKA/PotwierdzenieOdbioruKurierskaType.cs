@@ -1,0 +1,24 @@
+namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System.Xml.Schema;
+    using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="PotwierdzenieOdbioruKurierskaType", Namespace="http://schemas.poczta-polska.pl/common")]
+    public class PotwierdzenieOdbioruKurierskaType {
+        
+        public int ilosc {
+            get;
+            set;
+        }
+        
+        public SposobPrzekazaniaPotwierdzeniaOdbioruKurierskaType sposob {
+            get;
+            set;
+        }
+    }
+}

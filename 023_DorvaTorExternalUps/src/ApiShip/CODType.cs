@@ -1,0 +1,49 @@
+namespace DorvaTor.External.Ups.ApiShip
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ups.com/XMLSchema/XOLTWS/Ship/v1.0")]
+    public class CODType : System.ComponentModel.INotifyPropertyChanged
+    {
+        private string cODFundsCodeField;
+
+        private CurrencyMonetaryType cODAmountField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public string CODFundsCode
+        {
+            get => this.cODFundsCodeField;
+            set
+            {
+                this.cODFundsCodeField = value;
+                this.RaisePropertyChanged("CODFundsCode");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public CurrencyMonetaryType CODAmount
+        {
+            get => this.cODAmountField;
+            set
+            {
+                this.cODAmountField = value;
+                this.RaisePropertyChanged("CODAmount");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

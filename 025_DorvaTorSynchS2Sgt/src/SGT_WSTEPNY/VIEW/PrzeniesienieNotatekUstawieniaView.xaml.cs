@@ -1,0 +1,32 @@
+using System.Windows;
+using System.Windows.Controls;
+using DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL;
+
+namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEW
+{
+    /// <summary>
+    /// Interaction logic for PrzeniesienieNotatekUstawieniaView.xaml
+    /// </summary>
+    public partial class PrzeniesienieNotatekUstawieniaView
+    {
+        public PrzeniesienieNotatekUstawieniaView(PrzeniesienieNotatekUstawieniaViewModel vm)
+        {
+            InitializeComponent();
+
+            // Each instance gets its own GUID group so copies of this view do not uncheck each
+            // other's buttons.
+            string uniqueGroupName = System.Guid.NewGuid().ToString("N");
+            rbFiltr1.GroupName = uniqueGroupName;
+            rbFiltr2.GroupName = uniqueGroupName;
+            rbFiltr3.GroupName = uniqueGroupName;
+
+            // The place buttons get a separate group, so choosing a place does not clear the
+            // filter choice.
+            string uniqueGroupName2 = System.Guid.NewGuid().ToString("N");
+            rbMiejsce1.GroupName = uniqueGroupName2;
+            rbMiejsce2.GroupName = uniqueGroupName2;
+
+            DataContext = vm;
+        }
+    }
+}

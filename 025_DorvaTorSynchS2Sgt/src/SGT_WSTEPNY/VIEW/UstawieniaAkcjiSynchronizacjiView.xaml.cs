@@ -1,0 +1,132 @@
+using DevExpress.Xpf.Grid;
+using DorvaTor.Synch.S2Sgt.ENUMS;
+using DorvaTor.Synch.S2Sgt.MODEL;
+using DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL;
+using DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE;
+using DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEW
+{
+    public partial class UstawieniaAkcjiSynchronizacjiView
+    {
+        public UstawieniaAkcjiSynchronizacjiView()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Runs after WybranaAkcja is updated through the binding, so the view model builds the
+        /// panel for the new selection. The save code reads only Children[0], so the panel should
+        /// hold at most one view. BeforeLayoutRefresh keeps it that way by clearing the panel.
+        /// </summary>
+        private void DgListaAkcji_OnSelectedItemChanged(object sender, SelectedItemChangedEventArgs e)
+        {
+            UIElement wid = ((UstawieniaAkcjiSynchronizacjiViewModel)DataContext).GetWidokUstawien();
+
+            if (wid != null)
+            {
+                // A non-null view is appended without clearing first. This assumes any previous
+                // view was already removed by the refresh handler.
+                stcPanelUstawien.Children.Add(wid);
+            }
+            else
+            {
+                // A null result means the action has no settings view, so the panel is emptied.
+                stcPanelUstawien.Children.Clear();
+            }
+        }
+
+        /// <summary>
+        /// Before the grid redraws, copies the edited settings from the open panel into
+        /// vm.Ustawienia, then empties the panel. This keeps the grid from redrawing while a
+        /// settings view is still shown.
+        /// </summary>
+        private void DgListaAkcjiTableView_OnBeforeLayoutRefresh(object sender, DevExpress.Xpf.Core.CancelRoutedEventArgs e)
+        {
+            //Jeżeli jest wyświetlony jakiś widok z ustawieniami i zmienię zawartość tabeli (usunięcie pozycji) to coś się wywala w samym gridzie
+            if (stcPanelUstawien.Children.Count > 0)
+            {
+                UstawieniaAkcjiSynchronizacjiViewModel vm = (UstawieniaAkcjiSynchronizacjiViewModel)DataContext;
+
+                // WybranaAkcja must still be the action whose panel is shown. Its Typ selects the
+                // cast below, so a different type throws InvalidCastException.
+                DefinicjaAkcjiSynchronizacji definicjaAkcji = vm.WybranaAkcja;
+                // Each case takes the view in Children[0], reads Ustawienia from its view model,
+                // and stores them under the same type. The panel is cleared only after the save,
+                // so a failed cast leaves it filled.
+                switch (definicjaAkcji.Typ)
+                {
+                    case TypAkcjiSynchronizacji.SkopiowanieNotatek:
+                        PrzeniesienieNotatekUstawienia p = ((PrzeniesienieNotatekUstawieniaViewModel)((PrzeniesienieNotatekUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.SkopiowanieNotatek, p);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji:
+                        PrzeniesienieDanychTransakcjiUstawienia p1 = ((PrzeniesienieDanychTransakcjiUstawieniaViewModel)((PrzeniesienieDanychTransakcjiUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji, p1);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.UstalenieSposobuDostawy:
+                        UstalenieSposobuDostawyUstawienia p2 = ((UstalenieSposobuDostawyUstawieniaViewModel)((UstalenieSposobuDostawyUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.UstalenieSposobuDostawy, p2);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.ZmianaKategorii:
+                        ZmianaKategoriiUstawienia p3 = ((ZmianaKategoriiUstawieniaViewModel)((ZmianaKategoriiUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.ZmianaKategorii, p3);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.ZmianaKategoriiDlaWiadomosci:
+                        ZmianaKategoriiDlaWiadomosciUstawienia p4 = ((ZmianaKategoriiDlaWiadomosciUstawieniaViewModel)((ZmianaKategoriiDlaWiadomosciUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.ZmianaKategoriiDlaWiadomosci, p4);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.ZmianaKategoriiValrelioBlad:
+                        ZmianaKategoriiValrelioBladUstawienia p5 = ((ZmianaKategoriiValrelioBladUstawieniaViewModel)((ZmianaKategoriiValrelioBladUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.ZmianaKategoriiValrelioBlad, p5);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowego:
+                        WyznaczenieTypuDokumentuKoncowegoUstawienia p6 = ((WyznaczenieTypuDokumentuKoncowegoUstawieniaViewModel)((WyznaczenieTypuDokumentuKoncowegoUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowego, p6);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowegoTekst:
+                        WyznaczenieTypuDokumentuKoncowegoTekstUstawienia p7 = ((WyznaczenieTypuDokumentuKoncowegoTekstUstawieniaViewModel)((WyznaczenieTypuDokumentuKoncowegoTekstUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowegoTekst, p7);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.PrzeniesieniePlatnosci:
+                        PrzeniesieniePlatnosciUstawienia p8 = ((PrzeniesieniePlatnosciUstawieniaViewModel)((PrzeniesieniePlatnosciUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.PrzeniesieniePlatnosci, p8);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.UstawienieTerminuRealizacji:
+                        UstawienieTerminuRealizacjUstawienia p9 = ((UstawienieTerminuRealizacjUstawieniaViewModel)((UstawienieTerminuRealizacjUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.UstawienieTerminuRealizacji, p9);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.SprawdzStanMontuj:
+                        SprawdzStanMontujUstawienia p10 = ((SprawdzStanMontujUstawieniaViewModel)((SprawdzStanMontujUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.SprawdzStanMontuj, p10);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+                    case TypAkcjiSynchronizacji.WydrukDokumentu:
+                        WydrukDokumentuUstawienia p11 = ((WydrukDokumentuUstawieniaViewModel)((WydrukDokumentuUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.WydrukDokumentu, p11);
+                        stcPanelUstawien.Children.Clear();
+                        break;
+
+                    // A type with no case here stops the refresh with this exception and leaves
+                    // the panel filled. Every new action type with a settings view needs its own
+                    // case.
+                    default:
+                        throw new NotImplementedException($"Brak możliwości zapisania ustawień dla typu {definicjaAkcji.Typ}");
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,172 @@
+namespace DorvaTor.External.SkyLogistic.MODEL
+{
+    using DorvaTor.Model.COMON;
+    using DorvaTor.ModelSTD.COMON;
+    using DorvaTor.ModelSTD.LOGER;
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Net;
+    using System.Text;
+    using System.Text.RegularExpressions;
+    
+    /// <summary>
+    /// Holds the last request and response so callers can attach them to errors; one instance
+    /// serves one call sequence and is not shared.
+    /// </summary>
+    public class Komunikacja
+    {
+        public string LastRequest { get; set; }
+    
+        public string LastResponse { get; set; }
+    
+        /// <summary>
+        /// Masks the key parameter in a form query so it never reaches logs or error messages, e.g.
+        /// "login=a&amp;key=xyz" becomes "login=a&amp;key=***".
+        /// </summary>
+        private static string UkryjKlucz(string zapytanie)
+        {
+            if (string.IsNullOrEmpty(zapytanie))
+            {
+                return zapytanie;
+            }
+            // Anchoring on start or "&" avoids masking parameters whose names merely end in "key".
+            return Regex.Replace(zapytanie, "(^|&)key=[^&]*", "$1key=***");
+        }
+    
+        public string POST(string url, string req)
+        {
+            var httpWebRequest = (HttpWebRequest)WebRequest.Create(url)
+              .UstawKodowanieUTF8()
+              .UstawMethodPost()
+              .UstawContentTypeFormEncoded()
+              .UstawKeepAlive()
+              ;
+            using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
+            {
+                streamWriter.Write(req);
+            }
+    
+            // GetResponse throws WebException on HTTP error statuses, so LastRequest and
+            // LastResponse keep their earlier values in that case.
+            var httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+            using (var streamReader = new StreamReader(httpResponse.GetResponseStream()))
+            {
+                var result = streamReader.ReadToEnd();
+                LastRequest = UkryjKlucz(req);
+                LastResponse = result;
+                Loger.Instance.ZalogujVerbose("REQUEST: " + LastRequest + Environment.NewLine + "RESPONSE: " + result);
+                return result;
+            }
+        }
+    
+        public Byte[] POST(string url, string req, out string contentType, out string respString)
+        {
+            var httpWebRequest = (HttpWebRequest)WebRequest.Create(url)
+             .UstawKodowanieUTF8()
+             .UstawMethodPost()
+             .UstawContentTypeFormEncoded()
+             .UstawKeepAlive()
+             ;
+    
+            using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
+            {
+                streamWriter.Write(req);
+            }
+    
+            var httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+            using (var streamReader = httpResponse.GetResponseStream())
+            {
+                var contenttype = httpResponse.ContentType;
+                var contentLenght = httpResponse.ContentLength;
+    
+                // The file/error decision rests only on these Content-Length values; an error body
+                // of any other length is returned as bytes and treated as a PDF.
+                if (contentLenght == 617 || contentLenght == 686) //plik nie jest zwrócony, a status jest błędny, iść dalej
+                {
+                    contentType = null;
+                    respString = null;
+                    using (var ms = new MemoryStream())
+                    {
+                        streamReader.CopyTo(ms);
+                        respString = Encoding.UTF8.GetString(ms.ToArray());
+                        LastRequest = UkryjKlucz(req);
+                        LastResponse = respString;
+                        Loger.Instance.ZalogujVerbose("REQUEST: " + LastRequest + Environment.NewLine + "RESPONSE: " + respString);
+                    }
+                    // Returning null tells PobierzEtykiete to parse respString as a JSON error.
+                    return null;
+                }
+    
+                using (var ms = new MemoryStream())
+                {
+                    streamReader.CopyTo(ms);
+                    var bytes = ms.ToArray();
+                    contentType = contenttype;
+                    respString = Encoding.UTF8.GetString(bytes);
+                    LastRequest = UkryjKlucz(req);
+                    LastResponse = respString;
+                    return bytes;
+                }
+            }
+        }
+    
+    
+        /// <summary>
+        /// Wysyła żądanie HTTP POST do podanego URL z podanymi parametrami JSON
+        /// </summary>
+        /// <param name="url">Url do którego bedzie wysłane żadanie</param>
+        /// <param name="postDataJsonEncoded">Parametry w postaci JSON array</param>
+        /// <returns>Dane binarne pliku</returns>
+        public Byte[] POST(string url, string postDataJsonEncoded, List<KeyValuePair<string, string>> headers)
+        {
+            var httpWebRequest = (HttpWebRequest)WebRequest.Create(url)
+                .UstawKodowanieUTF8()
+                .UstawMethodPost()
+                .UstawContentTypeFormEncoded();
+            
+            if (headers != null)
+            {
+                foreach (var item in headers)
+                {
+                    httpWebRequest.Headers.Add(item.Key, item.Value);
+                }
+                // The User-Agent is only set when headers are supplied.
+                httpWebRequest.UserAgent = "RestSharp";
+            }
+                    
+            httpWebRequest.KeepAlive = false;
+            LastRequest = postDataJsonEncoded;
+            LastResponse = "";
+            using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream()))
+            {
+                streamWriter.Write(postDataJsonEncoded);
+            }
+    
+            var httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+            using (var readStream = httpResponse.GetResponseStream())
+            {
+                var contentLenght = httpResponse.ContentLength;
+                // Same length-based check as the other overload, with its own set of lengths.
+                if (contentLenght == 211 || contentLenght == 217 || contentLenght == 191 || contentLenght == 245 || contentLenght == 199) //plik nie jest zwrócony, a status jest błędny, iść dalej
+                {
+                    using (var ms = new MemoryStream())
+                    {
+                        readStream.CopyTo(ms);
+                    }
+                    LastResponse = "<<<< PLIK NIE ZWRÓCONY";
+                    return null;
+                }
+    
+                using (var ms = new MemoryStream())
+                {
+                    readStream.CopyTo(ms);
+                    var bytes = ms.ToArray();
+                    LastResponse = "<<<< PLIK ZWRÓCONY";
+                    return bytes;
+                }
+            }
+        }
+    }
+}

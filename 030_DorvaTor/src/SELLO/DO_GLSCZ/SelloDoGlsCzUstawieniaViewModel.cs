@@ -1,0 +1,49 @@
+using DorvaTor.View.COMMON.BASE;
+using DevExpress.Mvvm.POCO;
+using System;
+
+namespace DorvaTor.SELLO.DO_GLSCZ
+{
+    public class SelloDoGlsCzUstawieniaViewModel : UstawieniaViewModelBase
+    {
+        private PaczkaDoGlsCzUstawienia mww;
+
+        /// <summary>
+        /// Settings are read once when the view model is built, so the window starts with the
+        /// stored values and not the defaults.
+        /// </summary>
+        public SelloDoGlsCzUstawieniaViewModel()
+        {
+            this.Ustawienia = PaczkaDoGlsCzUstawienia.Odczytaj();
+        }
+
+        public PaczkaDoGlsCzUstawienia Ustawienia
+        {
+            get
+            {
+                return this.mww;
+            }
+            set
+            {
+                // An equal instance is ignored, so no change notification fires and bindings are
+                // not refreshed.
+                if (object.Equals(this.mww, value))
+                {
+                    return;
+                }
+                this.mww = value;
+                this.RaisePropertyChanged(x => x.Ustawienia);
+            }
+        }
+
+        /// <summary>
+        /// Writes the settings before the base save continues; returning true lets the save go
+        /// ahead.
+        /// </summary>
+        public override bool PrzedZapisem()
+        {
+            this.Ustawienia.Zapisz();
+            return true;
+        }
+    }
+}

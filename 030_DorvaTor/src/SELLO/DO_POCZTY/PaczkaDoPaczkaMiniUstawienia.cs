@@ -1,0 +1,339 @@
+using DorvaTor.ExternaPrinting.PARAGONY.ROZNE.MODEL.WEDLUG_SPRZEDAWCOW;
+using DorvaTor.Model.FIRMA.ODBIORCA;
+using DorvaTor.Model.PRZEWOZNIK.DPD.MODEL.USTAWIENIA;
+using DorvaTor.Model.PRZEWOZNIK.DPD.MODEL.USTAWIENIA.ENUM;
+using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
+using DorvaTor.Model.Rabaty;
+using DorvaTor.Model.SUBIEKTNEXO.MODEL.ELEMENTY_DOKUMENTU;
+using DorvaTor.ModelSTD.GRID;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using DorvaTor.SELLO.PRZEBITKI;
+using DorvaTor.View.COMMON.UTILS;
+using DorvaTor.View.COMMON.VISUALEVENTS;
+using DorvaTor.View.DETAILVIEW.MESSAGEBUILDER;
+using System;
+using System.ComponentModel;
+
+namespace DorvaTor.SELLO.DO_POCZTY
+{
+  /// <summary>
+  /// Settings for turning shipment records into domestic postal shipments. They are stored in their
+  /// own file and edited on a bound screen, and every property raises a change notification so the
+  /// screen stays in step.
+  /// </summary>
+  [Serializable]
+  public class PaczkaDoPaczkaMiniUstawienia: IUstawienieZapisywalneDoPliku, INotifyPropertyChanged
+    {
+        
+        /// <summary>
+        /// These defaults apply to a newly created object, and values read from the settings file
+        /// replace them.
+        /// </summary>
+        public PaczkaDoPaczkaMiniUstawienia()
+        {
+            DomyslnyKraj = "Polska";
+            DodajSymbolPaczkiDoOpisu = true;
+            WstawiajDomyslnaWartosc = true;
+        }
+        /// <summary>
+        /// The view model reads and writes these settings under this file name, and GetNazwaPliku
+        /// returns the same name.
+        /// </summary>
+        public static String NAZWA_PLIKU = "sello_do_pczta_paczka_mini_ustawienia.xml";
+        public bool DomyslnieOplaconeUbezpieczenie
+        {
+            get
+            {
+                return _DomyslnieOplaconeUbezpieczenie;
+            }
+            set
+            {
+                // An equal value returns early, so bound editors get no PropertyChanged for a
+                // write that changes nothing. Every setter below follows the same rule.
+                if (_DomyslnieOplaconeUbezpieczenie == value)
+                {
+                    return;
+                }
+                _DomyslnieOplaconeUbezpieczenie = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DomyslnieOplaconeUbezpieczenie)));
+            }
+        }
+        public bool DomyslneUbezpieczenie
+        {
+            get
+            {
+                return _DomyslneUbezpieczenie;
+            }
+            set
+            {
+                if (_DomyslneUbezpieczenie == value)
+                {
+                    return;
+                }
+                _DomyslneUbezpieczenie = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DomyslneUbezpieczenie)));
+            }
+        }
+
+        public bool WartoscZDokumentu
+        {
+            get
+            {
+                return _WartoscZDokumentu;
+            }
+            set
+            {
+                if (_WartoscZDokumentu == value)
+                {
+                    return;
+                }
+                _WartoscZDokumentu = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => WartoscZDokumentu)));
+            }
+        }
+        public bool WstawiajDomyslnaWartosc
+        {
+            get
+            {
+                return _WstawiajDomyslnaWartosc;
+            }
+            set
+            {
+                if (_WstawiajDomyslnaWartosc == value)
+                {
+                    return;
+                }
+                _WstawiajDomyslnaWartosc = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => WstawiajDomyslnaWartosc)));
+            }
+        }
+
+        /// <summary>
+        /// The screen edits this as free text, so only input that converts to a decimal reaches
+        /// this setter.
+        /// </summary>
+        public decimal DomyslnaDeklarowanaWartosc
+        {
+            get
+            {
+                return _DomyslnaDeklarowanaWartosc;
+            }
+            set
+            {
+                if (_DomyslnaDeklarowanaWartosc == value)
+                {
+                    return;
+                }
+                _DomyslnaDeklarowanaWartosc = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DomyslnaDeklarowanaWartosc)));
+            }
+        }
+        public string StalyOpisZawartosci
+        {
+            get
+            {
+                return _StalyOpisZawartosci;
+            }
+            set
+            {
+                if (_StalyOpisZawartosci == value)
+                {
+                    return;
+                }
+                _StalyOpisZawartosci = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => StalyOpisZawartosci)));
+            }
+        }
+
+        public bool DodajSymbolPaczkiDoOpisu
+        {
+            get
+            {
+                return _DodajSymbolPaczkiDoOpisu;
+            }
+            set
+            {
+                if (_DodajSymbolPaczkiDoOpisu == value)
+                {
+                    return;
+                }
+                _DodajSymbolPaczkiDoOpisu = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajSymbolPaczkiDoOpisu)));
+            }
+        }
+        public bool DodajNrKoncowy
+        {
+            get
+            {
+                return _DodajNrKoncowy;
+            }
+            set
+            {
+                if (_DodajNrKoncowy == value)
+                {
+                    return;
+                }
+                _DodajNrKoncowy = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajNrKoncowy)));
+            }
+        }
+        public bool DodajNumerZamowieniaDoOpisu
+        {
+            get
+            {
+                return _DodajNumerZamowieniaDoOpisu;
+            }
+            set
+            {
+                if (_DodajNumerZamowieniaDoOpisu == value)
+                {
+                    return;
+                }
+                _DodajNumerZamowieniaDoOpisu = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajNumerZamowieniaDoOpisu)));
+            }
+        }
+        public bool DodajNickKupujacegoDoOpisu
+        {
+            get
+            {
+                return _DodajNickKupujacegoDoOpisu;
+            }
+            set
+            {
+                if (_DodajNickKupujacegoDoOpisu == value)
+                {
+                    return;
+                }
+                _DodajNickKupujacegoDoOpisu = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajNickKupujacegoDoOpisu)));
+            }
+        }
+        public bool DodajNumerAukcjiDoOpisu
+        {
+            get
+            {
+                return _DodajNumerAukcjiDoOpisu;
+            }
+            set
+            {
+                if (_DodajNumerAukcjiDoOpisu == value)
+                {
+                    return;
+                }
+                _DodajNumerAukcjiDoOpisu = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajNumerAukcjiDoOpisu)));
+            }
+        }
+
+        public bool DodajNazweAukcjiDoOpisu
+        {
+            get
+            {
+                return _DodajNazweAukcjiDoOpisu;
+            }
+            set
+            {
+                if (_DodajNazweAukcjiDoOpisu == value)
+                {
+                    return;
+                }
+                _DodajNazweAukcjiDoOpisu = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajNazweAukcjiDoOpisu)));
+            }
+        }
+        public bool DodajSymboleTowarow
+        {
+            get
+            {
+                return _DodajSymboleTowarow;
+            }
+            set
+            {
+                if (_DodajSymboleTowarow == value)
+                {
+                    return;
+                }
+                _DodajSymboleTowarow = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajSymboleTowarow)));
+            }
+        }
+        /// <summary>
+        /// The screen's combo box offers every value of PaczkaMiniZawartosc, so any of them can be
+        /// stored here.
+        /// </summary>
+        public PaczkaMiniZawartosc DomyslnyRodzajZawartosci
+        {
+            get
+            {
+                return _DomyslnyRodzajZawartosci;
+            }
+            set
+            {
+                if (_DomyslnyRodzajZawartosci == value)
+                {
+                    return;
+                }
+                _DomyslnyRodzajZawartosci = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DomyslnyRodzajZawartosci)));
+            }
+        }
+        
+        /// <summary>
+        /// This is free text, and nothing here checks it against a list of countries.
+        /// </summary>
+        public string DomyslnyKraj
+        {
+            get
+            {
+                return _DomyslnyKraj;
+            }
+            set
+            {
+                if (_DomyslnyKraj == value)
+                {
+                    return;
+                }
+                _DomyslnyKraj = value;
+                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DomyslnyKraj)));
+            }
+        }
+
+        bool _DomyslnieOplaconeUbezpieczenie;
+        bool _DomyslneUbezpieczenie;
+        bool _WartoscZDokumentu;
+        bool _WstawiajDomyslnaWartosc;
+        decimal _DomyslnaDeklarowanaWartosc;
+        string _StalyOpisZawartosci;
+        bool _DodajSymbolPaczkiDoOpisu;
+        bool _DodajNrKoncowy;
+        bool _DodajNumerZamowieniaDoOpisu;
+        bool _DodajNickKupujacegoDoOpisu;
+        bool _DodajNumerAukcjiDoOpisu;
+        bool _DodajNazweAukcjiDoOpisu;
+        bool _DodajSymboleTowarow;
+        DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.PaczkaMiniZawartosc _DomyslnyRodzajZawartosci;
+        string _DomyslnyKraj;
+
+
+
+        /// <summary>
+        /// The field: target marks the event's delegate field, so subscribers are not written out
+        /// with the settings by serializers that honour [Serializable].
+        /// </summary>
+        [field:NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+
+        /// <summary>
+        /// With no subscriber the call does nothing.
+        /// </summary>
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            if (PropertyChanged != null) PropertyChanged(this, eventArgs);
+        }
+
+        public String GetNazwaPliku() => NAZWA_PLIKU;
+
+    }
+}

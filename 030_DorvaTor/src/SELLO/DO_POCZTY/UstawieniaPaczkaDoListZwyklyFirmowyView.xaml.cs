@@ -1,0 +1,20 @@
+using DevExpress.Xpf.Core;
+using DorvaTor.View.COMMON.WINDOW;
+
+namespace DorvaTor.SELLO.DO_POCZTY
+{
+    /// <summary>
+    /// Interaction logic for UstawieniaPaczkaDoListZwyklyFirmowyView.xaml
+    /// </summary>
+    public partial class UstawieniaPaczkaDoListZwyklyFirmowyView : DXWindow 
+    {
+        /// <summary>
+        /// Window for the business letter settings; its data context is expected to be
+        /// UstawieniaPaczkaDoListZwyklyFirmowyViewModel.
+        /// </summary>
+        public UstawieniaPaczkaDoListZwyklyFirmowyView()
+        {
+            InitializeComponent();
+        }
+    }
+}

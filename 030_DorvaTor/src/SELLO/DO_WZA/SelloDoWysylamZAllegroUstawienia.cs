@@ -1,0 +1,31 @@
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using System;
+
+namespace DorvaTor.SELLO.DO_WZA
+{
+    [Serializable]
+    public class SelloDoWysylamZAllegroUstawienia : SelloDoWzaUstawieniaBase, IUstawienieZapisywalneDoPliku
+    {
+        private string m_NazwaPliku;
+        public string NazwaPliku
+        {
+            set
+            {
+                // Setting the same name again raises no change notification.
+                if (String.Equals(m_NazwaPliku, value)) return;
+                m_NazwaPliku = value;
+                RaisePropertyChanged(nameof(this.NazwaPliku));
+            }
+            get => m_NazwaPliku;
+        }
+
+        /// <summary>
+        /// The save file name is whatever was last assigned to NazwaPliku, and null until it is
+        /// set.
+        /// </summary>
+        public string GetNazwaPliku()
+        {
+            return this.NazwaPliku;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using System;
+
+namespace DorvaTor.SELLO.DO_WZA
+{
+    /// <summary>
+    /// The file name below keys the saved settings, so renaming it drops settings users have
+    /// already saved.
+    /// </summary>
+    [Serializable]
+    public class SelloDoWzaAllegroOneBoxUstawienia : SelloDoWzaUstawieniaBase, IUstawienieZapisywalneDoPliku
+    {
+        /// <summary>
+        /// Zwraca nazwę pliku pod którym zapisane będzie ustawienie
+        /// </summary>
+        /// <returns></returns>
+        public string GetNazwaPliku()
+        {
+            return NAZWA_PLIKU;
+        }
+
+
+        /// <summary>
+        /// KONSTRUKTOR
+        /// </summary>
+        public SelloDoWzaAllegroOneBoxUstawienia()
+        {
+        }
+
+        /// <summary>
+        /// Pełna nazwa pliku z ustawieniami
+        /// </summary>
+        public static string NAZWA_PLIKU = "sello_wza_allegro_one_box.xml";
+    }
+
+}

@@ -1,0 +1,82 @@
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.UTILS;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+
+namespace DorvaTor.SELLO.MODEL
+{
+    /// <summary>
+    /// Database connection settings saved to a shared XML file, with the password stored encrypted.
+    /// </summary>
+    public class KonfiguracjaPolaczeniaDoSello
+    {
+        private const string NAZWA_PLIKU = "sello_Konfiguracja_polaczenia.xml";
+
+        public KonfiguracjaPolaczeniaDoSello() { }
+
+        public string Serwer { get; set; }
+
+        public string BazaDanych { get; set; }
+
+        /// <summary>
+        /// true - używamy autoryzacji windows, nie podajemy użytkownika i hasła
+        /// false - nie używamy autoryzacji windows, musimy podać użytkownika i hasło
+        /// </summary>
+        public bool AutoryzacjaWindows { get; set; }
+
+        public string Uzytkownik { get; set; }
+
+        public string Haslo { get; set; }
+
+        public int Timeout { get; set; }
+
+        /// <summary>
+        /// A server and a database are always required; a user is required only without Windows
+        /// authentication, and the password is never checked.
+        /// </summary>
+        public bool CzyWprowadzoneUstawienia
+        {
+            get
+            {
+                if (!AutoryzacjaWindows && !string.IsNullOrWhiteSpace(Serwer) && !string.IsNullOrWhiteSpace(BazaDanych) && !string.IsNullOrWhiteSpace(Uzytkownik))
+                {
+                    return true;
+                }
+                else if (AutoryzacjaWindows && !string.IsNullOrWhiteSpace(Serwer) && !string.IsNullOrWhiteSpace(BazaDanych))
+                {
+                    return true;
+                }
+                return false;
+            }
+        }
+
+        public static KonfiguracjaPolaczeniaDoSello Odczytaj()
+        {
+            KonfiguracjaPolaczeniaDoSello k = Serializacja.DeSerializeObject<KonfiguracjaPolaczeniaDoSello>(NAZWA_PLIKU, MiejsceZapisu.Wspolne);
+            if (k == null)
+            {
+                // With no saved file the settings start empty, so CzyWprowadzoneUstawienia is
+                // false.
+                k = new KonfiguracjaPolaczeniaDoSello();
+            }
+            else
+            {
+                // The file holds the encrypted password, so it is decrypted here to put the plain
+                // text in memory.
+                if (k.Haslo != null)
+                    k.Haslo = Szyfrowanie.Odszyfruj(k.Haslo);
+            }
+            return k;
+        }
+
+        public void Zapisz()
+        {
+            // Encrypts in place, so after saving Haslo holds the encrypted text; calling Zapisz
+            // twice encrypts it twice.
+            if (!string.IsNullOrEmpty(Haslo))
+            {
+                Haslo = Szyfrowanie.Szyfruj(Haslo);
+            }
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Wspolne);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using DorvaTor.ModelSTD;
+using DorvaTor.Model;
+using DorvaTor.ModelSTD.KONWERTER;
+using DorvaTor.ModelSTD.PRZEWOZNIK;
+using DorvaTor.ModelSTD.PLIKI;
+using DorvaTor.View.COMMON.BASE;
+using DorvaTor.ModelSTD.STANDARD_INTERFACE.BASE;
+using DorvaTor.ModelSTD.ROZSZEZENIA;
+using DorvaTor.SUBIEKT_GT.PRZEWOZNIK_EK;
+using DorvaTor.SUBIEKT_GT.INTERFEJSY.MODEL.BAZOWE;
+using DorvaTor.SUBIEKT_GT.INTERFEJSY.PLACOWKAEK_SERVICES;
+using DorvaTor.SUBIEKT_GT.INTERFEJSY.MODEL;
+using DorvaTor.SUBIEKT_GT.MODEL;
+using DorvaTor.Model.SUBIEKT_GT;
+using DorvaTor.ModelSTD.STANDARD_INTERFACE.TRANSPORT;
+using DorvaTor.ModelSTD.WYSYLKA.WYNIKOWE;
+using DorvaTor.SUBIEKT_GT.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER;
+using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER.ENUMS;
+using DorvaTor.SUBIEKT_GT.INTERFEJSY.MODEL.WYSYLKA;
+using DorvaTor.View.COMMON.USTAWIENIA_FORMULARZA;
+
+namespace DorvaTor.SUBIEKT_GT.DO_DELTAKURIER
+{
+}

@@ -1,0 +1,3 @@
+namespace DorvaTor.SUBIEKT_GT.DO_DELTAKURIER
+{
+}

@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+using DorvaTor.View.COMPONENT.ATRYBUT;
+using DorvaTor.View.COMPONENT.FILTR;
+
+namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
+{
+    public partial class SubiektNexoDoPolkurierUstawieniaView : UserControl
+    {
+        /// <summary>
+        /// Loads the layout from the matching XAML; no other setup happens here.
+        /// </summary>
+        public SubiektNexoDoPolkurierUstawieniaView()
+        {
+            InitializeComponent();
+        }
+    }
+}

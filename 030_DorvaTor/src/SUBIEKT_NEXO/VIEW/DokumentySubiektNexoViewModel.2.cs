@@ -1,0 +1,646 @@
+using DorvaTor.Model.SubiektNexo.DOKUMENTY;
+using DorvaTor.View.COMMON.BASE;
+
+using System;
+using System.Collections.ObjectModel;
+
+namespace DorvaTor.SUBIEKT_NEXO.VIEW
+{
+    public partial class DokumentySubiektNexoViewModel : PanelBaseViewModel
+    {
+        /// <summary>
+        /// Assigning a new collection notifies the label-preparation, export, configuration and
+        /// completion members, so anything bound to them is re-read. Adding or removing items in
+        /// the same collection does not pass through this setter and raises none of these.
+        /// </summary>
+        public ObservableCollection<DorvaTor.ModelSTD.COMON.MetodaEksportu> DostepneMetodyEksportu
+        {
+            get
+            {
+                return this.bvu;
+            }
+            set
+            {
+                // ObservableCollection does not override Equals, so this is a reference check.
+                // Reassigning the same instance is a no-op, while a different instance with
+                // identical items still triggers every notification below.
+                if (Equals(this.bvu, value))
+                {
+                    return;
+                }
+                // The field is stored before any notification, so handlers that read this property
+                // see the new value.
+                this.bvu = value;
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(px.KonfiguracjaMetod);
+                this.OnMetodAsPropertyChanged(px.UstawieniaPrzetwarzania2);
+                this.OnMetodAsPropertyChanged(px.KonfiguracjaSterowaniaSposobemDostawy);
+                this.OnMetodAsPropertyChanged(px.KonfiguracjaSterowaniaUwagami);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(px.UstawieniaSterowaniaSlownikiem);
+                this.OnMetodAsPropertyChanged(px.EksportWybranego);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
+                // The property's own name is raised last, after the dependent members. Keep this
+                // order when adding entries.
+                this.OnMetodAsPropertyChanged(px.DostepneMetodyEksportu);
+            }
+        }
+        /// <summary>
+        /// The context-menu methods notify only themselves. No command or export member is
+        /// re-evaluated when this object is replaced.
+        /// </summary>
+        public DorvaTor.Model.COMON.MetodyMenuKontekstowego MetodyMenuKontekstowego
+        {
+            get
+            {
+                return this.bvv;
+            }
+            set
+            {
+                if (Equals(this.bvv, value))
+                {
+                    return;
+                }
+                this.bvv = value;
+                this.OnMetodAsPropertyChanged(px.MetodyMenuKontekstowego);
+            }
+        }
+        /// <summary>
+        /// This and the other lookup lists (RodzajeDat, SposobyDostawy, Magazyny,
+        /// RodzajeUruchomienEksportu) notify only their own name. Replacing them does not affect
+        /// any command state.
+        /// </summary>
+        public ObservableCollection<string> FiltryDaty
+        {
+            get
+            {
+                return this.bvw;
+            }
+            set
+            {
+                if (Equals(this.bvw, value))
+                {
+                    return;
+                }
+                this.bvw = value;
+                this.OnMetodAsPropertyChanged(px.FiltryDaty);
+            }
+        }
+        /// <summary>
+        /// Replacing the filter object refreshes fetching, carrier and warehouse-list display, all
+        /// export and edit variants, post-export steps, completion and the auto-fetch toggle.
+        /// Changing a field inside the same object raises none of these, because the check below
+        /// compares references.
+        /// </summary>
+        public DorvaTor.Model.COMON.FiltryAplikacji FiltryAplikacji
+        {
+            get
+            {
+                return this.bvx;
+            }
+            set
+            {
+                if (Equals(this.bvx, value))
+                {
+                    return;
+                }
+                this.bvx = value;
+                // The fetch member is notified first, so it reflects the new filters before the
+                // export members that follow.
+                this.OnMetodAsPropertyChanged(px.PobierzDokumenty);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranego);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(px.PrzelaczAutomatycznePobieranie);
+                this.OnMetodAsPropertyChanged(px.FiltryAplikacji);
+            }
+        }
+        public ObservableCollection<string> RodzajeDat
+        {
+            get
+            {
+                return this.bvy;
+            }
+            set
+            {
+                if (Equals(this.bvy, value))
+                {
+                    return;
+                }
+                this.bvy = value;
+                this.OnMetodAsPropertyChanged(px.RodzajeDat);
+            }
+        }
+        /// <summary>
+        /// Ordinal comparison is case-sensitive, so "fv 1" and "FV 1" count as different and both
+        /// raise the full set of notifications. Null and an empty string also differ here, so
+        /// clearing a bound text box from null to "" notifies everything once.
+        /// </summary>
+        public string NumerSzukanegoDokumentu
+        {
+            get
+            {
+                return this.bvz;
+            }
+            set
+            {
+                if (String.Equals(this.bvz, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                this.bvz = value;
+                // A change to the searched document number affects the same members as a filter
+                // change: fetching, carrier and list display, every export, post-export steps,
+                // completion and auto-fetch. Keep this list in step with FiltryAplikacji and
+                // NumerSzukanegoOryginalu.
+                this.OnMetodAsPropertyChanged(px.PobierzDokumenty);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranego);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(px.PrzelaczAutomatycznePobieranie);
+                this.OnMetodAsPropertyChanged(px.NumerSzukanegoDokumentu);
+            }
+        }
+        /// <summary>
+        /// This mirrors NumerSzukanegoDokumentu member for member, differing only in the final
+        /// self-notification. A dependency added to one should be checked against the other.
+        /// </summary>
+        public string NumerSzukanegoOryginalu
+        {
+            get
+            {
+                return this.bwa;
+            }
+            set
+            {
+                if (String.Equals(this.bwa, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                this.bwa = value;
+                this.OnMetodAsPropertyChanged(px.PobierzDokumenty);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranego);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(px.PrzelaczAutomatycznePobieranie);
+                this.OnMetodAsPropertyChanged(px.NumerSzukanegoOryginalu);
+            }
+        }
+        /// <summary>
+        /// Unlike the document-number searches, the warehouse list number notifies only the two
+        /// list-lookup members. Export and completion are left untouched, so their availability
+        /// must not depend on this value unless an entry is added here.
+        /// </summary>
+        public string NumerListyMagazynowej
+        {
+            get
+            {
+                return this.bwb;
+            }
+            set
+            {
+                if (String.Equals(this.bwb, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                this.bwb = value;
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowej);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(px.NumerListyMagazynowej);
+            }
+        }
+        /// <summary>
+        /// The counter notifies only itself and nothing here guards its range. Assigning the value
+        /// it already holds, for example 0 to 0, raises nothing.
+        /// </summary>
+        public int NumerListyMagazynowejLiczbaPobranych
+        {
+            get
+            {
+                return this.bwc;
+            }
+            set
+            {
+                if (this.bwc == value)
+                {
+                    return;
+                }
+                this.bwc = value;
+                this.OnMetodAsPropertyChanged(px.NumerListyMagazynowejLiczbaPobranych);
+            }
+        }
+        public ObservableCollection<string> SposobyDostawy
+        {
+            get
+            {
+                return this.bwd;
+            }
+            set
+            {
+                if (Equals(this.bwd, value))
+                {
+                    return;
+                }
+                this.bwd = value;
+                this.OnMetodAsPropertyChanged(px.SposobyDostawy);
+            }
+        }
+        public ObservableCollection<string> Magazyny
+        {
+            get
+            {
+                return this.bwe;
+            }
+            set
+            {
+                if (Equals(this.bwe, value))
+                {
+                    return;
+                }
+                this.bwe = value;
+                this.OnMetodAsPropertyChanged(px.Magazyny);
+            }
+        }
+        /// <summary>
+        /// The carrier barcode notifies the clear-carrier member and the carrier lookup, plus
+        /// exports and completion. It does not notify PobierzDokumenty,
+        /// PobierzInformacjeOLiscieMagazynowejWyswietl or PrzelaczAutomatycznePobieranie, unlike
+        /// the document-number searches.
+        /// </summary>
+        public string KodKreskowyNosnika
+        {
+            get
+            {
+                return this.bwf;
+            }
+            set
+            {
+                if (String.Equals(this.bwf, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                this.bwf = value;
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosniku);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
+                // WyczyscNosnik is notified only from this setter, so it is re-evaluated only when
+                // the barcode text changes.
+                this.OnMetodAsPropertyChanged(px.WyczyscNosnik);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranego);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(px.KodKreskowyNosnika);
+            }
+        }
+        public int KodKreskowyNosnikaLiczbaPobranych
+        {
+            get
+            {
+                return this.bwg;
+            }
+            set
+            {
+                if (this.bwg == value)
+                {
+                    return;
+                }
+                this.bwg = value;
+                this.OnMetodAsPropertyChanged(px.KodKreskowyNosnikaLiczbaPobranych);
+            }
+        }
+        /// <summary>
+        /// The label text field and the completion text field below both drive
+        /// KompletujDokumentPoZawartosciPolaWlasnego. Changing either one re-evaluates completion
+        /// by custom-field content.
+        /// </summary>
+        public string ZawartoscPolaWlasnegoDoListu
+        {
+            get
+            {
+                return this.bwh;
+            }
+            set
+            {
+                if (String.Equals(this.bwh, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                this.bwh = value;
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoListu);
+            }
+        }
+        /// <summary>
+        /// The message strings for both custom fields notify only themselves. Setting them never
+        /// changes command state.
+        /// </summary>
+        public string ZawartoscPolaWlasnegoDoListuKomunikat
+        {
+            get
+            {
+                return this.bwi;
+            }
+            set
+            {
+                if (String.Equals(this.bwi, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                this.bwi = value;
+                this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoListuKomunikat);
+            }
+        }
+        public string ZawartoscPolaWlasnegoDoKompletacji
+        {
+            get
+            {
+                return this.bwj;
+            }
+            set
+            {
+                if (String.Equals(this.bwj, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                this.bwj = value;
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoKompletacji);
+            }
+        }
+        public string ZawartoscPolaWlasnegoDoKompletacjiKomunikat
+        {
+            get
+            {
+                return this.bwk;
+            }
+            set
+            {
+                if (String.Equals(this.bwk, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                this.bwk = value;
+                this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoKompletacjiKomunikat);
+            }
+        }
+        /// <summary>
+        /// Replacing the visibility settings also refreshes the member that opens their
+        /// configuration. Editing fields inside the same instance does not, because the check below
+        /// compares references.
+        /// </summary>
+        public WidocznoscPolSubiektNexo UstawieniaWidocznosci
+        {
+            get
+            {
+                return this.bwl;
+            }
+            set
+            {
+                if (Equals(this.bwl, value))
+                {
+                    return;
+                }
+                this.bwl = value;
+                this.OnMetodAsPropertyChanged(px.OtworzKonfiguracjeUstawienWidocznosci);
+                this.OnMetodAsPropertyChanged(px.UstawieniaWidocznosci);
+            }
+        }
+        public ObservableCollection<string> RodzajeUruchomienEksportu
+        {
+            get
+            {
+                return this.bwm;
+            }
+            set
+            {
+                if (Equals(this.bwm, value))
+                {
+                    return;
+                }
+                this.bwm = value;
+                this.OnMetodAsPropertyChanged(px.RodzajeUruchomienEksportu);
+            }
+        }
+        /// <summary>
+        /// Replacing the displayed list adds the three bulk notification members to the common set.
+        /// A count change inside the same collection goes through CollectionChanged instead, and
+        /// these members are not re-notified here.
+        /// </summary>
+        public ObservableCollection<DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo> WyswietloneDokumenty
+        {
+            get
+            {
+                return this.bwn;
+            }
+            set
+            {
+                if (Equals(this.bwn, value))
+                {
+                    return;
+                }
+                this.bwn = value;
+                this.OnMetodAsPropertyChanged(px.PobierzDokumenty);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranego);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(px.PrzelaczAutomatycznePobieranie);
+                // The bulk send variants are notified only from this setter, so they track whether
+                // the list instance changes, not the selection.
+                this.OnMetodAsPropertyChanged(px.WyslaniePowiadomienDoDokumentowZbiorczoBezDokumentu);
+                this.OnMetodAsPropertyChanged(px.WyslaniePowiadomienDoDokumentowZbiorczoZDokumentem);
+                this.OnMetodAsPropertyChanged(px.WyslaniePowiadomienDoDokumentowZbiorczoZDokumentemKoncowym);
+                this.OnMetodAsPropertyChanged(px.WyswietloneDokumenty);
+            }
+        }
+        /// <summary>
+        /// The selection drives the widest set of members. Besides the common fetch, export and
+        /// completion set, it covers realising, printing the document and related documents,
+        /// fiscalising, exporting to a file, and the three single-document notifications. A null
+        /// selection is stored and notified like any other value.
+        /// </summary>
+        public DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo WybranyDokument
+        {
+            get
+            {
+                return this.bwo;
+            }
+            set
+            {
+                // object.Equals first checks references and then uses DokumentSubiektNexo's own
+                // Equals. Reselecting a document that compares equal therefore skips every
+                // notification below.
+                if (Equals(this.bwo, value))
+                {
+                    return;
+                }
+                this.bwo = value;
+                this.OnMetodAsPropertyChanged(px.PobierzDokumenty);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(px.EksportWybranego);
+                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
+                // RealizujWybranyDokument and the print, fiscalise, file-export and
+                // single-notification members are notified only from this setter. They are
+                // refreshed on selection change and on nothing else shown here.
+                this.OnMetodAsPropertyChanged(px.RealizujWybranyDokument);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(px.DrukujWybranyDokument);
+                this.OnMetodAsPropertyChanged(px.DrukujDokumentyPowiazane);
+                this.OnMetodAsPropertyChanged(px.FiskalizujDokument);
+                this.OnMetodAsPropertyChanged(px.EksportujWybranyDokumentDoPliku);
+                this.OnMetodAsPropertyChanged(px.PrzelaczAutomatycznePobieranie);
+                this.OnMetodAsPropertyChanged(px.WyslijPowiadomienieBezDokumentu);
+                this.OnMetodAsPropertyChanged(px.WyslijPowiadomienieZDokumentemWybranym);
+                this.OnMetodAsPropertyChanged(px.WyslijPowiadomienieZDokumentemKoncowym);
+                // The selected-document property itself is raised after all dependent members,
+                // matching the other setters.
+                this.OnMetodAsPropertyChanged(px.WybranyDokument);
+            }
+        }
+    }
+}

@@ -1,0 +1,427 @@
+using DevExpress.Mvvm;
+using DevExpress.Xpf.Core;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Forms;
+using System.Windows.Input;
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.FAKTURY.SERWISY.SFERA;
+using DorvaTor.Model.HISTORIA;
+using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.PRINT_QUEUE.KOLEJKA_DO_DRUKU;
+using DorvaTor.Model.STAN_SERWER_KLIENCI;
+using DorvaTor.ModelSTD.COMMON;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.EKSPORT;
+using DorvaTor.ModelSTD.EKSPORT.ENUM;
+using DorvaTor.ModelSTD.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK;
+using DorvaTor.ModelSTD.PRZEWOZNIK.ALLEGRO_INPOST;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GLS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PEKAES;
+using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
+using DorvaTor.ModelSTD.PRZEWOZNIK.SPOSOB_NADANIA;
+using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
+using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.USTAWIENIA;
+using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST;
+using DorvaTor.SUBIEKT_NEXO.DO_APACZKA;
+using DorvaTor.SUBIEKT_NEXO.DO_DHL;
+using DorvaTor.SUBIEKT_NEXO.DO_DHL_PARCELSHOP;
+using DorvaTor.SUBIEKT_NEXO.DO_DPD;
+using DorvaTor.SUBIEKT_NEXO.DO_EXPORT_FILE;
+using DorvaTor.SUBIEKT_NEXO.DO_GEIS;
+using DorvaTor.SUBIEKT_NEXO.DO_GLS;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.GLS_DE;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.JAS;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.ORLEN_PACZKA;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.SUUS;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.SWIAT_PRZESYLEK;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA;
+using DorvaTor.SUBIEKT_NEXO.DO_PEKAES;
+using DorvaTor.SUBIEKT_NEXO.DO_POCZTY;
+using DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO;
+using DorvaTor.SUBIEKT_NEXO.DO_POCZTY_POLECONA;
+using DorvaTor.SUBIEKT_NEXO.DO_POCZTY_POLECONA_ZAGRANICA;
+using DorvaTor.SUBIEKT_NEXO.DO_UPS;
+using DorvaTor.SUBIEKT_NEXO.DO_UPS_NOWE_API;
+using DorvaTor.SUBIEKT_NEXO.DO_ZPL;
+using DorvaTor.SUBIEKT_NEXO.HISTORIA;
+using DorvaTor.SUBIEKT_NEXO.WYNIK_WYSYLANIA;
+using DorvaTor.View.COMMON;
+using DorvaTor.View.COMMON.BASE;
+using DorvaTor.View.HISTORIA;
+using DorvaTor.View.INTERFEJSY;
+using DorvaTor.View.NAGLOWEK_ALLEGRO;
+using DorvaTor.View.NAGLOWEK_BASE;
+using DorvaTor.View.NAGLOWEK_SUBIEKT_NEXO;
+using DorvaTor.View.PRINT_QUEUE.KOLEJKA_DO_DRUKU;
+using DorvaTor.View.STAN_SERWER_KLINECI;
+using DorvaTor.View.USTAWIENIA.INTERFEJSY;
+using DorvaTor.View.USTAWIENIA.OPEN_DOWNLOADER;
+using DorvaTor.View.WERSJA;
+using DorvaTor.View.WIADOMOSCI;
+
+namespace DorvaTor.SUBIEKT_NEXO.VIEW
+{
+    public partial class DokumentySubiektNexoViewModel : PanelBaseViewModel
+    {
+        /// <summary>
+        /// Opens the settings window that belongs to the export method named by the command
+        /// parameter. Every branch ends the method, through an explicit return or the else-if
+        /// chain, so at most one window opens per call. A method value that no branch matches opens
+        /// nothing and shows no message.
+        /// </summary>
+        public void UruchomUstawieniaPrzetwarzaniaExecute(object metodaEksportu)
+        {
+
+            // A command bound without a CommandParameter arrives here as null. Without this check
+            // the ToString call below would throw.
+            if (metodaEksportu == null)
+            {
+                _messageService.ShowError("Brak wskazanej metody eksportu w parametrach komendy");
+                return;
+            }
+
+            // Zero is only a placeholder for the out argument. Enum.TryParse overwrites it on both
+            // success and failure, and the failure path returns before the value is used.
+            MetodaEksportuEnum metodaEnum = 0;
+
+            // The parameter is parsed from its text, so it may be either the enum value itself or
+            // its member name given as a string in XAML. A numeric string also parses
+            // successfully, even when no member has that value. Such a value then matches none of
+            // the branches and nothing opens.
+            if (!Enum.TryParse(metodaEksportu.ToString(), out metodaEnum))
+            {
+                _messageService.ShowError($"Nie udało się odczytać metody z wartości: {metodaEksportu}");
+                return;
+            }
+
+            // This lookup is done before any branch because most window titles use metoda.Nazwa.
+            // It runs even for branches that set a fixed title.
+            var metoda = MetodyEksportu.Instance.GetMetoda(metodaEnum);
+
+            if (metodaEnum == MetodaEksportuEnum.ALLEGRO_WYSYLKA_POLECONA_OPLACZONA_PRIORYTETEM)
+            {
+                var vm = new SubiektNexoDoAllegroPoleconaUstawieniaViewModel(_bazaUstawienPlikowych);
+                _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.ALLEGRO_VALROVIA_ODBIOR_W_PUNKCIE)
+            {
+                var vm = new SubiektNexoDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel(_bazaUstawienPlikowych, _subiekt.PobierzSposobyDostawy(), _subiekt, _windowService);
+                _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.ALLEGRO_VALROVIA_KURIER48)
+            {
+                var vm = new SubiektNexoDoAllegroValrovia48UstawieniaViewModel(_bazaUstawienPlikowych, _subiekt.PobierzSposobyDostawy());
+                _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.ALLEGRO_VALROVIA_KURIER24)
+            {
+                var vm = new SubiektNexoDoAllegroValrovia24UstawieniaViewModel(_bazaUstawienPlikowych, _subiekt.PobierzSposobyDostawy());
+                _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.VALROVIA_KURIER_2021)
+            {
+                var vm = new DokumentSnDoValroviaKurier2021UstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawienPlikowych, _subiekt.PobierzSposobyDostawy());
+                _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_BIZNESOWA)
+            {
+                // This branch and the other Show/ShowDialog branches create the view directly and
+                // open it modally instead of going through _windowService. That means the call
+                // blocks until the window is closed.
+                var window = new UstawieniaDokumentSNDoBiznesowaView(new UstawieniaDokumentSNDoBiznesowaViewModel(_subiekt.PobierzSposobyDostawy()));
+                window.ShowDialog();
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_USLUGA_KURIERSKA)
+            {
+                var window = new UstawieniaDokumentSnDoUslugaKurierskaView(new UstawieniaDokumentSnDoUslugaKurierskaViewModel(_subiekt.PobierzSposobyDostawy(), _bazaUstawienPlikowych));
+                window.ShowDialog();
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_PRZESYLKA_PALETOWA)
+            {
+                var vm = new DokumentSnDoPrzesylkaPaletowaUstawieniaViewModel(_bazaUstawienPlikowych, _windowService, _messageService, _subiekt);
+                _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_NIEREJESTROWANE_POBRANIE || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_NIEREJESTROWANA_KRAJOWA)
+            {
+                var vm = new DokumentSnDoNierejestrowanaKrajowaUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawienPlikowych);
+                _windowService.ShowWindow(vm, "Subiekt nexo - nierejestrowana");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_PACZKA_ZAGRANICZNA || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_PALETOWAYD)
+            {
+                var vm = new UstawieniaDokumentSnDoPaczkaZagranicznaViewModel(_bazaUstawienPlikowych);
+                _windowService.ShowWindow(vm, "Subiekt nexo -> zagr. do Unii");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_DPD)
+            {
+                // All three DPD variants share one view and view model. Only the settings class
+                // and the file read here differ, so each variant keeps its own stored header.
+                var staryNaglowek = _bazaUstawienPlikowych.ZPliku<UstawieniaDokumentSnDoListAllegroDpd>(UstawieniaDokumentSnDoListAllegroDpd.NAZWA_PLIKU);
+                var window = new UstawieniaDokumentSnDoListDPDView(new UstawieniaDokumentSnDoListDPDViewModel(_windowService, _subiekt, _bazaUstawienPlikowych, staryNaglowek, _messageService));
+                window.ShowDialog();
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_DPD)
+            {
+                var staryNaglowek = _bazaUstawienPlikowych.ZPliku<UstawieniaDokumentSnDoListDPD>(UstawieniaDokumentSnDoListDPD.NAZWA_PLIKU);
+                var window = new UstawieniaDokumentSnDoListDPDView(new UstawieniaDokumentSnDoListDPDViewModel(_windowService, _subiekt, _bazaUstawienPlikowych, staryNaglowek, _messageService));
+                window.ShowDialog();
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_DPD_PICKUP)
+            {
+                var staryNaglowek = _bazaUstawienPlikowych.ZPliku<UstawieniaDokumentSnDoListDpdPickup>(UstawieniaDokumentSnDoListDpdPickup.NAZWA_PLIKU);
+                var window = new UstawieniaDokumentSnDoListDPDView(new UstawieniaDokumentSnDoListDPDViewModel(_windowService, _subiekt, _bazaUstawienPlikowych, staryNaglowek, _messageService));
+                window.ShowDialog();
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_DSV)
+            {
+                // These are per-workstation settings from the settings store. The two leading
+                // zeros are passed as they stand. When no record exists yet, a new unsaved
+                // Ustawienie is built with the same kind and workstation. The view model therefore
+                // always receives an object it can edit and save.
+                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.NEXO_DO_DSV);
+                if (ustawienie == null)
+                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.NEXO_DO_DSV, Stanowisko = StanowiskoDoustawien.Get() };
+
+                var vm = new SubiektNexoDoDsvUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawien, ustawienie, AdminPrefs.Instance.GetIdZalogowanego());
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> DSV");
+                return;
+            }
+
+            // All six Allegro InPost variants open the same settings window. The window gets no
+            // method value, so these variants share their settings.
+            if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO
+                || metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO_KURIER
+                || metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO_KURIER_PACZKOMAT
+                || metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO_POBRANIE
+                || metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO_KURIER_PACZKOMAT_POBRANIE
+                || metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO_KURIER_POBRANIE)
+            {
+                var vm = new SubiektNexoDoAllegroInPostUstawieniaViewModel(_subiekt, _bazaUstawienPlikowych, _windowService);
+                _windowService.ShowWindow(vm, "Subiekt nexo -> Allegro InPost");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_APACZKA)
+            {
+                var window = new SubiektNexoDoApaczkaUstawieniaView();
+                window.ShowDialog();
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.DHL_ZWROT_PICH_PRZESYLKA)
+            {
+                var vm = new SubiektNexoDoListZwrotnyDhlUstawieniaViewModel(_bazaUstawienPlikowych);
+                _windowService.ShowWindow(vm, "Subiekt nexo -> DHL Zwrot");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_GEIS_CARGO)
+            {
+                var vm = SubiektNexoDoGeisCargoUstawieniaViewModel.DlaUstawienPlikowych();
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> GEIS CARGO");
+                return;
+            }
+
+            // Both GLS methods share one view. The view model receives metodaEnum, so it can still
+            // tell the two methods apart.
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_GLS_PR_RODZICS || metodaEnum == MetodaEksportuEnum.ALLEGRO_GLS_PR_RODZICS_POBRANIE)
+            {
+                var window = new SubiektNexoDoGlsUstawieniaView(new SubiektNexoDoGlsUstawieniaViewModel(_windowService, _subiekt, _messageService, _bazaUstawienPlikowych, metodaEnum));
+                window.ShowDialog();
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_GLS_DE)
+            {
+                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.NEXO_DO_GLS_DE);
+                if (ustawienie == null)
+                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.NEXO_DO_GLS_DE, Stanowisko = StanowiskoDoustawien.Get() };
+
+                var vm = new SubiektNexoDoGlsDeUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawien, ustawienie, AdminPrefs.Instance.GetIdZalogowanego());
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> GLS DE");
+                return;
+            }
+
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_GEIS_KURIER)
+            {
+                var vm = SubiektNexoDoGeisUstawieniaViewModel.DlaUstawienPlikowych();
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO - GEIS");
+                return;
+            }
+
+            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_DHL_PARCELSHOP_GDANSK)
+            {
+                // The settings are read here and written back only when the view model reports
+                // that it saved them. The write-back relies on ShowWindow returning only after the
+                // window has closed. If ShowWindow returned earlier, CzyZapisany would still hold
+                // its initial state, and any edits would not be written to the file.
+                var ustawienia = _bazaUstawienPlikowych.ZPliku<SubiektNexoDoDhlParcelShopUstawienia>(SubiektNexoDoDhlParcelShopUstawienia.NAZWA_PLIKU);
+                var vm = new SubiektNexoDoDhlParcelShopUstawieniaViewModel(ustawienia, _subiekt, _windowService);
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> DHL ParcelShop");
+                if (vm.CzyZapisany)
+                {
+                    _bazaUstawienPlikowych.DoPliku(ustawienia);
+                }
+            }
+
+
+            else if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_GEODIS_PL)
+            {
+                var vm = new SubiektNexoDoPwrUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawienPlikowych, metodaEnum);
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> OPREN PACZKA");
+
+            }
+            else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_WYGODNE_KURIERY_EKO)
+            {
+                // Only dictionary values with IdSlownika 117 are passed to this view. The cast
+                // assumes every item in WartosciSlownikowe is a WartoscSlownikaNazwaOpisId. Any
+                // other item type throws InvalidCastException.
+                var vm = new SubiektNexoDoPekaesUstawieniaViewModel(_historia.WartosciSlownikowe.Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 117).ToList(), _windowService, _messageService, _subiekt, _bazaUstawienPlikowych);
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> GEODIS");
+            }
+
+            else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_JAS)
+            {
+                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.NEXO_DO_JAS);
+                if (ustawienie == null)
+                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.NEXO_DO_JAS, Stanowisko = StanowiskoDoustawien.Get() };
+
+                var vm = new SubiektNexoDoJasUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawien, ustawienie, AdminPrefs.Instance.GetIdZalogowanego());
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> JAS FBG");
+
+            }
+            else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_POLKURIER)
+            {
+
+                // The carrier list is built from the Polkurier accounts of the current profile,
+                // with duplicates removed by GetUnikalneKodNazwaPrzewoznikow. The call is made
+                // directly on the result, so a profile with no stored account setting fails if
+                // that result is null.
+                List<KodNazwa> przewoznicy = _historia.PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.KONTA_POLKURIER).GetUnikalneKodNazwaPrzewoznikow();
+                var vm = new SubiektNexoDoPolkurierWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, przewoznicy);
+                _windowService.ShowWindow(vm, $"NEXO - {metoda.Nazwa}");
+            }
+
+            else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_SUUS)
+            {
+                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.NEXO_DO_SUUS);
+                if (ustawienie == null)
+                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.NEXO_DO_SUUS, Stanowisko = StanowiskoDoustawien.Get() };
+
+                var vm = new SubiektNexoDoSuusUstawieniaViewModel(_bazaUstawien, _windowService, _messageService, _subiekt, ustawienie, AdminPrefs.Instance.GetIdZalogowanego());
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> SUUS");
+
+            }
+
+            else if (metodaEnum == MetodaEksportuEnum.ŚWIAT_PRZESYŁEK_PACZKA_KURIERSKA || metodaEnum == MetodaEksportuEnum.ŚWIAT_PRZESYŁEK_ALLEGRO_KURER_48H)
+            {
+                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.NEXO_DO_ŚWIATPRZESYŁEK);
+                if (ustawienie == null)
+                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.NEXO_DO_ŚWIATPRZESYŁEK, Stanowisko = StanowiskoDoustawien.Get() };
+
+                var vm = new SubiektNexoDoSwiatPrzesylekUstawieniaViewModel(_windowService, _messageService, _subiekt, ustawienie, _bazaUstawien, AdminPrefs.Instance.GetIdZalogowanego());
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> ŚWIAT PRZESYŁEK");
+            }
+            else if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_KURIER3W1_EKONOMICZNA || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_KURIER3W1_PRIORYTETOWA
+                || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_KURIERUNIWERSALNA_EKONOMICZNA || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_KURIERUNIWERSALNA_PRIORYTETOWA
+                || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_KURIERUNIWERSALNADOBIERAJACPLATNOSC_EKONOMICZNA || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_ODBIOR_W_PUNKCIE_EKONOMICZNA || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_ODBIOR_W_PUNKCIE_PRIORYTETOWA || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_SMART_EKONOMICZNA || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_SMART_PRIORYTETOWA)
+            {
+                // Each WZA method has its own settings file, named by SubiektNexoDoWzaNazwyPlikow.
+                // The name is copied onto the loaded object so that a later save goes back to the
+                // same file and not to a default one.
+                string nazwaPliku = SubiektNexoDoWzaNazwyPlikow.Get(metodaEnum);
+                var ustawienia = _bazaUstawienPlikowych.ZPliku<SubiektNexoDoWzaUstawienia>(nazwaPliku);
+                ustawienia.NazwaPliku = nazwaPliku;
+                var vm = new SubiektNexoDoWzaUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawienPlikowych, ustawienia);
+                // This repeats the lookup already held in metoda for the same metodaEnum. The
+                // resulting title matches the one the next branch builds.
+                var metodaWza = MetodyEksportu.Instance.GetMetoda(metodaEnum);
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> " + metodaWza.Nazwa);
+
+            }
+
+            else if (metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_SMART_ECO || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_SMART_PRIORYTET
+                                                                            || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_SMART_TAXI_ECO
+                                                                            || metodaEnum == MetodaEksportuEnum.WZA_NIEKURIERSKA_48_PRI || metodaEnum == MetodaEksportuEnum.WZA_NIEKURIERSKA_48_ECO
+                                                                            || metodaEnum == MetodaEksportuEnum.WZA_NIEKURIERSKA_48_POBRANIE_PRI || metodaEnum == MetodaEksportuEnum.WZA_NIEKURIERSKA_48_POBRANIE_ECO ||
+                                                                            metodaEnum == MetodaEksportuEnum.WZA_GROMADA_EKO || metodaEnum == MetodaEksportuEnum.WZA_GROMADA_PRIORYTET ||
+                                                                            metodaEnum == MetodaEksportuEnum.WZA_GROMADA_POBRANIE_PRIORYTET || metodaEnum == MetodaEksportuEnum.WZA_GROMADA_POBRANIE_EKONOMICZNA)
+            {
+                string nazwaPliku = SubiektNexoDoWzaNazwyPlikow.Get(metodaEnum);
+                // These methods use the point-delivery settings type,
+                // SubiektNexoDoWzaPunktyUstawienia. Otherwise they follow the same file-per-method
+                // pattern and use the same view model as the branch above.
+                var ustawienia = _bazaUstawienPlikowych.ZPliku<SubiektNexoDoWzaPunktyUstawienia>(nazwaPliku);
+                ustawienia.NazwaPliku = nazwaPliku;
+                var vm = new SubiektNexoDoWzaUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawienPlikowych, ustawienia);
+                _windowService.ShowWindow(vm, "SUBIEKT NEXO -> " + metoda.Nazwa);
+
+            }
+            else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_WZA)
+            {
+
+                // The services come from every WZA account of the current profile, stored under
+                // the personal-pickup-address setting kind. As in the Polkurier branch, the result
+                // is used without a null check.
+                List<ReferencjaUslugiDostawyWza> oddstawienie = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.ALLEGRO_ADRES_ODBIORU_OSOBISTEGO_ALLEGRO_WZA).GetUslugiZeWszystkichKont();
+                var vm = new SubiektNexoDoWzaWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, oddstawienie);
+                _windowService.ShowWindow(vm, $"Subiekt nexo- {metoda.Nazwa}");
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// Each read of this property creates a new RelayCommand. A binding normally reads it once,
+        /// so this costs little in practice.
+        /// </summary>
+        public ICommand OtworzUstawieniaFedEx
+        {
+            get
+            {
+                return new RelayCommand(OtworzUstawieniaFedExExecute, CanOtworzUstawieniaFedExExecute);
+            }
+        }
+        public bool CanOtworzUstawieniaFedExExecute()
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using DorvaTor.View.COMMON.BASE;
+
+namespace DorvaTor.WFMAG.DO_GLS
+{
+    public class WfMagDoGlsUstawieniaViewModel : UstawieniaViewModelBase
+    {
+        public WfMagDoGlsUstawieniaViewModel()
+        {
+            // Settings are read once, when the view model is constructed, so the screen shows the
+            // values saved at that moment.
+            Ustawienia = WfMagDoGlsUstawienia.Odczytaj();
+        }
+
+        private WfMagDoGlsUstawienia ustawienia;
+        public WfMagDoGlsUstawienia Ustawienia
+        {
+            get => ustawienia;
+            set
+            {
+                if (Equals(ustawienia, value)) return;
+                ustawienia = value;
+                OnPropertyChanged(nameof(Ustawienia));
+            }
+        }
+
+        /// <summary>
+        /// Saves the edited settings before the base save runs; returning true lets the save
+        /// continue.
+        /// </summary>
+        public override bool PrzedZapisem()
+        {
+            Ustawienia.Zapisz();
+            return true;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.WFMAG.ENUMS;
+using System;
+
+namespace DorvaTor.WFMAG.KONWERTERY
+{
+    public class ZrodloNaRodzajDokumentuWfMag
+    {
+        /// <summary>
+        /// Only these three sources map to a document kind; any other source throws.
+        /// </summary>
+        public static RodzajDokumentuWfMag Konwertuj(Zrodlo zrodlo)
+        {
+            switch (zrodlo)
+            {
+                case Zrodlo.WAPROMAGDOKUMENT:
+                    return RodzajDokumentuWfMag.Handlowy;
+                case Zrodlo.WAPROMAGMWYPOZDOK:
+                    return RodzajDokumentuWfMag.Magazynowy;
+                case Zrodlo.WAPROMAGZAMOWIENIE:
+                    return RodzajDokumentuWfMag.Zamowienie;
+                default:
+                    throw new Exception($"Nie można przetłumaczyć źródła '{zrodlo}' na rodzaj dokumentu");
+            }
+        }
+
+        /// <summary>
+        /// This is the inverse of Konwertuj, so the two switches must be kept in step when a kind
+        /// is added.
+        /// </summary>
+        public static Zrodlo NaZrodlo(RodzajDokumentuWfMag rodzaj)
+        {
+
+            switch (rodzaj)
+            {
+                case RodzajDokumentuWfMag.Zamowienie:
+                    return Zrodlo.WAPROMAGZAMOWIENIE;
+                case RodzajDokumentuWfMag.Handlowy:
+                    return Zrodlo.WAPROMAGDOKUMENT;
+                case RodzajDokumentuWfMag.Magazynowy:
+                    return Zrodlo.WAPROMAGMWYPOZDOK;
+                default:
+                    throw new Exception($"Nie można przetłumaczyć rodzaju '{rodzaj}' na źródłodokumentu");
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using DorvaTor.Model.ALLEGRO.ENUMS;
+using DorvaTor.External.Allegro.REST.MODEL;
+using System;
+
+namespace DorvaTor.External.Allegro.REST.KONWERTERY
+{
+    public class OrderEventTypeKonwerter
+    {
+        /// <summary>
+        /// Maps the event type one to one by name. The default branch only catches values outside
+        /// the enum, for example a raw integer cast to it, or members added later without a case
+        /// here.
+        /// </summary>
+        public static TypZdarzeniaAllegroRest Konwertuj(OrderEventType status)
+        {
+            switch (status)
+            {
+                case OrderEventType.BOUGHT:
+                    return TypZdarzeniaAllegroRest.BOUGHT;
+                case OrderEventType.FILLED_IN:
+                    return TypZdarzeniaAllegroRest.FILLED_IN;
+                case OrderEventType.READY_FOR_PROCESSING:
+                    return TypZdarzeniaAllegroRest.READY_FOR_PROCESSING;
+                case OrderEventType.FULFILLMENT_STATUS_CHANGED:
+                    return TypZdarzeniaAllegroRest.FULFILLMENT_STATUS_CHANGED;
+                case OrderEventType.BUYER_CANCELLED:
+                    return TypZdarzeniaAllegroRest.BUYER_CANCELLED;
+                default:
+                    throw new InvalidOperationException($"Brak sposobu konwersji statusu zdarzenia: {status}");
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace DorvaTor.External.GlsHu
+{
+    public class Class1
+    {
+    }
+}

@@ -1,0 +1,299 @@
+using FirebirdSql.EntityFrameworkCore.Firebird.Infrastructure;
+using FirebirdSql.EntityFrameworkCore.Firebird.Metadata.Conventions.Internal;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.ChangeTracking;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata.Conventions;
+using Microsoft.EntityFrameworkCore.Query;
+using Microsoft.EntityFrameworkCore.Storage;
+using Microsoft.EntityFrameworkCore.Update.Internal;
+using Model;
+using Model.Baza.DbModels;
+using Model.Baza.KONWERTERY;
+using Model.OTHER.Helpers;
+using Model.OTHER.Wyjatki;
+using Model.WYDRUK_DEFINICJE.MODELE;
+using DorvaTor.Model.ALLEGRO.INTERFEJSY;
+using DorvaTor.Model.Baza.DbModels;
+using DorvaTor.Model.Baza.KONWERTERY;
+using DorvaTor.Model.EtykietyTekstem;
+using DorvaTor.Model.PaczkomatyInpost;
+using DorvaTor.Model.PRZEWOZNIK.DSV.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.GLS_DE.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.GLS_HU;
+using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.RUCH;
+using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.UPS;
+using DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY;
+using DorvaTor.ModelSTD;
+using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
+using DorvaTor.ModelSTD.COMON.ENUM;
+using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
+using DorvaTor.ModelSTD.INTERFEJSY;
+using DorvaTor.ModelSTD.KODY_KRESKOWE.INTERFEJSY;
+using DorvaTor.ModelSTD.MAGAZYN.INTERFEJSY;
+using DorvaTor.ModelSTD.NOSNIKI.INTERFEJSY;
+using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
+using DorvaTor.ModelSTD.PACZKI;
+using DorvaTor.ModelSTD.PAKOMATY.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.ABC;
+using DorvaTor.ModelSTD.PRZEWOZNIK.ABC.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.ABHIS.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.ABHIS_EXPRESS.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.APACZKA.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.ARAMEX.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.BALTIC_COURIER.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.BURSPOL.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.BURSPOL.MODELE;
+using DorvaTor.ModelSTD.PRZEWOZNIK.CDEK;
+using DorvaTor.ModelSTD.PRZEWOZNIK.CPN.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DIALOG;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DPD.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.E_CMR.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.ENELOGIC.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.ENELOGIC_KESESOGLU.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.ILMERO.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.JAS.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.MezenTR.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.MEZENTRI.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.MIEDZYNARODOWY.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.NINJAVAN.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.NOVA_POSHTA.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA;
+using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.OMNIVA.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.VALROVIA.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
+using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.POST_INT.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.POSTNL.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.QUICKPOST.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN_CLASSIC.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RUCH.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.SAY_CARGO.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
+using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.SELLIN_PL.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.SEUR_ES.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.TOPTRANS.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.TOPTRANSSP.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.TRAKER.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.UCOURIER.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.UPS_ES.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.UPS_UK.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.VIDT.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
+using DorvaTor.ModelSTD.PRZEWOZNIK.WZA.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.YOU_PL.INTERFEJSY;
+using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.SQL;
+using DorvaTor.ModelSTD.STATUSY;
+using DorvaTor.ModelSTD.STATUSY.INTERFEJSY;
+using DorvaTor.ModelSTD.STATUSY.MTRACK;
+using DorvaTor.ModelSTD.STATUSY.MTRACK.INTERFEJSY;
+using DorvaTor.ModelSTD.UZYTKOWNICY.INTERFEJSY;
+using DorvaTor.ModelSTD.WYDANIA.INTERFEJSY;
+using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
+using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.SCHEMATY;
+using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.SZABLONY;
+using DorvaTor.ModelSTD.WZA_APACZKA.INTERFEJSY;
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Dynamic;
+using System.Linq;
+
+namespace DorvaTor.Model.Baza
+{
+	public partial class BazaDanychPP : IDefinicjeWydrukowRepository, IEdycjaDefinicjiWydrukuRepository, DorvaTor.Model.ALLEGRO.INTERFEJSY.IHistoriaAllegroCore, IBazaOpakowania, IBazaKodowKreskowych, IHistoriaJasFbg, IHistoriaDsv, IHistoriaGlsDe, IHistoriaGlsHu, IUsuwanieListu, IHistoriaInPostShipX, IHistoriaNosniki, IHistoriaWza, IHistoriaStatusyDoObsluzenia, IHistoriaSchenker, ILokalizacjeRuch, DorvaTor.Model.PRZEWOZNIK.POST_INT.INTERFEJSY.IHistoriaPostInt, IHistoriaCzechLogistic, IPobieranieSlownikaCore, IHistoriaMagazynCore, IBazaDokumentowMagazynowych, IUzytkownicyPoKodzie, IUzytkownicyPoId, IHistoriaPacketa, IHistoriaRaben, IPobieranieNadan, DorvaTor.Model.PRZEWOZNIK.INTERFEJSY.IBazaPobierzDaneListuDoAnulowania, IHistoriaPolkurier, IHistoriaPharmalink, IHistoriaOlza, IUpsBazaTokenow, IUpsZapisywanieTokenu, IUpsPobieranieTokenu
+	{
+		#region polkurier pharmalink
+
+		/// <summary>
+		/// Lists Polkurier shipments of one account whose export date falls between dataOd and
+		/// dataDo, counting whole days. The result is ordered newest first and can be limited to
+		/// shipments without a tracking number or without a dispatch manifest.
+		/// </summary>
+		public List<WyswietlanyListPolkurier> GetListyPolkurier(bool bezNumeruListu, bool bezmanifestu, DateTime dataOd, DateTime dataDo, string guidKonta)
+		{
+			// The range is widened to whole days so callers can pass any time of day. For example,
+			// a dataOd of 14:30 becomes 00:00:00 that day, and a dataDo of 09:00 becomes 23:59:59
+			// on its day.
+			var dataOdMin = new DateTime(dataOd.Year, dataOd.Month, dataOd.Day, 00, 00, 00);
+			var dataDoMax = new DateTime(dataDo.Year, dataDo.Month, dataDo.Day, 23, 59, 59);
+
+			using (var kontekst = new FbDbContext(_connString))
+			{
+				var lp = kontekst.List;
+				var lppol = kontekst.PolkurierList;
+
+				// Each courier row shares its Id with the general shipment row, so an inner join
+				// keeps only shipments that have a row in both tables. Only active rows of the
+				// given account whose export time falls in the widened range are kept.
+				var listy0 = lp.Join(lppol, listId => listId.Id, polkurierId => polkurierId.Id, (listId, polkurierId) => new { Polkurier = polkurierId, Lp = listId })
+					.Where(x => x.Lp.Aktywny == "1" && x.Lp.GuidKonta == guidKonta && x.Lp.DataEksportu >= dataOdMin && x.Lp.DataEksportu <= dataDoMax);
+
+				// The optional filters combine with AND. Passing both flags keeps only shipments
+				// missing both the tracking number and the manifest number. A null, empty or
+				// whitespace value counts as missing.
+				if (bezNumeruListu == true)
+				{
+					listy0 = listy0.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerLp));
+				}
+
+				if (bezmanifestu == true)
+				{
+					listy0 = listy0.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerDwp));
+				}
+
+				// Ordering by descending Id puts the newest shipments first. ToList runs the query
+				// while the context is still open, because the context is disposed when the using
+				// block ends.
+				var listy = listy0.OrderByDescending(x => x.Lp.Id).ToList();
+
+				// Returning early avoids issuing the parcel query with an empty Id list. The
+				// caller always gets an empty list, never null.
+				if (listy.Any() == false)
+				{
+					return new List<WyswietlanyListPolkurier>();
+				}
+
+				List<WyswietlanyListPolkurier> outListy = new List<WyswietlanyListPolkurier>();
+
+				List<long> idListow = listy.Select(x => (long)x.Polkurier.Id).ToList();
+
+				// All parcels for the selected shipments are loaded in a single query rather than
+				// one query per shipment. They are then grouped in memory by IdList.
+				var paczki = kontekst.PolkurierPaczka.Where(x => idListow.Contains(x.IdList)).ToList();
+
+				foreach (var rekord in listy)
+				{
+					var paczkiTemp = paczki.Where(pk => pk.IdList == (long)rekord.Polkurier.Id).ToList();
+
+					WyswietlanyListPolkurier list = new WyswietlanyListPolkurier() { ID = (long)rekord.Lp.Id };
+
+					// standard refers to the same object as list, so the shared shipment fields
+					// filled through it end up on list. The courier-specific fields are filled
+					// next.
+					DaneNadania standard = list;
+					DaneNadaniaKonwerter.Uzupelnij(ref standard, rekord.Lp);
+					ListPolkurierKonwerter.UzupelnijWspolne(list, rekord.Polkurier);
+
+					outListy.Add(list);
+				}
+
+				return outListy;
+
+			}
+
+		}
+
+		/// <summary>
+		/// Loads one Pharmalink shipment by Id, together with its general shipment data and its
+		/// parcels. Throws if no Pharmalink row has this Id.
+		/// </summary>
+		public ListPharmalink GetListPharmalink(long id)
+		{
+			using (var kontekst = new FbDbContext(_connString))
+			{
+				var lppl = kontekst.PharmalinkList.FirstOrDefault(x => x.Id == id);
+				if (lppl == null)
+				{
+					throw new Exception($"Brak listu Pharmalink o id: {id}");
+				}
+
+				var lp = kontekst.List.FirstOrDefault(x => x.Id == id);
+
+				// Parcels are sorted by Id so they always come back in the same order.
+				List<PharmalinkPaczka> paczki = kontekst.PharmalinkPaczka.Where(x => x.IdList == (long)id).ToList();
+
+				ListPharmalink list = ListPharmalinkKonwerter.NaList(lppl, paczki.OrderBy(x => x.Id).ToList());
+
+				// The cast gives a reference to the same object, so the general shipment fields
+				// are copied onto the returned list.
+				var standard = (DaneNadania)list;
+				DaneNadaniaKonwerter.Uzupelnij(ref standard, lp);
+
+				return list;
+			}
+		}
+
+		/// <summary>
+		/// Lists Pharmalink shipments using the same rules as the Polkurier listing: one account,
+		/// whole-day date range, newest first, with optional filters for a missing tracking number
+		/// or a missing manifest.
+		/// </summary>
+		public List<WyswietlanyListPharmalink> GetListyPharmalink(bool bezNumeruListu, bool bezmanifestu, DateTime dataOd, DateTime dataDo, string guidKonta)
+		{
+			// Same whole-day widening as for Polkurier. The start is moved to 00:00:00 of dataOd,
+			// and the end to 23:59:59 of dataDo.
+			var dataOdMin = new DateTime(dataOd.Year, dataOd.Month, dataOd.Day, 00, 00, 00);
+			var dataDoMax = new DateTime(dataDo.Year, dataDo.Month, dataDo.Day, 23, 59, 59);
+
+			using (var kontekst = new FbDbContext(_connString))
+			{
+				var lp = kontekst.List;
+				var lppol = kontekst.PharmalinkList;
+
+				// The join is on the shared Id, as in the Polkurier query. The lambda names are
+				// reused from that query, but the rows here are Pharmalink rows.
+				var listy0 = lp.Join(lppol, listId => listId.Id, polkurierId => polkurierId.Id, (listId, polkurierId) => new { Polkurier = polkurierId, Lp = listId })
+					.Where(x => x.Lp.Aktywny == "1" && x.Lp.GuidKonta == guidKonta && x.Lp.DataEksportu >= dataOdMin && x.Lp.DataEksportu <= dataDoMax);
+
+				if (bezNumeruListu == true)
+				{
+					listy0 = listy0.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerLp));
+				}
+
+				if (bezmanifestu == true)
+				{
+					listy0 = listy0.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerDwp));
+				}
+
+				var listy = listy0.OrderByDescending(x => x.Lp.Id).ToList();
+
+				if (listy.Any() == false)
+				{
+					return new List<WyswietlanyListPharmalink>();
+				}
+
+				List<WyswietlanyListPharmalink> outListy = new List<WyswietlanyListPharmalink>();
+
+				// The Ids are collected so the parcels of every listed shipment can be loaded in
+				// one query.
+				List<long> idListow = listy.Select(x => (long)x.Polkurier.Id).ToList();
+
+				var paczki = kontekst.PharmalinkPaczka.Where(x => idListow.Contains(x.IdList)).ToList();
+
+				foreach (var rekord in listy)
+				{
+					var paczkiTemp = paczki.Where(pl => pl.IdList == (long)rekord.Polkurier.Id).ToList();
+
+					WyswietlanyListPharmalink list = new WyswietlanyListPharmalink() { ID = (long)rekord.Lp.Id };
+
+					DaneNadania standard = list;
+					DaneNadaniaKonwerter.Uzupelnij(ref standard, rekord.Lp);
+					ListPharmalinkKonwerter.UzupelnijWspolne(list, rekord.Polkurier);
+
+					outListy.Add(list);
+				}
+
+				return outListy;
+
+			}
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,74 @@
+using System;
+using DorvaTor.External.Geis;
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.Etykietator.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.GEIS.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
+
+namespace DorvaTor.Model.Etykietator.EKSPORTERY
+{
+	/// <summary>
+	/// Geis service calls with no view; every argument is checked for null before use.
+	/// </summary>
+	public class DoGeisBezView : IGeisZEtykietatora
+	{
+		private IObslugaBledowKonwersji _obslugaBledowPrzetwarzania;
+
+
+		public DoGeisBezView(IObslugaBledowKonwersji obslugaBledowPrzetwarzania)
+		{
+			_obslugaBledowPrzetwarzania = obslugaBledowPrzetwarzania ?? throw new ArgumentNullException(nameof(obslugaBledowPrzetwarzania));
+		}
+		
+		public StanPrzygotowaniaListu ZapiszList(ListGeis list, KontoGeis konto, IBledyPrzetwarzaniaKontener bledyPrzetwarzania)
+		{
+			if (list == null)
+			{
+				throw new ArgumentNullException(nameof(list));
+			}
+			
+			if (konto == null)
+			{
+				throw new ArgumentNullException(nameof(konto));
+			}
+
+			if (bledyPrzetwarzania == null)
+			{
+				throw new ArgumentNullException(nameof(bledyPrzetwarzania));
+			}
+			
+			// Stops before any network call if the collected conversion errors say not to
+			// continue.
+			if (!_obslugaBledowPrzetwarzania.CzyKontynuowac(bledyPrzetwarzania))
+			{
+				return StanPrzygotowaniaListuZEtykieta.DlaBledowKonwersji(bledyPrzetwarzania.GetList());
+			}
+
+			StanPrzygotowaniaListu przygotowanieList = new GeisApiService(konto).PrzygotujList(list);
+			
+			return przygotowanieList;
+		}
+
+
+
+		/// <summary>
+		/// numerListu is not checked here; the service call gets it as is.
+		/// </summary>
+		public StanOdpowiedziPobraniaPlikow Drukuj(string numerListu, KontoGeis konto)
+		{
+			if (konto == null)
+			{
+				throw new ArgumentNullException(nameof(konto));
+			}
+
+			// Label options are fixed: Logistic130 channel, PDF, R200 resolution, normal position;
+			// changing them changes every Geis label.
+			StanOdpowiedziPobraniaPlikow wydrukEtykiety = new GeisApiService(konto).DrukujEtykiete(KanalDystrybucjiGeis.Logistic130, numerListu, FormatEtykietyGeis.PDF, RozdzielczoscEtykietyGeis.R200, PozycjaEtykietyGeis.Normalna);
+
+			return wydrukEtykiety;
+		}
+	}
+}

@@ -1,0 +1,393 @@
+using System;
+using System.Linq;
+using DorvaTor.Model.ALLEGRO.OPERACJE;
+using DorvaTor.Model.Baza.HELPERS;
+using DorvaTor.Model.COMMON.ENUMS;
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.Model.Etykietator._POMOCNICZE;
+using DorvaTor.Model.Etykietator.EKSPORTERY;
+using DorvaTor.Model.Etykietator.INTERFEJSY;
+using DorvaTor.Model.Etykietator.KONTA;
+using DorvaTor.Model.Etykietator.PARAMETRY;
+using DorvaTor.Model.Etykietator.POLA;
+using DorvaTor.Model.HISTORIA;
+using DorvaTor.Model.HISTORIA.INTERFEJSY;
+using DorvaTor.Model.HISTORIA.OPERACJE;
+using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.ALLEGRO;
+using DorvaTor.Model.PRZEWOZNIK.ALLEGRO.OPCJE;
+using DorvaTor.Model.PRZEWOZNIK.COMMON;
+using DorvaTor.Model.PRZEWOZNIK.COMMON.LISTA;
+using DorvaTor.Model.PRZEWOZNIK.COMMON.NAKLEJKI;
+using DorvaTor.Model.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.DHL;
+using DorvaTor.Model.PRZEWOZNIK.DPD;
+using DorvaTor.Model.PRZEWOZNIK.DPD.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.EUROHERMES;
+using DorvaTor.Model.PRZEWOZNIK.EUROHERMES.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.FEDEX;
+using DorvaTor.Model.PRZEWOZNIK.FEDEX.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.GEIS.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.GLS;
+using DorvaTor.Model.PRZEWOZNIK.GLS.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.INPOST;
+using DorvaTor.Model.PRZEWOZNIK.INPOST.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
+using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.OLZA;
+using DorvaTor.Model.PRZEWOZNIK.PACKETA;
+using DorvaTor.Model.PRZEWOZNIK.PACKETA.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
+using DorvaTor.Model.PRZEWOZNIK.PEKAES;
+using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using DorvaTor.Model.PRZEWOZNIK.POST_INT.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.RABEN;
+using DorvaTor.Model.PRZEWOZNIK.RUCH;
+using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.SCHENKER;
+using DorvaTor.Model.PRZEWOZNIK.SCHENKER.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.SUUS;
+using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK;
+using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.UPS;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.COMON.ENUMS;
+using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
+using DorvaTor.ModelSTD.INTERFEJSY;
+using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
+using DorvaTor.ModelSTD.PRZEWOZNIK.ALLEGRO.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GLS.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PACZKOKMATY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PEKAES.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK;
+using DorvaTor.ModelSTD.PRZEWOZNIK.POST_INT.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RUCH.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
+using DorvaTor.ModelSTD.PRZEWOZNIK.SUUS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.SWIAT_PRZESYLEK.INTERFEJSY;
+using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+
+namespace DorvaTor.Model.Etykietator
+{
+    /// <summary>
+    /// Entry point that turns one parcel from the label-printing station into a prepared shipment
+    /// with labels. It picks one carrier exporter from the chosen export method and carrier
+    /// account, then hands the work to it.
+    /// </summary>
+    public class EksportZEtykietatora : IEksportPrzesylkiZEtykietatora
+    {
+        private readonly IBazaUstawien _ustawienia;
+        private readonly IHistoriaDodajList _historiaListow;
+        private readonly IHistoriaSlownikKrajow _sloKrajow;
+        /// <summary>
+        /// File-based settings for the label station. Most exporters get this one, and Packeta also
+        /// reads its print settings from it.
+        /// </summary>
+        private readonly ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych _bazaUstawienPlikowychEtykietatora;
+        /// <summary>
+        /// A second file-based settings store. Only the PostInt branch receives it, so it must not
+        /// be swapped with the label-station store.
+        /// </summary>
+        private readonly ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych _bazaUstawienPlikowychPP;
+        private readonly HISTORIA.IPocztaWyszukiwaniePlacowek _placowkiPoczty;
+        private readonly PRZEWOZNIK.RUCH.INTERFEJSY.ILokalizacjeRuch _lokalizacjeRuch;
+        private readonly IZapisywanieDanychListu _zapisywarka;
+        private readonly IHistoriaOgolna _historiaOgolna;
+        private readonly ModelSTD.HISTORIA.INTERFEJSY.IHistoriaSlownikiOdczyt _slowniki;
+        private readonly PRZEWOZNIK.UPS.INTERFEJSY.IUpsBazaTokenow _bazaTokenowUps;
+
+        /// <summary>
+        /// Every dependency is required. A null argument throws ArgumentNullException here, so the
+        /// exporters built later never get a null service.
+        /// </summary>
+        public EksportZEtykietatora(IBazaUstawien ustawienia, IHistoriaDodajList historiaListow,
+            IHistoriaSlownikKrajow sloKrajow, ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych bazaUstawienPlikowych,
+            HISTORIA.IPocztaWyszukiwaniePlacowek placowkiPoczty,
+            PRZEWOZNIK.RUCH.INTERFEJSY.ILokalizacjeRuch lokalizacjeRuch,
+            ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych bazaUstawienPlikowychPP,
+            IZapisywanieDanychListu zapisywarka, IHistoriaOgolna historiaOgolna,
+            ModelSTD.HISTORIA.INTERFEJSY.IHistoriaSlownikiOdczyt slowniki,
+            PRZEWOZNIK.UPS.INTERFEJSY.IUpsBazaTokenow bazaTokenowUps)
+        {
+            _ustawienia = ustawienia ?? throw new ArgumentNullException(nameof(ustawienia));
+            _historiaListow = historiaListow ?? throw new ArgumentNullException(nameof(historiaListow));
+            _sloKrajow = sloKrajow ?? throw new ArgumentNullException(nameof(sloKrajow));
+            _bazaUstawienPlikowychEtykietatora = bazaUstawienPlikowych ?? throw new ArgumentNullException(nameof(bazaUstawienPlikowych));
+            _placowkiPoczty = placowkiPoczty ?? throw new ArgumentNullException(nameof(placowkiPoczty));
+            _lokalizacjeRuch = lokalizacjeRuch ?? throw new ArgumentNullException(nameof(lokalizacjeRuch));
+            _bazaUstawienPlikowychPP = bazaUstawienPlikowychPP ?? throw new ArgumentNullException(nameof(bazaUstawienPlikowychPP));
+            _zapisywarka = zapisywarka ?? throw new ArgumentNullException(nameof(zapisywarka));
+            _historiaOgolna = historiaOgolna ?? throw new ArgumentNullException(nameof(historiaOgolna));
+            _slowniki = slowniki ?? throw new ArgumentNullException(nameof(slowniki));
+            _bazaTokenowUps = bazaTokenowUps ?? throw new ArgumentNullException(nameof(bazaTokenowUps));
+        }
+
+        /// <summary>
+        /// Branches are tested top to bottom and the first match returns. Checks on
+        /// method.Interfejs (Poczta Polska, Czech Logistic, Olza) run before the checks on the
+        /// metoda value. A metoda whose interface is one of these therefore never reaches a later
+        /// metoda branch. Packeta and WysylamZAllegro are also matched by interface, but only after
+        /// the metoda checks above them.
+        /// </summary>
+        public StanPrzygotowaniaListuZEtykietami PrzygotujListZEtykietami(OdczytaneParametryStaleZeZrodla parametry,
+            DoceloweParametryListu wyznaczone, IZawartoscPola pola)
+        {
+            var metoda = wyznaczone.DocelowaMetodaEksportu;
+            var guid = wyznaczone.DoceloweGuidKontaPrzewoznika;
+
+            // These three objects are created once per call and shared by the exporter the branch
+            // builds. bledy collects processing errors for that one parcel, so it must not be
+            // reused between calls.
+            var wybiorca = new WyborKontaBezView();
+            var bledy = new PRZEWOZNIK.COMMON.INTERFEJSY.BledyPrzetwarzaniaKontener();
+            var services = new ObslugaBledowKonwersji();
+
+            // Only methods offered for the Etykietator source are looked up. A method that exists
+            // elsewhere but is not listed for this source is treated as unavailable.
+            var ms = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.Etykietator);
+            // FirstOrDefault takes the first entry with this metoda. If the list holds duplicates,
+            // only the first entry's Interfejs decides the branch.
+            var method = ms.FirstOrDefault(x => x.Metoda == metoda);
+
+            // An unknown or unavailable method stops here, before any exporter or settings are
+            // touched.
+            if (method == null)
+            {
+                throw new Exception($"Metoda {metoda} nie jest dostępna.");
+            }
+
+            // Poczta Polska is chosen by interface, not by metoda, so every method mapped to that
+            // interface goes to this exporter. Only this branch gets a pickup-point helper built
+            // over the post office lookup.
+            if (method.Interfejs == InterfejsPrzewoznika.PocztaPolskaApi)
+            {
+                return DoENadawcy.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, _sloKrajow,
+                    new DoENadawcyBezView(), wybiorca, pola, new PunktyOdbioruBezView(_placowkiPoczty), bledy, _zapisywarka,
+                    _bazaUstawienPlikowychEtykietatora);
+            }
+
+            if (method.Interfejs == InterfejsPrzewoznika.CzechLogistic)
+            {
+                // Within Czech Logistic, ListWPunkcie uses the EMag exporter, which takes no
+                // delivery-method id. Every other Czech Logistic method goes to the standard
+                // exporter and does pass IdSposobuDostawyPrzewoznika.
+                if (metoda == MetodaEksportuEnum.ListWPunkcie)
+                {
+                    var tmpA = new DoCzechLogisticEMagBezView(services);
+                    var tmpB = new DoCzechLogisticEMag(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
+                    return tmpB.Eksportuj(parametry, metoda, guid);
+                }
+                else
+                {
+                    var tmpA = new DoCzechLogisticBezView(services);
+                    var tmpB = new DoCzechLogistic(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
+                    return tmpB.Eksportuj(parametry, metoda, wyznaczone.IdSposobuDostawyPrzewoznika, guid);
+                }
+            }
+
+            if (method.Interfejs == InterfejsPrzewoznika.Olza)
+            {
+                // Olza, like standard Czech Logistic, also needs the carrier's delivery-method id
+                // from the resolved parameters.
+                var tmpA = new DoOlzaLogisticBezView(services);
+                var tmpB = new DoOlzaLogistic(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
+                return tmpB.Eksportuj(parametry, metoda, wyznaczone.IdSposobuDostawyPrzewoznika, guid);
+            }
+
+            if (metoda == MetodaEksportuEnum.Dhl24Api)
+            {
+                var dhl = new DoDhl24BezView(services);
+                // The packaging-type mapping is built fresh on each call from the current settings
+                // and dictionaries. The same happens in the Pharmalink, Raben, Schenker, UPS and
+                // WysylamZAllegro branches.
+                var mapowanieRodzajuOpakowania = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
+                return new DoDhl24(_ustawienia, _historiaListow, pola, dhl, wybiorca, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowania).Eksportuj(parametry, metoda, guid, bledy);
+            }
+
+            if (metoda == MetodaEksportuEnum.DpdWebApi)
+            {
+                IDpd tmpA = new DoDpdApiBezView(services);
+                return
+                    DoDpdWebApi.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, bledy, pola,
+                        _zapisywarka);
+            }
+            if (metoda == MetodaEksportuEnum.EurohermesApi)
+            {
+                IEurohermesZEtykietatora tmpA = new DoEurohermesBezView(services);
+                return DoEurohermes.Przygotuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, pola,
+                    _sloKrajow, _bazaUstawienPlikowychEtykietatora, bledy, _zapisywarka);
+            }
+            if (metoda == MetodaEksportuEnum.FedexApi)
+            {
+                IFedexZEtykietatora tmpA = new DoFedExBezView(services);
+                return DoFedEx.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola, tmpA, wybiorca,
+                    _sloKrajow, bledy, _zapisywarka);
+            }
+            if (metoda == MetodaEksportuEnum.Geis)
+            {
+                IGeisZEtykietatora tmpA = new DoGeisBezView(services);
+                return new DoGeis(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka).Eksportuj(parametry,
+                    metoda,
+                    guid, bledy);
+            }
+            if (metoda == MetodaEksportuEnum.EtykietaGlsPl)
+            {
+                // Unlike most branches, this helper is built without the conversion-error service.
+                IGlsZEtykietatora tmpA = new DoGlsPlBezView();
+                return DoGlsPl.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola,
+                    bledy, _zapisywarka);
+            }
+            // Three GLS HU methods share one exporter, which receives the metoda and decides how
+            // to treat each one.
+            if (metoda == MetodaEksportuEnum.GlsHuApi || metoda == MetodaEksportuEnum.GlsHuArchiwum ||
+                metoda == MetodaEksportuEnum.GlsHuUtworzonePrzesylki)
+            {
+                var tmpA = new DoGlsHuBezView();
+                return new DoGlsHu(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _bazaUstawienPlikowychEtykietatora,
+                    _zapisywarka).Eksportuj(parametry, metoda, guid);
+            }
+            if (metoda == MetodaEksportuEnum.EtykietaGlsDe)
+            {
+                var tmpA = new DoGlsDeBezView(services);
+                return new DoGlsDe(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _bazaUstawienPlikowychEtykietatora,
+                    _zapisywarka).Eksportuj(parametry, metoda, guid);
+            }
+
+            if (metoda == MetodaEksportuEnum.EtykietaInPostWebTrucker)
+            {
+                IWebTruckerZEtykietatora tmpA = new DoInPostWebTruckerBezView();
+                // WebTrucker receives neither the field contents nor the error container, so
+                // errors are not gathered in bledy on this path.
+                return DoInPost.DoInPostWebTrucker(parametry, metoda, guid, _ustawienia, _historiaListow,
+                    tmpA, wybiorca, _sloKrajow, _zapisywarka);
+            }
+            if (metoda == MetodaEksportuEnum.InPostAPIManager)
+            {
+                IPaczkomatyZEtykietatora tmpA = new DoInPostManagerBezView();
+                // The InPost manager path gets no country dictionary and no data-saving service.
+                return DoInPost.DoInPostManger(parametry, metoda, guid, _ustawienia, _historiaListow,
+                    pola, bledy, tmpA, wybiorca);
+            }
+            if (method.Interfejs == InterfejsPrzewoznika.Packeta)
+            {
+                // Packeta print settings are read from the settings file on every call, so changes
+                // to the file apply to the next parcel without a restart.
+                var ustawieniaWydrukuPacketa = _bazaUstawienPlikowychEtykietatora.ZPliku<UstawieniaWydrukuPacketa>(UstawieniaWydrukuPacketa.NAZWA_PLIKU);
+                IPacketaZEtykietatora packeta = new DoPacketaBezView(services, ustawieniaWydrukuPacketa);
+                return new DoPacketa(_ustawienia, _historiaListow, packeta, wybiorca, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Przygotuj(parametry, metoda,
+                    guid, bledy);
+            }
+            if (metoda == MetodaEksportuEnum.ListRuchPwr)
+            {
+                PRZEWOZNIK.RUCH.IRuchZEtykietatora tmpA = new DoRuchPwrBezView(services, _lokalizacjeRuch);
+                return DoRuchPwr.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola, tmpA,
+                    wybiorca, _sloKrajow, bledy, _zapisywarka);
+            }
+            // Every ShipX variant (locker, parcel or courier order, PDF or ZPL label) goes to one
+            // exporter. The exporter receives the metoda to tell the variants apart.
+            if (metoda == MetodaEksportuEnum.InPostZlecenieNaPaczkomacieEtykietaPDF ||
+                metoda == MetodaEksportuEnum.InPostZlecenieNaPaczkomacieEtykietaZPL ||
+                metoda == MetodaEksportuEnum.InPostZlecenieNaPaczkeEtykietaPDF ||
+                metoda == MetodaEksportuEnum.InPostZlecenieNaPaczkeEtykietaZPL ||
+                metoda == MetodaEksportuEnum.InPostZlecenieNaKurieraEtykietaPDF)
+            {
+                IInPostShipXZEtykietatora tmpA = new DoInPostShipXBezView(services);
+                return new DoInPostShipX(_ustawienia, _historiaListow, tmpA, wybiorca, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka)
+                    .DoShipX(parametry, metoda, guid, bledy);
+            }
+            if (metoda == MetodaEksportuEnum.ListPekaes)
+            {
+                IPekaesZEtykietatora tmpA = new DoPekaesBezView(services);
+                return DoPekaes.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA,
+                    wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
+            }
+            if (metoda == MetodaEksportuEnum.ListPharmalinkPoland)
+            {
+                IPharmalinkZEtykietatora tmpA = new DoPharmalinkBezView(services);
+                var mapowanieRodzajuOpakowania = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
+                return new DoPharmalink(_ustawienia,_historiaListow,pola,tmpA,wybiorca,_sloKrajow,_zapisywarka,mapowanieRodzajuOpakowania).Eksportuj(parametry,metoda,guid,bledy);
+            }
+            // The six PostInt methods, including the Focus and cash-on-delivery variants, share
+            // one exporter.
+            if (metoda == MetodaEksportuEnum.PostInEPaczka || metoda == MetodaEksportuEnum.PostInEMiedzynarodowa ||
+                metoda == MetodaEksportuEnum.PostInEPaczkaFocus || metoda == MetodaEksportuEnum.PostInEMiedzynarodowaFocus ||
+                metoda == MetodaEksportuEnum.PostInLPPobranie || metoda == MetodaEksportuEnum.PostInLPPobranieFocus)
+            {
+                IPostIntZEtykietatora tmpA = new DoPostIntBezView(services);
+                return DoPostInt.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola,
+                    tmpA, wybiorca, _sloKrajow, bledy, _bazaUstawienPlikowychPP, _zapisywarka);
+            }
+            if (metoda == MetodaEksportuEnum.ListRaben)
+            {
+                // Raben needs three extra inputs, all read from the current profile and
+                // dictionaries before the exporter is built: the saved packaging dictionary, the
+                // parcel descriptions and the premises descriptions.
+                var opakowaniaRaben = _ustawienia.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.SlownikOpakowanRaben);
+                var opisyPaczekDlaRabena = SlownikiHelpers.GetNazwaOpis(_slowniki.PobierzWartosciSlownikowe(SlownikDefionowany.LpOpisPrzesylkiRaben));
+                var opisLokaluDlaRaben = SlownikiHelpers.GetNazwaOpis(_slowniki.PobierzWartosciSlownikowe(SlownikDefionowany.LpOpisLokaluRaben));
+
+                var mapowanieRodzajuOpakowania = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
+                var tmpA = new DoRabenBezView(services);
+                return new DoRaben(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowania, opakowaniaRaben, opisyPaczekDlaRabena, opisLokaluDlaRaben).Eksportuj(parametry, metoda, guid, bledy);
+            }
+            if (metoda == MetodaEksportuEnum.ListSchenker)
+            {
+                // Schenker takes only the saved packaging list from the current profile setting
+                // and passes it to its helper.
+                var opakowaniaSchenker = _ustawienia.PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.ZapisaneOpakowaniaSchenker).Opakowania;
+                var mapowanieRodzajuOpakowania = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
+
+                ISchenkerZEtykietatora tmpA = new DoSchenkerBezView(services, opakowaniaSchenker);
+                return new DoSchenker(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowania).Eksportuj(parametry, metoda, guid, bledy);
+            }
+            if (metoda == MetodaEksportuEnum.Suus)
+            {
+                ISuusZEtykietatora tmpA = new DoSuusBezView(services);
+                return new DoSuus(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka).Eksportuj(parametry, metoda, guid, bledy);
+            }
+            if (metoda == MetodaEksportuEnum.SwiatPrzesylekApiEtykietaZPL ||
+                metoda == MetodaEksportuEnum.SwiatPrzesylekApiEtykietaPDF)
+            {
+                // The Świat Przesyłek API helper is built without the error service. Field
+                // contents and bledy are not passed on this path either.
+                ISwiatPrzesylek api = new DoSwiatPrzesylekApi();
+                return DoSwiatPrzesylek.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, api,
+                    wybiorca, _sloKrajow, _zapisywarka);
+            }
+            if (metoda == MetodaEksportuEnum.Ups)
+            {
+                // The UPS helper also gets the token store, which only this branch uses.
+                IUpsZEtykietatora tmpA = new DoUpsBezView(services, _bazaTokenowUps);
+                var mapowanieRodzajuOpakowaniaService = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
+                return DoUps.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, _zapisywarka, pola, bledy, mapowanieRodzajuOpakowaniaService);
+            }
+            // This branch is matched by interface and is the last one. Any method whose metoda was
+            // already handled above never gets here.
+            if (method.Interfejs == InterfejsPrzewoznika.WysylamZAllegro)
+            {
+                var allHis = new HistoriaAllegro(_historiaOgolna);
+                // A single HistoriaAllegro instance is passed for both history parameters, so both
+                // roles share the same state.
+                var tmpA = new DoWzaBezView(services, allHis, allHis);
+                var mapowanieRodzajuOpakowaniaService = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
+                return new DoWza(_ustawienia, _historiaListow, tmpA, wybiorca, pola, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowaniaService).Przygotuj(parametry, metoda, guid,
+                    bledy);
+            }
+
+            // Reached when the method is available for the label station but no branch handles it.
+            // Adding a method to the available list therefore also needs a branch here.
+            throw new Exception($"Nie ma możliwości przygotowania listu dla metody: {metoda}");
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using DorvaTor.ModelSTD.ATRYBUTY.ENUMS;
+using System.ComponentModel;
+
+namespace DorvaTor.ModelSTD.ATRYBUTY
+{
+  [Serializable]
+  public class  OperacjaNaAtryucieZaokraglijWGore : OperacjaNaAtrybucieBase, INotifyPropertyChanged
+  {
+    public OperacjaNaAtryucieZaokraglijWGore() : base()
+    {
+      this.Rodzaj = RodzajOperacji.ZaokraglijRzeczywistaWGore;
+      this.OperacjaZ = RodzajAtrybutu.LiczbaRzeczywista;
+      this.OperacjaDo = RodzajAtrybutu.LiczbaRzeczywista;
+      this.NazwaOperacji = "Zaokrąglij w górę";
+    }
+
+    public override string GetNazwa()
+    {
+      return NazwaOperacji;
+    }
+
+    public override object Wykonaj(object wartosc)
+    {
+      var rodzajWartosci = wartosc.GetType();
+      // Only a boxed decimal is accepted. A double or int holding the same number is rejected, not
+      // converted.
+      if (rodzajWartosci != typeof(decimal))
+      {
+        throw new InvalidOperationException($"Wartosć {wartosc} ma inny typ {rodzajWartosci} niż oczekiwany 'decimal' w operacji {this.NazwaOperacji} ({this.Rodzaj})");
+      }
+      // Ceiling rounds toward positive infinity: 2.1 gives 3 and -2.7 gives -2.
+      var wynik = System.Math.Ceiling((decimal)wartosc);
+      return wynik;
+    }
+
+    [field: NonSerialized]
+    public event PropertyChangedEventHandler PropertyChanged;
+
+    protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+    {
+      this.PropertyChanged?.Invoke(this, eventArgs);
+    }
+
+  }
+}

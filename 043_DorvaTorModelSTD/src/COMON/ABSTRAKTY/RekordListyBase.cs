@@ -1,0 +1,64 @@
+using System;
+using System.ComponentModel;
+
+namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
+{
+    /// <summary>
+    /// Base for list rows, holding row number LP and a selection flag. Both raise PropertyChanged
+    /// only when the value changes.
+    /// </summary>
+    [Serializable]
+    public abstract class RekordListyBase : INotifyPropertyChanged
+    {
+        private int lP;
+        private bool zaznaczony;
+
+        /// <summary>
+        /// The event's backing field is excluded from serialization, so subscribers are not
+        /// serialized with the row. A deserialized row starts with none.
+        /// </summary>
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public RekordListyBase()
+        {
+        }
+
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            PropertyChanged?.Invoke(this, eventArgs);
+        }
+
+        public int LP
+        {
+            get { return lP; }
+
+            set
+            {
+                if (lP == value)
+                {
+                    return;
+                }
+
+                lP = value;
+                OnPropertyChanged(Ig.LP);
+            }
+        }
+
+        public bool Zaznaczony
+        {
+            get { return zaznaczony; }
+
+            set
+            {
+                if (zaznaczony == value)
+                {
+                    return;
+                }
+
+                zaznaczony = value;
+                OnPropertyChanged(Ig.Zaznaczony);
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace DorvaTor.ModelSTD.LOGER.ENUMS
+{
+    /// <summary>
+    /// Log kinds in ascending order of weight, with BLAD highest. The numbers are kept apart so
+    /// that new kinds can be inserted.
+    /// </summary>
+    public enum TypLogu
+    {
+        INFORMACJA = 10,
+        WYDAJNOSC_METODY = 50,
+        WYDAJNOSC_OPERACJA = 55,
+        WAZNA_INFORMACJA = 100,
+        KOMUNIKATY = 200,
+        SQL_ZEWNETRZNY = 300,
+        SQL_WLASNY = 400,
+        BLAD = 1000
+    }
+}

@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
+{
+    /// <summary>
+    /// Sender address with change notification. Unlike KontrahentDhl24 it has no country code. It
+    /// is marked serializable, but the handler field is excluded.
+    /// </summary>
+    [Serializable]
+    public class NadawcaDhl24 : INotifyPropertyChanged
+    {
+        #region pola
+
+        private string nazwa;
+        private string kodPocztowy;
+        private string miasto;
+        private string ulica;
+        private string numerDomu;
+        private string numerLokalu;
+        private string nazwisko;
+        private string email;
+        private string telefon;
+
+        /// <summary>
+        /// Subscribers are not serialized. After deserialization the field is null and no one is
+        /// subscribed, so raising the event has to check for null.
+        /// </summary>
+        [NonSerialized]
+        private PropertyChangedEventHandler propertyChanged;
+
+        #endregion
+        #region własności
+
+        public string Nazwa
+        {
+            get { return nazwa; }
+            set
+            {
+                // Ordinal comparison, so a change in letter case raises a change. Setting the same
+                // text again raises nothing.
+                if (string.Equals(nazwa, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                nazwa = value;
+                OnPropertyChanged(ig.Nazwa);
+            }
+        }
+
+        public string KodPocztowy
+        {
+            get { return kodPocztowy; }
+            set
+            {
+                if (string.Equals(kodPocztowy, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                kodPocztowy = value;
+                OnPropertyChanged(ig.KodPocztowy);
+            }
+        }
+
+        public string Miasto
+        {
+            get { return miasto; }
+            set
+            {
+                if (string.Equals(miasto, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                miasto = value;
+                OnPropertyChanged(ig.Miasto);
+            }
+        }
+
+        public string Ulica
+        {
+            get { return ulica; }
+            set
+            {
+                if (string.Equals(ulica, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                ulica = value;
+                OnPropertyChanged(ig.Ulica);
+            }
+        }
+
+        public string NumerDomu
+        {
+            get { return numerDomu; }
+            set
+            {
+                if (string.Equals(numerDomu, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                numerDomu = value;
+                OnPropertyChanged(ig.NumerDomu);
+            }
+        }
+
+        public string NumerLokalu
+        {
+            get { return numerLokalu; }
+            set
+            {
+                if (string.Equals(numerLokalu, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                numerLokalu = value;
+                OnPropertyChanged(ig.NumerLokalu);
+            }
+        }
+
+        public string Nazwisko
+        {
+            get { return nazwisko; }
+            set
+            {
+                if (string.Equals(nazwisko, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                nazwisko = value;
+                OnPropertyChanged(ig.Nazwisko);
+            }
+        }
+
+        public string Email
+        {
+            get { return email; }
+            set
+            {
+                if (string.Equals(email, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                email = value;
+                OnPropertyChanged(ig.Email);
+            }
+        }
+
+        public string Telefon
+        {
+            get { return telefon; }
+            set
+            {
+                if (string.Equals(telefon, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+                telefon = value;
+                OnPropertyChanged(ig.Telefon);
+            }
+        }
+
+        #endregion
+        #region zdarzenia
+
+        /// <summary>
+        /// Explicit accessors that update the handler without a lock. Delegates are immutable, so
+        /// Combine and Remove build a new one, and CompareExchange swaps it in only if the field
+        /// still holds the value that was read.
+        /// </summary>
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            add
+            {
+                var befOrg = this.propertyChanged;
+                PropertyChangedEventHandler objA;
+                do
+                {
+                    // If another thread changed the field between the read and the swap, the loop
+                    // retries with the newer value, so no subscription is lost.
+                    objA = befOrg;
+                    PropertyChangedEventHandler finVl = (PropertyChangedEventHandler) Delegate.Combine(objA, value);
+                    befOrg = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, finVl, objA);
+                } while ((object) befOrg != (object) objA);
+            }
+            remove
+            {
+                var objA = this.propertyChanged;
+                PropertyChangedEventHandler objB;
+                do
+                {
+                    // Same retry as in add. Removing a handler that was never added leaves the
+                    // delegate unchanged and ends after one pass.
+                    objB = objA;
+                    PropertyChangedEventHandler finVl = (PropertyChangedEventHandler) Delegate.Remove(objB, value);
+                    objA = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, finVl, objB);
+                } while ((object) objA != (object) objB);
+            }
+        }
+
+        #endregion
+        #region konstruktory
+
+        public NadawcaDhl24()
+        {
+        }
+
+        #endregion
+        #region metody
+
+        /// <summary>
+        /// Copies the handler to a local first, so the null check and the call use the same
+        /// delegate even if a subscriber is removed at the same time.
+        /// </summary>
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            var handler = this.propertyChanged;
+            if (handler != null)
+            {
+                handler(this, eventArgs);
+            }
+        }
+        #endregion
+    }
+}

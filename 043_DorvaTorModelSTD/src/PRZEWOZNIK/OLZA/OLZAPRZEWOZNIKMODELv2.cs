@@ -1,0 +1,858 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using DorvaTor.ModelSTD.HISTORIA;
+using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
+using DorvaTor.ModelSTD.INTERFEJSY;
+using DorvaTor.ModelSTD.OPAKOWANIA;
+using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+
+namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
+{
+    /// <summary>
+    /// A shipment record for this carrier. Every setter raises OnPropertyChanged only when the
+    /// value actually changes, so assigning the current value again notifies nobody.
+    /// </summary>
+    [Serializable]
+    public class ListOlza : RekordNadaniaBase, IZapytanieHistorii, IWspolneDaneOlza
+    {
+        private TypPrzesylkiOlza bmg;
+        /// <summary>
+        /// Sender and recipient start as empty objects, so a fresh shipment can be formatted and
+        /// turned into history without null checks. Assigning null later makes those methods throw.
+        /// </summary>
+        private NadawcaOlza bmh = new NadawcaOlza();
+        private OdbiorcaOlza bmi = new OdbiorcaOlza();
+        /// <summary>
+        /// This stays null until a delivery method is assigned, for example through
+        /// ZeSposobuDostawy.
+        /// </summary>
+        private SposobDostawyOlzaLogistic bmj;
+        private bool bmk;
+        private string bml;
+        private bool bmm;
+        private bool bmn;
+        private bool bmo;
+        private bool bmp;
+        private decimal bmq;
+        private decimal bmr;
+        private string bms;
+        private decimal bmt;
+        private int bmu;
+        private bool bmv;
+        private bool bmw;
+        private string bmx;
+        private string bmy;
+        private string bmz;
+        private string bna;
+
+        public TypPrzesylkiOlza TypPrzesylki
+        {
+            get
+            {
+                return bmg;
+            }
+            set
+            {
+                // Enum members are stored in TYP through their integer value, so renumbering
+                // TypPrzesylkiOlza changes what existing and new rows mean.
+                if (bmg == value)
+                {
+                    return;
+                }
+
+                bmg = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.TypPrzesylki);
+            }
+        }
+        public NadawcaOlza Nadawca
+        {
+            get
+            {
+                return bmh;
+            }
+            set
+            {
+                // The static Equals handles null on either side, so replacing null with null, or
+                // an object with itself, raises nothing.
+                if (Equals(bmh, value))
+                {
+                    return;
+                }
+
+                bmh = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Nadawca);
+            }
+        }
+        public OdbiorcaOlza Odbiorca
+        {
+            get
+            {
+                return bmi;
+            }
+            set
+            {
+                if (Equals(bmi, value))
+                {
+                    return;
+                }
+
+                bmi = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Odbiorca);
+            }
+        }
+        public SposobDostawyOlzaLogistic Przewoznik
+        {
+            get
+            {
+                return bmj;
+            }
+            set
+            {
+                if (Equals(bmj, value))
+                {
+                    return;
+                }
+
+                bmj = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Przewoznik);
+            }
+        }
+        public bool SaturdaySat
+        {
+            get
+            {
+                return bmk;
+            }
+            set
+            {
+                if (bmk == value)
+                {
+                    return;
+                }
+
+                bmk = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.SaturdaySat);
+            }
+        }
+        public string AwizacjaSm2
+        {
+            get
+            {
+                return bml;
+            }
+            set
+            {
+                // Ordinal comparison is case-sensitive. Changing "abc" to "ABC" counts as a change
+                // and raises the notification.
+                if (string.Equals(bml, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bml = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.AwizacjaSm2);
+            }
+        }
+        public bool ExpressT12
+        {
+            get
+            {
+                return bmm;
+            }
+            set
+            {
+                if (bmm == value)
+                {
+                    return;
+                }
+
+                bmm = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.ExpressT12);
+            }
+        }
+        public bool ExchangeXS
+        {
+            get
+            {
+                return bmn;
+            }
+            set
+            {
+                if (bmn == value)
+                {
+                    return;
+                }
+
+                bmn = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.ExchangeXS);
+            }
+        }
+        public bool Delivery12S12
+        {
+            get
+            {
+                return bmo;
+            }
+            set
+            {
+                if (bmo == value)
+                {
+                    return;
+                }
+
+                bmo = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Delivery12S12);
+            }
+        }
+        public bool Delivery10S10
+        {
+            get
+            {
+                return bmp;
+            }
+            set
+            {
+                if (bmp == value)
+                {
+                    return;
+                }
+
+                bmp = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Delivery10S10);
+            }
+        }
+        public decimal Ubezpieczenie
+        {
+            get
+            {
+                return bmq;
+            }
+            set
+            {
+                // decimal.Equals compares by value, so 1.0m and 1.00m count as equal. Assigning
+                // 1.00 over 1.0 raises no notification, and the field keeps 1.0 with its old
+                // scale.
+                if (decimal.Equals(bmq, value))
+                {
+                    return;
+                }
+
+                bmq = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Ubezpieczenie);
+            }
+        }
+        public decimal KwotaPobrania
+        {
+            get
+            {
+                return bmr;
+            }
+            set
+            {
+                if (decimal.Equals(bmr, value))
+                {
+                    return;
+                }
+
+                bmr = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.KwotaPobrania);
+            }
+        }
+        public string ReferencjaPobrania
+        {
+            get
+            {
+                return bms;
+            }
+            set
+            {
+                if (string.Equals(bms, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bms = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.ReferencjaPobrania);
+            }
+        }
+        public decimal WagaPaczek
+        {
+            get
+            {
+                return bmt;
+            }
+            set
+            {
+                if (decimal.Equals(bmt, value))
+                {
+                    return;
+                }
+
+                bmt = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.WagaPaczek);
+            }
+        }
+        public int LiczbaPaczek
+        {
+            get
+            {
+                return bmu;
+            }
+            set
+            {
+                if (bmu == value)
+                {
+                    return;
+                }
+
+                bmu = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.LiczbaPaczek);
+            }
+        }
+        public bool PalletDelivery
+        {
+            get
+            {
+                return bmv;
+            }
+            set
+            {
+                if (bmv == value)
+                {
+                    return;
+                }
+
+                bmv = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.PalletDelivery);
+            }
+        }
+        public bool PaczkaGabarytowaCsp
+        {
+            get
+            {
+                return bmw;
+            }
+            set
+            {
+                if (bmw == value)
+                {
+                    return;
+                }
+
+                bmw = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.PaczkaGabarytowaCsp);
+            }
+        }
+        public string OpisPrzesylki
+        {
+            get
+            {
+                return bmx;
+            }
+            set
+            {
+                if (string.Equals(bmx, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bmx = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.OpisPrzesylki);
+            }
+        }
+        public string NumerReferencyjny
+        {
+            get
+            {
+                return bmy;
+            }
+            set
+            {
+                if (string.Equals(bmy, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bmy = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.NumerReferencyjny);
+            }
+        }
+        public string IdOlza
+        {
+            get
+            {
+                return bmz;
+            }
+            set
+            {
+                if (string.Equals(bmz, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bmz = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.IdOlza);
+            }
+        }
+        public string IdPrzewoznika
+        {
+            get
+            {
+                return bna;
+            }
+            set
+            {
+                if (string.Equals(bna, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bna = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.IdPrzewoznika);
+            }
+        }
+
+        /// <summary>
+        /// Builds one INSERT into OLZA_LIST for this shipment under the given id. Przewoznik must
+        /// be set first, and Nadawca and Odbiorca must be non-null, because all three are
+        /// dereferenced while the arguments are built.
+        /// </summary>
+        public string GetInsertQueryList(int id, CultureInfo kultura, string formatDaty)
+        {
+            // string.Format binds arguments by index, so the list below must keep the same order
+            // as the {n} placeholders and the column list. A shifted argument lands in the wrong
+            // column without any error. Quoted placeholders take text. The unquoted ones ({0},
+            // {1}, {31}, {32}, {40}, {42}) are inserted exactly as formatted, so the argument must
+            // already read as a number. The figure after the dot in each trailing comment repeats
+            // the length passed to Escape; change both together.
+            string zapytanie = string.Format(
+@"INSERT INTO OLZA_LIST (ID, TYP, API_REF, NAD_ID, NAD_NAZWA, NAD_EMAIL, NAD_TELEFON, NAD_KRAJ, NAD_KOD_POCZTOWY, NAD_MIASTO, NAD_ADRES, NAD_OS_KONTAKT, NAD_REGION, NAD_ID_PUNKTU, ODB_IMIE, ODB_NAZWISKO, ODB_OS_KONTAKT, ODB_EMAIL,ODB_TELEFON, ODB_KRAJ, ODB_KOD_POCZTOWY, ODB_MIASTO, ODB_ADRES, ODB_REGION, ODB_ID_PUNKTU, ZWROT_DO_MAG, ID_PRZEW_PP, KOD_PRZEW_PP, NAZWA_PRZEW_PP, GABARYTOWA, PALETOWA, IL_PACZEK, WAGA_PACZEK, OPIS, AWIZACJA_SM2, SAT, EXPRESS_T12, EXCHANGE_XS, DELIVERY_S12, DELIVERY_S10, POBRANIE, POBRANIE_REF, UBEZPIECZENIE, ID_OLZA, ID_PRZEWOZNIKA)
+ VALUES (
+{0}, -- *ID, 
+{1}, -- *TYP, 
+'{2}', -- API_REF, 
+'{3}', -- NAD_ID, 
+'{4}', -- NAD_NAZWA,
+         '{5}', -- NAD_EMAIL,
+'{6}', -- NAD_TELEFON, 
+'{7}', -- NAD_KRAJ, 
+'{8}', -- NAD_KOD_POCZTOWY, 
+'{9}', -- NAD_MIASTO, 
+'{10}', -- NAD_ADRES, 
+'{11}', -- NAD_OS_KONTAKT, 
+'{12}', -- NAD_REGION, 
+'{13}', -- NAD_ID_PUNKTU, 
+'{14}', -- ODB_IMIE, 
+'{15}', -- ODB_NAZWISKO, 
+'{16}', -- ODB_OS_KONTAKT,
+         '{17}', -- ODB_EMAIL,
+'{18}', -- ODB_TELEFON, 
+'{19,2}', -- ODB_KRAJ, 
+'{20}', -- ODB_KOD_POCZTOWY, 
+'{21}', -- ODB_MIASTO, 
+'{22}', -- ODB_ADRES, 
+'{23}', -- ODB_REGION, 
+'{24}', -- ODB_ID_PUNKTU, 
+'{25}', -- ZWROT_DO_MAG, 
+'{26}', -- ID_PRZEW_PP, 
+'{27}', -- KOD_PRZEW_PP, 
+'{28}', -- NAZWA_PRZEW_PP, 
+'{29}', -- GABARYTOWA, 
+'{30}', -- PALETOWA, 
+{31}, -- *IL_PACZEK, 
+{32}, -- *WAGA_PACZEK, 
+'{33}', -- OPIS, 
+'{34}', -- AWIZACJA_SM2, 
+'{35}', -- SAT, 
+'{36}', -- EXPRESS_T12, 
+'{37}', -- EXCHANGE_XS, 
+'{38}', -- DELIVERY_S12, 
+'{39}', -- DELIVERY_S10, 
+{40}, -- *POBRANIE, 
+'{41}', -- POBRANIE_REF, 
+{42}, -- *UBEZPIECZENIE
+'{43}', -- ID_OLZAID_OLZA
+'{44}' -- ID_PRZEWOZNIKA 
+);",
+    id,									/* 00    */
+    (int) TypPrzesylki,		            /* 01    */
+    Escape(NumerReferencyjny, 100),	    /* 02.100 */
+    Escape(Nadawca.IdNadawcy, 30),	    /* 03.30 */
+    Escape(Nadawca.Nazwa, 255),		    /* 04.255 */
+    Escape(Nadawca.Email, 255),       /* 05.255 */
+    Escape(Nadawca.Telefon, 50),      /* 06.50 */
+    Escape(Nadawca.KodKraju, 2),		/* 07.02 */
+    Escape(Nadawca.KodPocztowy, 20),	/* 08.20 */
+    Escape(Nadawca.Miasto, 200),		/* 09.200 */
+    Escape(Nadawca.Adres, 255),		    /* 10.255 */
+    Escape(Nadawca.OsobaKontaktowa, 255), /* 11.255 */
+    Escape(Nadawca.Region, 255),	/* 12.255 */
+    Escape(Nadawca.KodPunktu, 255),			/* 13.255 */
+    Escape(Odbiorca.Imie, 255),				  /* 14.255 */
+    Escape(Odbiorca.Nazwisko, 255),			  /* 15.255 */
+    Escape(Odbiorca.OsobaKontaktowa, 255),  /* 16.255 */
+    Escape(Odbiorca.Email, 255),       /* 17.255 */
+    Escape(Odbiorca.Telefon, 50),          /* 18.50 */
+    Escape(Odbiorca.KodKraju, 2),		                              /* 19.02 */
+    Escape(Odbiorca.KodPocztowy, 20),		/* 20.20 */
+    Escape(Odbiorca.Miasto, 200),				/* 21.200 */
+    Escape(Odbiorca.Adres, 255),				/* 22.255 */
+    Escape(Odbiorca.Region, 255),	/* 23.255 */
+    Escape(Odbiorca.KodPunktu, 255),				/* 24.255 */
+    FormatujBool(Odbiorca.ZwrotDoMagazynu),	/* 25. */
+    Escape(Convert.ToString(Przewoznik.Id), 255),	/* 26. */
+    Escape(Przewoznik.Kod, 100),				/* 27.100 */
+    Escape(Przewoznik.Nazwa, 255),			/* 28.255 */
+    FormatujBool(PaczkaGabarytowaCsp),	/* 29. */
+    FormatujBool(PalletDelivery),	/* 30. */
+    LiczbaPaczek,	/* 31. */
+    FormatujLiczba(WagaPaczek, kultura),	/* 32.* */
+    Escape(OpisPrzesylki, 255),					/* 33.255 */
+    Escape(AwizacjaSm2, 50),					/* 34.50 */
+    FormatujBool(SaturdaySat),	/* 35. */
+    FormatujBool(ExpressT12),	/* 36. */
+    FormatujBool(ExchangeXS),	/* 37. */
+    FormatujBool(Delivery12S12),	/* 38. */
+    FormatujBool(Delivery10S10),	/* 39. */
+    FormatujLiczba(KwotaPobrania, kultura),	/* 40. */
+    Escape(ReferencjaPobrania, 255),	/* 41.255 */
+    FormatujLiczba(Ubezpieczenie, kultura),	/* 42. */
+    Escape(IdOlza, 255),	/* 43.255 */
+    Escape(IdPrzewoznika, 255)
+);
+            return zapytanie;
+        }
+        /// <summary>
+        /// Parcels are stored only as a count and a total weight in OLZA_LIST. The result here is
+        /// always an empty string.
+        /// </summary>
+        public string GetInsertQueryPodpaczki(int id, CultureInfo kultura, string formatDaty)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Fills a new history record from this shipment. Przewoznik and Odbiorca must be set, or
+        /// the first dereference throws NullReferenceException.
+        /// </summary>
+        public RekordHistorii GetRekordHistorii(IHistoriaSlownikKrajow slokraje)
+        {
+            var rh = new RekordHistorii();
+            // This runs before the explicit assignments below. Any field it fills that is also
+            // assigned below ends up with the value assigned here.
+            rh.ZapiszDaneZrodla(this);
+            rh.KodSposobuDostawyPrzewoznika = this.Przewoznik.Kod;
+            rh.NazwaSposobuDostawyPrzewoznika = this.Przewoznik.Nazwa;
+            rh.UrlTrackingu = this.UrlTrackingu;
+            rh.CenaNetto = this.CenaNetto;
+            // The net price is always recorded in PLN, whatever currency the price was set in.
+            rh.CenaNettoWaluta = "PLN";
+            // Records built here always start out as not ignored.
+            rh.CzyIgnorowany = false;
+            rh.KwotaPobrania = this.KwotaPobrania;
+            rh.KwotaUbezpieczenia = this.Ubezpieczenie;
+            rh.OpisZawartosci = this.OpisPrzesylki;
+            rh.Uwagi = string.Empty;
+            rh.LiczbaPaczek = this.LiczbaPaczek;
+            rh.WagaPaczek = this.WagaPaczek;
+            // The history record's recipient name comes from the contact person. This model holds
+            // no tax number, house number or flat number, so those are stored as empty strings.
+            rh.NazwaOdbiorcy = this.Odbiorca.OsobaKontaktowa;
+            rh.NumerNIPOdbiorcy = string.Empty;
+            rh.ImieOdbiorcy = this.Odbiorca.Imie;
+            rh.NazwiskoOdbiorcy = this.Odbiorca.Nazwisko;
+            rh.KodKrajuOdbiorcy = this.Odbiorca.KodKraju;
+            // slokraje must be non-null; the country name is looked up from the recipient's
+            // country code each time a record is built.
+            rh.NazwakrajuOdbiorcy = slokraje.GetNazwaKraju(this.Odbiorca.KodKraju);
+            rh.KodPocztowyOdbiorcy = this.Odbiorca.KodPocztowy;
+            rh.MiastoOdbiorcy = this.Odbiorca.Miasto;
+            rh.UlicaOdbiorcy = this.Odbiorca.Adres;
+            rh.NumerDomuOdbiorcy = string.Empty;
+            rh.NumerLokaluOdbiorcy = string.Empty;
+            rh.EmailOdbiorcy = this.Odbiorca.Email;
+            rh.TelefonOdbiorcy = this.Odbiorca.Telefon.ToString();
+
+            return rh;
+        }
+
+        /// <summary>
+        /// Reports the declared parcel count. This model builds no per-parcel history entries;
+        /// GetPodpaczkaHistorii always returns an empty list.
+        /// </summary>
+        public int GetLiczbaPodpaczek()
+        {
+            return this.LiczbaPaczek;
+        }
+        public void ZapiszIdPodpaczek(List<long> identyfikatory)
+        {
+        }
+        public override List<PodpaczkaHistorii> GetPodpaczkaHistorii()
+        {
+            return new List<PodpaczkaHistorii>();
+        }
+
+        public void NadpiszPaczkiOpakowaniami(List<Opakowanie> opakowania, MapowanieRodzajuOpakowaniaService mapowania)
+        {
+        }
+        public void DodajPaczkeZOpakowania(Opakowanie opakowanie, MapowanieRodzajuOpakowaniaService mapowania)
+        {
+        }
+
+        /// <summary>
+        /// The assignment goes through the Przewoznik setter, so bound views are notified unless
+        /// the new object is Equal to the current one.
+        /// </summary>
+        public void ZeSposobuDostawy(SposobDostawyOlzaLogistic sposobZeSlownika)
+        {
+            this.Przewoznik = sposobZeSlownika;
+        }
+        /// <summary>
+        /// Only a null, empty or whitespace-only reference is replaced, so calling this again keeps
+        /// the reference already assigned.
+        /// </summary>
+        public void NadajReferencjeValrelioPusta()
+        {
+            if (string.IsNullOrWhiteSpace(this.NumerReferencyjny))
+            {
+                // Guid.ToString() gives the 36-character hyphenated form, for example 8-4-4-4-12
+                // hex digits. That fits the 100-character limit passed to Escape for API_REF.
+                this.NumerReferencyjny = Guid.NewGuid().ToString();
+            }
+        }
+
+
+
+    }
+
+    /// <summary>
+    /// Sender data for this carrier. Each setter notifies only on an ordinal, case-sensitive change
+    /// of its text.
+    /// </summary>
+    [Serializable]
+    public class NadawcaOlza : INotifyPropertyChanged
+    {
+        private string bnb;
+        private string bnc;
+        private string bnd;
+        private string bne;
+        private string bnf;
+        private string bng;
+        private string bnh;
+        private string bni;
+        private string bnj;
+        private string bnk;
+        private string bnl;
+
+        public string IdNadawcy
+        {
+            get
+            {
+                return bnb;
+            }
+            set
+            {
+                if (string.Equals(bnb, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bnb = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.IdNadawcy);
+            }
+        }
+        public string Nazwa
+        {
+            get
+            {
+                return bnc;
+            }
+            set
+            {
+                if (string.Equals(bnc, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bnc = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Nazwa);
+            }
+        }
+        public string Adres
+        {
+            get
+            {
+                return bnd;
+            }
+            set
+            {
+                if (string.Equals(bnd, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bnd = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Adres);
+            }
+        }
+        public string Miasto
+        {
+            get
+            {
+                return bne;
+            }
+            set
+            {
+                if (string.Equals(bne, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bne = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Miasto);
+            }
+        }
+        public string KodPocztowy
+        {
+            get
+            {
+                return bnf;
+            }
+            set
+            {
+                if (string.Equals(bnf, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bnf = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.KodPocztowy);
+            }
+        }
+        public string OsobaKontaktowa
+        {
+            get
+            {
+                return bng;
+            }
+            set
+            {
+                if (string.Equals(bng, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bng = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.OsobaKontaktowa);
+            }
+        }
+        public string Email
+        {
+            get
+            {
+                return bnh;
+            }
+            set
+            {
+                if (string.Equals(bnh, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bnh = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Email);
+            }
+        }
+        public string Telefon
+        {
+            get
+            {
+                return bni;
+            }
+            set
+            {
+                if (string.Equals(bni, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bni = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Telefon);
+            }
+        }
+        public string Region
+        {
+            get
+            {
+                return bnj;
+            }
+            set
+            {
+                if (string.Equals(bnj, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bnj = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.Region);
+            }
+        }
+        public string KodPunktu
+        {
+            get
+            {
+                return bnk;
+            }
+            set
+            {
+                if (string.Equals(bnk, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bnk = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.KodPunktu);
+            }
+        }
+        public string KodKraju
+        {
+            get
+            {
+                return bnl;
+            }
+            set
+            {
+                if (string.Equals(bnl, value, StringComparison.Ordinal))
+                {
+                    return;
+                }
+
+                bnl = value;
+                OnPropertyChanged(ArgumentyZmianyWlasciwosci.KodKraju);
+            }
+        }
+
+        /// <summary>
+        /// The event's backing field is left out of serialization, so bound views are not carried
+        /// along. After deserialization PropertyChanged is null until someone subscribes again.
+        /// </summary>
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            // The handler is copied first so that an unsubscribe between the null check and the
+            // call cannot leave a null delegate to invoke.
+            var handler = PropertyChanged;
+
+            if (handler != null)
+            {
+                handler(this, eventArgs);
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN.ENUMS
+{
+    public enum TypProduktuRaben
+    {
+        /// <summary>
+        /// Product line for a Raben shipment.
+        /// </summary>
+        CargoClassic,
+        CargoPremium
+    }
+}

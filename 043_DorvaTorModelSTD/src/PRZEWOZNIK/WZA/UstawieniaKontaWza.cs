@@ -1,0 +1,3 @@
+namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
+{
+}

@@ -1,0 +1,61 @@
+using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
+
+namespace DorvaTor.View.INNE_ZRODLO.DO_POCZTY
+{
+    /// <summary>
+    /// Maps a record to a domestic registered letter. Size is always Gabaryt1, and czyPriorytetowa
+    /// picks Priorytet or Ekonomiczna.
+    /// </summary>
+    public static class InneZrodloDoPocztaPolecony
+    {
+        public static PrzesylkaPoleconaKrajowaType Konwertuj(RekordInnegoZrodla dokument, bool czyPriorytetowa)
+        {
+            PrzesylkaPoleconaKrajowaType list = new PrzesylkaPoleconaKrajowaType();
+            list.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            list.dlaOciemnialych = false;
+            list.egzemplarzBiblioteczny = false;
+            list.gabaryt = GabarytType.Gabaryt1;
+            list.kategoria = czyPriorytetowa ? KategoriaType.Priorytet : KategoriaType.Ekonomiczna;
+            // Same rule as the business parcel: flagged only above zero, with Waga times 1000
+            // truncated, so 0.5 becomes 500.
+            list.masaSpecified = dokument.Waga> 0;
+            list.masa = (int)(dokument.Waga * 1000);
+            list.posteRestante = false;
+            list.opis = GetOpis(dokument);
+            return list;
+        }
+
+        private static string GetOpis(RekordInnegoZrodla dokument)
+        {
+            return dokument.OpisZawartosci;
+        }
+    }
+
+    /// <summary>
+    /// Address mapping shared by both converters. mobile and nazwa2 are always empty,
+    /// osobaKontaktowa takes the surname and nazwa takes the company name.
+    /// </summary>
+    public static class KonwerteryPocztyłCommon
+    {
+        public static AdresPoczty GetAdres(RekordInnegoZrodla dokument)
+        {
+            return new AdresPoczty
+            {
+                email = dokument.EmailOdbiorcy,
+                kraj = dokument.KodKrajuOdbiorcy,
+                telefon = dokument.TelefonOdbiorcy,
+                numerDomu = dokument.NumerDomuOdbiorcy,
+                numerLokalu = dokument.NumerDomuOdbiorcy,
+                nip = dokument.NipOdbiorcy,
+                mobile = string.Empty,
+                osobaKontaktowa = dokument.NazwiskoOdbiorcy,
+                nazwa = dokument.FirmaOdbiorcy,
+                nazwa2 = string.Empty,
+                kodPocztowy = dokument.KodPocztowyOdbiorcy,
+                miejscowosc = dokument.MiejscowoscOdbiorcy,
+                ulica = dokument.UlicaOdbiorcy
+            };
+        }
+    }
+}

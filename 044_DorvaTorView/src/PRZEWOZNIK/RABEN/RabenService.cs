@@ -1,0 +1,100 @@
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.RABEN;
+using DorvaTor.Model.WYDRUKI;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.INTERFEJSY;
+using DorvaTor.View.PRZEWOZNIK.RABEN.VIEW;
+using DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL;
+using System;
+using System.Collections.Generic;
+
+namespace DorvaTor.View.PRZEWOZNIK.RABEN
+{
+    public partial class RabenService
+    {
+        internal static bool ZapiszList(IEksportowalny doEksportu, IHistoriaList historia, bool czyEdycja, UstawieniaRaben ustawienia, KontoRaben wybraneKonto, IHistoriaSlownikPaczek paczki, IHistoriaSlownikKrajow sloKraje)
+        {
+            // The consignment is taken from the exportable source and stamped with its source data
+            // and import date before saving.
+            ListRaben list = doEksportu.GetListRaben(wybraneKonto);
+            list.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), wybraneKonto);
+            bool czyZapisano = ZapiszList(list, historia, czyEdycja, ustawienia, wybraneKonto, paczki);
+            if (czyZapisano)
+            {
+                // The dispatch record is written back to the source only when saving succeeds.
+                doEksportu.SetNadanie(list.GetRekordHistorii(sloKraje));
+            }
+            return czyZapisano;
+        }
+
+        internal static bool ZapiszList(ListRaben list, IHistoriaList historia, bool czyEdycja, UstawieniaRaben ustawienia, KontoRaben wybraneKonto, IHistoriaSlownikPaczek paczki)
+        {
+            bool czyZapisano = false;
+            string numerListu = string.Empty;
+            bool czyZakonczono = false;
+            list.GuidKonta = wybraneKonto.Id;
+            // The loop repeats until a consignment number is obtained or the user skips the form,
+            // which comes back with CzyPominiety set.
+            do
+            {
+                string komunikat = string.Empty;
+                if (!czyEdycja)
+                {
+                    numerListu = ZapiszList(list, wybraneKonto.Login, wybraneKonto.Haslo, out komunikat);
+                }
+                else
+                {
+                    // In edit mode the first pass skips the send and opens the form straight away;
+                    // clearing the flag makes later passes send.
+                    czyEdycja = false;
+                }
+
+                if (string.IsNullOrWhiteSpace(numerListu))
+                {
+                    FormularzListuRabenViewModel vm = new FormularzListuRabenViewModel(list, komunikat, false, paczki);
+                    new FormularzListuRabenView(vm).ShowDialog();
+                    // A form closed without confirming leaves CzyPominiety true and ends the loop
+                    // with no number.
+                    czyZakonczono = vm.CzyPominiety;
+                }
+                else
+                {
+                    czyZakonczono = true;
+                }
+            } while (!czyZakonczono);
+
+            // The consignment is stored in the history only after a number has been obtained; its
+            // new ID comes from DodajList.
+            if (!string.IsNullOrWhiteSpace(numerListu))
+            {
+                list.SetNadanie(numerListu, DateTime.Now);
+                list.MetodaEksportu = MetodaEksportuEnum.WEBSERVICE;
+                list.ID = historia.DodajList(list);
+                czyZapisano = true;
+                if (ustawienia.DrukujEtykietePoEksporcie)
+                {
+                    List<string> numery = new List<string>();
+                    numery.Add(list.NumerListu);
+                    foreach (byte bajt in PobierzWydruk(numery, wybraneKonto.Login, wybraneKonto.Haslo))
+                    {
+                        Drukowanie.WydrukujEtykiete((byte[])null, string.Empty, ustawienia.WysylajEtykieteNaDrukarke, ustawienia.DrukarkaEtykiet,
+                            AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                    }
+                }
+            }
+            return czyZapisano;
+        }
+
+        /// <summary>
+        /// As written, this always returns an empty number and an empty message.
+        /// </summary>
+        private static string ZapiszList(ListRaben list, string uzytkownik, string haslo, out string komunikatBledu)
+        {
+            string numerListu = string.Empty;
+            komunikatBledu = string.Empty;
+            return numerListu;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using DorvaTor.Model.PRZEWOZNIK.TBA;
+using DorvaTor.Model.PRZEWOZNIK.TBA.ENUMS;
+using DorvaTor.Model.PRZEWOZNIK.TBA.WSDL.STATUSY;
+using DorvaTor.ModelSTD.COMON;
+using System.Collections.Generic;
+
+namespace DorvaTor.View.PRZEWOZNIK.TBA
+{
+    public class StatusTbaService : Model.INTERFEJSY.ISerwisStatusow
+    {
+        private string _kodKodstepu;
+
+        public StatusTbaService(string kodDostepu)
+        {
+            _kodKodstepu = kodDostepu;
+        }
+        /// <summary>
+        /// Always returns null; no status is ever found.
+        /// </summary>
+        public RekordStatusu SprawdzOstatni(string numerListu)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Returns an empty list, never null.
+        /// </summary>
+        public List<RekordStatusu> PobierzWszystkie(string numerListu)
+        {
+            return new List<RekordStatusu>();
+        }
+    }
+}

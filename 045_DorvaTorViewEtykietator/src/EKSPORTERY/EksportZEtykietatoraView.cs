@@ -1,0 +1,355 @@
+using DorvaTor.Model.ALLEGRO.OPERACJE;
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.Etykietator;
+using DorvaTor.Model.Etykietator.EKSPORTERY;
+using DorvaTor.Model.Etykietator.INTERFEJSY;
+using DorvaTor.Model.Etykietator.KONTA;
+using DorvaTor.Model.Etykietator.PARAMETRY;
+using DorvaTor.Model.Etykietator.POLA;
+using DorvaTor.Model.HISTORIA;
+using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.DHL;
+using DorvaTor.Model.PRZEWOZNIK.DPD;
+using DorvaTor.Model.PRZEWOZNIK.EUROHERMES.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.FEDEX;
+using DorvaTor.Model.PRZEWOZNIK.GEIS.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.GLS;
+using DorvaTor.Model.PRZEWOZNIK.GLS_DE;
+using DorvaTor.Model.PRZEWOZNIK.GLS_HU;
+using DorvaTor.Model.PRZEWOZNIK.INPOST;
+using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
+using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
+using DorvaTor.Model.PRZEWOZNIK.PEKAES;
+using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using DorvaTor.Model.PRZEWOZNIK.POST_INT.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.RUCH;
+using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.SCHENKER;
+using DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC;
+using DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK;
+using DorvaTor.Model.PRZEWOZNIK.UPS;
+using DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.COMON.ENUMS;
+using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
+using DorvaTor.ModelSTD.INTERFEJSY;
+using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
+using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK;
+using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
+using DorvaTor.ModelSTD.PRZEWOZNIK.WZA.INTERFEJSY;
+using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using DorvaTor.ModelSTD.WYJATKI;
+using DorvaTor.View.Etykietator.KONTA;
+using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DorvaTor.View.Etykietator.EKSPORTERY
+{
+	public class EksportZEtykietatoraView : IEksportPrzesylkiZEtykietatora
+	{
+		private readonly IBazaUstawien _ustawienia;
+
+		private readonly IHistoriaDodajList _historiaListow;
+
+		private readonly IHistoriaSlownikKrajow _sloKrajow;
+
+		private readonly IHistoriaSlownikPaczek _sloPaczek;
+
+		/// <summary>
+		/// Passed to every carrier dialog. It decides whether the operator may edit the shipment
+		/// before it is exported.
+		/// </summary>
+		private readonly bool _czyEdycjaPrzedEksportem;
+
+		private readonly IWindowService _windowService;
+
+		private readonly IMessageBoxService _messageService;
+
+		private readonly IBazaUstawienPlikowych _bazaUstawienPlikowychEtykietatora;
+
+		/// <summary>
+		/// A second settings store, kept apart from the label tool's own. PostInt takes it, and
+		/// SkyLogistic print settings are read from it.
+		/// </summary>
+		private readonly IBazaUstawienPlikowych _bazaUstawienPlikowychPp;
+
+		private readonly IPocztaWyszukiwaniePlacowek _punktyPoczty;
+
+		private readonly IHistoriaSlownikiOdczyt _historiaSlowniki;
+
+		private readonly IWyborOpakowan _wyborOpakowan;
+
+		private readonly ILokalizacjeRuch _lokacjeRuchZBazy;
+
+		private readonly IZapisywanieDanychListu _zapisywarka;
+
+		private readonly MapowanieRodzajuOpakowaniaService _mapowanieRodzajuPaczek;
+
+		private readonly IHistoriaOgolna _historiaOgolna;
+
+		private readonly IUpsBazaTokenow _bazaTokenowUps;
+
+		/// <summary>
+		/// Every dependency except the flag is required. A null argument throws
+		/// ArgumentNullException at construction, not later during an export.
+		/// </summary>
+		public EksportZEtykietatoraView(IBazaUstawien ustawienia, IHistoriaDodajList historiaListow, IHistoriaSlownikKrajow sloKrajow, IHistoriaSlownikPaczek sloPaczek, bool czyEdycjaPrzedEksportem, IWindowService windowService, IMessageBoxService messageService, IBazaUstawienPlikowych bazaUstawienPlikowychEtykietatora, IBazaUstawienPlikowych bazaUstawienPlikowychPp, IPocztaWyszukiwaniePlacowek punktyPoczty, IHistoriaSlownikiOdczyt historiaSlowniki, IWyborOpakowan wyborOpakowan, ILokalizacjeRuch lokacjeRuchZBazy, IZapisywanieDanychListu zapisywarka, MapowanieRodzajuOpakowaniaService mapowanieRodzajuPaczek, IHistoriaOgolna historiaOgolna, IUpsBazaTokenow bazaTokenowUps)
+		{
+			_ustawienia = ustawienia ?? throw new ArgumentNullException("ustawienia");
+			_historiaListow = historiaListow ?? throw new ArgumentNullException("historiaListow");
+			_sloKrajow = sloKrajow ?? throw new ArgumentNullException("sloKrajow");
+			_sloPaczek = sloPaczek ?? throw new ArgumentNullException("sloPaczek");
+			_czyEdycjaPrzedEksportem = czyEdycjaPrzedEksportem;
+			_windowService = windowService ?? throw new ArgumentNullException("windowService");
+			_messageService = messageService ?? throw new ArgumentNullException("messageService");
+			_bazaUstawienPlikowychEtykietatora = bazaUstawienPlikowychEtykietatora ?? throw new ArgumentNullException("bazaUstawienPlikowychEtykietatora");
+			_bazaUstawienPlikowychPp = bazaUstawienPlikowychPp ?? throw new ArgumentNullException("bazaUstawienPlikowychPp");
+			_punktyPoczty = punktyPoczty ?? throw new ArgumentNullException("punktyPoczty");
+			_historiaSlowniki = historiaSlowniki ?? throw new ArgumentNullException("historiaSlowniki");
+			_wyborOpakowan = wyborOpakowan ?? throw new ArgumentNullException("wyborOpakowan");
+			_lokacjeRuchZBazy = lokacjeRuchZBazy ?? throw new ArgumentNullException("lokacjeRuchZBazy");
+			_zapisywarka = zapisywarka ?? throw new ArgumentNullException("zapisywarka");
+			_mapowanieRodzajuPaczek = mapowanieRodzajuPaczek ?? throw new ArgumentNullException("mapowanieRodzajuPaczek");
+			_historiaOgolna = historiaOgolna ?? throw new ArgumentNullException("historiaOgolna");
+			_bazaTokenowUps = bazaTokenowUps ?? throw new ArgumentNullException("bazaTokenowUps");
+		}
+
+		/// <summary>
+		/// Routes one prepared shipment to the exporter of the chosen export method. The checks run
+		/// in order and the first match returns, so a method matching two branches always takes the
+		/// earlier one. Every branch builds the carrier's options dialog first and then passes it
+		/// to that carrier's exporter, which returns the prepared waybill with labels.
+		/// </summary>
+		public StanPrzygotowaniaListuZEtykietami PrzygotujListZEtykietami(OdczytaneParametryStaleZeZrodla parametry, DoceloweParametryListu wyznaczone, IZawartoscPola pola)
+		{
+			MetodaEksportuEnum docelowaMetodaEksportu = wyznaczone.DocelowaMetodaEksportu;
+			string doceloweGuidKontaPrzewoznika = wyznaczone.DoceloweGuidKontaPrzewoznika;
+			// Brak means no method was chosen for this shipment. The user gets a message exception
+			// instead of a lookup failure further on.
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.Brak)
+			{
+				throw new KomunikatException("Nie udało się wybrać metody do przygotowania listu.");
+			}
+			// These three objects are created fresh for each call. Account choice, collected
+			// processing errors and conversion-error handling are therefore never shared between
+			// shipments.
+			IWyborKonta wyborKonta = new WyborKontaZView(new WyborKontaPrzezOperatora());
+			IBledyPrzetwarzaniaKontener bledyKontener = new BledyPrzetwarzaniaKontener();
+			IObslugaBledowKonwersji obslugaBledowKonwersji = new ObslugaBledowKonwersjiView(_windowService, _messageService);
+			// A null result means the enum has no method data registered. The dispatch below needs
+			// metoda.Interfejs, so the call stops here.
+			MetodaEksportu metoda = MetodyEksportu.Instance.GetMetoda(docelowaMetodaEksportu);
+			if (metoda == null)
+			{
+				throw new Exception($"Nie udało się uzyskać szczegółowych danych metody dla enumeracji: {docelowaMetodaEksportu}");
+			}
+			// The Poczta Polska test runs before any test on metoda.Interfejs. These eight methods
+			// therefore always go to the e-Nadawca exporter, whatever interface their method data
+			// reports. A new Poczta Polska variant must be added to this list, or it falls through
+			// to the later branches.
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaFunkcjonalnoscDoENadawcyEPaczka || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcy || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaFunkcjonalnoscDoENadawcy || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcyPaczkaPocztowa || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcyValrovia || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcyKurier48 || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcyPaczkaPlus || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcyOdbiorWPunkcie)
+			{
+				IPocztaZEtykietatora zapytanie = new DoENadawcyView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _punktyPoczty, _ustawienia, _wyborOpakowan);
+				IPunktyOdbioruV2 punktyInformacje = new PunktyOdbioruZBazy(_punktyPoczty, _windowService, _messageService);
+				return DoENadawcy.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, _sloKrajow, zapytanie, wyborKonta, pola, punktyInformacje, bledyKontener, _zapisywarka, _bazaUstawienPlikowychEtykietatora);
+			}
+			// Dispatch by interface instead of by enum sends every method whose data names this
+			// interface here. EMag gets its own dialog and exporter. Every other method of the
+			// interface uses the common path, which also receives the carrier's delivery method
+			// id.
+			if (metoda.Interfejs == InterfejsPrzewoznika.CzechLogisticEMag)
+			{
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.CzechLogisticEMag)
+				{
+					DoCzechLogisticEMagZView parametrGwarana = new DoCzechLogisticEMagZView(_windowService, _messageService, obslugaBledowKonwersji, _czyEdycjaPrzedEksportem);
+					return new DoCzechLogisticEMag(_ustawienia, _historiaListow, parametrGwarana, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
+				}
+				ICzechLogisticZEtykietatora zapytanie2 = new DoCzechLogisticZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
+				return new DoCzechLogistic(_ustawienia, _historiaListow, zapytanie2, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, wyznaczone.IdSposobuDostawyPrzewoznika, doceloweGuidKontaPrzewoznika);
+			}
+			if (metoda.Interfejs == InterfejsPrzewoznika.OlzaLogistic)
+			{
+				IOlzaLogisticZEtykietatora zapytanie3 = new DoOlzaLogisticZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
+				return new DoOlzaLogistic(_ustawienia, _historiaListow, zapytanie3, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, wyznaczone.IdSposobuDostawyPrzewoznika, doceloweGuidKontaPrzewoznika);
+			}
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.Dhl24Ws)
+			{
+				IDhl24ZEtykietatora przewoznikDhl = new DoDhl24View(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
+				return new DoDhl24(_ustawienia, _historiaListow, pola, przewoznikDhl, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+			}
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.DpdWebApi)
+			{
+				IDpd przywozna = new DoDpdView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
+				return DoDpdWebApi.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, przywozna, wyborKonta, _sloKrajow, bledyKontener, pola, _zapisywarka);
+			}
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.Eurohermes)
+			{
+				IEurohermesZEtykietatora parametry2 = new DoEurohermesView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
+				return DoEurohermes.Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry2, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, bledyKontener, _zapisywarka);
+			}
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.FedEx)
+			{
+				IFedexZEtykietatora parametry3 = new DoFedExZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
+				return DoFedEx.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, parametry3, wyborKonta, _sloKrajow, bledyKontener, _zapisywarka);
+			}
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.Geis)
+			{
+				// Every value in this dictionary is cast to WartoscSlownikaNazwa. A value of
+				// another type throws InvalidCastException before the dialog opens.
+				List<WartoscSlownikaNazwa> dothiNazwisko = (from x in _historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.GeisKurierUslugaLokalizacjaDostawy)
+					select (WartoscSlownikaNazwa)x).ToList();
+				IGeisZEtykietatora parametry4 = new DoGeisZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, dothiNazwisko);
+				return new DoGeis(_ustawienia, _historiaListow, pola, parametry4, wyborKonta, _sloKrajow, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+			}
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.GlsWebService)
+			{
+				IGlsZEtykietatora parametry5 = new DoGlsView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia);
+				return DoGlsPl.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry5, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
+			}
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.GlsHu || docelowaMetodaEksportu == MetodaEksportuEnum.GlsHuPobranie || docelowaMetodaEksportu == MetodaEksportuEnum.GlsHuTylkoEtykieta)
+			{
+				DoGlsHuZView zapytanie4 = new DoGlsHuZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia);
+				return new DoGlsHu(_ustawienia, _historiaListow, zapytanie4, wyborKonta, _sloKrajow, pola, bledyKontener, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
+			}
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.GlsDe)
+			{
+				DoGlsDeZView zapytanie5 = new DoGlsDeZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
+				return new DoGlsDe(_ustawienia, _historiaListow, zapytanie5, wyborKonta, _sloKrajow, pola, bledyKontener, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
+			}
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.InPostWebTrucker)
+			{
+				IWebTruckerZEtykietatora opcji = new DoWebTruckerView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService);
+				return DoInPost.DoInPostWebTrucker(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, opcji, wyborKonta, _sloKrajow, _zapisywarka);
+			}
+			if (metoda.Interfejs == InterfejsPrzewoznika.Packeta)
+			{
+				// The print settings are read from the label tool's settings file on every export.
+				// Changes saved between exports are picked up without a restart.
+				global::DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA.UstawieniaWydrukuPacketa polecenie = _bazaUstawienPlikowychEtykietatora.ZPliku<UstawieniaWydrukuPacketa>(UstawieniaWydrukuPacketa.NAZWA_PLIKU);
+				IPacketaZEtykietatora zapytanie6 = new DoPacketaZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, polecenie, _wyborOpakowan, _ustawienia);
+				return new DoPacketa(_ustawienia, _historiaListow, zapytanie6, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+			}
+			// This is a negative test. The four Paczkomaty 24/7 and InPost Manager methods skip
+			// the whole block and fall through to DoInPostManger at the end. Every other method
+			// must match a branch inside the block, or the exception at the end of the block is
+			// thrown. A new method must get its own branch inside this block.
+			if (docelowaMetodaEksportu != MetodaEksportuEnum.Paczkomaty24_7_Ws && docelowaMetodaEksportu != MetodaEksportuEnum.InPostManager && docelowaMetodaEksportu != MetodaEksportuEnum.InPostManagerKontoAlternatywne && docelowaMetodaEksportu != MetodaEksportuEnum.Paczkomaty24_7_WsKontoAlternatywne)
+			{
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.RuchPwr)
+				{
+					IRuchZEtykietatora parametry6 = new DoRuchPwrView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _lokacjeRuchZBazy);
+					return DoRuchPwr.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, parametry6, wyborKonta, _sloKrajow, bledyKontener, _zapisywarka);
+				}
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.InPostShipX || docelowaMetodaEksportu == MetodaEksportuEnum.InPostShipX_KontoAlternatywne || docelowaMetodaEksportu == MetodaEksportuEnum.InPostShipX_Kontener || docelowaMetodaEksportu == MetodaEksportuEnum.InPostShipX_KontenerNaPalecie || docelowaMetodaEksportu == MetodaEksportuEnum.InPostShipX_KontenerKontoAlternatywne)
+				{
+					IInPostShipXZEtykietatora przewoznik = new DoInPostShipXView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
+					return new DoInPostShipX(_ustawienia, _historiaListow, przewoznik, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka).DoShipX(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+				}
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.Pekaes)
+				{
+					List<WartoscSlownika> x2 = _historiaSlowniki.PobierzWartosciSlownikowe();
+					// Both lists are filtered out of one full dictionary read. The cast assumes
+					// every value returned is a WartoscSlownikaNazwaOpisId, so a value of any
+					// other type throws InvalidCastException. Only the additional services are
+					// also filtered to active entries.
+					List<WartoscSlownika> dostepneUslugi = (from x in x2
+						where ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 117
+						select x).ToList();
+					List<WartoscSlownika> dostepneDodatkoweUslugi = (from x in x2
+						where ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 118 && x.Audyt.CzyAktywny
+						select x).ToList();
+					IPekaesZEtykietatora operatorWeThermostat = new DoPekaesZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, dostepneUslugi, dostepneDodatkoweUslugi, _wyborOpakowan, _ustawienia);
+					return DoPekaes.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, operatorWeThermostat, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
+				}
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.Pharmalink)
+				{
+					IPharmalinkZEtykietatora opcji2 = new DoPharmalinkZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
+					return new DoPharmalink(_ustawienia, _historiaListow, pola, opcji2, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+				}
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietParcelLockerNoZc || docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietParcelLockerZc || docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietParcelLockerNoId || docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietStandardNoZc || docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietStandardWithReturnLabel || docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietStandardNoZcWithReturnLabel)
+				{
+					IPostIntZEtykietatora opcji3 = new DoPostIntZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
+					return DoPostInt.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, opcji3, wyborKonta, _sloKrajow, bledyKontener, _bazaUstawienPlikowychPp, _zapisywarka);
+				}
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.RabenDoDrukarkiLaserowej)
+				{
+					global::DorvaTor.ModelSTD.SLOWNIKI.SlownikOpakowanRaben dostepneOpakowaniaRaben = _ustawienia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.ModelSTD.SLOWNIKI.SlownikOpakowanRaben>(RodzajUstawienia.SlownikOpakowanRaben);
+					List<WartoscSlownikaNazwaOpis> nazwiskaOpakowan = SlownikiHelpers.GetNazwaOpis(_historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.RabenTypOpakowania));
+					List<WartoscSlownikaNazwaOpis> nazwiskaDodatkowychUslug = SlownikiHelpers.GetNazwaOpis(_historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.RabenUslugiDodatkowe));
+					// The exporter gets a mapping built from the current settings and dictionaries
+					// at call time. The dialog gets the mapping injected into this class. Both are
+					// kept as they are, because each is handed to a different consumer.
+					MapowanieRodzajuOpakowaniaService aktualneMapowanie = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _historiaSlowniki);
+					IRabenZEtykietatora przewoznik2 = new DoRabenZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, dostepneOpakowaniaRaben, nazwiskaOpakowan, nazwiskaDodatkowychUslug);
+					return new DoRaben(_ustawienia, _historiaListow, pola, przewoznik2, wyborKonta, _sloKrajow, _zapisywarka, aktualneMapowanie, dostepneOpakowaniaRaben, nazwiskaOpakowan, nazwiskaDodatkowychUslug).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+				}
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.SkyLogisticWebApi)
+				{
+					ISkyLogisticZEtykietatora parametry7 = new DoSkyLogisticView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
+					// This reads from the second settings store, not the label tool's store used
+					// for Packeta and GLS.
+					UstawieniaWydrukuSkyLogistic skyLogisticUstawieniaWydruku = _bazaUstawienPlikowychPp.ZPliku<UstawieniaWydrukuSkyLogistic>("sky_logistic_ustawienia_wydruku.xml");
+					// A missing settings file or an empty DomyslnyTypWydruku becomes an empty
+					// list. The exporter therefore never receives null for the print types.
+					List<DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.ENUMS.TypListuSkyLogistic> typWydruku = skyLogisticUstawieniaWydruku?.DomyslnyTypWydruku ?? new List<DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.ENUMS.TypListuSkyLogistic>();
+					return DoSkyLogistic.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, parametry7, wyborKonta, typWydruku, _sloKrajow, bledyKontener, _zapisywarka);
+				}
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.Schenker)
+				{
+					// The saved Schenker packages come from the current profile and are handed to
+					// the dialog as the list of choices.
+					global::DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ZapisaneOpakowaniaSchenker podWarunkiem = _ustawienia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ZapisaneOpakowaniaSchenker>(RodzajUstawienia.ZapisaneOpakowaniaSchenker);
+					List<OpakowanieSchenker> zapisaneUslugi = podWarunkiem.Opakowania;
+					ISchenkerZEtykietatora parametry8 = new DoSchenkerZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, zapisaneUslugi);
+					return new DoSchenker(_ustawienia, _historiaListow, pola, parametry8, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+				}
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.ElogisticSuus)
+				{
+					ISuusZEtykietatora parametry9 = new DoSuusZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
+					return new DoSuus(_ustawienia, _historiaListow, pola, parametry9, wyborKonta, _sloKrajow, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+				}
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.SwiatPrzesylek || docelowaMetodaEksportu == MetodaEksportuEnum.SwiatPrzesylekKontoAlternatywne)
+				{
+					ISwiatPrzesylek parametry10 = new DoSwiatPrzesylekView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService);
+					return DoSwiatPrzesylek.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry10, wyborKonta, _sloKrajow, _zapisywarka);
+				}
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.UPS)
+				{
+					IUpsZEtykietatora parametry11 = new DoUpsView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia, obslugaBledowKonwersji, _bazaTokenowUps, _mapowanieRodzajuPaczek);
+					return DoUps.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry11, wyborKonta, _zapisywarka, pola, bledyKontener, _mapowanieRodzajuPaczek);
+				}
+				// This test comes after all the enum tests, so any Allegro-interface method that
+				// is not matched earlier lands here.
+				if (metoda.Interfejs == InterfejsPrzewoznika.Allegro)
+				{
+					HistoriaAllegro historiaAllegro = new HistoriaAllegro(_historiaOgolna);
+					// The same HistoriaAllegro instance fills two constructor parameters. Both
+					// roles therefore share one history object for the export.
+					IWzaZEtykietatora parametry12 = new DoWzaZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia, historiaAllegro, historiaAllegro, _mapowanieRodzajuPaczek);
+					return new DoWza(_ustawienia, _historiaListow, parametry12, wyborKonta, pola, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+				}
+				// This is reached by any method not matched above, including one added to the enum
+				// without a branch. The caller gets a generic Exception here, not a
+				// KomunikatException.
+				throw new Exception($"Brak możliwości uruchomienia metody {docelowaMetodaEksportu} w EksportZEtykietatoraView");
+			}
+			// Only the Paczkomaty 24/7 and InPost Manager methods excluded at the negative test
+			// above reach this point.
+			IPaczkomatyZEtykietatora opcji4 = new DoPaczkomatyView(_czyEdycjaPrzedEksportem, _windowService, _messageService);
+			return DoInPost.DoInPostManger(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, bledyKontener, opcji4, wyborKonta);
+		}
+	}
+}
