@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.SERDES;
 using System;
 using System.Linq.Expressions;
 

@@ -1,6 +1,5 @@
 using DorvaTor.ModelSTD.ATRYBUTY;
 using DorvaTor.ModelSTD.ATRYBUTY.INTERFEJSY;
-using DorvaTor.ModelSTD.ENUMS;
 using DorvaTor.ModelSTD.WYDANIA.DOKUMENTY;
 using System;
 using System.Collections.Generic;

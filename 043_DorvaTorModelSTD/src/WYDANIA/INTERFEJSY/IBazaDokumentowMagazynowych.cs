@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.DatabaseExceptions;
 using DorvaTor.ModelSTD.NOSNIKI;
 using DorvaTor.ModelSTD.WYDANIA.DOKUMENTY;
 using DorvaTor.ModelSTD.WYDANIA.ENUMS;
@@ -18,9 +17,9 @@ namespace DorvaTor.ModelSTD.WYDANIA.INTERFEJSY
     public interface IBazaDokumentowMagazynowych
     {
         /// <summary>
-        /// The oStanie flag decides whether the stan argument is used as a filter.
+        /// The filtrujPoStanie flag decides whether the stan argument is used as a filter.
         /// </summary>
-        List<DaneDokumentu> PobierzDokumentyMagazynowe(DateTime dataOd, RodzajDokumentu rodzaj, bool oStanie, StanDokumentu stan, int idScenariusza, string magazyn, string idZrodla);
+        List<DaneDokumentu> PobierzDokumentyMagazynowe(DateTime utworzonyOd, RodzajDokumentu rodzajDokumentu, bool filtrujPoStanie, StanDokumentu stan = StanDokumentu.Brak, int idSceanriusza = 0, string filtrujPoMagazynie = null, string filtrujPoZrodle = null);
         /// <summary>
         /// External identifiers are only unique within one source, so idZrodla is passed together
         /// with them.

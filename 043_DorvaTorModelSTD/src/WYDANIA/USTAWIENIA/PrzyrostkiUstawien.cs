@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace DorvaTor.ModelSTD.WYDANIA.USTAWIENIA
+{
+    /// <summary>
+    /// Argumenty PropertyChanged ustawień wydań, tworzone raz.
+    /// </summary>
+    internal static class PrzyrostkiUstawien
+    {
+        internal static readonly PropertyChangedEventArgs BlokujWydanieValrelioBrakTowaruWLokalizacjach = new PropertyChangedEventArgs("BlokujWydanieValrelioBrakTowaruWLokalizacjach");
+        internal static readonly PropertyChangedEventArgs PomijajDokumentyZBrakamiNaPozycjachPrzyPodejmowaniu = new PropertyChangedEventArgs("PomijajDokumentyZBrakamiNaPozycjachPrzyPodejmowaniu");
+    }
+}
