@@ -1,5 +1,4 @@
 using DorvaTor.ModelSTD.MAGAZYN.ENUMS;
-using DorvaTor.ModelSTD.ZMIENNE;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;

@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.ZMIENNE;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,0 +1,52 @@
+using DorvaTor.ModelSTD.COMMON;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.MAGAZYN.KOLUMNY;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace DorvaTor.ModelSTD.MAGAZYN.KONWERTERY
+{
+    /// <summary>
+    /// Odczytuje dane źródła (id, numer, baza, rodzaj) z wierszy tabeli dokumentów modułu magazynu.
+    /// </summary>
+    public static class WyciagnijDaneZrodla
+    {
+        /// <summary>
+        /// Wiersz musi mieć kolumny ID, NUMER, NAZWA_BAZY i ZRODLO. Pusta wartość ZRODLO daje
+        /// Zrodlo.Nieznane.
+        /// </summary>
+        public static DaneZrodla ZDokumentu(DataRow dokument)
+        {
+            return new DaneZrodla
+            {
+                Id = dokument[KolDokMag.ID].ToString(),
+                Numer = dokument[KolDokMag.NUMER].ToString(),
+                NazwaBazy = dokument[KolDokMag.NAZWA_BAZY].ToString(),
+                Rodzaj = dokument[KolDokMag.ZRODLO] != DBNull.Value ? (Zrodlo)Convert.ToInt32(dokument[KolDokMag.ZRODLO]) : Zrodlo.Nieznane
+            };
+        }
+
+        /// <summary>
+        /// Jeden wpis na wiersz, w kolejności wierszy; null lub pusta tabela daje pustą listę.
+        /// </summary>
+        public static List<DaneZrodla> ZDokumentow(DataTable dokumenty)
+        {
+            if (dokumenty == null)
+            {
+                return new List<DaneZrodla>();
+            }
+            return ZDokumentow(dokumenty.Rows.Cast<DataRow>().ToList());
+        }
+
+        public static List<DaneZrodla> ZDokumentow(List<DataRow> dokumenty)
+        {
+            if (dokumenty == null)
+            {
+                return new List<DaneZrodla>();
+            }
+            return dokumenty.Select(ZDokumentu).ToList();
+        }
+    }
+}
