@@ -1,5 +1,3 @@
-using DorvaTor.ModelSTD.FIREBIRD.DB.COMMANDS;
-using DorvaTor.ModelSTD.FIREBIRD.DB.SELECTS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.WYDRUKI.ENUMS;
 using DorvaTor.ModelSTD.WYJATKI;

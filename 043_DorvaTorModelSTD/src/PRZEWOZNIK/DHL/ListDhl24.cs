@@ -12,7 +12,6 @@ using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.KONWERTERY;
 
 namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
 {

@@ -1,5 +1,4 @@
 using DorvaTor.ModelSTD.OPAKOWANIA;
-using DorvaTor.ModelSTD.UTILS.WALIDATOR;
 using System;
 using System.ComponentModel;
 

@@ -1,7 +1,6 @@
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
-using DorvaTor.ModelSTD.UTILS.WALIDATOR;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,11 +1,7 @@
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
-using DorvaTor.ModelSTD.PMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
-using DorvaTor.ModelSTD.SHAREDUTILS.PAKOWANIE;
-using DorvaTor.ModelSTD.UTILS.BUILDERLISTVALIDATOR;
-using DorvaTor.ModelSTD.UTILS.SLOWNIKOPEROWANIA;
 using System;
 using System.Collections.Generic;
 

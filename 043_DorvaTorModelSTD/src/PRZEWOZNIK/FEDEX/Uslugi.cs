@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.EXTENSIONS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SERIALIZER;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 

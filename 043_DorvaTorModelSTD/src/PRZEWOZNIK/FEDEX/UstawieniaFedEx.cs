@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SERIALIZER;
 using System.Xml.Serialization;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using System.ComponentModel;

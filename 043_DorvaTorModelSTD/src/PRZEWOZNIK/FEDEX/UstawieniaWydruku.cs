@@ -1,9 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SERIALIZER;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.USTAWIENIA.WYDRUK;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 

@@ -1,7 +1,5 @@
 using System;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.EXTENSIONS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SERIALIZER;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

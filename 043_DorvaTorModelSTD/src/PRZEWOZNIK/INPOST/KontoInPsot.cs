@@ -4,7 +4,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
     /// Definicja konta In Post
     /// </summary>
     [System.Serializable]
-    public class KontoInPsot : COMMON.KontoDostepoweBase, INTERFEJSY.IKontoDostepowe, System.ComponentModel.INotifyPropertyChanged
+    public class KontoInPsot : ModelSTD.COMMON.KontoDostepoweBase, INTERFEJSY.IKontoDostepowe, System.ComponentModel.INotifyPropertyChanged
     {
         private string login;
         /// <summary>

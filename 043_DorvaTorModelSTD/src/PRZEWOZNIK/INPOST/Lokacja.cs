@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using System;
 using System.ComponentModel;
 
 namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST

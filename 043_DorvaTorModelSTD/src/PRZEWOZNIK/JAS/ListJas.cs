@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.EXCEPTIONS;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.HISTORIA.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;

@@ -242,7 +242,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
     /// </summary>
     [Serializable]
     public class UstawieniaWydrukuPharmalink :
-        COMMON.ABSTRAKTY.UstawieniaWydrukuBase,
+        ModelSTD.COMMON.ABSTRAKTY.UstawieniaWydrukuBase,
         USTAWIENIA.INTERFEJSY.IUstawienieZapisywalneDoPliku
     {
         /// <summary>

@@ -1,15 +1,10 @@
 using FirebirdSql.Data.FirebirdClient;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.JSON;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.STWORZPRZESYLKE;
-using DorvaTor.ModelSTD.SLOWNIKI.OPAKOWANIE;
-using DorvaTor.ModelSTD.SLOWNIKI.TYPUSLUGI;
-using DorvaTor.ModelSTD.SYSTEM;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;

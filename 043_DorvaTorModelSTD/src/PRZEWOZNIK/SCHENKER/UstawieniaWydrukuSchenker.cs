@@ -1,7 +1,7 @@
 namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
 {
     using System;
-    using COMMON.ABSTRAKTY;
+    using ModelSTD.COMMON.ABSTRAKTY;
     using ENUMS;
     using USTAWIENIA.INTERFEJSY;
 

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using DorvaTor.ModelSTD.COMON.ENUMS;
-using DorvaTor.ModelSTD.Exceptions;
-using DorvaTor.ModelSTD.InterfejsCeneo.Enums;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS;

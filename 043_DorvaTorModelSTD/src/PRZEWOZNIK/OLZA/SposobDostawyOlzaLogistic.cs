@@ -1,0 +1,57 @@
+using System;
+using System.ComponentModel;
+
+namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
+{
+    /// <summary>
+    /// Przewoźnik (sposób dostawy) wybrany dla przesyłki Olza.
+    /// </summary>
+    [Serializable]
+    public class SposobDostawyOlzaLogistic : INotifyPropertyChanged
+    {
+        private string _id;
+        private string _kod;
+        private string _nazwa;
+
+        public string Id
+        {
+            get => _id;
+            set
+            {
+                if (string.Equals(_id, value, StringComparison.Ordinal)) return;
+                _id = value;
+                OnPropertyChanged(new PropertyChangedEventArgs(nameof(Id)));
+            }
+        }
+
+        public string Kod
+        {
+            get => _kod;
+            set
+            {
+                if (string.Equals(_kod, value, StringComparison.Ordinal)) return;
+                _kod = value;
+                OnPropertyChanged(new PropertyChangedEventArgs(nameof(Kod)));
+            }
+        }
+
+        public string Nazwa
+        {
+            get => _nazwa;
+            set
+            {
+                if (string.Equals(_nazwa, value, StringComparison.Ordinal)) return;
+                _nazwa = value;
+                OnPropertyChanged(new PropertyChangedEventArgs(nameof(Nazwa)));
+            }
+        }
+
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            PropertyChanged?.Invoke(this, eventArgs);
+        }
+    }
+}
