@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Runtime.CompilerServices;
-using DorvaTor.ModelSTD.Annotations;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using DorvaTor.ModelSTD.Annotations;
 
 namespace DorvaTor.ModelSTD.SLOWNIKI
 {

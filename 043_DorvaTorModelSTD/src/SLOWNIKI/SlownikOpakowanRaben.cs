@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using DorvaTor.ModelSTD.Annotations;
 using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.ModelSTD.SLOWNIKI

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using DorvaTor.ModelSTD.Annotations;
 using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.ModelSTD.STATUSY
