@@ -29,6 +29,11 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
             PropertyChanged?.Invoke(this, eventArgs);
         }
 
+        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
+        }
+
         public int LP
         {
             get { return lP; }

@@ -75,6 +75,16 @@ namespace DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ
             }
         }
 
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            NotifyPropertyChanged(eventArgs);
+        }
+
+        protected void RaisePropertyChanged([CallerMemberName] string nazwaWlasciwosci = null)
+        {
+            NotifyPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
+        }
+
         #endregion
 
     }

@@ -20,6 +20,11 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC
     [Serializable]
     public class ListCzechLogistic : RekordNadaniaBase, IZapytanieHistorii, ICzechLogisticWspolneDane
     {
+        private void RaisePropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            OnPropertyChanged(eventArgs);
+        }
+
         private string _numerZbioru;
         private SposobDostawyCzechLogistic _sposobDostawy;
         private TypPaczkiCzechLogistic _typPaczki;

@@ -18,6 +18,11 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC
     [Serializable]
     public class ListCzechLogisticEMag : RekordNadaniaBase, IZapytanieHistorii
     {
+        private void RaisePropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            OnPropertyChanged(eventArgs);
+        }
+
         private string _idZamowieniaEMag;
         private string _kodKrajuEMag;
 

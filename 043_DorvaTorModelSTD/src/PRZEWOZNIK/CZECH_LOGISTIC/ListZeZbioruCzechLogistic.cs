@@ -8,6 +8,11 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC
 {
     public class ListZeZbioruCzechLogistic : RekordListyBase
     {
+        private void RaisePropertyChanged(PropertyChangedEventArgs eventArgs)
+        {
+            OnPropertyChanged(eventArgs);
+        }
+
         private ListCzechLogisitcInfo _zbior;
         private WyswietlanyListCzechLogistic _historia;
 

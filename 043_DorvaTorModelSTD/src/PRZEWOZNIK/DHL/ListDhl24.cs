@@ -23,6 +23,11 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
     [Serializable]
     public class ListDhl24 : RekordNadaniaBase, IZapytanieHistorii, IPrzyjmujacyOpakowanie
     {
+        private void NotifyPropertyChanged(string nazwaWlasciwosci)
+        {
+            OnPropertyChanged(nazwaWlasciwosci);
+        }
+
         private string _numerPrzesylki;
         private KontrahentDhl24 _nadawca;
         private KontrahentDhl24 _odbiorca;

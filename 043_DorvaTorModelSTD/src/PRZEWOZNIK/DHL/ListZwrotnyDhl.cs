@@ -18,6 +18,11 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
     /// </summary>
     public class ListZwrotnyDhl : RekordNadaniaBase, IZapytanieHistorii
     {
+        private void dqt(System.ComponentModel.PropertyChangedEventArgs eventArgs)
+        {
+            OnPropertyChanged(eventArgs);
+        }
+
         #region pola
 
 

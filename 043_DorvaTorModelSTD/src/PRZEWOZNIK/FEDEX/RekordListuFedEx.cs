@@ -20,6 +20,11 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX
     [Serializable]
     public class RekordListuFedEx : RekordNadaniaBase, IZapytanieHistorii, IPrzyjmujacyOpakowanie
     {
+        private void ZglosZmiane(System.ComponentModel.PropertyChangedEventArgs eventArgs)
+        {
+            OnPropertyChanged(eventArgs);
+        }
+
         private string _mpk;
         private FormaPlatnosci _formaPlatnosci;
         private RodzajPrzesylki _rodzajPrzesylki;

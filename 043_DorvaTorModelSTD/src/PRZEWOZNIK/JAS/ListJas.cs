@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -492,6 +493,56 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                 }
             }
             return historiaPodpaczek;
+        }
+
+        /// <summary>
+        /// Loads the waybill from a JAS_LIST row written by GetInsertQueryList. Packages and return
+        /// documents live in their own tables and are not read here.
+        /// </summary>
+        public void Konwertuj(DataRow dr, CultureInfo kultura, string formatDaty)
+        {
+            ID = Convert.ToInt32(dr["ID"]);
+            IdOperatora = Convert.ToInt32(dr["ID_OPERATORA"]);
+            NumerListu = dr["NUMER_LISTU"].ToString();
+            FrachtOplaca = (PlatnikJasEnum) Convert.ToInt32(dr["OPLACA"]);
+            DataNadania = dr["DATA_NADANIA"] != DBNull.Value ? DateTime.Parse(dr["DATA_NADANIA"].ToString(), kultura) : DateTime.MinValue;
+            GodzinaNadania = dr["GODZ_NADANIA"].ToString();
+            DataDoreczenia = dr["DATA_DORECZENIA"] != DBNull.Value ? DateTime.Parse(dr["DATA_DORECZENIA"].ToString(), kultura) : DateTime.MinValue;
+            GodzinaDoreczenia = dr["GODZ_DORECZENIA"].ToString();
+            RodzajTowarow = dr["RODZAJ_TOWARU"].ToString();
+            Pobranie = new PobranieJas();
+            Pobranie.Kwota = dr["POBR_KWOTA"] != DBNull.Value ? Convert.ToDecimal(dr["POBR_KWOTA"]) : 0;
+            Pobranie.NazwaBanku = dr["POBR_BANK"].ToString();
+            Pobranie.NumerKonta = dr["POBR_KONTO"].ToString();
+            DeklarowanaWartosc = dr["WARTOSC"] != DBNull.Value ? Convert.ToDecimal(dr["WARTOSC"]) : 0;
+            Uwagi = dr["UWAGI"].ToString();
+            MiejsceZaladunku = KontrahentZWiersza(dr, "ZALADUNEK_");
+            Odbiorca = KontrahentZWiersza(dr, "ODB_");
+            MiejsceRozladunku = KontrahentZWiersza(dr, "ROZLADUNEK_");
+            Uslugi = new UslugiJas();
+            Uslugi.AwizacjaDostawy = dr["AWIZACJA_DOST"].ToString() == "1";
+            Uslugi.PowiadomieniaEmail = dr["POW_EMAIL"].ToString() == "1";
+            Uslugi.PowiadomienieSms = dr["POW_SMS"].ToString() == "1";
+            Uslugi.LiczbaPaletDoZwrotu = dr["LI_PALET_ZWROT"] != DBNull.Value ? Convert.ToInt32(dr["LI_PALET_ZWROT"]) : 0;
+            Uslugi.ZwrotPotwierdzonegoListu = dr["ZWORT_POTW_LISTU"].ToString() == "1";
+            Uslugi.ZwrotDokumentow = dr["ZWROT_DOK"].ToString() == "1";
+        }
+
+        private static KontrahentJas KontrahentZWiersza(DataRow dr, string prefiks)
+        {
+            KontrahentJas kontrahent = new KontrahentJas();
+            kontrahent.IdOperatora = dr[prefiks + "ID"] != DBNull.Value ? Convert.ToInt32(dr[prefiks + "ID"]) : 0;
+            kontrahent.Nazwa = dr[prefiks + "NAZWA"].ToString();
+            kontrahent.NIP = dr[prefiks + "NIP"].ToString();
+            kontrahent.KodPocztowy = dr[prefiks + "KOD_POCZT"].ToString();
+            kontrahent.Miasto = dr[prefiks + "MIASTO"].ToString();
+            kontrahent.Ulica = dr[prefiks + "ULICA"].ToString();
+            kontrahent.NumerDomu = dr[prefiks + "NR_DOM"].ToString();
+            kontrahent.NumerLokalu = dr[prefiks + "NR_LOKAL"].ToString();
+            kontrahent.Kontakt = dr[prefiks + "KONTAKT"].ToString();
+            kontrahent.Email = dr[prefiks + "EMAIL"].ToString();
+            kontrahent.Telefon = dr[prefiks + "TELEFON"].ToString();
+            return kontrahent;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
@@ -623,6 +624,63 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
                 // hex digits. That fits the 100-character limit passed to Escape for API_REF.
                 this.NumerReferencyjny = Guid.NewGuid().ToString();
             }
+        }
+
+        /// <summary>
+        /// Loads the shipment from an OLZA_LIST row written by GetInsertQueryList. Flags are true
+        /// only for the exact text "1".
+        /// </summary>
+        public void Konwertuj(DataRow dr, CultureInfo kultura, string formatDaty)
+        {
+            ID = Convert.ToInt32(dr["ID"]);
+            TypPrzesylki = (TypPrzesylkiOlza) Convert.ToInt32(dr["TYP"]);
+            NumerReferencyjny = dr["API_REF"].ToString();
+            Nadawca = new NadawcaOlza();
+            Nadawca.IdNadawcy = dr["NAD_ID"].ToString();
+            Nadawca.Nazwa = dr["NAD_NAZWA"].ToString();
+            Nadawca.Email = dr["NAD_EMAIL"].ToString();
+            Nadawca.Telefon = dr["NAD_TELEFON"].ToString();
+            Nadawca.KodKraju = dr["NAD_KRAJ"].ToString();
+            Nadawca.KodPocztowy = dr["NAD_KOD_POCZTOWY"].ToString();
+            Nadawca.Miasto = dr["NAD_MIASTO"].ToString();
+            Nadawca.Adres = dr["NAD_ADRES"].ToString();
+            Nadawca.OsobaKontaktowa = dr["NAD_OS_KONTAKT"].ToString();
+            Nadawca.Region = dr["NAD_REGION"].ToString();
+            Nadawca.KodPunktu = dr["NAD_ID_PUNKTU"].ToString();
+            Odbiorca = new OdbiorcaOlza();
+            Odbiorca.Imie = dr["ODB_IMIE"].ToString();
+            Odbiorca.Nazwisko = dr["ODB_NAZWISKO"].ToString();
+            Odbiorca.OsobaKontaktowa = dr["ODB_OS_KONTAKT"].ToString();
+            Odbiorca.Email = dr["ODB_EMAIL"].ToString();
+            Odbiorca.Telefon = dr["ODB_TELEFON"].ToString();
+            // The insert pads the country code to two characters with {19,2}.
+            Odbiorca.KodKraju = dr["ODB_KRAJ"].ToString().Trim();
+            Odbiorca.KodPocztowy = dr["ODB_KOD_POCZTOWY"].ToString();
+            Odbiorca.Miasto = dr["ODB_MIASTO"].ToString();
+            Odbiorca.Adres = dr["ODB_ADRES"].ToString();
+            Odbiorca.Region = dr["ODB_REGION"].ToString();
+            Odbiorca.KodPunktu = dr["ODB_ID_PUNKTU"].ToString();
+            Odbiorca.ZwrotDoMagazynu = dr["ZWROT_DO_MAG"].ToString() == "1";
+            Przewoznik = new SposobDostawyOlzaLogistic();
+            Przewoznik.Id = dr["ID_PRZEW_PP"].ToString();
+            Przewoznik.Kod = dr["KOD_PRZEW_PP"].ToString();
+            Przewoznik.Nazwa = dr["NAZWA_PRZEW_PP"].ToString();
+            PaczkaGabarytowaCsp = dr["GABARYTOWA"].ToString() == "1";
+            PalletDelivery = dr["PALETOWA"].ToString() == "1";
+            LiczbaPaczek = dr["IL_PACZEK"] != DBNull.Value ? Convert.ToInt32(dr["IL_PACZEK"]) : 0;
+            WagaPaczek = dr["WAGA_PACZEK"] != DBNull.Value ? Convert.ToDecimal(dr["WAGA_PACZEK"]) : 0;
+            OpisPrzesylki = dr["OPIS"].ToString();
+            AwizacjaSm2 = dr["AWIZACJA_SM2"].ToString();
+            SaturdaySat = dr["SAT"].ToString() == "1";
+            ExpressT12 = dr["EXPRESS_T12"].ToString() == "1";
+            ExchangeXS = dr["EXCHANGE_XS"].ToString() == "1";
+            Delivery12S12 = dr["DELIVERY_S12"].ToString() == "1";
+            Delivery10S10 = dr["DELIVERY_S10"].ToString() == "1";
+            KwotaPobrania = dr["POBRANIE"] != DBNull.Value ? Convert.ToDecimal(dr["POBRANIE"]) : 0;
+            ReferencjaPobrania = dr["POBRANIE_REF"].ToString();
+            Ubezpieczenie = dr["UBEZPIECZENIE"] != DBNull.Value ? Convert.ToDecimal(dr["UBEZPIECZENIE"]) : 0;
+            IdOlza = dr["ID_OLZA"].ToString();
+            IdPrzewoznika = dr["ID_PRZEWOZNIKA"].ToString();
         }
 
 

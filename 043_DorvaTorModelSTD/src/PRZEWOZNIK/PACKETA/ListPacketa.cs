@@ -16,6 +16,11 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
     [Serializable]
     public class ListPacketa : RekordNadaniaBase, IZapytanieHistorii, IWspolneDanePacketa
     {
+        private void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs)
+        {
+            OnPropertyChanged(eventArgs);
+        }
+
         #region Constructors
 
         /// <summary>

@@ -6,6 +6,7 @@ using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -19,6 +20,11 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
     [Serializable]
     public class ListPharmalink : RekordNadaniaBase, IZapytanieHistorii, IWspolneDanePharmalink
     {
+        private void ZaktualizowanoPole(string nazwaWlasciwosci)
+        {
+            OnPropertyChanged(nazwaWlasciwosci);
+        }
+
 
         private RodzajPrzesylkiPharmalink wlnk;
         private TypPrzesylkiPharmalink typ;
@@ -740,6 +746,64 @@ GEN_ID(GEN_PHARMALINK_PACZKA_ID, 1), -- *ID,
             // Adding to the existing list bypasses the Paczki setter, so ZaktualizowanoPole is not
             // called for this change.
             Paczki.Add(paczka);
+        }
+
+        /// <summary>
+        /// Loads the shipment from a PHARMALINK_LIST row written by GetInsertQueryList. Parcels are
+        /// stored in their own table and are not read here.
+        /// </summary>
+        public void Konwertuj(DataRow dr, CultureInfo kultura, string formatDaty)
+        {
+            ID = Convert.ToInt32(dr["ID"]);
+            Wlnk = (RodzajPrzesylkiPharmalink) Convert.ToInt32(dr["WLNK"]);
+            Typ = (TypPrzesylkiPharmalink) Convert.ToInt32(dr["TYP"]);
+            TemperaturaPrzewozu = (TemperaturaPharmalink) Convert.ToInt32(dr["TEMPERATURA"]);
+            NumerListuKlienta = dr["NUMER_LP_KLIENTA"].ToString();
+            Nadawca = AdresZWiersza(dr, "NAD_");
+            Platnik = AdresZWiersza(dr, "PLA_");
+            Odbiorca = AdresZWiersza(dr, "ODB_");
+            DataNadania = dr["DATA_NADANIA"] != DBNull.Value ? DateTime.Parse(dr["DATA_NADANIA"].ToString(), kultura) : DateTime.MinValue;
+            GodzinaDostawy = dr["GODZ_DOST"].ToString();
+            Towar = dr["TOWAR"].ToString();
+            Uwagi = dr["UWAGI"].ToString();
+            UwagiDostawa = dr["UWAGI_DOSTAWA"].ToString();
+            UwagiNaEtykiecie = dr["UWAGI_ETYKIETA"].ToString();
+            Dokumenty = dr["DOKUMENTY"].ToString();
+            MPK = dr["MPK"].ToString();
+            IdRejestratoraTemperatury = dr["ID_REJESTRATORA_TEMP"].ToString();
+            Pojemniki = dr["POJEMNIKI"].ToString();
+            KwotaPobrania = dr["POBRANIE"] != DBNull.Value ? Convert.ToDecimal(dr["POBRANIE"]) : 0;
+            CzyUbezpieczenie = dr["CZY_UBEZPIECZENIE"].ToString() == "1";
+            DeklarowanaWartosc = dr["WARTOSC"] != DBNull.Value ? Convert.ToDecimal(dr["WARTOSC"]) : 0;
+            ZwrotDokumentow = dr["ROD"].ToString() == "1";
+            IloscDokumentowDoZwrotu = dr["ROD_ILOSC"] != DBNull.Value ? Convert.ToInt32(dr["ROD_ILOSC"]) : 0;
+            PreawizacjaEmail = dr["PREAWIZACJA_EMAIL"].ToString();
+            PreawizacjaTelefon = dr["PREAWIZACJA_TELEFON"].ToString();
+            GodzinyDostawyEmail = dr["GODZ_DOSTAWY_EMAIL"].ToString();
+            EmaillStatus = dr["STATUS_EMAIL"].ToString();
+            EmailPotwierdzeniaWplaty = dr["EMAIL_POTW_WPLATY"].ToString();
+            PaletDoZwrotu = dr["LI_PALET_ZW"] != DBNull.Value ? Convert.ToInt32(dr["LI_PALET_ZW"]) : 0;
+            PaletEuroDoZwrotu = dr["LI_PALET_UE_ZW"] != DBNull.Value ? Convert.ToInt32(dr["LI_PALET_UE_ZW"]) : 0;
+            PotwierdzeniePinem = dr["POTWIERDZENIE_PIN"].ToString() == "1";
+            EmailDoPrzeslaniaPin = dr["EMAIL_PIN"].ToString();
+            TelefonDoPrzeslaniaPin = dr["TELEFON_PIN"].ToString();
+            WyznaczonaTrasa = dr["NUMER_TRASY"].ToString();
+        }
+
+        private static AdresPharmalink AdresZWiersza(DataRow dr, string prefiks)
+        {
+            AdresPharmalink adres = new AdresPharmalink();
+            adres.Id = dr[prefiks + "ID"].ToString();
+            adres.KodObcy = dr[prefiks + "KOD_OBCY"].ToString();
+            adres.Nazwa = dr[prefiks + "NAZWA"].ToString();
+            adres.NazwaSkrocona = dr[prefiks + "NAZWA_SKR"].ToString();
+            adres.Telefon = dr[prefiks + "TELEFON"].ToString();
+            adres.NIP = dr[prefiks + "NIP"].ToString();
+            adres.Kraj = dr[prefiks + "KRAJ"].ToString();
+            adres.KodPocztowy = dr[prefiks + "KOD_POCZTOWY"].ToString();
+            adres.Miasto = dr[prefiks + "MIASTO"].ToString();
+            adres.Ulica = dr[prefiks + "ULICA"].ToString();
+            return adres;
         }
 
     }

@@ -12,6 +12,11 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
     /// </summary>
     public class WyswietlanyListRaben : DaneNadania, IWspolneDaneRaben, IPozycjaZestawienia
     {
+        private void NotifyPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs)
+        {
+            OnPropertyChanged(eventArgs);
+        }
+
         private string _identyfikatorKomunikatu;
         private string _numerFaktury;
         private string _referencjaPrzesylki;

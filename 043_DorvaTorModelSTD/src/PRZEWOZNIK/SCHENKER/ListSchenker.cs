@@ -7,6 +7,7 @@ using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ENUMS;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlTypes;
 using System.Globalization;
 using System.Linq;
@@ -560,6 +561,95 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
         public bool CzyUslugaPaczkowa()
         {
             return (TypProduktu == TypProduktuSchenker.Parcel) || (TypProduktu == TypProduktuSchenker.PremiumParcel);
+        }
+
+        /// <summary>
+        /// Loads the shipment from a SCHENKER_LIST row written by GetInsertQueryList. ADR entries,
+        /// references and parcels are stored in their own tables and are not read here.
+        /// </summary>
+        public void Konwertuj(DataRow dr, CultureInfo kultura, string formatDaty)
+        {
+            ID = Convert.ToInt32(dr["ID"]);
+            TypProduktu = (TypProduktuSchenker) Convert.ToInt32(dr["TYP_PRODUKTU"]);
+            OdbiorOd = CzytajDate(dr, "ODBIOR_DATA_OD", kultura);
+            OdbiorDo = CzytajDate(dr, "ODBIOR_DATA_DO", kultura);
+            UstawDateDoreczenia = dr["DORECZENIE_DATA"].ToString() == "1";
+            DoreczenieOd = CzytajDate(dr, "DORECZENIE_DATA_OD", kultura);
+            DoreczenieDo = CzytajDate(dr, "DORECZENIE_DATA_DO", kultura);
+            Komentarz = dr["KOMENTARZ"].ToString();
+            InstrukcjeDoreczenia = dr["INSTRUKCJE_DOR"].ToString();
+            Nadawca = KontrahentZWiersza(dr, "NAD_", "NAD_NIP");
+            Platnik = KontrahentZWiersza(dr, "PLATNIK_", "PLATNIK_NIP");
+            // The insert names the recipient's tax number column ODP_NIP.
+            Odbiorca = KontrahentZWiersza(dr, "ODB_", "ODP_NIP");
+            Uslugi = new UslugiSchenker();
+            Uslugi.CzyWniesienie = dr["USL_WNIESIENIE"].ToString() == "1";
+            Uslugi.CzyWyladunek = dr["USL_WYLADUNEK"].ToString() == "1";
+            Uslugi.CzyObrotPaletami = dr["USL_OBROT_PALET"].ToString() == "1";
+            Uslugi.LiczbaPaletZwrotnych = dr["USL_OBROT_PALET_LI"] != DBNull.Value ? Convert.ToInt16(dr["USL_OBROT_PALET_LI"]) : (short) 0;
+            Uslugi.KwotaPobrania = dr["USL_POBRANIE"] != DBNull.Value ? Convert.ToDecimal(dr["USL_POBRANIE"]) : 0;
+            Uslugi.CzyAwizacjaDoSieci = dr["USL_AWIZACJA_SIEC"].ToString() == "1";
+            Uslugi.CzyScedowanieKosztu = dr["USL_SCED_KOSZT"].ToString() == "1";
+            Uslugi.CzyDokumentyZwrotne = dr["USL_DOK_ZWROTNE"].ToString() == "1";
+            Uslugi.DokumentyZwrotne = new DokumentyZwrotneSchenker();
+            Uslugi.DokumentyZwrotne.LiczbaDokumentow = dr["USL_DOK_ZWROTNE_LI"] != DBNull.Value ? Convert.ToInt32(dr["USL_DOK_ZWROTNE_LI"]) : 0;
+            Uslugi.DokumentyZwrotne.Typ = dr["USL_DOK_ZWROTNE_TYP"].ToString();
+            Uslugi.DokumentyZwrotne.NumerReferencyjny = dr["USL_DOK_ZWROTNE_REF"].ToString();
+            Uslugi.CzyDostawaDo10 = dr["USL_DOST_10"].ToString() == "1";
+            Uslugi.CzyDostawaNadzien = dr["USL_DOST_DZIEN"].ToString() == "1";
+            Uslugi.CzyDostawaDo13 = dr["USL_DOST_13"].ToString() == "1";
+            Uslugi.CzyDostawaUzgadniana = dr["USL_DOST_UZG"].ToString() == "1";
+            Uslugi.CzyDostawaPo16 = dr["USL_DOST_PO_16"].ToString() == "1";
+            Uslugi.CzyDostawaDo10Premium = dr["USL_DOST_10_PREMIUM"].ToString() == "1";
+            Uslugi.CzyDostawaDo13Premium = dr["USL_DOST_13_PREMIUM"].ToString() == "1";
+            Uslugi.CzySystemPaletowy11 = dr["USL_SYS_PALET_1_1"].ToString() == "1";
+            Uslugi.CzyPolecenieOdbioru = dr["USL_POLEC_ODB"].ToString() == "1";
+            Uslugi.CzyAwizacjaEmailOdbiorcy = dr["USL_AWIZ_ODB_EMAIL"].ToString() == "1";
+            Uslugi.EmailDoAwizacjiOdbiorcy = dr["USL_AWIZ_ODB_EMAIL_ADRES"].ToString();
+            Uslugi.CzyAwizacjaSmsOdbiorcy = dr["USL_AWIZ_ODB_SMS"].ToString() == "1";
+            Uslugi.TelefonDoAwizacjiSmsOdbiorcy = dr["USL_AWIZ_ODB_SMS_TEL"].ToString();
+            Uslugi.CzyAwizacjaTelefonicznaOdbiorcy = dr["USL_AWIZ_ODB_TEL"].ToString() == "1";
+            Uslugi.TelefonDoAwizacjiTelefonicznejOdbiorcy = dr["USL_AWIZ_ODB_TEL_TEL"].ToString();
+            Uslugi.CzyAwizacjaEmailNadawcy = dr["USL_AWIZ_NAD_EMAIL"].ToString() == "1";
+            Uslugi.EmailDoAwizacjiNadawcy = dr["USL_AWIZ_NAD_EMAIL_ADRES"].ToString();
+            Uslugi.CzyAwizacjaSmsNadawcy = dr["USL_AWIZ_NAD_SMS"].ToString() == "1";
+            Uslugi.TelefonDoAwizacjiSmsNadawcy = dr["USL_AWIZ_NAD_SMS_TEL"].ToString();
+            Uslugi.CzyAwizacjaTelefonicznaNadawcy = dr["USL_AWIZ_NAD_TEL"].ToString() == "1";
+            Uslugi.TelefonDoAwizacjiTelefonicznejNadawcy = dr["USL_AWIZ_NAD_TEL_TEL"].ToString();
+            Uslugi.CzyOdbiorWDniuZlecenia = dr["USL_ODB_DN_ZLEC"].ToString() == "1";
+            Uslugi.CzyOdbiorNaDzien = dr["USL_ODB_DZIEN"].ToString() == "1";
+            Uslugi.CzyOdbiorPoranek = dr["USL_ODB_PORANEK"].ToString() == "1";
+            Uslugi.CzyOdbiorPopoludnie = dr["USL_ODB_POPOL"].ToString() == "1";
+            Uslugi.CzyDostawaPoranek = dr["USL_DOST_PORANEK"].ToString() == "1";
+            Uslugi.CzyDostawaPopoludnie = dr["USL_DOST_POPOL"].ToString() == "1";
+            Uslugi.CzyWindaPrzyOdbiorze = dr["USL_ODB_WINDA"].ToString() == "1";
+            Uslugi.CzyWindaPrzyDostawie = dr["USL_DOST_WINDA"].ToString() == "1";
+            Uslugi.CzyBrak24TOdbior = dr["B24T_ODBIOR"].ToString() == "1";
+            Uslugi.CzyBrak24TDostawa = dr["B24T_DOSTAWA"].ToString() == "1";
+        }
+
+        private static DateTime CzytajDate(DataRow dr, string kolumna, CultureInfo kultura)
+        {
+            return dr[kolumna] != DBNull.Value ? DateTime.Parse(dr[kolumna].ToString(), kultura) : DateTime.MinValue;
+        }
+
+        private static KontrahentSchenker KontrahentZWiersza(DataRow dr, string prefiks, string kolumnaNip)
+        {
+            KontrahentSchenker kontrahent = new KontrahentSchenker();
+            kontrahent.NumerKlienta = dr[prefiks + "NUMER"].ToString();
+            kontrahent.NumerLokalizacji = dr[prefiks + "LOKALIZACJA"].ToString();
+            kontrahent.NumerPaletowy = dr[prefiks + "NR_PALETOWY"].ToString();
+            kontrahent.Nazwa1 = dr[prefiks + "NAZWA1"].ToString();
+            kontrahent.Nazwa2 = dr[prefiks + "NAZWA2"].ToString();
+            kontrahent.OsobaKontaktowa = dr[prefiks + "KONTAKT"].ToString();
+            kontrahent.NIP = dr[kolumnaNip].ToString();
+            kontrahent.Email = dr[prefiks + "EMAIL"].ToString();
+            kontrahent.Telefon = dr[prefiks + "TELEFON"].ToString();
+            kontrahent.Ulica = dr[prefiks + "ULICA"].ToString();
+            kontrahent.Miejscowosc = dr[prefiks + "MIASTO"].ToString();
+            kontrahent.KodPocztowy = dr[prefiks + "KOD_POCZTOWY"].ToString();
+            kontrahent.KodKraju = dr[prefiks + "KOD_KRAJU"].ToString();
+            return kontrahent;
         }
 
         #region Zmienne

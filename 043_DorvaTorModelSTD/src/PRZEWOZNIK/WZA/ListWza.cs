@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -19,6 +20,11 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
     [Serializable]
     public class ListWza : RekordNadaniaBase, IZapytanieHistorii, IPrzyjmujacyOpakowanie
     {
+        private void ZglosZmiane(System.ComponentModel.PropertyChangedEventArgs eventArgs)
+        {
+            OnPropertyChanged(eventArgs);
+        }
+
         private string guid;
         private string idAllegro;
         private string idUslugi;
@@ -645,6 +651,53 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
             // This adds to the existing list in place, so no change notification is raised for the
             // added parcel.
             Paczki.Add(paczka);
+        }
+
+        /// <summary>
+        /// Loads the shipment from an ALLEGRO_LIST row written by GetInsertQueryList. Extra services
+        /// and parcels are stored in their own tables and are not read here.
+        /// </summary>
+        public void Konwertuj(DataRow dr, CultureInfo kultura, string formatDaty)
+        {
+            ID = Convert.ToInt32(dr["ID"]);
+            Guid = dr["GUID"].ToString();
+            IdAllegro = dr["ID_ALLEGRO"].ToString();
+            StatusAllegro = (StatusListuWza) Convert.ToInt32(dr["STATUS"]);
+            Odbiorca = KontrahentZWiersza(dr, "ODB_");
+            MiejscePodjecia = KontrahentZWiersza(dr, "PICKUP_");
+            Nadawca = KontrahentZWiersza(dr, "NAD_");
+            Referencja = dr["REFERENCJA"].ToString();
+            Pobranie = new PobranieWza();
+            Pobranie.Kwota.Wartosc = dr["POBRANIE_KWOTA"] != DBNull.Value ? Convert.ToDecimal(dr["POBRANIE_KWOTA"]) : 0;
+            Pobranie.Kwota.Waluta = dr["POBRANIE_WALUTA"].ToString();
+            Pobranie.Ekspres = dr["POBRANIE_EXPRESS"].ToString() == "1";
+            Pobranie.NumerKonta = dr["POBRANIE_KONTO"].ToString();
+            Pobranie.WlasicielKonta = dr["POBRANIE_WLASCICIEL"].ToString();
+            GuidAnulowania = dr["GUID_ANULOWANIA"].ToString();
+            IdUslugi = dr["ID_USLUGI_GUID"].ToString();
+            NazwaUslugi = dr["NAZWA_USLUGI"].ToString();
+            IdPrzewoznika = dr["ID_PRZEWOZNIKA"].ToString();
+            Ubezpieczenie = new KwotaWza();
+            Ubezpieczenie.Wartosc = dr["UBEZPIECZENIE_KWOTA"] != DBNull.Value ? Convert.ToDecimal(dr["UBEZPIECZENIE_KWOTA"]) : 0;
+            Ubezpieczenie.Waluta = dr["UBEZPIECZENIE_WALUTA"].ToString();
+            OpisPrzesylki = dr["OPIS"].ToString();
+        }
+
+        private static KontrahentWza KontrahentZWiersza(DataRow dr, string prefiks)
+        {
+            KontrahentWza kontrahent = new KontrahentWza();
+            kontrahent.NazwaFirmy = dr[prefiks + "FIRMA"].ToString();
+            kontrahent.Nazwisko = dr[prefiks + "NAZWISKO"].ToString();
+            kontrahent.Email = dr[prefiks + "EMAIL"].ToString();
+            kontrahent.Telefon = dr[prefiks + "TELEFON"].ToString();
+            kontrahent.IdPunktuOdbioru = dr[prefiks + "ID_PUNKTU"].ToString();
+            kontrahent.Adres.Stan = dr[prefiks + "STAN"].ToString();
+            kontrahent.Adres.Ulica = dr[prefiks + "ULICA"].ToString();
+            kontrahent.Adres.NumerUlicy = dr[prefiks + "ULICA_NR"].ToString();
+            kontrahent.Adres.Miasto = dr[prefiks + "MIASTO"].ToString();
+            kontrahent.Adres.KodPocztowy = dr[prefiks + "KOD_POCZTOWY"].ToString();
+            kontrahent.Adres.KodKraju = dr[prefiks + "KOD_KRAJU"].ToString();
+            return kontrahent;
         }
 
         /// <summary>
