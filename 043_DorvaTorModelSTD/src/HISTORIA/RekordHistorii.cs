@@ -551,7 +551,7 @@ namespace DorvaTor.ModelSTD.HISTORIA
             // Nullable numeric and date columns are tested against DBNull before parsing. Text
             // columns are not, because DBNull.ToString() returns empty text, so a missing name
             // becomes "" rather than null.
-            MetodaEksportu = wierszZBazyHistorii["METODA_EKSPORTU"] != DBNull.Value ? (MetodaEksportuEnum)Convert.ToInt32(wierszZBazyHistorii["METODA_EKSPORTU"].ToString()) : MetodaEksportuEnum.None;
+            MetodaEksportu = wierszZBazyHistorii["METODA_EKSPORTU"] != DBNull.Value ? (MetodaEksportuEnum)Convert.ToInt32(wierszZBazyHistorii["METODA_EKSPORTU"].ToString()) : MetodaEksportuEnum.Brak;
             NazwaBazy = wierszZBazyHistorii["NAZWA_BAZY"].ToString();
             // Flags are parsed as integers and then turned into bool, so any nonzero number means
             // true. Text like "true" makes int.Parse throw.

@@ -94,7 +94,7 @@ namespace DorvaTor.ModelSTD.HISTORIA
 				+ "TYP = {0}," + "\r\n"
 				+ "DATA_MODYFIKACJI =cast('Now' as timestamp)," + "\r\n"
 				+ "ID_UZYT_MOD = {1} " + "\r\n"
-				+ "WHERE ID_POWIADOMIENIA = {2}", (short)TypStanuRekorduZrodlowego.PowiadomieniaWyslane,
+				+ "WHERE ID_POWIADOMIENIA = {2}", (short)TypStanuRekorduZrodlowego.WyslanoPowiadomienie,
 				idUzytkownika,  
 				idPowiadomienia);
 		}

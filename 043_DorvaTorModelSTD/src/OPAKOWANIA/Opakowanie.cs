@@ -71,7 +71,7 @@ namespace DorvaTor.ModelSTD.OPAKOWANIA
         {
             switch (Rodzaj)
             {
-                case ENUMS.RodzajOpakowaniaEnum.Jednostkowe:
+                case ENUMS.RodzajOpakowaniaEnum.Proste:
                     // Requires Wymiary to be non-null.
                     return $"{Waga} kg {Wymiary.ToString()}";
                 case ENUMS.RodzajOpakowaniaEnum.Zbiorcze:

@@ -71,7 +71,7 @@ namespace DorvaTor.ModelSTD.OPAKOWANIA
                 }
                 // Each component of a set is added once, whatever its Liczba. A set of 2×A and 1×B
                 // gives [A, B]. Kinds other than these two are skipped without error.
-                if(opakowanie.Rodzaj == RodzajOpakowaniaEnum.Jednostkowe)
+                if(opakowanie.Rodzaj == RodzajOpakowaniaEnum.Proste)
                 {
                     znalezioneOpakowania.Add(opakowanie);
                 }

@@ -525,7 +525,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// <param name="tekstZrodlowy">Tekst przeszukiany</param>
         /// <param name="znakKoncowy">Szukany znak terminujący</param>
         /// <returns></returns>
-        public static string ZwrocDoZnakuAlboCaly(string tekstZrodlowy, string znakKoncowy)
+        public static string ZwrocDoZnakuAlboCaly(this string tekstZrodlowy, string znakKoncowy)
         {
             if (string.IsNullOrWhiteSpace(tekstZrodlowy)) { return tekstZrodlowy; }
 

@@ -10,5 +10,6 @@ namespace DorvaTor.ModelSTD.COMON.ENUMS
         WeryfikacjaKompletnosciNieZakonczona = 4,
         DodanoPowiadomienie = 5,
         WyslanoPowiadomienie = 6,
+        StatusKompletacji = 7,
     }
 }

@@ -33,8 +33,8 @@ namespace DorvaTor.ModelSTD.MAGAZYN.KONWERTERY
             result.JednostkaMiary = dr["JEDN_MIARY"].ToString();
             result.Symbol = dr["SYMBOL"].ToString();
             result.Ean = dr["EAN"].ToString();
-            // A NULL state defaults to wPrzygotowaniu.
-            result.Stan = dr["STAN"] != DBNull.Value ? (StanKompletacjiPozycji)Convert.ToInt32(dr["STAN"]) : StanKompletacjiPozycji.wPrzygotowaniu;
+            // A NULL state defaults to Brak.
+            result.Stan = dr["STAN"] != DBNull.Value ? (StanKompletacjiPozycji)Convert.ToInt32(dr["STAN"]) : StanKompletacjiPozycji.Brak;
             result.Uwagi = dr["OPIS"].ToString();
             result.IdPrzypisanegoUzytkownika = dr["PRZYP_OPERATOR"] != DBNull.Value ? Convert.ToInt32(dr["PRZYP_OPERATOR"]) : 0;
             // PrzypisanyUzytkownik is never null; with no assigned operator its ID is 0, so test

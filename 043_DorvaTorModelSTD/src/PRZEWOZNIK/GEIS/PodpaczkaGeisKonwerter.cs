@@ -34,7 +34,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             // positive.
             if (mapowania != null && opakowanie.IdRodzajuOpakowania > 0)
             {
-                RodzajPaczkiInterfejsuGeis rodzajKurier = mapowania.GetTyp<RodzajPaczkiInterfejsuGeis>(opakowanie.IdRodzajuOpakowania, InterfejsPrzewoznika.Geis);
+                RodzajPaczkiInterfejsuGeis rodzajKurier = (RodzajPaczkiInterfejsuGeis)mapowania.GetTyp<RodzajPaczkiInterfejsuGeis>(opakowanie.IdRodzajuOpakowania, InterfejsPrzewoznika.Geis);
                 podpaczkaGeis.KodJednostkiManipulacyjnej = rodzajKurier.KodJednostkiManipulacyjnej;
             }
          

@@ -44,7 +44,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             return paczki.Select(x => new PaczkaDoWalidacji
             {
                 Waga = x.Waga,
-                Wymiary = new COMMON.Wymiary()
+                Wymiary = new ModelSTD.COMMON.Wymiary()
                 {
                     Dlugosc = x.Dlugosc,
                     Szerokosc = x.Szerokosc,

@@ -14,7 +14,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
             if(typProduktu == TypProduktuSchenker.Parcel || typProduktu == TypProduktuSchenker.PremiumParcel)
             {
                 kod = "PC";
-            }else if(typProduktu == TypProduktuSchenker.PREMIUMSYSTEM || typProduktu == TypProduktuSchenker.ECONOMYSYSTEM)
+            }else if(typProduktu == TypProduktuSchenker.PREMIUMSYSTEM || typProduktu == TypProduktuSchenker.SYSTEM)
             {
                 kod = "EP";
             }

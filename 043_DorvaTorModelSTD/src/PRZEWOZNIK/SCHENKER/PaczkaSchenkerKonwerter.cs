@@ -17,7 +17,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
             // An id of 0 or less keeps the default code.
             if (opakowanie.IdRodzajuOpakowania > 0)
             {
-                var mapowanieOpakowania = mapowania.GetTyp<RodzajPaczkiInterfejsuSchenker>(opakowanie.IdRodzajuOpakowania,InterfejsPrzewoznika.Schenker);
+                var mapowanieOpakowania = (RodzajPaczkiInterfejsuSchenker)mapowania.GetTyp<RodzajPaczkiInterfejsuSchenker>(opakowanie.IdRodzajuOpakowania,InterfejsPrzewoznika.Schenker);
                 paczka.KodOpakowania = mapowanieOpakowania.Opakowanie.Kod;
             }
 
