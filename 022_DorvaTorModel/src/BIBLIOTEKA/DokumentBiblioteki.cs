@@ -8,7 +8,6 @@ using System.ServiceModel;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD;
 using DorvaTor.ModelSTD.COMMON;
-using DorvaTor.Model.FIRMY;
 
 namespace DorvaTor.Model.BIBLIOTEKA
     {

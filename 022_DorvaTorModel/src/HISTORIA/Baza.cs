@@ -500,7 +500,7 @@ namespace DorvaTor.Model.HISTORIA
             return new List<string>();
         }
 
-        public DataTable UruchomQuery(string query)
+        public DataTable UruchomQuery(string query, params FbParameter[] parametry)
         {
             Benchmark benchmark = new Benchmark();
             if (Loger.Instance.CzySqlWlasny)
@@ -516,7 +516,9 @@ namespace DorvaTor.Model.HISTORIA
                     con.Open();
                 }
                 var transaction = con.BeginTransaction();
-                var dap = new FbDataAdapter(new FbCommand(query.Trim(), con, transaction));
+                var polecenie = new FbCommand(query.Trim(), con, transaction);
+                polecenie.Parameters.AddRange(parametry);
+                var dap = new FbDataAdapter(polecenie);
                 dap.Fill(dataTable);
             }
             catch (Exception e)

@@ -7,8 +7,8 @@ namespace DorvaTor.Model.HISTORIA
     using System.Linq;
     using System.Text;
 
-    using COMMON;
-    using COMMON.ENUMS;
+    using ModelSTD.UZYTKOWNICY;
+    using Model.ENUMS;
 
     using COMON;
     using COMON.ABSTRAKTY;
@@ -725,7 +725,7 @@ namespace DorvaTor.Model.HISTORIA
             dwp.IdPms = dr["ID_EXT"].ToString();
             dwp.Pms = (Zrodlo)Convert.ToInt32(dr["Pms"].ToString());
             dwp.NumerPms = dr["NUMER_PMS"].ToString();
-            dwp.MetodaEksportu = dr["METODA_EKSPORTU"] != DBNull.Value ? (MetodaEksportuEnum)Convert.ToInt32(dr["METODA_EKSPORTU"].ToString()) : MetodaEksportuEnum.NieOkreslono;
+            dwp.MetodaEksportu = dr["METODA_EKSPORTU"] != DBNull.Value ? (MetodaEksportuEnum)Convert.ToInt32(dr["METODA_EKSPORTU"].ToString()) : MetodaEksportuEnum.Brak;
             dwp.NazwaBazy = dr["NAZWA_BAZY"].ToString();
             dwp.GuidKonta = dr["GUID_KONTA"].ToString();
             dwp.NazwaKonta = dr["NAZWA_KONTA"].ToString();

@@ -1,55 +1,20 @@
 using FirebirdSql.Data.FirebirdClient;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.DIAGNOSTYKA;
-using DorvaTor.Model.EWIDENCJE;
-using DorvaTor.Model.FIRMY;
 using DorvaTor.Model.HISTORIA;
-using DorvaTor.Model.HISTORIA.QUERYBUILDERS;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.INTERFEJSY.GUS;
-using DorvaTor.Model.INTERFEJSY.ListyKurierskie;
-using DorvaTor.Model.LISTY;
-using DorvaTor.Model.LISTY.QUERYBUILDERS;
-using DorvaTor.Model.MOBILEAPI.DTO.MOBILEHISTORYCZNE;
-using DorvaTor.Model.MOBILEAPI.DTO.MOBILEMODELSEARCH;
-using DorvaTor.Model.PACZKI.CEL3;
-using DorvaTor.Model.POCZTA;
-using DorvaTor.Model.POCZTA.FORMULARZE;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
-using DorvaTor.Model.PRZEWOZNIK.RemarksObia;
 using DorvaTor.Model.RAPORTY;
 using DorvaTor.Model.SLOWNIKI;
-using DorvaTor.Model.SLOWNIKI.QUERRYBUILDER;
-using DorvaTor.Model.SLOWNIKI.SLOWNIKI;
 using DorvaTor.Model.UTILS;
-using DorvaTor.ModelSTD.CeneInPost;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.COMON.ENUMS;
-using DorvaTor.ModelSTD.COMON.ENUMS.POCZTA;
-using DorvaTor.ModelSTD.FIRMY;
-using DorvaTor.ModelSTD.HISTORIA.HISTORIA.DTO.ExportSearch;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.LISTY;
-using DorvaTor.ModelSTD.LISTY.AKCJA;
-using DorvaTor.ModelSTD.MODELE;
-using DorvaTor.ModelSTD.MODELE.CONFIGURATIONS.PECTOOLS;
-using DorvaTor.ModelSTD.MODELE.INBOX;
-using DorvaTor.ModelSTD.MODELE.POCZTA.WYSZUKIWANIE;
-using DorvaTor.ModelSTD.MODELE.RAPORTY;
-using DorvaTor.ModelSTD.MODULY;
-using DorvaTor.ModelSTD.ODBIORCY;
-using DorvaTor.ModelSTD.PACZKI;
-using DorvaTor.ModelSTD.PACZKI.CEL3;
-using DorvaTor.ModelSTD.POCZTA;
-using DorvaTor.ModelSTD.POCZTA.MAGAZYN;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POCZTA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
-using DorvaTor.ModelSTD.SLOWNIKI.IMPORTEKSPORT;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
@@ -356,9 +321,9 @@ WHERE g2f.ID_GRUPY IN
             // Escape with a length argument bounds the value written; the symbol is bounded at 10
             // and the description at 100.
             queryLista.AppendLine("SYMBOL_STATUSU = '" + Escape(symbolStatusu, 10) + "', ");
-            queryLista.AppendLine("DATA_AKTUALIZACJI_STATUSU = '" + dataAktualizacji.ToString(Historia.FORMAT_DATY, HistoriaPp.Kultura) + "', ");
-            queryLista.AppendLine("DATA_SPRAWDZENIA_STATUSU = '" + dataAktualizacji.ToString(Historia.FORMAT_DATY, HistoriaPp.Kultura) + "', ");
-            queryLista.AppendLine("DATA_WYSTAPIENIA_STATUSU = '" + dataWystapieniaStanu.ToString(Historia.FORMAT_DATY, HistoriaPp.Kultura) + "', ");
+            queryLista.AppendLine("DATA_AKTUALIZACJI_STATUSU = '" + dataAktualizacji.ToString(FORMAT_DATY, Kultura) + "', ");
+            queryLista.AppendLine("DATA_SPRAWDZENIA_STATUSU = '" + dataAktualizacji.ToString(FORMAT_DATY, Kultura) + "', ");
+            queryLista.AppendLine("DATA_WYSTAPIENIA_STATUSU = '" + dataWystapieniaStanu.ToString(FORMAT_DATY, Kultura) + "', ");
             queryLista.AppendLine("STATUS_OPIS = '" + Escape(opis, 100) + "',");
             // The bool is written as '1' or '0', the same form the queries use when they compare
             // STATUS_KONIEC.
@@ -398,7 +363,7 @@ WHERE g2f.ID_GRUPY IN
             queryLista.AppendLine(" UPDATE LIST SET");
             // Only the check date changes, and symbol and history stay untouched, so a status poll
             // that found nothing new still records when it ran.
-            queryLista.AppendLine("DATA_SPRAWDZENIA_STATUSU = '" + dataAktualizacji.ToString(Historia.FORMAT_DATY, HistoriaPp.Kultura) + "' ");
+            queryLista.AppendLine("DATA_SPRAWDZENIA_STATUSU = '" + dataAktualizacji.ToString(FORMAT_DATY, Kultura) + "' ");
             queryLista.AppendLine(string.Format(" WHERE {0} = {1}", "Id", idListu));
             var iloscZmienionychListow = Baza.UruchomNonQuery(queryLista.ToString());
             if (iloscZmienionychListow >= 1)
@@ -437,9 +402,9 @@ WHERE g2f.ID_GRUPY IN
                 queryLista.AppendLine(" UPDATE LIST SET");
                 queryLista.AppendLine("SYMBOL_STATUSU = '" + escapedSymbol + "', ");
                 queryLista.AppendLine("STATUS_OPIS = '" + escapedDuzyOpis + "',");
-                queryLista.AppendLine("DATA_AKTUALIZACJI_STATUSU = '" + DateTime.Now.ToString(Historia.FORMAT_DATY, HistoriaPp.Kultura) + "', ");
-                queryLista.AppendLine("DATA_WYSTAPIENIA_STATUSU = '" + dataWystapieniaStanu.ToString(Historia.FORMAT_DATY, HistoriaPp.Kultura) + "', ");
-                queryLista.AppendLine("DATA_ZAMKNIECIA = '" + dataWystapieniaStanu.ToString(Historia.FORMAT_DATY, HistoriaPp.Kultura) + "', ");
+                queryLista.AppendLine("DATA_AKTUALIZACJI_STATUSU = '" + DateTime.Now.ToString(FORMAT_DATY, Kultura) + "', ");
+                queryLista.AppendLine("DATA_WYSTAPIENIA_STATUSU = '" + dataWystapieniaStanu.ToString(FORMAT_DATY, Kultura) + "', ");
+                queryLista.AppendLine("DATA_ZAMKNIECIA = '" + dataWystapieniaStanu.ToString(FORMAT_DATY, Kultura) + "', ");
                 queryLista.AppendLine("NUMER_DWP = '" + Escape(numerDpp) + "'");
                 queryLista.AppendLine(" WHERE Id IN(" + ids + ");");
                 listaZapytanSql.Add(queryLista.ToString());
@@ -489,7 +454,7 @@ WHERE g2f.ID_GRUPY IN
                 foreach (DataRow wiersz in wynik.Rows)
                 {
                     var wartosciSlownikoweListu = FiltrWartosciSlownika.GetAktywne(WartosciSlownikowe, SlownikDefionowany.PowodyNieodebraniaDoalTextPrzesylki);
-                    var element = DaneListuDoWyswietlenia.Konwertuj(wiersz, Kultura, Historia.FORMAT_DATY, wartosciSlownikoweListu);
+                    var element = DaneListuDoWyswietlenia.Konwertuj(wiersz, Kultura, FORMAT_DATY, wartosciSlownikoweListu);
                     lista.Add(element);
                 }
             }
@@ -562,7 +527,7 @@ WHERE g2f.ID_GRUPY IN
                     var element =
                         new RekordListuFedEx
                         { LP = i + 1 };
-                    element.Konwertuj(wynik.Rows[i], Kultura, Historia.FORMAT_DATY);
+                    element.Konwertuj(wynik.Rows[i], Kultura, FORMAT_DATY);
                     UzupelnijDanezList(element, wynik.Rows[i]);
                     lista.Add(element);
                 }
@@ -660,7 +625,7 @@ WHERE g2f.ID_GRUPY IN
             else if (wynik.Rows.Count == 1)
             {
                 element = new RekordListuFedEx();
-                element.Konwertuj(wynik.Rows[0], Kultura, Historia.FORMAT_DATY);
+                element.Konwertuj(wynik.Rows[0], Kultura, FORMAT_DATY);
                 UzupelnijDanezList(element, wynik.Rows[0]);
                 var paczki = GetPaczkiFedEx(element.ID);
                 element.SetPaczki(paczki);

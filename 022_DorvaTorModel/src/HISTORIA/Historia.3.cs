@@ -12,42 +12,18 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.DSG;
-using DorvaTor.ModelSTD.EPK;
-using DorvaTor.ModelSTD.EPK.INTERFEJSY;
-using DorvaTor.ModelSTD.FILTRY.DOMYSLNE_PLACOWKI;
-using DorvaTor.ModelSTD.FILTRY.ZMIANA_STATUSOW;
-using POCZTA = DorvaTor.ModelSTD.POCZTA.POWIADOMIENIA_SMS;
-using Post_net = DorvaTor.ModelSTD.POST_NET;
-using PATRON = DorvaTor.ModelSTD.PATRON;
-using DHL24 = DorvaTor.ModelSTD.DHL24;
-using DorvaTor.ModelSTD.FEDEX;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.FEDEX;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.EPK;
 using DorvaTor.Model.PRZEWOZNIK.TBA;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
-using DorvaTor.Model.PRZEWOZNIK.KEX;
 using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.Model.RAPORTY;
-using File = DorvaTor.Model.RAPORTY.File;
-using DorvaTor.Model.RAPORTY.INTERFEJSY;
-using DorvaTor.Model.RAPORTY.STANDARDOWE;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.Model.FEDEX.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UZYTKOWNICY.INTERFEJSY;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
-using DorvaTor.ModelSTD.POCZTAPOLSKA;
-using DorvaTor.ModelSTD.TBA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
-using Fedex = DorvaTor.ModelSTD.FEDEX;
-using Poczta = DorvaTor.ModelSTD.POCZTAPOLSKA;
 using DorvaTor.ModelSTD.UTILS;
-using Kex = DorvaTor.ModelSTD.PRZEWOZNIK.KEX;
-using DorvaTor.Model.HISTORIA.TRASY;
-using DorvaTor.Model.COMON.LOG;
 
 namespace DorvaTor.Model.HISTORIA
 {
@@ -484,6 +460,97 @@ namespace DorvaTor.Model.HISTORIA
             // The target overload takes nazwa before kodPocztowy, which is the reverse of this
             // method's parameter order. The id 0 is passed to leave the id criterion out.
             return WyszukajPlacowkePoczty(0, nazwa, kodPocztowy, null, ulicaDomLokal, null);
+        }
+
+        /// <summary>
+        /// Wyszukuje placówki zapisane w POCZTA_PLACOWKI. Id 0 oraz puste teksty nie zawężają wyniku;
+        /// calyTekst jest szukany w opisie placówki bez względu na wielkość liter.
+        /// </summary>
+        public List<PlacowkaOdbioruPrzesylkiPoczty> WyszukajPlacowkePoczty(int id, string nazwa, string kodPocztowy, string miasto, string ulicaDomLokal, string calyTekst)
+        {
+            var sql = new StringBuilder("SELECT * FROM POCZTA_PLACOWKI WHERE 1 = 1");
+            var parametry = new List<FbParameter>();
+            if (id > 0)
+            {
+                sql.Append(" AND ID_POCZTY = @ID_POCZTY");
+                parametry.Add(new FbParameter("ID_POCZTY", id));
+            }
+            DodajWarunekPlacowki(sql, parametry, "UPPER(NAZWA) = @NAZWA", "NAZWA", nazwa);
+            DodajWarunekPlacowki(sql, parametry, "KOD_POCZTOWY = @KOD_POCZTOWY", "KOD_POCZTOWY", kodPocztowy);
+            DodajWarunekPlacowki(sql, parametry, "UPPER(MIEJSCOWOSC) = @MIEJSCOWOSC", "MIEJSCOWOSC", miasto);
+            DodajWarunekPlacowki(sql, parametry, "UPPER(ULICA_DOM_LOKAL) = @ULICA_DOM_LOKAL", "ULICA_DOM_LOKAL", ulicaDomLokal);
+            DodajWarunekPlacowki(sql, parametry, "OPIS_WIELKIMI CONTAINING @CALY_TEKST", "CALY_TEKST", calyTekst);
+            sql.Append(" ORDER BY ID_POCZTY");
+
+            var wynik = new List<PlacowkaOdbioruPrzesylkiPoczty>();
+            DataTable dt = Baza.UruchomQuery(sql.ToString(), parametry.ToArray());
+            if (dt == null)
+                return wynik;
+            foreach (DataRow wiersz in dt.Rows)
+            {
+                var placowka = new PlacowkaPocztowaType
+                {
+                    id = Convert.ToInt32(wiersz["ID_POCZTY"]),
+                    prefixNazwy = wiersz["PREFIX"].ToString(),
+                    nazwa = wiersz["NAZWA"].ToString(),
+                    nazwaWydruk = wiersz["NAZWA_WYDRUK"].ToString(),
+                    wojewodztwo = wiersz["WOJEWODZTWO"].ToString(),
+                    powiat = wiersz["POWIAT"].ToString(),
+                    miejsce = wiersz["MIEJSCE"].ToString(),
+                    kodPocztowy = wiersz["KOD_POCZTOWY"].ToString(),
+                    miejscowosc = wiersz["MIEJSCOWOSC"].ToString(),
+                    ulica = wiersz["ULICA"].ToString(),
+                    numerDomu = wiersz["NR_DOM"].ToString(),
+                    numerLokalu = wiersz["NUMER_LOKALU"].ToString(),
+                    punktWydaniaEPrzesylki = wiersz["PKT_ODB_E_PRZES"].ToString() == "T",
+                    punktWydaniaPrzesylkiBiznesowej = wiersz["PKT_WYD_PRZES_BIZ"].ToString() == "T",
+                    punktWydaniaPrzesylkiBiznesowejPlus = wiersz["PKT_WYD_PRZES_BIZ_P"].ToString() == "T",
+                    powiadomienieSMS = wiersz["POW_SMS"].ToString() == "T"
+                };
+                wynik.Add(new PlacowkaOdbioruPrzesylkiPoczty(placowka));
+            }
+            return wynik;
+        }
+
+        private static void DodajWarunekPlacowki(StringBuilder sql, List<FbParameter> parametry, string warunek, string nazwaParametru, string wartosc)
+        {
+            if (string.IsNullOrWhiteSpace(wartosc))
+                return;
+            sql.Append(" AND " + warunek);
+            parametry.Add(new FbParameter(nazwaParametru, wartosc.Trim().ToUpper()));
+        }
+
+        public ListDPD GetListDpd(int idListu)
+        {
+            return GetListZHistorii<ListDPD>("DPD_LIST", idListu);
+        }
+
+        public PRZEWOZNIK.PATRON_SERVICE.ListPatron GetListPatron(int idListu)
+        {
+            return GetListZHistorii<PRZEWOZNIK.PATRON_SERVICE.ListPatron>("PATRON_LIST", idListu);
+        }
+
+        public ModelSTD.PRZEWOZNIK.INPOST.ListInPost GetListInPost(int idListu)
+        {
+            return GetListZHistorii<ModelSTD.PRZEWOZNIK.INPOST.ListInPost>("INPOST_LIST", idListu);
+        }
+
+        /// <summary>
+        /// Pobiera list przewoźnika z jego tabeli razem z danymi z LIST. Zwraca null, gdy nie ma listu o tym Id.
+        /// </summary>
+        private T GetListZHistorii<T>(string tabelaListu, int idListu) where T : RekordNadaniaBase, IZapytanieHistorii, new()
+        {
+            string sql = "SELECT fl.*, " + SelectZList() + " FROM " + tabelaListu + " fl LEFT OUTER JOIN LIST l ON fl.ID = l.ID WHERE l.ID = @ID";
+            DataTable dt = Baza.UruchomQuery(sql, new FbParameter("ID", idListu));
+            if (dt == null || dt.Rows.Count == 0)
+                return null;
+            if (dt.Rows.Count > 1)
+                throw new ApplicationException("Znaleziono więcej niż 1 obiekt dla danego Id: " + Serializacja.SerializeObjectToString(dt));
+
+            var list = new T();
+            list.Konwertuj(dt.Rows[0], Kultura, FORMAT_DATY);
+            UzupelnijDanezList(list, dt.Rows[0]);
+            return list;
         }
     }
 }

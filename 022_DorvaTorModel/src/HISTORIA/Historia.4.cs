@@ -3,7 +3,6 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER;
 using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.ModelSTD.COMON.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using System;
@@ -13,16 +12,10 @@ using System.Linq;
 using System.Text;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMON.POWIADOMIENIA;
-using DorvaTor.ModelSTD.HISTORIA.DANE;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.PLACOWKI_POCZTOWE.DANE;
 using DorvaTor.ModelSTD.STATUSY.INTERFEJSY;
-using DorvaTor.ModelSTD.USTAWIENIA.DANE;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.UTILS.DANE;
-using DorvaTor.ModelSTD.UZYTKOWNICY.DANE;
 using DorvaTor.ModelSTD.UZYTKOWNICY.INTERFEJSY;
 
 namespace DorvaTor.Model.HISTORIA

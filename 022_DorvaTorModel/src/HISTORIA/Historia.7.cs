@@ -8,44 +8,23 @@ using System.Data;
 using System.Data.Common;
 using System.Text;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.COMP;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.POLE_PRZEWOZNIKA;
-using DorvaTor.ModelSTD.UZYTKOWNICY.NARZEDZIA;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.EXTENSIONS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using Status = DorvaTor.Model.COMON.Status;
 using FirebirdSql.Data.Services;
 using DorvaTor.Model.POBRANIA;
 using DorvaTor.Model.RAPORTY;
-using InPostService = DorvaTor.Model.PRZEWOZNIK.INPOST.InPostService;
-using DorvaTor.ModelSTD.HISTORIA.ETYKIETY;
-using DorvaTor.Model.PRZEWOZNIK.SERWIS_PATRON;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
-using DorvaTor.Model.WYSYLKOWE;
-using DorvaTor.ModelSTD.WYSYLKOWE;
-using DorvaTor.Model.PRZEWOZNIK.INPOST.NOWY;
-using DorvaTor.Model.PRZEWOZNIK.ETYKIETY;
 using DorvaTor.ModelSTD.PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
-using DorvaTor.ModelSTD.SERWISY.INPOST;
-using DorvaTor.Model.PRZEWOZNIK.PATRON;
-using DorvaTor.Model.PRZEWOZNIK.PATRON.ELEMENTY_XML;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.Model.PRZEWOZNIK;
-using DorvaTor.Model.PRZEWOZNIK.PATRON.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.DPD.ELEMENTY_XML;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
-using DorvaTor.ModelSTD.LISTY.INTERFEJSY;
-using DorvaTor.ModelSTD.SLOWNIKI.INTERFEJSY;
-using DorvaTor.Model.COMON.POCZTA;
 using DorvaTor.Model.HISTORIA;
-using DorvaTor.ModelSTD.LISTY;
 using DorvaTor.Model.PRZEWOZNIK.DOSTAWY;
 
 namespace DorvaTor.Model.HISTORIA
@@ -362,7 +341,7 @@ namespace DorvaTor.Model.HISTORIA
             insertCmd.Parameters.AddWithValue("CZY_AKTYWNY", nowyRaport.Audyt.CzyAktywny ? "1" : "0");
             insertCmd.Parameters.AddWithValue("DOSTEP", (int)nowyRaport.Dostep);
 
-            insertCmd.Parameters.Add("ZAPYTANIE", FbDbType.VarBinary);
+            insertCmd.Parameters.Add("ZAPYTANIE", FbDbType.Binary);
             insertCmd.Parameters["ZAPYTANIE"].Value = System.Text.Encoding.UTF8.GetBytes(nowyRaport.ZapytanieSql ?? string.Empty);
 
             int wynik = Baza.UruchomNonQuery(insertCmd);
@@ -390,7 +369,7 @@ namespace DorvaTor.Model.HISTORIA
             updateCmd.Parameters.AddWithValue("CZY_AKTYWNY", edytowanyRaport.Audyt.CzyAktywny ? "1" : "0");
             updateCmd.Parameters.AddWithValue("DOSTEP", (int) edytowanyRaport.Dostep);
 
-            updateCmd.Parameters.Add("ZAPYTANIE", FbDbType.VarBinary);
+            updateCmd.Parameters.Add("ZAPYTANIE", FbDbType.Binary);
             updateCmd.Parameters["ZAPYTANIE"].Value = System.Text.Encoding.UTF8.GetBytes(edytowanyRaport.ZapytanieSql ?? string.Empty);
 
             return Baza.UruchomNonQuery(updateCmd) > 0;
@@ -423,7 +402,7 @@ namespace DorvaTor.Model.HISTORIA
 
         public List<ProponowanyListDoRozliczenia> PobierzListyDoRozliczeniaPobrania(string numerListu)
         {
-            return PobierzListyDoRozliczeniaPobrania(MetodaEksportuEnum.Unknown, numerListu);
+            return PobierzListyDoRozliczeniaPobrania(MetodaEksportuEnum.Brak, numerListu);
         }
 
         public List<ProponowanyListDoRozliczenia> PobierzListyDoRozliczeniaPobrania(MetodaEksportuEnum metoda, string numerListu)
@@ -432,7 +411,7 @@ namespace DorvaTor.Model.HISTORIA
                 $"WHERE NUMER_LP = '{ numerListu?.Replace("'", "''")}' " +
                 "AND AKTYWNY = '1' ";
 
-            if (metoda != MetodaEksportuEnum.Unknown)
+            if (metoda != MetodaEksportuEnum.Brak)
             {
                 query += $"AND METODA_EKSPORTU = {(int)metoda} ";
             }

@@ -1,34 +1,8 @@
 using FirebirdSql.Data.FirebirdClient;
-using DorvaTor.Gabaryt;
-using DorvaTor.Gabaryt.INTERFEJSY;
-using DorvaTor.KodyRabatowe.INTERFEJSY;
-using DorvaTor.LogowanieZdarzen;
-using DorvaTor.LogowanieZdarzen.INTERFEJSY;
-using DorvaTor.LogowanieZdarzen.UTILS;
-using DorvaTor.Model.ADRESY;
-using DorvaTor.Model.FAKTURY;
-using DorvaTor.Model.FAKTURY.EKSPORT_FAKTUR;
-using DorvaTor.Model.FIRMY.POWIAZANE_FIRMY;
-using DorvaTor.Model.FLORISTIC;
-using DorvaTor.Model.FloristicWebApi;
-using DorvaTor.Model.FORMY_PLATNOSCI;
-using DorvaTor.Model.GABARYT.INTERFEJSY;
-using DorvaTor.Model.HISTORIA.INTERFEJSY;
-using DorvaTor.Model.HISTORIA.UWIERZYTELNIANIE;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.KODY_RABATOWE;
-using DorvaTor.Model.NEWSLETTERY.INTERFEJSY;
-using DorvaTor.Model.PACZKOMATY.INTERFEJSY;
 using DorvaTor.Model.POBRANIA;
-using DorvaTor.Model.POBRANIA.INTERFEJSY;
-using DorvaTor.Model.PRZYPOMNIENIEHASLA;
-using DorvaTor.Model.RACHUNKI;
 using DorvaTor.Model.RAPORTY;
-using DorvaTor.Model.RAPORTY.INTERFEJSY;
-using DorvaTor.Model.STAWKI_PODATKOW;
 using DorvaTor.Model.UZYTKOWNICY;
-using DorvaTor.Model.UZYTKOWNICY.INTERFEJSY;
-using DorvaTor.Model.WALUTY.INTERFEJSY;
 using DorvaTor.ModelSTD;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.UZYTKOWNICY.INTERFEJSY;
@@ -67,11 +41,11 @@ namespace DorvaTor.Model.HISTORIA
         IUsuwanieListu,
         ModelSTD.INTERFEJSY.IPobieraListyHistoryczneDoPowiadomien,
         IHistoriaDaneUzytkownika,
-        Model.INTERFEJSY.IHistoriaDaneDoRozliczeniaPobrania,
+        IHistoriaDaneDoRozliczeniaPobrania,
         IHistoriaStanyHistoryczne,
         IHistoriaZapisStanow,
-        Model.INTERFEJSY.IPocztaWyszukiwaniePlacowek,
-        Model.INTERFEJSY.IHistoriaManifest
+        IPocztaWyszukiwaniePlacowek,
+        IHistoriaManifest
     {
         /// <summary>
         /// Lists active payments in the range, newest ID first, with parcel details and the

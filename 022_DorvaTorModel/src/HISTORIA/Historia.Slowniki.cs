@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using DorvaTor.Model.COMON;
-using DorvaTor.ModelSTD.COMMON.DATAINTERFACES;
 
 namespace DorvaTor.Model.HISTORIA
 {

@@ -1,6 +1,5 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.ENUMS;
-using DorvaTor.Model.SLOWNIKI.STATUSY;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.SLOWNIKI;

@@ -13,15 +13,9 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using FirebirdSql.Data.FirebirdClient;
 using System.Linq;
-using DevExpress.Xpf.Printing;
 using DorvaTor.ModelSTD.COMMON;
-using DorvaTor.Model.DANE;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
-using DorvaTor.ModelSTD.POBRANIA.ENUMS;
-using DorvaTor.ModelSTD.ROZLICZENIA.ENUMS;
-using DataUtils = DorvaTor.ModelSTD.UTILS.DataUtils;
-using IPathConverter = DorvaTor.ModelSTD.COMMON.IPathConverter;
 
 namespace DorvaTor.Model.HISTORIA {
     public partial class Historia : HistoriaPp, ILogowanieUzytkownika, IUzytkownicyPoLoginie, IUzytkownicyPoPinie, IUzytkownicyPoKodzie, IHistoriaUprawnienia, IBazaDostaw, IHistoriaSlowniki
@@ -47,7 +41,7 @@ namespace DorvaTor.Model.HISTORIA {
             foreach (var gType in StringUtilsStd.PodzielNaGrupy(idDokumentow, 1000)) {
                 // Ids are sent in groups of at most 1000, so 2500 document ids become three
                 // lookups of 1000, 1000 and 500. This keeps every IN list bounded.
-                var grupaSq = GetStanyZrodla(gType.Identyfikatory, Zrodlo.SQL, nazwaBazy);
+                var grupaSq = GetStanyZrodla(gType.Identyfikatory, Zrodlo.SubiektGT, nazwaBazy);
 
                 if (grupaSq.Any()) {
                     rekordyZrodla.AddRange(grupaSq);

@@ -1,7 +1,6 @@
 using System.Windows;
 
 using DorvaTor.ModelSTD.KONTRAHENT;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INTERFEJSY.FORMULARZ;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.KRAJ;

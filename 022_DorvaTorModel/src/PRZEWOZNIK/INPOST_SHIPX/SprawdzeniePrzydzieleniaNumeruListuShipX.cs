@@ -1,5 +1,4 @@
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PACZKOMATY.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;

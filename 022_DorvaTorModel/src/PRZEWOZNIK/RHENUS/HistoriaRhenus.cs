@@ -1,5 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.STATUSY;
 using DorvaTor.ModelSTD.COMON.ENUMY;
 using System;
 using System.Collections.Generic;

@@ -29,6 +29,14 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
             PropertyChanged?.Invoke(this, eventArgs);
         }
 
+        /// <summary>
+        /// Zgłasza zmianę właściwości wskazanej wyrażeniem, np. x => this.Nazwa
+        /// </summary>
+        protected void NotyfikujZmianeWlasciwosci<T>(System.Linq.Expressions.Expression<Func<object, T>> wlasciwosc)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(((System.Linq.Expressions.MemberExpression)wlasciwosc.Body).Member.Name));
+        }
+
         public int LP
         {
             get { return lP; }
