@@ -1,3 +1,4 @@
+using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;

@@ -11,7 +11,7 @@ using System.Text;
 namespace DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER
 {
     [Serializable]
-    public class ListDelta : ModelSTD.COMON.ABSTRAKTY.RekordNadaniaBase, IZapytanieHistorii
+    public partial class ListDelta : ModelSTD.COMON.ABSTRAKTY.RekordNadaniaBase, IZapytanieHistorii
     {
         private string _mpk;
         private FormaPlatnosciDelta _formaPlatnosci;

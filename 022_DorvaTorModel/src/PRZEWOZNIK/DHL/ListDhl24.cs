@@ -3,6 +3,7 @@ using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,6 +13,7 @@ using System.Text;
 using DorvaTor.Model.HISTORIA.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.DHL.KONWERTERY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
+using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 
 namespace DorvaTor.Model.PRZEWOZNIK.DHL
 {
@@ -580,12 +582,12 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 		/// <summary>
 		/// Replaces all existing parcels with one parcel per package preset, in the presets' order.
 		/// </summary>
-		public void NadpiszPaczkiOpakowaniami(List<Opakowanie> opakowania)
+		public void NadpiszPaczkiOpakowaniami(List<Opakowanie> opakowania, MapowanieRodzajuOpakowaniaService mapowania)
 		{
 			Podpaczki = new List<PodpaczkaDhl24>();
 			foreach (Opakowanie opakowanie in opakowania)
 			{
-				DodajPaczkeZOpakowania(opakowanie);
+				DodajPaczkeZOpakowania(opakowanie, mapowania);
 			}
 		}
 
@@ -593,7 +595,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 		/// Appends to the current list, which the constructor and NadpiszPaczkiOpakowaniami always
 		/// create.
 		/// </summary>
-		public void DodajPaczkeZOpakowania(Opakowanie opakowanie)
+		public void DodajPaczkeZOpakowania(Opakowanie opakowanie, MapowanieRodzajuOpakowaniaService mapowania)
 		{
 			PodpaczkaDhl24 podpaczkaDhl = PaczkaDhlKonwerter.Konwertuj(opakowanie);
 			Podpaczki.Add(podpaczkaDhl);

@@ -10,6 +10,7 @@ using DorvaTor.Model.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 #endregion
 
 namespace DorvaTor.Model.PRZEWOZNIK.DHL

@@ -9,7 +9,6 @@ using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP.ENUMS;
 using DorvaTor.Model.UTILS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.COMON.ENUMS;
-using DorvaTor.ModelSTD.COMON.SLOWNIKI;
 using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP

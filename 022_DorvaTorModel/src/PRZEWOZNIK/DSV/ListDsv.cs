@@ -16,7 +16,7 @@ using DorvaTor.ModelSTD.UTILS;
 namespace DorvaTor.Model.PRZEWOZNIK.DSV
 {
     [Serializable]
-    public class ListDsv: RekordNadaniaBase, IZapytanieHistorii, IPrzyjmujacyOpakowanie
+    public partial class ListDsv: RekordNadaniaBase, IZapytanieHistorii, IPrzyjmujacyOpakowanie
     {
         private string idOperatora;
         private List<PaczkaDsv> paczki;

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using jq = DorvaTor.ModelSTD.COMMON.GLOBALS.JednostkaPola;
 namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
 {
     /// <summary>

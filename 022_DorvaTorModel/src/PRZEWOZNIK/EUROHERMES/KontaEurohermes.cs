@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using jq = DorvaTor.ModelSTD.COMMON.GLOBALS.JednostkaPola;
 namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 namespace DorvaTor.Model.PRZEWOZNIK.FEDEX
 {
     using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;

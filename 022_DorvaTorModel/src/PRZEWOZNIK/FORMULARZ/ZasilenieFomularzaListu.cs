@@ -1,15 +1,10 @@
 using System.Windows;
 
-using DorvaTor.ModelSTD.KONTRAHENT;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INTERFEJSY.FORMULARZ;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
-using DorvaTor.ModelSTD.KRAJ;
-using DorvaTor.ModelSTD.ZAPISZPRZYGOTUJ;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
-using DorvaTor.ModelSTD.ZASTEPCZE;
 
 namespace DorvaTor.Model.PRZEWOZNIK.FORMULARZ
 {

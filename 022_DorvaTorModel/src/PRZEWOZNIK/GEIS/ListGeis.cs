@@ -2,6 +2,7 @@ using DorvaTor.Model.HISTORIA.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using System;
 using System.Collections.Generic;
 using System.Data;

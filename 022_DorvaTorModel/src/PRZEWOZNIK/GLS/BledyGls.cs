@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.COMON.CONVERTERS;
 using System;
 
 namespace DorvaTor.Model.PRZEWOZNIK.GLS

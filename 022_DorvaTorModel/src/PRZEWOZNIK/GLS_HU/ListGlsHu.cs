@@ -3,7 +3,6 @@ using DorvaTor.ModelSTD;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZESYLKA;
 using System;
 using System.Data;
 using System.Globalization;

@@ -1,6 +1,4 @@
 using System;
-using DorvaTor.ModelSTD.COMON.ENUMY;
-using DorvaTor.ModelSTD.USTAWIENIA.MODULY.DRUKOWANIE;
 using System.Xml.Serialization;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 

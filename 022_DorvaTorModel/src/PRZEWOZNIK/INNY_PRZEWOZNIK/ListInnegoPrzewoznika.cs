@@ -18,7 +18,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK
     /// text, reloads itself from a stored row and feeds the shipment history.
     /// </summary>
     [Serializable]
-    public class ListInnegoPrzewoznika : RekordNadaniaBase, IZapytanieHistorii
+    public partial class ListInnegoPrzewoznika : RekordNadaniaBase, IZapytanieHistorii
     {
         #region Atrytuty
 

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using DorvaTor.ModelSTD.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 
 namespace DorvaTor.Model.PRZEWOZNIK.INPOST
 {

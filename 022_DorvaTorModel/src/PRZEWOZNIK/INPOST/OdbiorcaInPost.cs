@@ -1,4 +1,5 @@
 using System;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 
 namespace DorvaTor.Model.PRZEWOZNIK.INPOST
 {

@@ -2,7 +2,6 @@ using System;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.ModelSTD.UTILS.Messages;
 
 namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
 {

@@ -5,20 +5,9 @@ using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.COMON.ENUMS;
-using DorvaTor.ModelSTD.COMON.PomocnicyKomponentu;
-using DorvaTor.ModelSTD.COMON.STANDARDY;
-using DorvaTor.ModelSTD.COMON.STANDARDY.ENUMS;
-using DorvaTor.ModelSTD.COMON.SZUKAJ;
-using DorvaTor.ModelSTD.COMON.SZUKAJ.ENUMS;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.HISTORIA.ENUMS;
-using DorvaTor.ModelSTD.KOMPONENT;
-using DorvaTor.ModelSTD.KOMPONENT.AtrybutKomponentu;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ABSTRAKCJA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ENUM;
-using DorvaTor.ModelSTD.PRZEWOZNIK.FUNKCJONALNOSC.WALIDACJA;
-using DorvaTor.ModelSTD.PRZEWOZNIK.FUNKCJONALNOSC.ZBIORCZY.MENU;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 
 namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX

@@ -1,5 +1,4 @@
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PACZKOMATY.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
@@ -7,7 +6,6 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using System;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
-using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY.INTERFEJSY;
 
 namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
 {

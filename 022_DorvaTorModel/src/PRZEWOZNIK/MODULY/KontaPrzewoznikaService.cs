@@ -49,7 +49,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.MODULY
     /// interface, and finds one account by its identifier. The service itself holds no state beyond
     /// the two dependencies given to the constructor.
     /// </summary>
-    public class KontaPrzewoznikaService
+    public class KontaPrzewoznikaService : INTERFEJSY.IKontaDostepowePoMetodzie
     {
         private readonly IBazaUstawien _bazaustawien;
         private readonly MetodyEksportu _metodyEksportu;

@@ -1,3 +1,4 @@
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using System;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 

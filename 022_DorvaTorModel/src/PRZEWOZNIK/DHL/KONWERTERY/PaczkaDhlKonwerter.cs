@@ -1,3 +1,4 @@
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.Model.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.Utils;

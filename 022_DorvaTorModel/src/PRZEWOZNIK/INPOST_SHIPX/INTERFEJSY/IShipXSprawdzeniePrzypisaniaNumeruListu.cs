@@ -20,7 +20,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY
         /// Takes the label format and kind in place of account settings, so the caller chooses
         /// both.
         /// </summary>
-        StanOdpowiedziPobraniaPliku PobierzEtykiete(string idShipX, string numerListu, FormatEtykietyShipXEnum format,
+        ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPliku PobierzEtykiete(string idShipX, string numerListu, FormatEtykietyShipXEnum format,
                                                     RodzajEtykietyShipXEnum rodzaj);
     }
 }
