@@ -6,7 +6,6 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using System;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
-using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY.INTERFEJSY;
 
 namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
 {
