@@ -8,7 +8,6 @@ using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.ModelSTD.WYJATKISTD;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using DorvaTor.Model.ExprortInNowaManagment.ProviderInterface;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using System;

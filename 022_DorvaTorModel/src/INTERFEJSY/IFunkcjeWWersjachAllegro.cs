@@ -1,6 +1,5 @@
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.LICENCJA;
-using DorvaTor.Model.PRZEWOZNIK.COMMON.ENUMS;
 
 namespace DorvaTor.Model.INTERFEJSY
 {

@@ -17,6 +17,8 @@ namespace DorvaTor.Model.KOMPLETACJA
         private int _liczbaSkanow;
         private AgregatStanuKompletacji _stanTmp;
 
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs) => RaisePropertyChanged(eventArgs);
+
         protected void RaisePropertyChanged(PropertyChangedEventArgs eventArgs)
         {
             // Copied to a local first. A handler that unsubscribes between the null check and the

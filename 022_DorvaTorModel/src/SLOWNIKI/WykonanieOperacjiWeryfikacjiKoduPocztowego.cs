@@ -1,6 +1,5 @@
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.ModelSTD.COMMON;
-using DorvaTor.Model.INTERFEJSY.UTILS;
 using System;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 

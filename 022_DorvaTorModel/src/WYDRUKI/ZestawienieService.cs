@@ -1,6 +1,6 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using System;
 using System.Collections.Generic;
@@ -143,7 +143,7 @@ namespace DorvaTor.Model.WYDRUKI
 
             // true selects Unicode encoding so Polish letters such as "ą" and "ł" render in the
             // PDF.
-            PdfDocumentRenderer renderer = new PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Default)
+            PdfDocumentRenderer renderer = new PdfDocumentRenderer(true, PdfSharpCore.Pdf.PdfFontEmbedding.Default)
             {
                 Document = document
             };

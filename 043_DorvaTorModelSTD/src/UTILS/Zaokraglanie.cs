@@ -9,12 +9,12 @@ namespace DorvaTor.ModelSTD.UTILS
     /// </summary>
     public static class Zaokraglanie
     {
-        public static int WGoreDoCalkowitej(Single liczbaDoZaokraglenia)
+        public static int WGoreDoCalkowitej(this Single liczbaDoZaokraglenia)
         {
             return (int)WGoreDoZaokValue(liczbaDoZaokraglenia, 0);
         }
 
-        public static int WGoreDoCalkowitej(decimal liczbaDoZaokraglenia)
+        public static int WGoreDoCalkowitej(this decimal liczbaDoZaokraglenia)
         {
             return (int)WGoreDoZaokValue(liczbaDoZaokraglenia, 0);
         }

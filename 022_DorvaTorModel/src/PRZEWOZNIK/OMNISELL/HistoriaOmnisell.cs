@@ -100,7 +100,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.OMNISELL
         {
             // Only OMNISELL_LIST is marked and the LIST row is left as it is. Returns false when
             // no row has this id.
-            var sql = String.Format("UPDATE OMNISELL_LIST SET STAN = {0} WHERE ID = {1}", (int)ENUMS.StanListu.USUNIETY, idListu);
+            var sql = String.Format("UPDATE OMNISELL_LIST SET STAN = {0} WHERE ID = {1}", (int)ENUMS.StanListuOmnisell.UsunietyZOmnisell, idListu);
             return HistoriaOgolna.Baza.UruchomNonQuery(sql) > 0;
         }
 
@@ -135,7 +135,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.OMNISELL
         public bool ZmienStanZamowiono(string numer, int idListu)
         {
             List<FbCommand> list = new List<FbCommand>();
-            var zmianaOmnisell = new FbCommand(String.Format("UPDATE OMNISELL_LIST SET NUMER_LISTU = @numer, STAN = {0} WHERE ID = {1}", (int)ENUMS.StanListu.ZAMOWIONY, idListu));
+            var zmianaOmnisell = new FbCommand(String.Format("UPDATE OMNISELL_LIST SET NUMER_LISTU = @numer, STAN = {0} WHERE ID = {1}", (int)ENUMS.StanListuOmnisell.ZamowionaEtykieta, idListu));
             zmianaOmnisell.Parameters.Add("@numer", numer ?? string.Empty);
             list.Add(zmianaOmnisell);
             var zmianaListu = new FbCommand(String.Format("UPDATE LIST SET NUMER_LP = @numer WHERE ID = {0}", idListu));
@@ -152,7 +152,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.OMNISELL
         public bool ZmienStanAnulowany(int idListu)
         {
             List<FbCommand> list = new List<FbCommand>();
-            list.Add(new FbCommand(String.Format("UPDATE OMNISELL_LIST SET NUMER_LISTU = '', STAN = {0} WHERE ID = {1}", (int)ENUMS.StanListu.ANULOWANY, idListu)));
+            list.Add(new FbCommand(String.Format("UPDATE OMNISELL_LIST SET NUMER_LISTU = '', STAN = {0} WHERE ID = {1}", (int)ENUMS.StanListuOmnisell.AnulowanyUKuriera, idListu)));
             list.Add(new FbCommand(String.Format("UPDATE LIST SET NUMER_LP = '' WHERE ID = {0}", idListu)));
             return HistoriaOgolna.Baza.UruchomNonQuery(list) > 0;
         }

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Collections.Generic;
-using DorvaTor.ModelSTD.SILNIKI.LISTY;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 
 namespace DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE {

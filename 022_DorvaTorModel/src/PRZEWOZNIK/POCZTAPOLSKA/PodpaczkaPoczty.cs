@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DorvaTor.ModelSTD.COMON.EXTENSIONS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POCZTAPOLSKA;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 
 namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 {

@@ -118,6 +118,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA {
         [field: System.Xml.Serialization.XmlIgnoreAttribute()]
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
+        protected void OnPropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nazwaWlasciwosci));
+
+        protected void RaisePropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
+
         protected void OnPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs) {
             System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
             if ((handler != null)) {

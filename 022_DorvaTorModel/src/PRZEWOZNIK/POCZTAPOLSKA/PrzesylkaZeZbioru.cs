@@ -1,4 +1,3 @@
-using DorvaTor.Model.WSPOMAGACZE;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 
 namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA

@@ -2,7 +2,6 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 {
     using System;
     using System.Xml.Serialization;
-    using DorvaTor.Model.ORM;
 
     [Serializable()]
     public class UrzadNadaniaZAdresem

@@ -5,14 +5,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Management;
 using System.Text;
-using DorvaTor.Model.ALGORITHM;
-using DorvaTor.Model.COMMON;
-using DorvaTor.Model.PRZEWOZNIK.DHLINT.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.POST_INT.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.POST_INT.INTERFEJSY;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMON.ENUM;
-using DorvaTor.ModelSTD.COMON.HELPERS;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using DorvaTor.Model.PRZEWOZNIK.POST_INT.CONSTANS;
 using DorvaTor.Model.PRZEWOZNIK.POST_INT.ENUMS;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ABSTRAKTY;

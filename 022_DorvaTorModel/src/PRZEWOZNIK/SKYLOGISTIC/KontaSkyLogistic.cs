@@ -1,5 +1,4 @@
 using DorvaTor.ModelSTD.COMMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMMON.KONFIGURACJA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using System;
 using System.Collections.Generic;

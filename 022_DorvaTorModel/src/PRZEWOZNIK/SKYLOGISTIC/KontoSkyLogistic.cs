@@ -1,6 +1,5 @@
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMMON.KONFIGURACJA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using System;
 using System.ComponentModel;

@@ -562,5 +562,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC
 
             return list;
         }
+
+        protected void PibieniePowiadomienieOZmianie(System.ComponentModel.PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
     }
 }

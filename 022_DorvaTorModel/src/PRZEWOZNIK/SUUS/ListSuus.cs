@@ -10,7 +10,6 @@ using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.HISTORIA.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.LOGI;
 
 namespace DorvaTor.Model.PRZEWOZNIK.SUUS {
     [Serializable]

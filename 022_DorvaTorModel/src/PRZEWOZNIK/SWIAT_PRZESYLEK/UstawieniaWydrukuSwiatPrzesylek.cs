@@ -1,11 +1,6 @@
-using DorvaTor.Model.COMMON_WPF;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK.KLIENCI_HTTPS;
-using DorvaTor.ModelSTD.COMMON_UTILS;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.INTERFEJSY.DANE;
-using DorvaTor.ModelSTD.PrzewoznikEnums;
 using DorvaTor.ModelSTD.WYJATKI;
 using System;
 using System.Management;

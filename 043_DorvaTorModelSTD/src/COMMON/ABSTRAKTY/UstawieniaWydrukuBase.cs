@@ -17,6 +17,10 @@ namespace DorvaTor.ModelSTD.COMMON.ABSTRAKTY
             if (helper != null) helper(this, eventArgs);
         }
 
+        protected void OnPropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
+
+        protected void RaisePropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+
         #endregion
 
         private bool drukujEtykietePrzyEksporcie;

@@ -29,6 +29,8 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
             PropertyChanged?.Invoke(this, eventArgs);
         }
 
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string nazwaWlasciwosci = null) => OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
+
         public int LP
         {
             get { return lP; }

@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.KONFIGURACJA;
 using System;
 using System.Collections.Generic;
 

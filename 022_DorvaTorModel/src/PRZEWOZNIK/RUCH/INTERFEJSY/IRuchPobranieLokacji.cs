@@ -1,4 +1,3 @@
-using DorvaTor.Model.PRZEWOZNIK.RUCH.MODEL;
 using System.Collections.Generic;
 
 namespace DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY

@@ -1,0 +1,25 @@
+using System;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+
+namespace DorvaTor.ModelSTD.COMON
+{
+    /// <summary>
+    /// Configuration of one export method in one source module: whether it is enabled, shown on the
+    /// list, and shown in the context menu and its edit variant. Identified by the pair (Modul, Metoda).
+    /// </summary>
+    [Serializable]
+    public class RekordKonfiguracjiMetody
+    {
+        public MetodaEksportuEnum Metoda { get; set; }
+
+        public Zrodlo Modul { get; set; }
+
+        public bool Wlaczona { get; set; }
+
+        public bool WlaczonaNaLiscie { get; set; }
+
+        public bool WlaczonaWMenuKontekstowym { get; set; }
+
+        public bool WlaczonaWMenuKontekstowymEdycja { get; set; }
+    }
+}

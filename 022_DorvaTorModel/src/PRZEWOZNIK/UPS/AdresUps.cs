@@ -1,0 +1,30 @@
+using System;
+using System.ComponentModel;
+
+namespace DorvaTor.Model.PRZEWOZNIK.UPS
+{
+    /// <summary>
+    /// Address of the sender or recipient: three address lines, country code, postal code, city and
+    /// state. Properties raise PropertyChanged (woven by PropertyChanged.Fody).
+    /// </summary>
+    [Serializable]
+    public class AdresUps : INotifyPropertyChanged
+    {
+        public string Linia1 { get; set; }
+
+        public string Linia2 { get; set; }
+
+        public string Linia3 { get; set; }
+
+        public string KodKraju { get; set; }
+
+        public string KodPocztowy { get; set; }
+
+        public string Miasto { get; set; }
+
+        public string Stan { get; set; }
+
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+    }
+}
