@@ -1,74 +1,77 @@
 using System.ComponentModel;
 
-/// <summary>
-/// Shared PropertyChangedEventArgs of this assembly's classes, one per property name, so setters do
-/// not allocate a new one on every change.
-/// </summary>
-static class PropertyChangedArgs
+namespace DorvaTor.Model
 {
-    internal static readonly PropertyChangedEventArgs Adres = new PropertyChangedEventArgs(nameof(Adres));
-    internal static readonly PropertyChangedEventArgs CzyDoreczenieWDniu = new PropertyChangedEventArgs(nameof(CzyDoreczenieWDniu));
-    internal static readonly PropertyChangedEventArgs CzyZwrotna = new PropertyChangedEventArgs(nameof(CzyZwrotna));
-    internal static readonly PropertyChangedEventArgs DataOdbioru = new PropertyChangedEventArgs(nameof(DataOdbioru));
-    internal static readonly PropertyChangedEventArgs DoRakWlasnych = new PropertyChangedEventArgs(nameof(DoRakWlasnych));
-    internal static readonly PropertyChangedEventArgs DokumentDoZwrotu = new PropertyChangedEventArgs(nameof(DokumentDoZwrotu));
-    internal static readonly PropertyChangedEventArgs DoreczenieW24h = new PropertyChangedEventArgs(nameof(DoreczenieW24h));
-    internal static readonly PropertyChangedEventArgs DoreczenieWDniu = new PropertyChangedEventArgs(nameof(DoreczenieWDniu));
-    internal static readonly PropertyChangedEventArgs DoreczenieWSobote = new PropertyChangedEventArgs(nameof(DoreczenieWSobote));
-    internal static readonly PropertyChangedEventArgs Ekspres = new PropertyChangedEventArgs(nameof(Ekspres));
-    internal static readonly PropertyChangedEventArgs Epo = new PropertyChangedEventArgs(nameof(Epo));
-    internal static readonly PropertyChangedEventArgs Exchange = new PropertyChangedEventArgs(nameof(Exchange));
-    internal static readonly PropertyChangedEventArgs Format = new PropertyChangedEventArgs(nameof(Format));
-    internal static readonly PropertyChangedEventArgs FormatEtykiety = new PropertyChangedEventArgs(nameof(FormatEtykiety));
-    internal static readonly PropertyChangedEventArgs GodzinaDoreczenia = new PropertyChangedEventArgs(nameof(GodzinaDoreczenia));
-    internal static readonly PropertyChangedEventArgs IdDokumentyZwrotneAdresy = new PropertyChangedEventArgs(nameof(IdDokumentyZwrotneAdresy));
-    internal static readonly PropertyChangedEventArgs IdShpX = new PropertyChangedEventArgs(nameof(IdShpX));
-    internal static readonly PropertyChangedEventArgs IdTransakcjiAllegro = new PropertyChangedEventArgs(nameof(IdTransakcjiAllegro));
-    internal static readonly PropertyChangedEventArgs IdUzytkownikaAllegro = new PropertyChangedEventArgs(nameof(IdUzytkownikaAllegro));
-    internal static readonly PropertyChangedEventArgs Ilosc = new PropertyChangedEventArgs(nameof(Ilosc));
-    internal static readonly PropertyChangedEventArgs Konta = new PropertyChangedEventArgs(nameof(Konta));
-    internal static readonly PropertyChangedEventArgs KopertaValrovia = new PropertyChangedEventArgs(nameof(KopertaValrovia));
-    internal static readonly PropertyChangedEventArgs KwotaPobrania = new PropertyChangedEventArgs(nameof(KwotaPobrania));
-    internal static readonly PropertyChangedEventArgs KwotaUbezpieczenia = new PropertyChangedEventArgs(nameof(KwotaUbezpieczenia));
-    internal static readonly PropertyChangedEventArgs LiczbaPaczek = new PropertyChangedEventArgs(nameof(LiczbaPaczek));
-    internal static readonly PropertyChangedEventArgs Masa = new PropertyChangedEventArgs(nameof(Masa));
-    internal static readonly PropertyChangedEventArgs Nadawca = new PropertyChangedEventArgs(nameof(Nadawca));
-    internal static readonly PropertyChangedEventArgs NumerPrzesylkiKlienta = new PropertyChangedEventArgs(nameof(NumerPrzesylkiKlienta));
-    internal static readonly PropertyChangedEventArgs NumerReferencyjny = new PropertyChangedEventArgs(nameof(NumerReferencyjny));
-    internal static readonly PropertyChangedEventArgs Obszar = new PropertyChangedEventArgs(nameof(Obszar));
-    internal static readonly PropertyChangedEventArgs OdbiorWSobote = new PropertyChangedEventArgs(nameof(OdbiorWSobote));
-    internal static readonly PropertyChangedEventArgs Odbiorca = new PropertyChangedEventArgs(nameof(Odbiorca));
-    internal static readonly PropertyChangedEventArgs Odleglosc = new PropertyChangedEventArgs(nameof(Odleglosc));
-    internal static readonly PropertyChangedEventArgs Ostroznie = new PropertyChangedEventArgs(nameof(Ostroznie));
-    internal static readonly PropertyChangedEventArgs PickAndReturn = new PropertyChangedEventArgs(nameof(PickAndReturn));
-    internal static readonly PropertyChangedEventArgs PickAndReturnData = new PropertyChangedEventArgs(nameof(PickAndReturnData));
-    internal static readonly PropertyChangedEventArgs PickAndShip = new PropertyChangedEventArgs(nameof(PickAndShip));
-    internal static readonly PropertyChangedEventArgs PickAndShipData = new PropertyChangedEventArgs(nameof(PickAndShipData));
-    internal static readonly PropertyChangedEventArgs Placowka = new PropertyChangedEventArgs(nameof(Placowka));
-    internal static readonly PropertyChangedEventArgs Pobranie = new PropertyChangedEventArgs(nameof(Pobranie));
-    internal static readonly PropertyChangedEventArgs Podpaczki = new PropertyChangedEventArgs(nameof(Podpaczki));
-    internal static readonly PropertyChangedEventArgs PonadGabaryt = new PropertyChangedEventArgs(nameof(PonadGabaryt));
-    internal static readonly PropertyChangedEventArgs Ponadgabaryt = new PropertyChangedEventArgs(nameof(Ponadgabaryt));
-    internal static readonly PropertyChangedEventArgs PotwierdzenieOdbioru = new PropertyChangedEventArgs(nameof(PotwierdzenieOdbioru));
-    internal static readonly PropertyChangedEventArgs PreawizacjaNumer = new PropertyChangedEventArgs(nameof(PreawizacjaNumer));
-    internal static readonly PropertyChangedEventArgs PreawizacjaSms = new PropertyChangedEventArgs(nameof(PreawizacjaSms));
-    internal static readonly PropertyChangedEventArgs PunktNadania = new PropertyChangedEventArgs(nameof(PunktNadania));
-    internal static readonly PropertyChangedEventArgs PunktOdbioru = new PropertyChangedEventArgs(nameof(PunktOdbioru));
-    internal static readonly PropertyChangedEventArgs Referencja = new PropertyChangedEventArgs(nameof(Referencja));
-    internal static readonly PropertyChangedEventArgs ReferencjaPobrania = new PropertyChangedEventArgs(nameof(ReferencjaPobrania));
-    internal static readonly PropertyChangedEventArgs Sposob = new PropertyChangedEventArgs(nameof(Sposob));
-    internal static readonly PropertyChangedEventArgs SposobNadania = new PropertyChangedEventArgs(nameof(SposobNadania));
-    internal static readonly PropertyChangedEventArgs SprawdzenieZawartosciPrzezOdbiorce = new PropertyChangedEventArgs(nameof(SprawdzenieZawartosciPrzezOdbiorce));
-    internal static readonly PropertyChangedEventArgs SubPrzesylki = new PropertyChangedEventArgs(nameof(SubPrzesylki));
-    internal static readonly PropertyChangedEventArgs Ubezpieczenie = new PropertyChangedEventArgs(nameof(Ubezpieczenie));
-    internal static readonly PropertyChangedEventArgs Usluga = new PropertyChangedEventArgs(nameof(Usluga));
-    internal static readonly PropertyChangedEventArgs Uslugi = new PropertyChangedEventArgs(nameof(Uslugi));
-    internal static readonly PropertyChangedEventArgs Uwagi = new PropertyChangedEventArgs(nameof(Uwagi));
-    internal static readonly PropertyChangedEventArgs Wartosc = new PropertyChangedEventArgs(nameof(Wartosc));
-    internal static readonly PropertyChangedEventArgs Zawartosc = new PropertyChangedEventArgs(nameof(Zawartosc));
-    internal static readonly PropertyChangedEventArgs ZwrotDokumentow = new PropertyChangedEventArgs(nameof(ZwrotDokumentow));
-    internal static readonly PropertyChangedEventArgs format = new PropertyChangedEventArgs(nameof(format));
-    internal static readonly PropertyChangedEventArgs kategoria = new PropertyChangedEventArgs(nameof(kategoria));
-    internal static readonly PropertyChangedEventArgs masa = new PropertyChangedEventArgs(nameof(masa));
-    internal static readonly PropertyChangedEventArgs zawartosc = new PropertyChangedEventArgs(nameof(zawartosc));
+    /// <summary>
+    /// Shared PropertyChangedEventArgs, one per notified property name, so a notification does not
+    /// allocate new event args each time. The field name is the property name.
+    /// </summary>
+    internal static class PropertyChangedArgs
+    {
+        public static readonly PropertyChangedEventArgs Adres = new PropertyChangedEventArgs("Adres");
+        public static readonly PropertyChangedEventArgs CzyDoreczenieWDniu = new PropertyChangedEventArgs("CzyDoreczenieWDniu");
+        public static readonly PropertyChangedEventArgs CzyZwrotna = new PropertyChangedEventArgs("CzyZwrotna");
+        public static readonly PropertyChangedEventArgs DataOdbioru = new PropertyChangedEventArgs("DataOdbioru");
+        public static readonly PropertyChangedEventArgs DoRakWlasnych = new PropertyChangedEventArgs("DoRakWlasnych");
+        public static readonly PropertyChangedEventArgs DokumentDoZwrotu = new PropertyChangedEventArgs("DokumentDoZwrotu");
+        public static readonly PropertyChangedEventArgs DoreczenieW24h = new PropertyChangedEventArgs("DoreczenieW24h");
+        public static readonly PropertyChangedEventArgs DoreczenieWDniu = new PropertyChangedEventArgs("DoreczenieWDniu");
+        public static readonly PropertyChangedEventArgs DoreczenieWSobote = new PropertyChangedEventArgs("DoreczenieWSobote");
+        public static readonly PropertyChangedEventArgs Ekspres = new PropertyChangedEventArgs("Ekspres");
+        public static readonly PropertyChangedEventArgs Epo = new PropertyChangedEventArgs("Epo");
+        public static readonly PropertyChangedEventArgs Exchange = new PropertyChangedEventArgs("Exchange");
+        public static readonly PropertyChangedEventArgs Format = new PropertyChangedEventArgs("Format");
+        public static readonly PropertyChangedEventArgs FormatEtykiety = new PropertyChangedEventArgs("FormatEtykiety");
+        public static readonly PropertyChangedEventArgs GodzinaDoreczenia = new PropertyChangedEventArgs("GodzinaDoreczenia");
+        public static readonly PropertyChangedEventArgs IdDokumentyZwrotneAdresy = new PropertyChangedEventArgs("IdDokumentyZwrotneAdresy");
+        public static readonly PropertyChangedEventArgs IdShpX = new PropertyChangedEventArgs("IdShpX");
+        public static readonly PropertyChangedEventArgs IdTransakcjiAllegro = new PropertyChangedEventArgs("IdTransakcjiAllegro");
+        public static readonly PropertyChangedEventArgs IdUzytkownikaAllegro = new PropertyChangedEventArgs("IdUzytkownikaAllegro");
+        public static readonly PropertyChangedEventArgs Ilosc = new PropertyChangedEventArgs("Ilosc");
+        public static readonly PropertyChangedEventArgs Konta = new PropertyChangedEventArgs("Konta");
+        public static readonly PropertyChangedEventArgs KopertaValrovia = new PropertyChangedEventArgs("KopertaValrovia");
+        public static readonly PropertyChangedEventArgs KwotaPobrania = new PropertyChangedEventArgs("KwotaPobrania");
+        public static readonly PropertyChangedEventArgs KwotaUbezpieczenia = new PropertyChangedEventArgs("KwotaUbezpieczenia");
+        public static readonly PropertyChangedEventArgs LiczbaPaczek = new PropertyChangedEventArgs("LiczbaPaczek");
+        public static readonly PropertyChangedEventArgs Masa = new PropertyChangedEventArgs("Masa");
+        public static readonly PropertyChangedEventArgs Nadawca = new PropertyChangedEventArgs("Nadawca");
+        public static readonly PropertyChangedEventArgs NumerPrzesylkiKlienta = new PropertyChangedEventArgs("NumerPrzesylkiKlienta");
+        public static readonly PropertyChangedEventArgs NumerReferencyjny = new PropertyChangedEventArgs("NumerReferencyjny");
+        public static readonly PropertyChangedEventArgs Obszar = new PropertyChangedEventArgs("Obszar");
+        public static readonly PropertyChangedEventArgs OdbiorWSobote = new PropertyChangedEventArgs("OdbiorWSobote");
+        public static readonly PropertyChangedEventArgs Odbiorca = new PropertyChangedEventArgs("Odbiorca");
+        public static readonly PropertyChangedEventArgs Odleglosc = new PropertyChangedEventArgs("Odleglosc");
+        public static readonly PropertyChangedEventArgs Ostroznie = new PropertyChangedEventArgs("Ostroznie");
+        public static readonly PropertyChangedEventArgs PickAndReturn = new PropertyChangedEventArgs("PickAndReturn");
+        public static readonly PropertyChangedEventArgs PickAndReturnData = new PropertyChangedEventArgs("PickAndReturnData");
+        public static readonly PropertyChangedEventArgs PickAndShip = new PropertyChangedEventArgs("PickAndShip");
+        public static readonly PropertyChangedEventArgs PickAndShipData = new PropertyChangedEventArgs("PickAndShipData");
+        public static readonly PropertyChangedEventArgs Placowka = new PropertyChangedEventArgs("Placowka");
+        public static readonly PropertyChangedEventArgs Pobranie = new PropertyChangedEventArgs("Pobranie");
+        public static readonly PropertyChangedEventArgs Podpaczki = new PropertyChangedEventArgs("Podpaczki");
+        public static readonly PropertyChangedEventArgs PonadGabaryt = new PropertyChangedEventArgs("PonadGabaryt");
+        public static readonly PropertyChangedEventArgs Ponadgabaryt = new PropertyChangedEventArgs("Ponadgabaryt");
+        public static readonly PropertyChangedEventArgs PotwierdzenieOdbioru = new PropertyChangedEventArgs("PotwierdzenieOdbioru");
+        public static readonly PropertyChangedEventArgs PreawizacjaNumer = new PropertyChangedEventArgs("PreawizacjaNumer");
+        public static readonly PropertyChangedEventArgs PreawizacjaSms = new PropertyChangedEventArgs("PreawizacjaSms");
+        public static readonly PropertyChangedEventArgs PunktNadania = new PropertyChangedEventArgs("PunktNadania");
+        public static readonly PropertyChangedEventArgs PunktOdbioru = new PropertyChangedEventArgs("PunktOdbioru");
+        public static readonly PropertyChangedEventArgs Referencja = new PropertyChangedEventArgs("Referencja");
+        public static readonly PropertyChangedEventArgs ReferencjaPobrania = new PropertyChangedEventArgs("ReferencjaPobrania");
+        public static readonly PropertyChangedEventArgs Sposob = new PropertyChangedEventArgs("Sposob");
+        public static readonly PropertyChangedEventArgs SposobNadania = new PropertyChangedEventArgs("SposobNadania");
+        public static readonly PropertyChangedEventArgs SprawdzenieZawartosciPrzezOdbiorce = new PropertyChangedEventArgs("SprawdzenieZawartosciPrzezOdbiorce");
+        public static readonly PropertyChangedEventArgs SubPrzesylki = new PropertyChangedEventArgs("SubPrzesylki");
+        public static readonly PropertyChangedEventArgs Ubezpieczenie = new PropertyChangedEventArgs("Ubezpieczenie");
+        public static readonly PropertyChangedEventArgs Usluga = new PropertyChangedEventArgs("Usluga");
+        public static readonly PropertyChangedEventArgs Uslugi = new PropertyChangedEventArgs("Uslugi");
+        public static readonly PropertyChangedEventArgs Uwagi = new PropertyChangedEventArgs("Uwagi");
+        public static readonly PropertyChangedEventArgs Wartosc = new PropertyChangedEventArgs("Wartosc");
+        public static readonly PropertyChangedEventArgs Zawartosc = new PropertyChangedEventArgs("Zawartosc");
+        public static readonly PropertyChangedEventArgs ZwrotDokumentow = new PropertyChangedEventArgs("ZwrotDokumentow");
+        public static readonly PropertyChangedEventArgs format = new PropertyChangedEventArgs("format");
+        public static readonly PropertyChangedEventArgs kategoria = new PropertyChangedEventArgs("kategoria");
+        public static readonly PropertyChangedEventArgs masa = new PropertyChangedEventArgs("masa");
+        public static readonly PropertyChangedEventArgs zawartosc = new PropertyChangedEventArgs("zawartosc");
+    }
 }

@@ -29,7 +29,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
             PropertyChanged?.Invoke(this, eventArgs);
         }
 
-        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string nazwaWlasciwosci = null)
         {
             OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
         }
