@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using DorvaTor.Model.EXTENSIONS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 
 namespace DorvaTor.Model.APACZKA

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using DorvaTor.Model.EXTENSIONS;
 
 namespace DorvaTor.Model.APACZKA
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Globalization;
-using DorvaTor.Model.P;
-using DorvaTor.Model.POBRANIA.Pdf;
 
 namespace DorvaTor.Model.POBRANIA
 {

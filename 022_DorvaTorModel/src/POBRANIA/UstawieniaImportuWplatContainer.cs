@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using DorvaTor.Model.LP;
-using DorvaTor.Model.POBRANIA.Enums;
 
 namespace DorvaTor.Model.POBRANIA
 {

@@ -32,7 +32,7 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
             };
             // Needs Operator set first; only INNY carries a name, and other operators get an empty
             // string, never null.
-            info.NazwaInnegoOperatora = info.Operator == OperatorPrzesylkiAllegroRest.INNY
+            info.NazwaInnegoOperatora = info.Operator == ENUMS.OperatorPrzesylkiAllegroRest.INNY
                 ? OperatorAllegroRestKonwerter.NazwaZMetody(_nadanie.MetodaEksportu)
                 : string.Empty;
 

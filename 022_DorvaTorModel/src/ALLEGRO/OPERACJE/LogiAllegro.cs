@@ -17,7 +17,7 @@ namespace DorvaTor.Model.ALLEGRO.OPERACJE
         /// are checked in a fixed order: added, then bad number, then wrong carrier. A number found
         /// in none of them, or lists that are all null, gives Blad.
         /// </summary>
-        public static List<LogPrzekazanaListuDoZapisu> UtworzLogiWstawieniaListu(long idTransakcji, List<InfoOPrzesylceAllegro> infoOPrzesylkach, List<IListDoWstawienia> nadania, KontoAllegro konto, WynikDodaniaPrzesylekDoTransakcji wynik)
+        public static List<LogPrzekazanaListuDoZapisu> UtworzLogiWstawieniaListu(long idTransakcji, List<InfoOPrzesylceAllegro> infoOPrzesylkach, List<RekordHistoriiSkrocony> nadania, KontoAllegro konto, WynikDodaniaPrzesylekDoTransakcji wynik)
         {
             var licznik = new List<LogPrzekazanaListuDoZapisu>();
             foreach (var nadanie in nadania)

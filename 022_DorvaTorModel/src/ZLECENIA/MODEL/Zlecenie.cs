@@ -1,12 +1,8 @@
 using DorvaTor.Model.COMON.ABSTRAKTY;
-using DorvaTor.Model.COMON.ADRES.MODEL;
-using DorvaTor.Model.COMON.ADRES.SLOWNIK;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
-using DorvaTor.ModelSTD.ENUMS;
-using DorvaTor.ModelSTD.HELPERS;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using System;
 using System.Collections.Generic;
@@ -358,6 +354,8 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
         }
 
 
+
+        public override ModelSTD.COMMON.DaneZrodla GetDaneZrodla() => new ModelSTD.COMMON.DaneZrodla() { Rodzaj = Zrodlo.Zlecenie, Id = ID.ToString(), Numer = NumerPelny, NazwaBazy = GetNazwaBazy() };
 
         /// <summary>
         /// Picks the delivery address. A filled MiejsceDostawy comes first, then the recipient's

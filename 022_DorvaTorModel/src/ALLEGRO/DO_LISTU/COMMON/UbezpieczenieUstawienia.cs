@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
 using DorvaTor.Model.ALLEGRO.MODEL;
-using DorvaTor.Model.ALLEGRO.REST;
 
 namespace DorvaTor.Model.ALLEGRO.DO_LISTU.COMMON
 {

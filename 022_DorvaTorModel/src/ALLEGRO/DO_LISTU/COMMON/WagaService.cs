@@ -1,5 +1,4 @@
 using DorvaTor.Model.ALLEGRO.MODEL;
-using DorvaTor.Model.ALLEGRO.REST;
 
 namespace DorvaTor.Model.ALLEGRO.DO_LISTU.COMMON
 {

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using Newtonsoft.Json;
 
 using DorvaTor.Model.ALLEGRO.MODEL;
-using DorvaTor.Model.ALLEGRO.REST;
 
 namespace DorvaTor.Model.ALLEGRO.DO_LISTU.COMMON
 {

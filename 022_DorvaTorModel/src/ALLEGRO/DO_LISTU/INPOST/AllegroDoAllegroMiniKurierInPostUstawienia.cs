@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Grid;
 using DorvaTor.Model.ALLEGRO.DO_LISTU.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;

@@ -17,7 +17,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.INPOST
             KontoInPostShipX konto,
             PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY.IWyborGabarytuPaczkomatu wybierarkaGabarytu)
         {
-            ListInPostShipX list = new ListInPostPaczkomatyAllegro();
+            var list = new ListInPostPaczkomatyAllegro();
             list.ZapiszDaneZrodla(dokument.GetDaneObiektuEksportowalnego(), konto);
             list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PACZKOMAT_INPOST_NA_ALLEGRO;
 

@@ -1,5 +1,4 @@
 using System;
-using DevExpress.Xpf.Grid;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
 using DorvaTor.Model.UTILS;
 using DorvaTor.Model.ZLECENIA.MODEL;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using DevExpress.Xpf.Core;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
 using DorvaTor.Model.PRZEWOZNIK.DPD.ENUMS;
 using DorvaTor.Model.UTILS;

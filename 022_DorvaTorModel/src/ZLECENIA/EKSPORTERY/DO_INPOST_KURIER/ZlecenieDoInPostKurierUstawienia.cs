@@ -1,5 +1,4 @@
 using DorvaTor.Model.ZLECENIA.MODEL;
-using DorvaTor.Model.USER.MODEL;
 using DorvaTor.Model.COMON;
 using System;
 using System.Linq;

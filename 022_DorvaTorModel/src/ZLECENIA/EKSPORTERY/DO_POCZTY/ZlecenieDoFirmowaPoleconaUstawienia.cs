@@ -1,6 +1,5 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMMON.INTERFACES;
 using System;
 using System.ComponentModel;
 

@@ -1,7 +1,6 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMMON.INTERFACES;
 using System;
 using System.ComponentModel;
 
