@@ -79,6 +79,18 @@ namespace DorvaTor.Tests
             Assert.Equal(new[] { "0|0|" }, wynik);
         }
 
+        [Fact]
+        public void Zastepniki_MetodaEksportuDajeNazweMetody()
+        {
+            var ustawienia = new ZastepnikiUstawienia { SzablonListu = "#$NumerListu$# (#$MetodaEksportu$#)" };
+            var list = List(0m);
+            list.MetodaEksportu = MetodaEksportuEnum.Paczkomaty;
+
+            var wynik = new ZastepnikiListuService(ustawienia).Przygotuj(list, new List<PodpaczkaHistorii>());
+
+            Assert.Equal(new[] { "LP123 (InPost Paczkomaty)" }, wynik);
+        }
+
         // ---------- OPAKOWANIA: packaging chosen for a parcel ----------
 
         class BazaOpakowan : IBazaOpakowania
