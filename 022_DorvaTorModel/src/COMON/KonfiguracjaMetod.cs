@@ -10,8 +10,7 @@ using System.Linq;
 namespace DorvaTor.Model.COMON
 {
     /// <summary>
-    /// Holds one record per module and export method. The module folding in the getters decides
-    /// which stored records a given module actually sees.
+    /// Holds one record per module and export method.
     /// </summary>
     [Serializable]
     public class KonfiguracjaMetod : IUstawienieZapisywalneDoPliku, IKonfiguracjaMetodDlaModulu
@@ -41,11 +40,6 @@ namespace DorvaTor.Model.COMON
         /// </summary>
         public List<RekordKonfiguracjiMetody> GetKonfiguracjeDlaModulu(Zrodlo modul)
         {
-            // MojaPaczka, AllegroOneShipment and OneShipment share one set of records, stored
-            // under MojaPaczka. Asking for any of the three returns the same records. A record
-            // whose Modul is AllegroOneShipment or OneShipment is never returned here.
-            if (modul == Zrodlo.MojaPaczka || modul == Zrodlo.AllegroOneShipment || modul == Zrodlo.OneShipment)
-                modul = Zrodlo.MojaPaczka;
             // A linear scan over all records on every call. The result always reflects Rekordy as
             // it is at call time, with nothing cached.
             return Rekordy.Where(k => k.Modul == modul).ToList();
@@ -56,8 +50,8 @@ namespace DorvaTor.Model.COMON
         /// Turns the module's records into one flag pair per carrier service: whether it appears in
         /// the right-click menu and whether it appears in the menu's edit variant. Each block
         /// writes its own distinct properties, so the blocks can be reordered, and a new block can
-        /// be added anywhere without affecting the others. Example: Rekordy holds (MojaPaczka,
-        /// Fedex, Wlaczona=true, menu=true, edit=false). A call with OneShipment gives Fedex=true
+        /// be added anywhere without affecting the others. Example: Rekordy holds (Allegro,
+        /// FedEx, Wlaczona=true, menu=true, edit=false). A call with Allegro gives Fedex=true
         /// and FedexEdycja=false.
         /// </summary>
         public MetodyMenuKontekstowego GetKonfiguracjaMetodKontekstowych(Zrodlo modul)
@@ -67,11 +61,11 @@ namespace DorvaTor.Model.COMON
             // and properties with no matching block at all.
             var result = new MetodyMenuKontekstowego();
             // Fetched once and reused by every block, so all lookups below see the same snapshot
-            // of the module's records, with the shipment-module folding already applied.
+            // of the module's records.
             var konfiguracja = this.GetKonfiguracjeDlaModulu(modul);
             // Each block takes only the first record for its method. Where(...).FirstOrDefault()
             // and FirstOrDefault(...) are interchangeable here and give the same result.
-            var k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Fedex).FirstOrDefault();
+            var k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.FedEx).FirstOrDefault();
             // k is null when the module has no record for the method, and then k?.Wlaczona is
             // null, which is not equal to true. Both a missing record and a disabled one therefore
             // leave the two flags at their defaults. The menu flags of a record count only while
@@ -82,31 +76,31 @@ namespace DorvaTor.Model.COMON
                 result.Fedex = k.WlaczonaWMenuKontekstowym;
                 result.FedexEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.TbaPrzesylkaPalet).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.TBA).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.Tba = k.WlaczonaWMenuKontekstowym;
                 result.TbaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroPocztaPolskaPrzesylkaPolecona);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona);
             if (k?.Wlaczona == true)
             {
                 result.AllegroPrzesylkaPolecona = k.WlaczonaWMenuKontekstowym;
                 result.AllegroPrzesylkaPoleconaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroPocztaPolskaPrzesylkaOdbiorWPunkcie);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie);
             if (k?.Wlaczona == true)
             {
                 result.AllegroPocztaPolskaOdbiorWPunkcie = k.WlaczonaWMenuKontekstowym;
                 result.AllegroPocztaPolskaOdbiorWPunkcieEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroPocztaPolskaPrzesylkaValrovia48);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroValroviaKurier48);
             if (k?.Wlaczona == true)
             {
                 result.AllegroValroviaKurier48 = k.WlaczonaWMenuKontekstowym;
                 result.AllegroValroviaKurier48Edycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroPocztaPolskaPrzesylkaValrovia24);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroValroviaKurier24);
             if (k?.Wlaczona == true)
             {
                 result.AllegroValroviaKurier24 = k.WlaczonaWMenuKontekstowym;
@@ -115,19 +109,19 @@ namespace DorvaTor.Model.COMON
             // ListZwykly fills the PocztaListZwyklyEkonomiczny pair. The property names do not
             // follow the enum names, so a renamed enum member or property has to keep this pairing
             // by hand.
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.ListZwykly);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaZwyklyEkonomiczny);
             if (k?.Wlaczona == true)
             {
                 result.PocztaListZwyklyEkonomiczny = k.WlaczonaWMenuKontekstowym;
                 result.PocztaListZwyklyEkonomicznyEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.ListNierejestrowanyKrajowyEkonomiczny);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna);
             if (k?.Wlaczona == true)
             {
                 result.PocztaNierejestrowanaKrajowaEkonomiczna = k.WlaczonaWMenuKontekstowym;
                 result.PocztaNierejestrowanaKrajowaEkonomicznaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.ListNierejestrowanyKrajowyPriorytetowy);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa);
             if (k?.Wlaczona == true)
             {
                 result.PocztaNierejestrowanaKrajowaPriorytetowa = k.WlaczonaWMenuKontekstowym;
@@ -135,69 +129,69 @@ namespace DorvaTor.Model.COMON
             }
             // ListPriorytetowy fills the PocztaListZwyklyPriorytetowy pair, not a property named
             // after the enum member.
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.ListPriorytetowy);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaZwyklyPriorytetowy);
             if (k?.Wlaczona == true)
             {
                 result.PocztaListZwyklyPriorytetowy = k.WlaczonaWMenuKontekstowym;
                 result.PocztaListZwyklyPriorytetowyEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.ListZwyklyFirmowyEkonomiczny);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny);
             if (k?.Wlaczona == true)
             {
                 result.PocztaListZwyklyFirmowyEkonomiczny = k.WlaczonaWMenuKontekstowym;
                 result.PocztaListZwyklyFirmowyEkonomicznyEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.ListZwyklyFirmowyPriorytetowy);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy);
             if (k?.Wlaczona == true)
             {
                 result.PocztaListZwyklyFirmowyPriorytetowy = k.WlaczonaWMenuKontekstowym;
                 result.PocztaListZwyklyFirmowyPriorytetowyEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.ValroviaKurier).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PocztaValrovia).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PocztaValrovia = k.WlaczonaWMenuKontekstowym;
                 result.PocztaValroviaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
             // ValroviaSameDayPlus2021 fills the PocztaValroviaKurier2021 pair.
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.ValroviaSameDayPlus2021);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaValroviaKurier2021);
             if (k?.Wlaczona == true)
             {
                 result.PocztaValroviaKurier2021 = k.WlaczonaWMenuKontekstowym;
                 result.PocztaValroviaKurier2021Edycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
             // BiznesPacznka fills the PocztaBiznesowa pair.
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.BiznesPacznka).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PocztaBiznesowa = k.WlaczonaWMenuKontekstowym;
                 result.PocztaBiznesowaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.BiznesPolecony).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PocztaFirmowaPolecona = k.WlaczonaWMenuKontekstowym;
                 result.PocztaFirmowaPoleconaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.BiznesPoleconyEko);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna);
             if (k?.Wlaczona == true)
             {
                 result.PocztaFirmowaPoleconaEko = k.WlaczonaWMenuKontekstowym;
                 result.PocztaFirmowaPoleconaEkoEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.BiznesPoleconyPrio);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa);
             if (k?.Wlaczona == true)
             {
                 result.PocztaFirmowaPoleconaPrio = k.WlaczonaWMenuKontekstowym;
                 result.PocztaFirmowaPoleconaPrioEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PoleconaPrio).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PocztaPoleconaPrio = k.WlaczonaWMenuKontekstowym;
                 result.PocztaPoleconaPrioEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PoleconaEko).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PocztaPoleconaEko = k.WlaczonaWMenuKontekstowym;
@@ -205,49 +199,49 @@ namespace DorvaTor.Model.COMON
             }
             // For PaczkaMini only the plain menu flag is copied. WlaczonaWMenuKontekstowymEdycja
             // of this record is not read anywhere in this method.
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PaczkaMini);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaPaczkaMini);
             if (k?.Wlaczona == true)
             {
                 result.PocztaPaczkaMini = k.WlaczonaWMenuKontekstowym;
             }
             // As with PaczkaMini, only the plain flag is copied for PaczkaMiniPrio. Its edit-menu
             // setting has no effect on the result.
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PaczkaMiniPrio);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.PocztaPaczkaMiniPrio);
             if (k?.Wlaczona == true)
             {
                 result.PocztaPaczkaMiniPrio = k.WlaczonaWMenuKontekstowym;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PaczkaPocztowa);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PocztaPaczkaPocztowa);
             if (k?.Wlaczona == true)
             {
                 result.PaczkaPocztowa = k.WlaczonaWMenuKontekstowym;
                 result.PaczkaPocztowaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PaczkaPocztowaEko);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna);
             if (k?.Wlaczona == true)
             {
                 result.PocztaPaczkaPocztowaEko = k.WlaczonaWMenuKontekstowym;
                 result.PocztaPaczkaPocztowaEkoEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PaczkaPocztowaPrio);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa);
             if (k?.Wlaczona == true)
             {
                 result.PocztaPaczkaPocztowaPrio = k.WlaczonaWMenuKontekstowym;
                 result.PocztaPaczkaPocztowaPrioEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Paczka24);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PocztaPaczka24);
             if (k?.Wlaczona == true)
             {
                 result.PocztaPaczka24 = k.WlaczonaWMenuKontekstowym;
                 result.PocztaPaczka24Edycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Paczka48);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PocztaPaczka48);
             if (k?.Wlaczona == true)
             {
                 result.PocztaPaczka48 = k.WlaczonaWMenuKontekstowym;
                 result.PocztaPaczka48Edycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.ZagranicznaPolecona);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PocztaZagranicznaPolecona);
             if (k?.Wlaczona == true)
             {
                 result.ZagranicznaPolecona = k.WlaczonaWMenuKontekstowym;
@@ -259,7 +253,7 @@ namespace DorvaTor.Model.COMON
                 result.PocztaGlobalExpres = k.WlaczonaWMenuKontekstowym;
                 result.PocztaGlobalExpresEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEko);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon);
             if (k?.Wlaczona == true)
             {
                 result.PocztaPaczkaZagranicznaDoUniiEko = k.WlaczonaWMenuKontekstowym;
@@ -271,7 +265,7 @@ namespace DorvaTor.Model.COMON
                 result.PocztaPaczkaZagranicznaDoUniiPrio = k.WlaczonaWMenuKontekstowym;
                 result.PocztaPaczkaZagranicznaDoUniiPrioEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PrzesylkaPaletowaPoczty);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PocztaPrzesylkaPaletowa);
             if (k?.Wlaczona == true)
             {
                 result.PocztaPrzesylkaPaletowa = k.WlaczonaWMenuKontekstowym;
@@ -284,38 +278,38 @@ namespace DorvaTor.Model.COMON
                 result.InPostKurierEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
             // InPostPrzecylkaPickupPoleconaPaczkomaty fills the InPostPolecony pair.
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.InPostPrzecylkaPickupPoleconaPaczkomaty);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.InPostPolecony);
             if (k?.Wlaczona == true)
             {
                 result.InPostPolecony = k.WlaczonaWMenuKontekstowym;
                 result.InPostPoleconyEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Paczkomaty_Pickup).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Paczkomaty).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.Paczkomaty = k.WlaczonaWMenuKontekstowym;
                 result.PaczkomatyEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
             // Allegro_PocztaPolska_InPost fills the InPostAllegro pair.
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Allegro_PocztaPolska_InPost).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.InPostAllegro).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.InPostAllegro = k.WlaczonaWMenuKontekstowym;
                 result.InPostAllegroEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.AllegroInPostPaczkomat).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.InPostAllegroPaczkomaty = k.WlaczonaWMenuKontekstowym;
                 result.InPostAllegroPaczkomatyEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.AllegroInPostMiniPaczka).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.InPostAllegroMiniPaczka = k.WlaczonaWMenuKontekstowym;
                 result.InPostAllegroMiniPaczkaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.AllegroInPostKurier).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.InPostAllegroKurier).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.InPostAllegroKurier = k.WlaczonaWMenuKontekstowym;
@@ -351,7 +345,7 @@ namespace DorvaTor.Model.COMON
                 result.InPostShipXAllegroKurier = k.WlaczonaWMenuKontekstowym;
                 result.InPostShipXAllegroKurierEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PaczkaWRuchu).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PaczkaWRuch).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PaczkawRuch = k.WlaczonaWMenuKontekstowym;
@@ -359,36 +353,36 @@ namespace DorvaTor.Model.COMON
             }
             // For PaczkaWRuchuAllegro only the plain flag is copied. The record's edit-menu
             // setting is not read.
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PaczkaWRuchuAllegro).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PaczkaWRuchAllegro).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PaczkaWRuchAllegro = k.WlaczonaWMenuKontekstowym;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.DeltaKurier2016);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.DeltaKurier);
             if (k?.Wlaczona == true)
             {
                 result.DeltaKurier = k.WlaczonaWMenuKontekstowym;
                 result.DeltaKurierEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.SchenkerParcelExpress);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.SchenkerParcel);
             if (k?.Wlaczona == true)
             {
                 result.SchenkerParcel = k.WlaczonaWMenuKontekstowym;
                 result.SchenkerParcelEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.SchenkerSystemParcelExpress);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.SchenkerSystem);
             if (k?.Wlaczona == true)
             {
                 result.SchenkerSystem = k.WlaczonaWMenuKontekstowym;
                 result.SchenkerSystemEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroDpd_Standard);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroDpd);
             if (k?.Wlaczona == true)
             {
                 result.AllegroDpd = k.WlaczonaWMenuKontekstowym;
                 result.AllegroDpdEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.DPD_Standard).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.DPD).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.Dpd = k.WlaczonaWMenuKontekstowym;
@@ -396,19 +390,19 @@ namespace DorvaTor.Model.COMON
             }
             // AllegroDpd_PickUp fills the DpdPickUp pair. AllegroDpd_Standard above fills the
             // separate AllegroDpd pair.
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.AllegroDpd_PickUp);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.DpdPickUp);
             if (k?.Wlaczona == true)
             {
                 result.DpdPickUp = k.WlaczonaWMenuKontekstowym;
                 result.DpdPickUpEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.DSV_ExpresCourier);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.Dsv);
             if (k?.Wlaczona == true)
             {
                 result.Dsv = k.WlaczonaWMenuKontekstowym;
                 result.DsvEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.Zlecenie_Transportowe);
+            k = konfiguracja.FirstOrDefault(m => m.Metoda == MetodaEksportuEnum.Zlecenie);
             if (k?.Wlaczona == true)
             {
                 result.Zlecenie = k.WlaczonaWMenuKontekstowym;
@@ -420,13 +414,13 @@ namespace DorvaTor.Model.COMON
                 result.PatronService = k.WlaczonaWMenuKontekstowym;
                 result.PatronServiceEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.SuusService);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Suus);
             if (k?.Wlaczona == true)
             {
                 result.Suus = k.WlaczonaWMenuKontekstowym;
                 result.SuusEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GeisParcel);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Geis);
             if (k?.Wlaczona == true)
             {
                 result.GeisParcel = k.WlaczonaWMenuKontekstowym;
@@ -438,43 +432,43 @@ namespace DorvaTor.Model.COMON
                 result.GeisCargo = k.WlaczonaWMenuKontekstowym;
                 result.GeisCargoEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GlsExpress);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Gls);
             if (k?.Wlaczona == true)
             {
                 result.Gls = k.WlaczonaWMenuKontekstowym;
                 result.GlsEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GlsPl_ShopDelivery);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GlsPlShopDelivery);
             if (k?.Wlaczona == true)
             {
                 result.GlsPlShopDelivery = k.WlaczonaWMenuKontekstowym;
                 result.GlsPlShopDeliveryEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GlsDE);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GlsDe);
             if (k?.Wlaczona == true)
             {
                 result.GlsDe = k.WlaczonaWMenuKontekstowym;
                 result.GlsDeEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GlsCZ);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GlsCz);
             if (k?.Wlaczona == true)
             {
                 result.GlsCz = k.WlaczonaWMenuKontekstowym;
                 result.GlsCzEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Gls_Hungary);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GlsHungary);
             if (k?.Wlaczona == true)
             {
                 result.GlsHungary = k.WlaczonaWMenuKontekstowym;
                 result.GlsHungaryEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Gls_Romania);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GlsRomania);
             if (k?.Wlaczona == true)
             {
                 result.GlsRomania = k.WlaczonaWMenuKontekstowym;
                 result.GlsRomaniaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Gls_Slovakia);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.GlsSlovakia);
             if (k?.Wlaczona == true)
             {
                 result.GlsSlovakia = k.WlaczonaWMenuKontekstowym;
@@ -546,7 +540,7 @@ namespace DorvaTor.Model.COMON
                 result.CzechLogisticDpdRo = k.WlaczonaWMenuKontekstowym;
                 result.CzechLogisticDpdRoEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.DHL24);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Dhl24);
             if (k?.Wlaczona == true)
             {
                 result.Dhl24 = k.WlaczonaWMenuKontekstowym;
@@ -558,13 +552,13 @@ namespace DorvaTor.Model.COMON
                 result.OlzaLogistic = k.WlaczonaWMenuKontekstowym;
                 result.OlzaLogisticEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.DHL24Zwrot);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Dhl24Zwrot);
             if (k?.Wlaczona == true)
             {
                 result.Dhl24Zwrot = k.WlaczonaWMenuKontekstowym;
                 result.Dhl24ZwrotEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.DHLParcelShop);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.DhlParcelShop);
             if (k?.Wlaczona == true)
             {
                 result.DhlParcelShop = k.WlaczonaWMenuKontekstowym;
@@ -576,25 +570,25 @@ namespace DorvaTor.Model.COMON
                 result.Dhl24AllegroWieczor = k.WlaczonaWMenuKontekstowym;
                 result.Dhl24AllegroWieczorEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.OmnisellDHL);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.OmnisellDhl);
             if (k?.Wlaczona == true)
             {
                 result.OmnisellDhl = k.WlaczonaWMenuKontekstowym;
                 result.OmnisellDhlEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Pekaes_Pickup);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Pekaes);
             if (k?.Wlaczona == true)
             {
                 result.Pekaes = k.WlaczonaWMenuKontekstowym;
                 result.PekaesEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PolkurierKurierSameDay);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Polkurier);
             if (k?.Wlaczona == true)
             {
                 result.Polkurier = k.WlaczonaWMenuKontekstowym;
                 result.PolkurierEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PharmalinkKurierCys);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Pharmalink);
             if (k?.Wlaczona == true)
             {
                 result.Pharmalink = k.WlaczonaWMenuKontekstowym;
@@ -606,13 +600,13 @@ namespace DorvaTor.Model.COMON
                 result.PostIntAutomatic = k.WlaczonaWMenuKontekstowym;
                 result.PostIntAutomaticEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PostIntNovaPoshta);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PostIntNovaPoczta);
             if (k?.Wlaczona == true)
             {
                 result.PostIntNovaPoczta = k.WlaczonaWMenuKontekstowym;
                 result.PostIntNovaPocztaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PostIntUkrPoshta);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.PostIntUkrposhta);
             if (k?.Wlaczona == true)
             {
                 result.PostIntUkrposhta = k.WlaczonaWMenuKontekstowym;
@@ -654,7 +648,7 @@ namespace DorvaTor.Model.COMON
                 result.Ups = k.WlaczonaWMenuKontekstowym;
                 result.UpsEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.Ups_Access_Point);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.UpsAccessPoint);
             if (k?.Wlaczona == true)
             {
                 result.UpsAccessPoint = k.WlaczonaWMenuKontekstowym;
@@ -666,7 +660,7 @@ namespace DorvaTor.Model.COMON
                 result.AllegroUpsAccessPoint = k.WlaczonaWMenuKontekstowym;
                 result.AllegroUpsAccessPointEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroUpsDo10);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzAAllegroUpsDo10);
             if (k?.Wlaczona == true)
             {
                 result.WzAAllegroUpsDo10 = k.WlaczonaWMenuKontekstowym;
@@ -674,19 +668,19 @@ namespace DorvaTor.Model.COMON
             }
 
 
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroUpsOdbiorWPunkcie);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroUpsOdbiorWPunkcie = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroUpsOdbiorWPunkcieEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_Ups);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaUps);
             if (k?.Wlaczona == true)
             {
                 result.WzaUps = k.WlaczonaWMenuKontekstowym;
                 result.WzaUpsEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroDHL);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroKurierDhl);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroKurierDhl = k.WlaczonaWMenuKontekstowym;
@@ -694,25 +688,25 @@ namespace DorvaTor.Model.COMON
             }
             // WzA_AllegroDpdPickup fills the WzaAllegroDpd pair. The pickup-point variant further
             // down fills WzaAllegroDpdOdbiorWPunkcie.
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroDpdPickup);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroDpd);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroDpd = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroDpdEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroDpdPickUpZaGranice);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroDpdZaGranice);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroDpdZaGranice = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroDpdZaGraniceEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_DpdPickup);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaDpd);
             if (k?.Wlaczona == true)
             {
                 result.WzaDpd = k.WlaczonaWMenuKontekstowym;
                 result.WzaDpdEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_Fedex);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaFedex);
             if (k?.Wlaczona == true)
             {
                 result.WzaFedex = k.WlaczonaWMenuKontekstowym;
@@ -726,68 +720,68 @@ namespace DorvaTor.Model.COMON
             }
             // WzA_AllegroPickupInpost fills the WzaAllegroPunkty pair. WzA_AllegroInPost below
             // fills WzaAllegroPaczkomaty.
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroPickupInpost);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroPunkty);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroPunkty = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroPunktyEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOneUps);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroOneUps);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroOneUps = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroOneUpsEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOneBox_Paczkomat);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroOneBox);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroOneBox = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroOneBoxEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOnePunkt_PickupAllegroInPost);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroOnePunkt);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroOnePunkt = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroOnePunktEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOneBoxOneKurier);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroOneBoxOneKurier);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroOneBoxOneKurier = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroOneBoxOneKurierEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOnePunktOneKurier);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroOnePunktOneKurier);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroOnePunktOneKurier = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroOnePunktOneKurierEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOneKurierXpress);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroOneKurierXpress);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroOneKurierXpress = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroOneKurierXpressEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOneKurierJutro);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroOneKurierJutro);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroOneKurierJutro = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroOneKurierJutroEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOneKurierDzis);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroOneKurierDzis);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroOneKurierDzis = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroOneKurierDzisEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOneBoxOneKurierDzis);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroOneBoxOneKurierDzis = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroOneBoxOneKurierDzisEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
             // WzA_AllegroOneKurierValrovia fills the WzaAllegroKurierValrovia pair.
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOneKurierValrovia);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroKurierValrovia);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroKurierValrovia = k.WlaczonaWMenuKontekstowym;
@@ -795,13 +789,13 @@ namespace DorvaTor.Model.COMON
             }
             // WzA_AllegroOneValrovia fills the WzaAllegroOdbiorWPunkcieValrovia pair. The automat
             // variant fills WzaAllegroAutomatValrovia.
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOneValrovia);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroOdbiorWPunkcieValrovia = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroOdbiorWPunkcieValroviaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroOneValroviaAutomat);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroAutomatValrovia);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroAutomatValrovia = k.WlaczonaWMenuKontekstowym;
@@ -809,68 +803,68 @@ namespace DorvaTor.Model.COMON
             }
             // WzA_AllegroInPost fills the WzaAllegroPaczkomaty pair, separate from
             // WzaAllegroPunkty above.
-            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroInPost);
+            k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroPaczkomaty);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroPaczkomaty = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroPaczkomatyEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-           k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzA_AllegroDpdPickUpOdbiorWPunkcie);
+           k = konfiguracja.FirstOrDefault(x => x.Metoda == MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie);
             if (k?.Wlaczona == true)
             {
                 result.WzaAllegroDpdOdbiorWPunkcie = k.WlaczonaWMenuKontekstowym;
                 result.WzaAllegroDpdOdbiorWPunkcieEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
 
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Apaczka_DHL).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.APaczkaDhl).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.APaczkaDhl = k.WlaczonaWMenuKontekstowym;
                 result.APaczkaDhlEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Apaczka_DPD).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.APaczkaDPD).FirstOrDefault();
             if(k?.Wlaczona == true)
             {
                 result.APaczkaDPD = k.WlaczonaWMenuKontekstowym;
                 result.APaczkaDPDEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Apaczka_Kex).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.APaczkaKex).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.APaczkaKex = k.WlaczonaWMenuKontekstowym;
                 result.APaczkaKexEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Apaczka_InPost_Kurier).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.APaczkaInPostKurier).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.APaczkaInPostKurier = k.WlaczonaWMenuKontekstowym;
                 result.APaczkaInPostKurierEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Apaczka_InPost_Paczkomaty).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.APaczkaInPostPaczkomaty).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.APaczkaInPostPaczkomaty = k.WlaczonaWMenuKontekstowym;
                 result.APaczkaInPostPaczkomatyEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Apaczka_FedEx).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.APaczkaFedEx).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.APaczkaFedEx = k.WlaczonaWMenuKontekstowym;
                 result.APaczkaFedExEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Apaczka_ValroviaKurier).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.APaczkaValrovia).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.APaczkaValrovia = k.WlaczonaWMenuKontekstowym;
                 result.APaczkaValroviaEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Apaczka_Ups).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.APaczkaUps).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.APaczkaUps = k.WlaczonaWMenuKontekstowym;
                 result.APaczkaUpsEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Apaczka_Tnt).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.APaczkaTnt).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.APaczkaTnt = k.WlaczonaWMenuKontekstowym;
@@ -878,19 +872,19 @@ namespace DorvaTor.Model.COMON
             }
 
 
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.SwiatPrzesylek_NonRouting).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.SwiatPrzesylekNonRouting).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.SwiatPrzesylekNonRouting = k.WlaczonaWMenuKontekstowym;
                 result.SwiatPrzesylekNonRoutingEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.SwiatPrzesylek_PreRouting).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.SwiatPrzesylekPreRouting).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.SwiatPrzesylekPreRouting = k.WlaczonaWMenuKontekstowym;
                 result.SwiatPrzesylekPreRoutingEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.Eurohermes_DHL).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.EurohermesDhl).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.EurohermesDhl = k.WlaczonaWMenuKontekstowym;
@@ -898,43 +892,43 @@ namespace DorvaTor.Model.COMON
             }
             // For FirmaInna only the edit variant is taken from the record. InnyPrzewoznik's plain
             // menu entry is never set here and keeps whatever MetodyMenuKontekstowego starts with.
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.FirmaInna).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.InnyPrzewoznik).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.InnyPrzewoznikEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
 
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaHomeCZ).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaCzHome).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PacketaHomeCz = k.WlaczonaWMenuKontekstowym;
                 result.PacketaHomeCzEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaHomeSK).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaSkHome).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PacketaHomeSk = k.WlaczonaWMenuKontekstowym;
                 result.PacketaHomeSkEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaSK_PostHD).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaSkSlovakPost).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PacketaSlovakPostHd = k.WlaczonaWMenuKontekstowym;
                 result.PacketaSlovakPostHdEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaHungaryHomeDelivery).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaHuHome).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PacketaHuHomeDelivery = k.WlaczonaWMenuKontekstowym;
                 result.PacketaHuHomeDeliveryEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaRomaniaHomeDelivery).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaRoHome).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PacketaRoHomeDelivery = k.WlaczonaWMenuKontekstowym;
                 result.PacketaRoHomeDeliveryEdycja = k.WlaczonaWMenuKontekstowymEdycja;
             }
-            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaBulgariaSpeedy).FirstOrDefault();
+            k = konfiguracja.Where(m => m.Metoda == MetodaEksportuEnum.PacketaBgSpeedy).FirstOrDefault();
             if (k?.Wlaczona == true)
             {
                 result.PacketaBgSpeedy = k.WlaczonaWMenuKontekstowym;
@@ -946,11 +940,6 @@ namespace DorvaTor.Model.COMON
 
         public RekordKonfiguracjiMetody GetKonfiguracjeDlaModulu(Zrodlo modul, MetodaEksportuEnum metoda)
         {
-            // Same folding as in the list overload. MojaPaczka is left as it is and already
-            // matches itself, so all three modules resolve to the MojaPaczka records in both
-            // lookups.
-            if (modul == Zrodlo.AllegroOneShipment || modul == Zrodlo.OneShipment)
-                modul = Zrodlo.MojaPaczka;
             // Returns null when the module has no record for this method. If Rekordy holds several
             // records with the same key, for example because the list was assigned directly
             // through the property, the first in list order wins and the rest are shadowed.
@@ -960,9 +949,7 @@ namespace DorvaTor.Model.COMON
         /// <summary>
         /// Replaces records by their (Modul, Metoda) key. For each incoming record, every existing
         /// record with the same key is removed and the incoming one is appended. Keys are compared
-        /// exactly as given, with no module remapping, while both getters look only under
-        /// MojaPaczka for AllegroOneShipment and OneShipment. A record stored under one of those
-        /// two modules is therefore never returned by them. An empty list changes nothing. A null
+        /// exactly as given. An empty list changes nothing. A null
         /// list throws from the foreach before Rekordy is touched.
         /// </summary>
         public void SetKonfiguracjeDlaModulu(List<RekordKonfiguracjiMetody> rekordy)

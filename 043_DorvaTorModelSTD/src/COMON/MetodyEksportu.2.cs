@@ -215,5 +215,14 @@ namespace DorvaTor.ModelSTD.COMON
         {
             return Metody.FirstOrDefault(x => x.Metoda == metoda);
         }
+
+        /// <summary>
+        /// The catalogue's methods served by the given carrier interface, in catalogue order; an
+        /// empty list when none.
+        /// </summary>
+        public List<MetodaEksportu> GetMetodyInterfejsu(InterfejsPrzewoznika interfejs)
+        {
+            return Metody.Where(x => x.Interfejs == interfejs).ToList();
+        }
     }
 }

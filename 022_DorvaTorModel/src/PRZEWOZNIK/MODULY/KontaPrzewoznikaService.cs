@@ -123,234 +123,237 @@ namespace DorvaTor.Model.PRZEWOZNIK.MODULY
             // PobierzUstawienieAktualnegoProfilu returns for that kind.
             switch (metoda)
             {
-                case MetodaEksportuEnum.POCZTA_POLSKA_ADRES:
-                case MetodaEksportuEnum.POCZTA_POLSKA_PACZKA:
-                case MetodaEksportuEnum.POCZTA_POLSKA_PRIORYTET:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_KURIER:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_ODBIOR_W_PLACOWCE:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_PACZKA_W_RUCHU:
-                case MetodaEksportuEnum.POCZTA_POLSKA_ECONOMIC:
-                case MetodaEksportuEnum.POCZTA_POLSKA_BUSINESS_COURIER:
-                case MetodaEksportuEnum.POCZTA_POLSKA_ADRES_ALLEGRO:
-                case MetodaEksportuEnum.POCZTA_POLSKA_ADRES_EBAY:
-                case MetodaEksportuEnum.POCZTA_POLSKA_ADRES_ALLEGROLOKALNIE:
-                case MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_EBAY:
-                case MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_ALLEGRO:
-                case MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_ALLEGROLOKALNIE:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_KURIER_ALLEGRO:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_KURIER_ALLEGROLOKALNIE:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_KURIER_EBAY:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_ODBIOR_W_PLACOWCE_ALLEGRO:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_ODBIOR_W_PLACOWCE_ALLEGROLOKALNIE:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_ODBIOR_W_PLACOWCE_EBAY:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_PACZKA_W_RUCHU_ALLEGRO:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_PACZKA_W_RUCHU_ALLEGROLOKALNIE:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE_PACZKA_W_RUCHU_EBAY:
-                case MetodaEksportuEnum.POCZTA_POLSKA_DUZE_GABARYTY:
-                case MetodaEksportuEnum.PP_DUZE_GABARYTY_POWROT:
-                case MetodaEksportuEnum.POCZTA_POLSKA_VALROVIA:
-                case MetodaEksportuEnum.POCZTA_POLSKA_VALROVIA_POBRANIE:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POLECONY:
-                case MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_ZAGRANICZNA:
-                case MetodaEksportuEnum.POCZTA_POLSKA_POBRANIE:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<POCZTAPOLSKA.KontaPocztyPolskiej>(RodzajUstawienia.POCZTA_POLSKA);
+                case MetodaEksportuEnum.PocztaPoleconyEkonomiczny:
+                case MetodaEksportuEnum.PocztaPoleconyPriorytetowy:
+                case MetodaEksportuEnum.PocztaPrzesylkaBiznesowa:
+                case MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona:
+                case MetodaEksportuEnum.PocztaValrovia:
+                case MetodaEksportuEnum.PocztaPaczkaMini:
+                case MetodaEksportuEnum.PocztaPaczkaPocztowa:
+                case MetodaEksportuEnum.PocztaZagranicznaPolecona:
+                case MetodaEksportuEnum.PocztaZwyklyEkonomiczny:
+                case MetodaEksportuEnum.PocztaZwyklyPriorytetowy:
+                case MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny:
+                case MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy:
+                case MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna:
+                case MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa:
+                case MetodaEksportuEnum.PocztaPaczka24:
+                case MetodaEksportuEnum.PocztaPaczka48:
+                case MetodaEksportuEnum.PocztaPrzesylkaPaletowa:
+                case MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna:
+                case MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa:
+                case MetodaEksportuEnum.PocztaGlobalExpres:
+                case MetodaEksportuEnum.PocztaPaczkaMiniPrio:
+                case MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon:
+                case MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio:
+                case MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie:
+                case MetodaEksportuEnum.AllegroValroviaKurier48:
+                case MetodaEksportuEnum.AllegroValroviaKurier24:
+                case MetodaEksportuEnum.AllegroPrzesylkaPolecona:
+                case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna:
+                case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa:
+                case MetodaEksportuEnum.PocztaValroviaKurier2021:
+                case MetodaEksportuEnum.PocztaValroviaKurierNaDzis:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<POCZTAPOLSKA.KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta);
 
-                case MetodaEksportuEnum.DHL24_PACZKA_D2D_SOBOTA: //DHL24
-                case MetodaEksportuEnum.DHL24_TELEKOM_PL: //DHL24
-                case MetodaEksportuEnum.DHL24_PRZESYLKA_GABARYTOWA_D2D_12:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<DHL.UstawieniaDhl24>(RodzajUstawienia.DHL_24);
+                case MetodaEksportuEnum.Dhl24:
+                case MetodaEksportuEnum.Dhl24AllegroWieczor:
+                case MetodaEksportuEnum.Dhl24Zwrot:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<DHL.UstawieniaDhl24>(RodzajUstawienia.Dhl24Konta);
 
-                case MetodaEksportuEnum.DHL_PARCELSHOP: //DHL parcelshop
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<DHL_PARCELSHOP.KontaDhlParcelShop>(RodzajUstawienia.DHL_PARCELSHOP);
+                case MetodaEksportuEnum.DhlParcelShop:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<DHL_PARCELSHOP.KontaDhlParcelShop>(RodzajUstawienia.DhlParcelShopKonta);
 
-                case MetodaEksportuEnum.DPD_DELISPACK:
-                case MetodaEksportuEnum.DPD_DELISONE: //DPD
-                case MetodaEksportuEnum.DPD_POINTDELIVERY:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<DPD.KontaDPD>(RodzajUstawienia.DPD);
+                case MetodaEksportuEnum.DPD:
+                case MetodaEksportuEnum.AllegroDpd:
+                case MetodaEksportuEnum.DpdPickUp:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<DPD.KontaDPD>(RodzajUstawienia.DpdKonta);
 
-                case MetodaEksportuEnum.FEDEX: //FedEx
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<FEDEX.UstawieniaFedEx>(RodzajUstawienia.FEDEX);
+                case MetodaEksportuEnum.FedEx:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<FEDEX.UstawieniaFedEx>(RodzajUstawienia.FedExKonta);
 
-                case MetodaEksportuEnum.GLS_DOMOWA:
-                case MetodaEksportuEnum.GLSAMERIKADOMOWA: //GLS
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS.UstawieniaGls>(RodzajUstawienia.GLS);
+                case MetodaEksportuEnum.Gls:
+                case MetodaEksportuEnum.GlsPlShopDelivery:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS.UstawieniaGls>(RodzajUstawienia.GlsKonta);
 
-                case MetodaEksportuEnum.GLS_DOMOWA_CZ: //GLS_CZ
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_CZ.UstawieniaGlsCz>(RodzajUstawienia.GLS_CZ);
+                case MetodaEksportuEnum.GlsCz:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_CZ.UstawieniaGlsCz>(RodzajUstawienia.GlsCzechKonta);
 
-                case MetodaEksportuEnum.GLS_DE: //GLS_DE
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_DE.KontaGlsDe>(RodzajUstawienia.GLS_DE);
+                case MetodaEksportuEnum.GlsDe:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_DE.KontaGlsDe>(RodzajUstawienia.GlsDeKonta);
 
-                case MetodaEksportuEnum.INPOST:
-                case MetodaEksportuEnum.INPOST_NIESTD: //Inpost
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<INPOST.UstawieniaInPost>(RodzajUstawienia.INPOST);
+                case MetodaEksportuEnum.InPostKurier:
+                case MetodaEksportuEnum.InPostAllegroKurier:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<INPOST.UstawieniaInPost>(RodzajUstawienia.InPostKonta);
 
-                case MetodaEksportuEnum.PACZKOMATY:
-                case MetodaEksportuEnum.PACZKOMATYPANELOWE:
-                case MetodaEksportuEnum.PACZKOMATY_POBRANIE:
-                case MetodaEksportuEnum.PACZKOMATY_KONWERTER:
-                case MetodaEksportuEnum.PACZKOMATY_KONWERTER_POBRANIE: //Paczkomaty
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<PACZKOKMATY.KontaPaczkomaty>(RodzajUstawienia.Paczkomaty);
+                case MetodaEksportuEnum.Paczkomaty:
+                case MetodaEksportuEnum.InPostAllegro:
+                case MetodaEksportuEnum.InPostPolecony:
+                case MetodaEksportuEnum.InPostAllegroPaczkomaty:
+                case MetodaEksportuEnum.InPostAllegroMiniPaczka:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<PACZKOKMATY.KontaPaczkomaty>(RodzajUstawienia.InPostPaczkomaty);
 
                 // These InPost methods read INPOST_SHIPX settings. INPOST and INPOST_NIESTD above
                 // read the separate UstawieniaInPost setting, and the Paczkomaty methods read a
                 // third one.
-                case MetodaEksportuEnum.INPOST_DOBIERZ_KURIERA:
-                case MetodaEksportuEnum.INPOST_SHIPX_KURIER_STANDARD:
-                case MetodaEksportuEnum.INPOST_SHIPX_PACZKOMAT_STANDARD:
-                case MetodaEksportuEnum.INPOST_SHIPX_KURIER_POBRANIE:
-                case MetodaEksportuEnum.INPOST_SHIPX_PACZKOMAT_POBRANIE:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<INPOST_SHIPX.KontaInPostShipX>(RodzajUstawienia.INPOST_SHIPX);
+                case MetodaEksportuEnum.InPostShipXKurier:
+                case MetodaEksportuEnum.InPostShipXPaczkomaty:
+                case MetodaEksportuEnum.InPostShipXAllegroPaczkomaty:
+                case MetodaEksportuEnum.InPostShipXAllegroPolecony:
+                case MetodaEksportuEnum.InPostShipXAllegroKurier:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<INPOST_SHIPX.KontaInPostShipX>(RodzajUstawienia.InPostShipXKonta);
 
-                case MetodaEksportuEnum.JASTRANSPORT:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<JAS.KontaJas>(RodzajUstawienia.JAS);
+                case MetodaEksportuEnum.JasFbg:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<JAS.KontaJas>(RodzajUstawienia.JasFbgKonta);
 
-                case MetodaEksportuEnum.RUCHPUDO:
-                case MetodaEksportuEnum.RUCH_PACZKA_W_RUCHU: //RUCH
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<RUCH.KontaPWR>(RodzajUstawienia.RUCH);
+                case MetodaEksportuEnum.PaczkaWRuch:
+                case MetodaEksportuEnum.PaczkaWRuchAllegro:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<RUCH.KontaPWR>(RodzajUstawienia.PaczkaWRuchKonta);
 
-                case MetodaEksportuEnum.PEKAES_PUDO: //Pekaes
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<PEKAES.KontaPekaes>(RodzajUstawienia.Pekaes);
+                case MetodaEksportuEnum.Pekaes:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<PEKAES.KontaPekaes>(RodzajUstawienia.PekaesKonta);
 
-                case MetodaEksportuEnum.SCHENKER:
-                case MetodaEksportuEnum.SCHENKER_DC:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<SCHENKER.KontaSchenker>(RodzajUstawienia.Schenker);
+                case MetodaEksportuEnum.SchenkerParcel:
+                case MetodaEksportuEnum.SchenkerSystem:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<SCHENKER.KontaSchenker>(RodzajUstawienia.SchenkerKonta);
 
-                case MetodaEksportuEnum.SKYLOGISTIC:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<SKY_LOGISTIC.KontaSkyLogistic>(RodzajUstawienia.SkyLogistic);
+                case MetodaEksportuEnum.SkyLogistic:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<SKY_LOGISTIC.KontaSkyLogistic>(RodzajUstawienia.SkyLogisticKonta);
 
-                case MetodaEksportuEnum.SWIAT_PRZESYLEK_2_7kg:
-                case MetodaEksportuEnum.SWIAT_PRZESYLEK_powyzej_2_7kg: //Swiat Przesyłek
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<SWIET_PRZESYLEK.KontaSwiatPrzesylek>(RodzajUstawienia.SwiatPrzesylek);
+                case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
+                case MetodaEksportuEnum.SwiatPrzesylekPreRouting:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<SWIET_PRZESYLEK.KontaSwiatPrzesylek>(RodzajUstawienia.SwiatPrzesylekKonta);
 
-                case MetodaEksportuEnum.UPS:
-                case MetodaEksportuEnum.UPSMIEDZYNARODOWY:
-                case MetodaEksportuEnum.UPSMIEDZYNARODOWY_GABARYT: //UPS
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<UPS.KontaUps>(RodzajUstawienia.UPS);
+                case MetodaEksportuEnum.Ups:
+                case MetodaEksportuEnum.UpsAccessPoint:
+                case MetodaEksportuEnum.AllegroUpsAccessPoint:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<UPS.KontaUps>(RodzajUstawienia.UpsKonta);
 
-                case MetodaEksportuEnum.EUROHERMES_STANDARD:
-                case MetodaEksportuEnum.EUROHERMES_STANDARD_POBRANIE:
-                case MetodaEksportuEnum.EUROHERMES_EXPRESS_0900:
-                case MetodaEksportuEnum.EUROHERMES_EXPRESS_POBRANIE_0900:
-                case MetodaEksportuEnum.EUROHERMES_EXPRESS_1000:
-                case MetodaEksportuEnum.EUROHERMES_EXPRESS_POBRANIE_1000: //EuroHermes
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<EUROHERMES.KontaEurohermes>(RodzajUstawienia.Eurohermes);
+                case MetodaEksportuEnum.EurohermesDhl:
+                case MetodaEksportuEnum.EurohermesRoyalMail24Tracked:
+                case MetodaEksportuEnum.EurohermesRoyalMail48Tracked:
+                case MetodaEksportuEnum.EurohermesRoyalMail24:
+                case MetodaEksportuEnum.EurohermesRoyalMail48:
+                case MetodaEksportuEnum.EurohermesB2CEurope:
+                case MetodaEksportuEnum.EurohermesDhlRetour:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<EUROHERMES.KontaEurohermes>(RodzajUstawienia.EurohermesKonta);
 
                 // Every Apaczka method, whatever courier it ships with, uses the single Apaczka
                 // account set and not the settings of that courier.
-                case MetodaEksportuEnum.APACZKA_INPOST: //Apaczka inPost
-                case MetodaEksportuEnum.APACZKA_DHL_POLSKA: //Apaczka DHL
-                case MetodaEksportuEnum.APACZKA_DPD_POLSKA:  //Apaczka DPD
-                case MetodaEksportuEnum.APACZKA_POCZTA_POLSKA: //Apaczka PP
-                case MetodaEksportuEnum.APACZKA_UPS: //Apaczka UPS
-                case MetodaEksportuEnum.APACZKA_SWSD: //Apaczaka Świat Przesyłek
-                case MetodaEksportuEnum.APACZKA_FEDEX: //Apaczka FedEx
-                case MetodaEksportuEnum.APACZKA_VALROVIA: //Apaczka Valrovia
-                case MetodaEksportuEnum.APACZKA_GLS://Apaczka GLS
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<APACZKA.KontaApaczka>(RodzajUstawienia.Apaczka);
+                case MetodaEksportuEnum.APaczkaUps:
+                case MetodaEksportuEnum.APaczkaDPD:
+                case MetodaEksportuEnum.APaczkaDhl:
+                case MetodaEksportuEnum.APaczkaKex:
+                case MetodaEksportuEnum.APaczkaFedEx:
+                case MetodaEksportuEnum.APaczkaValrovia:
+                case MetodaEksportuEnum.APaczkaTnt:
+                case MetodaEksportuEnum.APaczkaInPostKurier:
+                case MetodaEksportuEnum.APaczkaInPostPaczkomaty:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<APACZKA.KontaApaczka>(RodzajUstawienia.ApaczkaKonta);
 
-                case MetodaEksportuEnum.GEIS_PUDO: //Geis
-                case MetodaEksportuEnum.GEIS_DELIVERY: //Geis
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GEIS.KontaGeis>(RodzajUstawienia.Geis);
+                case MetodaEksportuEnum.Geis:
+                case MetodaEksportuEnum.GeisCargo:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GEIS.KontaGeis>(RodzajUstawienia.GeisKonta);
 
-                case MetodaEksportuEnum.DSV: //DSV
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.DSV.KontaDsv>(RodzajUstawienia.DSV);
+                case MetodaEksportuEnum.Dsv:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.DSV.KontaDsv>(RodzajUstawienia.DsvKonta);
 
-                case MetodaEksportuEnum.SUUS_PFTO_H: //suus
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<SUUS.UstawieniaSuus>(RodzajUstawienia.SUUS);
+                case MetodaEksportuEnum.Suus:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<SUUS.UstawieniaSuus>(RodzajUstawienia.SuusKonta);
 
-                case MetodaEksportuEnum.OMNISELL:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<OMNISELL.UstawieniaOmnisell>(RodzajUstawienia.Omnisell);
+                case MetodaEksportuEnum.OmnisellDhl:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<OMNISELL.UstawieniaOmnisell>(RodzajUstawienia.OmnisellKonta);
 
-                case MetodaEksportuEnum.PATRON:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<PATRON.KontaPatron>(RodzajUstawienia.Patron);
+                case MetodaEksportuEnum.PatronService:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<PATRON.KontaPatron>(RodzajUstawienia.PatronServiceKonta);
 
-                case MetodaEksportuEnum.WZA_BEZ_AUT:
-                case MetodaEksportuEnum.WZA_BEZ_BUS:
-                case MetodaEksportuEnum.WZA_BEZ_BUS_PS:
-                case MetodaEksportuEnum.WZA_BEZ_COL:
-                case MetodaEksportuEnum.WZA_BEZ_COM:
-                case MetodaEksportuEnum.WZA_BEZ_GAB:
-                case MetodaEksportuEnum.WZA_BEZ_GAB_150kg:
-                case MetodaEksportuEnum.WZA_BEZ_GAB_Ps:
-                case MetodaEksportuEnum.WZA_BEZ_GOV:
-                case MetodaEksportuEnum.WZA_BEZ_MED:
-                case MetodaEksportuEnum.WZA_BEZ_MED_PS:
-                case MetodaEksportuEnum.WZA_BEZ_SA3_CYT:
-                case MetodaEksportuEnum.WZA_BEZ_SOB:
-                case MetodaEksportuEnum.WZA_BEZ_SOB_PBF:
-                case MetodaEksportuEnum.WZA_BEZ_SOB_PS:
-                case MetodaEksportuEnum.WZA_BEZ_STD:
-                case MetodaEksportuEnum.WZA_BEZ_STD_PAL:
-                case MetodaEksportuEnum.WZA_BEZ_STD_PBF:
-                case MetodaEksportuEnum.WZA_BEZ_STD_PS:
-                case MetodaEksportuEnum.WZA_BEZ_STD_PS_PAL:
-                case MetodaEksportuEnum.WZA_BEZ_STD_SPED:
-                case MetodaEksportuEnum.WZA_BEZ_SDD:
-                case MetodaEksportuEnum.WZA_BEZ_SDD_PS:
-                case MetodaEksportuEnum.WZA_BEZ_PUDO:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<WZA.KontaWza>(RodzajUstawienia.WZA);
+                case MetodaEksportuEnum.WzAAllegroUpsDo10:
+                case MetodaEksportuEnum.WzaUps:
+                case MetodaEksportuEnum.WzaAllegroDpd:
+                case MetodaEksportuEnum.WzaDpd:
+                case MetodaEksportuEnum.WzaFedex:
+                case MetodaEksportuEnum.WzaAllegroPunkty:
+                case MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie:
+                case MetodaEksportuEnum.WzaAllegroDpdZaGranice:
+                case MetodaEksportuEnum.WzaAllegroOneUps:
+                case MetodaEksportuEnum.WzaAllegroOneBoxOneKurier:
+                case MetodaEksportuEnum.WzaAllegroOnePunktOneKurier:
+                case MetodaEksportuEnum.WzaAllegroOneKurierXpress:
+                case MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie:
+                case MetodaEksportuEnum.WzaAllegroPaczkomaty:
+                case MetodaEksportuEnum.WzaAllegro:
+                case MetodaEksportuEnum.WzaAllegroOneKurierJutro:
+                case MetodaEksportuEnum.WzaAllegroOneKurierDzis:
+                case MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis:
+                case MetodaEksportuEnum.WzaAllegroKurierValrovia:
+                case MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia:
+                case MetodaEksportuEnum.WzaAllegroAutomatValrovia:
+                case MetodaEksportuEnum.WzaAllegroOneBox:
+                case MetodaEksportuEnum.WzaAllegroOnePunkt:
+                case MetodaEksportuEnum.WzaAllegroKurierDhl:
+                case MetodaEksportuEnum.WysylamZAllegro:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<WZA.KontaWza>(RodzajUstawienia.WzaKonta);
 
                 // The next three methods all read the same KontaGlsHu type but with different
                 // RodzajUstawienia keys, so each is stored as a separate setting. They share a
                 // type, not their saved data.
-                case MetodaEksportuEnum.GLSEXPRESS18:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_HU.KontaGlsHu>(RodzajUstawienia.GLSExpress18);
+                case MetodaEksportuEnum.GlsHungary:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_HU.KontaGlsHu>(RodzajUstawienia.GlsHuKonta);
 
-                case MetodaEksportuEnum.GLS18:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_HU.KontaGlsHu>(RodzajUstawienia.GLSNormal18);
+                case MetodaEksportuEnum.GlsRomania:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_HU.KontaGlsHu>(RodzajUstawienia.GlsRoKonta);
 
-                // UPSEXPRESS reads KontaGlsHu under the UPSExpress key, not the UPS.KontaUps type
-                // used by the UPS methods above.
-                case MetodaEksportuEnum.UPSEXPRESS:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_HU.KontaGlsHu>(RodzajUstawienia.UPSExpress);
+                case MetodaEksportuEnum.GlsSlovakia:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_HU.KontaGlsHu>(RodzajUstawienia.GlsSkKonta);
 
-                case MetodaEksportuEnum.Elogis:
-                case MetodaEksportuEnum.Elogis_NokExpress_Cargo_12:
-                case MetodaEksportuEnum.Elogis_NokExpress_Cargo_18:
-                case MetodaEksportuEnum.Elogis_NokExpress_Cargo_20:
-                case MetodaEksportuEnum.Elogis_NokExpress_Plus_12:
-                case MetodaEksportuEnum.Elogis_NokExpress_Plus_18:
-                case MetodaEksportuEnum.Elogis_NokExpress_Plus_20:
-                case MetodaEksportuEnum.Elogis_NokExpress_Plus_8:
-                case MetodaEksportuEnum.Elogis_NokExpress_Plus_Return_Package:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<CzechLogistic.KontaCzechLogistic>(RodzajUstawienia.CzechLogistic);
-                case MetodaEksportuEnum.Packeta:
-                case MetodaEksportuEnum.Packeta_PPblpp:
-                case MetodaEksportuEnum.Packeta_ZPblpp:
-                case MetodaEksportuEnum.Packeta_ZPblzp:
-                case MetodaEksportuEnum.Packeta_ZPbppbl:
-                case MetodaEksportuEnum.Packeta_ZPbppzp:
-                case MetodaEksportuEnum.Packeta_PPbppzp:
-                case MetodaEksportuEnum.Packeta_PPbppbl:
-                case MetodaEksportuEnum.Packeta_ZPblbfrozen:
-                case MetodaEksportuEnum.Packeta_ZPbfrozenbl:
-                case MetodaEksportuEnum.Packeta_ZPbfrozenzp:
-                case MetodaEksportuEnum.Packeta_ZPbldiesel:
-                case MetodaEksportuEnum.Packeta_ZPblioil:
-                case MetodaEksportuEnum.Packeta_ZPblmahala:
-                case MetodaEksportuEnum.Packeta_PPblbl:
-                case MetodaEksportuEnum.Packeta_ZPblpb:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<PACKETA.KontaPacketa>(RodzajUstawienia.Packeta);
-                case MetodaEksportuEnum.INNY_PRZEWOZNIK: //inny przewoźnik
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<INNY_PRZEWOZNIK.KontaInnegoPrzewoznika>(RodzajUstawienia.InnyPrzewoznik);
+                case MetodaEksportuEnum.CzechLogistic:
+                case MetodaEksportuEnum.CzechLogisticEMag:
+                case MetodaEksportuEnum.CzechLogisticCp:
+                case MetodaEksportuEnum.CzechLogisticPpl:
+                case MetodaEksportuEnum.CzechLogisticSp:
+                case MetodaEksportuEnum.CzechLogisticGls:
+                case MetodaEksportuEnum.CzechLogisticFed:
+                case MetodaEksportuEnum.CzechLogisticDpdRo:
+                case MetodaEksportuEnum.CzechLogistic123Kurier:
+                case MetodaEksportuEnum.CzechLogisticFofr:
+                case MetodaEksportuEnum.CzechLogisticGeis:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<CzechLogistic.KontaCzechLogistic>(RodzajUstawienia.CzechLogisticKonta);
+                case MetodaEksportuEnum.PacketaChpost:
+                case MetodaEksportuEnum.PacketaChpostPriority:
+                case MetodaEksportuEnum.PacketaUarosan:
+                case MetodaEksportuEnum.PacketaUanovaposhta:
+                case MetodaEksportuEnum.PacketaRupost:
+                case MetodaEksportuEnum.PacketaRuposthome:
+                case MetodaEksportuEnum.PacketaRuposthomeems:
+                case MetodaEksportuEnum.PacketaRuposteconomy:
+                case MetodaEksportuEnum.PacketaGbroyal24:
+                case MetodaEksportuEnum.PacketaGbroyal48:
+                case MetodaEksportuEnum.PacketaCzHome:
+                case MetodaEksportuEnum.PacketaSkSlovakPost:
+                case MetodaEksportuEnum.PacketaSkHome:
+                case MetodaEksportuEnum.PacketaHuHome:
+                case MetodaEksportuEnum.PacketaRoHome:
+                case MetodaEksportuEnum.PacketaBgSpeedy:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<PACKETA.KontaPacketa>(RodzajUstawienia.PacketaKonta);
+                case MetodaEksportuEnum.InnyPrzewoznik:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<INNY_PRZEWOZNIK.KontaInnegoPrzewoznika>(RodzajUstawienia.InnyPrzewoznikKonta);
 
-                case MetodaEksportuEnum.RABEN:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<RABEN.KontaRaben>(RodzajUstawienia.Raben);
+                case MetodaEksportuEnum.Raben:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<RABEN.KontaRaben>(RodzajUstawienia.RabenKonta);
 
-                case MetodaEksportuEnum.PolKurier:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<POLKURIER.KontaPolkurier>(RodzajUstawienia.Polkurier);
-                case MetodaEksportuEnum.PharmaLink:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<Pharmalink.KontaPharmalink>(RodzajUstawienia.Pharmalink);
-                case MetodaEksportuEnum.PostInt:
-                case MetodaEksportuEnum.PostInt_Polecony:
-                case MetodaEksportuEnum.PostInt_Priorytet:
-                case MetodaEksportuEnum.PostInt_Paczka:
-                case MetodaEksportuEnum.PostInt_Paczka_Priorytet:
-                case MetodaEksportuEnum.PostInt_Ekonomiczny:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<POST_INT.KontaPostInt>(RodzajUstawienia.PostInt);
-                case MetodaEksportuEnum.Olza:
-                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<OLZA.KontaOlza>(RodzajUstawienia.Olza);
+                case MetodaEksportuEnum.Polkurier:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<POLKURIER.KontaPolkurier>(RodzajUstawienia.PolkurierKonta);
+                case MetodaEksportuEnum.Pharmalink:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<Pharmalink.KontaPharmalink>(RodzajUstawienia.PharmalinkKonta);
+                case MetodaEksportuEnum.PostIntAutomatic:
+                case MetodaEksportuEnum.PostIntNovaPoczta:
+                case MetodaEksportuEnum.PostIntUkrposhta:
+                case MetodaEksportuEnum.PostIntInPost:
+                case MetodaEksportuEnum.PostIntJustIn:
+                case MetodaEksportuEnum.PostIntSat:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<POST_INT.KontaPostInt>(RodzajUstawienia.PostIntKonta);
+                case MetodaEksportuEnum.OlzaLogistic:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<OLZA.KontaOlza>(RodzajUstawienia.OlzaKonta);
                 // Any method without a case, including NONE and values added to the enum later,
                 // throws here. A new carrier method needs its own case, or it fails at run time
                 // rather than at compile time.
@@ -369,7 +372,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.MODULY
             if (string.IsNullOrWhiteSpace(guidKonta)) { return null; }
             // NONE has no case in the switch below and would end in NotImplementedException; here
             // the caller gets an ArgumentException naming the parameter instead.
-            if (metoda == MetodaEksportuEnum.NONE)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 throw new ArgumentException("Nie można wyszukiwać konta dla metody: " + metoda.ToString(), "metoda");
             }

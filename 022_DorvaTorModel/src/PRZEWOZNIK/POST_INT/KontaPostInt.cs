@@ -10,7 +10,7 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 namespace DorvaTor.Model.PRZEWOZNIK.POST_INT
 {
     [Serializable]
-    public class KontaPostInt: KontaDostepoweBase, INotifyPropertyChanged
+    public class KontaPostInt: KontaDostepoweBase, IKontaDostepowe, INotifyPropertyChanged
     {
         #region Private Fields
 
