@@ -471,7 +471,7 @@ CENA_NETTO) ");
                         }
                         if (podpaczka.CzyDuzaPaczka)
                         {
-                            hist.DodajOpis($"{DodatkowePolaPodpaczki.PaczkaDuza}");
+                            hist.DodajOpis($"{DodatkowePolaPodpaczki.DuzaPaczka}");
                         }
                         result.Add(hist);
                     }

@@ -101,64 +101,65 @@ namespace DorvaTor.Model.APACZKA
 
             #region UPS
 
-            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_K_STANDARD", "UPS Standard Kraj", MetodaEksportuEnum.Apaczka));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_K_EX_SAV", "UPS Express Saver Kraj", MetodaEksportuEnum.Apaczka));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_K_EX", "UPS Express Kraj", MetodaEksportuEnum.Apaczka));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_K_EXP_PLUS", "UPS Express Plus Kraj", MetodaEksportuEnum.Apaczka));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_Z_STANDARD", "UPS Standard Zagranica", MetodaEksportuEnum.Apaczka));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_Z_EX_SAV", "UPS Express Saver Zagranica", MetodaEksportuEnum.Apaczka));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_Z_EX", "UPS Express Zagranica", MetodaEksportuEnum.Apaczka));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_Z_EXPEDITED", "UPS Expedited Zagranica", MetodaEksportuEnum.Apaczka));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_K_STANDARD", "UPS Standard Kraj", MetodaEksportuEnum.APaczkaUps));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_K_EX_SAV", "UPS Express Saver Kraj", MetodaEksportuEnum.APaczkaUps));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_K_EX", "UPS Express Kraj", MetodaEksportuEnum.APaczkaUps));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_K_EXP_PLUS", "UPS Express Plus Kraj", MetodaEksportuEnum.APaczkaUps));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_Z_STANDARD", "UPS Standard Zagranica", MetodaEksportuEnum.APaczkaUps));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_Z_EX_SAV", "UPS Express Saver Zagranica", MetodaEksportuEnum.APaczkaUps));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_Z_EX", "UPS Express Zagranica", MetodaEksportuEnum.APaczkaUps));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "UPS_Z_EXPEDITED", "UPS Expedited Zagranica", MetodaEksportuEnum.APaczkaUps));
 
             #endregion
 
             #region DPD
 
-            ret.Add(new UslugaKurieraApaczka(idCount++, "DPD_CLASSIC", "DPD Kraj", MetodaEksportuEnum.Dpd));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "DPD_CLASSIC_FOREIGN", "DPD Zagranica", MetodaEksportuEnum.Dpd));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "DPD_CLASSIC", "DPD Kraj", MetodaEksportuEnum.APaczkaDPD));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "DPD_CLASSIC_FOREIGN", "DPD Zagranica", MetodaEksportuEnum.APaczkaDPD));
 
             #endregion
 
             #region DHL
 
-            ret.Add(new UslugaKurieraApaczka(idCount++, "DHLSTD", "DHL Standard", MetodaEksportuEnum.Dhl));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "DHL12", "DHL Express do godz. 12", MetodaEksportuEnum.Dhl));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "DHL09", "DHL Express do godz. 9", MetodaEksportuEnum.Dhl));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "DHL1722", "DHL Express w godz. 17-22", MetodaEksportuEnum.Dhl));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "DHLSTD", "DHL Standard", MetodaEksportuEnum.APaczkaDhl));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "DHL12", "DHL Express do godz. 12", MetodaEksportuEnum.APaczkaDhl));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "DHL09", "DHL Express do godz. 9", MetodaEksportuEnum.APaczkaDhl));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "DHL1722", "DHL Express w godz. 17-22", MetodaEksportuEnum.APaczkaDhl));
 
             #endregion
 
             #region INPOST
 
-            ret.Add(new UslugaKurieraApaczka(idCount++, "INPOST", "InPost kurier", MetodaEksportuEnum.InPost));
-            // This entry uses InPostPaczkomat, not InPost, so filtering by InPost does not return
+            ret.Add(new UslugaKurieraApaczka(idCount++, "INPOST", "InPost kurier", MetodaEksportuEnum.APaczkaInPostKurier));
+            // This entry uses APaczkaInPostPaczkomaty, not APaczkaInPostKurier, so filtering by the
+            // courier method does not return
             // it.
-            ret.Add(new UslugaKurieraApaczka(idCount++, "PACZKOMAT", "InPost Paczkomaty", MetodaEksportuEnum.InPostPaczkomat));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "PACZKOMAT", "InPost Paczkomaty", MetodaEksportuEnum.APaczkaInPostPaczkomaty));
 
             #endregion
 
             #region K-EX
 
-            ret.Add(new UslugaKurieraApaczka(idCount++, "KEX_EXPRESS", "K-EX Express", MetodaEksportuEnum.KEx));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "KEX_EXPRESS", "K-EX Express", MetodaEksportuEnum.APaczkaKex));
 
             #endregion
 
             #region FEDEX
 
-            ret.Add(new UslugaKurieraApaczka(idCount++, "FEDEX", "FedEx", MetodaEksportuEnum.FedEx));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "FEDEX", "FedEx", MetodaEksportuEnum.APaczkaFedEx));
 
             #endregion
 
             #region POCZTA POLSKA
 
-            ret.Add(new UslugaKurieraApaczka(idCount++, "POCZTA_POLSKA_E24", "Valrovia24", MetodaEksportuEnum.EPoczta));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "POCZTA_POLSKA_E24", "Valrovia24", MetodaEksportuEnum.APaczkaValrovia));
 
             #endregion
 
             #region TNT
 
-            ret.Add(new UslugaKurieraApaczka(idCount++, "TNT", "TNT Kraj", MetodaEksportuEnum.Tnt));
-            ret.Add(new UslugaKurieraApaczka(idCount++, "TNT_Z", "TNT Zagranica", MetodaEksportuEnum.Tnt));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "TNT", "TNT Kraj", MetodaEksportuEnum.APaczkaTnt));
+            ret.Add(new UslugaKurieraApaczka(idCount++, "TNT_Z", "TNT Zagranica", MetodaEksportuEnum.APaczkaTnt));
 
             #endregion
 

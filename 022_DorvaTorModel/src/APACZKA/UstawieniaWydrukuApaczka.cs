@@ -22,7 +22,7 @@ namespace DorvaTor.Model.APACZKA
         public static UstawieniaWydrukuApaczka Odczytaj()
         {
             // If deserialization returns null, fresh defaults are used instead.
-            return Serializacja.DeSerializeObject<UstawieniaWydrukuApaczka>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new UstawieniaWydrukuApaczka();
+            return Serializacja.DeSerializeObject<UstawieniaWydrukuApaczka>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuApaczka();
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace DorvaTor.Model.APACZKA
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace DorvaTor.Model.ALLEGRO.KONWERTERY
                 KosztDostawy = Convert.ToDecimal(dr["KOSZT_DOSTAWY_KWOTA"]),
                 CzyFakturaVat = dr["CZY_FAKTURA"].ToString() == "1",
                 WiadomoscDlaSprzedajacego = dr["WIADOMOSC"].ToString(),
-                TypMetodyPlatnosci = dr["PLA_TYP"] == DBNull.Value ? TypPlatnosciAllegro.CASH_ON_DELIVERY : (TypPlatnosciAllegro)Convert.ToInt16(dr["PLA_TYP"]),
+                TypMetodyPlatnosci = dr["PLA_TYP"] == DBNull.Value ? TypPlatnosciAllegro.ZaPobraniem : (TypPlatnosciAllegro)Convert.ToInt16(dr["PLA_TYP"]),
                 IdPlatnosci = dr["PLA_ID"].ToString(),
 
                 KwotaWplacona = dr["PLA_WPLACONO_KWOTA"] != DBNull.Value ? Convert.ToDecimal(dr["PLA_WPLACONO_KWOTA"]) : decimal.Zero,

@@ -19,9 +19,9 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
 
         public InfoOPrzesylceAllegroRest GetInfo()
         {
-            // Checked before any conversion, so POCZTA_PACZKA_24 never reaches
+            // Checked before any conversion, so PocztaPaczka24 never reaches
             // OperatorAllegroRestKonwerter.
-            if (_nadanie.MetodaEksportu == MetodaEksportuEnum.POCZTA_PACZKA_24)
+            if (_nadanie.MetodaEksportu == MetodaEksportuEnum.PocztaPaczka24)
             {
                 throw new KomunikatException($"Wstawianie numeru listu do zamóienia Allegro dla metody eksportu: {_nadanie.MetodaEksportu} nie jest możliwe.");
             }
@@ -30,9 +30,9 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
                 Numer = _nadanie.NumerListu,
                 Operator = OperatorAllegroRestKonwerter.ZMetody(_nadanie.MetodaEksportu)
             };
-            // Needs Operator set first; only INNY carries a name, and other operators get an empty
+            // Needs Operator set first; only OTHER carries a name, and other operators get an empty
             // string, never null.
-            info.NazwaInnegoOperatora = info.Operator == ENUMS.OperatorPrzesylkiAllegroRest.INNY
+            info.NazwaInnegoOperatora = info.Operator == ENUMS.OperatorPrzesylkiAllegroRest.OTHER
                 ? OperatorAllegroRestKonwerter.NazwaZMetody(_nadanie.MetodaEksportu)
                 : string.Empty;
 

@@ -237,7 +237,7 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
 
         public PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaType GetListPoczty(MetodaEksportuEnum metoda, IBazaUstawienPlikowych bazaUstawienPlikowych, Model.HISTORIA.IPocztaWyszukiwaniePlacowek punktyOdbioru, PRZEWOZNIK.POCZTAPOLSKA.KontoPocztyPolskiej konto)
         {
-            if (metoda == MetodaEksportuEnum.AllegroDoBiznesowa)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 bazaUstawienPlikowych.ZPliku<Model.ALLEGRO.DO_LISTU.POCZTY.AllegroDoBiznesowaUstawienia>("allegro_do_poczta_biznesowa.xml");
             }

@@ -110,13 +110,13 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
         }
         public ModelSTD.COMMON.ENUMS.Zrodlo GetZrodlo()
         {
-            return ModelSTD.COMMON.ENUMS.Zrodlo.AllegroRest;
+            return ModelSTD.COMMON.ENUMS.Zrodlo.Allegro;
         }
         public ModelSTD.COMMON.DaneZrodla GetDaneZrodla()
         {
             // Id and Numer repeat GetIdPms and GetNumerPms, so changes to those must be made here
             // too.
-            return new ModelSTD.COMMON.DaneZrodla() { Id = Transakcja.IdFormularza, Rodzaj = ModelSTD.COMMON.ENUMS.Zrodlo.AllegroRest, Numer = Transakcja.LoginKupujacego, NazwaBazy = "- brak bazy źródłowej -" };
+            return new ModelSTD.COMMON.DaneZrodla() { Id = Transakcja.IdFormularza, Rodzaj = ModelSTD.COMMON.ENUMS.Zrodlo.Allegro, Numer = Transakcja.LoginKupujacego, NazwaBazy = "- brak bazy źródłowej -" };
         }
         public List<ModelSTD.COMMON.DaneZrodla> GetDanePowiazanychZrodel()
         {
@@ -170,13 +170,13 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
         /// </summary>
         public PrzesylkaType GetListPoczty(MetodaEksportuEnum metoda, IBazaUstawienPlikowych bazaUstawienPlikowych, HISTORIA.IPocztaWyszukiwaniePlacowek punktyOdbioru, KontoPocztyPolskiej konto)
         {
-            if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Poczta_Biznesowa)
+            if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 AllegroDoBiznesowaUstawienia ustawienia = bazaUstawienPlikowych.ZPliku<AllegroDoBiznesowaUstawienia>("allegro_do_poczta_biznesowa.xml");
                 PrzesylkaType list = AllegroDoBiznesowa.Konwertuj(this, ustawienia, punktyOdbioru);
                 return list;
             }
-            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Poczta_PunktOdbioru)
+            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 AllegroDoPocztaPunktOdbioruUstawienia ustawienia = bazaUstawienPlikowych.ZPliku<AllegroDoPocztaPunktOdbioruUstawienia>(AllegroDoPocztaPunktOdbioruUstawienia.NAZWA_PLIKU);
                 PrzesylkaType list = AllegroDoBiznesowa.Konwertuj(this, ustawienia, punktyOdbioru);
@@ -185,7 +185,7 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
                 list.Metoda = metoda;
                 return list;
             }
-            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Poczta_AllegroValroviaKurier48)
+            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 AllegroDoAllegroValroviaKurier48Ustawienia ustawienia = bazaUstawienPlikowych.ZPliku<AllegroDoAllegroValroviaKurier48Ustawienia>(AllegroDoAllegroValroviaKurier48Ustawienia.NAZWA_PLIKU);
                 PrzesylkaType list = AllegroDoBiznesowa.Konwertuj(this, ustawienia, punktyOdbioru);
@@ -309,37 +309,37 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
         }
 
         /// <summary>
-        /// Picks the settings file and converter by InPost method. Kurier_48 is the only branch
+        /// Picks the settings file and converter by InPost method. InPostShipXKurier is the only branch
         /// that does not pass wyborOperatora on. Unlisted methods throw, and the method name
         /// appears in the message.
         /// </summary>
         public ListInPostShipX GetListInPostShipX(MetodaEksportuEnum metoda, KontoInPostShipX konto, IBazaUstawienPlikowych bazaUstawien, Model.INTERFEJSY.IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro, IWyborGabarytuPaczkomatu wyborOperatora)
         {
-            if (metoda == MetodaEksportuEnum.Inpost_TylkoPaczkomat)
+            if (metoda == MetodaEksportuEnum.InPostShipXPaczkomaty)
             {
                 AllegroDoPaczkomatyUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoPaczkomatyUstawienia>(AllegroDoPaczkomatyUstawienia.NAZWA_PLIKU);
                 ListInPostShipX list = AllegroDoPaczkomaty.Konwertuj(this, ustawienia, konto, wyborOperatora);
                 return list;
             }
-            else if (metoda == MetodaEksportuEnum.Inpost_Allegro_Paczkomaty_Inpost)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 AllegroDoAllegroPaczkomatyInPostUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoAllegroPaczkomatyInPostUstawienia>(AllegroDoAllegroPaczkomatyInPostUstawienia.NAZWA_PLIKU);
                 ListInPostShipX list = AllegroDoAllegroPaczkomatyInPost.Konwertuj(this, ustawienia, konto, wyborOperatora);
                 return list;
             }
-            else if (metoda == MetodaEksportuEnum.Inpost_Allegro_MiniKurier_Inpost)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPolecony)
             {
                 AllegroDoAllegroMiniKurierInPostUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoAllegroMiniKurierInPostUstawienia>(AllegroDoAllegroMiniKurierInPostUstawienia.NAZWA_PLIKU);
                 ListInPostShipX list = AllegroDoAllegroMiniKurierInPost.Konwertuj(this, ustawienia, konto, wyborOperatora);
                 return list;
             }
-            else if (metoda == MetodaEksportuEnum.Inpost_Allegro_Kurier_Inpost)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 AllegroDoAllegroKurierInPostUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoAllegroKurierInPostUstawienia>(AllegroDoAllegroKurierInPostUstawienia.NAZWA_PLIKU);
                 ListInPostShipX list = AllegroDoAllegroKurierInPost.Konwertuj(this, ustawienia, konto, wyborOperatora);
                 return list;
             }
-            else if (metoda == MetodaEksportuEnum.Inpost_Kurier_48)
+            else if (metoda == MetodaEksportuEnum.InPostShipXKurier)
             {
                 AllegroDoKurierInPostUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoKurierInPostUstawienia>(AllegroDoKurierInPostUstawienia.NAZWA_PLIKU);
                 ListInPostShipX list = AllegroDoKurierInPost.Konwertuj(this, ustawienia, konto);
@@ -355,16 +355,16 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
         /// </summary>
         public ModelSTD.COMON.ABSTRAKTY.RekordNadaniaBase GetList(ModelSTD.COMMON.ENUMS.MetodaEksportuEnum metoda, ModelSTD.INTERFEJSY.IKontoDostepowe konto, IBazaUstawienPlikowych bazaUstawien)
         {
-            if (metoda == MetodaEksportuEnum.DPDGuarantyAllegro)
+            if (metoda == MetodaEksportuEnum.AllegroDpd)
             {
                 AllegroDoAllegroDpdUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoAllegroDpdUstawienia>(AllegroDoAllegroDpdUstawienia.NAZWA_PLIKU);
                 ListDPD list = AllegroDoDpd.Konwertuj(this, ustawienia, (KontoDPD)konto);
-                // Set after conversion so the result carries DPDGuarantyAllegro. The DPDEco branch
+                // Set after conversion so the result carries AllegroDpd. The DPD branch
                 // returns the converter's result unchanged.
                 list.MetodaEksportu = metoda;
                 return list;
             }
-            else if (metoda == MetodaEksportuEnum.DPDEco)
+            else if (metoda == MetodaEksportuEnum.DPD)
             {
                 AllegroDoDpdUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoDpdUstawienia>(AllegroDoDpdUstawienia.NAZWA_PLIKU);
                 return AllegroDoDpd.Konwertuj(this, ustawienia, (KontoDPD)konto);

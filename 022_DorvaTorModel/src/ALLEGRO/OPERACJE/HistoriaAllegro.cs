@@ -648,10 +648,10 @@ namespace DorvaTor.Model.ALLEGRO.OPERACJE
 			tekstyZapytan.Add(queryZaktualizujFormularze);
 
             #region zamówienie
-            // More than one item marks the order as Grupa, and zero or one as Pojedyncze. For
-            // example, 3 items give LICZBA_POZ = 3 and RODZAJ_GR = Grupa.
+            // More than one item marks the order as Grupowe, and zero or one as Pojedyncze. For
+            // example, 3 items give LICZBA_POZ = 3 and RODZAJ_GR = Grupowe.
             int liczbaPozycji = formularz.Pozycje != null ? formularz.Pozycje.Count : 0;
-            RodzajZamowieniaEnum rodzaj = liczbaPozycji > 1 ? RodzajZamowieniaEnum.Grupa : RodzajZamowieniaEnum.Pojedyncze;
+            RodzajZamowieniaEnum rodzaj = liczbaPozycji > 1 ? RodzajZamowieniaEnum.Grupowe : RodzajZamowieniaEnum.Pojedyncze;
             string numery = ZgrupowaneZamowienia.GetNumery(formularz.Pozycje);
             string nazwyProduktow = ZgrupowaneZamowienia.GetNazwy(formularz.Pozycje);
 

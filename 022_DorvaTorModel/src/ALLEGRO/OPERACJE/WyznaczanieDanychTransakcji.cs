@@ -35,7 +35,7 @@ namespace DorvaTor.Model.ALLEGRO.OPERACJE
         /// </summary>
         private static StanTransakcji UstawStan(TransakcjaDoWyswietleniaRest transakcja, RekordHistoriiSkrocony nadanie)
         {
-            if (transakcja.StatusZamowienia == StatusZamowieniaEnum.Niepobrane)
+            if (transakcja.StatusZamowienia == StatusZamowieniaEnum.Brak)
                 return StanTransakcji.Nierozpoznany;
 
             // Data waiting to be refreshed is not trusted to give a state.
@@ -63,15 +63,15 @@ namespace DorvaTor.Model.ALLEGRO.OPERACJE
                 // Symbols are compared with enum member names, so renaming a StatusAplikacji
                 // member breaks the match. A shipment still being packed counts as not yet
                 // shipped.
-                if (nadanie.Status.SymbolStatusu == StatusAplikacji.Pakowana.ToString())
+                if (nadanie.Status.SymbolStatusu == StatusAplikacji.PP_IMP.ToString())
                 {
                     return DlaTransakcjiBezNadania(transakcja);
                 }
-                if (nadanie.Status.SymbolStatusu == StatusAplikacji.Spakowana.ToString())
+                if (nadanie.Status.SymbolStatusu == StatusAplikacji.PP_PLP.ToString())
                 {
                     return StanTransakcji.Spakowano;
                 }
-                if (nadanie.Status.SymbolStatusu == StatusAplikacji.Nadana.ToString())
+                if (nadanie.Status.SymbolStatusu == StatusAplikacji.PP_PMA.ToString())
                 {
                     return StanTransakcji.ZProtokolem;
                 }

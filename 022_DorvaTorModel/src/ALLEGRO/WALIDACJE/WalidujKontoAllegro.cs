@@ -20,7 +20,7 @@ namespace DorvaTor.Model.ALLEGRO.WALIDACJE
 
             if (konto == null)
                 result.Add("Brak obiektu do walidacji");
-            else if (konto.TypAutoryzacji == ENUMS.TypAutoryzacjiAllegro.Api)
+            else if (konto.TypAutoryzacji == ENUMS.TypAutoryzacjiAllegro.LoginKlucz)
             {
                 if (string.IsNullOrWhiteSpace(konto.Login))
                     result.Add("Podanie loginu jest wymagane");

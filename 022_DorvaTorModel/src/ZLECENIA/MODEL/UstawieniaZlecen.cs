@@ -86,7 +86,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
         /// </summary>
         public static UstawieniaZlecen Odczytaj()
         {
-            return Serializacja.DeSerializeObject<UstawieniaZlecen>(NAZWA_PLIKU, MiejsceZapisu.KatalogRoboczy) ??
+            return Serializacja.DeSerializeObject<UstawieniaZlecen>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ??
                 new UstawieniaZlecen();
         }
 
@@ -96,7 +96,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.KatalogRoboczy);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         #region ============================ Implementacja interfejsu: INotifyPropertyChanged ============================

@@ -337,7 +337,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
 
 
         /// <summary>
-        /// Shown text about where the order came from. For Zrodlo.BRAK it is a fixed text.
+        /// Shown text about where the order came from. For Zrodlo.Nieznane it is a fixed text.
         /// Otherwise it is the Zrodlo value followed by NumerZrodla.
         /// </summary>
         public string DaneZrodla
@@ -345,7 +345,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
             get
             {
 
-                if (Zrodlo == Zrodlo.BRAK)
+                if (Zrodlo == Zrodlo.Nieznane)
                     return "Utworzny ręcznie";
 
 

@@ -319,12 +319,12 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
 
         public Zrodlo GetZrodlo()
         {
-            return Zrodlo.ZLECENIE;
+            return Zrodlo.Zlecenie;
         }
 
         public DaneZrodla GetDaneZrodla()
         {
-            return new DaneZrodla() { Rodzaj = Zrodlo.ZLECENIE, Id = this.GetIdPms(), Numer = this.GetNumerPms(), NazwaBazy = this.GetNazwaBazy() };
+            return new DaneZrodla() { Rodzaj = Zrodlo.Zlecenie, Id = this.GetIdPms(), Numer = this.GetNumerPms(), NazwaBazy = this.GetNazwaBazy() };
         }
 
         /// <summary>
@@ -363,33 +363,33 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
         /// </summary>
         public PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaType GetListPoczty(MetodaEksportuEnum metoda, ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych bazaUstawienPlikowych, IPocztaWyszukiwaniePlacowek punktyOdbioru, KontoPocztyPolskiej konto)
         {
-            if (metoda == MetodaEksportuEnum.POCZTA_USLUGA_KURIERSKA)
+            if (metoda == MetodaEksportuEnum.PocztaValrovia)
             {
                 return ZlecenieDoUslugaKurierska.Go(this, ZlecenieDoUslugaKurierskaUstawienia.Odczytaj());
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_LISTU_FIRMOWY_POLECONY)
+            else if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
             {
                 // The same converter serves both registered-letter variants. The last argument
-                // selects cash on delivery: false here and true in the next branch.
+                // selects the priority category: false here and true in the next branch.
                 return ZlecenieDoPrzesylkaPolecona.Go(this, ZlecenieDoPrzesylkaPoleconaUstawienia.Odczytaj(), false);
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_LISTU_FIRMOWY_POLECONY_POBRANIE)
+            else if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 return ZlecenieDoPrzesylkaPolecona.Go(this, ZlecenieDoPrzesylkaPoleconaUstawienia.Odczytaj(), true);
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_LISTU_FIRMOWY_BIZNES)
+            else if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 return ZlecenieDoPrzesylkaBiznesowa.Go(this, ZlecenieDoPrzesylkaBiznesowaUstawienia.Odczytaj());
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_LISTU_FIRMOWY_POLECONY_ZPOTWIERDZENIEM)
+            else if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona)
             {
                 return ZlecenieDoFirmowaPolecona.Go(this, ZlecenieDoFirmowaPoleconaUstawienia.Odczytaj());
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_PACZKA)
+            else if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowa)
             {
                 return ZlecenieDoPaczkaPocztowa.Konwertuj(this, ZlecenieDoPaczkaPocztowaUstawienia.Odczytaj());
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_LISTU_ZAGRANICZNA_POLECONA)
+            else if (metoda == MetodaEksportuEnum.PocztaZagranicznaPolecona)
             {
                 return ZlecenieDoZagranicznaPolecona.Konwertuj(this, ZlecenieDoZagranicznaPoleconaUstawienia.Odczytaj());
             }
@@ -423,7 +423,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
         {
             // Only the Allegro InPost locker method is handled. Any other method throws, and the
             // method name is included in the message.
-            if (metoda == MetodaEksportuEnum.INPOST_PACZKOMAT_ALLEGRO)
+            if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty)
             {
                 return ZlecenieDoAllegroInPost.Konwertuj(this, daneNadawcy);
             }
@@ -578,19 +578,19 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
         }
 
         /// <summary>
-        /// Describes what a notification for the given action refers to. A shipment cost change
-        /// points at the order itself. An order value change points at the attached shipment, and
+        /// Describes what a notification for the given action refers to. Adding an order
+        /// points at the order itself. Preparing a shipment points at the attached shipment, and
         /// only when one exists.
         /// </summary>
         public ModelSTD.COMON.DaneObiektuZrodlowego GetDaneZrodla(AkcjaWywolaniaPowiadomienia akcja)
         {
-            if (akcja == AkcjaWywolaniaPowiadomienia.ZMIANA_KOSZTU_PRZESYLKI)
+            if (akcja == AkcjaWywolaniaPowiadomienia.DodanieZlecenia)
             {
-                // There is no shipment context here, so the export method is NIEZNANY and the
+                // There is no shipment context here, so the export method is Brak and the
                 // amount is the order's own cash on delivery amount.
                 return new ModelSTD.COMON.DaneObiektuZrodlowego()
                 {
-                    MetodaEksportu = MetodaEksportuEnum.NIEZNANY,
+                    MetodaEksportu = MetodaEksportuEnum.Brak,
                     KwotaPobrania = this.KwotaPobrania,
                     IdObiektu = this.ID.ToString(),
                     Rodzaj = RodzajObiektu.Zlecenie,
@@ -598,7 +598,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
                     Pochodzenie = this.GetZrodlo()
                 };
             }
-            else if (akcja == AkcjaWywolaniaPowiadomienia.ZMIANA_WARTOSCI_ZLECENIA && this.Nadanie != null)
+            else if (akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieListu && this.Nadanie != null)
             {
                 // Nadanie is cast straight to DaneNadania, so for this action it must be that type
                 // or the cast throws InvalidCastException.
@@ -607,9 +607,9 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
                     MetodaEksportu = ((ModelSTD.COMON.ABSTRAKTY.DaneNadania)this.Nadanie).MetodaEksportu,
                     KwotaPobrania = this.Nadanie.KwotaPobrania,
                     IdObiektu = ((ModelSTD.COMON.ABSTRAKTY.DaneNadania)this.Nadanie).ID.ToString(),
-                    Rodzaj = RodzajObiektu.ListPrzewozowy,
+                    Rodzaj = RodzajObiektu.List,
                     Numer = ((ModelSTD.COMON.ABSTRAKTY.DaneNadania)this.Nadanie).NumerListu,
-                    Pochodzenie = Zrodlo.ZLECENIE,
+                    Pochodzenie = Zrodlo.Zlecenie,
                     IdStatusu = 0
                 };
             }
@@ -669,7 +669,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
         {
             switch (metoda)
             {
-                case MetodaEksportuEnum.DPD_EKSPORT_API:
+                case MetodaEksportuEnum.DPD:
                     return ZlecenieDoDPD.Konwertuj(this, ZlecenieDoDPDUstawienia.Odczytaj(), (KontoDPD)konto);
                 default:
                     throw new NotImplementedException();

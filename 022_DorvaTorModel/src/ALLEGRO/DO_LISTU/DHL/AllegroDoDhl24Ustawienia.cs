@@ -45,11 +45,11 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.DHL
         /// </summary>
         public AllegroDoDhl24Ustawienia()
         {
-            DomyslnyTypUslugi = TypUslugiDhl24.BIZNES;
-            DomyslnyTypUslugiZagranicznej = TypUslugiDhl24.DOMESTIC_EXPRESS;
+            DomyslnyTypUslugi = TypUslugiDhl24.Krajowa;
+            DomyslnyTypUslugiZagranicznej = TypUslugiDhl24.International;
             // By default one parcel is sent.
             DomyslnaLiczbaOpakowan = 1;
-            DomyslnyTypPaczki = TypPaczkiDhl24.PACZKA;
+            DomyslnyTypPaczki = TypPaczkiDhl24.Paczka;
             DomyslnyKodKraju = "PL";
 
             // Keep this non-null: GetUbezpieczenie passes it straight to UbezpieczenieService,

@@ -21,7 +21,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.DHL_PARCELSHOP
         {
             ListDhlParcelShop lista = new ListDhlParcelShop();
             lista.ZapiszDaneZrodla(dokument.GetDaneObiektuEksportowalnego(), konto);
-            lista.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.INTEGRACJA58;
+            lista.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DhlParcelShop;
             lista.Nadawca = konto.Nadawca;
             lista.Odbiorca = Getodbiorca(dokument, ustawienia);
             lista.Podpaczki = GetPodpaczki(dokument, ustawienia);

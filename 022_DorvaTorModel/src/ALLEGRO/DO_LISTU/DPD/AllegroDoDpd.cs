@@ -19,7 +19,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.DPD
         {
             ListDPD lista = new ListDPD();
             lista.ZapiszDaneZrodla(dokument.GetDaneObiektuEksportowalnego(), konto);
-            lista.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Allegro;
+            lista.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroDpd;
             lista.Podpaczki = GetPodpaczki(dokument, ustawienia);
             lista.IdDPD = 0;
             lista.NadawcaFid = konto.Fid;

@@ -25,14 +25,14 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.FEDEX
         {
             RekordListuFedEx listu = new RekordListuFedEx();
             listu.ZapiszDaneZrodla(dokument.GetDaneObiektuEksportowalnego(), konto);
-            listu.MetodaEksportu = MetodaEksportuEnum.WSTAWIENIE_NOWEGO;
+            listu.MetodaEksportu = MetodaEksportuEnum.FedEx;
             listu.DataNadania = DateTime.Now;
-            listu.FormaPlatnosci = FormaPlatnosci.GOTOWKA;
+            listu.FormaPlatnosci = FormaPlatnosci.Gotowka;
             listu.Nadawca = new RekordNadawcyFedEx(konto.DaneNadawcy);
             listu.Placi = konto.Placi;
             // A third-party payer is copied only for that payer kind; for other payer kinds
             // Platnik keeps whatever RekordListuFedEx starts with.
-            if (konto.Placi == RodzajPlatnika.TRZECI_PLATNIK)
+            if (konto.Placi == RodzajPlatnika.Trzeci)
             {
                 listu.Platnik = konto.TrzeciPlatnik;
             }
@@ -43,7 +43,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.FEDEX
             // Parcels are built before services, but neither step reads the other's result, so
             // their order does not matter.
             listu.Paczki = GetPaczki(dokument, set);
-            listu.RodzajPrzesylki = RodzajPrzesylki.PACZKA;
+            listu.RodzajPrzesylki = RodzajPrzesylki.Krajowa;
             listu.Uslugi = GetUslugi(dokument, set);
             listu.Uwagi = OpisService.Get(dokument, set.Uwagi);
             listu.NumerZewnetrzny = OpisService.Get(dokument, set.NumerZewnetrzny);
@@ -96,7 +96,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.FEDEX
             {
                 Kwota = dokument.Wyznaczone.KwotaPobrania,
                 NumerKonta = set.NumerRachunkuBankowego,
-                FormaZwrotu = FormaZwrotuPobrania.NA_KONTO
+                FormaZwrotu = FormaZwrotuPobrania.Przelew
             };
         }
 

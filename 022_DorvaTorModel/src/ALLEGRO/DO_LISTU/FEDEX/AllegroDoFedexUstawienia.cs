@@ -33,7 +33,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.FEDEX
             LiczbaPaczek = new LiczbaPaczekUstawienia();
             Waga = new WagaUstawienia();
             Wymiary = new WymiaryUstawienia();
-            DomyslnyRodzajPaczki = RodzajPaczki.INNA;
+            DomyslnyRodzajPaczki = RodzajPaczki.Paczka;
         }
 
         private OpisUstawienia opis;

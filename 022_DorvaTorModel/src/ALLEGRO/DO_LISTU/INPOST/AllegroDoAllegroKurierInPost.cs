@@ -20,7 +20,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.INPOST
             ListInPostShipX list = new ListInPostShipXKurierAllegro();
             list.ZapiszDaneZrodla(dokument.GetDaneObiektuEksportowalnego(), konto);
            
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.KURIER_INPOST_NA_ALLEGRO;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXAllegroKurier;
 
             list.Usluga = PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierAllegro;
             list.Odbiorca = AdresWysylkiDoOdbiorcaShipX.Konwertuj(dokument.Transakcja.AdresKupujacego, dokument.Transakcja.EmailKupujacego);

@@ -19,7 +19,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.INPOST
         {
             ListInPostShipX list = new ListInPostMiniPaczkaAllegro();
             list.ZapiszDaneZrodla(dokument.GetDaneObiektuEksportowalnego(), konto);
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.MINI_KURIER_INPOST_NA_ALLEGRO;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXAllegroPolecony;
             list.Usluga = PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.PoleconyAllegro;
             list.Odbiorca = AdresWysylkiDoOdbiorcaShipX.Konwertuj(dokument.Transakcja.AdresKupujacego, dokument.Transakcja.EmailKupujacego);
             list.Nadawca = konto.Nadawca;

@@ -19,7 +19,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.INPOST
         {
             var list = new ListInPostPaczkomatyAllegro();
             list.ZapiszDaneZrodla(dokument.GetDaneObiektuEksportowalnego(), konto);
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PACZKOMAT_INPOST_NA_ALLEGRO;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXAllegroPaczkomaty;
 
             list.Usluga = PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.PaczkomatyAllegro;
             list.Odbiorca = AdresWysylkiDoOdbiorcaShipX.Konwertuj(dokument.Transakcja.AdresKupujacego, dokument.Transakcja.EmailKupujacego);

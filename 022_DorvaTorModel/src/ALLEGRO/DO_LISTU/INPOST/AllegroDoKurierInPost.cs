@@ -14,7 +14,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.INPOST
         {
             ListInPostKurier przesylka = new ListInPostKurier();
             przesylka.ZapiszDaneZrodla(dokument.GetDaneObiektuEksportowalnego(), konto);
-            przesylka.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AUKCJE_APIREST_INPOST_KURIER;
+            przesylka.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXKurier;
             przesylka.Usluga = ustawienia.DomyslnySerwis;
             przesylka.Odbiorca = AdresWysylkiDoOdbiorcaShipX.Konwertuj(dokument.Transakcja.AdresKupujacego, dokument.Transakcja.EmailKupujacego);
             przesylka.Nadawca = konto.Nadawca;

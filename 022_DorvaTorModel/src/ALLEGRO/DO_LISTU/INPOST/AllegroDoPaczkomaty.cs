@@ -18,7 +18,7 @@ namespace DorvaTor.Model.ALLEGRO.DO_LISTU.INPOST
         {
             var list = new ListInPostPaczkomaty();
             list.ZapiszDaneZrodla(dokument.GetDaneObiektuEksportowalnego(), konto);
-            list.MetodaEksportu = MetodaEksportuEnum.AllegroDoInPostPaczkomatyShipX;
+            list.MetodaEksportu = MetodaEksportuEnum.InPostShipXPaczkomaty;
             list.Usluga = UslugaInPostShipX.PaczkomatyStandard;
             list.Odbiorca = AdresWysylkiDoOdbiorcaShipX.Konwertuj(dokument.Transakcja.AdresKupujacego, dokument.Transakcja.EmailKupujacego);
             list.Nadawca = konto.Nadawca;

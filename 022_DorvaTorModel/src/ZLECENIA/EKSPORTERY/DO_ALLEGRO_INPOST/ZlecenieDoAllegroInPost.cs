@@ -19,8 +19,8 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_ALLEGRO_INPOST
       paczka.NazwaBazy = zlecenie.NazwaBazyDanych;
       paczka.NumerPms = zlecenie.NumerPelny;
       paczka.IdPms = zlecenie.ID.ToString();
-      paczka.Pms = Zrodlo.DorvaTor;
-      paczka.MetodaEksportu = MetodaEksportuEnum.AllegroPaczkomaty;
+      paczka.Pms = Zrodlo.Zlecenie;
+      paczka.MetodaEksportu = MetodaEksportuEnum.InPostAllegroPaczkomaty;
       // A new GUID on every call, written as 32 hex digits, so converting the same order twice
       // gives different message IDs.
       paczka.IdKomunikatu = Guid.NewGuid().ToString("N");

@@ -24,7 +24,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_DPD
         IdPms = dokument.ID.ToString(),
         NumerPms = dokument.NumerPelny,
         MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPD,
-        Pms = ModelSTD.COMMON.ENUMS.Zrodlo.DorvaTor,
+        Pms = ModelSTD.COMMON.ENUMS.Zrodlo.Zlecenie,
         NazwaBazy = dokument.NazwaBazyDanych,
         GuidKonta = kontoDPD.Id,
         DataEksportu = DateTime.MinValue,

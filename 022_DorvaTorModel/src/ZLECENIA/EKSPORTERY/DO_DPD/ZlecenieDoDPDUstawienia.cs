@@ -42,12 +42,12 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_DPD
     public static ZlecenieDoDPDUstawienia Odczytaj()
     {
       // A null result falls back to a new instance with constructor defaults.
-      return Serializacja.DeSerializeObject<ZlecenieDoDPDUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Appacja) ?? new ZlecenieDoDPDUstawienia();
+      return Serializacja.DeSerializeObject<ZlecenieDoDPDUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new ZlecenieDoDPDUstawienia();
     }
 
     public void Zapisz()
     {
-      Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Appacja);
+      Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
     }
   }
 }

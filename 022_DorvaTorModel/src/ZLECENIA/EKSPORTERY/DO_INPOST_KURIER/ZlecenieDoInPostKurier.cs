@@ -22,7 +22,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_INPOST_KURIER
             var tmp = new ListInPost();
             //rodzaj etykiety
 
-            tmp.FormatEtykiety = FormatEtykietyInPost.Etykieta;
+            tmp.FormatEtykiety = FormatEtykietyInPost.PDF;
             // The value rule takes precedence over the default amount. If neither flag is set,
             // KwotaUbezpieczenia keeps whatever value ListInPost starts with.
             if (ust.UbezpieczenieZWartosci)
@@ -69,8 +69,8 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_INPOST_KURIER
             // NumerPelny is stored both here and in NumerZewnetrzny.
             tmp.NumerPms = zlecenie.NumerPelny;
             tmp.IdPms = zlecenie.ID.ToString();
-            // Source is always Symfonia, whatever the order's origin.
-            tmp.Pms = Zrodlo.Symfonia;
+            // Source is always Zlecenie, whatever the order's origin.
+            tmp.Pms = Zrodlo.Zlecenie;
             return tmp;
         }
 

@@ -29,7 +29,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_INPOST_KURIER
         /// </summary>
         public ZlecenieDoInPostKurierUstawienia()
         {
-            DomyslnyRodzajPaczki = RodzajPaczkiInPost.PACZKA_A;
+            DomyslnyRodzajPaczki = RodzajPaczkiInPost.Paczka;
             // FirstOrDefault gives null when GetUslugiKurierskie returns nothing, so
             // DomyslnySerwis may be null.
             DomyslnySerwis = SerwisInPost.GetUslugiKurierskie().FirstOrDefault();
@@ -336,7 +336,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_INPOST_KURIER
         public static ZlecenieDoInPostKurierUstawienia Odczytaj()
         {
             return Serializacja.DeSerializeObject<ZlecenieDoInPostKurierUstawienia>(
-                 NAZWA_PLIKU, ModelSTD.COMMON.ENUMS.MiejsceZapisu.FolderApp) ??
+                 NAZWA_PLIKU, ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia) ??
                  new ZlecenieDoInPostKurierUstawienia();
         }
 
@@ -345,7 +345,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_INPOST_KURIER
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, ModelSTD.COMMON.ENUMS.MiejsceZapisu.FolderApp);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

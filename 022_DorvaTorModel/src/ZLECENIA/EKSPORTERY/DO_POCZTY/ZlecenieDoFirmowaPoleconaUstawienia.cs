@@ -188,11 +188,11 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_POCZTY
         /// </summary>
         public static ZlecenieDoFirmowaPoleconaUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<ZlecenieDoFirmowaPoleconaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.APP_DATA) ?? new ZlecenieDoFirmowaPoleconaUstawienia();
+            return Serializacja.DeSerializeObject<ZlecenieDoFirmowaPoleconaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new ZlecenieDoFirmowaPoleconaUstawienia();
         }
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.APP_DATA);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

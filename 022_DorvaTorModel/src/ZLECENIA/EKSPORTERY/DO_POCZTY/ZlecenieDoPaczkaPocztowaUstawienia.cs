@@ -309,11 +309,11 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_POCZTY
         /// </summary>
         public static ZlecenieDoPaczkaPocztowaUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<ZlecenieDoPaczkaPocztowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.APP_DATA) ?? new ZlecenieDoPaczkaPocztowaUstawienia();
+            return Serializacja.DeSerializeObject<ZlecenieDoPaczkaPocztowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new ZlecenieDoPaczkaPocztowaUstawienia();
         }
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.APP_DATA);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -213,13 +213,13 @@ public static ZlecenieDoPrzesylkaBiznesowaUstawienia Odczytaj()
 {
 // A null result from the deserializer yields a new instance with the constructor defaults, so
 // callers never get null.
-return Serializacja.DeSerializeObject<ZlecenieDoPrzesylkaBiznesowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.UstawieniaUzytkownika) ?? new ZlecenieDoPrzesylkaBiznesowaUstawienia();
+return Serializacja.DeSerializeObject<ZlecenieDoPrzesylkaBiznesowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new ZlecenieDoPrzesylkaBiznesowaUstawienia();
 }
 
 public void Zapisz()
 {
 // Writes the whole object under the same file name and location that Odczytaj reads from.
-Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.UstawieniaUzytkownika);
+Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 }
 
 #region "PropertyChanged"

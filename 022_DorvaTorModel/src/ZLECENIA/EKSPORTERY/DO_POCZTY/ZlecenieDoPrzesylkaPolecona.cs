@@ -23,9 +23,9 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_POCZTY
             PrzesylkaPoleconaKrajowa.dlaOciemnialych = set.ZaznaczDlaOciemnialych;
             PrzesylkaPoleconaKrajowa.egzemplarzBiblioteczny = set.ZaznaczEgzemplarzBiblioteczny;
             PrzesylkaPoleconaKrajowa.gabaryt = set.DomyslnyGabaryt;
-            // Only these two categories are produced: PRIORYTET when czyPriorytetowa is set,
-            // EKONOMICZNY otherwise.
-            PrzesylkaPoleconaKrajowa.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTET : KategoriaType.EKONOMICZNY;
+            // Only these two categories are produced: PRIORYTETOWA when czyPriorytetowa is set,
+            // EKONOMICZNA otherwise.
+            PrzesylkaPoleconaKrajowa.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
 
             // Weight from positions takes precedence over the default weight. With neither set,
             // masaSpecified is false and masa stays unset.

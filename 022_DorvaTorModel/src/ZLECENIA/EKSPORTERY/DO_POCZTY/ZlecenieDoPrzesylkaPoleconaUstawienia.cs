@@ -113,12 +113,12 @@ public static ZlecenieDoPrzesylkaPoleconaUstawienia Odczytaj()
 {
 // A null from the deserializer yields a new instance with the constructor defaults, so callers
 // never get null.
-return Serializacja.DeSerializeObject<ZlecenieDoPrzesylkaPoleconaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.UstawieniaUzytkownika) ?? new ZlecenieDoPrzesylkaPoleconaUstawienia();
+return Serializacja.DeSerializeObject<ZlecenieDoPrzesylkaPoleconaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new ZlecenieDoPrzesylkaPoleconaUstawienia();
 }
 
 public void Zapisz()
 {
-Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.UstawieniaUzytkownika);
+Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 }
 
 #region "PropertyChanged"

@@ -683,7 +683,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_POCZTY
         /// </summary>
         public static ZlecenieDoUslugaKurierskaUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<ZlecenieDoUslugaKurierskaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new ZlecenieDoUslugaKurierskaUstawienia();
+            return Serializacja.DeSerializeObject<ZlecenieDoUslugaKurierskaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new ZlecenieDoUslugaKurierskaUstawienia();
         }
 
         /// <summary>
@@ -705,7 +705,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_POCZTY
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

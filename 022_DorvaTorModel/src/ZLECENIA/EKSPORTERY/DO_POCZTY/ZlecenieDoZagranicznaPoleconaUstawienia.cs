@@ -160,12 +160,12 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_POCZTY
         {
             // If the deserializer yields null, a fresh instance with constructor defaults is
             // returned, so callers always receive an object.
-            return Serializacja.DeSerializeObject<ZlecenieDoZagranicznaPoleconaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.FolderDanychUzytkownika) ?? new ZlecenieDoZagranicznaPoleconaUstawienia();
+            return Serializacja.DeSerializeObject<ZlecenieDoZagranicznaPoleconaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new ZlecenieDoZagranicznaPoleconaUstawienia();
         }
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject<ZlecenieDoZagranicznaPoleconaUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.FolderDanychUzytkownika);
+            Serializacja.SerializeObject<ZlecenieDoZagranicznaPoleconaUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         [field: System.NonSerialized]

@@ -23,12 +23,12 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_RABEN
         /// <returns>List RABEN</returns>
         public static ListRaben Konwertuj(ZleceniePelne zlecenie, ZleceneiDoRabenUstawienia ustawienia, KontoRaben konto)
         {
-            // Source is always PC_KURIER_PRZESYLA_LOWCA and the database name is always empty,
+            // Source is always Zlecenie and the database name is always empty,
             // whatever the order holds.
             ListRaben result = new ListRaben();
 
             result.DataImportu = zlecenie.DataImportu;
-            result.Pms = Zrodlo.PC_KURIER_PRZESYLA_LOWCA;
+            result.Pms = Zrodlo.Zlecenie;
             result.NumerPms = zlecenie.NumerPelny;
             result.IdPms = zlecenie.ID.ToString();
             result.NazwaBazy = string.Empty;

@@ -13,7 +13,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_RHENUS
     public class ZlecenieDoRhenusUstawienia : INotifyPropertyChanged
     {
         /// <summary>
-        /// Odczytaj and Zapisz share this file name in the MiejsceZapisu.ZACHOWAJ_W_APDL location,
+        /// Odczytaj and Zapisz share this file name in the MiejsceZapisu.Ustawienia location,
         /// so renaming it makes previously saved settings unreachable.
         /// </summary>
         private const string NAZWA_PLIKU = "zlecenia_rhenus_ustawienia.xml";
@@ -295,7 +295,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_RHENUS
             // If deserialization yields null, a new object with the constructor defaults is
             // returned, so callers never receive null from here.
             return
-                Serializacja.DeSerializeObject<ZlecenieDoRhenusUstawienia>(NAZWA_PLIKU, MiejsceZapisu.ZACHOWAJ_W_APDL)
+                Serializacja.DeSerializeObject<ZlecenieDoRhenusUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia)
                 ?? new ZlecenieDoRhenusUstawienia();
         }
 
@@ -306,7 +306,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_RHENUS
         {
             // Saves the current values over the same file that Odczytaj reads. The event field is
             // marked NonSerialized so its subscribers are not saved with the settings.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.ZACHOWAJ_W_APDL);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             var listSuus = new ListSuus();
 
             listSuus.DataImportu = zlecenie.DataImportu;
-            listSuus.Pms = Zrodlo.DorvaTor;
+            listSuus.Pms = Zrodlo.Zlecenie;
             listSuus.NumerPms = zlecenie.NumerPelny;
             listSuus.IdPms = zlecenie.ID.ToString();
 

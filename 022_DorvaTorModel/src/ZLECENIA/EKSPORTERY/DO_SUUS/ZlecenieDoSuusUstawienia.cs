@@ -299,7 +299,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
         /// </summary>
         public static ZlecenieDoSuusUstawienia Odczytaj()
         {
-            var odczytaj = Serializacja.DeSerializeObject<ZlecenieDoSuusUstawienia>(NAZWA_PLIKU, MiejsceZapisu.ApplicationData);
+            var odczytaj = Serializacja.DeSerializeObject<ZlecenieDoSuusUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 
             return odczytaj ?? new ZlecenieDoSuusUstawienia();
         }
@@ -309,7 +309,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.ApplicationData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         #region EVENTY
