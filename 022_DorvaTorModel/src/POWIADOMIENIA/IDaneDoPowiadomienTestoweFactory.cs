@@ -14,17 +14,17 @@ namespace DorvaTor.Model.POWIADOMIENIA
         {
             // Status-change previews use a document sample, not a shipment one. Only the last
             // branch also checks the source object type.
-            if (konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.ZmianaStatusLista)
+            if (konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieListu)
                 return new TestowyDokument(konfiguracja.EmailNadawcy);
             else if (konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.DodanieZlecenia)
                 return new TestoweZlecenie(konfiguracja.EmailNadawcy);
-            else if (konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieDokumentuFK)
+            else if (konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.NadanieStatusuListowi)
                 return new TestowyList(konfiguracja.EmailNadawcy);
-            else if (konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieLista)
+            else if (konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieManifestu)
                 return new TestowyList(konfiguracja.EmailNadawcy);
             else if (konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.OperacjaMagazynowa)
                 return new TestowaOperacja();
-            else if (konfiguracja.ObiektZrodlowy == RodzajObiektu.Dokument && konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.SpakowaneZamowienieWystawienieDokumentuHandlowego)
+            else if (konfiguracja.ObiektZrodlowy == RodzajObiektu.DokumentZrodlowy && konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.ZamowienieSpakowane)
                 return new TestowyDokumentZrodlowy(konfiguracja.EmailNadawcy);
             else
                 throw new System.NotImplementedException("Brak obiektu testowego dla akcji: " + konfiguracja.Akcja.ToString());

@@ -23,7 +23,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
             Ustawienia = new List<KonfiguracjaPowiadomienia>();
             DaneUstawienia = new Ustawienie
             {
-                Rodzaj = RodzajUstawienia.PROGRAM
+                Rodzaj = RodzajUstawienia.Powiadomienia
             };
         }
 
@@ -81,7 +81,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
         {
             if (ust != null)
             {
-                if (ust.Rodzaj == RodzajUstawienia.PROGRAM)
+                if (ust.Rodzaj == RodzajUstawienia.Powiadomienia)
                 {
                     // If deserialization yields null, the defaults are used but still bound to the
                     // stored record.

@@ -29,7 +29,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
         {
             // Settings are read again on every call and not cached, so changes to the profile show
             // up on the next lookup.
-            KonfiguracjaPowiadomien konfiguracje = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KonfiguracjaPowiadomien>(RodzajUstawienia.PowiadomieniaKonfiguracje);
+            KonfiguracjaPowiadomien konfiguracje = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KonfiguracjaPowiadomien>(RodzajUstawienia.Powiadomienia);
             // Missing settings, a null list or an empty list all give an empty list. Callers never
             // get null.
             if (konfiguracje != null && konfiguracje.Ustawienia != null && konfiguracje.Ustawienia.Any())
@@ -58,7 +58,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
         /// </summary>
         public List<DorvaTor.ModelSTD.POWIADOMIENIA.InformacjaOKonfiguracji> Pobierz(RodzajObiektu rodzajObiektu, AkcjaWywolaniaPowiadomienia akcja)
         {
-            KonfiguracjaPowiadomien konfiguracje = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KonfiguracjaPowiadomien>(RodzajUstawienia.PowiadomieniaKonfiguracje);
+            KonfiguracjaPowiadomien konfiguracje = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KonfiguracjaPowiadomien>(RodzajUstawienia.Powiadomienia);
             if (konfiguracje != null && konfiguracje.Ustawienia != null && konfiguracje.Ustawienia.Any())
             {
                 List<ModelSTD.POWIADOMIENIA.KonfiguracjaPowiadomienia> dopasowane = konfiguracje.Ustawienia.Where(x => x.ObiektZrodlowy == rodzajObiektu && x.Akcja==akcja).ToList();

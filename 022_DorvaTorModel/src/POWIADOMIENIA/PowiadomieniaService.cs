@@ -77,14 +77,14 @@ namespace DorvaTor.Model.POWIADOMIENIA
         {
             // Setups are matched by Guid only; Nazwa in the template is used only in the error
             // message.
-            var konfiguracja = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KonfiguracjaPowiadomien>(RodzajUstawienia.PPpowiadomienia)
+            var konfiguracja = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KonfiguracjaPowiadomien>(RodzajUstawienia.Powiadomienia)
                 .Ustawienia
                 .FirstOrDefault(x => x.Guid == szablonPowiadomienia.Guid);
             if (konfiguracja == null)
             {
                 throw new InvalidOperationException("Nie znaleziono konfiguracji " + szablonPowiadomienia.Nazwa + " (" + szablonPowiadomienia.Guid + ")");
             }
-            if (konfiguracja.ObiektZrodlowy != RodzajObiektu.Dokument)
+            if (konfiguracja.ObiektZrodlowy != RodzajObiektu.DokumentZrodlowy)
             {
                 throw new InvalidOperationException("Konfiguracja " + konfiguracja.Nazwa + " (" + konfiguracja.Guid + ") nie może być zastosowana dla obiektu dokumentu");
             }
@@ -95,7 +95,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
             }
             // The document reference is required downstream, where a null value for a document
             // object throws ArgumentException.
-            return DodajNoweDlaKonfiguracji(RodzajObiektu.Dokument, akcja, kontekst, konfiguracja, idUzytkownika, zalaczniki, dokument);
+            return DodajNoweDlaKonfiguracji(RodzajObiektu.DokumentZrodlowy, akcja, kontekst, konfiguracja, idUzytkownika, zalaczniki, dokument);
         }
 
         /// <summary>
@@ -111,8 +111,8 @@ namespace DorvaTor.Model.POWIADOMIENIA
 
             // Setups are read from the stored record with profile 0 and user 0, not from the
             // current profile used by DodajNoweDlaDokumentu.
-            var ustawienieSkladowane = _bazaUstawien.PobierzUstawienia(RodzajUstawienia.PPpowiadomienia).FirstOrDefault(x => x.Profil == 0 && x.IdUzytkownika == 0);
-            var listaNazwDoPola = new List<PoleWlasnePowiadomienia>(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPolWlasnychPowiadomienia>(RodzajUstawienia.PPnazwyPolWlasnychPowiadomienia).PolaDoListu);
+            var ustawienieSkladowane = _bazaUstawien.PobierzUstawienia(RodzajUstawienia.Powiadomienia).FirstOrDefault(x => x.Profil == 0 && x.IdUzytkownika == 0);
+            var listaNazwDoPola = new List<PoleWlasnePowiadomienia>(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPolWlasnychPowiadomienia>(RodzajUstawienia.PolaWlasnePosiadomienia).PolaDoListu);
             var ustawienia = new KonfiguracjaPowiadomien();
             var ustawieniaUzytkownika = (KonfiguracjaPowiadomien)ustawienia.Konwertuj(ustawienieSkladowane);
             var daneZrodla = kontekst.GetDaneZrodla(akcja);
@@ -144,7 +144,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
             IDaneDoPowiadomien kontekst, KonfiguracjaPowiadomienia konfiguracja, Int32 idUzytkownika, List<PlikZZawartoscia> zalaczniki,
             DaneZrodla referencjaDokumentuZrodlowego = null)
         {
-            if (rodzajObiektu == RodzajObiektu.Dokument && referencjaDokumentuZrodlowego == null)
+            if (rodzajObiektu == RodzajObiektu.DokumentZrodlowy && referencjaDokumentuZrodlowego == null)
             {
                 throw new ArgumentException(String.Format("Dla powiadomień typu {0} wymagane jest podanie danych referencyjnych dokumentu źródłowego", rodzajObiektu));
             }
@@ -166,7 +166,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
             }
 
             var daneZrodla = kontekst.GetDaneZrodla(akcja);
-            var listaNazwDoPola = new List<PoleWlasnePowiadomienia>(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPolWlasnychPowiadomienia>(RodzajUstawienia.PPnazwyPolWlasnychPowiadomienia).PolaDoListu);
+            var listaNazwDoPola = new List<PoleWlasnePowiadomienia>(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPolWlasnychPowiadomienia>(RodzajUstawienia.PolaWlasnePosiadomienia).PolaDoListu);
 
             // Subject, body and the To, Cc and Bcc lists all go through the same substitution,
             // with an empty sender name.

@@ -20,7 +20,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
         {
             _obiekt = new DaneDoPowiadomienOperacjePojedyncze();
 
-            _obiekt.DaneDokumentu = new DaneZrodla() { Id = "1", Rodzaj = DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DorvaTorMagazyn, NazwaBazy = "test", Numer = "FS 12/01/2019" };
+            _obiekt.DaneDokumentu = new DaneZrodla() { Id = "1", Rodzaj = DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.Magazyn, NazwaBazy = "test", Numer = "FS 12/01/2019" };
 
             // Both positions point to the same DaneDokumentu instance, are in state Brak and share
             // one EAN. Only their ids, quantities, shortages, names and symbols differ.
@@ -61,7 +61,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
                    Symbol= "DEF"
                 }
             };
-            _obiekt.Status = StanKompletacjiDokumentu.Kompletacja;
+            _obiekt.Status = StanKompletacjiDokumentu.WTrakcie;
         }
 
         

@@ -48,12 +48,12 @@ namespace DorvaTor.Model.POWIADOMIENIA
         public DaneObiektuZrodlowego GetDaneZrodla(AkcjaWywolaniaPowiadomienia akcja)
         {
             DaneObiektuZrodlowego dane = new DaneObiektuZrodlowego();
-            dane.MetodaEksportu = MetodaEksportuEnum.Disposable;
+            dane.MetodaEksportu = MetodaEksportuEnum.DPD;
             dane.KwotaPobrania = 124.43m;
             dane.IdObiektu = "1234";
-            dane.Rodzaj = RodzajObiektu.ListPrzewozowy;
+            dane.Rodzaj = RodzajObiektu.List;
             dane.Numer = "123456789";
-            dane.Pochodzenie = Zrodlo.Niezdefiniowane;
+            dane.Pochodzenie = Zrodlo.Nieznane;
             dane.AdresPunktuOdbioru = "Kiosk PRZYKŁAD, 01-100 Warszawa, ul. Marszałkowska 1";
             dane.KodKrajuOdbiorcy = "PL";
             return dane;

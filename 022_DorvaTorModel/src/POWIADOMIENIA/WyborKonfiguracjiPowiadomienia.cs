@@ -48,11 +48,11 @@ namespace DorvaTor.Model.POWIADOMIENIA
                 // The object type and action must match exactly before any further filters apply.
                 if (konfiguracja.ObiektZrodlowy != rodzajobiektu || konfiguracja.Akcja != akcja)
                     continue;
-                if (rodzajobiektu == RodzajObiektu.ListPrzewozowy)
+                if (rodzajobiektu == RodzajObiektu.List)
                 {
                     switch (akcja)
                     {
-                        case AkcjaWywolaniaPowiadomienia.ZmianaStatusLista:
+                        case AkcjaWywolaniaPowiadomienia.PrzygotowanieListu:
                             // Status-change configurations apply to one source only.
                             if (konfiguracja.DlaZrodla != zrodlo)
                                 continue;
@@ -80,7 +80,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
                         case AkcjaWywolaniaPowiadomienia.DodanieZlecenia:
                             konfiguracjaPowiadomienias.Add(konfiguracja);
                             break;
-                        case AkcjaWywolaniaPowiadomienia.PrzygotowanieDokumentuFK:
+                        case AkcjaWywolaniaPowiadomienia.NadanieStatusuListowi:
                             // Status is checked only for this action; status-change configurations
                             // are not filtered by idStatusu.
                             if (!konfiguracja.DlaWszystkichStatusow && !konfiguracja.DlaStatusu.Contains(idStatusu))
@@ -95,7 +95,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
 
                             konfiguracjaPowiadomienias.Add(konfiguracja);
                             break;
-                        case AkcjaWywolaniaPowiadomienia.PrzygotowanieLista:
+                        case AkcjaWywolaniaPowiadomienia.PrzygotowanieManifestu:
                             if (!konfiguracja.DlaWszystkichMetod && !konfiguracja.DlaMetod.Contains(metodaEksportu))
                                 continue;
                             if (konfiguracja.TylkoDlaPobraniowych && kwotaPobrania == decimal.Zero)
@@ -118,9 +118,9 @@ namespace DorvaTor.Model.POWIADOMIENIA
                             continue;
                     }
                 }
-                else if(rodzajobiektu == RodzajObiektu.Dokument)
+                else if(rodzajobiektu == RodzajObiektu.DokumentZrodlowy)
                 {
-                    if(akcja == AkcjaWywolaniaPowiadomienia.SpakowaneZamowienieWystawienieDokumentuHandlowego)
+                    if(akcja == AkcjaWywolaniaPowiadomienia.ZamowienieSpakowane)
                     {
                         konfiguracjaPowiadomienias.Add(konfiguracja);
                     }
