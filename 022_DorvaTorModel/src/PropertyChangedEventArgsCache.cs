@@ -51,6 +51,7 @@ namespace DorvaTor.Model
         public static readonly PropertyChangedEventArgs PrzetworzonaDostawa = new PropertyChangedEventArgs("PrzetworzonaDostawa");
         public static readonly PropertyChangedEventArgs Rodzaj = new PropertyChangedEventArgs("Rodzaj");
         public static readonly PropertyChangedEventArgs Skr = new PropertyChangedEventArgs("Skr");
+        public static readonly PropertyChangedEventArgs Skróty = new PropertyChangedEventArgs("Skróty");
         public static readonly PropertyChangedEventArgs Status = new PropertyChangedEventArgs("Status");
         public static readonly PropertyChangedEventArgs Statusy = new PropertyChangedEventArgs("Statusy");
         public static readonly PropertyChangedEventArgs Uwaga = new PropertyChangedEventArgs("Uwaga");

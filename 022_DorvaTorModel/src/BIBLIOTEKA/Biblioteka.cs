@@ -1,6 +1,7 @@
 using DorvaTor.Model.BIBLIOTEKA.ENUMS;
 using DorvaTor.Model.BIBLIOTEKA.INTERFEJSY;
 using DorvaTor.Model.INTERFEJSY;
+using ILokalneArchiwum = DorvaTor.Model.BIBLIOTEKA.INTERFEJSY.ILokalneArchiwum;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.SLOWNIKI;
@@ -75,7 +76,7 @@ namespace DorvaTor.Model.BIBLIOTEKA
             // and PobierzZawartoscPliku falls back to the archive.
             byte[] zawartosc = null;
             //2. Pobranie zawartości pliku
-            if ( _ustawienia.SposobPrzechowania == SposobPrzechowaniaPlikow.TylkoBazaDanych
+            if ( _ustawienia.SposobPrzechowania == SposobPrzechowaniaPlikow.TylkoBaza
                 || _ustawienia.SposobPrzechowania == SposobPrzechowaniaPlikow.BazaIArchiwum )
             {
                 zawartosc = System.IO.File.ReadAllBytes( fi.FullName );
@@ -110,11 +111,11 @@ namespace DorvaTor.Model.BIBLIOTEKA
             // Templates (CzyWzorzec) are checked against a separate right from ordinary documents.
             if ( nowyDokument.CzyWzorzec == true )
             {
-                Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj( FunkcjaAplikacji.Biblioteka_DodajWzorzecDokumentu );
+                Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj( FunkcjaAplikacji.BibliotekaDodanieWzorca );
             }
             else
             {
-                Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj( FunkcjaAplikacji.Biblioteka_DodajDokument );
+                Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj( FunkcjaAplikacji.BibliotekaDodanieDokumentu );
             }
 
             return this._historia.DodajDokument( nowyDokument );
@@ -124,11 +125,11 @@ namespace DorvaTor.Model.BIBLIOTEKA
         {
             if ( modyfikowanyDokument.CzyWzorzec == true )
             {
-                Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj( FunkcjaAplikacji.Biblioteka_ModyfikujWzorzecDokumentu );
+                Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj( FunkcjaAplikacji.BibliotekaEdycjaWzorca );
             }
             else
             {
-                Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj( FunkcjaAplikacji.Biblioteka_ModyfikujDokument );
+                Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj( FunkcjaAplikacji.BibliotekaEdycjaDokumentu );
             }
             return this._historia.AktualizujDokument( modyfikowanyDokument );
         }

@@ -3,6 +3,7 @@ using DorvaTor.Model.BIBLIOTEKA.INTERFEJSY;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
+using IBiblioteka = DorvaTor.Model.BIBLIOTEKA.INTERFEJSY.IBiblioteka;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.SLOWNIKI;
@@ -329,7 +330,7 @@ namespace DorvaTor.Model.BIBLIOTEKA
             // Any link already set on plik is overwritten, so the file is always tied to this
             // document.
             plik.IdPowiazanegoObiektu = IdDokumentu;
-            plik.RodzajPowiazanegoObiektu = RodzajObiektu.BibliotekaDokumenty;
+            plik.RodzajPowiazanegoObiektu = RodzajObiektu.DokumentBiblioteki;
             FbCommand zapytaniePlik = DodajPlikCmd(plik, zawartosc);
 
             List<FbCommand> zapytania = new List<FbCommand>() { zapytanieDoc, zapytaniePlik };
@@ -474,7 +475,7 @@ namespace DorvaTor.Model.BIBLIOTEKA
 FROM PLIK p 
 WHERE p.ID_OBIEKTU IN ({0}) 
 AND p.RODZAJ_OBIEKTU = {1} 
-AND CZY_AKTYWNY = '1'", klauzulaIN, (int)RodzajObiektu.BibliotekaDokumenty);
+AND CZY_AKTYWNY = '1'", klauzulaIN, (int)RodzajObiektu.DokumentBiblioteki);
 
             System.Data.DataTable dane = HistoriaOgolna.Baza.UruchomQuery(zapytanie);
             if (dane != null && dane.Rows.Count > 0)
@@ -601,7 +602,7 @@ AND CZY_AKTYWNY = '1'", klauzulaIN, (int)RodzajObiektu.BibliotekaDokumenty);
                     AND RODZAJ_OBIEKTU = @RODZAJ_OBIEKTU");
 
             cmd.Parameters.AddWithValue("ID_OBIEKTU", idDokumentu);
-            cmd.Parameters.AddWithValue("RODZAJ_OBIEKTU", (int)RodzajObiektu.BibliotekaDokumenty);
+            cmd.Parameters.AddWithValue("RODZAJ_OBIEKTU", (int)RodzajObiektu.DokumentBiblioteki);
             cmd.Parameters.AddWithValue("DATA_MODYFIKACJI", DateTime.Now);
             cmd.Parameters.AddWithValue("ID_UZYT_MOD", idUzytkownika);
 

@@ -2093,7 +2093,7 @@ namespace DorvaTor.Model.COMON
 			// loaded file overrides it.
 			ProgramDoWydruku = new DaneProgramuPdf()
 			{
-				Rodzaj = RodzajProgramuPdf.SumatraPDF,
+				Rodzaj = RodzajProgramuPdf.SumatraPdf,
 				SciezkaDoPlikuExe = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SumatraPDF.exe")
 			};
 			// Both cleanup periods default to 180 days. The setters accept any int and do no range
@@ -2108,21 +2108,21 @@ namespace DorvaTor.Model.COMON
 
 		/// <summary>
 		/// Demo is the default. This returns false only when an active, non-free licence backs the
-		/// source. Magazyn, Allegro, Ikony, Transakcje, Subiekt and WFMag are judged by the main
-		/// licence, ProsteZlecenia by the Allegro licence, and every other source is always demo.
+		/// source. Magazyn, Allegro, Subiekt (GT, nexo) and WAPRO Mag are judged by the main
+		/// licence, Zlecenie by the Allegro licence, and every other source is always demo.
 		/// Example: an active DorvaTorFree licence still gives true for Magazyn.
 		/// </summary>
 		public bool CzyTrybDemo(Zrodlo zrodlo)
 		{
-			if (zrodlo == Zrodlo.Magazyn || zrodlo == Zrodlo.Allegro || zrodlo == Zrodlo.Ikony
-				|| zrodlo == Zrodlo.Transakcje || zrodlo == Zrodlo.Subiekt || zrodlo == Zrodlo.WFMag)
+			if (zrodlo == Zrodlo.Magazyn || zrodlo == Zrodlo.Allegro || zrodlo == Zrodlo.SubiektGT || zrodlo == Zrodlo.SubiektNexo
+				|| zrodlo == Zrodlo.WfMagHand || zrodlo == Zrodlo.WfMagMag || zrodlo == Zrodlo.WfMagZam)
 			{
 				if (LicencjaDorvaTor != null && LicencjaDorvaTor.CzyAktywna && LicencjaDorvaTor.RodzajLicencji != RodzajeLicencji.DorvaTorFree)
 				{
 					return false;
 				}
 			}
-			else if (zrodlo == Zrodlo.ProsteZlecenia)
+			else if (zrodlo == Zrodlo.Zlecenie)
 			{
 				if (LicencjaAllegro != null && LicencjaAllegro.CzyAktywna && LicencjaAllegro.RodzajLicencji != RodzajeLicencji.AllegroFree)
 				{
@@ -2152,7 +2152,7 @@ namespace DorvaTor.Model.COMON
 		{
 			// The whole object is written, except members marked XmlIgnore. Runtime state such as
 			// the logged-in user, workstation and licences is therefore never stored.
-			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.DataApp);
+			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Glowny);
 		}
 
 		/// <summary>
@@ -2162,7 +2162,7 @@ namespace DorvaTor.Model.COMON
 		private static AdminPrefs Odczytaj()
 		{
 			AdminPrefs instancja;
-			instancja = Serializacja.DeSerializeObject<AdminPrefs>(NAZWA_PLIKU, MiejsceZapisu.DataApp);
+			instancja = Serializacja.DeSerializeObject<AdminPrefs>(NAZWA_PLIKU, MiejsceZapisu.Glowny);
 			if (instancja == null)
 			{
 				instancja = new AdminPrefs();

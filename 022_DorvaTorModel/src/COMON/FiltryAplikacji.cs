@@ -46,7 +46,7 @@ namespace DorvaTor.Model.COMON
 		/// <summary>
 		/// Wybrany rodzaj inicjalizacji eksportowania do WF-Mag.
 		/// </summary>
-		private RodzajUruchomieniaEksportu _wfManagerWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.brak;
+		private RodzajUruchomieniaEksportu _wfManagerWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.WyborZListy;
 
 		private string _sselLoWybranyRodzajDaty = null;
 		private string _sselLoWybranyFiltrDaty = null;
@@ -57,7 +57,7 @@ namespace DorvaTor.Model.COMON
 		/// Every RodzajUruchomieniaEksportu field starts at brak. Assigning brak to a fresh
 		/// instance is therefore caught by the guard and raises nothing.
 		/// </summary>
-		private RodzajUruchomieniaEksportu _sselLoWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.brak;
+		private RodzajUruchomieniaEksportu _sselLoWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.WyborZListy;
 		/// <summary>
 		/// Every MetodaEksportu field starts as null. A fresh instance returns null for each export
 		/// method until one is set or loaded.
@@ -79,7 +79,7 @@ namespace DorvaTor.Model.COMON
 
 		private string _xleNexoWybranyFiltrDaty = null;
 		private MetodaEksportu _xleNexoWybranaMetodaEksportu = null;
-		private RodzajUruchomieniaEksportu _xleNexoWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.brak;
+		private RodzajUruchomieniaEksportu _xleNexoWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.WyborZListy;
 		private string _xleNexoWybranyRodzajDaty = null;
 		private string _xleNexoWybranySposobDOstawy = null;
 		private string _xleNexoWybranyMagazyn = null;
@@ -94,7 +94,7 @@ namespace DorvaTor.Model.COMON
 		/// </summary>
 		private int _xleNexoAutomatyczneOdswiezanieInterwal = 0;
 
-		private RodzajUruchomieniaEksportu _xleGTWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.brak;
+		private RodzajUruchomieniaEksportu _xleGTWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.WyborZListy;
 		private string _xleGTWybranyFiltrDaty = null;
 		private MetodaEksportu _xleGTWybranaMetodaEksportu = null;
 
@@ -144,7 +144,7 @@ namespace DorvaTor.Model.COMON
 		private string _deltaWybranyFiltrPobierania = null;
 		private string _deltaWybranyFiltrDaty = null;
 
-		private RodzajUruchomieniaEksportu _inneZrodloWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.brak;
+		private RodzajUruchomieniaEksportu _inneZrodloWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.WyborZListy;
 		private MetodaEksportu _inneZrodloWybranaMetodaEksportu = null;
 
 		// Filtry kontrahentów.
@@ -195,7 +195,7 @@ namespace DorvaTor.Model.COMON
 		/// false, the start mode brak and the export method null.
 		/// </summary>
 		private bool _zleceniaWlaczoneParametry = false;
-		private RodzajUruchomieniaEksportu _zlecenieWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.brak;
+		private RodzajUruchomieniaEksportu _zlecenieWybranyRodzajUruchomienia = RodzajUruchomieniaEksportu.WyborZListy;
 		private MetodaEksportu _zlecenieWybranaMetodaEksportu = null;
 
 		/// <summary>
@@ -2869,7 +2869,7 @@ namespace DorvaTor.Model.COMON
 			// The file is found by NAZWA_PLIKU in the common application location. Zapisz writes
 			// to the same name and location, so the two calls must always change together, or
 			// saved settings stop being read back.
-			FiltryAplikacji filtry = Serializacja.DeSerializeObject<FiltryAplikacji>( NAZWA_PLIKU, MiejsceZapisu.katalogAplikacjiCommon );
+			FiltryAplikacji filtry = Serializacja.DeSerializeObject<FiltryAplikacji>( NAZWA_PLIKU, MiejsceZapisu.Glowny );
 			// A null result is replaced by a new instance, so callers never receive null from this
 			// method. That instance carries only the constructor defaults: 300 for both Subiekt
 			// intervals, and null, 0, false or brak everywhere else.
@@ -2892,7 +2892,7 @@ namespace DorvaTor.Model.COMON
 			// property setters only change memory and raise PropertyChanged, and nothing reaches
 			// the file until this is called. A change made without a following Zapisz is lost when
 			// the settings are next read with Odczytaj.
-			Serializacja.SerializeObject<FiltryAplikacji>( this, NAZWA_PLIKU, MiejsceZapisu.katalogAplikacjiCommon );
+			Serializacja.SerializeObject<FiltryAplikacji>( this, NAZWA_PLIKU, MiejsceZapisu.Glowny );
 			}
 		#endregion
 

@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.EXCEPTIONS;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using System;
 using System.Collections.Generic;

@@ -69,7 +69,7 @@ namespace DorvaTor.Model.COMON
             sb.AppendLine("Czy administrator: " + isElevated.ToString());
             sb.AppendLine("Katalog roboczy: " + System.Environment.CurrentDirectory);
             // This call may create the shared data folder as a side effect.
-            sb.AppendLine("Katalog danych: " + Serializacja.GetKatalogAplikacji(MiejsceZapisu.NIE_OKRESLONO));
+            sb.AppendLine("Katalog danych: " + Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny));
 
 
             if (wyjatek != null)

@@ -183,7 +183,7 @@ namespace DorvaTor.Model.COMON
         /// Only manually inserted records are excluded. Every other export method returns true.
         /// </summary>
         public bool CzyMoznaWstawiacDoAllegro() {
-            if (MetodaEksportu == MetodaEksportuEnum.RecznieWstawiony)
+            if (MetodaEksportu == MetodaEksportuEnum.Reczny)
                 return false;
             return true;
         }

@@ -21,7 +21,7 @@ namespace DorvaTor.Model.COMON
         public static string GetDomyslnaSciezkaBazy()
         {
             // The database file sits directly in the base data folder, with no subfolder.
-            return Path.Combine(GetKatalogAplikacji(MiejsceZapisu.NIE_OKRESLONO),"PP_DB.FDB");
+            return Path.Combine(GetKatalogAplikacji(MiejsceZapisu.Glowny),"PP_DB.FDB");
         }
 
         /// <summary>
@@ -66,27 +66,27 @@ namespace DorvaTor.Model.COMON
             string nazwaKatalogu = string.Empty;
             switch (miejsce)
             {
-                case MiejsceZapisu.NIE_OKRESLONO:
+                case MiejsceZapisu.Glowny:
                     nazwaKatalogu = string.Empty;
                     break;
-                case MiejsceZapisu.USTAWIENIA:
+                case MiejsceZapisu.Ustawienia:
                     nazwaKatalogu = "USTAWIENIA";
                     break;
-                case MiejsceZapisu.WYDRUKI:
+                case MiejsceZapisu.Wydruki:
                     nazwaKatalogu = "WYDRUKI";
                     break;
-                case MiejsceZapisu.KOMUNIKATY:
+                case MiejsceZapisu.ZadaniaOdpowiedzi:
                     nazwaKatalogu = "KOMUNIKATY";
                     break;
-                case MiejsceZapisu.LOGI:
+                case MiejsceZapisu.Logi:
                     nazwaKatalogu = "LOGI";
                     break; 
                 
-                case MiejsceZapisu.AUTORYZACJA_ALLEGRO:
+                case MiejsceZapisu.AutoryzacjaAllegro:
                     nazwaKatalogu = "AUTORYZACJA_ALLEGRO";
                     break;
 
-                case MiejsceZapisu.PRZEGLADARKA:
+                case MiejsceZapisu.Przegladarka:
                     nazwaKatalogu = "PRZEGLADARKA";
                     break;
 

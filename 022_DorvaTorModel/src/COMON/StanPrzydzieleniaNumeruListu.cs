@@ -53,14 +53,14 @@ return DlaBledowKonwersji(bledyPrzetwarzania.GetList());
         }
 
         /// <summary>
-        /// Builds a StanPrzygotowaniaListu, not this type, with status PRZETWARZANIE_BLEDNE. It
+        /// Builds a StanPrzygotowaniaListu, not this type, with status BladLogikiBiznesowej. It
         /// keeps the given list instance as Bledy rather than a copy.
         /// </summary>
         public static StanPrzygotowaniaListu DlaBledowKonwersji(List<string> bledyPrzetwarzania)
         {
             var wynik = new StanPrzygotowaniaListu()
             {
-                Status = StatusPrzygotowaniaListu.PRZETWARZANIE_BLEDNE,
+                Status = ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej,
                 Bledy = bledyPrzetwarzania
             };
             return wynik;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
-using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
+using DorvaTor.Model.COMON.ENUMS;
 
 namespace DorvaTor.Model.COMON
 {
@@ -24,7 +24,7 @@ namespace DorvaTor.Model.COMON
             RekordHistoiiNadanegoListu = stanListu.RekordHistoiiNadanegoListu;
         }
 
-        public ZwroconaEtykieta Plik { get; set; }
+        public ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta Plik { get; set; }
 
         /// <summary>
         /// The collection initializer adds to the list created by the default constructor, so that
@@ -32,7 +32,7 @@ namespace DorvaTor.Model.COMON
         /// </summary>
         public static StanPrzygotowaniaListuZEtykieta DlaBledu(string blad) {
             return new StanPrzygotowaniaListuZEtykieta {
-                Status = StatusPrzygotowaniaListu.BladPrzygotowania,
+                Status = StatusPrzygotowaniaListu.Blad,
                 Bledy = { blad }
             };
         }

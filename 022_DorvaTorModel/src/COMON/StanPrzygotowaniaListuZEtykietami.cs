@@ -1,5 +1,5 @@
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
-using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
+using DorvaTor.Model.COMON.ENUMS;
 using System;
 using System.Collections.Generic;
 
@@ -16,7 +16,7 @@ namespace DorvaTor.Model.COMON
         /// </summary>
         public StanPrzygotowaniaListuZEtykietami()
         {
-            Pliki = new List<ZwroconaEtykieta>();
+            Pliki = new List<ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta>();
             Bledy = new List<string>();
         }
 
@@ -27,7 +27,7 @@ namespace DorvaTor.Model.COMON
         public StanPrzygotowaniaListuZEtykietami(StanPrzygotowaniaListu stanListu)
         {
             UzupelnijBase(stanListu);
-            Pliki = new List<ZwroconaEtykieta>();
+            Pliki = new List<ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta>();
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace DorvaTor.Model.COMON
         public StanPrzygotowaniaListuZEtykietami(StanPrzygotowaniaListuZEtykieta stanListu)
         {
             UzupelnijBase(stanListu);
-            Pliki = new List<ZwroconaEtykieta>();
+            Pliki = new List<ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta>();
             if (stanListu.Plik != null)
                 Pliki.Add(stanListu.Plik);
         }
@@ -60,7 +60,7 @@ namespace DorvaTor.Model.COMON
             LiczbaZadan = stan.LiczbaZadan;
         }
 
-        public List<ZwroconaEtykieta> Pliki { get; set; }
+        public List<ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta> Pliki { get; set; }
 
         /// <summary>
         /// The message text comes from GetWszysktieMessage, and the exception itself is then handed
@@ -85,7 +85,7 @@ namespace DorvaTor.Model.COMON
         {
             return new StanPrzygotowaniaListuZEtykietami
             {
-                Status = StatusPrzygotowaniaListu.BladWeryfikacji,
+                Status = StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna,
                 Bledy = bledyPrzetwarzania
             };
         }
@@ -130,7 +130,7 @@ namespace DorvaTor.Model.COMON
         public static StanPrzygotowaniaListuZEtykietami DlaBleduPobrania(StanPrzygotowaniaListu stanPrzygotowaniaListu, List<string> bledyPobraniaEtykiety)
         {
             var stanPrzygotowania = new StanPrzygotowaniaListuZEtykietami(stanPrzygotowaniaListu);
-            stanPrzygotowania.Status = StatusPrzygotowaniaListu.BladPobraniaEtykiety;
+            stanPrzygotowania.Status = StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
             if (bledyPobraniaEtykiety != null && bledyPobraniaEtykiety.Any())
             {
                 stanPrzygotowania.Bledy.AddRange(bledyPobraniaEtykiety);
@@ -146,7 +146,7 @@ namespace DorvaTor.Model.COMON
         public static StanPrzygotowaniaListuZEtykietami DlaBleduPobrania(StanPrzygotowaniaListu stanPrzygotowaniaListu, StanLaczonyOdpowiedziPobraniaPlikow stanPobraniaEtykiet)
         {
             var stanPrzygotowania = new StanPrzygotowaniaListuZEtykietami(stanPrzygotowaniaListu);
-            stanPrzygotowania.Status = StatusPrzygotowaniaListu.BladPobraniaEtykiety;
+            stanPrzygotowania.Status = StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
             if (stanPobraniaEtykiet.Bledy != null && stanPobraniaEtykiet.Bledy.Any())
             {
                 stanPrzygotowania.Bledy.AddRange(stanPobraniaEtykiet.Bledy);
@@ -172,7 +172,7 @@ namespace DorvaTor.Model.COMON
         /// Keeps the status of the preparation state. List.AddRange throws ArgumentNullException if
         /// Pliki is null.
         /// </summary>
-        public static StanPrzygotowaniaListuZEtykietami DlaSukcesu(StanPrzygotowaniaListu stanPrzygotowaniaListu, StanOdpowiedziPobraniaPlikow stanPobraniaetykiet)
+        public static StanPrzygotowaniaListuZEtykietami DlaSukcesu(StanPrzygotowaniaListu stanPrzygotowaniaListu, ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPlikow stanPobraniaetykiet)
         {
             var stan = new StanPrzygotowaniaListuZEtykietami(stanPrzygotowaniaListu);
             stan.Pliki.AddRange(stanPobraniaetykiet.Pliki);
@@ -190,7 +190,7 @@ namespace DorvaTor.Model.COMON
         /// Plik is added as is, null included, unlike the constructor taking
         /// StanPrzygotowaniaListuZEtykieta.
         /// </summary>
-        public static StanPrzygotowaniaListuZEtykietami DlaSukcesu(StanPrzygotowaniaListu stanPrzygotowaniaListu, StanOdpowiedziPobraniaPliku stanPobraniaetykiety)
+        public static StanPrzygotowaniaListuZEtykietami DlaSukcesu(StanPrzygotowaniaListu stanPrzygotowaniaListu, ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPliku stanPobraniaetykiety)
         {
             var stan = new StanPrzygotowaniaListuZEtykietami(stanPrzygotowaniaListu)
             {

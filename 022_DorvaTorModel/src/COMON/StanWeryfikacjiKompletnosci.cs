@@ -1,11 +1,8 @@
 using System;
 using System.ComponentModel;
-using DorvaTor.COMMON;
-using DorvaTor.COMMON.ENUMS;
 using DorvaTor.Model.KOMPLETACJA;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
-using DorvaTor.ModelSTD.ZAMOWIENIA.COMON.REKORDY;
 
 namespace DorvaTor.Model.COMON
 {
@@ -61,7 +58,7 @@ puscPropertyChanged(PropertyChangedEventArgsCache.Data);
         {
             return new StanWeryfikacjiKompletnosci()
             {
-                CzyZakonczona = zrodloStan.Typ == TypStanuRekorduZrodlowego.Kompletacja,
+                CzyZakonczona = zrodloStan.Typ == TypStanuRekorduZrodlowego.WeryfikacjaKompletnosciZakonczona,
                 Data = zrodloStan.Audyt.DataUtworzenia,
                 IdUzytkownika = zrodloStan.Audyt.IdUzytkownikaWprowadzajacego,
             };

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using DorvaTor.COMMON;
-using DorvaTor.COMMON.ENUMS;
 
 namespace DorvaTor.Model.COMON
 {

@@ -225,12 +225,12 @@ namespace DorvaTor.Model.COMON
         public static UstawieniaPolaczeniaInneZrodlo Odczytaj(string nazwaPlikuUstawien, string nazwaPlikuSelect)
         {
             // nie serializuje prywatnych właściwości.
-            var ret = Serializacja.DeSerializeObject<UstawieniaPolaczeniaInneZrodlo>(nazwaPlikuUstawien, MiejsceZapisu.APPDATA);
+            var ret = Serializacja.DeSerializeObject<UstawieniaPolaczeniaInneZrodlo>(nazwaPlikuUstawien, MiejsceZapisu.Glowny);
             if (ret == null)
             {
                 ret = new UstawieniaPolaczeniaInneZrodlo();
             }
-            var zpytanie = PlikTekstowy.Odczytaj(MiejsceZapisu.APPDATA, nazwaPlikuSelect);
+            var zpytanie = PlikTekstowy.Odczytaj(MiejsceZapisu.Glowny, nazwaPlikuSelect);
             // This goes through the property setter, so listeners get PropertyChanged for
             // ZapytanieSql.
             ret.SetZapytanieSql(zpytanie);
@@ -243,8 +243,8 @@ namespace DorvaTor.Model.COMON
         /// </summary>
         public void Zapisz(string nazwaPlikuUstawien, string nazwaPlikuSelect)
         {
-            Serializacja.SerializeObject(this, nazwaPlikuUstawien, MiejsceZapisu.APPDATA);
-            PlikTekstowy.Zapisz(MiejsceZapisu.APPDATA, nazwaPlikuSelect, ZapytanieSql);
+            Serializacja.SerializeObject(this, nazwaPlikuUstawien, MiejsceZapisu.Glowny);
+            PlikTekstowy.Zapisz(MiejsceZapisu.Glowny, nazwaPlikuSelect, ZapytanieSql);
         }
     }
 }

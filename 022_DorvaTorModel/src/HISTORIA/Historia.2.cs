@@ -453,7 +453,7 @@ WHERE g2f.ID_GRUPY IN
             {
                 foreach (DataRow wiersz in wynik.Rows)
                 {
-                    var wartosciSlownikoweListu = FiltrWartosciSlownika.GetAktywne(WartosciSlownikowe, SlownikDefionowany.PowodyNieodebraniaDoalTextPrzesylki);
+                    var wartosciSlownikoweListu = FiltrWartosciSlownika.GetAktywne(WartosciSlownikowe, SlownikDefionowany.StanowiskoPracy);
                     var element = DaneListuDoWyswietlenia.Konwertuj(wiersz, Kultura, FORMAT_DATY, wartosciSlownikoweListu);
                     lista.Add(element);
                 }

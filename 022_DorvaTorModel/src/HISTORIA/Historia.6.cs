@@ -206,7 +206,7 @@ namespace DorvaTor.Model.HISTORIA
             FROM ZRODLO_STAN stan                
             WHERE
                 stan.CZY_AKTYWNY = '1'
-                AND stan.TYP = " + (int)TypStanuRekorduZrodlowego.NaList);
+                AND stan.TYP = " + (int)TypStanuRekorduZrodlowego.NadanyList);
 
             query.AppendLine($"AND stan.ID_LIST = {idListu}");
             var tbl = this.Baza.UruchomQuery(query.ToString());

@@ -366,7 +366,7 @@ namespace DorvaTor.Model.HISTORIA
                 foreach (DataRow item in tabela.Rows)
                 {
                     var hierarchieZmianySkrotu = FiltrWartosciSlownika.GetAktywne(this.WartosciSlownikowe,
-                        SlownikDefionowany.WYMAGANIE_W_RAPORTOWANIU_ZWROT);
+                        SlownikDefionowany.StanowiskoPracy);
 
                     DaneListuDoWyswietlenia temp = DaneListuDoWyswietlenia.Konwertuj(item, Kultura, FORMAT_DATY,hierarchieZmianySkrotu);
 
@@ -400,7 +400,7 @@ namespace DorvaTor.Model.HISTORIA
                 foreach (DataRow item in tabela.Rows)
                 {
                     var hierarchieZmianySkrotu = FiltrWartosciSlownika.GetAktywne(this.WartosciSlownikowe,
-                        SlownikDefionowany.WYMAGANIE_W_RAPORTOWANIU_ZWROT);
+                        SlownikDefionowany.StanowiskoPracy);
 
                     DaneListuDoWyswietlenia temp = DaneListuDoWyswietlenia.Konwertuj(item, Kultura, FORMAT_DATY,hierarchieZmianySkrotu);
 
@@ -433,7 +433,7 @@ namespace DorvaTor.Model.HISTORIA
                 foreach (DataRow item in tabela.Rows)
                 {
                     var hierarchieZmianySkrotu = FiltrWartosciSlownika.GetAktywne(this.WartosciSlownikowe,
-                        SlownikDefionowany.WYMAGANIE_W_RAPORTOWANIU_ZWROT);
+                        SlownikDefionowany.StanowiskoPracy);
 
                     DaneListuDoWyswietlenia temp = DaneListuDoWyswietlenia.Konwertuj(item, Kultura, FORMAT_DATY,
                             hierarchieZmianySkrotu
@@ -462,7 +462,7 @@ namespace DorvaTor.Model.HISTORIA
             else
             {
                 var hierarchieZmianySkrotu = FiltrWartosciSlownika.GetAktywne(this.WartosciSlownikowe,
-                        SlownikDefionowany.WYMAGANIE_W_RAPORTOWANIU_ZWROT);
+                        SlownikDefionowany.StanowiskoPracy);
 
                 return DaneListuDoWyswietlenia.Konwertuj(tabela.Rows[0], Kultura, FORMAT_DATY,hierarchieZmianySkrotu);
              }

@@ -48,7 +48,7 @@ namespace DorvaTor.Model.HISTORIA
             var stany = _historia.GetStanyZrodla(new List<string> { zrodlo.Id }, zrodlo.Rodzaj, zrodlo.NazwaBazy);
             // The Nadanie null check is needed because the steps below read Nadanie.Status and
             // Nadanie.Id.
-            var stanyNaPrzesylce = stany.Where(x => x.Typ == TypStanuRekorduZrodlowego.Przesylka && !x.CzyPrzetworzony && x.Nadanie != null)
+            var stanyNaPrzesylce = stany.Where(x => x.Typ == TypStanuRekorduZrodlowego.NadanyList && !x.CzyPrzetworzony && x.Nadanie != null)
                 .ToList();
 
 

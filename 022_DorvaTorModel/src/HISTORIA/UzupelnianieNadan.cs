@@ -35,11 +35,11 @@ namespace DorvaTor.Model.HISTORIA
                 {
                     List<StanRekorduZrodlaUdekorowany> stany = stanyWszystkie.Where(x => x.IdPms == dokumenty[i].ID.ToString()).ToList();
 
-                    var wwwInfo = stany.FirstOrDefault(x => x.Typ == TypStanuRekorduZrodlowego.WWW);
+                    var wwwInfo = stany.FirstOrDefault(x => x.Typ == TypStanuRekorduZrodlowego.Ogolny);
                     dokumenty[i].CzyIgnorowany = wwwInfo?.CzyIgnorowany ?? false;
 
                     // Only states with a label ID above zero count as prepared labels.
-                    var stanyPrzygotowania = stany.Where(t => t.Typ == TypStanuRekorduZrodlowego.Przygotowany && t.IdListu > 0);
+                    var stanyPrzygotowania = stany.Where(t => t.Typ == TypStanuRekorduZrodlowego.NadanyList && t.IdListu > 0);
                     dokumenty[i].LiczbaPrzygotowanychLP = stanyPrzygotowania.Count();
                     dokumenty[i].CzySaNieprzetworzoneListy = stanyPrzygotowania.Any(x => x.CzyPrzetworzony == false);
                     // The prepared state with the latest DataEksportu supplies the shipment.
@@ -51,12 +51,12 @@ namespace DorvaTor.Model.HISTORIA
                     }
 
                     StanyWeryfikacjiKompletnosci weryfikacja = new StanyWeryfikacjiKompletnosci();
-                    var stanyWeryfikacji = stany.Where(x => x.Typ == TypStanuRekorduZrodlowego.PotwierdzenieZawartosciPaczki || x.Typ == TypStanuRekorduZrodlowego.BrakPotwierdzeniaZawartosciPaczki).ToList();
+                    var stanyWeryfikacji = stany.Where(x => x.Typ == TypStanuRekorduZrodlowego.WeryfikacjaKompletnosciZakonczona || x.Typ == TypStanuRekorduZrodlowego.WeryfikacjaKompletnosciNieZakonczona).ToList();
                     if (stanyWeryfikacji.Any())
                     {
                         // A higher ID is taken as the more recent record. Ostatni may be a
                         // negative check while OstatniPozytywny still holds an older positive one.
-                        var ostatniePozytywne = stanyWeryfikacji.OrderByDescending(x => x.ID).FirstOrDefault(x => x.Typ == TypStanuRekorduZrodlowego.PotwierdzenieZawartosciPaczki);
+                        var ostatniePozytywne = stanyWeryfikacji.OrderByDescending(x => x.ID).FirstOrDefault(x => x.Typ == TypStanuRekorduZrodlowego.WeryfikacjaKompletnosciZakonczona);
                         if (ostatniePozytywne != null)
                         {
                             weryfikacja.OstatniPozytywny = StanWeryfikacjiKompletnosci.ZZrodloStan(ostatniePozytywne);
@@ -69,7 +69,7 @@ namespace DorvaTor.Model.HISTORIA
                     }
                     dokumenty[i].WeryfikacjaKompletnosci = weryfikacja;
 
-                    var stanyPowiadomienia = stany.Where(x => x.Typ == TypStanuRekorduZrodlowego.BladPowiadomienia || x.Typ == TypStanuRekorduZrodlowego.PowiadomienieWyslane).ToList();
+                    var stanyPowiadomienia = stany.Where(x => x.Typ == TypStanuRekorduZrodlowego.DodanoPowiadomienie || x.Typ == TypStanuRekorduZrodlowego.WyslanoPowiadomienie).ToList();
                     dokumenty[i].StanWyslaniaPowiadomien = WyznaczStanWyslaniaPowiadomien(stanyPowiadomienia);
 
                     // Dropping this document's states shortens the list the next document's Where
@@ -98,11 +98,11 @@ namespace DorvaTor.Model.HISTORIA
 
             // Any error outranks sent records: one BladPowiadomienia among three
             // PowiadomienieWyslane gives NieWyslane.
-            if (stanyPowiadomienia.Any(x => x.Typ == TypStanuRekorduZrodlowego.BladPowiadomienia))
+            if (stanyPowiadomienia.Any(x => x.Typ == TypStanuRekorduZrodlowego.DodanoPowiadomienie))
             {
                 return StanWyslaniaPowiadomienDokumentu.NieWyslane;
             }
-            else if (stanyPowiadomienia.All(x => x.Typ == TypStanuRekorduZrodlowego.PowiadomienieWyslane))
+            else if (stanyPowiadomienia.All(x => x.Typ == TypStanuRekorduZrodlowego.WyslanoPowiadomienie))
             {
                 return StanWyslaniaPowiadomienDokumentu.Wyslane;
             }

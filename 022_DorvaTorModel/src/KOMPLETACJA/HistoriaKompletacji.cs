@@ -74,9 +74,8 @@ namespace DorvaTor.Model.KOMPLETACJA
             fbc.Parameters["STAN_TMP"].Value = Encoding.UTF8.GetBytes(stanTmp);
 
 
-            // A session that is already finished marks its documents as finished; otherwise their
-            // state starts as Nienaliczony.
-            var stan = nowa.CzyZakonczona ? TypStanuRekorduZrodlowego.DokumentZakonczony : TypStanuRekorduZrodlowego.Nienaliczony;
+            // The documents of a session get the picking state, as UpdateKompletacja keeps it.
+            var stan = TypStanuRekorduZrodlowego.StatusKompletacji;
             var stanParser = new ZrodloStany(HistoriaOgolna.FORMAT_DATY, HistoriaOgolna.Kultura);
             string strStan = stanParser.PrzygotujInsert(nowa.Zrodlo, nowa.Audyt.DataUtworzenia, nowa.Audyt.IdUzytkownikaWprowadzajacego, 
                 stan, 0, 0, idKompletacji);

@@ -56,7 +56,7 @@ namespace DorvaTor.Model.MAGAZYN
                 }
             }
 
-            var nazwaPlikuLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Common), _nazwyPlikowZLayoutem.Towary);
+            var nazwaPlikuLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), _nazwyPlikowZLayoutem.Towary);
 
             if (File.Exists(nazwaPlikuLayout))
             {
@@ -81,7 +81,7 @@ namespace DorvaTor.Model.MAGAZYN
 
             // Slashes are replaced so the list number cannot create subfolders, e.g. "12/A" gives
             // "lm_12_A_yyyyMMdd_HHmmss.pdf".
-            var fileName = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Local),
+            var fileName = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny),
                                                                     string.Format("lm_{0}_{1:yyyyMMdd_HHmmss}.pdf", numerListyMagazynowej.Replace("/", "_"), DateTime.Now));
 
             // The PDF is always written first, because opening the file depends on it.

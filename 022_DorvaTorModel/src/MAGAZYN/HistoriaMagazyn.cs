@@ -161,7 +161,7 @@ WHERE lp.ID_LISTY = " + idListyMagazynowej.ToString());
                     "    uzyt.NAZWISKO AS PU_NAZWISKO  " +
                     "FROM MAG_POZYCJE poz" +
                     "        LEFT OUTER JOIN UZYTKOWNIK uzyt ON (poz.PRZYP_OPERATOR = uzyt.ID) " +
-                    "WHERE poz.ID_POZYCJI IN (" + grupa.Identyfikatory.ZlaczKlauzuleIN() + ") " +
+                    "WHERE poz.ID_POZYCJI IN (" + Laczenie.ZlaczKlauzuleIN(grupa.Identyfikatory) + ") " +
                     "    AND poz.CZY_AKTYWNY = '1';";
 
                 DataTable dt = _ogolna.Baza.UruchomQuery(cmdPobierz);
@@ -791,7 +791,7 @@ gen_id(GEN_MAG_LISTA_POZYCJA_ID,1),
             {
                 FbCommand cmd = new FbCommand("UPDATE MAG_POZYCJE SET\r\n" +
                     "CZY_AKTYWNY = '0', \r\nDATA_MODYFIKACJI = @DATA_MODYFIKACJI, \r\nID_UZYT_MOD= @ID_UZYT_MOD  \r\n" +
-                    "WHERE ID IN (" + blok.Identyfikatory.ZlaczKlauzuleIN() + ")");
+                    "WHERE ID IN (" + Laczenie.ZlaczKlauzuleIN(blok.Identyfikatory) + ")");
                 cmd.Parameters.AddWithValue("DATA_MODYFIKACJI", teraz);
                 cmd.Parameters.AddWithValue("ID_UZYT_MOD", idUzytkownika);
 

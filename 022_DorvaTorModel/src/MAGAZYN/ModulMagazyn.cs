@@ -9,10 +9,7 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.MAGAZYN.OPERACJE;
 using DorvaTor.ModelSTD.COMMON;
-using DorvaTor.ModelSTD.COMMON.ENUM;
-using DorvaTor.ModelSTD.COMMON.PracaPlikami;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.LINKER;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.MAGAZYN;
 using DorvaTor.ModelSTD.MAGAZYN.ENUMS;
@@ -93,7 +90,7 @@ namespace DorvaTor.Model.MAGAZYN
         public void OdczytajUstawienia()
         {
             OdczytajUstawieniaCore();
-            _ustawieniaAkcjiPoSkanowaniu = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaAkcjiPoSkanowaniuListy>(RodzajUstawienia.AKCJE_PO_SKANOWANIU);
+            _ustawieniaAkcjiPoSkanowaniu = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaAkcjiPoSkanowaniuListy>(RodzajUstawienia.SubiektGtMagazynAkcjePoSkanowaniuListy);
         }
 
         /// <summary>
@@ -319,7 +316,7 @@ namespace DorvaTor.Model.MAGAZYN
             kompletacjaPozycji = _historia.PobierzPozycjeDlaDokumentow(daneZrodlaLista);
             // The source's fresh lines are compared with stored picking state, and the false flag
             // is passed on to SprawdzRozbieznosci unchanged.
-            List<PozycjaPobrana> pozycjePrzedObsluga = WyciagnijDanePozycji.Wyciagnij(_zrodlo.PobierzPozycje(dokument, out List<DaneZrodla> daneZrodlaDoPozycji).Tables[TabMag.POZYCJE]);
+            List<PozycjaKompletacji> pozycjePrzedObsluga = WyciagnijDanePozycji.Wyciagnij(_zrodlo.PobierzPozycje(dokument, out List<DaneZrodla> daneZrodlaDoPozycji).Tables[TabMag.POZYCJE]);
             return ZarzadzaniePozycjami.SprawdzRozbieznosci(pozycjePrzedObsluga, kompletacjaPozycji, false);
         }
 

@@ -40,7 +40,7 @@ namespace DorvaTor.Model.PLMN
 
     public static tablica Odczytaj()
     {
-      return Serializacja.DeSerializeObject<tablica>(FILE_NAME, MiejsceZapisu.Instalka) ?? new tablica();
+      return Serializacja.DeSerializeObject<tablica>(FILE_NAME, MiejsceZapisu.Glowny) ?? new tablica();
     }
   }
 }

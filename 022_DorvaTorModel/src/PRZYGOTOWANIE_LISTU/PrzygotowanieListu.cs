@@ -71,13 +71,13 @@ namespace DorvaTor.Model.PRZYGOTOWANIE_LISTU
             // Only codes for packaging and settings profiles are loaded, so Sprawdz never returns
             // codes of other object types.
             _dostepneKodyKreskowe = _bazaKodowKreskowych.PobierzKodyKreskowe(
-                new List<TypObiektuEnum> { TypObiektuEnum.Opakowanie, TypObiektuEnum.RodzajUstawien });
+                new List<TypObiektuEnum> { TypObiektuEnum.Opakowanie, TypObiektuEnum.Ustawienie });
 
             _dostepneOpakowania = _bazaOpakowan.GetOpakowania();
 
             // Set definitions are fetched only when at least one packaging is a set, which avoids
             // a query with an empty id list.
-            List<int> zbiorOpakowan = _dostepneOpakowania.Where(x => x.Rodzaj == RodzajOpakowaniaEnum.ZbiorOpakowan)
+            List<int> zbiorOpakowan = _dostepneOpakowania.Where(x => x.Rodzaj == RodzajOpakowaniaEnum.Zbiorcze)
                 .Select(x => x.IdDefinicji).ToList();
             if (zbiorOpakowan != null && zbiorOpakowan.Any())
             {
@@ -132,7 +132,7 @@ namespace DorvaTor.Model.PRZYGOTOWANIE_LISTU
                     int ile = DodajOpakowaniePoKodzie(kod);
                     ileOpakowan += ile;
                 }
-                else if (kod.TypObiektu == TypObiektuEnum.RodzajUstawien)
+                else if (kod.TypObiektu == TypObiektuEnum.Ustawienie)
                 {
                     int ile = DodajUstawieniePoKodzie(kod);
                     ileUstawien += ile;
@@ -155,7 +155,7 @@ namespace DorvaTor.Model.PRZYGOTOWANIE_LISTU
         /// </summary>
         private int DodajUstawieniePoKodzie(KodKreskowy kodKreskowy)
         {
-            Ustawienie ustawienie = _bazaUstawien.PobierzUstawienie(kodKreskowy.IdObiektu);
+            Ustawienie ustawienie = _bazaUstawien.PobierzUstawienie((int)kodKreskowy.IdObiektu);
             if (ustawienie == null)
             {
                 Loger.Instance.ZalogujWaznaInformacje($"Brak ustawienia {kodKreskowy.IdObiektu} połączonego z kodem: {kodKreskowy.Kod} - ładowanie zaniechane");
@@ -179,12 +179,12 @@ namespace DorvaTor.Model.PRZYGOTOWANIE_LISTU
                 return 0;
             }
 
-            if (opakowanie.Rodzaj == RodzajOpakowaniaEnum.Pojedyncze)
+            if (opakowanie.Rodzaj == RodzajOpakowaniaEnum.Proste)
             {
                 ZeskanowaneOpakowania.Add(opakowanie);
                 return 1;
             }
-            else if (opakowanie.Rodzaj == RodzajOpakowaniaEnum.ZbiorOpakowan)
+            else if (opakowanie.Rodzaj == RodzajOpakowaniaEnum.Zbiorcze)
             {
                 // The set is looked up by the same id as its packaging definition, so both must
                 // share IdDefinicji.

@@ -62,7 +62,7 @@ namespace DorvaTor.Model.SLOWNIKI
                 foreach (DataRow item in wynik.Rows)
                 {
                     // Convert.ToInt32 throws on a NULL ID or ID_KRAJU, so every active row must
-                    // have both. A NULL OPERACJA is read as zablokuj_nadawanie.
+                    // have both. A NULL OPERACJA is read as Blokada.
                     var wyswietlanaWartoscSlownika = new WyswietlanaWartoscSlownikaWykluczenKodowPocztowych
                     {
                         Id = Convert.ToInt32(item["ID"]),
@@ -73,7 +73,7 @@ namespace DorvaTor.Model.SLOWNIKI
                         Nazwa = item["NAZWA"].ToString(),
                         KodOd = item["KOD_OD"].ToString(),
                         KodDo = item["KOD_DO"].ToString(),
-                        Operacja = item["OPERACJA"] == DBNull.Value ? RodzajOperacjiPrzyWeryfikacjiKodu.zablokuj_nadawanie : (RodzajOperacjiPrzyWeryfikacjiKodu)Convert.ToInt16(item["OPERACJA"]),
+                        Operacja = item["OPERACJA"] == DBNull.Value ? RodzajOperacjiPrzyWeryfikacjiKodu.Blokada : (RodzajOperacjiPrzyWeryfikacjiKodu)Convert.ToInt16(item["OPERACJA"]),
                         TrescDlaUzytkownika = item["KOMUNIKAT"].ToString(),
                         DopuszczalneMetody = Rozlacz(item["METODY"].ToString())
                     };

@@ -19,13 +19,13 @@ namespace DorvaTor.Model.WYDRUKI
         public static void WydrukujEtykietePdf(byte[] dokumentDoWydruku, string numerListu, bool wysylajNaDrukarke, string nazwaDrukarki, string sciezkaKopii, SposobZapisuEtykiety sposobZapisuKopii, DaneProgramuPdf programDoWydruku)
         {
             string temp = string.Empty;
-            if (sposobZapisuKopii != SposobZapisuEtykiety.NieZapisuj && !string.IsNullOrWhiteSpace(sciezkaKopii))
+            if (sposobZapisuKopii != SposobZapisuEtykiety.Brak && !string.IsNullOrWhiteSpace(sciezkaKopii))
             {
                 ZapiszKopie(dokumentDoWydruku, sciezkaKopii, numerListu);
             }
             // Printing or opening happens only when the working file in the application resources
             // folder is saved successfully.
-            if (sposobZapisuKopii != SposobZapisuEtykiety.TylkoKopia && ModelSTD.WYDRUKI.PDF.Zapisz("etykieta_" + numerListu, dokumentDoWydruku, out temp, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Zasoby)))
+            if (sposobZapisuKopii != SposobZapisuEtykiety.TylkoKopia && ModelSTD.WYDRUKI.PDF.Zapisz("etykieta_" + numerListu, dokumentDoWydruku, out temp, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki)))
             {
                 if (wysylajNaDrukarke && !string.IsNullOrWhiteSpace(nazwaDrukarki))
                 {
@@ -45,7 +45,7 @@ namespace DorvaTor.Model.WYDRUKI
 
         public static void WydrukujEtykieteGif(byte[] dokumentDoWydruku, string numerListu, bool wysylajDoDrukarki, string nazwaDrukarki, string sciezkaKopii, SposobZapisuEtykiety sposobZapisuKopii)
         {
-            string temp = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Zasoby), numerListu + ".gif");
+            string temp = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki), numerListu + ".gif");
             if (File.Exists(temp)) File.Delete(temp);
             WydrukujEtykieteZObrazka(new PlikObrazka(dokumentDoWydruku, ImageFormat.Gif), numerListu, wysylajDoDrukarki, nazwaDrukarki, sciezkaKopii, sposobZapisuKopii);
         }
@@ -55,11 +55,11 @@ namespace DorvaTor.Model.WYDRUKI
             // A blank name becomes a random GUID, so the working file and the copy still get a
             // name.
             if (string.IsNullOrWhiteSpace(nazwaPliku)) nazwaPliku = Guid.NewGuid().ToString("N");
-            string natwaClean = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Zasoby), nazwaPliku + "." + obraz.Format);
+            string natwaClean = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki), nazwaPliku + "." + obraz.Format);
             // Removes any earlier working file with the same name before the image is written.
             if (File.Exists(natwaClean)) File.Delete(natwaClean);
             obraz.Zapisz(natwaClean);
-            if (sposobZapisuKopii != SposobZapisuEtykiety.NieZapisuj && !string.IsNullOrWhiteSpace(sciezkaKopii))
+            if (sposobZapisuKopii != SposobZapisuEtykiety.Brak && !string.IsNullOrWhiteSpace(sciezkaKopii))
             {
                 // The copy's extension comes from the ImageFormat name, e.g. "Gif".
                 ZapiszKopie(obraz.GetByte(), sciezkaKopii, nazwaPliku, obraz.Format.ToString());
@@ -90,7 +90,7 @@ namespace DorvaTor.Model.WYDRUKI
             numerDpp = numerDpp.Replace("/", "_");
             numerDpp = numerDpp.Replace("-", "_");
             string temp = string.Empty;
-            var czyzapisano = PDF.Zapisz("dpp_" + numerDpp + "_", dokumentDoWydruku, out temp, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Zasoby));
+            var czyzapisano = PDF.Zapisz("dpp_" + numerDpp + "_", dokumentDoWydruku, out temp, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki));
             if (czyzapisano)
             {
                 WydrukujDpp(temp, wysylajDoDrukarki, nazwaDrukarki, iloscKopii, programDoWydruku);
@@ -129,7 +129,7 @@ namespace DorvaTor.Model.WYDRUKI
             // Stops before any copy or print when the label file is missing.
             if (!new FileInfo(pelnaSciezka).Exists)
                 throw new InvalidOperationException("Scieżka do pliku z etkietą nie istnieje: " + pelnaSciezka);
-            if (sposobZapisuKopii != SposobZapisuEtykiety.NieZapisuj && !string.IsNullOrWhiteSpace(sciezkaKopii))
+            if (sposobZapisuKopii != SposobZapisuEtykiety.Brak && !string.IsNullOrWhiteSpace(sciezkaKopii))
             {
                 ZapiszKopie(pelnaSciezka, sciezkaKopii, numerListu);
             }
@@ -187,16 +187,16 @@ namespace DorvaTor.Model.WYDRUKI
         {
             foreach (var plik in pliki)
             {
-                if (plik.Rodzaj == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF)
+                if (plik.Rodzaj == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf)
                 {
                     WydrukujEtykietePdf(plik.Zawartosc, plik.NumerPaczki, wysylajDoDrukarki, nazwaDrukarki, siezkaZapisuKopiiEtykiety, sposobZapisuKopiiEtykiety, programDoWydruku);
                 }
-                else if (plik.Rodzaj == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.JPG)
+                else if (plik.Rodzaj == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Png)
                 {
                     PlikObrazka generowaniewlkiyfiklu = new PlikObrazka(plik.Zawartosc, ImageFormat.Png);
                     WydrukujEtykieteZObrazka(generowaniewlkiyfiklu, plik.NumerPaczki, wysylajDoDrukarki, nazwaDrukarki, siezkaZapisuKopiiEtykiety, sposobZapisuKopiiEtykiety);
                 }
-                else if (plik.Rodzaj == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.GIF)
+                else if (plik.Rodzaj == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Gif)
                 {
                     PlikObrazka rysunek = new PlikObrazka(plik.Zawartosc, ImageFormat.Gif);
                     // Only GIF labels are rescaled, and only when the file asks for it.

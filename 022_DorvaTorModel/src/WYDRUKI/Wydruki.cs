@@ -22,7 +22,7 @@ namespace DorvaTor.Model.WYDRUKI
             var plikiEtykiet = new List<string>();
             for (int i = 0; i < stan.Pliki.Count; i++)
             {
-                ZwroconaEtykieta zwroconaEtykieta = stan.Pliki[i];
+                var zwroconaEtykieta = stan.Pliki[i];
                 var numer = StringUtils.Standaryzuj(numerObiektu, false);
                 // The file name is the standardized object number, the label index, then Rodzaj as
                 // the extension, e.g. "X_0.pdf". DrukujLubOtworzEtykiety picks the print path from

@@ -28,7 +28,7 @@ namespace DorvaTor.Model.WYDRUKI
         public bool CzyZapisacKopie
         {
             // Both are required: a save mode other than NieZapisuj and a non-blank copy directory.
-            get { return _sposobZapisuEtykiety != SposobZapisuEtykiety.NieZapisuj && !string.IsNullOrWhiteSpace(_sciezkaDoZapisuKopii); }
+            get { return _sposobZapisuEtykiety != SposobZapisuEtykiety.Brak && !string.IsNullOrWhiteSpace(_sciezkaDoZapisuKopii); }
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace DorvaTor.Model.WYDRUKI
                 case RodzajPlikuEtykiety.Gif:
                     DrukujGif(plik, naDrukarce, nazwaDrukarki);
                     break;
-                case RodzajPlikuEtykiety.PNG:
+                case RodzajPlikuEtykiety.Png:
                     DrukujPng(plik, naDrukarce, nazwaDrukarki);
                     break;
                 case RodzajPlikuEtykiety.Zpl:

@@ -10,7 +10,7 @@ namespace DorvaTor.Model.WYDRUKI
         {
             // Copy settings come from admin. Temporary prints go to the application directory for
             // InformacjeOProgramieWFolderzeAkt.
-            return new WydrukiService(admin.ProgramDoWydruku, admin.SposobZapisuKopiiEtykiety, admin.SciezkaZapisuKopiiEtykiety, Serializacja.GetKatalogAplikacji(MiejsceZapisu.InformacjeOProgramieWFolderzeAkt));
+            return new WydrukiService(admin.ProgramDoWydruku, admin.SposobZapisuKopiiEtykiety, admin.SciezkaZapisuKopiiEtykiety, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki));
         }
     }
 }

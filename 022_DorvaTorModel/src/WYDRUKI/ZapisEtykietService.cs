@@ -19,7 +19,7 @@ namespace DorvaTor.Model.WYDRUKI
             List<string> zapisaneNazwy = new List<string>();
             for (int i = 0; i < stan.Pliki.Count; i++)
             {
-                ZwroconaEtykieta etykieta = stan.Pliki[i];
+                var etykieta = stan.Pliki[i];
                 // The index keeps the names of several files for one list distinct.
                 string nazwaPliku = string.Format("{0}_{1}_{2}.{3}", numerObiektuStandaryzowany, listPrefix, i, etykieta.Rodzaj);
                 string sciezka = Path.Combine(katalogZapisu, nazwaPliku);

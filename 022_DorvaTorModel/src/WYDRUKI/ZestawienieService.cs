@@ -143,7 +143,7 @@ namespace DorvaTor.Model.WYDRUKI
 
             // true selects Unicode encoding so Polish letters such as "ą" and "ł" render in the
             // PDF.
-            PdfDocumentRenderer renderer = new PdfDocumentRenderer(true, PdfSharpCore.Pdf.PdfFontEmbedding.Default)
+            PdfDocumentRenderer renderer = new PdfDocumentRenderer(true)
             {
                 Document = document
             };

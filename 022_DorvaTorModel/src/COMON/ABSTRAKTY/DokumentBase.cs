@@ -10,6 +10,7 @@ using System.Collections.Generic;
 namespace DorvaTor.Model.COMON.ABSTRAKTY
 {
     using Model.POWIADOMIENIA.ENUMS;
+    using StanPobranegoDokumentu = DorvaTor.Model.COMON.ENUMS.StanPobranegoDokumentu;
 
     /// <summary>
     /// Serializable base for documents. Every setter below returns early when the value is
@@ -99,13 +100,13 @@ namespace DorvaTor.Model.COMON.ABSTRAKTY
             {
                 if ( DaneNadania != null && DaneNadania.Id > 0 && DaneNadania.Status != null )
                 {
-                    if ( DaneNadania.Status.SymbolStatusu == StatusAplikacji.Przyjety.ToString() )
+                    if ( DaneNadania.Status.SymbolStatusu == StatusAplikacji.PP_IMP.ToString() )
                         return StanPobranegoDokumentu.BezLP;
-                    if ( DaneNadania.Status.SymbolStatusu == StatusAplikacji.Nadany.ToString() )
+                    if ( DaneNadania.Status.SymbolStatusu == StatusAplikacji.PP_RLP.ToString() )
                         return StanPobranegoDokumentu.ZarejestrowanyLP;
-                    if ( DaneNadania.Status.SymbolStatusu == StatusAplikacji.Wydany.ToString() )
+                    if ( DaneNadania.Status.SymbolStatusu == StatusAplikacji.PP_PLP.ToString() )
                         return StanPobranegoDokumentu.WystawionyLP;
-                    if ( DaneNadania.Status.SymbolStatusu == StatusAplikacji.GotowyDoWydania.ToString() )
+                    if ( DaneNadania.Status.SymbolStatusu == StatusAplikacji.PP_PMA.ToString() )
                         return StanPobranegoDokumentu.PrzygotowanyDPP;
                     if ( string.IsNullOrEmpty( DaneNadania.Status.SymbolStatusu ) )
                         return StanPobranegoDokumentu.BezLP;

@@ -29,7 +29,7 @@ namespace DorvaTor.Model.MAGAZYN.OPERACJE
 
         public override bool Wykonaj(TypObslugiwanejTransakcji typOperacji)
         {
-            if (typOperacji == TypObslugiwanejTransakcji.TworzonaLista)
+            if (typOperacji == TypObslugiwanejTransakcji.Pojedyncze)
             {
                 // The reset runs before registration, so the registrator sees the base state on
                 // every item.
@@ -49,7 +49,7 @@ namespace DorvaTor.Model.MAGAZYN.OPERACJE
                 return false;
             }
 
-            if (typOperacji == TypObslugiwanejTransakcji.DokumentPrzypisywanyDoListyGrupowej)
+            if (typOperacji == TypObslugiwanejTransakcji.Grupowe)
             {
                 if (_ustawienia.UstawiajStanPoczatkowy)
                 {

@@ -29,7 +29,7 @@ namespace DorvaTor.Model.MAGAZYN.OPERACJE
 
         public override bool Wykonaj(TypObslugiwanejTransakcji typOperacji)
         {
-            if(typOperacji==TypObslugiwanejTransakcji.TworzonaLista)
+            if(typOperacji==TypObslugiwanejTransakcji.Pojedyncze)
             {
                 // Clone copies only the schema. The new table therefore holds just the processed
                 // document row imported next, not the whole source table.
@@ -40,19 +40,19 @@ namespace DorvaTor.Model.MAGAZYN.OPERACJE
                 // ahead.
                 var numer = _kontekst.ZapisanaListaMagazynowaPojedyncza?.NumerPelny ?? string.Empty;
 
-                Drukowanie.DrukowanieListyMagazynowej drukListyMagazynowej = new Drukowanie.DrukowanieListyMagazynowej(_ustWydruku, _nazwyPlikowZLayoutem);
+                DrukowanieListyMagazynowej drukListyMagazynowej = new DrukowanieListyMagazynowej(_ustWydruku, _nazwyPlikowZLayoutem);
                 drukListyMagazynowej.Drukuj(numer, ndt);
                 return true;
             }
 
-            if(typOperacji== TypObslugiwanejTransakcji.DokumentPrzypisywanyDoListyGrupowej)
+            if(typOperacji== TypObslugiwanejTransakcji.Grupowe)
             {
                 var numer = _kontekst.ZapisanaListaMagazynowaGrupowa?.NumerPelny ?? string.Empty;
                 // The table is picked by the name held in settings. An unknown name makes the
                 // indexer return null, and that null is passed to Drukuj.
                 var dt = _kontekst.PozycjeDokumentowDoZmianyDs.Tables[_ustawienia.KontekstWydruku];
 
-                Drukowanie.DrukowanieListyMagazynowej drukListyMagazynowej = new Drukowanie.DrukowanieListyMagazynowej(_ustWydruku, _nazwyPlikowZLayoutem);
+                DrukowanieListyMagazynowej drukListyMagazynowej = new DrukowanieListyMagazynowej(_ustWydruku, _nazwyPlikowZLayoutem);
                 drukListyMagazynowej.Drukuj(numer, dt);
                 return true;
             }

@@ -36,7 +36,7 @@ namespace DorvaTor.Model.MAGAZYN.OPERACJE
                 _kontekst.IdUzytkownikaModyfikujacego = daneUzytkownika.ID;
                 _kontekst.DaneUzytkownikaModyfikujacego = daneUzytkownika;
 
-                if (typOperacji == TypObslugiwanejTransakcji.TworzonaLista)
+                if (typOperacji == TypObslugiwanejTransakcji.Pojedyncze)
                 {
                     foreach (var pozycja in _kontekst.PozycjePrzetwarzanegoDokumentu)
                     {
@@ -45,7 +45,7 @@ namespace DorvaTor.Model.MAGAZYN.OPERACJE
                     return true;
                 }
 
-                if (typOperacji == TypObslugiwanejTransakcji.DokumentPrzypisywanyDoListyGrupowej)
+                if (typOperacji == TypObslugiwanejTransakcji.Grupowe)
                 {
                     foreach (var pozycja in _kontekst.PozycjeDokumentowDoZmiany)
                     {

@@ -25,18 +25,18 @@ namespace DorvaTor.Model.MAGAZYN.OPERACJE
         public new OperacjaMagazynowaBase Get(UstawienieOperacjiMagazynowejBase ustawienia, KontekstOperacjiMagazynowej kontekst)
         {
             var typ = ustawienia.Typ;
-            if(typ== TypOperacjiMagazynowej.ZapytajOUzytkownikaModyfikujacegoIPrzypisywanego)
+            if(typ== TypOperacjiMagazynowej.ZapytajOUzytkownikaModyfikujacegoIPrzypisanego)
             {
                 // The settings must be the class UstawienieOperacjiMagazynowejFactory creates for
                 // this Typ, or the cast throws InvalidCastException.
                 return new OperacjaZapytaniaOUzytkownikaModyfikujacegoIPrzypisanego((UstawieniaOperacjiZapytaniaOUzytkownikaModyfikujacegoIPrzypisanego)ustawienia, kontekst, _pomoce.AutoryzacjaPoKodzie);
             }
-            if(typ== TypOperacjiMagazynowej.Rejestruj_Stan_Pozycji)
+            if(typ== TypOperacjiMagazynowej.OtworzOknoRejestracjiStanuPozycji)
             {
                 return new OperacjaRejestracjiStanuPozycjio((UstawieniaOperacjiRejestracjiStanuPozycji)ustawienia, kontekst, _pomoce.RejestratorPozycji);
             }
 
-            if (typ == TypOperacjiMagazynowej.Drukuj_Liste)
+            if (typ == TypOperacjiMagazynowej.WydrukListyMagazynowej)
             {
                 // Print settings are read at each call, so every operation built here gets the
                 // current ones.

@@ -14,35 +14,35 @@ namespace DorvaTor.Model.MAGAZYN.OPERACJE
         {
             UstawienieOperacjiMagazynowejBase ustawienie = null;
 
-            if (typ == TypOperacjiMagazynowej.ZapytajOUzytkownikaModyfikujacegoIPrzypisywanego)
+            if (typ == TypOperacjiMagazynowej.ZapytajOUzytkownikaModyfikujacegoIPrzypisanego)
             {
                 ustawienie = new UstawieniaOperacjiZapytaniaOUzytkownikaModyfikujacegoIPrzypisanego();
-                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.DokumentPrzypisywanyDoListyGrupowej;
+                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.Grupowe;
             }
-            else if(typ==TypOperacjiMagazynowej.Rejestruj_Stan_Pozycji)
+            else if(typ==TypOperacjiMagazynowej.OtworzOknoRejestracjiStanuPozycji)
             {
                 ustawienie = new UstawieniaOperacjiRejestracjiStanuPozycji();
-                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.DokumentPrzypisywanyDoListyGrupowej;
+                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.Grupowe;
             }
-            else if(typ== TypOperacjiMagazynowej.Drukuj_Liste)
+            else if(typ== TypOperacjiMagazynowej.WydrukListyMagazynowej)
             {
                 ustawienie = new UstawieniaOperacjiWydrukuListyMagazynowej();
-                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.DokumentPrzypisywanyDoListyGrupowej;
+                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.Grupowe;
             }
-            else if ( typ== TypOperacjiMagazynowej.WyslaniePowiadomien)
+            else if ( typ== TypOperacjiMagazynowej.WyslijPowiadomienie)
             {
                 ustawienie = new UstawieniaOperacjiWyslaniaPowiadomienia();
-                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.DokumentPrzypisywanyDoListyGrupowej;
+                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.Grupowe;
             }
-            else if (typ== TypOperacjiMagazynowej.DrukujUproszczonyPaczkowy)
+            else if (typ== TypOperacjiMagazynowej.WydrukWlasny)
             {
                 ustawienie = new UstawieniaOperacjiWydruku();
-                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.DokumentPrzypisywanyDoListyGrupowej;
+                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.Grupowe;
             }
-            else if (typ== TypOperacjiMagazynowej.ZapisListeMagazynowa)
+            else if (typ== TypOperacjiMagazynowej.RejestracjaListyMagazynowej)
             {
                 ustawienie = new UstawieniaOperacjiZapisaniaListyMagazynowej();
-                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.DokumentPrzypisywanyDoListyGrupowej;
+                ustawienie.RodzajObslugiwanejTransakcji = TypObslugiwanejTransakcji.Grupowe;
             }
             else
             {

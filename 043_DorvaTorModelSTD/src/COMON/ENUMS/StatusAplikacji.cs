@@ -14,7 +14,27 @@ namespace DorvaTor.ModelSTD.COMON.ENUMS
     [Description(" Przygotowany list przewozowy")]        
     PP_PLP,
     [Description("Przygotowano manifest")]        
-    PP_PMA
+    PP_PMA,
+    [Description("Zakończony")]
+    Zakonczony,
+    [Description("Na paczkomacie, czeka na odbiór")]
+    NaPaczkomacie,
+    [Description("Gotowa do wydania")]
+    Gotowa,
+    [Description("Wywołana ekspedycja")]
+    Wywolanaekspedycja,
+    [Description("Do wydania")]
+    DO_WYDANIA,
+    [Description("Wysłano")]
+    WYSLANO,
+    [Description("Przyjęte do przekazania")]
+    PRZYJETE_DO_PP,
+    [Description("Zakończone dla odbiorcy")]
+    ZAKONCZONE_DLA_OD,
+    [Description("Czeka na odbiór drogą pocztową")]
+    CzekaNaOdbiorDrogaPocztowa,
+    [Description("Zarejestrowana, bez numeru listu")]
+    Zarejestrowana
 }
 
 }

@@ -1,6 +1,7 @@
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN.KOLUMNY;
+using DorvaTor.ModelSTD.MAGAZYN.POZYCJE;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -47,6 +48,22 @@ namespace DorvaTor.ModelSTD.MAGAZYN.KONWERTERY
                 return new List<DaneZrodla>();
             }
             return dokumenty.Select(ZDokumentu).ToList();
+        }
+
+        /// <summary>
+        /// Jeden wpis na dokument źródłowy pozycji (ten sam rodzaj, baza i id), w kolejności
+        /// pierwszego wystąpienia; null daje pustą listę.
+        /// </summary>
+        public static List<DaneZrodla> ZPozycji(List<PozycjaKompletacji> pozycje)
+        {
+            if (pozycje == null)
+            {
+                return new List<DaneZrodla>();
+            }
+            return pozycje.Where(p => p.Dokument != null)
+                .GroupBy(p => new { p.Dokument.Rodzaj, p.Dokument.NazwaBazy, p.Dokument.Id })
+                .Select(g => g.First().Dokument)
+                .ToList();
         }
     }
 }
