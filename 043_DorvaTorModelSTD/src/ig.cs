@@ -21,6 +21,7 @@ namespace DorvaTor.ModelSTD
         public static readonly PropertyChangedEventArgs AwizacjaSmsDostawyTel = new PropertyChangedEventArgs("AwizacjaSmsDostawyTel");
         public static readonly PropertyChangedEventArgs AwizacjaTelefonicznaDostawy = new PropertyChangedEventArgs("AwizacjaTelefonicznaDostawy");
         public static readonly PropertyChangedEventArgs AwizacjaTelefonicznaDostawyTel = new PropertyChangedEventArgs("AwizacjaTelefonicznaDostawyTel");
+        public static readonly PropertyChangedEventArgs AwizacjaTelefonicznaODostawieTylkoDlaOdbiorcy = new PropertyChangedEventArgs("AwizacjaTelefonicznaODostawieTylkoDlaOdbiorcy");
         public static readonly PropertyChangedEventArgs AwizacjaTelefonicznaPHO = new PropertyChangedEventArgs("AwizacjaTelefonicznaPHO");
         public static readonly PropertyChangedEventArgs AwizacjaTelefonicznaPHOTelefon = new PropertyChangedEventArgs("AwizacjaTelefonicznaPHOTelefon");
         public static readonly PropertyChangedEventArgs AwizacjaUszkodzenia = new PropertyChangedEventArgs("AwizacjaUszkodzenia");

@@ -51,7 +51,7 @@ using DorvaTor.View.PRZEWOZNIK.RUCH;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
 using DevExpress.Xpf.Core;
 using DorvaTor.Model.ALLEGRO.OPERACJE;
-using DorvaTor.Model.PRZEWOZNIK.JAS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using DorvaTor.View.PRZEWOZNIK.JAS;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY;

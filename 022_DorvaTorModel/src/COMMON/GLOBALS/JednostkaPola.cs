@@ -319,6 +319,7 @@ namespace DorvaTor.ModelSTD.COMMON.GLOBALS
         public static readonly PropertyChangedEventArgs PlaciOdbiorca = new PropertyChangedEventArgs("PlaciOdbiorca");
         public static readonly PropertyChangedEventArgs PobierajCen = new PropertyChangedEventArgs("PobierajCen");
         public static readonly PropertyChangedEventArgs PobierajCeneNetto = new PropertyChangedEventArgs("PobierajCeneNetto");
+        public static readonly PropertyChangedEventArgs PobierajCenęBrutto = new PropertyChangedEventArgs("PobierajCenęBrutto");
         public static readonly PropertyChangedEventArgs Pobrane = new PropertyChangedEventArgs("Pobrane");
         public static readonly PropertyChangedEventArgs Pobranie = new PropertyChangedEventArgs("Pobranie");
         public static readonly PropertyChangedEventArgs PocztaCzyTrybIwdWlaczony = new PropertyChangedEventArgs("PocztaCzyTrybIwdWlaczony");

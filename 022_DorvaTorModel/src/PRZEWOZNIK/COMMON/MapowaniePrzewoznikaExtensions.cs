@@ -15,7 +15,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.COMMON
                 return string.Empty;
             }
             // BRAK is handled before the lookup, so GetMetoda is never asked for it.
-            if (mapowanie.Metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BRAK)
+            if (mapowanie.Metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
             {
                 return "Brak metody";
             }

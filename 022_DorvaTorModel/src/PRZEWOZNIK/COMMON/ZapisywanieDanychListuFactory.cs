@@ -59,7 +59,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.COMMON
             {
                 throw new ArgumentNullException(nameof(historia));
             }
-            return new ZapisywanieDanychListu(baza.PobierzUstawienieAktualnegoProfilu<ZapisywanieDanychListuUstawienia>(RodzajUstawienia.SlowZapisywarkaDanychListu), historia, idZalogowanego);
+            return new ZapisywanieDanychListu(baza.PobierzUstawienieAktualnegoProfilu<ZapisywanieDanychListuUstawienia>(RodzajUstawienia.HistoriaZapisywanieDanychListu), historia, idZalogowanego);
         }
     }
 }

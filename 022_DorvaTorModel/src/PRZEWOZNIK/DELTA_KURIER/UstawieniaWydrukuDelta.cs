@@ -30,14 +30,14 @@ namespace DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER
 		/// </summary>
 		public static UstawieniaWydrukuDelta Odczytaj()
 		{
-			return Serializacja.DeSerializeObject<UstawieniaWydrukuDelta>(NAZWA_PLIKU, MiejsceZapisu.AppData) ??
+			return Serializacja.DeSerializeObject<UstawieniaWydrukuDelta>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ??
 			       new UstawieniaWydrukuDelta();
 		}
 
 		public void Zapisz()
 		{
 			// Writes to the same file and location that Odczytaj reads.
-			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 		}
 
 		public UstawieniaWydrukuDelta()

@@ -39,7 +39,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
             sb.AppendLine($" WHERE l.AKTYWNY = '1'");
 
             if (czyDoWydania)
-                sb.AppendLine($" AND l.SYMBOL_STATUSU = '{StatusAplikacji.Zarejestrowana}' ");
+                sb.AppendLine($" AND l.SYMBOL_STATUSU = '{StatusAplikacji.PP_PLP}' ");
 
             // Zero or a negative id means no id filter.
             if (idListu > 0)

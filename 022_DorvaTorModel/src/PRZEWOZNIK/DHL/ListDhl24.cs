@@ -1,4 +1,4 @@
-using DorvaTor.Model.PRZEWOZNIK.DHL.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
@@ -11,7 +11,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using DorvaTor.Model.HISTORIA.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.DHL.KONWERTERY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 
@@ -68,7 +67,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!object.Equals(nadawca, value))
 				{
 					nadawca = value;
-					NotifyPropertyChanged("Nadawca");
+					OnPropertyChanged("Nadawca");
 				}
 			}
 		}
@@ -84,7 +83,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!object.Equals(odbiorca, value))
 				{
 					odbiorca = value;
-					NotifyPropertyChanged("Odbiorca");
+					OnPropertyChanged("Odbiorca");
 				}
 			}
 		}
@@ -100,7 +99,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!object.Equals(daneSasiada, value))
 				{
 					daneSasiada = value;
-					NotifyPropertyChanged("DaneSasiada");
+					OnPropertyChanged("DaneSasiada");
 				}
 			}
 		}
@@ -116,7 +115,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!object.Equals(podpaczki, value))
 				{
 					podpaczki = value;
-					NotifyPropertyChanged("Podpaczki");
+					OnPropertyChanged("Podpaczki");
 				}
 			}
 		}
@@ -132,7 +131,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!object.Equals(uslugi, value))
 				{
 					uslugi = value;
-					NotifyPropertyChanged("Uslugi");
+					OnPropertyChanged("Uslugi");
 				}
 			}
 		}
@@ -148,7 +147,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(poczatekZakresuOdbioru, value, StringComparison.Ordinal))
 				{
 					poczatekZakresuOdbioru = value;
-					NotifyPropertyChanged("PoczatekZakresuOdbioru");
+					OnPropertyChanged("PoczatekZakresuOdbioru");
 				}
 			}
 		}
@@ -164,7 +163,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(koniecZakresuOdbioru, value, StringComparison.Ordinal))
 				{
 					koniecZakresuOdbioru = value;
-					NotifyPropertyChanged("KoniecZakresuOdbioru");
+					OnPropertyChanged("KoniecZakresuOdbioru");
 				}
 			}
 		}
@@ -180,7 +179,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!DateTime.Equals(dataOdbioru, value))
 				{
 					dataOdbioru = value;
-					NotifyPropertyChanged("DataOdbioru");
+					OnPropertyChanged("DataOdbioru");
 				}
 			}
 		}
@@ -196,7 +195,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!decimal.Equals(kwotaPobrania, value))
 				{
 					kwotaPobrania = value;
-					NotifyPropertyChanged("KwotaPobrania");
+					OnPropertyChanged("KwotaPobrania");
 				}
 			}
 		}
@@ -212,7 +211,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!decimal.Equals(kwotaUbezpieczenia, value))
 				{
 					kwotaUbezpieczenia = value;
-					NotifyPropertyChanged("KwotaUbezpieczenia");
+					OnPropertyChanged("KwotaUbezpieczenia");
 				}
 			}
 		}
@@ -228,7 +227,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(zawartosc, value, StringComparison.Ordinal))
 				{
 					zawartosc = value;
-					NotifyPropertyChanged("Zawartosc");
+					OnPropertyChanged("Zawartosc");
 				}
 			}
 		}
@@ -244,7 +243,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(komentarz, value, StringComparison.Ordinal))
 				{
 					komentarz = value;
-					NotifyPropertyChanged("Komentarz");
+					OnPropertyChanged("Komentarz");
 				}
 			}
 		}
@@ -260,7 +259,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(numerReferencyjny, value, StringComparison.Ordinal))
 				{
 					numerReferencyjny = value;
-					NotifyPropertyChanged("NumerReferencyjny");
+					OnPropertyChanged("NumerReferencyjny");
 				}
 			}
 		}
@@ -276,7 +275,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(mpk, value, StringComparison.Ordinal))
 				{
 					mpk = value;
-					NotifyPropertyChanged("Mpk");
+					OnPropertyChanged("Mpk");
 				}
 			}
 		}
@@ -292,7 +291,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (formatEtykiety != value)
 				{
 					formatEtykiety = value;
-					NotifyPropertyChanged("FormatEtykiety");
+					OnPropertyChanged("FormatEtykiety");
 				}
 			}
 		}
@@ -597,7 +596,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 		/// </summary>
 		public void DodajPaczkeZOpakowania(Opakowanie opakowanie, MapowanieRodzajuOpakowaniaService mapowania)
 		{
-			PodpaczkaDhl24 podpaczkaDhl = PaczkaDhlKonwerter.Konwertuj(opakowanie);
+			PodpaczkaDhl24 podpaczkaDhl = PaczkaDhlKonwerter.Konwertuj(opakowanie, mapowania);
 			Podpaczki.Add(podpaczkaDhl);
 		}
 	}

@@ -509,7 +509,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
 
             if (czyDoWydania)
             {
-                sb.AppendLine(string.Format(" AND l.SYMBOL_STATUSU = '{0}' ", StatusAplikacji.DoWydania));
+                sb.AppendLine(string.Format(" AND l.SYMBOL_STATUSU = '{0}' ", StatusAplikacji.PP_PLP));
             }
 
             if (idListu > 0)
@@ -692,7 +692,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
 
                 StringBuilder sb = new StringBuilder();
  
-                sb.AppendLine("SELECT * FROM DHL_PS_PACZKA WHERE LIST_ID IN(" + idListowGrupy.ZlaczKlauzuleIN() + ")"); 
+                sb.AppendLine("SELECT * FROM DHL_PS_PACZKA WHERE LIST_ID IN(" + Laczenie.ZlaczKlauzuleIN(idListowGrupy) + ")"); 
 
                 DataTable dt = this.HistoriaOgolna.Baza.UruchomQuery(sb.ToString());
 

@@ -47,7 +47,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!Object.Equals(nadawca, value))
                 {
                     nadawca = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(Nadawca)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(Nadawca)));
                 }
             }
         }
@@ -64,7 +64,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!Object.Equals(odbiorca, value))
                 {
                     odbiorca = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(Odbiorca)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(Odbiorca)));
                 }
             }
         }
@@ -83,7 +83,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!Object.Equals(podpaczki, value))
                 {
                     podpaczki = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(Podpaczki)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(Podpaczki)));
                 }
             }
         }
@@ -100,7 +100,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!String.Equals(poczatekZakresuOdbioru, value))
                 {
                     poczatekZakresuOdbioru = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(PoczatekZakresuOdbioru)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(PoczatekZakresuOdbioru)));
                 }
             }
         }
@@ -117,7 +117,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!String.Equals(koniecZakresuOdbioru, value))
                 {
                     koniecZakresuOdbioru = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(KoniecZakresuOdbioru)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(KoniecZakresuOdbioru)));
                 }
             }
         }
@@ -134,7 +134,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!DateTime.Equals(dataOdbioru, value))
                 {
                     dataOdbioru = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(DataOdbioru)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(DataOdbioru)));
                 }
             }
         }
@@ -151,7 +151,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!decimal.Equals(kwotaUbezpieczenia, value))
                 {
                     kwotaUbezpieczenia = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(KwotaUbezpieczenia)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(KwotaUbezpieczenia)));
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!decimal.Equals(kwotaPobrania, value))
                 {
                     kwotaPobrania = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(KwotaPobrania)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(KwotaPobrania)));
                 }
             }
         }
@@ -185,7 +185,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!String.Equals(zawartosc, value))
                 {
                     zawartosc = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(Zawartosc)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(Zawartosc)));
                 }
             }
         }
@@ -202,7 +202,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!String.Equals(komentarz, value))
                 {
                     komentarz = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(Komentarz)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(Komentarz)));
                 }
             }
         }
@@ -219,7 +219,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!String.Equals(numerReferencyjny, value))
                 {
                     numerReferencyjny = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(NumerReferencyjny)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(NumerReferencyjny)));
                 }
             }
         }
@@ -236,7 +236,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!String.Equals(mpk, value))
                 {
                     mpk = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(Mpk)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(Mpk)));
                 }
             }
         }
@@ -253,7 +253,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (rodzajUslugi != value)
                 {
                     rodzajUslugi = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(RodzajUslugi)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(RodzajUslugi)));
                 }
             }
         }
@@ -270,7 +270,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!String.Equals(numerParcelShop, value))
                 {
                     numerParcelShop = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(NumerParcelShop)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(NumerParcelShop)));
                 }
             }
         }
@@ -287,7 +287,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                 if (!Object.Equals(uslugi, value))
                 {
                     uslugi = value;
-                    RaisePropertyChanged(new PropertyChangedEventArgs(nameof(Uslugi)));
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(Uslugi)));
                 }
             }
         }
@@ -457,7 +457,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
                     if (p.CzyNiestandard)
                     {
                         // The non-standard flag is added to the description only when set.
-                        ph.DodajOpis(DodatkowePolaPodpaczki.CzyNiestandard.ToString());
+                        ph.DodajOpis(DodatkowePolaPodpaczki.Niestandard.ToString());
                     }
                     // Gives text such as "LiczbaOpakowan=3" for Liczba 3.
                     ph.DodajOpis($"{DodatkowePolaPodpaczki.LiczbaOpakowan}={p.Liczba}");

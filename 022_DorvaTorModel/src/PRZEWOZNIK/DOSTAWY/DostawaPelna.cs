@@ -46,7 +46,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DOSTAWY
         public void DodajStatus(StatusWewnetrzny status)
         {
             status.IdObiektu = DaneDostawy.ID;
-            status.RodzajObiektu = RodzajObiektu.PRZYJETA_DOSTAWA;
+            status.RodzajObiektu = RodzajObiektu.Dostawa;
             // Statusy can be set to null through its setter, so the list is recreated here. Adding
             // to it raises no PropertyChanged.
             if (Statusy == null) Statusy = new List<StatusWewnetrzny>();

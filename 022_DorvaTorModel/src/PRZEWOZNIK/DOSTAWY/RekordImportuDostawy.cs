@@ -79,7 +79,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DOSTAWY
             {
                 ID = 0,
                 Audyt = new DaneAudytowe(AdminPrefs.Instance.GetIdZalogowanego()),
-                Zrodlo = Zrodlo.IMPORT,
+                Zrodlo = Zrodlo.Inne,
                 IdZrodla = Convert.ToInt32(dr["ID"]),
                 NumerZrodla = dr["NUMER"].ToString(),
                 ZrodloNazwaBazy = nazwaBazy,

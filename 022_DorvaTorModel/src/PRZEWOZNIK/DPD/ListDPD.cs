@@ -37,6 +37,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DPD {
     private string           _odbiorcaNazwisko;
     private string           _odbiorcaKodKraju;
     private string           _odbiorcaKodPocztowy;
+    private string           _odbiorcaMiasto;
     private string           _odbiorcaAdres;
     private string           _odbiorcaEmail;
     private string           _odbiorcaTelefon;
@@ -659,9 +660,9 @@ namespace DorvaTor.Model.PRZEWOZNIK.DPD {
           // Each optional field is added as "ENUM_NAME=value". Blank fields are skipped so no
           // entries with empty values appear.
           if (!string.IsNullOrWhiteSpace(paczka.OpisZawartosci))
-            hist.DodajOpis($"{HistoriaEnums.DodatkowePolaPodpaczki.UWAGI_ZAWARTOSC}={paczka.OpisZawartosci}");
+            hist.DodajOpis($"{HistoriaEnums.DodatkowePolaPodpaczki.OpisZawartosci}={paczka.OpisZawartosci}");
           if (!string.IsNullOrWhiteSpace(paczka.DaneKlienta1))
-            hist.DodajOpis($"{HistoriaEnums.DodatkowePolaPodpaczki.REZERWACJA1}={paczka.DaneKlienta1}");
+            hist.DodajOpis($"{HistoriaEnums.DodatkowePolaPodpaczki.DaneKlienta}={paczka.DaneKlienta1}");
           wynik.Add(hist);
           }
         }

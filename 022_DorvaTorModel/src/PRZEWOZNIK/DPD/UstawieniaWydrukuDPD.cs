@@ -159,7 +159,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DPD
         {
             UstawieniaWydrukuDPD result;
 
-            result = Serializacja.DeSerializeObject<UstawieniaWydrukuDPD>(NAZWA_PLIKU, MiejsceZapisu.AplKatalog);
+            result = Serializacja.DeSerializeObject<UstawieniaWydrukuDPD>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             if (result == null)
             {
                 result = new UstawieniaWydrukuDPD();
@@ -174,7 +174,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DPD
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AplKatalog);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DPD
             // Other rule kinds are skipped here; the full list also goes to the parcel check.
             switch (regula.Regula)
             {
-                case RegulaWalidacji.OdbiorcaNazwaFirmy:
+                case RegulaWalidacji.NazwaFirmyOdbiorcyMaksymalnaDlugosc:
                     if (CzyDluzszeNiz(list.OdbiorcaNazwaFirmy, regula.Parametr1))
                     {
                         // ?. keeps the message from throwing on a null name; the length then
@@ -79,14 +79,14 @@ namespace DorvaTor.Model.PRZEWOZNIK.DPD
                         return true;
                     }
                     break;
-                case RegulaWalidacji.OdbiorcaNazwisko:
+                case RegulaWalidacji.NazwiskoOdbiorcyMaksymalnaDlugosc:
                     if (CzyDluzszeNiz(list.OdbiorcaNazwisko, regula.Parametr1))
                     {
                         blad = $"Nazwisko odbiorcy jest dłuższe ({list.OdbiorcaNazwisko?.Length}) niż dopuszczalna wartosć ({regula.Parametr1})";
                         return true;
                     }
                     break;
-                case RegulaWalidacji.OdbiorcaAdres:
+                case RegulaWalidacji.UlicaDomLokalOdbiorcyMaksymalnaDlugosc:
                     if (CzyDluzszeNiz(list.OdbiorcaAdres, regula.Parametr1))
                     {
                         blad = $"Adres (ulica, dom, lokal) odbiorcy jest dłuższy ({list.OdbiorcaAdres?.Length}) niż dopuszczalna wartosć ({regula.Parametr1})";

@@ -552,27 +552,27 @@ namespace DorvaTor.Model.PRZEWOZNIK.DSV
                     };
 
                     if (paczka.CzyNiebezpieczna)
-                        podpaczka.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.CzyTowarNiebezpieczny, paczka.CzyNiebezpieczna));
+                        podpaczka.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.ADR, paczka.CzyNiebezpieczna));
 
                     if (!string.IsNullOrWhiteSpace(paczka.Opis))
-                        podpaczka.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.OpisTowaruNiebezpiecznego, paczka.Opis));
+                        podpaczka.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.OpisZawartosci, paczka.Opis));
 
                     if (paczka.Liczba > 0)
-                        podpaczka.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.Liczba, paczka.Liczba));
+                        podpaczka.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.LiczbaOpakowan, paczka.Liczba));
 
                     if (!string.IsNullOrWhiteSpace(paczka.Oznaczenie))
                         podpaczka.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.Oznaczenie, paczka.Oznaczenie));
 
                     // The unit names come from Ustawienia, so it must be set even when the volume
                     // is zero.
-                    podpaczka.DodajOpis(string.Format("{0}={1} {2}", DodatkowePolaPodpaczki.ObjetoscCalkowita, paczka.ObjetoscCalkowita, Ustawienia.ObjetoscJednostka));
+                    podpaczka.DodajOpis(string.Format("{0}={1} {2}", DodatkowePolaPodpaczki.Objetosc, paczka.ObjetoscCalkowita, Ustawienia.ObjetoscJednostka));
                     podpaczka.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.Pietrowanie, paczka.Pietrowanie));
                     // A range is recorded only if at least one bound is above zero. For example,
                     // -20 to -5 is not added.
                     if ((paczka.TemperaturaMin > 0) || (paczka.TemperaturaMax > 0))
-                        podpaczka.DodajOpis(string.Format("{0}={1} - {2} {3}", DodatkowePolaPodpaczki.TemperaturaKontenera, paczka.TemperaturaMin, paczka.TemperaturaMax, Ustawienia.TemperaturaJednostka));
+                        podpaczka.DodajOpis(string.Format("{0}={1} - {2} {3}", DodatkowePolaPodpaczki.Temp, paczka.TemperaturaMin, paczka.TemperaturaMax, Ustawienia.TemperaturaJednostka));
                     if (paczka.MiejscPaletowych > 0)
-                        podpaczka.DodajOpis(string.Format("{0}={1} {2}", DodatkowePolaPodpaczki.LiczbaMiejscPaletowych, paczka.MiejscPaletowych, Ustawienia.MiejscePaletoweJednostka));
+                        podpaczka.DodajOpis(string.Format("{0}={1} {2}", DodatkowePolaPodpaczki.IloscMiejscaPaletowego, paczka.MiejscPaletowych, Ustawienia.MiejscePaletoweJednostka));
                     if (paczka.MetryLadowne > 0m)
                         podpaczka.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.MetryLadowne, paczka.MetryLadowne));
 

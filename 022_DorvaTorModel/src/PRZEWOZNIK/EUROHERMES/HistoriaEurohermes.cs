@@ -49,7 +49,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
 
             if (czyDoWydania)
             {
-                sb.AppendLine(" AND l.SYMBOL_STATUSU = '" + StatusAplikacji.DoWydania + "' ");
+                sb.AppendLine(" AND l.SYMBOL_STATUSU = '" + StatusAplikacji.PP_PLP + "' ");
             }
 
             if (idListu > 0)

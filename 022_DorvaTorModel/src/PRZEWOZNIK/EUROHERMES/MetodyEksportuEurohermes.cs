@@ -1,6 +1,8 @@
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.COMON.ENUMS;
 using System.Collections.Generic;
+using System.Linq;
 
 
 namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
@@ -16,16 +18,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
         /// </summary>
         public static List<MetodaEksportu> Get()
         {
-            var wynik = new List<MetodaEksportu>
-            {
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.EurohermesPdfRegulaminLokalnyPozycjeKolekcja),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.EurohermesPdfUslugiKurierskieAdresyLidera),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.EurohermesPdfKrajowaOfertaPww),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.EurohermesPdfMiedzynarodowaOfertaPww),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.EurohermesPdfTabelaOplatCargo),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.EurohermesPdfFormularzOdbioru),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.EurohermesPdfFormularzOdbioru2),
-            };
+            var wynik = MetodyEksportu.Instance.Metody.Where(x => x.Interfejs == InterfejsPrzewoznika.Eurohermes).ToList();
             return wynik;
         }
     }

@@ -33,7 +33,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (innyAdresNadawcy != value)
                 {
                     innyAdresNadawcy = value;
-                    NotifyPropertyChanged(_.InnyAdresNadawcy);
+                    OnPropertyChanged(_.InnyAdresNadawcy);
                 }
             }
         }
@@ -47,7 +47,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!Equals(nadawca, value))
                 {
                     nadawca = value;
-                    NotifyPropertyChanged(_.Nadawca);
+                    OnPropertyChanged(_.Nadawca);
                 }
             }
         }
@@ -61,7 +61,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!Equals(odbiorca, value))
                 {
                     odbiorca = value;
-                    NotifyPropertyChanged(_.Odbiorca);
+                    OnPropertyChanged(_.Odbiorca);
                 }
             }
         }
@@ -75,7 +75,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!Equals(kontaktOdbiorcy, value))
                 {
                     kontaktOdbiorcy = value;
-                    NotifyPropertyChanged(_.KontaktOdbiorcy);
+                    OnPropertyChanged(_.KontaktOdbiorcy);
                 }
             }
         }
@@ -89,7 +89,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (kanalDystrybucji != value)
                 {
                     kanalDystrybucji = value;
-                    NotifyPropertyChanged(_.KanalDystrybucji);
+                    OnPropertyChanged(_.KanalDystrybucji);
                 }
             }
         }
@@ -103,7 +103,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!Equals(podpaczki, value))
                 {
                     podpaczki = value;
-                    NotifyPropertyChanged(_.Podpaczki);
+                    OnPropertyChanged(_.Podpaczki);
                 }
             }
         }
@@ -117,7 +117,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!Equals(uslugi, value))
                 {
                     uslugi = value;
-                    NotifyPropertyChanged(_.Uslugi);
+                    OnPropertyChanged(_.Uslugi);
                 }
             }
         }
@@ -131,7 +131,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!string.Equals(uwagiDlaOdbiorcy, value, StringComparison.Ordinal))
                 {
                     uwagiDlaOdbiorcy = value;
-                    NotifyPropertyChanged(_.UwagiDlaOdbiorcy);
+                    OnPropertyChanged(_.UwagiDlaOdbiorcy);
                 }
             }
         }
@@ -145,7 +145,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!string.Equals(uwagiDlaKierowcy, value, StringComparison.Ordinal))
                 {
                     uwagiDlaKierowcy = value;
-                    NotifyPropertyChanged(_.UwagiDlaKierowcy);
+                    OnPropertyChanged(_.UwagiDlaKierowcy);
                 }
             }
         }
@@ -159,7 +159,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!string.Equals(numerZewnetrzny, value, StringComparison.Ordinal))
                 {
                     numerZewnetrzny = value;
-                    NotifyPropertyChanged(_.NumerZewnetrzny);
+                    OnPropertyChanged(_.NumerZewnetrzny);
                 }
             }
         }
@@ -173,7 +173,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!DateTime.Equals(dataOdbioru, value))
                 {
                     dataOdbioru = value;
-                    NotifyPropertyChanged(_.DataOdbioru);
+                    OnPropertyChanged(_.DataOdbioru);
                 }
             }
         }
@@ -187,7 +187,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!string.Equals(numerReferencyjny, value, StringComparison.Ordinal))
                 {
                     numerReferencyjny = value;
-                    NotifyPropertyChanged(_.NumerReferencyjny);
+                    OnPropertyChanged(_.NumerReferencyjny);
                 }
             }
         }
@@ -201,7 +201,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!string.Equals(guid, value, StringComparison.Ordinal))
                 {
                     guid = value;
-                    NotifyPropertyChanged(_.Guid);
+                    OnPropertyChanged(_.Guid);
                 }
             }
         }

@@ -36,7 +36,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS
                 }
                
                 this._telefon = value;
-                this.RaisePropertyChanged(View.eTyp.Telefon);
+                this.RaisePropertyChanged(jq.Telefon);
             }
         }
 
@@ -57,7 +57,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS
                 }
               
                 this._osobaKontaktowa = value;
-                this.RaisePropertyChanged(View.eTyp.OsobaKontaktowa);
+                this.RaisePropertyChanged(jq.OsobaKontaktowa);
             }
         }
 

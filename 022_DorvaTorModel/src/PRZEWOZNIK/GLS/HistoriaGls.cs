@@ -43,7 +43,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS
 
             if (czyDoWydania)
             {
-                sb.AppendLine(" AND l.SYMBOL_STATUSU = '" + ModelSTD.COMON.ENUMS.StatusAplikacji.WygenerowanyLokalnie + "' ");
+                sb.AppendLine(" AND l.SYMBOL_STATUSU = '" + ModelSTD.COMON.ENUMS.StatusAplikacji.PP_PLP + "' ");
             }
 
             //szukanie listu po id tylko

@@ -456,6 +456,15 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS
         }
 
         /// <summary>
+        /// Numbers of the parcels of this waybill, in parcel order; parcels without a number are
+        /// skipped and a null parcel list gives an empty result.
+        /// </summary>
+        public List<string> GetNumeryZPaczkami()
+        {
+            return this.Podpaczki?.Select(x => x.Numer).Where(x => !string.IsNullOrWhiteSpace(x)).ToList() ?? new List<string>();
+        }
+
+        /// <summary>
         /// Zapisz informacje odnośnie identyfikatorów paczek w bazie historii nadań
         /// </summary>
         /// <param name="identyfikatory">The identyfikatory.</param>
@@ -499,7 +508,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS
                     {
                         // The description has the form key=value, for example "Reference=ABC" when
                         // the key text is "Reference".
-                        his.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.Reference, paczka.Referencja));
+                        his.DodajOpis(string.Format("{0}={1}", DodatkowePolaPodpaczki.Referencja, paczka.Referencja));
                     }
 
 

@@ -114,7 +114,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS
         /// </summary>
         public static UstawieniaWydrukuGls Odczytaj()
         {
-            var ustawienia = Serializacja.DeSerializeObject<UstawieniaWydrukuGls>(NAZWA_PLIKU, MiejsceZapisu.AppData);
+            var ustawienia = Serializacja.DeSerializeObject<UstawieniaWydrukuGls>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             return ustawienia ?? new UstawieniaWydrukuGls();
         }
 
@@ -126,7 +126,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 

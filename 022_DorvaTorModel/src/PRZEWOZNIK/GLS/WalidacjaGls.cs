@@ -31,10 +31,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS
             {
                 switch (r.Regula)
                 {
-                    case RegulaWalidacji.NieDluzszyNiz_NazwaOdbiorcy:
+                    case RegulaWalidacji.NazwaOdbiorcyMaksymalnaDlugosc:
                         if (!WalidacjeHelpers.CzyCiagNieDluzszyNiz(list.AdresOdbiorcy.Nazwa1, r.Parametr1, out string teresult)) retVal.Add(r.Regula.GetOpis() + ": " + teresult);
                         break;
-                    case RegulaWalidacji.NieDluzszyNiz_UlicaDom:
+                    case RegulaWalidacji.UlicaDomLokalOdbiorcyMaksymalnaDlugosc:
                         if (!WalidacjeHelpers.CzyCiagNieDluzszyNiz(list.AdresOdbiorcy.Ulica, r.Parametr1, out string teresult1)) retVal.Add(r.Regula.GetOpis() + ": " + teresult1);
                         break;
                     default:

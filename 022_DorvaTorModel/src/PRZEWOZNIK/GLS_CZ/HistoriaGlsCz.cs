@@ -39,7 +39,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_CZ
          sbQuery.AppendLine(" WHERE l.AKTYWNY = '1'");
          if (czyDoWydania)
          {
-            sbQuery.AppendLine($" AND l.SYMBOL_STATUSU = '{StatusAplikacji.PRZYGOTOWANY}' ");
+            sbQuery.AppendLine($" AND l.SYMBOL_STATUSU = '{StatusAplikacji.PP_PLP}' ");
          }
 
          if (idListu > 0)

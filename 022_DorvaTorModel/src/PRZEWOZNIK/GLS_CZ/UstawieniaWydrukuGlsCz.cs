@@ -41,13 +41,13 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_CZ
         public static UstawieniaWydrukuGlsCz Odczytaj()
         {
             // When deserialization yields null, fresh defaults are returned without being saved.
-            return Serializacja.DeSerializeObject<UstawieniaWydrukuGlsCz>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new UstawieniaWydrukuGlsCz();
+            return Serializacja.DeSerializeObject<UstawieniaWydrukuGlsCz>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuGlsCz();
         }
 
         public void Zapisz()
         {
             // Overwrites the same file that Odczytaj reads.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
 

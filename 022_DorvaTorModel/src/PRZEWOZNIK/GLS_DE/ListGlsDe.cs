@@ -635,22 +635,22 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_DE
                     if (paczka.Referencje?.Any() == true)
                     {
                         string referencje = Laczenie.ZlaczStringi(paczka.Referencje, ";");
-                        podpaczkaHis.DodajOpis($"{DodatkowePolaPodpaczki.REFERENCE1}={referencje}");
+                        podpaczkaHis.DodajOpis($"{DodatkowePolaPodpaczki.Referencja}={referencje}");
                     }
 
                     if (!string.IsNullOrWhiteSpace(paczka.Uwagi))
                     {
-                        podpaczkaHis.DodajOpis($"{DodatkowePolaPodpaczki.USER1}={paczka.Uwagi}");
+                        podpaczkaHis.DodajOpis($"{DodatkowePolaPodpaczki.Uwagi}={paczka.Uwagi}");
                     }
 
                     if (this.Uslugi.KwotaPobrania > 0)
                     {
-                        podpaczkaHis.DodajOpis($"{DodatkowePolaPodpaczki.COD_AMOUNT}={paczka.Uslugi.KwotaPobrania}");
+                        podpaczkaHis.DodajOpis($"{DodatkowePolaPodpaczki.Pobranie}={paczka.Uslugi.KwotaPobrania}");
                     }
 
                     if (this.Uslugi.AddOnliability > 0)
                     {
-                        podpaczkaHis.DodajOpis($"{DodatkowePolaPodpaczki.INS_AMOUNT}={paczka.Uslugi.AddOnliability}");
+                        podpaczkaHis.DodajOpis($"{DodatkowePolaPodpaczki.Ubezpieczenie}={paczka.Uslugi.AddOnliability}");
                     }
 
                     // The selected services are joined with ", " into a single SERVICE entry.
@@ -658,7 +658,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_DE
                     if (listaUslug.Any())
                     {
                         string uslugaString = Laczenie.ZlaczStringi(listaUslug, ", ");
-                        podpaczkaHis.DodajOpis($"{DodatkowePolaPodpaczki.SERVICE}={uslugaString}");
+                        podpaczkaHis.DodajOpis($"{DodatkowePolaPodpaczki.Uslugi}={uslugaString}");
                     }
 
                     lista.Add(podpaczkaHis);

@@ -35,9 +35,9 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_DE
             uslugi.PrivateDelivery = paczki.Any(x => x.Uslugi.PrivateDelivery);
             uslugi.ExWorks = paczki.Any(x => x.Uslugi.ExWorks);
             uslugi.Exchange = paczki.Any(x => x.Uslugi.Exchange);
-            // Any express level on any parcel becomes UslugaExpress1000.
+            // Any express level on any parcel becomes Express.
             uslugi.Express = paczki.Any(x => x.Uslugi.Express != ENUMS.UlsugaExpressGlsDe.Brak)
-                ? ENUMS.UlsugaExpressGlsDe.UslugaExpress1000
+                ? ENUMS.UlsugaExpressGlsDe.Express
                 : ENUMS.UlsugaExpressGlsDe.Brak;
 
             // Takes the earliest hour by text order, so "09:00" comes before "12:30".

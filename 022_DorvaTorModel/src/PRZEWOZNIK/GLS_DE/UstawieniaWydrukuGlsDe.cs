@@ -31,7 +31,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_DE
                 }
 
                 _wielkoscEtykiety = value;
-                RaisePropertyChanged(nameof(WielkoscEtykiety));
+                OnPropertyChanged(nameof(WielkoscEtykiety));
             }
         }
 

@@ -14,9 +14,9 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
         {
             switch(metoda)
             {
-                case MetodaEksportuEnum.GLSHU_WEGRY: return KrajGlsHu.Wegry;
-                case MetodaEksportuEnum.GLSHU_SLOWACJA: return KrajGlsHu.Slowacja;
-                case MetodaEksportuEnum.GLSHU_RUMUNIA: return KrajGlsHu.Rumunia;
+                case MetodaEksportuEnum.GlsHungary: return KrajGlsHu.Wegry;
+                case MetodaEksportuEnum.GlsSlovakia: return KrajGlsHu.Slowacja;
+                case MetodaEksportuEnum.GlsRomania: return KrajGlsHu.Rumunia;
 
                 default: throw new Exception($"Brak mechanizmu konwersji metody {metoda} na kraj  GLS");
             }

@@ -67,34 +67,34 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 			{
 				case KrajGlsHu.Wegry:
 				{
-					UstawieniaKont = RodzajUstawienia.UstawieniaPrzewoznikaGlsHungary;
+					UstawieniaKont = RodzajUstawienia.GlsHuKonta;
 					// Print settings and account settings are guarded by the same permission code
 					// in every country.
-					UprawnieniaUstawienWydruku = FunkcjaAplikacji.GlsUstawieniaKontHungary;
-					UprawnieniaUstawienKont = FunkcjaAplikacji.GlsUstawieniaKontHungary;
-					UprawnieniaUsuwanieListu = FunkcjaAplikacji.GlsUsunListeHungary;
-					UprawnieniaListReczny = FunkcjaAplikacji.GlsListRecznyHungary;
-					MetodaEksportu = MetodaEksportuEnum.GlsHuEksportujPrzesylki;
+					UprawnieniaUstawienWydruku = FunkcjaAplikacji.GlsHuUstawieniaKonta;
+					UprawnieniaUstawienKont = FunkcjaAplikacji.GlsHuUstawieniaKonta;
+					UprawnieniaUsuwanieListu = FunkcjaAplikacji.GlsHuUsuniecieListu;
+					UprawnieniaListReczny = FunkcjaAplikacji.GlsHuDodanieRecznego;
+					MetodaEksportu = MetodaEksportuEnum.GlsHungary;
 					break;
 				}
 				case KrajGlsHu.Rumunia:
 				{
-					UstawieniaKont = RodzajUstawienia.UstawieniaPrzewoznikaGlsRomania;
-					UprawnieniaUstawienWydruku = FunkcjaAplikacji.GlsUstawieniaKontRomania;
-					UprawnieniaUstawienKont = FunkcjaAplikacji.GlsUstawieniaKontRomania;
-					UprawnieniaUsuwanieListu = FunkcjaAplikacji.GlsUsunListeRomania;
-					UprawnieniaListReczny = FunkcjaAplikacji.GlsListRecznyRomania;
-					MetodaEksportu = MetodaEksportuEnum.GlsHuEksportujPrzesylkiRo;
+					UstawieniaKont = RodzajUstawienia.GlsRoKonta;
+					UprawnieniaUstawienWydruku = FunkcjaAplikacji.GlsRoUstawieniaKonta;
+					UprawnieniaUstawienKont = FunkcjaAplikacji.GlsRoUstawieniaKonta;
+					UprawnieniaUsuwanieListu = FunkcjaAplikacji.GlsRoUsuniecieListu;
+					UprawnieniaListReczny = FunkcjaAplikacji.GlsRoDodanieRecznego;
+					MetodaEksportu = MetodaEksportuEnum.GlsRomania;
 					break;
 				}
 				case KrajGlsHu.Slowacja:
 				{
-					UstawieniaKont = RodzajUstawienia.UstawieniaPrzewoznikaGlsSlovakia;
-					UprawnieniaUstawienWydruku = FunkcjaAplikacji.GlsUstawieniaKontSlovakia;
-					UprawnieniaUstawienKont = FunkcjaAplikacji.GlsUstawieniaKontSlovakia;
-					UprawnieniaUsuwanieListu = FunkcjaAplikacji.GlsUsunListeSlovakia;
-					UprawnieniaListReczny = FunkcjaAplikacji.GlsListRecznySlovakia;
-					MetodaEksportu = MetodaEksportuEnum.GlsHuEksportujPrzesylkiSk;
+					UstawieniaKont = RodzajUstawienia.GlsSkKonta;
+					UprawnieniaUstawienWydruku = FunkcjaAplikacji.GlsSkUstawieniaKonta;
+					UprawnieniaUstawienKont = FunkcjaAplikacji.GlsSkUstawieniaKonta;
+					UprawnieniaUsuwanieListu = FunkcjaAplikacji.GlsSkUsuniecieListu;
+					UprawnieniaListReczny = FunkcjaAplikacji.GlsSkDodanieRecznego;
+					MetodaEksportu = MetodaEksportuEnum.GlsSlovakia;
 					break;
 				}
 				default:

@@ -57,7 +57,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.idGls = value;
-				this.Native_PropertyChanged(ArgumentyZmian.IdGls);
+				this.OnPropertyChanged(ArgumentyZmian.IdGls);
 			}
 		}
 
@@ -76,7 +76,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.zawartosc = value;
-				this.Native_PropertyChanged(ArgumentyZmian.Zawartosc);
+				this.OnPropertyChanged(ArgumentyZmian.Zawartosc);
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.liczbaPaczek = value;
-				this.Native_PropertyChanged(ArgumentyZmian.LiczbaPaczek);
+				this.OnPropertyChanged(ArgumentyZmian.LiczbaPaczek);
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.numerReferencyjny = value;
-				this.Native_PropertyChanged(ArgumentyZmian.NumerReferencyjny);
+				this.OnPropertyChanged(ArgumentyZmian.NumerReferencyjny);
 			}
 		}
 
@@ -127,7 +127,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.kwotaPobrania = value;
-				this.Native_PropertyChanged(ArgumentyZmian.KwotaPobrania);
+				this.OnPropertyChanged(ArgumentyZmian.KwotaPobrania);
 			}
 		}
 
@@ -144,7 +144,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.walutaPobrania = value;
-				this.Native_PropertyChanged(ArgumentyZmian.WalutaPobrania);
+				this.OnPropertyChanged(ArgumentyZmian.WalutaPobrania);
 			}
 		}
 
@@ -161,7 +161,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.referencjaPobrania = value;
-				this.Native_PropertyChanged(ArgumentyZmian.ReferencjaPobrania);
+				this.OnPropertyChanged(ArgumentyZmian.ReferencjaPobrania);
 			}
 		}
 
@@ -178,7 +178,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.czyDataPodjecia = value;
-				this.Native_PropertyChanged(ArgumentyZmian.CzyDataPodjecia);
+				this.OnPropertyChanged(ArgumentyZmian.CzyDataPodjecia);
 			}
 		}
 
@@ -195,7 +195,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.dataPodjecia = value;
-				this.Native_PropertyChanged(ArgumentyZmian.DataPodjecia);
+				this.OnPropertyChanged(ArgumentyZmian.DataPodjecia);
 			}
 		}
 
@@ -214,7 +214,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.adresPodjecia = value;
-				this.Native_PropertyChanged(ArgumentyZmian.AdresPodjecia);
+				this.OnPropertyChanged(ArgumentyZmian.AdresPodjecia);
 			}
 		}
 
@@ -231,7 +231,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.odbiorca = value;
-				this.Native_PropertyChanged(ArgumentyZmian.Odbiorca);
+				this.OnPropertyChanged(ArgumentyZmian.Odbiorca);
 			}
 		}
 
@@ -248,7 +248,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 					return;
 				}
 				this.uslugi = value;
-				this.Native_PropertyChanged(ArgumentyZmian.Uslugi);
+				this.OnPropertyChanged(ArgumentyZmian.Uslugi);
 			}
 		}
 

@@ -32,7 +32,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
                 if (formatEtykiety == value) return;
 
                 formatEtykiety = value;
-                NotifyPropertyChanged(        jq.FormatEtykiety                    );
+                OnPropertyChanged(        jq.FormatEtykiety                    );
             }
         }
 

@@ -36,7 +36,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (_Id == value) return;
                 _Id = value;
-                NotifyPropertyChanged(jq.Id);
+                OnPropertyChanged(jq.Id);
             }
         }
 
@@ -47,7 +47,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (_IdGls == value) return;
                 _IdGls = value;
-                NotifyPropertyChanged(jq.IdGls);
+                OnPropertyChanged(jq.IdGls);
             }
         }
 
@@ -58,7 +58,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (string.Equals(_Zawartosc, value)) return;
                 _Zawartosc = value;
-                NotifyPropertyChanged(jq.Zawartosc);
+                OnPropertyChanged(jq.Zawartosc);
             }
         }
 
@@ -69,7 +69,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (_LiczbaPaczek == value) return;
                 _LiczbaPaczek = value;
-                NotifyPropertyChanged(jq.LiczbaPaczek);
+                OnPropertyChanged(jq.LiczbaPaczek);
             }
         }
 
@@ -80,7 +80,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (string.Equals(_NumerReferencyjny, value)) return;
                 _NumerReferencyjny = value;
-                NotifyPropertyChanged(jq.NumerReferencyjny);
+                OnPropertyChanged(jq.NumerReferencyjny);
             }
         }
 
@@ -91,7 +91,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (decimal.Equals(_KwotaPobrania, value)) return;
                 _KwotaPobrania = value;
-                NotifyPropertyChanged(jq.KwotaPobrania);
+                OnPropertyChanged(jq.KwotaPobrania);
             }
         }
 
@@ -102,7 +102,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (string.Equals(_WalutaPobrania, value)) return;
                 _WalutaPobrania = value;
-                NotifyPropertyChanged(jq.WalutaPobrania);
+                OnPropertyChanged(jq.WalutaPobrania);
             }
         }
 
@@ -113,7 +113,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (string.Equals(_ReferencjaPobrania, value)) return;
                 _ReferencjaPobrania = value;
-                NotifyPropertyChanged(jq.ReferencjaPobrania);
+                OnPropertyChanged(jq.ReferencjaPobrania);
             }
         }
 
@@ -124,7 +124,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (_CzyDataPodjecia == value) return;
                 _CzyDataPodjecia = value;
-                NotifyPropertyChanged(jq.CzyDataPodjecia);
+                OnPropertyChanged(jq.CzyDataPodjecia);
             }
         }
 
@@ -135,7 +135,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (DateTime.Equals(_DataPodjecia, value)) return;
                 _DataPodjecia = value;
-                NotifyPropertyChanged(jq.DataPodjecia);
+                OnPropertyChanged(jq.DataPodjecia);
             }
         }
 
@@ -149,7 +149,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
                 // kept.
                 if (object.Equals(_AdresPodjecia, value)) return;
                 _AdresPodjecia = value;
-                NotifyPropertyChanged(jq.AdresPodjecia);
+                OnPropertyChanged(jq.AdresPodjecia);
             }
         }
 
@@ -160,7 +160,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
             {
                 if (object.Equals(_Odbiorca, value)) return;
                 _Odbiorca = value;
-                NotifyPropertyChanged(jq.Odbiorca);
+                OnPropertyChanged(jq.Odbiorca);
             }
         }
 
@@ -174,7 +174,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
                 // handlers attached to the old instance's PropertyChanged stay attached to it.
                 if (object.Equals(_Uslugi, value)) return;
                 _Uslugi = value;
-                NotifyPropertyChanged(jq.Uslugi);
+                OnPropertyChanged(jq.Uslugi);
             }
         }
 

@@ -438,7 +438,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK
                 // Non-standard shape parcels get an extra description entry in history.
                 if (p.CzyKsztalt)
                 {
-                    ph.DodajOpis(string.Format("{0}", DodatkowePolaPodpaczki.CzyKsztaltka));
+                    ph.DodajOpis(string.Format("{0}", DodatkowePolaPodpaczki.Niestandard));
                 }
 
                 podpaczki.Add(ph);

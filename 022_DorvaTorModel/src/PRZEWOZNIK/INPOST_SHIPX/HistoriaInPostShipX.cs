@@ -47,11 +47,11 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
             }
             if (czyDoWydania)
             {
-                whereList.Add(String.Format(" l.SYMBOL_STATUSU = '{0}' ", StatusAplikacji.Przyjety));
+                whereList.Add(String.Format(" l.SYMBOL_STATUSU = '{0}' ", StatusAplikacji.PP_PLP));
             }
             if (czyBezNumeruListu)
             {
-                whereList.Add(String.Format(" l.SYMBOL_STATUSU = '{0}' ", StatusAplikacji.BezNumeruListu));
+                whereList.Add(String.Format(" l.SYMBOL_STATUSU = '{0}' ", StatusAplikacji.PP_RLP));
             }
             if (dataOd > DateTime.MinValue)
             {

@@ -272,7 +272,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
                     {
                         // The marker is the enum member's name as text and is added only for
                         // non-standard parcels. Standard parcels get no description entry.
-                        entryPodpaczki.DodajOpis(DodatkowePolaPodpaczki.CzyNiestandard.ToString());
+                        entryPodpaczki.DodajOpis(DodatkowePolaPodpaczki.Niestandard.ToString());
                     }
 
 
@@ -307,13 +307,13 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
                 // The exported status carries the list number, and both branches use dataEksportu
                 // as the status time.
                 Status = new RekordStatusu(dataEksportu, numerListu,"",
-                   StatusAplikacji.Wyeksportowany.GetOpisAlboWartosc(),
-                    StatusAplikacji.Wyeksportowany.ToString());
+                   StatusAplikacji.PP_PLP.GetOpisAlboWartosc(),
+                    StatusAplikacji.PP_PLP.ToString());
                 return;
             }
 
             // jeśli numer listu jest pusty - ustaw Przygotowany
-            Status = new RekordStatusu(dataEksportu, numerListu, StatusAplikacji.Przygotowany);
+            Status = new RekordStatusu(dataEksportu, numerListu, StatusAplikacji.PP_RLP);
         }
 
         /// <summary>

@@ -46,7 +46,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
             {
                 return new COMON.StanPrzydzieleniaNumeruListu()
                 {
-                    Status = StatusPrzydzieleniaNumeruListu.BLAD,
+                    Status = StatusPrzydzieleniaNumeruListu.NieNadany,
                     Bledy = { "Nieprawidłowy identyfikator listu z systemu ShipX: '" + daneListu.IdShpX + "' - powinien być liczbą całkowitą" }
                 };
             }
@@ -55,7 +55,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
 
             // Only PRZYDZIELONO writes anything. Any other status is returned as received, with
             // nothing stored.
-            if (stanPrzydzieleniaListu.Status == StatusPrzydzieleniaNumeruListu.PRZYDZIELONO)
+            if (stanPrzydzieleniaListu.Status == StatusPrzydzieleniaNumeruListu.Nadany)
             {
                 // Messages and the number are stored before the label is requested, so a failed
                 // download still leaves them saved.
@@ -64,7 +64,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
                 var stanPobraniaPliku = _api.PobierzEtykiete(daneListu.IdShpX, stanPrzydzieleniaListu.NumerListu, _formatEtykiety, _rodzajEtykiety);
                 // The download result never changes the returned state. Only POBRANO stores the
                 // file.
-                if (stanPobraniaPliku.Status == StatusPobraniaEtykiety.POBRANO)
+                if (stanPobraniaPliku.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     _zapisywarka.ZapiszEtykiete(daneListu.ID, stanPobraniaPliku.Plik);
                 }

@@ -7,7 +7,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.NUMERY
         public RozpoznanyNumer()
         {
             // Stays BRAK unless a recognition rule sets the carrier.
-            MetodaPrzewoznika = MetodaEksportuEnum.BRAK;
+            MetodaPrzewoznika = MetodaEksportuEnum.Brak;
         }
 
         public MetodaEksportuEnum MetodaPrzewoznika { get; set; }

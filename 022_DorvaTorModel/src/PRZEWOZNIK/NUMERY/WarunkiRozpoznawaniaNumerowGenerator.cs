@@ -15,7 +15,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.NUMERY
             // 14 kept characters are 13 digits plus the letter.
             wynik.Add(new WarunekRozpoznaniaNumeru()
             {
-                MetodaPrzewoznika = MetodaEksportuEnum.PEKAES,
+                MetodaPrzewoznika = MetodaEksportuEnum.Pekaes,
                 WyrazeniaSprawdzajace = new List<string>() { @"^%[0-9]{20,20}[A-Z]{1,1}[0-9]{6,6}$" },
                 WyrazenieWyciagajace = @"(?<=%[0-9]{7,7}).{14,14}"
             });
@@ -24,19 +24,11 @@ namespace DorvaTor.Model.PRZEWOZNIK.NUMERY
 
 
 
-            // 12 digits; keeps the first 11.
-            wynik.Add(new WarunekRozpoznaniaNumeru()
-            {
-                MetodaPrzewoznika = MetodaEksportuEnum.INTEGER_REGON_FIELDS,
-                WyrazeniaSprawdzajace = new List<string>() { @"^[0-9]{12,12}$" },
-                WyrazenieWyciagajace = @"(?<=^).{11,11}"
-            });
-
             // 16 digits; keeps the first 13. The three rules differ in length, so one scan matches
             // at most one rule.
             wynik.Add(new WarunekRozpoznaniaNumeru()
             {
-                MetodaPrzewoznika = MetodaEksportuEnum.PEKAES_API,
+                MetodaPrzewoznika = MetodaEksportuEnum.Pekaes,
                 WyrazeniaSprawdzajace = new List<string>() { @"^[0-9]{16,16}$" },
                 WyrazenieWyciagajace = @"(?<=^).{13,13}"
             });

@@ -56,7 +56,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.OMNISELL
 
             if (doWydania)
             {
-                sql.AppendLine(String.Format(" AND l.SYMBOL_STATUSU = '{0}' ", ModelSTD.COMON.ENUMS.StatusAplikacji.WYSŁANY));
+                sql.AppendLine(String.Format(" AND l.SYMBOL_STATUSU = '{0}' ", ModelSTD.COMON.ENUMS.StatusAplikacji.PP_PLP));
             }
             if (idListu > 0)
             {

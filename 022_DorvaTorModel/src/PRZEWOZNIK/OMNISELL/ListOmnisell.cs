@@ -336,8 +336,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.OMNISELL
             p.Wysokosc = Paczka.Wysokosc;
             // Oversize and notes are added as extra descriptions only when present, notes in the
             // form UWAGI=text.
-            if (Paczka.Nadgabaryt) p.DodajOpis(DodatkowePolaPodpaczki.PONADGABARYT.ToString());
-            if (!string.IsNullOrWhiteSpace(Paczka.Notatka)) p.DodajOpis(DodatkowePolaPodpaczki.UWAGI.ToString() + "=" + Paczka.Notatka);
+            if (Paczka.Nadgabaryt) p.DodajOpis(DodatkowePolaPodpaczki.Gabaryt.ToString());
+            if (!string.IsNullOrWhiteSpace(Paczka.Notatka)) p.DodajOpis(DodatkowePolaPodpaczki.Uwagi.ToString() + "=" + Paczka.Notatka);
             result.Add(p);
             return result;
         }

@@ -199,7 +199,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
         /// constructor defaults is returned.
         /// </summary>
         public static UstawieniaWydrukuPaczkomaty Odczytaj() {
-            return Serializacja.DeSerializeObject<UstawieniaWydrukuPaczkomaty>(NAZWA_PLIKU, MiejsceZapisu.UserAppData) ?? new UstawieniaWydrukuPaczkomaty();
+            return Serializacja.DeSerializeObject<UstawieniaWydrukuPaczkomaty>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuPaczkomaty();
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
         /// matched.
         /// </summary>
         public void Zapisz() {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.UserAppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public event PropertyChangedEventHandler PropertyChanged

@@ -458,7 +458,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE
                     {
                         // A non-standard package is marked by a description with the name
                         // niestandardoweWymiary.
-                        pod.DodajOpis(ModelSTD.HISTORIA.ENUMS.DodatkowePolaPodpaczki.niestandardoweWymiary.ToString());
+                        pod.DodajOpis(ModelSTD.HISTORIA.ENUMS.DodatkowePolaPodpaczki.Niestandard.ToString());
                     }
 
                     listaPodpaczek.Add(pod);

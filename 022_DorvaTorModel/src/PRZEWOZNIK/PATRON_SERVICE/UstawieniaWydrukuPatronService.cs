@@ -52,14 +52,14 @@ namespace DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE
         {
             var objekt =
                 Serializacja.DeSerializeObject<UstawieniaWydrukuPatronService>(NAZWA_PLIKU,
-                    MiejsceZapisu.LokalisationPath) ??
+                    MiejsceZapisu.Ustawienia) ??
                 new UstawieniaWydrukuPatronService();
             return objekt;
         }
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.LokalisationPath);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

@@ -542,10 +542,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.PEKAES
 
                     // Fields with no slot in PodpaczkaHistorii are added as "name=value"
                     // description entries, keyed by the DodatkowePolaPodpaczki names.
-                    paczka.DodajOpis($"{DodatkowePolaPodpaczki.IloscWCalosci}={x.Objetosc}");
-                    paczka.DodajOpis($"{DodatkowePolaPodpaczki.IloscSztuk}={x.LiczbaOpakowan}");
-                    paczka.DodajOpis($"{DodatkowePolaPodpaczki.LiczbaPaczZwrotnych}={x.LiczbaOpakowanZwrotnych}");
-                    paczka.DodajOpis($"{DodatkowePolaPodpaczki.PaletyPaczki}={x.IloscMiejscaPaletowego}");
+                    paczka.DodajOpis($"{DodatkowePolaPodpaczki.Objetosc}={x.Objetosc}");
+                    paczka.DodajOpis($"{DodatkowePolaPodpaczki.LiczbaOpakowan}={x.LiczbaOpakowan}");
+                    paczka.DodajOpis($"{DodatkowePolaPodpaczki.LiczbaOpakowanZwrotnych}={x.LiczbaOpakowanZwrotnych}");
+                    paczka.DodajOpis($"{DodatkowePolaPodpaczki.IloscMiejscaPaletowego}={x.IloscMiejscaPaletowego}");
 
                     lista.Add(paczka);
                 }

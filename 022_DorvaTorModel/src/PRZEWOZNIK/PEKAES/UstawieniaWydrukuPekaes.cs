@@ -48,12 +48,12 @@ namespace DorvaTor.Model.PRZEWOZNIK.PEKAES
         {
             // A null result from deserialization falls back to default settings, so callers never
             // get null.
-            return COMON.Serializacja.DeSerializeObject<UstawieniaWydrukuPekaes>(NAZWA_PLIKU, MiejsceZapisu.Moje_dokumenty) ?? new UstawieniaWydrukuPekaes();
+            return COMON.Serializacja.DeSerializeObject<UstawieniaWydrukuPekaes>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuPekaes();
         }
 
         public void Zapisz()
         {
-            COMON.Serializacja.SerializeObject<UstawieniaWydrukuPekaes>(this, NAZWA_PLIKU, MiejsceZapisu.Moje_dokumenty);
+            COMON.Serializacja.SerializeObject<UstawieniaWydrukuPekaes>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public string GetNazwaPliku()

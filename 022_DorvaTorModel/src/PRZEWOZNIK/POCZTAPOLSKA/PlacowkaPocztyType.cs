@@ -37,12 +37,12 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
         /// </summary>
         public void Zapisz(PlacowkaPocztyType[] placowki)
         {
-            Serializacja.SerializeObject<PlacowkaPocztyType[]>(placowki, NAZWA_PLIKU, MiejsceZapisu.Appdata);
+            Serializacja.SerializeObject<PlacowkaPocztyType[]>(placowki, NAZWA_PLIKU, MiejsceZapisu.Glowny);
         }
 
         public static List<UrzadNadaniaFullType> Odczytaj()
         {
-            PlacowkaPocztyType[] type = Serializacja.DeSerializeObject<PlacowkaPocztyType[]>(NAZWA_PLIKU, MiejsceZapisu.Appdata);
+            PlacowkaPocztyType[] type = Serializacja.DeSerializeObject<PlacowkaPocztyType[]>(NAZWA_PLIKU, MiejsceZapisu.Glowny);
             // When deserialization returns null, the result is an empty list instead of null.
             if (type == null)
             {

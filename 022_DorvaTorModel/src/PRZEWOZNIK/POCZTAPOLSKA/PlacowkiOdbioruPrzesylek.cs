@@ -21,7 +21,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
         [Obsolete("Przenieś się na korzystanie z bazy")]
         public static PlacowkiOdbioruPrzesylek Odczytaj()
         {
-            var dane = Serializacja.DeSerializeObject<PlacowkiOdbioruPrzesylek>(PlacowkiOdbioruPrzesylek.NAZWA_PLIKU, MiejsceZapisu.Appdata);
+            var dane = Serializacja.DeSerializeObject<PlacowkiOdbioruPrzesylek>(PlacowkiOdbioruPrzesylek.NAZWA_PLIKU, MiejsceZapisu.Glowny);
             // Callers always get an instance: a null result from deserialization becomes an empty
             // set.
             if (dane == null)

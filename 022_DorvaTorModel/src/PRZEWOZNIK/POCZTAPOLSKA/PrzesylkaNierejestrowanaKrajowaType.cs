@@ -23,7 +23,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (Object.Equals(adres, value)) return;
 				adres = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Adres);
+				this.OnPropertyChanged(PropertyChangedArgs.Adres);
 			}
 		}
 
@@ -42,7 +42,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (kategoriaPrzesylki == value) return;
 				kategoriaPrzesylki = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.kategoria);
+				this.OnPropertyChanged(PropertyChangedArgs.kategoria);
 			}
 		}
 
@@ -57,7 +57,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (formatPrzesylki == value) return;
 				formatPrzesylki = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.format);
+				this.OnPropertyChanged(PropertyChangedArgs.format);
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (masaPrzesylki == value) return;
 				masaPrzesylki = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.masa);
+				this.OnPropertyChanged(PropertyChangedArgs.masa);
 			}
 		}
 

@@ -34,7 +34,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 if ((object.Equals(this.adresField, value) != true))
                 {
                     this.adresField = value;
-                    this.NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(adres)));
+                    this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(adres)));
                 }
             }
         }
@@ -48,7 +48,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 if ((object.Equals(this.nadawcaField, value) != true))
                 {
                     this.nadawcaField = value;
-                    this.NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(nadawca)));
+                    this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(nadawca)));
                 }
             }
         }
@@ -64,7 +64,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 if ((string.Equals(this.numerNadaniaField, value, StringComparison.Ordinal) != true))
                 {
                     this.numerNadaniaField = value;
-                    this.NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(numerNadania)));
+                    this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(numerNadania)));
                 }
             }
         }
@@ -78,7 +78,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 if ((string.Equals(this.sygnaturaField, value, StringComparison.Ordinal) != true))
                 {
                     this.sygnaturaField = value;
-                    this.NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(sygnatura)));
+                    this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(sygnatura)));
                 }
             }
         }
@@ -92,7 +92,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 if ((string.Equals(this.terminSprawyField, value, StringComparison.Ordinal) != true))
                 {
                     this.terminSprawyField = value;
-                    this.NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(terminSprawy)));
+                    this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(terminSprawy)));
                 }
             }
         }
@@ -106,7 +106,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 if ((string.Equals(this.rodzajField, value, StringComparison.Ordinal) != true))
                 {
                     this.rodzajField = value;
-                    this.NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(rodzaj)));
+                    this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(rodzaj)));
                 }
             }
         }
@@ -124,7 +124,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 if ((object.Equals(this.relatedToAllegroField, value) != true))
                 {
                     this.relatedToAllegroField = value;
-                    this.NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(relatedToAllegro)));
+                    this.OnPropertyChanged(new PropertyChangedEventArgs(nameof(relatedToAllegro)));
                 }
             }
         }

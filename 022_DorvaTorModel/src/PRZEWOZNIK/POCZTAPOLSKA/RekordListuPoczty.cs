@@ -937,7 +937,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             podpaczka.Wysokosc = (decimal)this.Wysokosc;
             podpaczka.Niestandard = this.Niestandard;
             if (PonadGabaryt)
-                podpaczka.DodajOpis(DodatkowePolaPodpaczki.PonadGabaryt.ToString());
+                podpaczka.DodajOpis(DodatkowePolaPodpaczki.Gabaryt.ToString());
             if (this.Ostroznie)
                 podpaczka.DodajOpis(DodatkowePolaPodpaczki.Ostroznie.ToString());
             // Only positive amounts are noted; zero or negative values add nothing to the
@@ -966,7 +966,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                     historia.Wysokosc = podpaczkaPoczty.Wysokosc;
                     historia.Niestandard = podpaczkaPoczty.Niestandard;
                     if (podpaczkaPoczty.Ponadgabaryt)
-                        historia.DodajOpis(DodatkowePolaPodpaczki.PonadGabaryt.ToString());
+                        historia.DodajOpis(DodatkowePolaPodpaczki.Gabaryt.ToString());
                     if (podpaczkaPoczty.Ostroznie)
                         historia.DodajOpis(DodatkowePolaPodpaczki.Ostroznie.ToString());
                     if (podpaczkaPoczty.Wartosc>0)
@@ -974,9 +974,9 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                     if (podpaczkaPoczty.Ubezpieczenie>0)
                         historia.DodajOpis($"{DodatkowePolaPodpaczki.Ubezpieczenie}={podpaczkaPoczty.Ubezpieczenie}");
                     if (!string.IsNullOrWhiteSpace(podpaczkaPoczty.Zawartosc))
-                        historia.DodajOpis($"{DodatkowePolaPodpaczki.Zawartosc}={podpaczkaPoczty.Zawartosc}");
+                        historia.DodajOpis($"{DodatkowePolaPodpaczki.OpisZawartosci}={podpaczkaPoczty.Zawartosc}");
                     if (!string.IsNullOrWhiteSpace(podpaczkaPoczty.Opis))
-                        historia.DodajOpis($"{DodatkowePolaPodpaczki.Zawartosc}={podpaczkaPoczty.Opis}");
+                        historia.DodajOpis($"{DodatkowePolaPodpaczki.OpisZawartosci}={podpaczkaPoczty.Opis}");
 
                     listaOut.Add(historia);
                 }

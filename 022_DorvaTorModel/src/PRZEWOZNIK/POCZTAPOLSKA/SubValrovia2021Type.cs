@@ -52,7 +52,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 }
 
                 this.pobranieField = value;
-                self.ckg(jq.Pobranie);
+                self.OnPropertyChanged(jq.Pobranie);
             }
         }
 
@@ -71,7 +71,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 }
 
                 this.ubezpieczenieField = value;
-                self.ckg(jq.Ubezpieczenie);
+                self.OnPropertyChanged(jq.Ubezpieczenie);
             }
         }
 
@@ -92,7 +92,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 }
 
                 this.masaField = value;
-                self.ckg(jq.Masa);
+                self.OnPropertyChanged(jq.Masa);
             }
         }
 
@@ -111,7 +111,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 }
 
                 this.wartoscField = value;
-                self.ckg(jq.Wartosc);
+                self.OnPropertyChanged(jq.Wartosc);
             }
         }
 
@@ -130,7 +130,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 }
 
                 this.ostroznieField = value;
-                self.ckg(jq.Ostroznie);
+                self.OnPropertyChanged(jq.Ostroznie);
             }
         }
 
@@ -150,7 +150,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 }
 
                 this.ponadGabarytField = value;
-                self.ckg(jq.PonadGabaryt);
+                self.OnPropertyChanged(jq.PonadGabaryt);
             }
         }
 
@@ -169,7 +169,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 }
 
                 this.formatField = value;
-                self.ckg(jq.Format);
+                self.OnPropertyChanged(jq.Format);
             }
         }
 
@@ -189,7 +189,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 }
 
                 this.numerPrzesylkiKlientaField = value;
-                self.ckg(jq.NumerPrzesylkiKlienta);
+                self.OnPropertyChanged(jq.NumerPrzesylkiKlienta);
             }
         }
     }

@@ -93,13 +93,13 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
         /// </summary>
         public static UstawieniaWydrukuPoczty Odczytaj()
         {
-            return Serializacja.DeSerializeObject<UstawieniaWydrukuPoczty>(NAZWA_PLIKU, MiejsceZapisu.UstawieniaAplikacji)
+            return Serializacja.DeSerializeObject<UstawieniaWydrukuPoczty>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia)
                    ?? new UstawieniaWydrukuPoczty();
         }
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.UstawieniaAplikacji);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         [field: NonSerialized]

@@ -28,7 +28,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (Object.Equals(punktNadania, value)) return;
 				punktNadania = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.PunktNadania);
+				this.OnPropertyChanged(PropertyChangedArgs.PunktNadania);
 			}
 		}
 
@@ -43,7 +43,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (Object.Equals(punktOdbioru, value)) return;
 				punktOdbioru = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.PunktOdbioru);
+				this.OnPropertyChanged(PropertyChangedArgs.PunktOdbioru);
 			}
 		}
 
@@ -60,7 +60,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 				// nothing.
 				if (Object.Equals(subPrzesylki, value)) return;
 				subPrzesylki = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.SubPrzesylki);
+				this.OnPropertyChanged(PropertyChangedArgs.SubPrzesylki);
 			}
 		}
 
@@ -75,7 +75,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (kopertaValrovia == value) return;
 				kopertaValrovia = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.KopertaValrovia);
+				this.OnPropertyChanged(PropertyChangedArgs.KopertaValrovia);
 			}
 		}
 
@@ -90,7 +90,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (godzinaDoreczenia == value) return;
 				godzinaDoreczenia = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.GodzinaDoreczenia);
+				this.OnPropertyChanged(PropertyChangedArgs.GodzinaDoreczenia);
 			}
 		}
 
@@ -105,7 +105,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (czyDoreczenieWDniu == value) return;
 				czyDoreczenieWDniu = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.CzyDoreczenieWDniu);
+				this.OnPropertyChanged(PropertyChangedArgs.CzyDoreczenieWDniu);
 			}
 		}
 
@@ -122,7 +122,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 				// raises no change.
 				if (System.DateTime.Equals(doreczenieWDniu, value)) return;
 				doreczenieWDniu = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.DoreczenieWDniu);
+				this.OnPropertyChanged(PropertyChangedArgs.DoreczenieWDniu);
 			}
 		}
 

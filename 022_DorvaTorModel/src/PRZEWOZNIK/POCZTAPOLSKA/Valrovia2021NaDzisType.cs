@@ -26,7 +26,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 				// only assigning another list does.
 				if (Object.Equals(subPrzesylki, value)) return;
 				subPrzesylki = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.SubPrzesylki);
+				this.OnPropertyChanged(PropertyChangedArgs.SubPrzesylki);
 			}
 		}
 
@@ -41,7 +41,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (odleglosc == value) return;
 				odleglosc = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Odleglosc);
+				this.OnPropertyChanged(PropertyChangedArgs.Odleglosc);
 			}
 		}
 
@@ -56,7 +56,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (obszar == value) return;
 				obszar = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Obszar);
+				this.OnPropertyChanged(PropertyChangedArgs.Obszar);
 			}
 		}
     }

@@ -35,7 +35,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 				// instance raises Pobranie; edits inside the existing one are not relayed here.
 				if (Object.Equals(pobranie, value)) return;
 				pobranie = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Pobranie);
+				this.OnPropertyChanged(PropertyChangedArgs.Pobranie);
 			}
 		}
 
@@ -50,7 +50,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (Object.Equals(potwierdzenieOdbioru, value)) return;
 				potwierdzenieOdbioru = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.PotwierdzenieOdbioru);
+				this.OnPropertyChanged(PropertyChangedArgs.PotwierdzenieOdbioru);
 			}
 		}
 
@@ -65,7 +65,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (Object.Equals(ubezpieczenie, value)) return;
 				ubezpieczenie = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Ubezpieczenie);
+				this.OnPropertyChanged(PropertyChangedArgs.Ubezpieczenie);
 			}
 		}
 
@@ -80,7 +80,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (masa == value) return;
 				masa = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Masa);
+				this.OnPropertyChanged(PropertyChangedArgs.Masa);
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (wartosc == value) return;
 				wartosc = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Wartosc);
+				this.OnPropertyChanged(PropertyChangedArgs.Wartosc);
 			}
 		}
 
@@ -114,7 +114,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (ostroznie == value) return;
 				ostroznie = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Ostroznie);
+				this.OnPropertyChanged(PropertyChangedArgs.Ostroznie);
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (ponadgabaryt == value) return;
 				ponadgabaryt = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Ponadgabaryt);
+				this.OnPropertyChanged(PropertyChangedArgs.Ponadgabaryt);
 			}
 		}
 
@@ -144,7 +144,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (format == value) return;
 				format = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Format);
+				this.OnPropertyChanged(PropertyChangedArgs.Format);
 			}
 		}
 
@@ -161,7 +161,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 				// to "" still raises a change.
 				if (string.Equals(numerPrzesylkiKlienta, value, System.StringComparison.Ordinal)) return;
 				numerPrzesylkiKlienta = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.NumerPrzesylkiKlienta);
+				this.OnPropertyChanged(PropertyChangedArgs.NumerPrzesylkiKlienta);
 			}
 		}
 
@@ -176,7 +176,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (zwrotDokumentow == value) return;
 				zwrotDokumentow = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.ZwrotDokumentow);
+				this.OnPropertyChanged(PropertyChangedArgs.ZwrotDokumentow);
 			}
 		}
 
@@ -191,7 +191,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (idDokumentyZwrotneAdresy == value) return;
 				idDokumentyZwrotneAdresy = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.IdDokumentyZwrotneAdresy);
+				this.OnPropertyChanged(PropertyChangedArgs.IdDokumentyZwrotneAdresy);
 			}
 		}
 
@@ -206,7 +206,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (epo == value) return;
 				epo = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.Epo);
+				this.OnPropertyChanged(PropertyChangedArgs.Epo);
 			}
 		}
 
@@ -221,7 +221,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (odbiorWSobote == value) return;
 				odbiorWSobote = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.OdbiorWSobote);
+				this.OnPropertyChanged(PropertyChangedArgs.OdbiorWSobote);
 			}
 		}
 
@@ -240,7 +240,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (Object.Equals(zawartoscPrzesylki, value)) return;
 				zawartoscPrzesylki = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.zawartosc);
+				this.OnPropertyChanged(PropertyChangedArgs.zawartosc);
 			}
 		}
 
@@ -255,7 +255,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (sprawdzenieZawartosciPrzezOdbiorce == value) return;
 				sprawdzenieZawartosciPrzezOdbiorce = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.SprawdzenieZawartosciPrzezOdbiorce);
+				this.OnPropertyChanged(PropertyChangedArgs.SprawdzenieZawartosciPrzezOdbiorce);
 			}
 		}
 
@@ -270,7 +270,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 			{
 				if (doRakWlasnych == value) return;
 				doRakWlasnych = value;
-				this.RaisePropertyChanged(PropertyChangedArgs.DoRakWlasnych);
+				this.OnPropertyChanged(PropertyChangedArgs.DoRakWlasnych);
 			}
 		}
 	}

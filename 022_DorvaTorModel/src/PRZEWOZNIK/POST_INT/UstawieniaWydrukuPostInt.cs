@@ -38,7 +38,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POST_INT
                     return;
 
                 formatyEtykiet = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(FormatyEtykiet));
             }
         }
 
@@ -52,7 +52,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POST_INT
                     return;
 
                 formatyDispatch = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(FormatyDispatch));
             }
         }
 

@@ -1,5 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.ModelSTD.COMON.ENUMY;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -427,6 +427,55 @@ namespace DorvaTor.Model.PRZEWOZNIK.RHENUS
         }
 
         /// <summary>
+        /// History ids of the parcels, in the order of Podpaczki, as given by ZapiszIdPodpaczek.
+        /// </summary>
+        private List<long> _idPodpaczekHistorii = new List<long>();
+
+        public int GetLiczbaPodpaczek()
+        {
+            return Podpaczki?.Count ?? 0;
+        }
+
+        /// <summary>
+        /// Identifiers are matched to parcels by position, like the parcels written to history.
+        /// </summary>
+        public void ZapiszIdPodpaczek(List<long> identyfikatory)
+        {
+            _idPodpaczekHistorii = identyfikatory != null ? new List<long>(identyfikatory) : new List<long>();
+        }
+
+        /// <summary>
+        /// One history parcel per parcel, with the history id saved for its position. Parcels
+        /// carry no number of their own, so each gets the consignment number.
+        /// </summary>
+        public override List<PodpaczkaHistorii> GetPodpaczkaHistorii()
+        {
+            var lista = new List<PodpaczkaHistorii>();
+            if (Podpaczki == null)
+            {
+                return lista;
+            }
+
+            for (int i = 0; i < Podpaczki.Count; i++)
+            {
+                PodpaczkaRhenus paczka = Podpaczki[i];
+                lista.Add(new PodpaczkaHistorii
+                {
+                    Id = i < _idPodpaczekHistorii.Count ? _idPodpaczekHistorii[i] : 0,
+                    IdListu = paczka.IdListu,
+                    Numer = NumerListu,
+                    Typ = paczka.Opakowanie.ToString(),
+                    Waga = paczka.Waga,
+                    Dlugosc = paczka.Dlugosc,
+                    Szerokosc = paczka.Szerokosc,
+                    Wysokosc = paczka.Wysokosc
+                });
+            }
+
+            return lista;
+        }
+
+        /// <summary>
         /// Collects messages from the three addresses, the list fields and every parcel, joined by
         /// newlines. Every address and parcel result is added, even one with nothing to report.
         /// </summary>

@@ -22,12 +22,12 @@ namespace DorvaTor.Model.PRZEWOZNIK.RUCH
         /// </summary>
         public static UstawieniaWydrukuPWR Odczytaj()
         {
-            return Serializacja.DeSerializeObject<UstawieniaWydrukuPWR>(NAZWA_PLIKU, MiejsceZapisu.LOGDIR) ?? new UstawieniaWydrukuPWR();
+            return Serializacja.DeSerializeObject<UstawieniaWydrukuPWR>(NAZWA_PLIKU, MiejsceZapisu.Logi) ?? new UstawieniaWydrukuPWR();
         }
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.LOGDIR);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Logi);
         }
     }
 }

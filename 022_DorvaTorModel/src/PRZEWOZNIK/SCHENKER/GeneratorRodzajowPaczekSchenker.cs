@@ -23,7 +23,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SCHENKER
         {
             // Settings are read once here; packagings saved afterwards are not seen by this
             // instance.
-            _zapisaneOpakowania = bazaUstawien.PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.ZAPISANE_OBIEKTY_PRZEWOZNIKA);
+            _zapisaneOpakowania = bazaUstawien.PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania);
         }
         public List<IObiektDoWyboru> GetWszystkie()
         {

@@ -53,7 +53,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC
 
             if (czyDoWydania)
             {
-                sbListy.AppendLine(String.Format(" AND l.SYMBOL_STATUSU = '{0}' ", StatusAplikacji.ZATWIERDZONY));
+                sbListy.AppendLine(String.Format(" AND l.SYMBOL_STATUSU = '{0}' ", StatusAplikacji.PP_PLP));
             }
             if (idListu > 0)
             {
@@ -90,11 +90,11 @@ namespace DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC
                     // Null columns fall back to LOKALNIE, NIEOKREŚLONE or DateTime.MinValue. Null
                     // text columns become empty strings, and dates are parsed with
                     // _ogolna.Kultura.
-                    list.MetodaEksportu = (tabelaListow.Rows[i]["L_METODA_EKSPORTU"] != DBNull.Value) ? (MetodaEksportuEnum)Convert.ToInt32(tabelaListow.Rows[i]["L_METODA_EKSPORTU"]) : MetodaEksportuEnum.LOKALNIE;
+                    list.MetodaEksportu = (tabelaListow.Rows[i]["L_METODA_EKSPORTU"] != DBNull.Value) ? (MetodaEksportuEnum)Convert.ToInt32(tabelaListow.Rows[i]["L_METODA_EKSPORTU"]) : MetodaEksportuEnum.Brak;
                     list.IdPms = tabelaListow.Rows[i]["L_ID_EXT"].ToString();
                     list.NumerPms = tabelaListow.Rows[i]["L_NUMER_PMS"].ToString();
                     list.NazwaBazy = tabelaListow.Rows[i]["L_NAZWA_BAZY"].ToString();
-                    list.Pms = (tabelaListow.Rows[i]["L_PMS"] != DBNull.Value) ? (Zrodlo)Convert.ToInt32(tabelaListow.Rows[i]["L_PMS"]) : Zrodlo.NIEOKREŚLONE;
+                    list.Pms = (tabelaListow.Rows[i]["L_PMS"] != DBNull.Value) ? (Zrodlo)Convert.ToInt32(tabelaListow.Rows[i]["L_PMS"]) : Zrodlo.Nieznane;
                     list.DataImportu = tabelaListow.Rows[i]["L_DATA_IMPORTU"] != DBNull.Value ? DateTime.Parse(tabelaListow.Rows[i]["L_DATA_IMPORTU"].ToString(), _ogolna.Kultura) : DateTime.MinValue;
                     list.DataEksportu = tabelaListow.Rows[i]["L_DATA_EKSPORTU"] != DBNull.Value ? DateTime.Parse(tabelaListow.Rows[i]["L_DATA_EKSPORTU"].ToString(), _ogolna.Kultura) : DateTime.MinValue;
                     list.DataZamkniecia = tabelaListow.Rows[i]["L_DATA_ZAMKNIECIA"] != DBNull.Value ? DateTime.Parse(tabelaListow.Rows[i]["L_DATA_ZAMKNIECIA"].ToString(), _ogolna.Kultura) : DateTime.MinValue;

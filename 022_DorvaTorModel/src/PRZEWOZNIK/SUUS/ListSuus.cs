@@ -456,7 +456,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SUUS {
                     dost.Wysokosc = p.Wysokosc;
                     dost.Waga = p.Waga;
 
-                    if (p.CzyPietrowanie) dost.DodajOpis(DodatkowePolaPodpaczki.CzyPietrowanie.ToString());
+                    if (p.CzyPietrowanie) dost.DodajOpis(DodatkowePolaPodpaczki.Pietrowanie.ToString());
 
                     if (p.LiczbaOpakowan > 0)
                         dost.DodajOpis(
@@ -464,7 +464,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SUUS {
 
                     if (p.LiczbaOpZwrotnych > 0)
                         dost.DodajOpis(
-                            $"{DodatkowePolaPodpaczki.LiczbaOpZwrotnych}={p.LiczbaOpZwrotnych}");
+                            $"{DodatkowePolaPodpaczki.LiczbaOpakowanZwrotnych}={p.LiczbaOpZwrotnych}");
 
                     result.Add(dost);
                 }

@@ -343,9 +343,9 @@ namespace DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK
             if (Paczka.Wartosc > 0)
                 podpaczka.DodajOpis($"{DodatkowePolaPodpaczki.Wartosc.ToString()}={Paczka.Wartosc}");
             if (!string.IsNullOrWhiteSpace(Paczka.Referencja))
-                podpaczka.DodajOpis($"{DodatkowePolaPodpaczki.Reference.ToString()}={Paczka.Referencja}");
+                podpaczka.DodajOpis($"{DodatkowePolaPodpaczki.Referencja.ToString()}={Paczka.Referencja}");
             if (!string.IsNullOrWhiteSpace(Paczka.Zawartosc))
-                podpaczka.DodajOpis($"{DodatkowePolaPodpaczki.PackageDescription.ToString()}={Paczka.Zawartosc}");
+                podpaczka.DodajOpis($"{DodatkowePolaPodpaczki.OpisZawartosci.ToString()}={Paczka.Zawartosc}");
             pal.Add(podpaczka);
             return pal;
         }

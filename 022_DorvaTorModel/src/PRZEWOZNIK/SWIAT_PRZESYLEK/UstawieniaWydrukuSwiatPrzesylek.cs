@@ -75,7 +75,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK
         {
             UstawieniaWydrukuSwiatPrzesylek result =
                 Serializacja.DeSerializeObject<UstawieniaWydrukuSwiatPrzesylek>(NAZWA_PLIKU,
-                    MiejsceZapisu.UstawieniaAplikacji);
+                    MiejsceZapisu.Ustawienia);
             // A null result from deserialization falls back to the constructor defaults, so
             // callers never receive null.
             if (result == null)
@@ -86,7 +86,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK
         public void Zapisz()
         {
             // Writes over the same file that Odczytaj reads, so the last save wins.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.UstawieniaAplikacji);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.TBA
         }
         public ListTba(DateTime dataEksportu, DateTime dataimportu, DateTime dataNadania, DateTime dataZamkniecia, FormaPlatnosciTba formaPlatnosci, int id, string idPMS, string mpk, string nazwaBazyDanychPMS, string numerKuriera, string numerPrzesylki, string numerZamkniecia, string numerZewnetrzny, OdbiorcaTba odbiorca, RodzajPlatnikaTba placi, PlatnikTba platnik, Zrodlo pms, string podpisNadawcy, RodzajPrzesylkiTba rodzajPrzesylki, RekordStatusu status, UslugiTba uslugi, NadawcaTba nadawca, string uwagi, string numerDokumentuZrodlowego, DateTime dataWystawieniaDokumentuZrodlowego)
         {
-            MetodaEksportu = MetodaEksportuEnum.Dokument;
+            MetodaEksportu = MetodaEksportuEnum.TBA;
             DataEksportu = dataEksportu;
             DataImportu = dataimportu;
             DataNadania = dataNadania;
@@ -208,6 +208,56 @@ namespace DorvaTor.Model.PRZEWOZNIK.TBA
         public void SetPaczki(List<PaczkaTba> paczki)
         {
             Paczki = paczki;
+        }
+
+        /// <summary>
+        /// History ids of the parcels, in the order of Paczki, as given by ZapiszIdPodpaczek.
+        /// </summary>
+        private List<long> _idPodpaczekHistorii = new List<long>();
+
+        public int GetLiczbaPodpaczek()
+        {
+            return Paczki?.Count ?? 0;
+        }
+
+        /// <summary>
+        /// Identifiers are matched to parcels by position, like the parcels written to history.
+        /// </summary>
+        public void ZapiszIdPodpaczek(List<long> identyfikatory)
+        {
+            _idPodpaczekHistorii = identyfikatory != null ? new List<long>(identyfikatory) : new List<long>();
+        }
+
+        /// <summary>
+        /// One history parcel per parcel, with the history id saved for its position. A null or
+        /// empty parcel list gives an empty result.
+        /// </summary>
+        public override List<PodpaczkaHistorii> GetPodpaczkaHistorii()
+        {
+            var lista = new List<PodpaczkaHistorii>();
+            if (Paczki == null)
+            {
+                return lista;
+            }
+
+            for (int i = 0; i < Paczki.Count; i++)
+            {
+                PaczkaTba paczka = Paczki[i];
+                lista.Add(new PodpaczkaHistorii
+                {
+                    Id = i < _idPodpaczekHistorii.Count ? _idPodpaczekHistorii[i] : 0,
+                    IdListu = paczka.IdListu,
+                    Numer = paczka.NumerPodpaczki,
+                    Typ = paczka.Rodzaj.ToString(),
+                    Waga = paczka.Waga,
+                    Dlugosc = paczka.Dlugosc,
+                    Szerokosc = paczka.Szerokosc,
+                    Wysokosc = paczka.Wysokosc,
+                    Niestandard = paczka.CzyKsztalt
+                });
+            }
+
+            return lista;
         }
         public void UstawJakoWyeksportowany(string numerListu)
         {

@@ -163,7 +163,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.TBA
         {
             // When deserialization yields null, defaults are used instead. Callers always get an
             // instance and never need a null check.
-            var ustawienia = Serializacja.DeSerializeObject<UstawieniaTba>(NAZWA_PLIKU, MiejsceZapisu.AppData);
+            var ustawienia = Serializacja.DeSerializeObject<UstawieniaTba>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 
             if (ustawienia == null)
             {
@@ -180,7 +180,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.TBA
         {
             // Save writes to the same file name and location that Odczytaj reads. Renaming
             // NAZWA_PLIKU would leave previously saved settings unread.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

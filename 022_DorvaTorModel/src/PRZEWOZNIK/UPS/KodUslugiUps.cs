@@ -139,10 +139,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
             // Only the courier and access point methods are supported. Any other method throws.
             switch (metoda)
             {
-                case MetodaEksportuEnum.UPS_KURIER:
+                case MetodaEksportuEnum.Ups:
                     return WyznaczDozwoloneUslugi(kodKrajuOdbiorcy, zmapowaneUslugiKurierskie, GetDostepneKody());
 
-                case MetodaEksportuEnum.UPS_NST_ACCESS_POINT:
+                case MetodaEksportuEnum.UpsAccessPoint:
                     return WyznaczDozwoloneUslugi(kodKrajuOdbiorcy, zmapowaneUslugiAccessPoint,
                         GetDostepneKodyAccessPoint());
 
@@ -172,10 +172,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
 
             switch (metoda)
             {
-                case MetodaEksportuEnum.UPS_KURIER:
+                case MetodaEksportuEnum.Ups:
                     return WeryfikujCzyDozwolona(wybranaUsluga, kodKraju, dozwoloneUslugiKurierskie);
 
-                case MetodaEksportuEnum.UPS_NST_ACCESS_POINT:
+                case MetodaEksportuEnum.UpsAccessPoint:
                     return WeryfikujCzyDozwolona(wybranaUsluga, kodKraju, dozwoloneUslugiAccessPoint);
 
                 default:
@@ -217,10 +217,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
         {
             switch (metoda)
             {
-                case MetodaEksportuEnum.UPS_KURIER:
+                case MetodaEksportuEnum.Ups:
                     return GetDomyslna(kodKraju, uslugiKurierskie);
 
-                case MetodaEksportuEnum.UPS_NST_ACCESS_POINT:
+                case MetodaEksportuEnum.UpsAccessPoint:
                     return GetDomyslna(kodKraju, uslugiAccessPoint);
 
                 default:

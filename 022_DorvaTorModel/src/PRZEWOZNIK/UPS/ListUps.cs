@@ -302,8 +302,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
 			// can misread the amount.
 			Uslugi.KwotaPobrania = ((!(dr["POBRANIE"] != DBNull.Value)) ? 0m : Convert.ToDecimal(dr["POBRANIE"].ToString()));
 			Uslugi.WalutaPobrania = dr["POBRANIE_WALUTA"].ToString();
-			// A missing return format falls back to FlagPrivate1.
-			Uslugi.FormatZwrotuPobrania = ((dr["POBRANIE_FORMA"] != DBNull.Value) ? ((FormaZwrotuPobraniaUps)Convert.ToInt32(dr["POBRANIE_FORMA"])) : FormaZwrotuPobraniaUps.FlagPrivate1);
+			// A missing return format falls back to Cash.
+			Uslugi.FormatZwrotuPobrania = ((dr["POBRANIE_FORMA"] != DBNull.Value) ? ((FormaZwrotuPobraniaUps)Convert.ToInt32(dr["POBRANIE_FORMA"])) : FormaZwrotuPobraniaUps.Cash);
 			Uslugi.ZwrotDokumentow = dr["ZWROT_DOK"].ToString() == "1";
 			Uslugi.DoreczenieWSobote = dr["DOR_W_SOB"].ToString() == "1";
 			PunktOdbioru = new PlacowkaUps();
@@ -384,7 +384,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
 					// the form key=amount currency; zero or negative values add nothing.
 					if (podpaczki.DeklarowanaWartosc > 0m)
 					{
-						podpaczkaHistorii.DodajOpis($"{DodatkowePolaPodpaczki.Zawartosc}={podpaczki.DeklarowanaWartosc} {podpaczki.WalutaDeklarowanejWartosci}");
+						podpaczkaHistorii.DodajOpis($"{DodatkowePolaPodpaczki.OpisZawartosci}={podpaczki.DeklarowanaWartosc} {podpaczki.WalutaDeklarowanejWartosci}");
 					}
 					list.Add(podpaczkaHistorii);
 				}

@@ -125,7 +125,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
         /// </summary>
         public static UstawieniaWydrukuUps Odczytaj()
         {
-            return Serializacja.DeSerializeObject<UstawieniaWydrukuUps>(NAZWA_PLIKU, MiejsceZapisu.LokalnyAppData) ?? new UstawieniaWydrukuUps();
+            return Serializacja.DeSerializeObject<UstawieniaWydrukuUps>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuUps();
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
         /// </summary>
         public void Zapisz()
         {
-             Serializacja.SerializeObject(this,NAZWA_PLIKU, MiejsceZapisu.LokalnyAppData);
+             Serializacja.SerializeObject(this,NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

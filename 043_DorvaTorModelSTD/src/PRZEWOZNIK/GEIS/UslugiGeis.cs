@@ -711,6 +711,22 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             }
         }
 
+        /// <summary>
+        /// Telephone notice of the delivery given to the recipient only (USL_AVIS_DOST_RECIPIENT_ONLY).
+        /// </summary>
+        private bool _awizacjaTelefonicznaODostawieTylkoDlaOdbiorcy;
+
+        public bool AwizacjaTelefonicznaODostawieTylkoDlaOdbiorcy
+        {
+            get { return _awizacjaTelefonicznaODostawieTylkoDlaOdbiorcy; }
+            set
+            {
+                if (_awizacjaTelefonicznaODostawieTylkoDlaOdbiorcy == value) return;
+                _awizacjaTelefonicznaODostawieTylkoDlaOdbiorcy = value;
+                OnPropertyChanged(ig.AwizacjaTelefonicznaODostawieTylkoDlaOdbiorcy);
+            }
+        }
+
 
         /// <summary>
         /// The attribute keeps the event's backing field out of serialization. Otherwise every

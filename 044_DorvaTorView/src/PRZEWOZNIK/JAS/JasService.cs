@@ -6,7 +6,7 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.JAS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;

@@ -19,7 +19,7 @@ using DorvaTor.Model.PRZEWOZNIK.PEKAES;
 using DorvaTor.External.Pekaes;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.External.Jas;
-using DorvaTor.Model.PRZEWOZNIK.JAS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using DorvaTor.External.SkyLogistic;
 using DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC;
 using DorvaTor.External.GlsDe;

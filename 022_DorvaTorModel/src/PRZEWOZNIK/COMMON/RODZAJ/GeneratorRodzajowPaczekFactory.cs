@@ -2,6 +2,7 @@ using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
+using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
 using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
@@ -39,16 +40,16 @@ namespace DorvaTor.Model.PRZEWOZNIK.COMMON.RODZAJ
             // Must list exactly the interfaces handled in Get. Any other value makes Get throw.
             return new List<InterfejsPrzewoznika>()
             {
-                InterfejsPrzewoznika.SchenkerKonto,
-                InterfejsPrzewoznika.Dhl24Konto,
-                InterfejsPrzewoznika.FedexKonto,
-                InterfejsPrzewoznika.GeisKonto,
-                InterfejsPrzewoznika.InPostKonto,
-                InterfejsPrzewoznika.JasFbgKonto,
-                InterfejsPrzewoznika.RabenKonto,
-                InterfejsPrzewoznika.WzaKonto,
-                InterfejsPrzewoznika.PolKurierKonto,
-                InterfejsPrzewoznika.PharmalinkKonto
+                InterfejsPrzewoznika.Schenker,
+                InterfejsPrzewoznika.Dhl,
+                InterfejsPrzewoznika.FedEx,
+                InterfejsPrzewoznika.Geis,
+                InterfejsPrzewoznika.InPostWebTrucker,
+                InterfejsPrzewoznika.JasFbg,
+                InterfejsPrzewoznika.Raben,
+                InterfejsPrzewoznika.WysylamZAllegro,
+                InterfejsPrzewoznika.Polkurier,
+                InterfejsPrzewoznika.Pharmalink
             };
         }
 
@@ -56,15 +57,15 @@ namespace DorvaTor.Model.PRZEWOZNIK.COMMON.RODZAJ
         {
             switch (interfejs)
             {
-                case InterfejsPrzewoznika.Dhl24Konto:
+                case InterfejsPrzewoznika.Dhl:
                     {
                         return new GeneratorRodzajowPaczekDhl24();
                     }
-                case InterfejsPrzewoznika.FedexKonto:
+                case InterfejsPrzewoznika.FedEx:
                     {
                         return new GeneratorRodzajowPaczekFedEx();
                     }
-                case InterfejsPrzewoznika.GeisKonto:
+                case InterfejsPrzewoznika.Geis:
                     {
                         // Reads all dictionary values and keeps the active ones with IdSlownika
                         // 119. They are read once here, so later dictionary changes need a new
@@ -75,37 +76,37 @@ namespace DorvaTor.Model.PRZEWOZNIK.COMMON.RODZAJ
                         // Each entry is passed through an explicit cast to WartoscSlownikaNazwa.
                         return new GeneratorRodzajowPaczekGeis(opakowania.Select(x => (WartoscSlownikaNazwa)x).ToList());
                     }
-                case InterfejsPrzewoznika.InPostKonto:
+                case InterfejsPrzewoznika.InPostWebTrucker:
                     {
                         return new GeneratorRodzajowPaczekInPostWebTrucker();
                     }
-                case InterfejsPrzewoznika.SchenkerKonto:
+                case InterfejsPrzewoznika.Schenker:
                     {
                         // Schenker and JasFbg receive the settings base itself rather than values
                         // read here.
                         return new GeneratorRodzajowPaczekSchenker(_bazaUstawien);
                     }
-                case InterfejsPrzewoznika.JasFbgKonto:
+                case InterfejsPrzewoznika.JasFbg:
                     {
                         return new GeneratorRodzajowPaczekJasFbg(_bazaUstawien);
                     }
-                case InterfejsPrzewoznika.PolKurierKonto:
+                case InterfejsPrzewoznika.Polkurier:
                     {
                         return new GeneratorRodzajowPaczekPolkurier();
                     }
-                case InterfejsPrzewoznika.PharmalinkKonto:
+                case InterfejsPrzewoznika.Pharmalink:
                     {
                         return new GeneratorRodzajowPaczekPharmalink();
                     }
-                case InterfejsPrzewoznika.WzaKonto:
+                case InterfejsPrzewoznika.WysylamZAllegro:
                     {
                         return new GeneratorRodzajowPaczekWza();
                     }
-                case InterfejsPrzewoznika.RabenKonto:
+                case InterfejsPrzewoznika.Raben:
                     {
                         // Reads the Raben packaging dictionary of the current profile and passes
                         // on only its active entries.
-                        SlownikOpakowanRaben slownik = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.SlownikOpakowanRaben);
+                        SlownikOpakowanRaben slownik = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.RabenSlownikOpakowan);
                         return new GeneratorRodzajowPaczekRaben(slownik.GetAktywne());
                     }
                 default:

@@ -17,10 +17,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL.KONWERTERY
             {
                 ID = 0,
                 IdPms = list.ID.ToString(),   // ID rekorodu w systemie pms
-                Pms = Zrodlo.InnaAplikacja,
+                Pms = Zrodlo.Inne,
                 NumerPms = list.NumerListu,   // numer listu
                 NazwaBazy = string.Empty,   // Nazwa bazy w PMS
-                MetodaEksportu = MetodaEksportuEnum.PMS,  // Metoda eksportu
+                MetodaEksportu = MetodaEksportuEnum.Dhl24Zwrot,  // Metoda eksportu
                 DataWygasniecia = DateTime.Today.AddDays(ustawienia.LiczbaDniWaznosciEtykietyZwrotnej),
                 Nadawca = list.Odbiorca,
                 Odbiorca = list.Nadawca,

@@ -1,5 +1,5 @@
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
-using DorvaTor.Model.PRZEWOZNIK.DHL.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.Utils;
 

@@ -16,10 +16,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL.KONWERTERY
             ListZwrotnyDhl zwrot = new ListZwrotnyDhl();
             zwrot.ID = 0;
             zwrot.IdPms = list.ID.ToString();
-            zwrot.Pms = Zrodlo.InnaAplikacja;
+            zwrot.Pms = Zrodlo.Inne;
             zwrot.NumerPms = list.NumerListu;
             zwrot.NazwaBazy = string.Empty;
-            zwrot.MetodaEksportu = MetodaEksportuEnum.PMS;
+            zwrot.MetodaEksportu = MetodaEksportuEnum.Dhl24Zwrot;
             zwrot.DataWygasniecia = DateTime.Today.AddDays(ustawienia.LiczbaDniWaznosciEtykietyZwrotnej);
             zwrot.Nadawca = list.Odbiorca;
 

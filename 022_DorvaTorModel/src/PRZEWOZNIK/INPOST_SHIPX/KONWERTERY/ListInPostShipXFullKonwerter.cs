@@ -31,10 +31,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.KONWERTERY
         public static ListInPostShipX Konwertuj(ListInPostShipXFull full)
         {
             if (full.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostKurier) return KonwertujKurier(full);
-            if (full.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostPaczkomaty) return KonwertujPaczkomaty(full);
-            if (full.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostPaczkomatyAllegro) return KonwertujPaczkomatyAllegro(full);
-            if (full.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostMiniPaczkaAllegro) return KonwertujMiniPaczkeAllegro(full);
-            if (full.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostKurierAllegro) return KonwertujKurierAllegro(full);
+            if (full.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXPaczkomaty) return KonwertujPaczkomaty(full);
+            if (full.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXAllegroPaczkomaty) return KonwertujPaczkomatyAllegro(full);
+            if (full.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXAllegroPolecony) return KonwertujMiniPaczkeAllegro(full);
+            if (full.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXAllegroKurier) return KonwertujKurierAllegro(full);
 
             throw new NotImplementedException($"Nie ma metody konwersji listu typu: {full.MetodaEksportu}");
         }

@@ -1,6 +1,7 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using System;
+using StanOdpowiedziPobraniaPlikow = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPlikow;
 
 namespace DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY
 {

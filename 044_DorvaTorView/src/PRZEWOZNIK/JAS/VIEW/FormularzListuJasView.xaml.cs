@@ -1,5 +1,5 @@
 using System.Windows;
-using DorvaTor.Model.PRZEWOZNIK.JAS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.COMON.ENUMS;

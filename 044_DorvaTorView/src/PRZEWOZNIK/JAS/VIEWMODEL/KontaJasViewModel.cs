@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.PRZEWOZNIK.JAS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON;

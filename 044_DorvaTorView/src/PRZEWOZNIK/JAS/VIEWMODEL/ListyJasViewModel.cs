@@ -6,8 +6,8 @@ using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
-using DorvaTor.Model.PRZEWOZNIK.JAS;
-using DorvaTor.Model.PRZEWOZNIK.JAS.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.JAS.INTERFEJSY;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON;
@@ -33,11 +33,11 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 	[System.Serializable]
 	public class ListyJasViewModel : DorvaTor.View.PRZEWOZNIK.COMON.ModulKurieraViewModelBase
 	{
-		private DorvaTor.Model.PRZEWOZNIK.JAS.INTERFEJSY.IHistoriaJasFbg _historiaJas;
+		private DorvaTor.ModelSTD.PRZEWOZNIK.JAS.INTERFEJSY.IHistoriaJasFbg _historiaJas;
 		private DorvaTor.Model.INTERFEJSY.IHistoriaDodajList _historiaDodajList;
 		private DorvaTor.Model.INTERFEJSY.IHistoriaSlownikPaczek _slownikpaczek;
-		private DorvaTor.Model.PRZEWOZNIK.JAS.KontaJas _konta;
-		private DorvaTor.Model.PRZEWOZNIK.JAS.UstawieniaWydrukuJas _ustawieniaWydruku;
+		private DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontaJas _konta;
+		private DorvaTor.ModelSTD.PRZEWOZNIK.JAS.UstawieniaWydrukuJas _ustawieniaWydruku;
 		private DorvaTor.External.Jas.ApiJasService _api;
 		private DorvaTor.Model.INTERFEJSY.IWindowService _windowService;
 		private DorvaTor.Model.INTERFEJSY.IMessageBoxService _messageService;
@@ -51,12 +51,12 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		private DorvaTor.ModelSTD.POWIADOMIENIA.IPowiadomieniaService _powiadomienia;
 
 		private DorvaTor.Model.COMON.FiltryAplikacji _filtry;
-		private System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany> _wyswietloneListy;
-		private DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany _wybranyList;
-		private System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.JAS.KontoJas> _dostepneKonta;
-		private DorvaTor.Model.PRZEWOZNIK.JAS.KontoJas _wybraneKonto;
+		private System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany> _wyswietloneListy;
+		private DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany _wybranyList;
+		private System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas> _dostepneKonta;
+		private DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas _wybraneKonto;
 
-		public ListyJasViewModel(DorvaTor.Model.PRZEWOZNIK.JAS.INTERFEJSY.IHistoriaJasFbg historiaJas, DorvaTor.Model.INTERFEJSY.IWindowService windowService, DorvaTor.Model.INTERFEJSY.IMessageBoxService messageService, DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych bazaUstawienPlikowych, DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien bazaUstawien, DorvaTor.Model.PRZEWOZNIK.FORMULARZ.IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, DorvaTor.Model.COMON.FiltryAplikacji filtry, DorvaTor.Model.INTERFEJSY.IHistoriaDodajList historiaDodajList, DorvaTor.Model.INTERFEJSY.IHistoriaSlownikPaczek slownikpaczek, DorvaTor.Model.INTERFEJSY.IHistoriaDodajDaneListu historiaDodajDaneListu, DorvaTor.Model.HISTORIA.IHistoriaManifest numerManifestu, DorvaTor.Model.INTERFEJSY.IZmianaStatusuNaZamkniety zamykanie, DorvaTor.Model.HISTORIA.Historia historiaDoPowiadomien, DorvaTor.ModelSTD.POWIADOMIENIA.IPowiadomieniaService powiadomienia)
+		public ListyJasViewModel(DorvaTor.ModelSTD.PRZEWOZNIK.JAS.INTERFEJSY.IHistoriaJasFbg historiaJas, DorvaTor.Model.INTERFEJSY.IWindowService windowService, DorvaTor.Model.INTERFEJSY.IMessageBoxService messageService, DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych bazaUstawienPlikowych, DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien bazaUstawien, DorvaTor.Model.PRZEWOZNIK.FORMULARZ.IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, DorvaTor.Model.COMON.FiltryAplikacji filtry, DorvaTor.Model.INTERFEJSY.IHistoriaDodajList historiaDodajList, DorvaTor.Model.INTERFEJSY.IHistoriaSlownikPaczek slownikpaczek, DorvaTor.Model.INTERFEJSY.IHistoriaDodajDaneListu historiaDodajDaneListu, DorvaTor.Model.HISTORIA.IHistoriaManifest numerManifestu, DorvaTor.Model.INTERFEJSY.IZmianaStatusuNaZamkniety zamykanie, DorvaTor.Model.HISTORIA.Historia historiaDoPowiadomien, DorvaTor.ModelSTD.POWIADOMIENIA.IPowiadomieniaService powiadomienia)
 		{
 			_historiaJas = historiaJas;
 			_windowService = windowService;
@@ -74,8 +74,8 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			_powiadomienia = powiadomienia;
 			// The same setting kind 74 is read again after the accounts window saves, so both
 			// places must stay in step.
-			_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.Model.PRZEWOZNIK.JAS.KontaJas>((DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia)74);
-			DostepneKonta = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.JAS.KontoJas>(_konta.Konta);
+			_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontaJas>((DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia)74);
+			DostepneKonta = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas>(_konta.Konta);
 			// An account without a default resolves through an empty Id, so WybraneKonto may start
 			// as null and every command guarded by CanX stays disabled.
 			WybraneKonto = _konta.GetKonto(_konta.GetDomyslneKonto()?.Id ?? string.Empty);
@@ -95,8 +95,8 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			ZmienUstawienieDatyExecute(Filtry.JasWybranyFiltrDaty);
 			// The print settings are loaded once here; later printing uses this copy until
 			// OtworzUstawieniaWydrukuExecute replaces it.
-			_ustawieniaWydruku = _bazaUstawienPlikowych.ZPliku<DorvaTor.Model.PRZEWOZNIK.JAS.UstawieniaWydrukuJas>(DorvaTor.Model.PRZEWOZNIK.JAS.UstawieniaWydrukuJas.NAZWA_PLIKU);
-			WyswietloneListy = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany>();
+			_ustawieniaWydruku = _bazaUstawienPlikowych.ZPliku<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.UstawieniaWydrukuJas>(DorvaTor.ModelSTD.PRZEWOZNIK.JAS.UstawieniaWydrukuJas.NAZWA_PLIKU);
+			WyswietloneListy = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany>();
 		}
 		public DorvaTor.Model.COMON.FiltryAplikacji Filtry
 		{
@@ -117,7 +117,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				RaisePropertyChanged(nameof(Filtry));
 			}
 		}
-		public System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany> WyswietloneListy
+		public System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany> WyswietloneListy
 		{
 			get
 			{
@@ -138,7 +138,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				RaisePropertyChanged(nameof(WyswietloneListy));
 			}
 		}
-		public DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany WybranyList
+		public DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany WybranyList
 		{
 			get
 			{
@@ -159,7 +159,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				RaisePropertyChanged(nameof(WybranyList));
 			}
 		}
-		public System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.JAS.KontoJas> DostepneKonta
+		public System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas> DostepneKonta
 		{
 			get
 			{
@@ -178,7 +178,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				RaisePropertyChanged(nameof(DostepneKonta));
 			}
 		}
-		public DorvaTor.Model.PRZEWOZNIK.JAS.KontoJas WybraneKonto
+		public DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas WybraneKonto
 		{
 			get
 			{
@@ -218,7 +218,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		{
 			// Changing account clears the shown consignments, so labels are never fetched through
 			// the new account's service for rows loaded under the old one.
-			WyswietloneListy = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany>();
+			WyswietloneListy = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany>();
 			// Every label download goes through this instance, so it must be rebuilt whenever the
 			// account changes.
 			_api = new DorvaTor.External.Jas.ApiJasService(WybraneKonto);
@@ -240,11 +240,11 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		{
 			// The list is cleared first, so if GetListyJas throws, the screen is left empty rather
 			// than showing stale rows.
-			WyswietloneListy = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany>();
+			WyswietloneListy = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany>();
 			// The first flag asks only for consignments without a manifest, the second for all of
 			// them. A filter value equal to neither constant passes both as false.
-			System.Collections.Generic.List<DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany> listy = _historiaJas.GetListyJas(Filtry.JasWybranyFiltrPobierania == BezManifestu, Filtry.JasWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
-			WyswietloneListy = DorvaTor.ModelSTD.ROZSZEZENIA.CollectionExtension.ToObservableCollection<DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany>(listy);
+			System.Collections.Generic.List<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany> listy = _historiaJas.GetListyJas(Filtry.JasWybranyFiltrPobierania == BezManifestu, Filtry.JasWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
+			WyswietloneListy = DorvaTor.ModelSTD.ROZSZEZENIA.CollectionExtension.ToObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany>(listy);
 		}
 		public System.Windows.Input.ICommand OtowrzUstawieniaDostepu
 		{
@@ -264,14 +264,14 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			{
 				// Reloaded from storage so that the accounts list and default account reflect what
 				// the accounts window saved.
-				_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.Model.PRZEWOZNIK.JAS.KontaJas>((DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia)74);
-				DostepneKonta = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.JAS.KontoJas>(_konta.Konta);
+				_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontaJas>((DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia)74);
+				DostepneKonta = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas>(_konta.Konta);
 				if (WybraneKonto != null)
 				{
 					// Re-selects the account by Id among the freshly loaded objects. If it was
 					// deleted, the selection becomes null, and the setter does not rebuild _api
 					// because only WybranoKontoExecute does that.
-					WybraneKonto = DostepneKonta.FirstOrDefault((DorvaTor.Model.PRZEWOZNIK.JAS.KontoJas x) => x.Id == WybraneKonto.Id);
+					WybraneKonto = DostepneKonta.FirstOrDefault((DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas x) => x.Id == WybraneKonto.Id);
 				}
 			}
 		}
@@ -286,7 +286,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		public void OtworzUstawieniaWydrukuExecute()
 		{
 			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj((DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji)4904);
-			DorvaTor.Model.PRZEWOZNIK.JAS.UstawieniaWydrukuJas ustawieniaWydruku = _bazaUstawienPlikowych.ZPliku<DorvaTor.Model.PRZEWOZNIK.JAS.UstawieniaWydrukuJas>(DorvaTor.Model.PRZEWOZNIK.JAS.UstawieniaWydrukuJas.NAZWA_PLIKU);
+			DorvaTor.ModelSTD.PRZEWOZNIK.JAS.UstawieniaWydrukuJas ustawieniaWydruku = _bazaUstawienPlikowych.ZPliku<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.UstawieniaWydrukuJas>(DorvaTor.ModelSTD.PRZEWOZNIK.JAS.UstawieniaWydrukuJas.NAZWA_PLIKU);
 			UstawieniaWydrukuJasViewModel ustawienia = new UstawieniaWydrukuJasViewModel(ustawieniaWydruku);
 			_windowService.ShowWindow(ustawienia, "JAS FBG - wydruki");
 			// The new settings are kept in memory and written to the file only when the window
@@ -325,7 +325,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		public void DrukujListyZbiorczoExecute()
 		{
 			// Only ticked rows are printed, not the highlighted WybranyList.
-			System.Collections.Generic.List<DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany> listyDoWydruku = WyswietloneListy.Where(x => x.Zaznaczony).ToList();
+			System.Collections.Generic.List<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany> listyDoWydruku = WyswietloneListy.Where(x => x.Zaznaczony).ToList();
 			if (!listyDoWydruku.Any())
 			{
 				_messageService.Show("Nie zaznaczono żadnych pozycji do wydruku", "Drukowanie LP", MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -333,7 +333,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			}
 			// Each consignment is printed independently; a failed download for one shows an error
 			// and the loop carries on with the next.
-			foreach (DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany list in listyDoWydruku)
+			foreach (DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany list in listyDoWydruku)
 			{
 				DrukujEtykiete(list);
 			}
@@ -383,19 +383,19 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj((DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji)4902);
 			DorvaTor.ModelSTD.COMMON.DaneZrodla dane = DorvaTor.ModelSTD.COMMON.DaneZrodla.Reczne();
 			DorvaTor.Model.INTERFEJSY.IZapisywanieDanychListu dodawanie = DorvaTor.Model.PRZEWOZNIK.COMMON.ZapisywanieDanychListuFactory.Get(_bazaUstawien, _historiaDodajDaneListu);
-			DorvaTor.Model.PRZEWOZNIK.JAS.ListJas list = new DorvaTor.Model.PRZEWOZNIK.JAS.ListJas();
+			DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJas list = new DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJas();
 			list.ZapiszDaneZrodla(dane, System.DateTime.Now, WybraneKonto);
 			// Export method 86 and the empty recipient and unloading objects give the manual form
 			// a blank consignment bound to the selected account.
 			list.MetodaEksportu = (DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum)86;
 			list.MiejsceZaladunku = WybraneKonto.MiejsceZaladunku;
-			list.MiejsceRozladunku = new DorvaTor.Model.PRZEWOZNIK.JAS.KontrahentJas();
-			list.Odbiorca = new DorvaTor.Model.PRZEWOZNIK.JAS.KontrahentJas();
-			list.FrachtOplaca = DorvaTor.Model.PRZEWOZNIK.JAS.ENUMS.PlatnikJasEnum.ODBIORCA;
-			list.Pobranie = new DorvaTor.Model.PRZEWOZNIK.JAS.PobranieJas();
-			list.Uslugi = new DorvaTor.Model.PRZEWOZNIK.JAS.UslugiJas();
-			list.Paczki = new System.Collections.Generic.List<DorvaTor.Model.PRZEWOZNIK.JAS.PaczkaJas>();
-			list.DokumentyZwrotne = new System.Collections.Generic.List<DorvaTor.Model.PRZEWOZNIK.JAS.DokumentJas>();
+			list.MiejsceRozladunku = new DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontrahentJas();
+			list.Odbiorca = new DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontrahentJas();
+			list.FrachtOplaca = DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ENUMS.PlatnikJasEnum.Odbiorca;
+			list.Pobranie = new DorvaTor.ModelSTD.PRZEWOZNIK.JAS.PobranieJas();
+			list.Uslugi = new DorvaTor.ModelSTD.PRZEWOZNIK.JAS.UslugiJas();
+			list.Paczki = new System.Collections.Generic.List<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.PaczkaJas>();
+			list.DokumentyZwrotne = new System.Collections.Generic.List<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.DokumentJas>();
 			list.DataNadania = System.DateTime.Now;
 			list.GodzinaNadania = "00:00";
 			// The default delivery is the next calendar day, with both times set to "00:00" as
@@ -419,7 +419,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		}
 		private void GenerujDokumentPrzekazaniaPaczekExecute()
 		{
-			System.Collections.Generic.List<DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany> listyDoWydruku = WyswietloneListy.Where(x => x.Zaznaczony).ToList();
+			System.Collections.Generic.List<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany> listyDoWydruku = WyswietloneListy.Where(x => x.Zaznaczony).ToList();
 			if (!listyDoWydruku.Any())
 			{
 				_messageService.Show("Zaznacz listy do załaczenia na manifeście.", "Przygotowanie manifestu", MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -436,7 +436,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			// One timestamp is shared by all consignments on this manifest, so their closing dates
 			// match exactly.
 			System.DateTime dataZamkniecia = System.DateTime.Now;
-			foreach (DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany listJas in listyDoWydruku)
+			foreach (DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany listJas in listyDoWydruku)
 			{
 				// The displayed row is updated as well as the stored status, so the grid shows the
 				// closure without reloading.
@@ -452,7 +452,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujDpp(plikZestawienia, _ustawieniaWydruku.WysylajDppDoDrukarki, _ustawieniaWydruku.NazwaDrukarkiDpp, _ustawieniaWydruku.LiczbaKopiiDpp, DorvaTor.Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
 		}
 
-		private void DrukujEtykiete(DorvaTor.Model.PRZEWOZNIK.JAS.ListJasWyswietlany zaznaczony)
+		private void DrukujEtykiete(DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany zaznaczony)
 		{
 			DorvaTor.Model.COMON.StanOdpowiedziPobraniaPliku odpowiedzEtykieta = _api.PobierzEtykiete(zaznaczony.IdOperatora, _ustawieniaWydruku.FormatEtykiety);
 			// If the main label fails, the second label is not attempted.
