@@ -113,7 +113,7 @@ namespace DorvaTor.External.PharmaLink
                     return stan;
                 }
 
-                stan.Status = StatusPrzygotowaniaListu.Wygenerowano;
+                stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                 stan.NumerListu = wynik.p_list_wstaw.numer.PustaAlboWartoscTrim();
                 list.WyznaczonaTrasa = wynik.p_list_wstaw.trasa.PustaAlboWartoscTrim();
                 return stan;
@@ -122,7 +122,7 @@ namespace DorvaTor.External.PharmaLink
             {
                 Loger.Instance.ZalogujBlad(exc);
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                stan.Status = StatusPrzygotowaniaListu.Chwilowy_Blad;
+                stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add($"{exc.Code?.SubCode} ({exc.Code?.Name})");
                 stan.Bledy.Add(exc.GetWszysktieMessage());
                 return stan;
@@ -182,7 +182,7 @@ namespace DorvaTor.External.PharmaLink
                 // A response that is not valid base64 throws FormatException, which is caught
                 // below and returned as an error.
                 wynik.Plik.Zawartosc = Convert.FromBase64String(response);
-                wynik.Plik.Rodzaj = RodzajPlikuEtykiety.Plik_PDF;
+                wynik.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 return wynik;
             }
             catch (Exception exc)

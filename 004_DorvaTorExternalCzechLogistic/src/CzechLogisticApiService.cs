@@ -46,7 +46,7 @@ namespace DorvaTor.External.CzechLogistic
             {
                 if (string.IsNullOrWhiteSpace(list.Odbiorca.KodKraju))
                 {
-                    response.Status = StatusPrzygotowaniaListu.Bledny;
+                    response.Status = StatusPrzygotowaniaListu.Blad;
                     response.Bledy.Add("Brak podanego kodu kraju odbiorcy");
                     return response;
                 }
@@ -63,7 +63,7 @@ namespace DorvaTor.External.CzechLogistic
                     else
                     {
                         response.Bledy.AddRange(bledy);
-                        response.Status = StatusPrzygotowaniaListu.Bledny;
+                        response.Status = StatusPrzygotowaniaListu.Blad;
                         return response;
                     }
                 }
@@ -81,14 +81,14 @@ namespace DorvaTor.External.CzechLogistic
                 //{ "status": 422, "message": "Insufficient quota", "parcel": null }
                 if (createParcelResponse == null)
                 {
-                    response.Status = StatusPrzygotowaniaListu.Bledny;
+                    response.Status = StatusPrzygotowaniaListu.Blad;
                     response.Bledy.Add($"Nie udało się odczytać treści komunikatu: " + responseString);
                     return response;
                 }
 
                 if (wystapilBlad)
                 {
-                    response.Status = StatusPrzygotowaniaListu.Bledny;
+                    response.Status = StatusPrzygotowaniaListu.Blad;
                     response.Bledy.Add($"{createParcelResponse.status}: {createParcelResponse.message}");
                     return response;
                 }
@@ -97,12 +97,12 @@ namespace DorvaTor.External.CzechLogistic
                 // reply.
                 if (createParcelResponse.status != 200)
                 {
-                    response.Status = StatusPrzygotowaniaListu.Bledny;
+                    response.Status = StatusPrzygotowaniaListu.Blad;
                     response.Bledy.Add($"{createParcelResponse.status}: {createParcelResponse.message}");
                     return response;
                 }
 
-                response.Status = StatusPrzygotowaniaListu.Utworzony;
+                response.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                 // The tracking number is read only after a 200 status, when the reply is expected
                 // to contain a parcel; the commented example shows parcel as null on errors.
                 response.NumerListu = createParcelResponse.parcel.trackingNr;
@@ -114,7 +114,7 @@ namespace DorvaTor.External.CzechLogistic
                 // Only the innermost message is kept when present, unlike the label and delete
                 // methods, which record both the outer and inner messages.
                 response.Bledy.Add(ex.InnerException?.Message ?? ex.Message);
-                response.Status = StatusPrzygotowaniaListu.Bledny;
+                response.Status = StatusPrzygotowaniaListu.Blad;
                 response.ZapiszRequestResponse(requestString, responseString, resource);
                 return response;
             }
@@ -134,7 +134,7 @@ namespace DorvaTor.External.CzechLogistic
                 // batch is assigned for them.
                 if (string.IsNullOrWhiteSpace(list.KodKrajuEMag))
                 {
-                    response.Status = StatusPrzygotowaniaListu.Bledny;
+                    response.Status = StatusPrzygotowaniaListu.Blad;
                     response.Bledy.Add("Brak podanego kodu kraju platformy eMag");
                     return response;
                 }
@@ -147,25 +147,25 @@ namespace DorvaTor.External.CzechLogistic
                 CreateParcelResponse createParcelResponse = JsonConvert.DeserializeObject<CreateParcelResponse>(responseString);
                 if (createParcelResponse == null)
                 {
-                    response.Status = StatusPrzygotowaniaListu.Bledny;
+                    response.Status = StatusPrzygotowaniaListu.Blad;
                     response.Bledy.Add("Nie udało się odczytać treści komunikatu: " + responseString);
                     return response;
                 }
 
                 if (wystapilBlad)
                 {
-                    response.Status = StatusPrzygotowaniaListu.Bledny;
+                    response.Status = StatusPrzygotowaniaListu.Blad;
                     response.Bledy.Add($"{createParcelResponse.status}: {createParcelResponse.message}");
                     return response;
                 }
                 if (createParcelResponse.status != 200)
                 {
-                    response.Status = StatusPrzygotowaniaListu.Bledny;
+                    response.Status = StatusPrzygotowaniaListu.Blad;
                     response.Bledy.Add($"{createParcelResponse.status}: {createParcelResponse.message}");
                     return response;
                 }
 
-                response.Status = StatusPrzygotowaniaListu.Utworzony;
+                response.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                 response.NumerListu = createParcelResponse.parcel.trackingNr;
                 // Unlike ZapiszList, this method also writes the tracking number and tracking link
                 // back onto the input object.
@@ -177,7 +177,7 @@ namespace DorvaTor.External.CzechLogistic
             {
                 ModelSTD.LOGER.Loger.Instance.ZalogujBlad(ex);
                 response.UstawBlad(ex);
-                response.Status = StatusPrzygotowaniaListu.Bledny;
+                response.Status = StatusPrzygotowaniaListu.Blad;
                 response.ZapiszRequestResponse(requestString, responseString, resource);
                 return response;
             }
@@ -302,7 +302,7 @@ namespace DorvaTor.External.CzechLogistic
                     // A single label is named after its tracking number; several labels come back
                     // as one merged file named by count, for example zlaczone-3 for three numbers.
                     odp.Plik.NumerPaczki = numeryListow.Count == 1 ? numeryListow.First() : $"zlaczone-{numeryListow.Count}";
-                    odp.Status = StatusPobraniaEtykiety.Otrzymano;
+                    odp.Status = StatusPobraniaEtykiety.Pobrano;
                     return odp;
                 }
                 else

@@ -55,7 +55,7 @@ namespace DorvaTor.External.Gls
             // Cleared before login so a failure in any step reports only this call's exchange.
             _inspector.WyczyscKomunikaty();
 
-            Ade2.cConsign consign = ListGlsDoConsign.UtworzList(listGls);
+            Ade2.cConsign consign = ListGlsDoConsign.UtworzList(listGls, _konto.KonwertujCodNaCdx);
             try
             {
                 // A new session is opened on every save; the same session is then reused for the
@@ -85,14 +85,14 @@ namespace DorvaTor.External.Gls
                     }
                     else
                     {
-                        etykieta.Status = StatusPobraniaEtykiety.POBRANO;
+                        etykieta.Status = StatusPobraniaEtykiety.Pobrano;
                         //tych usług nie da sie pobrac gdy sie podaje adres inny niz na koncie
                     }
 
 
-                    if (etykieta.Status == StatusPobraniaEtykiety.POBRANO)
+                    if (etykieta.Status == StatusPobraniaEtykiety.Pobrano)
                     {
-                        stan.Status = StatusPrzygotowaniaListu.ETYKIETA_POBRANA;
+                        stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                         stan.Plik = etykieta.Plik;
 
                         // trzeba pobrać  numer sledzenia !!
@@ -115,14 +115,14 @@ namespace DorvaTor.External.Gls
                     }
                     else
                     {
-                        stan.Status = StatusPrzygotowaniaListu.BLAD_PRZY_POBIERANIU_ETYKIETY;
+                        stan.Status = StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
                         stan.Bledy.Add("Nie udało się pobrać etykiety do przygotowanego listu: " + stan.IdListuOperator);
                         stan.Bledy.AddRange(etykieta.Bledy);
                     }
                 }
                 else
                 {
-                    stan.Status = StatusPrzygotowaniaListu.WYSTAPILY_BLEDY;
+                    stan.Status = StatusPrzygotowaniaListu.Blad;
                     stan.Bledy.Add("Serwer GLS nie zwrócił błędów ani identyfikatora poczekalni");
                 }
 
@@ -137,7 +137,7 @@ namespace DorvaTor.External.Gls
                 // The inspector still holds the last exchange, which may be the login, the insert
                 // or the read-back, so this records whichever call failed last.
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                stan.Status = StatusPrzygotowaniaListu.WYSTAPILY_BLEDY_POLACZENIA;
+                stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add(ex.Code.Name);
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
@@ -150,7 +150,7 @@ namespace DorvaTor.External.Gls
                 Loger.Instance.ZalogujBlad(ex);
 
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                stan.Status = StatusPrzygotowaniaListu.WYSTAPILY_BLEDY_DANYCH;
+                stan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                 {
@@ -190,17 +190,17 @@ namespace DorvaTor.External.Gls
                 // throws FormatException and lands in the general catch.
                 if(labels.labels != null && labels.labels. Length>0 )
                 {
-                    stan.Status = StatusPobraniaEtykiety.POBRANO;
+                    stan.Status = StatusPobraniaEtykiety.Pobrano;
                     stan.Plik = new ZwroconaEtykieta();
                     stan.Plik.Zawartosc = System.Convert.FromBase64String(labels.labels);
-                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                     // The holding-area id is stored as the parcel identifier because no tracking
                     // number exists yet at this point.
                     stan.Plik.IdentyfikatorPaczki = idWPrzygotowalni.ToString();
                 }
                 else
                 {
-                    stan.Status = StatusPobraniaEtykiety.WYSTAPIL_BLAD;
+                    stan.Status = StatusPobraniaEtykiety.Blad;
                     stan.Bledy.Add("Serwer GLS nie zwrócił danych etykiety");
                 }
             }
@@ -213,7 +213,7 @@ namespace DorvaTor.External.Gls
 
                 Loger.Instance.ZalogujBlad(ex);
 
-                stan.Status = StatusPobraniaEtykiety.WYSTAPIL_BLAD;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 // Label faults report the fault code's namespace, while ZapiszList reports its
                 // name.
                 stan.Bledy.Add(ex.Code.Namespace + ": " + ex.Message);
@@ -231,7 +231,7 @@ namespace DorvaTor.External.Gls
 
                 Loger.Instance.ZalogujBlad(ex);
 
-                stan.Status = StatusPobraniaEtykiety.WYSTAPIL_BLAD;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                 {
@@ -271,16 +271,16 @@ namespace DorvaTor.External.Gls
                 // default and adds no error, so callers must check the file as well as the status.
                 if(labels.labels != null && labels.labels.Length > 0)
                 {
-                    stan.Status = StatusPobraniaEtykiety.POBRANO;
+                    stan.Status = StatusPobraniaEtykiety.Pobrano;
                     stan.Plik = new ZwroconaEtykieta();
                     stan.Plik.Zawartosc = System.Convert.FromBase64String(labels.labels);
                     stan.Plik.NumerPaczki = numerListu;
-                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 }
             }
             catch (FaultException ex)
             {
-                stan.Status = StatusPobraniaEtykiety.WYSTAPIL_BLAD;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 stan.Request = _inspector.LastRequestXml;
                 Loger.Instance.ZalogujKomunikat(Endpoint, stan.Request);
                 stan.Response = _inspector.LastResponseXml;
@@ -296,7 +296,7 @@ namespace DorvaTor.External.Gls
             }
             catch (Exception ex)
             {
-                stan.Status = StatusPobraniaEtykiety.WYSTAPIL_BLAD;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 stan.Request = _inspector.LastRequestXml;
                 Loger.Instance.ZalogujKomunikat(Endpoint, stan.Request);
                 stan.Response = _inspector.LastResponseXml;
@@ -345,15 +345,15 @@ namespace DorvaTor.External.Gls
                 // no error added.
                 if (labels.labels != null && labels.labels.Length > 0)
                 {
-                    stan.Status = StatusPobraniaEtykiety.POBRANO;
+                    stan.Status = StatusPobraniaEtykiety.Pobrano;
                     stan.Plik = new ZwroconaEtykieta();
                     stan.Plik.Zawartosc = System.Convert.FromBase64String(labels.labels);
-                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 }
             }
             catch (FaultException ex)
             {
-                stan.Status = StatusPobraniaEtykiety.WYSTAPIL_BLAD;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 stan.Request = _inspector.LastRequestXml;
                 Loger.Instance.ZalogujKomunikat(Endpoint, stan.Request);
                 stan.Response = _inspector.LastResponseXml;
@@ -369,7 +369,7 @@ namespace DorvaTor.External.Gls
             }
             catch (Exception ex)
             {
-                stan.Status = StatusPobraniaEtykiety.WYSTAPIL_BLAD;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 stan.Request = _inspector.LastRequestXml;
                 Loger.Instance.ZalogujKomunikat(Endpoint, stan.Request);
                 stan.Response = _inspector.LastResponseXml;

@@ -82,14 +82,14 @@ namespace DorvaTor.External.Gls
             // login, so an invalid shipment never reaches the server.
             if (list.AdresOdbiorcy.KodKraju == "PL" && !String.IsNullOrWhiteSpace(list.Uslugi.WalutaPobrania) && (list.Uslugi.WalutaPobrania != "PLN"))
             {
-                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad_Walidacji;
+                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 odp.Bledy.Add("Dla nadań w kraju nie można używać waluty innej niż PLN");
                 return odp;
             }
 
             // Delivery to a shop point needs a point code; this check also runs before any service
             // call.
-            if (list.MetodaEksportu == ModelSTD.COMON.ABSTRAKTY.ENUMS.MetodaDanychKlienta.MetodaPrzewoznika_159 && string.IsNullOrEmpty(list.Uslugi.ShopDeliveryKodPunktu))
+            if (list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsPlShopDelivery && string.IsNullOrEmpty(list.Uslugi.ShopDeliveryKodPunktu))
             {
                 odp.UstawBledyWalidacjiWlasnej("DLa przesyłek z doręczeniem do punktu (Shop Delivery) musi być podany punkt odbioru.");
                 return odp;
@@ -109,7 +109,7 @@ namespace DorvaTor.External.Gls
                 // An id below 1 is treated as a failed insert even when no fault was raised.
                 if (resultId.id<1)
                 {
-                    odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad_Serwera;
+                    odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
                     odp.Bledy.Add("Serwer GLS nie zwrócił błędów ani identyfikatora poczekalni");
                 }
                 else
@@ -126,11 +126,11 @@ namespace DorvaTor.External.Gls
                     }
                     else
                     {
-                        stanPobrania.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                        stanPobrania.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                     }
-                    if (stanPobrania.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK)
+                    if (stanPobrania.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
                     {
-                        odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.OK;
+                        odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                         odp.Plik = stanPobrania.Plik;
                         //Najpierw pobierz dane z poczekalni, żeby pozyskać nr paczek do każdej z podpaczek
                         int idManifestu = Convert.ToInt32(odp.IdListuOperator);
@@ -153,7 +153,7 @@ namespace DorvaTor.External.Gls
                     }
                     else
                     {
-                        odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Etykieta_Nie_Dostepna;
+                        odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
                         odp.Bledy.Add("Nie udało się pobrać etykiety do przygotowanego listu: " + odp.IdListuOperator);
                         odp.Bledy.AddRange(stanPobrania.Bledy);
                     }
@@ -163,7 +163,7 @@ namespace DorvaTor.External.Gls
             {
                 Loger.Instance.ZalogujBlad(ex);
                 odp.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad_Systemu_Przewoznika;
+                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikacyjny;
                 // ex.Code is used without a null check here, unlike in Zaloguj.
                 odp.Bledy.Add(ex.Code.Name);
                 odp.Bledy.Add(ex.Message);
@@ -176,7 +176,7 @@ namespace DorvaTor.External.Gls
             {
                 Loger.Instance.ZalogujBlad(ex);
                 odp.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad_Wewnetrzny;
+                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
                 odp.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                 {
@@ -214,15 +214,15 @@ namespace DorvaTor.External.Gls
                 // file.
                 if (labels.labels != null && labels.labels.Length > 0)
                 {
-                    odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                    odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                     odp.Plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta();
                     odp.Plik.Zawartosc = Convert.FromBase64String(labels.labels);
-                    odp.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    odp.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                     odp.Plik.IdentyfikatorPaczki = idWPrzygotowalni.ToString();
                 }
                 else
                 {
-                    odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad_Przewoznika;
+                    odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                     odp.Bledy.Add("Serwer GLS nie zwrócił danych etykiety");
                 }
             }
@@ -233,7 +233,7 @@ namespace DorvaTor.External.Gls
                 odp.Response = _inspector.LastResponseXml;
                 Loger.Instance.ZalogujKomunikat(Endpoint, odp.Response);
                 Loger.Instance.ZalogujBlad(ex);
-                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad_Przewoznika;
+                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odp.Bledy.Add(ex.Code.Namespace+": "+ex.Message);
                 if (ex.InnerException != null)
                 {
@@ -247,7 +247,7 @@ namespace DorvaTor.External.Gls
                 odp.Response = _inspector.LastResponseXml;
                 Loger.Instance.ZalogujKomunikat(Endpoint, odp.Response);
                 Loger.Instance.ZalogujBlad(ex);
-                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad_Przewoznika;
+                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odp.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                 {
@@ -279,17 +279,17 @@ namespace DorvaTor.External.Gls
 
                 if (labels.labels != null && labels.labels.Length > 0)
                 {
-                    odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                    odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                     odp.Plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta();
                     odp.Plik.Zawartosc = Convert.FromBase64String(labels.labels);
                     odp.Plik.NumerPaczki = numerListu;
-                    odp.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    odp.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
 
                 }
             }
             catch (FaultException ex)
             {
-                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad_Przewoznika;
+                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odp.Request = _inspector.LastRequestXml;
                 Loger.Instance.ZalogujKomunikat(Endpoint, odp.Request);
                 odp.Response = _inspector.LastResponseXml;
@@ -303,7 +303,7 @@ namespace DorvaTor.External.Gls
             }
             catch (Exception ex)
             {
-                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad_Przewoznika;
+                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odp.Request = _inspector.LastRequestXml;
                 Loger.Instance.ZalogujKomunikat(Endpoint, odp.Request);
                 odp.Response = _inspector.LastResponseXml;
@@ -342,15 +342,15 @@ namespace DorvaTor.External.Gls
 
                 if (labels.labels != null && labels.labels.Length > 0)
                 {
-                    odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                    odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                     odp.Plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta();
                     odp.Plik.Zawartosc = Convert.FromBase64String(labels.labels);
-                    odp.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    odp.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                 }
             }
             catch (FaultException ex)
             {
-                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad_Przewoznika;
+                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odp.Request = _inspector.LastRequestXml;
                 Loger.Instance.ZalogujKomunikat(Endpoint, odp.Request);
                 odp.Response = _inspector.LastResponseXml;
@@ -364,7 +364,7 @@ namespace DorvaTor.External.Gls
             }
             catch (Exception ex)
             {
-                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad_Przewoznika;
+                odp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odp.Request = _inspector.LastRequestXml;
                 Loger.Instance.ZalogujKomunikat(Endpoint, odp.Request);
                 odp.Response = _inspector.LastResponseXml;

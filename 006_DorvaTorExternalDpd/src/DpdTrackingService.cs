@@ -32,7 +32,7 @@ namespace DorvaTor.External.Dpd
             this._kontaDpd = new List<KontoDPD>();
             // Accounts from all DPD settings are merged into one list, and the first account seen
             // with a given Id wins, so later duplicates are skipped.
-            foreach (Ustawienie item in ustawienia.PobierzUstawienia(RodzajUstawienia.DPD))
+            foreach (Ustawienie item in ustawienia.PobierzUstawienia(RodzajUstawienia.DpdKonta))
             {
                 KontaDPD kd = item.Dekoduj<KontaDPD>();
                 // Settings that fail to decode, or that hold no accounts, are skipped rather than

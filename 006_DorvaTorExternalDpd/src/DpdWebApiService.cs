@@ -67,7 +67,7 @@ namespace DorvaTor.External.Dpd
                 if (!weryfikacjaEmail.Weryfikuj(list.OdbiorcaEmail))
                 {
                     przygotowanie.Bledy.AddRange(weryfikacjaEmail.Bledy);
-                    przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladWeryfikacjiDPD;
+                    przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     return przygotowanie;
                 }
             }
@@ -107,7 +107,7 @@ namespace DorvaTor.External.Dpd
                     {
                         przygotowanie.NumerListu = p.Parcels[0].Waybill;
                         przygotowanie.IdListuOperator = p.PackageId.ToString();
-                        przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanieOK;
+                        przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                         list.NumerListu = p.Parcels[0].Waybill;
                         list.IdDPD = p.PackageId;
                         for(int i=0;i<list.Podpaczki.Count;i++)
@@ -124,7 +124,7 @@ namespace DorvaTor.External.Dpd
                     }
                     else
                     {
-                        przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.NiePrzygotowano;
+                        przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
                         przygotowanie.Bledy.Add($"DPD nie zwróciło numeru listu (status = {res.Status})");
 
                         
@@ -135,7 +135,7 @@ namespace DorvaTor.External.Dpd
                 }
                 else
                 {
-                    przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladWeryfikacjiDPD;
+                    przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     przygotowanie.Bledy.Add($"DPD odrzuciło przygotowanie listu (status = {res.Status})");
 
                     przygotowanie.Bledy.AddRange((GetBledyWalidacji(res)));
@@ -144,14 +144,14 @@ namespace DorvaTor.External.Dpd
             catch(FaultException<DPDServiceException> fe)
             {
                 przygotowanie.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladWeryfikacjiDPD;
+                przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 przygotowanie.Bledy.Add(String.Format("{0}: {1}", fe.Code, fe.Message));
                 Loger.Instance.ZalogujBlad(fe);
             }
             catch(FaultException fex)
             {
                 przygotowanie.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladWeryfikacjiDPD;
+                przygotowanie.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 // Code may be null, which leaves the line starting with ": ".
                 przygotowanie.Bledy.Add(fex.Code?.Name + ": " + fex.Message);
                 Loger.Instance.ZalogujBlad(fex);
@@ -287,14 +287,14 @@ namespace DorvaTor.External.Dpd
                 // NumerPaczki.
                 if (res != null && res.session != null && res.session.statusInfo.status == sessionStatusEnumV1.OK)
                 {
-                    response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.PobranoEtykiety;
+                    response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                     response.Plik = new ZwroconaEtykieta();
                     response.Plik.NumerPaczki = res.documentId;
                     response.Plik.Zawartosc = res.documentData;
                 }
                 else
                 {
-                    response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.NieUzyskanoPliku;
+                    response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                     if (res != null && 
                         res.session != null && 
                         res.session.packages != null && res.session.packages.Length > 0)
@@ -318,7 +318,7 @@ namespace DorvaTor.External.Dpd
             {
                 Loger.Instance.ZalogujBlad(ex);
                 response.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.NieUzyskanoPliku;
+                response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 response.Bledy.Add(ex.Message);
             }
             return response;
@@ -391,17 +391,17 @@ namespace DorvaTor.External.Dpd
            
             // ZebraPrinter alone yields ZPL, and Rodzaj below follows the same rule. Any other
             // format value leaves both output fields at their enum defaults.
-            if(format == FormatWydrukuDpd.LaserA4)
+            if(format == FormatWydrukuDpd.Etykieta)
             {
                 request.outputDocPageFormatV1 = outputDocPageFormatDSPEnumV1.LBL_PRINTER;
                 request.outputDocFormatV1 = outputDocFormatDSPEnumV1.PDF;
             }
-            else if (format == FormatWydrukuDpd.PlikPdfA6)
+            else if (format == FormatWydrukuDpd.A4)
             {
                 request.outputDocPageFormatV1 = outputDocPageFormatDSPEnumV1.A4;
                 request.outputDocFormatV1 = outputDocFormatDSPEnumV1.PDF;
             }
-            else if(format == FormatWydrukuDpd.ZebraPrinter)
+            else if(format == FormatWydrukuDpd.Zpl)
             {
                 request.outputDocPageFormatV1 = outputDocPageFormatDSPEnumV1.LBL_PRINTER;
                 request.outputDocFormatV1 = outputDocFormatDSPEnumV1.ZPL;
@@ -413,15 +413,15 @@ namespace DorvaTor.External.Dpd
                 response.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml, Endpoint);
                 if (res.documentData != null && res.documentData.Length > 0)
                 {
-                    response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.PobranoEtykiety;
+                    response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                     response.Plik = new ZwroconaEtykieta();
                     response.Plik.Zawartosc = res.documentData;
                     response.Plik.NumerPaczki = res.documentId;
-                    response.Plik.Rodzaj = format == FormatWydrukuDpd.ZebraPrinter ? ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.ZPL : ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    response.Plik.Rodzaj = format == FormatWydrukuDpd.Zpl ? ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Zpl : ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                 }
                 else
                 {
-                    response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.NieUzyskanoPliku;
+                    response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                     response.Bledy.Add("DPD nie zwróciło etykiet");
                     for (int i = 0; i < res.session.packages.Length; i++)
                     {
@@ -437,7 +437,7 @@ namespace DorvaTor.External.Dpd
             {
                 Loger.Instance.ZalogujBlad(ex);
                 response.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml, Endpoint);
-                response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.NieUzyskanoPliku;
+                response.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 response.Bledy.Add(ex.Message);
             }
             return response;

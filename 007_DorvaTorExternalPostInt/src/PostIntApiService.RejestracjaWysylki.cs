@@ -90,7 +90,7 @@ namespace DorvaTor.External.PostInt
 
                 if (!string.IsNullOrWhiteSpace(odpowiedz))
                 {
-                    wynik.Status = StatusPobraniaEtykiety.Bledy;
+                    wynik.Status = StatusPobraniaEtykiety.Blad;
                     wynik.Bledy.Add(odpowiedz);
                     return wynik;
                 }
@@ -98,7 +98,7 @@ namespace DorvaTor.External.PostInt
                 {
                     if (odpowiedzBytes == null)
                     {
-                        wynik.Status = StatusPobraniaEtykiety.Bledy;
+                        wynik.Status = StatusPobraniaEtykiety.Blad;
                         wynik.Bledy.Add($"Brak pliku w odpowiedzi dla dokumentu wysyłki: {numerRegister}");
                         return wynik;
                     }
@@ -108,7 +108,7 @@ namespace DorvaTor.External.PostInt
                         wynik.Plik = new ZwroconaEtykieta()
                         {
                             Zawartosc = odpowiedzBytes,
-                            Rodzaj = RodzajPlikuEtykiety.PDF,
+                            Rodzaj = RodzajPlikuEtykiety.Pdf,
                             IdentyfikatorPaczki = numerRegister,
                             NumerPaczki = numerRegister
                         };
@@ -119,7 +119,7 @@ namespace DorvaTor.External.PostInt
             catch (Exception e)
             {
                 Loger.Instance.ZalogujBlad(e);
-                wynik.Status = StatusPobraniaEtykiety.Bledy;
+                wynik.Status = StatusPobraniaEtykiety.Blad;
                 wynik.Bledy.Add(e.Message);
                 if (e.InnerException != null)
                 {
@@ -133,9 +133,9 @@ namespace DorvaTor.External.PostInt
         {
             switch (format)
             {
-                case FormatWydrukuRegisterPostInt.RegisterCN37:
+                case FormatWydrukuRegisterPostInt.CN37:
                     return "PrintRegisterCN37";
-                case FormatWydrukuRegisterPostInt.RegisterCN38:
+                case FormatWydrukuRegisterPostInt.CN38:
                     return "PrintRegisterCN38";
                 default:
                     throw new InvalidOperationException($"Brak mechanizmu wyznaczenia metody wydruku (Register) w API Post International dla formatu: {format}");

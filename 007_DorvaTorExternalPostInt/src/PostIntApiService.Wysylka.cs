@@ -88,7 +88,7 @@ namespace DorvaTor.External.PostInt
 
                 if (!string.IsNullOrWhiteSpace(odpowiedz))
                 {
-                    wynik.Status = StatusPobraniaEtykiety.Bledy;
+                    wynik.Status = StatusPobraniaEtykiety.Blad;
                     wynik.Bledy.Add(odpowiedz);
                     return wynik;
                 }
@@ -96,7 +96,7 @@ namespace DorvaTor.External.PostInt
                 {
                     if (odpowiedzBytes == null)
                     {
-                        wynik.Status = StatusPobraniaEtykiety.Bledy;
+                        wynik.Status = StatusPobraniaEtykiety.Blad;
                         wynik.Bledy.Add($"Brak pliku w odpowiedzi dla dokumentu wysyłki: {numerDispatch}");
                         return wynik;
                     }
@@ -106,7 +106,7 @@ namespace DorvaTor.External.PostInt
                         wynik.Plik = new ZwroconaEtykieta()
                         {
                             Zawartosc = odpowiedzBytes,
-                            Rodzaj = RodzajPlikuEtykiety.PDF,
+                            Rodzaj = RodzajPlikuEtykiety.Pdf,
                             IdentyfikatorPaczki = numerDispatch,
                             NumerPaczki = numerDispatch
                         };
@@ -117,7 +117,7 @@ namespace DorvaTor.External.PostInt
             catch (Exception e)
             {
                 Loger.Instance.ZalogujBlad(e);
-                wynik.Status = StatusPobraniaEtykiety.Bledy;
+                wynik.Status = StatusPobraniaEtykiety.Blad;
                 wynik.Bledy.Add(e.Message);
                 if (e.InnerException != null)
                 {
@@ -131,9 +131,9 @@ namespace DorvaTor.External.PostInt
         {
             switch (format)
             {
-                case FormatWydrukuDispatchPostInt.DispatchCP86:
+                case FormatWydrukuDispatchPostInt.CP86:
                     return "PrintDispatchCP86";
-                case FormatWydrukuDispatchPostInt.DispatchCN16:
+                case FormatWydrukuDispatchPostInt.CN16:
                     return "PrintDispatchCN16";
                 default:
                     throw new InvalidOperationException($"Brak mechanizmu wyznaczenia metody wydruku w API Post International dla formatu: {format}");

@@ -63,7 +63,7 @@ namespace DorvaTor.External.PostInt
                 {
                     if (string.IsNullOrWhiteSpace(odpowiedz))
                     {
-                        wynik.Status = StatusPrzygotowaniaListu.Niepodjeto;
+                        wynik.Status = StatusPrzygotowaniaListu.Blad;
                         wynik.Bledy.Add("Serwer Post Int. nie zwrócił żadnych danych w odpoweidzi");
                         return wynik;
                     }
@@ -77,32 +77,32 @@ namespace DorvaTor.External.PostInt
                         catch (Exception e)
                         {
                             Loger.Instance.ZalogujBlad(e);
-                            wynik.Status = StatusPrzygotowaniaListu.Niepodjeto;
+                            wynik.Status = StatusPrzygotowaniaListu.Blad;
                             wynik.Bledy.Add($"Nie udało się odczytać danych odpowiedzi: {odpowiedz}");
                             return wynik;
                         }
                         if (odpowiedzApi == null)
                         {
-                            wynik.Status = StatusPrzygotowaniaListu.Niepodjeto;
+                            wynik.Status = StatusPrzygotowaniaListu.Blad;
                             wynik.Bledy.Add($"Brak odczytanego obiektu z odpowiedzi: {odpowiedz}");
                             return wynik;
                         }
                         else if (odpowiedzApi.success == false)
                         {
-                            wynik.Status = StatusPrzygotowaniaListu.Niepodjeto;
+                            wynik.Status = StatusPrzygotowaniaListu.Blad;
                             wynik.Bledy.Add("Nie udało się utworzyć listu w API Post International");
                             wynik.Bledy.Add($"{odpowiedzApi.error_code}: {odpowiedzApi.Error}");
                             return wynik;
                         }
                         else if (odpowiedzApi.data == null)
                         {
-                            wynik.Status = StatusPrzygotowaniaListu.Niepodjeto;
+                            wynik.Status = StatusPrzygotowaniaListu.Blad;
                             wynik.Bledy.Add($"Brak struktury z numerem listu w odpoweidzi");
                             return wynik;
                         }
                         else
                         {
-                            wynik.Status = StatusPrzygotowaniaListu.Przyjeto;
+                            wynik.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                             wynik.NumerListu = odpowiedzApi.data.ParcelNumber;
                             list.NumerTrackingu = odpowiedzApi.data.TrackingCode;
                             list.NumerListu = odpowiedzApi.data.ParcelNumber;
@@ -115,7 +115,7 @@ namespace DorvaTor.External.PostInt
             catch (Exception e)
             {
                 Loger.Instance.ZalogujBlad(e);
-                wynik.Status = StatusPrzygotowaniaListu.Niepodjeto;
+                wynik.Status = StatusPrzygotowaniaListu.Blad;
                 wynik.Bledy.Add(e.Message);
                 if (e.InnerException != null)
                 {
@@ -158,7 +158,7 @@ namespace DorvaTor.External.PostInt
                 }
                 if (!string.IsNullOrWhiteSpace(odpowiedz))
                 {
-                    wynik.Status = StatusPobraniaEtykiety.Bledy;
+                    wynik.Status = StatusPobraniaEtykiety.Blad;
                     wynik.Bledy.Add(odpowiedz);
                     return wynik;
                 }
@@ -166,7 +166,7 @@ namespace DorvaTor.External.PostInt
                 {
                     if (odpowiedzBytes == null)
                     {
-                        wynik.Status = StatusPobraniaEtykiety.Bledy;
+                        wynik.Status = StatusPobraniaEtykiety.Blad;
                         wynik.Bledy.Add($"Brak pliku w odpowiedzi dla paczki: {listNumerPaczkiKlienta}");
                         return wynik;
                     }
@@ -176,7 +176,7 @@ namespace DorvaTor.External.PostInt
                         wynik.Plik = new ZwroconaEtykieta()
                         {
                             Zawartosc = odpowiedzBytes,
-                            Rodzaj = RodzajPlikuEtykiety.PDF,
+                            Rodzaj = RodzajPlikuEtykiety.Pdf,
                             IdentyfikatorPaczki = listNumerPaczkiKlienta,
                             NumerPaczki = listNumerPaczkiKlienta
                         };
@@ -187,7 +187,7 @@ namespace DorvaTor.External.PostInt
             catch (Exception e)
             {
                 Loger.Instance.ZalogujBlad(e);
-                wynik.Status = StatusPobraniaEtykiety.Bledy;
+                wynik.Status = StatusPobraniaEtykiety.Blad;
                 wynik.Bledy.Add(e.Message);
                 if (e.InnerException != null)
                 {
@@ -206,7 +206,7 @@ namespace DorvaTor.External.PostInt
                     return "PrintCN22";
                 case FormatWydrukuPostInt.CN23:
                     return "PrintCN23";
-                case FormatWydrukuPostInt.CN23_100x150:
+                case FormatWydrukuPostInt.CN23_A6:
                     return "PrintCN23_100x150";
                 case FormatWydrukuPostInt.CP71:
                     return "PrintCP71";

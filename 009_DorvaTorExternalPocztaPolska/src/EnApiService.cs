@@ -107,7 +107,7 @@ namespace DorvaTor.External.PocztaPolska
                     if (!mailAllegroService.Weryfikuj(email))
                     {
                         odpowiedz.Bledy.AddRange(mailAllegroService.Bledy);
-                        odpowiedz.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BLAD_WALIDACJI;
+                        odpowiedz.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                         return odpowiedz;
                     }
                 }
@@ -149,7 +149,7 @@ namespace DorvaTor.External.PocztaPolska
                 // Odczyt odpowiedzi
                 if (odpowiedzi.Length < 1) // nie przyszla odpowiedź
                 {
-                    odpowiedz.Status = StatusPrzygotowaniaListu.BLAD_KOMUNIKACJI;
+                    odpowiedz.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                     odpowiedz.Bledy.Add("Serwer PocztyPolskiej nie zwrócił odpowiedzi");
 
                     return odpowiedz;
@@ -162,7 +162,7 @@ namespace DorvaTor.External.PocztaPolska
 
                 if (odpowiedzOWlasciwymGUIDzie == null)
                 {
-                    odpowiedz.Status = StatusPrzygotowaniaListu.BLAD;
+                    odpowiedz.Status = StatusPrzygotowaniaListu.Blad;
                     odpowiedz.Bledy.Add("Serwer poczty nie zwrócił odpowiedzi do przekazanej przesyłki");
                     if (errors != null && errors.Any())
                     {
@@ -180,7 +180,7 @@ namespace DorvaTor.External.PocztaPolska
                     {
                         przesylka.NumerTransakcjiOdbioru = odpowiedzOWlasciwymGUIDzie.numerTransakcjiOdbioru;
 
-                        odpowiedz.Status = StatusPrzygotowaniaListu.OK;
+                        odpowiedz.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                         odpowiedz.NumerListu = odpowiedzOWlasciwymGUIDzie.numerNadania;
                         odpowiedz.IdListuOperator = przesylka.guid;
                         // Orginalne komunikaty odpowiedzi
@@ -211,7 +211,7 @@ namespace DorvaTor.External.PocztaPolska
                             {
                                 if(przesylka.GetType() == typeof(ListZwyklyType) || przesylka.GetType() == typeof(ListZwyklyFirmowyType) || przesylka.GetType() == typeof(PrzesylkaNierejestrowanaKrajowaType))
                                 {
-                                    odpowiedz.Status = StatusPrzygotowaniaListu.OK;
+                                    odpowiedz.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                                     odpowiedz.NumerListu = odpowiedzOWlasciwymGUIDzie.numerNadania;
                                     odpowiedz.IdListuOperator = przesylka.guid;
                                     // Orginalne komunikaty odpowiedzi
@@ -221,7 +221,7 @@ namespace DorvaTor.External.PocztaPolska
                             }
                         }
 
-                        odpowiedz.Status = StatusPrzygotowaniaListu.BLAD_WALIDACJI;
+                        odpowiedz.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                         odpowiedz.Bledy = ErrorTypeKonwerter.KonwertujNaString(errors);
                     }
                 }
@@ -232,7 +232,7 @@ namespace DorvaTor.External.PocztaPolska
 
                 Loger.Instance.ZalogujBlad(fex);
 
-                odpowiedz.Status = StatusPrzygotowaniaListu.BLAD_WALIDACJI;
+                odpowiedz.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 odpowiedz.Bledy.Add(fex.Message ?? String.Empty);
             }
             catch (Exception ex)
@@ -241,7 +241,7 @@ namespace DorvaTor.External.PocztaPolska
 
                 Loger.Instance.ZalogujBlad(ex);
 
-                odpowiedz.Status = StatusPrzygotowaniaListu.BLAD_KOMUNIKACJI;
+                odpowiedz.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 odpowiedz.Bledy.Add(ex.Message);
 
                 if(ex.InnerException != null)
@@ -770,13 +770,13 @@ namespace DorvaTor.External.PocztaPolska
 
             if(daneEtykiet != null && daneEtykiet.Length > 0)
             {
-                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 
                 foreach (PrintResultType reprezentacjaZwroconejEtykiety in daneEtykiet)
                 {
                     ZwroconaEtykieta rep = new ZwroconaEtykieta();
                     rep.Zawartosc = reprezentacjaZwroconejEtykiety.print;
-                    rep.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    rep.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                     // Both the parcel number and the identifier are set to the guid because the
                     // print result carries no tracking number.
                     rep.NumerPaczki = reprezentacjaZwroconejEtykiety.guid;
@@ -787,7 +787,7 @@ namespace DorvaTor.External.PocztaPolska
             }
             else
             {
-                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add("Serwer Poczty Polksiej nie zwrócił pliku z etykietami");
             }
 
@@ -826,13 +826,13 @@ namespace DorvaTor.External.PocztaPolska
 
             if (daneEtykiet != null && daneEtykiet.Length > 0)
             {
-                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 
                 foreach (PrintResultType reprezentacjaZwroconejEtykiety in daneEtykiet)
                 {
                     ZwroconaEtykieta rep = new ZwroconaEtykieta();
                     rep.Zawartosc = reprezentacjaZwroconejEtykiety.print;
-                    rep.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    rep.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                     rep.IdentyfikatorPaczki = reprezentacjaZwroconejEtykiety.guid;
 
                     odpowiedz.Pliki.Add(rep);
@@ -840,7 +840,7 @@ namespace DorvaTor.External.PocztaPolska
             }
             else
             {
-                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add("Serwer Poczty Polksiej nie zwrócił pliku z etykietami");
             }
 
@@ -869,29 +869,29 @@ namespace DorvaTor.External.PocztaPolska
                 // reported in this method.
                 if (plik != null)
                 {
-                    odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                    odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 
                     ZwroconaEtykieta rep = new ZwroconaEtykieta();
                     rep.Zawartosc = plik;
-                    rep.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    rep.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                     rep.IdentyfikatorPaczki = idZbioru.ToString();
 
                     odpowiedz.Plik = rep;
                 }
                 else
                 {
-                    odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                    odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                     odpowiedz.Bledy.Add("Serwer Poczty Polskiej nie zwrócił zestawienia poczty firmowej");
                 }
             }
             catch (WebException wex)
             {
-                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add(wex.ToString());
             }
             catch (Exception ex)
             {
-                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add(ex.ToString());
             }
 
@@ -917,29 +917,29 @@ namespace DorvaTor.External.PocztaPolska
 
                 if (plik != null)
                 {
-                    odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                    odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 
                     ZwroconaEtykieta rep = new ZwroconaEtykieta();
                     rep.Zawartosc = plik;
-                    rep.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    rep.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                     rep.IdentyfikatorPaczki = idZbioru.ToString();
 
                     odpowiedz.Plik = rep;
                 }
                 else
                 {
-                    odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                    odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                     odpowiedz.Bledy.Add("Serwer Poczty Polskiej nie zwrócił zestawienia poczty firmowej");
                 }
             }
             catch (WebException wex)
             {
-                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add(wex.ToString());
             }
             catch (Exception ex)
             {
-                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add(ex.ToString());
             }
 
@@ -984,14 +984,14 @@ namespace DorvaTor.External.PocztaPolska
 
                 if(wywPrintForParcel.printResult != null && wywPrintForParcel.printResult.Length > 0)
                 {
-                    odpowiedz.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                    odpowiedz.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 
                     foreach(PrintResultType wynikObslugi in wywPrintForParcel.printResult)
                     {
                         ZwroconaEtykieta etykietaKonwertowana = new ZwroconaEtykieta();
 
                         etykietaKonwertowana.Zawartosc = wynikObslugi.print;
-                        etykietaKonwertowana.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                        etykietaKonwertowana.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                         etykietaKonwertowana.IdentyfikatorPaczki = wynikObslugi.guid;
 
                         odpowiedz.Pliki.Add(etykietaKonwertowana);
@@ -999,7 +999,7 @@ namespace DorvaTor.External.PocztaPolska
                 }
                 else
                 {
-                    odpowiedz.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                    odpowiedz.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                     odpowiedz.Bledy.Add("Brak odczytanych etykiet w odpowiedzi serwera Poczty Polskiej.");
                 }
 
@@ -1044,14 +1044,14 @@ namespace DorvaTor.External.PocztaPolska
 
             if (wywPrintForParcel.printResult != null && wywPrintForParcel.printResult.Length > 0)
             {
-                odpowiedz.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                odpowiedz.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 
                 foreach (PrintResultType wynikObslugi in wywPrintForParcel.printResult)
                 {
                     ZwroconaEtykieta etykietaKonwertowana = new ZwroconaEtykieta();
 
                     etykietaKonwertowana.Zawartosc = wynikObslugi.print;
-                    etykietaKonwertowana.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    etykietaKonwertowana.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                     etykietaKonwertowana.IdentyfikatorPaczki = wynikObslugi.guid;
 
                     odpowiedz.Pliki.Add(etykietaKonwertowana);
@@ -1059,7 +1059,7 @@ namespace DorvaTor.External.PocztaPolska
             }
             else
             {
-                odpowiedz.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                odpowiedz.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
             }
 
             return odpowiedz;
@@ -1090,13 +1090,13 @@ namespace DorvaTor.External.PocztaPolska
 
             if (daneEtykiet != null && daneEtykiet.Length > 0)
             {
-                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 
                 foreach (PrintResultType reprezentacjaZwroconejEtykiety in daneEtykiet)
                 {
                     ZwroconaEtykieta rep = new ZwroconaEtykieta();
                     rep.Zawartosc = reprezentacjaZwroconejEtykiety.print;
-                    rep.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    rep.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                     rep.IdentyfikatorPaczki = reprezentacjaZwroconejEtykiety.guid;
 
                     odpowiedz.Pliki.Add(rep);
@@ -1104,7 +1104,7 @@ namespace DorvaTor.External.PocztaPolska
             }
             else
             {
-                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BLAD;
+                odpowiedz.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
             }
 
             return odpowiedz;

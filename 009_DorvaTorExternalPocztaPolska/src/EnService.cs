@@ -136,7 +136,7 @@ namespace DorvaTor.External.PocztaPolska
                     if (!weryfikacjaMaila.Weryfikuj(mail))
                     {
                         nowyStan.Bledy.AddRange(weryfikacjaMaila.Bledy);
-                        nowyStan.Status = StatusPrzygotowaniaListu.PRZESYLKA_I_ZBIOR_MAJA_BLEDY;
+                        nowyStan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                         return nowyStan;
                     }
                 }
@@ -180,7 +180,7 @@ namespace DorvaTor.External.PocztaPolska
                 // data error.
                 if (przetworzoneListy.Length<1)
                 {
-                    nowyStan.Status = StatusPrzygotowaniaListu.POWTORZYTWYSYLKE;
+                    nowyStan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                     nowyStan.Bledy.Add("Serwer PocztyPolskiej nie zwrócił odpowiedzi");
                     return nowyStan;
                 }
@@ -203,7 +203,7 @@ namespace DorvaTor.External.PocztaPolska
                     if (!String.IsNullOrWhiteSpace(odpowiedźDlaPrzesylki.numerNadania))
                     {
                         przesylka.NumerTransakcjiOdbioru = odpowiedźDlaPrzesylki.numerTransakcjiOdbioru;
-                        nowyStan.Status = StatusPrzygotowaniaListu.PRZESYLKA_ZAAKCEPTOWANA;
+                        nowyStan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                         nowyStan.NumerListu = odpowiedźDlaPrzesylki.numerNadania;
 
                         //identyfikatorem na komputerze w tej chwili zostaje sprawdzanie guida
@@ -236,7 +236,7 @@ namespace DorvaTor.External.PocztaPolska
                                 // Ordinary and unregistered letters receive no tracking number, so
                                 // an empty number without errors still counts as accepted;
                                 // NumerListu is then empty and the guid identifies the item.
-                                nowyStan.Status = StatusPrzygotowaniaListu.PRZESYLKA_ZAAKCEPTOWANA;
+                                nowyStan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                                 nowyStan.NumerListu = odpowiedźDlaPrzesylki.numerNadania;
                                 nowyStan.IdListuOperator = przesylka.guid;
                                 nowyStan.Bledy = ErrorTypeKonwerter.KonwertujNaString(bledyPocztyPolskiej);
@@ -245,20 +245,20 @@ namespace DorvaTor.External.PocztaPolska
                             {
                                 // For every other shipment type an empty tracking number without
                                 // errors is treated as a failure.
-                                nowyStan.Status = StatusPrzygotowaniaListu.PRZESYLKA_I_ZBIOR_MAJA_BLEDY;
+                                nowyStan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                                 nowyStan.Bledy = ErrorTypeKonwerter.KonwertujNaString(bledyPocztyPolskiej);
                             }
                         }
                         else
                         {
-                            nowyStan.Status = StatusPrzygotowaniaListu.PRZESYLKA_I_ZBIOR_MAJA_BLEDY;
+                            nowyStan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                             nowyStan.Bledy = ErrorTypeKonwerter.KonwertujNaString(bledyPocztyPolskiej);
                         }
                     }
                 }
                 else
                 {
-                    nowyStan.Status = StatusPrzygotowaniaListu.NIEOKRESLONY;
+                    nowyStan.Status = StatusPrzygotowaniaListu.Blad;
                     nowyStan.Bledy.Add("Serwer poczty nie zwrócił odpowiedzi do przekazanej przesyłki");
                     if(bledyPocztyPolskiej != null && bledyPocztyPolskiej.Any())
                     {
@@ -276,7 +276,7 @@ namespace DorvaTor.External.PocztaPolska
                 nowyStan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 Loger.Instance.ZalogujBlad(sex);
 
-                nowyStan.Status = StatusPrzygotowaniaListu.PRZESYLKA_I_ZBIOR_MAJA_BLEDY;
+                nowyStan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 nowyStan.Bledy.Add(sex.Detail?.ToString() ?? String.Empty);
                 return nowyStan;
             }
@@ -286,7 +286,7 @@ namespace DorvaTor.External.PocztaPolska
                 Loger.Instance.ZalogujBlad(ex);
                 // Any other exception (network, timeout, WCF fault) is marked for retry, with the
                 // inner exception message added when present.
-                nowyStan.Status = StatusPrzygotowaniaListu.POWTORZYTWYSYLKE;
+                nowyStan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 nowyStan.Bledy.Add(ex.Message);
 
                 if (ex.InnerException != null)
@@ -892,10 +892,10 @@ namespace DorvaTor.External.PocztaPolska
             var dane = odpowiedzServera.printResult;
             if (dane != null && dane.Length > 0)
             {
-                odpowiedz.Status = StatusPobraniaEtykiety.POBRANO_ETYKIETE_POMYSLNIE;
+                odpowiedz.Status = StatusPobraniaEtykiety.Pobrano;
                 foreach (var wydruk in dane)
                 {
-                    odpowiedz.Pliki.Add(new ZwroconaEtykieta { Zawartosc = wydruk.print, Rodzaj = RodzajPlikuEtykiety.PDF, NumerPaczki = wydruk.guid, IdentyfikatorPaczki = wydruk.guid });
+                    odpowiedz.Pliki.Add(new ZwroconaEtykieta { Zawartosc = wydruk.print, Rodzaj = RodzajPlikuEtykiety.Pdf, NumerPaczki = wydruk.guid, IdentyfikatorPaczki = wydruk.guid });
                 }
             }
 
@@ -904,7 +904,7 @@ namespace DorvaTor.External.PocztaPolska
 
             else
             {
-                odpowiedz.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add("Serwer Poczty Polksiej nie zwrócił pliku z etykietami");
                 return odpowiedz;
             }
@@ -962,10 +962,10 @@ namespace DorvaTor.External.PocztaPolska
             var dane = odp.printResult;
             if (dane != null && dane.Length > 0)
             {
-                odpowiedz.Status = StatusPobraniaEtykiety.POBRANO_ETYKIETE_POMYSLNIE;
+                odpowiedz.Status = StatusPobraniaEtykiety.Pobrano;
                 foreach (var wydruk in dane)
                 {
-                    odpowiedz.Pliki.Add(new ZwroconaEtykieta { Zawartosc = wydruk.print, Rodzaj = RodzajPlikuEtykiety.PDF, IdentyfikatorPaczki = wydruk.guid });
+                    odpowiedz.Pliki.Add(new ZwroconaEtykieta { Zawartosc = wydruk.print, Rodzaj = RodzajPlikuEtykiety.Pdf, IdentyfikatorPaczki = wydruk.guid });
                 }
             }
 
@@ -973,7 +973,7 @@ namespace DorvaTor.External.PocztaPolska
 
             else
             {
-                odpowiedz.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add("Serwer Poczty Polksiej nie zwrócił pliku z etykietami");
                 return odpowiedz;
             }
@@ -999,17 +999,17 @@ namespace DorvaTor.External.PocztaPolska
                 // but not reported.
                 if (etykieta != null)
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.POBRANO_ETYKIETE_POMYSLNIE;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Pobrano;
                     odpowiedz.Plik = new ZwroconaEtykieta
                     {
                         Zawartosc = etykieta,
-                        Rodzaj = RodzajPlikuEtykiety.PDF,
+                        Rodzaj = RodzajPlikuEtykiety.Pdf,
                         IdentyfikatorPaczki = idZbioru.ToString()
                     };
                 }
                 else
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                     odpowiedz.Bledy.Add("Serwer Poczty Polskiej nie zwrócił zestawienia poczty firmowej");
                 }
             }
@@ -1017,12 +1017,12 @@ namespace DorvaTor.External.PocztaPolska
             {
                 // Unlike most methods, failures here are not thrown but returned as text in Bledy
                 // with the full exception dump.
-                odpowiedz.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add(webex.ToString());
             }
             catch (Exception ex)
             {
-                odpowiedz.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add(ex.ToString());
             }
             return odpowiedz;
@@ -1044,18 +1044,18 @@ namespace DorvaTor.External.PocztaPolska
                 var bledyOperacji = odpowiedzServera.error;
                 if (etykieta != null)
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.POBRANO_ETYKIETE_POMYSLNIE;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Pobrano;
                     odpowiedz.Plik = new ZwroconaEtykieta
                     {
                         Zawartosc = etykieta,
-                        Rodzaj = RodzajPlikuEtykiety.PDF,
+                        Rodzaj = RodzajPlikuEtykiety.Pdf,
                         IdentyfikatorPaczki = idZbioru.ToString()
                     };
 
                 }
                 else
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                     odpowiedz.Bledy.Add("Serwer Poczty Polskiej nie zwrócił zestawienia poczty firmowej");
                 }
 
@@ -1065,12 +1065,12 @@ namespace DorvaTor.External.PocztaPolska
             }
             catch (WebException webex)
             {
-                odpowiedz.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add(webex.ToString());
             }
             catch (Exception ex)
             {
-                odpowiedz.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add(ex.ToString());
             }
             return odpowiedz;
@@ -1116,13 +1116,13 @@ namespace DorvaTor.External.PocztaPolska
 
                 if (odpowiedz.printResult != null && odpowiedz.printResult.Length > 0)
                 {
-                    stanWczytywania.Status = StatusPobraniaEtykiety.POBRANO_ETYKIETE_POMYSLNIE;
+                    stanWczytywania.Status = StatusPobraniaEtykiety.Pobrano;
                     foreach (var wydruk in odpowiedz.printResult)
                     {
                         var etykieta = new ZwroconaEtykieta
                         {
                             Zawartosc = wydruk.print,
-                            Rodzaj = RodzajPlikuEtykiety.PDF,
+                            Rodzaj = RodzajPlikuEtykiety.Pdf,
                             IdentyfikatorPaczki = wydruk.guid
                         };
 
@@ -1131,7 +1131,7 @@ namespace DorvaTor.External.PocztaPolska
                 }
                 else
                 {
-                    stanWczytywania.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                    stanWczytywania.Status = StatusPobraniaEtykiety.Blad;
                     stanWczytywania.Bledy.Add("Brak odczytanych etykiet w odpowiedzi serwera Poczty Polskiej.");
                 }
             }
@@ -1183,13 +1183,13 @@ namespace DorvaTor.External.PocztaPolska
 
             if (odpowiedz.printResult != null && odpowiedz.printResult.Length > 0)
             {
-                stanWczytywania.Status = StatusPobraniaEtykiety.POBRANO_ETYKIETE_POMYSLNIE;
+                stanWczytywania.Status = StatusPobraniaEtykiety.Pobrano;
                 foreach (var wydruk in odpowiedz.printResult)
                 {
                     var etykieta = new ZwroconaEtykieta
                     {
                         Zawartosc = wydruk.print,
-                        Rodzaj = RodzajPlikuEtykiety.PDF,
+                        Rodzaj = RodzajPlikuEtykiety.Pdf,
                         IdentyfikatorPaczki = wydruk.guid
                     };
 
@@ -1199,7 +1199,7 @@ namespace DorvaTor.External.PocztaPolska
             }
             else
             {
-                stanWczytywania.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                stanWczytywania.Status = StatusPobraniaEtykiety.Blad;
             }
 
             return stanWczytywania;
@@ -1230,20 +1230,20 @@ namespace DorvaTor.External.PocztaPolska
 
             if (odpowiedz.printResult != null && odpowiedz.printResult.Length > 0)
             {
-                stanWczytywania.Status = StatusPobraniaEtykiety.POBRANO_ETYKIETE_POMYSLNIE;
+                stanWczytywania.Status = StatusPobraniaEtykiety.Pobrano;
                 foreach (var wydruk in odpowiedz.printResult)
                 {
                     stanWczytywania.Pliki.Add(new ZwroconaEtykieta
                     {
                         Zawartosc = wydruk.print,
-                        Rodzaj = RodzajPlikuEtykiety.PDF,
+                        Rodzaj = RodzajPlikuEtykiety.Pdf,
                         IdentyfikatorPaczki = wydruk.guid
                     });
                 }
             }
             else
             {
-                stanWczytywania.Status = StatusPobraniaEtykiety.BLAD_POBERANIA_ETYKIETY;
+                stanWczytywania.Status = StatusPobraniaEtykiety.Blad;
             }
 
             return stanWczytywania;

@@ -74,7 +74,7 @@ namespace DorvaTor.External.Packeta
                 // Checked before any remote call, so a mismatch never creates a parcel.
                 if (kurier.KodKraju != list.Odbiorca.KodKraju)
                 {
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladDanychNadania;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     stan.Bledy.Add("Kod kraju odbiorcy (" + list.Odbiorca.KodKraju + ") nie jest zgodny z kodem kraju wybranego przewoźnika: " + kurier.KodKraju);
 
                     return stan;
@@ -103,7 +103,7 @@ namespace DorvaTor.External.Packeta
                     if (!kurier.CzyEtykietaKuriera)
                     {
                         //zwrócona od razu etykieta
-                        stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Ok;
+                        stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                         // Without a partner courier, the service's own barcode is the waybill
                         // number.
                         stan.NumerListu = result.barcodeText;
@@ -133,7 +133,7 @@ namespace DorvaTor.External.Packeta
                                 if (bledy == null || !bledy.Any())
                                 {
                                     //próbujemy ponownie
-                                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.OperacjaWTrakcieOczekiwanie;
+                                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                     // The waiting status is kept if this was the last try.
                                     continue;
                                 }
@@ -150,7 +150,7 @@ namespace DorvaTor.External.Packeta
                                     // Cleared so the caller holds no id of a cancelled parcel.
                                     stan.IdListuOperator = string.Empty;
                                     list.IdPaczki = 0;
-                                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.NieUtworzono;
+                                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
                                     return stan;
                                 }
                                 else
@@ -158,7 +158,7 @@ namespace DorvaTor.External.Packeta
                                     stan.Bledy.Add($"Nie udało się usunąć listu o id {list.IdPaczki} z systemu Packety");
                                     // The parcel still exists remotely and IdPaczki is kept, so
                                     // this is a waiting state rather than NieUtworzono.
-                                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.OperacjaWTrakcieOczekiwanie;
+                                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                     return stan;
                                 }
                             }
@@ -184,13 +184,13 @@ namespace DorvaTor.External.Packeta
                                 list.ZapiszDaneZewnetrznegoKuriera(daneKuriera);
                                 //tu juz było wszystko ok zwrócono nr listu
                                 stan.NumerListu = list.NumerListu;
-                                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Ok;
+                                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
 
                                 return stan;
                             }
                         }
                         //tu nie otrzymano danych, ale założenie przecież, że list był złożony w systemie packety wiec zapisujemy id listu i wychodzimy
-                        stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.OperacjaWTrakcieOczekiwanie;
+                        stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                         // IdListuOperator is already set, so SprawdzCzyJestJuzList can finish the
                         // list later.
                         stan.Bledy.Add($"List został zarejestrowany  w systemie Packeta pod id: {result.id}, ale nie jest jeszcze dostępny numer listu zewnętrznego przewoźnika.");
@@ -198,7 +198,7 @@ namespace DorvaTor.External.Packeta
                     }
                 }
                 // Reached only when the returned id is 0.
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.NieUtworzono;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
                 stan.Bledy.Add("API Packeta nie zwróciło numeru listu");
                 return stan;
             }
@@ -208,7 +208,7 @@ namespace DorvaTor.External.Packeta
 
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
 
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikacji;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add(ex.Message ?? "");
 
                 // Each per-field fault becomes its own message. Without detail, only the exception
@@ -229,7 +229,7 @@ namespace DorvaTor.External.Packeta
 
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
 
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikacji;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikacyjny;
                 // A null Code gives a message starting with ": ".
                 stan.Bledy.Add(ex.Code?.Name + ": " + ex.Message);
 
@@ -342,13 +342,13 @@ namespace DorvaTor.External.Packeta
                 // An empty array is treated the same as no label.
                 if (resultLabelPdf != null && resultLabelPdf.Length > 0)
                 {
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Ok;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 
                     stan.Plik = new ZwroconaEtykieta();
                     stan.Plik.Zawartosc = resultLabelPdf;
                     // NumerPaczki holds the service's parcel id, not the courier number.
                     stan.Plik.NumerPaczki = Convert.ToString(idPaczki);
-                    stan.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Tablica;
+                    stan.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                 }
                 else
                 {
@@ -383,12 +383,12 @@ namespace DorvaTor.External.Packeta
 
                 if (resultLabelPdf != null && resultLabelPdf.Length > 0)
                 {
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Ok;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 
                     stan.Plik = new ZwroconaEtykieta();
                     stan.Plik.Zawartosc = resultLabelPdf;
                     stan.Plik.NumerPaczki = Convert.ToString(idPaczki);
-                    stan.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Tablica;
+                    stan.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
 
                     return stan;
                 }
@@ -433,7 +433,7 @@ namespace DorvaTor.External.Packeta
                     //uzupełniamy dane o zewnętrznym kurierze
                     list.ZapiszDaneZewnetrznegoKuriera(daneKuriera);
                     //tu juz było wszystko ok zwrócono nr listu
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Ok;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
 
                     return true;
                 }

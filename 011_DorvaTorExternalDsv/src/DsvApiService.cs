@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DorvaTor.External.Dsv.KONWERTERY;
 using DorvaTor.External.Dsv.MODEL;
-using DorvaTor.Model.LISTY;
 using DorvaTor.Model.PRZEWOZNIK.DSV;
 using DorvaTor.Model.UTILS;
 using DorvaTor.ModelSTD.COMON;
@@ -68,7 +67,7 @@ namespace DorvaTor.External.Dsv
                     // as numerListu.
                     stan.IdListuOperator = orderResult.BookingId;
                     stan.NumerListu = orderResult.BookingId;
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Przygotowany;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                 }
                 else
                 {
@@ -86,7 +85,7 @@ namespace DorvaTor.External.Dsv
                         // as a parse failure.
                         if (error != null)
                         {
-                            stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladWalidacji;
+                            stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                             stan.Bledy.Add(error.code + " - " + error.message);
                             // A missing or empty fields array leaves only the top-level code and
                             // message in Bledy; each field error adds one more entry, e.g. two
@@ -196,7 +195,7 @@ namespace DorvaTor.External.Dsv
                 {
                     stan.Response = error;
 
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BladPrzyPobieraniu;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                     stan.Bledy.Add(error);
                     return stan;
                 }
@@ -208,7 +207,7 @@ namespace DorvaTor.External.Dsv
             catch (Exception ex)
             {
                 Loger.Instance.ZalogujBlad(ex);
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BladPrzyPobieraniu;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                     stan.Bledy.Add(ex.InnerException.Message);

@@ -91,7 +91,7 @@ namespace DorvaTor.External.Fedex
             // The request is written to a temp file before the access code is set, so the saved
             // copy holds no key.
             DorvaTor.Model.COMON.Serializacja.SerializeObject(knf, "ws_pobierzStatusyPrzesylkiRequest.xml",
-                ModelSTD.COMMON.ENUMS.MiejsceZapisu.RootTemp);
+                ModelSTD.COMMON.ENUMS.MiejsceZapisu.ZadaniaOdpowiedzi);
 
             knf.kodDostepu = _konto.KluczApi;
 

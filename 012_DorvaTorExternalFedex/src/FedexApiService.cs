@@ -67,7 +67,7 @@ namespace DorvaTor.External.Fedex
                 // An empty waybill counts as failure even when no fault was raised.
                 if (!string.IsNullOrWhiteSpace(informacjeOZapisie.waybill))
                 {
-                    stan.Status = ENUMS.StatusPrzygotowaniaListu.Sukces;
+                    stan.Status = ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                     stan.NumerListu = informacjeOZapisie.waybill;
                     stan.Podpaczki = GetNumeryPaczek(informacjeOZapisie.parcels);
                     // Writes the returned parcel numbers back onto the caller's parcels, so the
@@ -76,13 +76,13 @@ namespace DorvaTor.External.Fedex
                 }
                 else
                 {
-                    stan.Status = ENUMS.StatusPrzygotowaniaListu.Niepowodzenie;
+                    stan.Status = ENUMS.StatusPrzygotowaniaListu.Blad;
                     stan.Bledy.Add("Serwer FedEx nie zwrócił numeru listu przewozowego");
                 }
             }
             catch (FaultException<Fault> fedexEx)
             {
-                stan.Status = ENUMS.StatusPrzygotowaniaListu.BladPrzewoznika;
+                stan.Status = ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 Loger.Instance.ZalogujBlad(fedexEx);
                 stan.Bledy.Add(fedexEx.Message);
@@ -177,7 +177,7 @@ namespace DorvaTor.External.Fedex
                 // the catch.
                 if (bajty.Length > 0)
                 {
-                    status.Status = ENUMS.StatusPobraniaEtykiety.Sukces;
+                    status.Status = ENUMS.StatusPobraniaEtykiety.Pobrano;
                     status.Plik = new ZwroconaEtykieta();
                     status.Plik.Zawartosc = bajty;
                     status.Plik.Rodzaj = ENUMS.RodzajPlikuEtykiety.Pdf;
@@ -185,13 +185,13 @@ namespace DorvaTor.External.Fedex
                 }
                 else
                 {
-                    status.Status = ENUMS.StatusPobraniaEtykiety.Niepowodzenie;
+                    status.Status = ENUMS.StatusPobraniaEtykiety.Blad;
                     status.Bledy.Add("Serwer FedEx nie zwrócił etykiety");
                 }
             }
             catch (Exception ex)
             {
-                status.Status = ENUMS.StatusPobraniaEtykiety.Niepowodzenie;
+                status.Status = ENUMS.StatusPobraniaEtykiety.Blad;
                 status.Request = _inspector.LastRequestXml;
                 status.Response = _inspector.LastResponseXml;
                 Loger.Instance.ZalogujBlad(ex);
@@ -222,7 +222,7 @@ namespace DorvaTor.External.Fedex
 
                 if (bajty.Length > 0)
                 {
-                    status.Status = ENUMS.StatusPobraniaEtykiety.Sukces;
+                    status.Status = ENUMS.StatusPobraniaEtykiety.Pobrano;
                     status.Plik = new ZwroconaEtykieta();
                     status.Plik.Zawartosc = bajty;
                     status.Plik.Rodzaj = ENUMS.RodzajPlikuEtykiety.Pdf;
@@ -230,13 +230,13 @@ namespace DorvaTor.External.Fedex
                 }
                 else
                 {
-                    status.Status = ENUMS.StatusPobraniaEtykiety.Niepowodzenie;
+                    status.Status = ENUMS.StatusPobraniaEtykiety.Blad;
                     status.Bledy.Add("Serwer FedEx nie zwrócił etykiety");
                 }
             }
             catch (Exception ex)
             {
-                status.Status = ENUMS.StatusPobraniaEtykiety.Niepowodzenie;
+                status.Status = ENUMS.StatusPobraniaEtykiety.Blad;
                 status.Request = _inspector.LastRequestXml;
                 status.Response = _inspector.LastResponseXml;
                 Loger.Instance.ZalogujBlad(ex);

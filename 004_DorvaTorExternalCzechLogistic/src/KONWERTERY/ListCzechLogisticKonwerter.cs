@@ -22,7 +22,7 @@ namespace DorvaTor.External.CzechLogistic.KONWERTERY
 
             // For the Kurier123 export method the carrier code and type come verbatim from the
             // chosen delivery method; every other method is mapped through the enums below.
-            if (list.MetodaEksportu == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Kurier123)
+            if (list.MetodaEksportu == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogistic)
             {
                 if (list.SposobDostawy == null) { throw new Exception($"Brak obiektu ze sposobem dostawy (null)"); }
                 // Validation runs before any code or type is read, so a delivery method with
@@ -87,16 +87,16 @@ namespace DorvaTor.External.CzechLogistic.KONWERTERY
         {
             switch (typ)
             {
-                case TypPaczkiCzechLogistic.BalikDoBalikovny: return ENUMS.ParcelTypeEnum.balikdobalikovny;
-                case TypPaczkiCzechLogistic.BalikNaPostu: return ENUMS.ParcelTypeEnum.baliknapostu;
+                case TypPaczkiCzechLogistic.Balikdobalikovny: return ENUMS.ParcelTypeEnum.balikdobalikovny;
+                case TypPaczkiCzechLogistic.Baliknapostu: return ENUMS.ParcelTypeEnum.baliknapostu;
                 // Box maps to geispoint, not point.
-                case TypPaczkiCzechLogistic.Box: return ENUMS.ParcelTypeEnum.geispoint;
-                case TypPaczkiCzechLogistic.List: return ENUMS.ParcelTypeEnum.letter;
+                case TypPaczkiCzechLogistic.Geispoint: return ENUMS.ParcelTypeEnum.geispoint;
+                case TypPaczkiCzechLogistic.Koperta: return ENUMS.ParcelTypeEnum.letter;
                 case TypPaczkiCzechLogistic.Office: return ENUMS.ParcelTypeEnum.office;
                 case TypPaczkiCzechLogistic.Paczka: return ENUMS.ParcelTypeEnum.parcel;
                 case TypPaczkiCzechLogistic.Paleta: return ENUMS.ParcelTypeEnum.pallet;
                 case TypPaczkiCzechLogistic.Point: return ENUMS.ParcelTypeEnum.point;
-                case TypPaczkiCzechLogistic.Pol_paleta: return ENUMS.ParcelTypeEnum.halfpalle0t;
+                case TypPaczkiCzechLogistic.PolPaleta: return ENUMS.ParcelTypeEnum.halfpalle0t;
                 default: throw new InvalidOperationException($"Brak mechanizmu wyznaczenia typu paczki Czech Logistic dla typu: {typ}");
             }
         }
@@ -105,14 +105,14 @@ namespace DorvaTor.External.CzechLogistic.KONWERTERY
         {
             switch (metoda)
             {
-                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Kurier123CzechLogistic: return ENUMS.carrierCodeEnum.Kurier123;
-                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CP: return ENUMS.carrierCodeEnum.CP;
+                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogistic123Kurier: return ENUMS.carrierCodeEnum.Kurier123;
+                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogisticCp: return ENUMS.carrierCodeEnum.CP;
                 // DPD maps to dpdro, not the plain dpd code.
                 case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPD: return ENUMS.carrierCodeEnum.dpdro;
-                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CHG: return ENUMS.carrierCodeEnum.geis;
-                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GLS: return ENUMS.carrierCodeEnum.gls;
-                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.FOFR: return ENUMS.carrierCodeEnum.fofr;
-                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SP: return ENUMS.carrierCodeEnum.SP;
+                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogisticGeis: return ENUMS.carrierCodeEnum.geis;
+                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogisticGls: return ENUMS.carrierCodeEnum.gls;
+                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogisticFofr: return ENUMS.carrierCodeEnum.fofr;
+                case DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogisticSp: return ENUMS.carrierCodeEnum.SP;
                 default: throw new InvalidOperationException($"Brak mechanizmu wyznaczania kodu przewoźnika Czech Logistic dla metody eksportu: {metoda}");
             }
         }

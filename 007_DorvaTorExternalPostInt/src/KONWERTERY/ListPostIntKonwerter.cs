@@ -122,11 +122,11 @@ namespace DorvaTor.External.PostInt.KONWERTERY
         {
             switch (typ)
             {
-                case RodzajDoreczeniaPostInt.Bez_Preferencji:
+                case RodzajDoreczeniaPostInt.BezWyznaczenia:
                     return EveningDelivery.WithoutPreference;
-                case RodzajDoreczeniaPostInt.Dzienna:
+                case RodzajDoreczeniaPostInt.WDzien:
                     return EveningDelivery.DailyDelivery;
-                case RodzajDoreczeniaPostInt.Wieczorna:
+                case RodzajDoreczeniaPostInt.Wieczorem:
                     return EveningDelivery.EveningDelivery;
                 default:
                     throw new InvalidOperationException($"Brak mechanizmu konwersji sposobu doręczenia: {typ}");
@@ -141,11 +141,11 @@ namespace DorvaTor.External.PostInt.KONWERTERY
         {
             switch (typ)
             {
-                case TypZwrotuPostInt.Standardowy:
+                case TypZwrotuPostInt.ReImport:
                     return ReturnRoute.Reimport.ToString();
-                case TypZwrotuPostInt.Przewoznik:
+                case TypZwrotuPostInt.Wewnetrzny:
                     return ReturnRoute.Internal.ToString();
-                case TypZwrotuPostInt.Nieustawiony:
+                case TypZwrotuPostInt.Brak:
                     return string.Empty;
                 default:
                     throw new InvalidOperationException($"Brak mechanizmu konwersji typu zwrotu: {typ}");
@@ -161,9 +161,9 @@ namespace DorvaTor.External.PostInt.KONWERTERY
             {
                 case TypOdbiorcyPostInt.Adres:
                     return ReceiveType.Adres;
-                case TypOdbiorcyPostInt.Magazyn_Ukraina:
+                case TypOdbiorcyPostInt.Magazyn:
                     return ReceiveType.Warehouse;
-                case TypOdbiorcyPostInt.Magazyn_MMPO:
+                case TypOdbiorcyPostInt.MagazynMnpo:
                     return ReceiveType.MmpOwarehouse;
                 default:
                     throw new InvalidOperationException($"Brak mechanizmu konwersji typu odbiorcy: {typ}");
@@ -176,9 +176,9 @@ namespace DorvaTor.External.PostInt.KONWERTERY
         {
             switch (typ)
             {
-                case TypDostawyPostInt.Adres:
+                case TypDostawyPostInt.NaAdres:
                     return SendType.Adres;
-                case TypDostawyPostInt.Magazyn_MPO:
+                case TypDostawyPostInt.Magazyn:
                     return SendType.Warehouse;
                 case TypDostawyPostInt.Oddzial:
                     return SendType.Branch;
@@ -197,15 +197,15 @@ namespace DorvaTor.External.PostInt.KONWERTERY
             {
                 case MetodaEksportuEnum.PostIntAutomatic:
                     return CurierId.Automatic.GetOpis();
-                case MetodaEksportuEnum.PostIntNova_Poshta:
+                case MetodaEksportuEnum.PostIntNovaPoczta:
                     return CurierId.NovaPoshta.GetOpis();
                 case MetodaEksportuEnum.PostIntUkrposhta:
                     return CurierId.Ukrposhta.GetOpis();
                 case MetodaEksportuEnum.PostIntInPost:
                     return CurierId.InPost.GetOpis();
-                case MetodaEksportuEnum.PostIntJust_In:
+                case MetodaEksportuEnum.PostIntJustIn:
                     return CurierId.JustIn.GetOpis();
-                case MetodaEksportuEnum.PostIntSAT:
+                case MetodaEksportuEnum.PostIntSat:
                     return CurierId.SAT.GetOpis();
                 default:
                     throw new InvalidOperationException($"Brak mechanizmu konwersji metody {metoda} na id kuriera PostInt");

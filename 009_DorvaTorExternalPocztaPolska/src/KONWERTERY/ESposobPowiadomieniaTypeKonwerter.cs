@@ -12,7 +12,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         {
             if (sposob == PP_ADRES.ENUMS.ESposobPowiadomieniaType.SMS)
                 return ENADAWCA.eSposobPowiadomieniaType.SMS;
-            else if (sposob == PP_ADRES.ENUMS.ESposobPowiadomieniaType.Email)
+            else if (sposob == PP_ADRES.ENUMS.ESposobPowiadomieniaType.EMAIL)
                 return ENADAWCA.eSposobPowiadomieniaType.EMAIL;
 
             return ENADAWCA.eSposobPowiadomieniaType.SMS;

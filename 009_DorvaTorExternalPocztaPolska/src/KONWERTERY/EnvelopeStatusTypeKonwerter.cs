@@ -13,15 +13,15 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         public static DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.EnvelopeStatusType Konwertuj(ENADAWCA.envelopeStatusType status)
         {
             if (status == ENADAWCA.envelopeStatusType.BRAK)
-                return PP_ADRES.ENUMS.EnvelopeStatusType.Brak;
+                return PP_ADRES.ENUMS.EnvelopeStatusType.NIEZNANY;
             else if (status == ENADAWCA.envelopeStatusType.DOSTARCZONY)
-                return PP_ADRES.ENUMS.EnvelopeStatusType.Dostarczony;
+                return PP_ADRES.ENUMS.EnvelopeStatusType.DOSTARCZONY;
             else if (status == ENADAWCA.envelopeStatusType.PRZYJETY)
-                return PP_ADRES.ENUMS.EnvelopeStatusType.Przyjety;
+                return PP_ADRES.ENUMS.EnvelopeStatusType.PRZYJETY;
             else if (status == ENADAWCA.envelopeStatusType.WALIDOWANY)
-                return PP_ADRES.ENUMS.EnvelopeStatusType.Walidowany;
+                return PP_ADRES.ENUMS.EnvelopeStatusType.WALIDOWANY;
             else if (status == ENADAWCA.envelopeStatusType.BLEDNY)
-                return PP_ADRES.ENUMS.EnvelopeStatusType.Blednu;
+                return PP_ADRES.ENUMS.EnvelopeStatusType.BLEDNY;
             throw new NotImplementedException(string.Format("Brak metody konwersji statusu: {0}", status));
         }
     }

@@ -15,12 +15,12 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
                 return null;
             }
 
-            if (epo== ExternalENUMS.RodzajeEpoPoczty.SuperEkspres)
+            if (epo== ExternalENUMS.RodzajeEpoPoczty.Rozszerzone)
             {
                 return new ENadawcaService.EPOExtendedType();                
             }
 
-            if (epo== ExternalENUMS.RodzajeEpoPoczty.ZwyklyEkspres)
+            if (epo== ExternalENUMS.RodzajeEpoPoczty.Uproszczone)
             {
                 return new ENadawcaService.EPOSimpleType();
             }

@@ -1,5 +1,4 @@
 using DorvaTor.External.Dsv.MODEL;
-using DorvaTor.Model.LISTY;
 
 namespace DorvaTor.External.Dsv.KONWERTERY
 {

@@ -18,7 +18,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
             if (platnosc == null)
                 return null;
             // An unset term sends no incoterms block instead of an error.
-            if (platnosc.Kod == TypIncotermDsvEnum.Nieokreslony)
+            if (platnosc.Kod == TypIncotermDsvEnum.Brak)
                 return null;
             return new Incoterms
                        {

@@ -23,11 +23,11 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             switch (nazwa)
             {
-                case Model.PRZEWOZNIK.DSV.ENUMS.ProduktDsvEnum.ROAD:
+                case Model.PRZEWOZNIK.DSV.ENUMS.ProduktDsvEnum.Road:
                     return ProductEnum.Road;
-                case Model.PRZEWOZNIK.DSV.ENUMS.ProduktDsvEnum.AIR:
+                case Model.PRZEWOZNIK.DSV.ENUMS.ProduktDsvEnum.Air:
                     return ProductEnum.Air;
-                case Model.PRZEWOZNIK.DSV.ENUMS.ProduktDsvEnum.SEA:
+                case Model.PRZEWOZNIK.DSV.ENUMS.ProduktDsvEnum.Sea:
                     return ProductEnum.Sea;
                 // FEDEX has no target value of its own and is sent as Air.
                 case Model.PRZEWOZNIK.DSV.ENUMS.ProduktDsvEnum.FEDEX:

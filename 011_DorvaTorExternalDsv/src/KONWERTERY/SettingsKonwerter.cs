@@ -37,9 +37,9 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             switch (jm)
             {
-                case MODEL_DSV_ENUM.WagaJmDsv.Kg:
+                case MODEL_DSV_ENUM.WagaJmDsv.KG:
                     return MODEL.ENUMS.WeightEnum.KG;
-                case MODEL_DSV_ENUM.WagaJmDsv.Lb:
+                case MODEL_DSV_ENUM.WagaJmDsv.LB:
                     return MODEL.ENUMS.WeightEnum.LB;
                 default:
                     throw new InvalidOperationException($"Brak metody konwersji jednostki wagi: {jm}");
@@ -50,7 +50,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             switch (jm)
             {
-                case MODEL_DSV_ENUM.ObjetoscJmDsv.Ft3 :
+                case MODEL_DSV_ENUM.ObjetoscJmDsv.FT3 :
                     return MODEL.ENUMS.VolumeEnum.FT3;
                 case MODEL_DSV_ENUM.ObjetoscJmDsv.M3 :
                     return MODEL.ENUMS.VolumeEnum.M3;
@@ -79,7 +79,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             // Loading metres are the only loading space unit the carrier enum offers, so every
             // other value is rejected.
-            if (jm == MODEL_DSV_ENUM.MiejscePaletoweJmDsv.Lm)
+            if (jm == MODEL_DSV_ENUM.MiejscePaletoweJmDsv.LM)
                 return MODEL.ENUMS.LoadingSpaceEnum.LM;
             throw new InvalidOperationException($"Brak metody konwersji jednostki miejsca paletowego: {jm}");
         }
@@ -88,9 +88,9 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             switch (jm)
             {
-                case MODEL_DSV_ENUM.WymiaryJmDsvEnum.Cm:
+                case MODEL_DSV_ENUM.WymiaryJmDsvEnum.CM:
                     return MODEL.ENUMS.DimensionEnum.CM;
-                case MODEL_DSV_ENUM.WymiaryJmDsvEnum.In:
+                case MODEL_DSV_ENUM.WymiaryJmDsvEnum.IN:
                     return MODEL.ENUMS.DimensionEnum.IN;
                 default:
                     throw new InvalidOperationException($"Brak metody konwersji jednostki wymiarów: {jm}");

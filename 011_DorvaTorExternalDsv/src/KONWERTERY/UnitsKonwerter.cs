@@ -43,7 +43,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             switch (jm)
             {
-                case ObjetoscJmDsv.Ft3: return VolumeEnum.FT3;
+                case ObjetoscJmDsv.FT3: return VolumeEnum.FT3;
                 case ObjetoscJmDsv.M3: return VolumeEnum.M3;
             }
             throw new NotImplementedException($"Brak metody konwersji jednostki objętosći: {jm}");
@@ -73,8 +73,8 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             switch (jm)
             {
-                case WymiaryJmDsvEnum.Centymetry: return DimensionEnum.CM;
-                case WymiaryJmDsvEnum.Cale: return DimensionEnum.IN;
+                case WymiaryJmDsvEnum.CM: return DimensionEnum.CM;
+                case WymiaryJmDsvEnum.IN: return DimensionEnum.IN;
             }
             throw new InvalidOperationException($"Brak metody konwersji jednostki wymiarów: {jm}");
         }

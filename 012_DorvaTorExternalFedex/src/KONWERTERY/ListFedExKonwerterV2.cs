@@ -120,7 +120,7 @@ namespace DorvaTor.External.Fedex.KONWERTERY
             {
                 _uslugaDodatkowa.Add(new uslugaDodatkowa() { serviceId = UslugiFedExEnum.PERSONALIZED_DELIVERY.ToString() });
             }
-            if (uslugi.PowiadomieniaEmail != RodzajPowiadomieniaFedEx.BRAK)
+            if (uslugi.PowiadomieniaEmail != RodzajPowiadomieniaFedEx.Brak)
             {
                 _uslugaDodatkowa.Add(new uslugaDodatkowa()
                 {
@@ -137,7 +137,7 @@ namespace DorvaTor.External.Fedex.KONWERTERY
                     }
                 });
             }
-            if (uslugi.PowiadomieniaSms != RodzajPowiadomieniaFedEx.BRAK)
+            if (uslugi.PowiadomieniaSms != RodzajPowiadomieniaFedEx.Brak)
             {
                 _uslugaDodatkowa.Add(new uslugaDodatkowa()
                 {
@@ -179,23 +179,23 @@ namespace DorvaTor.External.Fedex.KONWERTERY
 
             // BRAK skips the switch entirely. Any DoGodziny value other than DO_9, DO_10 or DO_12
             // throws, and that aborts the whole conversion of the label.
-            if (uslugi.Zastrzezenie.DoGodziny != ZastrzezenieDoreczeniaDoGodz.BRAK)
+            if (uslugi.Zastrzezenie.DoGodziny != ZastrzezenieDoreczeniaDoGodz.Brak)
             {
                 switch (uslugi.Zastrzezenie.DoGodziny)
                 {
-                    case ZastrzezenieDoreczeniaDoGodz.DO_9:
+                    case ZastrzezenieDoreczeniaDoGodz.Do09:
                         _uslugaDodatkowa.Add(new uslugaDodatkowa()
                         {
                             serviceId = UslugiFedExEnum.ND9.ToString()
                         });
                         break;
-                    case ZastrzezenieDoreczeniaDoGodz.DO_10:
+                    case ZastrzezenieDoreczeniaDoGodz.Do10:
                         _uslugaDodatkowa.Add(new uslugaDodatkowa()
                         {
                             serviceId = UslugiFedExEnum.ND10.ToString()
                         });
                         break;
-                    case ZastrzezenieDoreczeniaDoGodz.DO_12:
+                    case ZastrzezenieDoreczeniaDoGodz.Do12:
                         _uslugaDodatkowa.Add(new uslugaDodatkowa()
                         {
                             serviceId = UslugiFedExEnum.ND12.ToString()
@@ -211,13 +211,13 @@ namespace DorvaTor.External.Fedex.KONWERTERY
             // evening service is sent for it.
             switch (uslugi.Zastrzezenie.NaGodzine)
             {
-                case ZastrzezenieDoreczeniaNaGodz.W_17_19:
+                case ZastrzezenieDoreczeniaNaGodz.Zd_17_19:
                     _uslugaNa = "17-19";
                     break;
-                case ZastrzezenieDoreczeniaNaGodz.W_19_22:
+                case ZastrzezenieDoreczeniaNaGodz.Zd_19_22:
                     _uslugaNa = "19-22";
                     break;
-                case ZastrzezenieDoreczeniaNaGodz.OD_19:
+                case ZastrzezenieDoreczeniaNaGodz.Brak:
                     break;
                 default:
                     throw new InvalidOperationException("Nie można przekazać usługi zastrzeżenia na godziny: " + uslugi.Zastrzezenie.NaGodzine.ToString());
@@ -245,9 +245,9 @@ namespace DorvaTor.External.Fedex.KONWERTERY
             // throws NotImplementedException instead of being dropped silently.
             switch (uslugi.Zastrzezenie.NaDzien)
             {
-                case ZastrzezenieDoreczeniaNaDzien.BRAK:
+                case ZastrzezenieDoreczeniaNaDzien.Brak:
                     break;
-                case ZastrzezenieDoreczeniaNaDzien.SOBOTA:
+                case ZastrzezenieDoreczeniaNaDzien.Sobota:
                     _uslugaDodatkowa.Add(new uslugaDodatkowa()
                     {
                         serviceId = UslugiFedExEnum.SATURDAY_DELIVERY.ToString(),
@@ -291,11 +291,11 @@ namespace DorvaTor.External.Fedex.KONWERTERY
             var _cod = new pobranieV2();
             // Only RACHUNEK and PRZEKAZ map to a codType. Any other return form leaves codType
             // unset while the value and account are still filled in.
-            if (rekordPobrania.FormaZwrotu == FormaZwrotuPobrania.RACHUNEK)
+            if (rekordPobrania.FormaZwrotu == FormaZwrotuPobrania.Przelew)
             {
                 _cod.codType = "B";
             }
-            else if (rekordPobrania.FormaZwrotu == FormaZwrotuPobrania.PRZEKAZ)
+            else if (rekordPobrania.FormaZwrotu == FormaZwrotuPobrania.Przekaz)
             {
                 _cod.codType = "P";
             }
@@ -311,12 +311,12 @@ namespace DorvaTor.External.Fedex.KONWERTERY
 
         private static string GetRodzajPrzesylki(RekordListuFedEx list)
         {
-            if (list.RodzajPrzesylki == DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPrzesylki.KRAJOWA)
+            if (list.RodzajPrzesylki == DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPrzesylki.Krajowa)
             {
                 return "K";
             }
 
-            if (list.RodzajPrzesylki == DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPrzesylki.MIEDZYNARODOWA)
+            if (list.RodzajPrzesylki == DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPrzesylki.Lokalna)
             {
                 return "L";
             }
@@ -348,17 +348,17 @@ namespace DorvaTor.External.Fedex.KONWERTERY
 
         private static string GetRodzajPlatnika(RekordListuFedEx list)
         {
-            if (list.Placi == RodzajPlatnika.NADAWCA)
+            if (list.Placi == RodzajPlatnika.Nadawca)
             {
                 return "1";
             }
 
-            if (list.Placi == RodzajPlatnika.ODBIORCA)
+            if (list.Placi == RodzajPlatnika.Odbiorca)
             {
                 return "2";
             }
 
-            if (list.Placi == RodzajPlatnika.INNY)
+            if (list.Placi == RodzajPlatnika.Trzeci)
             {
                 return "3";
             }
@@ -383,15 +383,15 @@ namespace DorvaTor.External.Fedex.KONWERTERY
                 _paczka.nrExtPp = string.Empty;
                 _paczka.waybill = string.Empty;
                 // Any other RodzajPaczki value leaves type unset, with no error raised.
-                if (item.Rodzaj == RodzajPaczki.PALETA)
+                if (item.Rodzaj == RodzajPaczki.Paleta)
                 {
                     _paczka.type = "PC";
                 }
-                else if (item.Rodzaj == RodzajPaczki.KOPERTA)
+                else if (item.Rodzaj == RodzajPaczki.Koperta)
                 {
                     _paczka.type = "KP";
                 }
-                else if (item.Rodzaj == RodzajPaczki.PACZKA)
+                else if (item.Rodzaj == RodzajPaczki.Paczka)
                 {
                     _paczka.type = "PL";
                 }
@@ -450,12 +450,12 @@ namespace DorvaTor.External.Fedex.KONWERTERY
 
         private static string GetFormaPlatnosci(DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.RekordListuFedEx list)
         {
-            if (list.FormaPlatnosci == DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.FormaPlatnosci.BLUE_CASH)
+            if (list.FormaPlatnosci == DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.FormaPlatnosci.Przelew)
             {
                 return "P";
             }
 
-            if (list.FormaPlatnosci == DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.FormaPlatnosci.GOTOWKA)
+            if (list.FormaPlatnosci == DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.FormaPlatnosci.Gotowka)
             {
                 return "G";
             }

@@ -25,9 +25,9 @@ namespace DorvaTor.External.UpsRest
             // than a default service.
             switch (konto.Autoryzacja)
             {
-                case RodzajAutoryzacjiUps.OAuthToken:
+                case RodzajAutoryzacjiUps.WebService:
                     return new DorvaTor.External.Ups.UpsApiService(konto);
-                case RodzajAutoryzacjiUps.OAuth02:
+                case RodzajAutoryzacjiUps.TokenRest:
                     UpsRestAuthToken upsRestAuthTokenFactory = new UpsRestAuthToken();
                     // The same token store is passed twice, filling both store parameters of the
                     // manager.

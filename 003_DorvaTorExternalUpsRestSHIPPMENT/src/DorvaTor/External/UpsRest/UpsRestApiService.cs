@@ -96,7 +96,7 @@ namespace DorvaTor.External.UpsRest
                     // An HTTP-level failure is reported as StatusOczekuje. A status code other
                     // than "1" is reported as StatusBladPrzewoznika. Any exception is reported as
                     // StatusBlad.
-                    stan.Status = StatusPrzygotowaniaListu.StatusOczekuje;
+                    stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                     stan.Bledy = OdczytywanieBledow.Odczytaj(response);
 
                     return stan;
@@ -112,7 +112,7 @@ namespace DorvaTor.External.UpsRest
                     return ZwrocBladTworzeniaListu(responseObject, stan);
                 }
 
-                stan.Status = StatusPrzygotowaniaListu.StatusSukces;
+                stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                 stan.NumerListu = responseObject.ShipmentResults.ShipmentIdentificationNumber;
 
                 // The response's package results are matched to list.Podpaczki by position, so the
@@ -130,7 +130,7 @@ namespace DorvaTor.External.UpsRest
             }
             catch (Exception e)
             {
-                stan.Status = StatusPrzygotowaniaListu.StatusBlad;
+                stan.Status = StatusPrzygotowaniaListu.Blad;
                 stan.Bledy.Add(e.GetWszysktieMessage());
                 stan.ZapiszRequestResponse(request, response, url);
                 stan.UstawBlad(e);
@@ -171,11 +171,11 @@ namespace DorvaTor.External.UpsRest
                 // including lower case, throws. The outer catch then turns that into StatusBlad.
                 if (rodzajEtykiety == "GIF")
                 {
-                    etykieta.Rodzaj = RodzajPlikuEtykiety.GIF;
+                    etykieta.Rodzaj = RodzajPlikuEtykiety.Gif;
                 }
                 else if (rodzajEtykiety == "PDF")
                 {
-                    etykieta.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    etykieta.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 }
                 else
                 {
@@ -249,7 +249,7 @@ namespace DorvaTor.External.UpsRest
         /// </summary>
         private StanPrzygotowaniaListuZEtykietami ZwrocBladTworzeniaListu(ShipmentResponse responseObject, StanPrzygotowaniaListuZEtykietami stan)
         {
-            stan.Status = StatusPrzygotowaniaListu.StatusBladPrzewoznika;
+            stan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
 
             if (responseObject.Response.ResponseStatus != null)
             {
@@ -308,7 +308,7 @@ namespace DorvaTor.External.UpsRest
                     return stan;
                 }
 
-                stan.Status = StatusPobraniaEtykiety.Ok;
+                stan.Status = StatusPobraniaEtykiety.Pobrano;
 
                 stan.Pliki = OdczytajPlikiLabelRecovery(recoveryResponse.LabelResults);
 
@@ -340,11 +340,11 @@ namespace DorvaTor.External.UpsRest
                 // other code throws, and the caller's catch turns it into an error state.
                 if (label.LabelImage.LabelImageFormat.Code == "PDF")
                 {
-                    etykieta.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    etykieta.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 }
                 else if (label.LabelImage.LabelImageFormat.Code.ToUpper() == "GIF")
                 {
-                    etykieta.Rodzaj = RodzajPlikuEtykiety.GIF;
+                    etykieta.Rodzaj = RodzajPlikuEtykiety.Gif;
                 }
                 else
                 {
@@ -376,12 +376,12 @@ namespace DorvaTor.External.UpsRest
 
             PlikObrazka obrazek = new PlikObrazka(sciezkaPliku, System.Drawing.Imaging.ImageFormat.Gif);
 
-            stan.Status = StatusPobraniaEtykiety.Ok;
+            stan.Status = StatusPobraniaEtykiety.Pobrano;
 
             ZwroconaEtykieta nowaEtykieta = new ZwroconaEtykieta();
             nowaEtykieta.NumerPaczki = numerListu;
             nowaEtykieta.Zawartosc = obrazek.GetByte();
-            nowaEtykieta.Rodzaj = RodzajPlikuEtykiety.GIF;
+            nowaEtykieta.Rodzaj = RodzajPlikuEtykiety.Gif;
             stan.Pliki.Add(nowaEtykieta);
 
             return stan;

@@ -1,0 +1,21 @@
+namespace DorvaTor.External.PharmaLink.PharmalinkSsp {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class pListKontrahentRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="pListKontrahent", Namespace="http://ws.ssp.cestum.com/", Order=0)]
+        public pListKontrahentRequestBody Body;
+        
+        public pListKontrahentRequest() {
+        }
+        
+        public pListKontrahentRequest(pListKontrahentRequestBody Body) {
+            this.Body = Body;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace DorvaTor.External.PharmaLink.PharmalinkSsp {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class pListWstawRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Name="pListWstaw", Namespace="http://ws.ssp.cestum.com/", Order=0)]
+        public pListWstawRequestBody Body;
+        
+        public pListWstawRequest() {
+        }
+        
+        public pListWstawRequest(pListWstawRequestBody Body) {
+            this.Body = Body;
+        }
+    }
+}
