@@ -364,7 +364,7 @@ namespace DorvaTor.External.InPost.ShipX
             // failed.
             if (result.Pliki.Count > 0)
             {
-                result.Status = StatusPobraniaEtykiety.Pobrana;
+                result.Status = StatusPobraniaEtykiety.Pobrano;
             }
             else
             {
@@ -380,7 +380,7 @@ namespace DorvaTor.External.InPost.ShipX
             result.ZapiszRequestResponse(_api.LastRequest, _api.LastResponse);
             if (!manifest.CzyBlad)
             {
-                result.Status = StatusPobraniaEtykiety.Pobrana;
+                result.Status = StatusPobraniaEtykiety.Pobrano;
                 result.Pliki = PrzygotujPliki(manifest.label, manifest.Typ);
             }
             else
@@ -402,7 +402,7 @@ namespace DorvaTor.External.InPost.ShipX
             GetLabelResponse getlabel = _api.GetLabel(req);
             if (!getlabel.CzyBlad)
             {
-                result.Status = StatusPobraniaEtykiety.Pobrana;
+                result.Status = StatusPobraniaEtykiety.Pobrano;
                 result.Plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta();
                 result.Plik.IdentyfikatorPaczki = idShipX;
                 result.Plik.NumerPaczki = numerListu;
@@ -410,7 +410,7 @@ namespace DorvaTor.External.InPost.ShipX
                 // download, and this method does not catch it.
                 if (rodzaj == RodzajEtykietyShipXEnum.A6P)
                 {
-                    result.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                    result.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                 }
                 else if (rodzaj == RodzajEtykietyShipXEnum.A4)
                 {
@@ -469,7 +469,7 @@ namespace DorvaTor.External.InPost.ShipX
             }
             if (result.Pliki.Count > 0)
             {
-                result.Status = StatusPobraniaEtykiety.Pobrana;
+                result.Status = StatusPobraniaEtykiety.Pobrano;
             }
             else
             {
@@ -489,7 +489,7 @@ namespace DorvaTor.External.InPost.ShipX
             GetLabelResponse getlabel = _api.GetLabel(req);
             if (!getlabel.CzyBlad)
             {
-                result.Status = StatusPobraniaEtykiety.Pobrana;
+                result.Status = StatusPobraniaEtykiety.Pobrano;
                 result.Pliki = PrzygotujPliki(getlabel.label, getlabel.Typ);
             }
             else
@@ -510,7 +510,7 @@ namespace DorvaTor.External.InPost.ShipX
             if (typ == "PDF")
             {
                 ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta();
-                plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                 plik.Zawartosc = zawartosc;
                 result.Add(plik);
             }
@@ -533,7 +533,7 @@ namespace DorvaTor.External.InPost.ShipX
                             }
                             ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta();
                             plik.Zawartosc = tablica;
-                            plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF;
+                            plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                             result.Add(plik);
                         }
                     }

@@ -185,7 +185,7 @@ namespace DorvaTor.External.Ruch
                 proba++;
 
                 stan.AktualizujProbaPobrania(pobrana);
-                if (stan.Status == StatusPobraniaEtykiety.Pobrany)
+                if (stan.Status == StatusPobraniaEtykiety.Pobrano)
                     return stan;
 
                 // The interval is in seconds, and the sleep also runs after the last failed
@@ -342,7 +342,7 @@ namespace DorvaTor.External.Ruch
                     return stan;
                 }
 
-                stan.Status = StatusPobraniaEtykiety.Pobrany;
+                stan.Status = StatusPobraniaEtykiety.Pobrano;
                 stan.Plik = new ZwroconaEtykieta();
                 stan.Plik.Zawartosc = zwrot.Label;
                 stan.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
@@ -400,7 +400,7 @@ namespace DorvaTor.External.Ruch
                     return stan;
                 }
 
-                stan.Status = StatusPobraniaEtykiety.Pobrany;
+                stan.Status = StatusPobraniaEtykiety.Pobrano;
                 stan.Plik = new ZwroconaEtykieta();
                 stan.Plik.Zawartosc = response.LabelData;
                 // The bulk file covers several parcels, so NumerPaczki is left unset.
@@ -529,7 +529,7 @@ namespace DorvaTor.External.Ruch
                     throw new InvalidOperationException("Serwer RUCHu nie zwrócił pliku z protokołem");
 
                 dpp = response.LabelData;
-                stan.Status = StatusPobraniaEtykiety.Pobrany;
+                stan.Status = StatusPobraniaEtykiety.Pobrano;
                 stan.Plik = new ZwroconaEtykieta();
                 stan.Plik.Zawartosc = response.LabelData;
                 stan.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;

@@ -127,7 +127,7 @@ namespace DorvaTor.External.InPost.Manager
                     // PlikEtykiety is a path on the local disk. A failing read ends in the catch
                     // and gives Brak.
                     odpowiedz.Plik.Zawartosc = System.IO.File.ReadAllBytes(odp.PlikEtykiety);
-                    odpowiedz.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    odpowiedz.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 }
                 else if (odp != null)
                 {
@@ -187,7 +187,7 @@ namespace DorvaTor.External.InPost.Manager
                     odpowiedz.Status = StatusPobraniaEtykiety.Jest;
                     odpowiedz.Plik = new ZwroconaEtykieta();
                     odpowiedz.Plik.Zawartosc = System.IO.File.ReadAllBytes(odp.PlikEtykiety);
-                    odpowiedz.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    odpowiedz.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 }
                 else if (odp != null)
                 {
@@ -232,7 +232,7 @@ namespace DorvaTor.External.InPost.Manager
                     odpowiedz.Status = StatusPobraniaEtykiety.Jest;
                     odpowiedz.Plik = new ZwroconaEtykieta();
                     odpowiedz.Plik.Zawartosc = System.IO.File.ReadAllBytes(odp.SciezkaDoPliku);
-                    odpowiedz.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    odpowiedz.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 }
                 else if (odp != null)
                 {

@@ -245,7 +245,7 @@ namespace DorvaTor.External.Eurohermes
 			catch (Exception ex)
 			{
 				Loger.Instance.ZalogujBlad(ex);
-				wynik.Status = StatusPobraniaEtykiety.BladPobierania;
+				wynik.Status = StatusPobraniaEtykiety.Blad;
 				wynik.Bledy.Add(ex.Message);
 				if (ex.InnerException != null)
 					wynik.Bledy.Add(ex.InnerException.Message);
@@ -282,12 +282,12 @@ namespace DorvaTor.External.Eurohermes
 			}
 			else if (przetworzonaOdpowiedz != null && przetworzonaOdpowiedz.error != null)
 			{
-				wynik.Status = StatusPobraniaEtykiety.BladPobierania;
+				wynik.Status = StatusPobraniaEtykiety.Blad;
 				wynik.Bledy.Add(przetworzonaOdpowiedz.error.code + " - " + przetworzonaOdpowiedz.error.message);
 			}
 			else
 			{
-				wynik.Status = StatusPobraniaEtykiety.BladPobierania;
+				wynik.Status = StatusPobraniaEtykiety.Blad;
 				wynik.Bledy.Add("Przy pobieraniu etykiety dla zamówienia o id " + idEurohermes + " otrzymano niezrozumiałą odpowiedź serwera: " + odpoweidz);
 			}
 			return wynik;

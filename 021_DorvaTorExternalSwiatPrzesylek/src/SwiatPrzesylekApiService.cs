@@ -91,7 +91,7 @@ namespace DorvaTor.External.SwiatPrzesylek
                                 var etB2 = Convert.FromBase64String(etykietaBase64);
                                 var etykieta = new ZwroconaEtykieta()
                                 {
-                                    Rodzaj = RodzajPlikuEtykiety.PDF,
+                                    Rodzaj = RodzajPlikuEtykiety.Pdf,
                                     Zawartosc = etB2,
                                     NumerPaczki = paczkaResponse.external_id,
                                     IdentyfikatorPaczki = paczkaResponse.package_id
@@ -122,7 +122,7 @@ namespace DorvaTor.External.SwiatPrzesylek
                     // An OK response with no decoded label is still treated as a failure.
                     if (!rsList.Pliki.Any())
                     {
-                        rsList.Status=StatusPrzygotowaniaListu.BLAD;
+                        rsList.Status=StatusPrzygotowaniaListu.Blad;
                     }
                 }
                 else if (wynik.result == StatusOdpowiedzi.FAIL.ToString())
@@ -135,7 +135,7 @@ namespace DorvaTor.External.SwiatPrzesylek
                 else
                 {
                     Loger.Instance.ZalogujBlad(Serializacja.SerializeObjectToJsonString(wynik));
-                    rsList.Status = StatusPrzygotowaniaListu.BLAD;
+                    rsList.Status = StatusPrzygotowaniaListu.Blad;
                     rsList.Bledy.Add("Nieznany błąd");
                     
                 }
@@ -147,7 +147,7 @@ namespace DorvaTor.External.SwiatPrzesylek
                 // the earlier save.
                 Loger.Instance.ZalogujBlad( ex);
                 rsList.ZapiszRequestResponse(serwis.LastRequest,serwis.LastResponse);
-                rsList.Status=StatusPrzygotowaniaListu.BLAD;
+                rsList.Status=StatusPrzygotowaniaListu.Blad;
                 rsList.Bledy.Add(ex.Message);
                 if (ex.InnerException!=null)
                 {
@@ -204,7 +204,7 @@ namespace DorvaTor.External.SwiatPrzesylek
                         {
                             var etykieta = new ZwroconaEtykieta()
                             {
-                                Rodzaj = RodzajPlikuEtykiety.PDF,
+                                Rodzaj = RodzajPlikuEtykiety.Pdf,
                                 Zawartosc = Convert.FromBase64String(etykietaBase64)
                             };
                             
@@ -215,14 +215,14 @@ namespace DorvaTor.External.SwiatPrzesylek
                 }
                 else if (response.error != null)
                 {
-                    odp.Status = StatusPobraniaEtykiety.Bled;
+                    odp.Status = StatusPobraniaEtykiety.Blad;
                     odp.Bledy = OdczytajBledy(response.error);
                    
                 }
                 else
                 {
                     Loger.Instance.ZalogujBlad(Serializacja.SerializeObjectToJsonString(response));
-                    odp.Status = StatusPobraniaEtykiety.Bled;
+                    odp.Status = StatusPobraniaEtykiety.Blad;
                     odp.Bledy.Add("Nieznany błąd");
                    
                 }
@@ -231,7 +231,7 @@ namespace DorvaTor.External.SwiatPrzesylek
             catch (Exception ex)
             {
                 Loger.Instance.ZalogujBlad(ex);
-                odp.Status = StatusPobraniaEtykiety.Bled;
+                odp.Status = StatusPobraniaEtykiety.Blad;
                 odp.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                 {

@@ -220,7 +220,7 @@ namespace DorvaTor.External.Ups
                         // throws, and the last catch then reports a connection error. Labels added
                         // up to that point stay in stan.Pliki, and the earlier success status is
                         // overwritten.
-                        if (typ == "GIF") zwroconaEtykieta.Rodzaj = RodzajPlikuEtykiety.GIF;
+                        if (typ == "GIF") zwroconaEtykieta.Rodzaj = RodzajPlikuEtykiety.Gif;
                         else if (typ == "PDF") zwroconaEtykieta.Rodzaj = RodzajPlikuEtykiety.PDF;
                         else throw new NotImplementedException($"Nie ustalono konwersji formatu '{typ}' na RodzajPlikuEtykiety");
                         var wykorzystywanyDruk = podpaczka.ShippingLabel.HTMLImage;
@@ -310,7 +310,7 @@ namespace DorvaTor.External.Ups
             ZwroconaEtykieta etykieta = new ZwroconaEtykieta();
             etykieta.NumerPaczki = numerListu;
             etykieta.Zawartosc = plik.GetByte();
-            etykieta.Rodzaj = RodzajPlikuEtykiety.GIF;
+            etykieta.Rodzaj = RodzajPlikuEtykiety.Gif;
             stan.Pliki.Add(etykieta);
             return stan;
         }
@@ -348,7 +348,7 @@ namespace DorvaTor.External.Ups
                         byte[] b = Convert.FromBase64String(tekstEtykietyZakodowany);
                         etykieta.Zawartosc = b;
                         if (label.LabelImage.LabelImageFormat.Code == "PDF") etykieta.Rodzaj = RodzajPlikuEtykiety.PDF;
-                        else if (label.LabelImage.LabelImageFormat.Code.ToUpper() == "GIF") etykieta.Rodzaj = RodzajPlikuEtykiety.GIF;
+                        else if (label.LabelImage.LabelImageFormat.Code.ToUpper() == "GIF") etykieta.Rodzaj = RodzajPlikuEtykiety.Gif;
                         else throw new NotImplementedException($"Nie ma możliwości obsługi etykiety w formacie: {label.LabelImage.LabelImageFormat.Code}");
                         
                         stan.Pliki.Add(etykieta);

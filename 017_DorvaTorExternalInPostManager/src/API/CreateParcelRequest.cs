@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Linq;
+using static DorvaTor.Model.COMON.Serializacja;
 
 namespace DorvaTor.External.InPost.Manager.API
 {

@@ -26,7 +26,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
             }
             else
             {
-                result.Typ = Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypKontrahentaEurohermes.Brak;
+                result.Typ = Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypKontrahentaEurohermes.Nieznany;
             }
 
             result.Adres = AdresEurohermesKonwerter.Konwertuj(shipper.identityAddress);

@@ -21,7 +21,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
             result.widthInCm = paczka.Szerokosc;
             result.heightInCm = paczka.Wysokosc;
 
-            if (paczka.Typ == Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypPaczkiEurohermes.Pakiet)
+            if (paczka.Typ == Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypPaczkiEurohermes.Paczka)
             {
                 result.packageType = "PK";
             }
@@ -29,7 +29,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
             {
                 result.packageType = "ENVELOPE";
             }
-            else if (paczka.Typ == Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypPaczkiEurohermes.Inne)
+            else if (paczka.Typ == Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypPaczkiEurohermes.Inna)
             {
                 result.packageType = "OTHER";
             }
@@ -53,7 +53,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
 
             if (item.packageType == "PK")
             {
-                result.Typ = Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypPaczkiEurohermes.Pakiet;
+                result.Typ = Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypPaczkiEurohermes.Paczka;
             }
             else if (item.packageType == "ENVELOPE")
             {
@@ -61,7 +61,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
             }
             else if (item.packageType == "OTHER")
             {
-                result.Typ = Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypPaczkiEurohermes.Inne;
+                result.Typ = Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypPaczkiEurohermes.Inna;
             }
             else
             {

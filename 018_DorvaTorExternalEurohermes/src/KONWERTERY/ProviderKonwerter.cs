@@ -14,7 +14,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
         /// </summary>
         public static Provider Konwertuj(MetodaEksportuEnum metoda)
         {      
-            if (metoda == MetodaEksportuEnum.Eurohermes_DHL)
+            if (metoda == MetodaEksportuEnum.EurohermesDhl)
             {
                 return new Provider
                 {
@@ -23,7 +23,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
                     type = "DHL"
                 };
             }
-            else if (metoda == MetodaEksportuEnum.Eurohermes_RoyalMail24Tracked)
+            else if (metoda == MetodaEksportuEnum.EurohermesRoyalMail24Tracked)
             {
                 return new Provider
                 {
@@ -32,7 +32,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
                     type = "RML24T"
                 };
             }
-            else if (metoda == MetodaEksportuEnum.Eurohermes_RoyalMail48Tracked)
+            else if (metoda == MetodaEksportuEnum.EurohermesRoyalMail48Tracked)
             {
                 return new Provider
                 {
@@ -41,7 +41,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
                     type = "RML48T"
                 };
             }
-            else if (metoda == MetodaEksportuEnum.Eurohermes_RoyalMail24)
+            else if (metoda == MetodaEksportuEnum.EurohermesRoyalMail24)
             {
                 return new Provider
                 {
@@ -50,7 +50,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
                     type = "RML24"
                 };
             }
-            else if (metoda == MetodaEksportuEnum.Eurohermes_RoyalMail48)
+            else if (metoda == MetodaEksportuEnum.EurohermesRoyalMail48)
             {
                 return new Provider
                 {
@@ -59,7 +59,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
                     type = "RML48"
                 };
             }
-            else if (metoda == MetodaEksportuEnum.Eurohermes_B2CEurope)
+            else if (metoda == MetodaEksportuEnum.EurohermesB2CEurope)
             {
                 return new Provider
                 {
@@ -68,7 +68,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
                     type = "B2C"
                 };
             }
-            else if (metoda == MetodaEksportuEnum.Eurohermes_DhlRetour)
+            else if (metoda == MetodaEksportuEnum.EurohermesDhlRetour)
             {
                 // This shares type "DHL" with the plain DHL service and is told apart only by id
                 // 11, so the id must not be reused or changed.

@@ -1,10 +1,8 @@
 using DorvaTor.External.GlsDe.MODEL;
-using DorvaTor.Model.PACZKA.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.GLS_DE;
-using DorvaTor.Model.PRZEWOZNIK.INTERFACES;
 using System.Collections.Generic;
 using System.Linq;
-using static DorvaTor.Model.PRZEWOZNIK.GLS_DE.ENUMS;
+using DorvaTor.Model.PRZEWOZNIK.GLS_DE.ENUMS;
 
 namespace DorvaTor.External.GlsDe.KONWERTERY
 {

@@ -1,5 +1,4 @@
 using DorvaTor.External.GlsDe.KONWERTERY;
-using DorvaTor.Model.PACZKA.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.GLS_DE;
 using System;
 

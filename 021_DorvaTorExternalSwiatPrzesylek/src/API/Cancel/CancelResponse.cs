@@ -1,0 +1,9 @@
+using System;
+
+namespace DorvaTor.External.SwiatPrzesylek.API.Cancel
+{
+    [Serializable]
+    public class CancelResponse : API.Common.SwiatPrzesylekResponse
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace DorvaTor.External.SwiatPrzesylek.API
+{
+    /// <summary>
+    /// The values of a reply's result field.
+    /// </summary>
+    public enum StatusOdpowiedzi
+    {
+        OK,
+        FAIL
+    }
+}
