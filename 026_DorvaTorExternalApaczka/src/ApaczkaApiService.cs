@@ -68,7 +68,7 @@ namespace DorvaTor.External.Apaczka
 				// and price are read only on that path.
 				if (!string.IsNullOrWhiteSpace(odpowiedz?.order?.orderNumber))
 				{
-					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Prawidlowy;
+					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
 					wynik.NumerListu = odpowiedz.order.orderNumber;
 					wynik.IdListuOperator = odpowiedz.order.id.ToString();
 					// netAmount arrives in hundredths, so 1999 becomes 19.99; a missing or
@@ -77,7 +77,7 @@ namespace DorvaTor.External.Apaczka
 				}
 				else
 				{
-					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Bledy;
+					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
 
 					// odpowiedz is dereferenced here without a null check, so a null response
 					// falls through to the general catch as BladKrytyczny.
@@ -92,7 +92,7 @@ namespace DorvaTor.External.Apaczka
 			}
 			catch (FaultException fex)
 			{
-				wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Bledy;
+				wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
 				wynik.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
 
 				wynik.Bledy.Add(fex.Message + " (" + fex.Code?.Name + ")");
@@ -102,7 +102,7 @@ namespace DorvaTor.External.Apaczka
 			}
 			catch (Exception ex)
 			{
-				wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKrytyczny;
+				wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
 				wynik.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
 
 				Loger.Instance.ZalogujBlad(ex);
@@ -147,7 +147,7 @@ namespace DorvaTor.External.Apaczka
 				// so Bledy may stay empty.
 				if (response.waybillDocument != null && response.waybillDocument.Length > 0)
 				{
-					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Prawidlowy;
+					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 					wynik.Plik = new ZwroconaEtykieta();
 					wynik.Plik.Zawartosc = response.waybillDocument;
 					wynik.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
@@ -155,7 +155,7 @@ namespace DorvaTor.External.Apaczka
 				}
 				else
 				{
-					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Bledy;
+					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
 
 					if (response.result?.messages != null && response.result.messages.Count > 0)
 					{
@@ -214,7 +214,7 @@ namespace DorvaTor.External.Apaczka
 
 				if (response.waybillDocument != null && response.waybillDocument.Length > 0)
 				{
-					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Prawidlowy;
+					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 					wynik.Plik = new ZwroconaEtykieta();
 					wynik.Plik.Zawartosc = response.waybillDocument;
 					wynik.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
@@ -223,7 +223,7 @@ namespace DorvaTor.External.Apaczka
 				}
 				else
 				{
-					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Bledy;
+					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
 
 					if (response.result?.messages != null && response.result.messages.Count > 0)
 					{
@@ -279,7 +279,7 @@ namespace DorvaTor.External.Apaczka
 
 				if (response.turnInCopyDocument != null && response.turnInCopyDocument.Length > 0)
 				{
-					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Prawidlowy;
+					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
 					wynik.Plik = new ZwroconaEtykieta();
 					wynik.Plik.Zawartosc = response.turnInCopyDocument;
 					wynik.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
@@ -287,7 +287,7 @@ namespace DorvaTor.External.Apaczka
 				}
 				else
 				{
-					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Bledy;
+					wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
 
 					if (response.result?.messages != null && response.result.messages.Count > 0)
 					{

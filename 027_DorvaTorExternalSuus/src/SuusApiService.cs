@@ -69,7 +69,7 @@ namespace DorvaTor.External.Suus
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 if (response.success)
                 {
-                    stan.Status = StatusPrzygotowaniaListu.OK;
+                    stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                     stan.NumerListu = documentContent;
                     // Runs only after success and clears the inspector again. Its failures are
                     // only logged, so the status stays OK.
@@ -200,11 +200,11 @@ namespace DorvaTor.External.Suus
 
                 if (response.success)
                 {
-                    stan.Status = StatusPobraniaEtykiety.OK;
+                    stan.Status = StatusPobraniaEtykiety.Pobrano;
                     stan.Plik = new ZwroconaEtykieta
                     {
                         Zawartosc = Convert.FromBase64String(s),
-                        Rodzaj = RodzajPlikuEtykiety.PDF,
+                        Rodzaj = RodzajPlikuEtykiety.Pdf,
                         NumerPaczki = numerListu
                     };
                 }

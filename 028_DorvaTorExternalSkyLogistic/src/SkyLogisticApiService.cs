@@ -56,7 +56,7 @@ namespace DorvaTor.External.SkyLogistic
                 // error even when the HTTP call succeeded.
                 if (resp != null && resp.body != null && resp.body.result != null && resp.body.result.parcelId > 0)
                 {
-                    stan.Status = StatusPrzygotowaniaListu.UTWORZONY;
+                    stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                     stan.IdListuHistoria = resp.body.result.parcelId;
                     stan.NumerListu = resp.body.result.response.ParcelNumber;
                     // The operator parcel id is stored as text because UsunList and
@@ -69,7 +69,7 @@ namespace DorvaTor.External.SkyLogistic
                 }
                 else
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BLAD_WERYFIKACJI;
+                    stan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     stan.Bledy.Add("Przy próbie wygenerowania listu wystąpiły błędy - sprawdź komunikat");
                     // If resp is null this dereference throws and the catch block reports the
                     // failure instead.
@@ -82,7 +82,7 @@ namespace DorvaTor.External.SkyLogistic
             }
             catch (Exception ex)
             {
-                stan.Status = StatusPrzygotowaniaListu.BLAD_WERYFIKACJI;
+                stan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 stan.ZapiszRequestResponse(komuni.LastRequest, komuni.LastResponse);
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
@@ -111,7 +111,7 @@ namespace DorvaTor.External.SkyLogistic
             {
                 return PobierzEtykieteTfp3(numerListu);
             }
-            else if (typ == TypListuSkyLogistic.CP71Landscape)
+            else if (typ == TypListuSkyLogistic.Etykieta)
             {
                 return PobierzEtykiete(numerListu);
             }
@@ -143,18 +143,18 @@ namespace DorvaTor.External.SkyLogistic
                 var bytes = komuni.POST(url, jsonReq, out contenType, out respString);
                 if (bytes != null && bytes.Length > 0)
                 {
-                    stan.Status = StatusPobraniaEtykiety.SUKCES;
+                    stan.Status = StatusPobraniaEtykiety.Pobrano;
                     stan.ZapiszRequestResponse(komuni.LastRequest, komuni.LastResponse);
                     stan.Plik = new ZwroconaEtykieta();
                     stan.Plik.NumerPaczki = numerListu;
-                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                     stan.Plik.Zawartosc = bytes;
                     return stan;
                 }
                 else
                 {
                     var resp = respString.DeSerializeObjectFromJsonString<PrintResponse>();
-                    stan.Status = StatusPobraniaEtykiety.BLAD;
+                    stan.Status = StatusPobraniaEtykiety.Blad;
                     stan.Bledy.AddRange(resp.errors);
                     stan.ZapiszRequestResponse(komuni.LastRequest, komuni.LastResponse);
                     return stan;
@@ -163,7 +163,7 @@ namespace DorvaTor.External.SkyLogistic
             catch (Exception ex)
             {
                 Loger.Instance.ZalogujBlad(ex);
-                stan.Status = StatusPobraniaEtykiety.BLAD;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 stan.ZapiszRequestResponse(komuni.LastRequest, komuni.LastResponse);
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)

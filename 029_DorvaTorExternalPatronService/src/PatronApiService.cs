@@ -1,5 +1,4 @@
 using DorvaTor.External.PatronService.API;
-using DorvaTor.External.PatronService.KONWERTERY;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE;
 using DorvaTor.ModelSTD.COMMON;
@@ -82,7 +81,7 @@ namespace DorvaTor.External.PatronService
                 wynik.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 if (response.responseCode == 0)
                 {
-                    wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Przygotowany;
+                    wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                     // The shipment number falls back to the first parcel's ID when PackageNo is
                     // empty or whitespace; an empty ParcelData array then throws
                     // IndexOutOfRangeException, which the generic catch reports as Wyjatek.
@@ -107,14 +106,14 @@ namespace DorvaTor.External.PatronService
                 }
                 else
                 {
-                    wynik.Status = ENUMS.StatusPrzygotowaniaListu.Bledy;
+                    wynik.Status = ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     wynik.Bledy.Add($"{response.responseCode}: {response.responseDescription}");
                 }
             }
             catch (FaultException fex)
             {
                 Loger.Instance.ZalogujBlad(fex);
-                wynik.Status = ENUMS.StatusPrzygotowaniaListu.Wyjatek;
+                wynik.Status = ENUMS.StatusPrzygotowaniaListu.Blad;
                 wynik.Bledy.Add($"{fex.Code}: {fex.Message}");
                 // The exchange is stored again here because the fault may arise before line 70
                 // runs; if no response arrived, the stored response is whatever the inspector
@@ -124,7 +123,7 @@ namespace DorvaTor.External.PatronService
             catch (Exception ex)
             {
                 Loger.Instance.ZalogujBlad(ex);
-                wynik.Status = ENUMS.StatusPrzygotowaniaListu.Wyjatek;
+                wynik.Status = ENUMS.StatusPrzygotowaniaListu.Blad;
                 wynik.Bledy.Add($"{ex.GetType()}: {ex.Message} - {ex.InnerException?.Message ?? string.Empty}");
                 wynik.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
             }
@@ -149,7 +148,7 @@ namespace DorvaTor.External.PatronService
                 wynik.Response = _inspector.LastResponseXml;
                 if (response.responseCode == 0)
                 {
-                    wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Zakonczony;
+                    wynik.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                     foreach (var etykieta in response.LabelData)
                     {
                         wynik.Pliki.Add(new ZwroconaEtykieta()
@@ -162,14 +161,14 @@ namespace DorvaTor.External.PatronService
                 }
                 else
                 {
-                    wynik.Status = ENUMS.StatusPobraniaEtykiety.Bledy;
+                    wynik.Status = ENUMS.StatusPobraniaEtykiety.Blad;
                     wynik.Bledy.Add($"{response.responseCode}: {response.responseDescription}");
                 }
             }
             catch (Exception ex)
             {
                 Loger.Instance.ZalogujBlad(ex);
-                wynik.Status = ENUMS.StatusPobraniaEtykiety.Bledy;
+                wynik.Status = ENUMS.StatusPobraniaEtykiety.Blad;
                 wynik.Request = _inspector.LastRequestXml;
                 wynik.Response = _inspector.LastResponseXml;
                 wynik.Bledy.Add($"{ex.GetType()}: {ex.Message} - {ex.InnerException?.Message ?? string.Empty}");
@@ -194,7 +193,7 @@ namespace DorvaTor.External.PatronService
                 wynik.Response = _inspector.LastResponseXml;
                 if (response.responseCode == 0)
                 {
-                    wynik.Status = ENUMS.StatusPobraniaEtykiety.Zakonczony;
+                    wynik.Status = ENUMS.StatusPobraniaEtykiety.Pobrano;
                     foreach (var etykieta in response.LabelData)
                     {
                         wynik.Pliki.Add(new ZwroconaEtykieta()
@@ -207,14 +206,14 @@ namespace DorvaTor.External.PatronService
                 }
                 else
                 {
-                    wynik.Status = ENUMS.StatusPobraniaEtykiety.Bledy;
+                    wynik.Status = ENUMS.StatusPobraniaEtykiety.Blad;
                     wynik.Bledy.Add($"{response.responseCode}: {response.responseDescription}");
                 }
             }
             catch (Exception ex)
             {
                 Loger.Instance.ZalogujBlad(ex);
-                wynik.Status = ENUMS.StatusPobraniaEtykiety.Bledy;
+                wynik.Status = ENUMS.StatusPobraniaEtykiety.Blad;
                 wynik.Request = _inspector.LastRequestXml;
                 wynik.Response = _inspector.LastResponseXml;
                 wynik.Bledy.Add($"{ex.GetType()}: {ex.Message} - {ex.InnerException?.Message ?? string.Empty}");
@@ -275,7 +274,7 @@ namespace DorvaTor.External.PatronService
                 wynik.Response = _inspector.LastResponseXml;
                 if (response.responseCode == 0)
                 {
-                    wynik.Status = ENUMS.StatusPobraniaEtykiety.Zakonczony;
+                    wynik.Status = ENUMS.StatusPobraniaEtykiety.Pobrano;
                     wynik.Plik = new ZwroconaEtykieta()
                     {
                         Zawartosc = response.MimeData,
@@ -283,14 +282,14 @@ namespace DorvaTor.External.PatronService
                 }
                 else
                 {
-                    wynik.Status = ENUMS.StatusPobraniaEtykiety.Bledy;
+                    wynik.Status = ENUMS.StatusPobraniaEtykiety.Blad;
                     wynik.Bledy.Add($"Przy próbie utworzenia manifestu powstał wyjątek {response.responseCode} z opisem {KodyBledowPatron.GetOpis(response.responseCode, response.responseDescription)}.");
                 }
             }
             catch (Exception ex)
             {
                 Loger.Instance.ZalogujBlad(ex);
-                wynik.Status = ENUMS.StatusPobraniaEtykiety.Bledy;
+                wynik.Status = ENUMS.StatusPobraniaEtykiety.Blad;
                 wynik.Request = _inspector.LastRequestXml;
                 // The response XML is not copied here, so on an exception wynik.Response stays
                 // unset.

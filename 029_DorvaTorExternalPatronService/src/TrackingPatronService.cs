@@ -22,7 +22,7 @@ namespace DorvaTor.External.PatronService
           DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien ustawienia)
         {
             this._historia = historia;
-            List<DorvaTor.ModelSTD.USTAWIENIA.Ustawienie> ustawienia1 = ustawienia.PobierzUstawienia(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KONTA_SERWIS_PATRON);
+            List<DorvaTor.ModelSTD.USTAWIENIA.Ustawienie> ustawienia1 = ustawienia.PobierzUstawienia(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PatronServiceKonta);
             this._konta = TrackingPatronService.PobierzKontaZUstawien(ustawienia1);
             // Transport security means the endpoint must be HTTPS; the message size limit is
             // raised to the maximum so long status histories are not rejected.

@@ -61,7 +61,7 @@ namespace DorvaTor.External.Allegro
                 {
                     statusZapisu.Bledy.AddRange(stanListu.Bledy);
                 }
-                statusZapisu.Status = StatusPrzygotowaniaListu.BladOperatora;
+                statusZapisu.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 return statusZapisu;
             }
 
@@ -80,7 +80,7 @@ namespace DorvaTor.External.Allegro
                     list.ZaktualizujStan(stanSprawdzania);
                     if (stanSprawdzania.Status == StatusListuWza.Blad)
                     {
-                        statusZapisu.Status = StatusPrzygotowaniaListu.BladOperatora;
+                        statusZapisu.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                         if (stanSprawdzania.Bledy?.Any() == true)
                         {
                             statusZapisu.Bledy.AddRange(stanSprawdzania.Bledy);
@@ -111,7 +111,7 @@ namespace DorvaTor.External.Allegro
                 if (pobierzSzczegolyStan.Status == StatusListuWAllegroWza.OK)
                 {
                     list.ZapiszNumeryPaczek(pobierzSzczegolyStan.Paczki);
-                    statusZapisu.Status = StatusPrzygotowaniaListu.Sukces;
+                    statusZapisu.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                     statusZapisu.NumerListu = list.NumerListu;
                 }
             }
@@ -147,7 +147,7 @@ namespace DorvaTor.External.Allegro
                 Loger.Instance.ZalogujKomunikat(uri, response);
                 if (!isError)
                 {
-                    var statusPrzyjety = new StanPrzygotowaniaListu() { Status = StatusPrzygotowaniaListu.PrzyjetoDoRealizacji };
+                    var statusPrzyjety = new StanPrzygotowaniaListu() { Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru };
                     statusPrzyjety.ZapiszRequestResponse(request, response, uri);
                     return statusPrzyjety;
                 }
@@ -334,8 +334,8 @@ namespace DorvaTor.External.Allegro
                     Loger.Instance.ZalogujKomunikat(uri, response.ToString());
                     var odpowiedzAllegro = new StanOdpowiedziPobraniaPliku();
                     odpowiedzAllegro.ZapiszRequestResponse(request, response.ToString(), uri);
-                    odpowiedzAllegro.Status = StatusPobraniaEtykiety.OK;
-                    odpowiedzAllegro.Plik = new ZwroconaEtykieta() { Rodzaj = RodzajPlikuEtykiety.PDF, Zawartosc = response, IdentyfikatorPaczki = idPaczkiAllegro };
+                    odpowiedzAllegro.Status = StatusPobraniaEtykiety.Pobrano;
+                    odpowiedzAllegro.Plik = new ZwroconaEtykieta() { Rodzaj = RodzajPlikuEtykiety.Pdf, Zawartosc = response, IdentyfikatorPaczki = idPaczkiAllegro };
                     return odpowiedzAllegro;
                 }
                 else
@@ -404,10 +404,10 @@ namespace DorvaTor.External.Allegro
                         if (!string.IsNullOrEmpty(odpowiedz)) { odpowiedzAllegro.Bledy.Add(odpowiedz); }
                         return odpowiedzAllegro;
                     }
-                    odpowiedzAllegro.Status = StatusPobraniaEtykiety.OK;
+                    odpowiedzAllegro.Status = StatusPobraniaEtykiety.Pobrano;
                     // Unlike the label, the protocol file has no IdentyfikatorPaczki, because it
                     // covers several parcels.
-                    odpowiedzAllegro.Plik = new ZwroconaEtykieta() { Rodzaj = RodzajPlikuEtykiety.PDF, Zawartosc = response };
+                    odpowiedzAllegro.Plik = new ZwroconaEtykieta() { Rodzaj = RodzajPlikuEtykiety.Pdf, Zawartosc = response };
                     return odpowiedzAllegro;
                 }
                 else

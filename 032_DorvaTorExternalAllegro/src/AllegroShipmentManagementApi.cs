@@ -68,7 +68,7 @@ namespace DorvaTor.External.Allegro
                     odpowiedz.Bledy.AddRange(statusPrzygotuList.Bledy);
                 }
 
-                odpowiedz.Status = StatusPrzygotowaniaListu.BladPrzygotowania;
+                odpowiedz.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 return odpowiedz;
             }
 
@@ -95,7 +95,7 @@ namespace DorvaTor.External.Allegro
                     //jeżeli się przestał tworzyć to wychodzimy:
                     if (sprawdzarka.Status == StatusListuWza.Blad)
                     {
-                        odpowiedz.Status = StatusPrzygotowaniaListu.BladPrzygotowania;
+                        odpowiedz.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
 
                         if (sprawdzarka.Bledy?.Any() == true)
                         {
@@ -139,7 +139,7 @@ namespace DorvaTor.External.Allegro
                 {
                     //zapisujemy tylko numery listów - resztę szczegółów pobierzmy oddzielnie na żądanie wzywającego
                     list.ZapiszNumeryPaczek(odpowiedXGetShipment.Paczki);
-                    odpowiedz.Status = StatusPrzygotowaniaListu.Ok;
+                    odpowiedz.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                     odpowiedz.NumerListu = list.NumerListu;
                 }
             }
@@ -419,12 +419,12 @@ namespace DorvaTor.External.Allegro
 
                 //super, dostaliśmy etykietę
                 //zapisujemy ją:
-                wynik.Status = StatusPobraniaEtykiety.Ok;
+                wynik.Status = StatusPobraniaEtykiety.Pobrano;
 
                 // The file type is always set to PDF, whatever page format was asked for.
                 wynik.Plik = new ZwroconaEtykieta()
                 {
-                    Rodzaj = RodzajPlikuEtykiety.ETYKIETA_PDF,
+                    Rodzaj = RodzajPlikuEtykiety.Pdf,
                     Zawartosc = odpowiedz,
                     IdentyfikatorPaczki = idPaczkiAllegro
                 };
@@ -500,10 +500,10 @@ namespace DorvaTor.External.Allegro
 
                 //super, dostaliśmy etykietę
                 //zapisujemy ją:
-                wynik.Status = StatusPobraniaEtykiety.Ok;
+                wynik.Status = StatusPobraniaEtykiety.Pobrano;
                 wynik.Plik = new ZwroconaEtykieta()
                 {
-                    Rodzaj = RodzajPlikuEtykiety.ETYKIETA_PDF,
+                    Rodzaj = RodzajPlikuEtykiety.Pdf,
                     Zawartosc = odpowiedz
                 };
 

@@ -51,11 +51,11 @@ namespace DorvaTor.External.GlsHu
             // Any other country throws here, so the constructor fails and no client is created.
             switch (kraj)
             {
-                case KrajGlsHu.HU:
+                case KrajGlsHu.Wegry:
                     return EndpointHu;
-                case KrajGlsHu.RO:
+                case KrajGlsHu.Rumunia:
                     return EndpointRo;
-                case KrajGlsHu.SK:
+                case KrajGlsHu.Slowacja:
                     return EndpointSk;
                 default:
                     throw new InvalidOperationException($"Brak możliwości wyboru endpointa API GLS MyGLS dla kraju: {kraj}");
@@ -96,7 +96,7 @@ namespace DorvaTor.External.GlsHu
                 if (response == null)
                 {
                     stan.Bledy.Add("Serwer GLS nie zwrócił danych w odpowiedzi.");
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikatyApi;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     return stan;
                 }
                 //sprawdzenie błędów twardych z listy
@@ -113,11 +113,11 @@ namespace DorvaTor.External.GlsHu
                     {
                         stan.Bledy.Add("Serwer GLS nie zwrócił etykiet.");
                     }
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikatyApi;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     return stan;
                 }
 
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.OK;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
 
                 // Only the first entry is read. If the list is empty, the exception falls to the
                 // generic catch, which overwrites the OK status set above.
@@ -142,7 +142,7 @@ namespace DorvaTor.External.GlsHu
                 // more specific catch placed after a broader one.
                 Loger.Instance.ZalogujBlad(soapFault);
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladSoap;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add(soapFault.Code.Name);
                 stan.Bledy.Add(soapFault.Message);
                 if (soapFault.InnerException != null)
@@ -154,7 +154,7 @@ namespace DorvaTor.External.GlsHu
             {
                 Loger.Instance.ZalogujBlad(ex);
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladExceptionGeneric;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                 {
@@ -187,7 +187,7 @@ namespace DorvaTor.External.GlsHu
 
                 if (response == null)
                 {
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BRAK_ODPOWIEDZI_API;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                     stan.Bledy.Add("Brak odpowiedzi z serwera GLS");
                     return stan;
                 }
@@ -199,20 +199,20 @@ namespace DorvaTor.External.GlsHu
                     {
                         stan.Bledy.Add($"{error.ErrorCode} - {error.ErrorDescription}");
                     }
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BRAK_ODPOWIEDZI_API;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                     return stan;
                 }
 
                 if (response.Labels == null || response.Labels.Length == 0)
                 {
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BRAK_ODPOWIEDZI_API;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
 
                     stan.Bledy.Add($"API GLS nie zwrociło etykiety");
                     return stan;
                 }
                 // No parcel number is set, because one file may cover several parcels.
                 stan.Plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta{ Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.ROZSZERZ, Zawartosc = response.Labels };
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.OK;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                 return stan;
 
 
@@ -221,7 +221,7 @@ namespace DorvaTor.External.GlsHu
             {
                 Loger.Instance.ZalogujBlad(ex);
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.BRAK_ODPOWIEDZI_API;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                 {

@@ -1,4 +1,3 @@
-using DorvaTor.External.GlsHu.KONWERTERY;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.GLS_HU;
 using DorvaTor.Model.PRZEWOZNIK.GLS_HU.ENUMS;

@@ -88,7 +88,7 @@ namespace DorvaTor.External.OlzaLogistic
                     {
                         StanPrzygotowaniaListu.Bledy.Add(szczegoly.response.list_error[key].ToString() ?? "");
                     }
-                    StanPrzygotowaniaListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BLAD;
+                    StanPrzygotowaniaListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
                     return StanPrzygotowaniaListu;
                 }
                 if (szczegoly.response.list_processed == null)
@@ -134,7 +134,7 @@ namespace DorvaTor.External.OlzaLogistic
                 list.CenaNetto = encja.Value.billingData.netPrice;
                 list.CenaNettoWaluta = encja.Value.billingData.currency;
                 
-                StanPrzygotowaniaListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.GOTOWA_DO_WYDRUKU;
+                StanPrzygotowaniaListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                 
                 return StanPrzygotowaniaListu;
             }
@@ -278,11 +278,11 @@ namespace DorvaTor.External.OlzaLogistic
                 {
                     stan.Plik = new ZwroconaEtykieta()
                     {
-                        Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF,
+                        Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf,
                         Zawartosc = Convert.FromBase64String(szczegoly.GetWydruk()),
                         IdentyfikatorPaczki = shipmentId
                     };
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.SUKCES;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                     return stan;
                 }
                 else

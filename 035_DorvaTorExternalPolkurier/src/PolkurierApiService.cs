@@ -87,7 +87,7 @@ namespace DorvaTor.External.Polkurier
                 {
                     NumerListu = response.response.label.FirstOrDefault(),
                     IdListuOperator = response.response.order_number,
-                    Status = StatusPrzygotowaniaListu.ListPrzygotowany
+                    Status = StatusPrzygotowaniaListu.PrzygotowanoList
                 };
             }
             catch (Exception ex)
@@ -137,10 +137,10 @@ namespace DorvaTor.External.Polkurier
                 var responseLabel = JsonConvert.DeserializeObject<GetLabelResponse>(responseString);
 
                 var result = new StanOdpowiedziPobraniaPliku();
-                result.Status = StatusPobraniaEtykiety.Sukces;
+                result.Status = StatusPobraniaEtykiety.Pobrano;
                 result.ZapiszRequestResponse(requestString, responseString);
                 result.Plik = new ZwroconaEtykieta();
-                result.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                result.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 result.Plik.Zawartosc = Convert.FromBase64String(responseLabel.response.file);
                 return result;
             }

@@ -99,7 +99,7 @@ namespace DorvaTor.External.Raben.Raben
       var slownikb = WalidacjeListuRabenApi.Sprawdz(list, _konto);
       if (slownikb.Any())
       {
-        result.Status = StatusPrzygotowaniaListu.BlednePrzygotowanieDanych;
+        result.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
         result.Bledy.AddRange(slownikb);
         return result;
       }
@@ -137,12 +137,12 @@ namespace DorvaTor.External.Raben.Raben
             var idlisty = instruction.additionalShipmentIdentification.FirstOrDefault(x => x.additionalShipmentIdentificationTypeCode == "dosvlg");
             if (idlisty == null)
             {
-              result.Status = StatusPrzygotowaniaListu.Nieprzygotowany;
+              result.Status = StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
               result.Bledy.Add("Nie ma w odpoweidzi API sekcji z numerem listu: dosvlg");
               return result;
             }
             result.NumerListu = idlisty.Value;
-            result.Status = StatusPrzygotowaniaListu.PrzekazanyNaAPI;
+            result.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
             list.ObliczonaDataDoreczeniaStart = instruction.plannedDelivery.logisticEventPeriod.beginDate;
             list.ObliczonaDataDoreczeniaKoniec = instruction.plannedDelivery.logisticEventPeriod.endDate;
             list.IdentyfikatorKomunikatu = correlationID;
@@ -166,7 +166,7 @@ namespace DorvaTor.External.Raben.Raben
           }
           else
           {
-            result.Status = StatusPrzygotowaniaListu.OdrzuconyPrzezAPI;
+            result.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
             if (odpowiedz.transportInstructionResponse[0].transportInstructionShipment == null || odpowiedz.transportInstructionResponse[0].transportInstructionShipment.Length == 0 || odpowiedz.transportInstructionResponse[0].transportInstructionShipment[0].note == null)
               result.Bledy.Add("PP: W odpowiedzi serwera brakuje danych o weryfikacji");
             else
@@ -179,7 +179,7 @@ namespace DorvaTor.External.Raben.Raben
         }
         else
         {
-          result.Status = StatusPrzygotowaniaListu.Nieprzygotowany;
+          result.Status = StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
           result.Bledy.Add("API nie zwróciło numeru listu");
           return result;
         }
@@ -191,7 +191,7 @@ namespace DorvaTor.External.Raben.Raben
         result.Bledy.Add(ex.Message);
         if (ex.InnerException != null)
           result.Bledy.Add(ex.InnerException.Message);
-        result.Status = StatusPrzygotowaniaListu.BladKomunikacjiZAPI;
+        result.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
         return result;
       }
       catch (FaultException ex)
@@ -201,7 +201,7 @@ namespace DorvaTor.External.Raben.Raben
         result.Bledy.Add(ex.Message);
         if (ex.InnerException != null)
           result.Bledy.Add(ex.InnerException.Message);
-        result.Status = StatusPrzygotowaniaListu.BladKomunikacjiZAPI;
+        result.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
         return result;
       }
       catch (MessageSecurityException ex)
@@ -211,7 +211,7 @@ namespace DorvaTor.External.Raben.Raben
         result.Bledy.Add(ex.Message);
         if (ex.InnerException != null)
           result.Bledy.Add(ex.InnerException.Message);
-        result.Status = StatusPrzygotowaniaListu.BladKomunikacjiZAPI;
+        result.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
         return result;
       }
       catch (Exception ex)
@@ -221,7 +221,7 @@ namespace DorvaTor.External.Raben.Raben
         result.Bledy.Add(ex.Message);
         if (ex.InnerException != null)
           result.Bledy.Add(ex.InnerException.Message);
-        result.Status = StatusPrzygotowaniaListu.BladKomunikacjiZAPI;
+        result.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
         return result;
       }
     }
@@ -243,7 +243,7 @@ namespace DorvaTor.External.Raben.Raben
 
         if (odpowiedz == null || odpowiedz.transportDocumentResponse == null)
         {
-          result.Status = StatusPobraniaEtykiety.BlednePobranie;
+          result.Status = StatusPobraniaEtykiety.Blad;
           result.Bledy.Add("Brak danych w odpowiedzi");
           return result;
         }
@@ -252,25 +252,25 @@ namespace DorvaTor.External.Raben.Raben
         // succeeds as long as an attachment is present.
         if (odpowiedz.transportDocumentResponse.documentStatus != null && odpowiedz.transportDocumentResponse.documentStatus.transportDocumentStatus == "ERROR")
         {
-          result.Status = StatusPobraniaEtykiety.BlednePobranie;
+          result.Status = StatusPobraniaEtykiety.Blad;
           result.Bledy.Add(odpowiedz.transportDocumentResponse.documentStatus.transportDocumentConditionCode + ": " + odpowiedz.transportDocumentResponse.documentStatus.transportDocumentDescription);
           return result;
         }
 
         if(odpowiedz.transportDocumentResponse.transportDocumentObjectAttachment == null)
         {
-          result.Status = StatusPobraniaEtykiety.BlednePobranie;
+          result.Status = StatusPobraniaEtykiety.Blad;
           result.Bledy.Add("Brak danych etykiety w odpowiedzi z API");
           return result;
         }
 
         result.Plik = new ZwroconaEtykieta();
         result.Plik.NumerPaczki = numerListu;
-        result.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+        result.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
         // The attachment bytes are returned as-is and always labelled PDF whatever format was
         // requested.
         result.Plik.Zawartosc = odpowiedz.transportDocumentResponse.transportDocumentObjectAttachment;
-        result.Status = StatusPobraniaEtykiety.PobranePomyslnie;
+        result.Status = StatusPobraniaEtykiety.Pobrano;
         return result;
       }
       catch (Exception ex)
@@ -280,7 +280,7 @@ namespace DorvaTor.External.Raben.Raben
         // is dropped apart from the captured XML.
         var stan = new StanOdpowiedziPobraniaPliku();
         stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml, _endpoint);
-        stan.Status = StatusPobraniaEtykiety.BlednePobranie;
+        stan.Status = StatusPobraniaEtykiety.Blad;
         stan.Bledy.Add(ex.Message);
         if (ex.InnerException != null)
           stan.Bledy.Add(ex.InnerException.Message);

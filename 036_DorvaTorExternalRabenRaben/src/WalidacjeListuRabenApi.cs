@@ -58,9 +58,9 @@ namespace DorvaTor.External.Raben.Raben
             // Incoterms code.
             if (!list.CzyKrajowy())
             {
-                if (list.RodzajPrzesylki == RodzajPrzesylkiRaben.Krajowa)
+                if (list.RodzajPrzesylki == RodzajPrzesylkiRaben.NF)
                 {
-                    listaProblemow.Add($"Dla listów międzynarodowych należy stosować rodzaj przesyłki: {RodzajPrzesylkiRaben.Miedzynarodowa}");
+                    listaProblemow.Add($"Dla listów międzynarodowych należy stosować rodzaj przesyłki: {RodzajPrzesylkiRaben.IF}");
                 }
 
                 if (string.IsNullOrWhiteSpace(list.Incoterms))
@@ -269,22 +269,22 @@ namespace DorvaTor.External.Raben.Raben
             // Slots compare only the time of day, formatted as text, so the date is ignored and
             // seconds must be exactly zero. Both ends must match one listed pair exactly. In a
             // custom format ":" becomes the current culture's time separator.
-            if (usluga == UslugaHmdRaben.Poranny && string.Format("{0:HH:mm:ss}", start) == "08:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "21:00:00")
+            if (usluga == UslugaHmdRaben.Hmd0821 && string.Format("{0:HH:mm:ss}", start) == "08:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "21:00:00")
             {
                 return true;
             }
 
-            if (usluga == UslugaHmdRaben.Poranny && string.Format("{0:HH:mm:ss}", start) == "08:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "13:00:00")
+            if (usluga == UslugaHmdRaben.Hmd0813 && string.Format("{0:HH:mm:ss}", start) == "08:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "13:00:00")
             {
                 return true;
             }
 
-            if (usluga == UslugaHmdRaben.Poludniowy && string.Format("{0:HH:mm:ss}", start) == "13:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "16:00:00")
+            if (usluga == UslugaHmdRaben.Hmd1316 && string.Format("{0:HH:mm:ss}", start) == "13:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "16:00:00")
             {
                 return true;
             }
 
-            if (usluga == UslugaHmdRaben.Poznopoludniowy && string.Format("{0:HH:mm:ss}", start) == "16:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "21:00:00")
+            if (usluga == UslugaHmdRaben.Hmd1621 && string.Format("{0:HH:mm:ss}", start) == "16:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "21:00:00")
             {
                 return true;
             }
@@ -300,22 +300,22 @@ namespace DorvaTor.External.Raben.Raben
             }
 
             // Any hour is accepted here, as long as both ends of the window were actually given.
-            if (usluga == UslugaFixRaben.DowolnaGodzina && start != DateTime.MinValue && koniec != DateTime.MinValue)
+            if (usluga == UslugaFixRaben.Fix && start != DateTime.MinValue && koniec != DateTime.MinValue)
             {
                 return true;
             }
 
-            if (usluga == UslugaFixRaben.Do08 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "08:00:00")
+            if (usluga == UslugaFixRaben.Fix08 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "08:00:00")
             {
                 return true;
             }
 
-            if (usluga == UslugaFixRaben.Do10 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "10:00:00")
+            if (usluga == UslugaFixRaben.Fix10 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "10:00:00")
             {
                 return true;
             }
 
-            if (usluga == UslugaFixRaben.Do12 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "12:00:00")
+            if (usluga == UslugaFixRaben.Fix12 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "12:00:00")
             {
                 return true;
             }
@@ -330,22 +330,22 @@ namespace DorvaTor.External.Raben.Raben
                 return true;
             }
 
-            if (usluga == UslugaNdRaben.Do09 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "08:00:00")
+            if (usluga == UslugaNdRaben.Nd08 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "08:00:00")
             {
                 return true;
             }
 
-            if (usluga == UslugaNdRaben.Do11 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "10:00:00")
+            if (usluga == UslugaNdRaben.Nd10 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "10:00:00")
             {
                 return true;
             }
 
-            if (usluga == UslugaNdRaben.Do13 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "12:00:00")
+            if (usluga == UslugaNdRaben.Nd12 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "12:00:00")
             {
                 return true;
             }
 
-            if (usluga == UslugaNdRaben.Do17 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "16:00:00")
+            if (usluga == UslugaNdRaben.Nd16 && string.Format("{0:HH:mm:ss}", start) == "06:00:00" && string.Format("{0:HH:mm:ss}", koniec) == "16:00:00")
             {
                 return true;
             }

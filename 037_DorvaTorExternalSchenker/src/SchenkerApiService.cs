@@ -88,7 +88,7 @@ namespace DorvaTor.External.Schenker
                 {
                     StanZapisaniaLZ.NumerListu = odpowiedzApi.orderId;
                     StanZapisaniaLZ.NadanyList = list;
-                    StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.Przygotowany;
+                    StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                     StanZapisaniaLZ.Podpaczki = GetIdentyfikatoryPaczek(odpowiedzApi.sscc);
                     DopiszNumeryPaczek(list.Paczki, odpowiedzApi.sscc);
                     return StanZapisaniaLZ;
@@ -96,7 +96,7 @@ namespace DorvaTor.External.Schenker
                 else
                 {
                     StanZapisaniaLZ.Bledy.Add("Serwer DB Schenkernie zwrócił numeru listu przewozowego.");
-                    StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.NiePrzygotowany;
+                    StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
                     return StanZapisaniaLZ;
                 }
             }
@@ -105,7 +105,7 @@ namespace DorvaTor.External.Schenker
                 Loger.Instance.ZalogujBlad(ex);
 
                 StanZapisaniaLZ.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.ErrorApi;
+                StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 StanZapisaniaLZ.Bledy.Add(ex.Message);
                 StanZapisaniaLZ.Bledy.Add(ex.Detail.details ?? "");
                 return StanZapisaniaLZ;
@@ -115,7 +115,7 @@ namespace DorvaTor.External.Schenker
                 Loger.Instance.ZalogujBlad(ex);
 
                 StanZapisaniaLZ.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.ErrorApi;
+                StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 StanZapisaniaLZ.Bledy.Add(ex.Message);
                 foreach (var fault in ex.Detail.TransportOrderFaultRows)
                 {
@@ -129,7 +129,7 @@ namespace DorvaTor.External.Schenker
                 Loger.Instance.ZalogujBlad(ex);
 
                 StanZapisaniaLZ.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.ErrorApi;
+                StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 StanZapisaniaLZ.Bledy.Add(ex.Message);
 
                 OdczytanieBleduSchenkerService odczytanieBledow = new OdczytanieBleduSchenkerService();
@@ -145,7 +145,7 @@ namespace DorvaTor.External.Schenker
                 Loger.Instance.ZalogujBlad(ex);
 
                 StanZapisaniaLZ.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.ErrorApi;
+                StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 StanZapisaniaLZ.Bledy.Add(ex.Message);
 
                 ex.CreateMessageFault();
@@ -157,7 +157,7 @@ namespace DorvaTor.External.Schenker
                 Loger.Instance.ZalogujBlad(ex);
 
                 StanZapisaniaLZ.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.BlednaWeryfikacja;
+                StanZapisaniaLZ.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 StanZapisaniaLZ.Bledy.Add(ex.Message);
 
                 if (ex.InnerException != null)
@@ -341,11 +341,11 @@ namespace DorvaTor.External.Schenker
                 stanPobraniaPliku.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 stanPobraniaPliku.Plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta
                 {
-                    Rodzaj = RodzajPlikuEtykiety.PDF,
+                    Rodzaj = RodzajPlikuEtykiety.Pdf,
                     Zawartosc = response.document,
                     NumerPaczki = numer
                 };
-                stanPobraniaPliku.Status = StatusPobraniaEtykiety.PobranaGotowaDoWyswietlenia;
+                stanPobraniaPliku.Status = StatusPobraniaEtykiety.Pobrano;
                 return stanPobraniaPliku;
             }
             catch (Exception ex)

@@ -30,12 +30,12 @@ namespace DorvaTor.External.Suus.KONWERTERY
             order.header.descriptionOfGoods = list.OpisTowarow;
             order.header.remarks = list.Uwagi;
             // The None enum value becomes an empty string rather than the literal "None".
-            order.header.incoterms = list.FormulaHandlowa != FormulaHandlowaSuus.None ? list.FormulaHandlowa.ToString() : string.Empty;
+            order.header.incoterms = list.FormulaHandlowa != FormulaHandlowaSuus.Brak ? list.FormulaHandlowa.ToString() : string.Empty;
             order.header.costGroup = list.GrupaKosztowa;
             order.header.freight = list.Fracht;
             order.header.currency = list.WalutaFrachtu;
             order.header.category = list.Kategoria;
-            order.header.orderType = list.TypZlecenia != TypZleceniaSuus.None ? list.TypZlecenia.ToString() : string.Empty;
+            order.header.orderType = list.TypZlecenia != TypZleceniaSuus.Brak ? list.TypZlecenia.ToString() : string.Empty;
             // Each address can come back null when its source is not filled in, and the field is
             // then left out of the order.
             order.loadingAddress = AddressSuusKonwerter.GetAdres(list.AdresZaladunku);
@@ -118,7 +118,7 @@ namespace DorvaTor.External.Suus.KONWERTERY
             }
 
             // A null option or a None type both mean the service is not requested.
-            if (list.Uslugi.DostawaWlasna != null && list.Uslugi.DostawaWlasna.Typ != TypDostawyWlasnejSuus.None)
+            if (list.Uslugi.DostawaWlasna != null && list.Uslugi.DostawaWlasna.Typ != TypDostawyWlasnejSuus.Brak)
             {
                 additionalServices.Add(new AdditionalService()
                 {
@@ -184,7 +184,7 @@ namespace DorvaTor.External.Suus.KONWERTERY
                 });
             }
 
-            if (list.Uslugi.DostawaWPrzedziale != PrzedzialDostawySuus.None)
+            if (list.Uslugi.DostawaWPrzedziale != PrzedzialDostawySuus.Brak)
             {
                 additionalServices.Add(new AdditionalService()
                 {
@@ -223,11 +223,11 @@ namespace DorvaTor.External.Suus.KONWERTERY
         {
             switch (rodzaj)
             {
-                case RodzajTowaruSuus.Normalny:
+                case RodzajTowaruSuus.Pozostale:
                     return "UB_POZ";
-                case RodzajTowaruSuus.Lekarstwa:
+                case RodzajTowaruSuus.Leki:
                     return "UB_LEK";
-                case RodzajTowaruSuus.Temperaturowy:
+                case RodzajTowaruSuus.Temperatura:
                     return "UB_TEMP";
             }
 

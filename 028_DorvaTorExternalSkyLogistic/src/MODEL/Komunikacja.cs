@@ -15,7 +15,7 @@ namespace DorvaTor.External.SkyLogistic.MODEL
     /// Holds the last request and response so callers can attach them to errors; one instance
     /// serves one call sequence and is not shared.
     /// </summary>
-    public class Komunikacja
+    public partial class Komunikacja
     {
         public string LastRequest { get; set; }
     

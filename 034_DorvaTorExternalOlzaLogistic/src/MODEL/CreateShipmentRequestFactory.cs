@@ -57,9 +57,9 @@ namespace DorvaTor.External.OlzaLogistic.MODEL
         {
             switch (typ)
             {
-                case TypPrzesylkiOlza.DROP_OFF:
+                case TypPrzesylkiOlza.Bezposredni:
                     return "DIRECT";
-                case TypPrzesylkiOlza.COLLECTION:
+                case TypPrzesylkiOlza.ZMagazynu:
                     return "WAREHOUSE";
             }
             // Any other type stops the whole request here instead of sending an unknown value.

@@ -202,7 +202,7 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 
 			// An HMD delivery is announced both here as a note and as a service in
 			// GetWarunkiPrzewozu, and both come from the same condition.
-			if( list.Uslugi.DoreczenieDoPrywatnejHmd != UslugaHmdRaben.BRAK_USLUGI)
+			if( list.Uslugi.DoreczenieDoPrywatnejHmd != UslugaHmdRaben.Brak)
 				h.AddRange(NoteFactory.Rozdziel("HMD", "YES"));
 
 			if(list.AdresRozladunku != null && !string.IsNullOrEmpty(list.AdresRozladunku.Telefon))
@@ -406,44 +406,44 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
             if (list.Uslugi.AwizacjaSmsIsms)
 				services.Add(TransportTermsFactory.GetService("ISMS"));
 
-			if (list.Uslugi.DoreczenieDoPrywatnejHmd != UslugaHmdRaben.BRAK_USLUGI )
+			if (list.Uslugi.DoreczenieDoPrywatnejHmd != UslugaHmdRaben.Brak )
 				services.Add(TransportTermsFactory.GetService("HMD"));
 
 
 			// A FIX value that has no case in this switch adds no service and raises no error.
-			if(list.Uslugi.DoreczenieOGodzinieFix != UslugaFixRaben.BRAK_USLUGI)
+			if(list.Uslugi.DoreczenieOGodzinieFix != UslugaFixRaben.Brak)
 			{
 				switch(list.Uslugi.DoreczenieOGodzinieFix)
 				{
-					case UslugaFixRaben.FIX10:
+					case UslugaFixRaben.Fix:
 						services.Add(TransportTermsFactory.GetService("FIX"));
 						break;
-					case UslugaFixRaben.FIX08:
+					case UslugaFixRaben.Fix08:
 						services.Add(TransportTermsFactory.GetService("FIX08"));
 						break;
-					case UslugaFixRaben.FIX10_PIATEK:
+					case UslugaFixRaben.Fix10:
 						services.Add(TransportTermsFactory.GetService("FIX10"));
 						break;
-					case UslugaFixRaben.FIX12_PIATEK:
+					case UslugaFixRaben.Fix12:
 						services.Add(TransportTermsFactory.GetService("FIX12"));
 						break;
 				}
 			}
 			// As with FIX, a NextDay value with no case here is skipped without raising an error.
-			if(list.Uslugi.NextDay != UslugaNdRaben.BRAK_USLUGI)
+			if(list.Uslugi.NextDay != UslugaNdRaben.Brak)
 			{ 
 				switch(list.Uslugi.NextDay)
 				{
-					case UslugaNdRaben.ND08:
+					case UslugaNdRaben.Nd08:
 						services.Add(TransportTermsFactory.GetService("ND08"));
 						break;
-					case UslugaNdRaben.ND10:
+					case UslugaNdRaben.Nd10:
 						services.Add(TransportTermsFactory.GetService("ND10"));
 						break;
-					case UslugaNdRaben.ND12:
+					case UslugaNdRaben.Nd12:
 						services.Add(TransportTermsFactory.GetService("ND12"));
 						break;
-					case UslugaNdRaben.ND16:
+					case UslugaNdRaben.Nd16:
 						services.Add(TransportTermsFactory.GetService("ND16"));
 						break;
 				}
@@ -523,11 +523,11 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 		{
 			switch(format)
 			{
-				case FormatEtykietyRaben.A6:
+				case FormatEtykietyRaben.Etykieta:
 					return TransportDocumentInformationEnumerationType.LABELS;
-				case FormatEtykietyRaben.OPD1:
+				case FormatEtykietyRaben.List1:
 					return TransportDocumentInformationEnumerationType.WAYBILL1;
-				case FormatEtykietyRaben.OPD4:
+				case FormatEtykietyRaben.List4:
 					return TransportDocumentInformationEnumerationType.WAYBILL4;
 				default:
 					throw new Exception($"Brak mapowania formatu etykiety: {format}");

@@ -1,4 +1,4 @@
-namespace DorvaTor.External.Cyvano.API {
+namespace DorvaTor.External.Suus.API {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System.ServiceModel;
