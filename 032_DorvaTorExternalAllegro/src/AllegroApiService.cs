@@ -4,7 +4,6 @@ using DorvaTor.External.Allegro.KONWERTERY;
 
 using DorvaTor.External.Allegro.REST.KONWERTERY;
 using DorvaTor.External.Allegro.REST.MODEL;
-using DorvaTor.External.Allegro.REST.MODEL.KURIER;
 using DorvaTor.External.Allegro.REST.MODEL.PRZESYLKI;
 using DorvaTor.Model.ALLEGRO;
 using DorvaTor.Model.ALLEGRO.ENUMS;
@@ -12,7 +11,6 @@ using DorvaTor.Model.ALLEGRO.INTERFEJSY;
 using DorvaTor.Model.ALLEGRO.MODEL;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.UTILS;
-using DorvaTor.ModelSTD.COMMON.GUS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.WYJATKI;

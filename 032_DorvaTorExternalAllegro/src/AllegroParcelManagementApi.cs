@@ -65,7 +65,7 @@ namespace DorvaTor.External.Allegro
                 return statusZapisu;
             }
 
-            if (list.StatusAllegro == StatusListuWza.WTrakcie)
+            if (list.StatusAllegro == StatusListuWza.Tworzony)
             {
                 // This is a do-while, so at least one sleep and one extra check happen even when
                 // liczbaProb is zero or negative.
@@ -87,7 +87,7 @@ namespace DorvaTor.External.Allegro
                         }
                         return statusZapisu;
                     }
-                    if (list.StatusAllegro == StatusListuWza.WTrakcie)
+                    if (list.StatusAllegro == StatusListuWza.Tworzony)
                     {
                         // Each check that still reports in-progress uses up one try.
                         liczbaProb--;
@@ -102,13 +102,13 @@ namespace DorvaTor.External.Allegro
                 } while (liczbaProb > 0);
             }
 
-            if (list.StatusAllegro == StatusListuWza.Gotowe)
+            if (list.StatusAllegro == StatusListuWza.Utworzony)
             {
                 // The parcel numbers are read only once the shipment is ready. If this call fails
                 // without throwing, the result keeps its earlier status and carries no NumerListu.
                 var pobierzSzczegolyStan = PobierzSzczegolyPaczki(list.IdAllegro);
                 statusZapisu.ZapiszRequestResponse(pobierzSzczegolyStan.Request, pobierzSzczegolyStan.Response);
-                if (pobierzSzczegolyStan.Status == StatusListuWAllegroWza.OK)
+                if (pobierzSzczegolyStan.Status == StatusListuWAllegroWza.Utworzony)
                 {
                     list.ZapiszNumeryPaczek(pobierzSzczegolyStan.Paczki);
                     statusZapisu.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
@@ -206,14 +206,14 @@ namespace DorvaTor.External.Allegro
                     response.ZapiszRequestResponse(request, odpowiedz, uri);
                     if (data.status == ParcelStatus.SUCCESS)
                     {
-                        response.Status = StatusListuWza.Gotowe;
+                        response.Status = StatusListuWza.Utworzony;
                         response.IdListuAllegro = data.parcelId;
                         response.Guid = data.id;
                         return response;
                     }
-                    if (data.status == ParcelStatus.CREATED)
+                    if (data.status == ParcelStatus.IN_PROGRESS)
                     {
-                        response.Status = StatusListuWza.WTrakcie;
+                        response.Status = StatusListuWza.Tworzony;
                         response.Guid = data.id;
                         response.IdListuAllegro = data.parcelId;
                         if (data.errors?.Any() == true)
@@ -235,7 +235,7 @@ namespace DorvaTor.External.Allegro
                     }
                     // An unknown status is treated as still in progress and a note is added, so
                     // the polling loop keeps waiting instead of failing.
-                    response.Status = StatusListuWza.WTrakcie;
+                    response.Status = StatusListuWza.Tworzony;
                     response.Bledy.Add($@"Brak możliwości rozpoznania statusu: {data.status}");
                     return response;
                 }
@@ -249,7 +249,7 @@ namespace DorvaTor.External.Allegro
                 Loger.Instance.ZalogujBlad(ex);
                 // Exceptions such as network failures also map to WTrakcie. A single failed check
                 // therefore uses up one try instead of ending the wait.
-                response.Status = StatusListuWza.WTrakcie;
+                response.Status = StatusListuWza.Tworzony;
                 response.Bledy.Add("Podczas sprawdzania statusu utworzenia listu wystąpiły błędy: " + ex.Message);
                 if (ex.InnerException != null) response.Bledy.Add(ex.InnerException.Message);
                 response.ZapiszRequestResponse(request, odpowiedz, uri);
@@ -510,17 +510,17 @@ namespace DorvaTor.External.Allegro
                     stanAnulowania.Guid = data.id;
                     if (data.status == CancelationStatus.SUCCESS)
                     {
-                        stanAnulowania.Status = StatusAnulowaniaListuWzaEnum.LIST_ANULOWANY;
+                        stanAnulowania.Status = StatusAnulowaniaListuWzaEnum.Anulowano;
                         return stanAnulowania;
                     }
-                    if (data.status == CancelationStatus.CREATED)
+                    if (data.status == CancelationStatus.IN_PROGRESS)
                     {
-                        stanAnulowania.Status = StatusAnulowaniaListuWzaEnum.TRWA_ANULOWANIE;
+                        stanAnulowania.Status = StatusAnulowaniaListuWzaEnum.WTrakcie;
                         return stanAnulowania;
                     }
                     if (data.status == CancelationStatus.ERROR)
                     {
-                        stanAnulowania.Status = StatusAnulowaniaListuWzaEnum.ERROR;
+                        stanAnulowania.Status = StatusAnulowaniaListuWzaEnum.Blad;
                         if (data.errors?.Any() == true)
                         {
                             // Errors inside a successful response use a different shape from HTTP
@@ -532,7 +532,7 @@ namespace DorvaTor.External.Allegro
                     throw new KomunikatZOpisemException($"Nie rozpoznano statusu anulowania listu: {data.status}", stanAnulowania.Request, stanAnulowania.Response);
                 }
                 ArrayError400 odpowiedzBledna = Newtonsoft.Json.JsonConvert.DeserializeObject<ArrayError400>(odpowiedz);
-                stanAnulowania.Status = StatusAnulowaniaListuWzaEnum.ERROR;
+                stanAnulowania.Status = StatusAnulowaniaListuWzaEnum.Blad;
                 if (odpowiedzBledna.errors?.Any() == true)
                 {
                     stanAnulowania.Bledy.AddRange(ErrorKonwerter.KonwertujBledy400(odpowiedzBledna.errors));

@@ -72,7 +72,7 @@ namespace DorvaTor.External.Allegro
                 return odpowiedz;
             }
 
-            if (list.StatusAllegro == StatusListuWza.OczekujeNaLabelke)
+            if (list.StatusAllegro == StatusListuWza.Tworzony)
             {
                 // Polls the create command until it leaves the waiting state, fails, or the
                 // attempts run out. Each pass sleeps first, so at least one full wait always comes
@@ -105,7 +105,7 @@ namespace DorvaTor.External.Allegro
                         return odpowiedz;
                     }
 
-                    if (list.StatusAllegro != StatusListuWza.OczekujeNaLabelke)
+                    if (list.StatusAllegro != StatusListuWza.Tworzony)
                     {
                         //wychodzimy z pętli po prostu nie użyjemy już licznika próbek:
                         liczbaProb = 0; //hack na wyjście z pętli
@@ -128,14 +128,14 @@ namespace DorvaTor.External.Allegro
             }
 
             //Jeżeli uzyskaliśmy status ZAKOŃCZONA: to robimy jeszcze drugi request do API Allegro, żeby pobrać od razu z niego numer listu i go uzupełnić w model. 
-            if (list.StatusAllegro == StatusListuWza.PrzygotowanoDoOdbioru)
+            if (list.StatusAllegro == StatusListuWza.Utworzony)
             {
                 // This call throws instead of returning an error state when it fails. Any
                 // exception here leaves this method without the request and response data gathered
                 // so far.
                 var odpowiedXGetShipment = PobierzSzczegolyPaczki(list.IdAllegro);
                 odpowiedz.ZapiszRequestResponse(odpowiedXGetShipment.Request, odpowiedXGetShipment.Response);
-                if (odpowiedXGetShipment.Status == StatusListuWAllegroWza.Powodzenie)
+                if (odpowiedXGetShipment.Status == StatusListuWAllegroWza.Utworzony)
                 {
                     //zapisujemy tylko numery listów - resztę szczegółów pobierzmy oddzielnie na żądanie wzywającego
                     list.ZapiszNumeryPaczek(odpowiedXGetShipment.Paczki);
@@ -202,7 +202,7 @@ namespace DorvaTor.External.Allegro
                     // Success here only means the command was accepted into the queue. The
                     // shipment itself may still fail; that comes out only through
                     // SprawdzCzyJestJuzList.
-                    wynik.Status = StatusPrzygotowaniaListu.Kolejka;
+                    wynik.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                     return wynik;
                 }
             }
@@ -265,7 +265,7 @@ namespace DorvaTor.External.Allegro
 
                 if (odpowiedz.CzySukces())
                 {
-                    wynik.Status = StatusListuWza.PrzygotowanoDoOdbioru;
+                    wynik.Status = StatusListuWza.Utworzony;
                     wynik.IdListuAllegro = odpowiedz.shipmentId;
                     wynik.Guid = odpowiedz.commandId;
                     return wynik;
@@ -273,7 +273,7 @@ namespace DorvaTor.External.Allegro
 
                 if (odpowiedz.CzyJeszczeTworzony())
                 {
-                    wynik.Status = StatusListuWza.OczekujeNaLabelke;
+                    wynik.Status = StatusListuWza.Tworzony;
                     wynik.Guid = odpowiedz.commandId;
                     wynik.IdListuAllegro = odpowiedz.shipmentId;
 
@@ -293,7 +293,7 @@ namespace DorvaTor.External.Allegro
 
                 // A status the model does not recognise is treated as still in progress, so
                 // polling goes on instead of failing. The unknown status value is kept in Bledy.
-                wynik.Status = StatusListuWza.OczekujeNaLabelke;
+                wynik.Status = StatusListuWza.Tworzony;
                 wynik.Bledy.Add("Brak możliwości rozpoznania statusu: " + odpowiedz.status);
                 return wynik;
             }
@@ -301,7 +301,7 @@ namespace DorvaTor.External.Allegro
             {
                 Loger.Instance.ZalogujBlad(ex);
 
-                wynik.Status = StatusListuWza.OczekujeNaLabelke;
+                wynik.Status = StatusListuWza.Tworzony;
                 wynik.Bledy.Add("Podczas sprawdzania statusu utworzenia listu wystąpiły błędy: " + ex.Message);
                 wynik.UstawBlad(ex);
                 wynik.ZapiszRequestResponse(jsonRequestStr, jsonResponse, url);
@@ -641,13 +641,13 @@ namespace DorvaTor.External.Allegro
 
                 if (odpowiedz.CzyAnulowano())
                 {
-                    wynik.Status = StatusAnulowaniaListuWzaEnum.Sukces;
+                    wynik.Status = StatusAnulowaniaListuWzaEnum.Anulowano;
                     return wynik;
                 }
 
                 if (odpowiedz.CzyWTrakcie())
                 {
-                    wynik.Status = StatusAnulowaniaListuWzaEnum.Kolejka;
+                    wynik.Status = StatusAnulowaniaListuWzaEnum.WTrakcie;
                     return wynik;
                 }
 

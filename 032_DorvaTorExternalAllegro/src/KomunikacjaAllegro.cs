@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using DorvaTor.External.Allegro.REST.MODEL;
 
 using DorvaTor.ModelSTD.LOGER;
-using DorvaTor.Utils.Rozszerzenia;
 
 namespace DorvaTor.External.Allegro
 {
@@ -18,7 +17,7 @@ namespace DorvaTor.External.Allegro
     /// Wraps HTTP calls to the marketplace REST interface. It holds a Bearer token for data
     /// requests and a Basic credential for the authorization-code exchange.
     /// </summary>
-    public class KomunikacjaAllegro
+    public partial class KomunikacjaAllegro
     {
         private string _token;
         private string _clientIdClientSecret;

@@ -1,7 +1,6 @@
 using DorvaTor.Model.ALLEGRO.INTERFEJSY;
 using DorvaTor.Model.ALLEGRO.MODEL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.WZA.OPCJE;
 
 
 namespace DorvaTor.External.Allegro

@@ -15,11 +15,11 @@ namespace DorvaTor.External.Allegro.KONWERTERY
             switch(stan)
             {
                 case State.DRAFT:
-                    return StatusListuWAllegroWza.TylkoDodany;
+                    return StatusListuWAllegroWza.Draft;
                 case State.CREATED:
-                    return StatusListuWAllegroWza.Gotowy;
+                    return StatusListuWAllegroWza.Utworzony;
                 case State.CANCELLED:
-                    return StatusListuWAllegroWza.Anulowana;
+                    return StatusListuWAllegroWza.Anulowany;
                 default:
                     throw new InvalidOperationException($"Brak możliwości odczytania stanu paczki w Allegro: {stan}");
             }

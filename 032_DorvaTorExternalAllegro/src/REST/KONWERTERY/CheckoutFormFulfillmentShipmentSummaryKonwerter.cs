@@ -17,17 +17,17 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
             {
                 // Missing summary maps to BrakInfomacji. That value has no reverse mapping, so
                 // converting it back throws.
-                return StatusWysylkiEnum.BrakInfomacji;
+                return StatusWysylkiEnum.Brak;
             }
 
             switch (fodStatusShipmentSummary.lineItemsSent)
             {
                 case CheckoutFormFulfillmentShipmentSummaryLineItemsSent.NONE:
-                    return StatusWysylkiEnum.NieWyslano;
+                    return StatusWysylkiEnum.Zaden;
                 case CheckoutFormFulfillmentShipmentSummaryLineItemsSent.SOME:
-                    return StatusWysylkiEnum.WyslanoCzesc;
+                    return StatusWysylkiEnum.Kilka;
                 case CheckoutFormFulfillmentShipmentSummaryLineItemsSent.ALL:
-                    return StatusWysylkiEnum.WyslanoWszystko;
+                    return StatusWysylkiEnum.Wszystkie;
                 // Any value outside NONE, SOME and ALL stops the conversion with an exception
                 // instead of guessing.
                 default:
@@ -44,11 +44,11 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
         {
             switch (status)
             {
-                case StatusWysylkiEnum.NieWyslano:
+                case StatusWysylkiEnum.Zaden:
                     return CheckoutFormFulfillmentShipmentSummaryLineItemsSent.NONE;
-                case StatusWysylkiEnum.WyslanoCzesc:
+                case StatusWysylkiEnum.Kilka:
                     return CheckoutFormFulfillmentShipmentSummaryLineItemsSent.SOME;
-                case StatusWysylkiEnum.WyslanoWszystko:
+                case StatusWysylkiEnum.Wszystkie:
                     return CheckoutFormFulfillmentShipmentSummaryLineItemsSent.ALL;
                 default:
                     throw new InvalidOperationException($"Nie można rozpoznać statusu wysyłki zamówienia o wartości: {status}");

@@ -22,14 +22,14 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
                 case CheckoutFormFulfillmentStatus.NEW:
                     return StatusZamowieniaEnum.Nowe;
                 case CheckoutFormFulfillmentStatus.PROCESSING:
-                    return StatusZamowieniaEnum.Przetwarzane;
+                    return StatusZamowieniaEnum.WRealizacji;
                 case CheckoutFormFulfillmentStatus.READY_FOR_SHIPMENT:
-                    return StatusZamowieniaEnum.GotoweDoWysylki;
+                    return StatusZamowieniaEnum.DoWyslania;
                 case CheckoutFormFulfillmentStatus.SENT:
                     return StatusZamowieniaEnum.Wyslane;
                 case CheckoutFormFulfillmentStatus.CANCELLED:
                     // CANCELLED maps to Odrzucone, and the reverse method maps it back.
-                    return StatusZamowieniaEnum.Odrzucone;
+                    return StatusZamowieniaEnum.Anulowane;
                 default:
                     throw new InvalidOperationException($"Nie rozpoznano statusu zamówienia z serwisu Allegro: {fodStatusStatus}");
             }
@@ -44,13 +44,13 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
             {
                 case StatusZamowieniaEnum.Nowe:
                     return CheckoutFormFulfillmentStatus.NEW;
-                case StatusZamowieniaEnum.Przetwarzane:
+                case StatusZamowieniaEnum.WRealizacji:
                     return CheckoutFormFulfillmentStatus.PROCESSING;
-                case StatusZamowieniaEnum.GotoweDoWysylki:
+                case StatusZamowieniaEnum.DoWyslania:
                     return CheckoutFormFulfillmentStatus.READY_FOR_SHIPMENT;
                 case StatusZamowieniaEnum.Wyslane:
                     return CheckoutFormFulfillmentStatus.SENT;
-                case StatusZamowieniaEnum.Odrzucone:
+                case StatusZamowieniaEnum.Anulowane:
                     return CheckoutFormFulfillmentStatus.CANCELLED;
                 default:
                     throw new InvalidOperationException($"Nie można konwertować statusu zamówienia: {status}");

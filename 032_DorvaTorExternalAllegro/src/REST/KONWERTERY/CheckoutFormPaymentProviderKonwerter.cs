@@ -19,12 +19,12 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
 
             if (provider == CheckoutFormPaymentProvider.P24.ToString())
             {
-                return OperatorPlatnosciAllegro.P24;
+                return OperatorPlatnosciAllegro.Przelewy24;
             }
 
             if (provider == CheckoutFormPaymentProvider.PAYU.ToString())
             {
-                return OperatorPlatnosciAllegro.PAYU;
+                return OperatorPlatnosciAllegro.PayU;
             }
 
             // Any other operator name stops the whole conversion instead of being dropped

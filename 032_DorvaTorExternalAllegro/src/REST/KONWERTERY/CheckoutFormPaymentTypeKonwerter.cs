@@ -15,11 +15,11 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
             switch (type)
             {
                 case CheckoutFormPaymentType.ONLINE:
-                    return TypPlatnosciAllegro.ONLINE;
+                    return TypPlatnosciAllegro.Online;
                 case CheckoutFormPaymentType.CASH_ON_DELIVERY:
-                    return TypPlatnosciAllegro.PRZY_DOSTAWIE;
+                    return TypPlatnosciAllegro.ZaPobraniem;
                 case CheckoutFormPaymentType.WIRE_TRANSFER:
-                    return TypPlatnosciAllegro.PRZELEW;
+                    return TypPlatnosciAllegro.PrzelewBankowey;
                 default:
                     throw new NotImplementedException($"Brak konwersji typu płatności: {type}");
             }

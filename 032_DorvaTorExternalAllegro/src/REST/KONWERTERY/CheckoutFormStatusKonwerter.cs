@@ -15,13 +15,13 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
             switch (status)
             {
                 case MODEL.CheckoutFormStatus.BOUGHT:
-                    return StatusFormularzaEnum.BOUGHT;
+                    return StatusFormularzaEnum.Zakup;
                 case MODEL.CheckoutFormStatus.FILLED_IN:
-                    return StatusFormularzaEnum.FILLED_IN;
+                    return StatusFormularzaEnum.WypelnionoFormularz;
                 case MODEL.CheckoutFormStatus.READY_FOR_PROCESSING:
-                    return StatusFormularzaEnum.READY_FOR_PROCESSING;
+                    return StatusFormularzaEnum.GotoweDoRealizacji;
                 case MODEL.CheckoutFormStatus.CANCELLED:
-                    return StatusFormularzaEnum.CANCELLED;
+                    return StatusFormularzaEnum.Anulowane;
                 default:
                     throw new InvalidOperationException($"Brak sposobu konwersji statusu zamówienia: {status}");
             }

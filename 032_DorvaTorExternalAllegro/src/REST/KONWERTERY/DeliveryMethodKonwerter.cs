@@ -24,11 +24,11 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
 
             if (metoda.paymentPolicy == "IN_ADVANCE")
             {
-                wynik.TypPlatnosci = TypPlatnosciSposobuDostawyAllegro.PRZEDPLATA;
+                wynik.TypPlatnosci = TypPlatnosciSposobuDostawyAllegro.PlatnoscZGory;
             }
             else if (metoda.paymentPolicy == "CASH_ON_DELIVERY")
             {
-                wynik.TypPlatnosci = TypPlatnosciSposobuDostawyAllegro.POBRANIE;
+                wynik.TypPlatnosci = TypPlatnosciSposobuDostawyAllegro.PlatnoscPrzyOdbiorze;
             }
             else
             {

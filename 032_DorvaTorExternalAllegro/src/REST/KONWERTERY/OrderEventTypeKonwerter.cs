@@ -16,15 +16,15 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
             switch (status)
             {
                 case OrderEventType.BOUGHT:
-                    return TypZdarzeniaAllegroRest.BOUGHT;
+                    return TypZdarzeniaAllegroRest.Zakup;
                 case OrderEventType.FILLED_IN:
-                    return TypZdarzeniaAllegroRest.FILLED_IN;
+                    return TypZdarzeniaAllegroRest.WypelnionoFormularz;
                 case OrderEventType.READY_FOR_PROCESSING:
-                    return TypZdarzeniaAllegroRest.READY_FOR_PROCESSING;
+                    return TypZdarzeniaAllegroRest.GotoweDoRealizacji;
                 case OrderEventType.FULFILLMENT_STATUS_CHANGED:
-                    return TypZdarzeniaAllegroRest.FULFILLMENT_STATUS_CHANGED;
+                    return TypZdarzeniaAllegroRest.StatusZmieniony;
                 case OrderEventType.BUYER_CANCELLED:
-                    return TypZdarzeniaAllegroRest.BUYER_CANCELLED;
+                    return TypZdarzeniaAllegroRest.KupujacyAnulowal;
                 default:
                     throw new InvalidOperationException($"Brak sposobu konwersji statusu zdarzenia: {status}");
             }

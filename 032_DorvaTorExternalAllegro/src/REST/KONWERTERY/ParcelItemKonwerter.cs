@@ -141,9 +141,9 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
         {
             switch(typ)
             {
-                case TypPaczkiWza.Mala:
+                case TypPaczkiWza.Koperta:
                     return PackageType.DOX;
-                case TypPaczkiWza.Zwykla:
+                case TypPaczkiWza.Paczka:
                     return PackageType.PACKAGE;
                 case TypPaczkiWza.Paleta:
                     return PackageType.PALLET;
@@ -157,9 +157,9 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
             switch(type)
             {
                 case PackageType.DOX:
-                    return TypPaczkiWza.Mala;
+                    return TypPaczkiWza.Koperta;
                 case PackageType.PACKAGE:
-                    return TypPaczkiWza.Zwykla;
+                    return TypPaczkiWza.Paczka;
                 case PackageType.PALLET:
                     return TypPaczkiWza.Paleta;
                 default:

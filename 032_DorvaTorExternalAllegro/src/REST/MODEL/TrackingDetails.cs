@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.PRZEWOZNIK.STATUS;
 
 using System;
 

@@ -1,4 +1,3 @@
-using Allegro.REST.WyjatkiRest;
 
 
 namespace DorvaTor.External.Allegro.REST.MODEL.PRZESYLKI

@@ -1,4 +1,3 @@
-using Allegro.REST.WyjatkiRest;
 
 using System.Collections.Generic;
 using System.Linq;

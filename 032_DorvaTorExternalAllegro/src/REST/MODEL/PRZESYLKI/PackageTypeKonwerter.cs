@@ -24,15 +24,15 @@ namespace DorvaTor.External.Allegro.REST.MODEL.PRZESYLKI
         {
             switch (typ)
             {
-                case DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.paczka:
+                case DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.Paczka:
                     {
                         return PACKAGE;
                     }
-                case DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.koperta:
+                case DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.Koperta:
                     {
                         return DOX;
                     }
-                case DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.paleta:
+                case DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.Paleta:
                     {
                         return PALLET;
                     }
@@ -52,20 +52,20 @@ namespace DorvaTor.External.Allegro.REST.MODEL.PRZESYLKI
             {
                 case PACKAGE:
                     {
-                        return DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.paczka;
+                        return DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.Paczka;
                     }
                 case DOX:
                     {
-                        return DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.koperta;
+                        return DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.Koperta;
                     }
                 case PALLET:
                     {
-                        return DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.paleta;
+                        return DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.Paleta;
                     }
                 // OTHER and unknown values both give paczka, so a round trip is not exact.
                 default:
                     {
-                        return DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.paczka;
+                        return DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS.TypPaczkiWza.Paczka;
                     }
             }
         }

@@ -15,10 +15,10 @@ namespace DorvaTor.External.Allegro.REST.MODEL.PRZESYLKI
         {
             if (!string.IsNullOrEmpty(response.canceledDate))
             {
-                return StatusListuWAllegroWza.Anulowana;
+                return StatusListuWAllegroWza.Anulowany;
             }
 
-            return StatusListuWAllegroWza.utworzona;
+            return StatusListuWAllegroWza.Utworzony;
         }
 
         /// <summary>
