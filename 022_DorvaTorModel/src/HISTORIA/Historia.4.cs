@@ -5,6 +5,7 @@ using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,6 +2,7 @@ using DorvaTor.External.Ups.ApiShip;
 using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.Model.UTILS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -22,6 +22,7 @@ using DorvaTor.Model.PRZEWOZNIK.DHL;
 using DorvaTor.View.PRZEWOZNIK.FEDEX;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.View.PRZEWOZNIK.INPOST_KURIER;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.View.PRZEWOZNIK.UPS;

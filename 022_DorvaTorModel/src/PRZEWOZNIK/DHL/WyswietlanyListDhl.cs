@@ -1,4 +1,5 @@
 using System;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 
 namespace DorvaTor.Model.PRZEWOZNIK.DHL
 {

@@ -11,6 +11,7 @@ using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.HISTORIA.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
 
 namespace DorvaTor.Model.PRZEWOZNIK.UPS
 {

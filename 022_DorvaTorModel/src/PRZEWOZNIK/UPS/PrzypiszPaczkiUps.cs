@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
 
 namespace DorvaTor.Model.PRZEWOZNIK.UPS
 {

@@ -9,12 +9,12 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
     public static class PaczkaDhlKonwerter
     {
         /// <summary>
-        /// Builds one DHL parcel with count 1. The type is Paczka unless the packaging kind is mapped
-        /// to a DHL type. Weight and dimensions are rounded up to whole numbers, so 2.1 becomes 3.
+        /// Builds one DHL parcel of type Paczka with count 1. Weight and dimensions are rounded up to
+        /// whole numbers, so 2.1 becomes 3.
         /// </summary>
-        public static PodpaczkaDhl24 Konwertuj(Opakowanie opakowanie, MapowanieRodzajuOpakowaniaService mapowania)
+        public static PodpaczkaDhl24 Konwertuj(Opakowanie opakowanie)
         {
-            PodpaczkaDhl24 nowaPaczka = new PodpaczkaDhl24
+            return new PodpaczkaDhl24
             {
                 Typ = TypPaczkiDhl24.Paczka,
                 CzyNiestandard = opakowanie.CzyNiestandard,
@@ -24,6 +24,15 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                 Wysokosc = Zaokraglanie.WGoreDoCalkowitej(opakowanie.Wymiary.Wysokosc),
                 Liczba = 1
             };
+        }
+
+        /// <summary>
+        /// As Konwertuj(opakowanie), but the type is taken from the DHL type mapped to the packaging
+        /// kind when the packaging has one.
+        /// </summary>
+        public static PodpaczkaDhl24 Konwertuj(Opakowanie opakowanie, MapowanieRodzajuOpakowaniaService mapowania)
+        {
+            PodpaczkaDhl24 nowaPaczka = Konwertuj(opakowanie);
             if (opakowanie.IdRodzajuOpakowania > 0)
             {
                 var rodzaj = (RodzajPaczkiInterfejsuDhl24)mapowania.GetTyp<RodzajPaczkiInterfejsuDhl24>(opakowanie.IdRodzajuOpakowania, InterfejsPrzewoznika.Dhl);

@@ -6,6 +6,7 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.DHL;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.Model.PRZEWOZNIK.DHL.KONWERTERY;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.WYDRUKI;

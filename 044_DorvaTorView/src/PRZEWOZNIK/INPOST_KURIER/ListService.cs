@@ -7,6 +7,7 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.WYDRUKI;

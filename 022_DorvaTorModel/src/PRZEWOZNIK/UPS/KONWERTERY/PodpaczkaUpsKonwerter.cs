@@ -1,5 +1,6 @@
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.UTILS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
 
 namespace DorvaTor.Model.PRZEWOZNIK.UPS.KONWERTERY
 {

@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using System.Windows.Input;
 using DorvaTor.Model.ALLEGRO.DO_LISTU.DHL;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.DHL.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.UtilsSTD;

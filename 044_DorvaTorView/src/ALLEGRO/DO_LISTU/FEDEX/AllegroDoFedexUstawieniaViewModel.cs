@@ -1,6 +1,6 @@
 using DorvaTor.Model.ALLEGRO.DO_LISTU.FEDEX;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.ALLEGRO.DO_LISTU.COMMON;
 using DorvaTor.View.COMMON;

@@ -1,4 +1,4 @@
-using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
 using System;
 using System.Globalization;
 using System.Windows.Data;

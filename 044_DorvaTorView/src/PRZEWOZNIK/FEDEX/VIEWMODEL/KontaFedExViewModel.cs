@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
-using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;

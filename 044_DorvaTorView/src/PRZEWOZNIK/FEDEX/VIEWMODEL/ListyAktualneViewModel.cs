@@ -9,7 +9,7 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
-using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;

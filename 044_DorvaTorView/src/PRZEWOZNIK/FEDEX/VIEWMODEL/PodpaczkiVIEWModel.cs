@@ -1,6 +1,6 @@
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
-using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.OPAKOWANIA;

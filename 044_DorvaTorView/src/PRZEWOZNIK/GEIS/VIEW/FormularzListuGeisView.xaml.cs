@@ -5,7 +5,7 @@ using DevExpress.Xpf.Grid;
 using DevExpress.Xpf.Printing;
 using DevExpress.Xpf.Utils.Themes;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
-using DorvaTor.Model.PRZEWOZNIK.GEIS.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
 using System.Windows.Controls;
 using DorvaTor.View.COMMON.HELPERS;
 using DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL;

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
 using DorvaTor.Model.SENDIT;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;

@@ -8,6 +8,8 @@ using System.Collections.ObjectModel;
 
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;

@@ -6,7 +6,8 @@ using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
-using DorvaTor.Model.PRZEWOZNIK.GEIS.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON;
@@ -109,7 +110,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 		public void Inicjalizacja()
 		{
 			DostepneKonta = new ObservableCollection<KontoGeis>();
-			WyswietloneListy = new ObservableCollection<Model.PRZEWOZNIK.GEIS.ListGeis>();
+			WyswietloneListy = new ObservableCollection<ModelSTD.PRZEWOZNIK.GEIS.ListGeis>();
 		}
 
 		private ObservableCollection<KontoGeis> _dostepneKonta;
@@ -172,7 +173,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 		{
 			// Switching accounts clears the displayed shipments, so labels and manifests cannot be
 			// issued for another account's shipments through a new service.
-			WyswietloneListy = new ObservableCollection<Model.PRZEWOZNIK.GEIS.ListGeis>();
+			WyswietloneListy = new ObservableCollection<ModelSTD.PRZEWOZNIK.GEIS.ListGeis>();
 			_usluga = new GeisApiService(WybraneKonto ?? new KontoGeis());
 		}
 
@@ -182,9 +183,9 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 
 		#region LISTY
 
-		private ObservableCollection<Model.PRZEWOZNIK.GEIS.ListGeis> _wyswietloneListy;
+		private ObservableCollection<ModelSTD.PRZEWOZNIK.GEIS.ListGeis> _wyswietloneListy;
 
-		public ObservableCollection<Model.PRZEWOZNIK.GEIS.ListGeis> WyswietloneListy
+		public ObservableCollection<ModelSTD.PRZEWOZNIK.GEIS.ListGeis> WyswietloneListy
 		{
 			get { return _wyswietloneListy; }
 			set
@@ -203,9 +204,9 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			}
 		}
 
-		private Model.PRZEWOZNIK.GEIS.ListGeis _wybranyList;
+		private ModelSTD.PRZEWOZNIK.GEIS.ListGeis _wybranyList;
 
-		public Model.PRZEWOZNIK.GEIS.ListGeis WybranyList
+		public ModelSTD.PRZEWOZNIK.GEIS.ListGeis WybranyList
 		{
 			get { return _wybranyList; }
 			set
@@ -239,7 +240,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 		{
 			// The list is cleared before the query, so a failed query leaves an empty list rather
 			// than stale results.
-			WyswietloneListy = new ObservableCollection<Model.PRZEWOZNIK.GEIS.ListGeis>();
+			WyswietloneListy = new ObservableCollection<ModelSTD.PRZEWOZNIK.GEIS.ListGeis>();
 
 			// The two flags are derived from the same filter, so at most one of them is true.
 			var pobranePozycje = _historia.GetListyGeis(
@@ -250,7 +251,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 				DataDo,
 				WybraneKonto.Id);
 
-			WyswietloneListy = new ObservableCollection<Model.PRZEWOZNIK.GEIS.ListGeis>(pobranePozycje);
+			WyswietloneListy = new ObservableCollection<ModelSTD.PRZEWOZNIK.GEIS.ListGeis>(pobranePozycje);
 		}
 
 		public ICommand GenerujDokumentPrzekazaniaPaczek
@@ -278,7 +279,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			}
 		}
 
-		private void PrzygotujManifest(List<Model.PRZEWOZNIK.GEIS.ListGeis> zaznaczone)
+		private void PrzygotujManifest(List<ModelSTD.PRZEWOZNIK.GEIS.ListGeis> zaznaczone)
 		{
 			// Every selected shipment must share one pickup date. Each channel's manifest is sent
 			// with the date of its first element only, so mixed dates are rejected before anything
@@ -301,7 +302,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			}
 		}
 
-		private void DrukujManifestDlaKanalu(KanalDystrybucjiGeis kanal, List<Model.PRZEWOZNIK.GEIS.ListGeis> listy, DateTime dataOdbioru)
+		private void DrukujManifestDlaKanalu(KanalDystrybucjiGeis kanal, List<ModelSTD.PRZEWOZNIK.GEIS.ListGeis> listy, DateTime dataOdbioru)
 		{
 			var numeryListow = listy.Select(x => x.NumerListu).ToList();
 			// The carrier is asked for the handover document before anything is marked closed
@@ -416,7 +417,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			}
 		}
 
-		private List<string> GetNumeryPodpaczekDlaListow(List<Model.PRZEWOZNIK.GEIS.ListGeis> listyPaczkowe)
+		private List<string> GetNumeryPodpaczekDlaListow(List<ModelSTD.PRZEWOZNIK.GEIS.ListGeis> listyPaczkowe)
 		{
 			var result = new List<string>();
 
@@ -563,7 +564,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			// A manual shipment starts with ID 0 and a fresh GUID, a single empty sub-parcel and
 			// today's pickup date. The sender comes from the selected account.
 			var zrodlo = DaneZrodla.Reczne();
-			var noweDane = new Model.PRZEWOZNIK.GEIS.ListGeis
+			var noweDane = new ModelSTD.PRZEWOZNIK.GEIS.ListGeis
 			{
 				ID = 0,
 				IdPms = zrodlo.Id,
@@ -597,7 +598,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 		{
 			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GEIS_WSZYSTKIE_ELEMENTY_DODAJ_LIST_RECZNY_PARCEL);
 			var zrodlo = DaneZrodla.Reczne();
-			var noweDane = new Model.PRZEWOZNIK.GEIS.ListGeis
+			var noweDane = new ModelSTD.PRZEWOZNIK.GEIS.ListGeis
 			{
 				ID = 0,
 				IdPms = zrodlo.Id,
@@ -638,7 +639,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 
 		#region Operacje na pojedynczych listach
 
-		private void DrukujPonowniePojedynczyList(Model.PRZEWOZNIK.GEIS.ListGeis listDoWydruku)
+		private void DrukujPonowniePojedynczyList(ModelSTD.PRZEWOZNIK.GEIS.ListGeis listDoWydruku)
 		{
 			var numeryStickerow = new List<string>();
 			// UP labels are requested per sub-parcel number, while OD labels are requested per
@@ -721,7 +722,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 		/// This returns true or throws KomunikatException with the carrier's message; it never
 		/// returns false.
 		/// </summary>
-		private bool AnaulujPrzesylke(Model.PRZEWOZNIK.GEIS.ListGeis list)
+		private bool AnaulujPrzesylke(ModelSTD.PRZEWOZNIK.GEIS.ListGeis list)
 		{
 			string komunikat = string.Empty;
 			var wynik = _usluga.UsunList(list.NumerListu, list.KanalDystrybucji, out komunikat);

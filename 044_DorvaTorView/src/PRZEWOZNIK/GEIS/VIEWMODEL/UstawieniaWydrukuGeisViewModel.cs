@@ -1,5 +1,5 @@
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
-using DorvaTor.Model.PRZEWOZNIK.GEIS.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.View.COMMON.BASE;

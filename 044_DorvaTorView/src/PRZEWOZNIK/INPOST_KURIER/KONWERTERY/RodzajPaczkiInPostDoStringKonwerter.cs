@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using Paczka = DorvaTor.Model.PRZEWOZNIK.INPOST.ENUMS.RodzajPaczkiInPost;
+using Paczka = DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS.RodzajPaczkiInPost;
 
 namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.KONWERTERY
 {

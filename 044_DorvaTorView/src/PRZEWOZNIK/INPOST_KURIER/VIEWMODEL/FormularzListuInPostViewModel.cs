@@ -10,6 +10,7 @@ using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.GLS.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
 using DorvaTor.Model.PRZEWOZNIK.INPOST.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.View.COMMON;

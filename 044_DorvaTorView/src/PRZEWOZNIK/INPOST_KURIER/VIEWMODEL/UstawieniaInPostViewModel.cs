@@ -6,6 +6,7 @@ using System.Windows.Input;
 using DevExpress.Xpf.Core;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;

@@ -10,6 +10,7 @@ using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.COMON.WIDOK;
 using DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.UPS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
 using PR = DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
