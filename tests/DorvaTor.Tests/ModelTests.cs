@@ -1,0 +1,314 @@
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.Model.HISTORIA;
+using DorvaTor.Model.LICENCJA;
+using DorvaTor.Model.PRZEWOZNIK.DPD;
+using DorvaTor.Model.PRZEWOZNIK.GLS;
+using DorvaTor.Model.USTAWIENIA;
+using DorvaTor.Model.UTILS;
+using DorvaTor.Model.UZYTKOWNICY;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.WALIDACJE;
+using DorvaTor.ModelSTD.WYJATKI;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace DorvaTor.Tests
+{
+    /// <summary>
+    /// Rules of DorvaTor.Model (022): settings files, the licence, carrier list validation, encryption, history search SQL.
+    /// </summary>
+    public class ModelTests
+    {
+        // ---------- USTAWIENIA / Serializacja: settings written to a file and read back ----------
+
+        static string NowyKatalog()
+        {
+            var katalog = Path.Combine(Path.GetTempPath(), "dorvator-ust-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(katalog);
+            return katalog;
+        }
+
+        static KonfiguracjaMetod Konfiguracja()
+        {
+            var konfiguracja = new KonfiguracjaMetod();
+            konfiguracja.Rekordy.Add(new RekordKonfiguracjiMetody { Modul = Zrodlo.Allegro, Metoda = MetodaEksportuEnum.FedEx, Wlaczona = true, WlaczonaWMenuKontekstowym = true });
+            konfiguracja.Rekordy.Add(new RekordKonfiguracjiMetody { Modul = Zrodlo.Allegro, Metoda = MetodaEksportuEnum.TBA, Wlaczona = false, WlaczonaWMenuKontekstowym = true });
+            return konfiguracja;
+        }
+
+        [Fact]
+        public void Ustawienia_ZapisaneDoPlikuWczytujaSieZPowrotem()
+        {
+            var baza = new UstawieniaZPliku(NowyKatalog());
+
+            baza.DoPliku(Konfiguracja());
+            var wczytana = baza.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
+
+            Assert.True(baza.CzyIstnieje(KonfiguracjaMetod.NAZWA_PLIKU));
+            var menu = wczytana.GetKonfiguracjaMetodKontekstowych(Zrodlo.Allegro);
+            Assert.True(menu.Fedex);
+            Assert.False(menu.FedexEdycja);
+            Assert.False(menu.Tba);
+        }
+
+        [Fact]
+        public void Ustawienia_BrakPlikuDajeUstawieniaDomyslne()
+        {
+            var baza = new UstawieniaZPliku(NowyKatalog());
+
+            Assert.False(baza.CzyIstnieje(KonfiguracjaMetod.NAZWA_PLIKU));
+            Assert.Empty(baza.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU).Rekordy);
+        }
+
+        [Fact]
+        public void Ustawienia_UszkodzonyPlikZglaszaBladZeSciezka()
+        {
+            var katalog = NowyKatalog();
+            File.WriteAllText(Path.Combine(katalog, KonfiguracjaMetod.NAZWA_PLIKU), "<KonfiguracjaMetod><Rekordy>");
+
+            var wyjatek = Assert.Throws<KomunikatZOpisemException>(() => new UstawieniaZPliku(katalog).ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU));
+
+            Assert.Contains(Path.Combine(katalog, KonfiguracjaMetod.NAZWA_PLIKU), wyjatek.Message);
+            Assert.NotNull(wyjatek.InnerException);
+        }
+
+        [Fact]
+        public void Serializacja_KlonJestNiezaleznaKopia()
+        {
+            var oryginal = Konfiguracja();
+
+            var klon = Serializacja.KlonujSerializujac(oryginal);
+            klon.Rekordy[0].Wlaczona = false;
+
+            Assert.Equal(2, klon.Rekordy.Count);
+            Assert.True(oryginal.Rekordy[0].Wlaczona);
+        }
+
+        [Fact]
+        public void Serializacja_JsonWracaDoTegoSamegoObiektu()
+        {
+            var rekord = Konfiguracja().Rekordy[0];
+
+            var wynik = Serializacja.DeSerializeObjectFromJsonString<RekordKonfiguracjiMetody>(rekord.SerializeObjectToJsonString());
+
+            Assert.Equal(new object[] { Zrodlo.Allegro, MetodaEksportuEnum.FedEx, true, true }, new object[] { wynik.Modul, wynik.Metoda, wynik.Wlaczona, wynik.WlaczonaWMenuKontekstowym });
+            Assert.Equal("null", ((RekordKonfiguracjiMetody)null).SerializeObjectToJsonString());
+        }
+
+        // ---------- LICENCJA: a wrong key is refused, demo mode gives the free version ----------
+
+        /// <summary>
+        /// Runs the check on the program's settings singleton with the given keys, and restores them afterwards.
+        /// </summary>
+        static void ZUstawieniami(string klucz, int idDemo, Action<AdminPrefs> test)
+        {
+            var a = AdminPrefs.Instance;
+            var zapis = new object[] { a.KluczLicencyjny, a.KluczLicencyjnyAllegro, a.KluczLicencyjnyS2Sgt, a.IdDemo, a.EmailDemo };
+            try
+            {
+                a.KluczLicencyjny = klucz;
+                a.KluczLicencyjnyAllegro = null;
+                a.KluczLicencyjnyS2Sgt = null;
+                a.IdDemo = idDemo;
+                a.EmailDemo = "demo@firma.pl";
+                a.UtworzLicencje("DorvaTor", "1.0.0.0", new DateTime(2024, 1, 1));
+                a.OdswiezDostepneFunkcjonalnosci();
+                test(a);
+            }
+            finally
+            {
+                a.KluczLicencyjny = (string)zapis[0];
+                a.KluczLicencyjnyAllegro = (string)zapis[1];
+                a.KluczLicencyjnyS2Sgt = (string)zapis[2];
+                a.IdDemo = (int)zapis[3];
+                a.EmailDemo = (string)zapis[4];
+            }
+        }
+
+        [Fact]
+        public void Licencja_ZlyKluczJestOdrzucany()
+        {
+            ZUstawieniami("ZLY-KLUCZ-123", 0, a =>
+            {
+                Assert.False(a.LicencjaDorvaTor.CzyAktywna);
+                Assert.Equal(RodzajeLicencji.Niezidentyfikowana, a.LicencjaDorvaTor.RodzajLicencji);
+                Assert.False(a.FunkcjeWWersjach.Historia);
+                Assert.Throws<KomunikatException>(() => FunkcjeWWersjachProduktu.Kontroluj(a.FunkcjeWWersjach.Dpd, "DPD"));
+                Assert.True(a.CzyTrybDemo(Zrodlo.Magazyn));
+                var taskCentre = new ParametryTaskCentre("<qsr><lc>ZLY</lc><tc>1</tc><wc>1</wc><TaskID>3</TaskID><Server>s</Server></qsr>");
+                Assert.Throws<KomunikatException>(() => a.UstawWersjeTaskCentre(taskCentre));
+            });
+        }
+
+        [Fact]
+        public void Licencja_WersjaDemoDajeFunkcjeWersjiFree()
+        {
+            ZUstawieniami(null, 7, a =>
+            {
+                a.LicencjaDorvaTor.WeryfikujLicencje();
+                Assert.True(a.LicencjaDorvaTor.CzyAktywna);
+                Assert.Equal(new object[] { RodzajeLicencji.DorvaTorFree, 7, "demo@firma.pl" }, new object[] { a.LicencjaDorvaTor.RodzajLicencji, a.LicencjaDorvaTor.IdDemo, a.LicencjaDorvaTor.EmailDemo });
+                Assert.Equal(RodzajeLicencji.AllegroFree, a.LicencjaAllegro.RodzajLicencji);
+                Assert.False(a.LicencjaS2Sgt.CzyAktywna);
+                Assert.True(a.FunkcjeWWersjach.Historia && a.FunkcjeWWersjach.Dpd);
+                Assert.False(a.FunkcjeWWersjach.Powiadomienia);
+                Assert.True(a.CzyTrybDemo(Zrodlo.Magazyn));
+                Assert.True(a.CzyTrybDemo(Zrodlo.Zlecenie));
+            });
+        }
+
+        [Theory]
+        [InlineData(7, RodzinaProduktu.ProsteZlecneia, RodzajeLicencji.ProsteZleceniaFree, true)]
+        [InlineData(7, RodzinaProduktu.S2Sgt, RodzajeLicencji.Brak, false)]
+        [InlineData(0, RodzinaProduktu.DorvaTor, RodzajeLicencji.Brak, false)]
+        public void Licencja_DemoZalezyOdIdIProduktu(int idDemo, RodzinaProduktu rodzina, RodzajeLicencji rodzaj, bool aktywna)
+        {
+            var licencja = new Licencja(idDemo, "demo@firma.pl", rodzina, "DorvaTor", "1.0", DateTime.Today);
+
+            Assert.Equal(rodzaj, licencja.RodzajLicencji);
+            Assert.Equal(aktywna, licencja.CzyAktywna);
+        }
+
+        [Fact]
+        public void LicencjaFactory_PustaIPrzygotowanaNieSaAktywne()
+        {
+            var pusta = LicencjaFactory.GetPusta(RodzinaProduktu.Etykietator, "DorvaTor", "1.0", DateTime.Today);
+            var bezDema = LicencjaFactory.GetSpreparowanaLicencjaValrelioNieMaDema(DateTime.Today);
+            bezDema.WeryfikujLicencje();
+
+            Assert.Equal(new object[] { RodzinaProduktu.Etykietator, RodzajeLicencji.Brak, false }, new object[] { pusta.Produkt, pusta.RodzajLicencji, pusta.CzyAktywna });
+            Assert.False(bezDema.CzyAktywna);
+        }
+
+        // ---------- PRZEWOZNIK: a carrier list is validated before it is sent ----------
+
+        static ListDPD ListDpd()
+        {
+            return new ListDPD
+            {
+                OdbiorcaNazwaFirmy = "Firma ABC",
+                OdbiorcaNazwisko = "Kowalski",
+                OdbiorcaAdres = "Dluga 1/2",
+                Podpaczki = new List<PodpaczkaDPD> { new PodpaczkaDPD { Waga = 2m, Dlugosc = 20, Szerokosc = 40, Wysokosc = 30 } }
+            };
+        }
+
+        static MapowanieWalidacji Regula(RegulaWalidacji regula, decimal limit, MetodaEksportuEnum metoda = MetodaEksportuEnum.DPD)
+        {
+            return new MapowanieWalidacji { Metoda = metoda, Regula = regula, Parametr1 = limit };
+        }
+
+        [Fact]
+        public void Walidacja_Dpd_PoprawnyListPrzechodziABledyOdbiorcyIPaczekSaZglaszane()
+        {
+            var dobre = new List<MapowanieWalidacji> { Regula(RegulaWalidacji.NazwaFirmyOdbiorcyMaksymalnaDlugosc, 30), Regula(RegulaWalidacji.SumaWymiarowPaczkiMniejszaNiz, 150) };
+            var zle = new List<MapowanieWalidacji> { Regula(RegulaWalidacji.SumaWymiarowPaczkiMniejszaNiz, 50), Regula(RegulaWalidacji.NazwaFirmyOdbiorcyMaksymalnaDlugosc, 5) };
+
+            Assert.Empty(new WalidacjaDpd(dobre).Waliduj(ListDpd()));
+            var bledy = new WalidacjaDpd(zle).Waliduj(ListDpd());
+
+            Assert.Equal(2, bledy.Count);
+            Assert.StartsWith("Nazwa firmy odbiorcy", bledy[0]);
+            Assert.StartsWith("Paczka 1", bledy[1]);
+        }
+
+        [Theory]
+        [InlineData(RegulaWalidacji.NazwaFirmyOdbiorcyMaksymalnaDlugosc, 9, 8)]
+        [InlineData(RegulaWalidacji.NazwiskoOdbiorcyMaksymalnaDlugosc, 8, 7)]
+        [InlineData(RegulaWalidacji.UlicaDomLokalOdbiorcyMaksymalnaDlugosc, 9, 8)]
+        [InlineData(RegulaWalidacji.NajdluzszyBokPaczkiMniejszyNiz, 41, 40)]
+        [InlineData(RegulaWalidacji.SumaWymiarowPaczkiMniejszaNiz, 91, 90)]
+        [InlineData(RegulaWalidacji.DrugiNajdluzszyBokPaczkiMniejszyNiz, 31, 30)]
+        [InlineData(RegulaWalidacji.NajdluzszyBokPaczki2Szerokosc2WysokoscMniejszeNiz, 141, 140)]
+        public void Walidacja_Dpd_RegulaPrzechodziNaGranicyIZglaszaPrzekroczenie(RegulaWalidacji regula, int przechodzi, int przekroczony)
+        {
+            Assert.Empty(new WalidacjaDpd(new List<MapowanieWalidacji> { Regula(regula, przechodzi) }).Waliduj(ListDpd()));
+
+            var blad = Assert.Single(new WalidacjaDpd(new List<MapowanieWalidacji> { Regula(regula, przekroczony) }).Waliduj(ListDpd()));
+            Assert.Contains(przekroczony.ToString(), blad);
+        }
+
+        [Fact]
+        public void Walidacja_Gls_TylkoRegulyMetodyListu()
+        {
+            var list = new ListGls { MetodaEksportu = MetodaEksportuEnum.Gls };
+            list.AdresOdbiorcy.Nazwa1 = "Firma ABC";
+            list.AdresOdbiorcy.Ulica = "Dluga 1";
+            var reguly = new List<MapowanieWalidacji>
+            {
+                Regula(RegulaWalidacji.NazwaOdbiorcyMaksymalnaDlugosc, 5, MetodaEksportuEnum.Gls),
+                Regula(RegulaWalidacji.UlicaDomLokalOdbiorcyMaksymalnaDlugosc, 3, MetodaEksportuEnum.GlsCz)
+            };
+
+            var bledy = new WalidacjaGls(reguly).Waliduj(list);
+
+            Assert.Equal(new[] { "Nazwa odbiorcy - maksymalna dlugość: długość 9 jest większa niż dopuszczalna 5" }, bledy);
+        }
+
+        // ---------- UTILS/Szyfrowanie: stored credentials and key hashes ----------
+
+        [Fact]
+        public void Szyfrowanie_OdszyfrujOdwracaSzyfruj()
+        {
+            const string haslo = "Hasło: zażółć gęślą jaźń 123";
+
+            var szyfr1 = Szyfrowanie.Szyfruj(haslo);
+            var szyfr2 = Szyfrowanie.Szyfruj(haslo);
+
+            Assert.DoesNotContain("zażółć", szyfr1);
+            Assert.NotEqual(szyfr1, szyfr2);
+            Assert.Equal(haslo, Szyfrowanie.Odszyfruj(szyfr1));
+            Assert.Equal(haslo, Szyfrowanie.Odszyfruj(szyfr2));
+        }
+
+        [Theory]
+        [InlineData(null)]
+        [InlineData("")]
+        public void Szyfrowanie_PustyTekstDajePusty(string tekst)
+        {
+            Assert.Equal(string.Empty, Szyfrowanie.Szyfruj(tekst));
+            Assert.Equal(string.Empty, Szyfrowanie.Odszyfruj(tekst));
+        }
+
+        [Theory]
+        [InlineData("abc", "900150983cd24fb0d6963f7d28e17f72")]
+        [InlineData("zażółć", "884c73f2b5319ab2bbda84aacb14ec68")]
+        public void Szyfrowanie_Md5ZTekstuUtf8(string tekst, string skrot)
+        {
+            Assert.Equal(skrot, Szyfrowanie.GetMd5Hash(tekst));
+        }
+
+        // ---------- HISTORIA: search conditions built as SQL text ----------
+
+        static string[] Wiersze(string sql)
+        {
+            return sql.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).Where(x => x.Length > 0).ToArray();
+        }
+
+        [Fact]
+        public void Historia_WarunkiWyszukiwaniaLaczoneOrZPodwojonymApostrofem()
+        {
+            var sql = Historia.GetListeWarunkow("o'brien%", true, false, false, false, false, false, true, false, false);
+
+            Assert.Equal(new[] { "NUMER_LP LIKE 'O''BRIEN%'", "OR", "NUMER_PMS LIKE 'O''BRIEN%'", "OR", "UPPER(ODBIORCA_NAZWA) LIKE 'O''BRIEN%'" }, Wiersze(sql));
+        }
+
+        [Theory]
+        [InlineData(" ", true, true, 0)]
+        [InlineData("ab", false, true, 2)]
+        [InlineData("12", false, true, 4)]
+        [InlineData("ab", true, false, 7)]
+        public void Historia_LiczbaWarunkowZaleznaOdPolIWartosci(string szukana, bool adres, bool kwoty, int liczbaWarunkow)
+        {
+            var sql = Historia.GetListeWarunkow(szukana, false, false, false, adres, false, false, kwoty, kwoty, false);
+
+            Assert.Equal(liczbaWarunkow, Wiersze(sql).Count(x => x != "OR"));
+        }
+    }
+}
