@@ -1,5 +1,3 @@
-using FirebirdSql.EntityFrameworkCore.Firebird.Infrastructure;
-using FirebirdSql.EntityFrameworkCore.Firebird.Metadata.Conventions.Internal;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Infrastructure;
@@ -7,17 +5,9 @@ using Microsoft.EntityFrameworkCore.Metadata.Conventions;
 using Microsoft.EntityFrameworkCore.Query;
 using Microsoft.EntityFrameworkCore.Storage;
 using Microsoft.EntityFrameworkCore.Update.Internal;
-using Model;
-using Model.Baza.DbModels;
-using Model.Baza.KONWERTERY;
-using Model.OTHER.Helpers;
-using Model.OTHER.Wyjatki;
-using Model.WYDRUK_DEFINICJE.MODELE;
 using DorvaTor.Model.ALLEGRO.INTERFEJSY;
 using DorvaTor.Model.Baza.DbModels;
 using DorvaTor.Model.Baza.KONWERTERY;
-using DorvaTor.Model.EtykietyTekstem;
-using DorvaTor.Model.PaczkomatyInpost;
 using DorvaTor.Model.PRZEWOZNIK.DSV.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.GLS_DE.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.GLS_HU;
@@ -29,90 +19,34 @@ using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY;
 using DorvaTor.ModelSTD;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMON.ENUM;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.KODY_KRESKOWE.INTERFEJSY;
 using DorvaTor.ModelSTD.MAGAZYN.INTERFEJSY;
 using DorvaTor.ModelSTD.NOSNIKI.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
-using DorvaTor.ModelSTD.PACZKI;
-using DorvaTor.ModelSTD.PAKOMATY.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ABC;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ABC.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ABHIS.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ABHIS_EXPRESS.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.APACZKA.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ARAMEX.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.BALTIC_COURIER.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.BURSPOL.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.BURSPOL.MODELE;
-using DorvaTor.ModelSTD.PRZEWOZNIK.CDEK;
-using DorvaTor.ModelSTD.PRZEWOZNIK.CPN.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DIALOG;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DPD.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.E_CMR.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ENELOGIC.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ENELOGIC_KESESOGLU.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ILMERO.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.JAS.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.MezenTR.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.MEZENTRI.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.MIEDZYNARODOWY.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.NINJAVAN.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.NOVA_POSHTA.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA;
-using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.OMNIVA.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK;
-using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.VALROVIA.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POST_INT.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POSTNL.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.QUICKPOST.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
-using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN_CLASSIC.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.RUCH.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SAY_CARGO.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SELLIN_PL.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SEUR_ES.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.TOPTRANS.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.TOPTRANSSP.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.TRAKER.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.UCOURIER.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.UPS_ES.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.UPS_UK.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.VIDT.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.YOU_PL.INTERFEJSY;
 using DorvaTor.ModelSTD.SLOWNIKI;
-using DorvaTor.ModelSTD.SQL;
 using DorvaTor.ModelSTD.STATUSY;
 using DorvaTor.ModelSTD.STATUSY.INTERFEJSY;
-using DorvaTor.ModelSTD.STATUSY.MTRACK;
-using DorvaTor.ModelSTD.STATUSY.MTRACK.INTERFEJSY;
 using DorvaTor.ModelSTD.UZYTKOWNICY.INTERFEJSY;
 using DorvaTor.ModelSTD.WYDANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
-using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.SCHEMATY;
-using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.SZABLONY;
-using DorvaTor.ModelSTD.WZA_APACZKA.INTERFEJSY;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Dynamic;
 using System.Linq;
+using DorvaTor.Model.INTERFEJSY;
 
 namespace DorvaTor.Model.Baza
 {
@@ -181,7 +115,7 @@ namespace DorvaTor.Model.Baza
 				{
 					var paczkiTemp = paczki.Where(pk => pk.IdList == (long)rekord.Polkurier.Id).ToList();
 
-					WyswietlanyListPolkurier list = new WyswietlanyListPolkurier() { ID = (long)rekord.Lp.Id };
+					WyswietlanyListPolkurier list = new WyswietlanyListPolkurier() { ID = rekord.Lp.Id };
 
 					// standard refers to the same object as list, so the shared shipment fields
 					// filled through it end up on list. The courier-specific fields are filled
@@ -280,7 +214,7 @@ namespace DorvaTor.Model.Baza
 				{
 					var paczkiTemp = paczki.Where(pl => pl.IdList == (long)rekord.Polkurier.Id).ToList();
 
-					WyswietlanyListPharmalink list = new WyswietlanyListPharmalink() { ID = (long)rekord.Lp.Id };
+					WyswietlanyListPharmalink list = new WyswietlanyListPharmalink() { ID = rekord.Lp.Id };
 
 					DaneNadania standard = list;
 					DaneNadaniaKonwerter.Uzupelnij(ref standard, rekord.Lp);

@@ -1,27 +1,22 @@
 using DorvaTor.Model.Baza.DbModels;
 using DorvaTor.Model.Baza.KONWERTERY;
 using DorvaTor.Model.HISTORIA;
-using DorvaTor.Model.PRZEWOZNIK.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.POBIERZ_DANE_LISTU;
 using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY;
 using DorvaTor.ModelSTD.KODY_KRESKOWE;
 using DorvaTor.ModelSTD.KODY_KRESKOWE.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
-using DorvaTor.ModelSTD.OPAKOWANIA.ENUM;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.JAS.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA;
-using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA.SERWIS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK;
 using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
 using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
-using DorvaTor.ModelSTD.PRZEWOZNIK.TRANS_EU;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
@@ -34,8 +29,6 @@ using DorvaTor.ModelSTD.WYDANIA.SCENARIUSZE;
 using DorvaTor.ModelSTD.WYDANIA.TOWARY;
 using DorvaTor.ModelSTD.WYDANIA.WERYFIKACJA;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
-using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.INTERFEJSY;
-using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.SZABLONY_WBUDOWANE;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -43,13 +36,8 @@ using System.Linq.Expressions;
 using FirebirdSql.Data.FirebirdClient;
 using Microsoft.Extensions.Logging;
 using DorvaTor.Model.PRZEWOZNIK.DSV.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.PRZEWOZNIK_NUMER_LISTU;
-using DorvaTor.ModelSTD.PRZEWOZNIK.WYDANIE_LISTU;
 using DorvaTor.Model.ALLEGRO.INTERFEJSY;
 using DorvaTor.Model.HISTORIA.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.BRT;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POST_INT_V2;
-using DorvaTor.Model.PRZEWOZNIK.PACZKOMAT_INPOST.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.GLS_DE;
 using DorvaTor.Model.PRZEWOZNIK.GLS_DE.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.GLS_HU;
@@ -62,6 +50,7 @@ using DorvaTor.Model.PRZEWOZNIK.POST_INT.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.MAGAZYN.INTERFEJSY;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
+using DorvaTor.Model.INTERFEJSY;
 
 namespace DorvaTor.Model.Baza
 {
@@ -269,7 +258,7 @@ namespace DorvaTor.Model.Baza
                 // The scenario dictionary is read while the grouped query is still unenumerated;
                 // the grouping runs only when the foreach starts.
                 List<WartoscSlownikaNazwaOpis> scenariusze =
-                   GetWartosciSlownikaNazwaOpis(ctx, SlownikDefionowany.ScenariuszWydania);
+                   GetWartosciSlownikaNazwaOpis(ctx, SlownikDefionowany.ScenariuszKompletacji);
 
                 List<IloscScenariusza> zwrot = new List<IloscScenariusza>();
 
@@ -278,7 +267,7 @@ namespace DorvaTor.Model.Baza
                     IloscScenariusza pojedynczy = new IloscScenariusza
                     {
                         IdScenariusza = grupaPojedyncza.Key,
-                        Scenariusz = (WartoscSlownikaNazwa)scenariusze.FirstOrDefault(x=>x.Id == grupaPojedyncza.Key),
+                        Scenariusz = (WartoscSlownikaNazwa)scenariusze.FirstOrDefault(x=>x.ID == grupaPojedyncza.Key),
                         Ilosc = grupaPojedyncza.Products
                     };
 

@@ -50,10 +50,10 @@ using DorvaTor.ModelSTD.WYDANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.WYDANIA.WERYFIKACJA;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.ENUMS;
-using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.INTERFEJSY;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
+using DorvaTor.Model.INTERFEJSY;
 
 namespace DorvaTor.Model.Baza
 {

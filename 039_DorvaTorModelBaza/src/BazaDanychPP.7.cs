@@ -37,6 +37,7 @@ using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DorvaTor.Model.INTERFEJSY;
 
 namespace DorvaTor.Model.Baza
 {

@@ -35,6 +35,7 @@ using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DorvaTor.Model.INTERFEJSY;
 
 namespace DorvaTor.Model.Baza
 {
@@ -176,7 +177,7 @@ namespace DorvaTor.Model.Baza
                 // Parties, packages and references are each loaded in one query over all the
                 // shipment ids. Grouping then happens in memory, so there is no query per
                 // shipment. A very long id list makes one large IN clause.
-                var idListow = lp.Select(x => x.Lp.Id).ToList();
+                var idListow = lp.Select(x => (long)x.Lp.Id).ToList();
                 var podmioty = dbContext.DsvPodmiot.Where(x => idListow.Contains(x.IdList)).ToList();
                 var paczki = dbContext.DsvPaczka.Where(x => idListow.Contains(x.IdList)).ToList();
                 var referencje = dbContext.DsvRef.Where(x => idListow.Contains(x.IdList)).ToList();

@@ -35,6 +35,7 @@ using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.UZYTKOWNICY.INTERFEJSY;
 using DorvaTor.ModelSTD.WYDANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
+using DorvaTor.Model.INTERFEJSY;
 
 namespace DorvaTor.Model.Baza
 {

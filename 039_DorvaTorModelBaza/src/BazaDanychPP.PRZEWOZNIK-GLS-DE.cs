@@ -229,7 +229,7 @@ namespace DorvaTor.Model.Baza
                 if (bezmanifestu)
                     listyBaza = listyBaza.Where(x => x.NumerManifestGls == null).ToList();
 
-                var listyIds = listyBaza.Select(x => x.Id).ToList();
+                var listyIds = listyBaza.Select(x => (long)x.Id).ToList();
                 if (!listyIds.Any())
                     return new List<WyswietlanyListGlsDe>();
 

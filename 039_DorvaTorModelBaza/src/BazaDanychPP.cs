@@ -11,25 +11,12 @@ using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.POST_INT.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY;
-using DorvaTor.ModelSTD.BAZA.INTERFEJSY;
-using DorvaTor.ModelSTD.DANE_ADRESOW;
-using DorvaTor.ModelSTD.DOSTAWY;
-using DorvaTor.ModelSTD.DOSTAWY.DEFINICJE;
-using DorvaTor.ModelSTD.FIRMA;
-using DorvaTor.ModelSTD.FIRMA.MAGAZYNY;
-using DorvaTor.ModelSTD.FIRMA.MAGAZYNY.UDOSTEPNIENIA;
-using DorvaTor.ModelSTD.FIRMA.STANOWISKA;
-using DorvaTor.ModelSTD.FIRMA.STANOWISKA.DEDYKACJE_OPERATOROW;
-using DorvaTor.ModelSTD.GRUPY.OPERATORY.ENUMS;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
-using DorvaTor.ModelSTD.HISTORIA.ZDARZENIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.KATALOG_KRAJOW;
 using DorvaTor.ModelSTD.KODY_KRESKOWE;
 using DorvaTor.ModelSTD.KODY_KRESKOWE.ENUMS;
 using DorvaTor.ModelSTD.KODY_KRESKOWE.INTERFEJSY;
-using DorvaTor.ModelSTD.KONFIGURACJA.PARAMETRY;
 using DorvaTor.ModelSTD.MAGAZYN;
 using DorvaTor.ModelSTD.MAGAZYN.INTERFEJSY;
 using DorvaTor.ModelSTD.MAGAZYN.STANY;
@@ -37,36 +24,19 @@ using DorvaTor.ModelSTD.NOSNIKI;
 using DorvaTor.ModelSTD.NOSNIKI.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
-using DorvaTor.ModelSTD.OPERATORZY;
-using DorvaTor.ModelSTD.OPERATORZY.ENUMS;
-using DorvaTor.ModelSTD.PLACOWKI;
-using DorvaTor.ModelSTD.PREPARACJA;
 using DorvaTor.ModelSTD.PRZEWOZNIK;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DEFINICJE;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHL24;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHLPL;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHLPL.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHLPL.PRZYCHOD;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.JAS.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.NISKIE_EMISJE;
 using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK;
-using DorvaTor.ModelSTD.PRZEWOZNIK.PODRZEWOZNIK;
 using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POST_INT;
-using DorvaTor.ModelSTD.PRZEWOZNIK.RAAB;
 using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
-using DorvaTor.ModelSTD.PRZEWOZNIK.TSL_ENGLAND;
 using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.UPS.ANULOWANIE_PRZESYLEK;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.STATUSY;
@@ -74,20 +44,18 @@ using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.UZYTKOWNICY.INTERFEJSY;
 using DorvaTor.ModelSTD.WYDANIA;
 using DorvaTor.ModelSTD.WYDANIA.DOKUMENTY;
-using DorvaTor.ModelSTD.WYDANIA.DOKUMENTY.LOCK;
 using DorvaTor.ModelSTD.WYDANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
-using DorvaTor.ModelSTD.ZASILACZ.ENUMS;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
+using DorvaTor.Model.INTERFEJSY;
 
-using IBAZA = DorvaTor.ModelSTD.BAZA.INTERFEJSY.IBaza;
 
 namespace DorvaTor.Model.Baza
 {
-    public partial class BazaDanychPP : IDefinicjeWydrukowRepository, IEdycjaDefinicjiWydrukuRepository, IHistoriaAllegroCore, IBazaOpakowania,
+    public partial class BazaDanychPP : KONWERTERY.KonwerterBase, IDefinicjeWydrukowRepository, IEdycjaDefinicjiWydrukuRepository, IHistoriaAllegroCore, IBazaOpakowania,
         IBazaKodowKreskowych, IHistoriaJasFbg, IHistoriaDsv, IHistoriaGlsDe, IHistoriaGlsHu, IUsuwanieListu, IHistoriaInPostShipX,
         IHistoriaNosniki, IHistoriaWza, IHistoriaStatusyDoObsluzenia, IHistoriaSchenker, ILokalizacjeRuch, IHistoriaPostInt,
         IHistoriaCzechLogistic, IPobieranieSlownikaCore, IHistoriaMagazynCore, IBazaDokumentowMagazynowych, IUzytkownicyPoKodzie,

@@ -34,7 +34,7 @@ namespace DorvaTor.Model.UTILS
         /// 7 ids with max 3 give chunks of 3, 3 and 1. Null or empty input gives an empty list, and
         /// a maxWGrupie of 0 throws on the division.
         /// </summary>
-        public static List<GrupaIdentyfikatorowLong> PodzielNaGrupy(List<long> calosc, int maxWGrupie)
+        public static List<GrupaIdentyfikatorowLong> PodzielNaGrupy(this List<long> calosc, int maxWGrupie)
         {
             if(calosc!=null && calosc.Any())
             {

@@ -8,6 +8,10 @@ namespace DorvaTor.Model.Baza.DbModels
     public class DsvList
     {
         public int Id { get; set; }
+        /// <summary>
+        /// The shipment (List) this DSV record belongs to; its parties, packages and references carry the same IdList.
+        /// </summary>
+        public long IdList { get; set; }
         public string IdOperatora { get; set; }
         public string NumerListu { get; set; }
         public string AutoRezerw { get; set; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
 
 
 namespace DorvaTor.Model.Baza.DbModels
@@ -268,6 +269,18 @@ namespace DorvaTor.Model.Baza.DbModels
 	/// Tracking address for the shipment, nullable.
 	/// </summary>
 	public string UrlTracking { get; set; }
+
+	/// <summary>
+	/// The carrier's code of the shipment: its export method (MetodaEksportu); not a column of its own.
+	/// </summary>
+	[NotMapped]
+	public short? KodPrzewoznika => MetodaEksportu;
+
+	/// <summary>
+	/// The GLS manifest number of the shipment: its dispatch list number (NumerDwp); not a column of its own.
+	/// </summary>
+	[NotMapped]
+	public string NumerManifestGls => NumerDwp;
 	
 
 	}

@@ -1,6 +1,5 @@
 using DorvaTor.Model.Baza.DbModels;
 using DorvaTor.ModelSTD.NOSNIKI;
-using DorvaTor.ModelSTD.WYDANIA.POZYCJE;
 using System;
 using System.Collections.Generic;
 using System.Linq;

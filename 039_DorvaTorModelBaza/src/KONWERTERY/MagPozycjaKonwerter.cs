@@ -1,7 +1,6 @@
 using DorvaTor.Model.Baza.DbModels;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMMON.ROZSZERZENIA;
 using DorvaTor.ModelSTD.MAGAZYN.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN.POZYCJE;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
@@ -57,7 +56,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 				Symbol = pozycja.Symbol,
 				IloscPodstawowa = pozycja.IloscPodst ?? 0.0m,
 				JednostkaMiaryPodstawowa = pozycja.JedMiaryPodst,
-				IdDokumentu = pozycja.IdDok ?? 0,
+				IdDokumentu = (pozycja.IdDok ?? 0).ToString(),
 				Dokument = new DaneZrodla
 				{
 					Id = pozycja.IdPms,
@@ -82,7 +81,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 		{
 			var pozycjaKompl = new MagPozycje
 			{
-				IdDok = pozycja.IdDokumentu,
+				IdDok = long.TryParse(pozycja.IdDokumentu, out var idDok) ? idDok : (long?)null,
 				DataUtworzenia = DateTime.Now,
 				DataModyfikacji = DateTime.Now,
 				IdUzytWpr = idUzytkownika,

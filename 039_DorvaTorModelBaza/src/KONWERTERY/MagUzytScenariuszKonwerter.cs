@@ -1,6 +1,5 @@
 using DorvaTor.Model.Baza.DbModels;
 using DorvaTor.ModelSTD.COMMON;
-using DorvaTor.ModelSTD.COMMON.ROZSZERZENIA;
 using DorvaTor.ModelSTD.WYDANIA.SCENARIUSZE;
 using System;
 using System.Collections.Generic;

@@ -84,9 +84,9 @@ namespace DorvaTor.Model.Baza.KONWERTERY
             return zwracana;
         }
 
-        private static Adres GetOdbiorca(MagWydania rekord)
+        private static DorvaTor.ModelSTD.WYDANIA.DOKUMENTY.Adres GetOdbiorca(MagWydania rekord)
         {
-            return new Adres
+            return new DorvaTor.ModelSTD.WYDANIA.DOKUMENTY.Adres
             {
                 Nazwa = rekord.OdbNazwa,
                 Imie = rekord.OdbImie,

@@ -1,8 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
-using DorvaTor.Model.PARAMETRY;
 using DorvaTor.ModelSTD.LOGER;
-using DorvaTor.ModelSTD.MODEL.LOGER;
 using DorvaTor.ModelSTD.UTILS;
 using System;
 using System.Collections.Generic;

@@ -292,7 +292,7 @@ namespace DorvaTor.ModelSTD.UTILS
             return tekst.Replace(" ", "");
         }
 
-        public static string Przytnij(string tekst, int dlugosc)
+        public static string Przytnij(this string tekst, int dlugosc)
         {
             if (string.IsNullOrEmpty(tekst))
             {
@@ -664,7 +664,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// <param name="calosc">Wszystko co zostało przekazane, co trzeba wysłać listami o sztywnej wielkosci parametrów</param>
         /// <param name="maxWGrupie">Maksimum na grupę umieszczoną w nowej liście</param>
         /// <returns></returns>
-        public static List<GrupaIdentyfikatorowString> PodzielNaGrupy(List<string> calosc, int maxWGrupie)
+        public static List<GrupaIdentyfikatorowString> PodzielNaGrupy(List<string> calosc, int maxWGrupie = 1500)
         {
             if ((calosc == null) || (!calosc.Any()))
             {

@@ -31,6 +31,12 @@ namespace DorvaTor.Model.PRZEWOZNIK.DSV
         private List<PodmiotDsv> _podmioty;
         private List<PaczkaDsv> _paczki;
         private List<ReferencjaDsv> _referencje;
+        private IncotermsDsv _incoterms;
+        private decimal _pobranie;
+        private string _walutaPobrania;
+        private decimal _ubezpieczenie;
+        private string _walutaUbezpieczenia;
+        private KategoriaUbezpieczeniaDsv _kategoriaUbezpieczenia;
 
         /// <summary>
         /// These are the cached results of Wyznacz, and their setters still notify so bound views
@@ -181,6 +187,72 @@ namespace DorvaTor.Model.PRZEWOZNIK.DSV
                 if (_automatycznaRezerwacja == value) return;
                 _automatycznaRezerwacja = value;
                 OnPropertyChanged(ArgumentyZmiany.AutomatycznaRezerwacja);
+            }
+        }
+
+        public IncotermsDsv Incoterms
+        {
+            get { return _incoterms; }
+            set
+            {
+                if (object.Equals(_incoterms, value)) return;
+                _incoterms = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public decimal Pobranie
+        {
+            get { return _pobranie; }
+            set
+            {
+                if (object.Equals(_pobranie, value)) return;
+                _pobranie = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public string WalutaPobrania
+        {
+            get { return _walutaPobrania; }
+            set
+            {
+                if (object.Equals(_walutaPobrania, value)) return;
+                _walutaPobrania = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public decimal Ubezpieczenie
+        {
+            get { return _ubezpieczenie; }
+            set
+            {
+                if (object.Equals(_ubezpieczenie, value)) return;
+                _ubezpieczenie = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public string WalutaUbezpieczenia
+        {
+            get { return _walutaUbezpieczenia; }
+            set
+            {
+                if (object.Equals(_walutaUbezpieczenia, value)) return;
+                _walutaUbezpieczenia = value;
+                OnPropertyChanged();
+            }
+        }
+
+        public KategoriaUbezpieczeniaDsv KategoriaUbezpieczenia
+        {
+            get { return _kategoriaUbezpieczenia; }
+            set
+            {
+                if (object.Equals(_kategoriaUbezpieczenia, value)) return;
+                _kategoriaUbezpieczenia = value;
+                OnPropertyChanged();
             }
         }
 

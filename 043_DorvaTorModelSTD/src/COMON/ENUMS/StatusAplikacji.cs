@@ -34,7 +34,9 @@ namespace DorvaTor.ModelSTD.COMON.ENUMS
     [Description("Czeka na odbiór drogą pocztową")]
     CzekaNaOdbiorDrogaPocztowa,
     [Description("Zarejestrowana, bez numeru listu")]
-    Zarejestrowana
+    Zarejestrowana,
+    [Description("Wygenerowany numer listu")]
+    Wygenerowane
 }
 
 }

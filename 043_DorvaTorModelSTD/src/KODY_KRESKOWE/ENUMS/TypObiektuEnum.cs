@@ -10,6 +10,7 @@ namespace DorvaTor.ModelSTD.KODY_KRESKOWE.ENUMS
 
         Opakowanie = 100,
         Ustawienie = 200,
-        Nosnik = 300
+        Nosnik = 300,
+        Nosnik_300 = Nosnik
     }
 }

@@ -21,6 +21,8 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
             private bool czyScedowanieKosztu;
             private bool czyDokumentyZwrotne;
             private DokumentyZwrotneSchenker dokumentyZwrotne;
+            private bool czyDokumentyZwrotneOryginal;
+            private DokumentyZwrotneSchenker dokumentyZwrotneOryginal;
             private bool czyDostawaDo10;
             private bool czyDostawaNadzien;
             private bool czyDostawaDo13;
@@ -188,6 +190,46 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                     if (Equals(dokumentyZwrotne, value)) return;
                     dokumentyZwrotne = value;
                     OnPropertyChanged(ig.DokumentyZwrotne);
+                }
+            }
+
+            /// <summary>
+            /// Return documents as images: the same flag and documents as CzyDokumentyZwrotne and DokumentyZwrotne.
+            /// </summary>
+            public bool CzyDokumentyZwrotneObraz
+            {
+                get { return CzyDokumentyZwrotne; }
+                set { CzyDokumentyZwrotne = value; }
+            }
+
+            public DokumentyZwrotneSchenker DokumentyZwrotneObraz
+            {
+                get { return DokumentyZwrotne; }
+                set { DokumentyZwrotne = value; }
+            }
+
+            /// <summary>
+            /// Return documents as originals, with their own count, type and reference.
+            /// </summary>
+            public bool CzyDokumentyZwrotneOryginal
+            {
+                get { return czyDokumentyZwrotneOryginal; }
+                set
+                {
+                    if (czyDokumentyZwrotneOryginal == value) return;
+                    czyDokumentyZwrotneOryginal = value;
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(CzyDokumentyZwrotneOryginal)));
+                }
+            }
+
+            public DokumentyZwrotneSchenker DokumentyZwrotneOryginal
+            {
+                get { return dokumentyZwrotneOryginal; }
+                set
+                {
+                    if (Equals(dokumentyZwrotneOryginal, value)) return;
+                    dokumentyZwrotneOryginal = value;
+                    OnPropertyChanged(new PropertyChangedEventArgs(nameof(DokumentyZwrotneOryginal)));
                 }
             }
 
