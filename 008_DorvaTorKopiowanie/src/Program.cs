@@ -14,8 +14,8 @@ namespace DorvaTor.Kopiowanie
     {
         public static void Main(string[] args)
         {
-            var ustawienia = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Roaming));
-            Loger.Instance.OdsiezKonfiguracje(ustawienia,Serializacja.GetKatalogAplikacji(MiejsceZapisu.Programu),new OdczytywanieWyjatkuService());
+            var ustawienia = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
+            Loger.Instance.OdsiezKonfiguracje(ustawienia,Serializacja.GetKatalogAplikacji(MiejsceZapisu.Logi),new OdczytywanieWyjatkuService());
 
             if (args == null || args.Length != 4)
             {                

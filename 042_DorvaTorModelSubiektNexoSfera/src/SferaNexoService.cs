@@ -10,7 +10,7 @@ using DorvaTor.Model.SubiektNexo.USTAWIENIA;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using System;
 using System.Collections.Generic;
 using System.Linq;

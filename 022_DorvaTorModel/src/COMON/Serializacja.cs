@@ -31,6 +31,10 @@ namespace DorvaTor.Model.COMON
         /// </summary>
         public static string GetKatalogAplikacji(MiejsceZapisu miejsce)
         {
+            // The user's own Documents folder itself, with no producer or program subfolder.
+            if (miejsce == MiejsceZapisu.TylkoMojeDokumentyUzytkownika)
+                return Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+
             string sApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string sCommonApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
             string producent = "RalbeZo";

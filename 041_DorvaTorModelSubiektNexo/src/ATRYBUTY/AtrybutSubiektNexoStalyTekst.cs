@@ -16,7 +16,7 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
          : base()
       {
 
-         Rodzaj = RodzajAtrybutu.Text;
+         Rodzaj = RodzajAtrybutu.Tekst;
          RodzajNexo = RodzajAtrybutuSubiektNexo.StalyTekst;
       }
 

@@ -76,9 +76,9 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
       {
          switch (typPola)
          {
-            case TypPola2NexoEnum.Zmiennoprzecinkowe:
-            case TypPola2NexoEnum.Naturalne:
-            case TypPola2NexoEnum.Wymierne:
+            case TypPola2NexoEnum.LiczbaRzeczywista:
+            case TypPola2NexoEnum.LiczbaCalkowita:
+            case TypPola2NexoEnum.Guid:
             case TypPola2NexoEnum.Tekst:
                return true;
          }

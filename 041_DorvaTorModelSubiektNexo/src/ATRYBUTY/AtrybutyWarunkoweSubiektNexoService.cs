@@ -35,9 +35,7 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
         {
             switch (atrybut.Warunek.RodzajPorownania)
             {
-                case RodzajPorownaniaAtrybutu.Rowne:
-                    return CzyWarunekSpelnionyTekstowe(atrybut, dokument);
-                case RodzajPorownaniaAtrybutu.ZawieraSie:
+                case RodzajPorownaniaAtrybutu.Tekstowe:
                     return CzyWarunekSpelnionyTekstowe(atrybut, dokument);
                 default:
                     throw new InvalidOperationException($"Brak obsługi porównywania wartości o typie '{atrybut.Warunek.RodzajPorownania}' dla dokumentu z Subiekta nexo");
@@ -52,11 +50,11 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
         {
             switch (grupa.Porownanie)
             {
-                case SposobPorownaniaWarunkow.WszystkieZWarunkow:
+                case SposobPorownaniaWarunkow.Oraz:
                 {
                     return grupa.Warunki.All(x => CzySpelniony(x, dokument));
                 }
-                case SposobPorownaniaWarunkow.ConajmniejJedenZWarunkow:
+                case SposobPorownaniaWarunkow.Lub:
                     return grupa.Warunki.Any(x => CzySpelniony(x, dokument));
             }
             throw new InvalidOperationException($"Brak obsługi porównywania atrybutów warunkowych ze sposobem porównywania '{grupa.Porownanie}' dla dokumentu z Subiekta nexo");
@@ -82,7 +80,7 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
         public List<string> WybierzKontaDlaMetody(MetodaEksportuEnum metoda, IBazaUstawien bazaUstawien, DokumentSubiektNexo dokument)
         {
             List<MapowanieGrupyWarunkowNaKontoSubiektNexo> mapowaniaWMetodzie = bazaUstawien
-                .PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaSubiektNexo>(RodzajUstawienia.MapaAtrybutowNaPole_KontaPrzewoznikow)
+                .PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaSubiektNexo>(RodzajUstawienia.SubiektNexoWyborKonta)
                 .Mapowania
                 .Where(x => x.CzyDlaMetody(metoda))
                 .ToList();

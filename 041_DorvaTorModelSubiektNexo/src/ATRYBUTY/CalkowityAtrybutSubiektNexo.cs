@@ -18,13 +18,13 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
         /// </summary>
         public CalkowityAtrybutSubiektNexo()
         {
-            Rodzaj = RodzajAtrybutu.CalkowitaLiczba;
+            Rodzaj = RodzajAtrybutu.LiczbaCalkowita;
             RodzajNexo = RodzajAtrybutuSubiektNexo.NumerDokumentu;
         }
 
         public CalkowityAtrybutSubiektNexo(RodzajAtrybutuSubiektNexo rodzajNexo)
         {
-            Rodzaj = RodzajAtrybutu.CalkowitaLiczba;
+            Rodzaj = RodzajAtrybutu.LiczbaCalkowita;
             RodzajNexo = rodzajNexo;
         }
 

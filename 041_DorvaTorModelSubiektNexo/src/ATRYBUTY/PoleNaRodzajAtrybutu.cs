@@ -17,13 +17,13 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
                 case TypPola2NexoEnum.Data:
                     return RodzajAtrybutu.Data;
                 case TypPola2NexoEnum.Guid:
-                    return RodzajAtrybutu.Tekstowy;
+                    return RodzajAtrybutu.Tekst;
                 case TypPola2NexoEnum.Tekst:
-                    return RodzajAtrybutu.Tekstowy;
+                    return RodzajAtrybutu.Tekst;
                 case TypPola2NexoEnum.LiczbaCalkowita:
-                    return RodzajAtrybutu.CalkowitaLiczba;
+                    return RodzajAtrybutu.LiczbaCalkowita;
                 case TypPola2NexoEnum.LiczbaRzeczywista:
-                    return RodzajAtrybutu.RzeczywistaLiczba;
+                    return RodzajAtrybutu.LiczbaRzeczywista;
                 default:
                 {
                     throw new System.InvalidOperationException($"Brak możliwości wyznaczenia rodzaju atrybutu dla typu pola własnego v2 Subiekta nexo: {typPola}");

@@ -15,13 +15,13 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
     {
         public ProstyAtrybutSubiektNexo()
         {
-            Rodzaj = RodzajAtrybutu.Tekstowy;
+            Rodzaj = RodzajAtrybutu.Tekst;
             RodzajNexo = RodzajAtrybutuSubiektNexo.NumerDokumentu;
         }
 
         public ProstyAtrybutSubiektNexo(RodzajAtrybutuSubiektNexo rodzajNexo)
         {
-            Rodzaj = RodzajAtrybutu.Tekstowy;
+            Rodzaj = RodzajAtrybutu.Tekst;
             RodzajNexo = rodzajNexo;
         }
 

@@ -15,13 +15,13 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
     {
         public RzeczywistyAtrybutSubiektNexo()
         {
-            Rodzaj = RodzajAtrybutu.RzeczywistaLiczba;
+            Rodzaj = RodzajAtrybutu.LiczbaRzeczywista;
             RodzajNexo = RodzajAtrybutuSubiektNexo.LiczbaRzeczywista;
         }
 
         public RzeczywistyAtrybutSubiektNexo(RodzajAtrybutuSubiektNexo rodzajNexo)
         {
-            Rodzaj = RodzajAtrybutu.RzeczywistaLiczba;
+            Rodzaj = RodzajAtrybutu.LiczbaRzeczywista;
             RodzajNexo = rodzajNexo;
         }
 

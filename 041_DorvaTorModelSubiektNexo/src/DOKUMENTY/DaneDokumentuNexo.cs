@@ -1,5 +1,4 @@
 using DorvaTor.Model.SubiektNexo.ENUMS;
-using DorvaTor.UtilsSTD;
 using System;
 
 namespace DorvaTor.Model.SubiektNexo.DOKUMENTY

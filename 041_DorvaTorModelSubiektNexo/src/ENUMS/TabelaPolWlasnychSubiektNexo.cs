@@ -1,4 +1,3 @@
-using DorvaTor.UtilsSTD;
 using System.ComponentModel;
 
 namespace DorvaTor.Model.SubiektNexo.ENUMS

@@ -1,4 +1,3 @@
-using DorvaTor.UtilsSTD;
 using System;
 
 namespace DorvaTor.Model.SubiektNexo.ENUMS

@@ -1,4 +1,3 @@
-using DorvaTor.UtilsSTD;
 
 namespace DorvaTor.Model.SubiektNexo.ENUMS
 {

@@ -1,5 +1,4 @@
 using PropertyChanged;
-using DorvaTor.UtilsSTD;
 using System;
 using System.ComponentModel;
 

@@ -1,4 +1,3 @@
-using DorvaTor.UtilsSTD;
 using System;
 using System.ComponentModel;
 

@@ -10,5 +10,6 @@ namespace DorvaTor.Model.SubiektNexo.INTERFEJSY
         /// Unlike the first method, this one takes an object value instead of a string.
         /// </summary>
         int ZapiszOgolnyWPoluWlasnym2(PoleWlasne2Nexo pole, long dokumentId, SymbolDokumentu symbolDokumentu, object wartoscDoZapisania);
+        int ZapiszOgolnyWPoluWlasnym2(PoleWlasne2Nexo pole, long dokumentId, SymbolDokumentu symbolDokumentu, object wartoscDoZapisania, bool nadpiszJezeliTekstowe);
     }
 }

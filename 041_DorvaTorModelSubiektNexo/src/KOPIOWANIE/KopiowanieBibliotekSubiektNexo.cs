@@ -21,6 +21,12 @@ namespace DorvaTor.Model.SubiektNexo.KOPIOWANIE
         {
             _sciezkaProgramu = sciezkaProgramu;
         }
+
+        /// <summary>
+        /// Names of further files left out of the copy.
+        /// </summary>
+        public List<string> ListaWykluczen { get; set; }
+
         public void Kopiuj(string katalogBazowy)
         {
             var dir = new DirectoryInfo(katalogBazowy);
@@ -48,6 +54,7 @@ namespace DorvaTor.Model.SubiektNexo.KOPIOWANIE
                     "System.Net.Http.dll",
                     "System.Net.Http.Primitives.dll"
                 };
+                if (ListaWykluczen != null) nowyformat.AddRange(ListaWykluczen);
 
                 KopiowanieFolderow kopiowanie = new KopiowanieFolderow();
                 kopiowanie.KopiujWszystkoOprocz(dir, new DirectoryInfo(_sciezkaProgramu),
@@ -64,7 +71,7 @@ namespace DorvaTor.Model.SubiektNexo.KOPIOWANIE
                     }
 
                     throw new KomunikatZOpisemException(
-                        "Nie udało się skopiować wszystkich plików. Program może nie działać prawidłowo. Spróbuj skopiować pliki ręcznie, według instrukcji z pomocy", bl.ToString());
+                        "Nie udało się skopiować wszystkich plików. Program może nie działać prawidłowo. Spróbuj skopiować pliki ręcznie, według instrukcji z pomocy", bl.ToString(), null);
                 }
             }
             catch (KomunikatZOpisemException )

@@ -21,7 +21,7 @@ namespace DorvaTor.Model.SubiektNexo.POLA
 				// Each output line is the table symbols joined by commas, then ": " and the field
 				// name.
 				var tabele = tabel.GetSymboleString(p.NazwaTabeli);
-				sb.AppendLine(DorvaTor.UtilsSTD.Laczenie.ZlaczStringi(tabele, ",") + ": " + p.NazwaPola);
+				sb.AppendLine(DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczStringi(tabele, ",") + ": " + p.NazwaPola);
 			}
 
 			return sb.ToString();

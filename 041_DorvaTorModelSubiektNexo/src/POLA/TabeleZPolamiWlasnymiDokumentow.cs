@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DorvaTor.Model.SubiektNexo.ENUMS;
+using DorvaTor.ModelSTD.ROZSZEZENIA;
 
 namespace DorvaTor.Model.SubiektNexo.POLA
 {
@@ -89,6 +90,22 @@ namespace DorvaTor.Model.SubiektNexo.POLA
                 return enumWynik;
             }
             return default(TabelaPolWlasnych2SubiektNexo);
+        }
+
+        /// <summary>
+        /// True for a table mapped to a document symbol; the default (no table) gives false.
+        /// </summary>
+        public bool CzyTabelaDokumentu(TabelaPolWlasnych2SubiektNexo tabela)
+        {
+            return this.Mmapowania.ContainsValue(tabela);
+        }
+
+        /// <summary>
+        /// The kind of object whose fields the table holds, as its display name.
+        /// </summary>
+        public string GetTypObiektu(TabelaPolWlasnych2SubiektNexo tabela)
+        {
+            return tabela.GetOpisAlboWartosc();
         }
     }
 }

@@ -91,7 +91,7 @@ namespace DorvaTor.Model.SubiektNexo.PRZETWARZANIE_STATUSOW
 
                         var sukces = new StanObslugiStatusuZapis()
                         {
-                            Mechanizm = MechanizmObslugiStatusu.Nexo,
+                            Mechanizm = MechanizmObslugiStatusu.SubiektNexoPrzeniesienieStatusu,
                             CzySukces = true,
                             IdZmianyStatusu = status.Status.Id,
                             IdZrodloStan = dane.Id
@@ -103,7 +103,7 @@ namespace DorvaTor.Model.SubiektNexo.PRZETWARZANIE_STATUSOW
                     {
                         var blad = new StanObslugiStatusuZapis()
                         {
-                            Mechanizm = MechanizmObslugiStatusu.Nexo,
+                            Mechanizm = MechanizmObslugiStatusu.SubiektNexoPrzeniesienieStatusu,
                             Wiadomosc = ex.Message,
                             CzySukces = false,
                             IdZmianyStatusu = status.Status.Id,

@@ -2,9 +2,9 @@ using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.Utils;
+using DorvaTor.Model.UTILS;
 using System;
 using System.ComponentModel;
-using DorvaTor.ModelSTD.OBSERWATOR;
 
 namespace DorvaTor.Model.SubiektNexo.USTAWIENIA
 {

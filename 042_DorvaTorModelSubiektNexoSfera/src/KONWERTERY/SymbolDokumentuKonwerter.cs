@@ -32,7 +32,7 @@ namespace DorvaTor.Model.SubiektNexo.Sfera.KONWERTERY
                 }
                 else if (symbol == "FS")
                 {
-                    return SymbolDokumentu.FAK;
+                    return SymbolDokumentu.FS;
 
                 }
 
@@ -41,7 +41,7 @@ namespace DorvaTor.Model.SubiektNexo.Sfera.KONWERTERY
             {
                 return SymbolDokumentu.WZ;
             }
-            return SymbolDokumentu.Undefined;
+            return SymbolDokumentu.Nierozpoznany;
         }
     }
 }

@@ -3,7 +3,7 @@ using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
 using DorvaTor.Model.SubiektNexo.ENUMS;
 using DorvaTor.Model.SubiektNexo.Sfera.OPAKOWANIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -110,7 +110,7 @@ namespace DorvaTor.Model.SubiektNexo.Sfera.OPAKOWANIA
     {
         public static IDokumentDoUzupelnieniaOpakowan Get(SymbolDokumentu symbol, Uchwyt sfera)
         {
-            if (symbol == SymbolDokumentu.PZ)
+            if (symbol == SymbolDokumentu.RW)
             {
                 return new DokumentDoUzupelnieniaOpakowanRW(sfera);
             }
@@ -122,7 +122,7 @@ namespace DorvaTor.Model.SubiektNexo.Sfera.OPAKOWANIA
             {
                 return new DokumentDoUzupelnieniaOpakowanZK(sfera);
             }
-            else if (symbol == SymbolDokumentu.FAK || symbol == SymbolDokumentu.PA || symbol == SymbolDokumentu.PI)
+            else if (symbol == SymbolDokumentu.FS || symbol == SymbolDokumentu.PA || symbol == SymbolDokumentu.PI)
             {
                 return new DokumentDoUzupelnieniaOpakowanDS(sfera);
 

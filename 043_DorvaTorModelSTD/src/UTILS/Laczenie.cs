@@ -80,7 +80,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// <param name="lista">Lista Stringów</param>
         /// <param name="separator">Separator</param>
         /// <returns></returns>
-        public static string ZlaczStringi(List<string> lista, string separator)
+        public static string ZlaczStringi(this List<string> lista, string separator)
         {
             return ZlaczStringi(lista, separator, string.Empty);
         }

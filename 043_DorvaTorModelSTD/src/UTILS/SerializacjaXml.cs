@@ -90,7 +90,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// <typeparam name="T"></typeparam>
         /// <param name="obiektDoSklonowania"></param>
         /// <returns></returns>
-        public static T KlonujSerializujac<T>(T obiektDoSklonowania)
+        public static T KlonujSerializujac<T>(this T obiektDoSklonowania)
         {
             string json = JsonConvert.SerializeObject(obiektDoSklonowania);
             return JsonConvert.DeserializeObject<T>(json);

@@ -1,14 +1,9 @@
 using System;
 using System.Xml.Serialization;
-using DorvaTor.Model.SubiektNexo.COMMON.ENUMS;
 using DorvaTor.Model.SubiektNexo.FLAGI;
-using DorvaTor.Model.SubiektNexo.HELPERS;
 using DorvaTor.Model.SubiektNexo.MAGAZYN.ENUMS;
-using DorvaTor.Model.SubiektNexo.NARZEDZIA;
-using DorvaTor.Model.SubiektNexo.WYDRUKI;
 using DorvaTor.ModelSTD.MAGAZYN.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN.OPERACJE;
-using DorvaTor.ModelSTD.MAGAZYN.WYSZUKAJ_KARTE;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.ENUMS;
 
 namespace DorvaTor.Model.SubiektNexo.MAGAZYN.AKCJE

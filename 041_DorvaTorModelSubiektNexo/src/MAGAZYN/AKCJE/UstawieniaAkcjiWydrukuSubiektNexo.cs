@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using DorvaTor.Model.SubiektNexo.WYDRUKI;
 using DorvaTor.ModelSTD.MAGAZYN.ENUMS;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
 

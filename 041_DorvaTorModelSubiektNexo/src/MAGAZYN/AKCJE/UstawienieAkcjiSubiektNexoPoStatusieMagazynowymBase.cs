@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using DorvaTor.Model.SubiektNexo.HELPERS;
 using DorvaTor.Model.SubiektNexo.MAGAZYN.ENUMS;
 
 namespace DorvaTor.Model.SubiektNexo.MAGAZYN.AKCJE

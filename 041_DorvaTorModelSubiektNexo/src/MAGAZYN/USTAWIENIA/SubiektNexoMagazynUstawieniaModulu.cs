@@ -54,9 +54,9 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN.USTAWIENIA
         /// These kinds select where the pickup, location and operation settings are stored.
         /// Changing one points the module at a different stored record.
         /// </summary>
-        public RodzajUstawienia RodzajUstawieniaPodjecia { get { return RodzajUstawienia.MagazynSubiektNexoPodjecie; } }
-        public RodzajUstawienia RodzajUstawieniaMiejscaMagazynowego { get { return RodzajUstawienia.MagazynSubiektNexoMiejscaMagazynowe; } }
-        public RodzajUstawienia RodzajUstawieniaOperacji { get { return RodzajUstawienia.MagazynSubiektNexoOperacje; } }
+        public RodzajUstawienia RodzajUstawieniaPodjecia { get { return RodzajUstawienia.SubiektNexoMagazynUstawieniaPodjecia; } }
+        public RodzajUstawienia RodzajUstawieniaMiejscaMagazynowego { get { return RodzajUstawienia.SubiektNexoMagazynMiejsceMagazynowe; } }
+        public RodzajUstawienia RodzajUstawieniaOperacji { get { return RodzajUstawienia.SubiektNexoMagazynUstawieniaOperacji; } }
 
         /// <summary>
         /// Copies this source's version-dependent functions into the generic warehouse structure.
@@ -88,13 +88,13 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN.USTAWIENIA
         /// </summary>
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaPrzygotowanieRaportu { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynPrzygotowanieRaportu; } }
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaPobranieDokumentow { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynPobranieDokumentow; } }
-        public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaUsuwanieStanuDokumentu { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynUsuniecieStanu; } }
-        public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaUsuwanieStanuDokumentow { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynUsuniecieStanuDokumentow; } }
+        public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaUsuwanieStanuDokumentu { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynUsuwanieStanuDokumentu; } }
+        public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaUsuwanieStanuDokumentow { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynUsuwanieStanuDokumentow; } }
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaZmianaStanuDokumentu { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynZmianaStanuDokumentu; } }
-        public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaZmianaStanuPozycji { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynZmianaStanuProduktu; } }
+        public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaZmianaStanuPozycji { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynZmianaStanuPozycji; } }
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaZbiorczaZmianaStanu { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynZbiorczaZmianaStanu; } }
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaRaporty { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynRaporty; } }
-        public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaUstawieniaWydrukuListyMagazynowej { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoUstawieniaWydrukuListyMagazynowej; } }
+        public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaUstawieniaWydrukuListyMagazynowej { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynUstawieniaWydrukuListyMagazynowej; } }
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaUstawieniaPodjecia { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynUstawieniaPodjecia; } }
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaPodjecieDokumentow { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynPodjecieDokumentow; } }
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaWydrukRaportuWlasnegoZPanlelu { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynWydrukRaportuWlasnegoZPanelu; } }
@@ -104,7 +104,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN.USTAWIENIA
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaUstawieniaMiejsca { get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynUstawieniaMiejsca; } }
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaZapisLayotu
         {
-            get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynZapisLayotuSiatki; }
+            get { return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynZapisLayoutu; }
         }
         public ModelSTD.COMMON.ENUMS.FunkcjaAplikacji FunkcjaDostepnoscUstawien
         {
@@ -141,7 +141,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN.USTAWIENIA
         {
             get
             {
-                return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynRaportyZastapienie;
+                return ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynRaportyEkZastapienie;
             }
         }
 
@@ -190,19 +190,19 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN.USTAWIENIA
         /// Keyboard shortcut identifiers for this source, kept apart from the same actions in other
         /// sources.
         /// </summary>
-        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotPobranieDokumentow { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoMagazynPobranieDokumentow; } }
-        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotWydruk { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoMagazynWydruk; } }
-        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotUsunStan { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoMagazynUsunStan; } }
-        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotZmianaStanuWydano { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoMagazynZmianaStanuWydano; } }
-        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotZmianaStanuSkompletowano { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoMagazynZmianaStanuSkompletowano; } }
+        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotPobranieDokumentow { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.MagazynSubiektNexoPobranieDokumentow; } }
+        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotWydruk { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.MagazynSubiektNexoWydruk; } }
+        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotUsunStan { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.MagazynSubiektNexoUsunStan; } }
+        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotZmianaStanuWydano { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.MagazynSubiektNexoZmianaStanuNaWydano; } }
+        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotZmianaStanuSkompletowano { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.MagazynSubiektNexoZmianaStanuNaSkompletowano; } }
         public ModelSTD.COMON.ENUMS.FunkcjaSkrotu
             SkrotZmianatanuBrakTowaru
         {
-            get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoMagazynZmianaStanuBrakTowaru; }
+            get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.MagazynSubiektNexoZmianaStanuNaBrakTowaru; }
         }
 
-        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotDoPolaSkanowaniaDokumentu { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoMagazynDoPolaSkanowaniaDokumentu; } }
-        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotDoPolaSkanowaniaListyMagazynowej { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoMagazynDoPolaSkanowaniaListyMagazynowej; } }
+        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotDoPolaSkanowaniaDokumentu { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.MagazynSubiektNexoPrzejscieDoPolaSkanowaniaNumeruDokumentu; } }
+        public ModelSTD.COMON.ENUMS.FunkcjaSkrotu SkrotDoPolaSkanowaniaListyMagazynowej { get { return ModelSTD.COMON.ENUMS.FunkcjaSkrotu.MagazynSubiektNexoPrzejscieDoPolaSkanowaniaNumeruListyMagazynowej; } }
         public string PomocUstawieniaOperacji
         {
             get { return @""; }

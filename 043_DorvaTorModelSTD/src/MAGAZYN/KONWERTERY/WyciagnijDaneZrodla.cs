@@ -51,6 +51,21 @@ namespace DorvaTor.ModelSTD.MAGAZYN.KONWERTERY
         }
 
         /// <summary>
+        /// Dane źródła zapisane w wierszu tabeli pozycji (kolumny DOK_ID, DOK_NUMER, DOK_NAZWA_BAZY i
+        /// DOK_ZRODLO). Pusta wartość DOK_ZRODLO daje Zrodlo.Nieznane.
+        /// </summary>
+        public static DaneZrodla ZPozycji(DataRow pozycja)
+        {
+            return new DaneZrodla
+            {
+                Id = pozycja[KolPozMag.DOK_ID].ToString(),
+                Numer = pozycja[KolPozMag.DOK_NUMER].ToString(),
+                NazwaBazy = pozycja[KolPozMag.DOK_NAZWA_BAZY].ToString(),
+                Rodzaj = pozycja[KolPozMag.DOK_ZRODLO] != DBNull.Value ? (Zrodlo)Convert.ToInt32(pozycja[KolPozMag.DOK_ZRODLO]) : Zrodlo.Nieznane
+            };
+        }
+
+        /// <summary>
         /// Jeden wpis na dokument źródłowy pozycji (ten sam rodzaj, baza i id), w kolejności
         /// pierwszego wystąpienia; null daje pustą listę.
         /// </summary>

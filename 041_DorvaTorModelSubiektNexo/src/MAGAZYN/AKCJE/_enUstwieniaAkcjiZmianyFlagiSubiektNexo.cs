@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace DorvaTor.Model.SubiektNexo.MAGAZYN.AKCJE
+{
+    /// <summary>
+    /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
+    /// właściwości.
+    /// </summary>
+    internal static class _enUstwieniaAkcjiZmianyFlagiSubiektNexo
+    {
+        public static readonly PropertyChangedEventArgs FlagaDocelowa = new PropertyChangedEventArgs("FlagaDocelowa");
+    }
+}
