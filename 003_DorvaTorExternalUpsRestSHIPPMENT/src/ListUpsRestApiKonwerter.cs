@@ -100,8 +100,8 @@ namespace DorvaTor.External.UpsRest.SHIPPMENT
             var transactionReference = new RequestTransactionReference(Guid.NewGuid().ToString("N"));
 
             return new ShipmentRequestRequest(
-                requestoption: listUps.WylaczWalidacjeAdresu ? "nonvalidate" : "validate", // validate or nonvalidate
-                version: wersjaMetody,
+                requestOption: listUps.WylaczWalidacjeAdresu ? "nonvalidate" : "validate", // validate or nonvalidate
+                subVersion: wersjaMetody,
                 transactionReference: transactionReference);
         }
         /// <summary>

@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.ConfigLoader;
 using System;
 using System.IO;
 using System.Net;

@@ -33,7 +33,7 @@ namespace DorvaTor.External.Ups.KONWERTERY
 
             // Only the pickup-point method adds the alternate delivery address and the indication
             // type. Other methods send neither, and PunktOdbioru is not read for them.
-            if (listUps.MetodaEksportu == MetodaEksportuEnum.OdbiorPrzesylki)
+            if (listUps.MetodaEksportu == MetodaEksportuEnum.UpsAccessPoint)
             {
                 result.Shipment.AlternateDeliveryAddress = GetAlternateAddress(listUps.PunktOdbioru);
                 result.Shipment.ShipmentIndicationType = new[] { new IndicationType { Code = "01" } };
@@ -237,7 +237,7 @@ namespace DorvaTor.External.Ups.KONWERTERY
                 // An order collected at a pickup point carries its cash-on-delivery amount in
                 // AccessPointCOD. Other methods use the COD block, which also carries a funds
                 // code.
-                if (metoda == MetodaEksportuEnum.OdbiorPrzesylki)
+                if (metoda == MetodaEksportuEnum.UpsAccessPoint)
                     result.AccessPointCOD = new ShipmentServiceOptionsAccessPointCODType()
                     {
                         CurrencyCode = uslugi.WalutaPobrania,

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
+{
+    /// <summary>
+    /// BillingWeightUnitOfMeasurement
+    /// </summary>
+    [DataContract]
+    public class BillingWeightUnitOfMeasurement
+    {
+    }
+}

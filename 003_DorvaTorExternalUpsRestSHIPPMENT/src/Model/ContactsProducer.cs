@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
+{
+    /// <summary>
+    /// ContactsProducer
+    /// </summary>
+    [DataContract]
+    public class ContactsProducer
+    {
+    }
+}

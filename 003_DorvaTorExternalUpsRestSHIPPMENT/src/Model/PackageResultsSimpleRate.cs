@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
+{
+    /// <summary>
+    /// PackageResultsSimpleRate
+    /// </summary>
+    [DataContract]
+    public class PackageResultsSimpleRate
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
+{
+    /// <summary>
+    /// ShipFromVendorInfo
+    /// </summary>
+    [DataContract]
+    public class ShipFromVendorInfo
+    {
+    }
+}

@@ -1,0 +1,34 @@
+using System.Runtime.Serialization;
+
+namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
+{
+    /// <summary>
+    /// SummaryResultStatus
+    /// </summary>
+    [DataContract]
+    public class SummaryResultStatus
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SummaryResultStatus" /> class.
+        /// </summary>
+        /// <param name="code">Code.</param>
+        /// <param name="description">Description.</param>
+        public SummaryResultStatus(string code = default(string), string description = default(string))
+        {
+            this.Code = code;
+            this.Description = description;
+        }
+
+        /// <summary>
+        /// Gets or Sets Code
+        /// </summary>
+        [DataMember(Name="Code", EmitDefaultValue=false)]
+        public string Code { get; set; }
+
+        /// <summary>
+        /// Gets or Sets Description
+        /// </summary>
+        [DataMember(Name="Description", EmitDefaultValue=false)]
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace DorvaTor.External.Packeta.ApiSoap {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="packetAttributesValidResponse", WrapperNamespace="http://www.zasilkovna.cz/api/soap.wsdl", IsWrapped=true)]
+    public class packetAttributesValidResponse {
+    }
+}

@@ -1,0 +1,13 @@
+namespace DorvaTor.External.Packeta.ApiSoap {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="packetStatusResponse", WrapperNamespace="http://www.zasilkovna.cz/api/soap.wsdl", IsWrapped=true)]
+    public class packetStatusResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zasilkovna.cz/api/soap.wsdl", Order=0)]
+        public CurrentStatusRecord packetStatusResult;
+    }
+}

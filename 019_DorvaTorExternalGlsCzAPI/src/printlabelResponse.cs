@@ -1,0 +1,16 @@
+namespace DorvaTor.External.GlsCz.API {
+    using System.Diagnostics;
+    using System.ServiceModel;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [DebuggerStepThrough()]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [MessageContract(WrapperName="printlabelResponse", WrapperNamespace="http://online.gls-czech.com/soap/ApplicationServices", IsWrapped=true)]
+    internal class printlabelResponse {
+        
+        [MessageBodyMember(Namespace="", Order=0)]
+        public printlabel_result @return;
+    }
+}

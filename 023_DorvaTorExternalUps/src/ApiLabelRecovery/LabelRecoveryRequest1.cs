@@ -1,0 +1,15 @@
+namespace DorvaTor.External.Ups.ApiLabelRecovery
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
+    public class LabelRecoveryRequest1
+    {
+        [System.ServiceModel.MessageHeaderAttribute(Namespace = "http://www.ups.com/XMLSchema/XOLTWS/LBRecovery/v1.0")]
+        public UPSSecurity UPSSecurity;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.ups.com/XMLSchema/XOLTWS/LBRecovery/v1.0", Order = 0)]
+        public LabelRecoveryRequest LabelRecoveryRequest;
+    }
+}

@@ -1,0 +1,49 @@
+namespace DorvaTor.External.Ups.ApiShip
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ups.com/XMLSchema/XOLTWS/Ship/v1.0")]
+    public class PackageWeightType : System.ComponentModel.INotifyPropertyChanged
+    {
+        private ShipUnitOfMeasurementType unitOfMeasurementField;
+
+        private string weightField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public ShipUnitOfMeasurementType UnitOfMeasurement
+        {
+            get => this.unitOfMeasurementField;
+            set
+            {
+                this.unitOfMeasurementField = value;
+                this.RaisePropertyChanged("UnitOfMeasurement");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public string Weight
+        {
+            get => this.weightField;
+            set
+            {
+                this.weightField = value;
+                this.RaisePropertyChanged("Weight");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace DorvaTor.External.Ups.ApiShip
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ups.com/XMLSchema/XOLTWS/Ship/v1.0")]
+    public class SCReportType : System.ComponentModel.INotifyPropertyChanged
+    {
+        private ImageType imageField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public ImageType Image
+        {
+            get => this.imageField;
+            set
+            {
+                this.imageField = value;
+                this.RaisePropertyChanged("Image");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

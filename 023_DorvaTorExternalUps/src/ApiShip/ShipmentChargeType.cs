@@ -1,0 +1,49 @@
+namespace DorvaTor.External.Ups.ApiShip
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.ups.com/XMLSchema/XOLTWS/Ship/v1.0")]
+    public class ShipmentChargeType : System.ComponentModel.INotifyPropertyChanged
+    {
+        private string typeField;
+
+        private BillShipperType billShipperField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public string Type
+        {
+            get => this.typeField;
+            set
+            {
+                this.typeField = value;
+                this.RaisePropertyChanged("Type");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public BillShipperType BillShipper
+        {
+            get => this.billShipperField;
+            set
+            {
+                this.billShipperField = value;
+                this.RaisePropertyChanged("BillShipper");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace DorvaTor.External.Ups.ApiVoid
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.ups.com/XMLSchema/XOLTWS/Void/v1.1")]
+    public class VoidShipmentResponseSummaryResult : System.ComponentModel.INotifyPropertyChanged
+    {
+        private CodeDescriptionType statusField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public CodeDescriptionType Status
+        {
+            get => this.statusField;
+            set
+            {
+                this.statusField = value;
+                this.RaisePropertyChanged("Status");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
