@@ -123,8 +123,7 @@ namespace DorvaTor.External.PocztaPolska
             if(_konto.CzyWeryfikacjaEmailAllegro)
             {
                 //wariant pobrania, wymaga podania maila
-                if (przesylka.Metoda == MetodaEksportuEnum.ALLEGRO_PRZESYLKA_ODBIOR_W_PP || przesylka.Metoda == MetodaEksportuEnum.ALLEGRO_PRZESYLKA_POLECONA_ODBIOR_W_PP ||
-                   przesylka.Metoda == MetodaEksportuEnum.ALLEGRO_PRZESYLKA_POLECONA_ZA_POBRANIEM_W_PP || przesylka.Metoda == MetodaEksportuEnum.ALLEGRO_PRZESYLKA_ZA_POBRANIEM_W_PP)
+                if (przesylka.Metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie || przesylka.Metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
                 {
                     //odczytaj maila z przesylki
                     var mail = przesylka.GetAdres()?.email ?? String.Empty;

@@ -49,8 +49,8 @@ namespace DorvaTor.External.InPost.ShipX
             // The recipient's marketplace e-mail is checked only when the account's switch for
             // that export method is on. A failed check returns BlednyOdbiorca before anything is
             // sent to the courier.
-            if ((_konto.SprawdzajCzyOdbiorcaMaMailZAllegroAllegroPaczkomaty && list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroPaczkaWPunkcieInPost)
-                || (_konto.SprawdzajCzyOdbiorcaMaMailZAllegroPaczkomaty && list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PaczkaWPunkcieInPost))
+            if ((_konto.SprawdzajCzyOdbiorcaMaMailZAllegroAllegroPaczkomaty && list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
+                || (_konto.SprawdzajCzyOdbiorcaMaMailZAllegroPaczkomaty && list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXPaczkomaty))
             {
                 MailAllegroService sprawdzenieMaila = new MailAllegroService();
                 // A missing recipient or e-mail is passed on as an empty string, so the check runs

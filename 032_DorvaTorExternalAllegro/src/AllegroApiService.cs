@@ -80,7 +80,7 @@ namespace DorvaTor.External.Allegro
         /// </summary>
         protected void SprawdzWaznoscTokenu()
         {
-            if (_konto.TypAutoryzacji == TypAutoryzacjiAllegro.UzytkownikAllegro)
+            if (_konto.TypAutoryzacji == TypAutoryzacjiAllegro.Token)
             {
                 // Refreshes whenever the token expires within 55 minutes, e.g. a token valid until
                 // 12:50 is renewed by a call made at 11:56 or later.

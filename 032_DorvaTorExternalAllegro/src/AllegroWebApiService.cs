@@ -56,16 +56,16 @@ namespace DorvaTor.External.Allegro
 
 
         /// <summary>
-        /// WebApi accounts use their own key, Zgoda accounts share the application ClientId; any
+        /// LoginKlucz accounts use their own key, Token accounts share the application ClientId; any
         /// other authorization type throws.
         /// </summary>
         private string GetKluczWebApi()
         {
-            if (_konto.TypAutoryzacji == TypAutoryzacjiAllegro.WebApi)
+            if (_konto.TypAutoryzacji == TypAutoryzacjiAllegro.LoginKlucz)
             {
                 return _konto.KluczApi;
             }
-            else if (_konto.TypAutoryzacji == TypAutoryzacjiAllegro.Zgoda)
+            else if (_konto.TypAutoryzacji == TypAutoryzacjiAllegro.Token)
             {
                 return ClientId;
             }
@@ -103,12 +103,12 @@ namespace DorvaTor.External.Allegro
 
 
         /// <summary>
-        /// Only Zgoda accounts have tokens renewed. Renewal starts when the token expires within 55
+        /// Only Token accounts have tokens renewed. Renewal starts when the token expires within 55
         /// minutes, e.g. expiry at 12:50 is renewed by any call from 11:55 on.
         /// </summary>
         void SprawdzWaznoscTokenu()
         {
-            if (_konto.TypAutoryzacji == TypAutoryzacjiAllegro.Zgoda)
+            if (_konto.TypAutoryzacji == TypAutoryzacjiAllegro.Token)
             {
                 if (_konto.Token.DataWaznosci <= DateTime.Now.AddMinutes(55))
                 {

@@ -90,6 +90,10 @@ namespace DorvaTor.Model.COMON
                     nazwaKatalogu = "PRZEGLADARKA";
                     break;
 
+                case MiejsceZapisu.DanePrywatne:
+                    nazwaKatalogu = "DANE_PRYWATNE";
+                    break;
+
                 default:
                     break;
             }
@@ -304,7 +308,7 @@ namespace DorvaTor.Model.COMON
         /// <summary>
         /// Deserlializacja JSON
         /// </summary>
-        public static T DeSerializeObjectFromJsonString<T>(string jsonString)
+        public static T DeSerializeObjectFromJsonString<T>(this string jsonString)
         {
             // Invalid JSON, or input longer than the serializer's default MaxJsonLength, throws.
             JavaScriptSerializer ser = new JavaScriptSerializer();
@@ -317,7 +321,7 @@ namespace DorvaTor.Model.COMON
         /// the names. {A=1, B=null, C="x y"} gives "A=1&amp;C=x+y". Property order is not
         /// guaranteed, and a null obj throws.
         /// </summary>
-        public static string GetQueryString(object obj)
+        public static string GetQueryString(this object obj)
         {
             var properties = from p in obj.GetType().GetProperties()
                              where p.GetValue(obj, null) != null

@@ -15,5 +15,21 @@ namespace DorvaTor.Utils
         {
             return StringUtilsStd.Standaryzuj(input, zastepujZnakiSpacja);
         }
+
+        /// <summary>
+        /// Base64 text decoded as UTF-8; null or empty gives an empty string.
+        /// </summary>
+        public static string StringBase64ToTextString(this string tekstWBase64)
+        {
+            return StringUtilsStd.StringBase64ToTextString(tekstWBase64);
+        }
+
+        /// <summary>
+        /// Base address and path joined with exactly one slash.
+        /// </summary>
+        public static string CombineUrl(string baseUrl, string sufiks)
+        {
+            return StringUtilsStd.CombineUrl(baseUrl, sufiks);
+        }
     }
 }

@@ -39,5 +39,21 @@ namespace DorvaTor.Model.UTILS
         {
             return StringUtilsStd.TextStringToBase64String(plainText);
         }
+
+        /// <summary>
+        /// Polish letters replaced by their Latin base letters; null or blank gives an empty string.
+        /// </summary>
+        public static string UsunPolskieZnaki(this string tekst)
+        {
+            return StringUtilsStd.UsunPolskieZnaki(tekst);
+        }
+
+        /// <summary>
+        /// Base address and path joined with exactly one slash.
+        /// </summary>
+        public static string CombineUrl(string baseUrl, string sufiks)
+        {
+            return StringUtilsStd.CombineUrl(baseUrl, sufiks);
+        }
     }
 }

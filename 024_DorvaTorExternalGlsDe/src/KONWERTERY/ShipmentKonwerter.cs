@@ -195,7 +195,7 @@ namespace DorvaTor.External.GlsDe.KONWERTERY
             {
                 switch (uslugi.Express)
                 {
-                    case UlsugaExpressGlsDe.ExpressIndywidualny:
+                    case UlsugaExpressGlsDe.Express:
                         {
                             result.Add(new ParcelService()
                             {
@@ -203,7 +203,7 @@ namespace DorvaTor.External.GlsDe.KONWERTERY
                             });
                             break;
                         }
-                    case UlsugaExpressGlsDe.ExpressDoGodzinyNastepnegoDnia:
+                    case UlsugaExpressGlsDe.Saturday:
                         {
                             result.Add(new ParcelService()
                             {
@@ -212,8 +212,8 @@ namespace DorvaTor.External.GlsDe.KONWERTERY
                                 {
                                     new ServiceInfo()
                                     {
-                                        // The next-day variant sends "sat" as the delivery time,
-                                        // the same prefix the Saturday variant uses.
+                                        // Plain Saturday sends "sat" alone as the delivery time,
+                                        // the same prefix the Saturday-on-hour variant uses.
                                         name = "deliverytime",
                                         value = "sat"
                                     }
@@ -221,7 +221,7 @@ namespace DorvaTor.External.GlsDe.KONWERTERY
                             });
                             break;
                         }
-                    case UlsugaExpressGlsDe.ExpressWGodzinyOdGodzina:
+                    case UlsugaExpressGlsDe.OnHour:
                         {
                             result.Add(new ParcelService()
                             {
@@ -239,7 +239,7 @@ namespace DorvaTor.External.GlsDe.KONWERTERY
                             });
                             break;
                         }
-                    case UlsugaExpressGlsDe.ExpressSobotnia:
+                    case UlsugaExpressGlsDe.SaturdayOnHour:
                         {
                             result.Add(new ParcelService()
                             {

@@ -65,7 +65,7 @@ namespace DorvaTor.ModelSTD.ROZSZEZENIA
         /// <typeparam name="T"></typeparam>
         /// <param name="description"></param>
         /// <returns></returns>
-        public static T GetWartosc<T>(string description)
+        public static T GetWartosc<T>(this string description)
         {
             Type type = typeof(T);
             if (!type.IsEnum)

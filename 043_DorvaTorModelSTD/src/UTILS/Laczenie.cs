@@ -80,7 +80,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// <param name="lista">Lista Stringów</param>
         /// <param name="separator">Separator</param>
         /// <returns></returns>
-        public static string ZlaczStringi(List<string> lista, string separator)
+        public static string ZlaczStringi(this List<string> lista, string separator)
         {
             return ZlaczStringi(lista, separator, string.Empty);
         }
@@ -202,7 +202,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// </summary>
         /// <param name="wiersze"></param>
         /// <returns></returns>
-        public static string ZlaczStringiEnter(List<string> wiersze)
+        public static string ZlaczStringiEnter(this List<string> wiersze)
         {
             return ZlaczStringi(wiersze, Environment.NewLine);
         }

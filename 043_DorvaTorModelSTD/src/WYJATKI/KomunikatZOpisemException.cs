@@ -28,7 +28,7 @@ namespace DorvaTor.ModelSTD.WYJATKI
             InformacjeDodatkowe = dodatkoweInformacje;
         }
 
-        public KomunikatZOpisemException(string message, string request, string response, Exception inner) : base(message, inner)
+        public KomunikatZOpisemException(string message, string request, string response, Exception inner = null) : base(message, inner)
         {
             KrokiPomocy = new List<string>();
             InformacjeDodatkowe = GetOpisDodatkowy(request, response);

@@ -1,5 +1,8 @@
+using DorvaTor.ModelSTD.UTILS;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace DorvaTor.Model.PRZEWOZNIK.UPS
 {
@@ -23,6 +26,14 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
         public string Miasto { get; set; }
 
         public string Stan { get; set; }
+
+        /// <summary>
+        /// The address lines as UPS takes them: blank lines left out, Polish letters replaced.
+        /// </summary>
+        public List<string> GetLinieAdresu()
+        {
+            return new[] { Linia1, Linia2, Linia3 }.Where(x => !string.IsNullOrWhiteSpace(x)).Select(StringUtilsStd.UsunPolskieZnaki).ToList();
+        }
 
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;

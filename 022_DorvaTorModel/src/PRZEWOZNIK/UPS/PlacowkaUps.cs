@@ -1,5 +1,8 @@
+using DorvaTor.ModelSTD.UTILS;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace DorvaTor.Model.PRZEWOZNIK.UPS
 {
@@ -32,6 +35,14 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
         public bool CzyPusta()
         {
             return string.IsNullOrWhiteSpace(Id);
+        }
+
+        /// <summary>
+        /// The address lines as UPS takes them: blank lines left out, Polish letters replaced.
+        /// </summary>
+        public List<string> GetLinieAdresu()
+        {
+            return new[] { Adres1, Adres2, Adres3 }.Where(x => !string.IsNullOrWhiteSpace(x)).Select(StringUtilsStd.UsunPolskieZnaki).ToList();
         }
 
         [field: NonSerialized]

@@ -12,6 +12,7 @@ namespace DorvaTor.ModelSTD.COMMON.ENUMS
         ZadaniaOdpowiedzi,
         Logi,
         AutoryzacjaAllegro,
-        Przegladarka
+        Przegladarka,
+        DanePrywatne
     }
 }

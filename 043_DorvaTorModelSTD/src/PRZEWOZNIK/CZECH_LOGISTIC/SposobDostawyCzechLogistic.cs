@@ -1,4 +1,6 @@
+using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC
@@ -7,7 +9,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC
     /// Sposób dostawy (kurier) ze słownika przewoźnika: kod, nazwa i typ.
     /// </summary>
     [Serializable]
-    public class SposobDostawyCzechLogistic : INotifyPropertyChanged
+    public class SposobDostawyCzechLogistic : INotifyPropertyChanged, IWeryfikowalny
     {
         private string _id;
         private string _kod;
@@ -56,6 +58,17 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC
                 _typ = value;
                 OnPropertyChanged(new PropertyChangedEventArgs(nameof(Typ)));
             }
+        }
+
+        /// <summary>
+        /// Kod and Typ are sent to the broker as the carrier code and parcel type, so both must be given.
+        /// </summary>
+        public bool CzyBledy(out List<string> bledy)
+        {
+            bledy = new List<string>();
+            if (string.IsNullOrWhiteSpace(Kod)) bledy.Add("Brak kodu sposobu dostawy");
+            if (string.IsNullOrWhiteSpace(Typ)) bledy.Add("Brak typu sposobu dostawy");
+            return bledy.Count > 0;
         }
 
         [field: NonSerialized]

@@ -58,6 +58,21 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             }
         }
 
+        /// <summary>
+        /// The type's code as Polkurier takes it: S for the standard one, else the day count
+        /// followed by D (1D, 4D, 16D).
+        /// </summary>
+        public string GetTypPobrania(TypPobraniaPolkurier typ)
+        {
+            switch (typ)
+            {
+                case TypPobraniaPolkurier.OneD: return "1D";
+                case TypPobraniaPolkurier.FourthD: return "4D";
+                case TypPobraniaPolkurier.SixteenD: return "16D";
+                default: return "S";
+            }
+        }
+
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 

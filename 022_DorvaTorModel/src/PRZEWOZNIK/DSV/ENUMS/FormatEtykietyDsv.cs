@@ -12,6 +12,14 @@ namespace DorvaTor.Model.PRZEWOZNIK.DSV.ENUMS
         /// <summary>
         /// Format A4 w PDF.
         /// </summary>
-        A4
+        A4,
+        /// <summary>
+        /// A4 w PDF, jedna etykieta w pionie.
+        /// </summary>
+        PortretA4_1_etykieta,
+        /// <summary>
+        /// A4 w PDF, jedna etykieta w poziomie.
+        /// </summary>
+        LandscapeA4_1_etykieta
     }
 }

@@ -23,6 +23,11 @@ namespace DorvaTor.Model.PRZEWOZNIK.DSV.ENUMS
         /// <summary>
         /// Przesyłka kolejowa
         /// </summary>
-        Rail = 4
+        Rail = 4,
+
+        /// <summary>
+        /// Przesyłka FedEx, wysyłana do DSV jako lotnicza
+        /// </summary>
+        FEDEX = 5
     }
 }

@@ -6,6 +6,14 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS
     public enum RodzajEtykietyShipXEnum
     {
         Pdf = 1,
-        Zpl
+        Zpl,
+        /// <summary>
+        /// PDF label A6, portrait; the name is sent to ShipX as it is.
+        /// </summary>
+        A6P,
+        /// <summary>
+        /// PDF label on an A4 page; the name is sent to ShipX as it is.
+        /// </summary>
+        A4
     }
 }

@@ -6,6 +6,14 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN.ENUMS
         /// Product line for a Raben shipment.
         /// </summary>
         CargoClassic,
-        CargoPremium
+        CargoPremium,
+        /// <summary>
+        /// Przesyłka pakietowa, wysyłana do Raben jako PROD01.
+        /// </summary>
+        PAKIETOWA,
+        /// <summary>
+        /// Przesyłka paletowa, wysyłana do Raben jako PROD02.
+        /// </summary>
+        PALETOWA
     }
 }
