@@ -202,7 +202,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// </summary>
         /// <param name="wiersze"></param>
         /// <returns></returns>
-        public static string ZlaczStringiEnter(List<string> wiersze)
+        public static string ZlaczStringiEnter(this List<string> wiersze)
         {
             return ZlaczStringi(wiersze, Environment.NewLine);
         }

@@ -13,6 +13,7 @@ namespace DorvaTor.ModelSTD.COMMON.ENUMS
         Logi,
         AutoryzacjaAllegro,
         Przegladarka,
-        TylkoMojeDokumentyUzytkownika
+        TylkoMojeDokumentyUzytkownika,
+        DanePrywatne
     }
 }
