@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.External.Fedex.API;
-using DorvaTor.External.Fedex.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
 using System.Globalization;
 using DorvaTor.ModelSTD.UTILS;

@@ -1,0 +1,36 @@
+#pragma warning disable 1591
+
+namespace DorvaTor.External.Dpd.InfoServices {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dpdservices.dpd.com.pl/")]
+    public class customerEventsResponseV3 : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private customerEventV3[] eventsListField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("eventsList", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public customerEventV3[] eventsList {
+            get {
+                return this.eventsListField;
+            }
+            set {
+                this.eventsListField = value;
+                this.RaisePropertyChanged("eventsList");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

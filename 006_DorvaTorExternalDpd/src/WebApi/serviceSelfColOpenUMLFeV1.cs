@@ -1,0 +1,36 @@
+#pragma warning disable 1591
+
+namespace DorvaTor.External.Dpd.WebApi {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dpdservices.dpd.com.pl/")]
+    public class serviceSelfColOpenUMLFeV1 : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private serviceSelfColReceiverTypeEnumOpenUMLFeV1 receiverField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public serviceSelfColReceiverTypeEnumOpenUMLFeV1 receiver {
+            get {
+                return this.receiverField;
+            }
+            set {
+                this.receiverField = value;
+                this.RaisePropertyChanged("receiver");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

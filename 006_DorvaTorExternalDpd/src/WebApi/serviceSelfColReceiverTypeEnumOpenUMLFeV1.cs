@@ -1,0 +1,17 @@
+#pragma warning disable 1591
+
+namespace DorvaTor.External.Dpd.WebApi {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dpdservices.dpd.com.pl/")]
+    public enum serviceSelfColReceiverTypeEnumOpenUMLFeV1 {
+        
+        /// <remarks/>
+        COMP,
+        
+        /// <remarks/>
+        PRIV,
+    }
+}
+
+#pragma warning restore 1591

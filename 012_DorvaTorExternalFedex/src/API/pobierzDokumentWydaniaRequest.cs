@@ -1,0 +1,28 @@
+#pragma warning disable 1591
+
+namespace DorvaTor.External.Fedex.API {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="pobierzDokumentWydania", WrapperNamespace="http://poland.fedex.com/fdsWs/", IsWrapped=true)]
+    public class pobierzDokumentWydaniaRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://poland.fedex.com/fdsWs/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string kodDostepu;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://poland.fedex.com/fdsWs/", Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string numerDokumentu;
+        
+        public pobierzDokumentWydaniaRequest() {
+        }
+        
+        public pobierzDokumentWydaniaRequest(string kodDostepu, string numerDokumentu) {
+            this.kodDostepu = kodDostepu;
+            this.numerDokumentu = numerDokumentu;
+        }
+    }
+}
+
+#pragma warning restore 1591

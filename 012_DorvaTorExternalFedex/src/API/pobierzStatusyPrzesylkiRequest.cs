@@ -1,0 +1,33 @@
+#pragma warning disable 1591
+
+namespace DorvaTor.External.Fedex.API {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="pobierzStatusyPrzesylki", WrapperNamespace="http://poland.fedex.com/fdsWs/", IsWrapped=true)]
+    public class pobierzStatusyPrzesylkiRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://poland.fedex.com/fdsWs/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string kodDostepu;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://poland.fedex.com/fdsWs/", Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string numerPrzesylki;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://poland.fedex.com/fdsWs/", Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int czyOstatni;
+        
+        public pobierzStatusyPrzesylkiRequest() {
+        }
+        
+        public pobierzStatusyPrzesylkiRequest(string kodDostepu, string numerPrzesylki, int czyOstatni) {
+            this.kodDostepu = kodDostepu;
+            this.numerPrzesylki = numerPrzesylki;
+            this.czyOstatni = czyOstatni;
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,50 @@
+#pragma warning disable 1591
+
+namespace DorvaTor.External.Fedex.API {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://poland.fedex.com/fdsWs/")]
+    public class ubezpieczenieV2 : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string contentDescriptionField;
+        
+        private string insuranceValueField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public string contentDescription {
+            get {
+                return this.contentDescriptionField;
+            }
+            set {
+                this.contentDescriptionField = value;
+                this.RaisePropertyChanged("contentDescription");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=1)]
+        public string insuranceValue {
+            get {
+                return this.insuranceValueField;
+            }
+            set {
+                this.insuranceValueField = value;
+                this.RaisePropertyChanged("insuranceValue");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591
