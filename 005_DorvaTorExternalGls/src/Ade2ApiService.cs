@@ -3,7 +3,9 @@ namespace DorvaTor.External.Gls
     using DorvaTor.External.Gls.Ade2;
     using DorvaTor.External.Gls.KONWERTERY;
     using DorvaTor.Model.COMON;
+    using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
     using DorvaTor.Model.COMON.ENUMS;
+    using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
     using DorvaTor.Model.PRZEWOZNIK.GLS;
     using DorvaTor.Model.PRZEWOZNIK.GLS.ENUMS;
     using DorvaTor.ModelSTD.LOGER;

@@ -47,7 +47,7 @@ namespace DorvaTor.External.InPost.ShipX
         public StanPrzygotowaniaListu ZapiszList(ListInPostShipX list)
         {
             // The recipient's marketplace e-mail is checked only when the account's switch for
-            // that export method is on. A failed check returns BlednyOdbiorca before anything is
+            // that export method is on. A failed check returns WeryfikacjaWewnetrzna before anything is
             // sent to the courier.
             if ((_konto.SprawdzajCzyOdbiorcaMaMailZAllegroAllegroPaczkomaty && list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroPaczkaWPunkcieInPost)
                 || (_konto.SprawdzajCzyOdbiorcaMaMailZAllegroPaczkomaty && list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PaczkaWPunkcieInPost))
@@ -59,7 +59,7 @@ namespace DorvaTor.External.InPost.ShipX
                 {
                     StanPrzygotowaniaListu blad = new StanPrzygotowaniaListu()
                     {
-                        Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BlednyOdbiorca
+                        Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna
                     };
                     blad.Bledy.AddRange(sprawdzenieMaila.Bledy);
                     return blad;
@@ -91,7 +91,7 @@ namespace DorvaTor.External.InPost.ShipX
                 // Nothing is polled and no operator id is kept.
                 if (response.CzyBlad || response.UtworzonyList.status != "created")
                 {
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Bledne;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     stan.Bledy.AddRange(response.Bledy.GetLista());
                     return stan;
                 }
@@ -105,7 +105,7 @@ namespace DorvaTor.External.InPost.ShipX
                 {
                     System.Threading.Thread.Sleep(_czasMiedzyProbami);
                     SprawdzStatusPrzygotowaniaListu((long)response.UtworzonyList.id, ref stan, list.service);
-                    if (stan.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Zakonczone)
+                    if (stan.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                     {
                         return stan;
                     }
@@ -122,16 +122,16 @@ namespace DorvaTor.External.InPost.ShipX
                         }
                         else
                         {
-                            stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzekroczonyCzas;
+                            stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                             stan.Bledy.Add($"Nie udało się usunąć błednego listu z systemu InPost: {wiadomosc}");
                         }
                         return stan;
                     }
                     // A poll that is neither prepared nor faulty leaves the timeout status. The
                     // loop keeps going, and the status is overwritten if a later poll succeeds.
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzekroczonyCzas;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                 }
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzekroczonyCzas;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                 // The delay is converted back to seconds for the message.
                 stan.Bledy.Add($"Serwer InPost nie przygotował przesyłki w odpowiednim czasie (prób: {_liczbaProb}, czas między próbami: {_czasMiedzyProbami / 1000} s");
 
@@ -143,7 +143,7 @@ namespace DorvaTor.External.InPost.ShipX
                 // The request and response are saved again so the exchange that failed can be seen
                 // next to the error.
                 stan.ZapiszRequestResponse(_api.LastRequest, _api.LastResponse);
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladTechniczny;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                 {
@@ -169,7 +169,7 @@ namespace DorvaTor.External.InPost.ShipX
             // status is checked for offer or transaction errors.
             if (pobrany.status == "prepared" || pobrany.status == "confirmed")
             {
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Zakonczone;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                 stan.NumerListu = pobrany.tracking_number;
                 stan.IdListuOperator = pobrany.id.ToString();
                 stan.Podpaczki = GetNumeryPaczek(pobrany);
@@ -178,13 +178,13 @@ namespace DorvaTor.External.InPost.ShipX
             List<string> bledy = SpradzBledyListu(pobrany, listService);
             if (bledy.Any())
             {
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Bledne;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 stan.Bledy.AddRange(bledy);
                 return;
             }
             // No errors and not yet prepared means the shipment is still waiting, so the status is
             // timeout and the caller may poll again.
-            stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzekroczonyCzas;
+            stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
         }
 
         private List<ModelSTD.PRZEWOZNIK.COMMON.PrzygotowaniaPodpaczka> GetNumeryPaczek(MODEL.Shipment pobrany)
@@ -209,7 +209,7 @@ namespace DorvaTor.External.InPost.ShipX
 
         /// <summary>
         /// This public variant reports through StanPrzydzieleniaNumeruListu. It catches every
-        /// exception and marks it Nieobsluzone.
+        /// exception and marks it Nieznany.
         /// </summary>
         public StanPrzydzieleniaNumeruListu SprawdzStatusPrzygotowaniaListu(int idShipX)
         {
@@ -220,7 +220,7 @@ namespace DorvaTor.External.InPost.ShipX
                 stan.ZapiszRequestResponse(_api.LastRequest, _api.LastResponse);
                 if (pobrany.status == "prepared" || pobrany.status == "confirmed")
                 {
-                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzydzieleniaNumeruListu.Zakonczone;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzydzieleniaNumeruListu.Nadany;
                     stan.NumerListu = pobrany.tracking_number;
                     stan.IdListuOperator = pobrany.id.ToString();
                     // Unlike GetNumeryPaczek, a null parcel list here throws and ends up in the
@@ -242,9 +242,9 @@ namespace DorvaTor.External.InPost.ShipX
                 {
                     stan.Bledy.AddRange(bledy);
                 }
-                // Any status other than prepared or confirmed is reported as BladTechniczny, even
+                // Any status other than prepared or confirmed is reported as NieNadany, even
                 // when no error texts were found.
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzydzieleniaNumeruListu.BladTechniczny;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzydzieleniaNumeruListu.NieNadany;
                 return stan;
             }
             catch (Exception ex)
@@ -255,7 +255,7 @@ namespace DorvaTor.External.InPost.ShipX
                 {
                     stan.Bledy.Add(ex.InnerException.Message);
                 }
-                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzydzieleniaNumeruListu.Nieobsluzone;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzydzieleniaNumeruListu.Nieznany;
                 return stan;
             }
         }
@@ -368,7 +368,7 @@ namespace DorvaTor.External.InPost.ShipX
             }
             else
             {
-                result.Status = StatusPobraniaEtykiety.Nieobsluzone;
+                result.Status = StatusPobraniaEtykiety.Blad;
             }
             return result;
         }
@@ -385,7 +385,7 @@ namespace DorvaTor.External.InPost.ShipX
             }
             else
             {
-                result.Status = StatusPobraniaEtykiety.Nieobsluzone;
+                result.Status = StatusPobraniaEtykiety.Blad;
                 result.Bledy.AddRange(manifest.Bledy.GetLista());
             }
             return result;
@@ -414,7 +414,7 @@ namespace DorvaTor.External.InPost.ShipX
                 }
                 else if (rodzaj == RodzajEtykietyShipXEnum.A4)
                 {
-                    result.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PDF_A4;
+                    result.Plik.Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                 }
                 else
                 {
@@ -424,7 +424,7 @@ namespace DorvaTor.External.InPost.ShipX
             }
             else
             {
-                result.Status = StatusPobraniaEtykiety.Nieobsluzone;
+                result.Status = StatusPobraniaEtykiety.Blad;
                 result.Bledy.AddRange(getlabel.Bledy.GetLista());
             }
             return result;
@@ -432,7 +432,7 @@ namespace DorvaTor.External.InPost.ShipX
 
         /// <summary>
         /// Batches labels 100 ids at a time, like PrzygotujManifest. With 0 ids no request is sent
-        /// and the status is Nieobsluzone.
+        /// and the status is Blad.
         /// </summary>
         public ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPlikow PobierzEtykietyZbiorczo(List<string> idsShipX, FormatEtykietyShipXEnum format)
         {
@@ -473,7 +473,7 @@ namespace DorvaTor.External.InPost.ShipX
             }
             else
             {
-                result.Status = StatusPobraniaEtykiety.Nieobsluzone;
+                result.Status = StatusPobraniaEtykiety.Blad;
             }
             return result;
         }
@@ -494,7 +494,7 @@ namespace DorvaTor.External.InPost.ShipX
             }
             else
             {
-                result.Status = StatusPobraniaEtykiety.Nieobsluzone;
+                result.Status = StatusPobraniaEtykiety.Blad;
                 result.Bledy.AddRange(getlabel.Bledy.GetLista());
             }
             return result;

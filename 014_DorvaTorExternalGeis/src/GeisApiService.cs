@@ -95,7 +95,7 @@ namespace DorvaTor.External.Geis
                 stanPrzygotowania.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 if (response.Status == ResponseStatus.Processed)
                 {
-                    stanPrzygotowania.Status = StatusPrzygotowaniaListu.Gotowy;
+                    stanPrzygotowania.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                     stanPrzygotowania.NumerListu = response.ResponseObject.PackNumber;
                     // MergedPackNumbers may be null or empty when the shipment has no sub-parcels.
                     if (response.ResponseObject.MergedPackNumbers != null && response.ResponseObject.MergedPackNumbers.Count > 0)
@@ -111,17 +111,17 @@ namespace DorvaTor.External.Geis
                 }
                 else
                 {
-                    // Status rules: a carrier rejection or a SOAP fault gives WymagaUwagi (data
+                    // Status rules: a carrier rejection or a SOAP fault gives BladLogikiBiznesowej (data
                     // needs correcting), while any other exception gives Blad. Callers can tell
                     // the two apart.
-                    stanPrzygotowania.Status = StatusPrzygotowaniaListu.WymagaUwagi;
+                    stanPrzygotowania.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     stanPrzygotowania.Bledy.Add(response.ErrorCode + ": " + response.ErrorMessage);
                 }
             }
             catch (FaultException ex)
             {
                 {
-                    stanPrzygotowania.Status = StatusPrzygotowaniaListu.WymagaUwagi;
+                    stanPrzygotowania.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     stanPrzygotowania.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                     ModelSTD.LOGER.Loger.Instance.ZalogujBlad(ex);
                     stanPrzygotowania.Bledy.Add(ex.Message + " (" + ex.Code?.Name + ")");
@@ -202,7 +202,7 @@ namespace DorvaTor.External.Geis
                 stanPobrania.Response = _inspector.LastResponseXml;
                 if (response.Status == ResponseStatus.Processed)
                 {
-                    stanPobrania.Status = StatusPobraniaEtykiety.PobranoEtykiete;
+                    stanPobrania.Status = StatusPobraniaEtykiety.Pobrano;
                     // Each returned label becomes one file, in the order the carrier lists them.
                     foreach (LabelItemData item in response.ResponseObject.LabelData)
                     {

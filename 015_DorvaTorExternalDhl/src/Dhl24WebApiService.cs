@@ -124,7 +124,7 @@ namespace DorvaTor.External.Dhl
                     {
                         result.NumerListu = resultRequest.shipmentNotificationNumber;
                     }
-                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Przygotowany;
+                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                     przygotowanyList.NumerListu = result.NumerListu;
                     przygotowanyList.NumerPrzesylki = result.IdListuOperator;
 
@@ -133,13 +133,13 @@ namespace DorvaTor.External.Dhl
                     // lands in the general catch with an application error status.
                     result.Plik.Zawartosc = Convert.FromBase64String(resultRequest.label.labelContent);
                     result.Plik.NumerPaczki = resultRequest.shipmentNotificationNumber;
-                    result.Plik.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PdfNieokreslony;
+                    result.Plik.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                 }
                 else
                 {
 
                     result.Bledy.Add("DHL24 nie zwrócił numeru listu przewozowego.");
-                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.NieUtworzono;
+                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 }
 
             }
@@ -148,7 +148,7 @@ namespace DorvaTor.External.Dhl
             {
                 Loger.Instance.ZalogujBlad(exc);
                 result.ZapiszRequestResponse(_LogingInspector.LastRequestXml, _LogingInspector.LastResponseXml);
-                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BłądSerwisu;
+                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikacyjny;
                 result.Bledy.Add(exc.Message);
                 // A fault code name is added as a second error line when the service supplies one.
                 if (exc.Code != null)
@@ -160,7 +160,7 @@ namespace DorvaTor.External.Dhl
             {
                 Loger.Instance.ZalogujBlad(exc);
                 result.ZapiszRequestResponse(_LogingInspector.LastRequestXml, _LogingInspector.LastResponseXml);
-                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BłądAplikacji;
+                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
                 result.Bledy.Add(exc.Message);
                 if (exc.InnerException != null)
                 {
@@ -207,13 +207,13 @@ namespace DorvaTor.External.Dhl
                 if (resultRequest != null && resultRequest.Length > 0)
                 {
                     result.NumerListu = resultRequest[0].shipmentTrackingNumber;
-                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Przygotowany;
+                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                     foreach (var etykieta in resultRequest)
                     {
                         var plik = new ZwroconaEtykieta();
                         plik.Zawartosc = Convert.FromBase64String(etykieta.label.labelContent);
                         plik.NumerPaczki = etykieta.shipmentNotificationNumber;
-                        plik.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PdfNieokreslony;
+                        plik.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                         result.Pliki.Add(plik);
                     }
 
@@ -222,7 +222,7 @@ namespace DorvaTor.External.Dhl
                 {
 
                     result.Bledy.Add("DHL24 nie zwrócił numeru listu przewozowego.");
-                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.NieUtworzono;
+                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                 }
 
             }
@@ -231,7 +231,7 @@ namespace DorvaTor.External.Dhl
             {
                 Loger.Instance.ZalogujBlad(exc);
                 result.ZapiszRequestResponse(_LogingInspector.LastRequestXml, _LogingInspector.LastResponseXml);
-                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BłądSerwisu;
+                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikacyjny;
                 result.Bledy.Add(exc.Message);
                 if (exc.InnerException != null)
                 {
@@ -242,7 +242,7 @@ namespace DorvaTor.External.Dhl
             {
                 Loger.Instance.ZalogujBlad(exc);
                 result.ZapiszRequestResponse(_LogingInspector.LastRequestXml, _LogingInspector.LastResponseXml);
-                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BłądAplikacji;
+                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
                 result.Bledy.Add(exc.Message);
                 if (exc.InnerException != null)
                 {
@@ -312,14 +312,14 @@ namespace DorvaTor.External.Dhl
                 // An empty or null answer leaves the status at its default and adds no error.
                 if (odpowiedzi != null && odpowiedzi.Length > 0)
                 {
-                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.PlikGotowy;
+                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                     foreach (var odpowiedz in odpowiedzi)
                     {
                         var plik = new ZwroconaEtykieta();
                         plik.Zawartosc = Convert.FromBase64String(odpowiedz.labelData);
                         plik.NumerPaczki = odpowiedz.shipmentId;
                         plik.IdentyfikatorPaczki = odpowiedz.labelName;
-                        plik.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PdfNieokreslony;
+                        plik.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                         result.Pliki.Add(plik);
                     }
                 }
@@ -327,7 +327,7 @@ namespace DorvaTor.External.Dhl
             catch (Exception exc)
             {
                 Loger.Instance.ZalogujBlad(exc);
-                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Błąd;
+                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 result.Bledy.Add(exc.Message);
             }
             return result;
@@ -358,22 +358,22 @@ namespace DorvaTor.External.Dhl
                 // A null response throws here and is reported through the catch as an error.
                 if (!string.IsNullOrWhiteSpace(odpowiedz.fileData))
                 {
-                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.PlikGotowy;
+                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                     result.Plik = new ZwroconaEtykieta();
                     result.Plik.Zawartosc = Convert.FromBase64String(odpowiedz.fileData);
-                    result.Plik.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.PdfNieokreslony;
+                    result.Plik.Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.Pdf;
                     result.Plik.NumerPaczki = odpowiedz.fileName;
                 }
                 else
                 {
-                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Błąd;
+                    result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                     result.Bledy.Add("Serwer DHL24 nie zwrocił pliku");
                 }
             }
             catch (Exception exc)
             {
                 Loger.Instance.ZalogujBlad(exc);
-                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Błąd;
+                result.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad;
                 result.Bledy.Add(exc.Message);
             }
             return result;

@@ -80,7 +80,7 @@ namespace DorvaTor.External.Ruch
             try
             {
                 // Size-type verification can stop the call before anything is sent to the carrier.
-                // It then leaves BladWalidacjaTypuGabarytu in stan.
+                // It then leaves WeryfikacjaWewnetrzna in stan.
                 if (!WeryfikacjaTypuPaczki(list, stan))
                     return stan;
 
@@ -91,7 +91,7 @@ namespace DorvaTor.External.Ruch
 
                 if (response.GenerateBusinessPackResult == null)
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BladPrzeslaniaPrzesylkiDoSerwisu;
+                    stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                     stan.Bledy.Add("Serwer RUCH nie zwrócił żadnych danych w odpowiedzi");
                     return stan;
                 }
@@ -103,7 +103,7 @@ namespace DorvaTor.External.Ruch
                 {
                     // "saved" is the success text. Any other description that comes with a pack
                     // code is kept only as a message, and the shipment is still marked
-                    // Przygotowany.
+                    // PrzygotowanoList.
                     if (sparsowana.ErrDes != "saved")
                         stan.Bledy.Add("Status odpowiedzi: " + sparsowana.ErrDes);
                     list.SetNadanie(sparsowana.PackCode_RUCH, DateTime.Now);
@@ -116,11 +116,11 @@ namespace DorvaTor.External.Ruch
                     list.MetodaEksportu = MetodaEksportuEnum.MagazynKurierParcel;
 
                     stan.NumerListu = list.NumerListu;
-                    stan.Status = StatusPrzygotowaniaListu.Przygotowany;
+                    stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                 }
                 else
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BladWewnetrznaPaczki;
+                    stan.Status = StatusPrzygotowaniaListu.Blad;
                     stan.Bledy.Add(sparsowana.Err + ": " + sparsowana.ErrDes);
                 }
             }
@@ -130,7 +130,7 @@ namespace DorvaTor.External.Ruch
                 // stands in when the code has no name.
                 stan.ZapiszRequestResponse(this._inspector.LastRequestXml, this._inspector.LastResponseXml);
                 Loger.Instance.ZalogujBlad(fault);
-                stan.Status = StatusPrzygotowaniaListu.BladWewnetrznaPaczki;
+                stan.Status = StatusPrzygotowaniaListu.Blad;
                 stan.Bledy.Add(fault.Code.Name ?? "");
                 stan.Bledy.Add(fault.Message);
                 if (fault.InnerException != null)
@@ -140,7 +140,7 @@ namespace DorvaTor.External.Ruch
             {
                 stan.ZapiszRequestResponse(this._inspector.LastRequestXml, this._inspector.LastResponseXml);
                 Loger.Instance.ZalogujBlad(ex);
-                stan.Status = StatusPrzygotowaniaListu.BladWewnetrznaPaczki;
+                stan.Status = StatusPrzygotowaniaListu.Blad;
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                     stan.Bledy.Add(ex.InnerException.Message);
@@ -167,7 +167,7 @@ namespace DorvaTor.External.Ruch
             if (new WeryfikacjaTypuPaczkiRuch(this._lokalizacjeZBazy).CzyPoprawny(list.KodPOPeR, list.TypPaczki, out wynik))
                 return true;
 
-            stan.Status = StatusPrzygotowaniaListu.BladWalidacjaTypuGabarytu;
+            stan.Status = StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna;
             stan.Bledy.Add("PP2: weryfikacja typu paczki nie powiodła się.");
             stan.Bledy.Add(wynik);
             return false;
@@ -215,7 +215,7 @@ namespace DorvaTor.External.Ruch
                 if (!maill.Weryfikuj(list.Odbiorca.Email))
                 {
                     stan.Bledy.AddRange(maill.Bledy);
-                    stan.Status = StatusPrzygotowaniaListu.BladWalidacjaTypuGabarytu;
+                    stan.Status = StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna;
                     return stan;
                 }
             }
@@ -235,7 +235,7 @@ namespace DorvaTor.External.Ruch
                 // as is.
                 if (response == null)
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BladPrzeslaniaPrzesylkiDoSerwisu;
+                    stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                     stan.Bledy.Add("Serwer RUCHu nie zwrócił właściwej odpowiedzi.");
                     return stan;
                 }
@@ -253,10 +253,10 @@ namespace DorvaTor.External.Ruch
                     list.MetodaEksportu = MetodaEksportuEnum.MagazynAllegro24;
 
                     stan.NumerListu = list.NumerListu;
-                    stan.Status = StatusPrzygotowaniaListu.Przygotowany;
+                    stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
 
                     // By this point the shipment is already registered, and NumerListu and Status
-                    // Przygotowany are set. A missing label only downgrades the status, so the
+                    // PrzygotowanoList are set. A missing label only downgrades the status, so the
                     // pack number stays in stan and on the list.
                     if (response.LabelData != null && response.LabelData.Length > 0)
                     {
@@ -268,12 +268,12 @@ namespace DorvaTor.External.Ruch
                     else
                     {
                         stan.Bledy.Add("Nie zwrócone zostały dane etykiety");
-                        stan.Status = StatusPrzygotowaniaListu.BladTworzeniaPlikuWejsciowego;
+                        stan.Status = StatusPrzygotowaniaListu.Blad;
                     }
                 }
                 else
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BladWewnetrznaPaczki;
+                    stan.Status = StatusPrzygotowaniaListu.Blad;
                     stan.Bledy.Add(sparsowana.Err + ": " + sparsowana.ErrDes);
                 }
             }
@@ -281,7 +281,7 @@ namespace DorvaTor.External.Ruch
             {
                 stan.ZapiszRequestResponse(this._inspector.LastRequestXml, this._inspector.LastResponseXml);
                 Loger.Instance.ZalogujBlad(fault);
-                stan.Status = StatusPrzygotowaniaListu.BladWewnetrznaPaczki;
+                stan.Status = StatusPrzygotowaniaListu.Blad;
                 stan.Bledy.Add(fault.Code.Name ?? "");
                 stan.Bledy.Add(fault.Message);
                 if (fault.InnerException != null)
@@ -291,7 +291,7 @@ namespace DorvaTor.External.Ruch
             {
                 stan.ZapiszRequestResponse(this._inspector.LastRequestXml, this._inspector.LastResponseXml);
                 Loger.Instance.ZalogujBlad(ex);
-                stan.Status = StatusPrzygotowaniaListu.BladWewnetrznaPaczki;
+                stan.Status = StatusPrzygotowaniaListu.Blad;
                 stan.Bledy.Add(ex.Message);
                 if (ex.InnerException != null)
                     stan.Bledy.Add(ex.InnerException.Message);

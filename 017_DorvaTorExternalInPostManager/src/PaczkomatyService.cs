@@ -29,7 +29,7 @@ namespace DorvaTor.External.InPost.Manager
 
         /// <summary>
         /// Registers the parcel with the carrier. The list passed in is changed only on success,
-        /// apart from GuidKonta. Carrier-side errors give Bledy; exceptions give Niemozliwe.
+        /// apart from GuidKonta. Carrier-side errors and exceptions give Blad.
         /// </summary>
         public StanPrzygotowaniaListu ZapiszList(ListPaczkomat list, MetodaEksportuEnum metoda)
         {
@@ -56,7 +56,7 @@ namespace DorvaTor.External.InPost.Manager
                     list.SetNadanie(res.packcode, DateTime.Now);
                     list.KodNadania = res.customerdeliveringcode;
                     list.MetodaEksportu = metoda;
-                    odp.Status = StatusPrzygotowaniaListu.PlikUtworzony;
+                    odp.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                     odp.NumerListu = list.NumerListu;
                     // The operator id is the customer delivering code, not the packcode.
                     odp.IdListuOperator = res.customerdeliveringcode;
@@ -64,7 +64,7 @@ namespace DorvaTor.External.InPost.Manager
                 }
                 else
                 {
-                    odp.Status = StatusPrzygotowaniaListu.Bledy;
+                    odp.Status = StatusPrzygotowaniaListu.Blad;
                     odp.NumerListu = string.Empty;
                     odp.IdListuOperator = string.Empty;
                     odp.ZapiszRequestResponse(service.LastRequest, service.LastResponse);
@@ -81,7 +81,7 @@ namespace DorvaTor.External.InPost.Manager
                 odp.Bledy.Add(e.Message);
                 odp.ZapiszRequestResponse(service.LastRequest, service.LastResponse);
 
-                odp.Status = StatusPrzygotowaniaListu.Niemozliwe;
+                odp.Status = StatusPrzygotowaniaListu.Blad;
             }
 
 
@@ -121,29 +121,29 @@ namespace DorvaTor.External.InPost.Manager
 
                 if (!string.IsNullOrWhiteSpace(odp?.PlikEtykiety))
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.Jest;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Pobrano;
                     odpowiedz.Plik = new ZwroconaEtykieta();
                     odpowiedz.Plik.NumerPaczki = numerListu;
                     // PlikEtykiety is a path on the local disk. A failing read ends in the catch
-                    // and gives Brak.
+                    // and gives Blad.
                     odpowiedz.Plik.Zawartosc = System.IO.File.ReadAllBytes(odp.PlikEtykiety);
                     odpowiedz.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 }
                 else if (odp != null)
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.Brak;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                     odpowiedz.Bledy.Add(odp.ErrorKey + ": " + odp.ErrorDesc);
                 }
                 else
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.Brak;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                     odpowiedz.Bledy.Add("Nieznany błąd");
                 }
             }
             catch (Exception e)
             {
                 Loger.Instance.ZalogujBlad(e);
-                odpowiedz.Status = StatusPobraniaEtykiety.Brak;
+                odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add(e.Message);
             }
 
@@ -184,21 +184,21 @@ namespace DorvaTor.External.InPost.Manager
 
                 if (!string.IsNullOrWhiteSpace(odp?.PlikEtykiety))
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.Jest;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Pobrano;
                     odpowiedz.Plik = new ZwroconaEtykieta();
                     odpowiedz.Plik.Zawartosc = System.IO.File.ReadAllBytes(odp.PlikEtykiety);
                     odpowiedz.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 }
                 else if (odp != null)
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.Brak;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                     odpowiedz.Bledy.Add(odp.ErrorKey + ": " + odp.ErrorDesc);
                 }
             }
             catch (Exception e)
             {
                 Loger.Instance.ZalogujBlad(e);
-                odpowiedz.Status = StatusPobraniaEtykiety.Brak;
+                odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add(e.Message);
             }
 
@@ -229,20 +229,20 @@ namespace DorvaTor.External.InPost.Manager
                 var odp = service.Get(request);
                 if (!string.IsNullOrWhiteSpace(odp?.SciezkaDoPliku))
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.Jest;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Pobrano;
                     odpowiedz.Plik = new ZwroconaEtykieta();
                     odpowiedz.Plik.Zawartosc = System.IO.File.ReadAllBytes(odp.SciezkaDoPliku);
                     odpowiedz.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                 }
                 else if (odp != null)
                 {
-                    odpowiedz.Status = StatusPobraniaEtykiety.Brak;
+                    odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                     odpowiedz.Bledy.Add(odp.ErrorKey + ": " + odp.ErrorDes);
                 }
             }
             catch (Exception)
             {
-                odpowiedz.Status = StatusPobraniaEtykiety.Brak;
+                odpowiedz.Status = StatusPobraniaEtykiety.Blad;
                 odpowiedz.Bledy.Add("");
             }
 

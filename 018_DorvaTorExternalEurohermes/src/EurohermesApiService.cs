@@ -124,13 +124,13 @@ namespace DorvaTor.External.Eurohermes
 					// Skoro Eurohermes odrzucił adres jako nieprawidłowy to muszę odwołać cały list
 					UsunList(kurwa.id);
 					// If the cancellation fails, UsunList throws and this status is never set.
-					wynik.Status = StatusPrzygotowaniaListu.BladWalidacjiPrzewoznika;
+					wynik.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
 					wynik.Bledy.Add("Adres oznaczony jako nieprawidłowy przez Eurohermes");
 				}
 				else
 				{
 					// Valrelio nie oznaczony jako nieprawidłowy to mogę się pobawić ciąg dalszy
-					wynik.Status = StatusPrzygotowaniaListu.PrzyjetoBezBledow;
+					wynik.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
 					wynik.NumerListu = kurwa.trackingNumber;
 					wynik.IdListuOperator = kurwa.id.ToString();
 					// The carrier identifiers are written back into the passed list object so that
@@ -145,7 +145,7 @@ namespace DorvaTor.External.Eurohermes
 			{
 				// The reply was parsed but was not a single tracked shipment; the general error
 				// and the first shipment's details are collected.
-				wynik.Status = StatusPrzygotowaniaListu.PrzyjetoZBledami;
+				wynik.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
 				if (przetworzonaOdpowiedz.error != null)
 					wynik.Bledy.Add(przetworzonaOdpowiedz.error.code + " - " + przetworzonaOdpowiedz.error.message);
 				if (przetworzonaOdpowiedz.data != null
@@ -165,7 +165,7 @@ namespace DorvaTor.External.Eurohermes
 			}
 			else
 			{
-				wynik.Status = StatusPrzygotowaniaListu.PrzyjetoZBledami;
+				wynik.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
 				wynik.Bledy.Add("Serwer Eurohermes zwrócił pustą odpowiedź.");
 			}
 			return wynik;
@@ -257,7 +257,7 @@ namespace DorvaTor.External.Eurohermes
 			{
 				wynik.Status = StatusPobraniaEtykiety.Pobrano;
 				wynik.Plik = new ZwroconaEtykieta();
-				wynik.Plik.Rodzaj = RodzajPlikuEtykiety.ByteArray;
+				wynik.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
 
 				// Proszę mi pozwolić na chwilę słabości - zaczynam wierzyć w celowe działanie przez Eurohermes
 				// Istnieje możliwość przesyłania pliku base64 na 2 sposoby +/ lub -_

@@ -245,7 +245,7 @@ namespace DorvaTor.External.Jas
                 _inspector.WyczyscKomunikaty();
 
                 list.NumerListu = numerListu;
-                stan.Status = StatusPrzygotowaniaListu.Ok;
+                stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 stan.NumerListu = numerListu;
                 stan.IdListuOperator = idListuJas.ToString();
@@ -302,11 +302,11 @@ namespace DorvaTor.External.Jas
 
                 if (etykieta != null)
                 {
-                    stan.Status = StatusPobraniaEtykiety.Ok;
+                    stan.Status = StatusPobraniaEtykiety.Pobrano;
                     stan.Plik = new ZwroconaEtykieta();
                     stan.Plik.Zawartosc = etykieta;
                     stan.Plik.IdentyfikatorPaczki = idJas.ToString();
-                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
 
                     return stan;
                 }
@@ -347,11 +347,11 @@ namespace DorvaTor.External.Jas
 
                 if (etykieta != null)
                 {
-                    stan.Status = StatusPobraniaEtykiety.Ok;
+                    stan.Status = StatusPobraniaEtykiety.Pobrano;
                     stan.Plik = new ZwroconaEtykieta();
                     stan.Plik.Zawartosc = etykieta;
                     stan.Plik.IdentyfikatorPaczki = idJas.ToString();
-                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                     return stan;
                 }
 
@@ -391,11 +391,11 @@ namespace DorvaTor.External.Jas
 
                 if (etykieta != null)
                 {
-                    stan.Status = StatusPobraniaEtykiety.Ok;
+                    stan.Status = StatusPobraniaEtykiety.Pobrano;
                     stan.Plik = new ZwroconaEtykieta();
                     stan.Plik.Zawartosc = etykieta;
                     stan.Plik.IdentyfikatorPaczki = idJas.ToString();
-                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.PDF;
+                    stan.Plik.Rodzaj = RodzajPlikuEtykiety.Pdf;
                     return stan;
                 }
 

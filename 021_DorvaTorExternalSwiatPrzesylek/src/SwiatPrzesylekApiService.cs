@@ -71,7 +71,7 @@ namespace DorvaTor.External.SwiatPrzesylek
 
                 if (wynik.result == StatusOdpowiedzi.OK.ToString())
                 {
-                    rsList.Status=StatusPrzygotowaniaListu.SUKCES;
+                    rsList.Status=StatusPrzygotowaniaListu.PrzygotowanoList;
                     // The shipment's operator id and number are taken from the first package only,
                     // so an OK response with an empty packages list throws here and ends in the
                     // catch block.
@@ -127,7 +127,7 @@ namespace DorvaTor.External.SwiatPrzesylek
                 }
                 else if (wynik.result == StatusOdpowiedzi.FAIL.ToString())
                 {
-                    rsList.Status=StatusPrzygotowaniaListu.ODRZUCONE;
+                    rsList.Status=StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     // Replaces the error list rather than appending to it.
                     rsList.Bledy = OdczytajBledy(wynik.error);
 
@@ -196,7 +196,7 @@ namespace DorvaTor.External.SwiatPrzesylek
                 // An OK result with a zero label count falls through to the error branches.
                 if (response.result == StatusOdpowiedzi.OK.ToString() && response.response != null && response.response.number > 0)
                 {
-                    odp.Status = StatusPobraniaEtykiety.Sukces;
+                    odp.Status = StatusPobraniaEtykiety.Pobrano;
                     odp.Pliki = new List<ZwroconaEtykieta>();
                     foreach (var label in response.response.labels)
                     {

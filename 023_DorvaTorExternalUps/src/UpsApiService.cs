@@ -114,7 +114,7 @@ namespace DorvaTor.External.Ups
             // request or response saved.
             if (!KodUslugiUps.Weryfikuj(list.MetodaEksportu, list.Odbiorca.Adres.KodKraju, list.KodUslugi, _konto.DostepneUslugi, _konto.DostepneUslugiAccessPoint))
             {
-                stan.Status = StatusPrzygotowaniaListu.BLAD_WYNIKAJACY_Z_BLEDNYCH_DANYCH_OD_US;
+                stan.Status = StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna;
                 stan.Bledy.Add($"PP2: Usługa {list.KodUslugi} nie jest dozwolona dla kraju: {list.Odbiorca.Adres.KodKraju}");
                 return stan;
             }
@@ -133,7 +133,7 @@ namespace DorvaTor.External.Ups
                 // Code "1" is the only value treated as success.
                 if (res.Response.ResponseStatus.Code == "1")
                 {
-                    stan.Status = StatusPrzygotowaniaListu.PRZYGOTOWANO_POPRAWNIE;
+                    stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                     stan.NumerListu = res.ShipmentResults.ShipmentIdentificationNumber;
                     // Results are matched to list.Podpaczki by position. The list needs at least
                     // as many entries, in the same order. An index error here falls to the last
@@ -221,7 +221,7 @@ namespace DorvaTor.External.Ups
                         // up to that point stay in stan.Pliki, and the earlier success status is
                         // overwritten.
                         if (typ == "GIF") zwroconaEtykieta.Rodzaj = RodzajPlikuEtykiety.Gif;
-                        else if (typ == "PDF") zwroconaEtykieta.Rodzaj = RodzajPlikuEtykiety.PDF;
+                        else if (typ == "PDF") zwroconaEtykieta.Rodzaj = RodzajPlikuEtykiety.Pdf;
                         else throw new NotImplementedException($"Nie ustalono konwersji formatu '{typ}' na RodzajPlikuEtykiety");
                         var wykorzystywanyDruk = podpaczka.ShippingLabel.HTMLImage;
                         stan.Pliki.Add(zwroconaEtykieta);
@@ -230,7 +230,7 @@ namespace DorvaTor.External.Ups
                 }
                 else if (res.Response.ResponseStatus != null)
                 {
-                    stan.Status = StatusPrzygotowaniaListu.POPRAWNE_ZAPYTANIE_BLEDNE_DANE;
+                    stan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     stan.Bledy.Add($"{res.Response.ResponseStatus.Code}: {res.Response.ResponseStatus.Description}");
                     if (res.Response.Alert != null && res.Response.Alert.Length > 0)
                     {
@@ -243,7 +243,7 @@ namespace DorvaTor.External.Ups
             }
             catch (System.ServiceModel.FaultException<ApiShip.Errors> fault)
             {
-                stan.Status = StatusPrzygotowaniaListu.BLAD_WYNIKAJACY_Z_JAKOSCI_POLACZENIA;
+                stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add($"{fault.Code.Name}: {fault.Message}");
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 if (fault.Detail != null)
@@ -258,7 +258,7 @@ namespace DorvaTor.External.Ups
             }
             catch (System.ServiceModel.FaultException<ApiShip.ErrorDetailType[]> fault2)
             {
-                stan.Status = StatusPrzygotowaniaListu.BLAD_WYNIKAJACY_Z_JAKOSCI_POLACZENIA;
+                stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add($"{fault2.Code.Name}: {fault2.Message}");
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 if (fault2.Detail != null)
@@ -272,13 +272,13 @@ namespace DorvaTor.External.Ups
             }
             catch (System.ServiceModel.FaultException fault3)
             {
-                stan.Status = StatusPrzygotowaniaListu.BLAD_WYNIKAJACY_Z_JAKOSCI_POLACZENIA;
+                stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add($"{fault3.Code.Name}: {fault3.Message}");
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
             }
             catch (Exception ex)
             {
-                stan.Status = StatusPrzygotowaniaListu.BLAD_WYNIKAJACY_Z_POLACZENIA;
+                stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add(ex.Message);
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 if (ex.InnerException != null)
@@ -300,13 +300,13 @@ namespace DorvaTor.External.Ups
             // A missing file is reported as a failed download, not thrown.
             if (!File.Exists(_sciezkaPelna))
             {
-                stan.Status = StatusPobraniaEtykiety.POBRANIE_ZAKONCZONE_NIEPOWODZENIEM;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 stan.Bledy.Add($"Plik z oryginalną etykietą nie istnieje: {_sciezkaPelna}");
                 return stan;
             }
             PlikObrazka plik = new PlikObrazka(_sciezkaPelna, ImageFormat.Gif);
 
-            stan.Status = StatusPobraniaEtykiety.POPRAWNIE_POBRANO_ETYKIETE;
+            stan.Status = StatusPobraniaEtykiety.Pobrano;
             ZwroconaEtykieta etykieta = new ZwroconaEtykieta();
             etykieta.NumerPaczki = numerListu;
             etykieta.Zawartosc = plik.GetByte();
@@ -338,7 +338,7 @@ namespace DorvaTor.External.Ups
 
                 if (labelRecoveryResponse.Response.ResponseStatus.Code == "1")
                 {
-                    stan.Status = StatusPobraniaEtykiety.POPRAWNIE_POBRANO_ETYKIETE;
+                    stan.Status = StatusPobraniaEtykiety.Pobrano;
                     // A null Items list throws here and ends in the last catch as a failure.
                     foreach (ApiLabelRecovery.LabelResultsType label in labelRecoveryResponse.Items)
                     {
@@ -347,7 +347,7 @@ namespace DorvaTor.External.Ups
                         var tekstEtykietyZakodowany = label.LabelImage.GraphicImage;
                         byte[] b = Convert.FromBase64String(tekstEtykietyZakodowany);
                         etykieta.Zawartosc = b;
-                        if (label.LabelImage.LabelImageFormat.Code == "PDF") etykieta.Rodzaj = RodzajPlikuEtykiety.PDF;
+                        if (label.LabelImage.LabelImageFormat.Code == "PDF") etykieta.Rodzaj = RodzajPlikuEtykiety.Pdf;
                         else if (label.LabelImage.LabelImageFormat.Code.ToUpper() == "GIF") etykieta.Rodzaj = RodzajPlikuEtykiety.Gif;
                         else throw new NotImplementedException($"Nie ma możliwości obsługi etykiety w formacie: {label.LabelImage.LabelImageFormat.Code}");
                         
@@ -356,13 +356,13 @@ namespace DorvaTor.External.Ups
                 }
                 else
                 {
-                    stan.Status = StatusPobraniaEtykiety.POBRANIE_ZAKONCZONE_NIEPOWODZENIEM;
+                    stan.Status = StatusPobraniaEtykiety.Blad;
                     stan.Bledy.Add($"{labelRecoveryResponse.Response.ResponseStatus.Code}: {labelRecoveryResponse.Response.ResponseStatus.Description}");
                 }
             }
             catch (System.ServiceModel.FaultException<ApiLabelRecovery.ErrorDetailType[]> fault2)
             {
-                stan.Status = StatusPobraniaEtykiety.POBRANIE_ZAKONCZONE_NIEPOWODZENIEM;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 stan.Bledy.Add($"{fault2.Code.Name}: {fault2.Message}");
                 stan.ZapiszRequestResponse(this._inspector.LastRequestXml, this._inspector.LastResponseXml);
                 if (fault2.Detail != null)
@@ -376,13 +376,13 @@ namespace DorvaTor.External.Ups
             }
             catch (System.ServiceModel.FaultException fault3)
             {
-                stan.Status = StatusPobraniaEtykiety.POBRANIE_ZAKONCZONE_NIEPOWODZENIEM;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 stan.Bledy.Add($"{fault3.Code.Name}: {fault3.Message}");
                 stan.ZapiszRequestResponse(this._inspector.LastRequestXml, this._inspector.LastResponseXml);
             }
             catch (Exception ex)
             {
-                stan.Status = StatusPobraniaEtykiety.POBRANIE_ZAKONCZONE_NIEPOWODZENIEM;
+                stan.Status = StatusPobraniaEtykiety.Blad;
                 stan.Bledy.Add(ex.Message);
                 stan.ZapiszRequestResponse(this._inspector.LastRequestXml, this._inspector.LastResponseXml);
                 if (ex.InnerException != null)

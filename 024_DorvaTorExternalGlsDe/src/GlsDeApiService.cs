@@ -91,7 +91,7 @@ namespace DorvaTor.External.GlsDe
                     catch (Exception err)
                     {
                         Loger.Instance.ZalogujBlad(err);
-                        stan.Status = StatusPrzygotowaniaListu.Bledy;
+                        stan.Status = StatusPrzygotowaniaListu.Blad;
                         stan.Bledy.Add($"Nie udało się odczytać wiadomości z komunikatami błędów");
                         stan.Bledy.Add($"{err.Message}");
                         if (err.InnerException != null)
@@ -102,8 +102,8 @@ namespace DorvaTor.External.GlsDe
                     }
 
                     // A readable error body means the server refused the shipment, which is told
-                    // apart from Bledy, used when the reply could not be understood.
-                    stan.Status = StatusPrzygotowaniaListu.NieUtworzono;
+                    // apart from Blad, used when the reply could not be understood.
+                    stan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                     foreach (var item in error.errors)
                     {
                         stan.Bledy.Add(item.description + " (" + item.exitCode + " - " + item.exitMessage + ")");
@@ -120,7 +120,7 @@ namespace DorvaTor.External.GlsDe
                 catch (Exception err)
                 {
                     Loger.Instance.ZalogujBlad(err);
-                    stan.Status = StatusPrzygotowaniaListu.Bledy;
+                    stan.Status = StatusPrzygotowaniaListu.Blad;
                     stan.Bledy.Add($"{err.Message}");
                     if (err.InnerException != null)
                     {
@@ -140,12 +140,12 @@ namespace DorvaTor.External.GlsDe
                 if (string.IsNullOrWhiteSpace(newShipment.consignmentId) 
                     && string.IsNullOrWhiteSpace(numerPaczki))
                 {
-                    stan.Status = StatusPrzygotowaniaListu.Bledy;
+                    stan.Status = StatusPrzygotowaniaListu.Blad;
                     stan.Bledy.Add("Nie otrzymano identyfikatora przesyłki z systemu GLS DE");
                     return stan;
                 }
 
-                stan.Status = StatusPrzygotowaniaListu.Przygotowano;
+                stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                 stan.NumerListu = !string.IsNullOrWhiteSpace(numerListu) ? numerListu : numerPaczki;
 
                 // Falls back to the first parcel's location when the shipment has none; this
@@ -153,7 +153,7 @@ namespace DorvaTor.External.GlsDe
                 list.Location = !string.IsNullOrWhiteSpace(newShipment.location) ? newShipment.location : newShipment.parcels.FirstOrDefault().location;
 
                 // Only PDF labels are handled; any other format throws after the shipment is
-                // already booked, and the outer catch reports it as NieUtworzonoWynikWyjatku.
+                // already booked, and the outer catch reports it as Blad.
                 if (list.FormatEtykiety != FormatEtykietyGlsDe.PDF)
                 {
                     throw new InvalidOperationException($"Brak obsługi formatu etykiety GLS DE: {list.FormatEtykiety}");
@@ -205,7 +205,7 @@ namespace DorvaTor.External.GlsDe
             catch (Exception err)
             {
                 Loger.Instance.ZalogujBlad(err);
-                stan.Status = StatusPrzygotowaniaListu.NieUtworzonoWynikWyjatku;
+                stan.Status = StatusPrzygotowaniaListu.Blad;
                 stan.Bledy.Add($"{err.Message}");
                 if (err.InnerException != null)
                 {

@@ -202,7 +202,7 @@ namespace DorvaTor.External.Allegro
                     // Success here only means the command was accepted into the queue. The
                     // shipment itself may still fail; that comes out only through
                     // SprawdzCzyJestJuzList.
-                    wynik.Status = StatusPrzygotowaniaListu.Kolejka;
+                    wynik.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                     return wynik;
                 }
             }

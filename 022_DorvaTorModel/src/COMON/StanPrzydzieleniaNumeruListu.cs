@@ -60,7 +60,7 @@ return DlaBledowKonwersji(bledyPrzetwarzania.GetList());
         {
             var wynik = new StanPrzygotowaniaListu()
             {
-                Status = ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej,
+                Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej,
                 Bledy = bledyPrzetwarzania
             };
             return wynik;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
-using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 
 namespace DorvaTor.Model.COMON
 {

@@ -1,5 +1,5 @@
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
-using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using System;
 using System.Collections.Generic;
 

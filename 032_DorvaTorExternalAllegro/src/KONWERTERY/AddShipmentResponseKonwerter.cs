@@ -20,7 +20,7 @@ namespace DorvaTor.External.Allegro.KONWERTERY
                 DataUtworzenia = Convert.ToDateTime(res.createdAt),
                 Numer = res.waybill,
                 NazwaInnegoOperatora = res.carrierName,
-                Operator = res.carrierId.GetWartosc<DorvaTor.Model.ALLEGRO.ENUMS.OperatorPrzesylkiAllegroRest>(),
+                Operator = res.carrierId.GetWartosc<DorvaTor.ModelSTD.ALLEGRO.ENUMS.OperatorPrzesylkiAllegroRest>(),
                 IdentyfikatoryZamowien = res.lineItems.Select(x => x.id).ToList()
             };
             return wynik;

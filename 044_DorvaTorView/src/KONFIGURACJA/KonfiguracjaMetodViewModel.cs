@@ -8,6 +8,7 @@ using DorvaTor.View.COMMON.BASE;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.Model.COMON.ABSTRAKTY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

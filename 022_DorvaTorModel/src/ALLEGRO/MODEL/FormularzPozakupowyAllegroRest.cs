@@ -503,7 +503,7 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
         }
 
         public string Numer { get; set; }
-        public ENUMS.OperatorPrzesylkiAllegroRest Operator { get; set; }
+        public OperatorPrzesylkiAllegroRest Operator { get; set; }
         public string NazwaInnegoOperatora { get; set; }
         public List<string> IdentyfikatoryZamowien { get; set; }
     }

@@ -32,7 +32,7 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
             };
             // Needs Operator set first; only OTHER carries a name, and other operators get an empty
             // string, never null.
-            info.NazwaInnegoOperatora = info.Operator == ENUMS.OperatorPrzesylkiAllegroRest.OTHER
+            info.NazwaInnegoOperatora = info.Operator == OperatorPrzesylkiAllegroRest.OTHER
                 ? OperatorAllegroRestKonwerter.NazwaZMetody(_nadanie.MetodaEksportu)
                 : string.Empty;
 

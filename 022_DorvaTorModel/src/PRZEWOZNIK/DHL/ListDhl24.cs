@@ -10,7 +10,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using DorvaTor.Model.HISTORIA.ENUMS;
+using DorvaTor.ModelSTD.HISTORIA.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 

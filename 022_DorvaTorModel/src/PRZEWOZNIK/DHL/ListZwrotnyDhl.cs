@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using DorvaTor.Model.HISTORIA.ENUMS;
+using DorvaTor.ModelSTD.HISTORIA.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;

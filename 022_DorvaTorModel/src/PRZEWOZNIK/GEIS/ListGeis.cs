@@ -1,4 +1,4 @@
-using DorvaTor.Model.HISTORIA.ENUMS;
+using DorvaTor.ModelSTD.HISTORIA.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;

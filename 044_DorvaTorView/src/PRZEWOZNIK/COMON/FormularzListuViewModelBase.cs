@@ -40,8 +40,8 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
         IBazaUstawien _bazaUstawien;
         protected DorvaTor.Model.INTERFEJSY.IHistoriaSlownikPaczek _slownikPaczek;
         #region Stan interfejsu
-        DorvaTor.Model.COMON.StanPrzygotowaniaListu stan;
-        public DorvaTor.Model.COMON.StanPrzygotowaniaListu Stan
+        DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.StanPrzygotowaniaListu stan;
+        public DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.StanPrzygotowaniaListu Stan
         {
             get
             {
@@ -609,7 +609,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
         /// _bazaUstawien, which only the longer constructor sets. InformacjaOPaczkach stays null
         /// until the first refresh.
         /// </summary>
-        public FormularzListuViewModelBase(DorvaTor.Model.COMON.StanPrzygotowaniaListu stan, bool czyTrybEdycji, string komunikaty, DorvaTor.Model.INTERFEJSY.IHistoriaSlownikPaczek slownikPaczek, IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow)
+        public FormularzListuViewModelBase(DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.StanPrzygotowaniaListu stan, bool czyTrybEdycji, string komunikaty, DorvaTor.Model.INTERFEJSY.IHistoriaSlownikPaczek slownikPaczek, IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow)
         {
             Stan = stan;
             CzyTrybEdycji = czyTrybEdycji;
@@ -624,7 +624,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
             _wyszukiwarkaKontrahentow = wyszukiwarkaKontrahentow;
         }
 
-        public FormularzListuViewModelBase(DorvaTor.Model.COMON.StanPrzygotowaniaListu stan, bool czyTrybEdycji, string komunikaty, DorvaTor.Model.INTERFEJSY.IHistoriaSlownikPaczek slownikPaczek, IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IWyborOpakowan wyborOpakowan, IFunkcjeWWersjachFormularzListu funkcjeProduktu, IBazaUstawien bazaUstawien)
+        public FormularzListuViewModelBase(DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.StanPrzygotowaniaListu stan, bool czyTrybEdycji, string komunikaty, DorvaTor.Model.INTERFEJSY.IHistoriaSlownikPaczek slownikPaczek, IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IWyborOpakowan wyborOpakowan, IFunkcjeWWersjachFormularzListu funkcjeProduktu, IBazaUstawien bazaUstawien)
         {
             Stan = stan;
             CzyTrybEdycji = czyTrybEdycji;

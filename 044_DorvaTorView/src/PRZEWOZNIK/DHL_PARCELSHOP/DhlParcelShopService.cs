@@ -1,6 +1,7 @@
 using DorvaTor.External.Dhl;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PETLE;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP;

@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using DorvaTor.Model;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.DSV;
 using DorvaTor.Model.PRZEWOZNIK.DSV.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;

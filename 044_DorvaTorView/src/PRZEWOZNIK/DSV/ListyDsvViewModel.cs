@@ -1,5 +1,6 @@
 using DorvaTor.External.Dsv;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.POWIADOMIENIA;
@@ -306,7 +307,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             StanOdpowiedziPobraniaPliku odp = serwis.PobierzEtykiete(list.NumerListu, _ustWydruku.CzyDrukarkaTermiczna, _ustWydruku.FormatEtykiety);
             // Any status other than Zakonczono is reported through the error service with the full
             // response attached. Nothing is printed in that case.
-            if (odp.Status == Model.COMON.ENUMS.StatusPobraniaEtykiety.Zakonczono)
+            if (odp.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
             {
                 Drukowanie.WydrukujEtykiete(odp.Plik.Zawartosc, list.NumerListu, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             }

@@ -1,7 +1,9 @@
 using DorvaTor.External.Eurohermes;
 using DorvaTor.Model;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.EUROHERMES;
@@ -106,7 +108,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                 UstawieniaWydrukuEurohermes ustawieniaWydruku = bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuEurohermes>(UstawieniaWydrukuEurohermes.NAZWA_PLIKU);
                 // The label is requested by the operator's own shipment ID, not by the tracking
                 // number.
-                Model.COMON.StanOdpowiedziPobraniaPliku pobranaEtykieta = service.PobierzEtykiete(stan.IdListuOperator);
+                ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPliku pobranaEtykieta = service.PobierzEtykiete(stan.IdListuOperator);
                 if (pobranaEtykieta.Status == StatusPobraniaEtykiety.Sukces)
                 {
                     zapisywarka.ZapiszEtykiete(list.ID, pobranaEtykieta.Plik);

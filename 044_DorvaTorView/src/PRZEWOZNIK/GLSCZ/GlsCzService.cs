@@ -5,6 +5,7 @@ using DorvaTor.ModelSTD.COMMON;
 using System;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.WYDRUKI;

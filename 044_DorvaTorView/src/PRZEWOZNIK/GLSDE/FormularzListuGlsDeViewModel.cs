@@ -6,6 +6,7 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.GLS_DE;
 using System.Windows;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.View.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.GLS_DE.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;

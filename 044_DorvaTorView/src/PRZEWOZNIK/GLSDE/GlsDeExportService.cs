@@ -1,7 +1,9 @@
 using DorvaTor.External.GlsDe;
 using DorvaTor.Model;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;

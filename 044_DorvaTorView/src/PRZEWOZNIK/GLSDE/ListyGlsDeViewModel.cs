@@ -1,5 +1,6 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;

@@ -2,6 +2,7 @@ using System;
 using DorvaTor.External.InPost.WebTrucker;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;

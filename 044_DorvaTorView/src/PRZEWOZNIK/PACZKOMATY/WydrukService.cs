@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using DorvaTor.External.InPost.Manager;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.View.COMMON.BLEDY;

@@ -1,5 +1,6 @@
 using DorvaTor.Model.COMMON;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.OPAKOWANIA;
@@ -22,6 +23,7 @@ using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.Model.PRZEWOZNIK.SWIATPRZESYLEK;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL;
 using DorvaTor.View.PRZEWOZNIK.RUCH.VIEW;
 using DorvaTor.Model.PRZEWOZNIK.GLS;

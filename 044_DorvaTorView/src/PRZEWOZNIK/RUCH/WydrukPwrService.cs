@@ -2,6 +2,7 @@ using DorvaTor.External.Ruch;
 using DorvaTor.External.Ruch.KONWERTERY;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
 using DorvaTor.Model.WYDRUKI;

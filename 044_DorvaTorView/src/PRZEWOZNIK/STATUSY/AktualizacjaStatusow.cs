@@ -5,6 +5,7 @@ using System.Text;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.Baza;
 using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.View.PRZEWOZNIK.TBA;
 using DorvaTor.External.Fedex;
 using DorvaTor.Model;

@@ -3,6 +3,7 @@ using System;
 using System.Drawing.Imaging;
 
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.DOKUMENTY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;

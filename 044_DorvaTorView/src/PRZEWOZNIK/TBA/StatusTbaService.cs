@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace DorvaTor.View.PRZEWOZNIK.TBA
 {
-    public class StatusTbaService : Model.INTERFEJSY.ISerwisStatusow
+    public class StatusTbaService : ModelSTD.INTERFEJSY.ISerwisStatusow
     {
         private string _kodKodstepu;
 

@@ -1,7 +1,7 @@
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA;
-using DorvaTor.Utils;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.Model.PRZEWOZNIK.DHL.KONWERTERY
 {

@@ -12,6 +12,8 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS
         Pdf = 0,
         Gif = 1,
         Png = 2,
-        Zpl = 3
+        Zpl = 3,
+        // Label sent as HTML (Patron Service)
+        Html = 4
     }
 }

@@ -1,6 +1,7 @@
 using DorvaTor.Model.APACZKA;
 using DorvaTor.Model.APACZKA.ENUMS;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.COMON.Formularz;
 using DorvaTor.Model.COMON.LOKALIZATOR_FILE;
 using DorvaTor.Model.COMON.Struktury;

@@ -10,6 +10,7 @@ using DorvaTor.External.Dhl;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ABSTRAKTY;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.POWIADOMIENIA;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;

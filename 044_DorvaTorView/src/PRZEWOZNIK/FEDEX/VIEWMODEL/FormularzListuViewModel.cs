@@ -1,4 +1,5 @@
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;

@@ -514,7 +514,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         {
             var etykieta = _api.PobierzWydruk(zaznaczony.NumerListu, this._ustawieniaWydruku.Format);
             // On any status other than Sukces, the returned errors are shown one per line.
-            if (etykieta.Status == Model.COMON.ENUMS.StatusPobraniaEtykiety.Sukces)
+            if (etykieta.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
             {
                 Drukowanie.WydrukujEtykiete(etykieta.Plik.Zawartosc, zaznaczony.NumerListu,
                     _ustawieniaWydruku.WysylajEtykieteNaDrukarke, _ustawieniaWydruku.DrukarkaLp,

@@ -6,6 +6,7 @@ using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.Utils;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -112,7 +113,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
 
         public PodpaczkiVIEWModel(List<RekordPaczkiFedEx> paczkiZListu,
             bool czyTrybPodgladu,
-            Model.COMON.StanPrzygotowaniaListu stan,
+            ModelSTD.PRZEWOZNIK.COMMON.StanPrzygotowaniaListu stan,
             string komunikaty, IHistoriaSlownikPaczek sloPaczek,
             IWindowService windowService, IMessageBoxService messageService,
             IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow)

@@ -10,6 +10,7 @@ using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.View.PRZEWOZNIK.COMON;

@@ -2,6 +2,7 @@ using DevExpress.Xpf.Core;
 using DorvaTor.External.Geis;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;

@@ -654,7 +654,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
                     foreach (var podpaczka in list.Podpaczki)
                     {
                         var leb = _ade2Api.PobierzWydruk(string.Empty, podpaczka.Numer, ustawienia.FormatEtykiety);
-                        if (leb.Status == Model.COMON.ENUMS.StatusPobraniaEtykiety.Wykonane)
+                        if (leb.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
                         {
                             Drukowanie.WydrukujEtykiete(leb.Plik.Zawartosc, podpaczka.Numer,
                                 ustawienia.WysylajEtykieteDoDrukarki, ustawienia.NazwaDrukarkiEtykiet,
@@ -673,7 +673,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
                 {
                     var leb = _ade2Api.PobierzWydrukZPrzygotowalni(string.Empty, list.IdPrzygotowalni,
                         ustawienia.FormatEtykiety);
-                    if (leb.Status == Model.COMON.ENUMS.StatusPobraniaEtykiety.Wykonane)
+                    if (leb.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
                     {
                         Drukowanie.WydrukujEtykiete(leb.Plik.Zawartosc, list.NumerListu,
                             ustawienia.WysylajEtykieteDoDrukarki, ustawienia.NazwaDrukarkiEtykiet,

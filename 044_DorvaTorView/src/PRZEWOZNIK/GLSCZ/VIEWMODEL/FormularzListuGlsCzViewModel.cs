@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using DevExpress.Xpf.Printing;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.View.COMMON;
 using DorvaTor.Model.SLOWNIKI;

@@ -356,7 +356,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
                 // The sender email of the account is sent with the request, so the account must
                 // have Nadawca set.
                 var wynik = _api.PobierzWydruk(listy, ustawienia.FormatEtykiety, konto.Nadawca.Email);
-                if (wynik.Status == Model.COMON.ENUMS.StatusPobraniaEtykiety.SUCCESS)
+                if (wynik.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
                 {
                     foreach (var etykieta in wynik.Pliki)
                     {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.COMON.ABSTRAKTY;
 using DorvaTor.Model.DOSTAWA;
 using DorvaTor.Model.INTERFEJSY;

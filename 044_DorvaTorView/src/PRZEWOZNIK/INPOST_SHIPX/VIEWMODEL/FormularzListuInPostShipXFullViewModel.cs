@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.COMON.SERIALIZOWANE_OBIEKTY;
 using DorvaTor.Model.INTERFEJSY;

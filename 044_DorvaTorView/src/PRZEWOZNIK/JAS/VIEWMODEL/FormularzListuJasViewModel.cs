@@ -9,11 +9,13 @@ using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.Utils;
+using DorvaTor.ModelSTD.UTILS;
 using Object = System.Object;
 
 namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL

@@ -425,7 +425,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				_messageService.Show("Zaznacz listy do załaczenia na manifeście.", "Przygotowanie manifestu", MessageBoxButton.OK, MessageBoxImage.Hand);
 				return;
 			}
-			System.Collections.Generic.List<DorvaTor.Model.INTERFEJSY.IPozycjaZestawienia> pozycje = listyDoWydruku.ToList<DorvaTor.Model.INTERFEJSY.IPozycjaZestawienia>();
+			System.Collections.Generic.List<DorvaTor.ModelSTD.INTERFEJSY.IPozycjaZestawienia> pozycje = listyDoWydruku.ToList<DorvaTor.ModelSTD.INTERFEJSY.IPozycjaZestawienia>();
 			// A manifest number is taken before the document is generated, so a failure later in
 			// this method still uses up that number.
 			int nrZestawienia = _numerManifestu.GenerujKolejnyNumerZestawienia();
@@ -454,9 +454,9 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 
 		private void DrukujEtykiete(DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany zaznaczony)
 		{
-			DorvaTor.Model.COMON.StanOdpowiedziPobraniaPliku odpowiedzEtykieta = _api.PobierzEtykiete(zaznaczony.IdOperatora, _ustawieniaWydruku.FormatEtykiety);
+			DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPliku odpowiedzEtykieta = _api.PobierzEtykiete(zaznaczony.IdOperatora, _ustawieniaWydruku.FormatEtykiety);
 			// If the main label fails, the second label is not attempted.
-			if (odpowiedzEtykieta.Status != DorvaTor.Model.COMON.ENUMS.StatusPobraniaEtykiety.POBRANO_ETYKIETE)
+			if (odpowiedzEtykieta.Status != DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
 			{
 				DorvaTor.View.COMMON.BLEDY.WyswietlenieBleduService.Wyswietl(new DorvaTor.ModelSTD.WYJATKI.KomunikatZOpisemException("Nie udało się wydrukować etykiety", odpowiedzEtykieta));
 				return;
@@ -466,8 +466,8 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			// after the first one has printed.
 			if (_ustawieniaWydruku.DrukujEtykiete2)
 			{
-				DorvaTor.Model.COMON.StanOdpowiedziPobraniaPliku odpowiedzEtykieta2 = _api.PobierzEtykiete(zaznaczony.IdOperatora, _ustawieniaWydruku.FormatEtykiety2);
-				if (odpowiedzEtykieta2.Status != DorvaTor.Model.COMON.ENUMS.StatusPobraniaEtykiety.POBRANO_ETYKIETE)
+				DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPliku odpowiedzEtykieta2 = _api.PobierzEtykiete(zaznaczony.IdOperatora, _ustawieniaWydruku.FormatEtykiety2);
+				if (odpowiedzEtykieta2.Status != DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
 				{
 					DorvaTor.View.COMMON.BLEDY.WyswietlenieBleduService.Wyswietl(new DorvaTor.ModelSTD.WYJATKI.KomunikatZOpisemException("Nie udało się wydrukować dodatkowej etykiety", odpowiedzEtykieta2));
 					return;
@@ -480,24 +480,24 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		/// Wraps a single file in a list so that one and many labels go through the same printing
 		/// loop.
 		/// </summary>
-		private void DrukujDodatkowaEtykiete(DorvaTor.Model.COMON.ZwroconaEtykieta plik)
+		private void DrukujDodatkowaEtykiete(DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta plik)
 		{
-			DrukujDodatkowaEtykiete(new System.Collections.Generic.List<DorvaTor.Model.COMON.ZwroconaEtykieta> { plik });
+			DrukujDodatkowaEtykiete(new System.Collections.Generic.List<DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta> { plik });
 		}
-		private void DrukujDodatkowaEtykiete(System.Collections.Generic.List<DorvaTor.Model.COMON.ZwroconaEtykieta> pliki)
+		private void DrukujDodatkowaEtykiete(System.Collections.Generic.List<DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta> pliki)
 		{
-			foreach (DorvaTor.Model.COMON.ZwroconaEtykieta item in pliki)
+			foreach (DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta item in pliki)
 			{
 				DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujEtykiete(item.Zawartosc, item.NumerPaczki, _ustawieniaWydruku.WysylajEtykiete2DoDrukarki, _ustawieniaWydruku.NazwaDrukarkiEtykiety2, DorvaTor.Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
 			}
 		}
-		private void DrukujEtykietePojedyncza(DorvaTor.Model.COMON.ZwroconaEtykieta plik)
+		private void DrukujEtykietePojedyncza(DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta plik)
 		{
-			DrukujEtykietePojedyncza(new System.Collections.Generic.List<DorvaTor.Model.COMON.ZwroconaEtykieta> { plik });
+			DrukujEtykietePojedyncza(new System.Collections.Generic.List<DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta> { plik });
 		}
-		private void DrukujEtykietePojedyncza(System.Collections.Generic.List<DorvaTor.Model.COMON.ZwroconaEtykieta> pliki)
+		private void DrukujEtykietePojedyncza(System.Collections.Generic.List<DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta> pliki)
 		{
-			foreach (DorvaTor.Model.COMON.ZwroconaEtykieta item in pliki)
+			foreach (DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta item in pliki)
 			{
 				DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujEtykiete(item.Zawartosc, item.NumerPaczki, _ustawieniaWydruku.WysylajEtykieteDoDrukarki, _ustawieniaWydruku.NazwaDrukarkiEtykiet, DorvaTor.Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
 			}

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Input;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;

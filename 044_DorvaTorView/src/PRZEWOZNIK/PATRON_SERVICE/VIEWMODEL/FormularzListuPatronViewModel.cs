@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Input;
 using System.Linq;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE;

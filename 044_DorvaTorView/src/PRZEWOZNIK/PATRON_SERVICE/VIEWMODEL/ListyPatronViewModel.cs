@@ -1,6 +1,7 @@
 using DevExpress.Xpf.Core;
 using DorvaTor.External.PatronService;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE;
@@ -283,7 +284,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
 
                 // The shipments are marked closed only after the service accepts the manifest, so
                 // a failed request changes no local state.
-                if (odp.Status == DorvaTor.Model.COMON.ENUMS.StatusPobraniaEtykiety.Ok)
+                if (odp.Status == DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
                 {
                     #region Uaktualnienie listów
 
@@ -349,7 +350,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                 if (_ustWydruku.DrukujEtykietyWJadnymPliku)
                 {
                     StanOdpowiedziPobraniaPlikow odp = _api.PobierzEtykietyZbiorczo(wybraneListyNumery);
-                    if (odp.Status == DorvaTor.Model.COMON.ENUMS.StatusPobraniaEtykiety.Ok)
+                    if (odp.Status == DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
                     {
                         foreach (var etyk in odp.Pliki)
                         {
@@ -376,7 +377,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                             _ustWydruku = UstawieniaWydrukuPatronService.Odczytaj();
                         }
 
-                        if (odp.Status == DorvaTor.Model.COMON.ENUMS.StatusPobraniaEtykiety.Ok)
+                        if (odp.Status == DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
                         {
                             foreach (var etyk in odp.Pliki)
                             {
@@ -422,7 +423,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                 odp = _api.PobierzEtykiete(WybranyList.NumerListu);
             }
 
-            if (odp.Status == DorvaTor.Model.COMON.ENUMS.StatusPobraniaEtykiety.Ok)
+            if (odp.Status == DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (var etyk in odp.Pliki)
                 {

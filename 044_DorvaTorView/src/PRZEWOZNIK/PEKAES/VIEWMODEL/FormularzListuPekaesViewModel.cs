@@ -6,6 +6,7 @@ using System.Windows.Input;
 using DorvaTor.Model.COMMON.FORMULARZ;
 using DorvaTor.Model.COMMON.SORTOWANIE;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.EXCEPTIONS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMON;

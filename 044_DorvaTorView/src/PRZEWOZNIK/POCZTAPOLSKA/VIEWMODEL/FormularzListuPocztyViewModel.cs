@@ -5,6 +5,7 @@ using System.Linq;
 using System.Collections.ObjectModel;
 using DevExpress.Xpf.Editors;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DevExpress.Xpf.Printing;

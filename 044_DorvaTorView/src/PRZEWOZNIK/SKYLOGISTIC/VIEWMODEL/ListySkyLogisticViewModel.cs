@@ -1,6 +1,7 @@
 using DorvaTor.External.SkyLogistic;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMON.ENUMS;

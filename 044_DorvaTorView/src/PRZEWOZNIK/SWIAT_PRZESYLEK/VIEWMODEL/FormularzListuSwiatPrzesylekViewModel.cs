@@ -7,6 +7,7 @@ using System.Windows.Input;
 using DevExpress.Xpf.Core;
 using DorvaTor.External.SwiatPrzesylek;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
@@ -15,6 +16,7 @@ using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK.ENUMS;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.Utils;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 

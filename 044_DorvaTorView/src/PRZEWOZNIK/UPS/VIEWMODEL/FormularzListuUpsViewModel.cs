@@ -6,6 +6,7 @@ using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.View.PRZEWOZNIK.UPS.WIDOK;
 using DorvaTor.View.COMMON;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.COMON.WIDOK;
 using DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY;
@@ -17,6 +18,7 @@ using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.Utils;
+using DorvaTor.ModelSTD.UTILS;
 using System.Windows.Input;
 
 namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
