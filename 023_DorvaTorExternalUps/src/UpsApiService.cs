@@ -114,7 +114,7 @@ namespace DorvaTor.External.Ups
             // request or response saved.
             if (!KodUslugiUps.Weryfikuj(list.MetodaEksportu, list.Odbiorca.Adres.KodKraju, list.KodUslugi, _konto.DostepneUslugi, _konto.DostepneUslugiAccessPoint))
             {
-                stan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
+                stan.Status = StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna;
                 stan.Bledy.Add($"PP2: Usługa {list.KodUslugi} nie jest dozwolona dla kraju: {list.Odbiorca.Adres.KodKraju}");
                 return stan;
             }
@@ -278,7 +278,7 @@ namespace DorvaTor.External.Ups
             }
             catch (Exception ex)
             {
-                stan.Status = StatusPrzygotowaniaListu.Blad;
+                stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add(ex.Message);
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
                 if (ex.InnerException != null)

@@ -12,6 +12,7 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.View.PRZEWOZNIK.COMON;
