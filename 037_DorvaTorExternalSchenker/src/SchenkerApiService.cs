@@ -1,5 +1,4 @@
 using DorvaTor.External.Schenker.KONWERTERY;
-using DorvaTor.External.Schenker.MODEL;
 using DorvaTor.External.Schenker.TransportOrders;
 using System;
 using System.Collections.Generic;

@@ -1,0 +1,17 @@
+namespace DorvaTor.External.Jas.ApiSoap
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://web.jasfgb.com.pl/")]
+    internal partial class GetForeiginPackagingNoRequestBody {
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int userID;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int shipmentID;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=2)]
+        public string foreignOrderNo;
+    }
+}

@@ -1,0 +1,62 @@
+namespace DorvaTor.External.Jas.ApiSoap
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://web.jasfgb.com.pl/")]
+    internal partial class NewWayBill1V2RequestBody {
+        [System.Runtime.Serialization.DataMemberAttribute(Order=0)]
+        public int userID;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=1)]
+        public int addresseeID;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=2)]
+        public bool addresseeNotifyByEmail;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=3)]
+        public bool addresseeNotifyBySms;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=4)]
+        public string sendDate;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=5)]
+        public string sendHour;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=6)]
+        public string deliveryDate;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=7)]
+        public string deliveryHour;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=8)]
+        public string goodsKind;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=9)]
+        public double cashOnGoods;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=10)]
+        public double declareValue;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=11)]
+        public string bank;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=12)]
+        public string IBAN;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=13)]
+        public bool palletReturn;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=14)]
+        public int palletValue;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=15)]
+        public bool wayBillReturn;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(Order=16)]
+        public bool documentReturn;
+        
+        [System.Runtime.Serialization.DataMemberAttribute(EmitDefaultValue=false, Order=17)]
+        public string remark;
+    }
+}

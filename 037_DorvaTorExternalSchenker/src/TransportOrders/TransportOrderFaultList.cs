@@ -1,0 +1,22 @@
+namespace DorvaTor.External.Schenker.TransportOrders {
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://api.schenker.pl/TransportOrders/")]
+    public partial class TransportOrderFaultList {
+        
+        private TransportOrderFaultRow[] transportOrderFaultRowsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("transportOrderFaultRow", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public TransportOrderFaultRow[] TransportOrderFaultRows {
+            get {
+                return this.transportOrderFaultRowsField;
+            }
+            set {
+                this.transportOrderFaultRowsField = value;
+            }
+        }
+    }
+}

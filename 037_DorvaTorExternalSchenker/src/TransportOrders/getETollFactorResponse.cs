@@ -1,0 +1,9 @@
+namespace DorvaTor.External.Schenker.TransportOrders {
+    using System;
+
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="getETollFactorResponse", WrapperNamespace="http://api.schenker.pl/TransportOrders/", IsWrapped=true)]
+    class getETollFactorResponse {
+    }
+}
