@@ -272,9 +272,9 @@ namespace DorvaTor.External.Jas
         /// </summary>
         public StanOdpowiedziPobraniaPliku PobierzEtykiete(int idJas, FormatEtykietyJasEnum format)
         {
-            if (format == FormatEtykietyJasEnum.A4Tempo0) return GetPdfLp(idJas);
-            if (format == FormatEtykietyJasEnum.Tempo4) return GetPdfLabel(idJas);
-            if (format == FormatEtykietyJasEnum.Zebra4) return GetPdfLabelZebra(idJas);
+            if (format == FormatEtykietyJasEnum.Pdf) return GetPdfLp(idJas);
+            if (format == FormatEtykietyJasEnum.PdfLabel) return GetPdfLabel(idJas);
+            if (format == FormatEtykietyJasEnum.PdfLabelZebra) return GetPdfLabelZebra(idJas);
 
             throw new NotImplementedException(string.Format(@"Brak obsługi formatu: {0}", format));
         }
