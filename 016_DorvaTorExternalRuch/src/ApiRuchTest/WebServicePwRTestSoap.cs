@@ -4,7 +4,7 @@ namespace DorvaTor.External.Ruch.ApiRuchTest {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="https://api-test.paczkawruchu.pl/WebServicePwRTest", ConfigurationName="ApiRuchTest.WebServicePwRTestSoap")]
-    public interface WebServicePwRTestSoap {
+    internal interface WebServicePwRTestSoap {
         
         [System.ServiceModel.OperationContractAttribute(Action="https://api-test.paczkawruchu.pl/WebServicePwRTest/GiveMeAllRUCHZipcode", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]

@@ -9,7 +9,7 @@ namespace DorvaTor.External.Ruch.ApiRuchTest
 
     [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [DebuggerStepThroughAttribute()]
-    public class WebServicePwRTestSoapClient : ClientBase<WebServicePwRTestSoap>, WebServicePwRTestSoap
+    internal class WebServicePwRTestSoapClient : ClientBase<WebServicePwRTestSoap>, WebServicePwRTestSoap
     {
         
         public WebServicePwRTestSoapClient()

@@ -1,0 +1,50 @@
+namespace DorvaTor.External.Dhl.ParcelShopApi {
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://dhl24.com.pl/servicepoint/provider/service.html?ws=1")]
+    public partial class ServiceStructure {
+        
+        private string serviceTypeField;
+        
+        private string serviceValueField;
+        
+        private string collectOnDeliveryFormField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string serviceType {
+            get {
+                return this.serviceTypeField;
+            }
+            set {
+                this.serviceTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string serviceValue {
+            get {
+                return this.serviceValueField;
+            }
+            set {
+                this.serviceValueField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string collectOnDeliveryForm {
+            get {
+                return this.collectOnDeliveryFormField;
+            }
+            set {
+                this.collectOnDeliveryFormField = value;
+            }
+        }
+    }
+}
