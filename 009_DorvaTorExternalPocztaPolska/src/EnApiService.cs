@@ -95,10 +95,8 @@ namespace DorvaTor.External.PocztaPolska
             // assigned.
             if (_konto.CzyWeryfikacjaEmailAllegro)
             {
-                if (przesylka.Metoda == MetodaEksportuEnum.POCZTAPOLSKA_kurier48       ||  
-                    przesylka.Metoda == MetodaEksportuEnum.POCZTAPOLSKA_kurier48gabaryt ||
-                    przesylka.Metoda == MetodaEksportuEnum.POCZTAPOLSKA_kurier48paleta  ||
-                    przesylka.Metoda == MetodaEksportuEnum.POCZTAPOLSKA_kurier24)
+                if (przesylka.Metoda == MetodaEksportuEnum.AllegroValroviaKurier48       ||  
+                    przesylka.Metoda == MetodaEksportuEnum.AllegroValroviaKurier24)
                 {
                     // A missing address or e-mail is passed on as an empty string rather than
                     // skipping the check.

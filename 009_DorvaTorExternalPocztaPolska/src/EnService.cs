@@ -9,7 +9,7 @@ using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -126,7 +126,7 @@ namespace DorvaTor.External.PocztaPolska
                 if (przesylka.Metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie || przesylka.Metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
                 {
                     //odczytaj maila z przesylki
-                    var mail = przesylka.GetAdres()?.email ?? String.Empty;
+                    var mail = przesylka.GetAdres()?.Email ?? String.Empty;
 
 
                     // A missing address or email becomes an empty string, so the verifier always

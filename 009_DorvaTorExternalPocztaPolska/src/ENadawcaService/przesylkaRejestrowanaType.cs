@@ -12,7 +12,6 @@ namespace DorvaTor.External.PocztaPolska.ENadawcaService
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(valrovia2021NaDzisType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(valrovia2021KurierType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(listWartosciowyKrajowyType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(przesylkaProceduralnaType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(przesylkaEZwrotPaczkaType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(przesylkaEZwrotValroviaType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(globalExpresType))]

@@ -11,6 +11,7 @@ namespace DorvaTor.External.PocztaPolska.ENadawcaService
     {
         VALROVIA_KURIER,
         LIST_POLECONY_PRIORYTETOWY,
-        LIST_POLECONY_EKONOMICZNY
+        LIST_POLECONY_EKONOMICZNY,
+        NIE
     }
 }

@@ -17,19 +17,19 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             // values reach the service as given.
             return new adresType()
             {
-                nazwa = adresPoczty.nazwa,
-                nazwa2 = adresPoczty.nazwa2,
-                ulica = adresPoczty.ulica,
-                numerDomu = adresPoczty.numerDomu,
-                numerLokalu = adresPoczty.numerLokalu,
-                miejscowosc = adresPoczty.miejscowosc,
-                kodPocztowy = adresPoczty.kodPocztowy,
-                kraj = adresPoczty.kraj,
-                telefon = adresPoczty.telefon,
-                mobile = adresPoczty.mobile,
-                email = adresPoczty.email,
-                osobaKontaktowa = adresPoczty.osobaKontaktowa,
-                nip = adresPoczty.nip
+                nazwa = adresPoczty.Nazwa,
+                nazwa2 = adresPoczty.Nazwa2,
+                ulica = adresPoczty.Ulica,
+                numerDomu = adresPoczty.NumerDomu,
+                numerLokalu = adresPoczty.NumerLokalu,
+                miejscowosc = adresPoczty.Miejscowosc,
+                kodPocztowy = adresPoczty.KodPocztowy,
+                kraj = adresPoczty.Kraj,
+                telefon = adresPoczty.Telefon,
+                mobile = adresPoczty.Mobile,
+                email = adresPoczty.Email,
+                osobaKontaktowa = adresPoczty.OsobaKontaktowa,
+                nip = adresPoczty.NIP
             };
         }
     }

@@ -23,7 +23,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
                     return ENADAWCA.formatValrovia2021Type.M;
                 case FormatValrovia2021Type.XL:
                     return ENADAWCA.formatValrovia2021Type.XL;
-                case FormatValrovia2021Type.Item2XL:
+                case FormatValrovia2021Type.XXL:
                     return ENADAWCA.formatValrovia2021Type.Item2XL;
 
                 default:

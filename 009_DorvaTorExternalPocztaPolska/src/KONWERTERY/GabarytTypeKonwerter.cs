@@ -11,9 +11,9 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// </summary>
         public static ENADAWCA.gabarytType Konwertuj(PP_ADRES.ENUMS.GabarytType gabaryt)
         {
-            if (gabaryt == PP_ADRES.ENUMS.GabarytType.GabarytA)
+            if (gabaryt == PP_ADRES.ENUMS.GabarytType.GABARYT_A)
                 return ENADAWCA.gabarytType.GABARYT_A;
-            else if (gabaryt == PP_ADRES.ENUMS.GabarytType.GabarytB)
+            else if (gabaryt == PP_ADRES.ENUMS.GabarytType.GABARYT_B)
                 return ENADAWCA.gabarytType.GABARYT_B;
             throw new System.NotImplementedException(string.Format("Brak metody konwersji gabarytu: {0}", gabaryt));
         }

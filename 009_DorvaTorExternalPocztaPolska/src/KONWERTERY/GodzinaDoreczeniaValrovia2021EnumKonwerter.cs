@@ -14,13 +14,13 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         {
             switch (input)
             {
-                case GodzinaDoreczeniaValrovia2021Enum.DO_GODZ_8:
+                case GodzinaDoreczeniaValrovia2021Enum.Do8:
                     return ENadawcaService.godzinaDoreczeniaValrovia2021Enum.DO_GODZ_8;
-                case GodzinaDoreczeniaValrovia2021Enum.DO_GODZ_9:
+                case GodzinaDoreczeniaValrovia2021Enum.Do9:
                     return ENadawcaService.godzinaDoreczeniaValrovia2021Enum.DO_GODZ_9;
-                case GodzinaDoreczeniaValrovia2021Enum.DO_GODZ_12:
+                case GodzinaDoreczeniaValrovia2021Enum.Do12:
                     return ENadawcaService.godzinaDoreczeniaValrovia2021Enum.DO_GODZ_12;
-                case GodzinaDoreczeniaValrovia2021Enum.PO_GODZ_17:
+                case GodzinaDoreczeniaValrovia2021Enum.Po17:
                     return ENadawcaService.godzinaDoreczeniaValrovia2021Enum.PO_GODZ_17;
 
                 default:

@@ -12,7 +12,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// </summary>
         public static ENADAWCA.kategoriaType Konwertuj(KategoriaType kategoria)
         {
-            if (kategoria == KategoriaType.BRAK)
+            if (kategoria == KategoriaType.EKONOMICZNA)
                 return ENADAWCA.kategoriaType.EKONOMICZNA;
             else if (kategoria == KategoriaType.PRIORYTETOWA)
                 return ENADAWCA.kategoriaType.PRIORYTETOWA;

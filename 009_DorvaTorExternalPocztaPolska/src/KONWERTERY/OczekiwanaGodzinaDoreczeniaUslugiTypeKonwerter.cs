@@ -14,34 +14,30 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         {
             switch (godzina)
             {
-                case OczekiwanaGodzinaDoreczeniaUslugiType.DO_0800:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.DO0800:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.DO0800;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.DO_0900:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.DO0900:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.DO0900;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.DO_1200:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.DO1200:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.DO1200;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.NA_1300:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.NA1300:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.NA1300;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.NA_1400:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.NA1400:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.NA1400;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.NA_1500:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.NA1500:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.NA1500;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.NA_1600:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.NA1600:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.NA1600;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.NA_1700:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.NA1700:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.NA1700;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.NA_1800:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.NA1800:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.NA1800;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.NA_1900:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.NA1900:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.NA1900;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.NA_2000:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.NA2000:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.NA2000;
-                case OczekiwanaGodzinaDoreczeniaUslugiType.PO_1700:
+                case OczekiwanaGodzinaDoreczeniaUslugiType.PO1700:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.PO1700;
-                // Both this value and DO_1200 send DO1200, so the service cannot tell them apart
-                // and the reverse mapping is not one-to-one.
-                case OczekiwanaGodzinaDoreczeniaUslugiType.DO_1200LUB_STREFA_KULTURALNA:
-                    return oczekiwanaGodzinaDoreczeniaUslugiType.DO1200;
                 // Any value not listed above, including one added to the application enum later,
                 // throws instead of guessing a slot.
                 default:

@@ -16,7 +16,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             {
                 // A plain envelope has no courier equivalent here and is sent as FIRMOWA_DO_1KG,
                 // the same as the company envelope.
-                case OpakowanieKurierskaType.KOPERTA_ZWYKLA:
+                case OpakowanieKurierskaType.Brak:
                     return opakowanieKurierskaType.FIRMOWA_DO_1KG;
                 case OpakowanieKurierskaType.FIRMOWA_DO_1KG:
                     return opakowanieKurierskaType.FIRMOWA_DO_1KG;

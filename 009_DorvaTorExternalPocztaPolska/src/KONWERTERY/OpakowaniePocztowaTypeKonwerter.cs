@@ -15,7 +15,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             switch (opakowanie)
             {
                 // A plain envelope is sent as PACZKA_DO_POL_KILO.
-                case OpakowaniePocztowaType.KOPERTA_ZWYKLA:
+                case OpakowaniePocztowaType.PACZKA_DO_POL_KILO:
                     return opakowaniePocztowaType.PACZKA_DO_POL_KILO;
                 case OpakowaniePocztowaType.FIRMOWA_DO_1KG:
                     return opakowaniePocztowaType.FIRMOWA_DO_1KG;

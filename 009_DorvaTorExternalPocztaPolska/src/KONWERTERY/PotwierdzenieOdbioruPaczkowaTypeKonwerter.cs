@@ -22,7 +22,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             return new potwierdzenieOdbioruPaczkowaType
             {
                 sposob = SposobPrzekazaniaPotwierdzeniaOdbioruPocztowaTypeKonwerter.Konwertuj( potwierdzenie.sposob),
-                sposobSpecified = potwierdzenie.sposob != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPrzekazaniaPotwierdzeniaOdbioruPocztowaType.UNDEF,
+                sposobSpecified = potwierdzenie.sposob != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPrzekazaniaPotwierdzeniaOdbioruPocztowaType.Brak,
                 ilosc = potwierdzenie.ilosc,
                 iloscSpecified = potwierdzenie.ilosc > 0,
             };

@@ -52,7 +52,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
 
             // An undefined size falls back to GABARYT_A, so a size is always present in the
             // request.
-            if(przesylka.gabaryt != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytType.UNDEF)
+            if(przesylka.gabaryt != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytType.Brak)
             {
                 przesylka_result.gabaryt = GabarytTypeKonwerter.Konwertuj(przesylka.gabaryt);
             }

@@ -36,7 +36,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             przesylka_ziomowa.masaSpecified = list.masa > 0;
             // An undefined format leaves the format out of the request instead of sending a
             // default.
-            if (list.format != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.FormatType.UNDEF)
+            if (list.format != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.FormatType.Brak)
             {
                 przesylka_ziomowa.format = FormatTypeKonwerter.Konwertuj(list.format);
                 przesylka_ziomowa.formatSpecified = true;

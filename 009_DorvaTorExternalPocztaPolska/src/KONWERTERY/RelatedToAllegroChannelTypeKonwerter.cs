@@ -13,11 +13,11 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         {
             switch (channel)
             {
-                case RelatedToAllegroChannelType.MS:
+                case RelatedToAllegroChannelType.Ms:
                     return ENadawcaService.relatedToAllegroChannelType.MS;
-                case RelatedToAllegroChannelType.REST_API:
+                case RelatedToAllegroChannelType.RestApi:
                     return ENadawcaService.relatedToAllegroChannelType.REST_API;
-                case RelatedToAllegroChannelType.WEB_API:
+                case RelatedToAllegroChannelType.WebApi:
                     return ENadawcaService.relatedToAllegroChannelType.WEB_API;
 
                 default:

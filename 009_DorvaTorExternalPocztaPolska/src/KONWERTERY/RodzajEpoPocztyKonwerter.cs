@@ -11,18 +11,18 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
     {
         public static EPOType Konwertuj(RodzajeEpoPoczty epo) 
         {
-            if (epo == RodzajeEpoPoczty.BRAK)
+            if (epo == RodzajeEpoPoczty.Brak)
             {
                 // No confirmation is expressed as a null EPOType, not as an instance.
                 return null;
             }
 
-            if (epo == RodzajeEpoPoczty.ROZSZERZONY)
+            if (epo == RodzajeEpoPoczty.Rozszerzone)
             {
                 return new EPOExtendedType();
             }
 
-            if (epo == RodzajeEpoPoczty.PODSTAWOWY)
+            if (epo == RodzajeEpoPoczty.Uproszczone)
             {
                 return new EPOSimpleType();
             }

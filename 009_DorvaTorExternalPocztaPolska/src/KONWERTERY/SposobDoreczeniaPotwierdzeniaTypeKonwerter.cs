@@ -13,13 +13,13 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         {
             switch (sposob)
             {
-                case Models.SposobDoreczeniaPotwierdzeniaType.Telefon:
+                case Models.SposobDoreczeniaPotwierdzeniaType.TELEFON:
                     return ENadawcaService.sposobDoreczeniaPotwierdzeniaType.TELEFON;
-                case Models.SposobDoreczeniaPotwierdzeniaType.Telefax:
+                case Models.SposobDoreczeniaPotwierdzeniaType.TELEFAX:
                     return ENadawcaService.sposobDoreczeniaPotwierdzeniaType.TELEFAX;
                 case Models.SposobDoreczeniaPotwierdzeniaType.SMS:
                     return ENadawcaService.sposobDoreczeniaPotwierdzeniaType.SMS;
-                case Models.SposobDoreczeniaPotwierdzeniaType.Email:
+                case Models.SposobDoreczeniaPotwierdzeniaType.EMAIL:
                     return ENadawcaService.sposobDoreczeniaPotwierdzeniaType.EMAIL;
                 default:
                     throw new NotImplementedException(string.Format("Brak metody konwersji sposobu: {0}", sposob));

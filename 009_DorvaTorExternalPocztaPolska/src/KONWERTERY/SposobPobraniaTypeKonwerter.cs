@@ -13,9 +13,9 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         {
             switch (sposob)
             {
-                case Models.SposobPobraniaType.Przekaz:
+                case Models.SposobPobraniaType.PRZEKAZ:
                     return ENadawcaService.sposobPobraniaType.PRZEKAZ;
-                case Models.SposobPobraniaType.Rachunek_bankowy:
+                case Models.SposobPobraniaType.RACHUNEK_BANKOWY:
                     return ENadawcaService.sposobPobraniaType.RACHUNEK_BANKOWY;
                 default:
                     throw new NotImplementedException(string.Format("Brak metody konwersji sposobu: {0}", sposob));

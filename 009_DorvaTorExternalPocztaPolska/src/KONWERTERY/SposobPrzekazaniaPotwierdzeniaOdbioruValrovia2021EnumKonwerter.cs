@@ -15,9 +15,9 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         {
             switch (input)
             {
-                case Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPrzekazaniaPotwierdzeniaOdbioruValrovia2021Enum.VALROVIA_KURIER:
+                case Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPrzekazaniaPotwierdzeniaOdbioruValrovia2021Enum.ValroviaKurier:
                     return ENadawcaService.sposobPrzekazaniaPotwierdzeniaOdbioruValrovia2021Enum.VALROVIA_KURIER;
-                case Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPrzekazaniaPotwierdzeniaOdbioruValrovia2021Enum.DRUK_24:
+                case Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPrzekazaniaPotwierdzeniaOdbioruValrovia2021Enum.Druk:
                     return ENadawcaService.sposobPrzekazaniaPotwierdzeniaOdbioruValrovia2021Enum.DRUK_24;
                 default:
                     throw new Exception(string.Format("Brak mechanizmu konwersji sposobu zwrotu: {0}", input));

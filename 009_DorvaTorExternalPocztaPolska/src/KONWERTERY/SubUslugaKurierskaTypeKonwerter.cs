@@ -24,7 +24,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
                 wartoscSpecified = paczka.wartosc > 0,
                 opis = paczka.opis,
                 opakowanie = OpakowanieKurierskaTypeKonwerter.Konwertuj(paczka.opakowanie),
-                opakowanieSpecified = paczka.opakowanie != OpakowanieKurierskaType.ZAADRESOWANE_OPAKOWANIE,
+                opakowanieSpecified = paczka.opakowanie != OpakowanieKurierskaType.Brak,
                 pobranie = PobranieTypeKonwerter.Konwertuj(paczka.pobranie),
                 opakowanieGuid = paczka.opakowanieGuid,
                 guid = paczka.guid,

@@ -14,7 +14,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
                 case UiszczaOplateType.ADRESAT: return ENadawcaService.uiszczaOplateType.ADRESAT;
                 case UiszczaOplateType.NADAWCA: return ENadawcaService.uiszczaOplateType.NADAWCA;
                 // INNY has no separate service value here and is sent as NADAWCA.
-                case UiszczaOplateType.INNY: return ENadawcaService.uiszczaOplateType.NADAWCA;
+                case UiszczaOplateType.Brak: return ENadawcaService.uiszczaOplateType.NADAWCA;
                 // Any value outside the three listed ones throws.
                 default:
                     throw new NotImplementedException(string.Format("Brak metody konwersji uiszającego: {0}", uiszcza));

@@ -51,14 +51,14 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             result.kopertaValroviaSpecified = input.KopertaValrovia;
             // With no delivery hour chosen the field still holds B2, but the Specified flag set
             // next keeps it out of the request.
-            result.godzinaDoreczenia = input.GodzinaDoreczenia != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GodzinaDoreczeniaValrovia2021Enum.UNDEF ? GodzinaDoreczeniaValrovia2021EnumKonwerter.Konwertuj( input.GodzinaDoreczenia )  : godzinaDoreczeniaValrovia2021Enum.B2;
-            result.godzinaDoreczeniaSpecified = input.GodzinaDoreczenia != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GodzinaDoreczeniaValrovia2021Enum.UNDEF;
+            result.godzinaDoreczenia = input.GodzinaDoreczenia != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GodzinaDoreczeniaValrovia2021Enum.Brak ? GodzinaDoreczeniaValrovia2021EnumKonwerter.Konwertuj( input.GodzinaDoreczenia )  : godzinaDoreczeniaValrovia2021Enum.B2;
+            result.godzinaDoreczeniaSpecified = input.GodzinaDoreczenia != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GodzinaDoreczeniaValrovia2021Enum.Brak;
             result.punktNadania = PunktNadaniaTypeKonwerter.Konwertuj(input.PunktNadania);
             result.punktOdbioru = PunktOdbioruTypeKonwerter.Konwertuj(input.PunktOdbioru);
             // Same pattern: NIE is only a placeholder value, and the element is sent only when the
             // input is not UNDEF.
-            result.zwrotDokumentow = input.ZwrotDokumentow != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.ZwrotDokumentowValrovia2021Enum.UNDEF ? ZwrotDokumentowValrovia2021EnumKonwerter.Konwertuj(input.ZwrotDokumentow) : zwrotDokumentowValrovia2021Enum.NIE;
-            result.zwrotDokumentowSpecified = input.ZwrotDokumentow != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.ZwrotDokumentowValrovia2021Enum.UNDEF;
+            result.zwrotDokumentow = input.ZwrotDokumentow != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.ZwrotDokumentowValrovia2021Enum.Brak ? ZwrotDokumentowValrovia2021EnumKonwerter.Konwertuj(input.ZwrotDokumentow) : zwrotDokumentowValrovia2021Enum.NIE;
+            result.zwrotDokumentowSpecified = input.ZwrotDokumentow != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.ZwrotDokumentowValrovia2021Enum.Brak;
             result.potwierdzenieOdbioru = PotwierdzenieOdbioruValrovia2021TypeKonwerter.Konwertuj(input.PotwierdzenieOdbioru);
 
             result.numerPrzesylkiKlienta = input.NumerPrzesylkiKlienta;
@@ -147,7 +147,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             // Unlike NaKuriera, the converter is called even for UNDEF; only the Specified flag
             // below keeps that value out of the request.
             result.zwrotDokumentow = ZwrotDokumentowValrovia2021EnumKonwerter.Konwertuj(input.ZwrotDokumentow);
-            result.zwrotDokumentowSpecified = input.ZwrotDokumentow != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.ZwrotDokumentowValrovia2021Enum.UNDEF;
+            result.zwrotDokumentowSpecified = input.ZwrotDokumentow != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.ZwrotDokumentowValrovia2021Enum.Brak;
             result.potwierdzenieOdbioru = PotwierdzenieOdbioruValrovia2021TypeKonwerter.Konwertuj(input.PotwierdzenieOdbioru);
 
             result.numerPrzesylkiKlienta = input.NumerPrzesylkiKlienta;

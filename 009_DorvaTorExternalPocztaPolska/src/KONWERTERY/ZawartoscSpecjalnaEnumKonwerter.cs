@@ -14,12 +14,12 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
         /// </summary>
         public static ENadawcaService.zawartoscSpecjalnaEnum Konwertuj(ZawartoscSpecjalnaEnum input) {
             switch (input) {
-                case ZawartoscSpecjalnaEnum.OWADY: return ENadawcaService.zawartoscSpecjalnaEnum.OWADY;
-                case ZawartoscSpecjalnaEnum.RZECZY_LEKKIE: return ENadawcaService.zawartoscSpecjalnaEnum.RZECZY_LAMLIWE_I_KRUCHE;
-                case ZawartoscSpecjalnaEnum.PTAKI: return ENadawcaService.zawartoscSpecjalnaEnum.ZYWE_PTAKI;
-                case ZawartoscSpecjalnaEnum.ROSLINY: return ENadawcaService.zawartoscSpecjalnaEnum.ZYWE_ROSLINY;
-                case ZawartoscSpecjalnaEnum.PRZEDMIOTY_SZKLANE: return ENadawcaService.zawartoscSpecjalnaEnum.PRZEDMIOTY_LATWO_TLUKACE_SIE_I_SZKLO;
-                case ZawartoscSpecjalnaEnum.PLYNY: return ENadawcaService.zawartoscSpecjalnaEnum.PLYNY_LUB_GAZY;
+                case ZawartoscSpecjalnaEnum.Owady: return ENadawcaService.zawartoscSpecjalnaEnum.OWADY;
+                case ZawartoscSpecjalnaEnum.Lamliwe: return ENadawcaService.zawartoscSpecjalnaEnum.RZECZY_LAMLIWE_I_KRUCHE;
+                case ZawartoscSpecjalnaEnum.Ptaki: return ENadawcaService.zawartoscSpecjalnaEnum.ZYWE_PTAKI;
+                case ZawartoscSpecjalnaEnum.Rosliny: return ENadawcaService.zawartoscSpecjalnaEnum.ZYWE_ROSLINY;
+                case ZawartoscSpecjalnaEnum.Szklo: return ENadawcaService.zawartoscSpecjalnaEnum.PRZEDMIOTY_LATWO_TLUKACE_SIE_I_SZKLO;
+                case ZawartoscSpecjalnaEnum.PlynyLubGazy: return ENadawcaService.zawartoscSpecjalnaEnum.PLYNY_LUB_GAZY;
                 default: throw new Exception($"Brak mechanizmu konwersji zawartości specjalnej: {input}");
             }
         }

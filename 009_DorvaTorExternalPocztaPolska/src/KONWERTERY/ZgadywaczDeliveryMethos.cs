@@ -14,7 +14,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
         /// including the default, falls through to the numeric codes.
         /// </summary>
         public static string Zgadnij(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum metoda, PobranieType pobranie, RelatedToAllegroChannelType kanal) {
-            if (kanal == RelatedToAllegroChannelType.ALLEGROAPI) {
+            if (kanal == RelatedToAllegroChannelType.RestApi) {
                 return ZgadnijRestApi(metoda, pobranie);
             } else {
                 return ZgadnijWebApi(metoda, pobranie);
@@ -27,19 +27,16 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
             // selects the cash-on-delivery variant.
             int pobr = pobranie?.kwotaPobrania ?? 0;
 
-            if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_POLSKA_LIST_PRIORYTET) {
+            if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyPriorytetowy) {
                 if (pobr > 0) return "20062";
                 else return "10062";
             }
-            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_PRIORYTET) {
+            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa) {
                 if (pobr > 0) return "27";
                 else return "26";
-            } else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_EKONOMICZNA) {
+            } else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna) {
                 if (pobr > 0) return "41";
                 else return "40";
-            } else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_MIEDZYNARODOWA) {
-                // International parcels use one code whether or not cash on delivery is set.
-                return "28";
             }
 
 
@@ -51,22 +48,18 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
             // zero.
             int pobr = pobranie?.kwotaPobrania ?? 0;
 
-            if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_POLSKA_LIST_PRIORYTET) {
+            if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyPriorytetowy) {
                 if (pobr > 0) return "88f677d9-c125-45e0-bdf0-f965826542a9"; //POBRANIE Priorytetowy krajowy
                 else return "849a8308-240d-4045-ab30-f8207815bce4"; //Priorytetowy krajowy
             }
-            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_PRIORYTET) {
+            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa) {
                 if (pobr > 0) return "ec0e7fff-8233-4869-99ce-fe2b67a7de84"; //POBRANIE Priorytetowy krajowy
                 else return "6eced786-aee4-47ba-9cb6-e24f8b1d3182"; //Priorytetowy krajowy
             }
-            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_EKONOMICZNA) {
+            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna) {
                 // Economy parcels get an empty string on this channel, just as unmatched methods
                 // do.
                 return ""; //ekonomiczny Krajowy
-            }
-            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_MIEDZYNARODOWA) {
-                // International parcels return one identifier regardless of cash on delivery.
-                return "aa1d05e0-943b-47cb-a759-9d8c16707129";
             }
 
             return string.Empty;

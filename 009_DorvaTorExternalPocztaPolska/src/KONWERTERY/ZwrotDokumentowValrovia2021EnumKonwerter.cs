@@ -14,9 +14,9 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
         /// </summary>
         public static ENadawcaService.zwrotDokumentowValrovia2021Enum Konwertuj(ZwrotDokumentowValrovia2021Enum input) {
             switch (input) {
-                case ZwrotDokumentowValrovia2021Enum.VALROVIA_KURIER: return ENadawcaService.zwrotDokumentowValrovia2021Enum.VALROVIA_KURIER;
-                case ZwrotDokumentowValrovia2021Enum.LIST_POLECONY_EKONOMICZNY: return ENadawcaService.zwrotDokumentowValrovia2021Enum.LIST_POLECONY_EKONOMICZNY;
-                case ZwrotDokumentowValrovia2021Enum.LIST_POLECONY_PRIORYTETOWY: return ENadawcaService.zwrotDokumentowValrovia2021Enum.LIST_POLECONY_PRIORYTETOWY;
+                case ZwrotDokumentowValrovia2021Enum.ValroviaKurier: return ENadawcaService.zwrotDokumentowValrovia2021Enum.VALROVIA_KURIER;
+                case ZwrotDokumentowValrovia2021Enum.PoleconyEkonomiczny: return ENadawcaService.zwrotDokumentowValrovia2021Enum.LIST_POLECONY_EKONOMICZNY;
+                case ZwrotDokumentowValrovia2021Enum.PoleconyPriorytetowy: return ENadawcaService.zwrotDokumentowValrovia2021Enum.LIST_POLECONY_PRIORYTETOWY;
 
                 default: throw new Exception($"Brak mechanizmu konwesji sposobu zwrotu: {input}");
             }

@@ -1,0 +1,50 @@
+namespace DorvaTor.External.PocztaPolska.ENadawcaService {
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://e-nadawca.poczta-polska.pl")]
+    public partial class createEnvelopeBuforResponse : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private buforType[] createdBuforField;
+        
+        private errorType[] errorField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("createdBufor", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public buforType[] createdBufor {
+            get {
+                return this.createdBuforField;
+            }
+            set {
+                this.createdBuforField = value;
+                this.RaisePropertyChanged("createdBufor");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("error", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=1)]
+        public errorType[] error {
+            get {
+                return this.errorField;
+            }
+            set {
+                this.errorField = value;
+                this.RaisePropertyChanged("error");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

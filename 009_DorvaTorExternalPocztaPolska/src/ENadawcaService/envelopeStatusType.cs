@@ -1,0 +1,25 @@
+namespace DorvaTor.External.PocztaPolska.ENadawcaService {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://e-nadawca.poczta-polska.pl")]
+    public enum envelopeStatusType {
+        
+        /// <remarks/>
+        BLEDNY,
+        
+        /// <remarks/>
+        BRAK,
+        
+        /// <remarks/>
+        DOSTARCZONY,
+        
+        /// <remarks/>
+        PRZYJETY,
+        
+        /// <remarks/>
+        WALIDOWANY
+    }
+}

@@ -1,0 +1,26 @@
+namespace DorvaTor.External.PocztaPolska.ENadawcaService {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://e-nadawca.poczta-polska.pl")]
+    public enum formatValrovia2021Type {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2XL")]
+        Item2XL,
+        
+        /// <remarks/>
+        L,
+        
+        /// <remarks/>
+        M,
+        
+        /// <remarks/>
+        S,
+        
+        /// <remarks/>
+        XL
+    }
+}

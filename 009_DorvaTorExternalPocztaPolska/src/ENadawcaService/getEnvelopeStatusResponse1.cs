@@ -1,0 +1,20 @@
+namespace DorvaTor.External.PocztaPolska.ENadawcaService {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class getEnvelopeStatusResponse1 {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://e-nadawca.poczta-polska.pl", Order=0)]
+        public getEnvelopeStatusResponse getEnvelopeStatusResponse;
+        
+        public getEnvelopeStatusResponse1() {
+        }
+        
+        public getEnvelopeStatusResponse1(getEnvelopeStatusResponse getEnvelopeStatusResponse) {
+            this.getEnvelopeStatusResponse = getEnvelopeStatusResponse;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace DorvaTor.External.PocztaPolska.Sledzenie {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="sprawdzPrzesylkeResponse", WrapperNamespace="http://sledzenie.pocztapolska.pl", IsWrapped=true)]
+    internal partial class sprawdzPrzesylkeResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://sledzenie.pocztapolska.pl", Order=0)]
+        public Przesylka @return;
+        
+        public sprawdzPrzesylkeResponse() {
+        }
+        
+        public sprawdzPrzesylkeResponse(Przesylka @return) {
+            this.@return = @return;
+        }
+    }
+}
