@@ -209,7 +209,7 @@ namespace DorvaTor.External.Geis
                         ZwroconaEtykieta etykieta = new ZwroconaEtykieta()
                         {
                             Zawartosc = item.Data,
-                            Rodzaj = RodzajPlikuEtykiety.EtykietaZwrotna
+                            Rodzaj = KonwertujRodzajPliku(format)
                         };
                         stanPobrania.Pliki.Add(etykieta);
                     }
@@ -245,6 +245,20 @@ namespace DorvaTor.External.Geis
                 }
             }
             return stanPobrania;
+        }
+
+        /// <summary>
+        /// The file a label request returns for its Format: both formats (Pdf, Pdf10x15) are PDF.
+        /// </summary>
+        private static RodzajPlikuEtykiety KonwertujRodzajPliku(FormatEtykietyGeis format)
+        {
+            switch (format)
+            {
+                case FormatEtykietyGeis.Pdf:
+                case FormatEtykietyGeis.Pdf10x15:
+                    return RodzajPlikuEtykiety.Pdf;
+            }
+            throw new InvalidOperationException($"Nieobsługiwany format etykiety Geis: {format}");
         }
 
         /// <summary>

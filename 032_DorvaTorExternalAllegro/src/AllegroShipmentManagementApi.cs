@@ -149,14 +149,11 @@ namespace DorvaTor.External.Allegro
 
         private StanPrzygotowaniaListu ZapiszList(ListWza list)
         {
-            //walidacje przed wywołaniem
-            if (list.MetodaEksportu != MetodaEksportuListu.POBRANIE_PACZKI)
+            //walidacje przed wywołaniem (every current method; POBRANIE_PACZKI, which skipped them, no longer exists)
+            var bledyWalidacji = WalidacjaListuWza.Waliduj(list);
+            if (bledyWalidacji.Any())
             {
-                var bledy = WalidacjaListuWza.Waliduj(list);
-                if (bledy.Any())
-                {
-                    return StanPrzygotowaniaListu.DlaBledowWeryfikacji(bledy);
-                }
+                return StanPrzygotowaniaListu.DlaBledowWeryfikacji(bledyWalidacji);
             }
 
             //klucze API

@@ -129,7 +129,7 @@ namespace DorvaTor.External.GlsHu
 
                 stan.Plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta
                 {
-                    Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.ROZSZERZ,
+                    Rodzaj = ListGlsHuKonwerter.KonwertujRodzajPliku(formatEtykiety),
                     Zawartosc = response.Labels,
                     IdentyfikatorPaczki = stan.NumerListu,
                     NumerPaczki = stan.NumerListu
@@ -211,7 +211,7 @@ namespace DorvaTor.External.GlsHu
                     return stan;
                 }
                 // No parcel number is set, because one file may cover several parcels.
-                stan.Plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta{ Rodzaj = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.RodzajPlikuEtykiety.ROZSZERZ, Zawartosc = response.Labels };
+                stan.Plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta{ Rodzaj = ListGlsHuKonwerter.KonwertujRodzajPliku(formatEtykiety), Zawartosc = response.Labels };
                 stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano;
                 return stan;
 

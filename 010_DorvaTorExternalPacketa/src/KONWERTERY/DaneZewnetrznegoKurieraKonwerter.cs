@@ -19,10 +19,10 @@ namespace DorvaTor.External.Packeta.KONWERTERY
             var wynik = new DaneZewnetrznegoKurieraPacketa();
             // Several numbers are joined one per line; a null or empty list leaves the field
             // unset.
-            if (daneKuriera.courierNumbers != null && daneKuriera.courierNumbers.Any()) wynik.IdListuKuriera = daneKuriera.courierNumbers.ZlaczStringi(Environment.NewLine);
+            if (daneKuriera.courierNumbers != null && daneKuriera.courierNumbers.Any()) wynik.IdListuKuriera = Laczenie.ZlaczStringi(daneKuriera.courierNumbers, Environment.NewLine);
             if (daneKuriera.courierTrackingNumbers != null && daneKuriera.courierTrackingNumbers.Any())
             {
-                wynik.NumerTrackingu = daneKuriera.courierTrackingNumbers.ZlaczStringi(Environment.NewLine);
+                wynik.NumerTrackingu = Laczenie.ZlaczStringi(daneKuriera.courierTrackingNumbers, Environment.NewLine);
                 // The consignment number always mirrors the tracking number and is set only when
                 // tracking numbers exist.
                 wynik.NumerListu = wynik.NumerTrackingu;

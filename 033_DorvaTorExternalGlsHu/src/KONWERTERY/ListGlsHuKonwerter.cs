@@ -1,6 +1,7 @@
 using DorvaTor.External.GlsHu.MyGlsApi;
 using DorvaTor.Model.PRZEWOZNIK.GLS_HU;
 using DorvaTor.Model.PRZEWOZNIK.GLS_HU.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using System;
 using System.Collections.Generic;
 
@@ -59,6 +60,23 @@ namespace DorvaTor.External.GlsHu.KONWERTERY
                     return "Connect";
                 case FormatEtykietyGlsHu.Thermo:
                     return "Thermo";
+            }
+            throw new InvalidOperationException($"Nieobsługiwany format etykiety GLS: {formatEtykiety}");
+        }
+
+        /// <summary>
+        /// The file the service returns for a printer type: all four (the A4 sheets, Connect and
+        /// Thermo) come back as one PDF document.
+        /// </summary>
+        public static RodzajPlikuEtykiety KonwertujRodzajPliku(FormatEtykietyGlsHu formatEtykiety)
+        {
+            switch (formatEtykiety)
+            {
+                case FormatEtykietyGlsHu.A4_2x2:
+                case FormatEtykietyGlsHu.A4_4x1:
+                case FormatEtykietyGlsHu.Connect:
+                case FormatEtykietyGlsHu.Thermo:
+                    return RodzajPlikuEtykiety.Pdf;
             }
             throw new InvalidOperationException($"Nieobsługiwany format etykiety GLS: {formatEtykiety}");
         }

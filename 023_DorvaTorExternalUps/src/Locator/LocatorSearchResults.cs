@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace DorvaTor.External.Ups.Locator
+{
+    public class LocatorSearchResults
+    {
+        public List<DropLocation> DropLocation { get; set; }
+    }
+}
