@@ -1,0 +1,36 @@
+using System.Xml.Serialization;
+
+namespace DorvaTor.External.Raben.Raben.TmsApi
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:gs1:shared:shared_common:xsd:3")]
+    public class DeliveryTermsType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private IncotermsCodeType incotermsCodeField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public IncotermsCodeType incotermsCode {
+            get {
+                return this.incotermsCodeField;
+            }
+            set {
+                this.incotermsCodeField = value;
+                this.RaisePropertyChanged("incotermsCode");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System.Xml.Serialization;
+
+namespace DorvaTor.External.Raben.Raben.TmsApi
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:gs1:shared:shared_common:xsd:3")]
+    public class LogisticUnitType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private MeasurementType grossWeightField;
+
+        private DimensionType dimensionField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public MeasurementType grossWeight {
+            get {
+                return this.grossWeightField;
+            }
+            set {
+                this.grossWeightField = value;
+                this.RaisePropertyChanged("grossWeight");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=1)]
+        public DimensionType dimension {
+            get {
+                return this.dimensionField;
+            }
+            set {
+                this.dimensionField = value;
+                this.RaisePropertyChanged("dimension");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Xml.Serialization;
+
+namespace DorvaTor.External.Raben.Raben.TmsApi
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:gs1:ecom:transport_status_notification:xsd:3")]
+    public class TransportStatusNotificationType : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private TransportStatusNotificationShipmentType[] transportStatusNotificationShipmentField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("transportStatusNotificationShipment", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=0)]
+        public TransportStatusNotificationShipmentType[] transportStatusNotificationShipment {
+            get {
+                return this.transportStatusNotificationShipmentField;
+            }
+            set {
+                this.transportStatusNotificationShipmentField = value;
+                this.RaisePropertyChanged("transportStatusNotificationShipment");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
