@@ -113,7 +113,7 @@ namespace DorvaTor.External.Ruch
                     // becomes 12.99.
                     list.Cena = (float)(((double)sparsowana.PackPrice) / 100);
                     list.CzyOplacona = sparsowana.PackPaid;
-                    list.MetodaEksportu = MetodaEksportuEnum.MagazynKurierParcel;
+                    list.MetodaEksportu = MetodaEksportuEnum.PaczkaWRuch;
 
                     stan.NumerListu = list.NumerListu;
                     stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
@@ -206,9 +206,9 @@ namespace DorvaTor.External.Ruch
             this.UstawTls();
 
             // The e-mail check runs only when the account enables it and the export method is
-            // MagazynAllegro24. A rejected address is reported with the same status code as a
+            // PaczkaWRuchAllegro. A rejected address is reported with the same status code as a
             // size-type failure.
-            if (this._konto.WeryfikujCzyEmailZAllegro && list.MetodaEksportu == MetodaEksportuEnum.MagazynAllegro24)
+            if (this._konto.WeryfikujCzyEmailZAllegro && list.MetodaEksportu == MetodaEksportuEnum.PaczkaWRuchAllegro)
             {
                 //sprawdzenie adresu email
                 var maill = new MailAllegroService();
@@ -250,7 +250,7 @@ namespace DorvaTor.External.Ruch
                     list.KodPSD = sparsowana.DestinationId;
                     list.Cena = (float)(((double)sparsowana.PackPrice) / 100);
                     list.CzyOplacona = sparsowana.PackPaid;
-                    list.MetodaEksportu = MetodaEksportuEnum.MagazynAllegro24;
+                    list.MetodaEksportu = MetodaEksportuEnum.PaczkaWRuchAllegro;
 
                     stan.NumerListu = list.NumerListu;
                     stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;

@@ -68,7 +68,7 @@ namespace DorvaTor.External.Dhl.KONWERTERY
                     return "SHIPPER";
                 case TypPlatnikaDhl24.Odbiorca:
                     return "RECEIVER";
-                case TypPlatnikaDhl24.InnaOsoba:
+                case TypPlatnikaDhl24.Trzeci:
                     return "USER";
             }
 
@@ -257,19 +257,19 @@ namespace DorvaTor.External.Dhl.KONWERTERY
         {
             switch(typ)
             {
-                case TypUslugiDhl24.DhlSameDay:
+                case TypUslugiDhl24.Krajowa:
                     return "AH"; 
-                case TypUslugiDhl24.Ekonomiczna:
+                case TypUslugiDhl24.Connect:
                     return "EK"; 
-                case TypUslugiDhl24.PacziaPocztowa:
+                case TypUslugiDhl24.ConnectPlus:
                     return "CP"; 
-                case TypUslugiDhl24.PacziaPocztowaKrajowa:
+                case TypUslugiDhl24.ConnectPlusPallet:
                     return "CM";
-                case TypUslugiDhl24.DhlDomestic:
+                case TypUslugiDhl24.Domestic09:
                     return "09";
-                case TypUslugiDhl24.DhlConnect:
+                case TypUslugiDhl24.Domestic12:
                     return "12";
-                case TypUslugiDhl24.EtykietaZagraniczna:
+                case TypUslugiDhl24.International:
                     return "PI";
                 case TypUslugiDhl24.Premium:
                     return "PR";

@@ -27,9 +27,9 @@ namespace DorvaTor.External.Dhl.KONWERTERY
             shipment.shipmentInfo = new ShipmentInfoStructure();
             // Only DropOff and PickUp are mapped; any other kind of service throws before anything
             // is sent.
-            if (list.RodzajUslugi == RodzajUslugiDhlParcelShop.DropOff)
+            if (list.RodzajUslugi == RodzajUslugiDhlParcelShop.StaleOdbiory)
                 shipment.shipmentInfo.dropOffType = "REGULAR_PICKUP";
-            else if (list.RodzajUslugi == RodzajUslugiDhlParcelShop.PickUp)
+            else if (list.RodzajUslugi == RodzajUslugiDhlParcelShop.ZamowienieKuriera)
                 shipment.shipmentInfo.dropOffType = "REQUEST_COURIER";
             else
                 throw new InvalidOperationException($"Typ usługi DHL ParcelShop {list.RodzajUslugi} nie jest obsługiwany");
@@ -41,7 +41,7 @@ namespace DorvaTor.External.Dhl.KONWERTERY
             shipment.shipmentInfo.shipmentDate = list.DataOdbioru.ToString("yyyy-MM-dd",CultureInfo.InvariantCulture);   
             shipment.shipmentInfo.shipmentStartHour = list.PoczatekZakresuOdbioru;
             shipment.shipmentInfo.shipmentEndHour = list.KoniecZakresuOdbioru;     
-            shipment.shipmentInfo.labelType = FormatEtykietyDhlParcelShop.PDF.ToString();
+            shipment.shipmentInfo.labelType = FormatEtykietyDhlParcelShop.BLP.ToString();
 
             shipment.shipmentInfo.billing = new BillingStructure();
             // The account number is passed in by the caller, because the sender always pays on

@@ -37,9 +37,9 @@ namespace DorvaTor.External.Dhl.KONWERTERY
 
             // Only the tunnelled and domestic return services have codes; any other value throws
             // NotImplementedException.
-            if (list.TypUslugi == TypUslugiZwrotuDhl.ZwrotneTunelowane)
+            if (list.TypUslugi == TypUslugiZwrotuDhl.Connect)
                 request.shipmentInfo.serviceType = "ZC";
-            else if (list.TypUslugi == TypUslugiZwrotuDhl.ZwrotneKrajowe)
+            else if (list.TypUslugi == TypUslugiZwrotuDhl.Krajowa)
                 request.shipmentInfo.serviceType = "ZK";
             else
                 throw new NotImplementedException($"Nie znany sposób konwersji typu usługi: {list.TypUslugi}");

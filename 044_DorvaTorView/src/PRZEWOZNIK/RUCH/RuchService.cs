@@ -7,6 +7,7 @@ using DorvaTor.Model.OPAKOWANIA;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
+using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;
 using DorvaTor.Model.PRZESYLKA;
 using DorvaTor.External.Ruch;
 using DorvaTor.Model.PRZEWOZNIK.RUCH.VIEW;

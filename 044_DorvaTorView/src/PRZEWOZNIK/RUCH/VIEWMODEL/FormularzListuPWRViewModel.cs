@@ -8,6 +8,7 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
+using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.RUCH.ENUMS;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.COMMON;
