@@ -253,7 +253,8 @@ namespace DorvaTor.Tests
             Loger.Instance.ZalogujBlad("blad\npolecenia");
             Loger.Instance.ZalogujWaznaInformacje("wazna");
 
-            var wiersze = File.ReadAllLines(Directory.GetFiles(katalog).Single());
+            // Other tests running at the same time may log through the same logger: keep this class's lines.
+            var wiersze = File.ReadAllLines(Directory.GetFiles(katalog).Single()).Where(w => w.Contains(" ModelSTDTests: ")).ToArray();
             Assert.Equal(2, wiersze.Length);
             Assert.Matches(new Regex(@"^\d\d-\d\d \d\d:\d\d:\d\d\.\d{3} E/ ModelSTDTests: blad \| polecenia$"), wiersze[0]);
             Assert.Matches(new Regex(@"^\d\d-\d\d \d\d:\d\d:\d\d\.\d{3} W/ ModelSTDTests: wazna$"), wiersze[1]);
