@@ -198,7 +198,7 @@ namespace DorvaTor.External.Ups.KONWERTERY
                 };
 
                 nowaPaczka.Dimensions = new DimensionsType();
-                nowaPaczka.Dimensions.UnitOfMeasurement = new ShipUnitOfMeasurementType { Code = " CM" };
+                nowaPaczka.Dimensions.UnitOfMeasurement = new ShipUnitOfMeasurementType { Code = "CM" };
                 nowaPaczka.Dimensions.Length = podpaczka.Dlugosc.ToString();
                 nowaPaczka.Dimensions.Height = podpaczka.Wysokosc.ToString();
                 nowaPaczka.Dimensions.Width = podpaczka.Szerokosc.ToString();
