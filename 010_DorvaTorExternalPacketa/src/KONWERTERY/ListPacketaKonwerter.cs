@@ -112,7 +112,7 @@ namespace DorvaTor.External.Packeta.KONWERTERY
                 if (metoda.isFoodBook()) tow.Add(Atrybut("isFoodBook", t.CzyKsiazkaLubJedzenie));
                 if (metoda.isVoc()) tow.Add(Atrybut("isVoc", t.CzyZwiazekLotny));
                 if (metoda.productEan()) tow.Add(Atrybut("productEan", t.Ean));
-                if (metoda.productName()) tow.Add(Atrybut("productName", t.Liczba));
+                if (metoda.productName()) tow.Add(Atrybut("productName", t.Nazwa));
                 if (metoda.unitsCount()) tow.Add(Atrybut("unitsCount", t.Liczba));
                 if (metoda.value()) tow.Add(Atrybut("value", t.Wartosc));
                 if (metoda.valueEur()) tow.Add(Atrybut("valueEur", t.WartoscEUR));
