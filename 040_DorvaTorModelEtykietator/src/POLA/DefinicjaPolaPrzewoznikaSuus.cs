@@ -15,7 +15,7 @@ namespace DorvaTor.Model.Etykietator.POLA
     {
         public static List<DefinicjaPolaPrzewoznika> Get()
         {
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.SUUS;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.Suus;
 
             // Enum-backed fields get their allowed values from the names listed by GetListString,
             // so adding or renaming an enum member changes what the field accepts.

@@ -57,10 +57,10 @@ namespace DorvaTor.Model.Etykietator.POLA
             definicje.AddRange(DefinicjePolaPrzewoznikaSchenker.Get());
             // UPS and GLS DE take the method as an argument, and only this single method is
             // registered here. Another UPS or GLS DE method needs its own call.
-            definicje.AddRange(DefinicjePolPrzewoznikaUps.Get(MetodaEksportuEnum.UpsRest_Label));
+            definicje.AddRange(DefinicjePolPrzewoznikaUps.Get(MetodaEksportuEnum.Ups));
             // GLS DE fields are added for the UTT method only, even though the helper can build
             // them for any method.
-            definicje.AddRange(GetPolaGlsDe(MetodaEksportuEnum.GlsDe_UTT));
+            definicje.AddRange(GetPolaGlsDe(MetodaEksportuEnum.GlsDe));
             definicje.AddRange(GetPolaPharmalink());
             definicje.AddRange(DefinicjePolOlzaLogistic.Get());
 
@@ -74,7 +74,7 @@ namespace DorvaTor.Model.Etykietator.POLA
         /// </summary>
         private static IEnumerable<DefinicjaPolaPrzewoznika> GetPolaPharmalink()
         {
-            var metoda = MetodaEksportuEnum.Pharmalink_API_V2;
+            var metoda = MetodaEksportuEnum.Pharmalink;
             // Fields at shipment level use GetTekst, GetEnum and similar, while the parcel type
             // uses GetPaczkiEnum. That factory choice decides whether a value is entered once per
             // shipment or per parcel.
@@ -161,9 +161,9 @@ namespace DorvaTor.Model.Etykietator.POLA
         private static List<DefinicjaPolaPrzewoznika> GetPacketa()
         {
             var listaDefinicji = new List<DefinicjaPolaPrzewoznika>();
-            // Only methods of this interface that are available to the Dispatch source get fields,
-            // so a method registered for other sources alone produces nothing here.
-            foreach (var metoda in MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.Packeta).Where(x => x.DostepneDla.Contains(Zrodlo.Dispatch)))
+            // Every method of this interface gets fields; the catalogue offers each method to every
+            // source.
+            foreach (var metoda in MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.Packetery))
             {
                 var defieincja = GetPacketa(metoda.Metoda);
                 listaDefinicji.AddRange(defieincja);
@@ -185,14 +185,14 @@ namespace DorvaTor.Model.Etykietator.POLA
         {
             List<DefinicjaPolaPrzewoznika> definicje = new List<DefinicjaPolaPrzewoznika>();
             // The eMAG method has its own field set, and the generic Czech Logistic fields are not
-            // added for it. Every other Dispatch method of the interface gets the generic set, so
+            // added for it. Every other method of the interface gets the generic set, so
             // one call can add the same field IDs several times, once per method.
-            foreach (var metoda in MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.CzechLogistic).Where(x => x.DostepneDla.Contains(Zrodlo.Dispatch)))
+            foreach (var metoda in MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.CzechLogistic))
             {
                 // An equality test on the enum value, so only this exact method takes the eMAG
                 // branch. A new eMAG-like method would fall into the generic branch unless it is
                 // added here.
-                if (metoda.Metoda == MetodaEksportuEnum.CzechLogistic_API_EMAG)
+                if (metoda.Metoda == MetodaEksportuEnum.CzechLogisticEMag)
                 {
                     definicje.AddRange(GetCzechLogisticEMag());
                 }
@@ -224,7 +224,7 @@ namespace DorvaTor.Model.Etykietator.POLA
         /// </summary>
         private static List<DefinicjaPolaPrzewoznika> GetCzechLogisticEMag()
         {
-            var metoda = MetodaEksportuEnum.CzechLogistic_API_EMAG;
+            var metoda = MetodaEksportuEnum.CzechLogisticEMag;
             return new List<DefinicjaPolaPrzewoznika>()
             {
                 DefinicjaPolaPrzewoznikaFactory.GetTekst(IdPolaPrzewoznika.CzechLogisticEMagIdZamowienia, metoda),
@@ -242,20 +242,20 @@ namespace DorvaTor.Model.Etykietator.POLA
             return new List<DefinicjaPolaPrzewoznika>()
             {
                 #region
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsNumerReferencyjny, MetodaEksportuEnum.GLS_SOAP_V3, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsUwagi, MetodaEksportuEnum.GLS_SOAP_V3, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsMpk, MetodaEksportuEnum.GLS_SOAP_V3, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsDoreczenieDo10, MetodaEksportuEnum.GLS_SOAP_V3, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsDoreczenieDo12, MetodaEksportuEnum.GLS_SOAP_V3, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsDostawaWSobote, MetodaEksportuEnum.GLS_SOAP_V3, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsPlaciOdbiorca, MetodaEksportuEnum.GLS_SOAP_V3, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsZwrotDokumentow, MetodaEksportuEnum.GLS_SOAP_V3, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsPotwierdzenieDostawy, MetodaEksportuEnum.GLS_SOAP_V3, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsExchange, MetodaEksportuEnum.GLS_SOAP_V3, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsPickAndReturn, MetodaEksportuEnum.GLS_SOAP_V3, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsOdbiorWlasny, MetodaEksportuEnum.GLS_SOAP_V3, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsZwrotWParcelShop, MetodaEksportuEnum.GLS_SOAP_V3, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsPaczkaReferencja, MetodaEksportuEnum.GLS_SOAP_V3, null, null, RodzajTabeliEtykietatora.Podpaczki)
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsNumerReferencyjny, MetodaEksportuEnum.Gls, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsUwagi, MetodaEksportuEnum.Gls, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsMpk, MetodaEksportuEnum.Gls, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsDoreczenieDo10, MetodaEksportuEnum.Gls, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsDoreczenieDo12, MetodaEksportuEnum.Gls, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsDostawaWSobote, MetodaEksportuEnum.Gls, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsPlaciOdbiorca, MetodaEksportuEnum.Gls, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsZwrotDokumentow, MetodaEksportuEnum.Gls, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsPotwierdzenieDostawy, MetodaEksportuEnum.Gls, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsExchange, MetodaEksportuEnum.Gls, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsPickAndReturn, MetodaEksportuEnum.Gls, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsOdbiorWlasny, MetodaEksportuEnum.Gls, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsZwrotWParcelShop, MetodaEksportuEnum.Gls, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.GlsPaczkaReferencja, MetodaEksportuEnum.Gls, null, null, RodzajTabeliEtykietatora.Podpaczki)
                 #endregion
             };
         }
@@ -264,10 +264,10 @@ namespace DorvaTor.Model.Etykietator.POLA
         {
             // Materialised with ToList because it is enumerated twice, once by Any and once by the
             // loop.
-            List<MetodaEksportu> metody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.GlsHu).Where(x => x.DostepneDla.Contains(Zrodlo.Dispatch)).ToList();
+            List<MetodaEksportu> metody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.GlsHuMyGls).ToList();
 
-            // An empty list, never null, is returned when no GLS HU method is available for
-            // Dispatch. Callers can AddRange the result directly.
+            // An empty list, never null, is returned when the catalogue has no GLS HU method.
+            // Callers can AddRange the result directly.
             if (!metody.Any())
             {
                 return new List<DefinicjaPolaPrzewoznika>();
@@ -350,20 +350,20 @@ namespace DorvaTor.Model.Etykietator.POLA
             return new List<DefinicjaPolaPrzewoznika>()
             {
                 #region
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdNumerReferencyjny1, MetodaEksportuEnum.DPD_WebService, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdNumerReferencyjny2, MetodaEksportuEnum.DPD_WebService, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdNumerReferencyjny3, MetodaEksportuEnum.DPD_WebService, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdOdbiorWlasny, MetodaEksportuEnum.DPD_WebService, EnumExtension.GetListString<Model.PRZEWOZNIK.DPD.ENUMS.OdbiorWlasny>()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdDoRakWlasnych, MetodaEksportuEnum.DPD_WebService, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdZwrotDokumentow, MetodaEksportuEnum.DPD_WebService, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdDorDoOsobyFizycznej, MetodaEksportuEnum.DPD_WebService, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdPaczkaDox, MetodaEksportuEnum.DPD_WebService, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdWniesienie, MetodaEksportuEnum.DPD_WebService, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdDorWSobote, MetodaEksportuEnum.DPD_WebService, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdPrzesylkaZwrotna, MetodaEksportuEnum.DPD_WebService, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdZastrzDoreczenia, MetodaEksportuEnum.DPD_WebService, EnumExtension.GetListString<Model.PRZEWOZNIK.DPD.ENUMS.ZastrzDoreczeniaDpdEnum>()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdPaczkaOpisZawartosci, MetodaEksportuEnum.DPD_WebService, null, "Paczka - opis zawartości", RodzajTabeliEtykietatora.Podpaczki),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdPaczkaDaneKlienta, MetodaEksportuEnum.DPD_WebService, null, "Paczka - dane klienta", RodzajTabeliEtykietatora.Podpaczki)
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdNumerReferencyjny1, MetodaEksportuEnum.DPD, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdNumerReferencyjny2, MetodaEksportuEnum.DPD, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdNumerReferencyjny3, MetodaEksportuEnum.DPD, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdOdbiorWlasny, MetodaEksportuEnum.DPD, EnumExtension.GetListString<Model.PRZEWOZNIK.DPD.ENUMS.OdbiorWlasny>()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdDoRakWlasnych, MetodaEksportuEnum.DPD, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdZwrotDokumentow, MetodaEksportuEnum.DPD, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdDorDoOsobyFizycznej, MetodaEksportuEnum.DPD, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdPaczkaDox, MetodaEksportuEnum.DPD, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdWniesienie, MetodaEksportuEnum.DPD, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdDorWSobote, MetodaEksportuEnum.DPD, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdPrzesylkaZwrotna, MetodaEksportuEnum.DPD, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdZastrzDoreczenia, MetodaEksportuEnum.DPD, EnumExtension.GetListString<Model.PRZEWOZNIK.DPD.ENUMS.ZastrzDoreczeniaDpdEnum>()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdPaczkaOpisZawartosci, MetodaEksportuEnum.DPD, null, "Paczka - opis zawartości", RodzajTabeliEtykietatora.Podpaczki),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.DpdPaczkaDaneKlienta, MetodaEksportuEnum.DPD, null, "Paczka - dane klienta", RodzajTabeliEtykietatora.Podpaczki)
                 #endregion
             };
         }
@@ -377,15 +377,15 @@ namespace DorvaTor.Model.Etykietator.POLA
             return new List<DefinicjaPolaPrzewoznika>()
             {
                 #region
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.EurohermesDhlTypOdbiorcy, MetodaEksportuEnum.Eurohermes_DHL_API, new List<string>
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.EurohermesDhlTypOdbiorcy, MetodaEksportuEnum.EurohermesDhl, new List<string>
                 {
-                    (Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypKontrahentaEurohermes.Prywatny).ToString(),
+                    (Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypKontrahentaEurohermes.Osoba).ToString(),
                     (Model.PRZEWOZNIK.EUROHERMES.ENUMS.TypKontrahentaEurohermes.Firma).ToString()
                 }),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.EurohermesDhlOpis, MetodaEksportuEnum.Eurohermes_DHL_API, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.EurohermesDhlUwagiDoDoreczenia, MetodaEksportuEnum.Eurohermes_DHL_API, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.EurohermesDhlReferencja, MetodaEksportuEnum.Eurohermes_DHL_API, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.EurohermesDhlOdrzucajBlednyAdres, MetodaEksportuEnum.Eurohermes_DHL_API, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.EurohermesDhlOpis, MetodaEksportuEnum.EurohermesDhl, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.EurohermesDhlUwagiDoDoreczenia, MetodaEksportuEnum.EurohermesDhl, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.EurohermesDhlReferencja, MetodaEksportuEnum.EurohermesDhl, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.EurohermesDhlOdrzucajBlednyAdres, MetodaEksportuEnum.EurohermesDhl, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
                 #endregion
             };
         }
@@ -395,12 +395,12 @@ namespace DorvaTor.Model.Etykietator.POLA
             return new List<DefinicjaPolaPrzewoznika>()
             {
                 #region
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaWartosc, MetodaEksportuEnum.PocztaPolska_Biznesowa, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruId, MetodaEksportuEnum.PocztaPolska_Biznesowa, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruNazwa, MetodaEksportuEnum.PocztaPolska_Biznesowa, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruKodPocztowy, MetodaEksportuEnum.PocztaPolska_Biznesowa, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruMiasto, MetodaEksportuEnum.PocztaPolska_Biznesowa, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruUlica, MetodaEksportuEnum.PocztaPolska_Biznesowa, null)
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaWartosc, MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruId, MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruNazwa, MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruKodPocztowy, MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruMiasto, MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruUlica, MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, null)
                 #endregion
             };
         }
@@ -415,31 +415,31 @@ namespace DorvaTor.Model.Etykietator.POLA
             return new List<DefinicjaPolaPrzewoznika>()
             {
                 #region
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PotwierdzenieOdbioruLiczba, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PotwierdzenieOdbioruPrzekazanie, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, EnumExtension.GetListString<SposobPrzekazaniaPotwierdzeniaOdbioruValrovia2021Enum>()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021Wartosc, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021ZwrotDokumentow, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, EnumExtension.GetListString<ZwrotDokumentowValrovia2021Enum>()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021ZwrotDokumentowIdAdresu, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021RodzajEpo, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, EnumExtension.GetListString<RodzajeEpoPoczty>()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021OdbiorWSobote, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021ZawartoscSpecjalna, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, EnumExtension.GetListString<ZawartoscSpecjalnaEnum>()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021ZawartoscInna, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021SprawdzenieZawartosci, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021DoRakWlasnych, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021Koperta, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021GodzinaDoreczenia, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, EnumExtension.GetListString<GodzinaDoreczeniaValrovia2021Enum>()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021DoreczenieWWybranymDniu, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021DataDoreczenia, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, DefinicjaPolaPrzewoznika.GetDozwoloneDateTime()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021IdPunktuNadania, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruId, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruNazwa, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruKodPocztowy, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruMiasto, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruUlica, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaUbezpieczenie, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, RodzajTabeliEtykietatora.Podpaczki),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaWartosc, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, RodzajTabeliEtykietatora.Podpaczki),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaOstroznie, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, DefinicjaPolaPrzewoznika.GetDozwoloneBool(), EnumExtension.GetOpis(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaOstroznie), RodzajTabeliEtykietatora.Podpaczki),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaPonadgabaryt, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier_21, DefinicjaPolaPrzewoznika.GetDozwoloneBool(), EnumExtension.GetOpis(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaPonadgabaryt), RodzajTabeliEtykietatora.Podpaczki)
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PotwierdzenieOdbioruLiczba, MetodaEksportuEnum.PocztaValroviaKurier2021, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PotwierdzenieOdbioruPrzekazanie, MetodaEksportuEnum.PocztaValroviaKurier2021, EnumExtension.GetListString<SposobPrzekazaniaPotwierdzeniaOdbioruValrovia2021Enum>()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021Wartosc, MetodaEksportuEnum.PocztaValroviaKurier2021, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021ZwrotDokumentow, MetodaEksportuEnum.PocztaValroviaKurier2021, EnumExtension.GetListString<ZwrotDokumentowValrovia2021Enum>()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021ZwrotDokumentowIdAdresu, MetodaEksportuEnum.PocztaValroviaKurier2021, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021RodzajEpo, MetodaEksportuEnum.PocztaValroviaKurier2021, EnumExtension.GetListString<RodzajeEpoPoczty>()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021OdbiorWSobote, MetodaEksportuEnum.PocztaValroviaKurier2021, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021ZawartoscSpecjalna, MetodaEksportuEnum.PocztaValroviaKurier2021, EnumExtension.GetListString<ZawartoscSpecjalnaEnum>()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021ZawartoscInna, MetodaEksportuEnum.PocztaValroviaKurier2021, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021SprawdzenieZawartosci, MetodaEksportuEnum.PocztaValroviaKurier2021, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021DoRakWlasnych, MetodaEksportuEnum.PocztaValroviaKurier2021, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021Koperta, MetodaEksportuEnum.PocztaValroviaKurier2021, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021GodzinaDoreczenia, MetodaEksportuEnum.PocztaValroviaKurier2021, EnumExtension.GetListString<GodzinaDoreczeniaValrovia2021Enum>()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021DoreczenieWWybranymDniu, MetodaEksportuEnum.PocztaValroviaKurier2021, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021DataDoreczenia, MetodaEksportuEnum.PocztaValroviaKurier2021, DefinicjaPolaPrzewoznika.GetDozwoloneDateTime()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021IdPunktuNadania, MetodaEksportuEnum.PocztaValroviaKurier2021, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruId, MetodaEksportuEnum.PocztaValroviaKurier2021, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruNazwa, MetodaEksportuEnum.PocztaValroviaKurier2021, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruKodPocztowy, MetodaEksportuEnum.PocztaValroviaKurier2021, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruMiasto, MetodaEksportuEnum.PocztaValroviaKurier2021, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruUlica, MetodaEksportuEnum.PocztaValroviaKurier2021, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaUbezpieczenie, MetodaEksportuEnum.PocztaValroviaKurier2021, RodzajTabeliEtykietatora.Podpaczki),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaWartosc, MetodaEksportuEnum.PocztaValroviaKurier2021, RodzajTabeliEtykietatora.Podpaczki),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaOstroznie, MetodaEksportuEnum.PocztaValroviaKurier2021, DefinicjaPolaPrzewoznika.GetDozwoloneBool(), EnumExtension.GetOpis(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaOstroznie), RodzajTabeliEtykietatora.Podpaczki),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaPonadgabaryt, MetodaEksportuEnum.PocztaValroviaKurier2021, DefinicjaPolaPrzewoznika.GetDozwoloneBool(), EnumExtension.GetOpis(IdPolaPrzewoznika.PocztaValroviaKurier2021PaczkaPonadgabaryt), RodzajTabeliEtykietatora.Podpaczki)
                 #endregion
             };
         }
@@ -453,15 +453,15 @@ namespace DorvaTor.Model.Etykietator.POLA
             return new List<DefinicjaPolaPrzewoznika>()
             {
                 #region
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaOpis, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaWartosc, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaRodzaj, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier, EnumExtension.GetListString<TerminKurierskaType>()),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaZawartosc, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruId, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruNazwa, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruKodPocztowy, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruMiasto, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruUlica, MetodaEksportuEnum.PocztaPolska_Valrovia_Kurier, null)
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaOpis, MetodaEksportuEnum.PocztaValrovia, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaWartosc, MetodaEksportuEnum.PocztaValrovia, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaRodzaj, MetodaEksportuEnum.PocztaValrovia, EnumExtension.GetListString<TerminKurierskaType>()),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaZawartosc, MetodaEksportuEnum.PocztaValrovia, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruId, MetodaEksportuEnum.PocztaValrovia, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruNazwa, MetodaEksportuEnum.PocztaValrovia, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruKodPocztowy, MetodaEksportuEnum.PocztaValrovia, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruMiasto, MetodaEksportuEnum.PocztaValrovia, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruUlica, MetodaEksportuEnum.PocztaValrovia, null)
                 #endregion
             };
         }
@@ -477,7 +477,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'PaczkomatySymbolPaczkomatu'
             var metoda1 = new DefinicjaPolaPrzewoznika();
-            metoda1.Metoda = MetodaEksportuEnum.Paczkomaty_API;
+            metoda1.Metoda = MetodaEksportuEnum.Paczkomaty;
             metoda1.Pole = IdPolaPrzewoznika.PaczkomatySymbolPaczkomatu;
             // The name is read from the enum description of the field ID, so it follows any change
             // to that description.
@@ -500,7 +500,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'PaczkaWRuchNumerZewnetrzny'
             var metoda1 = new DefinicjaPolaPrzewoznika();
-            metoda1.Metoda = MetodaEksportuEnum.PaczkaWRuchSoap;
+            metoda1.Metoda = MetodaEksportuEnum.PaczkaWRuch;
             metoda1.Pole = IdPolaPrzewoznika.PaczkaWRuchNumerZewnetrzny;
             metoda1.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.PaczkaWRuchNumerZewnetrzny);
             metoda1.Opis = "Numer zewnętrzny przesyłki";
@@ -509,7 +509,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'PaczkaWRuchKodPoper'
             var metoda2 = new DefinicjaPolaPrzewoznika();
-            metoda2.Metoda = MetodaEksportuEnum.PaczkaWRuchSoap;
+            metoda2.Metoda = MetodaEksportuEnum.PaczkaWRuch;
             metoda2.Pole = IdPolaPrzewoznika.PaczkaWRuchKodPoper;
             metoda2.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.PaczkaWRuchKodPoper);
             metoda2.Opis = "Kod placówki do której ma być doręczona przesyłka";
@@ -518,7 +518,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'PaczkaWRuchTytulPrzelewu'
             var metoda3 = new DefinicjaPolaPrzewoznika();
-            metoda3.Metoda = MetodaEksportuEnum.PaczkaWRuchSoap;
+            metoda3.Metoda = MetodaEksportuEnum.PaczkaWRuch;
             metoda3.Pole = IdPolaPrzewoznika.PaczkaWRuchTytulPrzelewu;
             metoda3.Nazwa = EnumExtension.GetOpis(metoda3.Pole);
             metoda3.Opis = "Tutuł przelewu ze zwrotem pobrania";
@@ -527,7 +527,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'PaczkaWRuchTypPrzesylki'
             var metoda4 = new DefinicjaPolaPrzewoznika();
-            metoda4.Metoda = MetodaEksportuEnum.PaczkaWRuchSoap;
+            metoda4.Metoda = MetodaEksportuEnum.PaczkaWRuch;
             metoda4.Pole = IdPolaPrzewoznika.PaczkaWRuchTypPrzesylki;
             metoda4.Nazwa = EnumExtension.GetOpis(metoda4.Pole);
             metoda4.Opis = "Typ przesyłki";
@@ -550,28 +550,28 @@ namespace DorvaTor.Model.Etykietator.POLA
             {
                 #region  nagłowek zlecenia
 
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticWartosc, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Deklarowana wartość całej przesyłki"),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticWartoscWaluta, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Waluta deklarowanej wartości całej przesyłki"),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticIdOddzialu, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Identyfikator oddziału do którego ma być dostarczona przesyłka"),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticRefOddzialu, MetodaEksportuEnum.SkyLogistic_Crawler, null),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticIdRegionu, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Identyfikator regionu do którego ma być dostarczona przesyłka"),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTypDostawy, MetodaEksportuEnum.SkyLogistic_Crawler, EnumExtension.GetListString<TypDostawySkyLogistic>(), "Typ dostawy"),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticUwagi, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Uwagi do przesyłki"),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticNumerReferencyjny, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Numer referencyjny (np. faktury)"),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticLacznaWaga, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Łączna waga przesyłki w [kg]"),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticLacznaIlosc, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Łączna ilość pozycji w przesyłce"),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticWartosc, MetodaEksportuEnum.SkyLogistic, null, "Deklarowana wartość całej przesyłki"),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticWartoscWaluta, MetodaEksportuEnum.SkyLogistic, null, "Waluta deklarowanej wartości całej przesyłki"),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticIdOddzialu, MetodaEksportuEnum.SkyLogistic, null, "Identyfikator oddziału do którego ma być dostarczona przesyłka"),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticRefOddzialu, MetodaEksportuEnum.SkyLogistic, null),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticIdRegionu, MetodaEksportuEnum.SkyLogistic, null, "Identyfikator regionu do którego ma być dostarczona przesyłka"),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTypDostawy, MetodaEksportuEnum.SkyLogistic, EnumExtension.GetListString<TypDostawySkyLogistic>(), "Typ dostawy"),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticUwagi, MetodaEksportuEnum.SkyLogistic, null, "Uwagi do przesyłki"),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticNumerReferencyjny, MetodaEksportuEnum.SkyLogistic, null, "Numer referencyjny (np. faktury)"),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticLacznaWaga, MetodaEksportuEnum.SkyLogistic, null, "Łączna waga przesyłki w [kg]"),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticLacznaIlosc, MetodaEksportuEnum.SkyLogistic, null, "Łączna ilość pozycji w przesyłce"),
 
                 #region  lista towarów
 
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarKodCelny, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Kod celny dla danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarUwagi, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Uwagi dla danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarPobranie, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Kwota pobrania dla danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarPobranieWaluta, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Waluta pobrania dla danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarWartosc, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Wartość danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarWartoscWaluta, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Waluta wartość danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarKursWartosc, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Kurs wartości danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarKursPobranie, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Kurs pobrania danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
-                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarKursEuro, MetodaEksportuEnum.SkyLogistic_Crawler, null, "Kurs EURO dla danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarKodCelny, MetodaEksportuEnum.SkyLogistic, null, "Kod celny dla danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarUwagi, MetodaEksportuEnum.SkyLogistic, null, "Uwagi dla danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarPobranie, MetodaEksportuEnum.SkyLogistic, null, "Kwota pobrania dla danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarPobranieWaluta, MetodaEksportuEnum.SkyLogistic, null, "Waluta pobrania dla danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarWartosc, MetodaEksportuEnum.SkyLogistic, null, "Wartość danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarWartoscWaluta, MetodaEksportuEnum.SkyLogistic, null, "Waluta wartość danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarKursWartosc, MetodaEksportuEnum.SkyLogistic, null, "Kurs wartości danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarKursPobranie, MetodaEksportuEnum.SkyLogistic, null, "Kurs pobrania danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
+                new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SkyLogisticTowarKursEuro, MetodaEksportuEnum.SkyLogistic, null, "Kurs EURO dla danej pozycji towarowej", RodzajTabeliEtykietatora.Towary),
 
                 #endregion
             #endregion
@@ -582,7 +582,7 @@ namespace DorvaTor.Model.Etykietator.POLA
             // The list is materialised once, so the singleton's methods are enumerated a single
             // time even though the loop below builds a full field set per method. With no matching
             // methods the result is an empty list, not null.
-            var metody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.PostInt).Where(x => x.DostepneDla.Contains(Zrodlo.Dispatch)).ToList();
+            var metody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.PostInternational).ToList();
             var polaNowe = new List<DefinicjaPolaPrzewoznika>();
 
             foreach (var metoda in metody)
@@ -600,7 +600,7 @@ namespace DorvaTor.Model.Etykietator.POLA
             // accepted, and anything else throws ArgumentException instead of producing fields
             // labelled with a foreign method. The public overload filters by this interface, so it
             // never triggers this.
-            if (metoda.Interfejs != InterfejsPrzewoznika.PostInt)
+            if (metoda.Interfejs != InterfejsPrzewoznika.PostInternational)
             {
                 throw new System.ArgumentException("Podana metoda nie jest dla interfejsu Post International");
             }
@@ -801,7 +801,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroPoleconaIdSposobuDostawy'
             var metoda_IdSposobuDostawy = new DefinicjaPolaPrzewoznika();
-            metoda_IdSposobuDostawy.Metoda = MetodaEksportuEnum.AllegroPolecony;
+            metoda_IdSposobuDostawy.Metoda = MetodaEksportuEnum.AllegroPrzesylkaPolecona;
             metoda_IdSposobuDostawy.Pole = IdPolaPrzewoznika.AllegroPoleconaIdSposobuDostawy;
             metoda_IdSposobuDostawy.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroPoleconaIdSposobuDostawy);
             metoda_IdSposobuDostawy.Opis = "Id sposobu dostawy z Allegro";
@@ -810,7 +810,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroPoleconaIdSprzedajacego'
             var metoda_IdSprzedajacego = new DefinicjaPolaPrzewoznika();
-            metoda_IdSprzedajacego.Metoda = MetodaEksportuEnum.AllegroPolecony;
+            metoda_IdSprzedajacego.Metoda = MetodaEksportuEnum.AllegroPrzesylkaPolecona;
             metoda_IdSprzedajacego.Pole = IdPolaPrzewoznika.AllegroPoleconaIdSprzedajacego;
             metoda_IdSprzedajacego.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroPoleconaIdSprzedajacego);
             metoda_IdSprzedajacego.Opis = "Id sprzedawcy na Allegro";
@@ -821,7 +821,7 @@ namespace DorvaTor.Model.Etykietator.POLA
             // The variable name comes from the Valrovia 48 block, but the field and method assigned
             // here are the registered-letter ones; the name has no effect on the entry.
             var metoda_AllegroValroviaKurier48IdTransakcji = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroValroviaKurier48IdTransakcji.Metoda = MetodaEksportuEnum.AllegroPolecony;
+            metoda_AllegroValroviaKurier48IdTransakcji.Metoda = MetodaEksportuEnum.AllegroPrzesylkaPolecona;
             metoda_AllegroValroviaKurier48IdTransakcji.Pole = IdPolaPrzewoznika.AllegroPoleconaIdTransakcji;
             metoda_AllegroValroviaKurier48IdTransakcji.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroPoleconaIdTransakcji);
             metoda_AllegroValroviaKurier48IdTransakcji.Opis = "Id transakcji na Allegro";
@@ -829,12 +829,12 @@ namespace DorvaTor.Model.Etykietator.POLA
             #endregion
 
             #region Pole 'AllegroPoleconaKanalAllegro'            
-            lista.Add(new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.AllegroPoleconaKanalAllegro, MetodaEksportuEnum.AllegroPolecony, EnumExtension.GetListString<RelatedToAllegroChannelType>()));
+            lista.Add(new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.AllegroPoleconaKanalAllegro, MetodaEksportuEnum.AllegroPrzesylkaPolecona, EnumExtension.GetListString<RelatedToAllegroChannelType>()));
             #endregion
 
             #region Pole 'AllegroPoleconaPosteRestante'
             var metoda_AllegroPoleconaPosteRestante = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroPoleconaPosteRestante.Metoda = MetodaEksportuEnum.AllegroPolecony;
+            metoda_AllegroPoleconaPosteRestante.Metoda = MetodaEksportuEnum.AllegroPrzesylkaPolecona;
             metoda_AllegroPoleconaPosteRestante.Pole = IdPolaPrzewoznika.AllegroPoleconaPosteRestante;
             metoda_AllegroPoleconaPosteRestante.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroPoleconaPosteRestante);
             metoda_AllegroPoleconaPosteRestante.Opis = "Poste Restante";
@@ -856,7 +856,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroOdbiorWPunkcieIdSposobuDostawy'
             var metoda_IdSposobuDostawy = new DefinicjaPolaPrzewoznika();
-            metoda_IdSposobuDostawy.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_IdSposobuDostawy.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_IdSposobuDostawy.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkcieIdSposobuDostawy;
             metoda_IdSposobuDostawy.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkcieIdSposobuDostawy);
             metoda_IdSposobuDostawy.Opis = "Id sposobu dostawy z Allegro";
@@ -865,7 +865,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroOdbiorWPunkcieIdSprzedajacego'
             var metoda_IdSprzedajacego = new DefinicjaPolaPrzewoznika();
-            metoda_IdSprzedajacego.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_IdSprzedajacego.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_IdSprzedajacego.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkcieIdSprzedajacego;
             metoda_IdSprzedajacego.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkcieIdSprzedajacego);
             metoda_IdSprzedajacego.Opis = "Id sprzedawcy na Allegro";
@@ -876,7 +876,7 @@ namespace DorvaTor.Model.Etykietator.POLA
             // The variable name is reused from the Valrovia 48 block. Only the assigned field ID
             // and method determine the entry.
             var metoda_AllegroValroviaKurier48IdTransakcji = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroValroviaKurier48IdTransakcji.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_AllegroValroviaKurier48IdTransakcji.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_AllegroValroviaKurier48IdTransakcji.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkcieIdTransakcji;
             metoda_AllegroValroviaKurier48IdTransakcji.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkcieIdTransakcji);
             metoda_AllegroValroviaKurier48IdTransakcji.Opis = "Id transakcji na Allegro";
@@ -884,12 +884,12 @@ namespace DorvaTor.Model.Etykietator.POLA
             #endregion
 
             #region Pole 'AllegroOdbiorWPunkcieKanalAllegro'            
-            lista.Add(new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.AllegroOdbiorWPunkcieKanalAllegro, MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie, EnumExtension.GetListString<RelatedToAllegroChannelType>()));
+            lista.Add(new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.AllegroOdbiorWPunkcieKanalAllegro, MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie, EnumExtension.GetListString<RelatedToAllegroChannelType>()));
             #endregion
 
             #region Pole 'AllegroOdbiorWPunkcieWartoscPrzesylki'
             var metoda_AllegroOdbiorWPunkcieWartoscPrzesylki = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroOdbiorWPunkcieWartoscPrzesylki.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_AllegroOdbiorWPunkcieWartoscPrzesylki.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_AllegroOdbiorWPunkcieWartoscPrzesylki.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkcieWartoscPrzesylki;
             metoda_AllegroOdbiorWPunkcieWartoscPrzesylki.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkcieWartoscPrzesylki);
             metoda_AllegroOdbiorWPunkcieWartoscPrzesylki.Opis = "Wartość przesyłki";
@@ -898,7 +898,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroOdbiorWPunkciePunktOdbioruId'
             var metoda_AllegroOdbiorWPunkciePunktOdbioruId = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroOdbiorWPunkciePunktOdbioruId.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_AllegroOdbiorWPunkciePunktOdbioruId.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_AllegroOdbiorWPunkciePunktOdbioruId.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruId;
             metoda_AllegroOdbiorWPunkciePunktOdbioruId.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruId);
             metoda_AllegroOdbiorWPunkciePunktOdbioruId.Opis = "Punkt odbioru - ID";
@@ -907,7 +907,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroOdbiorWPunkciePunktOdbioruNazwa'
             var metoda_AllegroOdbiorWPunkciePunktOdbioruNazwa = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroOdbiorWPunkciePunktOdbioruNazwa.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_AllegroOdbiorWPunkciePunktOdbioruNazwa.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_AllegroOdbiorWPunkciePunktOdbioruNazwa.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruNazwa;
             metoda_AllegroOdbiorWPunkciePunktOdbioruNazwa.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruNazwa);
             metoda_AllegroOdbiorWPunkciePunktOdbioruNazwa.Opis = "Punkt odbioru - nazwa";
@@ -916,7 +916,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroOdbiorWPunkciePunktOdbioruKodPocztowy'
             var metoda_AllegroOdbiorWPunkciePunktOdbioruKodPocztowy = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroOdbiorWPunkciePunktOdbioruKodPocztowy.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_AllegroOdbiorWPunkciePunktOdbioruKodPocztowy.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_AllegroOdbiorWPunkciePunktOdbioruKodPocztowy.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruKodPocztowy;
             metoda_AllegroOdbiorWPunkciePunktOdbioruKodPocztowy.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruKodPocztowy);
             metoda_AllegroOdbiorWPunkciePunktOdbioruKodPocztowy.Opis = "Punkt odbioru - kod pocztowy";
@@ -925,7 +925,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroOdbiorWPunkciePunktOdbioruMiasto'
             var metoda_AllegroOdbiorWPunkciePunktOdbioruMiasto = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroOdbiorWPunkciePunktOdbioruMiasto.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_AllegroOdbiorWPunkciePunktOdbioruMiasto.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_AllegroOdbiorWPunkciePunktOdbioruMiasto.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruMiasto;
             metoda_AllegroOdbiorWPunkciePunktOdbioruMiasto.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruMiasto);
             metoda_AllegroOdbiorWPunkciePunktOdbioruMiasto.Opis = "Punkt odbioru - miasto";
@@ -934,7 +934,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroOdbiorWPunkciePunktOdbioruUlica'
             var metoda_AllegroOdbiorWPunkciePunktOdbioruUlica = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroOdbiorWPunkciePunktOdbioruUlica.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_AllegroOdbiorWPunkciePunktOdbioruUlica.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_AllegroOdbiorWPunkciePunktOdbioruUlica.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruUlica;
             metoda_AllegroOdbiorWPunkciePunktOdbioruUlica.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruUlica);
             metoda_AllegroOdbiorWPunkciePunktOdbioruUlica.Opis = "Punkt odbioru - ulica";
@@ -942,7 +942,7 @@ namespace DorvaTor.Model.Etykietator.POLA
             #endregion
             #region Pole 'AllegroOdbiorWPunkcieGabaryt'
             var metoda_AllegroOdbiorWPunkcieGabaryt = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroOdbiorWPunkcieGabaryt.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_AllegroOdbiorWPunkcieGabaryt.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_AllegroOdbiorWPunkcieGabaryt.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkcieGabaryt;
             metoda_AllegroOdbiorWPunkcieGabaryt.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkcieGabaryt);
             metoda_AllegroOdbiorWPunkcieGabaryt.Opis = "Gabaryt";
@@ -952,7 +952,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroOdbiorWPunkcieOstroznie'
             var metoda_AllegroOdbiorWPunkcieOstroznie = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroOdbiorWPunkcieOstroznie.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_AllegroOdbiorWPunkcieOstroznie.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_AllegroOdbiorWPunkcieOstroznie.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkcieOstroznie;
             metoda_AllegroOdbiorWPunkcieOstroznie.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkcieOstroznie);
             metoda_AllegroOdbiorWPunkcieOstroznie.Opis = "Ostrożnie";
@@ -962,7 +962,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             #region Pole 'AllegroOdbiorWPunkcieUbezpieczenieRodzaj'
             var metoda_AllegroOdbiorWPunkcieUbezpieczenieRodzaj = new DefinicjaPolaPrzewoznika();
-            metoda_AllegroOdbiorWPunkcieUbezpieczenieRodzaj.Metoda = MetodaEksportuEnum.AllegroPocztaOdbiorWPunkcie;
+            metoda_AllegroOdbiorWPunkcieUbezpieczenieRodzaj.Metoda = MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             metoda_AllegroOdbiorWPunkcieUbezpieczenieRodzaj.Pole = IdPolaPrzewoznika.AllegroOdbiorWPunkcieUbezpieczenieRodzaj;
             metoda_AllegroOdbiorWPunkcieUbezpieczenieRodzaj.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.AllegroOdbiorWPunkcieUbezpieczenieRodzaj);
             metoda_AllegroOdbiorWPunkcieUbezpieczenieRodzaj.Opis = "Ubezpieczenie - rodzaj";

@@ -37,7 +37,7 @@ namespace DorvaTor.Model.Etykietator.POLA
           // The service field is limited to the courier services, turned into strings, so values
           // outside that set are not offered.
           dpp.Add(new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.InPostShipXKurierSerwis, metoda, UslugiInPostShipx.Kurierskie().Select(x=>x.ToString()).ToList(), IdPolaPrzewoznika.InPostShipXKurierSerwis.GetOpis()));
-          dpp.Add(new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.InPostShipXKurierReferencja, metoda, opis: IdPolaPrzewoznika.InPostShipXKurierReferencja.GetOpis()));
+          dpp.Add(new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.InPostShipXKurierReferencja, metoda, null, IdPolaPrzewoznika.InPostShipXKurierReferencja.GetOpis()));
           // These options take only the values from GetDozwoloneBool, so they act as yes/no
           // switches.
           dpp.Add(new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.InPostShipXKurierPaczkaNiestandard, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneBool(), IdPolaPrzewoznika.InPostShipXKurierPaczkaNiestandard.GetOpis()));

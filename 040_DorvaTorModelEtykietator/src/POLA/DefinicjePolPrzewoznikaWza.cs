@@ -10,16 +10,16 @@ using DorvaTor.Model.Etykietator.ENUMS;
 namespace DorvaTor.Model.Etykietator.POLA
 {
    /// <summary>
-   /// Field definitions for the WysylajWyzej interface, repeated once for each of its export
+   /// Field definitions for the WysylamZAllegro interface, repeated once for each of its export
    /// methods.
    /// </summary>
    public static class DefinicjePolPrzewoznikaWza
    {
       public static IEnumerable<DefinicjaPolaPrzewoznika> GetPola()
       {
-         // Only methods available for the PAKETYZACJA source are included; if none match, the
+         // Every method of the WysylamZAllegro interface is included; if there is none, the
          // result is an empty list.
-         var operacjuEkspotu = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.WysylajWyzej).Where(x => x.DostepneDla.Contains(Zrodlo.PAKETYZACJA));
+         var operacjuEkspotu = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.WysylamZAllegro);
          var listaWynikowa = new List<DefinicjaPolaPrzewoznika>();
          foreach (var operacja in operacjuEkspotu)
          {

@@ -32,8 +32,8 @@ namespace DorvaTor.Model.Etykietator.POLA
                             new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.FedExUwagi, MetodaEksportuEnum.FedEx),
                             new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.FedExPodpisNadawcy, MetodaEksportuEnum.FedEx),
 
-                            new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.FedExPaczkaNumerZewnetrzny, MetodaEksportuEnum.FedEx,owner:ENUMS.RodzajTabeliEtykietatora.Podpaczki, nazwaAlternatywna: "Numer zewnętrzny paczki"),
-                            new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.FedExPaczkaKsztalt, MetodaEksportuEnum.FedEx,DefinicjaPolaPrzewoznika.GetDozwoloneBool(),owner:ENUMS.RodzajTabeliEtykietatora.Podpaczki),
+                            new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.FedExPaczkaNumerZewnetrzny, MetodaEksportuEnum.FedEx, ENUMS.RodzajTabeliEtykietatora.Podpaczki) { Nazwa = "Numer zewnętrzny paczki" },
+                            new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.FedExPaczkaKsztalt, MetodaEksportuEnum.FedEx,DefinicjaPolaPrzewoznika.GetDozwoloneBool(), null, ENUMS.RodzajTabeliEtykietatora.Podpaczki),
 
                             new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.FedExDorDoRakWlasnych, MetodaEksportuEnum.FedEx, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
                             new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.FedExDorDoSieciHandlowej, MetodaEksportuEnum.FedEx, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),

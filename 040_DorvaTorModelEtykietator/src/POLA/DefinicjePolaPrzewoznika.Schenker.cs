@@ -1,8 +1,11 @@
 using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DorvaTor.Model.Etykietator.POLA
 {
@@ -13,24 +16,22 @@ namespace DorvaTor.Model.Etykietator.POLA
     {
         /// <summary>
         /// Builds a new list on every call, so callers may add to or reorder the result without
-        /// touching other callers. Every entry is tagged with the Schenker export method and
+        /// touching other callers. Every entry is tagged with one Schenker export method and
         /// nothing else. Some entries use the factory and some call the constructor directly, so a
         /// change to the factory defaults reaches only the factory-built fields.
         /// </summary>
         public static List< DefinicjaPolaPrzewoznika > Get()
         {
-            // Held in one local so that every field below is tagged with the same export method.
-            // Copying a line from another carrier's file therefore cannot leave it tagged with
-            // that carrier's method.
-            var metoda = MetodaEksportuEnum.Schenker;
+            // Each Schenker method of the catalogue (Parcel, System) gets the full field set.
+            return MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.Schenker).SelectMany(x => Get(x.Metoda)).ToList();
+        }
+
+        private static List< DefinicjaPolaPrzewoznika > Get(MetodaEksportuEnum metoda)
+        {
 
             List<DefinicjaPolaPrzewoznika> r = new List<DefinicjaPolaPrzewoznika>
                                                {
-                                                       DefinicjaPolaPrzewoznikaFactory.GetEnum(IdPolaPrzewoznika.SchenkerTypProduktu, metoda, new List < string >
-                                                                                                                                              {
-                                                                   nameof ( TypProduktuSchenker.SchenkerExpress ),
-                                                                   nameof ( TypProduktuSchenker.SchenkerLight )
-                                                                                                                                              }),
+                                                       DefinicjaPolaPrzewoznikaFactory.GetEnum(IdPolaPrzewoznika.SchenkerTypProduktu, metoda, EnumExtension.GetListString<TypProduktuSchenker>()),
 
                                                        new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.SchenkerDataOdbioru, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneDateTime()),
 

@@ -18,7 +18,7 @@ namespace DorvaTor.Model.Etykietator.POLA
         /// </summary>
         public static List<DefinicjaPolaPrzewoznika> Get()
         {
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.DHL24;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.Dhl24;
 
             List<DefinicjaPolaPrzewoznika> lista = new List<DefinicjaPolaPrzewoznika>();
 

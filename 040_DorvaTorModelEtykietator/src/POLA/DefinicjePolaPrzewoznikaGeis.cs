@@ -16,7 +16,7 @@ namespace DorvaTor.Model.Etykietator.POLA
         /// </summary>
         public static List<DefinicjaPolaPrzewoznika> Get()
         {
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.GEIS;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.Geis;
 
             return new List<DefinicjaPolaPrzewoznika>()
             {

@@ -17,7 +17,7 @@ namespace DorvaTor.Model.Etykietator.POLA
         /// </summary>
         public static List<DefinicjaPolaPrzewoznika> Get()
         {
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.PEKAES;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.Pekaes;
 
             return new List<DefinicjaPolaPrzewoznika>()
             {

@@ -4125,5 +4125,11 @@ namespace DorvaTor.Model.Etykietator.POLA
         OlzaLogisticNumerReferencyjny = 158012,
 
         #endregion
+
+        /// <summary>
+        /// Brak pola (komunikat, który nie dotyczy żadnego pola)
+        /// </summary>
+        [Description("Brak")]
+        Brak = 0
     }
 }

@@ -1,5 +1,4 @@
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.KLASYOGOLNE;
 
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using DorvaTor.Model.Etykietator.ENUMS;
-using DorvaTor.Model.UTILS;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.Model.Etykietator.POLA
 {
@@ -43,7 +43,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
       private String OdczytajWartoscTabeliGlownej(String wartosc)
       {
-         var identyfikatoryKolumn = StringUtils.OdczytajPasujaceDoWyrazenia(wartosc, IdentyfikatoryKolumm.WyrazenieGlowna);
+         var identyfikatoryKolumn = StringUtilsStd.OdczytajPasujaceDoWyrazenia(wartosc, IdentyfikatoryKolumm.WyrazenieGlowna);
          
          foreach (var identyfikatorKolumny in identyfikatoryKolumn)
          {
@@ -72,7 +72,7 @@ namespace DorvaTor.Model.Etykietator.POLA
             throw new InvalidOperationException($"Indeks ({indeks}) większy niż liczba wierszy podpaczek: {_rekordyPodpaczek.Rows.Count}");
          }
 
-         var identyfikatoryKolumn = StringUtils.OdczytajPasujaceDoWyrazenia(wartosc, IdentyfikatoryKolumm.WyrazeniePaczki);
+         var identyfikatoryKolumn = StringUtilsStd.OdczytajPasujaceDoWyrazenia(wartosc, IdentyfikatoryKolumm.WyrazeniePaczki);
          
          foreach (var identyfikatorKolumny in identyfikatoryKolumn)
          {
@@ -100,7 +100,7 @@ namespace DorvaTor.Model.Etykietator.POLA
             throw new InvalidOperationException($"Indeks ({indeks}) większy niż liczba wierszy towarów: {_rekordyTowarow.Rows.Count}");
          }
 
-         var identyfikatoryKolumn = StringUtils.OdczytajPasujaceDoWyrazenia(wartosc, IdentyfikatoryKolumm.WyrazenieTowary);
+         var identyfikatoryKolumn = StringUtilsStd.OdczytajPasujaceDoWyrazenia(wartosc, IdentyfikatoryKolumm.WyrazenieTowary);
          
          foreach (var identyfikatorKolumny in identyfikatoryKolumn)
          {

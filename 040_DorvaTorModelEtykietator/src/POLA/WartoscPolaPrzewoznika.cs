@@ -1,5 +1,4 @@
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.KLASYOGOLNE;
 
 using System;
 using System.ComponentModel;
@@ -13,7 +12,7 @@ namespace DorvaTor.Model.Etykietator.POLA
         {
             // This goes through the setter, but nothing has subscribed yet, so no handler sees the
             // change.
-            Metoda = MetodaEksportuEnum.DEFAULT;
+            Metoda = MetodaEksportuEnum.Brak;
         }
         private MetodaEksportuEnum _metoda;
         public MetodaEksportuEnum Metoda

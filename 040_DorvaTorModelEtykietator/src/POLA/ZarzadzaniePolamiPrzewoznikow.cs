@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DorvaTor.Model.UTILS;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 
@@ -52,7 +52,7 @@ namespace DorvaTor.Model.Etykietator.POLA
             {
                 // The account GUID is standardised before the duplicate check, so differently
                 // formatted GUIDs for the same account compare equal.
-                nowePole.GuidKonta = StringUtils.StandaryzujGuid(nowePole.GuidKonta);
+                nowePole.GuidKonta = StringUtilsStd.StandaryzujGuid(nowePole.GuidKonta);
             }
             catch (Exception)
             {
@@ -89,7 +89,7 @@ namespace DorvaTor.Model.Etykietator.POLA
         {
             // The caller's GUID is standardised the same way as stored values, so a null or empty
             // GUID targets the global default.
-            var kandydaci = Wartosci.Where(x => x.Metoda == metoda && x.Pole == id && x.GuidKonta == StringUtils.StandaryzujGuid(guidPrzewoznika)).ToList();
+            var kandydaci = Wartosci.Where(x => x.Metoda == metoda && x.Pole == id && x.GuidKonta == StringUtilsStd.StandaryzujGuid(guidPrzewoznika)).ToList();
 
             if (!kandydaci.Any())
             {
@@ -117,7 +117,7 @@ namespace DorvaTor.Model.Etykietator.POLA
             // parse as a GUID.
             if (!string.IsNullOrEmpty(guidPrzewoznika))
             {
-                if (StringUtils.CzyGuidJestPoprawny(guidPrzewoznika) == false)
+                if (StringUtilsStd.CzyGuidJestPoprawny(guidPrzewoznika) == false)
                 {
                     throw new ArgumentException("Numer guid konta w modyfikowanej wartości musi być poprawnym GUID", "nowaWartosc");
                 }
@@ -125,7 +125,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             if(!string.IsNullOrEmpty(nowaWartosc.GuidKonta))
             {
-                if (StringUtils.CzyGuidJestPoprawny(nowaWartosc.GuidKonta) == false)
+                if (StringUtilsStd.CzyGuidJestPoprawny(nowaWartosc.GuidKonta) == false)
                 {
                     throw new ArgumentException("Numer guid konta w nowej wartości musi być poprawnym GUID", "nowaWartosc");
                 }
@@ -133,7 +133,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             // The entry is found by the old key and updated in place, so existing references to
             // the object see the change.
-            var kandydaci = Wartosci.Where(x => x.Metoda == metoda && x.Pole == id && x.GuidKonta == StringUtils.StandaryzujGuid(guidPrzewoznika)).ToList();
+            var kandydaci = Wartosci.Where(x => x.Metoda == metoda && x.Pole == id && x.GuidKonta == StringUtilsStd.StandaryzujGuid(guidPrzewoznika)).ToList();
             if(kandydaci.Count == 0)
             {
                 throw new InvalidOperationException("Nie ma wartości, która ma być zmodyfikowana");
@@ -147,7 +147,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             // Every key part can change, but this method does not check the new key for a clash
             // with another entry.
-            pole.GuidKonta = StringUtils.StandaryzujGuid(nowaWartosc.GuidKonta);
+            pole.GuidKonta = StringUtilsStd.StandaryzujGuid(nowaWartosc.GuidKonta);
             pole.Wartosc = nowaWartosc.Wartosc;
             pole.Pole = nowaWartosc.Pole;
             pole.Metoda = nowaWartosc.Metoda;

@@ -48,7 +48,7 @@ namespace DorvaTor.Model.Etykietator.POLA
                 throw new ArgumentException("Nie podano guid konta przewoźnika do wyszukania pola");
             }
 
-            string guidUstandaryzowane = StringUtils.StandaryzujGuid(guidKonta);
+            string guidUstandaryzowane = StringUtilsStd.StandaryzujGuid(guidKonta);
 
             WartoscPolaPrzewoznika zdefiniowane = ZnajdzZdefiniowanePole(metoda, pole, guidUstandaryzowane);
 
@@ -58,7 +58,7 @@ namespace DorvaTor.Model.Etykietator.POLA
         public string GetWartosc(MetodaEksportuEnum metoda, IdPolaPrzewoznika pole, string guidKonta, int indeks)
         {
 
-            string guidUstandaryzowane = StringUtils.StandaryzujGuid(guidKonta);
+            string guidUstandaryzowane = StringUtilsStd.StandaryzujGuid(guidKonta);
 
             // Definitions come from the global DefinicjePolPrzewoznika set, not from this
             // instance, and they supply the source table.
