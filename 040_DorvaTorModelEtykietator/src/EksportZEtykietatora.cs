@@ -1,55 +1,35 @@
 using System;
 using System.Linq;
 using DorvaTor.Model.ALLEGRO.OPERACJE;
-using DorvaTor.Model.Baza.HELPERS;
-using DorvaTor.Model.COMMON.ENUMS;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
-using DorvaTor.Model.Etykietator._POMOCNICZE;
 using DorvaTor.Model.Etykietator.EKSPORTERY;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
 using DorvaTor.Model.Etykietator.KONTA;
 using DorvaTor.Model.Etykietator.PARAMETRY;
 using DorvaTor.Model.Etykietator.POLA;
 using DorvaTor.Model.HISTORIA;
-using DorvaTor.Model.HISTORIA.INTERFEJSY;
-using DorvaTor.Model.HISTORIA.OPERACJE;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.ALLEGRO;
-using DorvaTor.Model.PRZEWOZNIK.ALLEGRO.OPCJE;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
-using DorvaTor.Model.PRZEWOZNIK.COMMON.LISTA;
-using DorvaTor.Model.PRZEWOZNIK.COMMON.NAKLEJKI;
-using DorvaTor.Model.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.DHL;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
-using DorvaTor.Model.PRZEWOZNIK.DPD.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.EUROHERMES;
 using DorvaTor.Model.PRZEWOZNIK.EUROHERMES.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
-using DorvaTor.Model.PRZEWOZNIK.FEDEX.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.GEIS.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.GLS;
-using DorvaTor.Model.PRZEWOZNIK.GLS.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
-using DorvaTor.Model.PRZEWOZNIK.INPOST.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.OLZA;
-using DorvaTor.Model.PRZEWOZNIK.PACKETA;
-using DorvaTor.Model.PRZEWOZNIK.PACKETA.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
 using DorvaTor.Model.PRZEWOZNIK.PEKAES;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POST_INT.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.RABEN;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
 using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.SCHENKER;
-using DorvaTor.Model.PRZEWOZNIK.SCHENKER.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.SUUS;
 using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK;
-using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
@@ -57,22 +37,12 @@ using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ALLEGRO.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.GLS.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.PACZKOKMATY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.PEKAES.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POST_INT.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.RUCH.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SUUS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SWIAT_PRZESYLEK.INTERFEJSY;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
@@ -134,11 +104,9 @@ namespace DorvaTor.Model.Etykietator
         }
 
         /// <summary>
-        /// Branches are tested top to bottom and the first match returns. Checks on
-        /// method.Interfejs (Poczta Polska, Czech Logistic, Olza) run before the checks on the
-        /// metoda value. A metoda whose interface is one of these therefore never reaches a later
-        /// metoda branch. Packeta and WysylamZAllegro are also matched by interface, but only after
-        /// the metoda checks above them.
+        /// Branches are tested top to bottom and the first match returns. Most branches are chosen
+        /// by the method's carrier interface (method.Interfejs); Geis, Suus and Ups are chosen by
+        /// the metoda value itself.
         /// </summary>
         public StanPrzygotowaniaListuZEtykietami PrzygotujListZEtykietami(OdczytaneParametryStaleZeZrodla parametry,
             DoceloweParametryListu wyznaczone, IZawartoscPola pola)
@@ -150,7 +118,7 @@ namespace DorvaTor.Model.Etykietator
             // builds. bledy collects processing errors for that one parcel, so it must not be
             // reused between calls.
             var wybiorca = new WyborKontaBezView();
-            var bledy = new PRZEWOZNIK.COMMON.INTERFEJSY.BledyPrzetwarzaniaKontener();
+            var bledy = new BledyPrzetwarzaniaKontener();
             var services = new ObslugaBledowKonwersji();
 
             // Only methods offered for the Etykietator source are looked up. A method that exists
@@ -170,7 +138,7 @@ namespace DorvaTor.Model.Etykietator
             // Poczta Polska is chosen by interface, not by metoda, so every method mapped to that
             // interface goes to this exporter. Only this branch gets a pickup-point helper built
             // over the post office lookup.
-            if (method.Interfejs == InterfejsPrzewoznika.PocztaPolskaApi)
+            if (method.Interfejs == InterfejsPrzewoznika.ElektronicznyNadawca)
             {
                 return DoENadawcy.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, _sloKrajow,
                     new DoENadawcyBezView(), wybiorca, pola, new PunktyOdbioruBezView(_placowkiPoczty), bledy, _zapisywarka,
@@ -179,10 +147,10 @@ namespace DorvaTor.Model.Etykietator
 
             if (method.Interfejs == InterfejsPrzewoznika.CzechLogistic)
             {
-                // Within Czech Logistic, ListWPunkcie uses the EMag exporter, which takes no
+                // Within Czech Logistic, CzechLogisticEMag uses the EMag exporter, which takes no
                 // delivery-method id. Every other Czech Logistic method goes to the standard
                 // exporter and does pass IdSposobuDostawyPrzewoznika.
-                if (metoda == MetodaEksportuEnum.ListWPunkcie)
+                if (metoda == MetodaEksportuEnum.CzechLogisticEMag)
                 {
                     var tmpA = new DoCzechLogisticEMagBezView(services);
                     var tmpB = new DoCzechLogisticEMag(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
@@ -196,7 +164,7 @@ namespace DorvaTor.Model.Etykietator
                 }
             }
 
-            if (method.Interfejs == InterfejsPrzewoznika.Olza)
+            if (method.Interfejs == InterfejsPrzewoznika.OlzaLogistic)
             {
                 // Olza, like standard Czech Logistic, also needs the carrier's delivery-method id
                 // from the resolved parameters.
@@ -205,7 +173,7 @@ namespace DorvaTor.Model.Etykietator
                 return tmpB.Eksportuj(parametry, metoda, wyznaczone.IdSposobuDostawyPrzewoznika, guid);
             }
 
-            if (metoda == MetodaEksportuEnum.Dhl24Api)
+            if (method.Interfejs == InterfejsPrzewoznika.Dhl)
             {
                 var dhl = new DoDhl24BezView(services);
                 // The packaging-type mapping is built fresh on each call from the current settings
@@ -215,20 +183,20 @@ namespace DorvaTor.Model.Etykietator
                 return new DoDhl24(_ustawienia, _historiaListow, pola, dhl, wybiorca, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowania).Eksportuj(parametry, metoda, guid, bledy);
             }
 
-            if (metoda == MetodaEksportuEnum.DpdWebApi)
+            if (method.Interfejs == InterfejsPrzewoznika.Dpd)
             {
                 IDpd tmpA = new DoDpdApiBezView(services);
                 return
                     DoDpdWebApi.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, bledy, pola,
                         _zapisywarka);
             }
-            if (metoda == MetodaEksportuEnum.EurohermesApi)
+            if (method.Interfejs == InterfejsPrzewoznika.Eurohermes)
             {
                 IEurohermesZEtykietatora tmpA = new DoEurohermesBezView(services);
                 return DoEurohermes.Przygotuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, pola,
                     _sloKrajow, _bazaUstawienPlikowychEtykietatora, bledy, _zapisywarka);
             }
-            if (metoda == MetodaEksportuEnum.FedexApi)
+            if (method.Interfejs == InterfejsPrzewoznika.FedEx)
             {
                 IFedexZEtykietatora tmpA = new DoFedExBezView(services);
                 return DoFedEx.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola, tmpA, wybiorca,
@@ -241,30 +209,29 @@ namespace DorvaTor.Model.Etykietator
                     metoda,
                     guid, bledy);
             }
-            if (metoda == MetodaEksportuEnum.EtykietaGlsPl)
+            if (method.Interfejs == InterfejsPrzewoznika.Gls)
             {
                 // Unlike most branches, this helper is built without the conversion-error service.
                 IGlsZEtykietatora tmpA = new DoGlsPlBezView();
                 return DoGlsPl.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola,
                     bledy, _zapisywarka);
             }
-            // Three GLS HU methods share one exporter, which receives the metoda and decides how
-            // to treat each one.
-            if (metoda == MetodaEksportuEnum.GlsHuApi || metoda == MetodaEksportuEnum.GlsHuArchiwum ||
-                metoda == MetodaEksportuEnum.GlsHuUtworzonePrzesylki)
+            // The GLS HU methods (Hungary, Romania, Slovakia) share one exporter, which receives the
+            // metoda and decides how to treat each one.
+            if (method.Interfejs == InterfejsPrzewoznika.GlsHuMyGls)
             {
                 var tmpA = new DoGlsHuBezView();
                 return new DoGlsHu(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _bazaUstawienPlikowychEtykietatora,
                     _zapisywarka).Eksportuj(parametry, metoda, guid);
             }
-            if (metoda == MetodaEksportuEnum.EtykietaGlsDe)
+            if (method.Interfejs == InterfejsPrzewoznika.GlsDe)
             {
                 var tmpA = new DoGlsDeBezView(services);
                 return new DoGlsDe(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _bazaUstawienPlikowychEtykietatora,
                     _zapisywarka).Eksportuj(parametry, metoda, guid);
             }
 
-            if (metoda == MetodaEksportuEnum.EtykietaInPostWebTrucker)
+            if (method.Interfejs == InterfejsPrzewoznika.InPostWebTrucker)
             {
                 IWebTruckerZEtykietatora tmpA = new DoInPostWebTruckerBezView();
                 // WebTrucker receives neither the field contents nor the error container, so
@@ -272,14 +239,14 @@ namespace DorvaTor.Model.Etykietator
                 return DoInPost.DoInPostWebTrucker(parametry, metoda, guid, _ustawienia, _historiaListow,
                     tmpA, wybiorca, _sloKrajow, _zapisywarka);
             }
-            if (metoda == MetodaEksportuEnum.InPostAPIManager)
+            if (method.Interfejs == InterfejsPrzewoznika.InPostPaczkomaty)
             {
                 IPaczkomatyZEtykietatora tmpA = new DoInPostManagerBezView();
                 // The InPost manager path gets no country dictionary and no data-saving service.
                 return DoInPost.DoInPostManger(parametry, metoda, guid, _ustawienia, _historiaListow,
                     pola, bledy, tmpA, wybiorca);
             }
-            if (method.Interfejs == InterfejsPrzewoznika.Packeta)
+            if (method.Interfejs == InterfejsPrzewoznika.Packetery)
             {
                 // Packeta print settings are read from the settings file on every call, so changes
                 // to the file apply to the next parcel without a restart.
@@ -288,64 +255,57 @@ namespace DorvaTor.Model.Etykietator
                 return new DoPacketa(_ustawienia, _historiaListow, packeta, wybiorca, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Przygotuj(parametry, metoda,
                     guid, bledy);
             }
-            if (metoda == MetodaEksportuEnum.ListRuchPwr)
+            if (method.Interfejs == InterfejsPrzewoznika.Ruch)
             {
                 PRZEWOZNIK.RUCH.IRuchZEtykietatora tmpA = new DoRuchPwrBezView(services, _lokalizacjeRuch);
                 return DoRuchPwr.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola, tmpA,
                     wybiorca, _sloKrajow, bledy, _zapisywarka);
             }
-            // Every ShipX variant (locker, parcel or courier order, PDF or ZPL label) goes to one
+            // Every ShipX variant (locker or courier, Allegro or not) goes to one
             // exporter. The exporter receives the metoda to tell the variants apart.
-            if (metoda == MetodaEksportuEnum.InPostZlecenieNaPaczkomacieEtykietaPDF ||
-                metoda == MetodaEksportuEnum.InPostZlecenieNaPaczkomacieEtykietaZPL ||
-                metoda == MetodaEksportuEnum.InPostZlecenieNaPaczkeEtykietaPDF ||
-                metoda == MetodaEksportuEnum.InPostZlecenieNaPaczkeEtykietaZPL ||
-                metoda == MetodaEksportuEnum.InPostZlecenieNaKurieraEtykietaPDF)
+            if (method.Interfejs == InterfejsPrzewoznika.InPostShipX)
             {
                 IInPostShipXZEtykietatora tmpA = new DoInPostShipXBezView(services);
                 return new DoInPostShipX(_ustawienia, _historiaListow, tmpA, wybiorca, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka)
                     .DoShipX(parametry, metoda, guid, bledy);
             }
-            if (metoda == MetodaEksportuEnum.ListPekaes)
+            if (method.Interfejs == InterfejsPrzewoznika.Pekaes)
             {
                 IPekaesZEtykietatora tmpA = new DoPekaesBezView(services);
                 return DoPekaes.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA,
                     wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
             }
-            if (metoda == MetodaEksportuEnum.ListPharmalinkPoland)
+            if (method.Interfejs == InterfejsPrzewoznika.Pharmalink)
             {
                 IPharmalinkZEtykietatora tmpA = new DoPharmalinkBezView(services);
                 var mapowanieRodzajuOpakowania = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
                 return new DoPharmalink(_ustawienia,_historiaListow,pola,tmpA,wybiorca,_sloKrajow,_zapisywarka,mapowanieRodzajuOpakowania).Eksportuj(parametry,metoda,guid,bledy);
             }
-            // The six PostInt methods, including the Focus and cash-on-delivery variants, share
-            // one exporter.
-            if (metoda == MetodaEksportuEnum.PostInEPaczka || metoda == MetodaEksportuEnum.PostInEMiedzynarodowa ||
-                metoda == MetodaEksportuEnum.PostInEPaczkaFocus || metoda == MetodaEksportuEnum.PostInEMiedzynarodowaFocus ||
-                metoda == MetodaEksportuEnum.PostInLPPobranie || metoda == MetodaEksportuEnum.PostInLPPobranieFocus)
+            // The six Post International methods share one exporter.
+            if (method.Interfejs == InterfejsPrzewoznika.PostInternational)
             {
                 IPostIntZEtykietatora tmpA = new DoPostIntBezView(services);
                 return DoPostInt.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola,
                     tmpA, wybiorca, _sloKrajow, bledy, _bazaUstawienPlikowychPP, _zapisywarka);
             }
-            if (metoda == MetodaEksportuEnum.ListRaben)
+            if (method.Interfejs == InterfejsPrzewoznika.Raben)
             {
                 // Raben needs three extra inputs, all read from the current profile and
                 // dictionaries before the exporter is built: the saved packaging dictionary, the
-                // parcel descriptions and the premises descriptions.
-                var opakowaniaRaben = _ustawienia.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.SlownikOpakowanRaben);
-                var opisyPaczekDlaRabena = SlownikiHelpers.GetNazwaOpis(_slowniki.PobierzWartosciSlownikowe(SlownikDefionowany.LpOpisPrzesylkiRaben));
-                var opisLokaluDlaRaben = SlownikiHelpers.GetNazwaOpis(_slowniki.PobierzWartosciSlownikowe(SlownikDefionowany.LpOpisLokaluRaben));
+                // Incoterms codes and the goods types.
+                var opakowaniaRaben = _ustawienia.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.RabenSlownikOpakowan);
+                var kodyIncotermsRaben = SlownikiHelpers.GetNazwaOpis(_slowniki.PobierzWartosciSlownikowe(SlownikDefionowany.IncotermsRaben));
+                var typyTowaruRaben = SlownikiHelpers.GetNazwaOpis(_slowniki.PobierzWartosciSlownikowe(SlownikDefionowany.TypTowaruRaben));
 
                 var mapowanieRodzajuOpakowania = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
                 var tmpA = new DoRabenBezView(services);
-                return new DoRaben(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowania, opakowaniaRaben, opisyPaczekDlaRabena, opisLokaluDlaRaben).Eksportuj(parametry, metoda, guid, bledy);
+                return new DoRaben(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowania, opakowaniaRaben, kodyIncotermsRaben, typyTowaruRaben).Eksportuj(parametry, metoda, guid, bledy);
             }
-            if (metoda == MetodaEksportuEnum.ListSchenker)
+            if (method.Interfejs == InterfejsPrzewoznika.Schenker)
             {
                 // Schenker takes only the saved packaging list from the current profile setting
                 // and passes it to its helper.
-                var opakowaniaSchenker = _ustawienia.PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.ZapisaneOpakowaniaSchenker).Opakowania;
+                var opakowaniaSchenker = _ustawienia.PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania).Opakowania;
                 var mapowanieRodzajuOpakowania = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
 
                 ISchenkerZEtykietatora tmpA = new DoSchenkerBezView(services, opakowaniaSchenker);
@@ -356,8 +316,7 @@ namespace DorvaTor.Model.Etykietator
                 ISuusZEtykietatora tmpA = new DoSuusBezView(services);
                 return new DoSuus(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka).Eksportuj(parametry, metoda, guid, bledy);
             }
-            if (metoda == MetodaEksportuEnum.SwiatPrzesylekApiEtykietaZPL ||
-                metoda == MetodaEksportuEnum.SwiatPrzesylekApiEtykietaPDF)
+            if (method.Interfejs == InterfejsPrzewoznika.SwiatPrzesylek)
             {
                 // The Świat Przesyłek API helper is built without the error service. Field
                 // contents and bledy are not passed on this path either.

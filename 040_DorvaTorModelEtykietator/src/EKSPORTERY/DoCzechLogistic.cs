@@ -57,7 +57,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
         /// </summary>
         public StanPrzygotowaniaListuZEtykietami Eksportuj(OdczytaneParametryStaleZeZrodla parametry, MetodaEksportuEnum metoda, string idSposobuDostawy, string guidPrzewoznika)
         {
-            KontaCzechLogistic kontaZbiorcze = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(RodzajUstawienia.PrzewoznikUslugiCzechLogistic);
+            KontaCzechLogistic kontaZbiorcze = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(RodzajUstawienia.CzechLogisticKonta);
             IKontoDostepowe kontoBaza = _wyborKonta.Wybierz(kontaZbiorcze, guidPrzewoznika);
 
             // Without a matching account nothing is built or sent, so no errors from list
@@ -75,7 +75,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             // can decide whether to stop before calling the service.
             StanPrzygotowaniaListu stan = _api.ZapiszList(list, kontoPelne, _bledyPrzetwarzania);
 
-            if (stan.Status == StatusPrzygotowaniaListu.OK)
+            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // The shipment number and send time must be set before the history insert so the
                 // stored record carries them.
@@ -129,7 +129,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
             // Only PAXY needs a delivery option; other methods ignore idSposobuDostawy even when
             // it is set.
-            if (metoda == MetodaEksportuEnum.CzechLogisticPaxy)
+            if (metoda == MetodaEksportuEnum.CzechLogistic)
             {
                 // A missing or unknown option is only added as a processing error, so the list is
                 // still returned and the sender's error check decides whether to go on.

@@ -52,7 +52,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
         public StanPrzygotowaniaListuZEtykietami Eksportuj(OdczytaneParametryStaleZeZrodla parametry, MetodaEksportuEnum metoda, string guidPrzewoznika)
         {
-            KontaCzechLogistic kontaZbiorcze = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(RodzajUstawienia.PrzewoznikUslugiCzechLogistic);
+            KontaCzechLogistic kontaZbiorcze = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(RodzajUstawienia.CzechLogisticKonta);
             IKontoDostepowe kontoBaza = _wyborKonta.Wybierz(kontaZbiorcze, guidPrzewoznika);
 
             if (kontoBaza == null)
@@ -66,7 +66,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             ListCzechLogisticEMag list = GetList(parametry, kontoPelne, _bledyPrzetwarzania, metoda);
             StanPrzygotowaniaListu stan = _api.ZapiszList(list, kontoPelne, _bledyPrzetwarzania);
 
-            if (stan.Status == StatusPrzygotowaniaListu.OK)
+            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // The shipment number and send time must be set before the history insert so the
                 // stored record carries them.

@@ -1,6 +1,5 @@
 using System;
 using DorvaTor.External.Dhl;
-using DorvaTor.External.Dhl.ApiDTO;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
 using DorvaTor.Model.Etykietator.KONTA;
@@ -53,7 +52,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
         /// </summary>
         public StanPrzygotowaniaListuZEtykietami Eksportuj(OdczytaneParametryStaleZeZrodla parametry, MetodaEksportuEnum metoda, string guidPrzewoznika, IBledyPrzetwarzaniaKontener bledyPrzetwarzania)
         {
-            var ustawieniaAplikacji = _ustawienia.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(RodzajUstawienia.Dhl24WebApi);
+            var ustawieniaAplikacji = _ustawienia.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(RodzajUstawienia.Dhl24Konta);
 
             // A null result means no account in the current profile matches the identifier, and
             // nothing is sent.
@@ -76,7 +75,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             // refuse to send when they are present.
             var stan = _api.ZapiszList(list, kontoDhl24, bledyPrzetwarzania);
 
-            if (stan.Status != StatusPrzygotowaniaListu.Ok)
+            if (stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // On any non-Ok status nothing is written to history and no label or messages are
                 // saved.

@@ -1,7 +1,5 @@
 using DorvaTor.External.Dhl;
-using DorvaTor.External.Dhl.ApiDTO;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.Etykietator.GUI;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.DHL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;

@@ -32,7 +32,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             IBazaUstawien ustawienia, IHistoriaDodajList historiaListow, IDpd api,IWyborKonta wyborKonta,IHistoriaSlownikKrajow sloKrajow, IBledyPrzetwarzaniaKontener bledyPrzetwarzania, 
             IZawartoscPola pola, IZapisywanieDanychListu zapisywarka)
         {
-            var ustawieniaApli = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaDPD>(RodzajUstawienia.DpdWebApi);
+            var ustawieniaApli = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaDPD>(RodzajUstawienia.DpdKonta);
             var konto = wyborKonta.Wybierz(ustawieniaApli, guidPrzewoznika);
 
             if (konto == null)
@@ -47,7 +47,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
             var stan = api.ZapiszList(list, kontoDpd, bledyPrzetwarzania);
 
-            if (stan.Status != StatusPrzygotowaniaListu.Ok)
+            if (stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 return new StanPrzygotowaniaListuZEtykietami(stan);
             }
@@ -70,14 +70,14 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             if (pobieraniePlikow.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 zapisywarka.ZapiszEtykiete(list.ID, pobieraniePlikow.Plik);
-                wynikEtykiet.Status = StatusPrzygotowaniaListu.Ok;
+                wynikEtykiet.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                 wynikEtykiet.Pliki.Add(pobieraniePlikow.Plik);
                 return wynikEtykiet;
             }
 
             // A failed label download still reports Ok, because the shipment was already sent; the
             // download errors are returned alongside it.
-            wynikEtykiet.Status = StatusPrzygotowaniaListu.Ok;
+            wynikEtykiet.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
             wynikEtykiet.Bledy = pobieraniePlikow.Bledy;
             
             return wynikEtykiet;          

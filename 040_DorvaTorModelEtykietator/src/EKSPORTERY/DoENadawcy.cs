@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using DorvaTor.External.PocztaPolska;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.COMON.ADRESY;
-using DorvaTor.Model.COMON.ADRESY.ENUMS;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
 using DorvaTor.Model.Etykietator.KONTA;
 using DorvaTor.Model.Etykietator.KONWERTERY;
@@ -13,10 +11,8 @@ using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ADRESY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.KONSTANTY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DaneNadania = DorvaTor.ModelSTD.COMON.ABSTRAKTY.DaneNadania;
@@ -34,7 +30,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             IBazaUstawien ustawienia, IHistoriaDodajList historiaListow, IHistoriaSlownikKrajow sloKrajow, IPocztaZEtykietatora api,IWyborKonta wyborKonta,
             IZawartoscPola pola,IPunktyOdbioruV2 wyszukiwarkaPlacowekOdbioru, IBledyPrzetwarzaniaKontener bledyPrzetwarzania, IZapisywanieDanychListu zapisywarka,IBazaUstawienPlikowych bazaUstawienPlikowych)
         {
-            var ustawienia2 = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaEnadawca);
+            var ustawienia2 = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta);
 
             var konto = wyborKonta.Wybierz(ustawienia2, guidPrzewoznika);
 
@@ -60,7 +56,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             // whatever it leaves there.
             var stan = api.PrzygotujList(ref list, bufor, kontoPP, bledyPrzetwarzania);
 
-            if (stan.Status != StatusPrzygotowaniaListu.Ok)
+            if (stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 return new StanPrzygotowaniaListuZEtykietami(stan);
             }
@@ -72,7 +68,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             // The history record is a separate object built from the shipment and the parcel
             // numbers the operator returned, not the shipment itself.
             var rekorsNadanej = RekordListuPocztyKonwerter.KonwertujZUstawienienNumerowPaczek(list, stan.Podpaczki);
-            rekorsNadanej.ZapiszDaneZrodla(parametry.GetDaneZrodla(),System.DateTime.Now,sloKrajow);
+            rekorsNadanej.ZapiszDaneZrodla(parametry.GetDaneZrodla(),System.DateTime.Now,konto);
             rekorsNadanej.SetNadanie(stan.NumerListu, System.DateTime.Now);
 
             rekorsNadanej.ID = historiaListow.DodajList(rekorsNadanej);

@@ -27,7 +27,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
     {
         public static StanPrzygotowaniaListuZEtykietami Przygotuj(OdczytaneParametryStaleZeZrodla parametry, MetodaEksportuEnum metoda, string guidPrzewoznika, IBazaUstawien ustawienia, IHistoriaDodajList historiaListow, IEurohermesZEtykietatora api, IWyborKonta wyborKonta, IZawartoscPola pola, IHistoriaSlownikKrajow sloKrajow, IBazaUstawienPlikowych bazaPlikowa, IBledyPrzetwarzaniaKontener bledyPrzetwarzania, IZapisywanieDanychListu zapisywarka)
         {
-            KontaEurohermes kontaZbiorcze = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaEurohermes>(RodzajUstawienia.PrzewoznikUslugiEurohermes);
+            KontaEurohermes kontaZbiorcze = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaEurohermes>(RodzajUstawienia.EurohermesKonta);
             IKontoDostepowe kontoBaza = wyborKonta.Wybierz(kontaZbiorcze, guidPrzewoznika);
 
             if (kontoBaza == null)
@@ -36,7 +36,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 // status with the message in the error list.
                 return new StanPrzygotowaniaListuZEtykietami
                 {
-                    Status = StatusPrzygotowaniaListu.Nieokreslony,
+                    Status = StatusPrzygotowaniaListu.Blad,
                     Bledy = { $"Brak konta o guid '{guidPrzewoznika}' dla metody {metoda}" }
                 };
             }
@@ -45,7 +45,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             ListEurohermes list = ListEurohermesKonwerter.GetList(metoda, parametry, kontoPelne, pola, bazaPlikowa, bledyPrzetwarzania);
             StanPrzygotowaniaListu stan = api.ZapiszList(list, kontoPelne, bledyPrzetwarzania);
 
-            if (stan.Status == StatusPrzygotowaniaListu.OK)
+            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(stan.NumerListu, DateTime.Now);
                 list.ID = historiaListow.DodajList(list);
@@ -59,7 +59,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 // number; a null response here throws.
                 StanOdpowiedziPobraniaPliku etykieta = api.PobierzEtykiete(stan.IdListuOperator.ToString(), kontoPelne);
 
-                if (etykieta.Status == StatusPobraniaEtykiety.Sukces)
+                if (etykieta.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     zapisywarka.ZapiszEtykiete(list.ID, etykieta.Plik);
 

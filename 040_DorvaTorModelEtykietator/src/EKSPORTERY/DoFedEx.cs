@@ -38,7 +38,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 			IBledyPrzetwarzaniaKontener bledyPrzetwarzania,
 			IZapisywanieDanychListu zapisywarka)
 		{
-			UstawieniaFedEx ustawieniaProfilu = ustawienia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.PrzewoznikFedEx);
+			UstawieniaFedEx ustawieniaProfilu = ustawienia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.FedExKonta);
 			IKontoDostepowe konto = wyborKonta.Wybierz(ustawieniaProfilu, guidPrzewoznika);
 			if (konto == null)
 			{
@@ -52,7 +52,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 			RekordListuFedEx list = ListFedExEtykietaKonwerter.GetList(parametry, kontoFedEx, pola, bledyPrzetwarzania);
 			StanPrzygotowaniaListu przyjecieListu = api.ZapiszList(list, kontoFedEx, bledyPrzetwarzania);
 			// Nothing is written to history or storage unless the courier accepted the shipment.
-			if (przyjecieListu.Status != StatusPrzygotowaniaListu.Sukces)
+			if (przyjecieListu.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
 			{
 				return new StanPrzygotowaniaListuZEtykietami(przyjecieListu);
 			}
@@ -76,14 +76,14 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 			// Request and response are kept on success and on failure alike.
 			stanPrzygotowaniaListu.ZapiszRequestResponse(wydrukEtykiety.Request, wydrukEtykiety.Response);
 
-			if (wydrukEtykiety.Status == StatusPobraniaEtykiety.Sukces)
+			if (wydrukEtykiety.Status == StatusPobraniaEtykiety.Pobrano)
 			{				
 				zapisywarka.ZapiszEtykiete(list.ID, wydrukEtykiety.Plik);
 				stanPrzygotowaniaListu.Pliki.Add(wydrukEtykiety.Plik);
 			}
 			else
 			{
-				stanPrzygotowaniaListu.Status = StatusPrzygotowaniaListu.BladPobraniaEtykiety;
+				stanPrzygotowaniaListu.Status = StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
 				stanPrzygotowaniaListu.Bledy.AddRange(wydrukEtykiety.Bledy);
 			}
 

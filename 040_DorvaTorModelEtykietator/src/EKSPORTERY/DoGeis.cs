@@ -86,7 +86,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 			ListGeis list = ListGeisEtykietaKonwerter.GetList(parametry, kontoGeis, _pola, bledyPrzetwarzania, metoda);
 			StanPrzygotowaniaListu przyjecieListu = _api.ZapiszList(list, kontoGeis, bledyPrzetwarzania);
 			// History and storage are touched only after the courier accepts the shipment.
-			if (przyjecieListu.Status != StatusPrzygotowaniaListu.Sukces)
+			if (przyjecieListu.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
 			{
 				return new StanPrzygotowaniaListuZEtykietami(przyjecieListu);
 			}
@@ -108,7 +108,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 			{
 				// The shipment stays registered and recorded in history even when printing fails.
 				StanPrzygotowaniaListuZEtykietami stanPrzygotowaniaListuBlad = new StanPrzygotowaniaListuZEtykietami(przyjecieListu);
-				stanPrzygotowaniaListuBlad.Status = StatusPrzygotowaniaListu.BladPobraniaEtykiety;
+				stanPrzygotowaniaListuBlad.Status = StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
 
 				// Errors are copied only when the print response has any.
 				if (wydrukEtykiety.Bledy.Any())

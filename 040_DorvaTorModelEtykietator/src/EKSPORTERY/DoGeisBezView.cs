@@ -64,9 +64,9 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 				throw new ArgumentNullException(nameof(konto));
 			}
 
-			// Label options are fixed: Logistic130 channel, PDF, R200 resolution, normal position;
+			// Label options are fixed: Parcel channel, PDF, 200 dpi, top-left position;
 			// changing them changes every Geis label.
-			StanOdpowiedziPobraniaPlikow wydrukEtykiety = new GeisApiService(konto).DrukujEtykiete(KanalDystrybucjiGeis.Logistic130, numerListu, FormatEtykietyGeis.PDF, RozdzielczoscEtykietyGeis.R200, PozycjaEtykietyGeis.Normalna);
+			StanOdpowiedziPobraniaPlikow wydrukEtykiety = new GeisApiService(konto).DrukujEtykiete(KanalDystrybucjiGeis.Parcel, numerListu, FormatEtykietyGeis.Pdf, RozdzielczoscEtykietyGeis.Dpi200, PozycjaEtykietyGeis.LewaGora);
 
 			return wydrukEtykiety;
 		}

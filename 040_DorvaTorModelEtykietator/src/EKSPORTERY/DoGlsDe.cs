@@ -14,7 +14,6 @@ using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.GLS_DE.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 
 namespace DorvaTor.Model.Etykietator.EKSPORTERY
@@ -95,7 +94,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 			// The error container gathered during conversion and the check above is passed on so
 			// the API can reject the shipment.
 			StanPrzygotowaniaListuZEtykietami przyjecieListu = _api.ZapiszList(list, kontoGlsDe, _bledyPrzetwarzania);
-			if (przyjecieListu.Status != StatusPrzygotowaniaListu.Sukces)
+			if (przyjecieListu.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
 			{
 				return new StanPrzygotowaniaListuZEtykietami(przyjecieListu);
 			}

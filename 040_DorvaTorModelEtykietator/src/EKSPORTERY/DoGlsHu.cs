@@ -47,7 +47,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             {
                 return new StanPrzygotowaniaListuZEtykietami()
                 {
-                    Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BledyWeryfikacji,
+                    Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej,
                     Bledy = { $"Brak konta o guid '{guidPrzewoznika}' dla metody {metoda}" }
                 };
             }
@@ -68,7 +68,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
             // Any other status returns the service state unchanged, and nothing is written to
             // history.
-            if (stan.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.ListUtworzony)
+            if (stan.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // The carrier number and send time must be set before DodajList, so that the
                 // history row holds them.

@@ -25,7 +25,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             IBazaUstawien ustawienia,IHistoriaDodajList historiaListow, IGlsZEtykietatora api,IWyborKonta wyborKonta,IHistoriaSlownikKrajow sloKrajow, IZawartoscPola pola, IBledyPrzetwarzaniaKontener bledyPrzetwarzania, 
             IZapisywanieDanychListu zapisywarka)
         {
-            var ustawieniaDoWydruku = ustawienia.PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(RodzajUstawienia.Glsweb);
+            var ustawieniaDoWydruku = ustawienia.PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(RodzajUstawienia.GlsKonta);
 
             var konto = wyborKonta.Wybierz(ustawieniaDoWydruku, guidPrzewoznika);
 
@@ -41,9 +41,9 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             
             // The conversion error container is not passed here, so conversion errors do not stop
             // the send in this path.
-            var stan = api.ZapiszList(list, FormatEtykietyGls.Pdf, kontoGls);
+            var stan = api.ZapiszList(list, FormatEtykietyGls.roll_160x100_pdf, kontoGls);
 
-            if (stan.Status != StatusPrzygotowaniaListu.Ok)
+            if (stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 return new StanPrzygotowaniaListuZEtykietami(stan);
             }           

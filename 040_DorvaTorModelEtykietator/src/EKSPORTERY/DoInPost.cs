@@ -33,7 +33,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
           MetodaEksportuEnum metoda, string guidPrzewoznika, IBazaUstawien ustawienia, IHistoriaDodajList historiaListow,
           IWebTruckerZEtykietatora api, IWyborKonta wyborKonta, IHistoriaSlownikKrajow sloKrajow, IZapisywanieDanychListu zapisywarka)
         {
-            var ustawieniaUzytkownika = ustawienia.PobierzUstawienieAktualnegoProfilu<UstawieniaInPost>(RodzajUstawienia.Przewoznik_InPost);
+            var ustawieniaUzytkownika = ustawienia.PobierzUstawienieAktualnegoProfilu<UstawieniaInPost>(RodzajUstawienia.InPostKonta);
             var kontoWybrane = wyborKonta.Wybierz(ustawieniaUzytkownika, guidPrzewoznika);
             if (kontoWybrane != null)
             {
@@ -42,7 +42,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 var konto = (KontoInPsot)kontoWybrane;
                 var list = ListInPostKonwerter.GetListInPost(parametry, konto);
                 var wynik = api.ZapiszList(list, konto);
-                if (wynik.Status == DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Przygotowano)
+                if (wynik.Status == DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // The carrier number must be set before DodajList so the history row carries
                     // it; the returned ID then keys every later save.
@@ -84,17 +84,17 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
            MetodaEksportuEnum metoda, string guidPrzewoznika, IBazaUstawien ustawienia, IHistoriaDodajList historiaListow,
            IZawartoscPola pola, IBledyPrzetwarzaniaKontener bledyPrzetwarzania, IPaczkomatyZEtykietatora api, IWyborKonta wyborKonta)
         {
-            var ustawieniaUzytkownika = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPaczkomaty>(RodzajUstawienia.Przewoznik_Paczkomaty);
+            var ustawieniaUzytkownika = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPaczkomaty>(RodzajUstawienia.InPostPaczkomaty);
             var kontoWybrane = wyborKonta.Wybierz(ustawieniaUzytkownika, guidPrzewoznika);
             if (kontoWybrane != null)
             {
                 var konto = (KontoPaczkomaty)kontoWybrane;
                 var list = ListPaczkomatyKonwerter.GetListPaczkomaty(parametry, konto, metoda, pola, bledyPrzetwarzania);
                 var odpowiedzSend = api.ZapiszList(list, metoda, konto);
-                if (odpowiedzSend.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Przygotowano)
+                if (odpowiedzSend.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     var odpowiedzGetPojedynczy = api.PobierzPojedynczeEtykiety(odpowiedzSend.NumerListu,
-                        FormatEtykietyPaczkomat.PNG, konto);
+                        FormatEtykietyPaczkomat.A6P, konto);
                     // Only on a downloaded label is the consignment recorded; otherwise the caller
                     // gets Blad with the carrier number, which may already exist on the carrier
                     // side.
@@ -107,7 +107,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                         return new StanPrzygotowaniaListuZEtykietami
                         {
                             IdListuHistoria = list.ID,
-                            Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Przygotowano,
+                            Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList,
                             NumerListu = odpowiedzSend.NumerListu,
                             Pliki = { odpowiedzGetPojedynczy.Plik }
                         };
@@ -132,14 +132,14 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                     // tell them apart; every other failure collapses to Blad.
                     switch (odpowiedzSend.Status)
                     {
-                        case ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Bledy_Walidacji_Lub_Zasobu:
+                        case ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej:
                             {
-                                s.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Bledy_Walidacji_Lub_Zasobu;
+                                s.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                                 break;
                             }
-                        case ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Limit_Czasowy_Lub_Zbyt_Wiele_Prob:
+                        case ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikacyjny:
                             {
-                                s.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Limit_Czasowy_Lub_Zbyt_Wiele_Prob;
+                                s.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.BladKomunikacyjny;
                                 break;
                             }
                         default:

@@ -7,8 +7,6 @@ using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.KONWERTERY;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.SERWISY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 
@@ -67,7 +65,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             // Passed by ref, so the service may replace the list instance used below.
             var stan = _api.ZapiszList(ref list, konto, bledyPrzetwarzania);
 
-            if (stan.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.ListUtworzony)
+            if (stan.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // Number, operator ID and parcel numbers must all be set on list before it is
                 // converted to the full form, because the conversion reads them.
@@ -91,21 +89,21 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 // fetch fails.
                 _zapisywarka.ZapiszKomunikaty(list.ID, stan.GetStanKomunikacji());
 
-                // Unset fields fall back to Pdf and Normal.
+                // Unset fields fall back to the Normal type and Pdf.
                 var formEtykiety = (FormatEtykietyShipXEnum)(
                     sprawdz.CzyUstawione(POLA.IdPolaPrzewoznika.InPostShipXFormatEtykiety)
                     ? sprawdz.WezEnum<FormatEtykietyShipXEnum>(POLA.IdPolaPrzewoznika.InPostShipXFormatEtykiety)
-                    : FormatEtykietyShipXEnum.Pdf);
+                    : FormatEtykietyShipXEnum.Normal);
 
                 var rodzEtykiety = (RodzajEtykietyShipXEnum)(
                     sprawdz.CzyUstawione(POLA.IdPolaPrzewoznika.InPostShipXRodzajEtykiety)
                     ? sprawdz.WezEnum<RodzajEtykietyShipXEnum>(POLA.IdPolaPrzewoznika.InPostShipXRodzajEtykiety)
-                    : RodzajEtykietyShipXEnum.Normal);
+                    : RodzajEtykietyShipXEnum.Pdf);
 
                 // The label is requested by the operator ID and the shipment number, so the
                 // shipment already exists at the carrier.
                 var stanEtykiety = _api.PobierzEtykiete(stan.IdListuOperator, stan.NumerListu, konto, formEtykiety, rodzEtykiety);
-                if (stanEtykiety.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.EtykietaPobrana)
+                if (stanEtykiety.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
                 {
                     _zapisywarka.ZapiszEtykiete(list.ID, stanEtykiety.Plik);
 
@@ -121,7 +119,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                     // status becomes Bledy while the shipment data is kept.
                     var stanListu = new StanPrzygotowaniaListuZEtykietami(stan);
 
-                    stanListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Bledy;
+                    stanListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
                     stanListu.Bledy.AddRange(stanEtykiety.Bledy);
                     stanListu.Pliki.Add(stanEtykiety.Plik);
 

@@ -3,12 +3,10 @@ using DorvaTor.External.InPost.ShipX;
 using DorvaTor.External.InPost.ShipX.MODEL;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
-using DorvaTor.Model.Etykietator.PLIKI.ETYKIETY;
 using DorvaTor.Model.Etykietator.USTAWIENIA;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.INTERFEJSY.PERSISTANCE;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
 
@@ -39,9 +37,9 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
             var komunikacjaShipX = new KomunikacjaShipX(konto.Token);
 
-            // The loading-warehouse directory comes from the global ParametryEtykietatora settings
+            // The prints directory comes from the global ParametryEtykietatora settings
             // rather than from the account.
-            var dirWys = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.MagazynZaladunkowy);
+            var dirWys = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.Wydruki);
 
             var api = new InPostApiShipXService(konto, komunikacjaShipX, dirWys);
 
@@ -54,7 +52,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
         {
             var komunikacjaShipX = new KomunikacjaShipX(konto.Token);
 
-            var dirWys = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.MagazynZaladunkowy);
+            var dirWys = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.Wydruki);
 
             var api = new InPostApiShipXService(konto, komunikacjaShipX, dirWys);
 

@@ -58,7 +58,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
             StanPrzygotowaniaListu stan = _api.ZapiszList(list, konto, _bledyPrzetwarzania);
 
-            if (stan.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.ListUtworzony)
+            if (stan.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // Send data is set before DodajList, and the history ID is set before messages and
                 // the label are saved.
@@ -77,9 +77,9 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 StanOdpowiedziPobraniaPliku stanEtyk = _api.PobierzEtykiete(stan.IdListuOperator, konto, FormatWydrukuOlza.A6);
                 // A null response is handled the same as a label that was not fetched. The
                 // shipment stays in history and the status becomes Bledy.
-                if (stanEtyk == null || stanEtyk.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.EtykietaNiePobrana)
+                if (stanEtyk == null || stanEtyk.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad)
                 {
-                    stanListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Bledy;
+                    stanListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
 
                     if (stanEtyk != null)
                     {

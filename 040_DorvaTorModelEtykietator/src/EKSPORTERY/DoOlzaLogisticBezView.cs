@@ -1,7 +1,6 @@
 using System;
 
 using DorvaTor.External.OlzaLogistic;
-using DorvaTor.Model.COMON.EKSPORTERY;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;

@@ -2,13 +2,10 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.Etykietator.KONTA;
 using DorvaTor.Model.Etykietator.KONWERTERY;
 using DorvaTor.Model.Etykietator.POLA;
-using DorvaTor.Model.Etykietator.PLIKI.ETYKIETY;
-using DorvaTor.Model.Etykietator.PLIKI.LISTY;
 using DorvaTor.Model.Etykietator.PARAMETRY;
 using DorvaTor.Model.Etykietator.USTAWIENIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMON.MODEL;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
@@ -51,7 +48,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
         public StanPrzygotowaniaListuZEtykietami Przygotuj(OdczytaneParametryStaleZeZrodla parametry, MetodaEksportuEnum metoda, String guidPrzewoznika, IBledyPrzetwarzaniaKontener bledyPrzetwarzania)
         {
-            var kontaPacketa = _ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPacketa>(RodzajUstawienia.Konta_Packeta);
+            var kontaPacketa = _ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPacketa>(RodzajUstawienia.PacketaKonta);
             var kontoDostepoweBase = _wyborKonta.Wybierz(kontaPacketa, guidPrzewoznika);
 
             // A null account means no account matched the given guid, so nothing is sent to the
@@ -68,7 +65,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
                 // A shipment with a bad checksum was still accepted by the carrier, so it is
                 // recorded in history just like a prepared one.
-                if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Przygotowany || stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.SumaKontrolnaJestZla)
+                if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList || stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                 {
                     // The tracking number and send time must be set before DodajList so that the
                     // history row stores them.
@@ -89,7 +86,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
                     // For a bad checksum no label is requested; the result has no files and keeps
                     // the status returned by the carrier.
-                    if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.SumaKontrolnaJestZla)
+                    if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                         return new StanPrzygotowaniaListuZEtykietami(stanPrzygotowaniaListu);
 
                     var stanOdpowiedziPobraniaPliku = _api.PobierzEtykiete(list, konto);
@@ -124,7 +121,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             }
             else
             {
-                return new StanPrzygotowaniaListuZEtykietami() { Bledy = { $"Brak konta o guid '{guidPrzewoznika}' dla metody {metoda}" }, Status = StatusPrzygotowaniaListu.BrakWybranegoKonta };
+                return new StanPrzygotowaniaListuZEtykietami() { Bledy = { $"Brak konta o guid '{guidPrzewoznika}' dla metody {metoda}" }, Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej };
             }
         }
     }

@@ -1,18 +1,14 @@
-using DorvaTor.External.Pekaes;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.Etykietator.KONTA;
 using DorvaTor.Model.Etykietator.KONWERTERY;
 using DorvaTor.Model.Etykietator.POLA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.PEKAES;
-using DorvaTor.Model.PRZEWOZNIK.PEKAES.INTERFEJSY;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.INTERFEJSY.PERSISTANCE;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.MODEL;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using System;
 
@@ -27,7 +23,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien ustawienia, IHistoriaDodajList historiaListow, IPekaesZEtykietatora api, IWyborKonta wyborKonta,
             IHistoriaSlownikKrajow sloKrajow, IZawartoscPola pola, IBledyPrzetwarzaniaKontener bledyPrzetwarzania, IZapisywanieDanychListu zapisywarka)
         {
-            var kontaPekaes = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(RodzajUstawienia.Konta_Pekaes);
+            var kontaPekaes = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(RodzajUstawienia.PekaesKonta);
             var kontoDostepoweBase = wyborKonta.Wybierz(kontaPekaes, guidPrzewoznika);
 
             // No matching account leaves the carrier untouched and returns BrakWybranegoKonta with
@@ -42,7 +38,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
                 // Only a fully prepared shipment goes into history; any other status is returned
                 // unchanged at the end.
-                if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Przygotowany)
+                if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // Sending data and the history id are set first because messages and labels
                     // are saved under list.ID.
@@ -75,7 +71,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                         // Labels are persisted before they are added to the result, so the stored
                         // files and the returned files are the same set.
                         zapisywarka.ZapiszEtykiete(list.ID, stanOdpowiedziPobraniaPlikow.Pliki);
-                        stan.Status = StatusPrzygotowaniaListu.Przygotowany;
+                        stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                         stan.Pliki.AddRange(stanOdpowiedziPobraniaPlikow.Pliki);
 
                         return stan;
@@ -85,7 +81,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             }
             else
             {
-                return new StanPrzygotowaniaListuZEtykietami() { Bledy = { $"Brak konta o guid '{guidPrzewoznika}' dla metody {metoda}" }, Status = StatusPrzygotowaniaListu.BrakWybranegoKonta };
+                return new StanPrzygotowaniaListuZEtykietami() { Bledy = { $"Brak konta o guid '{guidPrzewoznika}' dla metody {metoda}" }, Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej };
             }
         }
     }

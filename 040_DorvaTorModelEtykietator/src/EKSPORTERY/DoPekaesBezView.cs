@@ -2,9 +2,7 @@ using DorvaTor.External.Pekaes;
 using DorvaTor.External.Pekaes.MODEL;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
-using DorvaTor.Model.Etykietator.PLIKI.ETYKIETY;
 using DorvaTor.Model.PRZEWOZNIK.PEKAES;
-using DorvaTor.Model.PRZEWOZNIK.PEKAES.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
 

@@ -67,7 +67,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
             // Accounts are loaded from settings on every call, so account changes take effect
             // without rebuilding this object.
-            var bazaKont = new KontaPrzewoznikaService(_ustawienia, ModelSTD.COMON.MetodyEksportu.Instance).Pobierz(ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.PharmaLink);
+            var bazaKont = new KontaPrzewoznikaService(_ustawienia, ModelSTD.COMON.MetodyEksportu.Instance).Pobierz(ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Pharmalink);
             var kont = _wyborKonta.Wybierz(bazaKont, guidPrzewoznika);
 
             // A missing account is reported as a result rather than thrown, and nothing is sent to
@@ -88,7 +88,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
             // Any non-success status returns before anything is written to history, so failed
             // shipments leave no history record.
-            if (stanPrzygotowan.Status != StatusPrzygotowaniaListu.Sukces)
+            if (stanPrzygotowan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 return new COMON.StanPrzygotowaniaListuZEtykietami(stanPrzygotowan);
             }
@@ -140,7 +140,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             }
 
             // The second printout is off unless the field is set, because the default is false.
-            if (spr.WezBool(IdPolaPrzewoznika.PharmalinkCzyWydrukListu, false))
+            if (spr.WezBool(IdPolaPrzewoznika.PharmalinkCzyWydrukListu))
             {
                 var format2 = spr.WezEnum<FormatEtykietyPharmalink>(IdPolaPrzewoznika.PharmalinkFormatDrugiegoListu);
                 var odp2 = _api.PobierzWydruk(numerListu, kontoPelne, format2);

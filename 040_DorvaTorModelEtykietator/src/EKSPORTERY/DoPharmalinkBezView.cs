@@ -4,7 +4,6 @@ using DorvaTor.External.PharmaLink;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK;
-using DorvaTor.Model.COMON.EKSPORTERY;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
 
 namespace DorvaTor.Model.Etykietator.EKSPORTERY

@@ -48,7 +48,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 var konto = (KontoPostInt)kontoWybrane;
                 var list = ListPostIntKonwerter.GetList(parametry, konto, pola, bledyPrzetwarzania, metoda);
                 var wynik = api.ZapiszList(list, konto, bledyPrzetwarzania);
-                if (wynik.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Przygotowano)
+                if (wynik.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     list.SetNadanie(wynik.NumerListu, DateTime.Now);
                     list.ID = historiaListow.DodajList(list);
@@ -83,7 +83,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                         }
                         else
                         {
-                            ret.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad_Pobrania_Etykiety;
+                            ret.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
                             // A failed response may still carry a file; it is returned to the
                             // caller but not stored.
                             if (r.Plik != null)

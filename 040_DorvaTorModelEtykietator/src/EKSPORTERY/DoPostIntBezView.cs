@@ -1,7 +1,5 @@
 using System;
 using DorvaTor.External.PostInt;
-using DorvaTor.External.PostInt.MODEL.REQUEST;
-using DorvaTor.External.PostInt.MODEL.RESPONSE;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.POST_INT;
@@ -9,8 +7,6 @@ using DorvaTor.Model.PRZEWOZNIK.POST_INT.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.POST_INT.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POST_INT.INTERFEJSY.API;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POST_INT.KONWERTERY;
 
 namespace DorvaTor.Model.Etykietator.EKSPORTERY
 {

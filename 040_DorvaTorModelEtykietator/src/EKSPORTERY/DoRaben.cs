@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using DorvaTor.Model.COMON.EKSPORTERY;
 using DorvaTor.Model.Etykietator.KONWERTERY;
 using DorvaTor.Model.Etykietator.KONTA;
 using DorvaTor.Model.Etykietator.PARAMETRY;
@@ -99,7 +98,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             
             // Any non-success status returns before anything is written to history, so failed
             // shipments leave no history record.
-            if (przygotowanieListu.Status != StatusPrzygotowaniaListu.Sukces)
+            if (przygotowanieListu.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 return new COMON.StanPrzygotowaniaListuZEtykietami(przygotowanieListu);
             }
@@ -151,7 +150,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             }
 
             // The second label is off unless the field is set, because the default is false.
-            if (sprawdz.WezBool(IdPolaPrzewoznika.RabenCzyWydrukDrugiejEtykiety, false))
+            if (sprawdz.WezBool(IdPolaPrzewoznika.RabenCzyWydrukDrugiejEtykiety))
             {
                 var format2 = sprawdz.WezEnum<ModelSTD.PRZEWOZNIK.RABEN.ENUMS.FormatEtykietyRaben>(IdPolaPrzewoznika.RabenFormatDrugiejEtykiety);
                 var wydruk2 = _api.Drukuj(numerListu, kontoPelne, format2);

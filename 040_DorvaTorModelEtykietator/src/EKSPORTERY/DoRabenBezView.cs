@@ -2,7 +2,6 @@ using System;
 
 
 using DorvaTor.External.Raben.Raben;
-using DorvaTor.Model.COMON.EKSPORTERY;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.SCHENKER;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;

@@ -12,7 +12,6 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using System;
 using System.Collections.Generic;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;
@@ -30,7 +29,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
           IHistoriaDodajList historiaListow, IZawartoscPola pola, IRuchZEtykietatora api, IWyborKonta wyborKonta,
           IHistoriaSlownikKrajow sloKrajow, IBledyPrzetwarzaniaKontener bledyPrzetwarzania, IZapisywanieDanychListu zapisywarka)
         {
-            var ustawieniaUzytkownika = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.Przewoznik_PWR);
+            var ustawieniaUzytkownika = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.PaczkaWRuchKonta);
             var kontoWybrane = wyborKonta.Wybierz(ustawieniaUzytkownika, guidPrzewoznika);
 
             if (kontoWybrane != null)
@@ -40,7 +39,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 // from them whether to call the carrier at all.
                 var list = ListRuchPwrKonwerter.GetList(parametry, konto, pola, bledyPrzetwarzania);
                 var wynik = api.PrzygotujList(list, konto, bledyPrzetwarzania);
-                if (wynik.Status == StatusPrzygotowaniaListu.Przygotowano)
+                if (wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     list.SetNadanie(wynik.NumerListu, DateTime.Now);
                     list.ID = historiaListow.DodajList(list);
@@ -71,7 +70,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                         // status changes to Blad_Pobrania_Etykiety.
                         var x = new StanPrzygotowaniaListuZEtykietami(wynik)
                         {
-                            Status = StatusPrzygotowaniaListu.Blad_Pobrania_Etykiety
+                            Status = StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania
                         };
                         x.Bledy.AddRange(etykieta.Bledy);
                         return x;

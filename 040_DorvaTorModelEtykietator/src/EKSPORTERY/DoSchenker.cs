@@ -3,7 +3,6 @@ using DorvaTor.Model.Etykietator.KONTA;
 using DorvaTor.Model.Etykietator.PARAMETRY;
 using DorvaTor.Model.Etykietator.POLA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.MODULY;
 using DorvaTor.Model.PRZEWOZNIK.MODULY;
 using DorvaTor.Model.PRZEWOZNIK.SCHENKER;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
@@ -87,7 +86,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             var resultList = _api.ZapiszList(list, kontoSchenker, bledyPrzetwarzania);
             // Any status other than Posortowany means the carrier did not accept the parcel, so
             // nothing is written to the history.
-            if (resultList.Status != StatusPrzygotowaniaListu.Posortowany)
+            if (resultList.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 return new StanPrzygotowaniaListuZEtykietami(resultList);
             }
@@ -108,7 +107,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             var resultDoc = _api.Drukuj(resultList.NumerListu, kontoSchenker, format);
             // A failed printout does not undo the shipment: it is already registered and in the
             // history, so the result reports a download error only.
-            if (resultDoc.Status == StatusPobraniaEtykiety.Bledny)
+            if (resultDoc.Status == StatusPobraniaEtykiety.Blad)
             {
                 return StanPrzygotowaniaListuZEtykietami.DlaBleduPobrania(resultList, resultDoc.Bledy);
             }

@@ -31,16 +31,16 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             
 
             var pliki = new StanLaczonyOdpowiedziPobraniaPlikow();
-            // ListIEtykieta satisfies both checks, so the label and the waybill are both fetched
+            // EtykietaList satisfies both checks, so the label and the waybill are both fetched
             // and joined in one result; any other format value yields an empty result.
             if (format == FormatWydrukuSchenker.Etykieta ||
-                format == FormatWydrukuSchenker.ListIEtykieta)
+                format == FormatWydrukuSchenker.EtykietaList)
             {
                 var etykieta = api.PobierzEtykiete(numerListu);
                 pliki.DodajCzesciowa(etykieta);
             }
-            if (format == FormatWydrukuSchenker.List ||
-                format == FormatWydrukuSchenker.ListIEtykieta)
+            if (format == FormatWydrukuSchenker.LP ||
+                format == FormatWydrukuSchenker.EtykietaList)
             {
                 var list = api.PobierzListPrzewozowy(numerListu);
                 pliki.DodajCzesciowa(list);

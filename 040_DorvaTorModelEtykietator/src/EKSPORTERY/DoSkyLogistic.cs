@@ -1,13 +1,8 @@
 using DorvaTor.External.SkyLogistic;
-using DorvaTor.External.SkyLogistic.MODEL.REQUEST;
-using DorvaTor.External.SkyLogistic.PRZEWOZNIK;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SKYLOGISTIC;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.Etykietator.DATA;
 using DorvaTor.Model.Etykietator.KONTA;
 using DorvaTor.Model.Etykietator.KONWERTERY;
 using DorvaTor.Model.Etykietator.POLA;
-using DorvaTor.Model.Etykietator.PLIKI.ETYKIETY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.MODULY;
 using DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC;
@@ -16,7 +11,6 @@ using DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.INTERFEJSY;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.INTERFEJSY.PERSISTANCE;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
@@ -56,7 +50,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
                 // History, messages and labels are handled only for a prepared shipment; other
                 // statuses are returned unchanged.
-                if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Przygotowany)
+                if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     list.SetNadanie(stanPrzygotowaniaListu.NumerListu, DateTime.Now);
 
@@ -116,7 +110,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             }
             else
             {
-                return new StanPrzygotowaniaListuZEtykietami() { Bledy = { $"Brak konta o guid '{guidPrzewoznika}' dla metody {metoda}" }, Status = StatusPrzygotowaniaListu.BrakWybranegoKonta };
+                return new StanPrzygotowaniaListuZEtykietami() { Bledy = { $"Brak konta o guid '{guidPrzewoznika}' dla metody {metoda}" }, Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej };
             }
         }
 

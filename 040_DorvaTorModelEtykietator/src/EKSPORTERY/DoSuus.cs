@@ -4,7 +4,6 @@ using DorvaTor.Model.Etykietator.KONWERTERY;
 using DorvaTor.Model.Etykietator.PARAMETRY;
 using DorvaTor.Model.Etykietator.POLA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.MODULY;
 using DorvaTor.Model.PRZEWOZNIK.GEIS.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.MODULY;
 using DorvaTor.Model.PRZEWOZNIK.SUUS;
@@ -80,7 +79,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             var resultList = _api.ZapiszList(list, kontoSuus, bledyPrzetwarzania);
             // Only an accepted parcel goes on to the history and the printout; every other status
             // is returned as is.
-            if (resultList.Status != StatusPrzygotowaniaListu.Posortowany)
+            if (resultList.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 return new StanPrzygotowaniaListuZEtykietami(resultList);
             }
@@ -98,10 +97,10 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             var resultDoc = _api.Drukuj(resultList.NumerListu, kontoSuus);
             // The parcel is already registered and recorded, so a failed download gives
             // PosortowanyZBledem rather than an unsent state.
-            if (resultDoc.Status == DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Bledny)
+            if (resultDoc.Status == DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad)
             {
                 var wynikZBledem = new StanPrzygotowaniaListuZEtykietami(resultList);
-                wynikZBledem.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PosortowanyZBledem;
+                wynikZBledem.Status = DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania;
                 // Copies the download errors into the result only when some were reported.
                 if (resultDoc.Bledy.Any())
                 {

@@ -1,5 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.Etykietator.SPRAWDZANIE_POP;
 using DorvaTor.Model.PRZEWOZNIK.GEIS.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.SUUS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
@@ -55,9 +54,9 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             }
 
             var api = new SuusApiService(konto);
-            // The printout is always requested as Eps; the caller has no way to pick another
+            // The printout is always requested as the label document; the caller has no way to pick another
             // format.
-            return api.PobierzWydruk(numerListu, DorvaTor.Model.PRZEWOZNIK.SUUS.ENUMS.FormatEtykietySuus.Eps);
+            return api.PobierzWydruk(numerListu, DorvaTor.Model.PRZEWOZNIK.SUUS.ENUMS.FormatEtykietySuus.label);
         }
     }
 }

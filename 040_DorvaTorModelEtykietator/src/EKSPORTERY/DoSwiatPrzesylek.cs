@@ -22,7 +22,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
         public static StanPrzygotowaniaListuZEtykietami Eksportuj(OdczytaneParametryStaleZeZrodla parametry, MetodaEksportuEnum metoda, string guidPrzewoznika, IBazaUstawien ustawienia, IHistoriaDodajList historiaListow, ISwiatPrzesylek api, IWyborKonta wyborKonta, IHistoriaSlownikKrajow sloKrajow, IZapisywanieDanychListu zapisywarka)
         {
             var stan = new StanPrzygotowaniaListuZEtykietami();
-            var kontaSwiatPrzesylek = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaSwiatPrzesylek>(RodzajUstawienia.PrzewoznikSwiatPrzesylek);
+            var kontaSwiatPrzesylek = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaSwiatPrzesylek>(RodzajUstawienia.SwiatPrzesylekKonta);
 
             var wybraneKonto = wyborKonta.Wybierz(kontaSwiatPrzesylek, guidPrzewoznika);
             if (wybraneKonto != null)
@@ -34,7 +34,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 // from the carrier call.
                 stan = api.ZapiszList(list, konto);
 
-                if (stan.Status == StatusPrzygotowaniaListu.Wygenerowany)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     DateTime now = DateTime.Now;
                     // Each returned label adds a separate history record, and the same list object
@@ -64,7 +64,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             {
                 // A missing account is reported as a communication error rather than thrown, so
                 // callers always get a state back.
-                stan.Status = StatusPrzygotowaniaListu.BladKomunikacji;
+                stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add($"Nie znaleziono konta o guid: {guidPrzewoznika} dla metody: {metoda}");
                 return stan;
             }

@@ -26,7 +26,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
         public static StanPrzygotowaniaListuZEtykietami Eksportuj(OdczytaneParametryStaleZeZrodla parametry, MetodaEksportuEnum metoda, string guidPrzewoznika, IBazaUstawien ustawienia, IHistoriaDodajList historiaListow, IUpsZEtykietatora api, IWyborKonta wyborKonta, IZapisywanieDanychListu zapisywarka, IZawartoscPola pola,IBledyPrzetwarzaniaKontener bledyPrzetwarzania, ModelSTD.OPAKOWANIA.RODZAJ.MapowanieRodzajuOpakowaniaService mapowanieRodzajuOpakowania)
         {
             var stan = new StanPrzygotowaniaListuZEtykietami();
-            var kontaUps = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaUps>(RodzajUstawienia.PrzewoznikUps);
+            var kontaUps = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaUps>(RodzajUstawienia.UpsKonta);
 
             var wybraneKonto = wyborKonta.Wybierz(kontaUps, guidPrzewoznika);
             if (wybraneKonto != null)
@@ -37,7 +37,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 // Conversion errors collected while building the list are passed on so the API
                 // side can decide whether to stop.
                 stan = api.ZapiszList(list, konto, bledyPrzetwarzania);
-                if (stan.Status == StatusPrzygotowaniaListu.Wygenerowany)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     DateTime now = DateTime.Now;
                     // The whole shipment gets a single tracking number from the state, unlike the
@@ -62,7 +62,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             }
             else
             {
-                stan.Status = StatusPrzygotowaniaListu.BladKomunikacji;
+                stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
                 stan.Bledy.Add($"Nie znaleziono konta o guid: {guidPrzewoznika} dla metody: {metoda}");
                 return stan;
             }
@@ -78,7 +78,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             {
                 string sciezka = EtykietaUps.GetScieskaOryginalnegoPliku(etykieta.NumerPaczki);
 
-                if (etykieta.Rodzaj == RodzajPlikuEtykiety.Jpg)
+                if (etykieta.Rodzaj == RodzajPlikuEtykiety.Gif)
                 {
                     new PlikObrazka(etykieta.Zawartosc, ImageFormat.Gif).Zapisz(sciezka);
                 }
@@ -95,7 +95,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             for (var i = 0; i < doPrzerobienia.Count; i++)
             {
                 var etykieta = doPrzerobienia[i];
-                if (etykieta.Rodzaj == RodzajPlikuEtykiety.Jpg)
+                if (etykieta.Rodzaj == RodzajPlikuEtykiety.Gif)
                 {
                     var plikObrazka = new PlikObrazka(etykieta.Zawartosc, ImageFormat.Gif);
                     if (ustawieniaWydruku.ObrocEtykiete)

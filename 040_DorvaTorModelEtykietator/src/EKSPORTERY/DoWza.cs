@@ -47,7 +47,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
         public StanPrzygotowaniaListuZEtykietami Przygotuj(OdczytaneParametryStaleZeZrodla parametry, MetodaEksportuEnum metoda, string guidPrzewoznika, IBledyPrzetwarzaniaKontener bledyPrzetwarzania)
         {
-            var uzyskaneKonta= _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaPrzewoznik);
+            var uzyskaneKonta= _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta);
 
             var kontoDlaMetody = _wyborKonta.Wybierz(uzyskaneKonta, guidPrzewoznika);
             if (kontoDlaMetody == null)
@@ -63,9 +63,8 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             var konwerter = new ListWzaEtykietaKonwerter(metoda, wybraneKonto, _pola, bledyPrzetwarzania, _mapowanieRodzajuOpakowania, _bazaUstawien);
             var list = konwerter.GetList(parametry);
             var resultStan = _api.ZapiszList(list, wybraneKonto, bledyPrzetwarzania);
-            // A thermal-label-only result also counts as dispatched and is written to history, but
-            // it skips the separate label download.
-            if (resultStan.Status == StatusPrzygotowaniaListu.Wygenerowany || resultStan.Status == StatusPrzygotowaniaListu.TylkoEtykietaTermiczna)
+            // A prepared list is written to history before its label is downloaded.
+            if (resultStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(resultStan.NumerListu, DateTime.Now);
                 list.ID = _historiaListow.DodajList(list);
@@ -77,18 +76,13 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 // download fails.
                 _zapisywarka.ZapiszKomunikaty(list.ID, resultStan.GetStanKomunikacji());
 
-                if (resultStan.Status == StatusPrzygotowaniaListu.TylkoEtykietaTermiczna)
-                {
-                    return new StanPrzygotowaniaListuZEtykietami(resultStan);
-                }
-
-                // When the format field is not set, PDF is requested.
+                // When the format field is not set, the A4 page size is requested.
                 var formatEtykiet = sprawdz.CzyUstawione(IdPolaPrzewoznika.WzaFormatEtykiety) ? 
                     (int)sprawdz.WezEnum<FormatEtykietyWza>(IdPolaPrzewoznika.WzaFormatEtykiety) : 
-                    (int)FormatEtykietyWza.PDF;
+                    (int)FormatEtykietyWza.A4;
 
                 var resultEtykieta = _api.PobierzEtykiete(list, wybraneKonto, (FormatEtykietyWza)formatEtykiet);
-                if (resultEtykieta.Status == StatusPobraniaEtykiety.Pobrana)
+                if (resultEtykieta.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     _zapisywarka.ZapiszEtykiete(list.ID, resultEtykieta.Plik);
 
@@ -102,7 +96,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 {
                     // A failed download marks the state as a communication error even though the
                     // shipment is already registered and in history.
-                    var stanOdpowiedzi = new StanPrzygotowaniaListuZEtykietami(resultStan) {Status = StatusPrzygotowaniaListu.BladKomunikacji};
+                    var stanOdpowiedzi = new StanPrzygotowaniaListuZEtykietami(resultStan) {Status = StatusPrzygotowaniaListu.BladKomunikacyjny};
                     stanOdpowiedzi.Bledy.AddRange(resultEtykieta.Bledy);
                     // The label file is added even on failure, so Pliki may hold whatever the
                     // failed result carries.

@@ -40,7 +40,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 // accounts, instead of throwing.
                 return new StanPrzygotowaniaListu()
                 {
-                    Status = StatusPrzygotowaniaListu.NiePosortowany,
+                    Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej,
                     Bledy = { string.Format("Brak konta allegro dla konta WzA: {0}, id szukanego konta Allegro: {1}", konto.Nazwa, konto.IdKontaAllegro) }
                 };
             }
@@ -72,7 +72,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             {
                 // A missing account is reported as a failed download, not as an exception.
                 var stanEtykiety = new StanOdpowiedziPobraniaPliku();
-                stanEtykiety.Status = StatusPobraniaEtykiety.Bledny;
+                stanEtykiety.Status = StatusPobraniaEtykiety.Blad;
                 stanEtykiety.Bledy.Add(string.Format("Brak konta allegro dla konta WzA: {0}, id szukanego konta Allegro: {1}", konto.Nazwa, konto.IdKontaAllegro));
                 return stanEtykiety;
             }

@@ -217,6 +217,14 @@ namespace DorvaTor.ModelSTD.COMON
         }
 
         /// <summary>
+        /// The catalogue's methods offered for the given source, in catalogue order.
+        /// </summary>
+        public List<MetodaEksportu> GetDostepneMetody(Zrodlo zrodlo)
+        {
+            return Metody.Where(x => x.DostepneDla != null && x.DostepneDla.Contains(zrodlo)).ToList();
+        }
+
+        /// <summary>
         /// The catalogue's methods served by the given carrier interface, in catalogue order; an
         /// empty list when none.
         /// </summary>

@@ -12,8 +12,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
         StanPrzygotowaniaListu ZapiszList(ref ListInPostShipX list, KontoInPostShipX kontoPelne, IBledyPrzetwarzaniaKontener bledyPrzetwarzania);
 
         /// <summary>
-        /// Needs both the ShipX id and the consignment number to fetch a label.
+        /// Needs both the ShipX id and the consignment number to fetch a label in the given type and format.
         /// </summary>
-        StanOdpowiedziPobraniaPliku PobierzEtykiete(string idShipX, string numerListu, KontoInPostShipX konto);
+        StanOdpowiedziPobraniaPliku PobierzEtykiete(string idShipX, string numerListu, KontoInPostShipX konto, ENUMS.FormatEtykietyShipXEnum formatEtykiety, ENUMS.RodzajEtykietyShipXEnum rodzajEtykiety);
     }
 }

@@ -12,8 +12,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.SCHENKER
     {
         StanPrzygotowaniaListu ZapiszList(DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ListSchenker list, DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.KontoSchenker kontoPelne, IBledyPrzetwarzaniaKontener bledyPrzetwarzania);
         /// <summary>
-        /// Printing is done by consignment number. No format is passed, unlike the Raben contract.
+        /// Printing is done by consignment number, in the given format (label, waybill or both).
         /// </summary>
-        StanOdpowiedziPobraniaPliku Drukuj(String numerListu,DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.KontoSchenker konto);
+        StanLaczonyOdpowiedziPobraniaPlikow Drukuj(String numerListu, DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.KontoSchenker konto, DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ENUMS.FormatWydrukuSchenker format);
     }
 }
