@@ -26,7 +26,6 @@ using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
-using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.DTO;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
@@ -76,7 +75,7 @@ namespace DorvaTor.Model.Etykietator
             // Every defined field must have an export method. The check runs once here, so a
             // misconfigured field stops construction rather than failing later while a label is
             // being prepared.
-            if (_zdefiniowanePola.Any(x => x.Metoda == MetodaEksportuEnum.Nieokreslona))
+            if (_zdefiniowanePola.Any(x => x.Metoda == MetodaEksportuEnum.Brak))
             {
                 throw new InvalidOperationException(
                     "Niektóre ze zdefiniowanych pól nie posiadają przypisanej metody. Przejdź do konfiguracji pól przewoźnika i wybierz metodę dla każdego pola.");
@@ -346,7 +345,7 @@ namespace DorvaTor.Model.Etykietator
                 // How tables are joined depends on the current profile's settings, read fresh on
                 // every call.
                 var pobraneRekordyPolaczenie = new LaczenieTabeli(
-                    _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaTabelDodatkowych>(RodzajUstawienia.LaczenieTabeliDodatkowych));
+                    _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaTabelDodatkowych>(RodzajUstawienia.EtykietatorLaczenieRekordowDodatkowych));
 
                 var polaczonaTabela = pobraneRekordyPolaczenie.SprawdzPolaczTabele(glowny, tymczasowaLista);
                 pobraneRekordy.UstawPolaczona(polaczonaTabela);
@@ -409,7 +408,7 @@ namespace DorvaTor.Model.Etykietator
             // Never throws for preparation errors. They arrive as a non-Ok status.
             StanUtworzeniaListu = PrzygotujList(PobraneRekordyZeZrodla, OdczytaneParametryZeZrodla,
                 WyznaczoneParametry);
-            if (StanUtworzeniaListu.Status != StatusPrzygotowaniaListu.Ok)
+            if (StanUtworzeniaListu.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 ParametryWyjsciowe = ParametryWyjsciowe = ParametryWyjscioweEtykietatora.WyznaczNegatywnePrzygotowanieListu(
                     OdczytaneParametryZeZrodla.Identyfikatory, StanUtworzeniaListu, ListaZapisanychPlikowEtykiet);
@@ -526,7 +525,7 @@ namespace DorvaTor.Model.Etykietator
         {
             // Replaces any earlier state, because preparation never ran for this request.
             StanUtworzeniaListu = new StanPrzygotowaniaListuZEtykietami();
-            StanUtworzeniaListu.Status = StatusPrzygotowaniaListu.BladPoprawnosciParametrow;
+            StanUtworzeniaListu.Status = StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna;
             StanUtworzeniaListu.Bledy.Add(blad);
 
             // Identifiers are built from the call parameters because the records could not be
@@ -541,7 +540,7 @@ namespace DorvaTor.Model.Etykietator
         {
             //ustawienie stanu jako niepowodzenie
             StanUtworzeniaListu = new StanPrzygotowaniaListuZEtykietami();
-            StanUtworzeniaListu.Status = StatusPrzygotowaniaListu.BladPoprawnosciParametrow;
+            StanUtworzeniaListu.Status = StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna;
             StanUtworzeniaListu.Bledy.Add(blad);
 
             // Identifiers are built from the call parameters because the records could not be
@@ -567,7 +566,7 @@ namespace DorvaTor.Model.Etykietator
         {
             var bledyPowiadomien = new List<string>();
             // Notifications are queued only for a successfully prepared shipment.
-            if (stan.Status != StatusPrzygotowaniaListu.Ok)
+            if (stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 return new List<string>();
             }
@@ -578,7 +577,7 @@ namespace DorvaTor.Model.Etykietator
                 IDaneDoPowiadomien daneDoPowiadomien = new DaneDoPowiadomienEtykietatora(stan,
                     pobraneTabele.RekordPrzetwarzany.PobraneRekordy, pobraneTabele.RekordPrzetwarzany.PobraneRekordyPaczek,
                     pobraneTabele.RekordPrzetwarzany.PobraneRekordyTowarow, odczytaneParametry);
-                _powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.ListAutomatycznieWydrukowanyPomyslnie,
+                _powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.PrzygotowanieListu,
                     daneDoPowiadomien, 0);
             }
             catch (Exception e)
@@ -605,7 +604,7 @@ namespace DorvaTor.Model.Etykietator
             {
                 UstawieniaWstawianiaDoAllegroEtykietator ustawieniaAllegro =
                     _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWstawianiaDoAllegroEtykietator>(
-                        RodzajUstawienia.UstawieniaAllegroEtykietatora);
+                        RodzajUstawienia.EtykietatorAkcjeWAllegro);
 
                 // When the feature is off, no error is reported.
                 if (!ustawieniaAllegro.WstawiajNumer)

@@ -36,7 +36,7 @@ namespace DorvaTor.Model.Etykietator
             historia.PobierzKraje();
             // Label control parameters decide below whether label data and messages are saved to
             // the database.
-            var ustawienieParametrowEtykiety = historia.PobierzUstawienieAktualnegoProfilu<ParametrySterujaceEtykiety>(RodzajUstawienia.ParametrySterujaceEtykiety);
+            var ustawienieParametrowEtykiety = historia.PobierzUstawienieAktualnegoProfilu<ParametrySterujaceEtykiety>(RodzajUstawienia.EtykietatorParametrySterujace);
 
 
             // The same dictionary is shared by notifications, export and the command so country
@@ -49,11 +49,11 @@ namespace DorvaTor.Model.Etykietator
             var bazaDanychPp = new BazaDanychPP(historia.Baza.ConnectionString);
             var historiaPowiadomien = new HistoriaPowiadomien(historia);
 
-            var powiadomiaService = new PowiadomieniaService(historia, historiaPowiadomien, slownikKrajow, historia, zapisywaniePliku, biblioteka, ParametryEtykietatora.Instance.GetMiejsceZapisu(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Etykietator));
+            var powiadomiaService = new PowiadomieniaService(historia, historiaPowiadomien, slownikKrajow, historia, zapisywaniePliku, biblioteka, ParametryEtykietatora.Instance.GetMiejsceZapisu(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Glowny));
             //ZAPIS LISTU
             var zapisywanieDanychListu = ZapisywanieDanychListuFactory.GetDlaEtykiety(historia, ustawienieParametrowEtykiety.ZapisEtykietyWBazie, ustawienieParametrowEtykiety.ZapisKomunikatuWBazie);
             //ŹRÓDŁO
-            var konfiguracjaZrodla = historia.PobierzUstawienieAktualnegoProfilu<KonfiguracjaZrodla>(RodzajUstawienia.ZrodloEtykiety);
+            var konfiguracjaZrodla = historia.PobierzUstawienieAktualnegoProfilu<KonfiguracjaZrodla>(RodzajUstawienia.EtykietatorPolaczenie);
             // The source chosen by the current profile's source configuration; the command
             // receives both.
             var zrodloEtykiet = IZrodloEtykietatoraFactory.GetZrodlo(konfiguracjaZrodla);
@@ -61,7 +61,7 @@ namespace DorvaTor.Model.Etykietator
             // separate roles.
             var eksportPrzesyki = new EksportZEtykietatora(historia, historia, slownikKrajow, bazaUstawien, historia, bazaDanychPp, bazaUstawien, zapisywanieDanychListu, historia, historia, bazaDanychPp);
             //PARAMETRY DOCELOWE
-            var konfiguracjaPol = historia.PobierzUstawienieAktualnegoProfilu<KonfiguracjaPolPrzewoznika>(RodzajUstawienia.KonfiguracjaPolPrzewoznika);
+            var konfiguracjaPol = historia.PobierzUstawienieAktualnegoProfilu<KonfiguracjaPolPrzewoznika>(RodzajUstawienia.EtykietatorPolaPrzewoznika);
             var parametryDocelowe = new WyznaczanieParametrowDocelowychBezView();
 
             // Same list-data writer as the export gets, so saving behaves the same in both.

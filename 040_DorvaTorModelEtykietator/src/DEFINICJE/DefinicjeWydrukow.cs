@@ -77,7 +77,7 @@ namespace DorvaTor.Model.Etykietator.DEFINICJE
         /// </summary>
         private static string ZapiszRaport(XtraReport report)
         {
-            string nazwaPliku = Path.Combine(ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.PlikTymczasowy), Guid.NewGuid().ToString("N") + ".pdf");
+            string nazwaPliku = Path.Combine(ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.Wydruki), Guid.NewGuid().ToString("N") + ".pdf");
             report.ExportToPdf(nazwaPliku);
             return nazwaPliku;
         }

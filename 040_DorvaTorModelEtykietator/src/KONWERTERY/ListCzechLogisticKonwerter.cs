@@ -33,10 +33,10 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             {
                 // The PUD method sends no parcel type, so only other methods read it from the
                 // first parcel entry.
-                if (metoda != MetodaEksportuEnum.CzechlogisticPUD)
+                if (metoda != MetodaEksportuEnum.CzechLogistic)
                 {
                     // Only the first entry's type is used for the whole shipment.
-                    list.TypPaczki = sprawdz.WezEnum<TypPaczkiCzechLogistic>(parametry.Paczki[0].Rodzaj, "Rodzaj paczki");
+                    list.TypPaczki = sprawdz.WezEnum<TypPaczkiCzechLogistic>(parametry.Paczki[0].Rodzaj, "Rodzaj paczki", 0);
                 }
                 // Each entry is a group of identical parcels, so the count sums Liczba and the
                 // weight sums Waga times Liczba: 2 parcels of 1.5 and 1 of 3 give 3 parcels and 6.

@@ -32,14 +32,14 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             _pola = pola ?? throw new ArgumentNullException(nameof(pola));
             BledyPrzetwarzania = bledyPrzetwarzania ?? throw new ArgumentNullException(nameof(bledyPrzetwarzania));
             _mapowanieRodzajuOpakowania = mapowanieRodzajuOpakowania ?? throw new ArgumentNullException(nameof(mapowanieRodzajuOpakowania));
-            _sprawdz = new SprawdzService(pola, konto, bledyPrzetwarzania, MetodaEksportuEnum.DHL24_SOAP);
+            _sprawdz = new SprawdzService(pola, konto, bledyPrzetwarzania, MetodaEksportuEnum.Dhl24);
         }
 
         public ListDhl24 GetList(OdczytaneParametryStaleZeZrodla parametry)
         {
             ListDhl24 list = new ListDhl24();
             list.ZapiszDaneZrodla(parametry.GetDaneZrodla(), DateTime.Now, _konto);
-            list.MetodaEksportu = MetodaEksportuEnum.DHL24_SOAP;
+            list.MetodaEksportu = MetodaEksportuEnum.Dhl24;
 
             list.NumerPlatnika = _konto.NumerKlienta;
             list.Nadawca = DorvaTor.ModelSTD.UTILS.SerializacjaXml.KlonujSerializujac(_konto.Nadawca);
@@ -127,11 +127,11 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
         TypPaczkiDhl24 GetTypPaczki(string wierszRodzaj, int index, bool wierszRodzajZeSlownika)
         {
             if (string.IsNullOrWhiteSpace(wierszRodzaj))
-                return TypPaczkiDhl24.PACZKA;
+                return TypPaczkiDhl24.Paczka;
 
             if (wierszRodzajZeSlownika)
             {
-                var rodzaj = _sprawdz.WezRodzajPaczki<RodzajPaczkiInterfejsuDhl24>(wierszRodzaj, index, _mapowanieRodzajuOpakowania, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.DHL24);
+                var rodzaj = _sprawdz.WezRodzajPaczki<RodzajPaczkiInterfejsuDhl24>(wierszRodzaj, index, _mapowanieRodzajuOpakowania, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Dhl);
                 return rodzaj.Typ;
             }
             else

@@ -21,7 +21,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             RekordListuFedEx ret = new RekordListuFedEx();
 
             ret.ZapiszDaneZrodla(parametry.GetDaneZrodla(), parametry.DataImportu, konto);
-            ret.MetodaEksportu = MetodaEksportuEnum.MPK_FEDEX_ZGODNIE_Z_CENNIKIEM__renreRix;
+            ret.MetodaEksportu = MetodaEksportuEnum.FedEx;
 
             // Created after the export method is set, because the field lookups are given that
             // method.
@@ -33,12 +33,12 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             ret.Nadawca = new ModelSTD.PRZEWOZNIK.FEDEX.RekordNadawcyFedEx(konto.DaneNadawcy);
             ret.Odbiorca = GetOdbiorca(parametry.Odbiorca, sprawdz);
 
-            ret.FormaPlatnosci = ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.FormaPlatnosci.DOTER;
-            ret.RodzajPrzesylki = ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPrzesylki.PACZKA_STANDARD;
+            ret.FormaPlatnosci = ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.FormaPlatnosci.Przelew;
+            ret.RodzajPrzesylki = ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPrzesylki.Krajowa;
             ret.Placi = konto.Placi;
             // The third-party payer is copied only when the account says a third party pays;
             // otherwise Platnik keeps its default.
-            if (konto.Placi == ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPlatnika.TRZECI_PLATNIK)
+            if (konto.Placi == ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPlatnika.Trzeci)
                 ret.Platnik = konto.TrzeciPlatnik;
             ret.Mpk = sprawdz.GetTekst(IdPolaPrzewoznika.FedExMpk);
             ret.NumerKuriera = sprawdz.GetTekst(IdPolaPrzewoznika.FedExnumerKuriera);
@@ -94,7 +94,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             ret.IloscPaletEU = sprawdz.WezInt(IdPolaPrzewoznika.FedExLiczbaPaletEU);
             // Cash on delivery is always returned to a bank account; a blank account number from
             // the source falls back to the account's number.
-            ret.Pobranie = new ModelSTD.PRZEWOZNIK.FEDEX.RekordPobrania(parametry.KwotaPobrania, ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.FormaZwrotuPobrania.DO_KONTA_BANKOWEGO, parametry.NumerKontaBankowego);
+            ret.Pobranie = new ModelSTD.PRZEWOZNIK.FEDEX.RekordPobrania(parametry.KwotaPobrania, ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.FormaZwrotuPobrania.Przelew, parametry.NumerKontaBankowego);
             if (string.IsNullOrWhiteSpace(ret.Pobranie.NumerKonta))
                 ret.Pobranie.NumerKonta = konto.NumerKontaBankowego;
             ret.KwotaUbezpieczenia = parametry.KwotaUbezpieczenia;
@@ -112,16 +112,16 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             ret.Wniesienie = sprawdz.WezBool(IdPolaPrzewoznika.FedExWniesienie);
             ret.Zastrzezenie = new ModelSTD.PRZEWOZNIK.FEDEX.ZastrzezenieDoreczenia();
             ret.Zastrzezenie.NaDzien = sprawdz.WezEnum<ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaDzien>(IdPolaPrzewoznika.FedExZastrzezeneiNaDzien);
-            // BRAK is replaced by ZGODNIE_Z_SYSTEMEM, so the delivery restriction never goes out
-            // as BRAK; the same holds for the two settings below.
-            if (ret.Zastrzezenie.NaDzien == ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaDzien.BRAK)
-                ret.Zastrzezenie.NaDzien = ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaDzien.ZGODNIE_Z_SYSTEMEM;
+            // An unset value (0) is replaced by Brak, so the delivery restriction never goes out
+            // unset; the same holds for the two settings below.
+            if (ret.Zastrzezenie.NaDzien == 0)
+                ret.Zastrzezenie.NaDzien = ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaDzien.Brak;
             ret.Zastrzezenie.DoGodziny = sprawdz.WezEnum<ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaDoGodz>(IdPolaPrzewoznika.FedExZastrzezeneiDoGodziny);
-            if (ret.Zastrzezenie.DoGodziny == ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaDoGodz.BRAK)
-                ret.Zastrzezenie.DoGodziny = ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaDoGodz.ZGODNIE_Z_SYSTEMEM;
+            if (ret.Zastrzezenie.DoGodziny == 0)
+                ret.Zastrzezenie.DoGodziny = ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaDoGodz.Brak;
             ret.Zastrzezenie.NaGodzine = sprawdz.WezEnum<ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz>(IdPolaPrzewoznika.FedExZastrzezeneiNaGodzine);
-            if (ret.Zastrzezenie.NaGodzine == ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.BRAK)
-                ret.Zastrzezenie.NaGodzine = ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.ZGODNIE_Z_SYSTEMEM;
+            if (ret.Zastrzezenie.NaGodzine == 0)
+                ret.Zastrzezenie.NaGodzine = ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.Brak;
 
             return ret;
         }

@@ -22,10 +22,10 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
             // The distribution channel follows from the export method; any other method throws
             // before anything else is filled in.
-            if (metoda == MetodaEksportuEnum.GEIS_ODBIOR_DYSTRYBUCYJNY)
-                ret.KanalDystrybucji = KanalDystrybucjiGeis.PRZESYLKI_W_DYSTRYBUCJI;
-            else if (metoda == MetodaEksportuEnum.GEIS_ODBIOR_B2C)
-                ret.KanalDystrybucji = KanalDystrybucjiGeis.GEIS_B2C;
+            if (metoda == MetodaEksportuEnum.GeisCargo)
+                ret.KanalDystrybucji = KanalDystrybucjiGeis.Cargo;
+            else if (metoda == MetodaEksportuEnum.Geis)
+                ret.KanalDystrybucji = KanalDystrybucjiGeis.Parcel;
             else 
             {
                 throw new Exception(string.Format("Nie da sie skonwertować metody {0} na {1}", metoda, nameof(ret.KanalDystrybucji)));

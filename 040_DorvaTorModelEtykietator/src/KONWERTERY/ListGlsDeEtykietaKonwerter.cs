@@ -30,7 +30,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
             // Any other export method fails at construction, so no converter instance ever exists
             // for a method it cannot handle.
-            if (metoda != MetodaEksportuEnum.GLSDE_API)
+            if (metoda != MetodaEksportuEnum.GlsDe)
                 throw new Exception($"Brak mechanizmu konwersji danych na metodę: {metoda}");
 
             _metoda = metoda;
@@ -53,7 +53,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
             res.WielkoscEtykiety = wielkoscEtykiety;
 
-            res.FormatEtykiety = FormatEtykietyGlsDe.PLAIN;
+            res.FormatEtykiety = FormatEtykietyGlsDe.PDF;
 
             //DaneKontoNadania
             res.NumerKlienta = _konto.NumerKlienta;
@@ -78,7 +78,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                 // Several references can be given in one field separated by semicolons, and
                 // duplicates are dropped. A blank field leaves Referencje unset instead of holding
                 // an empty list.
-                res.Referencje = referencje.RozlaczSrednikUnikalne();
+                res.Referencje = Laczenie.RozlaczSrednikUnikalne(referencje);
             }
 
             res.Incoterm = _sprawdz.GetTekst(IdPolaPrzewoznika.GlsDeIncoterm);
@@ -127,7 +127,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         var paczkaReferencje = _sprawdz.GetTekst(IdPolaPrzewoznika.GlsDePaczkaReferencje, i);
                         if (!string.IsNullOrWhiteSpace(paczkaReferencje))
                         {
-                            paczka.Referencje = paczkaReferencje.RozlaczSrednikUnikalne();
+                            paczka.Referencje = Laczenie.RozlaczSrednikUnikalne(paczkaReferencje);
                         }
 
                         res.Add(paczka);
@@ -164,7 +164,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         var paczkaReferencje = _sprawdz.GetTekst(IdPolaPrzewoznika.GlsDePaczkaReferencje, i);
                         if (!string.IsNullOrWhiteSpace(paczkaReferencje))
                         {
-                            paczka.Referencje = paczkaReferencje.RozlaczSrednikUnikalne();
+                            paczka.Referencje = Laczenie.RozlaczSrednikUnikalne(paczkaReferencje);
                         }
                         paczka.Uwagi = _sprawdz.GetTekst(IdPolaPrzewoznika.GlsDePaczkaUwagi, i);
                         // Services are read per source row, so each copy of a row carries the same

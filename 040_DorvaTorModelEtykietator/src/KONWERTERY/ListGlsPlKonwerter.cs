@@ -22,7 +22,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
         {
             var lista = new PRZEWOZNIK.GLS.ListGls();
             lista.ZapiszDaneZrodla(parametry.GetDaneZrodla(), DateTime.Now, konto);
-            lista.MetodaEksportu = MetodaEksportuEnum.PlikCsvListGLS;
+            lista.MetodaEksportu = MetodaEksportuEnum.Gls;
             // Created after MetodaEksportu is set because the checker is given the export method,
             // so the order of these two lines matters.
             var sprawdz = new SprawdzService(pola, konto, bledyPrzetwarzania, lista.MetodaEksportu);

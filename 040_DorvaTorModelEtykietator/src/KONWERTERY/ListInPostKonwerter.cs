@@ -25,7 +25,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
             var lista = new ListInPost()
             { 
-                MetodaEksportu =  ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Inny_WebTruckerInPostWeb,
+                MetodaEksportu =  ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostKurier,
             };
 
             // Assigned after construction so that the export method set in the initializer is
@@ -110,7 +110,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         }
                         else
                         {
-                            podpaczka.Rodzaj = RodzajPaczkiInPost.Przesylka;
+                            podpaczka.Rodzaj = RodzajPaczkiInPost.Paczka;
                         }
 
                         podpaczka.Waga = parametryPodpaczki.Waga;

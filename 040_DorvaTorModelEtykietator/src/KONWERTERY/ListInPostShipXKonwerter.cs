@@ -56,7 +56,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             list.ZapiszDaneZrodla(parametry.GetDaneZrodla(), parametry.DataImportu, konto);
             SprawdzService sprawdz = new SprawdzService(pola, konto, komunikaty, metoda);
             // The service is fixed for this path; only the posting method is read from a field.
-            list.Usluga = UslugaInPostShipX.AllegroPoleconyKrajowyPriorytetowy;
+            list.Usluga = UslugaInPostShipX.PoleconyAllegro;
             list.Nadawca = konto.Nadawca;
             list.SposobNadania = sprawdz.WezEnum<SposobNadaniaPrzesylki>(IdPolaPrzewoznika.InPostShipXAllegroPoleconySposobNadania, 0);
 
@@ -85,7 +85,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             };
             list.ZapiszDaneZrodla(parametry.GetDaneZrodla(), parametry.DataImportu, konto);
             SprawdzService sprawdz = new SprawdzService(pola, konto, komunikaty, metoda);
-            list.Usluga = UslugaInPostShipX.AllegroKurierOdbiorWyborczo;
+            list.Usluga = UslugaInPostShipX.KurierAllegro;
             list.Nadawca = konto.Nadawca;
             list.SposobNadania = sprawdz.WezEnum<SposobNadaniaPrzesylki>(IdPolaPrzewoznika.InPostShipXAllegroKurierSposobNadania, 0);
 
@@ -147,7 +147,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             SprawdzService sprawdz = new SprawdzService(pola, konto, komunikaty, metoda);
 
 
-            list.Usluga = UslugaInPostShipX.Paczkomat;
+            list.Usluga = UslugaInPostShipX.PaczkomatyStandard;
             list.Nadawca = konto.Nadawca;
             list.Odbiorca = GetOdbiorca(parametry.Odbiorca);
             list.PaczkomatDocelowy = sprawdz.GetTekst(IdPolaPrzewoznika.InPostShipXPaczkomatyPaczkomatDocelowy);
@@ -220,7 +220,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             list.ZapiszDaneZrodla(parametry.GetDaneZrodla(), DateTime.Now, konto);
             SprawdzService sprawdz = new SprawdzService(pola, konto, komunikaty, metoda);
 
-            list.Usluga = UslugaInPostShipX.AllegroPaczkomat;
+            list.Usluga = UslugaInPostShipX.PaczkomatyAllegro;
             list.Nadawca = konto.Nadawca;
             list.Odbiorca = GetOdbiorca(parametry.Odbiorca);
             list.PaczkomatDocelowy = sprawdz.GetTekst(IdPolaPrzewoznika.InPostShipXAllegroPaczkomatyPaczkomatDocelowy);

@@ -28,7 +28,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
         {
             var lista = new PRZEWOZNIK.PACZKOKMATY.ListPaczkomat();
             lista.ZapiszDaneZrodla(parametry.GetDaneZrodla(), DateTime.Now, konto);
-            lista.MetodaEksportu = MetodaEksportuEnum.RestJsonPaczkomaty;
+            lista.MetodaEksportu = MetodaEksportuEnum.Paczkomaty;
             var sprawdz = new SprawdzService(pola, konto, bledyPrzetwarzania, lista.MetodaEksportu);
 
             // A new message id on every call, so converting the same order twice gives two
@@ -91,7 +91,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                 else
                 {
                     //normalna paczka, bo nie ma rodzaja
-                    return TypPaczkiPaczkomat.Standard;
+                    return TypPaczkiPaczkomat.A;
                 }
             }
             else if(parametry != null && parametry.Count > 1)
@@ -99,7 +99,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                 throw new InvalidOperationException("Serwis Paczkomaty.pl nie obsluguje wielopaczkowości");
             }
                                                 
-            return TypPaczkiPaczkomat.Standard;
+            return TypPaczkiPaczkomat.A;
         }
     }
 }

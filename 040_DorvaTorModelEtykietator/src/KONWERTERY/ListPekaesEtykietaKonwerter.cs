@@ -1,7 +1,6 @@
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using System.Collections.Generic;
 using DorvaTor.Model.Etykietator.POLA;
-using DorvaTor.ModelSTD.COMON.EXTENSIONS;
 using DorvaTor.Model.PRZEWOZNIK.PEKAES;
 using DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS;
 using DorvaTor.Model.Etykietator.PARAMETRY;
@@ -22,7 +21,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             // Stores the source data with the import date read from the source, so the order keeps
             // the time of import rather than the time of conversion.
             eksport.ZapiszDaneZrodla(parametry.GetDaneZrodla(),parametry.DataImportu,konto);
-            eksport.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Etykieta_PEKAES;
+            eksport.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Pekaes;
             // The method is assigned before this call so the checker is created with the method of
             // this label.
             SprawdzService sprawdz = new SprawdzService(pola, konto, bledyPrzetwarzania, eksport.MetodaEksportu);
@@ -132,7 +131,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                 eksport.PowiadomienieEmail = true;
                 eksport.Powiadomienia.Add(new PowiadomieniePekaes
                 {
-                    Typ = TypPowiadomieniaPekaes.Email,
+                    Typ = TypPowiadomieniaPekaes.EMAIL,
                     Wartosc = email,
                     PowiadomienieOPrzyjeciu = true
                 });
@@ -145,7 +144,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                 eksport.PowiadomienieEmail = true;
                 eksport.Powiadomienia.Add(new PowiadomieniePekaes
                 {
-                    Typ = TypPowiadomieniaPekaes.Email,
+                    Typ = TypPowiadomieniaPekaes.EMAIL,
                     Wartosc = email2,
                     PowiadomienieOWydaniu = true
                 });
@@ -158,7 +157,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                 eksport.PowiadomienieSms = true;
                 eksport.Powiadomienia.Add(new PowiadomieniePekaes
                 {
-                    Typ = TypPowiadomieniaPekaes.Sms,
+                    Typ = TypPowiadomieniaPekaes.SMS,
                     Wartosc = telefon1,
                     PowiadomienieOPrzyjeciu = true
                 });
@@ -171,7 +170,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                 eksport.PowiadomienieSms = true;
                 eksport.Powiadomienia.Add(new PowiadomieniePekaes
                 {
-                    Typ = TypPowiadomieniaPekaes.Sms,
+                    Typ = TypPowiadomieniaPekaes.SMS,
                     Wartosc = telefon2,
                     PowiadomienieOWydaniu = true
                 });

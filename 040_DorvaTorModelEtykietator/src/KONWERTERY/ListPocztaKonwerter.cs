@@ -10,9 +10,6 @@ using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using System.Collections.Generic;
 using DorvaTor.Model.Etykietator.USTAWIENIA.PRZEWOZNIKAk;
-using DorvaTor.Model.Etykietator.USTAWIENIA.POLA;
-using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.Logowanie;
-using DorvaTor.ModelSTD.DEBUG.INTERFEJSY;
 using System.Linq;
 
 namespace DorvaTor.Model.Etykietator.KONWERTERY
@@ -38,35 +35,35 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
         {
             switch (metoda)
             {
-                case MetodaEksportuEnum.PocztaPolskaPrzesylkaBiznesowa:
+                case MetodaEksportuEnum.PocztaPrzesylkaBiznesowa:
                     {
                         return DoPrzesylkaBiznesowaType(parametry, konto, metoda);
                     }
-                case MetodaEksportuEnum.PocztaPolskaUslugaKurierska:
+                case MetodaEksportuEnum.PocztaValrovia:
                     {
                         return DoUslugaKurierskaType(parametry, konto, metoda);
                     }
-                case MetodaEksportuEnum.PocztaPolskaPrzesylkaPoleconaKrajowa:
+                case MetodaEksportuEnum.PocztaPoleconyEkonomiczny:
                     {
                         return DoPrzesylkaPoleconaKrajowaType(parametry, false);
                     }
-                case MetodaEksportuEnum.PocztaPolskaPrzesylkaPoleconaKrajowaPriorytetowa:
+                case MetodaEksportuEnum.PocztaPoleconyPriorytetowy:
                     {
                         return DoPrzesylkaPoleconaKrajowaType(parametry, true);
                     }
-                case MetodaEksportuEnum.PocztaPolskaPrzesylkaPrzesylkaPoleconaProgramAllegro:
+                case MetodaEksportuEnum.AllegroPrzesylkaPolecona:
                     {
                         return DoAllegroPrzesylkaPolecona(parametry, konto, metoda);
                     }
-                case MetodaEksportuEnum.PocztaPolskaPrzesylkaOdbiorWPunkcieProgramAllegro:
+                case MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie:
                     {
                         return DoAllegroPocztaPolskaOdbiorWPunkcie(parametry, konto, metoda);
                     }
-                case MetodaEksportuEnum.PocztaPolskaPrzesylkaValroviaKurier48ProgramAllegro:
+                case MetodaEksportuEnum.AllegroValroviaKurier48:
                     {
                         return DoAllegroValroviaKurier48(parametry, konto, metoda);
                     }
-                case MetodaEksportuEnum.PocztaPolskaPrzesylkaValroviaKurier2021:
+                case MetodaEksportuEnum.PocztaValroviaKurier2021:
                     {
                         return DoValrovia2021KurierType(parametry, konto, metoda);
                     }
@@ -270,7 +267,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             var daneObj = new PrzesylkaPoleconaKrajowaType();
             daneObj.guid = Guid.NewGuid().ToString("N");
             daneObj.adres = _adresPocztyKonwerter.Get(parametry.Odbiorca);
-            daneObj.kategoria = czyPriorytet ? KategoriaType.priorytetowa : KategoriaType.ekonomiczna;
+            daneObj.kategoria = czyPriorytet ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
             daneObj.opis = parametry.Parametry.OpisZawartosci;
             // The record is passed by ref, but the helper only sets fields on the same object and
             // never replaces it.
@@ -292,13 +289,13 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                 // defaults to A, and any other value adds an error and leaves the size unset.
                 if (!string.IsNullOrWhiteSpace(paczka.Rodzaj))
                 {
-                    if (paczka.Rodzaj == "A") przesylka.gabaryt = GabarytType.A;
-                    else if (paczka.Rodzaj == "B") przesylka.gabaryt = GabarytType.B;
+                    if (paczka.Rodzaj == "A") przesylka.gabaryt = GabarytType.GABARYT_A;
+                    else if (paczka.Rodzaj == "B") przesylka.gabaryt = GabarytType.GABARYT_B;
                     else BledyPrzetwarzania.Add("Nie rozpoznano gabarytu przesyłki poleconej krajowej: " + paczka.Rodzaj);
                 }
                 else
                 {
-                    przesylka.gabaryt = GabarytType.A;
+                    przesylka.gabaryt = GabarytType.GABARYT_A;
                 }
 
                 przesylka.masa = GetMasa(paczka.Waga);
@@ -312,7 +309,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             }
             else
             {
-                przesylka.gabaryt = GabarytType.A;
+                przesylka.gabaryt = GabarytType.GABARYT_A;
                 przesylka.masa = 0;
                 przesylka.masaSpecified = false;
             }
@@ -503,7 +500,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         var paczkaWyznaczenieFormatuService = new MaksymalneWymiaryValroviaService(ustawienia.MaksymalneParametry);
                         // Sprawdz reports whether the weight and dimensions fit any configured
                         // format; only on success is the ref value taken as the format.
-                        var formatZParametrow = paczkaWyznaczenieFormatuService.Sprawdz(paczka.Waga, paczka.Dlugosc, paczka.Szerokosc, paczka.Wysokosc, ref formatPaczki);
+                        var formatZParametrow = paczkaWyznaczenieFormatuService.Sprawdz(paczka.Waga, paczka.Dlugosc, paczka.Szerokosc, paczka.Wysokosc, out formatPaczki);
                         if (formatZParametrow)
                         {
                             paczkaObj.Paczka.Format = formatPaczki;
@@ -511,7 +508,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         else
                         {
                             BledyPrzetwarzania.Add("Nie rozpoznano gabarytu paczki Valrovia 2.0 z wymiarów: " + paczka.GetWagaWymiary());
-                            paczkaObj.Paczka.Format = FormatValrovia2021Type._37xl;
+                            paczkaObj.Paczka.Format = FormatValrovia2021Type.XXL;
                         }
                     }
                     else
@@ -528,14 +525,14 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                             else
                             {
                                 BledyPrzetwarzania.Add("Błąd konwersji typu paczki: " + paczka.Rodzaj);
-                                // An unparsed or blank type falls back to _37xl, so every parcel
+                                // An unparsed or blank type falls back to XXL, so every parcel
                                 // always ends up with a format.
-                                paczkaObj.Paczka.Format = FormatValrovia2021Type._37xl;
+                                paczkaObj.Paczka.Format = FormatValrovia2021Type.XXL;
                             }
                         }
                         else
                         {
-                            paczkaObj.Paczka.Format = FormatValrovia2021Type._37xl;
+                            paczkaObj.Paczka.Format = FormatValrovia2021Type.XXL;
                         }
                     }
                            
@@ -547,7 +544,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
                         paczkaObj.Paczka.Ubezpieczenie = new UbezpieczenieType();
                         paczkaObj.Paczka.Ubezpieczenie.kwota = paczkaUbezpieczenie;
-                        paczkaObj.Paczka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.wartosciowa;
+                        paczkaObj.Paczka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.STANDARD;
                     }
 
                     // Kilograms are converted to grams with truncation: 0.5 kg becomes 500.
@@ -775,7 +772,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
         /// <summary>
         /// Expands entries by Liczba, as the Valrovia 2021 helper does, but an unparsed type leaves
-        /// the size at the enum default instead of falling back to ponad30kg.
+        /// the size at the enum default instead of falling back to XXL.
         /// </summary>
         public List<SubPrzesylkaBiznesowaType> GetPodpaczkiPrzesylkaBiznesowa(List<OdczytaneParametryPaczki> parametry)
         {
@@ -796,7 +793,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                     if (ustawienia.WyznaczajFormatZMaksymalnychParametrow)
                     {
                         var wyznaczanieFormatu = new MaksymalneWymiaryBiznesowaService(ustawienia.MaksymalneParametry);
-                        var PocztaWyznaczonaWielkoscPaczki = wyznaczanieFormatu.Sprawdz(paczka.Waga, paczka.Dlugosc, paczka.Szerokosc, paczka.Wysokosc, ref wSztylceRodzaj);
+                        var PocztaWyznaczonaWielkoscPaczki = wyznaczanieFormatu.Sprawdz(paczka.Waga, paczka.Dlugosc, paczka.Szerokosc, paczka.Wysokosc, out wSztylceRodzaj);
                         if (PocztaWyznaczonaWielkoscPaczki)
                         {
                             subUslugaObj.gabaryt = wSztylceRodzaj;
@@ -805,8 +802,8 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         {
                             BledyPrzetwarzania.Add("Nie rozpoznano gabarytu paczki Valrovia 48 z wymiarów: " + paczka.GetWagaWymiary());
                             // When the dimensions fit no configured size, the parcel is sent as
-                            // ponad30kg and an error is recorded.
-                            subUslugaObj.gabaryt = GabarytBiznesowaType.ponad30kg;
+                            // XXL and an error is recorded.
+                            subUslugaObj.gabaryt = GabarytBiznesowaType.XXL;
                         }
                     }
                     else
@@ -827,7 +824,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         }
                         else
                         {
-                            subUslugaObj.gabaryt = GabarytBiznesowaType.ponad30kg;
+                            subUslugaObj.gabaryt = GabarytBiznesowaType.XXL;
                         }
                     }
 
@@ -851,7 +848,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             return new UbezpieczenieType
             {
                 kwota = parametry.KwotaUbezpieczenia,
-                rodzaj = RodzajUbezpieczeniaType.wartosciowa,
+                rodzaj = RodzajUbezpieczeniaType.STANDARD,
             };
         }
 

@@ -28,7 +28,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             // Stamped with the current time, unlike the other carriers, which use the source
             // import date.
             list.ZapiszDaneZrodla(parametry.GetDaneZrodla(), DateTime.Now, konto);
-            list.MetodaEksportu = MetodaEksportuEnum.NadanieObsługaListuRuchPWR;
+            list.MetodaEksportu = MetodaEksportuEnum.PaczkaWRuch;
 
             // Field lookups through this service report their own errors to the same container, so
             // the list is always returned even when invalid.
@@ -54,7 +54,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             var typPaczki = pola.GetWartosc(list.MetodaEksportu, IdPolaPrzewoznika.PaczkaWRuchTypPrzesylki, konto.Id);
             // The raw field value is parsed into the enum here; a bad value is reported under the
             // label "Typ przesylki".
-            list.TypPaczki = sprawdz.WezEnum<ENUMS.TypPaczkiPWR>(typPaczki, "Typ przesylki");
+            list.TypPaczki = sprawdz.WezEnum<ENUMS.TypPaczkiPWR>(typPaczki, "Typ przesylki", 0);
 
             var tytul = sprawdz.GetTekst(IdPolaPrzewoznika.PaczkaWRuchTytulPrzelewu);
             list.TytulPrzelewuCOD = StringUtils.Standaryzuj(tytul, true);
@@ -69,7 +69,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
             list.CzyMoznaNadacZwrot = false; // UWAGA: zawsze false
             list.IloscPaczekWZwrocie = 0;
-            list.AdresDoZwrotu = ENUMS.AdresDoZwrotuPWR.AdresOdbiorcy;
+            list.AdresDoZwrotu = ENUMS.AdresDoZwrotuPWR.Nadania;
             list.CzyPaczkaZwrotna = false;
             list.KodPOPeRZwrot = konto.KodPOPeRZwrotu;
             // The account's return data is used only when its flag is set; otherwise an empty

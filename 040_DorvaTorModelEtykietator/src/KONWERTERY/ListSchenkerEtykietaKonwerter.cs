@@ -31,13 +31,13 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             // For the A4 PDF method the product type is forced to PARCEL and a warning is
             // recorded. For the ZPL method it is read from the carrier field. Any other method
             // leaves the product type at its default.
-            if (metoda == MetodaEksportuEnum.SchenkerPdfPageA4)
+            if (metoda == MetodaEksportuEnum.SchenkerParcel)
             {
-                nadanie.TypProduktu = TypProduktuSchenker.PARCEL;
+                nadanie.TypProduktu = TypProduktuSchenker.Parcel;
                 bledyPrzetwarzania.Add("Typ produktu PARCEL został wycofany przez DB SCHENKER i nie powinien być już stosowany.");
             }
             else
-                if (metoda == MetodaEksportuEnum.SchenkerPdfPageZpl)
+                if (metoda == MetodaEksportuEnum.SchenkerSystem)
             {
                 nadanie.TypProduktu = sprawdz.WezEnum<TypProduktuSchenker>(IdPolaPrzewoznika.SchenkerTypProduktu);
             }
@@ -292,7 +292,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                     {
                         if (rekord.RodzajZeSlownika)
                         {
-                            var opakowanie = sprawdz.WezRodzajPaczki<RodzajPaczkiInterfejsuSchenker>(rekord.Rodzaj, index, mapowania, InterfejsPrzewoznika.SchenkerWebAPI);
+                            var opakowanie = sprawdz.WezRodzajPaczki<RodzajPaczkiInterfejsuSchenker>(rekord.Rodzaj, index, mapowania, InterfejsPrzewoznika.Schenker);
                             paczka.KodOpakowania = opakowanie.Opakowanie.Kod;
                         }
                         else

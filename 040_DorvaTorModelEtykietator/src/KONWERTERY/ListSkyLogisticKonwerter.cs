@@ -18,7 +18,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
         public static ListSkyLogistic GetList(OdczytaneParametryStaleZeZrodla parametry,KontoSkyLogistic konto,IZawartoscPola pola, DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY.IBledyPrzetwarzaniaKontener bledyPrzetwarzania)
         {
             ListSkyLogistic eksport = new ListSkyLogistic();
-            eksport.MetodaEksportu = MetodaEksportuEnum.Etykieta_SkyLogistic;
+            eksport.MetodaEksportu = MetodaEksportuEnum.SkyLogistic;
             // Unlike the other label, the date stored is the current local time of conversion.
             eksport.ZapiszDaneZrodla(parametry.GetDaneZrodla(),DateTime.Now,konto);
 

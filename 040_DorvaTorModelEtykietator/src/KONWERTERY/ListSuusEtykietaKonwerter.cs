@@ -25,7 +25,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             lista.ZapiszDaneZrodla(parametry.GetDaneZrodla(), parametry.DataImportu, konto);
             // The export method is always set to PDF labels here, whatever method was passed in;
             // the passed method only reaches the field checker.
-            lista.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EtykietyPdf;
+            lista.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Suus;
             // The forwarder and loading address are copied from the account through serialization,
             // so later edits to the order do not change the account's data.
             lista.Spedytor = konto.Spedytor.KlonujSerializujac();

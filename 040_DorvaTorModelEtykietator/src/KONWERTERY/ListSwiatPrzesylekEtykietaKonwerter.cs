@@ -35,7 +35,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
             // The operator is designated only for the label export method; any other method leaves
             // it false.
-            list.CzyWyznaczanyOperator = metoda == MetodaEksportuEnum.ListEtykietaSwiatPrzesylek;
+            list.CzyWyznaczanyOperator = metoda == MetodaEksportuEnum.SwiatPrzesylekNonRouting;
             // Fixed at one because GetPaczka rejects anything but a single package.
             list.LiczbaPaczek = 1;
             list.Paczka = GetPaczka(parametry.Paczki, parametry.Parametry.KwotaUbezpieczenia, parametry.Parametry.OpisZawartosci);
@@ -45,7 +45,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             list.UslugiNonRouting.OdbiorPrzezKurier = false;
 
             list.UslugiPreRouting = new UslugiPreRoutingSp();
-            list.UslugiPreRouting.Podjecie = ENUMS.RodzajPodjeciaSwiatPrzesylek.Online;
+            list.UslugiPreRouting.Podjecie = ENUMS.RodzajPodjeciaSwiatPrzesylek.ZPodjeciem;
 
             return list;
         }

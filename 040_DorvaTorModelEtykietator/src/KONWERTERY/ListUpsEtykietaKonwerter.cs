@@ -32,7 +32,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             list.ZapiszDaneZrodla(parametry.GetDaneZrodla(), parametry.DataImportu, konto);
             // Always set to the UPS label method, whatever method was passed; the passed method is
             // used only for field lookups.
-            list.MetodaEksportu = MetodaEksportuEnum.ListEtykietaUps;
+            list.MetodaEksportu = MetodaEksportuEnum.Ups;
 
             list.Nadawca = konto.DaneNadawcy;
             list.Odbiorca = GetOdbiorca(parametry.Odbiorca);

@@ -81,7 +81,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             // Only the Allegro-shipping method resolves the service through user mappings; every
             // other method goes through UstalIdZMetody, which can throw when the account has no
             // usable service.
-            if (this._metoda == MetodaEksportuEnum.ZAPISZ_WYSYLKE_Z_ALLEGRO)
+            if (this._metoda == MetodaEksportuEnum.WysylamZAllegro)
             {
                 //specjalny program dla wysyłam z allegro
                 var wybranaUsluga = WybierzUslugeDlaMetodyOgolnej(
@@ -153,7 +153,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             }
 
             //poszukiwanie w usługach przypisanych do ustawień użytkownika
-            var mapowania = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWza>(RodzajUstawienia.WZA)
+            var mapowania = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWza>(RodzajUstawienia.EtykietatorUstawieniaWzA)
                 .Mapowania.Where(x => x.Tekst == sposobDostawy).ToList();
 
             // The mapping text must equal the delivery method exactly; matching is case sensitive
@@ -356,7 +356,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             {
                 if (paczka.RodzajZeSlownika)
                 {
-                    return _sprawdz.WezRodzajPaczki<RodzajPaczkiInterfejsuWza>(paczka.Rodzaj, index, this._mapowanieRodzajuOpakowania, InterfejsPrzewoznika.WZA).Typ;
+                    return _sprawdz.WezRodzajPaczki<RodzajPaczkiInterfejsuWza>(paczka.Rodzaj, index, this._mapowanieRodzajuOpakowania, InterfejsPrzewoznika.WysylamZAllegro).Typ;
                 }
                 else
                 {
@@ -370,9 +370,9 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                     else
                     {
                         _komunikaty.Add($"Nieprawidłowy rodzaj paczki: {paczka.Rodzaj}");
-                        // An unknown kind is reported and falls back to INNA, so the parcel is
+                        // An unknown kind is reported and falls back to Paczka, so the parcel is
                         // still created.
-                        return TypPaczkiWza.INNA;
+                        return TypPaczkiWza.Paczka;
                     }
                 }
             }

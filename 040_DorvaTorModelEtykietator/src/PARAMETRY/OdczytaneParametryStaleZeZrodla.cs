@@ -29,7 +29,7 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
 
         /// <summary>
         /// Throws NullReferenceException if Parametry has not been set; the source kind is always
-        /// reported as MSSQL.
+        /// reported as Etykietator.
         /// </summary>
         public DaneZrodla GetDaneZrodla()
         {
@@ -37,7 +37,7 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
             {
                 Id = Parametry.IdObiektu,
                 Numer = Parametry.NumerObiektu,
-                Rodzaj = Zrodlo.MSSQL,
+                Rodzaj = Zrodlo.Etykietator,
                 NazwaBazy = this.NazwaBazyDanych
             };
             return d;

@@ -1,4 +1,3 @@
-using DorvaTor.Model.Baza.DEFINIICJE;
 using System;
 using System.Data;
 

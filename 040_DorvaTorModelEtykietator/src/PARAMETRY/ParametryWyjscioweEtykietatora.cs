@@ -44,7 +44,7 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
         public List<string> ZapisanePlikiEtykiet { get; set; }
 
         public StatusWykonaniaZadania Status { get; set; }
-        public COMMON.ENUMS.MetodaEksportuEnum Metoda { get; set; }
+        public MetodaEksportuEnum Metoda { get; set; }
         /// <summary>
         /// Generic failure result with a caller-chosen message and status. NumerListu tolerates a
         /// null state, but the next lines read it directly, so a null state throws
@@ -94,7 +94,7 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
                 {
                     parametry.KomunikatBledu = Laczenie.ZlaczStringi(stanPrzygotowaniaListu.Bledy, Environment.NewLine);
                 }
-                else if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.RejestracjaListowBrakNumeruListu)
+                else if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                 {
                     parametry.KomunikatBledu = "Zarejestrowano list w api przewoźnika '" + stanPrzygotowaniaListu.IdListuOperator + "' ale operator nie przydzielił numeru listu.";
                 }
@@ -105,25 +105,25 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
 
                 // Every StatusPrzygotowaniaListu value reaching here must be listed below; any
                 // value not listed, including a success state, throws.
-                if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzerwaTechniczna)
+                if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.BladKomunikacyjny)
                 {
                     parametry.Status = StatusWykonaniaZadania.BladKomunikacyjnyPrzyPrzygotowaniuListu;
                 }
-                else if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.BladBiznesowy)
+                else if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.BladLogikiBiznesowej)
                 {
                     parametry.Status = StatusWykonaniaZadania.BladBiznesowyPrzyPrzygotowaniuListu;
                 }
-                else if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Brak
-                   || stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Bledy
-                   || stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.RejestracjaListowBrakNumeruListu)
+                else if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Blad
+                   || stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania
+                   || stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                 {
                     parametry.Status = StatusWykonaniaZadania.BladPrzyPrzygotowaniuListu;
                 }
-                else if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.DaneWejsciowePoprawne)
+                else if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna)
                 {
                     parametry.Status = StatusWykonaniaZadania.BladPrzyPrzygotowaniuListu;
                 }
-                else if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.UzytkownikAnulowalOperacje)
+                else if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika)
                 {
                     parametry.Status = StatusWykonaniaZadania.PrzygotowanieListuAnulowanePrzezUzytkownika;
                 }

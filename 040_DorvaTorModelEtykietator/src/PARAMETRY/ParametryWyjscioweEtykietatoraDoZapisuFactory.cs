@@ -32,7 +32,7 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
 
             // Brak means no status was set, so the code and name are left blank rather than
             // showing "Brak".
-            if (parametry.Status != ENUMS.StatusWykonaniaZadania.Brak)
+            if (parametry.Status != ENUMS.StatusWykonaniaZadania.Nieustalony)
             {
                 result.StatusKod = parametry.Status.ToString();
                 result.StatusNazwa = parametry.Status.GetOpisAlboWartosc();
@@ -48,7 +48,7 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
             result.MetodaNazwa = ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(parametry.Metoda)?.NazwaPelna ?? string.Empty;
             // The message is shortened to 1000 characters before escaping, so escaping can still
             // make the stored text longer than that.
-            var komunikat = parametry.KomunikatBledu.PrzytnijZInformacja(1000);
+            var komunikat = StringUtilsStd.PrzytnijZInformacja(parametry.KomunikatBledu, 1000);
             result.KomunikatBledu = zrodlo.Escape(komunikat);
             result.NumerListu = zrodlo.Escape(parametry.NumerListu);
 

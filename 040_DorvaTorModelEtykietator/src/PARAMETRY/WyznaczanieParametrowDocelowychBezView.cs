@@ -19,7 +19,7 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
             {
                 WybierzZMapowania(wywolane, alternatywne.MapowaniaPrzewoznikow, docelowe);
             }
-            else if (wywolane.MetodaEksportu != MetodaEksportuEnum.NiePrzygotowywujNaSerwerze)
+            else if (wywolane.MetodaEksportu != MetodaEksportuEnum.Brak)
             {
                 docelowe.DocelowaMetodaEksportu = wywolane.MetodaEksportu;
             }
@@ -60,7 +60,7 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
                 throw new ArgumentNullException(nameof (wyznaczone));
             }
 
-            if (wywolane.MetodaEksportu != MetodaEksportuEnum.NiePrzygotowywujNaSerwerze)
+            if (wywolane.MetodaEksportu != MetodaEksportuEnum.Brak)
             {
                 throw new InvalidOperationException($"Nie można jednocześnie wskazywać mapowania ({wywolane.IdMapowania}) i metody eksportu ({wywolane.MetodaEksportu})");
             }

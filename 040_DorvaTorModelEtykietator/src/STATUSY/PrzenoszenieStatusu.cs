@@ -63,7 +63,7 @@ namespace DorvaTor.Model.Etykietator.STATUSY
 
                     stany.Add(new StanObslugiStatusuZapis
                     {
-                         Mechanizm =  MechanizmObslugiStatusu.PRZENOSZENIE_NOT_FIFO,
+                         Mechanizm =  MechanizmObslugiStatusu.EtykietaPrzeniesienieStatusu,
                          CzySukces = bledy.Count == 0,
                          Wiadomosc = Laczenie.ZlaczStringi(bledy,"; "),
                          IdZmianyStatusu = status.Status.Id,
@@ -75,7 +75,7 @@ namespace DorvaTor.Model.Etykietator.STATUSY
                 {
                     stany.Add(new StanObslugiStatusuZapis
                     {
-                        Mechanizm = MechanizmObslugiStatusu.PRZENOSZENIE_NOT_FIFO,
+                        Mechanizm = MechanizmObslugiStatusu.EtykietaPrzeniesienieStatusu,
                         Wiadomosc = e.Message,
                         CzySukces = false,
                         IdZmianyStatusu = status.Status.Id,

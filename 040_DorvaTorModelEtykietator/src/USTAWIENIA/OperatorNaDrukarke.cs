@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using DorvaTor.ModelSTD.ROZSZERZENIA;
+using DorvaTor.ModelSTD.ROZSZEZENIA;
 
 namespace DorvaTor.Model.Etykietator.USTAWIENIA
 {

@@ -5,7 +5,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.ROZSZERZENIA;
+using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
@@ -195,7 +195,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
 
             // The settings folder is derived from KatalogInicjalny, so that field must be assigned
             // first, e.g. <KatalogInicjalny>\USTAWIENIA.
-            var katalogUstawien = GetMiejsceZapisu(MiejsceZapisu.DomyslnyDlaUstawien);
+            var katalogUstawien = GetMiejsceZapisu(MiejsceZapisu.Ustawienia);
 
             Ustawienia = new UstawieniaZPliku(katalogUstawien);
         }
@@ -208,19 +208,19 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
         /// <returns>ścieżka katalogu</returns>
         public string GetMiejsceZapisu(MiejsceZapisu miejsce)
         {
-            if (miejsce == MiejsceZapisu.DomyslnyDlaUstawien)
+            if (miejsce == MiejsceZapisu.Ustawienia)
             {
                 return Path.Combine(KatalogInicjalny, "USTAWIENIA");
             }
-            if (miejsce == MiejsceZapisu.DomyslnyDlaWydrukow)
+            if (miejsce == MiejsceZapisu.Wydruki)
             {
                 return Path.Combine(KatalogInicjalny, "WYDRUKI");
             }
-            if (miejsce == MiejsceZapisu.DomyslnyDlaLogow)
+            if (miejsce == MiejsceZapisu.Logi)
             {
                 return Path.Combine(KatalogInicjalny, "LOGI");
             }
-            if (miejsce == MiejsceZapisu.Domyslny)
+            if (miejsce == MiejsceZapisu.Glowny)
             {
                 return KatalogInicjalny;
             }

@@ -17,7 +17,7 @@ namespace DorvaTor.Model.Etykietator.ZRODLA
 			{
 				case RodzajSerwera.Firebird:
 					return new ZrodloFirebirdEtykietatora(konfiguracjaZrodla.KonfiguracjaFirebird);
-				case RodzajSerwera.MsSQL:
+				case RodzajSerwera.MsSql:
 					return new ZrodloMsSqlEtykietatora(konfiguracjaZrodla.KonfiguracjaMsSql);
 				case RodzajSerwera.MySql:
 					return new ZrodloMySqlEtykietatora(konfiguracjaZrodla.KonfiguracjaMySql);

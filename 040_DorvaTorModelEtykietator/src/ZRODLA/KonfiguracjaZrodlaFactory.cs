@@ -14,7 +14,7 @@ namespace DorvaTor.Model.Etykietator.ZRODLA
 			if (baza == null)
 				throw new ArgumentNullException(nameof(baza));
 
-			return baza.PobierzUstawienieAktualnegoProfilu<KonfiguracjaZrodla>(RodzajUstawienia.EtykietatorZrodlo);
+			return baza.PobierzUstawienieAktualnegoProfilu<KonfiguracjaZrodla>(RodzajUstawienia.EtykietatorPolaczenie);
 		}
 
 		public static bool Zapisz(IBazaUstawien baza, KonfiguracjaZrodla ustawienia)
@@ -24,7 +24,7 @@ namespace DorvaTor.Model.Etykietator.ZRODLA
 
 			var serializedOpcje = SerializacjaXml.SerializeObjectToString(ustawienia);
 
-			return baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.EtykietatorZrodlo, serializedOpcje);
+			return baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.EtykietatorPolaczenie, serializedOpcje);
 		}
 	}
 }

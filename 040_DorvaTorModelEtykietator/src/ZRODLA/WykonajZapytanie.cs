@@ -60,7 +60,7 @@ namespace DorvaTor.Model.Etykietator.ZRODLA
         {
             switch (ustawienia.Rodzaj)
             {
-                case RodzajSerwera.FireBird:
+                case RodzajSerwera.Firebird:
                     {
                         String connStr = FirebirdService.GetConnectionString(ustawienia.KonfiguracjaFirebird);
 

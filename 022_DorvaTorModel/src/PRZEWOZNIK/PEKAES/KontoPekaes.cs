@@ -15,6 +15,18 @@ namespace DorvaTor.Model.PRZEWOZNIK.PEKAES
         {
         }
 
+        /// <summary>
+        /// Sender's data, contact and default location copied into every list sent from this
+        /// account; InneDaneNadawcy says the list goes out from another address than the sender's.
+        /// </summary>
+        public KontrahentPekaes DaneNadawcy { get; set; }
+
+        public DaneKontaktowaPekaes KontaktNadawcy { get; set; }
+
+        public bool InneDaneNadawcy { get; set; }
+
+        public string DomyslnaLokalizacja { get; set; }
+
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
     }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using DorvaTor.Model.ALLEGRO;
 using DorvaTor.Model.Annotations;
-using DorvaTor.Model.PRZEWOZNICY;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 
