@@ -8,10 +8,32 @@ namespace DevExpress.XtraReports.UI
     /// <summary>
     /// A report: its bands printed one below another on pages of PageWidth x PageHeight (hundredths
     /// of an inch), a band that does not fit going to a new page. CreateDocument fills Pages;
-    /// ExportToPdf writes Pages (created first when there are none) to a PDF file.
+    /// ExportToPdf writes Pages (created first when there are none) to a PDF file. A saved DevExpress
+    /// layout (FromStream, FromXmlStream) is not interpreted here: the report it gives has no bands.
+    /// DataSource and DataMember are kept for the caller; Print lays the pages out, with no printer
+    /// engine to send them to.
     /// </summary>
     public class XtraReport
     {
+        public object DataSource { get; set; }
+
+        public string DataMember { get; set; }
+
+        public static XtraReport FromStream(Stream stream, bool loadState)
+        {
+            return new XtraReport();
+        }
+
+        public static XtraReport FromXmlStream(Stream stream, bool loadState)
+        {
+            return new XtraReport();
+        }
+
+        public void Print(string printerName)
+        {
+            CreateDocument();
+        }
+
         public List<Band> Bands { get; } = new List<Band>();
 
         public int PageWidth { get; set; } = 850;
