@@ -27,6 +27,12 @@ namespace DorvaTor.Model.PRZEWOZNIK.PEKAES
 
         public string DomyslnaLokalizacja { get; set; }
 
+        /// <summary>
+        /// The sender's id at the carrier, shown as the account's login; PekaesApiService sends it with
+        /// every call.
+        /// </summary>
+        public string IdNadawcy { get; set; }
+
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
     }
