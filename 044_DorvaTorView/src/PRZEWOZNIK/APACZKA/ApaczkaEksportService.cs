@@ -6,7 +6,6 @@ using DorvaTor.External.Apaczka;
 using DorvaTor.Model;
 using DorvaTor.Model.APACZKA;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.COMON.FUNKCJE;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
@@ -15,7 +14,6 @@ using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMON.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WALIDACJE;
@@ -122,7 +120,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA
                     stanWysylki.UstawBledyWalidacjiWlasnej(bledyWalidacjiWlasnej);
                 }
 
-                if (stanWysylki.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Przygotowano)
+                if (stanWysylki.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     listApaczka.SetNadanie(stanWysylki.NumerListu, DateTime.Now);
                     // IdListuOperator must parse as a long here; a failure throws before anything

@@ -13,7 +13,7 @@ using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.External.Apaczka;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.APACZKA.VIEW;
 using DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL;
 
@@ -96,7 +96,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA
             {
                 stan = _usluga.PrzygotujList(listApaczka);
 
-                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanyPomyslnie)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // The send time is taken locally at the moment of success, not from the
                     // service.
@@ -115,10 +115,10 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA
                     // The label is requested only after the shipment is recorded, so a label
                     // failure leaves a recorded shipment with no label.
                     var odpowiedz = _usluga.DrukujEtykiete(listApaczka.IdentyfikatorApaczka);
-                    if (odpowiedz.Status == StatusPobraniaEtykiety.Ok)
+                    if (odpowiedz.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         _zapisywarka.ZapiszEtykiete(listApaczka.ID, odpowiedz.Plik);
-                        Drukowanie.WydrukujEtykiete(odpowiedz.Plik.Zawartosc, listApaczka.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki,
+                        Drukowanie.WydrukujEtykietePdf(odpowiedz.Plik.Zawartosc, listApaczka.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki,
                             ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }
                 }

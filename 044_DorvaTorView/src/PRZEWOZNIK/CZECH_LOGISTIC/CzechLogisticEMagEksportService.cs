@@ -76,7 +76,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
 
             var response = _client.ZapiszListEMag(list);
             // A rejection is shown to the user and ends the send, with nothing written to history.
-            if (response.Status != StatusPrzygotowaniaListu.OK)
+            if (response.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 KomunikatZOpisemException ex = new KomunikatZOpisemException("Wystąpiły błędy przy próbie przygotowania listu", response);
                 WyswietlenieBleduService.Wyswietl(_windowService, _messageService, ex);
@@ -92,7 +92,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             _zapisywarka.ZapiszKomunikaty(list.ID, response.GetStanKomunikacji());
             //etykieta
             var responseEtykieta = _client.PobierzEtykiete(list.NumerListu);
-            if (responseEtykieta.Status != StatusPobraniaEtykiety.OK)
+            if (responseEtykieta.Status != StatusPobraniaEtykiety.Pobrano)
             {
                 WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException($"Problem z wydruiem etykiety dla paczki: {list.NumerListu}", responseEtykieta));
                 // True is returned because the shipment is already registered; only the label is

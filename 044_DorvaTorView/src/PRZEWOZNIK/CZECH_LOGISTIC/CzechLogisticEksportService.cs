@@ -102,7 +102,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             do
             {
                 response = _client.ZapiszList(list);
-                if (response.Status == StatusPrzygotowaniaListu.OK)
+                if (response.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     czyZapisano = true;
                     // With the flag set, continue jumps to the loop condition and leaves the loop
@@ -122,7 +122,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             }
             while (!czyZapisano);
 
-            if (response.Status == StatusPrzygotowaniaListu.OK)
+            if (response.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // The number and send time must be set before the history insert so that the
                 // record stores them.
@@ -134,7 +134,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
                 _zapisywarka.ZapiszKomunikaty(list.ID, response.GetStanKomunikacji());
                 //etykieta
                 var responseEtykieta = _client.PobierzEtykiete(list.NumerListu);
-                if (responseEtykieta.Status != StatusPobraniaEtykiety.OK)
+                if (responseEtykieta.Status != StatusPobraniaEtykiety.Pobrano)
                 {
                     // A label failure still returns true, because the shipment already exists with
                     // the carrier and in history; retrying would create a duplicate.

@@ -1,6 +1,5 @@
 using DorvaTor.External.CzechLogistic;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC;
-using DorvaTor.View.PRZEWOZNIK.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System.Windows;
 

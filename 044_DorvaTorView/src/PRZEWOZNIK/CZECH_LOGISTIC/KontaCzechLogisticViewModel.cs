@@ -35,7 +35,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             : base(bazaUstawien)
         {
             _messageService = messageService;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(RodzajUstawienia.PrzewoznikCzechLogistic);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(RodzajUstawienia.CzechLogisticKonta);
 
             // Copy into a separate collection, so adding or removing accounts does not change
             // Ustawienia.Konta before saving. The account objects themselves are shared, so field
@@ -194,7 +194,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             // Aktualizacja listy kont przed zapisem
             Ustawienia.Konta = Konta.ToList();
             return Baza.AktualizujUstawieniaAktualnegoProfilu(
-                RodzajUstawienia.PrzewoznikCzechLogistic, SerializacjaXml.SerializeObjectToString(Ustawienia));
+                RodzajUstawienia.CzechLogisticKonta, SerializacjaXml.SerializeObjectToString(Ustawienia));
         }
 
         #endregion komendy powiązane

@@ -195,7 +195,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             this._dodawanieListu = dodawanieListu;
             this._bazaUstawienPlikowych = bazaUstawienPlikowych;
 
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.CzechLogistic_Konta);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.CzechLogisticKonta);
             _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuCzechLogistic>(UstawieniaWydrukuCzechLogistic.NAZWA_PLIKU);
 
             DostepneKonta = _ustawienia.Konta.ToObservableCollection();
@@ -242,7 +242,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
         }
         private void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PP2_DostepDoUstawien_CzechLogistic);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.CzechLogisticUstawieniaWydruku);
             var okna = new UstawieniaWydrukuCzechLogisticViewModel(_bazaUstawienPlikowych);
             _windowService.ShowWindow(okna, "Ust. wydruku");
             // Print settings are re-read after the window closes so the next print uses whatever
@@ -256,12 +256,12 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
         }
         private void OtworzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PP2_DostepDoUstawien_CzechLogistic);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.CzechLogisticUstawieniaKonta);
             var okno = new KontaCzechLogisticViewModel(_bazaUstawien, _messageService);
             _windowService.ShowWindow(okno, "Konta");
             // Accounts are reloaded after editing; the current selection and its API client are
             // left as they were until the user picks an account again.
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.CzechLogistic_Konta);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.CzechLogisticKonta);
             DostepneKonta = _ustawienia.Konta.ToObservableCollection();
         }
 
@@ -271,7 +271,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
         }
         private void OtworzSlownikSposobowDostawyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PP2_DostepDoSposobowDostawy_CzechLogistic);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.CzechLogisticUstawieniaSposobowDostawy);
             var okno = new SposobyDostawyCzechLogisticViewModel(_bazaUstawien, _messageService, _windowService);
             _windowService.ShowWindow(okno, "Sposoby dostawy");
             if (okno.CzyZapisany)
@@ -330,7 +330,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
         }
         private void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PP2_Przewoznik_Czech_Logistic_Usuwanie);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.CzechLogisticUsuniecieListu);
             // The permission check runs before the question, so a user without rights is never
             // asked to confirm.
             if (_messageService.ShowQuestion("Czy chcesz usunąć list " + WybranyList.GetNumer() + "?", "Usuwanie") != System.Windows.MessageBoxResult.Yes)
@@ -408,11 +408,11 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
         }
         private void DodajListRecznyPoMetodzieExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PP2_Przewoznik_Czech_Logistic_DodawanieRecznie);
-            var metody = MetodyEksportu.Instance.GetMetodyInterfejsu(ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Czech_Logistic);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.CzechLogisticDodanieRecznego);
+            var metody = MetodyEksportu.Instance.GetMetodyInterfejsu(ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.CzechLogistic);
             // The PP2_Serwis method is not offered for hand-made parcels, so it is taken out of
             // the list before the choice.
-            var bezSerwisu = metody.FirstOrDefault(x => x.Metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PP2_Serwis);
+            var bezSerwisu = metody.FirstOrDefault(x => x.Metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogistic);
             if (bezSerwisu != null)
                 metody.Remove(bezSerwisu);
             var okno = new WybierzMetodeEksportu(WindowService);
@@ -423,7 +423,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.ListCzechLogistic listReczny = new ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.ListCzechLogistic();
             listReczny.ZapiszDaneRecznego(WybraneKonto);
 
-            listReczny.ZMetody(metoda.Metoda, ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.ENUMS.TypPaczkiCzechLogistic.Przesylka);
+            listReczny.ZMetody(metoda.Metoda, ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.ENUMS.TypPaczkiCzechLogistic.Paczka);
             listReczny.LiczbaPaczek = 1;
             // This command needs only an account, so with no batch selected the parcel gets an
             // empty batch number.
@@ -439,7 +439,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
         }
         private void DodajListRecznyDlaSposobuDostawyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PP2_Przewoznik_Czech_Logistic_DodawanieRecznie);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.CzechLogisticDodanieRecznego);
             SposobDostawyCzechLogistic sposobDostawy;
             if (!this._wyborSposobuDostawyCzechLogistic.WybierzSposobDostawy(out sposobDostawy))
                 return;

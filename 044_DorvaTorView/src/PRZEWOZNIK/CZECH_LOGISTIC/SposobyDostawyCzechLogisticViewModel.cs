@@ -32,7 +32,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
 
             // Loads the dictionary for the current profile; the edited collection is a separate
             // list that is written back only in PrzedZapisem.
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SposobyDostawyCzechLogistic>(RodzajUstawienia.SPOSOBY_DOSTAWY_CZECH_LOGISTIC);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SposobyDostawyCzechLogistic>(RodzajUstawienia.CzechLogisticSposobyDostawy);
             Wyswietlone = _ustawienia.SposobyDostawy.ToObservableCollection();
             // Empty dictionary leaves Wybrany null, which disables Usun.
             Wybrany = Wyswietlone.FirstOrDefault();
@@ -162,7 +162,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             // Settings are copied back and saved only after every entry passes validation, so a
             // single invalid entry blocks the whole save and nothing is stored.
             _ustawienia.SposobyDostawy = Wyswietlone.ToList();
-            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SPOSOBY_DOSTAWY_CZECH_LOGISTIC, SerializacjaXml.SerializeObjectToString(_ustawienia));
+            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.CzechLogisticSposobyDostawy, SerializacjaXml.SerializeObjectToString(_ustawienia));
         }
     }
 }

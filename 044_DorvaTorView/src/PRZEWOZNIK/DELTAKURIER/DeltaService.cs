@@ -1,6 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.COMON.USTAWIENIA;
-using DorvaTor.Model.COMON.USTAWIENIA.STALE;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER;
 using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER.ENUMS;
@@ -10,7 +8,7 @@ using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEW;
 using DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL;
 using System;
@@ -119,13 +117,13 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER
             if (!string.IsNullOrWhiteSpace(numerListu))
             {
                 list.SetNadanie(numerListu, DateTime.Now);
-                list.MetodaEksportu = MetodaEksportuEnum.Delta;
+                list.MetodaEksportu = MetodaEksportuEnum.DeltaKurier;
                 list.ID = ((HistoriaPp)historia).DodajList(list);
                 if (ustawieniaWydruku.DrukujEtykietePrzyEksporcie)
                 {
                     // Printing happens only after the list is stored. Copy path, save mode and
                     // print program come from the global admin settings.
-                    Drukowanie.WydrukujEtykiete(PobierzWydruk(numerListu, ustawieniaWydruku.Format), numerListu, ustawieniaWydruku.WysylajEtykieteDoDrukarki,
+                    Drukowanie.WydrukujEtykietePdf(PobierzWydruk(numerListu, ustawieniaWydruku.Format), numerListu, ustawieniaWydruku.WysylajEtykieteDoDrukarki,
                          ustawieniaWydruku.NazwaDrukarkiEtykiet,
                     AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
                     AdminPrefs.Instance.ProgramDoWydruku);
@@ -150,7 +148,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER
         {
             // Only Etykietka and List are handled. Any other format throws NotImplementedException
             // with the format name.
-            if(format == FormatWydrukuDelta.Etykietka)
+            if(format == FormatWydrukuDelta.Etykieta)
             {
                 return PobierzEtykiete(numer);
             }

@@ -68,7 +68,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP
                     czyEdycja = false;
                 }
 
-                if (wynikZapisu.Status != StatusPrzygotowaniaListu.Ok)
+                if (wynikZapisu.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // The form uses a window service from the factory, while the passed-in one
                     // only goes to the view model.
@@ -89,7 +89,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP
                 }
             } while (saPominieteWymagane == false);
 
-            if (wynikZapisu.Status == StatusPrzygotowaniaListu.Ok)
+            if (wynikZapisu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(wynikZapisu.NumerListu, DateTime.Now);
                 // The export method is set before saving to history so the record shows the method

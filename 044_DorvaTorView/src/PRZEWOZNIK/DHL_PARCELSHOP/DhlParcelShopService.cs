@@ -12,7 +12,7 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON.OKNA;
 using DorvaTor.View.COMMON.PAKIETY;
 using DorvaTor.View.COMMON.RESOURCES;
@@ -78,7 +78,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP
                     czyEdycja = false;
                 }
 
-                if (stanPrzygotowania.Status != StatusPrzygotowaniaListu.PrzygotowanoPomyslnie)
+                if (stanPrzygotowania.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     var serviceForm = WindowServiceFactory.DlaFormularzaListu();
                     string odpowiedzSerwera = stanPrzygotowania.Bledy.ZlaczStringi(Environment.NewLine);
@@ -102,7 +102,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP
 
 
             // A skipped list is not stored or printed, and false is returned.
-            if (stanPrzygotowania.Status == StatusPrzygotowaniaListu.PrzygotowanoPomyslnie)
+            if (stanPrzygotowania.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(stanPrzygotowania.NumerListu, DateTime.Now);
                 list.MetodaEksportu = metoda;
@@ -116,7 +116,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP
                 // Printing runs only after the list and label are stored, so a print failure
                 // leaves the saved shipment in place.
                 if(ustawienia.DrukujEtykietePrzyEksporcie)
-                    Drukowanie.WydrukujEtykiete(stanPrzygotowania.Plik.Zawartosc, stanPrzygotowania.Plik.NumerPaczki, ustawienia.WysylajEtykieteDoDrukarki, ustawienia.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                    Drukowanie.WydrukujEtykietePdf(stanPrzygotowania.Plik.Zawartosc, stanPrzygotowania.Plik.NumerPaczki, ustawienia.WysylajEtykieteDoDrukarki, ustawienia.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             }
             return ok;
         }

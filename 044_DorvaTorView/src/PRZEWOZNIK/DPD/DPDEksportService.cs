@@ -115,7 +115,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
                 }
 
 
-                if (wynikZapisu.Status != StatusPrzygotowaniaListu.Ok)
+                if (wynikZapisu.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     var wyswietlarnaListu = new FormularzListuDPDViewModel(lpDpd, wynikZapisu.Bledy.ZlaczStringi(Environment.NewLine), historia, wynikZapisu, _windowService, _messageService, _wyszukiwarkaKontrahentow, wyborOpakowan, AdminPrefs.Instance.FunkcjeWWersjach, bazaUstawien);
 
@@ -139,7 +139,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
                 }
             } while (saPominieteWymagane == false);
 
-            if (wynikZapisu.Status == StatusPrzygotowaniaListu.Ok)
+            if (wynikZapisu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 lpDpd.SetNadanie(wynikZapisu.NumerListu, DateTime.Now);
 
@@ -157,7 +157,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
                     var wynik = _usluga.GetEtykiety(new List<ListDPD>() { lpDpd } ,lpDpd.CzyAdresZagraniczny, ustWydruku.FormatEtykiety);
 
 
-                    if (wynik.Status == StatusPobraniaEtykiety.Ok)
+                    if (wynik.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         // When the label comes back without a parcel number, the waybill number is
                         // used so the stored file still has an identifier.

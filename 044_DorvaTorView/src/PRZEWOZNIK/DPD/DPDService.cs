@@ -18,7 +18,7 @@ using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.Utils;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.DPD.VIEW;
 using System.Collections.Generic;
 using DorvaTor.Model.SLOWNIKI;
@@ -94,7 +94,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
                     czyEdycjaPrzedEksportem = false;
                 }
 
-                if (stanPrzygotowaniaListu.Status != StatusPrzygotowaniaListu.OK)
+                if (stanPrzygotowaniaListu.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     FormularzListuDPDViewModel okno = new FormularzListuDPDViewModel(lpDpd, 
                         Laczenie.ZlaczStringi(stanPrzygotowaniaListu.Bledy, System.Environment.NewLine), 
@@ -129,7 +129,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
 
             // The loop only ends on OK or skip, so a skipped shipment records nothing and returns
             // false.
-            if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.OK)
+            if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // Number and time are set before the shipment is added to history, so the stored
                 // record carries them.
@@ -146,7 +146,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
                 {
                     StanOdpowiedziPobraniaPliku odpowiedzetykieta = _usluga.GetEtykiety(new List<ListDPD>() { lpDpd }, lpDpd.CzyAdresZagraniczny, ustWydruku.FormatEtykiety);
 
-                    if (odpowiedzetykieta.Status == StatusPobraniaEtykiety.OK)
+                    if (odpowiedzetykieta.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         // Falls back to the shipment number when the response carries no package
                         // number.
@@ -157,7 +157,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
 
                         _zapisywarka.ZapiszEtykiete(lpDpd.ID, odpowiedzetykieta.Plik);
 
-                        Drukowanie.WydrukujEtykiete(odpowiedzetykieta.Plik.Zawartosc, stanPrzygotowaniaListu.NumerListu, ustWydruku.WysylajEtykietyDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
+                        Drukowanie.WydrukujEtykietePdf(odpowiedzetykieta.Plik.Zawartosc, stanPrzygotowaniaListu.NumerListu, ustWydruku.WysylajEtykietyDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
                         AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }
                 }

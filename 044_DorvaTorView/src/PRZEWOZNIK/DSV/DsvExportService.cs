@@ -12,7 +12,7 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using System;
 
 namespace DorvaTor.View.PRZEWOZNIK.DSV
@@ -56,11 +56,11 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             ListDsv listDsv = (ListDsv)doEksportu.GetList(metoda, konto, _bazaUstawien);
             listDsv.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), konto);
             StanPrzygotowaniaListu stanPrzygotowaniaListu = ZapiszList(listDsv, czyEdycja, konto, metoda, ustawieniaWydruku);
-            if (stanPrzygotowaniaListu != null && stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Ukonczono)
+            if (stanPrzygotowaniaListu != null && stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 doEksportu.SetNadanie(listDsv.GetRekordHistorii(_slownikKrajow));
             }
-            return stanPrzygotowaniaListu != null && stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Ukonczono;
+            return stanPrzygotowaniaListu != null && stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList;
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             {
                 bledy = String.Empty;
                 stanPrzygotowaniaListu = dsvService.ZapiszList(list);
-                if (stanPrzygotowaniaListu.Status != StatusPrzygotowaniaListu.Ukonczono)
+                if (stanPrzygotowaniaListu.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // All error messages are joined one per line for display in the reopened form.
                     string bledyText = stanPrzygotowaniaListu.Bledy.ZlaczStringi(Environment.NewLine);
@@ -125,7 +125,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             }
             // Null means skipped before sending; a non-completed status means skipped after a
             // failed attempt. Neither is recorded.
-            if (stanPrzygotowaniaListu != null && stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Ukonczono)
+            if (stanPrzygotowaniaListu != null && stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // Number and send time are set before adding to history, so the stored record
                 // carries them.
@@ -142,12 +142,12 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
                 if (ustawieniaWydruku.DrukujEtykietePrzyEksporcie)
                 {
                     var etykieta = dsvService.PobierzEtykiete(list.NumerListu, ustawieniaWydruku.CzyDrukarkaTermiczna, ustawieniaWydruku.FormatEtykiety);
-                    if (etykieta.Status == StatusPobraniaEtykiety.Ok)
+                    if (etykieta.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         // The label is saved to history before printing, so it is kept even if
                         // printing fails.
                         _zapisywarka.ZapiszEtykiete(list.ID, etykieta.Plik);
-                        Drukowanie.WydrukujEtykiete(etykieta.Plik.Zawartosc, list.NumerListu, ustawieniaWydruku.WysylajEtykieteDoDrukarki, ustawieniaWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                        Drukowanie.WydrukujEtykietePdf(etykieta.Plik.Zawartosc, list.NumerListu, ustawieniaWydruku.WysylajEtykieteDoDrukarki, ustawieniaWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }
                 }
             }

@@ -12,7 +12,7 @@ using DorvaTor.Model.PRZEWOZNIK.DSV.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SLOWNIKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.ModelSTD.OPAKOWANIA;

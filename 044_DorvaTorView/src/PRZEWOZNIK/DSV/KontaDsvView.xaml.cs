@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.PRZEWOZNIK.DSV;
-using DorvaTor.View.COMMON.METODY;
 
 namespace DorvaTor.View.PRZEWOZNIK.DSV
 {

@@ -31,7 +31,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
 
             // Konta is a separate observable copy of the stored list, so edits reach Ustawienia
             // only when PrzedZapisem copies them back.
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaDsv>(RodzajUstawienia.Dsv);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaDsv>(RodzajUstawienia.DsvKonta);
             Konta = new ObservableCollection<KontoDsv>(Ustawienia.Konta);
             // Starts empty; it is filled only when the WybranoKonto command runs for a selected
             // account.
@@ -201,7 +201,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
         public override bool PrzedZapisem()
         {
             Ustawienia.Konta = Konta.ToList();
-            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.Dsv, Ustawienia.SerializeObjectToString());
+            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DsvKonta, Ustawienia.SerializeObjectToString());
         }
 
         private System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.DSV.KontoDsv> _konta;

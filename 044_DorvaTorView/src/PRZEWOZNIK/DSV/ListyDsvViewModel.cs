@@ -77,13 +77,13 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             CzyJestPolaczenieZHistoria = ((HistoriaPp)historia).CzyPolaczeniePrawidlowe;
 
             Filtry = filtry;
-            _zapisywarkaDanychListu = ZapisywanieDanychListuFactory.Get(_bazaustawien, historia);
+            _zapisywarkaDanychListu = ZapisywanieDanychListuFactory.GetDlaPP(_bazaustawien, historia);
 
             // Print settings come from a per-user file, while account settings below come from the
             // current profile in history.
             _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDsv>(UstawieniaWydrukuDsv.NAZWA_PLIKU);
             _bazaustawien = historia;
-            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaDsv>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PRZEWOZNIK_DSV_KONFIGURACJA);
+            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaDsv>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DsvKonta);
             DostepneKonta = new ObservableCollection<KontoDsv>(_ustawienia.Konta);
             // With no default account this stays null, so the initial list load is skipped and
             // commands that need an account stay disabled.
@@ -134,7 +134,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
         public ICommand OtworzUstawieniaWydruku => new RelayCommand(OtworzUstawieniaWydrukuExecute, () => true);
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PZ_DSV_UST_WYDRUKU);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DsvUstawieniaWydruku);
             var ustaawienVm = new UstawieniaWydrukuDsvViewModel(_bazaUstawienPlikowych);
             _windowService.ShowWindow(ustaawienVm, "DSV - wydruki");
             // The file is re-read only when the dialog reports a save, so a cancelled dialog keeps
@@ -148,12 +148,12 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
         public ICommand OtowrzUstawieniaDostepu => new RelayCommand(OtowrzUstawieniaDostepuExecute, () => true);
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PZ_DSV_USTAWIENIA_KONT);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DsvUstawieniaKont);
             var viewModel = new KontaDsvViewModel(_bazaustawien, _messageService);
             _windowService.ShowWindow(viewModel, "Konta DSV");
             // Accounts are reloaded unconditionally after the dialog closes. WybraneKonto is not
             // reset, so it may refer to an object that is no longer in DostepneKonta.
-            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaDsv>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PRZEWOZNIK_DSV_KONFIGURACJA);
+            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaDsv>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DsvKonta);
             DostepneKonta = new ObservableCollection<KontoDsv>(_ustawienia.Konta);
         }
 
@@ -208,7 +208,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
         public ICommand UsunWybrany => new RelayCommand(UsunWybranyExecute, () => WybranyList != null);
         public void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PZ_DSV_USUWANIE_LIST);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DsvUsuwanieListu);
             // The selected list is deleted in history under the logged-in user's id first. Only
             // then is it removed from the grid, so a failing delete leaves the row visible.
             if (MessageBoxResult.Yes == _messageService.Show("Czy na pewno chcesz usunąć list " + WybranyList.NumerListu + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question))
@@ -238,7 +238,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             DateTime data = DateTime.Now;
             // Generuj returns the manifest document and, through the out parameter, the closing
             // number that every included list receives.
-            string dpp = ZestawienieService.Generuj(doManifestu, numerManifestu, out numerZamkniecia, WybraneKonto.Login, string.Empty, "DorvaTor2", Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.UZYTKOWNIK));
+            string dpp = ZestawienieService.Generuj(doManifestu, numerManifestu, out numerZamkniecia, WybraneKonto.Login, string.Empty, "DorvaTor2", Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Wydruki));
             // All lists share one timestamp, so the manifest and every status entry carry the same
             // closing time.
             foreach (var li in listy)
@@ -246,7 +246,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
                 li.SetZamkniecie(numerZamkniecia, data);
                 // Status is written per list with the closing number just set on it. A failure
                 // partway leaves earlier lists marked as in the manifest.
-                _zmianaStatusu.SetStatusZamkniecia(li.ID, StatusAplikacji.W_MANIFEŚCIE.ToString(), data, li.NumerZamkniecia);
+                _zmianaStatusu.SetStatusZamkniecia(li.ID, ModelSTD.COMON.ENUMS.StatusAplikacji.PP_PMA.ToString(), data, li.NumerZamkniecia);
             }
             var listyIdoPowiadomien = listy.Select(x => x.ID).ToList();
             // Notifications are queued only after every status change has been written.
@@ -259,7 +259,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
         public ICommand DodajReczny => new RelayCommand(DodajRecznyExecute, () => WybraneKonto != null);
         public void DodajRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PZ_DSV_RECZNE_DODAWANIE_LIST);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DsvDodanieListuRecznego);
             // This repeats the CanExecute condition because the method is public and can be called
             // directly.
             if (WybraneKonto == null)
@@ -272,7 +272,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             DaneZrodla dane = DaneZrodla.Reczne();
             ListDsv list = new ListDsv();
             list.ZapiszDaneZrodla(dane, DateTime.Now, WybraneKonto);
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.RecznieRozny;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Dsv;
             // The default pickup window is today from 08:00 to 15:00. The delivery date is set two
             // days ahead but disabled through CzyDataDoreczenia.
             list.CzyDataOdbioru = true;
@@ -309,7 +309,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             // response attached. Nothing is printed in that case.
             if (odp.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
             {
-                Drukowanie.WydrukujEtykiete(odp.Plik.Zawartosc, list.NumerListu, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                Drukowanie.WydrukujEtykietePdf(odp.Plik.Zawartosc, list.NumerListu, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             }
             else
             {

@@ -84,7 +84,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             {
                 status = pobierarzUslugi.ZapiszList(list);
 
-                if (status.Status != StatusPrzygotowaniaListu.Ok)
+                if (status.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     var bledy = status.Bledy.ZlaczStringi(Environment.NewLine);
 
@@ -100,7 +100,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                 }
             }
 
-            if (status.Status == StatusPrzygotowaniaListu.Ok)
+            if (status.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // The waybill number and send time must be set before DodajList so the history
                 // record contains them.
@@ -118,7 +118,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                 // still returns true.
                 var etykiety = pobierarzUslugi.PobierzEtykiete(status.IdListuOperator);
 
-                if (etykiety.Status == StatusPobraniaEtykiety.Ok)
+                if (etykiety.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     zapisywarka.ZapiszEtykiete(list.ID, etykiety.Plik);
                     if (ustawieniaWydruku.DrukujEtykietePrzyEksporcie)

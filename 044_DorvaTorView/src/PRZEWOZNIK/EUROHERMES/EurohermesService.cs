@@ -11,7 +11,7 @@ using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using System;
 
 namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
@@ -77,7 +77,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             while (czyPominieto == false)
             {
                 stan = service.ZapiszList(list);
-                if (stan.Status != StatusPrzygotowaniaListu.Sukces)
+                if (stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // The carrier's errors, one per line, are shown in the form so the user can
                     // correct the data before the next attempt.
@@ -95,7 +95,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
 
            // After the loop, stan comes from the last attempt. If the user skipped in edit mode
            // before any attempt, stan is still a fresh object.
-           if (stan.Status == StatusPrzygotowaniaListu.Sukces)
+           if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // The carrier's number and the send time must be set before the shipment is added
                 // to history, because the record is stored with them.
@@ -109,14 +109,14 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                 // The label is requested by the operator's own shipment ID, not by the tracking
                 // number.
                 ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPliku pobranaEtykieta = service.PobierzEtykiete(stan.IdListuOperator);
-                if (pobranaEtykieta.Status == StatusPobraniaEtykiety.Sukces)
+                if (pobranaEtykieta.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     zapisywarka.ZapiszEtykiete(list.ID, pobranaEtykieta.Plik);
                     // Printing during export is a per-user file setting. The label is stored
                     // regardless of this setting.
                     if (ustawieniaWydruku.DrukujEtykietePrzyEksporcie)
                     {
-                        Model.WYDRUKI.Drukowanie.WydrukujEtykiete(pobranaEtykieta.Plik.Zawartosc, pobranaEtykieta.Plik.NumerPaczki, ustawieniaWydruku.WysylajEtykieteDoDrukarki, ustawieniaWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety,AdminPrefs.Instance.ProgramDoWydruku);
+                        Model.WYDRUKI.Drukowanie.WydrukujEtykietePdf(pobranaEtykieta.Plik.Zawartosc, pobranaEtykieta.Plik.NumerPaczki, ustawieniaWydruku.WysylajEtykieteDoDrukarki, ustawieniaWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety,AdminPrefs.Instance.ProgramDoWydruku);
                     }
                 }
             }

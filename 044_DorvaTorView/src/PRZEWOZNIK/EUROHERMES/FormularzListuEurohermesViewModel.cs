@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
 {

@@ -34,7 +34,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
           this.Baza = bazaUstawien;
             _messageService = messageService;
           
-          this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<KontaEurohermes>(RodzajUstawienia.PrzewoznikEurohermes);
+          this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<KontaEurohermes>(RodzajUstawienia.EurohermesKonta);
           // The grid edits a copy of the account list, and Ustawienia.Konta is replaced from it
           // only when saving.
           this.WyswietloneKonta = new ObservableCollection<KontoEurohermes>((IEnumerable<KontoEurohermes>) this.Ustawienia.Konta);
@@ -226,7 +226,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
         public override bool PrzedZapisem()
         {
             this.Ustawienia.Konta = this.WyswietloneKonta.ToList<KontoEurohermes>();
-            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PrzewoznikEurohermes, Serializacja.SerializeObjectToString<KontaEurohermes>(this.Ustawienia));
+            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.EurohermesKonta, Serializacja.SerializeObjectToString<KontaEurohermes>(this.Ustawienia));
         }
         #endregion
     }

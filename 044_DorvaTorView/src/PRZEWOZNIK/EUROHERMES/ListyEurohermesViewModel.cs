@@ -23,7 +23,7 @@ using DorvaTor.ModelSTD.POWIADOMIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.PRZEWOZNIK.COMON;
@@ -82,7 +82,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
         {
             _historia = new HistoriaEurohermes(historia);
             _bazaUstawien = historia;
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaEurohermes>(RodzajUstawienia.EUROHERMES_KONTA);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaEurohermes>(RodzajUstawienia.EurohermesKonta);
             Filtry = filtry;
             _windowService = windowService;
             _messageService = messageService;
@@ -240,7 +240,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                 }
                 catch (Exception e)
                 {
-                    e.Wyswietl();
+                    WyswietlenieBleduService.Wyswietl(e);
                 }
             }
             else
@@ -251,7 +251,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
         public bool CanOtworzUstawieniaWydrukuExecute() => true;
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EUROHERMES_EDYTUJ_USTAWIENIA_DRUKU);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EurohermesUstawieniaWydruku);
 
             var wm = new UstawieniaWydrukuEurohermesViewModel(_bazaUstawienPlikowych);
             _windowService.ShowWindow(wm, "Eurohermes - wydruki");
@@ -267,13 +267,13 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
         public bool CanOtowrzUstawieniaDostepuExecute() => true;
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EUROHERMES_DOD_PRZEGL_USTAWIENIA_DOS);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EurohermesUstawieniaKonta);
 
             var wm = new KontaEurohermesViewModel(_bazaUstawien, _messageService);
             _windowService.ShowWindow(wm, "Eurohermes - Konta");
             if (wm.CzyZapisany)
             {
-                _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaEurohermes>(RodzajUstawienia.EUROHERMES_KONTA);
+                _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaEurohermes>(RodzajUstawienia.EurohermesKonta);
                 // The account list is replaced but WybraneKonto and _api are left as they were, so
                 // the chosen account may no longer appear in the new list.
                 DostepneKonta = new ObservableCollection<KontoEurohermes>(_ustawienia.Konta);
@@ -327,7 +327,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
         public bool CanUsunWybranyExecute() => WybranyList != null;
         public void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EUROHERMES_USUN);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EurohermesUsuwanieListu);
             if (MessageBoxResult.Yes == _messageService.Show($"Czy na pewno chcesz usunąć list {WybranyList.NumerListu}?",
                     "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question))
             {
@@ -360,7 +360,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
         public bool CanDodajListRecznyExecute() => WybraneKonto != null && WybranaMetoda !=null;
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EUROHERMES_DODAJ);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EurohermesDodawanieRecznego);
             ListEurohermes l = new ListEurohermes();
             // Marks the note as manually entered, created now, under the chosen account.
             l.ZapiszDaneZrodla(DaneZrodla.Reczne(), DateTime.Now, WybraneKonto);
@@ -416,7 +416,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                     {
                         // Status is set per note before the manifest request is queued; a failure
                         // partway leaves earlier notes closed without a manifest entry.
-                        _zmianaStatusowNaZamkniety.SetStatusZamkniecia(x.ID, StatusAplikacji.ZAMKNIETY.ToString(), data, data.ToShortDateString());
+                        _zmianaStatusowNaZamkniety.SetStatusZamkniecia(x.ID, StatusAplikacji.PP_PMA.ToString(), data, data.ToShortDateString());
                     }
 
                     var listyGenerowaniaManifestu = l.Select(x => x.ID).ToList();
@@ -448,12 +448,12 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                 // The label is requested by the courier-side ID, not the local ID or the note
                 // number.
                 var odp = _api.PobierzEtykiete(l.IdEurohermes.ToString());
-                if (odp.Status == StatusPobraniaEtykiety.POBRANIE_POMYSLNE)
+                if (odp.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     // Whether the label goes straight to the printer and which printer comes from
                     // the print settings file; the copy path, copy mode and print program are
                     // global preferences.
-                    Drukowanie.WydrukujEtykiete(
+                    Drukowanie.WydrukujEtykietePdf(
                         odp.Plik.Zawartosc,
                         odp.Plik.NumerPaczki,
                         _ustWydruku.WysylajEtykieteDoDrukarki,

@@ -34,7 +34,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
                                             Historia historia, KontoFedEx konto, IHistoriaSlownikPaczek sloPaczek, IWindowService windowService, IMessageBoxService messageService, 
                                             IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IZapisywanieDanychListu zapisywarka, IBazaUstawienPlikowych bazaUstawienPlikowych)
         {
-            var ruchRekord = doEksportu.GetListFedEx(MetodaEksportuEnum.BezpoPrzezApi, konto, bazaUstawienPlikowych);
+            var ruchRekord = doEksportu.GetListFedEx(MetodaEksportuEnum.FedEx, konto, bazaUstawienPlikowych);
             ruchRekord.ZapiszDaneZrodla(doEksportu.GetDaneObiektuEksportowalnego(), konto);
             var wynik = EksportujList(ruchRekord, ustawieniaWydruku, czyEdycjaPrzedEksportem, historia, konto, sloPaczek, 
                                             windowService, messageService, wyszukiwarkaKontrahentow, zapisywarka);
@@ -76,7 +76,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
             while (!zakonczonoEksport)
             {
                 statusPrzygList = fedexUsluga.ZapiszList(list);
-                if (statusPrzygList.Status != StatusPrzygotowaniaListu.Przyjeto)
+                if (statusPrzygList.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     var bledy = statusPrzygList.Bledy.ZlaczStringi(System.Environment.NewLine);
                     var bledneDaneFormularz = new FormularzListuViewModel(list, bledy, false, statusPrzygList, windowService, messageService, sloPaczek, wyszukiwarkaKontrahentow);
@@ -91,7 +91,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
             }
 
             // The status decides the outcome after the loop, since the loop also ends on a skip.
-            if (statusPrzygList.Status == StatusPrzygotowaniaListu.Przyjeto)
+            if (statusPrzygList.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(statusPrzygList.NumerListu, System.DateTime.Now);
 
@@ -108,7 +108,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
 
                 // The export method is set before saving so history records this as a direct API
                 // export.
-                list.MetodaEksportu = MetodaEksportuEnum.BezpoPrzezApi;
+                list.MetodaEksportu = MetodaEksportuEnum.FedEx;
                 list.ID = historia.DodajList(list);
                 zapisywarka.ZapiszKomunikaty(list.ID, statusPrzygList.GetStanKomunikacji());
                 wynikEksportu = true;

@@ -5,6 +5,7 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.SLOWNIKI;
@@ -17,7 +18,7 @@ using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.PRZEWOZNIK.FEDEX.VIEW;
 using DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using System.Linq;
 using System.Windows;
 
@@ -32,7 +33,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
         {
             // Builds the record for the API method, attaches its source data and then runs the
             // shared export below.
-            RekordListuFedEx list = doEksportu.GetListFedEx(MetodaEksportuEnum.API, konto, bazaUstawienPlikowych);
+            RekordListuFedEx list = doEksportu.GetListFedEx(MetodaEksportuEnum.FedEx, konto, bazaUstawienPlikowych);
             list.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), konto);
             var eksport = EksportujList(list, ustawieniaWydruku, czyEdycjaPrzedEksportem, historia, konto, sloPaczek,
                 windowService, messageService, wyszukiwarkaKontrahentow, zapisywarka);
@@ -76,7 +77,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
             while (!dalej)
             {
                 wynik = service.ZapiszList(list);
-                if (wynik.Status != StatusPrzygotowaniaListu.OK)
+                if (wynik.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // Carrier errors are joined one per line for display in the form.
                     string komunikaty = wynik.Bledy.ZlaczStringi(System.Environment.NewLine);
@@ -91,7 +92,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
 
             // This also runs after a skip, so it tests the last carrier result rather than
             // assuming success.
-            if (wynik.Status == StatusPrzygotowaniaListu.OK)
+            if (wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(wynik.NumerListu, System.DateTime.Now);
                 if (wynik.Podpaczki.Any())
@@ -104,7 +105,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
                         list.Paczki[i].NumerPodpaczki = wynik.Podpaczki[i].NumerPodpaczki;
                     }
                 }
-                list.MetodaEksportu = MetodaEksportuEnum.API;
+                list.MetodaEksportu = MetodaEksportuEnum.FedEx;
                 // The history ID must be assigned before the messages and label are stored,
                 // because both are keyed by it.
                 list.ID = ((HistoriaPp)historia).DodajList(list);
@@ -113,14 +114,14 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
                 // print does not change the result returned.
                 eksportuniety = true;
                 StanOdpowiedziPobraniaPliku pobrano = service.PobierzWydruk(wynik.NumerListu, ustawieniaWydruku.Format);
-                if (pobrano.Status == StatusPobraniaEtykiety.OK)
+                if (pobrano.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     zapisywarka.ZapiszEtykiete(list.ID, pobrano.Plik);
                     // Printing happens only after the label has been stored, so a print failure
                     // still leaves the file saved.
                     if (ustawieniaWydruku.DrukujEtykietePoEksporcie)
                     {
-                        Drukowanie.WydrukujEtykiete(pobrano.Plik.Zawartosc, wynik.NumerListu, ustawieniaWydruku.WysylajEtykieteNaDrukarke, 
+                        Drukowanie.WydrukujEtykietePdf(pobrano.Plik.Zawartosc, wynik.NumerListu, ustawieniaWydruku.WysylajEtykieteNaDrukarke, 
                             ustawieniaWydruku.DrukarkaLp, 
                             AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }

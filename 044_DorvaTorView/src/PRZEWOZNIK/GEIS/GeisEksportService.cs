@@ -22,7 +22,6 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.View.PRZEWOZNIK.FORMULARZ.VIEW;
 using DorvaTor.View.PRZEWOZNIK.GEIS.VIEW;
 using DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL;
 
@@ -107,7 +106,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS
             do
             {
                 statusPrzygList = _usluga.PrzygotujList(listGeis);
-                if (statusPrzygList.Status == StatusPrzygotowaniaListu.Przyjeto)
+                if (statusPrzygList.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     listGeis.SetNadanie(statusPrzygList.NumerListu, DateTime.Now);
 
@@ -134,11 +133,11 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS
                     // Label printing needs parcel numbers for the glued label channel and the
                     // consignment number for the code label channel.
                     var numerySdoWydruku = new List<string>();
-                    if (listGeis.KanalDystrybucji == KanalDystrybucjiGeis.EtykietaZKlejem)
+                    if (listGeis.KanalDystrybucji == KanalDystrybucjiGeis.Parcel)
                     {
                         numerySdoWydruku = statusPrzygList.Podpaczki.Select(x => x.NumerPodpaczki).ToList();
                     }
-                    else if (listGeis.KanalDystrybucji == KanalDystrybucjiGeis.EtykietaZkody)
+                    else if (listGeis.KanalDystrybucji == KanalDystrybucjiGeis.Cargo)
                     {
                         numerySdoWydruku = new List<string> { statusPrzygList.NumerListu };
                     }

@@ -18,7 +18,7 @@ using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL;
 
 namespace DorvaTor.View.PRZEWOZNIK.GEIS
@@ -104,7 +104,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS
             do
             {
                 listPrzygotowany = _usluga.PrzygotujList(listGeis);
-                if (listPrzygotowany.Status == StatusPrzygotowaniaListu.ListPoprawny)
+                if (listPrzygotowany.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     listGeis.SetNadanie(listPrzygotowany.NumerListu, DateTime.Now);
 
@@ -149,12 +149,12 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS
                                     ustWydruku.PozycjaEtykiety);
                     // A failed label download is not reported here; the consignment still counts
                     // as saved.
-                    if (odpowiedzDrukowania.Status == StatusPobraniaEtykiety.PobranoEtykiete)
+                    if (odpowiedzDrukowania.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         _zapisywarka.ZapiszEtykiete(listGeis.ID, odpowiedzDrukowania.Pliki);
                         foreach (ZwroconaEtykieta plik in odpowiedzDrukowania.Pliki)
                         {
-                            Drukowanie.WydrukujEtykiete(plik.Zawartosc, listGeis.NumerListu,
+                            Drukowanie.WydrukujEtykietePdf(plik.Zawartosc, listGeis.NumerListu,
                                 ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
                                 AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
                                 AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);

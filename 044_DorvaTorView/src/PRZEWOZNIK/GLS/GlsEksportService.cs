@@ -104,7 +104,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS
 
                 // Only Gotowe and Zapisano count as success. Any other status reopens the form
                 // with the joined errors, and the loop repeats until the user skips.
-                if (wynik.Status != StatusPrzygotowaniaListu.Gotowe && wynik.Status != StatusPrzygotowaniaListu.Zapisano)
+                if (wynik.Status != StatusPrzygotowaniaListu.PrzygotowanoList && wynik.Status != StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
                 {
                     komunikat = wynik.Bledy.ZlaczStringi(Environment.NewLine);
 
@@ -129,7 +129,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS
 
 
 
-            if (wynik.Status == StatusPrzygotowaniaListu.Gotowe || wynik.Status == StatusPrzygotowaniaListu.Zapisano)
+            if (wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoList || wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
             {
                 // Convert.ToInt32 throws on a non-numeric operator id, after the shipment was
                 // already accepted remotely.
@@ -152,7 +152,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS
 
                 // Printing needs Gotowe, since Zapisano may have no label, and is skipped for
                 // PickAndShip and PickAndReturn shipments.
-                if (wynik.Status == StatusPrzygotowaniaListu.Gotowe && !list.Uslugi.PickAndShip && !list.Uslugi.PickAndReturn && ustWydruku.DrukujEtykietePrzyEksporcie)
+                if (wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoList && !list.Uslugi.PickAndShip && !list.Uslugi.PickAndReturn && ustWydruku.DrukujEtykietePrzyEksporcie)
                 {
                     Drukowanie.WydrukujEtykietePdf(wynik.Plik.Zawartosc, wynik.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }

@@ -1,9 +1,5 @@
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.External.Allegro.JSON;
-using DorvaTor.External.Allegro.JSON.ENUMS;
 using DorvaTor.External.Gls;
-using DorvaTor.External.Gls.JSON;
-using DorvaTor.Model.BAZY.TOWARY;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
@@ -21,11 +17,9 @@ using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
-using DorvaTor.View.PRZEWOZNIK.COMMON;
+using DorvaTor.ModelSTD.UTILS;
 using EnvironmentD = System.Environment;
 using DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL;
-using DorvaTor.Model.UZYTKOWNICY.FUNKCJEWWERSJACH;
 
 namespace DorvaTor.View.PRZEWOZNIK.GLS
 {
@@ -37,7 +31,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS
     {
         public static bool ZapiszList(IEksportowalny doEksportu, Historia historia, bool czyEdycja, UstawieniaGls ustawienia, KontoGls wybraneKonto, UstawieniaWydrukuGls ustWydruku, IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IZapisywanieDanychListu zapisywarka, IBazaUstawienPlikowych bazaUstawienPlikowych, IWyborOpakowan wyborOpakowan, IBazaUstawien bazaUstawien)
         {
-            var list = (ListGls)doEksportu.GetList(MetodaEksportuEnum.GlsDefault, wybraneKonto, bazaUstawienPlikowych);
+            var list = (ListGls)doEksportu.GetList(MetodaEksportuEnum.Gls, wybraneKonto, bazaUstawienPlikowych);
             list.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), wybraneKonto);
             // The shipment is recorded on the source document only when the consignment was
             // stored.
@@ -85,7 +79,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS
                 stanZapisu = ade2Api.ZapiszList(list, ustWydruku.FormatEtykiety);
                 // Both a valid status and one with warnings count as accepted; anything else is
                 // shown as errors joined one per line.
-                if (stanZapisu.Status != StatusPrzygotowaniaListu.Prawidlowy && stanZapisu.Status != StatusPrzygotowaniaListu.Ostrzezenie)
+                if (stanZapisu.Status != StatusPrzygotowaniaListu.PrzygotowanoList && stanZapisu.Status != StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
                 {
                     tekstBledu = Laczenie.ZlaczStringi(stanZapisu.Bledy, EnvironmentD.NewLine);
                     var listGlsViewModel = new FormularzListuGlsViewModel(list, tekstBledu, true, historia, stanZapisu, windowService, messageService, wyszukiwarkaKontrahentow, wyborOpakowan, AdminPrefs.Instance.FunkcjeWWersjach, bazaUstawien);
@@ -99,20 +93,20 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS
 
             // A skipped form leaves the status from the last submission, so a rejected consignment
             // is never stored.
-            if (stanZapisu.Status == StatusPrzygotowaniaListu.Prawidlowy || stanZapisu.Status == StatusPrzygotowaniaListu.Ostrzezenie)
+            if (stanZapisu.Status == StatusPrzygotowaniaListu.PrzygotowanoList || stanZapisu.Status == StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
             {
                 // The operator id is stored only when present; it must parse as an integer or
                 // Convert throws.
                 if (!string.IsNullOrWhiteSpace(stanZapisu.IdListuOperator)) list.IdPrzygotowalni = System.Convert.ToInt32(stanZapisu.IdListuOperator);
                 list.NumerListu = stanZapisu.NumerListu;
                 list.SetNadanie(stanZapisu.NumerListu, System.DateTime.Now);
-                list.MetodaEksportu = MetodaEksportuEnum.GlsDefault;
+                list.MetodaEksportu = MetodaEksportuEnum.Gls;
                 list.ID = historia.DodajList(list);
                 zapisywarka.ZapiszKomunikaty(list.ID, stanZapisu.GetStanKomunikacji());
                 // Messages are always stored, but the label only when the carrier returned a file.
                 if (stanZapisu.Plik != null) zapisywarka.ZapiszEtykiete(list.ID, stanZapisu.Plik);
                 czyUdalosieZapisac = true;
-                if (stanZapisu.Status == StatusPrzygotowaniaListu.Prawidlowy)
+                if (stanZapisu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // The automatic print happens only on a clean status and never for
                     // pick-and-ship or pick-and-return services.
@@ -120,7 +114,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS
                     {
                         if (ustWydruku.DrukujEtykietePrzyEksporcie)
                         {
-                            Drukowanie.WydrukujEtykiete(stanZapisu.Plik.Zawartosc, stanZapisu.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                            Drukowanie.WydrukujEtykietePdf(stanZapisu.Plik.Zawartosc, stanZapisu.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                         }
                     }
                 }

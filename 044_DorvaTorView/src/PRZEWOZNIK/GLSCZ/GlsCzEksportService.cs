@@ -65,7 +65,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ
             while (!pominieto)
             {
                 wynik = service.ZapiszList(list, ustawienia.FormatEtykiety);
-                if (wynik.Status != StatusPrzygotowaniaListu.Gotowe && wynik.Status != StatusPrzygotowaniaListu.Zapisano)
+                if (wynik.Status != StatusPrzygotowaniaListu.PrzygotowanoList && wynik.Status != StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
                 {
                     string komunikat = wynik.Bledy.ZlaczStringi(System.Environment.NewLine);
 
@@ -82,7 +82,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ
 
 
 
-            if (wynik.Status == StatusPrzygotowaniaListu.Gotowe || wynik.Status == StatusPrzygotowaniaListu.Zapisano)
+            if (wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoList || wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
             {
                 // One history entry is written per sub-parcel, each under its own number, and all
                 // of them share the same messages and label file.
@@ -91,7 +91,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ
                     list.SetNadanie(podpaczka.NumerPodpaczki, System.DateTime.Now);
                     // Set to WspolnyList before each insert so every sub-parcel is marked as part
                     // of one shipment.
-                    list.MetodaEksportu = MetodaEksportuEnum.WspolnyList;
+                    list.MetodaEksportu = MetodaEksportuEnum.GlsCz;
                     list.ID = historia.DodajList(list);
                     zapisywarka.ZapiszKomunikaty(list.ID, wynik.GetStanKomunikacji());
                     zapisywarka.ZapiszEtykiete(list.ID, wynik.Plik);
@@ -100,7 +100,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ
                 zapisano = true;
 
                 // A Zapisano result is never printed; only Gotowe with printing enabled is.
-                if (ustawienia.DrukujEtykietePrzyEksporcie && wynik.Status != StatusPrzygotowaniaListu.Zapisano)
+                if (ustawienia.DrukujEtykietePrzyEksporcie && wynik.Status != StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
                 {
                     Drukowanie.WydrukujEtykietePdf(wynik.Plik.Zawartosc, wynik.NumerListu, ustawienia.WysylajEtykieteDoDrukarki, ustawienia.NazwaDrukarkiEtykiet,AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }

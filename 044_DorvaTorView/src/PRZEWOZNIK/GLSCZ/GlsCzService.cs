@@ -11,7 +11,7 @@ using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEW;
 using DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL;
 
@@ -109,8 +109,8 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ
                 odpowiedzEksportu = api.ZapiszList(list, ustawienia.FormatEtykiety);
 
                 // A warning counts as acceptance, just like success.
-                if (odpowiedzEksportu.Status != StatusPrzygotowaniaListu.Sukces &&
-                    odpowiedzEksportu.Status != StatusPrzygotowaniaListu.Ostrzezenie)
+                if (odpowiedzEksportu.Status != StatusPrzygotowaniaListu.PrzygotowanoList &&
+                    odpowiedzEksportu.Status != StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
                 {
                     string listBledowPrzyPobieraniuDanychPaczki = Laczenie.ZlaczStringi(odpowiedzEksportu.Bledy, Environment.NewLine);
 
@@ -129,8 +129,8 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ
 
             }
 
-            if (odpowiedzEksportu.Status == StatusPrzygotowaniaListu.Sukces ||
-                odpowiedzEksportu.Status == StatusPrzygotowaniaListu.Ostrzezenie)
+            if (odpowiedzEksportu.Status == StatusPrzygotowaniaListu.PrzygotowanoList ||
+                odpowiedzEksportu.Status == StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
             {
 
 
@@ -139,7 +139,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ
                 foreach (var itemPodpaczka in odpowiedzEksportu.Podpaczki)
                 {
                     list.SetNadanie(itemPodpaczka.NumerPodpaczki, DateTime.Now);
-                    list.MetodaEksportu = MetodaEksportuEnum.EtykietaPdf;
+                    list.MetodaEksportu = MetodaEksportuEnum.GlsCz;
                     // The id returned by history is written back onto the same shipment object, so
                     // each pass overwrites the previous id.
                     list.ID = historia.DodajList(list);
@@ -151,9 +151,9 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ
 
                 // A label is printed automatically only on full success; after a warning it is
                 // saved but not printed.
-                if (ustawienia.DrukujEtykietePrzyEksporcie && odpowiedzEksportu.Status != StatusPrzygotowaniaListu.Ostrzezenie)
+                if (ustawienia.DrukujEtykietePrzyEksporcie && odpowiedzEksportu.Status != StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
                 {
-                    Drukowanie.WydrukujEtykiete(
+                    Drukowanie.WydrukujEtykietePdf(
                     odpowiedzEksportu.Plik.Zawartosc,
                     odpowiedzEksportu.NumerListu,
                     ustawienia.WysylajEtykieteDoDrukarki,

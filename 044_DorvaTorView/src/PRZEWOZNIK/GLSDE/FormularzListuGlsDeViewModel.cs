@@ -15,7 +15,7 @@ using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.Model.SLOWNIKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.View.PRZEWOZNIK.GLSDE
 {
@@ -546,7 +546,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
                 // Express hour is forced to "00:00" for the SMS, EXPORT and NON_EXPRESS services,
                 // so any hour entered earlier is dropped on save. Every other Express value keeps
                 // the hour that was entered.
-                if (paczka.Uslugi.Express == UlsugaExpressGlsDe.SMS || paczka.Uslugi.Express == UlsugaExpressGlsDe.EXPORT || paczka.Uslugi.Express == UlsugaExpressGlsDe.NON_EXPRESS)
+                if (paczka.Uslugi.Express == UlsugaExpressGlsDe.Brak)
                 {
                     paczka.Uslugi.ExpressHour = "00:00";
                 }

@@ -15,7 +15,7 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using System.Windows;
 using System;
 using System.Linq;
@@ -68,11 +68,11 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
             // of what gets saved to history.
             list.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), konto);
             StanPrzygotowaniaListu response = ZapiszList(list, czyEdycja, konto, metoda, ustawieniaWydruku);
-            if (response?.Status == StatusPrzygotowaniaListu.Sukces)
+            if (response?.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 doEksportu.SetNadanie(list.GetRekordHistorii(_slownikKrajow));
             }
-            return response?.Status == StatusPrzygotowaniaListu.Sukces;
+            return response?.Status == StatusPrzygotowaniaListu.PrzygotowanoList;
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
                 // Any other type throws InvalidCastException.
                 response = (StanPrzygotowaniaListuZEtykietami)api.ZapiszList(list);
 
-                if (response.Status != StatusPrzygotowaniaListu.Sukces)
+                if (response.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // All error lines from the service are joined one per line so the form can
                     // show them together.
@@ -140,7 +140,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
                 }
             }
             // The null check covers the case where the form was skipped before any send.
-            if (response != null && response.Status == StatusPrzygotowaniaListu.Sukces)
+            if (response != null && response.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // The number and send time must be set before DodajList, because history stores
                 // the list as it is at that moment.
@@ -160,7 +160,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
                     {
                         // Each file gets its own name with an index suffix, so a list with several
                         // labels does not overwrite its copies.
-                        Drukowanie.WydrukujEtykiete(response.Pliki[x].Zawartosc, list.NumerListu + "_" + x.ToString(), ustawieniaWydruku.WysylajEtykieteDoDrukarki, ustawieniaWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                        Drukowanie.WydrukujEtykietePdf(response.Pliki[x].Zawartosc, list.NumerListu + "_" + x.ToString(), ustawieniaWydruku.WysylajEtykieteDoDrukarki, ustawieniaWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }
                 }
             }

@@ -5,7 +5,7 @@ using DorvaTor.Model.PRZEWOZNIK.GLS_DE;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -33,7 +33,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
         {
             _messageService = messageService;
             Baza = bazaUstawien;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaGlsDe>(RodzajUstawienia.KontaGlsDe);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaGlsDe>(RodzajUstawienia.GlsDeKonta);
             // Konta is a separate collection, so add and remove change nothing in Ustawienia until
             // PrzedZapisem.
             Konta = new ObservableCollection<KontoGlsDe>(Ustawienia.Konta);
@@ -169,7 +169,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
             // Copies the edited accounts back before serializing, so adds, removes and default
             // changes are saved together. A false result from the database cancels the save.
             Ustawienia.Konta = Konta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.KontaGlsDe, SerializacjaXml.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.GlsDeKonta, SerializacjaXml.SerializeObjectToString(Ustawienia));
         }
 
         #endregion Interfejs

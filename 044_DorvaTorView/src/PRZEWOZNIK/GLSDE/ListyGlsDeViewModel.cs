@@ -73,7 +73,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
             _zmianaStatusu = zmianaStatusu;
             _powiadomienia = powiadomienia;
 
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.GLS_DE.KontaGlsDe>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GLS_DE);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.GLS_DE.KontaGlsDe>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsDeKonta);
             Filtry = filtry;
 
             _ustWydruku = _bazaUstawienPlikowych.ZPliku<Model.PRZEWOZNIK.GLS_DE.UstawieniaWydrukuGlsDe>(Model.PRZEWOZNIK.GLS_DE.UstawieniaWydrukuGlsDe.NAZWA_PLIKU);
@@ -176,7 +176,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
 
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ModulKurieraEdytuj);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsDeUstawieniaWydruku);
 
             var vm = new UstawieniaWydrukuGlsDeViewModel(_bazaUstawienPlikowych);
             _windowService.ShowWindow(vm, "GLS DE - wydruki");
@@ -195,7 +195,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
 
         public void OtwurzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ModulKurieraEdytuj);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsDeUstawieniaKonta);
 
             var vm = new KontaGlsDeViewModel(_bazaUstawien, _messageService);
 
@@ -203,7 +203,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
 
             if (vm.CzyZapisany)
             {
-                _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.GLS_DE.KontaGlsDe>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GLS_DE);
+                _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.GLS_DE.KontaGlsDe>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsDeKonta);
                 DostepneKonta = new ObservableCollection<Model.PRZEWOZNIK.GLS_DE.KontoGlsDe>(_ustawienia.Konta);
                 if (WybraneKonto != null)
                 {
@@ -280,7 +280,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
         }
         public void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ModulKurieraUsun);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsDeUsuniecieListu);
 
             var result = _messageService.Show(
                 "Czy chcesz usunąć list " + WybranyList.NumerListu + "?",
@@ -331,14 +331,14 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
 
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ModulKurieraDodaj);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsDeDodanieRecznego);
 
             var dane = DaneZrodla.Reczne();
 
             var list = new Model.PRZEWOZNIK.GLS_DE.ListGlsDe();
             list.ZapiszDaneZrodla(dane, DateTime.Now, WybraneKonto);
 
-            list.MetodaEksportu = MetodaEksportuEnum.GLSDE;
+            list.MetodaEksportu = MetodaEksportuEnum.GlsDe;
             list.DataNadania = DateTime.Today;
             if (WybraneKonto.CzyAlternatywnyAdresNadawcy)
                 list.NadawcaAlternatywny = WybraneKonto.AdresNadawcy;
@@ -355,7 +355,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
                 _wyszukiwarkaKontrahentow,
                 _zapisywarkaDanychListu);
 
-            glsExportService.ZapiszList(list, true, WybraneKonto, MetodaEksportuEnum.GLSDE, _ustWydruku);
+            glsExportService.ZapiszList(list, true, WybraneKonto, MetodaEksportuEnum.GlsDe, _ustWydruku);
         }
         #endregion
         #region MANIFEST
@@ -383,12 +383,12 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
             var zestawienie = string.Empty;
             var dataZamkniecia = DateTime.Now;
             var sciezkaZestawienia = Model.WYDRUKI.ZestawienieService.Generuj(lista, iloscZestawien, out zestawienie, WybraneKonto.Login,
-                string.Empty, "DorvaTor2", Model.COMON.Serializacja.GetKatalogAplikacji(MiejsceZapisu.AppData));
+                string.Empty, "DorvaTor2", Model.COMON.Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki));
 
             foreach (var item in zaznaczone)
             {
                 item.SetZamkniecie(zestawienie, dataZamkniecia);
-                _zmianaStatusu.SetStatusZamkniecia(item.ID, StatusAplikacji.TO_MANIFEST.ToString(), dataZamkniecia, item.NumerZamkniecia);
+                _zmianaStatusu.SetStatusZamkniecia(item.ID, StatusAplikacji.PP_PMA.ToString(), dataZamkniecia, item.NumerZamkniecia);
             }
 
             var idki = zaznaczone.Select(x => x.ID).ToList();
@@ -415,7 +415,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
             }
             foreach (var etyk in etykiety)
             {
-                Model.WYDRUKI.Drukowanie.WydrukujEtykiete(
+                Model.WYDRUKI.Drukowanie.WydrukujEtykietePdf(
                     etyk.Zawartosc,
                     etyk.Nazwa,
                     _ustWydruku.WysylajEtykieteDoDrukarki,

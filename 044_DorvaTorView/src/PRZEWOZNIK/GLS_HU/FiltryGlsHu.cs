@@ -27,11 +27,11 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
             {
                 switch (_kraj)
                 {
-                    case KrajGlsHu.HU:
+                    case KrajGlsHu.Wegry:
                         return _fitlry.GlsHungaryWybranyFiltrPobierania;
-                    case KrajGlsHu.RO:
+                    case KrajGlsHu.Rumunia:
                         return _fitlry.GlsRomaniaWybranyFiltrPobierania;
-                    case KrajGlsHu.SK:
+                    case KrajGlsHu.Slowacja:
                         return _fitlry.GlsSlovakiaWybranyFiltrPobierania;
                     default:
                         throw new InvalidOperationException($"Brak odczytywania filtra pobierania dla kraju GLS: {_kraj}");
@@ -43,13 +43,13 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
             {
                 switch (_kraj)
                 {
-                    case KrajGlsHu.HU:
+                    case KrajGlsHu.Wegry:
                         _fitlry.GlsHungaryWybranyFiltrPobierania = value;
                         return;
-                    case KrajGlsHu.RO:
+                    case KrajGlsHu.Rumunia:
                         _fitlry.GlsRomaniaWybranyFiltrPobierania = value;
                         return;
-                    case KrajGlsHu.SK:
+                    case KrajGlsHu.Slowacja:
                         _fitlry.GlsSlovakiaWybranyFiltrPobierania = value;
                         return;
                 }
@@ -63,11 +63,11 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
             {
                 switch (_kraj)
                 {
-                    case KrajGlsHu.HU:
+                    case KrajGlsHu.Wegry:
                         return _fitlry.GlsHungaryWybranyFiltrDaty;
-                    case KrajGlsHu.RO:
+                    case KrajGlsHu.Rumunia:
                         return _fitlry.GlsRomaniaWybranyFiltrDaty;
-                    case KrajGlsHu.SK:
+                    case KrajGlsHu.Slowacja:
                         return _fitlry.GlsSlovakiaWybranyFiltrDaty;
                     default:
                         throw new InvalidOperationException($"Brak odczytywania filtra daty dla kraju GLS: {_kraj}");
@@ -77,13 +77,13 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
             {
                 switch (_kraj)
                 {
-                    case KrajGlsHu.HU:
+                    case KrajGlsHu.Wegry:
                         _fitlry.GlsHungaryWybranyFiltrDaty = value;
                         return;
-                    case KrajGlsHu.RO:
+                    case KrajGlsHu.Rumunia:
                         _fitlry.GlsRomaniaWybranyFiltrDaty = value;
                         return;
-                    case KrajGlsHu.SK:
+                    case KrajGlsHu.Slowacja:
                         _fitlry.GlsSlovakiaWybranyFiltrDaty = value;
                         return;
                 }

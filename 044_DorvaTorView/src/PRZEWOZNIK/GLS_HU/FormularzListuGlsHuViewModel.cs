@@ -4,7 +4,6 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.LICENCJA;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
-using DorvaTor.Model.PRZEWOZNIK.COMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.GLS_HU;
 using DorvaTor.Model.SLOWNIKI;

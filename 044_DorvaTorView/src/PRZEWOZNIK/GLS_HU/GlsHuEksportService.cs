@@ -3,7 +3,6 @@ using DorvaTor.External.GlsHu;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
-using DorvaTor.Model.PRZEWOZNIK.COMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.GLS_HU;
 using DorvaTor.Model.PRZEWOZNIK.GLS_HU.ENUMS;
@@ -127,7 +126,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
                 // kept.
                 stan = gls.ZapiszList(list, _ustawieniaWydruku.FormatEtykiety);
 
-                if (stan.Status == StatusPrzygotowaniaListu.Poprawne) zapisano = true;
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList) zapisano = true;
                 else
                 {
                     var komunikat = Laczenie.ZlaczStringi(stan.Bledy, Environment.NewLine);
@@ -151,7 +150,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
 
             // Order matters: the dispatch number and time are set before adding to history, and
             // the returned ID is needed to store messages and the label.
-            if (stan.Status == StatusPrzygotowaniaListu.Poprawne)
+            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(stan.NumerListu, DateTime.Now);
 

@@ -6,6 +6,7 @@ using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.LOGER;
+using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW;
 using System;
 using System.Linq;

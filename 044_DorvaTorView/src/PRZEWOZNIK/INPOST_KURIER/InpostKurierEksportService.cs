@@ -115,7 +115,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER
 
             // Status Ok is checked separately from IsPoprawny, so a valid state without Ok still
             // saves nothing.
-            if (stan?.Status == StatusPrzygotowaniaListu.Ok)
+            if (stan?.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
 
                 // The shipment number and send time are set before adding to history so the record

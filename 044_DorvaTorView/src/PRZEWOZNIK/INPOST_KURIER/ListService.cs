@@ -15,7 +15,7 @@ using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEW;
 using DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL;
 
@@ -78,7 +78,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER
             {
                 zwrocony = webTruckerService.ZapiszList(list);
                 
-                if (zwrocony.Status != StatusPrzygotowaniaListu.ListZapisany)
+                if (zwrocony.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     var bledy = zwrocony.Bledy.ZlaczStringi(Environment.NewLine);
                     // The form is reopened with the joined error messages and the last response,
@@ -97,7 +97,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER
             
             // The null check covers the case where the shipment was skipped before it was ever
             // submitted.
-            if (zwrocony != null && zwrocony.Status == StatusPrzygotowaniaListu.ListZapisany)
+            if (zwrocony != null && zwrocony.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // The tracking number and send time must be set before DodajList, so the history
                 // entry holds them.
@@ -114,7 +114,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER
                 {
                     foreach (var z in zwrocony.Pliki)
                     {
-                        Drukowanie.WydrukujEtykiete(z.Zawartosc, z.NumerPaczki, ustWydruku.WysylajEtykieteNaDrukarke,
+                        Drukowanie.WydrukujEtykietePdf(z.Zawartosc, z.NumerPaczki, ustWydruku.WysylajEtykieteNaDrukarke,
                             ustWydruku.DrukarkaEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }
                 }

@@ -5,7 +5,6 @@ using DorvaTor.External.InPost.ShipX.MODEL;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.KLIENCI.ZRODLA;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
@@ -18,7 +17,6 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.NARZEDZIA.DEVEXPRESS.FORMUALRZE;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
@@ -58,8 +56,8 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
             var stan = ZapiszList(list, historia, czyEdycja, doEksportu.CzyDokumentZbiorczy(), ustawienia, wybraneKonto, ustWydruku,
                 windowService, katalogZapisuEtykiet, messageService, wyszukiwarkaKontrahentow, zapisywarka, wyborOpakowan, bazaUstawien);
 
-            if ((stan != null && stan.Status == StatusPrzygotowaniaListu.Przygotowany) ||
-                (stan != null && stan.Status == StatusPrzygotowaniaListu.OczekiwanieNaNumerListu))
+            if ((stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList) ||
+                (stan != null && stan.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru))
             {
               var slownikRegionow = DorvaTor.Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
 
@@ -120,7 +118,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
                     {
                         // Cancelling before any send returns a fresh Wstrzymano state and saves
                         // nothing.
-                        return new StanPrzygotowaniaListu() {Status = StatusPrzygotowaniaListu.Wstrzymano};
+                        return new StanPrzygotowaniaListu() {Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika};
                     }
                 
                     list = ListInPostShipXFullKonwerter.Konwertuj(vm.List);
@@ -136,7 +134,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
                 stan = shipXService.ZapiszList(list);
                 // InPost holds the shipment under stan.IdListuOperator but has not issued a
                 // waybill number yet.
-                if (stan != null && stan.Status == StatusPrzygotowaniaListu.OczekiwanieNaNumerListu)
+                if (stan != null && stan.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                 {
                     bool wyswietlacKomunikat = false;
                     // The dialog is repeated until the user's choice either ends the method or
@@ -166,7 +164,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
                             case BrakListuCoDalej.Anuluj:
                             {
                                 wyswietlacKomunikat = true;
-                                stan.Status = StatusPrzygotowaniaListu.Wstrzymano;
+                                stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                                 return stan;
                             }
                             case BrakListuCoDalej.SprawdzStatus:
@@ -175,7 +173,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
                                 // result of this check.
                                 stan.Bledy.Clear();
                                 shipXService.SprawdzCzyJestJuzList(list, ref stan);
-                                if (stan.Status == StatusPrzygotowaniaListu.Przygotowany)
+                                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                                 {
                                     wyswietlacKomunikat = true;
                                     // A number was found, so both loops end and the normal save
@@ -188,7 +186,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
                             {
                                 // Saves to history with the pending status so the number can be
                                 // fetched later, and skips label printing.
-                                stan.Status = StatusPrzygotowaniaListu.OczekiwanieNaNumerListu;
+                                stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                 ZapiszListWBazie(list, stan, zapisywarka, historia);
                                 return stan;
                             }
@@ -202,13 +200,13 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
                                 {
                                     stan.Bledy.Add("Usunięto list o identyfikatorze: " + stan.IdListuOperator);
                                     stan.IdListuOperator = String.Empty;
-                                    stan.Status = StatusPrzygotowaniaListu.OczekiwanieNaNumerListu;
+                                    stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                     wyswietlacKomunikat = true;
                                     edycja = true;
                                 }
                                 else
                                 {
-                                    stan.Status = StatusPrzygotowaniaListu.OczekiwanieNaNumerListu;
+                                    stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                     stan.Bledy.Add("Nie udało się usunąć listu o identyfikatorze: " + stan.IdListuOperator);
                                     stan.Bledy.Add(bledyUsuwania);
                                 }
@@ -240,7 +238,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
                     windowWYmiary = windowService.ShowWindowResize(vm, nazwaFormularza, windowWYmiary);
                     if (vm.CzyPominiety)
                     {
-                        stan.Status = StatusPrzygotowaniaListu.Wstrzymano;
+                        stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         return stan;
                     }
 
@@ -255,7 +253,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
                 }
             }
 
-            if (stan != null && stan.Status == StatusPrzygotowaniaListu.Przygotowany)
+            if (stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // Parcel numbers from the response must be assigned before saving, so that history
                 // stores them.
@@ -278,7 +276,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
             StanOdpowiedziPobraniaPliku odp = api.PobierzEtykiete(list.IdShpX, list.NumerListu, ustWydruku.FormatEtykiety, ustWydruku.RodzajEtykiety);
 
 
-            if (odp.Status == StatusPobraniaEtykiety.Pobrana)
+            if (odp.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 zapisywarka.ZapiszEtykiete(list.ID, odp.Plik);
 

@@ -23,7 +23,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEW
 
             // The saved grid layout is restored only when the file exists; a missing file keeps
             // the default columns.
-            var sciezkaDoLayoutu = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.PlikBinarny), LAYOUT);
+            var sciezkaDoLayoutu = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             if (File.Exists(sciezkaDoLayoutu))
             {
                 dgApaczkaListy.RestoreLayoutFromXml(sciezkaDoLayoutu);
@@ -34,7 +34,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEW
         {
             // Overwrites the same file read at startup, so the saved layout applies to every later
             // opening.
-            dgApaczkaListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.PlikBinarny), LAYOUT));
+            dgApaczkaListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
         }
         
         private void dgUpsListy_OnCurrentColumnChanged(object sender, CurrentColumnChangedEventArgs e)

@@ -2,35 +2,14 @@ using DorvaTor.Model.APACZKA;
 using DorvaTor.Model.APACZKA.ENUMS;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
-using DorvaTor.Model.COMON.Formularz;
-using DorvaTor.Model.COMON.LOKALIZATOR_FILE;
-using DorvaTor.Model.COMON.Struktury;
-using DorvaTor.Model.DANE_NADANIA;
-using DorvaTor.Model.EXPORT;
-using DorvaTor.Model.EXPORT.LISTA;
-using DorvaTor.Model.FORMULARZ;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.MODEMLOGS;
-using DorvaTor.Model.PRZESYLKA;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.Model.USTAWIENIA;
-using DorvaTor.Model.USTAWIENIA.ENUMS;
-using DorvaTor.Model.USTAWIENIA.INTERFEJSY;
-using DorvaTor.Utils.PRINT;
 using DorvaTor.View.COMMON;
-using DorvaTor.View.MODEMLOGS;
 using DorvaTor.View.PRZEWOZNIK.COMON;
-using DorvaTor.View.PRZEWOZNIK.COMON.HELPERS;
-using DorvaTor.View.PRZEWOZNIK.COMON.UCDANE_NADANIA;
-using DorvaTor.View.PRZEWOZNIK.COMON.UCLOGI;
-using DorvaTor.View.PRZEWOZNIK.COMON.UCNADAWCA;
-using DorvaTor.View.PRZEWOZNIK.COMON.UCPRZESYLKA;
-using DorvaTor.View.PRZEWOZNIK.COMON.UCSLOWNIKI;
-using DorvaTor.View.PRZEWOZNIK.COMON.UCSLOWNIKI.UCHISTORIA;
-using DorvaTor.View.PRZEWOZNIK.COMON.UCZASILANIE;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using System;
 using System.Collections.Generic;
@@ -94,7 +73,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
             DostepneGodzinyOdbioru = GodzinyOdbioru.Get().ToObservableCollection();
             // Pickup points are switched on only for this export method. For other methods the
             // flag stays false.
-            if (WyswietlonyList.MetodaEksportu == MetodaEksportuEnum.ApaczkaApi)
+            if (WyswietlonyList.MetodaEksportu == MetodaEksportuEnum.APaczkaInPostPaczkomaty)
             {
                 CzyPunktyOdbioruWlaczone = true;
             }

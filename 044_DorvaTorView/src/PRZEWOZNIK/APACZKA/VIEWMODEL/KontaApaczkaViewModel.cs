@@ -1,15 +1,12 @@
 using DorvaTor.Model.APACZKA;
 using DorvaTor.Model.APACZKA.ENUMS;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.DANE_NADANIA;
-using DorvaTor.Model.PRZESYLKA;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.USTAWIENIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.View.PRZEWOZNIK.COMON.HELPERS;
 using DevExpress.Xpf.Core;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
@@ -43,7 +40,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
         public KontaApaczkaViewModel(IBazaUstawien bazaUstawien, List<KrajApaczka> kraje)
         {
             Baza = bazaUstawien;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaApaczka>(RodzajUstawienia.Apaczka);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaApaczka>(RodzajUstawienia.ApaczkaKonta);
             Konta = Ustawienia.Konta.ToObservableCollection();
             WybraneKonto = Konta.FirstOrDefault();
             
@@ -248,7 +245,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
         public override bool PrzedZapisem()
         {
             Ustawienia.Konta = Konta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.Apaczka, Serializacja.SerializeObjectToString<KontaApaczka>(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.ApaczkaKonta, Serializacja.SerializeObjectToString<KontaApaczka>(Ustawienia));
         }
     }
 }

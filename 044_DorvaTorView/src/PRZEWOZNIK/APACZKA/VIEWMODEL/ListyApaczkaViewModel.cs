@@ -15,11 +15,10 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.COMON.ENUMS;
-using DorvaTor.ModelSTD.IKONY.ENUMS;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.APACZKA.VIEW;
 using DorvaTor.View.PRZEWOZNIK.COMON;
@@ -83,7 +82,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
             // The accounts come from the current profile's settings; an account list without a
             // default entry leaves WybraneKonto null and disables loading, the account command and
             // manual entry.
-            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaApaczka>(RodzajUstawienia.KONTA_APACZKA);
+            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaApaczka>(RodzajUstawienia.ApaczkaKonta);
             DostepneKonta = new ObservableCollection<KontoApaczka>(_ustawienia.Konta);
             WybraneKonto = DostepneKonta.FirstOrDefault(x => x.CzyDomyslne);
             if (WybraneKonto != null)
@@ -112,14 +111,11 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
             var metApaczka = MetodyEksportu.Instance;
             DostepneMetodyDlaListuRecznego = new ObservableCollection<MetodaEksportu>()
             {
-                metApaczka.GetMetoda(MetodaEksportuEnum.APACZKA_DPD_POBRANIE),
-                metApaczka.GetMetoda(MetodaEksportuEnum.APACZKA_DPD_PRZESYLKA),
-                metApaczka.GetMetoda(MetodaEksportuEnum.APACZKA_INPOST_PRZESYLKA),
-                metApaczka.GetMetoda(MetodaEksportuEnum.APACZKA_INPOST_POBRANIE),
-                metApaczka.GetMetoda(MetodaEksportuEnum.APACZKA_UPS_PRZESYLKA),
-                metApaczka.GetMetoda(MetodaEksportuEnum.APACZKA_UPS_POBRANIE),
-                metApaczka.GetMetoda(MetodaEksportuEnum.APACZKA_POCZTA_POLSKA),
-                metApaczka.GetMetoda(MetodaEksportuEnum.APACZKA_DHL_PRZESYLKA)
+                metApaczka.GetMetoda(MetodaEksportuEnum.APaczkaDPD),
+                metApaczka.GetMetoda(MetodaEksportuEnum.APaczkaInPostKurier),
+                metApaczka.GetMetoda(MetodaEksportuEnum.APaczkaUps),
+                metApaczka.GetMetoda(MetodaEksportuEnum.APaczkaValrovia),
+                metApaczka.GetMetoda(MetodaEksportuEnum.APaczkaDhl)
             };
             // The first manual method is preselected so the manual-add command can run as soon as
             // an account exists.
@@ -325,7 +321,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
                     _usluga.DrukujManifest(pobraneIdentyfikatory);
                 // Any status other than POBRANO ends silently: no closing number is written and
                 // nothing is printed.
-                if (manifest.Status == StatusPobraniaEtykiety.POBRANO)
+                if (manifest.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     DateTime terazXZ = DateTime.Now;
                     //Wpisuje numery zamknięcia dla listów
@@ -336,7 +332,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
                         // Each parcel is marked sent with the same time and number before
                         // printing, so a print failure after this point still leaves the parcels
                         // closed.
-                        _historia.SetStatusZamkniecia(list.ID, StatusAplikacji.NADANO.ToString(), terazXZ, list.NumerZamkniecia);
+                        _historia.SetStatusZamkniecia(list.ID, StatusAplikacji.PP_PMA.ToString(), terazXZ, list.NumerZamkniecia);
                     }
 
                     List<int> idListow = listy.Select(x => x.ID).ToList();
@@ -419,12 +415,12 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
                 // One request returns a single file holding all ticked labels; on failure the
                 // error list is shown and nothing prints.
                 StanOdpowiedziPobraniaPliku etykieta = _usluga.DrukujEtykieteZbiorczo(identyfikatory);
-                if (etykieta.Status == StatusPobraniaEtykiety.POBRANO)
+                if (etykieta.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     // The batch file always goes out under the fixed name "apaczka_zbiorczy" and
                     // with printer sending switched off, unlike single labels, which follow the
                     // print settings.
-                    Drukowanie.WydrukujEtykiete(etykieta.Plik.Zawartosc, "apaczka_zbiorczy", false, string.Empty,
+                    Drukowanie.WydrukujEtykietePdf(etykieta.Plik.Zawartosc, "apaczka_zbiorczy", false, string.Empty,
                          AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
                          AdminPrefs.Instance.ProgramDoWydruku);
                 }
@@ -473,7 +469,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
         public void OtworzUstawieniaWydrukuExecute()
         {
             // The permission check comes first; the window opens only if Kontroluj returns.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.APACZKA_OKNO_USTAWIEN_WYDRUKU);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ApaczkaUstawieniaWydruku);
             var okno = new UstawieniaWydrukuApaczkaView();
             okno.ShowDialog();
             // Print settings are read again after the dialog so later prints use any changes made
@@ -493,11 +489,11 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.APACZKA_OKNO_USTAWIEN_KONT);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ApaczkaUstawieniaKonta);
             var okno = new KontaApaczkaView(_historia, KrajeApaczka.Instance.GetKraje());
             okno.ShowDialog();
             // Accounts are reloaded after the dialog because it may add, edit or remove them.
-            this._ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaApaczka>(RodzajUstawienia.KONTA_APACZKA);
+            this._ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaApaczka>(RodzajUstawienia.ApaczkaKonta);
             this.DostepneKonta = new ObservableCollection<KontoApaczka>(_ustawienia.Konta);
             if (WybraneKonto != null)
             {
@@ -527,7 +523,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
         {
             // The permission check runs before the confirmation so a user without the right is
             // never asked.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.APACZKA_USUWANIE_LISTU);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ApaczkaUsuwanieListu);
             var wynik = DXMessageBox.Show("Czy na pewno chcesz usunąć list " + WybranyList.NumerListu + "?", "Usuwanie",
                 MessageBoxButton.YesNo,
                                    MessageBoxImage.Question);
@@ -559,7 +555,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
         public void DodajListRecznyExecute()
         {
             // Manual entry is guarded by the manual-close permission, not by a separate add right.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.APACZKA_RECZNE_ZAMKNIECIE_LISTU);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ApaczkaDodanieRecznego);
             DaneZrodla daneReczne = DaneZrodla.Reczne();
             // ID 0 marks a new record that is not yet saved; source fields come from the
             // manual-source descriptor, and pickup defaults to today.
@@ -598,9 +594,9 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
             // Re-prints a label that was already sent by asking the broker for its file again; a
             // failed fetch shows the joined error list instead of throwing.
             StanOdpowiedziPobraniaPliku etykieta = _usluga.DrukujEtykiete(identyfikator);
-            if (etykieta.Status == StatusPobraniaEtykiety.POBRANO)
+            if (etykieta.Status == StatusPobraniaEtykiety.Pobrano)
             {
-                Drukowanie.WydrukujEtykiete(etykieta.Plik.Zawartosc, numerListu,
+                Drukowanie.WydrukujEtykietePdf(etykieta.Plik.Zawartosc, numerListu,
                     _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet,
                     AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             }

@@ -31,7 +31,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEW
             DataContext = _vm;
             // The saved layout is restored only if the file exists; on first run the grid keeps
             // its XAML layout.
-            var pa = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.LAPTOP), LAYOUT);
+            var pa = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             if (System.IO.File.Exists(pa))
             {
                 dgDeltaListy.RestoreLayoutFromXml(pa);
@@ -43,7 +43,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEW
         /// </summary>
         private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            dgDeltaListy.SaveLayoutToXml(System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.LAPTOP), LAYOUT));
+            dgDeltaListy.SaveLayoutToXml(System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
         }
 
         private void DgDeltaListy_OnCurrentColumnChanged(object sender, CurrentColumnChangedEventArgs e)

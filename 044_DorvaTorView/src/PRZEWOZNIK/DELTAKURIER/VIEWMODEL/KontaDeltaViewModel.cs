@@ -6,16 +6,12 @@ using System.Windows.Input;
 using DevExpress.Xpf.Core;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER;
-using DorvaTor.Model.PRZEWOZNIK.DHL.API;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.COMMON.SIPLE.VIEWMODEL;
-using DorvaTor.View.COMMON.SIPLE.VIEW;
-using DorvaTor.View.PRZEWOZNIK.FEDEX.WORDPATCH.VIEWMODEL;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 
 namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
@@ -175,7 +171,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
         public override bool PrzedZapisem()
         {
             Ustawienia.Konta = DostepneKonta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaDelta, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DeltaKurierKonta, Serializacja.SerializeObjectToString(Ustawienia));
         }
         #endregion
 
@@ -192,7 +188,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
         {
             Baza = bazaUstawien;
 
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaDelta>(RodzajUstawienia.UstawieniaDelta);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaDelta>(RodzajUstawienia.DeltaKurierKonta);
             DostepneKonta = Ustawienia.Konta.ToObservableCollection();
             WybraneKonto = DostepneKonta.FirstOrDefault();
         }

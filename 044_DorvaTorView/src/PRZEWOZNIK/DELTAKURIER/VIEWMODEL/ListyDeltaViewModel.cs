@@ -2,21 +2,12 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ABSTRAKTY;
-using DorvaTor.Model.COMON.AUTOMAT;
-using DorvaTor.Model.COMON.AUTOMAT.JOBS;
-using DorvaTor.Model.COMON.AUTOMAT.JOBS.INTERFACES;
 using DorvaTor.Model.HISTORIA;
-using DorvaTor.Model.IMPORT.PLIK.SPRZEDAREK.STRUKTURY;
-using DorvaTor.Model.IMPORT.PLIK.ZAMOWIEN.STRUKTURY;
 using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER;
 using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER.ENUMS;
-using DorvaTor.Model.USTAWIENIA.GLOBALNE;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON;
-using DorvaTor.ModelSTD.COMMON.AUTOMAT;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMMON.INTERFACES.AUTOMAT;
-using DorvaTor.ModelSTD.FILE;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.WYJATKI;
@@ -59,7 +50,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
             _historia = historia;
             Filtry = filtry;
 
-            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaDelta>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DELTA);
+            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaDelta>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DeltaKurierKonta);
             DostepneKonta = _ustawienia.Konta.ToObservableCollection();
             // When no account is marked as default, nothing is selected and the service stays
             // unset until an account is chosen.
@@ -460,7 +451,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
                     // SetZamkniecie must run before the database update, because
                     // SetStatusZamkniecia reads lp.NumerZamkniecia and so needs the new value.
                     lp.SetZamkniecie(numerDokumentu, DateTime.Now);
-                    _historia.SetStatusZamkniecia(lp.ID, StatusAplikacji.ZINGROWANY.ToString(), DateTime.Now, lp.NumerZamkniecia);
+                    _historia.SetStatusZamkniecia(lp.ID, ModelSTD.COMON.ENUMS.StatusAplikacji.PP_PMA.ToString(), DateTime.Now, lp.NumerZamkniecia);
                 }
             }
             return zaktualizowane;
@@ -514,7 +505,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
             // Accounts are reloaded only when the dialog saved. The collection is still rebuilt
             // from the current settings either way.
             if (vm.CzyZapisany)
-                _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaDelta>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DELTA);
+                _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaDelta>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DeltaKurierKonta);
 
             DostepneKonta = _ustawienia.Konta.ToObservableCollection();
             // After the account list is reloaded, the same account is kept by Id because the
@@ -546,7 +537,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
         {
             // The permission check runs before the confirmation, so a user without the right is
             // never asked.
-            DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DELTA_LISTY_USUN);
+            DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DeltaKurierUsuwanieListu);
 
             if(MessageBoxResult.Yes==DXMessageBox.Show("Czy na pewno chcesz usunąć list "+WybranyList.NumerListu+"?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question))
             {
@@ -581,7 +572,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
         {
             // A blank pallet shipment paid in cash by the sender is created from the selected
             // account's sender data. It has one empty parcel so the form has a row to fill in.
-            DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DELTA_LISTY_DODAJRECZNIE);
+            DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DeltaKurierDodanieRecznego);
             DaneZrodla zrodlo = DaneZrodla.Reczne();
             ListDelta lp = new ListDelta()
             {
@@ -590,13 +581,13 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
                 NumerPms = zrodlo.Numer,
                 Pms = zrodlo.Rodzaj,
                 NazwaBazy = zrodlo.NazwaBazy,
-                MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DELTA_DODANIE_RECZNE,
+                MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DeltaKurier,
                 GuidKonta = WybraneKonto.Id,
                 Nadawca = WybraneKonto.DaneNadawcy,
                 DataImportu = DateTime.Now,
-                FormaPlatnosci = FormaPlatnosciDelta.GOTOWKA,
+                FormaPlatnosci = FormaPlatnosciDelta.Gotowka,
                 NumerKuriera = WybraneKonto.NumerKuriera,
-                Placi = RodzajPlatnikaDelta.NADAJACY,
+                Placi = RodzajPlatnikaDelta.Nadawca,
                 PodpisNadawcy = WybraneKonto.PodpisNadawcy,
                 RodzajPrzesylki = RodzajPrzesylkiDelta.PALETOWY,
                 Odbiorca = new OdbiorcaDelta(),
@@ -619,7 +610,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
         {
             // The label is fetched in the format from the print settings. A copy is saved
             // according to the global preferences.
-            Drukowanie.WydrukujEtykiete(_usluga.PobierzWydruk(zaznaczony.NumerListu, _ustawieniaWydruku.Format),
+            Drukowanie.WydrukujEtykietePdf(_usluga.PobierzWydruk(zaznaczony.NumerListu, _ustawieniaWydruku.Format),
                 zaznaczony.NumerListu, _ustawieniaWydruku.WysylajEtykieteDoDrukarki, _ustawieniaWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
         }
 

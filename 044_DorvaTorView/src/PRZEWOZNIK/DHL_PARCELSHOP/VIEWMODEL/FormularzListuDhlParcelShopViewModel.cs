@@ -11,6 +11,7 @@ using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.DHL;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
@@ -18,6 +19,7 @@ using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Utils;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
 {

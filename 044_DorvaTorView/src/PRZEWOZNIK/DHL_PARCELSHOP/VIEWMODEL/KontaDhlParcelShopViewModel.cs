@@ -40,7 +40,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
         {
             this.Baza = bazaUstawien;
             // The accounts are loaded from the settings of the currently active profile.
-            this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<KontaDhlParcelShop>(RodzajUstawienia.DHL_PARCELSHOP);
+            this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<KontaDhlParcelShop>(RodzajUstawienia.DhlParcelShopKonta);
             // The grid works on a copy of the accounts. They are written back to Ustawienia only
             // in PrzedZapisem.
             this.Konta = new ObservableCollection<KontoDhlParcelShop>(this.Ustawienia.Konta);
@@ -221,7 +221,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
             // The edited accounts are copied into Ustawienia before serialization. The returned
             // value is the result of the database update.
             this.Ustawienia.Konta = this.Konta.ToList();
-            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DHL_PARCELSHOP, this.Ustawienia.SerializeObjectToString());
+            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DhlParcelShopKonta, this.Ustawienia.SerializeObjectToString());
         }
     }
 }

@@ -8,6 +8,7 @@ using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.POWIADOMIENIA;
 using DorvaTor.Model.PRZEWOZNIK.DHL;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP.KONTROLKI;
@@ -26,7 +27,7 @@ using DorvaTor.ModelSTD.POWIADOMIENIA.KONFIG;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.FORMULARZ;
@@ -104,7 +105,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
 
             // Settings are read for the current profile; the default-marked account becomes the
             // selection, and none is selected when no account is marked default.
-            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaDhlParcelShop>(RodzajUstawienia.DHL_PARCELSHOP);
+            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaDhlParcelShop>(RodzajUstawienia.DhlParcelShopKonta);
 
             DostepneKonta = new ObservableCollection<KontoDhlParcelShop>(_ustawienia.Konta);
 
@@ -254,7 +255,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
         public void OtworzUstawieniaWydrukuExecute()
         {
             // Permission checks run before any dialog is shown.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PANEL_DOSTAWCY_DHL_PARCELSHOP_WYDRUKI_TRANSAKCJI);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DhlParcelShopUstawieniaWydruku);
             var ust = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhlParcelShop>(UstawieniaWydrukuDhlParcelShop.NAZWA_PLIKU);
             var vm = new UstawieniaWydrukuDhlParcelShopViewModel(ust);
 
@@ -273,7 +274,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PANEL_DOSTAWCY_DHL_PARCELSHOP_USTAWIENIA);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DhlParcelShopUstawieniaKonta);
             var vm = new KontaDhlParcelShopViewModel(_bazaustawien);
 
             _windowService.ShowWindow(vm, "DHL ParcelShop - konta");
@@ -282,7 +283,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
             // client are kept until the user picks again.
             if (vm.CzyZapisany)
             {
-                _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaDhlParcelShop>(RodzajUstawienia.DHL_PARCELSHOP);
+                _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaDhlParcelShop>(RodzajUstawienia.DhlParcelShopKonta);
                 DostepneKonta = new ObservableCollection<KontoDhlParcelShop>(_ustawienia.Konta);
             }
         }
@@ -329,10 +330,10 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
             {
                 _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhlParcelShop>(UstawieniaWydrukuDhlParcelShop.NAZWA_PLIKU);
             }
-            var odp = _usluga.PobierzEtykiete(WybranyList.NumerListu, FormatEtykietyDhlParcelShop.Pdf);
-            if (odp.Status == StatusPobraniaEtykiety.Ok)
+            var odp = _usluga.PobierzEtykiete(WybranyList.NumerListu, FormatEtykietyDhlParcelShop.BLP);
+            if (odp.Status == StatusPobraniaEtykiety.Pobrano)
             {
-                Drukowanie.WydrukujEtykiete(odp.Plik.Zawartosc, odp.Plik.NumerPaczki, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                Drukowanie.WydrukujEtykietePdf(odp.Plik.Zawartosc, odp.Plik.NumerPaczki, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             }
             else
             {
@@ -356,10 +357,10 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                     {
                         _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhlParcelShop>(UstawieniaWydrukuDhlParcelShop.NAZWA_PLIKU);
                     }
-                    var odp = _usluga.PobierzEtykiete(dhlParcelShop.NumerListu, FormatEtykietyDhlParcelShop.Pdf);
-                    if (odp.Status == StatusPobraniaEtykiety.Ok)
+                    var odp = _usluga.PobierzEtykiete(dhlParcelShop.NumerListu, FormatEtykietyDhlParcelShop.BLP);
+                    if (odp.Status == StatusPobraniaEtykiety.Pobrano)
                     {
-                        Drukowanie.WydrukujEtykiete(odp.Plik.Zawartosc, odp.Plik.NumerPaczki, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                        Drukowanie.WydrukujEtykietePdf(odp.Plik.Zawartosc, odp.Plik.NumerPaczki, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }
                     else
                     {
@@ -387,7 +388,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
 
         public void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PANEL_DOSTAWCY_DHL_PARCELSHOP_POBIERANIE_LISTOW__USUWANIE);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DhlParcelShopDUsuwanieListu);
             if (MessageBoxResult.Yes == _messageBoxService.Show("Czy na pewno chcesz usunąć list " + WybranyList.NumerListu + "?",
                 "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question))
             {
@@ -433,7 +434,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
 
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PANEL_DOSTAWCY_DHL_PARCELSHOP_POBIERANIE_LISTOW_NADAWANIE_LISTOW);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DhlParcelShopDDodawanieRecznego);
             var pms = DaneZrodla.Reczne();
             // ID 0 marks a record not yet saved; sender data is copied field by field from the
             // account, and pickup defaults to today between 08:00 and 16:00.
@@ -444,7 +445,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                 Pms = pms.Rodzaj,
                 NumerPms = pms.Numer,
                 NazwaBazy = pms.NazwaBazy,
-                MetodaEksportu = MetodaEksportuEnum.DHL_PS_RECZNE,
+                MetodaEksportu = MetodaEksportuEnum.DhlParcelShop,
 
                 Nadawca = new NadawcaDhl24()
                 {
@@ -471,7 +472,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
 
             // Passing true and the manual export method opens the shipment form; saving and any
             // label printing happen inside ZapiszList.
-            DhlParcelShopService.ZapiszList(nowylist, _dodanieListu, true, _ustWydruku,WybraneKonto, _slownikPaczek, MetodaEksportuEnum.DHL_PS_RECZNE, _windowService,
+            DhlParcelShopService.ZapiszList(nowylist, _dodanieListu, true, _ustWydruku,WybraneKonto, _slownikPaczek, MetodaEksportuEnum.DhlParcelShop, _windowService,
                 _messageBoxService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
         }
         #endregion
@@ -490,7 +491,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                 {
                     _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhlParcelShop>(UstawieniaWydrukuDhlParcelShop.NAZWA_PLIKU);
                 }
-                if (manifest.Status == StatusPobraniaEtykiety.Ok)
+                if (manifest.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     // The file name carries the manifest date down to seconds; DataManifestu is
                     // normally a whole day, so the time part is usually 000000.
@@ -511,7 +512,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                     {
                         // The closing date is passed both as a DateTime and as text in
                         // year-month-day form, e.g. 2024-03-05 for the fifth of March.
-                        _zmianaStatusu.SetStatusZamkniecia(wynik.ID, StatusAplikacji.ListZamkniety.ToString(), DataManifestu,
+                        _zmianaStatusu.SetStatusZamkniecia(wynik.ID, StatusAplikacji.PP_PMA.ToString(), DataManifestu,
                             $"{DataManifestu:yyyy}-{DataManifestu:MM}-{DataManifestu:dd}");
                     }
 

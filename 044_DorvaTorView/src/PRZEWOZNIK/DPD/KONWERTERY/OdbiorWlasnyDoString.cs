@@ -28,7 +28,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.KONWERTERY
                 return BRAK;
             if (odbiorWlasny == OdbiorWlasny.Firma)
                 return FIRMA;
-            if (odbiorWlasny == OdbiorWlasny.OsobaFizyczna)
+            if (odbiorWlasny == OdbiorWlasny.OsPrywatna)
                 return OS_FIZYCZNA;
 
             // Any value other than the three named ones is shown as "Brak".
@@ -45,7 +45,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.KONWERTERY
             if (txt == FIRMA)
                 return OdbiorWlasny.Firma;
             if (txt == OS_FIZYCZNA)
-                return OdbiorWlasny.OsobaFizyczna;
+                return OdbiorWlasny.OsPrywatna;
 
             return OdbiorWlasny.Brak;
         }

@@ -42,7 +42,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
             // The pickup point code field is enabled only when the export method is the DPD pickup
             // point CSV; it is set once here and not recomputed if LP changes later.
-            CzyKodPunktuPugoDostepny = LP.MetodaEksportu == MetodaEksportuEnum.ExportCsvDpdWPunkcieOdbioru;
+            CzyKodPunktuPugoDostepny = LP.MetodaEksportu == MetodaEksportuEnum.DpdPickUp;
         }
 
 

@@ -82,7 +82,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
             // shipment is saved.
             _bazaustawien = historia;
 
-            _kontaDPD = _historia.PobierzUstawienieAktualnegoProfilu<KontaDPD>(RodzajUstawienia.KontaDpd);
+            _kontaDPD = _historia.PobierzUstawienieAktualnegoProfilu<KontaDPD>(RodzajUstawienia.DpdKonta);
 
             // WybranoKonto builds the courier service only when a default account exists; with
             // none, _dpdService stays null until an account is picked.
@@ -115,11 +115,10 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
             DostepneMetodyListuRecznego = new ObservableCollection<MetodaEksportu>
             {
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.reczny),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.dpd_full_detail),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.dpd_pms),
+                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.DPD),
+                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.DpdPickUp),
             };
-            WybranametodaListuRecznego = MetodaEksportuEnum.reczny;
+            WybranametodaListuRecznego = MetodaEksportuEnum.DPD;
         }
 
         #region Właściwości
@@ -154,7 +153,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
         {
             // Accounts are read again before the dialog opens, so accounts added in the access
             // settings show up without reopening this screen.
-            _kontaDPD = _historia.PobierzUstawienieAktualnegoProfilu<KontaDPD>(RodzajUstawienia.KontaDpd);
+            _kontaDPD = _historia.PobierzUstawienieAktualnegoProfilu<KontaDPD>(RodzajUstawienia.DpdKonta);
             WybierzKontoViewModel vm = new WybierzKontoViewModel(_kontaDPD.GetDaneKonta(), "Wybór konto dostępowe DPD");
             WybierzKontoView w = new WybierzKontoView(vm);
             w.ShowDialog();
@@ -299,9 +298,9 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
                     FormatWydrukuDpd.BCR
                     );
 
-                if (odp.Status == StatusPobraniaEtykiety.Prawidlowy)
+                if (odp.Status == StatusPobraniaEtykiety.Pobrano)
                 {
-                    Drukowanie.WydrukujEtykiete(
+                    Drukowanie.WydrukujEtykietePdf(
                         odp.Plik.Zawartosc,
                         odp.Plik.NumerPaczki,
                         _ustawieniaWydruku.WysylajEtykietyZbiorczeDoDrukarki,
@@ -327,9 +326,9 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
                     FormatWydrukuDpd.BCR                    
                     );
 
-                if (odp.Status == StatusPobraniaEtykiety.Prawidlowy)
+                if (odp.Status == StatusPobraniaEtykiety.Pobrano)
                 {
-                    Drukowanie.WydrukujEtykiete(
+                    Drukowanie.WydrukujEtykietePdf(
                         odp.Plik.Zawartosc,
                         odp.Plik.NumerPaczki,
                         _ustawieniaWydruku.WysylajEtykietyZbiorczeDoDrukarki,
@@ -434,7 +433,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
             StanOdpowiedziPobraniaPliku odpowiedzPlik = _dpdService.PrzygotujManifest(listy, czyZagraniczne);
 
-            if (odpowiedzPlik.Status == StatusPobraniaEtykiety.Prawidlowy)
+            if (odpowiedzPlik.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 Drukowanie.WydrukujDpp(
                     odpowiedzPlik.Plik.Zawartosc,
@@ -453,7 +452,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
                     // list shows the new closing number without reloading.
                     list.SetZamkniecie(odpowiedzPlik.Plik.NumerPaczki, czasZamkniecia);
                                         
-                    _historia.SetStatusZamkniecia(list.ID, StatusAplikacji.Potwierdzony.ToString(),
+                    _historia.SetStatusZamkniecia(list.ID, StatusAplikacji.PP_PMA.ToString(),
                         czasZamkniecia, odpowiedzPlik.Plik.NumerPaczki);
                 }
 
@@ -483,7 +482,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DPD_WydrukUstawienia);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DpdUstawieniaWydruku);
             var v = new UstawieniaWydrukuDPDView();
             v.ShowDialog();
 
@@ -504,13 +503,13 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Dpd_UstawieniaDostepu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DpdUstawieniaKonta);
             var v = new UstawieniaDPDView(_historia);
             v.ShowDialog();
 
             // The access dialog can change or delete accounts, so the selected account is looked
             // up again by Id; if it was deleted, the selection becomes null.
-            _kontaDPD = _historia.PobierzUstawienieAktualnegoProfilu<KontaDPD>(RodzajUstawienia.KontaDpd);
+            _kontaDPD = _historia.PobierzUstawienieAktualnegoProfilu<KontaDPD>(RodzajUstawienia.DpdKonta);
 
             WybraneKonto = WybraneKonto != null ?
                 _kontaDPD.Konta.FirstOrDefault(x => x.Id == WybraneKonto.Id) :
@@ -533,7 +532,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DPD_DodajReczny);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DpdDodanieRecznego);
 
             DaneZrodla daneZrodla = DaneZrodla.Reczne();
 
@@ -565,7 +564,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
             // The shipment carries the method chosen by the user, while this save call always
             // passes the manual export method.
-            dpdService.ZapiszList(lp, MetodaEksportuEnum.reczny, _historia, true, _ustawieniaWydruku, _windowService, _messageService, _wyborOpakowan, _bazaustawien);
+            dpdService.ZapiszList(lp, MetodaEksportuEnum.DPD, _historia, true, _ustawieniaWydruku, _windowService, _messageService, _wyborOpakowan, _bazaustawien);
         }
 
         public ICommand UsunList
@@ -580,7 +579,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
         public void UsunListExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DPD_UsunList);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DpdUsuwanieListu);
 
             // Nothing is deleted without confirmation, and the row leaves the grid only when
             // history reports the deletion succeeded.
@@ -615,9 +614,9 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
                     FormatWydrukuDpd.PDF
                     );
 
-                if (odp.Status == StatusPobraniaEtykiety.Prawidlowy)
+                if (odp.Status == StatusPobraniaEtykiety.Pobrano)
                 {
-                    Drukowanie.WydrukujEtykiete(
+                    Drukowanie.WydrukujEtykietePdf(
                         odp.Plik.Zawartosc,
                         odp.Plik.NumerPaczki,
                         _ustawieniaWydruku.WysylajEtykietyDoDrukarki,
@@ -643,9 +642,9 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
                     _ustawieniaWydruku.FormatEtykiety
                     );
 
-                if (odp.Status == StatusPobraniaEtykiety.Prawidlowy)
+                if (odp.Status == StatusPobraniaEtykiety.Pobrano)
                 {
-                    Drukowanie.WydrukujEtykiete(
+                    Drukowanie.WydrukujEtykietePdf(
                         odp.Plik.Zawartosc,
                         odp.Plik.NumerPaczki,
                         _ustawieniaWydruku.WysylajEtykietyDoDrukarki,

@@ -44,7 +44,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
         public UstawieniaDPDViewModel(IBazaUstawien baza)
         {
             Baza = baza;
-            Ustawienia = baza.PobierzUstawienieAktualnegoProfilu<KontaDPD>(RodzajUstawienia.DPD);
+            Ustawienia = baza.PobierzUstawienieAktualnegoProfilu<KontaDPD>(RodzajUstawienia.DpdKonta);
 
             // A new collection, so adding or removing accounts leaves Ustawienia.Konta unchanged
             // until the settings are saved.
@@ -186,7 +186,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
             // Konta must be copied back before serialising, or the save would miss accounts added
             // or removed here. The result of the profile update becomes the result of the save.
             Ustawienia.Konta = Konta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DPD, Ustawienia.SerializeObjectToString());
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DpdKonta, Ustawienia.SerializeObjectToString());
         }
         #endregion zapisz
     }

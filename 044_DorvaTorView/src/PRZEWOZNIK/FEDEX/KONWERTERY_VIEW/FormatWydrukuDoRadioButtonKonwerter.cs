@@ -17,7 +17,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
             var typ = (FormatWydruku)value;
             if (parameter as string == "list")
             {
-                if (typ == FormatWydruku.LIST)
+                if (typ == FormatWydruku.List)
                 {
                     return true;
                 }
@@ -25,7 +25,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
             }
             if (parameter as string == "etykieta")
             {
-                if (typ == FormatWydruku.ETYKIETA)
+                if (typ == FormatWydruku.Etykieta)
                 {
                     return true;
                 }
@@ -42,11 +42,11 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
             {
                 if (parameter as string == "list")
                 {
-                    return FormatWydruku.LIST;
+                    return FormatWydruku.List;
                 }
                 if (parameter as string == "etykieta")
                 {
-                    return FormatWydruku.ETYKIETA;
+                    return FormatWydruku.Etykieta;
                 }
 
             }

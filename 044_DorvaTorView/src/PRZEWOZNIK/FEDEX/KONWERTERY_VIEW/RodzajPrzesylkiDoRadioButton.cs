@@ -16,7 +16,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
             var typ = (RodzajPrzesylki)value;
             if (parameter as string == "krajowa")
             {
-                if (typ == RodzajPrzesylki.KRAJOWA)
+                if (typ == RodzajPrzesylki.Krajowa)
                 {
                     return true;
                 }
@@ -24,7 +24,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
             }
             if (parameter as string == "lokalna")
             {
-                if (typ == RodzajPrzesylki.LOKALNA)
+                if (typ == RodzajPrzesylki.Lokalna)
                 {
                     return true;
                 }
@@ -39,14 +39,14 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
             {
                 if (parameter as string == "krajowa")
                 {
-                    return RodzajPrzesylki.KRAJOWA;
+                    return RodzajPrzesylki.Krajowa;
                 }
                 if (parameter as string == "lokalna")
                 {
-                    return RodzajPrzesylki.LOKALNA;
+                    return RodzajPrzesylki.Lokalna;
                 }
                 // A checked button with an unknown parameter falls back to KRAJOWA.
-                return RodzajPrzesylki.KRAJOWA;
+                return RodzajPrzesylki.Krajowa;
             }
             // Unchecking does not update the source.
             return Binding.DoNothing;

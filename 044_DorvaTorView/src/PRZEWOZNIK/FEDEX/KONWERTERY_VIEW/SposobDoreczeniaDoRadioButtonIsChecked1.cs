@@ -59,7 +59,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
             }
 
             // An unrecognized parameter writes back NieDefiniowana.
-            return UslugaDoreczenia.NieDefiniowana;
+            return UslugaDoreczenia.Brak;
         }
     }
 }

@@ -15,15 +15,15 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             var zas = (ZastrzezenieDoreczeniaDoGodz)value;
-            if (zas == ZastrzezenieDoreczeniaDoGodz.GODZ_09)
+            if (zas == ZastrzezenieDoreczeniaDoGodz.Do09)
             {
                 return "09";
             }
-            if (zas == ZastrzezenieDoreczeniaDoGodz.GODZ_10)
+            if (zas == ZastrzezenieDoreczeniaDoGodz.Do10)
             {
                 return "10";
             }
-            if (zas == ZastrzezenieDoreczeniaDoGodz.GODZ_12)
+            if (zas == ZastrzezenieDoreczeniaDoGodz.Do12)
             {
                 return "12";
             }
@@ -36,20 +36,20 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
             var str = (string)value;
             if (str == "09")
             {
-                return ZastrzezenieDoreczeniaDoGodz.GODZ_09;
+                return ZastrzezenieDoreczeniaDoGodz.Do09;
             }
             if (str == "10")
             {
-                return ZastrzezenieDoreczeniaDoGodz.GODZ_10;
+                return ZastrzezenieDoreczeniaDoGodz.Do10;
             }
             if (str == "12")
             {
-                return ZastrzezenieDoreczeniaDoGodz.GODZ_12;
+                return ZastrzezenieDoreczeniaDoGodz.Do12;
             }
 
             // Empty or unknown text maps to BRAK, so round-tripping any value without text gives
             // BRAK.
-            return ZastrzezenieDoreczeniaDoGodz.BRAK;
+            return ZastrzezenieDoreczeniaDoGodz.Brak;
         }
     }
 }

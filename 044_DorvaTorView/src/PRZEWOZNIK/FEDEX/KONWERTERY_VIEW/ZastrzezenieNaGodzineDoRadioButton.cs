@@ -7,7 +7,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
     /// Two-way converter that lets several radio buttons share one delivery-hour enum property;
     /// each button passes its own key ("brak", "17_19" or "19_22") as the converter parameter.
     /// </summary>
-    [ValueConversion(typeof(Model.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz), typeof(bool))]
+    [ValueConversion(typeof(ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz), typeof(bool))]
     public class ZastrzezenieNaGodzineDoRadioButton : IValueConverter
     {
        
@@ -18,7 +18,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
      public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
     {
         //strona modelu
-        Model.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz v = (Model.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz)value;
+        ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz v = (ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz)value;
 
         //strona radiobutton
         string radioProperty = parameter as string;
@@ -26,17 +26,17 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
         //porównania
         if(radioProperty=="brak")
         {
-            if (v == Model.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.ZADNE) return true;
+            if (v == ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.Brak) return true;
             else return false;
         }
         if (radioProperty == "17_19")
         {
-            if (v == Model.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.NA_17_19) return true;
+            if (v == ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.Zd_17_19) return true;
             else return false;
         }
         if (radioProperty == "19_22")
         {
-            if (v == Model.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.NA_19_22) return true;
+            if (v == ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.Zd_19_22) return true;
             else return false;
         }
         
@@ -58,9 +58,9 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
             string radioProperty = parameter as string;
             //strona modelu
             
-            if(radioProperty=="brak") return Model.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.ZADNE;
-            if (radioProperty == "17_19") return Model.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.NA_17_19;
-            if (radioProperty == "19_22") return Model.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.NA_19_22;
+            if(radioProperty=="brak") return ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.Brak;
+            if (radioProperty == "17_19") return ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.Zd_17_19;
+            if (radioProperty == "19_22") return ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.ZastrzezenieDoreczeniaNaGodz.Zd_19_22;
             // A checked button with an unknown key leaves the model value unchanged.
             return Binding.DoNothing;
             

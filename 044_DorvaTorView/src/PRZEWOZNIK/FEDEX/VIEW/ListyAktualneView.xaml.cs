@@ -11,9 +11,9 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEW
 {
     public partial class ListyAktualneView
     {
-        private ListyAktualneViewModel _vm;
+        private ListyFedExViewModel _vm;
         private const string LAYOUT = "dgFedExListyAktualne.xml";
-        public ListyAktualneView(ListyAktualneViewModel vm)
+        public ListyAktualneView(ListyFedExViewModel vm)
         {
             InitializeComponent();
             _vm = vm;
@@ -21,7 +21,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEW
 
             // Per-user settings folder, so each user restores their own column layout.
             var sciezkaDoPliku =
-                Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.UstawieniaUzytkownika), LAYOUT);
+                Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             // Before the first save no file exists and the XAML columns stay.
             if (File.Exists(sciezkaDoPliku))
                 dgFedExListyAkualne.RestoreLayoutFromXml(sciezkaDoPliku);
@@ -33,7 +33,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEW
         private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
             dgFedExListyAkualne.SaveLayoutToXml(Path.Combine(
-                Serializacja.GetKatalogAplikacji(MiejsceZapisu.UstawieniaUzytkownika), LAYOUT));
+                Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
         }
 
 

@@ -1,5 +1,4 @@
 using System.Windows;
-using DevExpress.Mvvm.POCO;
 using DevExpress.Xpf.Core;
 using DorvaTor.View.COMMON.HELPERS;
 using DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL;

@@ -5,12 +5,12 @@ using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.USTAWIENIA.USTAWIENIAPRZEWOZNIKOW;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.PRZEWOZNIK.FEDEX.VIEW;
@@ -40,7 +40,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         {
             Baza = baza;
             // DostepneKonta must be filled before WybraneKonto is chosen from it.
-            Ustawienia = baza.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.KontaFedex);
+            Ustawienia = baza.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.FedExKonta);
             DostepneKonta = Ustawienia.Konta.ToObservableCollection();
             // An empty account list leaves the selection null, which disables Set Default and
             // Remove.
@@ -197,7 +197,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
             // removals and default changes would not be saved.
             Ustawienia.Konta = DostepneKonta.ToList();
             // Returns whether the profile update succeeded.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.KontaFedex, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.FedExKonta, Serializacja.SerializeObjectToString(Ustawienia));
         } 
         #endregion
     }

@@ -68,7 +68,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
             this._bazaUstawienPlikowych = bazaUstawienPlikowych;
             this._mapowanieRodzajow = mapowanieRodzajow;
 
-            this._ustawienia = this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.UstawieniaFedEx);
+            this._ustawienia = this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.FedExKonta);
             this.DostepneKonta = this._ustawienia.Konta.ToObservableCollection();
             // Picks the account marked as default. If none is marked, WybraneKonto stays null and
             // commands that need an account stay disabled.
@@ -409,7 +409,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
                     list.SetZamkniecie(pobranyDPP, DateTime.Now);
                     // Each changed waybill gets the PrzekazanoDoNadania status together with its
                     // manifest number.
-                    this._historia.SetStatusZamkniecia(list.ID, ModelSTD.COMON.ENUMS.StatusAplikacji.PrzekazanoDoNadania.ToString(), DateTime.Now, list.NumerZamkniecia);
+                    this._historia.SetStatusZamkniecia(list.ID, ModelSTD.COMON.ENUMS.StatusAplikacji.PP_PMA.ToString(), DateTime.Now, list.NumerZamkniecia);
                 }
             }
 
@@ -451,7 +451,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         public void OtworzUstawieniaWydrukuExecute()
         {
             // The permission check runs before the dialog opens.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.FedExModyfikacjaUstawieniaWydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.FedExUstawieniaWydruku);
 
             var viewModel = new UstawieniaWydrukuViewModel(this._bazaUstawienPlikowych);
             var ustawieniaView = new UstawieniaWydrukuView(viewModel);
@@ -477,13 +477,13 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.FedExOtwieranieKonfiguracji);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.FedExUstawieniaKonta);
             var viewModel = new KontaFedExViewModel(this._historia);
             var kontaFedExView = new KontaFedExView(viewModel);
             kontaFedExView.ShowDialog();
             if (viewModel.CzyZapisany)
             {
-                this._ustawienia = this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.UstawieniaFedEx);
+                this._ustawienia = this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.FedExKonta);
             }
 
             // Runs even when the dialog was not saved, so the collection is rebuilt from the
@@ -532,14 +532,14 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
 
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.FedExDodanieListuReczne);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.FedExDodanieRecznego);
 
             // Runs before the record is built, marking the data source as manual.
             DaneZrodla.Reczne();
             var noweDane = new RekordListuFedEx()
             {
                 DataNadania = DateTime.Now,
-                MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.NadaniePrzesylki,
+                MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.FedEx,
                 Nadawca = new RekordNadawcyFedEx(WybraneKonto.DaneNadawcy),
                 FormaPlatnosci = FormaPlatnosci.FormaDomyslna,
                 NumerKuriera = this.WybraneKonto.NumerKuriera,
@@ -557,7 +557,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
             noweDane.Placi = this.WybraneKonto.Placi;
             // Only the InnyNiz payer type takes the account's third-party payer. Otherwise the
             // payer stays empty.
-            if (this.WybraneKonto.Placi == RodzajPlatnika.InnyNiz)
+            if (this.WybraneKonto.Placi == RodzajPlatnika.Trzeci)
                 noweDane.Platnik = this.WybraneKonto.TrzeciPlatnik;
 
             FedExEksportService.EksportujList(noweDane, this._ustawieniaWydruku, true, this._historia, this.WybraneKonto, this._sloPaczek, this._windowService, this._messageService, this._wyszukiwarkaKontrahentow, this._zapisywarkaDanychListu);

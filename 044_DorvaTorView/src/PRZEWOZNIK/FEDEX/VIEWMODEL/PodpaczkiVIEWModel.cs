@@ -1,5 +1,6 @@
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.SLOWNIKI;
@@ -95,8 +96,8 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         }
 
 
-        private ObservableCollection<Model.PRZEWOZNIK.FEDEX.ENUMS.RodzajPaczki> rodzajePaczki;
-        public ObservableCollection<Model.PRZEWOZNIK.FEDEX.ENUMS.RodzajPaczki> RodzajePaczki
+        private ObservableCollection<ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPaczki> rodzajePaczki;
+        public ObservableCollection<ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPaczki> RodzajePaczki
         {
             get => rodzajePaczki;
             set
@@ -120,7 +121,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
             : base(stan, czyTrybPodgladu, komunikaty, sloPaczek, windowService, messageService, wyszukiwarkaKontrahentow)
         {
             CzyTrybEdycji = !czyTrybPodgladu;
-            RodzajePaczki = EnumExtension.GetObservableCollection<Model.PRZEWOZNIK.FEDEX.ENUMS.RodzajPaczki>();
+            RodzajePaczki = EnumExtension.GetObservableCollection<ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPaczki>();
             // Keeps the caller's list reference so cancelling leaves it untouched.
             ZapisanePaczki = paczkiZListu;
             // Deep copy through serialization: editing rows must not alter the records in

@@ -1,5 +1,7 @@
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.Model.WYDRUKI;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON.BASE;
 using System.Collections.ObjectModel;
 
@@ -11,6 +13,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
     /// </summary>
     public class UstawieniaWydrukuViewModel : UstawieniaViewModelBase
     {
+        private readonly IBazaUstawienPlikowych _baza;
         private UstawieniaWydruku ustawienia;
         public UstawieniaWydruku Ustawienia
         {
@@ -41,9 +44,10 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
             }
         }
 
-        public UstawieniaWydrukuViewModel()
+        public UstawieniaWydrukuViewModel(IBazaUstawienPlikowych baza)
         {
-            Ustawienia = UstawieniaWydruku.Odczytaj();
+            _baza = baza;
+            Ustawienia = _baza.ZPliku<UstawieniaWydruku>(UstawieniaWydruku.NAZWA_PLIKU);
             // The list from GetZainstalowaneZPustym lets the user choose no printer.
             ZainstalownaeDrukarki = new ObservableCollection<string>(DrukarkiService.GetZainstalowaneZPustym());
         }
@@ -54,7 +58,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         /// </summary>
         public override bool PrzedZapisem()
         {
-            Ustawienia.Zapisz();
+            _baza.DoPliku(Ustawienia);
             return true;
         }
     }

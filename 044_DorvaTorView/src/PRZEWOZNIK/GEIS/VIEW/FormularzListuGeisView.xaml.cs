@@ -1,10 +1,8 @@
 using System.Windows.Media.TextFormatting;
-using DevExpress.Data.Browsing.Design;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Printing;
-using DevExpress.Xpf.Utils.Themes;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
 using System.Windows.Controls;
 using DorvaTor.View.COMMON.HELPERS;

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.TreeList;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
@@ -28,7 +27,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEW
             _vm = vm;
             this.DataContext = _vm;
 
-            string fileLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT);
+            string fileLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             // A missing layout file leaves the designer's default columns.
             if (File.Exists(fileLayout))
                 dgGeisListy.RestoreLayoutFromXml(fileLayout);
@@ -36,7 +35,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEW
 
         private void BZapiszLayout_OnClick(object sender, System.Windows.RoutedEventArgs e)
         {
-            dgGeisListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT));
+            dgGeisListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
         }
 
         private void dgGeisListy_OnCurrentColumnChanged(object sender, CurrentColumnChangedEventArgs e)

@@ -5,8 +5,8 @@ using System.Windows.Controls;
 
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
-using DorvaTor.Model.SENDIT;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
@@ -36,7 +36,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
         public DaneZamawianiaKurieraViewModel(KontoGeis wybraneKonto, IBazaUstawien historia)
         {            
             this._historia = historia;
-            _konta = _historia.PobierzUstawienieAktualnegoProfilu<KontaGeis>(RodzajUstawienia.DaneKontGeis);
+            _konta = _historia.PobierzUstawienieAktualnegoProfilu<KontaGeis>(RodzajUstawienia.GeisKonta);
             // Works on the instance from the freshly loaded list, not the passed-in object, so
             // changes made here are the ones serialized in PrzedZapisem. The id must exist in that
             // list; a missing account would make the next line throw.
@@ -57,7 +57,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
             // Serializes the whole account collection, so every account in it is overwritten, not
             // just the edited one. Always reports success regardless of what the update call
             // returns.
-            _historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DaneKontGeis, DorvaTor.Model.COMON.Serializacja.SerializeObjectToString(_konta));
+            _historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.GeisKonta, DorvaTor.Model.COMON.Serializacja.SerializeObjectToString(_konta));
             return true;
         }
     }

@@ -68,8 +68,8 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
             this.CzyTrybEdycji = true;
             // Exactly one of the two flags is set from the channel; any other channel leaves both
             // false.
-            if (list.KanalDystrybucji == KanalDystrybucjiGeis.PARCEL) this.CzyPodpaczkiParcel = true;
-            else if (list.KanalDystrybucji == KanalDystrybucjiGeis.CARGO) this.CzyPodpaczkiCargo = true;            
+            if (list.KanalDystrybucji == KanalDystrybucjiGeis.Parcel) this.CzyPodpaczkiParcel = true;
+            else if (list.KanalDystrybucji == KanalDystrybucjiGeis.Cargo) this.CzyPodpaczkiCargo = true;            
             DostepneKodyJednostekManipulacyjnych = kodyJednostekManipulacyjnych.ToObservableCollection();
         }
 

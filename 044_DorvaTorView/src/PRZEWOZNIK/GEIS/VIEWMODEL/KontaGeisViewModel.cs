@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Input;
 
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
@@ -49,7 +50,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
             : base()
         {
             this.Baza = bazaUstawien;
-            this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<KontaGeis>(RodzajUstawienia.DaneKontGeis);
+            this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<KontaGeis>(RodzajUstawienia.GeisKonta);
             this.Konta = this.Ustawienia.Konta.ToObservableCollection<KontoGeis>();
             // Starts with the first account selected, or none when the list is empty.
             this.WybraneKonto = Konta.FirstOrDefault();
@@ -129,7 +130,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
             // The editable copy is written back only on save; until then, adding or deleting
             // accounts does not change the loaded settings.
             Ustawienia.Konta = Konta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DaneKontGeis, DorvaTor.Model.COMON.Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.GeisKonta, DorvaTor.Model.COMON.Serializacja.SerializeObjectToString(Ustawienia));
         }
         #endregion
     }

@@ -17,7 +17,7 @@ using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.GEIS.VIEW;
@@ -68,7 +68,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			_zapisywarkaDanychListu = zapisywarkaDanychListu;
 			_powiadomienia = powiadomienia;
 
-			_ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaGeis>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KONTA_GEIS);
+			_ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaGeis>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GeisKonta);
 			DostepneKonta = new ObservableCollection<KontoGeis>(_ustawienia.Konta);
 
 			// When no account is marked default, the selection stays null. WybranoKontoExecute
@@ -289,17 +289,17 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 				throw new KomunikatException("Wybrane listy posiadają różne daty odbioru");
 
 			//Listy UP
-			var listyUp = zaznaczone.Where(x => x.KanalDystrybucji == KanalDystrybucjiGeis.UP).ToList();
+			var listyUp = zaznaczone.Where(x => x.KanalDystrybucji == KanalDystrybucjiGeis.Parcel).ToList();
 			if (listyUp.Any())
 			{
-				DrukujManifestDlaKanalu(KanalDystrybucjiGeis.UP, listyUp, listyUp[0].DataOdbioru);
+				DrukujManifestDlaKanalu(KanalDystrybucjiGeis.Parcel, listyUp, listyUp[0].DataOdbioru);
 			}
 
 			//Listy OD
-			var listyOd = zaznaczone.Where(x => x.KanalDystrybucji == KanalDystrybucjiGeis.OD).ToList();
+			var listyOd = zaznaczone.Where(x => x.KanalDystrybucji == KanalDystrybucjiGeis.Cargo).ToList();
 			if (listyOd.Any())
 			{
-				DrukujManifestDlaKanalu(KanalDystrybucjiGeis.OD, listyOd, listyOd[0].DataOdbioru);
+				DrukujManifestDlaKanalu(KanalDystrybucjiGeis.Cargo, listyOd, listyOd[0].DataOdbioru);
 			}
 		}
 
@@ -319,7 +319,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 				// SetZamkniecie must run first, because the stored closure number is read back
 				// from list.NumerZamkniecia. In the reverse order the history row would get the
 				// old value.
-				_historia.SetStatusZamkniecia(list.ID, StatusAplikacji.Zamkniete.ToString(), czasDomkniecia, list.NumerZamkniecia);
+				_historia.SetStatusZamkniecia(list.ID, StatusAplikacji.PP_PMA.ToString(), czasDomkniecia, list.NumerZamkniecia);
 			}
 
 			var idPaczek = listy.Select(x => x.ID).ToList();
@@ -373,7 +373,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			if (zaznaczone.Any())
 			{
 				//UP
-				var listyUp = zaznaczone.Where(x => x.KanalDystrybucji == KanalDystrybucjiGeis.UP).ToList();
+				var listyUp = zaznaczone.Where(x => x.KanalDystrybucji == KanalDystrybucjiGeis.Parcel).ToList();
 				if (listyUp.Any())
 				{
 					// For UP, all sub-parcel numbers of all selected shipments are merged into one
@@ -381,13 +381,13 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 					var numeryPodpaczek = GetNumeryPodpaczekDlaListow(listyUp);
 					// Batch printing always uses the LS format and never sends labels to the
 					// printer. The configured format and printer apply only to single prints.
-					var stan = _usluga.DrukujEtykiete(KanalDystrybucjiGeis.UP, numeryPodpaczek, FormatEtykietyGeis.LS, _ustWydruku.RozdzielczoscEtykiety, _ustWydruku.PozycjaEtykiety);
-					if (stan.Status == StatusPobraniaEtykiety.POBRANO)
+					var stan = _usluga.DrukujEtykiete(KanalDystrybucjiGeis.Parcel, numeryPodpaczek, FormatEtykietyGeis.LS, _ustWydruku.RozdzielczoscEtykiety, _ustWydruku.PozycjaEtykiety);
+					if (stan.Status == StatusPobraniaEtykiety.Pobrano)
 					{
 						// Each file gets a fresh GUID name, so batch files never overwrite each
 						// other.
 						foreach (var etykieta in stan.Pliki)
-							Drukowanie.WydrukujEtykiete(etykieta.Zawartosc, $"geis_zbiorczy_{Guid.NewGuid().ToString("N").Replace("-", "")}", false, string.Empty, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+							Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, $"geis_zbiorczy_{Guid.NewGuid().ToString("N").Replace("-", "")}", false, string.Empty, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
 					}
 					else
 					{
@@ -396,15 +396,15 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 				}
 
 				//OD
-				var listyOd = zaznaczone.Where(x => x.KanalDystrybucji == KanalDystrybucjiGeis.OD).ToList();
+				var listyOd = zaznaczone.Where(x => x.KanalDystrybucji == KanalDystrybucjiGeis.Cargo).ToList();
 				if (listyOd.Any())
 				{
 					var numeryListow = listyOd.Select(x => x.NumerListu).ToList();
-					var stan = _usluga.DrukujEtykiete(KanalDystrybucjiGeis.OD, numeryListow, FormatEtykietyGeis.LS, _ustWydruku.RozdzielczoscEtykiety, _ustWydruku.PozycjaEtykiety);
-					if (stan.Status == StatusPobraniaEtykiety.POBRANO)
+					var stan = _usluga.DrukujEtykiete(KanalDystrybucjiGeis.Cargo, numeryListow, FormatEtykietyGeis.LS, _ustWydruku.RozdzielczoscEtykiety, _ustWydruku.PozycjaEtykiety);
+					if (stan.Status == StatusPobraniaEtykiety.Pobrano)
 					{
 						foreach (var etykieta in stan.Pliki)
-							Drukowanie.WydrukujEtykiete(etykieta.Zawartosc, $"geis_zbiorczy_{Guid.NewGuid().ToString("N").Replace("-", "")}", false, string.Empty, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+							Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, $"geis_zbiorczy_{Guid.NewGuid().ToString("N").Replace("-", "")}", false, string.Empty, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
 					}
 					else
 					{
@@ -460,7 +460,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 		{
 			// This checks the user's permission before opening the dialog. The same pattern
 			// precedes the account settings, deletion and manual shipment commands.
-			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GEIS_WSZYSTKIE_ELEMENTY_WYDRUK_LISTOW);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GeisUstawieniaWydruku);
 			new UstawieniaWydrukuGeisView().ShowDialog();
 			// The settings are re-read after the dialog closes, so later prints use the saved
 			// values.
@@ -479,7 +479,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 
 		public void OtowrzUstawieniaDostepuExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GEIS_WSZYSTKIE_ELEMENTY_USTAWIENIE_KONTA);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GeisUstawieniaKonta);
 			new KontaGeisView(_historia).ShowDialog();
 
 			OdsiezKonta();
@@ -491,7 +491,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			// instances. The selection is then restored by Id.
 			var idAktualnegoKonta = WybraneKonto?.Id ?? string.Empty;
 
-			_ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaGeis>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KONTA_GEIS);
+			_ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaGeis>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GeisKonta);
 			DostepneKonta = _ustawienia.Konta.ToObservableCollection();
 
 			// With no prior selection, nothing is selected after the refresh, even if a default
@@ -537,7 +537,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 
 		public void UsunListExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GEIS_WSZYSTKIE_ELEMENTY_USUN_LIST);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GeisUsuwanieListu);
 			if (MessageBoxResult.Yes ==
 				DXMessageBox.Show($"Czy na pewno chcesz usunąć list {WybranyList.NumerListu}?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question))
 			{
@@ -561,7 +561,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 
 		public void DodajListRecznyParcelExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GEIS_WSZYSTKIE_ELEMENTY_DODAJ_LIST_RECZNY_PARCEL);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GeisDodanieRecznego);
 			// A manual shipment starts with ID 0 and a fresh GUID, a single empty sub-parcel and
 			// today's pickup date. The sender comes from the selected account.
 			var zrodlo = DaneZrodla.Reczne();
@@ -573,20 +573,20 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 				NumerPms = zrodlo.Numer,
 				NazwaBazy = zrodlo.NazwaBazy,
 				GuidKonta = WybraneKonto.Id,
-				MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GEIS_ListRecznyParcel,
+				MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Geis,
 				Nadawca = WybraneKonto.DaneNadawcy,
 				DataOdbioru = DateTime.Today,
 				Odbiorca = new AdresGeis(),
 				KontaktOdbiorcy = new KontaktGeis(),
 				Uslugi = new UslugiGeis(),
 				Podpaczki = new List<PodpaczkaGeis> { new PodpaczkaGeis() },
-				KanalDystrybucji = KanalDystrybucjiGeis.UP,
+				KanalDystrybucji = KanalDystrybucjiGeis.Parcel,
 				Guid = Guid.NewGuid().ToString("N").Replace("-", "")
 			};
 			var geisService = new GeisService(WybraneKonto, _zapisywarkaDanychListu);
 			// ZapiszList receives true together with the print settings and dialog services. It
 			// takes over editing and saving; this view's list is not refreshed afterwards.
-			geisService.ZapiszList(noweDane, ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GEIS_ListRecznyParcel, _historia, true, _ustWydruku, _windowService, _messageService,
+			geisService.ZapiszList(noweDane, ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Geis, _historia, true, _ustWydruku, _windowService, _messageService,
 				_slownikPaczek, _wyszukiwarkaKontrahentow);
 		}
 
@@ -597,7 +597,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 
 		public void DodajListRecznyCargoExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GEIS_WSZYSTKIE_ELEMENTY_DODAJ_LIST_RECZNY_PARCEL);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GeisDodanieRecznego);
 			var zrodlo = DaneZrodla.Reczne();
 			var noweDane = new ModelSTD.PRZEWOZNIK.GEIS.ListGeis
 			{
@@ -607,18 +607,18 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 				NumerPms = zrodlo.Numer,
 				NazwaBazy = zrodlo.NazwaBazy,
 				GuidKonta = WybraneKonto.Id,
-				MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GEIS_ListRecznyParcel,
+				MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Geis,
 				Nadawca = WybraneKonto.DaneNadawcy,
 				DataOdbioru = DateTime.Today,
 				Odbiorca = new AdresGeis(),
 				KontaktOdbiorcy = new KontaktGeis(),
 				Uslugi = new UslugiGeis(),
 				Podpaczki = new List<PodpaczkaGeis> { new PodpaczkaGeis() },
-				KanalDystrybucji = KanalDystrybucjiGeis.OD,
+				KanalDystrybucji = KanalDystrybucjiGeis.Cargo,
 				Guid = Guid.NewGuid().ToString("N").Replace("-", "")
 			};
 			var geisService = new GeisService(WybraneKonto, _zapisywarkaDanychListu);
-			geisService.ZapiszList(noweDane, ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GEIS_ListRecznyCargo, _historia, true, _ustWydruku, _windowService, _messageService,
+			geisService.ZapiszList(noweDane, ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GeisCargo, _historia, true, _ustWydruku, _windowService, _messageService,
 				_slownikPaczek, _wyszukiwarkaKontrahentow);
 		}
 
@@ -645,11 +645,11 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			var numeryStickerow = new List<string>();
 			// UP labels are requested per sub-parcel number, while OD labels are requested per
 			// shipment number. Any other channel throws before the carrier is called.
-			if (listDoWydruku.KanalDystrybucji == KanalDystrybucjiGeis.UP)
+			if (listDoWydruku.KanalDystrybucji == KanalDystrybucjiGeis.Parcel)
 			{
 				numeryStickerow = listDoWydruku.Podpaczki.Select(x => x.NumerPodpaczki).ToList();
 			}
-			else if (listDoWydruku.KanalDystrybucji == KanalDystrybucjiGeis.OD)
+			else if (listDoWydruku.KanalDystrybucji == KanalDystrybucjiGeis.Cargo)
 			{
 				numeryStickerow = new List<string>() { listDoWydruku.NumerListu };
 			}
@@ -665,10 +665,10 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 				_ustWydruku.RozdzielczoscEtykiety,
 				_ustWydruku.PozycjaEtykiety);
 
-			if (stan.Status == StatusPobraniaEtykiety.POBRANO)
+			if (stan.Status == StatusPobraniaEtykiety.Pobrano)
 			{
 				foreach (var etykieta in stan.Pliki)
-					Drukowanie.WydrukujEtykiete(etykieta.Zawartosc, listDoWydruku.NumerListu, _ustWydruku.WysylajEtykieteDoDrukarki,
+					Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, listDoWydruku.NumerListu, _ustWydruku.WysylajEtykieteDoDrukarki,
 						_ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
 						AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
 			}

@@ -1,4 +1,5 @@
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.View.COMMON.BASE;

@@ -31,7 +31,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEW
             _vm = vm;
             this.DataContext = _vm;
 
-            var layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.AppData), LAYOUT);
+            var layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
 
             // On first run no saved layout exists, so the grid keeps the layout defined in XAML.
             if (File.Exists(layout))
@@ -42,7 +42,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEW
 
         private void bZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            string fullPath = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.AppData), LAYOUT);
+            string fullPath = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             dgGlsListy.SaveLayoutToXml(fullPath);
         }
 

@@ -5,7 +5,6 @@ using DorvaTor.Model.PRZEWOZNIK.GLS;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.Utils.SLOWNIK;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System;
@@ -45,7 +44,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
         {
             Baza = bazaUstawien;
 
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(RodzajUstawienia.Gls);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(RodzajUstawienia.GlsKonta);
 
             // A copy of the account list; the settings object is updated only in PrzedZapisem.
             Konta = new ObservableCollection<KontoGls>(Ustawienia.Konta);
@@ -198,7 +197,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
             // is serialized and saved; the result reports whether the update succeeded.
             Ustawienia.Konta = Konta.ToList();
 
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.Gls,
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.GlsKonta,
                 Serializacja.SerializeObjectToString(Ustawienia));
         }
 

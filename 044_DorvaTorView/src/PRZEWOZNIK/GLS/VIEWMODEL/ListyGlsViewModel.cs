@@ -213,7 +213,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
         public void OtworzUstawieniaWydrukuExecute()
         {
             //KONTROLA UPRAWNIEŃ UŻYTKOWNIKA
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EtykietyUstawienieWydrukuGLS);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsUstawieniaWydruku);
 
             var okno = new UstawieniaWydrukuGlsView();
             okno.ShowDialog();
@@ -237,14 +237,14 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
         public void OtowrzUstawieniaDostepuExecute()
         {
             //KONTROLA UPRAWNIEŃ UŻYTKOWNIKA
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EtykietyUstawieniaDostepuGLS);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsUstawieniaKonta);
 
             var okno = new KontaGlsView(_historia.HistoriaOgolna);
             okno.ShowDialog();
             // The dialog may have added or removed accounts, so settings are reloaded from the
             // current profile and the account list rebuilt. The current selection is not reset and
             // may no longer be in the list.
-            _ustawienia = ((HistoriaPp)_historia.HistoriaOgolna).PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Gls);
+            _ustawienia = ((HistoriaPp)_historia.HistoriaOgolna).PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsKonta);
             DostepneKonta = new ObservableCollection<KontoGls>(_ustawienia.Konta);
         }
 
@@ -374,7 +374,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
 
                     // A random GUID in the file name keeps repeated bulk prints from overwriting
                     // each other's saved copy.
-                    Drukowanie.WydrukujEtykiete(pdf, $"gls_zbiorczo_{Guid.NewGuid():N}",
+                    Drukowanie.WydrukujEtykietePdf(pdf, $"gls_zbiorczo_{Guid.NewGuid():N}",
                         _ustWydruku.WysylajEtykietyZbiorczeDoDrukarki,
                         _ustWydruku.DrukarkaZbiorczychEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
                         AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
@@ -408,7 +408,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
         public void UsunWybranyExecute()
         {
             //KONTROLA UPRAWNIEŃ UŻYTKOWNIKA
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EtykietyUsunList);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsUsuniecieListu);
 
             var wynik = _messageService.Show("Czy chcesz usunąć list " + WybranyList.NumerListu + "?", "Usuwanie",
                 MessageBoxButton.YesNo, MessageBoxImage.Question);
@@ -503,7 +503,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
                     foreach (var list in listyBezMani)
                     {
                         _historia.HistoriaOgolna.SetStatusZamkniecia(list.ID,
-                            StatusAplikacji.PrzygotowanyManifest.ToString(), dataZamkniecia,
+                            ModelSTD.COMON.ENUMS.StatusAplikacji.PP_PMA.ToString(), dataZamkniecia,
                             numerManifestu.ToString());
                     }
 
@@ -591,7 +591,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
             // are replaced below.
             Inicjalizacja();
             _historia = new HistoriaGls(historia);
-            _ustawienia = ((HistoriaPp)_historia.HistoriaOgolna).PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Gls);
+            _ustawienia = ((HistoriaPp)_historia.HistoriaOgolna).PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsKonta);
             Filtry = filtry;
             _windowService = windowService;
             _messageService = messageService;
@@ -656,7 +656,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
                         var leb = _ade2Api.PobierzWydruk(string.Empty, podpaczka.Numer, ustawienia.FormatEtykiety);
                         if (leb.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
                         {
-                            Drukowanie.WydrukujEtykiete(leb.Plik.Zawartosc, podpaczka.Numer,
+                            Drukowanie.WydrukujEtykietePdf(leb.Plik.Zawartosc, podpaczka.Numer,
                                 ustawienia.WysylajEtykieteDoDrukarki, ustawienia.NazwaDrukarkiEtykiet,
                                 AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
                                 AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
@@ -675,7 +675,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
                         ustawienia.FormatEtykiety);
                     if (leb.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
                     {
-                        Drukowanie.WydrukujEtykiete(leb.Plik.Zawartosc, list.NumerListu,
+                        Drukowanie.WydrukujEtykietePdf(leb.Plik.Zawartosc, list.NumerListu,
                             ustawienia.WysylajEtykieteDoDrukarki, ustawienia.NazwaDrukarkiEtykiet,
                             AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
                             AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
@@ -715,7 +715,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
         public void DodajListRecznyExecute()
         {
             //KONTROLA UPRAWNIEŃ UŻYTKOWNIKA
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EtykietyDodajReczny);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsDodanieRecznego);
 
             var daneZrodla = DaneZrodla.Reczne();
             var list = new ListGls()
@@ -725,7 +725,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
                 Pms = daneZrodla.Rodzaj,
                 NumerPms = daneZrodla.Numer,
                 NazwaBazy = daneZrodla.NazwaBazy,
-                MetodaEksportu = MetodaEksportuEnum.Reczna,
+                MetodaEksportu = MetodaEksportuEnum.Gls,
                 AdresNadawcy = new AdresZKontaktemGls(WybraneKonto.AdresNadawcy),
             };
             // The receiver country defaults to PL for manually added shipments; the user can

@@ -1,7 +1,6 @@
 using DorvaTor.Model.PRZEWOZNIK.GLS_CZ;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using System.Collections.Generic;
-using DevExpress.Xpf.Printing;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;

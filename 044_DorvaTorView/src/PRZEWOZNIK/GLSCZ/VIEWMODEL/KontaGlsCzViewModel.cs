@@ -4,7 +4,6 @@ using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.UZYTKOWNICY.SERVICES;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -34,7 +33,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
         public KontaGlsCzViewModel(IBazaUstawien bazaUstawien)
         {
             Baza = bazaUstawien;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaGlsCz>(RodzajUstawienia.PRZEWOZNIK_GLS_CZ);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaGlsCz>(RodzajUstawienia.GlsCzechKonta);
             Konta = new ObservableCollection<KontoGlsCz>(Ustawienia.Konta);
         }
 
@@ -186,7 +185,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
         public override bool PrzedZapisem()
         {
             Ustawienia.Konta = Konta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PRZEWOZNIK_GLS_CZ, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.GlsCzechKonta, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 }

@@ -14,7 +14,7 @@ using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEW;
 using DorvaTor.View.UZYTKOWNICY.SERVICES;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -61,7 +61,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
             Inicjalizacja();
 
             _historia = new HistoriaGlsCz(historia);
-            _ustawienia = _historia.HistoriaOgolna.PobierzUstawienieAktualnegoProfilu<UstawieniaGlsCz>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PRZEWOZNIK_GLS_CZ);
+            _ustawienia = _historia.HistoriaOgolna.PobierzUstawienieAktualnegoProfilu<UstawieniaGlsCz>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsCzechKonta);
 
             Filtry = filtry;
             _windowService = windowService;
@@ -220,7 +220,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
 
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PRZEWOZNIK_GLS_CZ_OKNO_USTAWIEN_WYDRUK);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsCzUstawieniaWydruku);
             new UstawieniaWydrukuGlsCzView().ShowDialog();
             _ustWydruku = UstawieniaWydrukuGlsCz.Odczytaj();
         }
@@ -239,9 +239,9 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
         /// </summary>
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PRZEWOZNIK_GLS_CZ_OKNO_KONTA_API_USTAWIENIA);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsCzUstawieniaKonta);
             new KontaGlsCzView(_historia.HistoriaOgolna).ShowDialog();
-            _ustawienia = _historia.HistoriaOgolna.PobierzUstawienieAktualnegoProfilu<UstawieniaGlsCz>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PRZEWOZNIK_GLS_CZ);
+            _ustawienia = _historia.HistoriaOgolna.PobierzUstawienieAktualnegoProfilu<UstawieniaGlsCz>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsCzechKonta);
             DostepneKonta = new ObservableCollection<KontoGlsCz>(_ustawienia.Konta);
         }
 
@@ -336,7 +336,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
         /// </summary>
         public void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PRZEWOZNIK_GLS_CZ_LIST_USUN);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsCzUsuniecieListu);
             if (_historia.HistoriaOgolna.UsunList(WybranyList.ID, AdminPrefs.Instance.GetIdZalogowanego()))
             {
                 WyswietloneListy.Remove(WybranyList);
@@ -360,7 +360,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
                 {
                     foreach (var etykieta in wynik.Pliki)
                     {
-                        Drukowanie.WydrukujEtykiete(etykieta.Zawartosc, "gls_cz_multiprint",
+                        Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, "gls_cz_multiprint",
                             ustawienia.WysylajEtykieteDoDrukarki,
                             ustawienia.NazwaDrukarkiEtykiet,
                             AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
@@ -396,7 +396,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
         /// </summary>
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PRZEWOZNIK_GLS_PL_OKNO_LISTY_DODAJ);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.GlsCzDodanieRecznego);
             var daneZrodla = DaneZrodla.Reczne();
 
             var listDoDodania = new ListGlsCz
@@ -406,7 +406,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
                 Pms = daneZrodla.Rodzaj,
                 NumerPms = daneZrodla.Numer,
                 NazwaBazy = daneZrodla.NazwaBazy,
-                MetodaEksportu = MetodaEksportuEnum.ReczneDodawanie,
+                MetodaEksportu = MetodaEksportuEnum.GlsCz,
                 Nadawca = WybraneKonto.Nadawca,
                 LiczbaPaczek=1,
             };

@@ -31,7 +31,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
             Baza = bazaUstawien;
             // Accounts are read for the current profile only, and the first one is preselected;
             // with no accounts the selection stays null and default and remove stay disabled.
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaInnegoPrzewoznika>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InnyPrzewoznik);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaInnegoPrzewoznika>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InnyPrzewoznikKonta);
             DostepneKonta = Ustawienia.Konta.ToObservableCollection();
             WybraneKonto = DostepneKonta.FirstOrDefault();
         }
@@ -183,7 +183,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
             Ustawienia.Konta = DostepneKonta.ToList();
 
             return Baza.AktualizujUstawieniaAktualnegoProfilu(
-                ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InnyPrzewoznik,
+                ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InnyPrzewoznikKonta,
                 Serializacja.SerializeObjectToString(Ustawienia));
         }
     }

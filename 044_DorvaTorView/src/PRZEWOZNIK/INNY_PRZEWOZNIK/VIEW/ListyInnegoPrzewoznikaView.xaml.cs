@@ -31,7 +31,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
 
             // The column layout is kept in one file in the application folder, shared by every
             // profile; with no saved file the grid keeps its XAML layout.
-            string layout = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(), LAYOUT);
+            string layout = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia), LAYOUT);
             if (File.Exists(layout))
                 dgInnyPrzewoznikListy.RestoreLayoutFromXml(layout);
 
@@ -40,7 +40,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
 
         private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            dgInnyPrzewoznikListy.SaveLayoutToXml(System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(), LAYOUT));
+            dgInnyPrzewoznikListy.SaveLayoutToXml(System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia), LAYOUT));
         }
 
         private void DgInnyPrzewoznikListy_OnCurrentColumnChanged(object sender, CurrentColumnChangedEventArgs e)

@@ -10,7 +10,6 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK;
 using DorvaTor.Model.SLOWNIKI;
-using DorvaTor.Model.TABS;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON;
@@ -20,11 +19,9 @@ using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
-using DorvaTor.View.TRASNPORT.VIEW;
-using DorvaTor.View.WYDRUKI;
 
 namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
 {
@@ -181,7 +178,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
             okno.ShowDialog();
             // Settings are read again after the dialog closes, because accounts may have been
             // added, edited or removed there.
-            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaInnegoPrzewoznika>(RodzajUstawienia.KontaInnegoPrzewoznika);
+            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaInnegoPrzewoznika>(RodzajUstawienia.InnyPrzewoznikKonta);
             DostepneKonta = _ustawienia.Konta.ToObservableCollection();
             if (WybraneKonto != null)
             {
@@ -199,7 +196,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
         {
             // The permission check runs before the confirmation prompt, so the user is not asked
             // about a deletion they may not perform.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InnyPrzewoznikUsuwanieListow);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InnyPrzewoznikUsuwanieListu);
             if (MessageBoxResult.Yes == DevExpress.Xpf.Core.DXMessageBox.Show("Czy na pewno chcesz usunąć list " + WybranyList.NumerListu + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question))
             {
                 if (_historia.UsunList(WybranyList.ID, AdminPrefs.Instance.GetIdZalogowanego()))
@@ -235,7 +232,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
                     // The row in memory and the stored record get the same closing number and
                     // date, so the grid matches the history without reloading.
                     lip.SetZamkniecie(numZamkniecia, data);
-                    _historia.SetStatusZamkniecia(lip.ID, StatusAplikacji.Zamkniete.ToString(), data, numZamkniecia);
+                    _historia.SetStatusZamkniecia(lip.ID, ModelSTD.COMON.ENUMS.StatusAplikacji.PP_PMA.ToString(), data, numZamkniecia);
                 }
 
                 var idList = zaznaczonePms.Select(x => x.ID).ToList();
@@ -252,7 +249,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
 
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InnyPrzewoznikRecznaObslugaListow);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InnyPrzewoznikDodanieRecznego);
             var daneZrodla = DaneZrodla.Reczne();
             // ID 0 marks a consignment that has not been stored yet; it starts with an empty
             // recipient and one empty parcel so the form has a row to fill.
@@ -264,7 +261,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
                 NumerPms = daneZrodla.Numer,
                 NazwaBazy = daneZrodla.NazwaBazy,
                 GuidKonta = WybraneKonto.Id,
-                MetodaEksportu = MetodaEksportuEnum.InnyPrzewoznikDefault,
+                MetodaEksportu = MetodaEksportuEnum.InnyPrzewoznik,
                 Nadawca = WybraneKonto.DaneNadawcy,
                 Odbiorca = new OdbiorcaInnegoPrzewoznika(),
                 Podpaczki = new List<PodpaczkaInnegoPrzewoznika> { new PodpaczkaInnegoPrzewoznika() },
@@ -273,7 +270,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
             };
             // The service was built for the chosen account, so this relies on WybranoKonto or the
             // constructor having created it.
-            _usluga.ZapiszList(list, MetodaEksportuEnum.InnyPrzewoznikDefaultZZrodla, _historia, true);
+            _usluga.ZapiszList(list, MetodaEksportuEnum.InnyPrzewoznik, _historia, true);
         }
 
         #endregion Komendy
@@ -293,7 +290,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
             _historia = historia;
             Filtry = filtry;
             _powiadomienia = powiadomienia;
-            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaInnegoPrzewoznika>(RodzajUstawienia.KontaInnegoPrzewoznika);
+            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaInnegoPrzewoznika>(RodzajUstawienia.InnyPrzewoznikKonta);
             DostepneKonta = new ObservableCollection<KontoInnegoPrzewoznika>(_ustawienia.Konta);
             WybraneKonto = DostepneKonta.FirstOrDefault(x => x.CzyDomyslne);
             // The service is only created when a default account exists; otherwise it waits until

@@ -3,7 +3,6 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
-using DorvaTor.Model.SIECI;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL;

@@ -39,7 +39,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEW
 
             // The layout is restored only when a saved file exists; on a first run the grid keeps
             // the layout declared in XAML.
-            var path = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT);
+            var path = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             if (File.Exists(path))
             {
                 dgInPostListy.RestoreLayoutFromXml(path);
@@ -48,7 +48,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEW
 
         private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            var path = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT);
+            var path = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             dgInPostListy.SaveLayoutToXml(path);
         }
 

@@ -5,11 +5,11 @@ using System.Windows.Input;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.COMON.ABSTRAKTY;
-using DorvaTor.Model.DOSTAWA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.GLS.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.Model.PRZEWOZNIK.INPOST.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS;
 using DorvaTor.Model.SLOWNIKI;
@@ -96,9 +96,9 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
             List = new ListInPost();
             RodzajePaczek = new ObservableCollection<RodzajPaczkiInPost>()
             {
-                RodzajPaczkiInPost.A,
-                RodzajPaczkiInPost.B,
-                RodzajPaczkiInPost.C
+                RodzajPaczkiInPost.Koperta,
+                RodzajPaczkiInPost.Paczka,
+                RodzajPaczkiInPost.Paleta
             };
             Podpaczki = new ObservableCollection<PodpaczkaInPost>();
         }

@@ -16,7 +16,7 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEW;
@@ -69,7 +69,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
             // 30-day range exist before anything binds to them; the account list and filter list
             // it creates are replaced a few lines below.
             this.Inicjalizacja();
-            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaInPost>(RodzajUstawienia.InPost);
+            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaInPost>(RodzajUstawienia.InPostKonta);
             this.DostepneKonta = new ObservableCollection<KontoInPsot>(_ustawienia.Konta);
             // An empty id is passed when there is no default account, so WybraneKonto may end up
             // null; the null check below then leaves _webTrucker unset, and commands that guard
@@ -259,7 +259,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
                 var lista_numerow = do_manifestu.Select(lp => lp.NumerListu).ToList();
                 var dokument = _webTrucker.PrzygotujManifest(lista_numerow);
 
-                if (dokument.Status == StatusPobraniaEtykiety.Ok)
+                if (dokument.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     var teraz = DateTime.Now;
                     // This is the closure text stored on each consignment, e.g. "05.01.2024 14:30"
@@ -272,7 +272,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
                     foreach (var element in do_manifestu)
                     {
                         element.SetZamkniecie(zamkniecie_opis, teraz);
-                        _historia.SetStatusZamkniecia(element.ID, StatusAplikacji.Zamkniecie.ToString(), teraz, element.NumerZamkniecia);
+                        _historia.SetStatusZamkniecia(element.ID, StatusAplikacji.PP_PMA.ToString(), teraz, element.NumerZamkniecia);
                     }
 
                     var ids = do_manifestu.Select(x => x.ID).ToList();
@@ -325,7 +325,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
                 if (_ustWydruku.DrukujEtykietyWJadnymPliku)
                 {
                     var pobrane = _webTrucker.PobierzEtykietyZbiorczo(do_wydrukowania);
-                    if (pobrane.Status == StatusPobraniaEtykiety.Ok)
+                    if (pobrane.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         this.DrukujEtykietePojedyncza(pobrane.Pliki);
                     }
@@ -343,7 +343,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
                     foreach (string numer in do_wydrukowania)
                     {
                         var pobrane = _webTrucker.PobierzEtykiete(numer);
-                        if (pobrane.Status == StatusPobraniaEtykiety.Ok)
+                        if (pobrane.Status == StatusPobraniaEtykiety.Pobrano)
                         {
                             this.DrukujEtykietePojedyncza(pobrane.Pliki);
                         }
@@ -384,7 +384,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
             if (do_wydrukowania.Any())
             {
                 var pobrane = _webTrucker.PobierzEtykietyZbiorczo(do_wydrukowania);
-                if (pobrane.Status == StatusPobraniaEtykiety.Ok)
+                if (pobrane.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     this.DrukujEtykietyZbiorczo(pobrane.Pliki);
                 }
@@ -418,7 +418,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
         private void WydrukujEtykieteDoZaznaczonegoListuExecute()
         {
             var pobrane = _webTrucker.PobierzEtykiete(this.WybranyList.NumerListu);
-            if (pobrane.Status == StatusPobraniaEtykiety.Ok)
+            if (pobrane.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 this.DrukujEtykietePojedyncza(pobrane.Pliki);
             }
@@ -472,7 +472,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
         {
             // The permission check runs before any remote call, so a user without the right never
             // reaches the courier service.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.USUWANIE_LISTU_REJESTR_LISTOW);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostKurierUsuwanieListu);
 
             bool wykonano = false;
             string bledy = string.Empty;
@@ -510,7 +510,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
         }
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WYSWIETLANIE_USTAWIEN_WYDRUKU_FORMULARZ);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostKurierUstawieniaWydruku);
 
             UstawieniaWydrukuInPostView okienko = new UstawieniaWydrukuInPostView();
             okienko.ShowDialog();
@@ -534,13 +534,13 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
         }
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WYSWIETLANIE_USTAWIEN_DOSTEPU_INPOST);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostKurierUstawieniaKonta);
 
             UstawieniaInPostView okienko = new UstawieniaInPostView(_historia);
             okienko.ShowDialog();
             // Settings are reloaded after the dialog closes because the dialog may change the
             // accounts; the WebTrucker service is not rebuilt here.
-            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaInPost>(RodzajUstawienia.InPost);
+            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaInPost>(RodzajUstawienia.InPostKonta);
             this.DostepneKonta = new ObservableCollection<KontoInPsot>(_ustawienia.Konta);
             if (this.WybraneKonto != null)
             {
@@ -566,7 +566,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
         }
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DODAWANIE_NOWEGO_LISTU_REJESTR_LISTOW);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostKurierDodanieRecznego);
 
             var dane_zrodla = DaneZrodla.Reczne();
             // A manual consignment starts with ID 0 and the first courier service on the list; the
@@ -574,7 +574,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
             ListInPost list = new ListInPost
             {
                 ID = 0, 
-                MetodaEksportu = MetodaEksportuEnum.RecznoListCSV_przyRozliczeniu, 
+                MetodaEksportu = MetodaEksportuEnum.InPostKurier, 
                 Nadawca = this.WybraneKonto.DaneNadawcy, 
                 SerwisKurierski = SerwisInPost.GetUslugiKurierskie().FirstOrDefault()
             };
@@ -598,7 +598,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
         }
         public void DodajNowyPoleconyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DODAWANIE_NOWEGO_LP_REJESTR_LISTOW);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostKurierDodanieECommerce);
 
             var dane_zrodla = DaneZrodla.Reczne();
 
@@ -612,7 +612,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
                 NumerPms = dane_zrodla.Numer,
                 NazwaBazy = dane_zrodla.NazwaBazy,
                 GuidKonta = this.WybraneKonto.Id,
-                MetodaEksportu = MetodaEksportuEnum.ECOMMERCE_MOZLIWOSC_EKSPORTU,
+                MetodaEksportu = MetodaEksportuEnum.InPostPolecony,
                 Nadawca = this.WybraneKonto.DaneNadawcy,
                 SerwisKurierski = SerwisInPost.GetUslugaECommerce()
             };
@@ -628,7 +628,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
             {
                 // Every file from one batch gets the same print id, built from the file count,
                 // e.g. "inpost_zbiorcza_3" for three files.
-                Drukowanie.WydrukujEtykiete(item.Zawartosc, "inpost_zbiorcza_" + etykiety.Count.ToString(), _ustWydruku.WysylajEtykietyZbiorczeNaDrukarke, _ustWydruku.DrukarkaEtykietZbiorczych,
+                Drukowanie.WydrukujEtykietePdf(item.Zawartosc, "inpost_zbiorcza_" + etykiety.Count.ToString(), _ustWydruku.WysylajEtykietyZbiorczeNaDrukarke, _ustWydruku.DrukarkaEtykietZbiorczych,
                     AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             }
         }
@@ -638,7 +638,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
             {
                 // Each single label is printed under its own parcel number, with the single-label
                 // printer settings.
-                Drukowanie.WydrukujEtykiete(item.Zawartosc, item.NumerPaczki, _ustWydruku.WysylajEtykieteNaDrukarke, _ustWydruku.DrukarkaEtykiet,
+                Drukowanie.WydrukujEtykietePdf(item.Zawartosc, item.NumerPaczki, _ustWydruku.WysylajEtykieteNaDrukarke, _ustWydruku.DrukarkaEtykiet,
                     AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             }
         }

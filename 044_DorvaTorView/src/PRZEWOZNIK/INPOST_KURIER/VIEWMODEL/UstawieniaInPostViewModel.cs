@@ -35,7 +35,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
         {
             Inicjalizacja();
             _bazaUstawien = bazaUstawien;
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaInPost>(RodzajUstawienia.UstawieniaInPost);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaInPost>(RodzajUstawienia.InPostKonta);
             Konta = new ObservableCollection<KontoInPsot>(Ustawienia.Konta);
         }
 
@@ -183,7 +183,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
         {
             Ustawienia.Konta = Konta.ToList();
 
-            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaInPost, Serializacja.SerializeObjectToString(Ustawienia));
+            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.InPostKonta, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 }

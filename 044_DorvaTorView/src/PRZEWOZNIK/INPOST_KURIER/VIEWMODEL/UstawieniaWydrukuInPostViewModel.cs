@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.Model.WYDRUKI;
 

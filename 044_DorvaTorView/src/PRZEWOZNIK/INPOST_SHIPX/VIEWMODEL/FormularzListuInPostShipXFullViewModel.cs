@@ -1,4 +1,4 @@
-using DorvaTor.Model.PRZEWOZNIK.COMMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
@@ -15,7 +15,6 @@ using System.Windows.Input;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.COMON.ENUMS;
-using DorvaTor.Model.COMON.SERIALIZOWANE_OBIEKTY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.View.PRZEWOZNIK.COMON;
@@ -300,7 +299,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
             // flag false and Podpaczki, DostepneSerwisy and SzablonyPaczek null.
             switch (list.MetodaEksportu)
             {
-                case MetodaEksportuEnum.InPostShipX:
+                case MetodaEksportuEnum.InPostShipXKurier:
                 {
                     CzyWlaczonySerwis = true;
                     CzyWlaczoneSposobyNadania = true;
@@ -315,7 +314,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     CzyWlaczonePodpaczki = true;
                     break;
                 }
-                case MetodaEksportuEnum.InPostShipXAwizacja:
+                case MetodaEksportuEnum.InPostShipXPaczkomaty:
                 {
                     CzyWlaczonePobranie = true;
                     CzyWlaczoneUbezpieczenie = true;
@@ -331,7 +330,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     CzySpelnioneWarunkiDlaInPostShipXPaczkaWWeekend = true;
                     break;
                 }
-                case MetodaEksportuEnum.InPostShipXAwizacjaAllegro:
+                case MetodaEksportuEnum.InPostShipXAllegroPaczkomaty:
                 {
                     CzyWlaczonePobranie = true;
                     CzyWlaczoneUbezpieczenie = true;
@@ -339,36 +338,6 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     CzyWlaczoneSposobyNadania = true;
                     CzyWlaczoneDaneAllegro = true;
                     SzablonyPaczek = new ObservableCollection<string>() { "A", "B", "C" };
-                    CzyWlaczonePodpaczki = true;
-                    Podpaczki = list.Podpaczki.ToObservableCollection();
-                    break;
-                }
-                case MetodaEksportuEnum.InPostShipXPaczkaWWeekend:
-                {
-                    CzyWlaczonePobranie = true;
-                    CzyWlaczoneUbezpieczenie = true;
-                    CzyWlaczoneSposobyNadania = true;
-                    CzyWlaczoneDaneAllegro = true;
-                    CzyWlaczonePodpaczki = true;
-                    Podpaczki = list.Podpaczki.ToObservableCollection();
-                    break;
-                }
-                case MetodaEksportuEnum.InPostShipXPaczkaPobraniowa:
-                {
-                    CzyWlaczonePobranie = true;
-                    CzyWlaczoneUbezpieczenie = true;
-                    CzyWlaczoneSposobyNadania = true;
-                    CzyWlaczoneDaneAllegro = true;
-                    CzyWlaczonePodpaczki = true;
-                    Podpaczki = list.Podpaczki.ToObservableCollection();
-                    break;
-                }
-                case MetodaEksportuEnum.InPostShipXPaczkaZwrotnaNaPaczkomat:
-                {
-                    CzyWlaczonePobranie = true;
-                    CzyWlaczoneUbezpieczenie = true;
-                    CzyWlaczoneSposobyNadania = true;
-                    CzyWlaczoneDaneAllegro = true;
                     CzyWlaczonePodpaczki = true;
                     Podpaczki = list.Podpaczki.ToObservableCollection();
                     break;

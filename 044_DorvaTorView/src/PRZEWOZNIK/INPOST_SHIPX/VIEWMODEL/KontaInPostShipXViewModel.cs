@@ -25,7 +25,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
         public KontaInPostShipXViewModel(IBazaUstawien bazaUstawien)
         {
             this._bazaUstawien = bazaUstawien;
-            this.Ustawienia = this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaInPostShipX>(RodzajUstawienia.PRZEWOZNIK_INPOST_SHIPX);
+            this.Ustawienia = this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaInPostShipX>(RodzajUstawienia.InPostShipXKonta);
             // Konta is a copy of the stored list, so adding or removing accounts does not touch
             // Ustawienia.Konta before saving.
             this.Konta = new ObservableCollection<KontoInPostShipX>(this.Ustawienia.Konta);
@@ -238,7 +238,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
         {
             this.Ustawienia.Konta = this.Konta.ToList();
 
-            return this._bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PRZEWOZNIK_INPOST_SHIPX, Serializacja.SerializeObjectToString(this.Ustawienia));
+            return this._bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.InPostShipXKonta, Serializacja.SerializeObjectToString(this.Ustawienia));
         }
     }
 }

@@ -31,7 +31,7 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
 {
@@ -85,7 +85,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
             // the date range is set to the last 30 days before anything below reads them.
             Inicjalizacja();
 
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaInPostShipX>(RodzajUstawienia.Api_Konta_InPost_ShipX);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaInPostShipX>(RodzajUstawienia.InPostShipXKonta);
 
             DostepneKonta = new ObservableCollection<KontoInPostShipX>(_ustawienia.Konta);
             // When there is no default account, the lookup is made with an empty id rather than
@@ -115,11 +115,11 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
             // case for each of them and does nothing for any other value.
             DostepneMetodyListuRecznego =new ObservableCollection<MetodaEksportu>()
             {
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPost802_ListRecznyKurier),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPost802_ListRecznyPaczkomaty),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPost802_ListRecznyKurierAllegro),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPost802_ListRecznyPaczkomatyAllegro),
-                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPost802_ListRecznyMiniPaczkaAllegro)
+                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPostShipXKurier),
+                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPostShipXPaczkomaty),
+                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPostShipXAllegroKurier),
+                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPostShipXAllegroPaczkomaty),
+                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPostShipXAllegroPolecony)
             };
 
         }
@@ -378,7 +378,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
 
                 // Local records change only after the API accepts the manifest. On an error
                 // nothing is marked as sent.
-                if (odpowiedz.Status == StatusPobraniaEtykiety.BezBledow)
+                if (odpowiedz.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     // One timestamp is taken for the whole batch, so every row gets the same
                     // closure time.
@@ -390,7 +390,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                         list.SetZamkniecie(dataTekst, teraz);
                         // Each row is marked in history as Nadany, with the closure number that
                         // SetZamkniecie has just set on the row.
-                        _historia.SetStatusZamkniecia(list.ID, StatusAplikacji.Nadany.ToString(), teraz, list.NumerZamkniecia);
+                        _historia.SetStatusZamkniecia(list.ID, StatusAplikacji.PP_PMA.ToString(), teraz, list.NumerZamkniecia);
                     }
 
                     var listyId = zaznaczoneList.Select(x => x.ID).ToList();
@@ -453,9 +453,9 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
             {
                 foreach (var list in zazaczoneWierszeLista)
                 {
-                    var odpowiedz = _api.PobierzEtykiete(list.IdShpX, list.NumerListu, _ustWydruku.FormatEtykiety);
+                    var odpowiedz = _api.PobierzEtykiete(list.IdShpX, list.NumerListu, _ustWydruku.FormatEtykiety, _ustWydruku.RodzajEtykiety);
 
-                    if (odpowiedz.Status == StatusPobraniaEtykiety.BezBledow)
+                    if (odpowiedz.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         DrukujEtykietePojedyncza(odpowiedz.Plik);
                     }
@@ -483,7 +483,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
             if (zazaczoneWierszeListaIdShipX.Any())
             {
                 var odpowiedz = _api.PobierzEtykietyZbiorczo(zazaczoneWierszeListaIdShipX, _ustWydruku.FormatEtykiety);
-                if (odpowiedz.Status == StatusPobraniaEtykiety.BezBledow)
+                if (odpowiedz.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     DrukujEtykietyZbiorczo(odpowiedz.Pliki);
                 }
@@ -514,8 +514,8 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
         {
             // Works on the highlighted row, not the ticked ones. CanExecute keeps WybranyList
             // non-null.
-            var odpowiedz = _api.PobierzEtykiete(WybranyList.IdShpX, WybranyList.NumerListu, _ustWydruku.FormatEtykiety);
-            if (odpowiedz.Status == StatusPobraniaEtykiety.BezBledow)
+            var odpowiedz = _api.PobierzEtykiete(WybranyList.IdShpX, WybranyList.NumerListu, _ustWydruku.FormatEtykiety, _ustWydruku.RodzajEtykiety);
+            if (odpowiedz.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 DrukujEtykietePojedyncza(odpowiedz.Plik);
             }
@@ -560,14 +560,14 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
         private bool AnulujPrzesylke(ListInPostShipXFull listDoAnulowania)
         {
             // The permission check runs before any call to InPost.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostShipX_Anulowanie);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostShipXUsuwanieListu);
 
             bool czyPomyslnieAnulowana = false;
 
             string bledy = string.Empty;
             // The API fills bledy with its error text, which is shown to the user if the
             // cancellation fails.
-            bool czyPomyslnieAnulowanaWInPost = _api.UsunList(listDoAnulowania.IdShpX, ref bledy);
+            bool czyPomyslnieAnulowanaWInPost = _api.UsunList(listDoAnulowania.IdShpX, out bledy);
 
             if (czyPomyslnieAnulowanaWInPost)
             {
@@ -620,7 +620,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
         /// </summary>
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostShipX_Wydruki);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostShipXUstawieniaWydruku);
 
             // Settings are read again from the file rather than taken from _ustWydruku, so the
             // dialog edits a separate copy.
@@ -643,14 +643,14 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostShipX_UstawieniaKont);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostShipXUstawieniaKonta);
             KontaInPostShipXViewModel kivm = new KontaInPostShipXViewModel(_bazaUstawien);
             _windowService.ShowWindow(kivm, "InPost ShipX - konta");
             if (kivm.CzyZapisany == true)
             {
                 // Accounts are reloaded from _historia after the dialog saves, so edits show up
                 // without restarting the screen.
-                _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaInPostShipX>(RodzajUstawienia.Api_Konta_InPost_ShipX);
+                _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaInPostShipX>(RodzajUstawienia.InPostShipXKonta);
 
                 DostepneKonta = new ObservableCollection<KontoInPostShipX>(_ustawienia.Konta);
 
@@ -693,7 +693,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
         {
             // The permission check comes before the null checks, so a user without the right is
             // stopped even when nothing is selected.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostShipX_ListReczny);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostShipXDodanieRecznego);
             if (WybraneKonto == null)
             {
                 _messageService.Show("Wybierz konto dostępowe z listy rozwijanej", "List ręczny", MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -710,11 +710,11 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
             DaneZrodla dz = DaneZrodla.Reczne();
 
             // One writer serves whichever branch runs below.
-            IZapisywanieDanychListu zapisywacz = ZapisywanieDanychListuFactory.Get(_bazaUstawien, _historia);
+            IZapisywanieDanychListu zapisywacz = ZapisywanieDanychListuFactory.GetDlaPP(_bazaUstawien, _historia);
 
             switch (WybranaMetodaListuRecznego.Metoda)
             {
-                case MetodaEksportuEnum.InPost802_ListRecznyKurier:
+                case MetodaEksportuEnum.InPostShipXKurier:
                     // Every branch builds an empty shipment for the selected account. The sender
                     // is copied from the account, the receiver is blank, and there is one parcel
                     // with zero weight and zero sizes. The cash-on-delivery and insurance amounts
@@ -728,7 +728,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     listRecznyKurier.Odbiorca = new KontrahentInPostShipX();
                     listRecznyKurier.Podpaczki.Add(new PodpaczkaInPostShipX() { Waga = 0, Dlugosc = 0, Szerokosc = 0, Wysokosc = 0 });
                     listRecznyKurier.MetodaEksportu = WybranaMetodaListuRecznego.Metoda;
-                    listRecznyKurier.Usluga = UslugaInPostShipX.ListRecznyKurier;
+                    listRecznyKurier.Usluga = UslugaInPostShipX.KurierStandard;
                     listRecznyKurier.Pobranie = new KwotaInPost();
                     listRecznyKurier.Pobranie.Waluta = "PLN";
                     listRecznyKurier.Ubezpieczenie = new KwotaInPost();
@@ -743,7 +743,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     break;
 
 
-                case MetodaEksportuEnum.InPost802_ListRecznyPaczkomaty:
+                case MetodaEksportuEnum.InPostShipXPaczkomaty:
                     var listRecznyPaczkomaty = new ListInPostPaczkomaty();
                     listRecznyPaczkomaty.ZapiszDaneZrodla(dz, DateTime.Now, WybraneKonto);
 
@@ -753,7 +753,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     listRecznyPaczkomaty.Podpaczki.Add(new PodpaczkaInPostShipX()
                     { Szablon = "A", Waga = 0, Dlugosc = 0, Szerokosc = 0, Wysokosc = 0 });
                     listRecznyPaczkomaty.MetodaEksportu = WybranaMetodaListuRecznego.Metoda;
-                    listRecznyPaczkomaty.Usluga = UslugaInPostShipX.ListRecznyPaczkomaty;
+                    listRecznyPaczkomaty.Usluga = UslugaInPostShipX.PaczkomatyStandard;
                     listRecznyPaczkomaty.Pobranie = new KwotaInPost();
                     listRecznyPaczkomaty.Pobranie.Waluta = "PLN";
                     listRecznyPaczkomaty.Ubezpieczenie = new KwotaInPost();
@@ -768,7 +768,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     break;
 
 
-                case MetodaEksportuEnum.InPost802_ListRecznyPaczkomatyAllegro:
+                case MetodaEksportuEnum.InPostShipXAllegroPaczkomaty:
                     var inPostPaczkomatyAllegro = new ListInPostPaczkomatyAllegro();
                     inPostPaczkomatyAllegro.ZapiszDaneZrodla(dz, DateTime.Now, WybraneKonto);
 
@@ -777,7 +777,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     inPostPaczkomatyAllegro.Podpaczki.Add(new PodpaczkaInPostShipX()
                     { Szablon = "A", Waga = 0, Dlugosc = 0, Szerokosc = 0, Wysokosc = 0 });
                     inPostPaczkomatyAllegro.MetodaEksportu = WybranaMetodaListuRecznego.Metoda;
-                    inPostPaczkomatyAllegro.Usluga = UslugaInPostShipX.ListRecznyPaczkomatyAllegro;
+                    inPostPaczkomatyAllegro.Usluga = UslugaInPostShipX.PaczkomatyAllegro;
                     inPostPaczkomatyAllegro.Pobranie = new KwotaInPost();
                     inPostPaczkomatyAllegro.Pobranie.Waluta = "PLN";
                     inPostPaczkomatyAllegro.Ubezpieczenie = new KwotaInPost();
@@ -791,7 +791,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
 
                     break;
 
-                case MetodaEksportuEnum.InPost802_ListRecznyKurierAllegro:
+                case MetodaEksportuEnum.InPostShipXAllegroKurier:
                     var inPostKurierAllegro = new ListInPostShipXKurierAllegro();
                     inPostKurierAllegro.ZapiszDaneZrodla(dz, DateTime.Now, WybraneKonto);
 
@@ -802,7 +802,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     inPostKurierAllegro.Podpaczki.Add(new PodpaczkaInPostShipX()
                     { Szablon = string.Empty, Waga = 0, Dlugosc = 0, Szerokosc = 0, Wysokosc = 0 });
                     inPostKurierAllegro.MetodaEksportu = WybranaMetodaListuRecznego.Metoda;
-                    inPostKurierAllegro.Usluga = UslugaInPostShipX.ListRecznyKurierAllegro;
+                    inPostKurierAllegro.Usluga = UslugaInPostShipX.KurierAllegro;
                     inPostKurierAllegro.Pobranie = new KwotaInPost();
                     inPostKurierAllegro.Pobranie.Waluta = "PLN";
                     inPostKurierAllegro.Ubezpieczenie = new KwotaInPost();
@@ -816,7 +816,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
 
                     break;
 
-                case MetodaEksportuEnum.InPost802_ListRecznyMiniPaczkaAllegro:
+                case MetodaEksportuEnum.InPostShipXAllegroPolecony:
                     var inPostMiniPaczkaAllegro = new ListInPostMiniPaczkaAllegro();
                     inPostMiniPaczkaAllegro.ZapiszDaneZrodla(dz, DateTime.Now, WybraneKonto);
 
@@ -825,7 +825,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     inPostMiniPaczkaAllegro.Podpaczki.Add(new PodpaczkaInPostShipX()
                     { Szablon = string.Empty, Waga = 0, Dlugosc = 0, Szerokosc = 0, Wysokosc = 0 });
                     inPostMiniPaczkaAllegro.MetodaEksportu = WybranaMetodaListuRecznego.Metoda;
-                    inPostMiniPaczkaAllegro.Usluga = UslugaInPostShipX.ListRecznyMiniPaczkaAllegro;
+                    inPostMiniPaczkaAllegro.Usluga = UslugaInPostShipX.PoleconyAllegro;
                     inPostMiniPaczkaAllegro.Pobranie = new KwotaInPost();
                     inPostMiniPaczkaAllegro.Pobranie.Waluta = "PLN";
                     inPostMiniPaczkaAllegro.Ubezpieczenie = new KwotaInPost();
@@ -859,7 +859,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
             {
                     // The name carries the number of files in the batch, not the file index, so
                     // three files are all named inpost_zbiorcza_3.
-                    Drukowanie.WydrukujEtykiete(plik.Zawartosc, $"inpost_zbiorcza_{etykiety.Count}",false,string.Empty,
+                    Drukowanie.WydrukujEtykietePdf(plik.Zawartosc, $"inpost_zbiorcza_{etykiety.Count}",false,string.Empty,
                         AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
                         AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
                         AdminPrefs.Instance.ProgramDoWydruku);
@@ -879,7 +879,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
         {
             foreach (var plik in pliki)
             {
-                Drukowanie.WydrukujEtykiete(plik.Zawartosc, plik.NumerPaczki,
+                Drukowanie.WydrukujEtykietePdf(plik.Zawartosc, plik.NumerPaczki,
                     _ustWydruku.WysylajEtykieteDoDrukarki,
                     _ustWydruku.NazwaDrukarkiEtykiet,
                     AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
