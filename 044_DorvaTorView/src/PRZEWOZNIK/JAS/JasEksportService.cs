@@ -5,7 +5,6 @@ using DorvaTor.Model.Baza;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.KLIENCI.ZRODLA;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
@@ -49,13 +48,13 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
             var stan = ZapiszList(list, historia, historia, czyEdycja, ustawienia, wybraneKonto, ustWydruku,
                 windowService, messageService, wyszukiwarkaKontrahentow, zapisywarka, typyPaczek);
             // The state is null when the user skipped the edit form before anything was sent.
-            if (stan != null && stan.Status == StatusPrzygotowaniaListu.Przygotowany)
+            if (stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
               var slownikRegionow = DorvaTor.Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
               doEksportu.SetNadanie(list.GetRekordHistorii(slownikRegionow));
             }
 
-            return stan != null && stan.Status == StatusPrzygotowaniaListu.Przygotowany;
+            return stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList;
         }
 
         /// <summary>
@@ -92,7 +91,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
             {
                 stan = jasService.ZapiszList(list);
 
-                if (stan.Status != StatusPrzygotowaniaListu.Przygotowany)
+                if (stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // Joins the carrier errors one per line so the form can show them in place of
                     // a template.
@@ -114,7 +113,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
                 }
             }
 
-            if (stan != null && stan.Status == StatusPrzygotowaniaListu.Przygotowany)
+            if (stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // The waybill number must be set before DodajList so that the history record
                 // carries it.
@@ -128,7 +127,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
                 {
                     // A label that fails to download is skipped without a message.
                     StanOdpowiedziPobraniaPliku stanPobrania = jasService.PobierzEtykiete(list.IdOperatora, ustWydruku.FormatEtykiety);
-                    if (stanPobrania.Status == StatusPobraniaEtykiety.Pobrana)
+                    if (stanPobrania.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         zapisywarka.ZapiszEtykiete(list.ID, stanPobrania.Plik);
                         Drukowanie.WydrukujEtykietePdf(stanPobrania.Plik.Zawartosc, list.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
@@ -138,7 +137,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
                     if (ustWydruku.DrukujEtykiete2)
                     {
                         StanOdpowiedziPobraniaPliku stanPobrania2 = jasService.PobierzEtykiete(list.IdOperatora, ustWydruku.FormatEtykiety2);
-                        if (stanPobrania2.Status == StatusPobraniaEtykiety.Pobrana)
+                        if (stanPobrania2.Status == StatusPobraniaEtykiety.Pobrano)
                         {
                             zapisywarka.ZapiszEtykiete(list.ID, stanPobrania2.Plik);
                             Drukowanie.WydrukujEtykietePdf(stanPobrania2.Plik.Zawartosc, list.NumerListu, ustWydruku.WysylajEtykiete2DoDrukarki, ustWydruku.NazwaDrukarkiEtykiety2, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);

@@ -14,7 +14,7 @@ using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL;
 using System;
 using System.Collections.Generic;
@@ -43,13 +43,13 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
             StanPrzygotowaniaListu stan = ZapiszList(list, historia, historia, czyEdycja, ustawienia, wybraneKonto, ustWydruku,
                 windowService, messageService, wyszukiwarkaKontrahentow, zapisywarka);
 
-            if (stan != null && stan.Status == StatusPrzygotowaniaListu.WyslanieListuZakonczoneSukcesem)
+            if (stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 var slownikKraju = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
                 doEksportu.SetNadanie(list.GetRekordHistorii(slownikKraju));
             }
 
-            return stan != null && stan.Status == StatusPrzygotowaniaListu.WyslanieListuZakonczoneSukcesem;
+            return stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList;
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
             {
                 stan = api.ZapiszList(list);
 
-                if (stan.Status != StatusPrzygotowaniaListu.WyslanieListuZakonczoneSukcesem)
+                if (stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     string probStr = stan.Bledy.ZlaczStringi(Environment.NewLine);
                     FormularzListuJasViewModel vm = new FormularzListuJasViewModel(list, probStr, false, slownikpaczek, stan, windowService, messageService, wyszukiwarkaKontrahentow, typyPaczek);
@@ -131,7 +131,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
 
             if (stan != null)
             {
-                if (stan.Status == StatusPrzygotowaniaListu.WyslanieListuZakonczoneSukcesem)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // The shipment number and send time are set before the history write so the
                     // stored record carries them.
@@ -151,10 +151,10 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
                         // A failed label download is passed over silently; the shipment stays
                         // saved.
                         var resp = api.PobierzEtykiete(list.IdOperatora, ustWydruku.FormatEtykiety);
-                        if (resp.Status == StatusPobraniaEtykiety.PobranieZakonczoneSukcesem)
+                        if (resp.Status == StatusPobraniaEtykiety.Pobrano)
                         {
                             zapisywarka.ZapiszEtykiete(list.ID, resp.Plik);
-                            Drukowanie.WydrukujEtykiete(resp.Plik.Zawartosc,
+                            Drukowanie.WydrukujEtykietePdf(resp.Plik.Zawartosc,
                                 list.NumerListu,
                                 ustWydruku.WysylajEtykieteDoDrukarki,
                                 ustWydruku.NazwaDrukarkiEtykiet,
@@ -167,10 +167,10 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
                         if (ustWydruku.DrukujEtykiete2)
                         {
                             var resp2 = api.PobierzEtykiete(list.IdOperatora, ustWydruku.FormatEtykiety2);
-                            if (resp2.Status == StatusPobraniaEtykiety.PobranieZakonczoneSukcesem)
+                            if (resp2.Status == StatusPobraniaEtykiety.Pobrano)
                             {
                                 zapisywarka.ZapiszEtykiete(list.ID, resp2.Plik);
-                                Drukowanie.WydrukujEtykiete(resp2.Plik.Zawartosc,
+                                Drukowanie.WydrukujEtykietePdf(resp2.Plik.Zawartosc,
                                     list.NumerListu,
                                     ustWydruku.WysylajEtykiete2DoDrukarki,
                                     ustWydruku.NazwaDrukarkiEtykiety2,

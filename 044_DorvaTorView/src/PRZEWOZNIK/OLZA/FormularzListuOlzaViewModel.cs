@@ -55,8 +55,8 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             _wyswietlonyList = value;
             // The search command is re-raised with the list because its lookup reads
             // WyswietlonyList.MetodaEksportu.
-            RaisePropertyChanged(() => WyszukajOdbiorce);
-            RaisePropertyChanged(() => WyswietlonyList);
+            OnPropertyChanged(nameof(WyszukajOdbiorce));
+            OnPropertyChanged(nameof(WyswietlonyList));
          }
       }
 
@@ -73,7 +73,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             }
 
             _dostepneTypyPrzesylek = value;
-            RaisePropertyChanged(() => DostepneTypyPrzesylek);
+            OnPropertyChanged(nameof(DostepneTypyPrzesylek));
          }
       }
 
@@ -90,7 +90,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             }
 
             _dostepniPrzewoznicy = value;
-            RaisePropertyChanged(() => DostepniPrzewoznicy);
+            OnPropertyChanged(nameof(DostepniPrzewoznicy));
          }
       }
 

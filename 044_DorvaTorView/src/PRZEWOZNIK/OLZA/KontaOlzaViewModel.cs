@@ -1,5 +1,4 @@
 using DevExpress.Mvvm.Native;
-using DorvaTor.Model.ANALITYKA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
@@ -27,7 +26,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
 
          // Accounts are read from the active profile, and edits reach it only through
          // PrzedZapisem.
-         Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaOlza>(RodzajUstawienia.KontoOlza);
+         Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaOlza>(RodzajUstawienia.OlzaKonta);
 
 
          Konta = Ustawienia.Konta.ToObservableCollection();
@@ -206,7 +205,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
          // default changes are all stored.
          Ustawienia.Konta = Konta.ToList();
 
-         _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.KontoOlza, Ustawienia.SerializeObjectToString());
+         _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.OlzaKonta, Ustawienia.SerializeObjectToString());
 
          // Returning true lets the save go ahead.
          return true;

@@ -80,7 +80,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             _manifest = manifest ?? throw new ArgumentNullException(nameof(manifest));
             _bazaUstawien = bazaUstawien ?? throw new ArgumentNullException(nameof(bazaUstawien));
             _bazaUstawienPlikowych = bazaUstawienPlikowych ?? throw new ArgumentNullException(nameof(bazaUstawienPlikowych));
-            _konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaOlza>(RodzajUstawienia.PP2_ModulKuriera_OlzaLogistic_Konta);
+            _konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaOlza>(RodzajUstawienia.OlzaKonta);
             _ustawieniaWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuOlza>(UstawieniaWydrukuOlza.NAZWA_PLIKU);
 
             // The collection must exist before the default account is applied below, because
@@ -96,7 +96,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             // account-bound commands stay disabled.
             if (WybraneKonto != null && CanWybranoKontoExecute()) WybranoKontoExecute();
 
-            FiltrPobierania = new ObservableCollection<string>() { WSZYSTKIE, BEZ_MANIFESTU };
+            FiltrPobierania = new ObservableCollection<string>() { Wszystkie, BezManifestu };
             // Date filters are assigned before the saved date filter is applied, so that filter
             // resolves against a filled list.
             PrzypiszWszystkieFiltryDat();
@@ -113,12 +113,12 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
                 // makes the view fetch a fresh command and re-evaluate whether it can run.
                 if (Equals(_wyswietloneListy, value)) return;
                 _wyswietloneListy = value;
-                Nameof(nameof(WybranoKonto));
-                Nameof(nameof(PobierzListy));
-                Nameof(nameof(DrukujEtykietyZbiorczo));
-                Nameof(nameof(UsunWybrany));
-                Nameof(nameof(GenerujDokumentPrzekazaniaPaczek));
-                Nameof(nameof(WyswietloneListy));
+                OnPropertyChanged(nameof(WybranoKonto));
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(DrukujEtykietyZbiorczo));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+                OnPropertyChanged(nameof(WyswietloneListy));
             }
         }
         private ObservableCollection<WyswietlanyListOlza> _wyswietloneListy;
@@ -132,9 +132,9 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
                 // with it.
                 if (Equals(_wybranyList, value)) return;
                 _wybranyList = value;
-                Nameof(nameof(WydrukWybranego));
-                Nameof(nameof(UsunWybrany));
-                Nameof(nameof(WybranyList));
+                OnPropertyChanged(nameof(WydrukWybranego));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WybranyList));
             }
         }
         private WyswietlanyListOlza _wybranyList;
@@ -146,8 +146,8 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             {
                 if (Equals(_dostepneKonta, value)) return;
                 _dostepneKonta = value;
-                Nameof(nameof(OtowrzUstawieniaDostepu));
-                Nameof(nameof(DostepneKonta));
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(DostepneKonta));
             }
         }
         private ObservableCollection<KontoOlza> _dostepneKonta;
@@ -162,15 +162,15 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
                 // it changes.
                 if (Equals(_wybraneKonto, value)) return;
                 _wybraneKonto = value;
-                Nameof(nameof(WybranoKonto));
-                Nameof(nameof(OtowrzUstawieniaDostepu));
-                Nameof(nameof(PobierzListy));
-                Nameof(nameof(WydrukWybranego));
-                Nameof(nameof(DrukujEtykietyZbiorczo));
-                Nameof(nameof(UsunWybrany));
-                Nameof(nameof(DodajListReczny));
-                Nameof(nameof(GenerujDokumentPrzekazaniaPaczek));
-                Nameof(nameof(WybraneKonto));
+                OnPropertyChanged(nameof(WybranoKonto));
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(WydrukWybranego));
+                OnPropertyChanged(nameof(DrukujEtykietyZbiorczo));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(DodajListReczny));
+                OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+                OnPropertyChanged(nameof(WybraneKonto));
             }
         }
         private KontoOlza _wybraneKonto;
@@ -191,7 +191,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             => new RelayCommand(OtworzUstawieniaWydrukuExecute, () => true);
         private void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogistic_Zadanie_UstawieniaWydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogisticUstawieniaWydruku);
             var vm = new UstawieniaWydrukuOlzaViewModel(_bazaUstawienPlikowych);
             WindowService.ShowWindow(vm, "Wydruki");
             // Reloaded after the window closes, so later labels and manifests use whatever that
@@ -203,10 +203,10 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             => new RelayCommand(OtowrzUstawieniaDostepuExecute, () => true);
         private void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogistic_Zadanie_UstawieniaDostepu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogisticUstawieniaKonta);
             var vm = new KontaOlzaViewModel(_bazaUstawien, MessageService);
             WindowService.ShowWindow(vm, "Konta");
-            _konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaOlza>(RodzajUstawienia.PP2_ModulKuriera_OlzaLogistic_Konta);
+            _konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaOlza>(RodzajUstawienia.OlzaKonta);
             // The reload produces new account objects. The previous choice is matched again by Id,
             // and becomes null if that account no longer exists, which disables the account-bound
             // commands.
@@ -224,7 +224,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             WyswietloneListy.Clear();
             // Each flag is true only when the chosen filter string equals that constant. WSZYSTKIE
             // sets both to false. The date range and account Id narrow the query further.
-            var listy = _historia.GetListyOlza(Filtry.OlzaWybranyFiltrPobierania == BEZ_NUMERU_LISTU, Filtry.OlzaWybranyFiltrPobierania == BEZ_MANIFESTU, DataOd, DataDo, WybraneKonto.Id);
+            var listy = _historia.GetListyOlza(Filtry.OlzaWybranyFiltrPobierania == BezNumeruListu, Filtry.OlzaWybranyFiltrPobierania == BezManifestu, DataOd, DataDo, WybraneKonto.Id);
             WyswietloneListy.AddRange(listy);
         }
 
@@ -265,7 +265,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             => WybraneKonto != null && WybranyList != null;
         private void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogistic_Zadanie_UsunWybrany);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogisticUsuwanieListu);
             var odp = MessageService.ShowQuestion("Czy na pewno usunąć zaznaczony list?");
             // Any answer other than Yes leaves both the store and the grid untouched.
             if (odp != MessageBoxResult.Yes) return;
@@ -291,16 +291,16 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             => WybraneKonto != null;
         private void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogistic_Zadanie_DodajReczny);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogisticDodawanieRecznego);
             var list = new ListOlza();
             // Manual-entry data is taken from the chosen account before the fields below are
             // filled in.
             list.ZapiszDaneRecznego(WybraneKonto);
-            list.MetodaEksportu = MetodaEksportuEnum.EksportRecznyPP2;
+            list.MetodaEksportu = MetodaEksportuEnum.Reczny;
             // The sender is a serialized copy, so edits made to this shipment do not change the
             // account's stored sender.
             list.Nadawca = WybraneKonto.Nadawca.KlonujSerializujac();
-            list.TypPrzesylki = TypPrzesylkiOlza.Kurierska;
+            list.TypPrzesylki = TypPrzesylkiOlza.Bezposredni;
             list.Przewoznik = null;
             // A new manual shipment always starts as one courier parcel with no carrier set.
             list.LiczbaPaczek = 1;
@@ -336,7 +336,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             // Also returns the file name. That name is stored against every shipment as its
             // closing reference.
             var plik = ZestawienieService.Generuj(listyDoZestawienie, kolejnyNumerManifeu, out var nazwaPlikuZestawienia,
-                WybraneKonto.Nadawca.Nazwa, WybraneKonto.Login, "DorvaTor2", Serializacja.GetKatalogAplikacji(MiejsceZapisu.DokumentyUzytkownika));
+                WybraneKonto.Nadawca.Nazwa, WybraneKonto.Login, "DorvaTor2", Serializacja.GetKatalogAplikacji(MiejsceZapisu.TylkoMojeDokumentyUzytkownika));
 
             var idListowZestawienia = zaznaczone.Select(x => x.ID).ToList();
             // Date only, with no time part, so all manifests built on the same day carry the same
@@ -362,7 +362,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
             => new RelayCommand(OtworzSlownikSposobowDostawyExecute, () => true);
         private void OtworzSlownikSposobowDostawyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogistic_Zadanie_OgolneUstawienia);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogisticUstawieniaSposobowDostawy);
             var vm = new SposobyDostawyOlzaLogisticViewModel(_bazaUstawien, MessageService, WindowService);
             WindowService.ShowWindow(vm, "Sposoby dostawy");
             // Only an informational message is shown. Delivery-method settings are not reloaded
@@ -382,7 +382,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
 
             // A rejected label is shown with the shipment number and the API response. Nothing is
             // printed for it.
-            if (odpowiedz.Status == StatusPobraniaEtykiety.Niepoprawne) WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException("Problem z wydrukiem etykiety dla paczki: " + list.NumerListu, odpowiedz));
+            if (odpowiedz.Status == StatusPobraniaEtykiety.Blad) WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException("Problem z wydrukiem etykiety dla paczki: " + list.NumerListu, odpowiedz));
             else serwis.Wydrukuj(odpowiedz.Plik, _ustawieniaWydruku.WysylajEtykieteDoDrukarki, _ustawieniaWydruku.NazwaDrukarkiEtykiet);
         }
 

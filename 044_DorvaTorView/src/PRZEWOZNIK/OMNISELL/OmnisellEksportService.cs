@@ -6,7 +6,6 @@ using DorvaTor.External.Omnisell;
 using DorvaTor.External.Omnisell.MODEL;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.KONTRAHENT.KLASY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
@@ -18,7 +17,6 @@ using DorvaTor.Model.PRZEWOZNIK.OMNISELL;
 using DorvaTor.Model.PRZEWOZNIK.OMNISELL.ENUMS;
 using DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEW;
 using DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL;
-using DorvaTor.ModelSTD.PRZEWOZNIK.JEDNOSTKI;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.UTILS;
 
@@ -106,17 +104,17 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
             {
                 string lacztext = string.Empty;
                 stan = _usluga.UtworzPrzesylke(list);
-                if (stan.Status == StatusPrzygotowaniaListu.Ok)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
-                    list.Stan = StanListuOmnisell.PRZYGOTOWANO;
+                    list.Stan = StanListuOmnisell.PrzygotowanyWOmnisell;
                     check = true;
                 }
                 else
                 {
                     // An advised shipment is set back to the NOWY state but still counts as a
                     // failure, so the form opens again.
-                    if (stan.Status == StatusPrzygotowaniaListu.Awizowano)
-                        list.Stan = StanListuOmnisell.NOWY;
+                    if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
+                        list.Stan = StanListuOmnisell.PrzygotowanyWOmnisell;
 
                     lacztext = stan.Bledy.ZlaczStringi(Environment.NewLine);
 
@@ -130,11 +128,11 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
 
             // A skipped shipment can still be saved here if the last reply before the skip was
             // Awizowano; a skip before any send saves nothing.
-            if (stan.Status == StatusPrzygotowaniaListu.Ok || stan.Status == StatusPrzygotowaniaListu.Awizowano)
+            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.IdentyfikatorOmnisell = stan.IdListuOperator;
                 list.SetNadanie(stan.NumerListu, DateTime.Now);
-                list.MetodaEksportu = MetodaEksportuEnum.OmnisellApi;
+                list.MetodaEksportu = MetodaEksportuEnum.OmnisellDhl;
                 list.ID = historia.DodajList(list);
                 _zapisywarkaDanychListu.ZapiszKomunikaty(list.ID, stan.GetStanKomunikacji());
                 zapisanoList = true;
@@ -143,7 +141,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
                     _zapisywarkaDanychListu.ZapiszEtykiete(list.ID, stan.Plik);
 
                 // If possible, print qlabele
-                if (stan.Status == StatusPrzygotowaniaListu.Ok && ustWydruku.DrukujEtykietePrzyEksporcie)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList && ustWydruku.DrukujEtykietePrzyEksporcie)
                 {
                     Drukowanie.WydrukujEtykietePdf(stan.Plik.Zawartosc, stan.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
                         AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
@@ -164,7 +162,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
         // Prints only when the label download reports success; any other status does nothing and
         // is not reported.
         var pobranieEtykiety = _usluga.PobierzEtykiete(identyfikatorListu);
-        if (pobranieEtykiety.Status == StatusPobraniaEtykiety.Sukces)
+        if (pobranieEtykiety.Status == StatusPobraniaEtykiety.Pobrano)
         {
             Drukowanie.WydrukujEtykietePdf(pobranieEtykiety.Plik.Zawartosc, pobranieEtykiety.Plik.NumerPaczki, ustWydruku.WysylajEtykieteDoDrukarki,
                 ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,

@@ -12,9 +12,8 @@ using DorvaTor.Model.PRZEWOZNIK.OMNISELL;
 using DorvaTor.Model.PRZEWOZNIK.OMNISELL.ENUMS;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.CONFIG;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEW;
 using DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL;
 
@@ -105,9 +104,9 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
                 string komunikaty = string.Empty;
                 przygotowanieStan = _usluga.UtworzPrzesylke(list);
 
-                if (przygotowanieStan.Status == StatusPrzygotowaniaListu.PozytywnieZakonczone)
+                if (przygotowanieStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
-                    list.Stan = StanListuOmnisell.PozytywnieZakonczone;
+                    list.Stan = StanListuOmnisell.PrzygotowanyWOmnisell;
                     czyPominieto = true;
                 }
                 else
@@ -115,8 +114,8 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
                     // A queued shipment is not treated as success here: the form reopens with the
                     // messages, yet after a skip it is still saved below because its status stays
                     // queued.
-                    if (przygotowanieStan.Status == StatusPrzygotowaniaListu.OczekujaceNaPodjecie)
-                        list.Stan = StanListuOmnisell.WKolejceDoPrzetworzenia;
+                    if (przygotowanieStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
+                        list.Stan = StanListuOmnisell.PrzygotowanyWOmnisell;
 
                     komunikaty = przygotowanieStan.Bledy.ZlaczStringi(Environment.NewLine);
 
@@ -130,14 +129,13 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
 
             // The status checked is from the last service call, so a skip after an earlier failure
             // saves nothing.
-            if (przygotowanieStan.Status == StatusPrzygotowaniaListu.PozytywnieZakonczone ||
-                przygotowanieStan.Status == StatusPrzygotowaniaListu.OczekujaceNaPodjecie)
+            if (przygotowanieStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.IdentyfikatorOmnisell = przygotowanieStan.IdListuOperator;
 
                 list.SetNadanie(przygotowanieStan.NumerListu, DateTime.Now);
 
-                list.MetodaEksportu = MetodaEksportuEnum.Omnisell;
+                list.MetodaEksportu = MetodaEksportuEnum.OmnisellDhl;
 
                 // The record must be added first because messages and label are stored under the
                 // id it returns.
@@ -152,10 +150,10 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
 
                 // Only a completed shipment with a label file is printed automatically; queued
                 // ones are saved without printing.
-                if (przygotowanieStan.Status == StatusPrzygotowaniaListu.PozytywnieZakonczone &&
+                if (przygotowanieStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList &&
                     ustWydruku.DrukujEtykietePrzyEksporcie && przygotowanieStan.Plik != null)
                 {
-                    Drukowanie.WydrukujEtykiete(przygotowanieStan.Plik.Zawartosc, przygotowanieStan.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki,
+                    Drukowanie.WydrukujEtykietePdf(przygotowanieStan.Plik.Zawartosc, przygotowanieStan.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki,
                         ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
             }
@@ -175,9 +173,9 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
         {
             StanOdpowiedziPobraniaPliku przygotowanieStan = _usluga.PobierzEtykiete(identyfikatorListu);
 
-            if (przygotowanieStan.Status == StatusPobraniaEtykiety.PozytywnieZakonczone)
+            if (przygotowanieStan.Status == StatusPobraniaEtykiety.Pobrano)
             {
-                Drukowanie.WydrukujEtykiete(przygotowanieStan.Plik.Zawartosc, przygotowanieStan.Plik.NumerPaczki, ustWydruku.WysylajEtykieteDoDrukarki,
+                Drukowanie.WydrukujEtykietePdf(przygotowanieStan.Plik.Zawartosc, przygotowanieStan.Plik.NumerPaczki, ustWydruku.WysylajEtykieteDoDrukarki,
                     ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             }
         }

@@ -392,7 +392,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
             CzyTowarCzyZwiazekLotny = MetodyPacketaHelpers.isVoc(((DaneNadania) WyswietlonyList).MetodaEksportu);
             CzyTowarEan = MetodyPacketaHelpers.productEan(((DaneNadania) WyswietlonyList).MetodaEksportu);
             CzyTowarNazwa = MetodyPacketaHelpers.productName(((DaneNadania) WyswietlonyList).MetodaEksportu);
-            CzyTowarLiczba = MetodyPacketaHelpers.unitsCount(MetodaEksportuEnum.NieZdefiniowana);
+            CzyTowarLiczba = MetodyPacketaHelpers.unitsCount(MetodaEksportuEnum.Brak);
             CzyTowarWartosc = MetodyPacketaHelpers.value(((DaneNadania) WyswietlonyList).MetodaEksportu);
             CzyTowarWartoscEUR = MetodyPacketaHelpers.valueEur(((DaneNadania) WyswietlonyList).MetodaEksportu);
             CzyTowarWagaGramy = MetodyPacketaHelpers.weight(((DaneNadania) WyswietlonyList).MetodaEksportu);

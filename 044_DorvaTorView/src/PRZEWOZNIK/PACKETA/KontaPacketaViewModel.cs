@@ -30,7 +30,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                               throw new ArgumentNullException(nameof(messageService));
 
             Ustawienia = Baza
-                .PobierzUstawienieAktualnegoProfilu<KontaPacketa>(RodzajUstawienia.KontaKurierPacketa);
+                .PobierzUstawienieAktualnegoProfilu<KontaPacketa>(RodzajUstawienia.PacketaKonta);
 
             Konta = new ObservableCollection<KontoPacketa>(Ustawienia.Konta);
         }
@@ -148,7 +148,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
         {
             Ustawienia.Konta = Konta.ToList();
 
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.KontaKurierPacketa,
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PacketaKonta,
                 Ustawienia.SerializeObjectToString());
         }
     }

@@ -105,7 +105,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
 
             // Accounts come from the settings of the current profile. Print settings come from
             // their own file.
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPacketa>(RodzajUstawienia.PacketaKontaDostepowe);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPacketa>(RodzajUstawienia.PacketaKonta);
             _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuPacketa>(UstawieniaWydrukuPacketa.NAZWA_PLIKU);
 
             _mapowaniaId = new MapowanieIdPacketa();
@@ -120,9 +120,9 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
             // the query flags.
             FiltrPobierania = new ObservableCollection<string>()
             {
-                WSZYSTKIE,
-                BEZ_NUMERU_LISTU,
-                BEZ_MANIFESTU
+                Wszystkie,
+                BezNumeruListu,
+                BezManifestu
             };
 
 
@@ -144,7 +144,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                 if (_czySrodowiskoTestowe == value)
                     return;
                 _czySrodowiskoTestowe = value;
-                OnPropertyChanged(() => CzySrodowiskoTestowe);
+                OnPropertyChanged(nameof(CzySrodowiskoTestowe));
             }
         }
 
@@ -160,9 +160,9 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                 _wyswietloneListy = value;
                 // These commands are raised here so that buttons depending on the list refresh
                 // their enabled state.
-                OnPropertyChanged(() => WydrukZaznaczonych);
-                OnPropertyChanged(() => UsunWybrany);
-                OnPropertyChanged(() => WyswietloneListy);
+                OnPropertyChanged(nameof(WydrukZaznaczonych));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WyswietloneListy));
             }
         }
 
@@ -178,10 +178,10 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                 _wybranyList = value;
                 // Print, delete and courier-data buttons depend on the selected row, so they are
                 // refreshed with it.
-                OnPropertyChanged(() => WydrukWybranego);
-                OnPropertyChanged(() => UsunWybrany);
-                OnPropertyChanged(() => PobierzDaneZewnetrznegoKuriera);
-                OnPropertyChanged(() => WybranyList);
+                OnPropertyChanged(nameof(WydrukWybranego));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(PobierzDaneZewnetrznegoKuriera));
+                OnPropertyChanged(nameof(WybranyList));
             }
         }
 
@@ -195,7 +195,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                 if (Equals(_dostepneKonta, value))
                     return;
                 _dostepneKonta = value;
-                OnPropertyChanged(() => DostepneKonta);
+                OnPropertyChanged(nameof(DostepneKonta));
             }
         }
 
@@ -210,10 +210,10 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                     return;
                 _wybraneKonto = value;
                 // Commands that need a selected account are refreshed when the account changes.
-                OnPropertyChanged(() => WybranoKonto);
-                OnPropertyChanged(() => PobierzListy);
-                OnPropertyChanged(() => DodajListReczny);
-                OnPropertyChanged(() => WybraneKonto);
+                OnPropertyChanged(nameof(WybranoKonto));
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(DodajListReczny));
+                OnPropertyChanged(nameof(WybraneKonto));
             }
         }
 
@@ -254,7 +254,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
 
         private void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PacketaOtworzUstawWydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PacketaUstawieniaWydruku);
             UstawieniaWydrukuPacketaViewModel vm = new UstawieniaWydrukuPacketaViewModel(_bazaUstawienPlikowych);
             _windowService.ShowWindow(vm, "Ust. wydruku");
             // The settings are read from the file again so that later prints use whatever the
@@ -275,12 +275,12 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
 
         private void OtworzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PacketaOtworzUstawKont);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PacketaUstawieniaKonta);
             KontaPacketaViewModel vm = new KontaPacketaViewModel(_bazaUstawien,_messageService);
             _windowService.ShowWindow(vm, "Konta");
             // The accounts are reloaded from the current profile after the accounts window, so
             // added or removed accounts appear in the list.
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPacketa>(RodzajUstawienia.PacketaKontaDostepowe);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPacketa>(RodzajUstawienia.PacketaKonta);
             DostepneKonta = _ustawienia.Konta.ToObservableCollection();
         }
 
@@ -299,7 +299,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
             // The WSZYSTKIE filter passes false for both flags, so shipments with and without a
             // number or manifest are returned.
             var listy = _historia.GetListyPacketa
-            (Filtry.PacketaFiltrPobierania == BEZ_NUMERU_LISTU, Filtry.PacketaFiltrPobierania == BEZ_MANIFESTU, DataOd, DataDo, WybraneKonto.Id);
+            (Filtry.PacketaFiltrPobierania == BezNumeruListu, Filtry.PacketaFiltrPobierania == BezManifestu, DataOd, DataDo, WybraneKonto.Id);
 
 
             // A new collection is assigned so that the setter raises change notifications and
@@ -352,7 +352,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
 
         private void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PacketaUsunZLoguListow);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PacketaUsuniecieListu);
 
             // The user must confirm before anything is deleted remotely or locally.
             if (_messageService.ShowQuestion($"Czy chcesz usunąć list {WybranyList.IdPaczki}?", "Usuwanie") != MessageBoxResult.Yes)
@@ -381,7 +381,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
 
         private void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PacketaDodajListReczny);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PacketaDodanieRecznego);
 
             var metodyInt = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.Packeta);
             var wybierzMetodeEksportu = new View.COMMON.OKNA_ZAPYTAN.WybierzMetodeEksportu(WindowService);
@@ -458,7 +458,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                 var list = listaDoWydruku[i];
                 var etykieta = _api.PobierzEtykiete(list.IdPaczki, list.MetodaEksportu,
                   list.IdZewnetrznegoKuriera, _ustWydruku.Format);
-                if (etykieta.Status == StatusPobraniaEtykiety.CzyPobrano)
+                if (etykieta.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     // Whether the file goes straight to a printer, and to which one, depends on
                     // the print settings.

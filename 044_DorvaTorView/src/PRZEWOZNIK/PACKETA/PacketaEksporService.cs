@@ -1,8 +1,7 @@
-using DevExpress.Pdf.Native;
 using DevExpress.XtraPrinting;
 using DorvaTor.External.Packeta;
-using DorvaTor.External.Packeta.API_Call;
 using DorvaTor.Model.COMON;
+using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
@@ -132,44 +131,44 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
 
                 // The carrier accepted the parcel but gave no tracking number yet; the user must
                 // pick a next step, and the inner loop repeats until a choice leaves it.
-                if (stan != null && stan.Status == StatusPrzygotowaniaListu.BladPrzyWysylaniu)
+                if (stan != null && stan.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                 {
                     bool czyZapisac = false;
                     while (!czyZapisac)
                     {
-                        List<Enum> listaPrzyciskow = new List<Enum> { BrakListuPacketaCoDalej.ZmienEdytuj, BrakListuPacketaCoDalej.SprawdzCzyNadaloSieList, BrakListuPacketaCoDalej.UsunList, BrakListuPacketaCoDalej.IgnorujListUTworzNowyList };
+                        List<Enum> listaPrzyciskow = new List<Enum> { BrakListuPacketaCoDalej.Anuluj, BrakListuPacketaCoDalej.SprawdzStatus, BrakListuPacketaCoDalej.UsunList, BrakListuPacketaCoDalej.UtworzKolejny };
                         // Recording a list as sent by hand is offered only for a single document,
                         // not for a batch of documents.
                         if (!czyDoZbioruDokumentow)
                         { 
-                            listaPrzyciskow.Add(BrakListuPacketaCoDalej.ListNadanyWlasnorecznie);
+                            listaPrzyciskow.Add(BrakListuPacketaCoDalej.ZapiszPrzerwij);
                         };
-                        BrakListuPacketaCoDalej wyborUzytkownika = (BrakListuPacketaCoDalej)_messageService.ShowWlasny($"{"List jest zarejestrowany w systemie Packeta("}{stan.IdListuOperator}{"), ale system InPostu nie zdążył nadać jeszcze numeru listu. \r\nWybierz jedną z poniższych czynności."}{Environment.NewLine}{Laczenie.ZlaczStringi(stan.Bledy, Environment.NewLine)}", "Przygotowanie listu", stan.GetStanKomunikacji(), listaPrzyciskow, BrakListuPacketaCoDalej.ZmienEdytuj);
+                        BrakListuPacketaCoDalej wyborUzytkownika = (BrakListuPacketaCoDalej)_messageService.ShowWlasny($"{"List jest zarejestrowany w systemie Packeta("}{stan.IdListuOperator}{"), ale system InPostu nie zdążył nadać jeszcze numeru listu. \r\nWybierz jedną z poniższych czynności."}{Environment.NewLine}{Laczenie.ZlaczStringi(stan.Bledy, Environment.NewLine)}", "Przygotowanie listu", stan.GetStanKomunikacji(), listaPrzyciskow, BrakListuPacketaCoDalej.Anuluj);
 
                         // z okienka komunikatu nie ma już powrotu do edycji, nie ma sensu ryzykować utraty wpisanych informacji
                         switch (wyborUzytkownika)
                         {
                             // Returning here drops the parcel already registered with the carrier;
                             // nothing is written to history.
-                            case BrakListuPacketaCoDalej.ZmienEdytuj:
+                            case BrakListuPacketaCoDalej.Anuluj:
                                 czyZapisac = true;
-                                stan.Status = StatusPrzygotowaniaListu.Anulowany;
+                                stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                                 return false;
-                            case BrakListuPacketaCoDalej.SprawdzCzyNadaloSieList:
+                            case BrakListuPacketaCoDalej.SprawdzStatus:
                                 stan.Bledy.Clear();
                                 // Only a Zakonczony status ends both loops; otherwise the prompt
                                 // is shown again with the new errors.
                                 _client.SprawdzCzyJestJuzList(list, ref stan);
-                                if (stan.Status == StatusPrzygotowaniaListu.Zakonczony)
+                                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                                 {
                                     czyZapisac = true;
                                     wykonujZapis = true;
                                 }
                                 break;
-                            case BrakListuPacketaCoDalej.ListNadanyWlasnorecznie:
+                            case BrakListuPacketaCoDalej.ZapiszPrzerwij:
                                 // The status is kept as an error on purpose so the history entry
                                 // shows the list was not confirmed by the carrier.
-                                stan.Status = StatusPrzygotowaniaListu.BladPrzyWysylaniu;
+                                stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                 ZapiszListWBazie(list, stan);
                                 return true;
                             case BrakListuPacketaCoDalej.UsunList:
@@ -182,7 +181,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                                     list.IdPaczki = 0;
                                     stan.Bledy.Add($"Usunięto list o identyfikatorze: {stan.IdListuOperator}");
                                     stan.IdListuOperator = string.Empty;
-                                    stan.Status = StatusPrzygotowaniaListu.Rozpoczety;
+                                    stan.Status = StatusPrzygotowaniaListu.Blad;
                                     czyZapisac = true;
                                     // After a successful delete the form reopens with the deletion
                                     // message so the user can correct data before the next send.
@@ -192,7 +191,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                                 {
                                     // A failed delete keeps the inner loop running, so the prompt
                                     // reappears listing the carrier's errors.
-                                    stan.Status = StatusPrzygotowaniaListu.BladPrzyWysylaniu;
+                                    stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                     stan.Bledy.Add($"Nie udało się usunąć listu o identyfikatorze: {stan.IdListuOperator}");
                                     if (wynikUsuniecia.Bledy.Any())
                                     {
@@ -200,7 +199,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                                     }
                                 }
                                 break;
-                            case BrakListuPacketaCoDalej.IgnorujListUTworzNowyList:
+                            case BrakListuPacketaCoDalej.UtworzKolejny:
                                 // The old parcel stays on the carrier's side untouched; clearing
                                 // its id here only makes the next pass create another one.
                                 list.IdPaczki = 0;
@@ -211,7 +210,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                         }
                     }
                 }
-                else if (stan.Status == StatusPrzygotowaniaListu.Zakonczony)
+                else if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     czyOdswiezycList = false;
                     wykonujZapis = true;
@@ -252,12 +251,12 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
 
                 // The history record is written before the label is fetched, so a label download
                 // failure still leaves the parcel in history and the method returns true.
-                if (stan.Status == StatusPrzygotowaniaListu.Zakonczony)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     ZapiszListWBazie(list, stan);
                     StanOdpowiedziPobraniaPliku wynikPobrania = _client.PobierzEtykiete(list.IdPaczki, list.MetodaEksportu, list.IdZewnetrznegoKuriera, _ustawieniaWydruku.Format);
 
-                    if (wynikPobrania.Status != StatusPobraniaEtykiety.Sukces)
+                    if (wynikPobrania.Status != StatusPobraniaEtykiety.Pobrano)
                     {
                         WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException($"Problem z wydrukiem etykiety dla paczki: {list.NumerListu}", wynikPobrania));
                     }

@@ -13,7 +13,7 @@ using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.SLOWNIKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY
 {
@@ -65,7 +65,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY
                 // A new service object is created for each attempt, using the account passed in.
                 var InPostService = new PaczkomatyService(konto);
                 stanOdpowiedzi = InPostService.ZapiszList(list, metoda);
-                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.SUKCES)
+                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     zakonczono = true;
                     zapisano = true;
@@ -83,12 +83,12 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY
                     // A label fetch failure is silent here: the shipment already counts as saved
                     // and the method still returns true.
                     var etykieta = InPostService.PobierzPojedynczeEtykiety(stanOdpowiedzi.NumerListu, ustWydruku.Format);
-                    if (etykieta.Status == StatusPobraniaEtykiety.SUKCES)
+                    if (etykieta.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         zapisywarka.ZapiszEtykiete(list.ID, etykieta.Plik);
                         if (ustWydruku.DrukujEtykietePrzyEksporcie)
                         {
-                            Drukowanie.WydrukujEtykiete(etykieta.Plik.Zawartosc, stanOdpowiedzi.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety, Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
+                            Drukowanie.WydrukujEtykietePdf(etykieta.Plik.Zawartosc, stanOdpowiedzi.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety, Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
                         }
                     }
                 }

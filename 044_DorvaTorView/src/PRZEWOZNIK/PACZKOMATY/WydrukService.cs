@@ -8,7 +8,7 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.View.COMMON.BLEDY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY
 {
@@ -24,9 +24,9 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY
         {
             var paczkomatyService = new PaczkomatyService(set);
             var etykietaOdpowiedz = paczkomatyService.PobierzPojedynczeEtykiety(listDoWydruku.NumerListu, ustWydruku.Format);
-            if (etykietaOdpowiedz.Status == StatusPobraniaEtykiety.SUKCES)
+            if (etykietaOdpowiedz.Status == StatusPobraniaEtykiety.Pobrano)
             {
-                Model.WYDRUKI.Drukowanie.WydrukujEtykiete(etykietaOdpowiedz.Plik.Zawartosc, etykietaOdpowiedz.Plik.NumerPaczki, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety, Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
+                Model.WYDRUKI.Drukowanie.WydrukujEtykietePdf(etykietaOdpowiedz.Plik.Zawartosc, etykietaOdpowiedz.Plik.NumerPaczki, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety, Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
                 return;
             }
 
@@ -69,7 +69,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY
             {
                 PaczkomatyService paczkomatyService = new PaczkomatyService(set);
                 var zbiorcza = paczkomatyService.PobierzEtykietyZbiorczo(dolaczoneListy, ustWydruku.FormatZbiorczegoWydruku);
-                if (zbiorcza.Status == StatusPobraniaEtykiety.SUKCES)
+                if (zbiorcza.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     // Combined labels go through the manifest printing routine with the manifest
                     // copy count setting.
@@ -115,7 +115,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY
             {
                 PaczkomatyService paczkomatyService = new PaczkomatyService(set);
                 var manifest = paczkomatyService.PobierzManifest(numeryLp);
-                if (manifest.Status == StatusPobraniaEtykiety.SUKCES)
+                if (manifest.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     Model.WYDRUKI.Drukowanie.WydrukujDpp(manifest.Plik.Zawartosc, nazwaPliku, ustWydruku.WysylajDppDoDrukarki, ustWydruku.NazwaDrukarkiDpp, ustWydruku.LiczbaKopiiDpp, Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
                     dodrukowano = true;

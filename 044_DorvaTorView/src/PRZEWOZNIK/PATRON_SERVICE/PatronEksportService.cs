@@ -64,7 +64,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
             while (!pominieto)
             {
                 stanPrzyg = pAPI.ZapiszList(list);
-                if (stanPrzyg.Status == StatusPrzygotowaniaListu.Sukces)
+                if (stanPrzyg.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     pominieto = true;
                 }
@@ -79,7 +79,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
             }
             // Checked again because a skip after a rejection also exits the loop, leaving the last
             // failed status.
-            if (stanPrzyg.Status == StatusPrzygotowaniaListu.Sukces)
+            if (stanPrzyg.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(stanPrzyg.NumerListu, DateTime.Now);
                 if (stanPrzyg.Podpaczki.Any())
@@ -91,7 +91,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
                         list.Paczki[i].Numer = stanPrzyg.Podpaczki[i].NumerPodpaczki;
                     }
                 }
-                list.MetodaEksportu = MetodaEksportuEnum.PATRON_SERVICE_API;
+                list.MetodaEksportu = MetodaEksportuEnum.PatronService;
                 // The history ID is assigned first, because messages and labels are stored under
                 // it.
                 list.ID = historia.DodajList(list);

@@ -12,9 +12,8 @@ using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEW;
 using DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL;
-using DorvaTor.View.PRZEWOZNIK.PODSKLEPY;
 using DorvaTor.ModelSTD.USTAWIENIA;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
 {
@@ -71,7 +70,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
             while (!pominieto)
             {
                 stanListu = patronService.ZapiszList(list);
-                if (stanListu.Status != StatusPrzygotowaniaListu.Utworzony)
+                if (stanListu.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     var bledy = stanListu.Bledy.ZlaczStringi(System.Environment.NewLine);
                     var viewModel = new FormularzListuPatronViewModel(list, bledy, false, stanListu, windowService, messageService, slownikPaczek, wyszukiwarkaKontrahentow);
@@ -88,7 +87,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
                 }
             }
 
-            if (stanListu.Status == StatusPrzygotowaniaListu.Utworzony)
+            if (stanListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(stanListu.NumerListu, System.DateTime.Now);
                 // Package numbers are assigned by position: sub-package i goes to list.Paczki[i],
@@ -115,7 +114,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
                 {
                     foreach (var etykieta in stanListu.Pliki)
                     {
-                        Drukowanie.WydrukujEtykiete(etykieta.Zawartosc,etykieta.NumerPaczki,ustawieniaWydruku.WysylajEtykieteDoDrukarki, ustawieniaWydruku.NazwaDrukarkiEtykiet, Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety,Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
+                        Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc,etykieta.NumerPaczki,ustawieniaWydruku.WysylajEtykieteDoDrukarki, ustawieniaWydruku.NazwaDrukarkiEtykiet, Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety,Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
                     }
                 }
             }

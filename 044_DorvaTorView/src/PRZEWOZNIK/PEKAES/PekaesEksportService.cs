@@ -94,7 +94,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
             while (!pominieto)
             {
                 stanPrzyg = _client.ZapiszList(listPekaes);
-                if (stanPrzyg.Status == StatusPrzygotowaniaListu.Sukces)
+                if (stanPrzyg.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     nadanieZakonczone = true;
                     pominieto = true;
@@ -121,7 +121,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
             }
             // Checked again because the loop also ends when the user skips after a rejection,
             // which leaves the last failed status here.
-            if (stanPrzyg.Status == StatusPrzygotowaniaListu.Sukces)
+            if (stanPrzyg.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 listPekaes.SetNadanie(stanPrzyg.NumerListu, DateTime.Now);
                 if (stanPrzyg.Podpaczki.Any())
@@ -133,7 +133,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
                         listPekaes.Podpaczki[i].NumerPodpaczki = stanPrzyg.Podpaczki[i].NumerPodpaczki;
                     }
                 }
-                listPekaes.MetodaEksportu = MetodaEksportuEnum.PEKAES_API;
+                listPekaes.MetodaEksportu = MetodaEksportuEnum.Pekaes;
                 // The history ID must be assigned before messages and labels are saved, because
                 // both are keyed by it.
                 listPekaes.ID = historia.DodajList(listPekaes);
@@ -141,7 +141,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
                 var odpPliki = _client.PobierzEtykiete(listPekaes.NumerListu, ustWydruku.formatEtykiety);
                 // A failed label download still leaves the consignment recorded and returns true;
                 // the label can be fetched later using the saved tracking number.
-                if (odpPliki.Status == StatusPobraniaEtykiety.Sukces)
+                if (odpPliki.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     _zapisywarka.ZapiszEtykiete(listPekaes.ID, odpPliki.Pliki);
                     if (ustWydruku.DrukujEtykietePrzyEksporcie)

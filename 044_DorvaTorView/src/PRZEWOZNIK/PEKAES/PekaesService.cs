@@ -1,4 +1,5 @@
 using DorvaTor.External.Pekaes;
+using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
@@ -14,7 +15,7 @@ using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.PEKAES.VIEW;
 using DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL;
 using System;
@@ -115,7 +116,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
             while (!pomin)
             {
                 stan = _client.ZapiszList(listPekaes);
-                if (stan.Status == StatusPrzygotowaniaListu.Sukces)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     zakonczono = true;
                     pomin = true;
@@ -155,7 +156,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
 
             // This is reached after success or after the user skips a rejected shipment; only
             // success records anything.
-            if (stan.Status == StatusPrzygotowaniaListu.Sukces)
+            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 listPekaes.SetNadanie(stan.NumerListu, DateTime.Now);
 
@@ -169,7 +170,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
                     }
                 }
 
-                listPekaes.MetodaEksportu = MetodaEksportuEnum.pekaesApi;
+                listPekaes.MetodaEksportu = MetodaEksportuEnum.Pekaes;
                 // The ID from history is the key under which the messages and label files below
                 // are stored, so the record must be added first.
                 listPekaes.ID = historia.DodajList(listPekaes);
@@ -188,7 +189,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
                         // Each returned file is printed on its own, under the same parcel number.
                         foreach (var etykieta in stanPobraniaEtykiety.Pliki)
                         {
-                            Drukowanie.WydrukujEtykiete(etykieta.Zawartosc, listPekaes.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki,
+                            Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, listPekaes.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki,
                                                         ustWydruku.NazwaDrukarkiEtykiet,
                                                         AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
                                                         AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);

@@ -27,7 +27,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
             _messageService = messageService ?? throw new ArgumentNullException(nameof(messageService));
             // Loads the account list stored for the current profile. SaveLayout and PrzedZapisem
             // write back under the same RodzajUstawienia key.
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPharmalink>(RodzajUstawienia.PharmalinkListypobierz);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPharmalink>(RodzajUstawienia.PharmalinkKonta);
             Konta = Ustawienia.Konta.ToObservableCollection();
             // With an empty list the selection stays null, which disables delete and set-default.
             if (Konta.Any())
@@ -146,7 +146,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
             // copied back into Ustawienia before serializing. Otherwise the saved XML would hold
             // the list as it was loaded. Always returns true, so saving is never blocked here.
             Ustawienia.Konta = Konta.ToList();
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PharmalinkListypobierz, SerializacjaXml.SerializeObjectToString(Ustawienia));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PharmalinkKonta, SerializacjaXml.SerializeObjectToString(Ustawienia));
             return true;
         }
     }

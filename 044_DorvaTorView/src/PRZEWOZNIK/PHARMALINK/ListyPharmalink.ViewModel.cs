@@ -2,22 +2,16 @@ using DevExpress.Xpf.CodeView;
 using DorvaTor.External.PharmaLink;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.HISTORIA;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMON.HISTORIA.FILTRY;
-using DorvaTor.ModelSTD.COMON.WALIDACJA.ATRYBUTY_PL;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
-using DorvaTor.ModelSTD.PLATNOSCI.RODZAJ;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK;
-using DorvaTor.ModelSTD.PRZEWOZNIK.RODZAJ;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
-using DorvaTor.ModelSTD.UPRAWNIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
@@ -76,7 +70,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
             _mapowaniaRodzajuPaczek = mapowaniaRodzajuPaczek ?? throw new ArgumentNullException(nameof(mapowaniaRodzajuPaczek));
             _bazaUstawien = bazaUstawien ?? throw new ArgumentNullException(nameof(bazaUstawien));
             _bazaUstawienPlikowych = bazaUstawienPlikowych ?? throw new ArgumentNullException(nameof(bazaUstawienPlikowych));
-            _konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<ModelSTD.PRZEWOZNIK.PHARMALINK.KontaPharmalink>(RodzajUstawienia.PharmaLink);
+            _konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<ModelSTD.PRZEWOZNIK.PHARMALINK.KontaPharmalink>(RodzajUstawienia.PharmalinkKonta);
             _ustawieniaWydruku = _bazaUstawienPlikowych.ZPliku<ModelSTD.PRZEWOZNIK.PHARMALINK.UstawieniaWydrukuPharmalink>(ModelSTD.PRZEWOZNIK.PHARMALINK.UstawieniaWydrukuPharmalink.NAZWA_PLIKU);
             WyswietloneListy = new ObservableCollection<WyswietlanyListPharmalink>();
             Filtry = filtry ?? throw new ArgumentNullException(nameof(filtry));
@@ -92,7 +86,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
                 WybranoKontoExecute();
 
             // This screen offers only the WSZYSTKIE option.
-            FiltrPobierania = new ObservableCollection<string>() { WSZYSTKIE };
+            FiltrPobierania = new ObservableCollection<string>() { Wszystkie };
 
             PrzypiszWszystkieFiltryDat();
 
@@ -112,12 +106,12 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
                 // Each command getter returns a new RelayCommand. Raising change for the command
                 // properties makes the bindings fetch fresh instances and re-check their
                 // CanExecute state.
-                RaisePropertyChanged(nameof(WybranoKonto));
-                RaisePropertyChanged(nameof(OtowrzUstawieniaDostepu));
-                RaisePropertyChanged(nameof(PobierzListy));
-                RaisePropertyChanged(nameof(DrukujEtykietyZbiorczo));
-                RaisePropertyChanged(nameof(UsunWybrany));
-                RaisePropertyChanged(nameof(WyswietloneListy));
+                OnPropertyChanged(nameof(WybranoKonto));
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(DrukujEtykietyZbiorczo));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WyswietloneListy));
             }
         }
         private WyswietlanyListPharmalink _WybranyList;
@@ -131,9 +125,9 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
 
                 _WybranyList = value;
 
-                RaisePropertyChanged(nameof(WydrukWybranego));
-                RaisePropertyChanged(nameof(UsunWybrany));
-                RaisePropertyChanged(nameof(WybranyList));
+                OnPropertyChanged(nameof(WydrukWybranego));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WybranyList));
             }
         }
         private ObservableCollection<KontoPharmalink> _DostepneKonta;
@@ -147,8 +141,8 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
 
                 _DostepneKonta = value;
 
-                RaisePropertyChanged(nameof(OtowrzUstawieniaDostepu));
-                RaisePropertyChanged(nameof(DostepneKonta));
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(DostepneKonta));
             }
         }
         private KontoPharmalink _WybraneKonto;
@@ -162,14 +156,14 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
 
                 _WybraneKonto = value;
 
-                RaisePropertyChanged(nameof(WybranoKonto));
-                RaisePropertyChanged(nameof(OtowrzUstawieniaDostepu));
-                RaisePropertyChanged(nameof(PobierzListy));
-                RaisePropertyChanged(nameof(WydrukWybranego));
-                RaisePropertyChanged(nameof(DrukujEtykietyZbiorczo));
-                RaisePropertyChanged(nameof(UsunWybrany));
-                RaisePropertyChanged(nameof(DodajListReczny));
-                RaisePropertyChanged(nameof(WybraneKonto));
+                OnPropertyChanged(nameof(WybranoKonto));
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(WydrukWybranego));
+                OnPropertyChanged(nameof(DrukujEtykietyZbiorczo));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(DodajListReczny));
+                OnPropertyChanged(nameof(WybraneKonto));
             }
         }
         public ICommand WybranoKonto => new RelayCommand(WybranoKontoExecute, CanWybranoKontoExecute);
@@ -184,7 +178,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
         public ICommand OtworzUstawieniaWydruku => new RelayCommand(OtworzUstawieniaWydrukuExecute, () => true);
         private void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PharmalinkOtworzUstawieniaWydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PharmalinkUstawieniaWydruku);
             UstawieniaWydrukuPharmalinkViewModel vm = new UstawieniaWydrukuPharmalinkViewModel(_bazaUstawienPlikowych);
             WindowService.ShowWindow(vm, "Wydruki");
             // Settings are read from the file again after the window returns, so the next print
@@ -194,14 +188,14 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
         public ICommand OtowrzUstawieniaDostepu => new RelayCommand(OtowrzUstawieniaDostepuExecute, () => true);
         private void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PharmalinkOtworzUstawieniaDostepu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PharmalinkUstawieniaKonta);
             var zaznaczony = WybraneKonto;
             KontaPharmalinkViewModel vm = new KontaPharmalinkViewModel(_bazaUstawien, MessageService);
             WindowService.ShowWindow(vm, "Konta");
 
             // Accounts are read again once the accounts window returns, so additions, edits and
             // deletions made there show up here.
-            _konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<ModelSTD.PRZEWOZNIK.PHARMALINK.KontaPharmalink>(RodzajUstawienia.PharmaLink);
+            _konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<ModelSTD.PRZEWOZNIK.PHARMALINK.KontaPharmalink>(RodzajUstawienia.PharmalinkKonta);
             DostepneKonta = _konta.Konta.ToObservableCollection();
 
             if (zaznaczony != null)
@@ -232,8 +226,8 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
             // WSZYSTKIE matches neither, so both are false and only the dates and the account
             // limit the result.
             var listy = _historia.GetListyPharmalink(
-                bezNumeruListu: Filtry.PharmalinkWybranyFiltrPobierania == BEZ_NUMERU_LISTU,
-                bezManifestu: Filtry.PharmalinkWybranyFiltrPobierania == BEZ_MANIFESTU,
+                bezNumeruListu: Filtry.PharmalinkWybranyFiltrPobierania == BezNumeruListu,
+                bezManifestu: Filtry.PharmalinkWybranyFiltrPobierania == BezManifestu,
                 dataOd: DataOd,
                 dataDo: DataDo,
                 idKonta: WybraneKonto.Id);
@@ -278,7 +272,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
         {
             // The permission check runs before the confirmation, so a user without the right is
             // never asked.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PharmalinkUsunListZCentrali);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PharmalinkUsuwanieListu);
             if (MessageService.ShowQuestion("Czy na pewno usunąć zaznaczony list?") != System.Windows.MessageBoxResult.Yes)
                 return;
 
@@ -308,13 +302,13 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
         {
             ListPharmalink reczny = new ListPharmalink();
             reczny.ZapiszDaneRecznego(WybraneKonto);
-            reczny.MetodaEksportu = MetodaEksportuEnum.Wlasny;
+            reczny.MetodaEksportu = MetodaEksportuEnum.Reczny;
             // Sender and payer are copied by serialization, so edits on the manual shipment do not
             // change the stored account.
             reczny.Nadawca = WybraneKonto.Nadawca.KlonujSerializujac();
             reczny.Platnik = WybraneKonto.Platnik.KlonujSerializujac();
-            reczny.Typ = TypPrzesylkiPharmalink.DoorDo;
-            reczny.Wlnk = RodzajPrzesylkiPharmalink.STD;
+            reczny.Typ = TypPrzesylkiPharmalink.BrakOkreslenia;
+            reczny.Wlnk = RodzajPrzesylkiPharmalink.Leki;
             // A manual shipment starts as a standard door-to-door one, posted today and with the
             // account's own data. The user changes these in the form.
             reczny.DataNadania = DateTime.Today;
@@ -352,7 +346,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
 
             var plikEtykiety = api.PobierzWydruk(list.NumerListu, _ustawieniaWydruku.FormatEtykiety);
 
-            if (plikEtykiety.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.PobranoBlad)
+            if (plikEtykiety.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad)
                 WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException("Problem z wydrukiem etykiety dla paczki: " + list.NumerListu, plikEtykiety));
             else
                 wydrukiService.Wydrukuj(plikEtykiety.Plik, _ustawieniaWydruku.WysylajEtykieteDoDrukarki, _ustawieniaWydruku.NazwaDrukarkiEtykiet);
@@ -363,7 +357,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
             {
                 var plikListu = api.PobierzWydruk(list.NumerListu, _ustawieniaWydruku.FormatListuPrzewozowego);
 
-                if (plikListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.PobranoBlad)
+                if (plikListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Blad)
                     WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException("Problem z wydrukiem listu dla paczki: " + list.NumerListu, plikListu));
                 else
                     wydrukiService.Wydrukuj(plikListu.Plik, _ustawieniaWydruku.WysylajListPrzewozowyDoDrukarki, _ustawieniaWydruku.NazwaDrukarkiListuPrzewozowego);

@@ -120,7 +120,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
                 // not marked as correctable.
                 var showError = true;
 
-                if (stan.Status == StatusPrzygotowaniaListu.PodstawoweDaneWyslane)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // Accepted with warnings: the warnings are shown but the order still counts as
                     // saved.
@@ -152,7 +152,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
 
             // Always true once the loop exits, since only acceptance ends it; history and printing
             // happen after a successful send.
-            if (stan.Status == StatusPrzygotowaniaListu.PodstawoweDaneWyslane)
+            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 ZapiszListWBazie(list, stan);
                 // The label is always fetched; the waybill uses the same path with its own format
@@ -176,7 +176,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
         {
             var wydruki = WydrukiServiceFactory.GetDlaPP2(AdminPrefs.Instance);
             var pdf = _client.PobierzWydruk(numerListu, format);
-            if (pdf.Status == StatusPobraniaEtykiety.Problem)
+            if (pdf.Status == StatusPobraniaEtykiety.Blad)
             {
                 WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException("Problem z wydrukiem etykiety dla paczki: " + numerListu, pdf));
                 return;

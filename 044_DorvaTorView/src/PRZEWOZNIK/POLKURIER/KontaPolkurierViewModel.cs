@@ -36,7 +36,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER {
          this._messageService = messageService ?? throw new ArgumentNullException("messageService");
          // Loaded once per view model; Konta below is a copy of the list, so edits reach
          // Ustawienia only when PrzedZapisem copies it back.
-         this.Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.KontaPolkurier);
+         this.Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.PolkurierKonta);
          this.Konta = this.Ustawienia.Konta.ToObservableCollection();
          // With no accounts nothing is selected, so CzyWybraneKonto stays false and the right-hand
          // panel starts disabled.
@@ -291,7 +291,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER {
       /// </summary>
       public override bool PrzedZapisem() {
          Ustawienia.Konta = Konta.ToList();
-         _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.KontaPolkurier, Ustawienia.SerializeObjectToString());
+         _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PolkurierKonta, Ustawienia.SerializeObjectToString());
          return true;
       }
    }

@@ -73,7 +73,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 			_mapowaniaRodzajuPaczek = mapowaniaRodzajuPaczek ?? throw new ArgumentNullException(nameof(mapowaniaRodzajuPaczek));
 			_bazaUstawien = bazaUstawien ?? throw new ArgumentNullException(nameof(bazaUstawien));
 			_bazaUstawienPlikowych = bazaUstawienPlikowych ?? throw new ArgumentNullException(nameof(bazaUstawienPlikowych));
-			_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.POD_POLKURIER);
+			_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PolkurierKonta);
 			_ustawieniaWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuPolkurier>(UstawieniaWydrukuPolkurier.NAZWA_PLIKU);
 			WyswietloneListy = new ObservableCollection<WyswietlanyListPolkurier>();
 			Filtry = filtry ?? throw new ArgumentNullException(nameof(filtry));
@@ -85,7 +85,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 			if (WybraneKonto != null && CanWybranoKontoExecute())
 				WybranoKontoExecute();
 
-			FiltrPobierania = new ObservableCollection<string> { WSZYSTKIE, BEZ_MANIFESTU };
+			FiltrPobierania = new ObservableCollection<string> { Wszystkie, BezManifestu };
 			PrzypiszWszystkieFiltryDat();
 			// This applies the date filter saved in the application filters, so the range of
 			// DataOd and DataDo matches the last choice.
@@ -102,12 +102,12 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 				// builds a new RelayCommand, so CanExecute is evaluated against the new state.
 				if (Equals(_wyswietloneListy, value)) return;
 				_wyswietloneListy = value;
-				OnPropertyChange(nameof(WybranoKonto));
-				OnPropertyChange(nameof(PobierzListy));
-				OnPropertyChange(nameof(DrukujEtykietyZbiorczo));
-				OnPropertyChange(nameof(UsunWybrany));
-				OnPropertyChange(nameof(GenerujDokumentPrzekazaniaPaczek));
-				OnPropertyChange(nameof(WyswietloneListy));
+				OnPropertyChanged(nameof(WybranoKonto));
+				OnPropertyChanged(nameof(PobierzListy));
+				OnPropertyChanged(nameof(DrukujEtykietyZbiorczo));
+				OnPropertyChanged(nameof(UsunWybrany));
+				OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+				OnPropertyChanged(nameof(WyswietloneListy));
 			}
 		}
 		public WyswietlanyListPolkurier WybranyList
@@ -117,9 +117,9 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 			{
 				if (Equals(_wybranyList, value)) return;
 				_wybranyList = value;
-				OnPropertyChange(nameof(WydrukWybranego));
-				OnPropertyChange(nameof(UsunWybrany));
-				OnPropertyChange(nameof(WybranyList));
+				OnPropertyChanged(nameof(WydrukWybranego));
+				OnPropertyChanged(nameof(UsunWybrany));
+				OnPropertyChanged(nameof(WybranyList));
 			}
 		}
 		public ObservableCollection<KontoPolkurier> DostepneKonta
@@ -129,8 +129,8 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 			{
 				if (Equals(_dostepneKonta, value)) return;
 				_dostepneKonta = value;
-				OnPropertyChange(nameof(OtowrzUstawieniaDostepu));
-				OnPropertyChange(nameof(DostepneKonta));
+				OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+				OnPropertyChanged(nameof(DostepneKonta));
 			}
 		}
 		public KontoPolkurier WybraneKonto
@@ -140,15 +140,15 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 			{
 				if (Equals(_wybraneKonto, value)) return;
 				_wybraneKonto = value;
-				OnPropertyChange(nameof(WybranoKonto));
-				OnPropertyChange(nameof(OtowrzUstawieniaDostepu));
-				OnPropertyChange(nameof(PobierzListy));
-				OnPropertyChange(nameof(WydrukWybranego));
-				OnPropertyChange(nameof(DrukujEtykietyZbiorczo));
-				OnPropertyChange(nameof(UsunWybrany));
-				OnPropertyChange(nameof(DodajListReczny));
-				OnPropertyChange(nameof(GenerujDokumentPrzekazaniaPaczek));
-				OnPropertyChange(nameof(WybraneKonto));
+				OnPropertyChanged(nameof(WybranoKonto));
+				OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+				OnPropertyChanged(nameof(PobierzListy));
+				OnPropertyChanged(nameof(WydrukWybranego));
+				OnPropertyChanged(nameof(DrukujEtykietyZbiorczo));
+				OnPropertyChanged(nameof(UsunWybrany));
+				OnPropertyChanged(nameof(DodajListReczny));
+				OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+				OnPropertyChanged(nameof(WybraneKonto));
 			}
 		}
 
@@ -163,7 +163,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 		public ICommand OtworzUstawieniaWydruku => new RelayCommand(OtworzUstawieniaWydrukuExecute, () => true);
 		private void OtworzUstawieniaWydrukuExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.POLKURIER_USTAWIENIA_WYDRUKU);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PolkurierUstawieniaWydruku);
 			UstawieniaWydrukuPolkurierViewModel drukViewModel = new UstawieniaWydrukuPolkurierViewModel(_bazaUstawienPlikowych);
 			WindowService.ShowWindow(drukViewModel, "Wydruki");
 			// Print settings are read from the file again after the settings window returns, so
@@ -174,12 +174,12 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 		public ICommand OtowrzUstawieniaDostepu => new RelayCommand(OtowrzUstawieniaDostepuExecute, () => true);
 		private void OtowrzUstawieniaDostepuExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.POLKURIER_USTAWIENIA_KONTA);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PolkurierUstawieniaKonta);
 			KontaPolkurierViewModel kontaPolkurierViewModel = new KontaPolkurierViewModel(_bazaUstawien, MessageService);
 			WindowService.ShowWindow(kontaPolkurierViewModel, "Konta");
 			// Accounts are reloaded from the current profile after the accounts window, so
 			// additions, removals and edits made there show up in the list.
-			_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPolkurier>( ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.POD_POLKURIER);
+			_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPolkurier>( ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PolkurierKonta);
 			DostepneKonta = _konta.Konta.ToObservableCollection();
 
 			if (WybraneKonto != null)
@@ -198,7 +198,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 			WyswietloneListy.Clear();
 			// Both flags come from the same filter value, so at most one of them is true.
 			// WSZYSTKIE makes both false and no status filtering is asked for.
-			List<WyswietlanyListPolkurier> pobraneListy = _historia.GetListyPolkurier(Filtry.PolkurierWybranyFiltrPobierania == BEZ_NUMERU_LISTU, Filtry.PolkurierWybranyFiltrPobierania == BEZ_MANIFESTU, DataOd, DataDo, WybraneKonto.Id);
+			List<WyswietlanyListPolkurier> pobraneListy = _historia.GetListyPolkurier(Filtry.PolkurierWybranyFiltrPobierania == BezNumeruListu, Filtry.PolkurierWybranyFiltrPobierania == BezManifestu, DataOd, DataDo, WybraneKonto.Id);
 			WyswietloneListy.AddRange(pobraneListy);
 		}
 
@@ -238,7 +238,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 			PolkurierApiService polkurierApiService = new PolkurierApiService(WybraneKonto);
 			ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPliku odp = polkurierApiService.PobierzWydruk(list.NumerZamowienia);
 			// Only a missing file stops the print. Any other status goes on to print odp.Plik.
-			if (odp.Status == StatusPobraniaEtykiety.BRAK_PLIKU)
+			if (odp.Status == StatusPobraniaEtykiety.Blad)
 			{
 				WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException("Problem z wydrukiem etykiety dla paczki: " + list.NumerListu, odp));
 				return;
@@ -251,7 +251,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 		private bool CanUsunWybranyExecute() => WybraneKonto != null && WybranyList != null;
 		private void UsunWybranyExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.POLKURIER_USUNIECIE_LISTU);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PolkurierUsuwanieListu);
 			if (MessageService.ShowQuestion("Czy na pewno usunąć zaznaczony list?") != MessageBoxResult.Yes)
 				return;
 
@@ -277,10 +277,10 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
 		private bool CanDodajListRecznyExecute() => WybraneKonto != null;
 		private void DodajListRecznyExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.POLKURIER_DODANIE_LISTU);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PolkurierDodanieRecznego);
 			ListPolkurier list = new ListPolkurier();
 			list.ZapiszDaneRecznego(WybraneKonto);
-			list.MetodaEksportu = MetodaEksportuEnum.RECZNIE;
+			list.MetodaEksportu = MetodaEksportuEnum.Reczny;
 			// The sender is cloned so that edits to the new shipment do not change the account's
 			// stored sender.
 			list.Nadawca = WybraneKonto.Nadawca.KlonujSerializujac();

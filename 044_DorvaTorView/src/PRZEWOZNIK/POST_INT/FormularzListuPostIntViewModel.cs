@@ -50,8 +50,8 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
                 _wyswietlonyList = value;
                 // WyszukajOdbiorce is announced together with the list, so bindings fetch a fresh
                 // command whenever the displayed list is replaced.
-                NotifyPropertyChanged(nameof(WyszukajOdbiorce));
-                NotifyPropertyChanged(nameof(WyswietlonyList));
+                OnPropertyChanged(nameof(WyszukajOdbiorce));
+                OnPropertyChanged(nameof(WyswietlonyList));
             }
         }
 
@@ -62,7 +62,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
             {
                 if (object.Equals(_wyswietloneTowary, value)) return;
                 _wyswietloneTowary = value;
-                NotifyPropertyChanged("WyswietloneTowary");
+                OnPropertyChanged("WyswietloneTowary");
             }
         }
         public PozycjaPostInt WybranyTowar
@@ -72,7 +72,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
             {
                 if (object.Equals(_wybranyTowar, value)) return;
                 _wybranyTowar = value;
-                NotifyPropertyChanged("WybranyTowar");
+                OnPropertyChanged("WybranyTowar");
             }
         }
 
@@ -83,7 +83,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
             {
                 if (object.Equals(_dostepneTypyOdbiorcy, value)) return;
                 _dostepneTypyOdbiorcy = value;
-                NotifyPropertyChanged("DostepneTypyOdbiorcy");
+                OnPropertyChanged("DostepneTypyOdbiorcy");
             }
         }
 
@@ -94,7 +94,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
             {
                 if (object.Equals(_dostepneTypyDostawy, value)) return;
                 _dostepneTypyDostawy = value;
-                NotifyPropertyChanged("DostepneTypyDostawy");
+                OnPropertyChanged("DostepneTypyDostawy");
             }
         }
 
@@ -105,7 +105,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
             {
                 if (object.Equals(_dostepneTypyZwrotu, value)) return;
                 _dostepneTypyZwrotu = value;
-                NotifyPropertyChanged("DostepneTypyZwrotu");
+                OnPropertyChanged("DostepneTypyZwrotu");
             }
         }
 
@@ -116,7 +116,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
             {
                 if (object.Equals(_dostepneRodzajeDoreczenia, value)) return;
                 _dostepneRodzajeDoreczenia = value;
-                NotifyPropertyChanged("DostepneRodzajeDoreczenia");
+                OnPropertyChanged("DostepneRodzajeDoreczenia");
             }
         }
 

@@ -10,7 +10,6 @@ using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.COMON.MODELE;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
@@ -110,7 +109,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
 
             // The accounts come from the current profile's settings, while the print settings come
             // from a local XML file. Both are loaded again after their settings windows close.
-            this._ustawienia = this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPostInt>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PostInt);
+            this._ustawienia = this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPostInt>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PostIntKonta);
             this._ustWydruku = this._bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuPostInt>("post_int_ustawienia_wydruku.xml");
 
             this.DostepneKonta = this._ustawienia.Konta.ToObservableCollection();
@@ -125,8 +124,8 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
 
             this.FiltrPobierania = new ObservableCollection<String>()
             {
-                WSZYSTKIE,
-                BEZ_MANIFESTU
+                Wszystkie,
+                BezManifestu
             };
 
             this.PrzypiszWszystkieFiltryDat();
@@ -154,7 +153,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
 
                 this._czySrodowiskoTestowe = value;
 
-                this.RaisePropertyChanged(nameof(this.CzySrodowiskoTestowe));
+                this.OnPropertyChanged(nameof(this.CzySrodowiskoTestowe));
             }
         }
 
@@ -175,11 +174,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
 
                 // These commands read WyswietloneListy, so their state is raised again whenever
                 // the collection is replaced.
-                this.RaisePropertyChanged(nameof(this.WydrukZaznaczonych));
-                this.RaisePropertyChanged(nameof(this.UsunWybrany));
-                this.RaisePropertyChanged(nameof(this.PrzygotujManifest));
+                this.OnPropertyChanged(nameof(this.WydrukZaznaczonych));
+                this.OnPropertyChanged(nameof(this.UsunWybrany));
+                this.OnPropertyChanged(nameof(this.PrzygotujManifest));
 
-                this.RaisePropertyChanged(nameof(this.WyswietloneListy));
+                this.OnPropertyChanged(nameof(this.WyswietloneListy));
             }
         }
         public WyswietlanyListPostInt WybranyList
@@ -200,14 +199,14 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
                 // Every command whose CanExecute looks at the selected row is raised here. A
                 // command added later that depends on WybranyList must also be listed here, or its
                 // enabled state will be out of date.
-                this.RaisePropertyChanged(nameof(this.WydrukWybranego));
-                this.RaisePropertyChanged(nameof(this.WydrukWybranegoFormat));
-                this.RaisePropertyChanged(nameof(this.UsunWybrany));
-                this.RaisePropertyChanged(nameof(this.PobierzWydrukDispatch));
-                this.RaisePropertyChanged(nameof(this.PrzygotujRegister));
-                this.RaisePropertyChanged(nameof(this.PobierzWydrukRegister));
+                this.OnPropertyChanged(nameof(this.WydrukWybranego));
+                this.OnPropertyChanged(nameof(this.WydrukWybranegoFormat));
+                this.OnPropertyChanged(nameof(this.UsunWybrany));
+                this.OnPropertyChanged(nameof(this.PobierzWydrukDispatch));
+                this.OnPropertyChanged(nameof(this.PrzygotujRegister));
+                this.OnPropertyChanged(nameof(this.PobierzWydrukRegister));
 
-                this.RaisePropertyChanged(nameof(this.WybranyList));
+                this.OnPropertyChanged(nameof(this.WybranyList));
             }
         }
 
@@ -226,7 +225,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
 
                 this._dostepneKonta = value;
 
-                this.RaisePropertyChanged(nameof(this.DostepneKonta));
+                this.OnPropertyChanged(nameof(this.DostepneKonta));
             }
         }
         public KontoPostInt WybraneKonto
@@ -246,12 +245,12 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
 
                 // Each of these commands can only run with an account selected, so their state is
                 // refreshed when the account changes.
-                this.RaisePropertyChanged(nameof(this.WybranoKonto));
-                this.RaisePropertyChanged(nameof(this.PobierzListy));
-                this.RaisePropertyChanged(nameof(this.PrzygotujRegister));
-                this.RaisePropertyChanged(nameof(this.DodajListReczny));
+                this.OnPropertyChanged(nameof(this.WybranoKonto));
+                this.OnPropertyChanged(nameof(this.PobierzListy));
+                this.OnPropertyChanged(nameof(this.PrzygotujRegister));
+                this.OnPropertyChanged(nameof(this.DodajListReczny));
 
-                this.RaisePropertyChanged(nameof(this.WybraneKonto));
+                this.OnPropertyChanged(nameof(this.WybraneKonto));
             }
         }
         public ICommand WybranoKonto
@@ -299,7 +298,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
         }
         private void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.UstawieniaWydrukuPostInt);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PostIntUstawieniaWydruku);
             var okno = new UstawieniaWydrukuPostIntViewModel(this._bazaUstawienPlikowych);
             this._windowService.ShowWindow(okno, "Ust. wydruku");
             // The print settings are read from the file again after the window closes, so changes
@@ -316,13 +315,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
         }
         private void OtworzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.UstawieniaWydrukuPostInt);
-            var okno = new KontaPostIntViewModel(this._bazaUstawien, this._messageService, ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PostInt);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PostIntUstawieniaWydruku);
+            var okno = new KontaPostIntViewModel(this._bazaUstawien, this._messageService, ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PostIntKonta);
             this._windowService.ShowWindow(okno, "Konta");
 
             // The account list is rebuilt after editing. WybraneKonto and the API client stay as
             // they were until the user selects an account again.
-            this._ustawienia = this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPostInt>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PostInt);
+            this._ustawienia = this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPostInt>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PostIntKonta);
             this.DostepneKonta = this._ustawienia.Konta.ToObservableCollection();
         }
         public ICommand PobierzListy
@@ -337,7 +336,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
             this.WyswietloneListy = new ObservableCollection<WyswietlanyListPostInt>();
 
             List<WyswietlanyListPostInt> pobrane = this._historia.GetListyPostInt(
-                this.Filtry.PostIntWybranyFiltrPobierania == BEZ_MANIFESTU,
+                this.Filtry.PostIntWybranyFiltrPobierania == BezManifestu,
                 this.DataOd,
                 this.DataDo,
                 this.WybraneKonto.Id,
@@ -417,7 +416,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
         }
         private void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.UsuwaniePoszczegolnychListow);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PostIntUsuniecieListu);
 
             if (this._messageService.ShowQuestion("Czy chcesz usunąć list " + this.WybranyList.NumerListu + "?", "Usuwanie") != MessageBoxResult.Yes)
             {
@@ -627,7 +626,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
         }
         private void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.EksportReczny);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PostIntDodanieRecznego);
             var metody = ModelSTD.COMON.MetodyEksportu.Instance.GetMetodyInterfejsu(ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.POSTINT);
 
             var wybierarka = new WybierzMetodeEksportu(this.WindowService);

@@ -8,7 +8,7 @@ using DorvaTor.Model.PRZEWOZNIK.POST_INT;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMON.INTERFEJSY;
+using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
@@ -119,7 +119,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
             while (!ok)
             {
                 response = _client.ZapiszList(list);
-                if (response.Status == StatusPrzygotowaniaListu.Ok)
+                if (response.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     ok = true;
                 }
@@ -148,7 +148,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
 
             // Always true once the loop ends, because the loop exits on success and every failure
             // path returns early.
-            if (response.Status == StatusPrzygotowaniaListu.Ok)
+            if (response.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 //Dodaj list do bazy historii
                 list.SetNadanie(response.NumerListu, System.DateTime.Now);
@@ -165,7 +165,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
                 foreach (var format in _ustawieniaWydruku.FormatyEtykiet)
                 {
                     var responseLabel = _client.PobierzEtykiete(list.NumerPaczkiKlienta, format);
-                    if (responseLabel.Status == StatusPobraniaEtykiety.Ok)
+                    if (responseLabel.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         // Only labels that came back are kept for printing, so a failed format is
                         // shown to the user and skipped without stopping the rest.

@@ -30,15 +30,15 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
         }
 
         private DorvaTor.Model.PRZEWOZNIK.POST_INT.UstawieniaWydrukuPostInt ustawienia;
-        public DorvaTor.Model.PRZEWOZNIK.POST_INT.UstawieniaWydrukuPostInt Ustawienia { get { return ustawienia; } set { SetProperty(ref ustawienia, value, nameof(Ustawienia)); } }
+        public DorvaTor.Model.PRZEWOZNIK.POST_INT.UstawieniaWydrukuPostInt Ustawienia { get { return ustawienia; } set { ustawienia = value; OnPropertyChanged(nameof(Ustawienia)); } }
 
         private ObservableCollection<string> zainstalowaneDrukarki;
-        public ObservableCollection<string> ZainstalowaneDrukarki { get { return zainstalowaneDrukarki; } set { SetProperty(ref zainstalowaneDrukarki, value, nameof(ZainstalowaneDrukarki)); } }
+        public ObservableCollection<string> ZainstalowaneDrukarki { get { return zainstalowaneDrukarki; } set { zainstalowaneDrukarki = value; OnPropertyChanged(nameof(ZainstalowaneDrukarki)); } }
         private ObservableCollection<FormatWydrukuPostInt> dostepneFormatyWydruku;
-        public ObservableCollection<FormatWydrukuPostInt> DostepneFormatyEtykiet { get { return dostepneFormatyWydruku; } set { SetProperty(ref dostepneFormatyWydruku, value, nameof(DostepneFormatyEtykiet)); } }
+        public ObservableCollection<FormatWydrukuPostInt> DostepneFormatyEtykiet { get { return dostepneFormatyWydruku; } set { dostepneFormatyWydruku = value; OnPropertyChanged(nameof(DostepneFormatyEtykiet)); } }
 
         private ObservableCollection<FormatWydrukuDispatchPostInt> dostepneFormatyDispatch;
-        public ObservableCollection<FormatWydrukuDispatchPostInt> DostepneFormatyDispatch { get { return dostepneFormatyDispatch; } set { SetProperty(ref dostepneFormatyDispatch, value, nameof(DostepneFormatyDispatch)); } }
+        public ObservableCollection<FormatWydrukuDispatchPostInt> DostepneFormatyDispatch { get { return dostepneFormatyDispatch; } set { dostepneFormatyDispatch = value; OnPropertyChanged(nameof(DostepneFormatyDispatch)); } }
 
         public override bool PrzedZapisem()
         {

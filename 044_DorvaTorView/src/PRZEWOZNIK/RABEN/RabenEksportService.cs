@@ -1,5 +1,4 @@
 using DorvaTor.External.Raben.Raben;
-using DorvaTor.Model.COMMON.BLEDY.Wyszukiwanie;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
@@ -153,7 +152,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
 
                 bool czyPytacOPersforceNadania = true;
                 #region Komunikaty zwracane
-                if (stanZapisu.Status == StatusPrzygotowaniaListu.Wyslany)
+                if (stanZapisu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     if (stanZapisu.Bledy.Any())
                     {
@@ -192,7 +191,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
             #endregion
 
             #region Zapisywanie bazodanowe
-            if (stanZapisu.Status == StatusPrzygotowaniaListu.Wyslany)
+            if (stanZapisu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // History is written before printing. The shipment stays recorded even if
                 // downloading or printing the documents fails.
@@ -201,10 +200,10 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
                 #region Wydruk etykiety
                 if (_ustawieniaWydruku.DrukujEtykiete)
                 {
-                    StanOdpowiedziPobraniaPliku odpEtykieta = _client.PobierzWydruk(list.NumerListu, FormatEtykietyRaben.PDF);
+                    StanOdpowiedziPobraniaPliku odpEtykieta = _client.PobierzWydruk(list.NumerListu, FormatEtykietyRaben.Etykieta);
                     // A failed download is only reported. The method still returns true, because
                     // the order was already sent and saved.
-                    if (odpEtykieta.Status == StatusPobraniaEtykiety.Bled)
+                    if (odpEtykieta.Status == StatusPobraniaEtykiety.Blad)
                     {
                         WyswietlenieBleduService.Wyswietl(new DorvaTor.ModelSTD.WYJATKI.KomunikatZOpisemException("Problem z wydrukiem etykiety dla paczki: "
                             + list.NumerListu, odpEtykieta));
@@ -226,7 +225,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
                     // The waybill is downloaded in the format from print settings. The label above
                     // is always requested as PDF.
                     StanOdpowiedziPobraniaPliku odpEtykieta = _client.PobierzWydruk(list.NumerListu, _ustawieniaWydruku.FormatListu);
-                    if (odpEtykieta.Status == StatusPobraniaEtykiety.Bled)
+                    if (odpEtykieta.Status == StatusPobraniaEtykiety.Blad)
                     {
                         WyswietlenieBleduService.Wyswietl(new DorvaTor.ModelSTD.WYJATKI.KomunikatZOpisemException("Problem z wydrukiem listu przewozowego dla paczki: "
                             + list.NumerListu, odpEtykieta));

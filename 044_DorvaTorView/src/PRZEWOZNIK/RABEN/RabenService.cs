@@ -1,7 +1,7 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.RABEN;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
@@ -70,7 +70,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
             if (!string.IsNullOrWhiteSpace(numerListu))
             {
                 list.SetNadanie(numerListu, DateTime.Now);
-                list.MetodaEksportu = MetodaEksportuEnum.WEBSERVICE;
+                list.MetodaEksportu = MetodaEksportuEnum.Raben;
                 list.ID = historia.DodajList(list);
                 czyZapisano = true;
                 if (ustawienia.DrukujEtykietePoEksporcie)
@@ -79,7 +79,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
                     numery.Add(list.NumerListu);
                     foreach (byte bajt in PobierzWydruk(numery, wybraneKonto.Login, wybraneKonto.Haslo))
                     {
-                        Drukowanie.WydrukujEtykiete((byte[])null, string.Empty, ustawienia.WysylajEtykieteNaDrukarke, ustawienia.DrukarkaEtykiet,
+                        Drukowanie.WydrukujEtykietePdf((byte[])null, string.Empty, ustawienia.WysylajEtykieteNaDrukarke, ustawienia.DrukarkaEtykiet,
                             AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }
                 }

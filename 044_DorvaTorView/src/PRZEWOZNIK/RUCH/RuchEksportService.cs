@@ -68,7 +68,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
             list.ZapiszDaneZrodla(doEksportu.GetDaneObiektuEksportowalnego(), _konto);
 
             bool sukces;
-            if (metoda == MetodaEksportuEnum.ZnajdzPlanujNadajList)
+            if (metoda == MetodaEksportuEnum.PaczkaWRuch)
             {
                 var listPWR = list;
                 sukces = ZapiszList(listPWR, historia, edycjaPrzedEksportem, ustWydruku);
@@ -77,7 +77,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                     var slownikDocelowy = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
                     doEksportu.SetNadanie(listPWR.GetRekordHistorii(slownikDocelowy));
                 }
-            }else if (metoda == MetodaEksportuEnum.ImportAllegroLabel)
+            }else if (metoda == MetodaEksportuEnum.PaczkaWRuchAllegro)
             {
                 // For the Allegro import the list must be a ListPWRAllegro, so that the overload
                 // that accepts a pending label is used.
@@ -135,7 +135,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
             while (!czyPominieto)
             {
                 stanPrzygotowania = _apiRuch.PrzygotujList(list);
-                if (stanPrzygotowania.Status == StatusPrzygotowaniaListu.OK)
+                if (stanPrzygotowania.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // Ends the loop after one success, so the list is added to the history only
                     // once.
@@ -152,7 +152,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                     var stanPoberaniaEtykiety = _apiRuch.PobierzWydrukZOczekiwaniem(list.NumerListu);
                     // A failed label download is shown to the user but still leaves the result as
                     // success, because the list is already sent and saved in the history.
-                    if (stanPoberaniaEtykiety.Status == StatusPobraniaEtykiety.OK)
+                    if (stanPoberaniaEtykiety.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         _zapisywarka.ZapiszEtykiete(list.ID, stanPoberaniaEtykiety.Plik);
 
@@ -219,7 +219,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                 stanPrzygotowania = _apiRuch.PrzygotujList(list);
                 // OKOczekiwanie also counts as success: the list is saved, but its label is not
                 // ready yet.
-                if (stanPrzygotowania.Status == StatusPrzygotowaniaListu.OK || stanPrzygotowania.Status == StatusPrzygotowaniaListu.OKOczekiwanie)
+                if (stanPrzygotowania.Status == StatusPrzygotowaniaListu.PrzygotowanoList || stanPrzygotowania.Status == StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
                 {
                     czyPominieto = true;
                     sukces = true;
@@ -232,7 +232,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                     _zapisywarka.ZapiszEtykiete(list.ID, stanPrzygotowania.Plik);
 
                     // D R U K O W A N I E
-                    if (ustWydruku.DrukujEtykietePrzyEksporcie && stanPrzygotowania.Status == StatusPrzygotowaniaListu.OK)
+                    if (ustWydruku.DrukujEtykietePrzyEksporcie && stanPrzygotowania.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                     {
                         Drukowanie.WydrukujEtykietePdf(stanPrzygotowania.Plik.Zawartosc, list.NumerListu,
                             ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
@@ -242,7 +242,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                     }
                     // With a pending label, printing goes through WydrukPwrService instead of
                     // printing the returned file directly.
-                    if (ustWydruku.DrukujEtykietePrzyEksporcie && stanPrzygotowania.Status == StatusPrzygotowaniaListu.OKOczekiwanie)
+                    if (ustWydruku.DrukujEtykietePrzyEksporcie && stanPrzygotowania.Status == StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
                     {
                         WydrukPwrService.DrukujEtykiety(new List<ListPWR> { list }, _konto, ustWydruku);
                     }

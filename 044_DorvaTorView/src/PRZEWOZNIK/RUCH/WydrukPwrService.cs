@@ -6,7 +6,7 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
 using DorvaTor.Model.WYDRUKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,8 +35,8 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
             {
                 var response = serwis.PobierzWydruk(list.NumerListu);
 
-                if (response.Status == StatusPobraniaEtykiety.Pobrana)
-                    Drukowanie.WydrukujEtykiete(response.Plik.Zawartosc, list.NumerListu,
+                if (response.Status == StatusPobraniaEtykiety.Pobrano)
+                    Drukowanie.WydrukujEtykietePdf(response.Plik.Zawartosc, list.NumerListu,
                     ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
                     AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
                     AdminPrefs.Instance.ProgramDoWydruku);
@@ -59,8 +59,8 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
             var listyZbiorczo = listyPWR.Select(x => x.NumerListu).ToList();
             var pobranie = new RuchApiService(konto) .PobierzWydrukZbiorczy(listyZbiorczo);
 
-            if (pobranie.Status == StatusPobraniaEtykiety.Pobrana)
-                Drukowanie.WydrukujEtykiete(pobranie.Plik.Zawartosc, "pwr_zbiorczo", ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
+            if (pobranie.Status == StatusPobraniaEtykiety.Pobrano)
+                Drukowanie.WydrukujEtykietePdf(pobranie.Plik.Zawartosc, "pwr_zbiorczo", ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
                     AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             else
             {
@@ -98,7 +98,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                         // Each parcel is closed in memory and in history with the protocol code,
                         // then its carrier status is copied to both as well.
                         list.SetZamkniecie(wiersz.ProtocolCode, czasOdpowiedzi);
-                        historia.SetStatusZamkniecia(list.ID, StatusAplikacji.Zamkniety.ToString(), czasOdpowiedzi, wiersz.ProtocolCode);
+                        historia.SetStatusZamkniecia(list.ID, StatusAplikacji.Zakonczony.ToString(), czasOdpowiedzi, wiersz.ProtocolCode);
                         list.Status = new RekordStatusu(wiersz.DATA_MOD, wiersz.PackCodeRUCH, "", wiersz.status_opis, wiersz.status, false);
                         historia.SetStatus(list.ID, wiersz.status, wiersz.DATA_MOD, wiersz.status_opis, false);
                     }

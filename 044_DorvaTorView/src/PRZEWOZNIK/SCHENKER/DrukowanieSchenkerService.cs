@@ -53,27 +53,27 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER
         /// </summary>
         public void DrukujDoListu(int idListu, string numerListu, TypProduktuSchenker typProduktu)
         {
-            FormatWydrukuSchenker format = FormatWydrukuSchenker.Etykiety;
-            if (typProduktu == TypProduktuSchenker.PackageFood || typProduktu == TypProduktuSchenker.Business)
+            FormatWydrukuSchenker format = FormatWydrukuSchenker.Etykieta;
+            if (typProduktu == TypProduktuSchenker.Parcel || typProduktu == TypProduktuSchenker.PremiumParcel)
                 format = _ustWydruku.PrzesylkiPaczkowe;
-            else if (typProduktu == TypProduktuSchenker.ExpressSystem || typProduktu == TypProduktuSchenker.EuroNetSystem)
+            else if (typProduktu == TypProduktuSchenker.SYSTEM || typProduktu == TypProduktuSchenker.PREMIUMSYSTEM)
                 format = _ustWydruku.PrzesylkiSystemowe;
             else
                 throw new InvalidOperationException($"Brak ustawień wydruku Schenker dla typu produktu: {typProduktu}");
 
             // Labels and the waybill are fetched independently, so a failure of one still lets the
             // other be stored and printed.
-            if (format == FormatWydrukuSchenker.Etykiety || format == FormatWydrukuSchenker.EtykietyIListPrzewozowy)
+            if (format == FormatWydrukuSchenker.Etykieta || format == FormatWydrukuSchenker.EtykietaList)
             {
                 var stanOdpowiedzi = _client.PobierzEtykiete(numerListu);
                 // An error is shown to the user and nothing is stored; other non-OK statuses are
                 // passed over without a message.
-                if (stanOdpowiedzi.Status == StatusPobraniaEtykiety.Bledny)
+                if (stanOdpowiedzi.Status == StatusPobraniaEtykiety.Blad)
                 {
                     WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException($"Podczas pobierania etykiety do listu '{numerListu}' ({typProduktu}) z API DB Schenker wystąpiły problemy", stanOdpowiedzi));
                 }
 
-                if (stanOdpowiedzi.Status == StatusPobraniaEtykiety.OK)
+                if (stanOdpowiedzi.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     if (ZapisujEtykietyWBazie)
                     {
@@ -88,14 +88,14 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER
             }
 
 
-            if (format == FormatWydrukuSchenker.ListPrzewozowy || format == FormatWydrukuSchenker.EtykietyIListPrzewozowy)
+            if (format == FormatWydrukuSchenker.LP || format == FormatWydrukuSchenker.EtykietaList)
             {
                 var stanOdpowiedzi2 = _client.PobierzListPrzewozowy(numerListu);
-                if (stanOdpowiedzi2.Status == StatusPobraniaEtykiety.Bledny)
+                if (stanOdpowiedzi2.Status == StatusPobraniaEtykiety.Blad)
                 {
                     WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException($"Podczas pobierania listu przewozowego  do listu '{numerListu}' ({typProduktu}) z API DB Schenker wystąpiły problemy", stanOdpowiedzi2));
                 }
-                if (stanOdpowiedzi2.Status == StatusPobraniaEtykiety.OK)
+                if (stanOdpowiedzi2.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     if (ZapisujEtykietyWBazie)
                     {

@@ -7,7 +7,7 @@ using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.SCHENKER;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMON.INTERFEJSY;
+using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
@@ -118,7 +118,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER
             while (zatrzymacPetle == false)
             {
                 stanPrzygListu = _client.ZapiszList(list);
-                if (stanPrzygListu.Status == StatusPrzygotowaniaListu.POBRANY)
+                if (stanPrzygListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     wygenerowanoList = true;
                     zatrzymacPetle = true;
@@ -150,7 +150,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER
             // Status is rechecked here because the loop also ends on a skip, leaving the last
             // failed state in stanPrzygListu. History, messages and the label are handled only for
             // a POBRANY shipment.
-            if (stanPrzygListu.Status == StatusPrzygotowaniaListu.POBRANY)
+            if (stanPrzygListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(stanPrzygListu.NumerListu, DateTime.Now);
                 // DodajList must run before ZapiszKomunikaty and printing so that list.ID holds
@@ -182,7 +182,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER
         {
             if (_zapisaneOpakowania == null)
             {
-                _zapisaneOpakowania = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.OPAKOWANIA_SCHENKER);
+                _zapisaneOpakowania = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania);
             }
             return _zapisaneOpakowania.Opakowania;
         }

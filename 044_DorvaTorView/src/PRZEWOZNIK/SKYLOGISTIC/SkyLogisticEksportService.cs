@@ -65,7 +65,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC
             while (!czyPominieto)
             {
                 stanPrzygotowania = skyLogisticApiService.ZapiszList(list);
-                if (stanPrzygotowania.Status != StatusPrzygotowaniaListu.OK)
+                if (stanPrzygotowania.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     var bledy = Laczenie.ZlaczStringi(stanPrzygotowania.Bledy, Environment.NewLine);
                     var formularz = new FormularzListuSkyLogisticViewModel(list, bledy, true, stanPrzygotowania, windowService, messageService, slownikPaczek, wyszukiwarkaKontrahentow);
@@ -80,11 +80,11 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC
                 }
             }
 
-            if (stanPrzygotowania.Status == StatusPrzygotowaniaListu.OK)
+            if (stanPrzygotowania.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(stanPrzygotowania.NumerListu, DateTime.Now);
                 // The method is set to SkyLogisticRest whatever the caller passed in as metoda.
-                list.MetodaEksportu = MetodaEksportuEnum.SkyLogisticRest;
+                list.MetodaEksportu = MetodaEksportuEnum.SkyLogistic;
                 list.ID = historia.DodajList(list);
                 zapisywarka.ZapiszKomunikaty(list.ID, stanPrzygotowania.GetStanKomunikacji());
                 czyZapisano = true;

@@ -13,7 +13,7 @@ using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL;
 using System;
 using DorvaTor.Model.COMON.ABSTRAKTY;
@@ -85,7 +85,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC
             {
                 stan = service.ZapiszList(list);
 
-                if (stan.Status != StatusPrzygotowaniaListu.Sukces)
+                if (stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     string komunikat = Laczenie.ZlaczStringi(stan.Bledy, Environment.NewLine);
 
@@ -106,7 +106,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC
             }
 
             // udało się wyslac list
-            if (stan.Status == StatusPrzygotowaniaListu.Sukces)
+            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(stan.NumerListu, DateTime.Now);
                 list.MetodaEksportu = MetodaEksportuEnum.Reczny;
@@ -132,7 +132,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC
                     // Printing is optional and is decided separately for every fetched label.
                     if (globalneUstawieniaWydruku.DrukujEtykietePrzyEksporcie == true)
                     {
-                        Drukowanie.WydrukujEtykiete(etykietaPobrana.Plik.Zawartosc, etykietaPobrana.Plik.NumerPaczki,
+                        Drukowanie.WydrukujEtykietePdf(etykietaPobrana.Plik.Zawartosc, etykietaPobrana.Plik.NumerPaczki,
                             globalneUstawieniaWydruku.WysylajEtykieteDoDrukarki, globalneUstawieniaWydruku.NazwaDrukarkiEtykiet,
                             AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }

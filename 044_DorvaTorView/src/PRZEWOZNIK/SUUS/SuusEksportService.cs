@@ -84,7 +84,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS
             while (!czyPominieto)
             {
                 stanPrzygotowania = suusApiService.ZapiszList(list);
-                if (stanPrzygotowania.Status != StatusPrzygotowaniaListu.OK)
+                if (stanPrzygotowania.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // All carrier errors are joined one per line so the form shows them together.
                     var bledy = Laczenie.ZlaczStringi(stanPrzygotowania.Bledy, Environment.NewLine);
@@ -107,11 +107,11 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS
 
             // Reached with a non-OK state only when the user skipped, and then nothing is stored
             // and false is returned.
-            if (stanPrzygotowania.Status == StatusPrzygotowaniaListu.OK)
+            if (stanPrzygotowania.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(stanPrzygotowania.NumerListu, DateTime.Now);
                 // The export method is set to SuusFtpLight here, whatever the list carried before.
-                list.MetodaEksportu = MetodaEksportuEnum.SuusFtpLight;
+                list.MetodaEksportu = MetodaEksportuEnum.Suus;
                 // The history ID is assigned before messages and labels are stored, because both
                 // are keyed by it.
                 list.ID = historia.DodajList(list);
@@ -125,7 +125,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS
                 // A label that fails to download is ignored without a message, and the shipment
                 // still counts as saved.
                 var pobierzEtykiete = suusApiService.PobierzWydruk(list.NumerListu, ustawienia.FormatWydruku);
-                if (pobierzEtykiete.Status == StatusPobraniaEtykiety.OK)
+                if (pobierzEtykiete.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     zapisywarka.ZapiszEtykiete(list.ID, pobierzEtykiete.Plik);
 
@@ -140,7 +140,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS
                 foreach (var daneWydruku in ustawienia.DodatkoweWydruki)
                 {
                     var dodatkowySkan = suusApiService.PobierzWydruk(list.NumerListu, daneWydruku.FormatWydruku);
-                    if (dodatkowySkan.Status == StatusPobraniaEtykiety.OK)
+                    if (dodatkowySkan.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         zapisywarka.ZapiszEtykiete(list.ID, dodatkowySkan.Plik);
 

@@ -4,14 +4,12 @@ using System.Drawing.Imaging;
 
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
-using DorvaTor.Model.DOKUMENTY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK;
 using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK.ENUMS;
-using DorvaTor.Model.SCHOWEK;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.External.SwiatPrzesylek;
@@ -19,7 +17,7 @@ using DorvaTor.External.SwiatPrzesylek.API;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEW;
 using DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL;
 
@@ -119,7 +117,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK
                 if (!czyEdycja) aktualnyStan = ws.ZapiszList(list);
                 else czyEdycja = false;
 
-                if (aktualnyStan.Status != StatusPrzygotowaniaListu.Udane)
+                if (aktualnyStan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // All errors from the service are joined one per line and shown at the top of
                     // the correction form.
@@ -144,7 +142,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK
 
             // A skipped correction reaches here with a failed status, so nothing is recorded or
             // printed and false is returned.
-            if (aktualnyStan.Status == StatusPrzygotowaniaListu.Udane)
+            if (aktualnyStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 // One timestamp is shared by all parcels of this consignment so their history
                 // records carry the same send time.

@@ -1,5 +1,4 @@
 using DorvaTor.Model.PRZEWOZNIK.TBA;
-using DorvaTor.Model.PRZEWOZNIK.TBA.WSDL.DPP.DOKUMENT_DOW_PRZEWOZU;
 using System;
 using System.Collections.Generic;
 

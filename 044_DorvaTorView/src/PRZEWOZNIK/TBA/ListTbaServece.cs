@@ -1,6 +1,5 @@
 using DorvaTor.Model.PRZEWOZNIK.TBA;
 using DorvaTor.Model.PRZEWOZNIK.TBA.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.TBA.WSDL.WYSYLKI;
 using System;
 
 namespace DorvaTor.View.PRZEWOZNIK.TBA

@@ -1,6 +1,5 @@
 using DorvaTor.Model.PRZEWOZNIK.TBA;
 using DorvaTor.Model.PRZEWOZNIK.TBA.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.TBA.WSDL.STATUSY;
 using DorvaTor.ModelSTD.COMON;
 using System.Collections.Generic;
 

@@ -72,7 +72,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA
                 // The shipment gets its number and send time before it is added to history, so the
                 // stored record carries both.
                 przygotowanyList.SetNadanie(numerWygenerowany, DateTime.Now);
-                przygotowanyList.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.API;
+                przygotowanyList.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.TBA;
                 // The ID assigned by history must be set before the history record is built for
                 // the source.
                 przygotowanyList.ID = historia.DodajList(przygotowanyList);
@@ -85,7 +85,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA
                 // failed print does not undo the registration.
                 if (ustawieniaWydruku.DrukujEtykietePoEksporcie)
                 {
-                    Drukowanie.WydrukujEtykiete(
+                    Drukowanie.WydrukujEtykietePdf(
                                                 ListTbaServece.PobierzWydruk(numerWygenerowany, kodDostepu, ustawieniaWydruku.Format),
                                                 numerWygenerowany,
                                                 ustawieniaWydruku.WysylajEtykieteNaDrukarke,

@@ -26,10 +26,10 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
 
             switch (konto.Autoryzacja)
             {
-                case RodzajAutoryzacjiUps.Xml:
+                case RodzajAutoryzacjiUps.WebService:
                     return new UpsApiService(konto);
 
-                case RodzajAutoryzacjiUps.Rest:
+                case RodzajAutoryzacjiUps.TokenRest:
                     return new UpsRestApiService(konto);
 
                 default:

@@ -20,10 +20,10 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
         {
             switch (konto.Autoryzacja)
             {
-                case RodzajAutoryzacjiUps.Xml:
+                case RodzajAutoryzacjiUps.WebService:
                     return new UpsApiTrackService(konto);
 
-                case RodzajAutoryzacjiUps.Rest:
+                case RodzajAutoryzacjiUps.TokenRest:
                     return new UpsRestTrackingApiService(konto);
 
                 default:

@@ -149,7 +149,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
                 // On success the number and send time are set before DodajList, so the history
                 // record already carries them and the returned ID is used to store messages and
                 // labels.
-                if (stanPrzyg.Status == StatusPrzygotowaniaListu.Ok)
+                if (stanPrzyg.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     listUps.SetNadanie(stanPrzyg.NumerListu, DateTime.Now);
                     listUps.MetodaEksportu = metoda;
@@ -189,14 +189,14 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
             } while (!poprawne);
 
 
-            if (stanPrzyg.Status == StatusPrzygotowaniaListu.Ok)
+            if (stanPrzyg.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 //  zapisanie i obsluga etykiet
                 for (int i = 0; i < stanPrzyg.Pliki.Count; i++)
                 {
                     ZwroconaEtykieta etykieta = stanPrzyg.Pliki[i];
                     string numerPaczki = etykieta.NumerPaczki;
-                    if (etykieta.Rodzaj == RodzajPlikuEtykiety.GIF)
+                    if (etykieta.Rodzaj == RodzajPlikuEtykiety.Gif)
                     {
                         var plikEtykiety = new PlikObrazka(etykieta.Zawartosc, ImageFormat.Gif);
                         // The untouched original is saved first, before rotation, cropping or
@@ -218,7 +218,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
                         }
                         // The transformed label overwrites any earlier ups_<parcel>.gif in the
                         // public folder, the same name reprinting uses.
-                        plikEtykiety.Zapisz(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Publiczny), $"ups_{numerPaczki}.gif"));
+                        plikEtykiety.Zapisz(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki), $"ups_{numerPaczki}.gif"));
 
                         if (ustWydruku.DrukujEtykietePrzyEksporcie)
                         {
@@ -228,7 +228,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
                                 AdminPrefs.Instance.SposobZapisuKopiiEtykiety);
                         }
                     }
-                    else if (etykieta.Rodzaj == RodzajPlikuEtykiety.PDF && ustWydruku.DrukujEtykietePrzyEksporcie)
+                    else if (etykieta.Rodzaj == RodzajPlikuEtykiety.Pdf && ustWydruku.DrukujEtykietePrzyEksporcie)
                     {
                         Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, numerPaczki,
                             ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
@@ -257,11 +257,11 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
         public void PobierzPonownieEtykiety(string numerListu, UstawieniaWydrukuUps ustWydruku)
         {
             var wynik = _client.PobierzPonownieEtykiete(numerListu);
-            if (wynik.Status == StatusPobraniaEtykiety.Ok)
+            if (wynik.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (ZwroconaEtykieta plik in wynik.Pliki)
                 {
-                    if (plik.Rodzaj == RodzajPlikuEtykiety.PDF)
+                    if (plik.Rodzaj == RodzajPlikuEtykiety.Pdf)
                     {
                         Drukowanie.WydrukujEtykietePdf(plik.Zawartosc, plik.NumerPaczki,
                             ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
@@ -269,7 +269,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
                             AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
                             AdminPrefs.Instance.ProgramDoWydruku);
                     }
-                    else if (plik.Rodzaj == RodzajPlikuEtykiety.GIF)
+                    else if (plik.Rodzaj == RodzajPlikuEtykiety.Gif)
                     {
                         DrukujEtykieteGifZZachowaniemUstawien(plik, ustWydruku);
                     }
@@ -289,7 +289,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
         public void WydrukujPonownieEtykiety(string numerListu, UstawieniaWydrukuUps ustWydruku)
         {
             StanOdpowiedziPobraniaPlikow wynik = _client.WydrukujPonownieEtykiety(numerListu);
-            if (wynik.Status == StatusPobraniaEtykiety.Ok)
+            if (wynik.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (ZwroconaEtykieta plik in wynik.Pliki)
                 {
@@ -322,7 +322,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
             {
                 plikEtykiety.UstawSkalowanie(ustWydruku.SkalujDoSzerokosci, ustWydruku.SkalujDoWysokosci);
             }
-            plikEtykiety.Zapisz(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Publiczny), $"ups_{plik.NumerPaczki}.gif"));
+            plikEtykiety.Zapisz(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki), $"ups_{plik.NumerPaczki}.gif"));
             Drukowanie.WydrukujEtykieteZObrazka(plikEtykiety, plik.NumerPaczki, 
                 ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
                 AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,

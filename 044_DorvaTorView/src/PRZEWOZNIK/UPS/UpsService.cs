@@ -16,7 +16,7 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.PRZEWOZNIK.UPS.VIEW;
 using DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL;
@@ -108,7 +108,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
             do
             {
                 nadanie = this._client.ZapiszList(listUps);
-                if (nadanie.Status == StatusPrzygotowaniaListu.Ok)
+                if (nadanie.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     // The history ID from DodajList is needed before messages and labels can be
                     // saved, so these steps must stay in this order.
@@ -139,7 +139,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
             }
             while (!stop);
             //---===] S T A R T E G iI  E T Y K E T E P A C Z E K [===---
-            if (nadanie.Status == StatusPrzygotowaniaListu.Ok)
+            if (nadanie.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 for (int i = 0; i < nadanie.Pliki.Count; i++)
                 {
@@ -157,7 +157,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
                         if (ustWydruku.ObrocEtykiete) { gifImage.Obrot(); }
                         if (ustWydruku.PrzytnijEtykiete) { gifImage.Utnij(ustWydruku.PrzytnijDoSzerokosci, ustWydruku.PrzytnijDoWysokosci); }
                         if (ustWydruku.SkalujEtykiete) { gifImage.UstawSkalowanie(ustWydruku.SkalujDoSzerokosci, ustWydruku.SkalujDoWysokosci); }
-                        gifImage.Zapisz(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Temp), "ups_" + trackingnumber + ".gif"));
+                        gifImage.Zapisz(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki), "ups_" + trackingnumber + ".gif"));
 
                         if (ustWydruku.DrukujEtykietePrzyEksporcie)
                         { Drukowanie.WydrukujEtykieteZObrazka(gifImage, trackingnumber,ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety); }
@@ -165,7 +165,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
                     else if (plik.Rodzaj == RodzajPlikuEtykiety.Pdf)
                     {
                         if (ustWydruku.DrukujEtykietePrzyEksporcie)
-                        { Drukowanie.WydrukujEtykiete(plik.Zawartosc, trackingnumber, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku); }
+                        { Drukowanie.WydrukujEtykietePdf(plik.Zawartosc, trackingnumber, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku); }
                     }
                 }
             }
@@ -181,13 +181,13 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
         public void PobierzPonownieEtykiety(string numerListu, UstawieniaWydrukuUps ustWydruku)
         {
             var reponse = this._client.PobierzPonownieEtykiete(numerListu);
-            if (reponse.Status == StatusPobraniaEtykiety.Ok)
+            if (reponse.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (var plik in reponse.Pliki)
                 {
                     if (plik.Rodzaj == RodzajPlikuEtykiety.Pdf)
                     {
-                        Drukowanie.WydrukujEtykiete(plik.Zawartosc, plik.NumerPaczki,ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                        Drukowanie.WydrukujEtykietePdf(plik.Zawartosc, plik.NumerPaczki,ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }
                     else if (plik.Rodzaj == RodzajPlikuEtykiety.Gif)
                     {
@@ -209,7 +209,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
         public void WydrukujPonownieEtykiety(string numerListu, UstawieniaWydrukuUps ustWydruku)
         {
             StanOdpowiedziPobraniaPlikow response = this._client.WydrukujPonownieEtykiety(numerListu);
-            if (response.Status == StatusPobraniaEtykiety.Ok)
+            if (response.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (var plik in response.Pliki)
                 {
@@ -233,7 +233,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
             if (ustWydruku.ObrocEtykiete) { gifImage.Obrot(); }
             if (ustWydruku.PrzytnijEtykiete) { gifImage.Utnij(ustWydruku.PrzytnijDoSzerokosci, ustWydruku.PrzytnijDoWysokosci); }
             if (ustWydruku.SkalujEtykiete) { gifImage.UstawSkalowanie(ustWydruku.SkalujDoSzerokosci, ustWydruku.SkalujDoWysokosci); }
-            gifImage.Zapisz(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Temp), "ups_" + plik.NumerPaczki + ".gif"));
+            gifImage.Zapisz(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki), "ups_" + plik.NumerPaczki + ".gif"));
             Drukowanie.WydrukujEtykieteZObrazka(gifImage, plik.NumerPaczki, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety);
         }
     }

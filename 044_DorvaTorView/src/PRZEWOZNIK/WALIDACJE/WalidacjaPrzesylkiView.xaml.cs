@@ -71,25 +71,25 @@ namespace DorvaTor.View.PRZEWOZNIK.WALIDACJE
         public WyswietlaneMapowanieWalidacjiPrzesylki Wyswietlone
         {
             get => _wyswietlone;
-            set => Set(ref _wyswietlone, value, nameof(OdswiezListy), nameof(Wyswietlone));
+            set { _wyswietlone = value; OnPropertyChanged(nameof(OdswiezListy)); OnPropertyChanged(nameof(Wyswietlone)); }
         }
 
         public ObservableCollection<MetodaEksportu> DostepneMetody
         {
             get => _dostepneMetody;
-            set => Set(ref _dostepneMetody, value, nameof(DostepneMetody));
+            set { _dostepneMetody = value; OnPropertyChanged(nameof(DostepneMetody)); }
         }
 
         public ObservableCollection<RegulaWalidacji> DostepneReguly
         {
             get => _dostepneReguly;
-            set => Set(ref _dostepneReguly, value, nameof(OdswiezListy), nameof(DostepneReguly));
+            set { _dostepneReguly = value; OnPropertyChanged(nameof(OdswiezListy)); OnPropertyChanged(nameof(DostepneReguly)); }
         }
 
         public ObservableCollection<IKontoDostepowe> DostepneKonta
         {
             get => _dostepneKonta;
-            set => Set(ref _dostepneKonta, value, nameof(OdswiezListy), nameof(DostepneKonta));
+            set { _dostepneKonta = value; OnPropertyChanged(nameof(OdswiezListy)); OnPropertyChanged(nameof(DostepneKonta)); }
         }
         #endregion
 

@@ -47,7 +47,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WALIDACJE
             // the same service.
             _kontaService = new KontaPrzewoznikaService(bazaUstawien, MetodyEksportu.Instance);
 
-            UstawieniaWalidacji ustawieniaWalidacji = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWalidacji>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Walidacje);
+            UstawieniaWalidacji ustawieniaWalidacji = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWalidacji>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WalidacjePrzesylek);
             WyswietloneMapowania = Wyswietl(ustawieniaWalidacji.Walidacje);
         }
         #endregion
@@ -93,13 +93,13 @@ namespace DorvaTor.View.PRZEWOZNIK.WALIDACJE
         {
             get => _wyswietloneMapowania;
             // Command names are raised too so bound buttons re-query whether they can run.
-            set => Set(ref _wyswietloneMapowania, value, nameof(Dodaj), nameof(Edytuj), nameof(Usun), nameof(WyswietloneMapowania));
+            set { _wyswietloneMapowania = value; OnPropertyChanged(nameof(Dodaj)); OnPropertyChanged(nameof(Edytuj)); OnPropertyChanged(nameof(Usun)); OnPropertyChanged(nameof(WyswietloneMapowania)); }
         }
 
         public WyswietlaneMapowanieWalidacjiPrzesylki WybraneMapowanie
         {
             get => _wybraneMapowanie;
-            set => Set(ref _wybraneMapowanie, value, nameof(Edytuj), nameof(Usun), nameof(WybraneMapowanie));
+            set { _wybraneMapowanie = value; OnPropertyChanged(nameof(Edytuj)); OnPropertyChanged(nameof(Usun)); OnPropertyChanged(nameof(WybraneMapowanie)); }
         }
         #endregion
 
@@ -168,7 +168,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WALIDACJE
         {
             UstawieniaWalidacji ustawieniaWalidacji = new UstawieniaWalidacji();
             ustawieniaWalidacji.Walidacje = WyswietloneMapowania.Select(x => x.Mapowanie).ToList();
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Walidacje,
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WalidacjePrzesylek,
                 ModelSTD.UTILS.SerializacjaXml.SerializeObjectToString(ustawieniaWalidacji));
             return true;
         }

@@ -8,7 +8,6 @@ using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.ModelSTD.ZAMOWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
 using System;
 using System.Collections.Generic;

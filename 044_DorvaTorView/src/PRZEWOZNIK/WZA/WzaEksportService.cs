@@ -91,7 +91,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 			var list = (ListWza)doEksportu.GetList(metoda, wybraneKonto, _bazaUstawienPlikowych);
 			list.ZapiszDaneZrodla(doEksportu.GetDaneObiektuEksportowalnego(), wybraneKonto);
 			var stan = ZapiszList(list, czyEdycja, doEksportu.CzyDokumentZbiorczy(), wybraneKonto);
-			if (stan?.Status == StatusPrzygotowaniaListu.Gotowy || stan?.Status == StatusPrzygotowaniaListu.UstawionoWAllegro)
+			if (stan?.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
 			{
 				var slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(_historia);
 				list.SetNadanie(stan.NumerListu, DateTime.Now);
@@ -113,7 +113,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 			// stan is still null here, so the form data object built below starts without a state.
 			StanPrzygotowaniaListu stan = null;
 			double szerokosc = 0;
-			var uslugiDostawDlaMetody = list.MetodaEksportu == MetodaEksportuEnum.AllegroDokumenty ? wybraneKonto.DostepneUslugi : AllegroHelpers.GetUmowyDlaMetody(list.MetodaEksportu, wybraneKonto.DostepneUslugi);
+			var uslugiDostawDlaMetody = list.MetodaEksportu == MetodaEksportuEnum.WzaAllegro ? wybraneKonto.DostepneUslugi : AllegroHelpers.GetUmowyDlaMetody(list.MetodaEksportu, wybraneKonto.DostepneUslugi);
 			IWzaApi api = WzaApiFactory.Get(_historiaAllegro.PobierzKonto(wybraneKonto.IdKontaAllegro), _historiaAllegro, wybraneKonto.CzyNoweAPI);
 			var zasilenieFormularza = new ZasilenieFomularzaListu
 			{
@@ -136,7 +136,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 				szerokosc = _windowService.ShowWindowResize(vm, nazwaFormularza, szerokosc);
 				if (vm.CzyPominiety)
 				{
-					return new StanPrzygotowaniaListu { Status = StatusPrzygotowaniaListu.Pominiety };
+					return new StanPrzygotowaniaListu { Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika };
 				}
 			}
 
@@ -152,7 +152,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 			// The service may still be preparing the list: wait once more and recheck. The wait is
 			// the account's time, shortened to SprobujZa when that is positive and smaller, e.g.
 			// account 10 s, SprobujZa 3 s gives a 3000 ms sleep. This blocks the calling thread.
-			if (list.StatusAllegro == StatusListuWza.NowyObiekt)
+			if (list.StatusAllegro == StatusListuWza.Tworzony)
 			{
 				var czasOczekiwania = wybraneKonto.CzasOczekiwania;
 				var sprobujZa = stanWzy.SprobujZa;
@@ -169,19 +169,19 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 
 			// A ready list has an id but no parcel numbers yet; fetching parcel details is what
 			// turns the state into Gotowy with a list number.
-			if (list.StatusAllegro == StatusListuWza.Moze)
+			if (list.StatusAllegro == StatusListuWza.Utworzony)
 			{
 				var stanAllegro = api.PobierzSzczegolyPaczki(list.IdAllegro);
 				stan.ZapiszRequestResponse(stanAllegro.Request, stanAllegro.Response);           	// informacja o zapisie szczegółów odpowiedzi jest przechowywana w stanie  w zależności od etapu !!!
-				if (stanAllegro.Status == StatusListuWAllegroWza.ZakonczonySukcesem)
+				if (stanAllegro.Status == StatusListuWAllegroWza.Utworzony)
 				{
 					list.ZapiszNumeryPaczek(stanAllegro.Paczki);
-					stan.Status = StatusPrzygotowaniaListu.Gotowy;
+					stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
 					stan.NumerListu = list.NumerListu;
 				}
 			}
 
-			bool czyDalejNadawacList = stan.Status == StatusPrzygotowaniaListu.Gotowy;
+			bool czyDalejNadawacList = stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList;
 			var czyPrzerywacPrzetwarzanie = false;
 
 			// Loops until the list is ready, skipped, saved for later or the error is not
@@ -207,15 +207,15 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 					szerokosc = _windowService.ShowWindowResize(vm, nazwaFormularza, szerokosc);
 					if (vm.CzyPominiety)
 					{
-						return new StanPrzygotowaniaListu { Status = StatusPrzygotowaniaListu.Pominiety };
+						return new StanPrzygotowaniaListu { Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika };
 					}
 					czyPrzerywacPrzetwarzanie = false;
 					stan = api.ZapiszListZOczekiwaniem(list, wybraneKonto.CzasOczekiwania, wybraneKonto.LiczbaProb, wybraneKonto.CzyOczyszczacNumerTelefonu);
-					czyDalejNadawacList = stan.Status == StatusPrzygotowaniaListu.Gotowy;
+					czyDalejNadawacList = stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList;
 				}
 				// Errors are shown once in the dialog and then cleared, so the next step reports
 				// only its own messages.
-				if (stan?.Status == StatusPrzygotowaniaListu.UstawionoWAllegro)
+				if (stan?.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
 				{
 					var mozliweKroki = WybierzMozliweKroki(list);
 
@@ -233,7 +233,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 				}
 			}
 			// teraz zapisać i wydrukować
-			if (stan?.Status == StatusPrzygotowaniaListu.Gotowy)  //	z  Allegro przyszła odpowiedź z IdListuAllegro i numerem listu lub paczek>, 
+			if (stan?.Status == StatusPrzygotowaniaListu.PrzygotowanoList)  //	z  Allegro przyszła odpowiedź z IdListuAllegro i numerem listu lub paczek>, 
 			{
 				// A list already written to history (ID > 0), e.g. by ZapiszPrzerwij earlier, is
 				// not added a second time.
@@ -260,7 +260,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 			{
 				case BrakListuCoDalejWza.Anuluj:
 					czyKoniecEksportu = true;
-					stan.Status = StatusPrzygotowaniaListu.Pominiety;
+					stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
 					break;
 
 				case BrakListuCoDalejWza.SprawdzStatus:
@@ -268,9 +268,9 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 					stan.ZapiszRequestResponse(stanListuWAllegro.Request, stanListuWAllegro.Response);           	// informacja o zapisie szczegółów odpowiedzi jest przechowywana w stanie  w zależności od etapu !!!
 					// A Backup status means the service rejected the list: the history record is
 					// removed and the list reset so it can be sent again after editing.
-					if (stanListuWAllegro.Status == StatusListuWza.Backup)
+					if (stanListuWAllegro.Status == StatusListuWza.Blad)
 					{
-						stan.Status = StatusPrzygotowaniaListu.DoPoprawy;
+						stan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
 						stan.Bledy.Add($"API odrzuciło przygotowanie etykiety.");
 						if (stanListuWAllegro.Bledy?.Any() == true)
 						{
@@ -287,9 +287,9 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 						czyKoniecEksportu = false;
 						czyWyswietlicOknoEdycji = true;
 					}
-					else if (stanListuWAllegro.Status == StatusListuWza.Moze)
+					else if (stanListuWAllegro.Status == StatusListuWza.Utworzony)
 					{
-						stan.Status = StatusPrzygotowaniaListu.UstawionoWAllegro;
+						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
 						stan.IdListuOperator = stanListuWAllegro.IdListuAllegro;
 						list.ZaktualizujStan(stanListuWAllegro);
 						if (list.ID > 0)
@@ -298,10 +298,10 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 							_zapisywarka.ZapiszKomunikaty(list.ID, stanListuWAllegro.GetStanKomunikacji());
 						}
 					}
-					else if (stanListuWAllegro.Status == StatusListuWza.NowyObiekt)
+					else if (stanListuWAllegro.Status == StatusListuWza.Tworzony)
 					{
 						stan.Bledy.Add($"List nie został jeszcze przygotowany. Sugerowany czas do ponownej weryfikacji: {stanListuWAllegro.SprobujZa} s");
-						stan.Status = StatusPrzygotowaniaListu.UstawionoWAllegro;
+						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
 					}
 					else
 					{
@@ -322,13 +322,13 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 					if (stanAllegro.Bledy?.Any() == true)
 					{
 						stan.Bledy.AddRange(stanAllegro.Bledy);
-						stan.Status = StatusPrzygotowaniaListu.UstawionoWAllegro;
+						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
 					}
 					else
 					{
 						list.ZapiszNumeryPaczek(stanAllegro.Paczki);
 						stan.NumerListu = list.NumerListu;
-						stan.Status = StatusPrzygotowaniaListu.Gotowy;
+						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
 						// Parcel numbers are written to history here only for an existing record;
 						// a new list is stored later by ZapiszListWBazie after the loop sees
 						// Gotowy.
@@ -344,7 +344,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 				// Saves the list to history without a label, so it can be finished later; the loop
 				// ends with status UstawionoWAllegro, so no label is printed.
 				case BrakListuCoDalejWza.ZapiszPrzerwij:
-					stan.Status = StatusPrzygotowaniaListu.UstawionoWAllegro;
+					stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
 					if (list.ID == 0)
 					{
 						ZapiszListWBazie(list, stan);
@@ -360,15 +360,15 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 					var guid = AllegroHelpers.GenerujUuid();
 					var stanAnulowania = api.AnulujList(list.IdAllegro, guid);
 					list.GuidAnulowania = guid;
-					list.StatusAllegro = StatusListuWza.Wysiał;
+					list.StatusAllegro = StatusListuWza.Anulowanie;
 					if (stanAnulowania.CzyPrzyjete)
 					{
 						stan.Bledy.Add("Zgłoszono anulowanie listu o id " + list.IdAllegro);
-						stan.Status = StatusPrzygotowaniaListu.UstawionoWAllegro;
+						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
 					}
 					else
 					{
-						stan.Status = StatusPrzygotowaniaListu.UstawionoWAllegro;
+						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
 						stan.Bledy.Add("Nie udało się zgłosić usunięcia listu o identyfikatorze: " + stan.IdListuOperator);
 						stan.Bledy.AddRange(stanAnulowania.Bledy);
 					}
@@ -450,12 +450,12 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 		private void DrukujEtykiete(ListWza list, StanPrzygotowaniaListu stan, IWzaApi api)
 		{
 			var etykieta = api.PobierzEtykiete(list.IdAllegro, _ustWydruku.FormatEtykiety);
-			if (etykieta.Status == StatusPobraniaEtykiety.Niepobrana)
+			if (etykieta.Status == StatusPobraniaEtykiety.Blad)
 			{
 				WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException($"Podczas pobierania etykiety do listu Wysyłam z Allegro wystąpiły błędy:{Environment.NewLine}{etykieta.Bledy.ZlaczStringi(Environment.NewLine)}", etykieta));
 			}
 
-			if (etykieta.Status == StatusPobraniaEtykiety.Pobrana)
+			if (etykieta.Status == StatusPobraniaEtykiety.Pobrano)
 			{
 				_zapisywarka.ZapiszEtykiete(list.ID, etykieta.Plik);
 

@@ -3,8 +3,6 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.COMON.ENUMS;
-using DevExpress.Mvvm.Native;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DorvaTor.View.COMMON.HELPERS;
 
 namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEW

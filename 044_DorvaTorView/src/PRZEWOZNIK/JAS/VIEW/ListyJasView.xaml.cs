@@ -1,5 +1,4 @@
 using DorvaTor.View.COMMON.HELPERS;
-using DorvaTor.View.COMMON.VIEWMODEL;
 using DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL;
 using System.Windows;
 using System.Windows.Controls;

@@ -26,7 +26,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
         {
             _bazaUstawien = bazaUstawien;
 
-            Ustawienia = bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaJas>(RodzajUstawienia.JasData);
+            Ustawienia = bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaJas>(RodzajUstawienia.JasFbgKonta);
             // Edits a copy of the account list, so the stored settings change only when saved.
             Konta = new ObservableCollection<KontoJas>(Ustawienia.Konta);
         }
@@ -163,7 +163,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
         public override bool PrzedZapisem()
         {
             Ustawienia.Konta = Konta.ToList();
-            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.JasData, Serializacja.SerializeObjectToString(Ustawienia));
+            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.JasFbgKonta, Serializacja.SerializeObjectToString(Ustawienia));
         }
         #endregion
 

@@ -113,8 +113,8 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				}
 
 				_filtry = value;
-				RaisePropertyChanged(nameof(PobierzListy));
-				RaisePropertyChanged(nameof(Filtry));
+				OnPropertyChanged(nameof(PobierzListy));
+				OnPropertyChanged(nameof(Filtry));
 			}
 		}
 		public System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany> WyswietloneListy
@@ -132,10 +132,10 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				}
 
 				_wyswietloneListy = value;
-				RaisePropertyChanged(nameof(DrukujListyZbiorczo));
-				RaisePropertyChanged(nameof(USUNList));
-				RaisePropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
-				RaisePropertyChanged(nameof(WyswietloneListy));
+				OnPropertyChanged(nameof(DrukujListyZbiorczo));
+				OnPropertyChanged(nameof(USUNList));
+				OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+				OnPropertyChanged(nameof(WyswietloneListy));
 			}
 		}
 		public DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJasWyswietlany WybranyList
@@ -153,10 +153,10 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				}
 
 				_wybranyList = value;
-				RaisePropertyChanged(nameof(WydrukujEtykieteDoZaznaczonegoListu));
-				RaisePropertyChanged(nameof(DrukujListyZbiorczo));
-				RaisePropertyChanged(nameof(USUNList));
-				RaisePropertyChanged(nameof(WybranyList));
+				OnPropertyChanged(nameof(WydrukujEtykieteDoZaznaczonegoListu));
+				OnPropertyChanged(nameof(DrukujListyZbiorczo));
+				OnPropertyChanged(nameof(USUNList));
+				OnPropertyChanged(nameof(WybranyList));
 			}
 		}
 		public System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas> DostepneKonta
@@ -174,8 +174,8 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				}
 
 				_dostepneKonta = value;
-				RaisePropertyChanged(nameof(OtowrzUstawieniaDostepu));
-				RaisePropertyChanged(nameof(DostepneKonta));
+				OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+				OnPropertyChanged(nameof(DostepneKonta));
 			}
 		}
 		public DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas WybraneKonto
@@ -193,12 +193,12 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				}
 
 				_wybraneKonto = value;
-				RaisePropertyChanged(nameof(WybranoKonto));
-				RaisePropertyChanged(nameof(PobierzListy));
-				RaisePropertyChanged(nameof(OtowrzUstawieniaDostepu));
-				RaisePropertyChanged(nameof(DodajListReczny));
-				RaisePropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
-				RaisePropertyChanged(nameof(WybraneKonto));
+				OnPropertyChanged(nameof(WybranoKonto));
+				OnPropertyChanged(nameof(PobierzListy));
+				OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+				OnPropertyChanged(nameof(DodajListReczny));
+				OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+				OnPropertyChanged(nameof(WybraneKonto));
 			}
 		}
 		public System.Windows.Input.ICommand WybranoKonto
@@ -488,7 +488,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		{
 			foreach (DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta item in pliki)
 			{
-				DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujEtykiete(item.Zawartosc, item.NumerPaczki, _ustawieniaWydruku.WysylajEtykiete2DoDrukarki, _ustawieniaWydruku.NazwaDrukarkiEtykiety2, DorvaTor.Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
+				DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujEtykietePdf(item.Zawartosc, item.NumerPaczki, _ustawieniaWydruku.WysylajEtykiete2DoDrukarki, _ustawieniaWydruku.NazwaDrukarkiEtykiety2, DorvaTor.Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
 			}
 		}
 		private void DrukujEtykietePojedyncza(DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta plik)
@@ -499,7 +499,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		{
 			foreach (DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta item in pliki)
 			{
-				DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujEtykiete(item.Zawartosc, item.NumerPaczki, _ustawieniaWydruku.WysylajEtykieteDoDrukarki, _ustawieniaWydruku.NazwaDrukarkiEtykiet, DorvaTor.Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
+				DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujEtykietePdf(item.Zawartosc, item.NumerPaczki, _ustawieniaWydruku.WysylajEtykieteDoDrukarki, _ustawieniaWydruku.NazwaDrukarkiEtykiet, DorvaTor.Model.COMON.AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.SposobZapisuKopiiEtykiety, DorvaTor.Model.COMON.AdminPrefs.Instance.ProgramDoWydruku);
 			}
 		}
 	}

@@ -18,7 +18,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.KONWERTERY
         {
             // Values other than Dhl return Binding.DoNothing, so the target keeps its current
             // value.
-            if ((DostawcaOmnisell)value == DostawcaOmnisell.Dhl)
+            if ((DostawcaOmnisell)value == DostawcaOmnisell.DHL)
             {
                 return Dhl;
             }
@@ -30,7 +30,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.KONWERTERY
         {
             //nazwy view do Enumow
             if (value.ToString() == Dhl) {
-                return DostawcaOmnisell.Dhl;
+                return DostawcaOmnisell.DHL;
             }
             return Binding.DoNothing;
         }

@@ -2,15 +2,11 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
-using DorvaTor.Utils.LayoutsHelper;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.CONFIG;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.View.COMMON.HELPERS;
-using DorvaTor.View.COMMON.USER_CTRL;
-using DorvaTor.View.COMMON.WINDOWS.WYSZUKAJ;
 using DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL;
 
 namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEW

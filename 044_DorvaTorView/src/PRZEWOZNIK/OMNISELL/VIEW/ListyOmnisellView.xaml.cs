@@ -2,11 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.PRZEWOZNIK.OMNISELL;
-using DorvaTor.ModelSTD.CONFIG;
-using DorvaTor.UtilsSTD;
 using DorvaTor.View.COMMON.HELPERS;
 using DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL;
-using Utilities.Helpers;
 
 namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEW
 {

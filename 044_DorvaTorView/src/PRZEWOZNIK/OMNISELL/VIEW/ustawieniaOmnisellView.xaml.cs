@@ -1,8 +1,5 @@
 using System.Windows;
-using Utilities.Helpers;
 using DorvaTor.ModelSTD.USTAWIENIA;
-using DorvaTor.View.COMMON.WINDOWS;
-using DorvaTor.View.INTERAKCJE;
 
 using DevExpress.Xpf.Core;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;

@@ -16,16 +16,10 @@ using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.SLOWNIKI;
-using DorvaTor.UtilsSTD;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.HELPERS;
-using DorvaTor.View.COMMON.VIEWMODEL;
-using DorvaTor.View.COMMON.WINDOWS;
-using DorvaTor.View.COMMON.WINDOWS.WYSZUKAJ_ADRES;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.GLS.VIEW;
-using Utilities.Mvvm;
-using Utilities.Validations;
 
 namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
 {
@@ -84,8 +78,8 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                 _wyswietlonyList = value;
 
                 // Notifies the search command too, as it is bound to this view model.
-                this.OnPropertyChanged(vmp => vmp.WyszukajOdbiorce);
-                this.OnPropertyChanged(vmp => vmp.WyswietlonyList);
+                this.OnPropertyChanged(nameof(WyszukajOdbiorce));
+                this.OnPropertyChanged(nameof(WyswietlonyList));
             }
         }
 
@@ -96,7 +90,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
             {
                 if (Equals(_typyPaczki, value)) return;
                 _typyPaczki = value;
-                this.OnPropertyChanged(vmp => vmp.TypyPaczki);
+                this.OnPropertyChanged(nameof(TypyPaczki));
             }
         }
         
@@ -107,7 +101,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
             {
                 if (Equals(_rodzajePrzesylki, value)) return;
                 _rodzajePrzesylki = value;
-                this.OnPropertyChanged(vmp => vmp.RodzajePrzesylki);
+                this.OnPropertyChanged(nameof(RodzajePrzesylki));
             }
         }
         
@@ -118,7 +112,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
             {
                 if (Equals(_wybranyRodzajPrzesylki, value)) return;
                 _wybranyRodzajPrzesylki = value;
-                this.OnPropertyChanged(vmp => vmp.WybranyRodzajPrzesylki);
+                this.OnPropertyChanged(nameof(WybranyRodzajPrzesylki));
             }
         }
 

@@ -2,7 +2,6 @@ using DorvaTor.External.Omnisell;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.LISTY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.OMNISELL;
 using DorvaTor.Model.PRZEWOZNIK.OMNISELL.ENUMS;
@@ -67,7 +66,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
             // Account list and default account come from the settings of the current profile, so
             // they change with the profile.
             _historia = new HistoriaOmnisell(historia);
-            _ustawienia = _historia.HistoriaOgolna.PobierzUstawienieAktualnegoProfilu<UstawieniaOmnisell>(RodzajUstawienia.UstawieniaOmnisell);
+            _ustawienia = _historia.HistoriaOgolna.PobierzUstawienieAktualnegoProfilu<UstawieniaOmnisell>(RodzajUstawienia.OmnisellKonta);
             _zapisywarkaDanychListu = zapisywarkaDanychListu;
             DostepneKonta = new ObservableCollection<KontoOmnisell>(_ustawienia.Konta);
             WybraneKonto = _ustawienia.Konta.FirstOrDefault(x => x.CzyDomyslne);
@@ -99,7 +98,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                     return;
                 }
                 _rodzajeDat = value;
-                PowiadomienieOZmianieWlasciwosci(nameof(RodzajeDat));
+                OnPropertyChanged(nameof(RodzajeDat));
             }
         }
         public ObservableCollection<ListOmnisell> WyswietloneListy
@@ -114,8 +113,8 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                 _wyswietloneListy = value;
                 // UsunWybrany is notified so the view re-queries its CanExecute against the new
                 // collection.
-                PowiadomienieOZmianieWlasciwosci(nameof(UsunWybrany));
-                PowiadomienieOZmianieWlasciwosci(nameof(WyswietloneListy));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WyswietloneListy));
             }
         }
         public ListOmnisell WybranyList
@@ -130,11 +129,11 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                 _wybranyList = value;
                 // Every command whose CanExecute reads WybranyList is notified here; a new command
                 // gated on the selection must be added too.
-                PowiadomienieOZmianieWlasciwosci(nameof(ZamowEtykiete));
-                PowiadomienieOZmianieWlasciwosci(nameof(WydrukWybranego));
-                PowiadomienieOZmianieWlasciwosci(nameof(AnulujPrzesylke));
-                PowiadomienieOZmianieWlasciwosci(nameof(UsunWybrany));
-                PowiadomienieOZmianieWlasciwosci(nameof(WybranyList));
+                OnPropertyChanged(nameof(ZamowEtykiete));
+                OnPropertyChanged(nameof(WydrukWybranego));
+                OnPropertyChanged(nameof(AnulujPrzesylke));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WybranyList));
             }
         }
         public ObservableCollection<KontoOmnisell> DostepneKonta
@@ -147,7 +146,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                     return;
                 }
                 _dostepneKonta = value;
-                PowiadomienieOZmianieWlasciwosci(nameof(DostepneKonta));
+                OnPropertyChanged(nameof(DostepneKonta));
             }
         }
         public KontoOmnisell WybraneKonto
@@ -162,10 +161,10 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                 _wybraneKonto = value;
                 // Notifying only re-queries commands; the services for the new account are rebuilt
                 // by WybranoKontoExecute.
-                PowiadomienieOZmianieWlasciwosci(nameof(WybranoKonto));
-                PowiadomienieOZmianieWlasciwosci(nameof(PobierzListy));
-                PowiadomienieOZmianieWlasciwosci(nameof(DodajListReczny));
-                PowiadomienieOZmianieWlasciwosci(nameof(WybraneKonto));
+                OnPropertyChanged(nameof(WybranoKonto));
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(DodajListReczny));
+                OnPropertyChanged(nameof(WybraneKonto));
             }
         }
 
@@ -180,13 +179,13 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
             WyswietloneListy = new ObservableCollection<ListOmnisell>();
             if (WybraneKonto != null)
             {
-                _api = new OmnisellApiService(WybraneKonto, Serializacja.GetKatalogAplikacji(MiejsceZapisu.DaneUzytkownika));
-                _omnisellService = new OmnisellService(WybraneKonto, Serializacja.GetKatalogAplikacji(MiejsceZapisu.DaneUzytkownika), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
+                _api = new OmnisellApiService(WybraneKonto, Serializacja.GetKatalogAplikacji(MiejsceZapisu.DanePrywatne));
+                _omnisellService = new OmnisellService(WybraneKonto, Serializacja.GetKatalogAplikacji(MiejsceZapisu.DanePrywatne), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
             }
             else
             {
-                _api = new OmnisellApiService(new KontoOmnisell(), Serializacja.GetKatalogAplikacji(MiejsceZapisu.DaneUzytkownika));
-                _omnisellService = new OmnisellService(new KontoOmnisell(), Serializacja.GetKatalogAplikacji(MiejsceZapisu.DaneUzytkownika), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
+                _api = new OmnisellApiService(new KontoOmnisell(), Serializacja.GetKatalogAplikacji(MiejsceZapisu.DanePrywatne));
+                _omnisellService = new OmnisellService(new KontoOmnisell(), Serializacja.GetKatalogAplikacji(MiejsceZapisu.DanePrywatne), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
             }
 
         }
@@ -200,7 +199,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
 
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BLP_Omnisell_Wydruk);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.OmnisellUstawieniaWydruku);
             new UstawieniaWydrukuOmnisellView().ShowDialog();
             // Re-read after the dialog closes so the next print uses what was saved there.
             _ustWydruku = UstawieniaWydrukuOmnisell.Odczytaj();
@@ -215,11 +214,11 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BLP_Ustawienia_Polaczenie_Omnisell);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.OmnisellUstawieniaKonta);
             new UstawieniaOmnisellView(_historia.HistoriaOgolna).ShowDialog();
             // Settings are reloaded from the profile after the dialog, but the selected account
             // and services are left as they were.
-            _ustawienia = _historia.HistoriaOgolna.PobierzUstawienieAktualnegoProfilu<UstawieniaOmnisell>(RodzajUstawienia.UstawieniaOmnisell);
+            _ustawienia = _historia.HistoriaOgolna.PobierzUstawienieAktualnegoProfilu<UstawieniaOmnisell>(RodzajUstawienia.OmnisellKonta);
             DostepneKonta = new ObservableCollection<KontoOmnisell>(_ustawienia.Konta);
         }
 
@@ -245,7 +244,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
         public bool CanZamowEtykieteExecute()
         {
             // A label can be ordered for a shipment without one or for one that was cancelled.
-            return WybranyList != null && (WybranyList.Stan == StanListuOmnisell.BrakEtykiety || WybranyList.Stan == StanListuOmnisell.Anulowany);
+            return WybranyList != null && (WybranyList.Stan == StanListuOmnisell.PrzygotowanyWOmnisell || WybranyList.Stan == StanListuOmnisell.AnulowanyUKuriera);
         }
         public void ZamowEtykieteExecute()
         {
@@ -258,7 +257,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                 // service result.
                 _historia.ZmienStanZamowiono(numer, WybranyList.ID);
                 WybranyList.NumerListu = numer;
-                WybranyList.Stan = StanListuOmnisell.MaEtykiete;
+                WybranyList.Stan = StanListuOmnisell.ZamowionaEtykieta;
             }
         }
 
@@ -266,7 +265,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
 
         private bool CanWydrukWybranegoExecute()
         {
-            return WybranyList != null && WybranyList.Stan == StanListuOmnisell.MaEtykiete;
+            return WybranyList != null && WybranyList.Stan == StanListuOmnisell.ZamowionaEtykieta;
         }
 
         private void WydrukWybranegoExecute()
@@ -284,18 +283,18 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
 
         public bool CanAnulujPrzesylkeExecute()
         {
-            return WybranyList != null && WybranyList.Stan == StanListuOmnisell.MaEtykiete;
+            return WybranyList != null && WybranyList.Stan == StanListuOmnisell.ZamowionaEtykieta;
         }
 
         public void AnulujPrzesylkeExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BLP_Omnisell_Anulowanie_Listu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.OmnisellAnulowaniePrzesylki);
             if (_api.AnulujPrzesylke(WybranyList.IdentyfikatorOmnisell))
             {
                 _historia.ZmienStanAnulowany(WybranyList.ID);
                 // Cancelling drops the label number, which lets ZamowEtykiete order a new label
                 // for the same shipment.
-                WybranyList.Stan = StanListuOmnisell.Anulowany;
+                WybranyList.Stan = StanListuOmnisell.AnulowanyUKuriera;
                 WybranyList.NumerListu = string.Empty;
             }
         }
@@ -304,18 +303,18 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
 
         public bool CanUsunWybranyExecute()
         {
-            return WybranyList != null && (WybranyList.Stan == StanListuOmnisell.Anulowany || WybranyList.Stan == StanListuOmnisell.BrakEtykiety);
+            return WybranyList != null && (WybranyList.Stan == StanListuOmnisell.AnulowanyUKuriera || WybranyList.Stan == StanListuOmnisell.PrzygotowanyWOmnisell);
         }
 
         public void UsunWybranyExecute()
         {
             // The permission check runs before the confirmation dialog is shown.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.MojaStrona_UsuwanieListu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.OmnisellUsuniecieListu);
             if (MessageBoxResult.Yes == DevExpress.Xpf.Core.DXMessageBox.Show("Czy na pewno chcesz usunąć list " + WybranyList.NumerListu + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question))
             {
                 // A shipment in state OdpowiedzWyslana is removed only from local history, with no
                 // call to the service.
-                if (WybranyList.Stan == StanListuOmnisell.OdpowiedzWyslana)
+                if (WybranyList.Stan == StanListuOmnisell.ZamowionaEtykieta)
                 {
                     if (_historia.HistoriaOgolna.UsunList(WybranyList.ID, AdminPrefs.Instance.GetIdZalogowanego()))
                     {
@@ -360,7 +359,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                 Pms = ds.Rodzaj,
                 NumerPms = ds.Numer,
                 NazwaBazy = ds.NazwaBazy,
-                MetodaEksportu = MetodaEksportuEnum.Reczne
+                MetodaEksportu = MetodaEksportuEnum.Reczny
             };
 
             if (_ustWydruku == null)
@@ -370,7 +369,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
 
             // A fresh service is built for the selected account instead of reusing
             // _omnisellService.
-            var ser = new OmnisellService(WybraneKonto, Serializacja.GetKatalogAplikacji(MiejsceZapisu.DaneUzytkownika), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
+            var ser = new OmnisellService(WybraneKonto, Serializacja.GetKatalogAplikacji(MiejsceZapisu.DanePrywatne), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
             // Only dictionary values with IdSlownika 116 are passed on.
             ser.ZapiszList(list, _historia.HistoriaOgolna, true, _ustWydruku, _historia.HistoriaOgolna, _historia.HistoriaOgolna.WartosciSlownikowe.Where(x => x.IdSlownika == 116).ToList());
         }

@@ -9,7 +9,6 @@ using System.Windows;
 using System.Windows.Input;
 using DevExpress.Xpf.Core;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.PRZEWOZNIK.OMNISELL.RESPONSE;
 using System;
 
 namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
@@ -33,7 +32,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
         public UstawieniaOmnisellViewModel(IBazaUstawien bazaUstawien)
         {
             Baza = bazaUstawien;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaOmnisell>(RodzajUstawienia.UstawieniaOmnisell);           
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaOmnisell>(RodzajUstawienia.OmnisellKonta);           
             // Accounts are copied into a new collection; the settings object changes only in
             // PrzedZapisem.
             Konta = new ObservableCollection<KontoOmnisell>(Ustawienia.Konta);
@@ -50,7 +49,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                     return;
                 }
                 _ustawienia = value;
-                PowiadomienieOZmianieWlasciwosci(nameof(Ustawienia));
+                OnPropertyChanged(nameof(Ustawienia));
             }
         }
         public ObservableCollection<KontoOmnisell> Konta
@@ -65,10 +64,10 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                 _konta = value;
                 // Commands that depend on the collection are notified so their CanExecute is
                 // checked again.
-                PowiadomienieOZmianieWlasciwosci(nameof(UstawDomyslne));
-                PowiadomienieOZmianieWlasciwosci(nameof(DodajNoweKonto));
-                PowiadomienieOZmianieWlasciwosci(nameof(UsunKonto));
-                PowiadomienieOZmianieWlasciwosci(nameof(Konta));
+                OnPropertyChanged(nameof(UstawDomyslne));
+                OnPropertyChanged(nameof(DodajNoweKonto));
+                OnPropertyChanged(nameof(UsunKonto));
+                OnPropertyChanged(nameof(Konta));
             }
         }
         public KontoOmnisell WybraneKonto
@@ -81,9 +80,9 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                     return;
                 }
                 _wybraneKonto = value;
-                PowiadomienieOZmianieWlasciwosci(nameof(UstawDomyslne));
-                PowiadomienieOZmianieWlasciwosci(nameof(UsunKonto));
-                PowiadomienieOZmianieWlasciwosci(nameof(WybraneKonto));
+                OnPropertyChanged(nameof(UstawDomyslne));
+                OnPropertyChanged(nameof(UsunKonto));
+                OnPropertyChanged(nameof(WybraneKonto));
             }
         }
 
@@ -156,7 +155,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
         {
             Ustawienia.Konta = Konta.ToList();
 
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaOmnisell, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.OmnisellKonta, Serializacja.SerializeObjectToString(Ustawienia));
 
         }
     }

@@ -29,7 +29,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                     return;
                 }
                 _ustawienia = value;
-                PowiadomienieOZmianieWlasciwosci(nameof(Ustawienia));
+                OnPropertyChanged(nameof(Ustawienia));
             }
         }
 
@@ -43,7 +43,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
                     return;
                 }
                 _zainstalowaneDrukarki = value;
-                PowiadomienieOZmianieWlasciwosci(nameof(ZainstalowaneDrukarki));
+                OnPropertyChanged(nameof(ZainstalowaneDrukarki));
             }
         }
 

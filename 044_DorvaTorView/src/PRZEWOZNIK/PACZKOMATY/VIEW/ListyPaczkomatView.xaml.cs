@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.COMON;
 using DorvaTor.View.COMMON.HELPERS;
-using DorvaTor.View.COMMON.WLASCIWOSCI;
 using DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 
@@ -24,7 +23,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEW
 
             // The saved layout is restored only when its file exists, so the first run keeps the
             // layout declared in XAML.
-            var path = Path.Combine(Serializacja.GetKatalogAplikacji(), LAYOUT);
+            var path = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT);
             if (File.Exists(path))
             {
                 dgPaczkomatyListy.RestoreLayoutFromXml(path);
@@ -35,7 +34,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEW
         {
             // Overwrites the single layout file in the application folder that the constructor
             // reads back on the next start.
-            dgPaczkomatyListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(), LAYOUT));
+            dgPaczkomatyListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT));
         }
 
         private void DgPaczkomatyListy_OnCurrentColumnChanged(object sender, CurrentColumnChangedEventArgs e)

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using DorvaTor.View.FORMULARZ;
-using DorvaTor.View.FORMULARZ.HELPERS;
 
 namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEW
 {

@@ -11,7 +11,6 @@ using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.USTAWIENIA;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.COMMON.ENUM;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA;
@@ -149,49 +148,16 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL
             
             // Flags this branch does not set keep the false value they were created with. Export
             // methods not listed here leave every section off except the sender section.
-            if (list.MetodaEksportu == MetodaEksportuEnum.BezpolaczeniaInPostWTypPaczkaZOpcjonalnyNadawca)
+            if (list.MetodaEksportu == MetodaEksportuEnum.Paczkomaty)
             {
                 WlaczDanePaczkomatow = true;
                 WlaczNadanieWPaczkomacie = true;
                 WlaczPobranie = true;
                 WlaczTypPaczki = true;
             }
-            else if (list.MetodaEksportu == MetodaEksportuEnum.BezpolaczeniaWynikZSymulatora)
-            {
-                WstawDaneOdbiorcy = true;
-                WlaczDanePaczkomatow = false;
-                WlaczDaneAllegro = true;
-                WlaczPobranie = true;
-                WlaczTypPaczki = false;
-            }
-            else if (list.MetodaEksportu == MetodaEksportuEnum.BezpolaczeniaPoczta)
-            {
-                WstawDaneOdbiorcy = true;
-                WlaczDanePaczkomatow = false;
-                WlaczNadanieWPaczkomacie = true;
-                WlaczDaneAllegro = true;
-                WlaczPobranie = true;
-                WlaczTypPaczki = true;
-
-                // For this method the type list is narrowed from every enum name to types A and B.
-                TypyPaczek = new ObservableCollection<string>
-                {
-                    TypPaczkiPaczkomat.A.ToString(),
-                    TypPaczkiPaczkomat.B.ToString()
-                };
-            }
-            else if (list.MetodaEksportu == MetodaEksportuEnum.BezpolaczeniaPocztaWTypPaczka)
+            else if (list.MetodaEksportu == MetodaEksportuEnum.InPostAllegro)
             {
                 WstawDaneOdbiorcy = false;
-                WlaczDanePaczkomatow = true;
-                WlaczNadanieWPaczkomacie = true;
-                WlaczDaneAllegro = true;
-                WlaczPobranie = true;
-                WlaczTypPaczki = true;
-            }
-            else if (list.MetodaEksportu == MetodaEksportuEnum.BezpolaczeniaMeestExpressPaczkomaty)
-            {
-                WstawDaneOdbiorcy = true;
                 WlaczDanePaczkomatow = true;
                 WlaczNadanieWPaczkomacie = true;
                 WlaczDaneAllegro = true;

@@ -5,7 +5,6 @@ using System.Windows.Input;
 using DevExpress.Xpf.Core;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.COMMON.ENUM;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.USTAWIENIA;
@@ -38,7 +37,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL
         public KontaPaczkomatyViewModel(IBazaUstawien bazaUstawien)
         {
             _baza = bazaUstawien;
-            Ustawienia = bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPaczkomaty>(RodzajUstawienia.PaczkomatyKonta);
+            Ustawienia = bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPaczkomaty>(RodzajUstawienia.InPostPaczkomaty);
             // Edits go to a copy of the stored list, and the settings object gets them only on
             // save.
             Konta = new ObservableCollection<KontoPaczkomaty>(Ustawienia.Konta);
@@ -151,7 +150,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL
         public override bool PrzedZapisem()
         {
             Ustawienia.Konta = Konta.ToList();
-            return _baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PaczkomatyKonta, Serializacja.SerializeObjectToString(Ustawienia));
+            return _baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.InPostPaczkomaty, Serializacja.SerializeObjectToString(Ustawienia));
         }
 
     }

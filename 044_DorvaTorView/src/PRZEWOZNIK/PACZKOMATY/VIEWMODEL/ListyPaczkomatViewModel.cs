@@ -2,7 +2,6 @@ using DorvaTor.Model;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
-using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY.VIEW;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
@@ -57,7 +56,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL
             Filtry = filtry;
             // Assumes _historia is a HistoriaPp; any other Historia makes the cast yield null and
             // this line throws.
-            Konta = (_historia as HistoriaPp).PobierzUstawienieAktualnegoProfilu<KontaPaczkomaty>(RodzajUstawienia.Paczkomaty);
+            Konta = (_historia as HistoriaPp).PobierzUstawienieAktualnegoProfilu<KontaPaczkomaty>(RodzajUstawienia.InPostPaczkomaty);
             // With no default account the lookup uses an empty id, so WybraneKonto may stay null
             // and the commands that need an account are disabled.
             WybraneKonto = Konta.GetKonto(Konta.GetDomyslneKonto()?.Id??string.Empty);
@@ -285,7 +284,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL
                         // The row in memory is updated alongside the stored status so the grid
                         // reflects the closing without reloading.
                         list.SetZamkniecie(dokument, dataZamkniecia);
-                        _historia.SetStatusZamkniecia(list.ID, StatusAplikacji.Zamknięta.ToString(), dataZamkniecia, dokument);
+                        _historia.SetStatusZamkniecia(list.ID, StatusAplikacji.Zakonczony.ToString(), dataZamkniecia, dokument);
                     }
 
                     var idLists = wybraneListy.Select(x => x.ID).ToList();
@@ -308,7 +307,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL
 
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PaczkomatyUstawieniaWydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostPaczkomatyUstawieniaWydruku);
             Window edytor = new UstawieniaWydrukuView();
             edytor.ShowDialog();
             // Re-read after the dialog so later prints use whatever was saved there.
@@ -324,12 +323,12 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PaczkomatyUstawieniaKont);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostPaczkomatyUstawieniaKonta);
             Window edytor = new KontaPaczkomatyView(_historia);
             edytor.ShowDialog();
             // Reloads accounts after editing; WybraneKonto keeps the earlier object and is not
             // re-resolved.
-            Konta = (_historia as HistoriaPp).PobierzUstawienieAktualnegoProfilu<KontaPaczkomaty>(RodzajUstawienia.Paczkomaty);
+            Konta = (_historia as HistoriaPp).PobierzUstawienieAktualnegoProfilu<KontaPaczkomaty>(RodzajUstawienia.InPostPaczkomaty);
         }
 
         public ICommand DodajListReczny => new RelayCommand<string>(DodajListRecznyExecute, CanDodajListRecznyExecute);
@@ -344,7 +343,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL
         /// </summary>
         public void DodajListRecznyExecute(string metoda)
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PaczkomatyDodajRecznyLub20);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostPaczkomatyDodanieRecznego);
 
             MetodaEksportuEnum me = MetodaEksportuEnum.Paczkomaty;
             // Only the two method names are accepted; any other parameter, including null, raises
@@ -395,7 +394,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL
 
         public void UsunListExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PaczkomatyUsunListReczny);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.InPostPaczkomatyUsuwanieListu);
 
             if (MessageBoxResult.Yes == DXMessageBox.Show("Czy na pewno chcesz usunąć list?", "Usuwanie",
                 MessageBoxButton.YesNo, MessageBoxImage.Question))

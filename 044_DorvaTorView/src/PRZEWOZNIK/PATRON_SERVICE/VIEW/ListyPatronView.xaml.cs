@@ -25,7 +25,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEW
             this.DataContext = this._vm;
             // The grid layout is stored per user in AppData; it is restored only if the user saved
             // one earlier.
-            var layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.FolderAppData), LAYOUT);
+            var layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT);
             if (File.Exists(layout))
             {
                 dgPatronListy.RestoreLayoutFromXml(layout);
@@ -35,7 +35,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEW
         private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
             // Overwrites any earlier saved layout with no confirmation.
-            dgPatronListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.FolderAppData), LAYOUT));
+            dgPatronListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT));
         }
 
         public bool CzyZaznaczoneWszystkie { get; set; }

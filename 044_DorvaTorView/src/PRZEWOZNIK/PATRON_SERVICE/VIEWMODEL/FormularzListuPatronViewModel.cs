@@ -59,9 +59,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
 
             RodzajePaczek = new ObservableCollection<RodzajPaczkiPatron>()
             {
-                RodzajPaczkiPatron.Paleta,
-                RodzajPaczkiPatron.Kontener,
-                RodzajPaczkiPatron.DokumentSpecjalny
+                RodzajPaczkiPatron.Paleta
             };
 
             DostepneSerwisy = new ObservableCollection<SerwisPatron>(SerwisPatron.GetWszystkieUslugi());

@@ -11,10 +11,9 @@ using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.COMON.ENUMS;
-using DorvaTor.ModelSTD.INTERFACES.RESPONSES;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using System;
 using System.Collections.Generic;
@@ -74,7 +73,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
 
             // The cast to HistoriaPp assumes the history passed in is that type; if the cast
             // yields null, _ustawienia stays null and the next line throws.
-            _ustawienia = ((HistoriaPp)_historia)?.PobierzUstawienieAktualnegoProfilu<KontaPatron>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaKontaDlaPatronService);
+            _ustawienia = ((HistoriaPp)_historia)?.PobierzUstawienieAktualnegoProfilu<KontaPatron>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PatronServiceKonta);
 
             #region Przygotowanie kont
 
@@ -147,10 +146,10 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                 wyswietloneListy = value;
                 // Command properties are raised because each getter builds a new RelayCommand, and
                 // raising them makes the view rebind and re-query CanExecute.
-                RaisePropertyChanged(() => GenerujDokumentPrzekazaniaPaczek);
-                RaisePropertyChanged(() => WydrukujListyDoWydania);
-                RaisePropertyChanged(() => AnulkujPrzesylkeZAktualnych);
-                RaisePropertyChanged(() => WyswietloneListy);
+                OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+                OnPropertyChanged(nameof(WydrukujListyDoWydania));
+                OnPropertyChanged(nameof(AnulkujPrzesylkeZAktualnych));
+                OnPropertyChanged(nameof(WyswietloneListy));
             }
         }
 
@@ -169,9 +168,9 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                 }
 
                 wybranyList = value;
-                RaisePropertyChanged(() => WydrukujEtykieteDoZaznaczonegoListu);
-                RaisePropertyChanged(() => AnulkujPrzesylkeZAktualnych);
-                RaisePropertyChanged(() => WybranyList);
+                OnPropertyChanged(nameof(WydrukujEtykieteDoZaznaczonegoListu));
+                OnPropertyChanged(nameof(AnulkujPrzesylkeZAktualnych));
+                OnPropertyChanged(nameof(WybranyList));
             }
         }
 
@@ -190,7 +189,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                 }
 
                 dostepneKonta = value;
-                RaisePropertyChanged(() => DostepneKonta);
+                OnPropertyChanged(nameof(DostepneKonta));
             }
         }
 
@@ -211,10 +210,10 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                 wybraneKonto = value;
                 // A new account changes which commands may run, so their bindings are refreshed
                 // before the account itself is raised.
-                RaisePropertyChanged(() => WybranoKonto);
-                RaisePropertyChanged(() => PobierzListy);
-                RaisePropertyChanged(() => DodajListReczny);
-                RaisePropertyChanged(() => WybraneKonto);
+                OnPropertyChanged(nameof(WybranoKonto));
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(DodajListReczny));
+                OnPropertyChanged(nameof(WybraneKonto));
             }
         }
 
@@ -297,7 +296,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                         lst.SetZamkniecie(zamkniecie, dt);
                         // The closing number is read after SetZamkniecie has run on the same
                         // shipment.
-                        _historia.SetStatusZamkniecia(lst.ID, StatusAplikacji.LISTA_ZAMKNIETA.ToString(), dt, lst.NumerZamkniecia);
+                        _historia.SetStatusZamkniecia(lst.ID, StatusAplikacji.Zakonczony.ToString(), dt, lst.NumerZamkniecia);
                     }
 
                     #endregion
@@ -354,7 +353,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                     {
                         foreach (var etyk in odp.Pliki)
                         {
-                            Drukowanie.WydrukujEtykiete(etyk.Zawartosc, etyk.NumerPaczki, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                            Drukowanie.WydrukujEtykietePdf(etyk.Zawartosc, etyk.NumerPaczki, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                         }
                     }
                     else
@@ -381,7 +380,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                         {
                             foreach (var etyk in odp.Pliki)
                             {
-                                Drukowanie.WydrukujEtykiete(etyk.Zawartosc, etyk.NumerPaczki, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                                Drukowanie.WydrukujEtykietePdf(etyk.Zawartosc, etyk.NumerPaczki, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                             }
                         }
                         else
@@ -427,7 +426,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
             {
                 foreach (var etyk in odp.Pliki)
                 {
-                    Drukowanie.WydrukujEtykiete(etyk.Zawartosc, etyk.NumerPaczki, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                    Drukowanie.WydrukujEtykietePdf(etyk.Zawartosc, etyk.NumerPaczki, _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
             }
             else
@@ -448,7 +447,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
 
             // The permission check comes before the confirmation, so a user without this right is
             // not asked anything.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SSCC_Patron_AnulujPrzesylke);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PatronServiceUsuwanieListu);
 
             // Short-circuit evaluation: the cancellation runs only after the user answers Yes, and
             // the row is removed only if both the service and the local store report success.
@@ -489,7 +488,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
 
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SSCC_Patron_UstawieniaWydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PatronServiceUstawieniaWydruku);
 
             UstawieniaWydrukuPatronView USW = new UstawieniaWydrukuPatronView();
             USW.ShowDialog();
@@ -508,14 +507,14 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SSCC_Patron_UstawieniaDostepu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PatronServiceUstawieniaKonta);
 
             UstawieniaPatronView UST = new UstawieniaPatronView(_historia);
             UST.ShowDialog();
 
             // Accounts are reloaded after the access dialog. WybraneKonto is left as it was, so it
             // may still point to an account that is no longer in the list.
-            _ustawienia = ((HistoriaPp)_historia)?.PobierzUstawienieAktualnegoProfilu<KontaPatron>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaKontaDlaPatronService);
+            _ustawienia = ((HistoriaPp)_historia)?.PobierzUstawienieAktualnegoProfilu<KontaPatron>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PatronServiceKonta);
 
             DostepneKonta = new ObservableCollection<KontoPatron>(_ustawienia.Konta);
         }
@@ -529,7 +528,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
 
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SSCC_Patron_DodanieListuReczne);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PatronServiceDodanieRecznego);
 
             // A shipment added by hand has no external source; its source data comes from
             // DaneZrodla.Reczne.
@@ -544,7 +543,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
                 NazwaBazy           = daneZrodla.NazwaBazy,
                 GuidKonta           = WybraneKonto.Id,
 
-                MetodaEksportu      = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BezListu,
+                MetodaEksportu      = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Reczny,
 
                 Nadawca             = WybraneKonto.DaneNadawcy,
                 SerwisKurierski     = SerwisPatron.GetWszystkieUslugi().FirstOrDefault(),

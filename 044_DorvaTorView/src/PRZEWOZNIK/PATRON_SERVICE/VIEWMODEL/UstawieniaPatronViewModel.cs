@@ -31,7 +31,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
         public UstawieniaPatronViewModel(IBazaUstawien bazaUstawien)
         {
             Baza = bazaUstawien;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaPatron>(RodzajUstawienia.PATRON);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaPatron>(RodzajUstawienia.PatronServiceKonta);
             Konta = new ObservableCollection<KontoPatron>(Ustawienia.Konta.ToArray());
         }
 
@@ -166,7 +166,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
         public override bool PrzedZapisem()
         {
             Ustawienia.Konta = Konta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PATRON, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PatronServiceKonta, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 }

@@ -32,7 +32,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.KONWERTERY
                     return Paczkowa;
                 case KategoriaPekaes.Paletowa:
                     return Paletowa;
-                case KategoriaPekaes.Czesciowka:
+                case KategoriaPekaes.Czesciowkowa:
                     return Czesciowka;
                 default:
                     return Paczkowa;
@@ -51,7 +51,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.KONWERTERY
                 case Paletowa:
                     return KategoriaPekaes.Paletowa;
                 case Czesciowka:
-                    return KategoriaPekaes.Czesciowka;
+                    return KategoriaPekaes.Czesciowkowa;
             }
             return KategoriaPekaes.Paczkowa;
         }

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using DorvaTor.Model.COMMON.SORTOWANIE;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.PEKAES;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
@@ -27,7 +26,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEW
             _vm = vm;
             DataContext = _vm;
 
-            var plikLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Lokalne), LAYOUT);
+            var plikLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT);
             if (File.Exists(plikLayout))
             {
                 dgPekaesListy.RestoreLayoutFromXml(plikLayout);
@@ -36,7 +35,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEW
 
         private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            dgPekaesListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Lokalne), LAYOUT));
+            dgPekaesListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT));
         }
 
         private void dgPekaesListy_OnCurrentColumnChanged(object sender, CurrentColumnChangedEventArgs e)

@@ -36,7 +36,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
         {
             Baza = baza;
             // Baza must be set before this line, since the settings are read through it.
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PEKAES_KONTA);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PekaesKonta);
             Konta = new ObservableCollection<KontoPekaes>(Ustawienia.Konta);
             // Starts with the first account selected, or none when the profile has no accounts.
             WybraneKonto = Konta.FirstOrDefault();
@@ -189,7 +189,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
             // Ustawienia is serialized and stored.
             Ustawienia.Konta = Konta.ToList();
             // Returns whatever the store reports, so a failed update reaches the caller as false.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PEKAES_KONTA, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PekaesKonta, Serializacja.SerializeObjectToString(Ustawienia));
         }
 
         #endregion

@@ -5,17 +5,15 @@ using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PAKIETY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.PEKAES;
 using DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.PEKAES.VIEW;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.PEKAES.VIEW;
@@ -90,7 +88,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                 if (czySrodowiskoTestowe != value)
                 {
                     czySrodowiskoTestowe = value;
-                    OnPropertyChanged(() => Binding.CzySrodowiskoTestowe);
+                    OnPropertyChanged(nameof(CzySrodowiskoTestowe));
                 }
             }
         }
@@ -106,8 +104,8 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                     dostepneKonta = value;
                     // The access-settings command is re-raised together with the account list so
                     // its binding refreshes.
-                    OnPropertyChanged(() => Binding.OtowrzUstawieniaDostepu);
-                    OnPropertyChanged(() => Binding.DostepneKonta);
+                    OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                    OnPropertyChanged(nameof(DostepneKonta));
                 }
             }
         }
@@ -124,11 +122,11 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                     // Each command property returns a new RelayCommand. Raising its change makes
                     // bindings fetch a fresh command and re-check CanExecute against the new
                     // account.
-                    OnPropertyChanged(() => Binding.WybranoKonto);
-                    OnPropertyChanged(() => Binding.PobierzListy);
-                    OnPropertyChanged(() => Binding.OtowrzUstawieniaDostepu);
-                    OnPropertyChanged(() => Binding.DodajListReczny);
-                    OnPropertyChanged(() => Binding.WybraneKonto);
+                    OnPropertyChanged(nameof(WybranoKonto));
+                    OnPropertyChanged(nameof(PobierzListy));
+                    OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                    OnPropertyChanged(nameof(DodajListReczny));
+                    OnPropertyChanged(nameof(WybraneKonto));
                 }
             }
         }
@@ -144,10 +142,10 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                     wyswietloneListy = value;
                     // Replacing the collection re-evaluates the manifest, print and cancel
                     // commands, since they depend on the displayed lists.
-                    OnPropertyChanged(() => Binding.GenerujDokumentPrzekazaniaPaczek);
-                    OnPropertyChanged(() => Binding.WydrukujListy);
-                    OnPropertyChanged(() => Binding.AnulkujPrzesylkeZAktualnych);
-                    OnPropertyChanged(() => Binding.WyswietloneListy);
+                    OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+                    OnPropertyChanged(nameof(WydrukujListy));
+                    OnPropertyChanged(nameof(AnulkujPrzesylkeZAktualnych));
+                    OnPropertyChanged(nameof(WyswietloneListy));
                 }
             }
         }
@@ -161,9 +159,9 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                 if (!Equals(wybranyList, value))
                 {
                     wybranyList = value;
-                    OnPropertyChanged(() => Binding.WydrukujEtykieteDoZaznaczonegoListu);
-                    OnPropertyChanged(() => Binding.AnulkujPrzesylkeZAktualnych);
-                    OnPropertyChanged(() => Binding.WybranyList);
+                    OnPropertyChanged(nameof(WydrukujEtykieteDoZaznaczonegoListu));
+                    OnPropertyChanged(nameof(AnulkujPrzesylkeZAktualnych));
+                    OnPropertyChanged(nameof(WybranyList));
                 }
             }
         }
@@ -179,8 +177,8 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                     dataManifestu = value;
                     // The manifest command is refreshed when the date changes because the date is
                     // sent with the closing call.
-                    OnPropertyChanged(() => Binding.GenerujDokumentPrzekazaniaPaczek);
-                    OnPropertyChanged(() => Binding.DataManifestu);
+                    OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+                    OnPropertyChanged(nameof(DataManifestu));
                 }
             }
         }
@@ -292,7 +290,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                     item.SetZamkniecie(aBlad, DataManifestu);
                     // The history status is always set to Zamkniety for each selected shipment,
                     // whatever text came back in aBlad.
-                    _historia.SetStatusZamkniecia(item.ID, StatusAplikacji.Zamkniety.ToString(), DataManifestu, item.NumerZamkniecia);
+                    _historia.SetStatusZamkniecia(item.ID, StatusAplikacji.Zakonczony.ToString(), DataManifestu, item.NumerZamkniecia);
                 }
 
                 #endregion Zamykamy przesylki w usłudze kuriera
@@ -316,12 +314,12 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                         // name.
                         string aNazwaPliku = string.Format($"pekaes_dpp_{DateTime.Now:yyyyMMdd}_{DateTime.Now:hhmmss}");
                         Drukowanie.WydrukujDpp(
-                            aPlikPdf: item,
-                            aNazwaDokumentu: aNazwaPliku,
-                            wyslijNaDrukarke: _ustWydruku.WysylajDppDoDrukarki,
-                            nazwaDrukarki: _ustWydruku.NazwaDrukarkiDpp,
-                            iloscKopii: _ustWydruku.LiczbaKopiiDpp,
-                            programDoWydruku: AdminPrefs.Instance.ProgramDoWydruku);
+                            item,
+                            aNazwaPliku,
+                            _ustWydruku.WysylajDppDoDrukarki,
+                            _ustWydruku.NazwaDrukarkiDpp,
+                            _ustWydruku.LiczbaKopiiDpp,
+                            AdminPrefs.Instance.ProgramDoWydruku);
                     }
                 }
 
@@ -365,14 +363,14 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                         foreach (var plik in aOdpowiedz.Pliki)
                         {
                             {
-                                Drukowanie.WydrukujEtykiete(
-                                            plikEtykiety: plik.Zawartosc,
-                                            numerListu: item,
-                                            wyslijNaDrukarke: _ustWydruku.WysylajEtykieteDoDrukarki,
-                                            nazwaDrukarki: _ustWydruku.NazwaDrukarkiEtykiet,
-                                            sciezkaZapisu: AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
-                                            sposobZapisu: AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
-                                            programDoWydruku: AdminPrefs.Instance.ProgramDoWydruku);
+                                Drukowanie.WydrukujEtykietePdf(
+                                            plik.Zawartosc,
+                                            item,
+                                            _ustWydruku.WysylajEtykieteDoDrukarki,
+                                            _ustWydruku.NazwaDrukarkiEtykiet,
+                                            AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
+                                            AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
+                                            AdminPrefs.Instance.ProgramDoWydruku);
                             }
                         }
                     }
@@ -404,14 +402,14 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
             {
                 foreach (var plik in aOdpowiedz.Pliki)
                 {
-                    Drukowanie.WydrukujEtykiete(
-                                plikEtykiety: plik.Zawartosc,
-                                numerListu: WybranyList.NumerListu,
-                                wyslijNaDrukarke: _ustWydruku.WysylajEtykieteDoDrukarki,
-                                nazwaDrukarki: _ustWydruku.NazwaDrukarkiEtykiet,
-                                sciezkaZapisu: AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
-                                sposobZapisu: AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
-                                programDoWydruku: AdminPrefs.Instance.ProgramDoWydruku);
+                    Drukowanie.WydrukujEtykietePdf(
+                                plik.Zawartosc,
+                                WybranyList.NumerListu,
+                                _ustWydruku.WysylajEtykieteDoDrukarki,
+                                _ustWydruku.NazwaDrukarkiEtykiet,
+                                AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
+                                AdminPrefs.Instance.SposobZapisuKopiiEtykiety,
+                                AdminPrefs.Instance.ProgramDoWydruku);
                 }
             }
             else
@@ -456,7 +454,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
         {
             // The permission check comes before any call to the carrier, so a user without this
             // right never reaches the remote deletion.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Pekaes_Listy_AnulujListFunkcja);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PekaesUsuwanieListu);
 
             var aCzyAnulowana = false;
             var aBledy = string.Empty;
@@ -493,7 +491,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
 
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Pekaes_Listy_UstWydrukuPekaesFunkcja);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PekaesUstawieniaWydruku);
             new UstawieniaWydrukuPekaesView().ShowDialog();
             // Print settings are re-read after the dialog closes, so later prints use whatever was
             // saved there.
@@ -515,11 +513,11 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Pekaes_Listy_OstawieniaDostepuFunkcja);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PekaesUstawieniaKonta);
             new KontaPekaesView(_historia).ShowDialog();
             // Accounts are reloaded after the dialog because it may have added, removed or edited
             // them.
-            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(RodzajUstawienia.UstawieniaPekaes);
+            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(RodzajUstawienia.PekaesKonta);
 
             DostepneKonta = new ObservableCollection<KontoPekaes>(_ustawienia.Konta);
             // The selection is looked up again by Id so it points at the reloaded instance. If the
@@ -545,7 +543,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
         public void DodajListRecznyExecute()
         {
             // The permission check runs before the blank shipment is built or saved.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Pekaes_Listy_DodajListRecznieFunkcja);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PekaesDodanieRecznego);
 
             var aPustaPaczkaDoUtworzenia = DaneZrodla.Reczne();
             // ID 0 marks a shipment not yet on any manifest. Pickup is suggested for today, and
@@ -559,14 +557,14 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                 NazwaBazy = aPustaPaczkaDoUtworzenia.NazwaBazy,
                 GuidKonta = WybraneKonto.Id,
                 NazwaKonta = WybraneKonto.Nazwa,
-                MetodaEksportu = MetodaEksportuEnum.Eksport_Reczny,
+                MetodaEksportu = MetodaEksportuEnum.Reczny,
                 KontaktNadawcy = WybraneKonto.KontaktNadawcy,
                 Lokalizacja = WybraneKonto.DomyslnaLokalizacja,
                 InnyAdresNadania = WybraneKonto.InneDaneNadawcy,
                 Nadawca = WybraneKonto.InneDaneNadawcy ? WybraneKonto.DaneNadawcy : new KontrahentPekaes(),
                 Podjecie = { SugerowanaData = DateTime.Today },
                 Doreczenie = { SugerowanaData = DateTime.Today.AddDays(1), SugerowanaDataAktywna = false },
-                Kategoria = KategoriaPekaes.list,
+                Kategoria = KategoriaPekaes.Paczkowa,
             };
 
             var aServis = new PekaesService(WybraneKonto, _zapisywarkaDanychListu);
@@ -574,7 +572,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
             // The manual shipment is saved with automatic dispatch on. The shared services are
             // passed along so the save can open dialogs and look up contractors.
             aServis.ZapiszList(paczkaDoEwykwortu: aListDoUtworzenia,
-                metodaEksportu: MetodaEksportuEnum.Eksport_Reczny,
+                metodaEksportu: MetodaEksportuEnum.Reczny,
                 historia: _historia,
                 czyNadajAutomatycznie: true,
                 ustWydruku: _ustWydruku,
@@ -613,7 +611,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
 
             // Accounts come from the current profile's settings, so this constructor requires a
             // non-null historia.
-            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(RodzajUstawienia.UstawieniaPekaes);
+            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(RodzajUstawienia.PekaesKonta);
             DostepneKonta = new ObservableCollection<KontoPekaes>(_ustawienia.Konta);
             // The default account is selected first. The explicit call below then builds the
             // carrier service even when no account is marked default and the setter raised

@@ -55,17 +55,17 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN.KONWERTERY
 
             // Variant services are shown with the chosen enum name in brackets, e.g. "[10] FIX
             // (FIX13)". The value Nie leaves the service out.
-            if (uslugi.DoreczenieDoPrywatnejHmd != UslugaHmdRaben.Nie)
+            if (uslugi.DoreczenieDoPrywatnejHmd != UslugaHmdRaben.Brak)
             {
                 lista.Add($"{"[8] Doręczenie do osoby fizycznej HMD"} ({uslugi.DoreczenieDoPrywatnejHmd})");
             }
 
-            if (uslugi.DoreczenieOGodzinieFix != UslugaFixRaben.Nie)
+            if (uslugi.DoreczenieOGodzinieFix != UslugaFixRaben.Brak)
             {
                 lista.Add($"{"[10] FIX"} ({uslugi.DoreczenieOGodzinieFix})");
             }
 
-            if (uslugi.NextDay != UslugaNdRaben.Nie)
+            if (uslugi.NextDay != UslugaNdRaben.Brak)
             {
                 lista.Add($"{"[9] ND"} ({uslugi.NextDay})");
             }

@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Core;
-using DorvaTor.View.PRZEWOZNIK.PATRONSERVICE.VIEWMODEL;
 using DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL;
 
 namespace DorvaTor.View.PRZEWOZNIK.RABEN.VIEW

@@ -1,5 +1,5 @@
 using DevExpress.Xpf.Core;
-using DorvaTor.Model.PRZEWOZNIK.COMON.INTERFEJSY;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
 using DorvaTor.View.COMMON.HELPERS;
 using DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL;
 using System.Windows;

@@ -1,4 +1,4 @@
-using DorvaTor.Model.PRZEWOZNIK.RABEN;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using System.Collections.Generic;

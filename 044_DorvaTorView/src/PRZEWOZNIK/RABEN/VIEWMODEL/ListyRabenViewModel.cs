@@ -5,7 +5,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.PRZEWOZNIK.RABEN;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON;
@@ -342,7 +342,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL
              // The label is fetched for this one note number using the selected account's
              // credentials. It is then sent to the printer or saved as a copy, depending on the
              // print settings and the admin preferences.
-             Drukowanie.WydrukujEtykiete(RabenService.PobierzWydruk(new List<string>() { WybranyList.NumerListu}, WybraneKonto.Login, WybraneKonto.Haslo),
+             Drukowanie.WydrukujEtykietePdf(RabenService.PobierzWydruk(new List<string>() { WybranyList.NumerListu}, WybraneKonto.Login, WybraneKonto.Haslo),
                  WybranyList.NumerListu,
                  _ustawienia.WysylajEtykieteNaDrukarke, _ustawienia.DrukarkaEtykiet,
                  AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku
@@ -363,7 +363,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL
         public void UsunWybranyExecute()
         {
             // The permission check runs before the delete is attempted.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Listy_raben_usunlist);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RabenUsuwanieListu);
             // The row leaves the grid only when the delete reports success, so a failed delete
             // leaves the note visible.
             if (_usuwanieListu.UsunList(WybranyList.ID, AdminPrefs.Instance.GetIdZalogowanego()))
@@ -393,7 +393,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL
                 Pms = daneZrodlaRecznie.Rodzaj,
                 NumerPms = daneZrodlaRecznie.Numer,
                 NazwaBazy = daneZrodlaRecznie.NazwaBazy,
-                MetodaEksportu = MetodaEksportuEnum.RABEN,
+                MetodaEksportu = MetodaEksportuEnum.Raben,
                 Podpaczki =
                 {
                     new PodpaczkaRaben()

@@ -65,10 +65,10 @@ namespace DorvaTor.View.PRZEWOZNIK.RHENUS.VIEWMODEL
             {
                 if (_czyJestPolaczenieZHistoria == value) return;
                 _czyJestPolaczenieZHistoria = value;
-                OnPropertyChanged(() => PobierzListy);
-                OnPropertyChanged(() => ImportStatusow);
-                OnPropertyChanged(() => UsunWybrany);
-                OnPropertyChanged(() => CzyJestPolaczenieZHistoria);
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(ImportStatusow));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(CzyJestPolaczenieZHistoria));
             }
         }
 
@@ -79,9 +79,9 @@ namespace DorvaTor.View.PRZEWOZNIK.RHENUS.VIEWMODEL
             {
                 if (Equals(_wyswietloneListy, value)) return;
                 _wyswietloneListy = value;
-                OnPropertyChanged(() => GenerujPlik);
-                OnPropertyChanged(() => UsunWybrany);
-                OnPropertyChanged(() => WyswietloneListy);
+                OnPropertyChanged(nameof(GenerujPlik));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WyswietloneListy));
             }
         }
 
@@ -92,8 +92,8 @@ namespace DorvaTor.View.PRZEWOZNIK.RHENUS.VIEWMODEL
             {
                 if (Equals(_wybranyList, value)) return;
                 _wybranyList = value;
-                OnPropertyChanged(() => UsunWybrany);
-                OnPropertyChanged(() => WybranyList);
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WybranyList));
             }
         }
         #region KOMENDA POBIERZ LISTY
@@ -244,7 +244,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RHENUS.VIEWMODEL
         {
             // The permission check runs before any data is built, so the manual entry below is
             // created only after it returns.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.INTEGRACJA_RHENUS_CSV_LISTA_NADAJ_DODAJ);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RhenusDodanieRecznego);
 
             DorvaTor.ModelSTD.COMMON.DaneZrodla dockel = DorvaTor.ModelSTD.COMMON.DaneZrodla.Reczne();
             // The new entry has ID 0, a loading date of today, a delivery date of tomorrow and a
@@ -261,7 +261,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RHENUS.VIEWMODEL
                 GuidKonta = String.Empty,
                 GodzinaDostawyOd = "00:00",
                 GodzinaDostawyDo = "00:00",
-                MetodaEksportu = MetodaEksportuEnum.RECZNIE
+                MetodaEksportu = MetodaEksportuEnum.Reczny
             };
             // The new entry is not added to WyswietloneListy here; it appears after the next
             // fetch.

@@ -12,7 +12,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.KONWERTERY
     {
       // A null value is shown as DANE_NADAWCY, so an unset address type reads as the sender's
       // data.
-      AdresDoZwrotuPWR rodzajAdresuZwrotuPwr = (AdresDoZwrotuPWR?) value ?? AdresDoZwrotuPWR.DANE_NADAWCY;
+      AdresDoZwrotuPWR rodzajAdresuZwrotuPwr = (AdresDoZwrotuPWR?) value ?? AdresDoZwrotuPWR.Nadania;
       return rodzajAdresuZwrotuPwr.ToString();
     }
 

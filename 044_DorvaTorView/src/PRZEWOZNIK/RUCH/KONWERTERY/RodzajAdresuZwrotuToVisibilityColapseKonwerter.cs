@@ -13,8 +13,8 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.KONWERTERY
     {
       // Null counts as DANE_NADAWCY, so the other-address fields stay collapsed until
       // INNY_PODANY_PONIZEJ is chosen.
-      AdresDoZwrotuPWR rodzaj = (AdresDoZwrotuPWR?) value ?? AdresDoZwrotuPWR.DANE_NADAWCY;
-      return rodzaj == AdresDoZwrotuPWR.INNY_PODANY_PONIZEJ ? Visibility.Visible : Visibility.Collapsed;
+      AdresDoZwrotuPWR rodzaj = (AdresDoZwrotuPWR?) value ?? AdresDoZwrotuPWR.Nadania;
+      return rodzaj == AdresDoZwrotuPWR.Zwrotu ? Visibility.Visible : Visibility.Collapsed;
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

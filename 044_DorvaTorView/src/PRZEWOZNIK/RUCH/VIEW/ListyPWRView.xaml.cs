@@ -6,6 +6,7 @@ using DevExpress.Xpf.Grid;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
 using DorvaTor.ModelSTD.COMMON;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.View.COMMON.HELPERS;
 using DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL;
 
@@ -29,7 +30,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEW
 
             // The layout file lives in the application folder; if it has never been saved, the
             // grid keeps its default columns.
-            var path = Path.Combine(Serializacja.GetKatalogAplikacji(), LAYOUT);
+            var path = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT);
             if (File.Exists(path))
                 dgPWRListy.RestoreLayoutFromXml(path);
         }
@@ -39,7 +40,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEW
         #region Layout
         private void bZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            dgPWRListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(), LAYOUT));
+            dgPWRListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT));
         }
         #endregion
 

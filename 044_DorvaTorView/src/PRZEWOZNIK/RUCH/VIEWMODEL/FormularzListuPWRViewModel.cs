@@ -5,7 +5,7 @@ using System.Windows;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
 using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;

@@ -36,7 +36,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
             this.Baza = bazaUstawien;
             // Loads the stored account settings of the current profile under the UstawieniaPW
             // setting kind; the same kind is used when saving.
-            this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.UstawieniaPW);
+            this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.PaczkaWRuchKonta);
             // Copies the stored list, so adding or removing here leaves Ustawienia.Konta unchanged
             // until PrzedZapisem writes it back.
             this.Konta = new ObservableCollection<KontoPWR>(this.Ustawienia.Konta);
@@ -208,7 +208,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
         public override bool PrzedZapisem()
         {
             this.Ustawienia.Konta = this.Konta.ToList();
-            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaPW, Serializacja.SerializeObjectToString(this.Ustawienia));
+            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PaczkaWRuchKonta, Serializacja.SerializeObjectToString(this.Ustawienia));
         }
     }
 }

@@ -56,7 +56,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
       this.Filtry = filtry;
       this._zapisywarka = ZapisywanieDanychListuFactory.Get((IBazaUstawien)historia, (IHistoriaDodajDaneListu)historia); ;
       this.Konta = ((HistoriaPp)this._historia)
-        .PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.PWR); ;
+        .PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.PaczkaWRuchKonta); ;
 
       // With no default account, an empty id is looked up; if that yields null, commands that
       // require an account stay disabled.
@@ -69,14 +69,14 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
 
       // The two entries are compared by value in PobierzListyExecute; the saved filter must match
       // one of them, or neither flag is set.
-      this.FiltrPobierania = new ObservableCollection<string>() { this.Wszystkie, this.BezManifestu };
+      this.FiltrPobierania = new ObservableCollection<string>() { Wszystkie, BezManifestu };
       this.PrzypiszWszystkieFiltryDat();
       this.ZmienUstawienieDatyExecute(this.Filtry.PWRWybranyFiltrDaty);
       this._ustWydruku = UstawieniaWydrukuPWR.Odczytaj();
       this.DostepneMetodyPrzygotowaniaListuRecznego = new ObservableCollection<MetodaEksportu>()
       {
-        MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.RECZNY_PWR),
-        MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.PWR_ALLEGRO)
+        MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.PaczkaWRuch),
+        MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.PaczkaWRuchAllegro)
       };
       // First() throws if the list is empty, so at least one method must stay in it.
       this.WybranaMetodaPrzygotowaniaListuRecznego = DostepneMetodyPrzygotowaniaListuRecznego
@@ -325,7 +325,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
     public void OtworzUstawieniaWydrukuExecute()
     {
       // The permission check comes before the dialog opens; its result is not read here.
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PWR_USTAWIENIA_WYDRUKU);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PWRUstawieniaWydruku);
       new UstawieniaWydrukuPWRView().ShowDialog();
       // Cached settings are re-read after the dialog closes so later prints use the saved values.
       _ustWydruku = UstawieniaWydrukuPWR.Odczytaj(); //gdy okno wydruku zostało zamknięte, ustawienia zostały zapisane - potrzebuję ich ponownego odczytania
@@ -339,12 +339,12 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
     }
     public void OtowrzUstawieniaDostepuExecute()
     {
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PWR_KONTA);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PWRUstawieniaKonta);
       new KontaPWRView(_historia).ShowDialog();
       // Reloads the accounts after editing. WybraneKonto still holds the old object and may no
       // longer match an entry in Konta.
       this.Konta = ((HistoriaPp)this._historia)
-        .PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.PWR);
+        .PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.PaczkaWRuchKonta);
     }
 
     public ICommand UsunWybrany => new RelayCommand(
@@ -355,7 +355,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
     }
     public void UsunWybranyExecute()
     {
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PWR_USUNIECIE);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PWRUsuwanieListu);
       // Removed from the grid only after the user confirms and the history reports success; a
       // failed delete leaves the row in place.
       if (MessageBoxResult.Yes == DXMessageBox.Show($"Czy na pewno chcesz usunąć list {this.WybranyList.NumerListu}?",
@@ -375,39 +375,39 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
     }
     public void DodajListRecznyExecute()
     {
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PWR_RECZNIE);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PWRDodanieRecznego);
       // The source data is marked as manual and timestamped before the save, so it is stored with
       // the consignment.
       DaneZrodla danezrodla = DaneZrodla.Reczne();
-      if (this.WybranaMetodaPrzygotowaniaListuRecznego.Metoda == MetodaEksportuEnum.RECZNY_PWR)
+      if (this.WybranaMetodaPrzygotowaniaListuRecznego.Metoda == MetodaEksportuEnum.PaczkaWRuch)
       {
         // The return address is filled only when the account uses separate return data; otherwise
         // it stays null and the sender's data is used.
         ListPWR newlist = new ListPWR
         {
           AdresDoZwrotu = this.WybraneKonto.InneDaneZwrotu
-            ? AdresDoZwrotuPWR.INNY_PODANY_PONIZEJ
-            : AdresDoZwrotuPWR.DANE_NADAWCY,
+            ? AdresDoZwrotuPWR.Zwrotu
+            : AdresDoZwrotuPWR.Nadania,
           AdresZwrotu = this.WybraneKonto.InneDaneZwrotu ? this.WybraneKonto.DaneZwrotu : null,
           TypPaczki = 0,
           Nadawca = this.WybraneKonto.DaneNadawcy,
-          MetodaEksportu = MetodaEksportuEnum.RECZNY_PWR
+          MetodaEksportu = MetodaEksportuEnum.PaczkaWRuch
         };
         newlist.ZapiszDaneZrodla(danezrodla, DateTime.Now, WybraneKonto);
         this._usluga.ZapiszList(newlist, this._historia, archnr: true, ustawienia: _ustWydruku);
       }
-      else if (this.WybranaMetodaPrzygotowaniaListuRecznego.Metoda == MetodaEksportuEnum.PWR_ALLEGRO)
+      else if (this.WybranaMetodaPrzygotowaniaListuRecznego.Metoda == MetodaEksportuEnum.PaczkaWRuchAllegro)
       {
         // Creates the Allegro subtype, but MetodaEksportu is still set to RECZNY_PWR.
         ListPWR newlist = new ListPWRAllegro
         {
           AdresDoZwrotu = this.WybraneKonto.InneDaneZwrotu
-            ? AdresDoZwrotuPWR.INNY_PODANY_PONIZEJ
-            : AdresDoZwrotuPWR.DANE_NADAWCY,
+            ? AdresDoZwrotuPWR.Zwrotu
+            : AdresDoZwrotuPWR.Nadania,
           AdresZwrotu = this.WybraneKonto.InneDaneZwrotu ? this.WybraneKonto.DaneZwrotu : null,
           TypPaczki = 0,
           Nadawca = this.WybraneKonto.DaneNadawcy,
-          MetodaEksportu = MetodaEksportuEnum.RECZNY_PWR
+          MetodaEksportu = MetodaEksportuEnum.PaczkaWRuch
         };
         newlist.ZapiszDaneZrodla(danezrodla, DateTime.Now, WybraneKonto);
         this._usluga.ZapiszList(newlist, this._historia, archnr: true, ustawienia: _ustWydruku);

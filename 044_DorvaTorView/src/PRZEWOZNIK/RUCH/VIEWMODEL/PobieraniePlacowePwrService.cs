@@ -39,7 +39,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
             string nazwaPliku = "ruch_placowki.xml";
             // The file is written before the database update, so after a failed update it stays on
             // disk and the error message can point the user to it.
-            string plikCel = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.WspolnyKatalogAplikacji), nazwaPliku);
+            string plikCel = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), nazwaPliku);
             Serializacja.SerializeObjectToFile(lista, plikCel);
 
             try

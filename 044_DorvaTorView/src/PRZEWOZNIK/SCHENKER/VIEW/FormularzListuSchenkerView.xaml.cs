@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using DorvaTor.Model;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
 using DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL;
-using DorvaTor.Model.COMMON.PROGRAM;
 using DorvaTor.View.COMMON.BASE;
 using DevExpress.Xpf.Grid;
 using DorvaTor.View.COMMON.HELPERS;

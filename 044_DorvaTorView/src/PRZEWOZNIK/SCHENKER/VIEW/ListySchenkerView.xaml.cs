@@ -1,9 +1,7 @@
-using DevExpress.Mvvm.POCO;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.UTILS;
 using DorvaTor.View.COMMON.HELPERS;
 using DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL;
 

@@ -2,18 +2,15 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
-using DevExpress.Mvvm.POCO;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.SLOWNIKI;
-using DorvaTor.ModelSTD.COMMON.PRZEWOZNIK;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.KONWERTERY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
@@ -77,42 +74,42 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
 		}
 
 		public ObservableCollection<TypProduktuSchenker> DostepneTypyProduktu { get => dostepneTypyProduktu; 
-			set { if (Equals(dostepneTypyProduktu, value)) return; dostepneTypyProduktu = value; RaisePropertyChanged(nameof(DostepneTypyProduktu)); } }
+			set { if (Equals(dostepneTypyProduktu, value)) return; dostepneTypyProduktu = value; OnPropertyChanged(nameof(DostepneTypyProduktu)); } }
 
 		public ObservableCollection<OpakowanieSchenker> DostepneOpakowania { get => dostepneOpakowania; 
-			set { if (Equals(dostepneOpakowania, value)) return; dostepneOpakowania = value; RaisePropertyChanged(nameof(DostepneOpakowania)); } }
+			set { if (Equals(dostepneOpakowania, value)) return; dostepneOpakowania = value; OnPropertyChanged(nameof(DostepneOpakowania)); } }
 
 		public ListSchenker WyswietlonyList { get => wyswietlonyList; 
 			// WyszukajOdbiorce is notified too, so the search command binding is refreshed when
 			// the whole consignment is replaced.
-			set { if (Equals(wyswietlonyList, value)) return; wyswietlonyList = value; RaisePropertyChanged(nameof(WyszukajOdbiorce)); RaisePropertyChanged(nameof(WyswietlonyList)); } }
+			set { if (Equals(wyswietlonyList, value)) return; wyswietlonyList = value; OnPropertyChanged(nameof(WyszukajOdbiorce)); OnPropertyChanged(nameof(WyswietlonyList)); } }
 
 		public string ListaWybranychUslug
 		{
 			get => listaWybranychUslug;
-			set { if (string.Equals(listaWybranychUslug, value)) return;listaWybranychUslug = value; RaisePropertyChanged(nameof(ListaWybranychUslug)); }
+			set { if (string.Equals(listaWybranychUslug, value)) return;listaWybranychUslug = value; OnPropertyChanged(nameof(ListaWybranychUslug)); }
 		}
 
 		public ObservableCollection<PaczkaSchenker> WyswietlonePaczki { get => wyswietlonePaczki; 
-			set { if (Equals(wyswietlonePaczki, value)) return; wyswietlonePaczki = value; RaisePropertyChanged(nameof(WyswietlonePaczki)); } }
+			set { if (Equals(wyswietlonePaczki, value)) return; wyswietlonePaczki = value; OnPropertyChanged(nameof(WyswietlonePaczki)); } }
 
 		public PaczkaSchenker WybranaPaczka { get => wybranaPaczka; 
-			set { if (Equals(wybranaPaczka, value)) return; wybranaPaczka = value; RaisePropertyChanged(nameof(WybranaPaczka));  } }
+			set { if (Equals(wybranaPaczka, value)) return; wybranaPaczka = value; OnPropertyChanged(nameof(WybranaPaczka));  } }
 
 		public ObservableCollection<AdrSchenker> WyswietloneAdr { get => wyswietloneAdr; 
-			set { if (Equals(wyswietloneAdr, value)) return; wyswietloneAdr = value; RaisePropertyChanged(nameof(WyswietloneAdr)); } }
+			set { if (Equals(wyswietloneAdr, value)) return; wyswietloneAdr = value; OnPropertyChanged(nameof(WyswietloneAdr)); } }
 
 		public AdrSchenker WybranyAdr { get => wybranyAdr; 
-			set { if (Equals(wybranyAdr, value)) return; wybranyAdr = value; RaisePropertyChanged(nameof(WybranyAdr)); } }
+			set { if (Equals(wybranyAdr, value)) return; wybranyAdr = value; OnPropertyChanged(nameof(WybranyAdr)); } }
 
 		public ObservableCollection<TypReferencjiSchenker> DostepneTypyReferencji { get => dostepneTypyReferencji; 
-			set {if (Equals(dostepneTypyReferencji, value)) return; dostepneTypyReferencji = value; RaisePropertyChanged(nameof(DostepneTypyReferencji)); } }
+			set {if (Equals(dostepneTypyReferencji, value)) return; dostepneTypyReferencji = value; OnPropertyChanged(nameof(DostepneTypyReferencji)); } }
 
 		public ObservableCollection<ReferencjaSchenker> WyswietloneReferencje { get => wyswietloneReferencje; 
-			set {if (Equals(wyswietloneReferencje, value)) return; wyswietloneReferencje = value; RaisePropertyChanged(nameof(WyswietloneReferencje)); } }
+			set {if (Equals(wyswietloneReferencje, value)) return; wyswietloneReferencje = value; OnPropertyChanged(nameof(WyswietloneReferencje)); } }
 
 		public ReferencjaSchenker WybranaReferencja { get => wybranaReferencja; 
-			set { if (Equals(wybranaReferencja, value)) return; wybranaReferencja = value; RaisePropertyChanged(nameof(WybranaReferencja)); } }
+			set { if (Equals(wybranaReferencja, value)) return; wybranaReferencja = value; OnPropertyChanged(nameof(WybranaReferencja)); } }
 
 		/// <summary>
 		/// A new command instance is created on every read, and it can always execute.

@@ -87,7 +87,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
 			// commands that use _usluga or _uslugaApi rely on their guards to wait for a
 			// selection.
 			if (WybraneKonto != null && CanWybranoKontoExecute()) WybranoKontoExecute();
-			FiltrPobierania = new ObservableCollection<string> { WSZYSTKIE, BEZ_MANIFESTU };
+			FiltrPobierania = new ObservableCollection<string> { Wszystkie, BezManifestu };
 			_ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuSchenker>(UstawieniaWydrukuSchenker.NAZWA_PLIKU);
 			// The default range covers the last 30 days up to today; the saved date filter applied
 			// next may replace it.
@@ -206,7 +206,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
 		}
 		public void OtworzUstawieniaWydrukuExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SchenkerUstawieniaWydrukow);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SchenkerUstawieniaWydruku);
 			UstawieniaWydrukuSchenkerViewModel vm = new UstawieniaWydrukuSchenkerViewModel(_bazaUstawienPlikowych);
 			WindowService.ShowWindow(vm, $"Schenker - wydruki");
 			// The print settings are reread only when the dialog reports a save; a cancelled
@@ -223,7 +223,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
 		}
 		public void OtowrzUstawieniaDostepuExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SchenkerUstawieniaWydrukow);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SchenkerUstawieniaWydruku);
 			KontaSchenkerViewModel vm = new KontaSchenkerViewModel(BazaUstawien, MessageService);
 			WindowService.ShowWindow(vm, $"Schenker - konta");
 			OdswiezKonta();
@@ -243,7 +243,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
 		private void PobierzListyExecute()
 		{
 			WyswietloneListy.Clear();
-			var listy = _historiaCore.GetListySchenker(Filtry.SchenkerWybranyFiltrPobierania == BEZ_MANIFESTU, DataOd, DataDo, WybraneKonto.Id);
+			var listy = _historiaCore.GetListySchenker(Filtry.SchenkerWybranyFiltrPobierania == BezManifestu, DataOd, DataDo, WybraneKonto.Id);
 			// An empty result keeps the collection that was just cleared instead of swapping in a
 			// new one, so bindings stay attached to the same instance.
 			if (listy.Any()) WyswietloneListy = listy.ToObservableCollection();
@@ -323,7 +323,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
 			// SYSTEM and SYSTEM PREMIUM shipments are taken off this list and are not sent with
 			// the manifest request. Removing them from the caller's list also means they are
 			// neither marked as closed nor included in the notification.
-			var zdnowe = listy.Where(x => x.TypProduktu == TypProduktuSchenker.System || x.TypProduktu == TypProduktuSchenker.SystemPremium).ToList();
+			var zdnowe = listy.Where(x => x.TypProduktu == TypProduktuSchenker.SYSTEM || x.TypProduktu == TypProduktuSchenker.PREMIUMSYSTEM).ToList();
 			if (zdnowe.Any())
 			{
 				zdnowe.ForEach(x => listy.Remove(x));
@@ -383,7 +383,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
 
 		public void AnulujListExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SchenkerAnulowanieListu);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SchenkerUsuniecieListu);
 
 			// The shipment is removed from local history only after the server confirms the
 			// cancel, so both sides stay in step when the server refuses.
@@ -453,12 +453,12 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
 		}
 		public void PrzygotujListRecznyExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SchenkerRecznePrzygotowanieListu);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SchenkerDodanieRecznego);
 
 			ListSchenker list = new ListSchenker();
 
 			list.ZapiszDaneRecznego(WybraneKonto);
-			list.MetodaEksportu = MetodaEksportuEnum.SchenkerUTM;
+			list.MetodaEksportu = MetodaEksportuEnum.SchenkerSystem;
 			list.TypProduktu = TypyProduktowSchenkerHelper.Get(list.MetodaEksportu).FirstOrDefault();
 			// Pickup defaults to tomorrow 08:00–15:00. Delivery then runs from two days after
 			// pickup start to three days after pickup end, so a Monday pickup gives Wednesday

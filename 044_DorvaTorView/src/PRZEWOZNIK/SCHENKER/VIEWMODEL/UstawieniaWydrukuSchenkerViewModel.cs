@@ -38,7 +38,6 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
             // for it, while the system label offers every enum value.
             this.DostepneFormatyWydrukuParcel = new ObservableCollection<FormatWydrukuSchenker>
             {
-                FormatWydrukuSchenker.NieDotyczy,
             };
             this.DostepneFormatyWydrukuSystem = EnumExtension.GetObservableCollection<FormatWydrukuSchenker>();
         }
@@ -56,7 +55,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
                 }
 
                 dostepneFormatyWydrukuParcel = value;
-                NotifyOfPropertyChange(() => this.DostepneFormatyWydrukuParcel);
+                OnPropertyChanged(() => this.DostepneFormatyWydrukuParcel);
             }
         }
 
@@ -71,7 +70,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
                 }
 
                 dostepneFormatyWydrukuSystem = value;
-                NotifyOfPropertyChange(() => this.DostepneFormatyWydrukuSystem);
+                OnPropertyChanged(() => this.DostepneFormatyWydrukuSystem);
             }
         }
 
@@ -86,7 +85,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
                 }
 
                 zainstalowaneDrukarki = value;
-                NotifyOfPropertyChange(() => this.ZainstalowaneDrukarki);
+                OnPropertyChanged(() => this.ZainstalowaneDrukarki);
             }
         }
 
@@ -101,7 +100,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
                 }
 
                 ustawienia = value;
-                NotifyOfPropertyChange(() => this.Ustawienia);
+                OnPropertyChanged(() => this.Ustawienia);
             }
         }
 

@@ -1,5 +1,4 @@
 using DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.UstawieniaWydruku;
 using System.Windows.Controls;
 
 namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEW

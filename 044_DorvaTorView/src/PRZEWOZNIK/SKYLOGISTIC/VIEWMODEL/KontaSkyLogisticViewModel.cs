@@ -74,7 +74,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
         {
             Baza = bazaUstawien;
             _messageService = messageService;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaSkyLogistic>(RodzajUstawienia.KontaSkyLogistic);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaSkyLogistic>(RodzajUstawienia.SkyLogisticKonta);
             // The accounts are copied into a new collection, so adding or removing accounts leaves
             // Ustawienia.Konta unchanged until saving.
             WyswietloneKonta = new ObservableCollection<KontoSkyLogistic>(Ustawienia.Konta);
@@ -88,7 +88,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
             // The edited collection must be written into Ustawienia before it is serialized, or
             // the saved profile would keep the old account list.
             Ustawienia.Konta = WyswietloneKonta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.KontaSkyLogistic, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SkyLogisticKonta, Serializacja.SerializeObjectToString(Ustawienia));
         }
 
         #endregion

@@ -4,7 +4,7 @@ using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC;
 using DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.ENUMS;
@@ -20,7 +20,7 @@ using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEW;
@@ -72,7 +72,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
         {
             _historia = new HistoriaSkyLogistic(historia);
             _bazaUstawien = historia;
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaSkyLogistic>(RodzajUstawienia.KontaSkyLogistic);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaSkyLogistic>(RodzajUstawienia.SkyLogisticKonta);
             this.Filtry = filtry;
             _windowService = windowService;
             _messageService = messageService;
@@ -209,7 +209,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
         }
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Sky_Logistic_Ustawienia_Wydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SkyLogisticUstawieniaWydruku);
             var vm = new UstawieniaWydrukuSkyLogisticViewModel(_bazaUstawienPlikowych);
             _windowService.ShowWindow(vm, "Sky logistic - wydruki");
             // Print settings are reloaded from the same file only when the dialog reports a save.
@@ -228,7 +228,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
         }
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Kurier_Sky_Logistic_Ustawienia_Dostepu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SkyLogisticUstawieniaKonta);
             var vm = new KontaSkyLogisticViewModel(this._bazaUstawien, _messageService);
             _windowService.ShowWindow(vm, "Sky Logistic - Konta");
             if (vm.CzyZapisany)
@@ -236,7 +236,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
                 // After a save, the account list is rebuilt from the stored profile. WybraneKonto
                 // and _api are not reset here, so they keep pointing at the previously chosen
                 // account object.
-                _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaSkyLogistic>(RodzajUstawienia.KontaSkyLogistic);
+                _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaSkyLogistic>(RodzajUstawienia.SkyLogisticKonta);
                 this.DostepneKonta = new ObservableCollection<KontoSkyLogistic>(_ustawienia.Konta);
             }
         }
@@ -271,7 +271,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
         }
         void WydrukWybranegoExecute(object typObj)
         {
-            var typ = TypListuSkyLogistic.PRINT;
+            var typ = TypListuSkyLogistic.Etykieta;
             // The command parameter may name a label type as a string. If it does not parse,
             // including when it is null, every default type from the print settings is printed
             // instead.
@@ -314,7 +314,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
         }
         public void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Kurier_Sky_Logistic_Usun);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SkyLogisticUsuwanieListu);
             var wiadomosc = $"Czy na pewno chcesz usunąć list {WybranyList.NumerListu}?";
             // The shipment is deleted with the courier first, then locally.
             if (MessageBoxResult.Yes == _messageService.Show(wiadomosc, "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question))
@@ -353,14 +353,14 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
         }
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Kurier_Sky_Logistic_Nowy_List);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SkyLogisticDodawanieRecznego);
             // Manual shipments are tagged with the courier source and the manual export method.
             // The grid is not refreshed afterwards, so the new shipment shows only after the lists
             // are fetched again.
             var nowyList = new ListSkyLogistic()
             {
-                Pms = Zrodlo.SkyLogistic,
-                MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Reczne,
+                Pms = Zrodlo.Reczny,
+                MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Reczny,
             };
 
             SkyLogisticService.ZapiszList(nowyList, _dodanieListu, true, this.WybraneKonto, _windowService, _messageService, _slownikPaczek, _bazaUstawienPlikowych, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
@@ -390,7 +390,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
                             // sent. If a write throws partway through, earlier shipments are
                             // already closed and later ones are not.
                             this._historia.ZapiszDaneManifestu(item.ID, odpowiedz.IdWysylki, odpowiedz.NrWysylki);
-                            this._zmianaStatusowNaZamkniety.SetStatusZamkniecia(item.ID, StatusAplikacji.Wyslana.ToString(), date, odpowiedz.NrWysylki);
+                            this._zmianaStatusowNaZamkniety.SetStatusZamkniecia(item.ID, StatusAplikacji.WYSLANO.ToString(), date, odpowiedz.NrWysylki);
                         }
                         var listaId = lp.Select(x => x.ID).ToList();
                         // Notifications are raised once for the whole batch, and only after every
@@ -438,12 +438,12 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
             foreach (var item in listaDoWydruku)
             {
                 var odpowiedzPliku = this._api.PobierzEtykiete(typ, item.NumerListu);
-                if (odpowiedzPliku.Status is StatusPobraniaEtykiety.OK)
+                if (odpowiedzPliku.Status is StatusPobraniaEtykiety.Pobrano)
                 {
                     // The label copy path, save mode and print program come from global
                     // preferences, while the printer and the choice to send to it come from this
                     // courier's print settings.
-                    Drukowanie.WydrukujEtykiete(odpowiedzPliku.Plik.Zawartosc, item.NumerListu, ustawienia.WysylajEtykieteDoDrukarki,
+                    Drukowanie.WydrukujEtykietePdf(odpowiedzPliku.Plik.Zawartosc, item.NumerListu, ustawienia.WysylajEtykieteDoDrukarki,
                         ustawienia.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
                         AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }

@@ -10,7 +10,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.PRZEWOZNIK.COMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.UZYTKOWNICY;
 using RelayCommand = DorvaTor.View.COMMON.RelayCommand;
 
@@ -30,7 +30,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
         public KontaSuusViewModel(IBazaUstawien bazaUstawien)
         {
             Baza = bazaUstawien;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaSuus>(RodzajUstawienia.UkladStronyListySuus);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaSuus>(RodzajUstawienia.SuusKonta);
             Konta = new ObservableCollection<KontoSuus>(Ustawienia.Konta);
         }
 
@@ -173,7 +173,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
             // Copies the edited collection back into the settings object before it is serialized;
             // the database update result decides whether saving succeeds.
             Ustawienia.Konta = Konta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UkladStronyListySuus, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SuusKonta, Serializacja.SerializeObjectToString(Ustawienia));
         }
         #endregion
 

@@ -10,15 +10,12 @@ using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.COMON.STRUKTURY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.SUUS;
-using DorvaTor.Model.PRZEWOZNIK.SUUS.VIEW;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMON.FUNKCJE;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.View.COMMON;
@@ -59,7 +56,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
             _wyszukiwarkaKontrahentow = wyszukiwarkaKontrahentow;
             _zapisywarkaDanychListu = zapisywarkaDanychListu;
 
-            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaSuus>(RodzajUstawienia.UkladStronyListySuus);
+            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaSuus>(RodzajUstawienia.SuusKonta);
             DostepneKonta = new ObservableCollection<KontoSuus>(_ustawienia.Konta);
             // The default account is preselected; with no account marked default this stays null
             // and the fetch, manual-add commands stay disabled.
@@ -98,8 +95,8 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
             {
                 if (Equals(_wyswietloneListy, value)) return;
                 _wyswietloneListy = value;
-                RaisePropertyChanged(nameof(UsunWybrany));
-                RaisePropertyChanged(nameof(WyswietloneListy));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WyswietloneListy));
             }
         }
 
@@ -111,9 +108,9 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
             {
                 if (Equals(_wybranyList, value)) return;
                 _wybranyList = value;
-                RaisePropertyChanged(nameof(WydrukWybranego));
-                RaisePropertyChanged(nameof(UsunWybrany));
-                RaisePropertyChanged(nameof(WybranyList));
+                OnPropertyChanged(nameof(WydrukWybranego));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WybranyList));
             }
         }
 
@@ -123,7 +120,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
         public ObservableCollection<KontoSuus> DostepneKonta
         {
             get { return _dostepneKonta; }
-            set { if (Equals(_dostepneKonta, value)) return; _dostepneKonta = value; RaisePropertyChanged(nameof(DostepneKonta)); }
+            set { if (Equals(_dostepneKonta, value)) return; _dostepneKonta = value; OnPropertyChanged(nameof(DostepneKonta)); }
         }
 
 
@@ -133,7 +130,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
             get { return _wybraneKonto; }
             // Fetching and manual add depend on a selected account, so their commands are
             // re-announced on every change.
-            set { if (Equals(_wybraneKonto, value)) return; _wybraneKonto = value; RaisePropertyChanged(nameof(WybranoKonto)); RaisePropertyChanged(nameof(PobierzListy)); RaisePropertyChanged(nameof(DodajListReczny));RaisePropertyChanged(nameof(WybraneKonto)); }
+            set { if (Equals(_wybraneKonto, value)) return; _wybraneKonto = value; OnPropertyChanged(nameof(WybranoKonto)); OnPropertyChanged(nameof(PobierzListy)); OnPropertyChanged(nameof(DodajListReczny));OnPropertyChanged(nameof(WybraneKonto)); }
         }
 
         #endregion
@@ -168,7 +165,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
 
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EtykietySUUSUstawienieWydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SuusUstawieniaWydruku);
             new UstawieniaWydrukuSuusView().ShowDialog();
             // Settings are re-read after the dialog closes so a later print uses what the user
             // saved.
@@ -185,11 +182,11 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EtykietySUUSUstawienieKont);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SuusUstawieniaKonta);
             new KontaSuusView(_historia).ShowDialog();
             // The accounts dialog may have added, removed or changed accounts, so the list is
             // reloaded from the profile settings.
-            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaSuus>(RodzajUstawienia.UkladStronyListySuus);
+            _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaSuus>(RodzajUstawienia.SuusKonta);
             DostepneKonta = new ObservableCollection<KontoSuus>(_ustawienia.Konta);
         }
 
@@ -237,14 +234,14 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
             var odp = _api.PobierzWydruk(WybranyList.NumerListu, _ustWydruku.FormatWydruku);
             // Only a correctly fetched label is printed; any other status shows the joined error
             // messages, one per line, with the response attached.
-            if (odp.Status == StatusPobraniaEtykiety.Prawidlowa)
+            if (odp.Status == StatusPobraniaEtykiety.Pobrano)
             {
-                Drukowanie.WydrukujEtykiete(odp.Plik.Zawartosc, WybranyList.NumerListu, _ustWydruku.WysylajEtykieteDoDrukarki,
+                Drukowanie.WydrukujEtykietePdf(odp.Plik.Zawartosc, WybranyList.NumerListu, _ustWydruku.WysylajEtykieteDoDrukarki,
                     _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             }
             else
             {
-                WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException("Podczas wydruku etykiety wystąpiły błędy:" + Environment.NewLine + UtilsSTD.Laczenie.ZlaczStringi(odp.Bledy, Environment.NewLine), odp));
+                WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException("Podczas wydruku etykiety wystąpiły błędy:" + Environment.NewLine + ModelSTD.UTILS.Laczenie.ZlaczStringi(odp.Bledy, Environment.NewLine), odp));
             }
         }
 
@@ -264,7 +261,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
 
         public void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EtykietySUUSUsuwanieListu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SuusUsuwanieListu);
             // The row disappears from the list only when the database reports the deletion
             // succeeded.
             var usunieto = _historia.UsunList(WybranyList.ID, AdminPrefs.Instance.GetIdZalogowanego());
@@ -287,7 +284,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
             DaneZrodla dane = DaneZrodla.Reczne();
             ListSuus nowyList = new ListSuus();
             nowyList.ZapiszDaneZrodla(DaneZrodla.Reczne(), DateTime.Now, WybraneKonto);
-            nowyList.MetodaEksportu = MetodaEksportuEnum.SUUSReczny;
+            nowyList.MetodaEksportu = MetodaEksportuEnum.Reczny;
             nowyList.Spedytor = WybraneKonto.Spedytor;
             nowyList.AdresZaladunku = WybraneKonto.AdresZaladunku;
             nowyList.Podpaczki.Add(new PodpaczkaSuus());

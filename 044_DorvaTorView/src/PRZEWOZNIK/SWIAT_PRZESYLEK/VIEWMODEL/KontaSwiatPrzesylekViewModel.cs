@@ -28,7 +28,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
             : base()
         {
             Baza = bazaUstawien;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaSwiatPrzesylek>(RodzajUstawienia.GenerujKontaSwiatPrzesylek);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaSwiatPrzesylek>(RodzajUstawienia.SwiatPrzesylekKonta);
             // The accounts are copied into an ObservableCollection so the list view sees adds and
             // removes. Ustawienia.Konta stays unchanged until PrzedZapisem.
             Konta = new ObservableCollection<KontoSwiatPrzesylek>(Ustawienia.Konta);
@@ -196,7 +196,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
             // changes reach the settings object only here. This copy must happen before
             // serializing, or the saved profile keeps the old list.
             Ustawienia.Konta = Konta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.GenerujKontaSwiatPrzesylek, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SwiatPrzesylekKonta, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 }

@@ -20,10 +20,9 @@ using DorvaTor.ModelSTD.POWIADOMIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.COMMON.WINDOW;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEW;
 using System;
@@ -112,7 +111,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
             // Account list comes from the current profile's settings; the default account is
             // preselected and its API service built at once so printing and cancelling work
             // without a manual account pick.
-            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaSwiatPrzesylek>(RodzajUstawienia.SWIAT_PRZESYLEK_KONTO);
+            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaSwiatPrzesylek>(RodzajUstawienia.SwiatPrzesylekKonta);
             DostepneKonta = new ObservableCollection<KontoSwiatPrzesylek>(_ustawienia.Konta);
             // FirstOrDefault leaves WybraneKonto null when no account is marked default, and then
             // no service is created until the user picks one.
@@ -157,7 +156,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
                 if (_czyJestPolaczenieZHistoria == value) return;
 
                 _czyJestPolaczenieZHistoria = value;
-                RaisePropertyChanged(nameof(CzyJestPolaczenieZHistoria));
+                OnPropertyChanged(nameof(CzyJestPolaczenieZHistoria));
             }
         }
 
@@ -171,8 +170,8 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
                 _dostepneKonta = value;
                 // Commands are rebuilt in each getter, so raising their names makes bound controls
                 // fetch a new command and re-evaluate its CanExecute.
-                RaisePropertyChanged(nameof(OtowrzUstawieniaDostepu));
-                RaisePropertyChanged(nameof(DostepneKonta));
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(DostepneKonta));
             }
         }
 
@@ -186,11 +185,11 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
                 _wybraneKonto = value;
                 // Changing the account re-raises every command whose CanExecute depends on
                 // WybraneKonto.
-                RaisePropertyChanged(nameof(WybranoKonto));
-                RaisePropertyChanged(nameof(OtowrzUstawieniaDostepu));
-                RaisePropertyChanged(nameof(PobierzListy));
-                RaisePropertyChanged(nameof(DodajListReczny));
-                RaisePropertyChanged(nameof(WybraneKonto));
+                OnPropertyChanged(nameof(WybranoKonto));
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(DodajListReczny));
+                OnPropertyChanged(nameof(WybraneKonto));
             }
         }
 
@@ -203,9 +202,9 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
 
                 _wyswietloneListy = value;
                 // A new list collection invalidates the commands bound to it.
-                RaisePropertyChanged(nameof(WydrukujListy));
-                RaisePropertyChanged(nameof(UsunWybrany));
-                RaisePropertyChanged(nameof(WyswietloneListy));
+                OnPropertyChanged(nameof(WydrukujListy));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WyswietloneListy));
             }
         }
 
@@ -217,9 +216,9 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
                 if (Equals(_wybranyList, value)) return;
 
                 _wybranyList = value;
-                RaisePropertyChanged(nameof(WydrukWybranego));
-                RaisePropertyChanged(nameof(UsunWybrany));
-                RaisePropertyChanged(nameof(WybranyList));
+                OnPropertyChanged(nameof(WydrukWybranego));
+                OnPropertyChanged(nameof(UsunWybrany));
+                OnPropertyChanged(nameof(WybranyList));
             }
         }
 
@@ -277,7 +276,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
 
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SWIAT_PRZESYLEK_USTAWIENIA_WYDRUKU);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SwiatPrzesylekUstawieniaWydruku);
             UstawieniaWydrukuSwiatPrzesylekView view = new UstawieniaWydrukuSwiatPrzesylekView();
             view.ShowDialog();
             // Settings are reread after the dialog so a change applies to the next print without
@@ -300,14 +299,14 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SWIAT_PRZESYLEK_USTAWIENIA_DOSTEPU);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SwiatPrzesylekUstawieniaKonta);
             KontaSwiatPrzesylekView modul = new KontaSwiatPrzesylekView(_bazaustawien);
             modul.ShowDialog();
 
             // After the accounts dialog the list is reloaded and the selection matched again by
             // Id, since the reloaded objects are new instances; if the account was removed the
             // selection becomes null and the old service stays in place.
-            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaSwiatPrzesylek>(RodzajUstawienia.SWIAT_PRZESYLEK_KONTO);
+            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<KontaSwiatPrzesylek>(RodzajUstawienia.SwiatPrzesylekKonta);
             DostepneKonta = new ObservableCollection<KontoSwiatPrzesylek>(_ustawienia.Konta);
             if (WybraneKonto != null)
             {
@@ -410,7 +409,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
 
         public void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SWIAT_PRZESYLEK_USUWANIE_LISTU);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SwiatPrzesylekUsuwanieListu);
             var wynik = DXMessageBox.Show("Czy na pewno chcesz usunąć list " + WybranyList.NumerListu + "?", "Usuwanie",
                        MessageBoxButton.YesNo, MessageBoxImage.Question);
             if (wynik == MessageBoxResult.Yes)
@@ -461,7 +460,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
         /// </summary>
         public void DodajListRecznyExecute(object czyRouting)
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SWIAT_PRZESYLEK_DODAWANIE_RECZNE);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SwiatPrzesylekListReczny);
             var dane = DaneZrodla.Reczne();
 
             // ID 0 marks a new shipment; sender is the account's sender data and one parcel is
@@ -474,7 +473,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
                 Pms = dane.Rodzaj,
                 NumerPms = dane.Numer,
                 NazwaBazy = dane.NazwaBazy,
-                MetodaEksportu = MetodaEksportuEnum.SwiatPrzesylekDodajList,
+                MetodaEksportu = MetodaEksportuEnum.SwiatPrzesylekNonRouting,
                 Nadawca = WybraneKonto.DaneNadawcy,
                 LiczbaPaczek = 1,
                 Uslugi = new UslugiSp(),
@@ -485,7 +484,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
                 },
                 UslugiPreRouting = new UslugiPreRoutingSp()
                 {
-                    Podjecie = RodzajPodjeciaSwiatPrzesylek.Podjecie
+                    Podjecie = RodzajPodjeciaSwiatPrzesylek.ZPodjeciem
                 },
                 Paczka = new PaczkaSwiatPrzesylek()
             };
@@ -497,7 +496,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
                 _ustWydruku = UstawieniaWydrukuSwiatPrzesylek.Odczytaj();
             }
 
-            SwiatPrzesylekEksportService.ZapiszList(list, _dodanieListu, true, _ustWydruku, WybraneKonto, _slownikPaczek, czyRouting.ToString() == "true" ? MetodaEksportuEnum.SwiatPrzesylekDodajListRouting : MetodaEksportuEnum.SwiatPrzesylekDodajList, _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
+            SwiatPrzesylekEksportService.ZapiszList(list, _dodanieListu, true, _ustWydruku, WybraneKonto, _slownikPaczek, czyRouting.ToString() == "true" ? MetodaEksportuEnum.SwiatPrzesylekPreRouting : MetodaEksportuEnum.SwiatPrzesylekNonRouting, _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
         }
 
         private void Drukuj(string identyfikator)
@@ -510,7 +509,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
             // A shipment can return several label files, one per parcel, each printed as a PNG
             // image and optionally scaled to the configured width and height.
             var pobraneEtykiety = _usluga.PobierzWydruk(identyfikator);
-            if (pobraneEtykiety.Status == StatusPobraniaEtykiety.Ok)
+            if (pobraneEtykiety.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (var etykieta in pobraneEtykiety.Pliki)
                 {

@@ -1,7 +1,6 @@
 using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
 using DorvaTor.View.COMMON.BASE;
 using System.Collections.ObjectModel;
 

@@ -16,9 +16,9 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.KONWERTERY_VIEW
         {
             ZastrzezenieDoreczeniaDoGodzTba paczka = (ZastrzezenieDoreczeniaDoGodzTba)value;
 
-            if (paczka == ZastrzezenieDoreczeniaDoGodzTba.DoDwunastej9BrakDostepu)
+            if (paczka == ZastrzezenieDoreczeniaDoGodzTba.Do09)
                 return "09";
-            else if (paczka == ZastrzezenieDoreczeniaDoGodzTba.DoDziewiatej12BrakDostepu)
+            else if (paczka == ZastrzezenieDoreczeniaDoGodzTba.Do12)
                 return "12";
             else
                 return String.Empty;
@@ -31,11 +31,11 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.KONWERTERY_VIEW
             String text = (string)value;
 
             if (text == "09")
-                return ZastrzezenieDoreczeniaDoGodzTba.DoDwunastej9BrakDostepu;
+                return ZastrzezenieDoreczeniaDoGodzTba.Do09;
             else if (text == "12")
-                return ZastrzezenieDoreczeniaDoGodzTba.DoDziewiatej12BrakDostepu;
+                return ZastrzezenieDoreczeniaDoGodzTba.Do12;
             else
-                return ZastrzezenieDoreczeniaDoGodzTba.BrakZastrzezenDoreczenia;
+                return ZastrzezenieDoreczeniaDoGodzTba.Brak;
         }
     }
 }

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Core;
 using DorvaTor.Model.PRZEWOZNIK.TBA.ENUMS;
-using DorvaTor.View.PRZEWOZNIK.TBA.ENUMS;
 using DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,9 +1,7 @@
 using DevExpress.Xpf.Core;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.PRZEWOZNIK.TBA.WSDL.WYSYLKI;
-using DorvaTor.View.PRZEWOZNIK.TBA.ENUMS;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL;
-using DorvaTor.View.USTAWIENIA.VIEW;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
@@ -30,7 +28,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEW
             InitializeComponent();
             this.DataContext = vm;
 
-            var path = Path.Combine(Serializacja.GetKatalogAplikacji(), LAYOUT);
+            var path = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT);
             if (File.Exists(path))
             {
                 this.dgTbaListyAktualne.RestoreLayoutFromXml(path);
@@ -45,7 +43,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEW
         /// </summary>
         private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            this.dgTbaListyAktualne.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(), LAYOUT));
+            this.dgTbaListyAktualne.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT));
         }
         #endregion
 

@@ -634,7 +634,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL
             var paczkiDoDodania = new List<PaczkaTba>();
             for (int i = 0; i < Kopert; i++)
             {
-                paczkiDoDodania.Add(new PaczkaTba(0.5m, RodzajPaczkiTba.PrzesylkaListowa));
+                paczkiDoDodania.Add(new PaczkaTba(0.5m, RodzajPaczkiTba.Koperta));
             }
             for (int i = 0; i < PaczekDo1kg; i++)
             {
@@ -714,7 +714,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL
             {
                 foreach (var paczka in paczkiDoWyswietlenia)
                 {
-                    if (paczka.Rodzaj == RodzajPaczkiTba.PrzesylkaListowa)
+                    if (paczka.Rodzaj == RodzajPaczkiTba.Koperta)
                     {
                         Kopert++;
                     }

@@ -225,7 +225,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL
             // ToList takes a snapshot of the marked rows before printing starts.
             foreach (var lp in WyswietloneListy.Where(lp => lp.Zaznaczony).ToList())
             {
-                Drukowanie.WydrukujEtykiete(
+                Drukowanie.WydrukujEtykietePdf(
                     ListTbaServece.PobierzWydruk(lp.NumerListu, _ustawienia.KluczApi, _ustawienia.UstawieniaWydruku.Format),
                     lp.NumerListu,
                     _ustawienia.UstawieniaWydruku.WysylajEtykieteNaDrukarke,
@@ -358,7 +358,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL
                     // lp.NumerZamkniecia is read after SetZamkniecie, so history gets the value as
                     // it stands after that call; keep this order.
                     lp.SetZamkniecie(numerDokumentu, DateTime.Now);
-                    _historia.SetStatusZamkniecia(lp.ID, StatusAplikacji.DokumentZamkniecia.ToString(),DateTime.Now, lp.NumerZamkniecia);
+                    _historia.SetStatusZamkniecia(lp.ID, StatusAplikacji.Zakonczony.ToString(),DateTime.Now, lp.NumerZamkniecia);
                 }
             }
 
@@ -388,7 +388,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL
         public void OtworzUstawieniaWydrukuExecute()
         {
             // Permission check runs before settings are read or the dialog is shown.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.TBA_Konfiguracja_Wydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.TbaUstawieniaWydruku);
             // Otwieranie okien dialogowych wydruków
             var wm = new UstawieniaWydrukuTbaViewModel(UstawieniaTba.Odczytaj().UstawieniaWydruku);
             var win = new UstawieniaWydrukuTbaView(wm);
@@ -420,7 +420,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.TBA_Konfiguracja_Konta);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.TbaUstawieniaKonta);
             // Otwieranie okien dialogowych ustawień
             var wm = new UstawieniaDostepuTbaViewModel();
             var win = new UstawieniaDostepuTbaView(wm);

@@ -38,8 +38,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL
             // Items are enum names, so bound values must match RodzajPaczkiTba names exactly.
             RodzajePaczki = new System.Collections.ObjectModel.ObservableCollection<string>();
             RodzajePaczki.Add(RodzajPaczkiTba.Paleta.ToString());
-            RodzajePaczki.Add(RodzajPaczkiTba.Karton.ToString());
-            RodzajePaczki.Add(RodzajPaczkiTba.Inne.ToString());
+            RodzajePaczki.Add(RodzajPaczkiTba.Paczka.ToString());
 
             // A serializer round trip gives WczytanePaczki objects separate from the ones the grid
             // edits, so cancel can hand back the state before editing. PaczkaTba must stay

@@ -33,7 +33,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.AUTORYZACJA
         public AutoryzacjaUpsWebView(string url, string redirectUrl)
         {
             InitializeComponent();
-            string katalogCache = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Cache);
+            string katalogCache = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Przegladarka);
             var katalogCacheDir = new DirectoryInfo(katalogCache);
             if (!katalogCacheDir.Exists)
             {

@@ -25,7 +25,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEW
             _vm = vm;
             this.DataContext = _vm;
 
-            string pathLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownika), LAYOUT); // poprostu na sztywno ==> https://www.devexpress.com/Support/Center/p/B111816
+            string pathLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT); // poprostu na sztywno ==> https://www.devexpress.com/Support/Center/p/B111816
             // On first run no layout file exists and the grid keeps its XAML-defined columns.
             if (File.Exists(pathLayout))
             { dgUpsListy.RestoreLayoutFromXml(pathLayout); }
@@ -33,7 +33,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEW
 
         private void BZapiszLayout_OnClick(object sender, System.Windows.RoutedEventArgs e)
         {
-            dgUpsListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownika), LAYOUT));// poprostu na sztywno ==> https://www.devexpress.com/Support/Center/p/B111816
+            dgUpsListy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), LAYOUT));// poprostu na sztywno ==> https://www.devexpress.com/Support/Center/p/B111816
         }
 
         private void dgUpsListy_OnCurrentColumnChanged(object sender, CurrentColumnChangedEventArgs e)

@@ -59,7 +59,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
 
             // An Access Point shipment also shows the alternate address and ADL notification
             // fields; other export methods leave them hidden.
-            if (WyswietlonyList.MetodaEksportu == MetodaEksportuEnum.UPSAccessPoint)
+            if (WyswietlonyList.MetodaEksportu == MetodaEksportuEnum.UpsAccessPoint)
             {
                 PokazAdresAlternatywny = true;
                 PokazPowiadomienieAdl = true;
@@ -88,7 +88,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             {
                 if (_pokazAdresAlternatywny == value) return;
                 _pokazAdresAlternatywny = value;
-                RaisePropertyChanged(x => x.PokazAdresAlternatywny);
+                OnPropertyChanged(nameof(PokazAdresAlternatywny));
             }
         }
 
@@ -100,7 +100,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             {
                 if (_pokazPowiadomienieAdl == value) return;
                 _pokazPowiadomienieAdl = value;
-                RaisePropertyChanged(x => x.PokazPowiadomienieAdl);
+                OnPropertyChanged(nameof(PokazPowiadomienieAdl));
             }
         }
 
@@ -118,10 +118,10 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                 // fetches fresh command instances for the new shipment.
                 if (Equals(_wyswietlonyList, value)) return;
                 _wyswietlonyList = value;
-                RaisePropertyChanged(x => x.WyszukajOdbiorce);
-                RaisePropertyChanged(x => x.ZmienionoKodKraju);
-                RaisePropertyChanged(x => x.WyszukajPlacowke);
-                RaisePropertyChanged(x => x.WyswietlonyList);
+                OnPropertyChanged(nameof(WyszukajOdbiorce));
+                OnPropertyChanged(nameof(ZmienionoKodKraju));
+                OnPropertyChanged(nameof(WyszukajPlacowke));
+                OnPropertyChanged(nameof(WyswietlonyList));
             }
         }
 
@@ -133,7 +133,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             {
                 if (Equals(_wyswietlonePodpaczki, value)) return;
                 _wyswietlonePodpaczki = value;
-                RaisePropertyChanged(x => x.WyswietlonePodpaczki);
+                OnPropertyChanged(nameof(WyswietlonePodpaczki));
             }
         }
 
@@ -145,7 +145,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             {
                 if (Equals(_wybranaPodpaczka, value)) return;
                 _wybranaPodpaczka = value;
-                RaisePropertyChanged(x => x.WybranaPodpaczka);
+                OnPropertyChanged(nameof(WybranaPodpaczka));
             }
         }
 
@@ -157,7 +157,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             {
                 if (Equals(_dostepneUslugi, value)) return;
                 _dostepneUslugi = value;
-                RaisePropertyChanged(x => x.DostepneUslugi);
+                OnPropertyChanged(nameof(DostepneUslugi));
             }
         }
 
@@ -169,7 +169,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             {
                 if (Equals(_dostepneKody, value)) return;
                 _dostepneKody = value;
-                RaisePropertyChanged(x => x.DostepneKodyOpakowania);
+                OnPropertyChanged(nameof(DostepneKodyOpakowania));
             }
         }
 

@@ -30,7 +30,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             {
                 if (Equals(_ustawienia, value)) return;
                 _ustawienia = value;
-                RaisePropertyChanged(x => x.Ustawienia);
+                OnPropertyChanged(nameof(Ustawienia));
             }
         }
 
@@ -45,10 +45,10 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                 _konta = value;
                 // The command properties are raised along with Konta, so the view re-reads
                 // commands whose can-execute depends on it.
-                RaisePropertyChanged(x => x.UstawDomyslne);
-                RaisePropertyChanged(x => x.DodajNoweKonto);
-                RaisePropertyChanged(x => x.UsunKonto);
-                RaisePropertyChanged(x => x.Konta);
+                OnPropertyChanged(nameof(UstawDomyslne));
+                OnPropertyChanged(nameof(DodajNoweKonto));
+                OnPropertyChanged(nameof(UsunKonto));
+                OnPropertyChanged(nameof(Konta));
             }
         }
 
@@ -61,10 +61,10 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                 if (Equals(_wybraneKonto, value)) return;
                 _wybraneKonto = value;
                 // Changing the selection re-raises the commands that need a selected account.
-                RaisePropertyChanged(x => x.CzyWybraneKonto);
-                RaisePropertyChanged(x => x.UstawDomyslne);
-                RaisePropertyChanged(x => x.UsunKonto);
-                RaisePropertyChanged(x => x.WybraneKonto);
+                OnPropertyChanged(nameof(CzyWybraneKonto));
+                OnPropertyChanged(nameof(UstawDomyslne));
+                OnPropertyChanged(nameof(UsunKonto));
+                OnPropertyChanged(nameof(WybraneKonto));
             }
         }
 
@@ -94,7 +94,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
         {
             Baza = bazaUstawien;
 
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaUps>(RodzajUstawienia.UPS);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaUps>(RodzajUstawienia.UpsKonta);
 
             Konta = Ustawienia.Konta.ToObservableCollection();
             // Starts on the first account, or null when the profile has none.
@@ -205,7 +205,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
         public override Boolean PrzedZapisem()
         {
             Ustawienia.Konta = Konta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UPS, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UpsKonta, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 

@@ -91,7 +91,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                 if (egzemplarzNaTestowy == value)
                     return;
                 egzemplarzNaTestowy = value;
-                OnPropertyChanged(() => CzySrodowiskoTestowe);
+                OnPropertyChanged(nameof(CzySrodowiskoTestowe));
             }
         }
 
@@ -103,9 +103,9 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                 if (Equals(dostepneKonta, value))
                     return;
                 dostepneKonta = value;
-                OnPropertyChanged(() => OtowrzUstawieniaDostepu);
-                OnPropertyChanged(() => UstawieniaMapowaniaUslug);
-                OnPropertyChanged(() => DostepneKonta);
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(UstawieniaMapowaniaUslug));
+                OnPropertyChanged(nameof(DostepneKonta));
             }
         }
 
@@ -119,13 +119,13 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                 wybraneKonto = value;
                 // Commands are rebuilt on each get, so raising their names here makes the view
                 // fetch fresh ones and re-query CanExecute.
-                OnPropertyChanged(() => WybranoKonto);
-                OnPropertyChanged(() => PobierzListy);
-                OnPropertyChanged(() => GenerujDokumentPrzekazaniaPaczek);
-                OnPropertyChanged(() => OtowrzUstawieniaDostepu);
-                OnPropertyChanged(() => DodajListReczny);
-                OnPropertyChanged(() => UstawieniaMapowaniaUslug);
-                OnPropertyChanged(() => WybraneKonto);
+                OnPropertyChanged(nameof(WybranoKonto));
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(DodajListReczny));
+                OnPropertyChanged(nameof(UstawieniaMapowaniaUslug));
+                OnPropertyChanged(nameof(WybraneKonto));
             }
         }
 
@@ -137,10 +137,10 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                 if (Equals(wyswietloneListy, value))
                     return;
                 wyswietloneListy = value;
-                OnPropertyChanged(() => GenerujDokumentPrzekazaniaPaczek);
-                OnPropertyChanged(() => WydrukujListy);
-                OnPropertyChanged(() => AnulkujPrzesylkeZAktualnych);
-                OnPropertyChanged(() => WyswietloneListy);
+                OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+                OnPropertyChanged(nameof(WydrukujListy));
+                OnPropertyChanged(nameof(AnulkujPrzesylkeZAktualnych));
+                OnPropertyChanged(nameof(WyswietloneListy));
             }
         }
 
@@ -152,10 +152,10 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                 if (Equals(wybranyList, value))
                     return;
                 wybranyList = value;
-                OnPropertyChanged(() => WydrukujEtykieteDoZaznaczonegoListu);
-                OnPropertyChanged(() => PobierzPonownieEtykiete);
-                OnPropertyChanged(() => AnulkujPrzesylkeZAktualnych);
-                OnPropertyChanged(() => WybranyList);
+                OnPropertyChanged(nameof(WydrukujEtykieteDoZaznaczonegoListu));
+                OnPropertyChanged(nameof(PobierzPonownieEtykiete));
+                OnPropertyChanged(nameof(AnulkujPrzesylkeZAktualnych));
+                OnPropertyChanged(nameof(WybranyList));
             }
         }
 
@@ -167,8 +167,8 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                 if (DateTime.Equals(dataManifestu, value))
                     return;
                 dataManifestu = value;
-                OnPropertyChanged(() => GenerujDokumentPrzekazaniaPaczek);
-                OnPropertyChanged(() => DataManifestu);
+                OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek));
+                OnPropertyChanged(nameof(DataManifestu));
             }
         }
         #region KOMENDY I METODY
@@ -262,13 +262,13 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                 int kolejnyNumer = _historia.GenerujKolejnyNumerZestawienia();
                 string numerZestawienia = string.Empty;
                 string sciezkaPliku = ZestawienieService.Generuj(zestawieniePoz, kolejnyNumer, out numerZestawienia, WybraneKonto.DaneNadawcy.Nazwisko,
-                   WybraneKonto.DaneNadawcy.Numer, "DorvaTor2", Serializacja.GetKatalogAplikacji());
+                   WybraneKonto.DaneNadawcy.Numer, "DorvaTor2", Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny));
                 // Each shipment is closed in memory and in history with the manifest number
                 // returned by Generuj and the chosen manifest date, not today's date.
                 foreach (ListUps poz in zestawienie)
                 {
                     poz.SetZamkniecie(numerZestawienia, DataManifestu);
-                    _historia.SetStatusZamkniecia(poz.ID, StatusAplikacji.Zamkniento.ToString(), DataManifestu, poz.NumerZamkniecia);
+                    _historia.SetStatusZamkniecia(poz.ID, ModelSTD.COMON.ENUMS.StatusAplikacji.Zakonczony.ToString(), DataManifestu, poz.NumerZamkniecia);
                 }
                 List<int> idListow = zestawienie.Select(x => x.ID).ToList();
                 // The notification receives only the IDs, gathered after closing, of the shipments
@@ -424,7 +424,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
         {
             // The permission check runs before the confirmation prompt, so a user without the
             // right never sees it.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UPSUsunListZHistorii);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UpsUsuwanieListu);
             if (MessageBoxResult.Yes == DXMessageBox.Show("Czy na pewno chcesz anulować przesyłkę?", "Anulowanie", MessageBoxButton.YesNo, MessageBoxImage.Question))
             {
                 if (_uslugaApi.Void(WybranyList.NumerListu).CzyUsunieto)
@@ -459,7 +459,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
         }
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UPSUstawieniaWydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UpsUstawieniaWydruku);
             new UstawieniaWydrukuUpsView().ShowDialog();
             // Print settings are re-read after the dialog so later prints use whatever was saved
             // there.
@@ -479,7 +479,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
         }
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UPSAktualizujDaneDostepu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UpsUstawieniaKonta);
             new KontaUpsView(_historia).ShowDialog();
             OdswiezKonta();
         }
@@ -501,7 +501,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
 
         private KontaUps PobierzKonta()
         {
-            KontaUps ustawienia = BazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaUps>(RodzajUstawienia.ListyUps);
+            KontaUps ustawienia = BazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaUps>(RodzajUstawienia.UpsKonta);
             return ustawienia;
         }
 
@@ -520,7 +520,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
 
         public void DodajListRecznyExecute(object nazwaMetody)
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UPSNadajReczeCN22);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UpsDodanieRecznego);
             // The command parameter must be a MetodaEksportuEnum name; any other text makes
             // Enum.Parse throw.
             MetodaEksportuEnum metodaEksportu = (MetodaEksportuEnum)Enum.Parse(typeof(MetodaEksportuEnum), nazwaMetody.ToString());
@@ -529,7 +529,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             ((RekordNadaniaBase)poz).ZapiszDaneZrodla(daneZrodla, DateTime.Now, WybraneKonto);
             // Access Point shipments get service code 70 with the ADL notification flag; every
             // other method gets code 11.
-            if (metodaEksportu == MetodaEksportuEnum.UPSAccessPoint)
+            if (metodaEksportu == MetodaEksportuEnum.UpsAccessPoint)
             {
                 poz.KodUslugi = "70";
                 poz.Uslugi.PowiadomienieAdl = true;
@@ -553,14 +553,14 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
         }
         public void UstawieniaMapowaniaUslugExecute(object value)
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UPSKonfUslugDoKraju);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UpsUstawieniaDozwolonychUslug);
             // TryParse result is ignored; an unparsable value leaves the default enum value, which
             // reaches the outer default branch unless that default is Ups or UPSAccessPoint.
             Enum.TryParse(value.ToString(), out MetodaEksportuEnum metodaEksportu);
             switch (metodaEksportu)
             {
                 case MetodaEksportuEnum.Ups:
-                case MetodaEksportuEnum.UPSAccessPoint:
+                case MetodaEksportuEnum.UpsAccessPoint:
                     if (WybraneKonto == null)
                     {
                         MessageService.Show("Wybierz najpierw konto dla którego chcesz wybrać usługi", "Usługi UPS", MessageBoxButton.OK, MessageBoxImage.Error);
@@ -585,7 +585,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                             uslugiDoOkreslenia = uslugiKonta.DostepneUslugi;
                             uslugi = KodUslugiUps.GetDostepneKody().Select(x => new UslugaDoMapowania(x.Kod, x.Opis)).ToList();
                             break;
-                        case MetodaEksportuEnum.UPSAccessPoint:
+                        case MetodaEksportuEnum.UpsAccessPoint:
                             uslugiDoOkreslenia = uslugiKonta.DostepneUslugiAccessPoint;
                             uslugi = KodUslugiUps.GetDostepneKodyAccessPoint().Select(x => new UslugaDoMapowania(x.Kod, x.Opis)).ToList();
                             break;
@@ -603,7 +603,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                             case MetodaEksportuEnum.Ups:
                                 uslugiKonta.DostepneUslugi = uslugiKraje;
                                 break;
-                            case MetodaEksportuEnum.UPSAccessPoint:
+                            case MetodaEksportuEnum.UpsAccessPoint:
                                 uslugiKonta.DostepneUslugiAccessPoint = uslugiKraje;
                                 break;
                             default:
@@ -611,7 +611,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
                         }
                         // The whole account collection is serialized and saved, then reloaded so
                         // the selected account object reflects the new services.
-                        BazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.ListyUps, Serializacja.SerializeObjectToString(wszystkieKonta));
+                        BazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UpsKonta, Serializacja.SerializeObjectToString(wszystkieKonta));
                         OdswiezKonta();
                     }
                     break;

@@ -1,6 +1,5 @@
 using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.UPS.WSDL.SERWIS_WYSZUKIWANIA_PLACOWEK;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System;

@@ -2,20 +2,10 @@ using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Grid;
-using DorvaTor.Model.TABELE__GLOBALNE.Tabele;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.COMMON.CONVERTERS;
-using DorvaTor.View.PRZEWOZNIK.SA.VIEW;
 using DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL;
 using DorvaTor.View.COMMON.HELPERS;
-using DorvaTor.View.PRZEWOZNIK.CZ.VIEW;
 using DorvaTor.View.PRZEWOZNIK.DPD.VIEW;
-using DorvaTor.View.PRZEWOZNIK.DSV.VIEW;
-using DorvaTor.View.PRZEWOZNIK.IP.VIEW;
-using DorvaTor.View.PRZEWOZNIK.IP_Manager.VIEW;
-using DorvaTor.View.PRZEWOZNIK.PL.VIEW;
-using DorvaTor.View.PRZEWOZNIK.SL.VIEW;
-using DorvaTor.View.PRZEWOZNIK.VIEW.BASE;
 
 namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEW
 {

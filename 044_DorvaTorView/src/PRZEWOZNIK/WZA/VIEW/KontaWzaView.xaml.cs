@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
-using DorvaTor.Model.TABELE__GLOBALNE;
-using DorvaTor.View.COMMON.CONVERTERS;
 using DorvaTor.View.COMMON.HELPERS;
 using DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL;
 

@@ -3,12 +3,8 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
-using DorvaTor.Model.BAZA_DANYCH.ModelDto;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
-using DorvaTor.View.COMMON.CONVERTERS;
 using DorvaTor.View.COMMON.HELPERS;
-using DorvaTor.View.COMMON.KOMPONENTY.HELPERS.SK;
-using DorvaTor.View.PRZEWOZNIK.SA.VIEW;
 using DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL;
 
 namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEW

@@ -219,6 +219,8 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
 
 		public ICommand ZmianaUslugi => new RelayCommand(ZmianaUslugiExecute, () => true);
 
+		private readonly IMessageBoxService MESSAGE_SERVICE;
+
 		public FormularzListuWzaViewModel(ListWza list, bool czyPodglad, string komunikaty, IHistoriaSlownikPaczek paczki, StanPrzygotowaniaListu stan, IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IWyborOpakowan wyborOpakowania, IFunkcjeWWersjachFormularzListu funkcjeProgramu, IBazaUstawien bazaUstawien, List<UslugaDostawyWza> dostepneUslugi, MapowanieRodzajuOpakowaniaService mapowaniaRodzajowPaczek, bool czyNoweAPI)
 			: base(stan, !czyPodglad, komunikaty, paczki, windowService, messageService, wyszukiwarkaKontrahentow, wyborOpakowania, funkcjeProgramu, bazaUstawien)
 		{
@@ -234,6 +236,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
 			{
 				throw new ArgumentNullException("messageService");
 			}
+			MESSAGE_SERVICE = messageService;
 			if (wyborOpakowania == null)
 			{
 				throw new ArgumentNullException("wyborOpakowania");

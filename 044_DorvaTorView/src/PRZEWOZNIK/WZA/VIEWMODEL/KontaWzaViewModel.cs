@@ -723,7 +723,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
             _historiaAllegro = historiaAllegro;
 
             // Konta is a copy of the loaded list; changes reach Ustawienia only in PrzedZapisem.
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KONTA_WZA);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WzaKonta);
             Konta = new ObservableCollection<KontoWza>(Ustawienia.Konta);
             WybraneKonto = Konta.FirstOrDefault();
 
@@ -743,7 +743,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
         public override bool PrzedZapisem()
         {
             Ustawienia.Konta = Konta.ToList();
-            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KONTA_WZA, SerializacjaXml.SerializeObjectToString(Ustawienia));
+            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WzaKonta, SerializacjaXml.SerializeObjectToString(Ustawienia));
         }
     }
 }

@@ -99,7 +99,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
             }
             FiltrPobierania = new ObservableCollection<string>()
             {
-                WSZYSTKIE, BEZ_NUMERU_LISTU, BEZ_MANIFESTU
+                Wszystkie, BezNumeruListu, BezManifestu
             };
             _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuWza>(UstawieniaWydrukuWza.NAZWA_PLIKU);
             // The date range defaults to the last 30 days. The filter saved in Filtry is applied
@@ -123,7 +123,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                     return;
                 }
                 _czySrodowiskoTestowe = value;
-                RaisePropertyChanged(nameof(CzySrodowiskoTestowe));
+                OnPropertyChanged(nameof(CzySrodowiskoTestowe));
             }
         }
         private bool _czyPolaczonoZKontem;
@@ -139,11 +139,11 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 _czyPolaczonoZKontem = value;
                 // Commands are created anew on each get, so raising their property names makes
                 // bindings fetch a new command and re-evaluate whether it can run.
-                RaisePropertyChanged(nameof(WydrukujListy));
-                RaisePropertyChanged(nameof(WydrukujEtykieteDoZaznaczonegoListu));
-                RaisePropertyChanged(nameof(PrzygotujListReczny));
-                RaisePropertyChanged(nameof(PrzygotujListRecznyDoUslugi));
-                RaisePropertyChanged(nameof(CzyPolaczonoZKontem));
+                OnPropertyChanged(nameof(WydrukujListy));
+                OnPropertyChanged(nameof(WydrukujEtykieteDoZaznaczonegoListu));
+                OnPropertyChanged(nameof(PrzygotujListReczny));
+                OnPropertyChanged(nameof(PrzygotujListRecznyDoUslugi));
+                OnPropertyChanged(nameof(CzyPolaczonoZKontem));
             }
         }
         private ObservableCollection<KontoWza> _dostepneKonta;
@@ -157,8 +157,8 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                     return;
                 }
                 _dostepneKonta = value;
-                RaisePropertyChanged(nameof(OtowrzUstawieniaDostepu));
-                RaisePropertyChanged(nameof(DostepneKonta));
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(DostepneKonta));
             }
         }
         private KontoWza _wybraneKonto;
@@ -172,12 +172,12 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                     return;
                 }
                 _wybraneKonto = value;
-                RaisePropertyChanged(nameof(WybranoKonto));
-                RaisePropertyChanged(nameof(OtowrzUstawieniaDostepu));
-                RaisePropertyChanged(nameof(PobierzListy));
-                RaisePropertyChanged(nameof(PrzygotujListReczny));
-                RaisePropertyChanged(nameof(PrzygotujListRecznyDoUslugi));
-                RaisePropertyChanged(nameof(WybraneKonto));
+                OnPropertyChanged(nameof(WybranoKonto));
+                OnPropertyChanged(nameof(OtowrzUstawieniaDostepu));
+                OnPropertyChanged(nameof(PobierzListy));
+                OnPropertyChanged(nameof(PrzygotujListReczny));
+                OnPropertyChanged(nameof(PrzygotujListRecznyDoUslugi));
+                OnPropertyChanged(nameof(WybraneKonto));
             }
         }
         private ObservableCollection<WyswietlanyListWza> _wyswietloneListy;
@@ -191,12 +191,12 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                     return;
                 }
                 _wyswietloneListy = value;
-                RaisePropertyChanged(nameof(SprawdzStatusZbiorczo));
-                RaisePropertyChanged(nameof(WydrukujListy));
-                RaisePropertyChanged(nameof(PrzygotujManifest));
-                RaisePropertyChanged(nameof(SprawdzStatusAnulowania));
-                RaisePropertyChanged(nameof(UsunListBezAnulowania));
-                RaisePropertyChanged(nameof(WyswietloneListy));
+                OnPropertyChanged(nameof(SprawdzStatusZbiorczo));
+                OnPropertyChanged(nameof(WydrukujListy));
+                OnPropertyChanged(nameof(PrzygotujManifest));
+                OnPropertyChanged(nameof(SprawdzStatusAnulowania));
+                OnPropertyChanged(nameof(UsunListBezAnulowania));
+                OnPropertyChanged(nameof(WyswietloneListy));
             }
         }
 
@@ -211,12 +211,12 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                     return;
                 }
                 _wybranyList = value;
-                RaisePropertyChanged(nameof(SprawdzStatusUtworzeniaListu));
-                RaisePropertyChanged(nameof(WydrukujEtykieteDoZaznaczonegoListu));
-                RaisePropertyChanged(nameof(ZglosAnulowanieListu));
-                RaisePropertyChanged(nameof(SprawdzStatusAnulowania));
-                RaisePropertyChanged(nameof(UsunListBezAnulowania));
-                RaisePropertyChanged(nameof(WybranyList));
+                OnPropertyChanged(nameof(SprawdzStatusUtworzeniaListu));
+                OnPropertyChanged(nameof(WydrukujEtykieteDoZaznaczonegoListu));
+                OnPropertyChanged(nameof(ZglosAnulowanieListu));
+                OnPropertyChanged(nameof(SprawdzStatusAnulowania));
+                OnPropertyChanged(nameof(UsunListBezAnulowania));
+                OnPropertyChanged(nameof(WybranyList));
             }
         }
         #endregion
@@ -266,7 +266,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
         }
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UstawieniaWydrukuListuKuriera_Wza);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WzaUstawieniaWydruku);
             UstawieniaWydrukuWzaViewModel okno = new UstawieniaWydrukuWzaViewModel(_bazaUstawienPlikowych);
             WindowService.ShowWindow(okno, "WzA - wydruki");
             // Print settings are reloaded only when the dialog reports a save. Otherwise the
@@ -285,7 +285,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
         }
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UstawieniaDostepowoweListuKuriera_Wza);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WzaUstawieniaKonta);
             KontaWzaViewModel okno = new KontaWzaViewModel(BazaUstawien, MessageService, _historiaAllegro);
             WindowService.ShowWindow(okno, "WzA - konta");
             OdswiezKonta();
@@ -311,7 +311,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
             WyswietloneListy = new ObservableCollection<WyswietlanyListWza>();
             // The fetch filter maps to two flags: lists without a manifest, or lists without a
             // number. The "all" option sets neither flag.
-            var listy = _historiaCore.GetListyWza(Filtry.WzaWybranyFiltrPobierania == BEZ_MANIFESTU, Filtry.WzaWybranyFiltrPobierania== BEZ_NUMERU_LISTU, DataOd, DataDo, WybraneKonto.Id);
+            var listy = _historiaCore.GetListyWza(Filtry.WzaWybranyFiltrPobierania == BezManifestu, Filtry.WzaWybranyFiltrPobierania== BezNumeruListu, DataOd, DataDo, WybraneKonto.Id);
             // An empty result keeps the empty collection set above, so the previous results are
             // always cleared.
             if (listy.Any())
@@ -529,7 +529,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 // A failed group stops the whole run. Groups before it are already printed and
                 // marked as closed, and groups after it are never requested, so a retry will ask
                 // about those earlier lists as already having a manifest.
-                if (odpowiedz.Status != StatusPobraniaEtykiety.PobraniePrawidlowe)
+                if (odpowiedz.Status != StatusPobraniaEtykiety.Pobrano)
                 {
                     WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException("Nie udało się przygotować manifestu", odpowiedz));
                     return;
@@ -558,7 +558,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
             {
                 return new RelayCommand(
                     ZglosAnulowanieListuExecute,
-                    () => WybranyList != null && !string.IsNullOrWhiteSpace(WybranyList.IdAllegro) && WybranyList.StatusAllegro != StatusListuWza.AnulowaniePrzyjete);
+                    () => WybranyList != null && !string.IsNullOrWhiteSpace(WybranyList.IdAllegro) && WybranyList.StatusAllegro != StatusListuWza.Anulowanie);
             }
         }
         public void ZglosAnulowanieListuExecute()
@@ -582,7 +582,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                     WybranyList.GuidAnulowania = uuidZgloszenia;
                     // Setting this status is what enables the cancellation status check and
                     // disables another cancellation request for the same list.
-                    WybranyList.StatusAllegro = StatusListuWza.AnulowaniePrzyjete;
+                    WybranyList.StatusAllegro = StatusListuWza.Anulowanie;
                 }
                 else
                 {
@@ -611,7 +611,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 // The query uses the identifier stored when cancellation was requested. The
                 // command is only enabled for lists whose cancellation was accepted.
                 StanAnulowaniaListuWza odpowiedz = _uslugaApi.SprawdzStatusAnulowania(WybranyList.GuidAnulowania);
-                if (odpowiedz.Status == StatusAnulowaniaListuWzaEnum.Prawidlowe)
+                if (odpowiedz.Status == StatusAnulowaniaListuWzaEnum.Anulowano)
                 {
                     // The list is marked as cancelled in the database first and only then removed
                     // from the screen. Any other status leaves both unchanged.
@@ -635,7 +635,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
             {
                 return false;
             }
-            return WybranyList.StatusAllegro == StatusListuWza.AnulowaniePrzyjete;
+            return WybranyList.StatusAllegro == StatusListuWza.Anulowanie;
         }
         public ICommand UsunListBezAnulowania
         {
@@ -728,7 +728,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
             }
             ListWza list = new ListWza();
             list.ZapiszDaneRecznego(WybraneKonto);
-            list.MetodaEksportu = MetodaEksportuEnum.UslugiAllegro;
+            list.MetodaEksportu = MetodaEksportuEnum.WzaAllegro;
             // The sender and pickup place are copied by XML serialization, so edits to this list
             // do not change the account's stored data.
             list.Nadawca = SerializacjaXml.KlonujSerializujac<KontrahentWza>(WybraneKonto.Nadawca);
@@ -758,7 +758,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
             listDoAktualizacji.SetStatus(stan.IdListuAllegro, stan.Status);
             // Parcel details, and with them the main tracking number, are fetched only in this
             // state. Other states return without a number.
-            if (stan.Status == StatusListuWza.Czekanie)
+            if (stan.Status == StatusListuWza.Tworzony)
             {
                 StanPobraniaSzczegolowPaczki szczegoly = _uslugaApi.PobierzSzczegolyPaczki(stan.IdListuAllegro);
                 _historiaCore.ZapiszSzczegolyPaczkiWza(listDoAktualizacji.ID, szczegoly.Paczki, AdminPrefs.Instance.GetIdZalogowanego());
@@ -788,14 +788,14 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
         }
         private KontaWza PobierzKonta()
         {
-            return BazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.KontaWza);
+            return BazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta);
         }
         private void DrukujPojedynczaEtykiete(WyswietlanyListWza list)
         {
             // The label is fetched in the format set in the print settings. A failed download
             // shows the response details and prints nothing.
             StanOdpowiedziPobraniaPliku odpowiedz = _uslugaApi.PobierzEtykiete(list.IdAllegro, _ustWydruku.FormatEtykiety);
-            if (odpowiedz.Status != StatusPobraniaEtykiety.PobraniePrawidlowe)
+            if (odpowiedz.Status != StatusPobraniaEtykiety.Pobrano)
             {
                 WyswietlenieBleduService.Wyswietl(new KomunikatZOpisemException($"Nie udało się pobrać etykiety dla listu o id '{list.NumerListu}' ({list.IdAllegro})", odpowiedz));
                 return;

@@ -44,8 +44,8 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 _nowyTekst = value;
                 // The Add command's CanExecute is re-evaluated whenever the text changes, so the
                 // bound button state is refreshed.
-                Changed(() => DodajNowa);
-                Changed(() => NowyTekst);
+                OnPropertyChanged(() => DodajNowa);
+                OnPropertyChanged(() => NowyTekst);
             }
         }
 
@@ -57,7 +57,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 if (Equals(_dostepneReferencje, value))
                     return;
                 _dostepneReferencje = value;
-                Changed(() => DostepneReferencje);
+                OnPropertyChanged(() => DostepneReferencje);
             }
         }
 
@@ -69,8 +69,8 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 if (Equals(_nowaReferencja, value))
                     return;
                 _nowaReferencja = value;
-                Changed(() => DodajNowa);
-                Changed(() => NowaReferencja);
+                OnPropertyChanged(() => DodajNowa);
+                OnPropertyChanged(() => NowaReferencja);
             }
         }
 
@@ -82,9 +82,9 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 if (Equals(_wyswietloneMapowania, value))
                     return;
                 _wyswietloneMapowania = value;
-                Changed(() => DodajNowa);
-                Changed(() => UsunWybrana);
-                Changed(() => WyswietloneMapowania);
+                OnPropertyChanged(() => DodajNowa);
+                OnPropertyChanged(() => UsunWybrana);
+                OnPropertyChanged(() => WyswietloneMapowania);
             }
         }
 
@@ -96,8 +96,8 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 if (Equals(_wybraneMapowanie, value))
                     return;
                 _wybraneMapowanie = value;
-                Changed(() => UsunWybrana);
-                Changed(() => WybraneMapowanie);
+                OnPropertyChanged(() => UsunWybrana);
+                OnPropertyChanged(() => WybraneMapowanie);
             }
         }
 

@@ -34,7 +34,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 if (Equals(_zainstalowaneDrukarki, value))
                     return;
                 _zainstalowaneDrukarki = value;
-                Changed(() => ZainstalowaneDrukarki);
+                OnPropertyChanged(() => ZainstalowaneDrukarki);
             }
         }
 
@@ -46,7 +46,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 if (Equals(_dostepneFormatyEtykiet, value))
                     return;
                 _dostepneFormatyEtykiet = value;
-                Changed(() => DostepneFormatyEtykiet);
+                OnPropertyChanged(() => DostepneFormatyEtykiet);
             }
         }
 
@@ -58,7 +58,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 if (Equals(_ustawienia, value))
                     return;
                 _ustawienia = value;
-                Changed(() => Ustawienia);
+                OnPropertyChanged(() => Ustawienia);
             }
         }
 
