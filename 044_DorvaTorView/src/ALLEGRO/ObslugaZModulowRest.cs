@@ -167,7 +167,7 @@ namespace DorvaTor.View.ALLEGRO
 
                 // The account id goes to the REST module as a string. One shipment is sent, not a
                 // list.
-                var wynik = ModulAllegroRest.DodajNrLpDoTransakcjiAllegroSprzedawcy(idTransakcji, idUzytkonwika.ToString(), nadanie, h2, h4, api);
+                var wynik = ModulAllegroRest.DodajNrLpDoTransakcjiAllegroSprzedawcy(idTransakcji, idUzytkonwika.ToString(), new ListDoWstawienia(nadanie), h2, h4, api);
 
                 // Success is judged only by a non-empty Id in the result. On failure no
                 // per-shipment details are shown.

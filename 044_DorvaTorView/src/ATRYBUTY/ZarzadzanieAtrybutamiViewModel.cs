@@ -5,7 +5,7 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.ATRYBUTY;
 using DorvaTor.ModelSTD.ATRYBUTY.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -507,11 +507,11 @@ namespace DorvaTor.View.ATRYBUTY
                         return usunTekst;
                     }
                     break;
-                case RodzajOperacji.RzutujNaLiczbaCalkowita:
+                case RodzajOperacji.RzutujNaCalkowitaZTekst:
                     return ((OperacjaNaAtryucieRzutujNaLiczbeCalkowita)operacja.Operacja).KlonujSerializujac();
-                case RodzajOperacji.RzutujNaLiczbaRzeczywista:
+                case RodzajOperacji.RzutujNaRzeczywistaZTekst:
                     return ((OperacjaNaAtryucieRzutujNaLiczbeRzeczywista)operacja.Operacja).KlonujSerializujac();
-                case RodzajOperacji.DodajCalkowita:
+                case RodzajOperacji.DodajLiczbeCalkowita:
                     var dodajCalkowita = ((OperacjaNaAtrybucieDodajCalkowita)operacja.Operacja).KlonujSerializujac();
 
                     // The pattern accepts only digits, with no sign or separator, so only
@@ -525,7 +525,7 @@ namespace DorvaTor.View.ATRYBUTY
                         return dodajCalkowita;
                     }
                     break;
-                case RodzajOperacji.DodajRzeczywista:
+                case RodzajOperacji.DodajLiczbeRzeczywista:
                     var dodajRzeczywista =
                         ((OperacjaNaAtrybucieDodajRzeczywista) operacja.Operacja).KlonujSerializujac();
 

@@ -3,7 +3,7 @@ using System.Linq;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.ModelSTD.COMMON;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.View.HISTORIA
 {

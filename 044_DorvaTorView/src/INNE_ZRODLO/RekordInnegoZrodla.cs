@@ -17,6 +17,7 @@ using DorvaTor.Model.PRZEWOZNIK.GLS;
 using DorvaTor.Model.PRZEWOZNIK.GLS_CZ;
 using DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
@@ -557,7 +558,7 @@ public class RekordInnegoZrodla : DokumentBase, IEksportowalny
     public Zrodlo GetZrodlo()
     {
         // Every record of this class reports the same source, whatever the row contents.
-        return Zrodlo.INNE_ZRODLO;
+        return Zrodlo.Inne;
     }
 
     public DaneZrodla GetDaneZrodla()

@@ -21,7 +21,7 @@ namespace DorvaTor.View.KONTRAHENCI
             this.DataContext = vm;
             // The layout file lives in the per-user application folder, so each user keeps their
             // own column layout. Without the file the grid keeps its default layout.
-            var path = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT);
+            var path = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             if (File.Exists(path))
             {
                 dgListaAdresow.RestoreLayoutFromXml(path);
@@ -32,7 +32,7 @@ namespace DorvaTor.View.KONTRAHENCI
         {
             // Overwrites the stored layout, which every address list this user opens afterwards
             // restores.
-            dgListaAdresow.SaveLayoutToXml(System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT));
+            dgListaAdresow.SaveLayoutToXml(System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
         }
     }
 }

@@ -25,7 +25,7 @@ namespace DorvaTor.View.KONTRAHENCI
         {
             InitializeComponent();
             DataContext = vm;
-            var sciezka = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Lokalne), LAYOUT);
+            var sciezka = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             if (File.Exists(sciezka))
                 dgListaKontrahentow.RestoreLayoutFromXml(sciezka);
         }
@@ -36,7 +36,7 @@ namespace DorvaTor.View.KONTRAHENCI
         /// </summary>
         private void bZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            dgListaKontrahentow.SaveLayoutToXml(System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Lokalne), LAYOUT));
+            dgListaKontrahentow.SaveLayoutToXml(System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
         }
         #endregion - - - - - - Konstruktory - - - - - -
     }

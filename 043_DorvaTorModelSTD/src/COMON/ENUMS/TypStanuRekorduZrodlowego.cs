@@ -11,5 +11,6 @@ namespace DorvaTor.ModelSTD.COMON.ENUMS
         DodanoPowiadomienie = 5,
         WyslanoPowiadomienie = 6,
         StatusKompletacji = 7,
+        PowiazaneDaneRoboczeRetoure = 8,
     }
 }

@@ -40,8 +40,8 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             _bazaOpakowan = bazaOpakowan;
             _messageService = messageService;
 
-            var ustawieniaZapisane = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<AukcjaDoOpakowaniaZapisUstawienia>(RodzajUstawienia.ALLEGRO_AUKCJE_DO_OPAKOWANIA);
-            DostepneOpakowania = _bazaOpakowan.GetOpakowania(new List<RodzajOpakowaniaEnum>() { RodzajOpakowaniaEnum.PACZKA }).ToObservableCollection();
+            var ustawieniaZapisane = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<AukcjaDoOpakowaniaZapisUstawienia>(RodzajUstawienia.AllegroAukcjaDoOpakowania);
+            DostepneOpakowania = _bazaOpakowan.GetOpakowania(new List<RodzajOpakowaniaEnum>() { RodzajOpakowaniaEnum.Proste }).ToObservableCollection();
             WyswietloneMapowania = new ObservableCollection<AukcjaDoOpakowania>();
 
             // Each saved mapping is rebuilt into a display object, and the packages are resolved
@@ -243,7 +243,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 ustawieniaZapisane.IdOpakowan = mapowanieDoZapisu.Opakowania.Select(x => x.IdDefinicji).ToList();
                 ustawieniaDoZapisania.Mapowania.Add(ustawieniaZapisane);
             }
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.ALLEGRO_AUKCJE_DO_OPAKOWANIA, Serializacja.SerializeObjectToString(ustawieniaDoZapisania));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.AllegroAukcjaDoOpakowania, Serializacja.SerializeObjectToString(ustawieniaDoZapisania));
             return true;
         }
 

@@ -87,7 +87,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         {
             // New accounts start with a default name, IdKraju 1 and user/password authorization;
             // these are only initial values and can change in the dialog.
-            KontoAllegroViewModel viewModelKonto = new KontoAllegroViewModel(new KontoAllegro() {Nazwa = "Nowe konto...", IdKraju = 1, TypAutoryzacji =TypAutoryzacjiAllegro.USER_PASSWORD }, _historia, _idUzytkownika, _messageService, _historiaZapisTokenu);
+            KontoAllegroViewModel viewModelKonto = new KontoAllegroViewModel(new KontoAllegro() {Nazwa = "Nowe konto...", IdKraju = 1, TypAutoryzacji =TypAutoryzacjiAllegro.LoginKlucz }, _historia, _idUzytkownika, _messageService, _historiaZapisTokenu);
             // ShowWindow is expected to return only after the dialog closes, since CzyZapisany is
             // read right after it.
             _windowServcie.ShowWindow(viewModelKonto, $"Allegro - nowe konto ");

@@ -5,7 +5,7 @@ using DorvaTor.Model.ALLEGRO.INTERFEJSY;
 using DorvaTor.Model.ALLEGRO.MODEL;
 using DorvaTor.Model.ALLEGRO.WALIDACJE;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.ALLEGRO.AUTORYZACJA;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
@@ -41,7 +41,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             // ZmienTypAutoryzacjiExecute also handles kodIHaslo.
             DostepneTypyAutoryzacji = new ObservableCollection<TypAutoryzacjiAllegro>()
             {
-                TypAutoryzacjiAllegro.token
+                TypAutoryzacjiAllegro.Token
             };
         }
 
@@ -116,12 +116,12 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         /// </summary>
         public void ZmienTypAutoryzacjiExecute()
         {
-            if (WyswietloneKonto.TypAutoryzacji == TypAutoryzacjiAllegro.kodIHaslo)
+            if (WyswietloneKonto.TypAutoryzacji == TypAutoryzacjiAllegro.LoginKlucz)
             {
                 CzyLogowanieHaslemIKluczem = true;
                 CzyLogowanieTokenem = false;
             }
-            else if(WyswietloneKonto.TypAutoryzacji == TypAutoryzacjiAllegro.token)
+            else if(WyswietloneKonto.TypAutoryzacji == TypAutoryzacjiAllegro.Token)
             {
                 CzyLogowanieHaslemIKluczem = false;
                 CzyLogowanieTokenem = true;
@@ -131,7 +131,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         public ICommand AutoryzujAplikacje
         {
             // Browser authorization is available only for accounts set to token authorization.
-            get { return new RelayCommand(AutoryzujAplikacjeExecute, () => WyswietloneKonto.TypAutoryzacji == TypAutoryzacjiAllegro.token); }
+            get { return new RelayCommand(AutoryzujAplikacjeExecute, () => WyswietloneKonto.TypAutoryzacji == TypAutoryzacjiAllegro.Token); }
         }
         public void AutoryzujAplikacjeExecute()
         {
@@ -153,7 +153,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
 
         public ICommand AutoryzujAplikacjeWin10
         {
-            get { return new RelayCommand(AutoryzujAplikacjeWin10Execute, () => WyswietloneKonto.TypAutoryzacji == TypAutoryzacjiAllegro.token); }
+            get { return new RelayCommand(AutoryzujAplikacjeWin10Execute, () => WyswietloneKonto.TypAutoryzacji == TypAutoryzacjiAllegro.Token); }
         }
         public void AutoryzujAplikacjeWin10Execute()
         {
@@ -257,7 +257,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             var bledy = WalidujKontoAllegro.Waliduj(WyswietloneKonto);
             if (bledy.Any())
             {
-                _messageService.Show("Najpierw popraw błędy:" + DorvaTor.UtilsSTD.Laczenie.ZlaczStringi(bledy, Environment.NewLine), "Walidacja konta", MessageBoxButton.OK, MessageBoxImage.Hand);
+                _messageService.Show("Najpierw popraw błędy:" + DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczStringi(bledy, Environment.NewLine), "Walidacja konta", MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
             }
 
@@ -285,7 +285,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             var bledy = WalidujKontoAllegro.Waliduj(WyswietloneKonto);
             if (bledy.Any())
             {
-                _messageService.Show("Najpierw popraw błędy:" + DorvaTor.UtilsSTD.Laczenie.ZlaczStringi(bledy, Environment.NewLine), "Walidacja konta", MessageBoxButton.OK, MessageBoxImage.Hand);
+                _messageService.Show("Najpierw popraw błędy:" + DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczStringi(bledy, Environment.NewLine), "Walidacja konta", MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
             }
 

@@ -21,7 +21,6 @@ using DorvaTor.Model.ALLEGRO.INTERFEJSY;
 using DorvaTor.Model.LICENCJA;
 using System;
 using System.Windows;
-using DorvaTor.ModelSTD.DOSTEPNOSC;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.Model.ALLEGRO;
 using DorvaTor.Model.ALLEGRO.DO_LISTU.POCZTY;
@@ -39,7 +38,6 @@ using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
 using System.Text;
 using System.Linq;
 using DorvaTor.View.PRZEWOZNIK;
-using DorvaTor.Model.RUCH_WYSYLAJ24;
 using DorvaTor.External.Allegro;
 using DorvaTor.View.KONFIGURACJA;
 
@@ -113,9 +111,9 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             // Account list and the three profile settings are read once here. Each is reread only
             // when its settings window reports a save.
             DostepneKonta = _historiaAllegro.PobierzKonta().ToObservableCollection();
-            _ustPoPobraniu = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPoPobraniuAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.allegro_po_pobraniu);
-            _ustAukcjaDoOpakowania = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<AukcjaDoOpakowaniaZapisUstawienia>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.allegro_aukcja_do_opakowania);
-            _ustPoEksporcie = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.allegro_po_eksporcie);
+            _ustPoPobraniu = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPoPobraniuAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroPoPobraniu);
+            _ustAukcjaDoOpakowania = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<AukcjaDoOpakowaniaZapisUstawienia>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroAukcjaDoOpakowania);
+            _ustPoEksporcie = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroPoEksporcie);
 
             // OdswiezenieMetod reads konfiguracja_metod.xml again, so the value stored from the
             // KonfiguracjaMetod argument is replaced here.
@@ -625,7 +623,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             // States for all loaded orders are fetched in one call and matched in memory below,
             // rather than one query per order.
             var formIdsMoje = pobrane.Select(x => x.IdFormularza).Distinct().ToList();
-            var doListowanie = _historia.GetStanyZrodla(formIdsMoje, Zrodlo.allegro);
+            var doListowanie = _historia.GetStanyZrodla(formIdsMoje, Zrodlo.Allegro, string.Empty);
 
             foreach (TransakcjaDoWyswietleniaRest transakcja in pobrane)
             {
@@ -638,7 +636,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 // Wyznacz receives null.
                 var stanRekordu = doListowanie
                     .Where(x => x.IdPms == transakcja.IdFormularza
-                      && x.Typ == DorvaTor.ModelSTD.COMON.ENUMS.TypStanuRekorduZrodlowego.do_zatwierdzenia
+                      && x.Typ == DorvaTor.ModelSTD.COMON.ENUMS.TypStanuRekorduZrodlowego.NadanyList
                       && x.IdListu > 0)
                     .OrderByDescending(t => t.Nadanie.DataEksportu).FirstOrDefault();
 
@@ -665,7 +663,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         /// </summary>
         public void PobierzNoweTransakcjeExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.allegro_transakcje_pobieranie_zamowien);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.AllegroSynchronizacjaTransakcji);
 
             // The accounts are reread so flags changed in the accounts window are used for this
             // run.
@@ -770,7 +768,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         public void KonfiguracjaMetodEksportuExecute()
         {
             var konfiguracjaDoEdycji = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>("konfiguracja_metod.xml");
-            var viewModel = new KonfiguracjaMetodViewModel(Zrodlo.allegro, DorvaTor.ModelSTD.COMON.MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.allegro), _historia, AdminPrefs.Instance.GetIdProfilu(), ref konfiguracjaDoEdycji);
+            var viewModel = new KonfiguracjaMetodViewModel(Zrodlo.Allegro, DorvaTor.ModelSTD.COMON.MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.Allegro), _historia, AdminPrefs.Instance.GetIdProfilu(), ref konfiguracjaDoEdycji);
             var win = new KonfiguracjaMetodView(viewModel);
             win.ShowDialog();
 
@@ -790,10 +788,10 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         private void OdswiezenieMetod()
         {
             _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>("konfiguracja_metod.xml");
-            var dostepneKonfiguracje = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.allegro);
-            var dostepneMetody = DorvaTor.ModelSTD.COMON.MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.allegro, dostepneKonfiguracje);
+            var dostepneKonfiguracje = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.Allegro);
+            var dostepneMetody = DorvaTor.ModelSTD.COMON.MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.Allegro).Where(m => dostepneKonfiguracje.Any(k => k.Metoda == m.Metoda && k.WlaczonaNaLiscie)).ToList();
             DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(dostepneMetody);
-            MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.allegro);
+            MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.Allegro);
         }
 
         /// <summary>
@@ -820,10 +818,10 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 {
                     var oknoMetodEksportu = new WybierzMetodeEksportuViewModel(DostepneMetodyEksportu.ToList(), wiadomosc);
                     new WybierzMetodeEksportuView(oknoMetodEksportu).ShowDialog();
-                    return oknoMetodEksportu.WybranaMetodaEksportu == null ? MetodaEksportuEnum.brak : oknoMetodEksportu.WybranaMetodaEksportu.Metoda;
+                    return oknoMetodEksportu.WybranaMetodaEksportu == null ? MetodaEksportuEnum.Brak : oknoMetodEksportu.WybranaMetodaEksportu.Metoda;
                 }
             }
-            return MetodaEksportuEnum.brak;
+            return MetodaEksportuEnum.Brak;
         }
 
         /// <summary>
@@ -833,7 +831,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         private void Eksportuj(RekordTransakcjiAllegroRest transakcja, bool czyEdycjaPrzedEksportem)
         {
             MetodaEksportuEnum metoda = WyznaczenieMetodyEksportu($"Wybierz metodę eksportu zakupu: {transakcja.Transakcja.LoginKupujacego}", transakcja);
-            if (metoda != MetodaEksportuEnum.brak)
+            if (metoda != MetodaEksportuEnum.Brak)
             {
                 Eksportuj(metoda, transakcja, czyEdycjaPrzedEksportem);
             }
@@ -937,14 +935,14 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         private void PrzekazPrzesylkiDoAllegro(string idTransakcji, long idKonta, RekordHistoriiSkrocony nadanie)
         {
             var serwis = new ApiDodajPrzesylkiDoTransakcjiRest(_historiaAllegro);
-            ModulAllegroRest.DodajNrLpDoTransakcjiAllegro(idTransakcji, idKonta, nadanie, _historiaAllegro, _historiaAllegro, serwis);
+            ModulAllegroRest.DodajNrLpDoTransakcjiAllegro(idTransakcji, idKonta, new ListDoWstawienia(nadanie), _historiaAllegro, _historiaAllegro, serwis);
         }
 
         private void ZmienStatusZamowienia(string idTransakcji, long idKonta, StatusZamowieniaEnum statusZamowienia)
         {
             var serwis = new ApiZmienStatusZamowienia(_historiaAllegro);
-            // The chosen order status is always sent together with StatusWysylkiEnum.found.
-            ModulAllegroRest.ZmienStatusZamowienia(idTransakcji, idKonta, _historiaAllegro, serwis, statusZamowienia, StatusWysylkiEnum.found);
+            // The chosen order status is always sent together with StatusWysylkiEnum.Brak.
+            ModulAllegroRest.ZmienStatusZamowienia(idTransakcji, idKonta, _historiaAllegro, serwis, statusZamowienia, StatusWysylkiEnum.Brak);
         }
 
         public ICommand EksportWybranego
@@ -965,7 +963,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         /// </summary>
         public void EksportWybranegoExecute(object metodaEksportu)
         {
-            var metodaEksportuEnum = MetodaEksportuEnum.brak;
+            var metodaEksportuEnum = MetodaEksportuEnum.Brak;
             if(Enum.TryParse<MetodaEksportuEnum>(metodaEksportu?.ToString() ?? string.Empty, out metodaEksportuEnum))
                 Eksportuj(metodaEksportuEnum, WybranaTransakcja, false);
             else
@@ -984,7 +982,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
 
         public void EksportWybranegoEdycjaExecute(object metodaEksportu)
         {
-            var metodaEksportuEnum = MetodaEksportuEnum.brak;
+            var metodaEksportuEnum = MetodaEksportuEnum.Brak;
             if (Enum.TryParse<MetodaEksportuEnum>(metodaEksportu?.ToString() ?? string.Empty, out metodaEksportuEnum))
                 Eksportuj(metodaEksportuEnum, WybranaTransakcja, true);
             else
@@ -1036,7 +1034,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             _windowService.ShowWindow(vm, "Po pobraniu");
             if (vm.CzyZapisany)
             {
-                _ustPoPobraniu = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPoPobraniuAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.allegro_po_pobraniu);
+                _ustPoPobraniu = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPoPobraniuAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroPoPobraniu);
             }
         }
 
@@ -1055,7 +1053,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         /// </summary>
         public void OtworzUstawieniaPrzetwarzaniaExecute(Object metoda)
         {
-            MetodaEksportuEnum parsedMetoda = MetodaEksportuEnum.brak;
+            MetodaEksportuEnum parsedMetoda = MetodaEksportuEnum.Brak;
 
             if (!Enum.TryParse(metoda?.ToString() ?? string.Empty, out parsedMetoda))
             {
@@ -1063,28 +1061,28 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             }
             switch (parsedMetoda)
             {
-                case MetodaEksportuEnum.allegro_paczkomaty_inpost:
+                case MetodaEksportuEnum.Paczkomaty:
                     var vmAllegroPaczkomaty = new AllegroDoPaczkomatyUstawieniaViewModel(_bazaUstawienPlikowych, _windowService);
                     _windowService.ShowWindow(vmAllegroPaczkomaty, "Allegro -> Paczkomaty");
                     break;
-                case MetodaEksportuEnum.allegro_allegropaczkomaty_inpost:
+                case MetodaEksportuEnum.InPostAllegroPaczkomaty:
                     var vmAllegroAllegroPaczkomat = new AllegroDoAllegroPaczkomatyInPostUstawieniaViewModel(_bazaUstawienPlikowych, _windowService);
                     _windowService.ShowWindow(vmAllegroAllegroPaczkomat, "Allegro -> Allegro Paczkomaty");
                     break;
-                case MetodaEksportuEnum.allegro_allegrominikurier_inpost:
+                case MetodaEksportuEnum.InPostAllegroMiniPaczka:
                     var vmAllegroMiniKurier = new AllegroDoAllegroMiniKurierInPostUstawieniaViewModel(_bazaUstawienPlikowych, _windowService);
                     _windowService.ShowWindow(vmAllegroMiniKurier, "Allegro -> Allegro miniKurier");
                     break;
-                case MetodaEksportuEnum.allegro_allegrokurier_inpost:
+                case MetodaEksportuEnum.InPostAllegroKurier:
                     var vmAllegroAllegroKurier = new AllegroDoAllegroKurierInPostUstawieniaViewModel(_bazaUstawienPlikowych, _windowService);
                     _windowService.ShowWindow(vmAllegroAllegroKurier, "Allegro -> Allegro Kurier");
                     break;
-                case MetodaEksportuEnum.allegro_kurier_inpost:
+                case MetodaEksportuEnum.InPostKurier:
                     var vmAllegroKurier = new AllegroDoKurierInPostUstawieniaViewModel(_bazaUstawienPlikowych, _windowService);
                     _windowService.ShowWindow(vmAllegroKurier, "Allegro -> InPost Kurier");
                     break;
 
-                case MetodaEksportuEnum.allegro_allegro_dpd:
+                case MetodaEksportuEnum.AllegroDpd:
                     // Some methods load their settings here and pass them in. The others load
                     // their own inside the view model. Both DPD methods share
                     // AllegroDoDpdUstawieniaViewModel with different settings types.
@@ -1092,28 +1090,28 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                     var vmAllegroInDpd = new AllegroDoDpdUstawieniaViewModel(_bazaUstawienPlikowych, _windowService, ustAllegroDpd);
                     _windowService.ShowWindow(vmAllegroInDpd, "Allegro -> Allegro DPD");
                     break;
-                case MetodaEksportuEnum.allegro_dpd:
+                case MetodaEksportuEnum.DPD:
                     var ustAllegroNaDpd = _bazaUstawienPlikowych.ZPliku<AllegroDoDpdUstawienia>(AllegroDoDpdUstawienia.NAZWA_PLIKU);
                     var vmAllegroNaDpd = new AllegroDoDpdUstawieniaViewModel(_bazaUstawienPlikowych, _windowService, ustAllegroNaDpd);
                     _windowService.ShowWindow(vmAllegroNaDpd, "Allegro -> DPD");
                     break;
 
-                case MetodaEksportuEnum.allegro_dhl24:
+                case MetodaEksportuEnum.Dhl24:
                     var vmAllegroDhl24 = new AllegroDoDhl24UstawieniaViewModel(_bazaUstawienPlikowych, _windowService);
                     _windowService.ShowWindow(vmAllegroDhl24, "Allegro -> DHL24");
                     break;
 
-                case MetodaEksportuEnum.allegro_dhl_ps:
+                case MetodaEksportuEnum.DhlParcelShop:
                     var vmAllegroDHLPS = new AllegroDoDhlPSUstawieniaViewModel(_bazaUstawienPlikowych, _windowService);
                     _windowService.ShowWindow(vmAllegroDHLPS, "Allegro -> DHL PS");
                     break;
 
-                case MetodaEksportuEnum.allegro_fedex:
+                case MetodaEksportuEnum.FedEx:
                     var ustAllegroFedex = _bazaUstawienPlikowych.ZPliku<AllegroDoFedexUstawienia>(AllegroDoFedexUstawienia.NAZWA_PLIKU);
                     var vmAllegroFedex = new AllegroDoFedexUstawieniaViewModel(_bazaUstawienPlikowych, _windowService, ustAllegroFedex);
                     _windowService.ShowWindow(vmAllegroFedex, "Allegro -> FedEx");
                     break;
-                case MetodaEksportuEnum.allegro_poczta_biznesowa:
+                case MetodaEksportuEnum.PocztaPrzesylkaBiznesowa:
                     var ustAllegroPB = _bazaUstawienPlikowych.ZPliku<AllegroDoBiznesowaUstawienia>("allegro_do_poczta_biznesowa.xml");
                     var vmAllegroPB = new AllegroDoBiznesowaUstawieniaViewModel(_bazaUstawienPlikowych, _windowService, ustAllegroPB);
                     _windowService.ShowWindow(vmAllegroPB, "Allegro -> Valrovia Kurier 48");
@@ -1121,12 +1119,12 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
 
                 // The pickup point method reuses the Valrovia view model and window title with its
                 // own settings file.
-                case MetodaEksportuEnum.allegro_punkt_odbioru_poczta:
+                case MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie:
                     var punktOdbioruUst = _bazaUstawienPlikowych.ZPliku<AllegroDoPocztaPunktOdbioruUstawienia>(AllegroDoPocztaPunktOdbioruUstawienia.NAZWA_PLIKU);
                     var punktOdbioruVM = new AllegroDoBiznesowaUstawieniaViewModel(_bazaUstawienPlikowych, _windowService, punktOdbioruUst);
                     _windowService.ShowWindow(punktOdbioruVM, "Allegro -> Valrovia Kurier 48");
                     break;
-                case MetodaEksportuEnum.allegro_allegro_poczta_biznesowa:
+                case MetodaEksportuEnum.AllegroValroviaKurier48:
                     var ustAllegroPBIn = _bazaUstawienPlikowych.ZPliku<AllegroDoAllegroValroviaKurier48Ustawienia>(AllegroDoAllegroValroviaKurier48Ustawienia.NAZWA_PLIKU);
                     var vmAllegroInPB = new AllegroDoBiznesowaUstawieniaViewModel(_bazaUstawienPlikowych, _windowService, ustAllegroPBIn);
                     _windowService.ShowWindow(vmAllegroInPB, "Allegro -> Valrovia Kurier 48");
@@ -1158,7 +1156,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             _windowService.ShowWindow(vm, "Mapowanie");
             if (vm.CzyIdPomocy)
             {
-                _ustAukcjaDoOpakowania = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<AukcjaDoOpakowaniaZapisUstawienia>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.allegro_aukcja_do_opakowania);
+                _ustAukcjaDoOpakowania = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<AukcjaDoOpakowaniaZapisUstawienia>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroAukcjaDoOpakowania);
             }
 
         }
@@ -1178,7 +1176,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             _windowService.ShowWindow(vm, "Po eksporcie");
             if (vm.CzyZapisany)
             {
-                _ustPoEksporcie = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.allegro_po_eksporcie);
+                _ustPoEksporcie = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroPoEksporcie);
             }
         }
 
@@ -1201,9 +1199,9 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         /// </summary>
         public void PrzekazInfoOPrzesylkachDoWybranegoExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.allegro_transakcje_przekaz_nr_do_allegro);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.AllegroPrzekazanieLpDoAllegro);
             List<string> idFormularzy = new List<string> { WybranaTransakcja.Transakcja.IdFormularza.ToString() };
-            var stanyNadan = _historia.GetStanyZrodla(idFormularzy, Zrodlo.allegro);
+            var stanyNadan = _historia.GetStanyZrodla(idFormularzy, Zrodlo.Allegro, string.Empty);
             if (stanyNadan.Any())
             {
                 foreach (var stanNadania in stanyNadan)
@@ -1234,7 +1232,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         /// </summary>
         public void OdswiezTransakcjeExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.allegro_transakcje_odswiezanie);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.AllegroSynchronizacjaTransakcji);
             if (_messageService.Show($"Operacja usunie transakcję i zostanie ona pobrana przy kolejnej aktualizacji{Environment.NewLine}Czy na pewno chcesz odświeżyć?",
                 "Odświeżanie", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
@@ -1250,7 +1248,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
 
         public void OdswiezZaznaczoneZamowieniaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.allegro_transakcje_masowe_odswiezanie);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.AllegroSynchronizacjaTransakcji);
             if (ZaznaczoneTransakcje == null || !ZaznaczoneTransakcje.Any())
             {
                 _messageService.Show("Zaznacz pozycje które mają zostać odświeżone", "Odświeżanie zbiorcze", MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -1291,7 +1289,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         /// </summary>
         public void ZmienStatusWybranegoZamowieniaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.allegro_transakcje_zmien_status);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.AllegroZmianaStatusuZamowienia);
             var listaStatusow = EnumExtension.GetListString<StatusZamowieniaEnum>();
             var viewModelOberwania = new WybierzWartoscViewModel("Wybierz status do nadania", listaStatusow);
             var okno = new WybierzWartoscView(viewModelOberwania);
@@ -1315,7 +1313,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         /// </summary>
         public void ZmienStatusZaznaczonychZamowienExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.allegro_transakcje_masowa_zmiana_statusu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.AllegroZbiorczaZmianaStatusuZamowien);
             if (ZaznaczoneTransakcje == null || !ZaznaczoneTransakcje.Any())
             {
                 _messageService.Show("Zaznacz zamówienia dla których ma być zmieniony status", "Zmiana statusu", MessageBoxButton.OK, MessageBoxImage.Hand);

@@ -11,12 +11,12 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             _baza = baza;
             // Loaded once for the profile active at construction time; switching profiles later
             // does not reload this instance.
-            Ustawienia = _baza.PobierzUstawienieAktualnegoProfilu<DorvaTor.Model.ALLEGRO.MODEL.UstawieniaPoEksporcieAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaPoEksporcieAllegro);
+            Ustawienia = _baza.PobierzUstawienieAktualnegoProfilu<DorvaTor.Model.ALLEGRO.MODEL.UstawieniaPoEksporcieAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroPoEksporcie);
             DostepneStatusy = DorvaTor.ModelSTD.ROZSZEZENIA.EnumExtension.GetObservableCollection<DorvaTor.Model.ALLEGRO.MODEL.StatusZamowieniaEnum>();
 
             // NieZdefiniowany is dropped so the user cannot pick it as a target status; the list
             // is built fresh each time, so removal affects only this screen.
-            DostepneStatusy.Remove(DorvaTor.Model.ALLEGRO.MODEL.StatusZamowieniaEnum.NieZdefiniowany);
+            DostepneStatusy.Remove(DorvaTor.Model.ALLEGRO.MODEL.StatusZamowieniaEnum.Brak);
 
         }
         #region Propertis
@@ -71,7 +71,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         {
             // The setting kind here must match the one used when loading, or the saved values will
             // not be read back.
-            _baza.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaPoEksporcieAllegro, DorvaTor.Model.COMON.Serializacja.SerializeObjectToString(Ustawienia));
+            _baza.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroPoEksporcie, DorvaTor.Model.COMON.Serializacja.SerializeObjectToString(Ustawienia));
             return true;
         }
     }

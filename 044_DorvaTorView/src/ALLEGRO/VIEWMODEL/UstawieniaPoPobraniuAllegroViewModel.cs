@@ -10,11 +10,11 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         {
             _baza = baza;
             // Read for the profile active at construction; a profile switch needs a new instance.
-            Ustawienia = _baza.PobierzUstawienieAktualnegoProfilu<DorvaTor.Model.ALLEGRO.MODEL.UstawieniaPoPobraniuAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaPoPobraniuAllegro);
+            Ustawienia = _baza.PobierzUstawienieAktualnegoProfilu<DorvaTor.Model.ALLEGRO.MODEL.UstawieniaPoPobraniuAllegro>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroPoPobraniu);
             DostepneStatusyZamowienia = DorvaTor.ModelSTD.ROZSZEZENIA.EnumExtension.GetObservableCollection<DorvaTor.Model.ALLEGRO.MODEL.StatusZamowieniaEnum>();
 
             // NieZdefiniowany is removed so it never appears as a selectable status.
-            DostepneStatusyZamowienia.Remove(DorvaTor.Model.ALLEGRO.MODEL.StatusZamowieniaEnum.NieZdefiniowany);
+            DostepneStatusyZamowienia.Remove(DorvaTor.Model.ALLEGRO.MODEL.StatusZamowieniaEnum.Brak);
         }
         #region Propertis
 
@@ -65,7 +65,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         {
             // Uses a different serializer from the export screen, so the stored format of the two
             // settings is not interchangeable.
-            _baza.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaPoPobraniuAllegro, DorvaTor.UtilsSTD.SerializacjaXml.SerializeObjectToString(Ustawienia));
+            _baza.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroPoPobraniu, DorvaTor.ModelSTD.UTILS.SerializacjaXml.SerializeObjectToString(Ustawienia));
             return true;
         }
     }

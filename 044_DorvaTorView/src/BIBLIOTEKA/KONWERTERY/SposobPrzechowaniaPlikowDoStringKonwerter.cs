@@ -26,7 +26,7 @@ namespace DorvaTor.View.BIBLIOTEKA.KONWERTERY
             // The cast throws if the bound value is not a SposobPrzechowaniaPlikow.
             var v = (SposobPrzechowaniaPlikow)value;
 
-            if (v == SposobPrzechowaniaPlikow.BazaIArchium)
+            if (v == SposobPrzechowaniaPlikow.BazaIArchiwum)
                 return BazaIArchium;
 
             if (v == SposobPrzechowaniaPlikow.BezPrzechowania)
@@ -49,7 +49,7 @@ namespace DorvaTor.View.BIBLIOTEKA.KONWERTERY
             var str = value.ToString();
 
             if (str == BazaIArchium)
-                return SposobPrzechowaniaPlikow.BazaIArchium;
+                return SposobPrzechowaniaPlikow.BazaIArchiwum;
 
             if (str == BezPrzechowania)
                 return SposobPrzechowaniaPlikow.BezPrzechowania;

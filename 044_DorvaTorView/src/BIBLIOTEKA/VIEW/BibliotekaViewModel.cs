@@ -45,7 +45,7 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
             _bazaUstawien = bazaUstawien;
             // Uses the same keys as OtworzUstawieniaExecute. If no setting is stored yet, a
             // default UstawieniaBiblioteki is used.
-            Ustawienie ustKraje = _bazaUstawien.PobierzUstawienie(0, 0, string.Empty, RodzajUstawienia.UstawieniaBiblioteki);
+            Ustawienie ustKraje = _bazaUstawien.PobierzUstawienie(0, 0, string.Empty, RodzajUstawienia.Biblioteka);
             UstawieniaBiblioteki ust = ustKraje != null ? ustKraje.Dekoduj<UstawieniaBiblioteki>() : new UstawieniaBiblioteki();
             _biblioteka = new Model.BIBLIOTEKA.Biblioteka(ust, historia);
         }
@@ -255,7 +255,7 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
         {
             // Always reloaded from the store instead of reusing _biblioteka, so the dialog edits
             // the persisted values. A missing setting falls back to defaults.
-            Ustawienie ustKraje = _bazaUstawien.PobierzUstawienie(0, 0, string.Empty, RodzajUstawienia.UstawieniaBiblioteki);
+            Ustawienie ustKraje = _bazaUstawien.PobierzUstawienie(0, 0, string.Empty, RodzajUstawienia.Biblioteka);
             UstawieniaBibliotekiViewModel vm = new UstawieniaBibliotekiViewModel(ustKraje != null ? ustKraje.Dekoduj<UstawieniaBiblioteki>() : new UstawieniaBiblioteki());
             UstawieniaBibliotekiView view = new UstawieniaBibliotekiView(vm);
             view.ShowDialog();
@@ -278,7 +278,7 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
 
         public void DodajWzorzecExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DodawanieWzorcowDokumentu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BibliotekaDodanieWzorca);
             // A template starts with CzyWzorzec true, the logged-in user's id in Audyt, today as
             // the received date and the default type. It has no files, and false is passed as in
             // EdytujDokumentExecute. The list is not refreshed after the dialog closes.
@@ -296,7 +296,7 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
 
         public void DodajDokumentExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UsuwanieWzorcowDokumentu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BibliotekaUsuniecieWzorca);
             DokumentBibliotekiViewModel vm = new DokumentBibliotekiViewModel(new DokumentBiblioteki() { Audyt = new ModelSTD.COMMON.DaneAudytowe(AdminPrefs.Instance.GetIdZalogowanego()), Rodzaj = _biblioteka.PobierzDomyslnyRodzajDokumentu(), DataOtrzymania = DateTime.Today }, null, false, _biblioteka);
             DokumentBibliotekiView view = new DokumentBibliotekiView(vm);
             view.ShowDialog();
@@ -334,11 +334,11 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
             // comes before any files are loaded or the dialog opens.
             if (dokument.CzyWzorzec)
             {
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ModyfikowanieWzorcowDokumentu);
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BibliotekaEdycjaWzorca);
             }
             else
             {
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ModyfikowanieDokumentu);
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BibliotekaEdycjaDokumentu);
             }
             List<PlikBiblioteki> pliki = _biblioteka.PobierzPlikiDokumentu(dokument.ID);
             // False here, true in PodlgadDokumentuExecute: that flag is the only difference
@@ -360,11 +360,11 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
             // Here the template flag comes from the listed row. It is not reloaded.
             if (WybranyDokument.CzyWzorzec)
             {
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UsuwanieWzorcowDokumentu);
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BibliotekaUsuniecieWzorca);
             }
             else
             {
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UsuwanieDokumentu);
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BibliotekaUsuniecieDokumentu);
             }
             // The files are loaded only to show their count in the confirmation text.
             List<PlikBiblioteki> pliki = _biblioteka.PobierzPlikiDokumentu(WybranyDokument.ID);

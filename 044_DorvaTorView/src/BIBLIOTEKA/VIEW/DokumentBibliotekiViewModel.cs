@@ -180,7 +180,7 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
 
                 // The file is stored for the document's ID first; it is added to the visible list
                 // only after the library returns it.
-                var dodanyPlik = _biblioteka.DodajPlik(RodzajObiektu.DokumentBiblioteka, WyswietlonyDokument.ID, fi);
+                var dodanyPlik = _biblioteka.DodajPlik(RodzajObiektu.DokumentBiblioteki, WyswietlonyDokument.ID, fi);
 
                 WyswietlonePliki.Add(dodanyPlik);
             }

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Shapes;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.View.COMMON.HELPERS;
 using DorvaTor.View.HISTORIA.VIEWMODEL;
 
@@ -31,7 +32,7 @@ namespace DorvaTor.View.HISTORIA.VIEW
 
             this.DataContext = vm;
 
-            var path = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(), LAYOUT);
+            var path = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             // A missing layout file is not an error; the grid keeps its default layout until the
             // user saves one.
             if (File.Exists(path))
@@ -45,7 +46,7 @@ namespace DorvaTor.View.HISTORIA.VIEW
         /// </summary>
         private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            var path = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(), LAYOUT);
+            var path = System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             dgListyHistoryczne.SaveLayoutToXml(path);
         }
 

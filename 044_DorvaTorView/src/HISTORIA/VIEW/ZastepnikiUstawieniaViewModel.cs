@@ -6,6 +6,7 @@ using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.ModelSTD.HISTORIA.ZASTEPNIKI;
 using DorvaTor.View.COMMON.OKNA;
+using DorvaTor.View.POWIADOMIENIA;
 
 namespace DorvaTor.View.HISTORIA.VIEW
 {

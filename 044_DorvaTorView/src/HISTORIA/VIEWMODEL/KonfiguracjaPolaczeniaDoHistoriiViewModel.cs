@@ -16,7 +16,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 
         public KonfiguracjaPolaczeniaDoHistoriiViewModel()
         {
-            Ustawienia = KonfiguracjaBuilder.Odczytaj();
+            Ustawienia = new DorvaTor.Model.USTAWIENIA.UstawieniaZPliku(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia)).ZPliku<Konfiguracja>(Konfiguracja.NAZWA_PLIKU);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
         /// </summary>
         public override bool PrzedZapisem()
         {
-            KonfiguracjaBuilder.Zapisz(Ustawienia);
+            new DorvaTor.Model.USTAWIENIA.UstawieniaZPliku(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia)).DoPliku(Ustawienia);
 
             return true;
         }

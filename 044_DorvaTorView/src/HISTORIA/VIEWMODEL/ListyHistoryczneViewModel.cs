@@ -15,8 +15,6 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.HISTORIA.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.KLIENCI;
-using DorvaTor.Model.PRZESYLKI;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.ZLECENIA;
 using DorvaTor.Model.ZLECENIA.MODEL;
@@ -118,14 +116,14 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 			// Only active entries from the internal-status dictionary group are offered. Inactive
 			// ones stay in WartosciSlownikowe but cannot be newly assigned.
 			List<WartoscSlownika> dostepneStausy =
-				_historia.WartosciSlownikowe.Where(x => x.Audyt.CzyAktywny && x.IdSlownika == (int) GrupyWartosciSlownikowych.Status_wewnetrzny_listu).ToList();
+				_historia.WartosciSlownikowe.Where(x => x.Audyt.CzyAktywny && x.IdSlownika == (int) DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuListu).ToList();
 			DostepneStatusyListu = new ObservableCollection<WartoscSlownika>(dostepneStausy);
 
 			// The combo box holds enum descriptions rather than enum values.
 			// AktualizujStatusyExecute maps the chosen text back with GetWartosc, so every
 			// description in ZakresAktualizacjiStatusowEnum must be unique.
 			DostepneRodzajeAktualizacjiStatusow = EnumExtension.GetObservableCollection<ZakresAktualizacjiStatusowEnum>().Select(x => x.GetOpis()).ToList().ToObservableCollection();
-			WybranyRodzajAktualizacjiStatusow = ZakresAktualizacjiStatusowEnum.AktualizujWszystkie.GetOpis();
+			WybranyRodzajAktualizacjiStatusow = ZakresAktualizacjiStatusowEnum.Wszystko.GetOpis();
 
 			// Starts empty rather than null, so the "selected" update scope yields an empty list
 			// instead of failing when nothing was picked.
@@ -432,11 +430,11 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 
 			ZakresAktualizacjiStatusowEnum   wybranyZakresAktualizacji = WybranyRodzajAktualizacjiStatusow.GetWartosc<ZakresAktualizacjiStatusowEnum>();
 			List<DaneListuDoWyswietlenia> rekordyHistoryczne = new List<DaneListuDoWyswietlenia>();
-			if (wybranyZakresAktualizacji == ZakresAktualizacjiStatusowEnum.AktualizujWszystkie) {
+			if (wybranyZakresAktualizacji == ZakresAktualizacjiStatusowEnum.Wszystko) {
 				rekordyHistoryczne = _historia.GetPrzesylkiDoAktualizacjiStatusu();
 			}
 			// To samo valrelio zakres wszystkie z tym ogranicznikiem daty
-			else if (wybranyZakresAktualizacji == ZakresAktualizacjiStatusowEnum.AktualizujZakresDat) {
+			else if (wybranyZakresAktualizacji == ZakresAktualizacjiStatusowEnum.ZZakresu) {
 				// Same idea as "all", but limited to the date range. Records with no carrier
 				// status or a terminal one are skipped, so a null Status never reaches the update
 				// window.
@@ -445,7 +443,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 									 .Where(x => x.Status != null && !x.Status.CzyKonczacy)
 									 .ToList();
 			}
-			else if (wybranyZakresAktualizacji == ZakresAktualizacjiStatusowEnum.AktualizujWybrane) {
+			else if (wybranyZakresAktualizacji == ZakresAktualizacjiStatusowEnum.Zaznaczone) {
 				// Takes a snapshot of the grid selection, so later selection changes do not alter
 				// the list handed to the window.
 				rekordyHistoryczne = WybraneRekordyHistoryczne.ToList();
@@ -506,7 +504,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 		{
 			// The permission check comes before the confirmation prompt, so a user without rights
 			// is never asked.
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HISTORIA_Usuwanie_list);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HistoriaUsuwanieListu);
 			MessageBoxResult wybranaAkcja = DXMessageBox.Show("Czy na pewno usunąć list?", "Usuwanie rekordu historii", MessageBoxButton.YesNo, MessageBoxImage.Question);
 			if (wybranaAkcja == MessageBoxResult.Yes) {
 				// The logged-in user's id goes with the delete for auditing. The grid is not
@@ -532,14 +530,14 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 		{
 			// The status starts with ID 0 and no Rodzaj. The dialog fills in the kind, and
 			// DodajStatus returns the id that is then stored on the object.
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HISTORIA_Nadawanie_statusu);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HistoriaDodanieStatusu);
 			// Tworzymy nowy obiekt statusu - to jets pusty status ustawiany za każdym razeme gdy uzytkownik kliknie poeratora
 			StatusWewnetrzny statusWewnetrzny = new StatusWewnetrzny {
 				Audyt = new DaneAudytowe(AdminPrefs.Instance.GetIdZalogowanego()),
 				DataStanu = DateTime.Now,
 				ID = 0,
 				IdObiektu = WybranyRekordHistorii.ID,
-				RodzajObiektu = RodzajObiektu.PRZESYLKA
+				RodzajObiektu = RodzajObiektu.List
 			};
 
 			// zmienna przerwaia
@@ -575,7 +573,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 
 		public void DodajStatusPoSkanieExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HISTORIA_Nadawanie_statusu);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HistoriaDodanieStatusu);
 			// The scanned number is matched against records. Exactly one match is required before
 			// a status is assigned, so an ambiguous scan never changes several shipments.
 			List<DaneListuDoWyswietlenia> rekodryHistorii = _historia.GetDaneListow(NumerListuDoStatusu);
@@ -584,7 +582,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 				StatusWewnetrzny statusWewnetrzny = new StatusWewnetrzny {
 					ID = 0,
 					Audyt = new DaneAudytowe(AdminPrefs.Instance.GetIdZalogowanego()),
-					RodzajObiektu = RodzajObiektu.PRZESYLKA,
+					RodzajObiektu = RodzajObiektu.List,
 					IdObiektu = rekodryHistorii[0].ID,
 					DataStanu = DateTime.Now,
 					Komentarz = "Nadano z historii",
@@ -651,7 +649,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 		public void WyswietlZapisaneKomunikatyExecute()
 		{
 			// Sprawdzenie uprawnien
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POWIADOMIENIA_Wyswietlanie_zapisanego_komunikatu);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PowiadomieniaPodglad);
 			List<ZapisanyKomunikatListu> komunikaty = _historia.PobierzKomunikatyListu(WybranyRekordHistorii.ID);
 
 			if (komunikaty.Any()) {
@@ -684,7 +682,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 		public void WyswietlZapisaneEtykietyExecute()
 		{
 			// Sprawdzenie uprawnien
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HISTORIA_Wyswietlanie_zapisanych_etykiet);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HistoriaPodlagZapisanychEtykiet);
 			List<ZapisanaEtykieta> etykiety = _historia.PobierzEtykietyDlaListu(WybranyRekordHistorii.ID);
 
 			if (etykiety.Any()) {
@@ -713,7 +711,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 		public void WyswietlZapisanePodpaczkiExecute()
 		{
 			// Sprawdzenie uprawnien
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HISTORIA_Wyswietlanie_zapisanych_etykiet);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HistoriaPodlagZapisanychEtykiet);
 
 			List<PodpaczkaHistorii> podpaczki = _historia.PobierzPodpaczkiDlaListu(WybranyRekordHistorii.ID);
 
@@ -770,7 +768,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 			// Failures are logged and shown, not rethrown, because the status is already saved. A
 			// failing notification must not look like a failed status assignment.
 			try {
-				_powiadomienia.DodajNowe(AkcjaWywolaniaPowiadomienia.STATUS_NADANY, przesylkaDoPowiadomien, AdminPrefs.Instance.GetIdZalogowanego());
+				_powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.NadanieStatusuListowi, przesylkaDoPowiadomien, AdminPrefs.Instance.GetIdZalogowanego());
 			}
 			catch (Exception e) {
 				Loger.Instance.ZalogujBlad(e);
@@ -788,25 +786,25 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 		public bool CanDodajUwageDoZleceniaExecute()
 		{
 			// Only records sourced from PMS carry an order id that the note can be attached to.
-			return WybranyRekordHistorii != null && WybranyRekordHistorii.Pms == Zrodlo.PMS;
+			return WybranyRekordHistorii != null && WybranyRekordHistorii.Pms == Zrodlo.Zlecenie;
 		}
 
 		public void DodajUwageDoZleceniaExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ZLECENIA_dodanie_uwagi);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HistoriaDodanieUwagiDoZlecenia);
 
 			// IdPms is converted with Convert.ToInt64, which throws on text that is not numeric
 			// and returns 0 for null.
 			Uwaga nowaUwaga = new Uwaga {
 				Audyt = new DaneAudytowe(AdminPrefs.Instance.GetIdZalogowanego()),
-				RodzajObiektu = RodzajObiektu.ZLECENIE_W_PMS, // Uwaga przypisana do zlecenia w pms a nie do tego rekordu historii
+				RodzajObiektu = RodzajObiektu.Zlecenie, // Uwaga przypisana do zlecenia w pms a nie do tego rekordu historii
 				IdObiektu = Convert.ToInt64(WybranyRekordHistorii.IdPms), // Id zlecenia w PMS - poionieważ rekord jest pobrany z PMS
 				ID = 0,
 				Tresc = "Dotyczy " + WybranyRekordHistorii.NumerListu
 			};
 
 			// Rodzaje uwag dostępnych w  aplikacji
-			List<WartoscSlownika> wartoscSlownikowes = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int) GrupyWartosciSlownikowych.RODZAJ_UWAGI).ToList();
+			List<WartoscSlownika> wartoscSlownikowes = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int) DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList();
 
 			// zmienna przerwania
 			bool przerwij = false;

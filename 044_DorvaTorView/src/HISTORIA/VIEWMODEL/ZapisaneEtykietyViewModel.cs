@@ -103,7 +103,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
     {
       // The permission check runs before the confirmation, so the question appears only after
       // Kontroluj returns.
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ETYKIETAUSUN);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HistoriaUsuwanieEtykiety);
       var wynik = _messageService.Show("Czy na pewno usunąć zapisaną etykietę?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question);
       if (wynik == MessageBoxResult.Yes)
       {

@@ -61,7 +61,7 @@ namespace DorvaTor.View.INNE_ZRODLO.DO_POCZTY
                 // number is used as the payment title.
                 pobranie.kwotaPobrania = (int) (dokument.KwotaPobrania*100m);
                 pobranie.nrb = string.Empty;
-                pobranie.sposobPobrania = SposobPobraniaType.Tradycyjne;
+                pobranie.sposobPobrania = SposobPobraniaType.PRZEKAZ;
                 pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = false;
                 pobranie.tytulem = dokument.Numer;
             }

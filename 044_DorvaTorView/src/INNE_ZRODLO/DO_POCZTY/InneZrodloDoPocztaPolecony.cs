@@ -15,8 +15,8 @@ namespace DorvaTor.View.INNE_ZRODLO.DO_POCZTY
             list.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
             list.dlaOciemnialych = false;
             list.egzemplarzBiblioteczny = false;
-            list.gabaryt = GabarytType.Gabaryt1;
-            list.kategoria = czyPriorytetowa ? KategoriaType.Priorytet : KategoriaType.Ekonomiczna;
+            list.gabaryt = GabarytType.GABARYT_A;
+            list.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
             // Same rule as the business parcel: flagged only above zero, with Waga times 1000
             // truncated, so 0.5 becomes 500.
             list.masaSpecified = dokument.Waga> 0;

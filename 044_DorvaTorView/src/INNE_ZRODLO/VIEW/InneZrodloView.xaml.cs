@@ -22,14 +22,14 @@ namespace DorvaTor.View.INNE_ZRODLO.VIEW
             DataContext = vm;
             // The layout file lives in the AppData application folder. If it is missing, for
             // example before the first save, the grid keeps the columns defined in XAML.
-            var plikLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.AppData), LAYOUT);
+            var plikLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             if (File.Exists(plikLayout))
                 dgRekordyInneZrodlo.RestoreLayoutFromXml(plikLayout);
         }
 
         private void bZapiszLayout_Click(object sender, RoutedEventArgs e)
         {
-            var plikLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.AppData), LAYOUT);
+            var plikLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             // Overwrites the same file the constructor reads, so the saved layout applies the next
             // time this view is created.
             dgRekordyInneZrodlo.SaveLayoutToXml(plikLayout);

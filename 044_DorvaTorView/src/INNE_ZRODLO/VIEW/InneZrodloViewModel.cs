@@ -86,10 +86,10 @@ namespace DorvaTor.View.INNE_ZRODLO.VIEW
             RodzajUruchomieniaEksportuDoStringKonwerter konwerter = new RodzajUruchomieniaEksportuDoStringKonwerter();
             // Only NIE_EKSPORTOWAC and EKSPORTOWAC are offered, in that order; SERIA is not listed
             // because WyznaczenieMetodyEksportu rejects it here.
-            RodzajeUruchomienEksportu.Add((string)konwerter.Convert(RodzajUruchomieniaEksportu.NIE_EKSPORTOWAC, null, null, null));
-            RodzajeUruchomienEksportu.Add((string)konwerter.Convert(RodzajUruchomieniaEksportu.EKSPORTOWAC, null, null, null));
-            // Only methods registered for Zrodlo.INNE reach the selection dialog.
-            var test = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.INNE);
+            RodzajeUruchomienEksportu.Add((string)konwerter.Convert(RodzajUruchomieniaEksportu.WyborZListy, null, null, null));
+            RodzajeUruchomienEksportu.Add((string)konwerter.Convert(RodzajUruchomieniaEksportu.WyborPrzyEksporcie, null, null, null));
+            // Only methods registered for Zrodlo.Inne reach the selection dialog.
+            var test = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.Inne);
             DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(test);
         }
 
@@ -240,10 +240,10 @@ namespace DorvaTor.View.INNE_ZRODLO.VIEW
             // The fetched list replaces the previous one, and the grid shows only what is copied
             // into WyswietloneRekordy below.
             PobraneRekordy = _zrodlo.PobierzDane();
-            List<long> idPms = PobraneRekordy.Select(r => r.ID).ToList();
+            List<long> idPms = PobraneRekordy.Select(r => (long)r.ID).ToList();
             // The database name is passed with the ids and the source, so history is asked per
             // database, not just per id.
-            List<RekordHistorii> nadania = _historia.GetRekordyHistoryczne(idPms, Zrodlo.INNE, _zrodlo.GetNazwaBazy());
+            List<RekordHistorii> nadania = _historia.GetRekordyHistoryczne(idPms, Zrodlo.Inne, _zrodlo.GetNazwaBazy());
             if (nadania.Any())
                 for (var i = 0; i < PobraneRekordy.Count; i++)
                     PobraneRekordy[i].SetNadanie(nadania.Where(h => h.IdPms == PobraneRekordy[i].ID.ToString()).ToList().OrderByDescending(t => t.DataEksportu).FirstOrDefault());
@@ -280,7 +280,7 @@ namespace DorvaTor.View.INNE_ZRODLO.VIEW
                 MetodaEksportuEnum metoda = WyznaczenieMetodyEksportu($"Eksport zbiorczy. Ilość: {listaZaznaczonychRekordow.Count}");
                 // Unknow means no method was stored or the dialog was closed without a choice;
                 // nothing is exported then.
-                if (metoda != MetodaEksportuEnum.Unknow)
+                if (metoda != MetodaEksportuEnum.Brak)
                     Eksportuj(listaZaznaczonychRekordow, false, _historia, metoda);
                 else
                     DXMessageBox.Show("Aby uruchomić eksport należy wybrać metodę eksportu", "Przygotowanie listów", MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -300,22 +300,19 @@ namespace DorvaTor.View.INNE_ZRODLO.VIEW
             // asks every time. SERIA throws.
             switch (FiltryAplikacji.InneZrodloWybranyRodzajUruchomienia)
             {
-                case RodzajUruchomieniaEksportu.NIE_EKSPORTOWAC:
+                case RodzajUruchomieniaEksportu.WyborZListy:
                     // With no stored method this returns Unknow, so callers show a message instead
                     // of exporting.
-                    return FiltryAplikacji.InneZrodloWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Unknow;
-                case RodzajUruchomieniaEksportu.EKSPORTOWAC:
+                    return FiltryAplikacji.InneZrodloWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Brak;
+                case RodzajUruchomieniaEksportu.WyborPrzyEksporcie:
                     WybierzMetodeEksportuViewModel vm = new WybierzMetodeEksportuViewModel(DostepneMetodyEksportu.ToList(), wiadomosc);
                     WybierzMetodeEksportuView okno = new WybierzMetodeEksportuView(vm);
                     okno.ShowDialog();
                     // A null selection after the dialog closes means the user made no choice.
-                    if (vm.WybranaMetodaEksportu == null) return MetodaEksportuEnum.Unknow;
+                    if (vm.WybranaMetodaEksportu == null) return MetodaEksportuEnum.Brak;
                     return vm.WybranaMetodaEksportu.Metoda;
-                case RodzajUruchomieniaEksportu.SERIA:
-                    // None of the callers in this class catch this exception.
-                    throw new InvalidOperationException(@"Brak obłsugi sterowania eksportem w tym module");
                 default:
-                    return MetodaEksportuEnum.Unknow;
+                    return MetodaEksportuEnum.Brak;
             }
         }
         
@@ -355,7 +352,7 @@ namespace DorvaTor.View.INNE_ZRODLO.VIEW
         {
             // The record's own summary text is shown in the method dialog.
             MetodaEksportuEnum metoda = WyznaczenieMetodyEksportu(WybranyRekord.GetDaneDoWyboruMetody());
-            if (metoda != MetodaEksportuEnum.Unknow)
+            if (metoda != MetodaEksportuEnum.Brak)
                 Eksportuj(WybranyRekord, czyEdycja, _historia, metoda);
             else
                 DXMessageBox.Show("Aby uruchomić eksport należy wybrać metodę eksportu", "Przygotowanie listów", MessageBoxButton.OK, MessageBoxImage.Hand);

@@ -52,7 +52,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
             // The built-in default template always comes first in the list, followed by the
             // templates saved for the current profile. Until the user picks another, the default
             // is the selected one.
-            _szablonyImportuPliku = _bazaustawien.PobierzUstawienieAktualnegoProfilu< UstawieniaImportuWplatContainer>(RodzajUstawienia.SzablonyRozliczaniaPobran);
+            _szablonyImportuPliku = _bazaustawien.PobierzUstawienieAktualnegoProfilu< UstawieniaImportuWplatContainer>(RodzajUstawienia.PobraniaSzablonyImportuPlikuWplat);
             var szablonDomyslny = UstawieniaImportuWplat.GetDomyslne();
             DostepneUstawieniaImportu.Add(szablonDomyslny);
             DostepneUstawieniaImportu.AddRange(_szablonyImportuPliku.Szablony);
@@ -324,7 +324,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
 
         public void WyswietlZarejestrowaneWplatyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POBRANIA_WyswietlZarejestrowaneWplaty);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RozliczeniaPobranPrzegladanieWplat);
             // An unticked bound is widened to DateTime.MinValue or DateTime.MaxValue, so that side
             // of the range becomes open.
             List<WplataPobraniaDoWyswietlenia> wplaty = _historia.PobierzWplatyPobrania(CzyDataWplatyOd ? DataWplatyOd : DateTime.MinValue, CzyDataWplatyDo ? DataWplatyDo : DateTime.MaxValue);
@@ -353,7 +353,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
         {
             // The permission check runs before the confirmation dialog and before anything is
             // deleted.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POBRANIA_UsunZapisanaWplate);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RozliczeniaPobranUsuwanieWplaty);
             // WybranaZapisanaWplata is non-null here because CanUsunZapisanaWplateExecute requires
             // it.
             var result = DXMessageBox.Show("Czy na pewno chcesz usunąć wpłatę?" + Environment.NewLine +
@@ -389,7 +389,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
 
         public void UsunZarejestrowaneWplatyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POBRANIA_UsunZarejestrowaneWplaty);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RozliczeniaPobranZbiorczeUsuwanieWplat);
 
             if (this.WybraneZapisaneWplaty.Any())
             {
@@ -429,7 +429,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
 
         public void OtworzPlikZWplatamiExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POBRANIA_OtworzPlikZWplatami);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RozliczaniaPobranImportPliku);
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Multiselect = false;
             // Exactly one file is chosen, and only .xlsx files are offered.
@@ -452,7 +452,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
                 foreach (var wiersz in wiersze)
                 {
                     // Every imported row starts as unsettled until it is registered.
-                    this.WyswietloneWplatyZPliku.Add(new WplataPobraniaDoRozliczenia() { WierszPliku = wiersz, Stan = StanRozliczeniaWplatyPobrania.NierozliczonePobranie });
+                    this.WyswietloneWplatyZPliku.Add(new WplataPobraniaDoRozliczenia() { WierszPliku = wiersz, Stan = StanRozliczeniaWplatyPobrania.Oczekujace });
                 }
             }
         }
@@ -538,7 +538,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
             // saving leaves the list untouched.
             if (vm.CzyZapisany)
             {
-                _szablonyImportuPliku = _bazaustawien.PobierzUstawienieAktualnegoProfilu<UstawieniaImportuWplatContainer>(RodzajUstawienia.SzablonyRozliczaniaPobran);
+                _szablonyImportuPliku = _bazaustawien.PobierzUstawienieAktualnegoProfilu<UstawieniaImportuWplatContainer>(RodzajUstawienia.PobraniaSzablonyImportuPlikuWplat);
                 // Assigning a new collection through the setter notifies the bound combo box. As
                 // in the constructor, a fresh default template is placed first.
                 this.DostepneUstawieniaImportu = new ObservableCollection<UstawieniaImportuWplat>();

@@ -407,7 +407,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
         private void RozliczExecute()
         {
             var wplata = new WplataPobraniaDoZapisu();
-            wplata.SposobWprowadzenia = SposobWprowadzeniaWplatyPobrania.Reczna;
+            wplata.SposobWprowadzenia = SposobWprowadzeniaWplatyPobrania.Reczny;
             wplata.WplaconaKwota = this.KwotaWplaty;
             wplata.NumerListu = this.NumerListu;
             wplata.DataWplaty = this.DataWplaty;

@@ -21,7 +21,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
         public UstawieniaImportuWplatViewModel(IBazaUstawien bazaUstawien)
         {
             _bazaUstawien = bazaUstawien;
-            UstawieniaImportuWplatContainer ustawieniaImportuWplat = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaImportuWplatContainer>(RodzajUstawienia.IMPORT_PLIK_POBRANIA);
+            UstawieniaImportuWplatContainer ustawieniaImportuWplat = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaImportuWplatContainer>(RodzajUstawienia.PobraniaSzablonyImportuPlikuWplat);
             DostepneSzablony = ustawieniaImportuWplat.Szablony.ToObservableCollection();
         }
 
@@ -117,7 +117,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
         {
             UstawieniaImportuWplatContainer container = new UstawieniaImportuWplatContainer();
             container.Szablony = DostepneSzablony.ToList();
-            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.IMPORT_PLIK_POBRANIA, Serializacja.SerializeObjectToString(container));
+            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PobraniaSzablonyImportuPlikuWplat, Serializacja.SerializeObjectToString(container));
         }
     }
 }

@@ -28,7 +28,7 @@ namespace DorvaTor.View.POWIADOMIENIA.KONWERTERY
                 case AkcjaWywolaniaPowiadomienia.PrzygotowanieListu: return PrzygotowanieListu;
                 case AkcjaWywolaniaPowiadomienia.PrzygotowanieManifestu: return PrzygotowanieManifestu;
                 case AkcjaWywolaniaPowiadomienia.DodanieZlecenia: return DodanieZlecenia;
-                case AkcjaWywolaniaPowiadomienia.NadanieStatuusListowi: return NadanieStatuusListowi;
+                case AkcjaWywolaniaPowiadomienia.NadanieStatusuListowi: return NadanieStatuusListowi;
                 case AkcjaWywolaniaPowiadomienia.OperacjaMagazynowa: return OperacjaMagazynowa;
             }
             // Enum values without a label leave the target unchanged instead of showing a blank.
@@ -46,7 +46,7 @@ namespace DorvaTor.View.POWIADOMIENIA.KONWERTERY
                 case PrzygotowanieListu: return AkcjaWywolaniaPowiadomienia.PrzygotowanieListu;
                 case PrzygotowanieManifestu: return AkcjaWywolaniaPowiadomienia.PrzygotowanieManifestu;
                 case DodanieZlecenia: return AkcjaWywolaniaPowiadomienia.DodanieZlecenia;
-                case NadanieStatuusListowi: return AkcjaWywolaniaPowiadomienia.NadanieStatuusListowi;
+                case NadanieStatuusListowi: return AkcjaWywolaniaPowiadomienia.NadanieStatusuListowi;
                 case OperacjaMagazynowa: return AkcjaWywolaniaPowiadomienia.OperacjaMagazynowa;
             }
             return Binding.DoNothing;

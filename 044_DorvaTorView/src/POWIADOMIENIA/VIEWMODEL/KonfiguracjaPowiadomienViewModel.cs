@@ -1,10 +1,10 @@
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Printing;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.POWIADOMIENIA;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS;
@@ -13,10 +13,6 @@ using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.COMMON.CONTROLS;
-using DorvaTor.View.COMMON.CONTROLS.CUSTOM.DATAOBJECTS;
-using DorvaTor.View.DRUK;
-using DorvaTor.View.LIST.VIEW;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -208,18 +204,13 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
             if (WybranaKonfiguracja == null) { DXMessageBox.Show("Musisz najpierw wybrać konfigurację.", "Błąd", MessageBoxButton.OK, MessageBoxImage.Error); return; };
             switch (WybranaKonfiguracja.Akcja)
             {
-                case AkcjaWywolaniaPowiadomienia.PRZYGOTOWANIE_LISTU:
+                case AkcjaWywolaniaPowiadomienia.PrzygotowanieListu:
                     {
                         CzyWyborZrodla = true;
                         DostepneZrodla = new ObservableCollection<Zrodlo>
                                          {
                                              Zrodlo.List,
-                                             Zrodlo.Manifest,
-                                             Zrodlo.WydrukListu,
-                                             Zrodlo.WydrukMasowy,
-                                             Zrodlo.WydrukManifestu,
-                                             Zrodlo.EtykietaZewnetrzna,
-                                             Zrodlo.InneZrodlo
+                                             Zrodlo.Inne
                                          };
                         CzyWyborMetodyEksportu = true;
                         DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(MetodyEksportu.Instance.Metody);
@@ -231,7 +222,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
                         WyswietlListeKrajow(true, WybranaKonfiguracja.DlaKraju);
                     }
                     break;
-                case AkcjaWywolaniaPowiadomienia.DODANIE_ZLECENIA:
+                case AkcjaWywolaniaPowiadomienia.DodanieZlecenia:
                     {
                         CzyWyborZrodla = false;
                         CzyWyborMetodyEksportu = false;
@@ -242,7 +233,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
                         DostepneStatusy = new ObservableCollection<WartoscSlownika>();
                     }
                     break;
-                case AkcjaWywolaniaPowiadomienia.NADANIE_STATUSU:
+                case AkcjaWywolaniaPowiadomienia.NadanieStatusuListowi:
                     {
                         CzyWyborZrodla = false;
                         CzyWyborMetodyEksportu = false;
@@ -253,7 +244,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
                         // Statuses come from the shared dictionary values, filtered to the
                         // list-status dictionary and to active entries only. A saved status ID
                         // with no active entry is not shown as checked.
-                        var data = _wartosci != null ? _wartosci.Where(x => x.IdSlownika == (int)SlownikiEnum.StatusyListu && x.Audyt.CzyAktywny).ToList() : new List<WartoscSlownika>();
+                        var data = _wartosci != null ? _wartosci.Where(x => x.IdSlownika == (int)SlownikDefionowany.RodzajStatusuListu && x.Audyt.CzyAktywny).ToList() : new List<WartoscSlownika>();
                         DostepneStatusy = new ObservableCollection<WartoscSlownika>(data);
                         // This is reset before matching, so a rule with no saved statuses never
                         // shows the previous rule's choices.
@@ -265,7 +256,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
                         }
                     }
                     break;
-                case AkcjaWywolaniaPowiadomienia.PRZYGOTOWANIE_MANIFESTU:
+                case AkcjaWywolaniaPowiadomienia.PrzygotowanieManifestu:
                     {
                         CzyWyborZrodla = false;
                         CzyWyborStatusu = false;
@@ -274,56 +265,25 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
                         // This action offers a fixed subset of carriers, taken by enum from the
                         // shared method registry. PRZYGOTOWANIE_LISTU offers the full registry
                         // instead.
-                        DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>()
+                        var interfejsyManifestu = new List<InterfejsPrzewoznika>
                         {
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Apaczka),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Dhl),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Dhl),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Dpd),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Dsv),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.EmailZPlikiemExcel),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.EmailZPlikiemXml),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Eurohermes),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Fedex),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Geis),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Gls),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.GlsCzechy),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.GlsDe),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.GlsDeDtdController),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.GlsEurohermes),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Inne),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPost),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPostShipX),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPostWebTrucker),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Jas),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.KurierNieZNaszejListy),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Omnisell),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Pekaes),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.PocztaPolska),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.SkyLogistic),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Suus),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.SwiatPrzesylek),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.SwiatPrzesylekV2),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Ups),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Ruch),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.PatronService),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.InPostManager),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Allegro),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.AllegroInPost),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.AllegroDpd),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.AllegroDhl),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.AllegroPocztaPolska),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.DhlParcel),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.DhlExpress),
-                           MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.PocztaPolskaEnvelo)
+                            InterfejsPrzewoznika.Apaczka, InterfejsPrzewoznika.Dhl, InterfejsPrzewoznika.DhlParcelShop, InterfejsPrzewoznika.Dpd,
+                            InterfejsPrzewoznika.Dsv, InterfejsPrzewoznika.Eurohermes, InterfejsPrzewoznika.FedEx, InterfejsPrzewoznika.Geis,
+                            InterfejsPrzewoznika.Gls, InterfejsPrzewoznika.GlsCz, InterfejsPrzewoznika.GlsDe, InterfejsPrzewoznika.Inny,
+                            InterfejsPrzewoznika.InPostPaczkomaty, InterfejsPrzewoznika.InPostShipX, InterfejsPrzewoznika.InPostWebTrucker,
+                            InterfejsPrzewoznika.JasFbg, InterfejsPrzewoznika.InnyPrzewoznik, InterfejsPrzewoznika.Omnisell, InterfejsPrzewoznika.Pekaes,
+                            InterfejsPrzewoznika.ElektronicznyNadawca, InterfejsPrzewoznika.SkyLogistic, InterfejsPrzewoznika.Suus,
+                            InterfejsPrzewoznika.SwiatPrzesylek, InterfejsPrzewoznika.Ups, InterfejsPrzewoznika.Ruch, InterfejsPrzewoznika.PatronService,
+                            InterfejsPrzewoznika.WysylamZAllegro
                         };
+                        DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(MetodyEksportu.Instance.Metody.Where(x => interfejsyManifestu.Contains(x.Interfejs)));
 
                         CzyWyborKraju = true;
                         WyswietlListeKrajow(true, WybranaKonfiguracja.DlaKraju);
                     }
                     break;
 
-                case AkcjaWywolaniaPowiadomienia.OPERACJA_MAGAZYNOWA:
+                case AkcjaWywolaniaPowiadomienia.OperacjaMagazynowa:
                     {
                         CzyWyborZrodla = true;
                         CzyWyborStatusu = false;
@@ -375,7 +335,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
         public bool CanWybranoZrodloExecute()
         {
             // A rule whose source is NieOkreslony has no source to react to.
-            return WybranaKonfiguracja != null && WybranaKonfiguracja.DlaZrodla != Zrodlo.NieOkreslony;
+            return WybranaKonfiguracja != null && WybranaKonfiguracja.DlaZrodla != Zrodlo.Nieznane;
         }
 
         public void WybranoZrodloExecute()
@@ -431,7 +391,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
                 Nazwa = "Wpisz nazwę...",
                 DlaWszystkichMetod = true,
                 Rodzaj = RodzajPowiadomienia.Email,
-                Akcja = AkcjaWywolaniaPowiadomienia.PRZYGOTOWANIE_LISTU,
+                Akcja = AkcjaWywolaniaPowiadomienia.PrzygotowanieListu,
             };
             ListaKonfiguracji.Add(nowa);
             WybranaKonfiguracja = nowa;
@@ -488,23 +448,23 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
                 // Each action is paired with sample data of the matching kind, so its placeholders
                 // resolve. Manifest preparation reuses the list sample.
                 IDaneDoPowiadomien danePowiadomień = null;
-                if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PRZYGOTOWANIE_LISTU)
+                if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieListu)
                 {
                     danePowiadomień = new TestowyDokument(WybranaKonfiguracja.EmailNadawcy);
                 }
-                else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.DODANIE_ZLECENIA)
+                else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.DodanieZlecenia)
                 {
                     danePowiadomień = new TestoweZlecenie(WybranaKonfiguracja.EmailNadawcy);
                 }
-                else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.NADANIE_STATUSU)
+                else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.NadanieStatusuListowi)
                 {
                     danePowiadomień = new TestowyList(WybranaKonfiguracja.EmailNadawcy);
                 }
-                else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PRZYGOTOWANIE_MANIFESTU)
+                else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieManifestu)
                 {
                     danePowiadomień = new TestowyList(WybranaKonfiguracja.EmailNadawcy);
                 }
-                else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.OPERACJA_MAGAZYNOWA)
+                else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.OperacjaMagazynowa)
                 {
                     danePowiadomień = new TestowaOperacja();
                 }
@@ -546,29 +506,29 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
         /// </summary>
         public void WsatwPrzykladowyTekstExecute()
         {
-            if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PRZYGOTOWANIE_LISTU)
+            if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieListu)
             {
                 WybranaKonfiguracja.Szablon.Do = $"[$#LIST_EMAIL_ODBIORCY#$]";
-                WybranaKonfiguracja.Szablon.Tresc = PowiadomieniaService.GetPrzykladowaTrescDlaPrzygotowaniaListu();
+                WybranaKonfiguracja.Szablon.Tresc = PrzykladowePowiadomieniaGenerator.GetPrzykladowaTrescDlaPrzygotowaniaListu();
             }
-            else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.DODANIE_ZLECENIA)
+            else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.DodanieZlecenia)
             {
                 WybranaKonfiguracja.Szablon.Do = $"[$#ZLECENIE_DOSTAWA_EMAIL#$]";
-                WybranaKonfiguracja.Szablon.Tresc = PowiadomieniaService.GetPrzykladowaTrescDlaDodaniaZlecenia();
+                WybranaKonfiguracja.Szablon.Tresc = PrzykladowePowiadomieniaGenerator.GetPrzykladowaTrescDlaDodaniaZlecenia();
             }
-            else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.NADANIE_STATUSU)
+            else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.NadanieStatusuListowi)
             {
                 WybranaKonfiguracja.Szablon.Do = $"[$#LIST_EMAIL_ODBIORCY#$]";
-                WybranaKonfiguracja.Szablon.Tresc = PowiadomieniaService.GetPrzykladowaTrescDlaStatusuListu();
+                WybranaKonfiguracja.Szablon.Tresc = PrzykladowePowiadomieniaGenerator.GetPrzykladowaTrescDlaStatusuListu();
             }
-            else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PRZYGOTOWANIE_MANIFESTU)
+            else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieManifestu)
             {
                 WybranaKonfiguracja.Szablon.Do = $"[$#LIST_EMAIL_ODBIORCY#$]";
-                WybranaKonfiguracja.Szablon.Tresc = PowiadomieniaService.GetPrzykladowaTrescDlaPrzygotowaniaManifestu();
+                WybranaKonfiguracja.Szablon.Tresc = PrzykladowePowiadomieniaGenerator.GetPrzykladowaTrescDlaPrzygotowaniaManifestu();
             }
-            else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.OPERACJA_MAGAZYNOWA)
+            else if (WybranaKonfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.OperacjaMagazynowa)
             {
-                WybranaKonfiguracja.Szablon.Tresc = PowiadomieniaService.GetPrzykladowaTrescDlaOperacjiMagazynowej();
+                WybranaKonfiguracja.Szablon.Tresc = PrzykladowePowiadomieniaGenerator.GetPrzykladowaTrescDlaOperacjiMagazynowej();
             }
         }
 

@@ -54,11 +54,11 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
             _powiadomienia = powiadomienia;
             // Notification settings are read from the record with profile 0 and user 0. If no such
             // record exists, a default configuration is used.
-            var date = _bazaUstawien.PobierzUstawienia(RodzajUstawienia.USTAWIENIA)
+            var date = _bazaUstawien.PobierzUstawienia(RodzajUstawienia.Powiadomienia)
                 .FirstOrDefault(x => x.Profil == 0 && x.IdUzytkownika == 0);
             // When a settings record is found, it is decoded into the configuration.
             _ustawienia = date?.Dekoduj<KonfiguracjaPowiadomien>() ?? new KonfiguracjaPowiadomien();
-            _ustawieniaPolWlasnych = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPolWlasnychPowiadomienia>(RodzajUstawienia.USTAWIENIA_LISTA_POLA_WLASNE_POWIADOMIENIA);
+            _ustawieniaPolWlasnych = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPolWlasnychPowiadomienia>(RodzajUstawienia.PolaWlasnePosiadomienia);
             _wartosciSLownikowe = wartosciSLownikowe;
             _slownikKrajow = slownikKrajow;
         }
@@ -332,10 +332,10 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
         {
             // The permission check comes first, before any settings are read or a dialog is
             // opened.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POWIADOMIENIA_USTAWIENIA);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PowiadomieniaKonfiguracja);
             // The settings are read again from the store rather than taken from the cached
             // _ustawienia, so the dialog edits what is actually saved.
-            var date = _bazaUstawien.PobierzUstawienia(RodzajUstawienia.USTAWIENIA)
+            var date = _bazaUstawien.PobierzUstawienia(RodzajUstawienia.Powiadomienia)
                 .FirstOrDefault(x => x.Profil == 0 && x.IdUzytkownika == 0);
             var viewmodel =
                 new KonfiguracjaPowiadomienViewModel((KonfiguracjaPowiadomien)new KonfiguracjaPowiadomien().Konwertuj(date),
@@ -362,17 +362,17 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
     /// </summary>
     public void OtworzPolaWlasneExecute()
     {
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POWIADOMIENIA_POLA_WLASNE);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PowiadomieniaEdycjaPolWlasnych);
       // Custom fields are read again for the current profile before editing. The saved list
       // replaces the cached one, which the settings dialog then receives.
-      _ustawieniaPolWlasnych = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPolWlasnychPowiadomienia>(RodzajUstawienia.USTAWIENIA_LISTA_POLA_WLASNE_POWIADOMIENIA);
+      _ustawieniaPolWlasnych = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPolWlasnychPowiadomienia>(RodzajUstawienia.PolaWlasnePosiadomienia);
       var mozliweEksportu = MetodyEksportu.Instance.Metody;
       var viewmodel = new PolaWlasneViewModel(_ustawieniaPolWlasnych.PolaDoListu, mozliweEksportu);
       new PolaWlasneView(viewmodel).ShowDialog();
       if (viewmodel.CzyZapisany)
       {
         _ustawieniaPolWlasnych.PolaDoListu = viewmodel.WyswietlonePola.ToList();
-        _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.USTAWIENIA_LISTA_POLA_WLASNE_POWIADOMIENIA, _ustawieniaPolWlasnych.SerializeObjectToString());
+        _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PolaWlasnePosiadomienia, _ustawieniaPolWlasnych.SerializeObjectToString());
       }
     }
 
@@ -430,7 +430,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
 
         public void PodgladPowiadomieniaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POWIADOMIENIA_PODGLAD);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PowiadomieniaPodglad);
             // Preview requires both the user permission and the product-version feature flag.
             FunkcjeWWersjachProduktu.Kontroluj(AdminPrefs.Instance.FunkcjeWWersjach.PowiadomieniaPodglad, "PowiadomieniaPodglad");
             var powiadomienieemail = _historia.PobierzPowiadomienieEmail(WybranePowiadomienie.ID);
@@ -458,7 +458,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
 
         public void EdytujPowiadomienieExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POWIADOMIENIA_EDYCJA);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PowiadomieniaEdycja);
             // Editing requires both the user permission and the product-version feature flag.
             FunkcjeWWersjachProduktu.Kontroluj(AdminPrefs.Instance.FunkcjeWWersjach.PowiadomieniaEdycja, "PowiadomieniaEdycja");
             var powiadomienieemail = _historia.PobierzPowiadomienieEmail(WybranePowiadomienie.ID);
@@ -511,7 +511,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
 
         public void WyslijPowiadomienieExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POWIADOMIENIA_WYSLIJ_SINGLE);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PowiadomieniaWyslanieReczne);
             if (Wyslij(WybranePowiadomienie))
             {
                 // After a successful send the selection is replaced by a fresh copy read by ID.
@@ -536,7 +536,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
 
         public void UsunPowiadomienieExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POWIADOMIENIA_USUN);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PowiadomieniaUsuwanie);
             if (_historia.UsunPowiadomienie(WybranePowiadomienie.ID, AdminPrefs.Instance.GetIdZalogowanego()))
             {
                 // The item is removed from the displayed list only after the store confirms the
@@ -563,7 +563,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
 
         public void WysiljZaznaczonePowiadomieniaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.POWIADOMIENIA_WYSLIJ_MULTI);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PowiadomieniaWyslanieZbiorcze);
             _worker.RunWorkerAsync();
         }
         public ICommand ZatrzymajWysylke

@@ -1,4 +1,5 @@
 using DorvaTor.Model.POWIADOMIENIA;
+using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;

@@ -172,7 +172,7 @@ namespace DorvaTor.View.RAPORTY.VIEW
 
         public void DodajRaportExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PODGLAD_DESIGNERA_RAPORTOW);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyDodanieNowego);
 
             // A new report starts with audit data for the logged-in user. The designer-view
             // permission is checked before the dialog opens.
@@ -217,7 +217,7 @@ namespace DorvaTor.View.RAPORTY.VIEW
             KontrolujPoziomDostepu();
 
 
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EDYCJA_DESIGNERA_RAPORTOW);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyEdycjaRaportu);
 
             // The dialog gets the report as reloaded by ID, not the list item. Null means no row
             // with that ID, which leads to the error box below.
@@ -272,7 +272,7 @@ namespace DorvaTor.View.RAPORTY.VIEW
         {
             KontrolujPoziomDostepu();
 
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.USUWANIE_RAPORTU_Z_BAZY);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyUsuwanieRaportu);
 
             var czyTak = DevExpress.Xpf.Core.DXMessageBox.Show(
                         $"Czy na pewno chcesz usunąć raport '{WybranyRaport.Nazwa}'?",
@@ -297,32 +297,32 @@ namespace DorvaTor.View.RAPORTY.VIEW
         /// </summary>
         private void KontrolujPoziomDostepu()
         {
-            if (WybranyRaport.Dostep == PoziomDostepuRaportu.LIDER)
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PODGLAD_RAPORTU_DLA_LIDERA);
+            if (WybranyRaport.Dostep == PoziomDostepuRaportu.Poziom01)
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyPoziom01);
 
-            if (WybranyRaport.Dostep == PoziomDostepuRaportu.PRACOWNIK)
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PODGLAD_RAPORTU_DLA_PRACOWNIKA);
+            if (WybranyRaport.Dostep == PoziomDostepuRaportu.Poziom02)
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyPoziom02);
 
-            if (WybranyRaport.Dostep == PoziomDostepuRaportu.MAGAZYNIER)
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PODGLAD_RAPORTU_DLA_MAGAZYNIERA);
+            if (WybranyRaport.Dostep == PoziomDostepuRaportu.Poziom03)
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyPoziom03);
 
-            if (WybranyRaport.Dostep == PoziomDostepuRaportu.OPERATOR_PALETOWY)
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PODGLAD_RAPORTU_DLA_OPERATORA_PALETOWEGO);
+            if (WybranyRaport.Dostep == PoziomDostepuRaportu.Poziom04)
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyPoziom04);
 
-            if (WybranyRaport.Dostep == PoziomDostepuRaportu.SRL)
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PODGLAD_RAPORTU_DLA_LIDERA_SRL);
+            if (WybranyRaport.Dostep == PoziomDostepuRaportu.Poziom05)
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyPoziom05);
 
-            if (WybranyRaport.Dostep == PoziomDostepuRaportu.HANDLOWIEC)
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PODGLAD_RAPORTU_DLA_HANDLOWCA);
+            if (WybranyRaport.Dostep == PoziomDostepuRaportu.Poziom06)
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyPoziom06);
 
-            if (WybranyRaport.Dostep == PoziomDostepuRaportu.MANAGEMENT)
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PODGLAD_RAPORTU_DLA_MANAGERA);
+            if (WybranyRaport.Dostep == PoziomDostepuRaportu.Poziom07)
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyPoziom07);
 
-            if (WybranyRaport.Dostep == PoziomDostepuRaportu.DYREKTOR)
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PODGLAD_RAPORTU_DLA_DYREKTORA);
+            if (WybranyRaport.Dostep == PoziomDostepuRaportu.Poziom08)
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyPoziom08);
 
-            if (WybranyRaport.Dostep == PoziomDostepuRaportu.ADMINISTRATOR_KLIENTA)
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PODGLAD_RAPORTU_DLA_ADMINISTRATORA);
+            if (WybranyRaport.Dostep == PoziomDostepuRaportu.Poziom09)
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.RaportyPoziom09);
         }
 
 

@@ -39,7 +39,7 @@ namespace DorvaTor.View.SLOWNIKI.VIEWMODEL
 
 
             CzyTrybPodgladu = czyPodglad;
-            Slownik = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.SlownikOpakowanRaben);
+            Slownik = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.RabenSlownikOpakowan);
             // The grid binds to this collection, not to Slownik.Pozycje, so adds, edits and resets
             // stay out of the settings until saving.
             WyswietloneWartosci = Slownik.Pozycje.ToObservableCollection();
@@ -192,7 +192,7 @@ namespace DorvaTor.View.SLOWNIKI.VIEWMODEL
             // made on screen is persisted here.
             Slownik.Pozycje = WyswietloneWartosci.ToList();
 
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SlownikOpakowanRaben, Slownik.SerializeObjectToString<SlownikOpakowanRaben>());
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.RabenSlownikOpakowan, Slownik.SerializeObjectToString<SlownikOpakowanRaben>());
 
             return true;
         }

@@ -223,7 +223,7 @@ namespace DorvaTor.View.WYDRUK_DEFINICJE.VIEWMODEL
                 TabMag.POZYCJE_ZDEKOMPLETOWANE,
                 TabMag.POZYCJE_ZDEKOMPLETOWANE_POLACZONE
             };
-            var listaFormatow = new List<FormatDefinicjiWydruku> { FormatDefinicjiWydruku.Raport };
+            var listaFormatow = new List<FormatDefinicjiWydruku> { FormatDefinicjiWydruku.PlikRRepx };
             var listaRodzajow = new List<RodzajDefinicjiWydruku> { _rodzaj };
             var listaZrodel = new List<Zrodlo> { _zrodlo };
 

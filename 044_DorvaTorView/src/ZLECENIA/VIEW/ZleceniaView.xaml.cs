@@ -37,7 +37,7 @@ namespace DorvaTor.View.ZLECENIA.VIEW
 
             // The layout file is per user and uses the same path as bZapiszLayout_OnClick. This
             // must run after InitializeComponent, because dgZlecenia exists only from then on.
-            String layoutKatalog = Path.Combine(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownika), ZleceniaView.LAYOUT);
+            String layoutKatalog = Path.Combine(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), ZleceniaView.LAYOUT);
 
             // On first run there is no file, so the grid keeps the columns defined in XAML.
             if (File.Exists(layoutKatalog))
@@ -62,7 +62,7 @@ namespace DorvaTor.View.ZLECENIA.VIEW
         /// <param name="e">Argumenty przycisku</param>
         private void bZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            dgZlecenia.SaveLayoutToXml(Path.Combine(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownika), LAYOUT));
+            dgZlecenia.SaveLayoutToXml(Path.Combine(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
         }
 
         /// <summary>

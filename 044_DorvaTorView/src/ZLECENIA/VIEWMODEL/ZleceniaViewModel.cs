@@ -182,8 +182,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			RodzajUruchomieniaEksportuDoStringKonwerter rodzajUruchomieniaEksportuDoStringKonwerter = new RodzajUruchomieniaEksportuDoStringKonwerter();
 			// Only two launch modes are offered, in this order. ZewnetrznePrzezWS is left out, and
 			// WyznaczenieMetodyEksportu throws for it.
-			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert((object)RodzajUruchomieniaEksportu.WGranicachAplikacji, (Type)null, (object)null, (CultureInfo)null));
-			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert((object)RodzajUruchomieniaEksportu.ZewnetrznePrzezPliki, (Type)null, (object)null, (CultureInfo)null));
+			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert((object)RodzajUruchomieniaEksportu.WyborZListy, (Type)null, (object)null, (CultureInfo)null));
+			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert((object)RodzajUruchomieniaEksportu.WyborPrzyEksporcie, (Type)null, (object)null, (CultureInfo)null));
 		}
 
 		private void OdswiezenieMetod()
@@ -191,11 +191,11 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			// Loads the saved configuration, keeps only the export methods configured for
 			// MZLECENIA and rebuilds the context menu from it. The new collection raises the
 			// export commands' notifications.
-			_konfiguracjaMetod = DorvaTor.Model.COMON.KonfiguracjaMetod.Odczytaj();
-			List<RekordKonfiguracjiMetody> konfiguracjeDlaModulu = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.MZLECENIA);
-			List<MetodaEksportu> dostepneMetody = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.MZLECENIA, konfiguracjeDlaModulu);
+			_konfiguracjaMetod = new DorvaTor.Model.USTAWIENIA.UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia)).ZPliku<DorvaTor.Model.COMON.KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
+			List<RekordKonfiguracjiMetody> konfiguracjeDlaModulu = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.Zlecenie);
+			List<MetodaEksportu> dostepneMetody = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.Zlecenie).Where(m => konfiguracjeDlaModulu.Any(k => k.Metoda == m.Metoda && k.WlaczonaNaLiscie)).ToList();
 			DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(dostepneMetody);
-			MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.MZLECENIA);
+			MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.Zlecenie);
 		}
 
 		public ObservableCollection<MetodaEksportu> DostepneMetodyEksportu
@@ -615,8 +615,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			List<long> idsDoSzukaniaParagonow;
 			if (list != null && list.Any())
 			{
-				idsDoSzukaniaParagonow = list.Select((Zlecenie x) => x.ID).ToList();
-				List<RekordHistorii> rekordyHistoryczne = _historia.GetRekordyHistoryczne(idsDoSzukaniaParagonow, Zrodlo.MZLECENIA, "");
+				idsDoSzukaniaParagonow = list.Select((Zlecenie x) => (long)x.ID).ToList();
+				List<RekordHistorii> rekordyHistoryczne = _historia.GetRekordyHistoryczne(idsDoSzukaniaParagonow, Zrodlo.Zlecenie, "");
 				// With no history records at all, SetNadanie is skipped for every order.
 				if (rekordyHistoryczne.Any())
 				{
@@ -644,7 +644,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public void DodajZlecenieExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.P_007_ZLECENIA_DODAWANIE);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ZleceniaDodanieNowegoZlecenia);
 			ZleceniePelne zlecenie = new ZleceniePelne();
 			// Index 0 is the empty placeholder the constructor puts first. The list holds it only
 			// when the history connection is up, which CanDodajZlecenieExecute also requires.
@@ -653,7 +653,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			// The first entry of dictionary 107 becomes the default priority; it is null when that
 			// dictionary has no entries.
 			zlecenie.Priorytet = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == 107).FirstOrDefault();
-			zlecenie.Zrodlo = Zrodlo.RECZNE;
+			zlecenie.Zrodlo = Zrodlo.Reczny;
 			zlecenie.DataPrzyjecia = DateTime.Today;
 			zlecenie.DataSpodziewanejRealizacji = DateTime.Today;
 			bool czyDodanoZlecenie = false;
@@ -679,9 +679,9 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 					// fails, the error is logged and shown, but the insert is not undone.
 					try
 					{
-						List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaSkrocona)x).ID).ToList();
+						List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 						ZleceniePelne zlecenie2 = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
-						_powiadomienia.DodajNowe(AkcjaWywolaniaPowiadomienia.PrzygotowanieEksportu, (IDaneDoPowiadomien)(object)zlecenie2, AdminPrefs.Instance.GetIdZalogowanego());
+						_powiadomienia.DodajNowe(AkcjaWywolaniaPowiadomienia.DodanieZlecenia, (IDaneDoPowiadomien)(object)zlecenie2, AdminPrefs.Instance.GetIdZalogowanego());
 					}
 					catch (Exception ex2)
 					{
@@ -706,7 +706,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public void DrukujZlecenieExecute()
 		{
-			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaSkrocona)x).ID).ToList();
+			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
 			// The report subtitle is the executing assembly name, then " v" and its four-part
@@ -729,7 +729,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			if (list != null && list.Any())
 			{
 				List<ZlecenieRaport> list2 = new List<ZlecenieRaport>();
-				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaSkrocona)x).ID).ToList();
+				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 				foreach (Zlecenie zlecenie in list)
 				{
 					ZleceniePelne zlecenie2 = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
@@ -791,7 +791,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public void PodgladZleceniaExecute()
 		{
-			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaSkrocona)x).ID).ToList();
+			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 			new ZlecenieView(new ZlecenieViewModel(_historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych), czyEdycja: true, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 100).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 101).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 103).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 102).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).Kraje, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 107).ToList(), Filtry)).ShowDialog();
 		}
 
@@ -804,8 +804,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public void EdycjaZleceniaExecute()
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.P_007_ZLECENIA_MODYFIKOWANIE);
-			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaSkrocona)x).ID).ToList();
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ZleceniaEdycjaZamowienia);
+			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
 			ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyEdycja: false, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 100).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 101).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 103).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 102).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 107).ToList(), Filtry);
 			// Saved changes are written with AktualizujZlecenie; the row in Zlecenia keeps its old
@@ -827,7 +827,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		public void UsunZlecenieExecute()
 		{
 			// The permission check comes before the confirmation prompt.
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.P_007_ZLECENIA_USUWANIE);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ZleceniaUsuwanieZamowienia);
 			// The && keeps the order: deletion runs only after Yes, and the row leaves the list
 			// only when UsunZlecenie reports success.
 			if (MessageBoxResult.Yes == DevExpress.Xpf.Core.DXMessageBox.Show("Czy na pewno usunąć zlecenie " + WybraneZlecenie.NumerPelny + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question) && _historiaZlecenia.UsunZlecenie(((DokumentBase)WybraneZlecenie).ID, DateTime.Now, 1L))
@@ -889,9 +889,9 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		private void Eksportuj(Zlecenie wybraneZlecenie, string parametr, bool czyEdycja)
 		{
-			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaSkrocona)x).ID).ToList();
+			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
-			MetodaEksportuEnum parametr2 = MetodaEksportuEnum.none;
+			MetodaEksportuEnum parametr2 = MetodaEksportuEnum.Brak;
 			// The command parameter is read as an enum name; Enum.TryParse also accepts numeric
 			// text. Any other text falls back to the launch mode chosen in Filtry.
 			if (Enum.TryParse<MetodaEksportuEnum>(((object)parametr).ToString(), out parametr2))
@@ -900,7 +900,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				return;
 			}
 			parametr2 = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + zlecenie.NumerPelny);
-			if (parametr2 != MetodaEksportuEnum.none)
+			if (parametr2 != MetodaEksportuEnum.Brak)
 			{
 				Eksportuj(parametr2, zlecenie, czyEdycja);
 				return;
@@ -918,16 +918,16 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public void KonfiguracjaMetodExecute()
 		{
-			KonfiguracjaMetod konfiguracjaMetod = DorvaTor.Model.COMON.KonfiguracjaMetod.Odczytaj();
+			KonfiguracjaMetod konfiguracjaMetod = new DorvaTor.Model.USTAWIENIA.UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia)).ZPliku<DorvaTor.Model.COMON.KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
 			// The dialog receives every method of the module, not only the configured ones.
-			List<MetodaEksportu> dostepneMetody = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.MZLECENIA);
+			List<MetodaEksportu> dostepneMetody = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.Zlecenie);
 			// konfiguracjaMetod is passed by ref and saved only when the dialog reports
 			// CzyZapisany. Cancelling leaves the stored settings untouched.
-			KonfiguracjaMetodViewModel konfiguracjaMetodViewModel = new KonfiguracjaMetodViewModel(Zrodlo.MZLECENIA, dostepneMetody, _historia, AdminPrefs.Instance.GetIdProfilu(), ref konfiguracjaMetod);
+			KonfiguracjaMetodViewModel konfiguracjaMetodViewModel = new KonfiguracjaMetodViewModel(Zrodlo.Zlecenie, dostepneMetody, _historia, AdminPrefs.Instance.GetIdProfilu(), ref konfiguracjaMetod);
 			new KonfiguracjaMetodView(konfiguracjaMetodViewModel).ShowDialog();
 			if (konfiguracjaMetodViewModel.CzyZapisany)
 			{
-				konfiguracjaMetod.Zapisz();
+				new DorvaTor.Model.USTAWIENIA.UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia)).DoPliku(konfiguracjaMetod);
 				_konfiguracjaMetod = konfiguracjaMetod;
 				// OdswiezenieMetod reads the configuration back from storage, so Zapisz has to run
 				// first. Otherwise the refreshed method list and context menu would still show the
@@ -949,7 +949,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			if (list != null && list.Any())
 			{
 				List<ZleceniePelne> list2 = new List<ZleceniePelne>();
-				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaSkrocona)x).ID).ToList();
+				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 				foreach (Zlecenie item in list)
 				{
 					ZleceniePelne item2 = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)item).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
@@ -977,7 +977,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		/// </summary>
 		private void Eksportuj(MetodaEksportuEnum metoda, List<ZleceniePelne> zlecenie, bool zEdycja)
 		{
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.P_007_ZLECENIA_EKSPORT);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ZleceniaPrzygotowanieListu);
 			// The day's count is compared once per call, not once per order. With 4 packages
 			// already prepared today a batch goes ahead; with 5, every further export stops with a
 			// message.
@@ -994,10 +994,10 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			switch (Filtry.ZlecenieWybranyRodzajUruchomienia)
 			{
 			default:
-				return MetodaEksportuEnum.none;
-			case RodzajUruchomieniaEksportu.WGranicachAplikacji:
-				return Filtry.ZlecenieWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.none;
-			case RodzajUruchomieniaEksportu.ZewnetrznePrzezPliki:
+				return MetodaEksportuEnum.Brak;
+			case RodzajUruchomieniaEksportu.WyborZListy:
+				return Filtry.ZlecenieWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Brak;
+			case RodzajUruchomieniaEksportu.WyborPrzyEksporcie:
 			{
 				WybierzMetodeEksportuViewModel wybierzMetodeEksportuViewModel = new WybierzMetodeEksportuViewModel(Enumerable.ToList(DostepneMetodyEksportu), wiadomosc);
 				new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel).ShowDialog();
@@ -1006,10 +1006,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				{
 					return wybierzMetodeEksportuViewModel.WybranaMetodaEksportu.Metoda;
 				}
-				return MetodaEksportuEnum.none;
+				return MetodaEksportuEnum.Brak;
 			}
-			case RodzajUruchomieniaEksportu.ZewnetrznePrzezWS:
-				throw new InvalidOperationException("Brak obłsugi sterowania eksportem w tym module");
 			}
 		}
 

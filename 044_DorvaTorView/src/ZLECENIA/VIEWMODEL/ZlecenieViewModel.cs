@@ -627,7 +627,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
         {
             // The permission check runs before the new status is built or any dialog opens, so the
             // list is untouched at that point.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DodwanieStatusuZlecenia);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.ZlecenieDodajStatus);
             ModelSTD.COMON.StatusWewnetrzny status = new ModelSTD.COMON.StatusWewnetrzny
             {
                 DataStanu = DateTime.Today,
@@ -670,7 +670,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
         {
             // The permission check runs before the clone is taken, so nothing changes on the list
             // when it fails.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.EdytwanieStatusuZlecenia);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.ZlecenieEdytujStatus);
             // Editing works on a clone. The original stays in place unless the dialog reports
             // CzyZapisane.
             ModelSTD.COMON.StatusWewnetrzny status = (ModelSTD.COMON.StatusWewnetrzny)WybranyStatus.Clone();
@@ -698,7 +698,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
         {
             // The permission check is made before the ID test, so it applies both to unsaved
             // statuses and to stored ones.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.UsunwanieStatusuZlecenia);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.ZlecenieUsunStatus);
             // A status with ID 0 is removed outright. Otherwise it stays in the list and is marked
             // deleted in Audyt.
             if (WybranyStatus.ID == 0)
@@ -719,7 +719,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
         public void DodajUwageExecute()
         {
             // The permission check comes first, before the note object or its dialog exists.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DodawanieUwagi);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.ZlecenieDodajUwage);
             Uwaga uwaga = new DorvaTor.Model.ZLECENIA.MODEL.Uwaga();
             uwaga.IdObiektu = Zlecenie.ID;
             uwaga.RodzajObiektu = ModelSTD.COMMON.ENUMS.RodzajObiektu.Zlecenie;
@@ -760,7 +760,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
         public void EdytujUwageExecute()
         {
             // The check precedes the clone, and a cancelled dialog discards the clone.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.EdytwanieUwagi);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.ZlecenieEdytujUwage);
             Uwaga uwaga = (Uwaga)WybranaUwaga.Clone();
             UwagaViewModel model = new UwagaViewModel(uwaga, false, RodzajeUwagi);
             new UwagaView(model).ShowDialog();
@@ -783,7 +783,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
         public void UsunUwageExecute()
         {
             // The permission check covers both outright removal and the soft delete below.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.UsunwanieUwagi);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.ZlecenieUsunUwage);
             // A note with ID 0 is removed from the list. A stored note is kept and marked deleted
             // in Audyt.
             if (WybranaUwaga.ID == 0)

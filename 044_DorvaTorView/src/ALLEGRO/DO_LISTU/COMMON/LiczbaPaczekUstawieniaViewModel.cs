@@ -1,5 +1,5 @@
 using DorvaTor.Model.ALLEGRO.DO_LISTU.COMMON;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON.BASE;
 
 namespace DorvaTor.View.ALLEGRO.DO_LISTU.COMMON

@@ -5,7 +5,7 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.ALLEGRO.DO_LISTU.COMMON;
 using DorvaTor.View.COMMON;
 

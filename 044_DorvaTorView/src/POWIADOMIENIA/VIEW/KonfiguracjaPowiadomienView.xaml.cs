@@ -1,0 +1,19 @@
+using DevExpress.Xpf.Core;
+using DorvaTor.View.POWIADOMIENIA.VIEWMODEL;
+
+namespace DorvaTor.View.POWIADOMIENIA.VIEW
+{
+    public partial class KonfiguracjaPowiadomienView : DXWindow
+    {
+        /// <summary>
+        /// The view model is set as DataContext only after InitializeComponent, so bindings resolve
+        /// against it.
+        /// </summary>
+        public KonfiguracjaPowiadomienView(KonfiguracjaPowiadomienViewModel vm)
+        {
+            InitializeComponent();
+
+            DataContext = vm;
+        }
+    }
+}
