@@ -1,7 +1,25 @@
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.USTAWIENIA;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+
 namespace DorvaTor.Model.HISTORIA
 {
     public static class KonfiguracjaBuilder
     {
+        /// <summary>
+        /// Konfiguracja połączenia z bazą historii zapisana w katalogu ustawień programu.
+        /// </summary>
+        public static DorvaTor.ModelSTD.USTAWIENIA.HISTORIA.Konfiguracja Odczytaj()
+        {
+            return new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia))
+                .ZPliku<DorvaTor.ModelSTD.USTAWIENIA.HISTORIA.Konfiguracja>(DorvaTor.ModelSTD.USTAWIENIA.HISTORIA.Konfiguracja.NAZWA_PLIKU);
+        }
+
+        public static void Zapisz(DorvaTor.ModelSTD.USTAWIENIA.HISTORIA.Konfiguracja konf)
+        {
+            new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia)).DoPliku(konf);
+        }
+
         /// <summary>
         /// Overwrites every field a local setup needs. PoolMin and PoolMax are left untouched
         /// because pooling is switched off here.

@@ -3,8 +3,8 @@ using DorvaTor.Model.SLOWNIKI;
 
 using DorvaTor.Model.SLOWNIKI.INTERFEJSY;
 using DorvaTor.ModelSTD.HISTORIA.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNICY;
 using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.PRZEWOZNIK.COMON.RODZAJE;
 using DorvaTor.View.SLOWNIKI.VIEW;
@@ -65,7 +65,7 @@ namespace DorvaTor.View.ADMINISTRACJA
         public void OtworzSlownik(Slownik slownikDoOtwarcia, bool czyPodglad)
         {
             bool czyZaktualizowano;
-            if (slownikDoOtwarcia.ID == (int)Slowniki.Kraje)
+            if (slownikDoOtwarcia.ID == (int)SlownikDefionowany.SlownikKrajow)
             {
                 // The editor gets a clone of the table header, so edits made in the window do not
                 // touch the caller's object.
@@ -79,7 +79,7 @@ namespace DorvaTor.View.ADMINISTRACJA
                 // window.
                 czyZaktualizowano = skVM.CzyZapisany;
             }
-            else if (slownikDoOtwarcia.ID == (int)Slowniki.StawkiPodatkow)
+            else if (slownikDoOtwarcia.ID == (int)SlownikDefionowany.SlownikStawekVat)
             {
                 SlownikStawekPodatku ssp = new SlownikStawekPodatku((Slownik)slownikDoOtwarcia.Clone());
                 ssp.Stawki = _stawkiPodatkow.PobierzStawkiVAT();
@@ -92,7 +92,7 @@ namespace DorvaTor.View.ADMINISTRACJA
                 // and triggers the restart reminder even if nothing was saved.
                 czyZaktualizowano = !czyPodglad;
             }
-            else if (slownikDoOtwarcia.ID == (int)Slowniki.Paczki)
+            else if (slownikDoOtwarcia.ID == (int)SlownikDefionowany.SlownikPaczek)
             {
                 SlownikPaczek sp = new SlownikPaczek((Slownik)slownikDoOtwarcia.Clone());
                 sp.Wartosci = _zarzadzaniePaczki.PobierzWartosciSlownikaPaczek();
@@ -104,7 +104,7 @@ namespace DorvaTor.View.ADMINISTRACJA
                 czyZaktualizowano = spVM.CzyZapisany;
 
             }
-            else if (slownikDoOtwarcia.ID == (int)Slowniki.RabenOpakowania)
+            else if (slownikDoOtwarcia.ID == (int)SlownikDefionowany.RodzajOpakowaniaRaben)
             {
                 // This editor loads its own data through the settings store instead of receiving
                 // prefetched values.
@@ -115,7 +115,7 @@ namespace DorvaTor.View.ADMINISTRACJA
                 // until the window closes.
                 czyZaktualizowano = sorVM.CzyZapisany;
             }
-            else if (slownikDoOtwarcia.ID == (int)Slowniki.WykluczeniaKodowPocztowych)
+            else if (slownikDoOtwarcia.ID == (int)SlownikDefionowany.WykluczeniaKodowPocztowych)
             {
                 HistoriaWykluczeniaKodowPocztowych iswkp = new HistoriaWykluczeniaKodowPocztowych(_historiaOgolna);
                 SlownikWykluczenKodowPocztowych swkp = new SlownikWykluczenKodowPocztowych(iswkp, DorvaTor.Model.COMON.AdminPrefs.Instance.GetIdZalogowanego());
@@ -125,7 +125,7 @@ namespace DorvaTor.View.ADMINISTRACJA
                 _windowService.ShowWindow(swkpVM, slownikDoOtwarcia.Nazwa);
                 czyZaktualizowano = swkpVM.CzyZapisany;
             }
-            else if(slownikDoOtwarcia.ID == (int)Slowniki.MapowanieOpakowaniaNaRodzajPaczki)
+            else if(slownikDoOtwarcia.ID == (int)SlownikDefionowany.RodzajOpakowaniaDoRodzajuPaczki)
             {
                 // Only active entries of the parcel-type table are offered as mapping targets.
                 List<WartoscSlownikaNazwa> typyPaczek = _slownikiOdczyt.PobierzWartosciSlownikowe().Where(x => x.IdSlownika == (int)Slowniki.RabenPaczki && x.Audyt.CzyAktywny).Select(x => x.GetNazwa()).ToList();

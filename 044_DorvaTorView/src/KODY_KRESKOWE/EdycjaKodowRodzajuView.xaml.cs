@@ -1,8 +1,6 @@
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
 using DorvaTor.View.COMMON.HELPERS;
-using DorvaTor.View.COMMON.HELPERS.WALIDACJA;
-using DorvaTor.View.PATTERNS;
 using DorvaTor.Model;
 using System.Windows;
 using System.Windows.Controls;

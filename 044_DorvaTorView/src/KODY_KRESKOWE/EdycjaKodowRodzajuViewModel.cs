@@ -2,7 +2,6 @@ using DorvaTor.ModelSTD.KODY_KRESKOWE;
 using DorvaTor.ModelSTD.KODY_KRESKOWE.ENUMS;
 using DorvaTor.ModelSTD.KODY_KRESKOWE.INTERFEJSY;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Core.DataSources;
 using DorvaTor.View.COMMON.BASE;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
@@ -171,5 +170,13 @@ namespace DorvaTor.View.KODY_KRESKOWE
             OdsiezKody();
         }
         #endregion
+
+        /// <summary>
+        /// Kody są zapisywane od razu przy dodaniu i usunięciu, więc zamknięcie okna nie ma już czego zapisać.
+        /// </summary>
+        public override bool PrzedZapisem()
+        {
+            return true;
+        }
     }
 }

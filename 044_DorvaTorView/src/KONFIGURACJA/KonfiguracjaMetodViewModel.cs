@@ -56,22 +56,22 @@ namespace DorvaTor.View.KONFIGURACJA
 
             // Every account list falls back to an empty list when its setting is missing, so the
             // later lookups and copies never see null.
-            _dostepneKontaPoczty = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.POCZTAPOLSKA.KontaPocztyPolskiej>(RodzajUstawienia.KontaPP)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
-            _dostepneKontaApaczka = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.APACZKA.KontaApaczka>(RodzajUstawienia.KontaApaczka)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
-            _dostepneKontaInPost = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.INPOST.UstawieniaInPost>(RodzajUstawienia.KontaInPost)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaPoczty = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.POCZTAPOLSKA.KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaApaczka = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.APACZKA.KontaApaczka>(RodzajUstawienia.ApaczkaKonta)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaInPost = ustawienia.PobierzUstawienieAktualnegoProfilu<ModelSTD.PRZEWOZNIK.INPOST.UstawieniaInPost>(RodzajUstawienia.InPostKonta)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
             // InPost ShipX settings are cast to KontaDostepoweBase before GetDaneKonta is called.
             // A returned object that is not that type makes the cast throw.
-            _dostepneKontaInPostShipX = ((KontaDostepoweBase)ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.INPOST_SHIPX.KontaInPostShipX>(RodzajUstawienia.KontaInPost_ShipX))?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaInPostShipX = ((KontaDostepoweBase)ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.INPOST_SHIPX.KontaInPostShipX>(RodzajUstawienia.InPostShipXKonta))?.GetDaneKonta() ?? new List<IKontoDostepowe>();
             // GLS, GLS DE and DPD are read through the profile number passed in, with 0 and an
             // empty string as the other keys. The other carriers are read from the current
             // profile, so the two groups can come from different profiles.
-            _dostepneKontaGls = ustawienia.PobierzUstawienie(profilUstawien, 0, string.Empty, RodzajUstawienia.KontaGls)?.Dekoduj<Model.PRZEWOZNIK.GLS.UstawieniaGls>()?.GetDaneKonta() ?? new List<IKontoDostepowe>();
-            _dostepneKontaGlsDe = ustawienia.PobierzUstawienie(profilUstawien, 0, string.Empty, RodzajUstawienia.KontaGlsDe)?.Dekoduj<Model.PRZEWOZNIK.GLS_DE.KontaGlsDe>()?.GetDaneKonta() ?? new List<IKontoDostepowe>();
-            _dostepneKontaDPD = ustawienia.PobierzUstawienie(profilUstawien, 0, string.Empty, RodzajUstawienia.KontaDPD)?.Dekoduj<Model.PRZEWOZNIK.DPD.KontaDPD>()?.GetDaneKonta() ?? new List<IKontoDostepowe>();
-            _dostepneKontaPaczkomaty = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.PACZKOKMATY.KontaPaczkomaty>(RodzajUstawienia.KontaPaczkomaty)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
-            _dostepneKontaGeis = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.GEIS.KontaGeis>(RodzajUstawienia.KontaGEIS)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
-            _dostepneKontaDhl24 = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.DHL.UstawieniaDhl24>(RodzajUstawienia.KontaDHL24)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
-            _dostepneKontaUps = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.UPS.KontaUps>(RodzajUstawienia.KontaUps)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaGls = ustawienia.PobierzUstawienie(profilUstawien, 0, string.Empty, RodzajUstawienia.GlsKonta)?.Dekoduj<Model.PRZEWOZNIK.GLS.UstawieniaGls>()?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaGlsDe = ustawienia.PobierzUstawienie(profilUstawien, 0, string.Empty, RodzajUstawienia.GlsDeKonta)?.Dekoduj<Model.PRZEWOZNIK.GLS_DE.KontaGlsDe>()?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaDPD = ustawienia.PobierzUstawienie(profilUstawien, 0, string.Empty, RodzajUstawienia.DpdKonta)?.Dekoduj<Model.PRZEWOZNIK.DPD.KontaDPD>()?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaPaczkomaty = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.PACZKOKMATY.KontaPaczkomaty>(RodzajUstawienia.InPostPaczkomaty)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaGeis = ustawienia.PobierzUstawienieAktualnegoProfilu<ModelSTD.PRZEWOZNIK.GEIS.KontaGeis>(RodzajUstawienia.GeisKonta)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaDhl24 = ustawienia.PobierzUstawienieAktualnegoProfilu<ModelSTD.PRZEWOZNIK.DHL.UstawieniaDhl24>(RodzajUstawienia.Dhl24Konta)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
+            _dostepneKontaUps = ustawienia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.UPS.KontaUps>(RodzajUstawienia.UpsKonta)?.GetDaneKonta() ?? new List<IKontoDostepowe>();
 
             DostepneKonta = new ObservableCollection<IKontoDostepowe>();
 
@@ -101,46 +101,43 @@ namespace DorvaTor.View.KONFIGURACJA
                     // that an account loaded here comes from the same list the user picks from.
                     // Interface checks (APACZKA, UPS) and method checks are mixed, so an earlier
                     // branch wins when a method meets more than one.
-                    if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.APACZKA)
+                    if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.Apaczka)
                     {
                         konto = _dostepneKontaApaczka.FirstOrDefault(k => new Guid(k.Id).ToString() == guidS);
                     }
-                    else if (konfiguracja.Metoda == MetodaEksportuEnum.Inpost || konfiguracja.Metoda == MetodaEksportuEnum.GlsKonsolidacja)
+                    else if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.InPostWebTrucker)
                     {
                         konto = _dostepneKontaInPost.FirstOrDefault(k => new Guid(k.Id).ToString() == guidS);
                     }
-                    else if (konfiguracja.Metoda == MetodaEksportuEnum.Inpost_ShipXAPI_UslugaPrzesylki || konfiguracja.Metoda == MetodaEksportuEnum.Inpost_ShipXAPI_UslugaPaleta ||
-                        konfiguracja.Metoda == MetodaEksportuEnum.Inpost_ShipXAPI_Przesylki || konfiguracja.Metoda == MetodaEksportuEnum.Inpost_ShipXAPI_Palety || konfiguracja.Metoda == MetodaEksportuEnum.Inpost_ShipXAPI_Kurier)
+                    else if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.InPostShipX)
                     {
                         konto = _dostepneKontaInPostShipX.FirstOrDefault(k => new Guid(k.Id).ToString() == guidS);
                     }
-                    else if (konfiguracja.Metoda == MetodaEksportuEnum.PaczkomatyE50asendpoint || konfiguracja.Metoda == MetodaEksportuEnum.PaczkomatyE53asendpoint ||
-                                konfiguracja.Metoda == MetodaEksportuEnum.PaczkomatyE50asyncsend || konfiguracja.Metoda == MetodaEksportuEnum.PaczkomatyE53asyncsend ||
-                                konfiguracja.Metoda == MetodaEksportuEnum.Paczkomaty)
+                    else if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.InPostPaczkomaty)
                     {
                         konto = _dostepneKontaPaczkomaty.FirstOrDefault(k => new Guid(k.Id).ToString() == guidS);
                     }
-                    else if (konfiguracja.Metoda == MetodaEksportuEnum.DHL)
+                    else if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.Dhl)
                     {
                         konto = _dostepneKontaDhl24.FirstOrDefault(g => new Guid(g.Id).ToString() == guidS);
                     }
-                    else if (konfiguracja.Metoda == MetodaEksportuEnum.DPD)
+                    else if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.Dpd)
                     {
                         konto = _dostepneKontaDPD.FirstOrDefault(g => new Guid(g.Id).ToString() == guidS);
                     }
-                    else if (konfiguracja.Metoda == MetodaEksportuEnum.GEIS || konfiguracja.Metoda == MetodaEksportuEnum.GEISKurier)
+                    else if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.Geis)
                     {
                         konto = _dostepneKontaGeis.FirstOrDefault(g => new Guid(g.Id).ToString() == guidS);
                     }
-                    else if (konfiguracja.Metoda == MetodaEksportuEnum.GLS)
+                    else if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.Gls)
                     {
                         konto = _dostepneKontaGls.FirstOrDefault(g => new Guid(g.Id).ToString() == guidS);
                     }
-                    else if (konfiguracja.Metoda == MetodaEksportuEnum.GLS_DE_Matrixcode)
+                    else if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.GlsDe)
                     {
                         konto = _dostepneKontaGlsDe.FirstOrDefault(g => new Guid(g.Id).ToString() == guidS);
                     }
-                    else if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.UPS)
+                    else if (MetodyEksportu.Instance.GetMetoda(konfiguracja.Metoda).Interfejs == InterfejsPrzewoznika.Ups)
                     {
                         konto = _dostepneKontaUps.FirstOrDefault(g => new Guid(g.Id).ToString() == guidS);
                     }
@@ -298,52 +295,49 @@ namespace DorvaTor.View.KONFIGURACJA
         {
             // WybranaMetoda is read without a null check, so this command throws if it runs before
             // a method is selected.
-            if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.PocztaPolska)
+            if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.ElektronicznyNadawca)
             {
                 // Each branch fills DostepneKonta with a new collection rather than the cached
                 // list, so changes made through the view do not change the cached accounts.
                 DostepneKonta = new ObservableCollection<IKontoDostepowe>(_dostepneKontaPoczty);
             }
-            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.APACZKA)
+            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.Apaczka)
             {
                 DostepneKonta = _dostepneKontaApaczka.ToObservableCollection();
             }
-            else if (WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.Inpost || WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.GlsKonsolidacja)
+            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.InPostWebTrucker)
             {
                 DostepneKonta = new ObservableCollection<IKontoDostepowe>(_dostepneKontaInPost);
             }
-            else if (WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.Inpost_ShipXAPI_UslugaPrzesylki || WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.Inpost_ShipXAPI_UslugaPaleta ||
-                        WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.Inpost_ShipXAPI_Przesylki || WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.Inpost_ShipXAPI_Palety || WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.Inpost_ShipXAPI_Kurier)
+            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.InPostShipX)
             {
                 DostepneKonta = new ObservableCollection<IKontoDostepowe>(_dostepneKontaInPostShipX);
             }
-            else if (WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.PaczkomatyE50asendpoint || WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.PaczkomatyE53asendpoint ||
-                        WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.PaczkomatyE50asyncsend || WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.PaczkomatyE53asyncsend ||
-                        WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.Paczkomaty)
+            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.InPostPaczkomaty)
             {
                 DostepneKonta = new ObservableCollection<IKontoDostepowe>(_dostepneKontaPaczkomaty);
             }
-            else if (WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.DHL)
+            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.Dhl)
             {
                 DostepneKonta = new ObservableCollection<IKontoDostepowe>(_dostepneKontaDhl24);
             }
-            else if (WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.DPD)
+            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.Dpd)
             {
                 DostepneKonta = new ObservableCollection<IKontoDostepowe>(_dostepneKontaDPD);
             }
-            else if (WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.GEIS || WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.GEISKurier)
+            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.Geis)
             {
                 DostepneKonta = _dostepneKontaGeis.ToObservableCollection();
             }
-            else if (WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.GLS)
+            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.Gls)
             {
                 DostepneKonta = _dostepneKontaGls.ToObservableCollection();
             }
-            else if (WybranaMetoda.Metoda.Metoda == MetodaEksportuEnum.GLS_DE_Matrixcode)
+            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.GlsDe)
             {
                 DostepneKonta = _dostepneKontaGlsDe.ToObservableCollection();
             }
-            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.UPS)
+            else if (WybranaMetoda.Metoda.Interfejs == InterfejsPrzewoznika.Ups)
             {
                 DostepneKonta = new ObservableCollection<IKontoDostepowe>(_dostepneKontaUps);
             }

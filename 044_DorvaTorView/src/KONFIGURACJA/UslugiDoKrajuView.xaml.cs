@@ -12,7 +12,7 @@ using DevExpress.Xpf.Grid;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.USTAWIENIA;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.COMMON.HELPERS;

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
-using DevExpress.XtraReports.Native.Data;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.PODPACZKI;
 using DorvaTor.View.COMMON.BASE;

@@ -1,5 +1,6 @@
 using DorvaTor.Model.BAZY.ORACLE;
 using DorvaTor.Utils;
+using DorvaTor.Model.UTILS;
 using DorvaTor.View.COMMON.BASE;
 using System;
 

@@ -9,7 +9,6 @@ using DorvaTor.Model.ZLECENIA.MODEL;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.View.COMMON;
 using System.Collections.ObjectModel;
-using DorvaTor.Model.SYS_SLOWNIKI;
 
 namespace DorvaTor.View.UWAGA
 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 
 namespace DorvaTor.ModelSTD.COMON
@@ -10,6 +11,16 @@ namespace DorvaTor.ModelSTD.COMON
     [Serializable]
     public class RekordKonfiguracjiMetody
     {
+        public RekordKonfiguracjiMetody()
+        {
+        }
+
+        public RekordKonfiguracjiMetody(MetodaEksportuEnum metoda, Zrodlo modul)
+        {
+            Metoda = metoda;
+            Modul = modul;
+        }
+
         public MetodaEksportuEnum Metoda { get; set; }
 
         public Zrodlo Modul { get; set; }
@@ -21,5 +32,10 @@ namespace DorvaTor.ModelSTD.COMON
         public bool WlaczonaWMenuKontekstowym { get; set; }
 
         public bool WlaczonaWMenuKontekstowymEdycja { get; set; }
+
+        /// <summary>
+        /// Id kont przypisanych do metody w tym module.
+        /// </summary>
+        public List<string> PrzypisaneKonta { get; set; } = new List<string>();
     }
 }

@@ -1,17 +1,17 @@
 using System;
 using System.IO;
-using DorvaTor.Model.PRZEWOZNIK.DHL;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
 using DorvaTor.Model.PRZEWOZNIK.GLS;
 using DorvaTor.Model.PRZEWOZNIK.GLS_CZ;
-using DorvaTor.Model.PRZEWOZNIK.INPOST;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.Model.PRZEWOZNIK.OMNISELL;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
 using DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
 using DorvaTor.Model.PRZEWOZNIK.SUUS;
-using DorvaTor.Model.PRZEWOZNIK.FEDEX;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
@@ -54,62 +54,62 @@ namespace DorvaTor.View.ADMINISTRACJA.MODEL
             // RodzajUstawienia. Keep both in step when adding a branch.
             if (plik.Name == "dpd_konta.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<KontaDPD>(plik, idProfilu), idProfilu, RodzajUstawienia.DPD);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<KontaDPD>(plik, idProfilu), idProfilu, RodzajUstawienia.DpdKonta);
             }
 
             if (plik.Name == "fedex_ustawienia.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaFedEx>(plik, idProfilu), idProfilu, RodzajUstawienia.FEDEX);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaFedEx>(plik, idProfilu), idProfilu, RodzajUstawienia.FedExKonta);
             }
 
             if (plik.Name == "inpost_kurier_ustawienia.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaInPost>(plik, idProfilu), idProfilu, RodzajUstawienia.INPOST);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaInPost>(plik, idProfilu), idProfilu, RodzajUstawienia.InPostKonta);
             }
 
             if (plik.Name == "paczkomaty_konta.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<KontaPaczkomaty>(plik, idProfilu), idProfilu, RodzajUstawienia.PACZKOMATY);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<KontaPaczkomaty>(plik, idProfilu), idProfilu, RodzajUstawienia.InPostPaczkomaty);
             }
 
             if (plik.Name == "paczkawruch_konta.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<KontaPWR>(plik, idProfilu), idProfilu, RodzajUstawienia.RUCH);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<KontaPWR>(plik, idProfilu), idProfilu, RodzajUstawienia.PaczkaWRuchKonta);
             }
 
             if (plik.Name == "patron_ustawienia.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<KontaPatron>(plik, idProfilu), idProfilu, RodzajUstawienia.PATRON);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<KontaPatron>(plik, idProfilu), idProfilu, RodzajUstawienia.PatronServiceKonta);
             }
 
             if (plik.Name == "gls_ustawienia.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaGls>(plik, idProfilu), idProfilu, RodzajUstawienia.GLS);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaGls>(plik, idProfilu), idProfilu, RodzajUstawienia.GlsKonta);
             }
 
             if (plik.Name == "gls_cz_ustawienia.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaGlsCz>(plik, idProfilu), idProfilu, RodzajUstawienia.GLS_CZ);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaGlsCz>(plik, idProfilu), idProfilu, RodzajUstawienia.GlsCzechKonta);
             }
 
             if (plik.Name == "suus_ustawienia.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaSuus>(plik, idProfilu), idProfilu, RodzajUstawienia.SUUS);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaSuus>(plik, idProfilu), idProfilu, RodzajUstawienia.SuusKonta);
             }
 
             if (plik.Name == "dhl24_ustawienia.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaDhl24>(plik, idProfilu), idProfilu, RodzajUstawienia.DHL24);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaDhl24>(plik, idProfilu), idProfilu, RodzajUstawienia.Dhl24Konta);
             }
 
             if (plik.Name == "omnisell_ustawienia.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaOmnisell>(plik, idProfilu), idProfilu, RodzajUstawienia.OMNISELL);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<UstawieniaOmnisell>(plik, idProfilu), idProfilu, RodzajUstawienia.OmnisellKonta);
             }
 
             if (plik.Name == "pocztapolska_konta.xml")
             {
-                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<KontaPocztyPolskiej>(plik, idProfilu), idProfilu, RodzajUstawienia.POCZTA_POLSKA);
+                return WczytajUstawienieDoBazy(WczytajUstawienieZPliku<KontaPocztyPolskiej>(plik, idProfilu), idProfilu, RodzajUstawienia.PocztaPolskaKonta);
             }
 
             // Reached for any name that matches none of the names above.

@@ -9,7 +9,6 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
 using DorvaTor.View.ADMINISTRACJA.VIEWMODEL;
 using DorvaTor.View.COMMON.HELPERS;
-using DorvaTor.View.PACZKI.VIEWMODEL;
 
 namespace DorvaTor.View.ADMINISTRACJA.VIEW
 {
@@ -39,7 +38,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEW
             _uzytkownicy = historia;
             // Restoring the saved grid layout needs the settings store, so it must run after
             // _bazaUstawien is assigned above.
-            GridControllHelpers.RestoreLayout(this.DgUzytkownicy, DgUzytkownicy_LAYOUT, RodzajUstawienia.LayoutGridaPracownikow, _bazaUstawien);
+            GridControllHelpers.RestoreLayout(this.DgUzytkownicy, DgUzytkownicy_LAYOUT, RodzajUstawienia.AdministracjaUzytkownicyLayout, _bazaUstawien);
         }
 
         private void TxtWybranySkrotKlawiszowyModyfikator_OnKeyUp(object sender, KeyEventArgs e)
@@ -80,7 +79,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEW
             // The current staff list is passed along with the layout so the save helper can work
             // with the users.
             List<DaneUzytkownika> uzytkownicy = _uzytkownicy.PobierzDaneUzytkownikow();
-            GridControllHelpers.SaveLayout(this.DgUzytkownicy, DgUzytkownicy_LAYOUT, RodzajUstawienia.LayoutGridaPracownikow, _bazaUstawien, _windowService, _messageService, uzytkownicy);
+            GridControllHelpers.SaveLayout(this.DgUzytkownicy, DgUzytkownicy_LAYOUT, RodzajUstawienia.AdministracjaUzytkownicyLayout, _bazaUstawien, _windowService, _messageService, uzytkownicy);
         }
     }
 }

@@ -1,6 +1,5 @@
 using DorvaTor.Model.ADMINISTRACJA;
 using DorvaTor.View.ADMINISTRACJA.VIEWMODEL;
-using DorvaTor.View.Properties;
 using System;
 using System.Collections.Generic;
 

@@ -21,7 +21,7 @@ using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.ADMINISTRACJA.MODEL;
 using DorvaTor.View.ADMINISTRACJA.VIEW;
 using DorvaTor.View.COMMON;
@@ -765,25 +765,25 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
                     AdminPrefs.Instance.KluczLicencyjny = string.Empty;
                     AdminPrefs.Instance.LicencjaDorvaTor = LicencjaFactory.GetPusta(RodzinaProduktu.DorvaTor, NazwaProgramu, WersjaProgramu, DataPublikacji);
                 }
-                else if (WybranaZapisanaLicencja .Produkt == RodzinaProduktu.ProstyInterfejsS2S)
+                else if (WybranaZapisanaLicencja .Produkt == RodzinaProduktu.S2Sgt)
                 {
                     AdminPrefs.Instance.KluczLicencyjnyS2Sgt = string.Empty;
-                    AdminPrefs.Instance.LicencjaS2Sgt = LicencjaFactory.GetPusta(RodzinaProduktu.ProstyInterfejsS2S, NazwaProgramu, WersjaProgramu, DataPublikacji);
+                    AdminPrefs.Instance.LicencjaS2Sgt = LicencjaFactory.GetPusta(RodzinaProduktu.S2Sgt, NazwaProgramu, WersjaProgramu, DataPublikacji);
                 }
-                else if (WybranaZapisanaLicencja .Produkt == RodzinaProduktu.ProstyInterfejsGt)
+                else if (WybranaZapisanaLicencja .Produkt == RodzinaProduktu.SubiektGtMagazyn)
                 {
                     AdminPrefs.Instance.KluczLicencyjnyMagazyn = string.Empty;
-                    AdminPrefs.Instance.LicencjaSubiektGtMagazyn = LicencjaFactory.GetPusta(RodzinaProduktu.ProstyInterfejsGt, NazwaProgramu, WersjaProgramu, DataPublikacji);
+                    AdminPrefs.Instance.LicencjaSubiektGtMagazyn = LicencjaFactory.GetPusta(RodzinaProduktu.SubiektGtMagazyn, NazwaProgramu, WersjaProgramu, DataPublikacji);
                 }
-                else if (WybranaZapisanaLicencja .Produkt == RodzinaProduktu.ProstyInterfejsNexo)
+                else if (WybranaZapisanaLicencja .Produkt == RodzinaProduktu.SubiektNexoMagazyn)
                 {
                     AdminPrefs.Instance.KluczLicencyjnySubiektNexoMagazyn = string.Empty;
-                    AdminPrefs.Instance.LicencjaSubiektNexoMagazyn = LicencjaFactory.GetPusta(RodzinaProduktu.ProstyInterfejsNexo, NazwaProgramu, WersjaProgramu, DataPublikacji);
+                    AdminPrefs.Instance.LicencjaSubiektNexoMagazyn = LicencjaFactory.GetPusta(RodzinaProduktu.SubiektNexoMagazyn, NazwaProgramu, WersjaProgramu, DataPublikacji);
                 }
-                else if (WybranaZapisanaLicencja .Produkt == RodzinaProduktu.ProstyInterfejsAllegro)
+                else if (WybranaZapisanaLicencja .Produkt == RodzinaProduktu.Allegro)
                 {
                     AdminPrefs.Instance.KluczLicencyjnyAllegro = string.Empty;
-                    AdminPrefs.Instance.LicencjaAllegro = LicencjaFactory.GetPusta(RodzinaProduktu.ProstyInterfejsAllegro, NazwaProgramu, WersjaProgramu, DataPublikacji);
+                    AdminPrefs.Instance.LicencjaAllegro = LicencjaFactory.GetPusta(RodzinaProduktu.Allegro, NazwaProgramu, WersjaProgramu, DataPublikacji);
                 }
                 else if (WybranaZapisanaLicencja .Produkt == RodzinaProduktu.SuperAdmin)
                 {
@@ -895,12 +895,12 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
 
         public void UstawieniaZapisywaniaDanychListuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PowrotDoUstawienZapisywarkiDanychListu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.HistoriaEdycjaZapisywaniaPlikow);
             ZapisywanieDanychListuUstawieniaViewModel z = new ZapisywanieDanychListuUstawieniaViewModel(_historia);
             _windowService.ShowWindow(z, "Zapis danych listu");
 
             //przy kazdej zmianie utworzymy nowy intefejs zapisu
-            AdminPrefs.Instance.ZapisywarkaDanychListu = DorvaTor.Model.PRZEWOZNIK.COMMON.ZapisywanieDanychListuFactory.Get(_historia, _historia);
+            AdminPrefs.Instance.ZapisywarkaDanychListu = DorvaTor.Model.PRZEWOZNIK.COMMON.ZapisywanieDanychListuFactory.GetDlaPP(_historia, _historia);
         }
 
         public ICommand PrzelaczonoKontroleUzytkownikow => new RelayCommand(PrzelaczonoKontroleUzytkownikowExecute, CanPrzelaczonoKontroleUzytkownikowExecute);
@@ -1309,7 +1309,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
         {
             // The dialog type is chosen by dictionary ID, and any other ID opens the simple
             // dictionary view. The boolean passed differs between preview and edit for each view.
-            if (WybranySlownik.ID == (int)ENUMS.Slownik.Kraje)
+            if (WybranySlownik.ID == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.SlownikKrajow)
             {
                 SlownikKrajowViewModel sv = new SlownikKrajowViewModel(
                     new SlownikKrajow((Slownik)WybranySlownik.Clone())
@@ -1321,7 +1321,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
 
                 sw.ShowDialog();
             }
-            else if (WybranySlownik.ID == (int)ENUMS.Slownik.StawkiPodatku)
+            else if (WybranySlownik.ID == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.SlownikStawekVat)
             {
                 SlownikStawekPodatkuViewModel sv = new SlownikStawekPodatkuViewModel(
                     new SlownikStawekPodatku((Slownik)WybranySlownik.Clone())
@@ -1333,7 +1333,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
 
                 sw.ShowDialog();
             }
-            else if (WybranySlownik.ID == (int)ENUMS.Slownik.GabarytyPaczek)
+            else if (WybranySlownik.ID == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.SlownikPaczek)
             {
                 SlownikPaczekViewModel sv = new SlownikPaczekViewModel(
                     new SlownikPaczek((Slownik)WybranySlownik.Clone())
@@ -1345,7 +1345,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
 
                 sw.ShowDialog();
             }
-            else if (WybranySlownik.ID == (int)ENUMS.Slownik.WykluczeniaKodowPocztowych)
+            else if (WybranySlownik.ID == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.WykluczeniaKodowPocztowych)
             {
                 SlownikWykluczenKodowPocztowychViewModel sv = new SlownikWykluczenKodowPocztowychViewModel(new SlownikWykluczenKodowPocztowych(
                     new HistoriaWykluczeniaKodowPocztowych(_historia), AdminPrefs.Instance.GetIdZalogowanego()), AdminPrefs.Instance.GetIdZalogowanego(),
@@ -1371,7 +1371,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
 
         public void EdytujSlownikExecute()
         {
-            if (WybranySlownik.ID == (int)ENUMS.Slownik.Kraje)
+            if (WybranySlownik.ID == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.SlownikKrajow)
             {
                 SlownikKrajowViewModel sv = new SlownikKrajowViewModel(
                     new SlownikKrajow((Slownik)WybranySlownik.Clone())
@@ -1387,7 +1387,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
                 // here.
                 _historia.PobierzKraje();
             }
-            else if (WybranySlownik.ID == (int)ENUMS.Slownik.StawkiPodatku)
+            else if (WybranySlownik.ID == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.SlownikStawekVat)
             {
                 SlownikStawekPodatkuViewModel sv = new SlownikStawekPodatkuViewModel(
                     new SlownikStawekPodatku((Slownik)WybranySlownik.Clone())
@@ -1402,7 +1402,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
                 _historia.PobierzStawkiVAT();
 
             }
-            else if (WybranySlownik.ID == (int)ENUMS.Slownik.GabarytyPaczek)
+            else if (WybranySlownik.ID == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.SlownikPaczek)
             {
                 SlownikPaczekViewModel sv = new SlownikPaczekViewModel(
                     new SlownikPaczek((Slownik)WybranySlownik.Clone())
@@ -1416,7 +1416,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
 
                 _historia.PobierzWartosciSlownikaPaczek();
             }
-            else if (WybranySlownik.ID == (int)ENUMS.Slownik.WykluczeniaKodowPocztowych)
+            else if (WybranySlownik.ID == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.WykluczeniaKodowPocztowych)
             {
                 SlownikWykluczenKodowPocztowychViewModel sv = new SlownikWykluczenKodowPocztowychViewModel(new SlownikWykluczenKodowPocztowych(
                     new HistoriaWykluczeniaKodowPocztowych(_historia), AdminPrefs.Instance.GetIdZalogowanego()), AdminPrefs.Instance.GetIdZalogowanego(),
@@ -1637,7 +1637,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
             // Preferences are saved before the logger reloads its configuration, so the reload
             // reads the new values.
             AdminPrefs.Instance.Zapisz();
-            Loger.Instance.OdsiezKonfiguracje(_bazaUstawienPlikowych, Serializacja.GetKatalogAplikacji(MiejsceZapisu.KatalogAplikacji), new Model.COMON.OdczytywanieWyjatkuService());
+            Loger.Instance.OdsiezKonfiguracje(_bazaUstawienPlikowych, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), new Model.COMON.OdczytywanieWyjatkuService());
         }
 
         public ICommand KonfiguracjaProgramuWydruku => new RelayCommand(KonfiguracjaProgramuWydrukuExecute, CanKonfiguracjaProgramuWydrukuExecute);

@@ -65,37 +65,37 @@ namespace DorvaTor.View.COMMON.BASE
 
             // Only the first entry for each function is used. Later entries with the same function
             // are ignored.
-            var dodaj = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.DodajPaczke);
+            var dodaj = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuWyborOpakowania);
             if (dodaj != null)
             {
                 InputBindings.Add(new KeyBinding(vm.WyswietlOpakowaniaDoDodania, new KeyGesture(dodaj.Skrot.Klawisz, dodaj.Skrot.Modyfikatory)));
             }
 
-            var usun = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.UsunPaczke);
+            var usun = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuUsunWybranaPaczke);
             if (usun != null)
             {
                 InputBindings.Add(new KeyBinding(vm.UsunWybranaPaczkeZWyswietlonych, new KeyGesture(usun.Skrot.Klawisz, usun.Skrot.Modyfikatory)));
             }
 
-            var usunOstatnia = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.UsunOstatniaPaczke);
+            var usunOstatnia = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuUsunOstatniaPaczke);
             if (usunOstatnia != null)
             {
                 InputBindings.Add(new KeyBinding(vm.UsunOstatniaPaczkeZWyswietlonych, new KeyGesture(usunOstatnia.Skrot.Klawisz, usunOstatnia.Skrot.Modyfikatory)));
             }
             
-            var usunWszystkie = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.UsunWszystkiePaczki);
+            var usunWszystkie = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuUsunWszystkiePaczki);
             if (usunWszystkie != null)
             {
                 InputBindings.Add(new KeyBinding(vm.UsunWszystkieWyswietlonePaczki, new KeyGesture(usunWszystkie.Skrot.Klawisz, usunWszystkie.Skrot.Modyfikatory)));
             }
 
-            var kopia = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.TworzKopie);
+            var kopia = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuDuplikujWybranaPaczke);
             if (kopia != null)
             {
                 InputBindings.Add(new KeyBinding(vm.DuplikujPodpaczke, new KeyGesture(kopia.Skrot.Klawisz, kopia.Skrot.Modyfikatory)));
             }
 
-            var slownik = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SlownikPaczek);
+            var slownik = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuWybierzPaczkeZeSlownika);
             if (slownik != null)
             {
                 InputBindings.Add(new KeyBinding(vm.WybierzZeSlownikaPaczek, new KeyGesture(slownik.Skrot.Klawisz, slownik.Skrot.Modyfikatory)));
@@ -103,31 +103,31 @@ namespace DorvaTor.View.COMMON.BASE
 
             // The focus shortcuts bind to this control's own commands, because they move focus to
             // view elements.
-            var skanowanielistej = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.FokusTabelaPaczek);
+            var skanowanielistej = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuPrzejdzDoTabeliPaczek);
             if (skanowanielistej != null)
             {
                 InputBindings.Add(new KeyBinding(PrzejdzDoTabeliPaczek, new KeyGesture(skanowanielistej.Skrot.Klawisz, skanowanielistej.Skrot.Modyfikatory)));
             }
 
-            var skanowanie = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.FokusSkanowanie);
+            var skanowanie = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuPrzejdzDoPolaKoduAkcji);
             if (skanowanie != null)
             {
                 InputBindings.Add(new KeyBinding(PrzejdzDoPolaSkanowaniaKoduAkcji, new KeyGesture(skanowanie.Skrot.Klawisz, skanowanie.Skrot.Modyfikatory)));
             }
 
-            var nadawca = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.FokusNadawca);
+            var nadawca = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuPrzejdzDoNadawcy);
             if (nadawca != null)
             {
                 InputBindings.Add(new KeyBinding(PrzejdzDoNadawcy, new KeyGesture(nadawca.Skrot.Klawisz, nadawca.Skrot.Modyfikatory)));
             }
 
-            var odbiorca = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.FokusOdbiorca);
+            var odbiorca = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuPrzejdzDoOdbiorcy);
             if (odbiorca != null)
             {
                 InputBindings.Add(new KeyBinding(PrzejdzDoOdbiorcy, new KeyGesture(odbiorca.Skrot.Klawisz, odbiorca.Skrot.Modyfikatory)));
             }
 
-            var uslugi = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.FokusUslugi);
+            var uslugi = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuPrzejdzDoUslug);
             if (uslugi != null)
             {
                 InputBindings.Add(new KeyBinding(PrzejdzDoUslug, new KeyGesture(uslugi.Skrot.Klawisz, uslugi.Skrot.Modyfikatory)));

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Input;
-using DorvaTor.Model.HELPERS;
 using DorvaTor.ModelSTD.WYJATKI;
 
 namespace DorvaTor.View.COMMON.BASE
@@ -93,6 +92,11 @@ namespace DorvaTor.View.COMMON.BASE
         protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
         {
             PropertyChanged?.Invoke(this, eventArgs);
+        }
+
+        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
         }
         #endregion
     }

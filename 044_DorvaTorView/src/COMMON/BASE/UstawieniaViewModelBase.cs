@@ -1,12 +1,13 @@
 using System;
 using System.Windows.Input;
-using DorvaTor.Model.HELPERS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.WYJATKI;
 using DevExpress.Xpf.Core;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 
 namespace DorvaTor.View.COMMON.BASE
 {
@@ -173,6 +174,22 @@ namespace DorvaTor.View.COMMON.BASE
         {
             PropertyChanged?.Invoke(this, eventArgs);
         }
+
+        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
+        }
+
+        protected void OnPropertyChanged<T>(Expression<Func<T>> wlasciwosc)
+        {
+            OnPropertyChanged(((MemberExpression)wlasciwosc.Body).Member.Name);
+        }
+
+        protected void RaisePropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+        protected void RaisePropertyChanged([CallerMemberName] string nazwaWlasciwosci = null) => OnPropertyChanged(nazwaWlasciwosci);
+        protected void RaisePropertyChanged<T>(Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);
+        protected void NotifyPropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+        protected void NotifyPropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
         #endregion
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using DorvaTor.Model.HELPERS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.WYJATKI;
 

@@ -152,7 +152,7 @@ namespace DorvaTor.View.COMMON.BASE
 
         protected void WyswietlOknoZTekstem(List<string> linie, string tytul)
         {
-            ZastepnikiDialog.Pokaz(linie.ZlaczStringiEnter(), tytul);
+            InformacjaTekstowaDlg.Pokaz(tytul, "", linie.ZlaczStringiEnter());
         }
 
         protected List<TekstNaKodNazwa> KonfigurujMapowaniaTekstNaKodNazwa(List<TekstNaKodNazwa> aktualne, List<KodNazwa> dostepneWartosci, string tytulOkna, IWindowService windowService)

@@ -10,7 +10,7 @@ using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.Utils;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 
 namespace DorvaTor.View.COMMON.BLEDY
 {

@@ -14,11 +14,11 @@ namespace DorvaTor.View.COMMON.HELPERS
             {
                 // Each preview value uses the same theme as its plain Metropolis counterpart.
                 case RodzajSkorki.MetropolisDark:
-                case RodzajSkorki.MetropolisPreviewDARK:
+                case RodzajSkorki.Ciemna:
                     ApplicationThemeHelper.ApplicationThemeName = "MetropolisDark";
                     break;
                 case RodzajSkorki.MetropolisLight:
-                case RodzajSkorki.MetropolisPreviewLIGHT:
+                case RodzajSkorki.Jasna:
                     ApplicationThemeHelper.ApplicationThemeName = "MetropolisLight";
                     break;
                 case RodzajSkorki.Office2013:
@@ -36,10 +36,10 @@ namespace DorvaTor.View.COMMON.HELPERS
                 case RodzajSkorki.Office2019HighContrast:
                     ApplicationThemeHelper.ApplicationThemeName = "Office2019HighContrast";
                     break;
-                case RodzajSkorki.VisualStudio2019Dark:
+                case RodzajSkorki.VS2019Dark:
                     ApplicationThemeHelper.ApplicationThemeName = "VS2019Dark";
                     break;
-                case RodzajSkorki.VisualStudio2010:
+                case RodzajSkorki.VS2010:
                     ApplicationThemeHelper.ApplicationThemeName = "VS2010";
                     break;
                 case RodzajSkorki.Office2019Colorful:

@@ -38,7 +38,7 @@ namespace DorvaTor.View.COMMON.HELPERS
 
         public static void SaveLayout(GridControl grid, string layoutFileName)
         {
-            grid.SaveLayoutToXml(System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Domyslne),
+            grid.SaveLayoutToXml(System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny),
                 layoutFileName));
         }
 
@@ -54,7 +54,7 @@ namespace DorvaTor.View.COMMON.HELPERS
             // shown and no window opens.
             if (AdminPrefs.Instance.FunkcjeWWersjach.ZapisLayoutuDoBazy == false)
             {
-                LICENCJA.BrakWWersji.Info(messageService);
+                Model.LICENCJA.BrakWWersji.Info(messageService);
                 return;
             }
 
@@ -84,7 +84,7 @@ namespace DorvaTor.View.COMMON.HELPERS
         public static void RestoreLayout(GridControl grid, string layoutFileName)
         {
             string pathLayout =
-                System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Domyslne), layoutFileName);
+                System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), layoutFileName);
             if (System.IO.File.Exists(pathLayout))
                 grid.RestoreLayoutFromXml(pathLayout);
         }
@@ -116,7 +116,7 @@ namespace DorvaTor.View.COMMON.HELPERS
             else
             {
                 string pathLayout =
-                    System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Domyslne), layoutFileName);
+                    System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), layoutFileName);
                 if (System.IO.File.Exists(pathLayout))
                     grid.RestoreLayoutFromXml(pathLayout);
             }

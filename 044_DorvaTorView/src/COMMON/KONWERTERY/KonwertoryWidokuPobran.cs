@@ -232,7 +232,7 @@ namespace DorvaTor.View.COMMON.KONWERTERY
         {
             // A null or non-enum value makes this unboxing cast throw.
             var rodzajSkorki = (MetodaEksportuEnum)value;
-            return MetodyEksportu.Instance.ZnajdzNazweMetody(rodzajSkorki);
+            return MetodyEksportu.Instance.GetMetoda(rodzajSkorki)?.Nazwa;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
@@ -241,7 +241,7 @@ namespace DorvaTor.View.COMMON.KONWERTERY
             // to.
             var stringValue = value as String;
 
-            return MetodyEksportu.Instance.ZnajdzRodzajMetody(stringValue);
+            return MetodyEksportu.Instance.Metody.FirstOrDefault(x => x.Nazwa == stringValue)?.Metoda;
         }
 
     }
@@ -281,20 +281,20 @@ namespace DorvaTor.View.COMMON.KONWERTERY
                 case RodzajeLicencji.Bezterminowa:
                     return BEZTERMINOWA;
 
-                case RodzajeLicencji.TaskCenreTerminowa:
+                case RodzajeLicencji.TerminowaTaskCentre:
                     return TASK_CENTRE_TERMINOWA;
 
-                case RodzajeLicencji.PP_Free:
+                case RodzajeLicencji.DorvaTorFree:
                     return PP_FREE;
-                case RodzajeLicencji.PP_Start:
+                case RodzajeLicencji.DorvaTorStart:
                     return PP_START;
-                case RodzajeLicencji.PP_Standard:
+                case RodzajeLicencji.DorvaTorStandard:
                     return PP_STANDARD;
-                case RodzajeLicencji.PP_Premium:
+                case RodzajeLicencji.DorvaTorPremium:
                     return PP_PREMIUM;
-                case RodzajeLicencji.PZ_Free:
+                case RodzajeLicencji.ProsteZleceniaFree:
                     return PZ_FREE;
-                case RodzajeLicencji.PZ_Start:
+                case RodzajeLicencji.ProsteZleceniaStart:
                     return PZ_START;
 
                 // Enum values not listed here show as BRAK, so adding a licence kind needs a case
@@ -320,20 +320,20 @@ namespace DorvaTor.View.COMMON.KONWERTERY
                     return RodzajeLicencji.Bezterminowa;
 
                 case TASK_CENTRE_TERMINOWA:
-                    return RodzajeLicencji.TaskCenreTerminowa;
+                    return RodzajeLicencji.TerminowaTaskCentre;
 
                 case PP_FREE:
-                    return RodzajeLicencji.PP_Free;
+                    return RodzajeLicencji.DorvaTorFree;
                 case PP_START:
-                    return RodzajeLicencji.PP_Start;
+                    return RodzajeLicencji.DorvaTorStart;
                 case PP_STANDARD:
-                    return RodzajeLicencji.PP_Standard;
+                    return RodzajeLicencji.DorvaTorStandard;
                 case PP_PREMIUM:
-                    return RodzajeLicencji.PP_Premium;
+                    return RodzajeLicencji.DorvaTorPremium;
                 case PZ_FREE:
-                    return RodzajeLicencji.PZ_Free;
+                    return RodzajeLicencji.ProsteZleceniaFree;
                 case PZ_START:
-                    return RodzajeLicencji.PZ_Start;
+                    return RodzajeLicencji.ProsteZleceniaStart;
 
             }
             // Unrecognised text also maps to Brak. The two directions therefore round-trip only
@@ -364,30 +364,30 @@ namespace DorvaTor.View.COMMON.KONWERTERY
             var rodzaj = (RodzajUruchomieniaEksportu)value;
             switch (rodzaj)
             {
-                case RodzajUruchomieniaEksportu.STEROWANIE:
+                case RodzajUruchomieniaEksportu.SterowaniePolamiWlasnymi:
                     return STEROWANIE;
 
-                case RodzajUruchomieniaEksportu.STEROWANIE_POLEM_ZBIORCZE_NA_PODTYTUL:
+                case RodzajUruchomieniaEksportu.SterowaniePodtytulem:
                     return STEROWANIE_PODTYTULEM;
-                case RodzajUruchomieniaEksportu.STEROWANIE_POLEM_ZBIORCZE_NA_UWAGI:
+                case RodzajUruchomieniaEksportu.SterowanieUwagami:
                     return STEROWANIE_UWAGAMI;
 
-                case RodzajUruchomieniaEksportu.STEROWANIE_POLEM_DOCDATA_KWOTAPOB:
+                case RodzajUruchomieniaEksportu.SterowaniePozycjaKredytu:
                     return STEROWANIE_KREDYTEM;
 
-                case RodzajUruchomieniaEksportu.WYBOR_RECZNY:
+                case RodzajUruchomieniaEksportu.WyborPrzyEksporcie:
                     return WYBOR_RECZNY;
 
-                case RodzajUruchomieniaEksportu.WYBOR_Z_LISTY:
+                case RodzajUruchomieniaEksportu.WyborZListy:
                     return WYBOR_Z_LISTY;
 
-                case RodzajUruchomieniaEksportu.MAPOWANIE:
+                case RodzajUruchomieniaEksportu.Mapowanie:
                     return MAPOWANIE;
 
-                case RodzajUruchomieniaEksportu.STEROWANIE_OPERATOREM_PRZESYLKI:
+                case RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki:
                     return STEROWANIE_OPERATOREM_PRZESYLKI;
 
-                case RodzajUruchomieniaEksportu.POLE_WLASNE_SLOWNIK:
+                case RodzajUruchomieniaEksportu.SterowanieSlownikiem:
                     return STEROWANIE_SLOWNIKIEM;
             }
             // Unlike the other enum converters, an unmapped value throws here instead of falling
@@ -400,25 +400,25 @@ namespace DorvaTor.View.COMMON.KONWERTERY
             var stringValue = value as String;
 
             if (stringValue == WYBOR_Z_LISTY)
-                return RodzajUruchomieniaEksportu.WYBOR_Z_LISTY;
+                return RodzajUruchomieniaEksportu.WyborZListy;
 
             if (stringValue == WYBOR_RECZNY)
-                return RodzajUruchomieniaEksportu.WYBOR_RECZNY;
+                return RodzajUruchomieniaEksportu.WyborPrzyEksporcie;
 
             if (stringValue == STEROWANIE)
-                return RodzajUruchomieniaEksportu.STEROWANIE;
+                return RodzajUruchomieniaEksportu.SterowaniePolamiWlasnymi;
             if (stringValue == STEROWANIE_PODTYTULEM)
-                return RodzajUruchomieniaEksportu.STEROWANIE_POLEM_ZBIORCZE_NA_PODTYTUL;
+                return RodzajUruchomieniaEksportu.SterowaniePodtytulem;
             if (stringValue == STEROWANIE_UWAGAMI)
-                return RodzajUruchomieniaEksportu.STEROWANIE_POLEM_ZBIORCZE_NA_UWAGI;
+                return RodzajUruchomieniaEksportu.SterowanieUwagami;
             if (stringValue == STEROWANIE_KREDYTEM)
-                return RodzajUruchomieniaEksportu.STEROWANIE_POLEM_DOCDATA_KWOTAPOB;
+                return RodzajUruchomieniaEksportu.SterowaniePozycjaKredytu;
             if (stringValue == MAPOWANIE)
-                return RodzajUruchomieniaEksportu.MAPOWANIE;
+                return RodzajUruchomieniaEksportu.Mapowanie;
             if (stringValue == STEROWANIE_OPERATOREM_PRZESYLKI)
-                return RodzajUruchomieniaEksportu.STEROWANIE_OPERATOREM_PRZESYLKI;
+                return RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki;
             if (stringValue == STEROWANIE_SLOWNIKIEM)
-                return RodzajUruchomieniaEksportu.POLE_WLASNE_SLOWNIK;
+                return RodzajUruchomieniaEksportu.SterowanieSlownikiem;
 
 
             // Returning Binding.DoNothing leaves the source property unchanged when the text is
@@ -456,10 +456,10 @@ namespace DorvaTor.View.COMMON.KONWERTERY
                 case SposobZapisuEtykiety.Brak:
                     return BRAK;
 
-                case SposobZapisuEtykiety.TYLKO_ZAPIS:
+                case SposobZapisuEtykiety.TylkoKopia:
                     return TYLKO_KOPIA;
 
-                case SposobZapisuEtykiety.WYDRUK_ZAPIS:
+                case SposobZapisuEtykiety.WydrukKopia:
                     return WYDRUK_KOPIA;
 
                 default:
@@ -476,9 +476,9 @@ namespace DorvaTor.View.COMMON.KONWERTERY
             if (stringValue == BRAK)
                 return SposobZapisuEtykiety.Brak;
             if (stringValue == TYLKO_KOPIA)
-                return SposobZapisuEtykiety.TYLKO_ZAPIS;
+                return SposobZapisuEtykiety.TylkoKopia;
             if (stringValue == WYDRUK_KOPIA)
-                return SposobZapisuEtykiety.WYDRUK_ZAPIS;
+                return SposobZapisuEtykiety.WydrukKopia;
 
             return SposobZapisuEtykiety.Brak;
         }
@@ -502,16 +502,16 @@ namespace DorvaTor.View.COMMON.KONWERTERY
 
             switch (stan)
             {
-                case StanPobranegoDokumentu.BEZ_LP:
+                case StanPobranegoDokumentu.BezLP:
                     return BEZ_LP;
 
-                case StanPobranegoDokumentu.Z_DWP:
+                case StanPobranegoDokumentu.PrzygotowanyDPP:
                     return Z_DWP;
 
-                case StanPobranegoDokumentu.Z_LP:
+                case StanPobranegoDokumentu.ZarejestrowanyLP:
                     return Z_LP;
 
-                case StanPobranegoDokumentu.ZE_STATUSEM:
+                case StanPobranegoDokumentu.ZeStatusemLogistycznym:
                     return ZE_STATUSEM;
 
                 default:
@@ -527,18 +527,18 @@ namespace DorvaTor.View.COMMON.KONWERTERY
             var stringValue = (String)value;
 
             if (stringValue == BEZ_LP)
-                return StanPobranegoDokumentu.BEZ_LP;
+                return StanPobranegoDokumentu.BezLP;
 
             if (stringValue == Z_LP)
-                return StanPobranegoDokumentu.Z_LP;
+                return StanPobranegoDokumentu.ZarejestrowanyLP;
 
             if (stringValue == Z_DWP)
-                return StanPobranegoDokumentu.Z_DWP;
+                return StanPobranegoDokumentu.PrzygotowanyDPP;
 
             if (stringValue == ZE_STATUSEM)
-                return StanPobranegoDokumentu.ZE_STATUSEM;
+                return StanPobranegoDokumentu.ZeStatusemLogistycznym;
 
-            return StanPobranegoDokumentu.DOWOLNY;
+            return StanPobranegoDokumentu.Dowolny;
         }
 
     }

@@ -30,29 +30,29 @@ namespace DorvaTor.View.COMMON.KONWERTERY
 
             switch (stan)
             {
-                case Zrodlo.SELLO:
+                case Zrodlo.Sello:
                     return SELLO;
 
-                case Zrodlo.SUBIEKT_NEXO:
+                case Zrodlo.SubiektNexo:
                     return SUBIEKT_NEXO;
 
-                case Zrodlo.SUBIEKT_GT:
+                case Zrodlo.SubiektGT:
                     return SUBIEKT_GT;
 
-                case Zrodlo.RECZNY:
+                case Zrodlo.Reczny:
                     return RECZNY;
 
-                case Zrodlo.WF_MAG:
+                case Zrodlo.WfMagHand:
                 // All three WF-Mag source kinds show the same text, which is one reason the
                 // mapping cannot be reversed.
-                case Zrodlo.WF_MAG_Z_PLIKU_BAT:
-                case Zrodlo.WF_MAG_Z_PLIKU_XML:
+                case Zrodlo.WfMagMag:
+                case Zrodlo.WfMagZam:
                     return WF_MAG;
 
-                case Zrodlo.ZLECENIE:
+                case Zrodlo.Zlecenie:
                     return ZLECENIE;
 
-                case Zrodlo.ALLEGRO:
+                case Zrodlo.Allegro:
                     return ALLEGRO;
 
 

@@ -1,5 +1,11 @@
 using DevExpress.Xpf.Core;
 using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.ModelSTD.COMMON;
+using DorvaTor.ModelSTD.ROZSZEZENIA;
+using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 
 namespace DorvaTor.View.COMMON.OKNA
@@ -27,6 +33,65 @@ namespace DorvaTor.View.COMMON.OKNA
         {
             var res = DXMessageBox.Show(tresc, tytul, przyciski, ikona, zaznaczony);
             return res;
+        }
+
+        public void ShowInformation(string tresc)
+        {
+            ShowInformation(tresc, "Informacja");
+        }
+
+        public void ShowInformation(string tresc, string tytul)
+        {
+            DXMessageBox.Show(tresc, tytul, MessageBoxButton.OK, MessageBoxImage.Information);
+        }
+
+        public MessageBoxResult ShowQuestion(string tresc)
+        {
+            return ShowQuestion(tresc, "Pytanie");
+        }
+
+        public MessageBoxResult ShowQuestion(string tresc, string tytul)
+        {
+            return ShowQuestion(tresc, tytul, MessageBoxButton.YesNo);
+        }
+
+        public MessageBoxResult ShowQuestion(string tresc, string tytul, MessageBoxButton button)
+        {
+            return DXMessageBox.Show(tresc, tytul, button, MessageBoxImage.Question);
+        }
+
+        public void ShowError(string tresc)
+        {
+            ShowError(tresc, "Błąd");
+        }
+
+        public void ShowError(string tresc, string tytul)
+        {
+            DXMessageBox.Show(tresc, tytul, MessageBoxButton.OK, MessageBoxImage.Error);
+        }
+
+        public void ShowAsterrisk(string tresc)
+        {
+            DXMessageBox.Show(tresc, "Uwaga", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+        }
+
+        /// <summary>
+        /// Bez wyboru zwraca wartoscDomyslna.
+        /// </summary>
+        public Enum ShowWlasny(string wiadomosc, string tytul, string ukryteInformacje, List<Enum> wartosciDoWyboru, Enum wartoscDomyslna)
+        {
+            return ShowWlasny(wiadomosc, tytul, ukryteInformacje, wartosciDoWyboru, wartoscDomyslna, out Enum wybrane) ? wybrane : wartoscDomyslna;
+        }
+
+        public bool ShowWlasny(string wiadomosc, string tytul, string ukryteInformacje, List<Enum> wartosciDoWyboru, Enum wartoscDomyslna, out Enum wybrane)
+        {
+            var vm = new WybierzWartoscEnumViewModel(wiadomosc, tytul, wartosciDoWyboru.Select(x => new WartoscEnumZOpisem(x, x.GetOpis())).ToList());
+            vm.DaneDodatkowe = ukryteInformacje;
+            vm.CzyPrzyciskKopiowania = !string.IsNullOrWhiteSpace(ukryteInformacje);
+            vm.WybranaWartosc = vm.ListaWartosci.FirstOrDefault(x => Equals(x.EnumValue, wartoscDomyslna));
+            new WindowService().ShowWindow(vm, tytul);
+            wybrane = vm.CzyWybrana ? vm.WybranaWartosc.EnumValue : null;
+            return vm.CzyWybrana;
         }
     }
 }

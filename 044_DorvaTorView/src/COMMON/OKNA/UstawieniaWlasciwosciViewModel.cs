@@ -1,7 +1,8 @@
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
+using DorvaTor.Model.INTERFEJSY;
 
 namespace DorvaTor.View.COMMON.OKNA
 {
@@ -13,6 +14,21 @@ namespace DorvaTor.View.COMMON.OKNA
       
         private readonly IBazaUstawien _baza;
         private readonly RodzajUstawienia _rodzaj;
+        private readonly IMessageBoxService _messageService;
+
+        /// <summary>
+        /// Edycja bez zapisu do bazy: wywołujący odbiera zmieniony obiekt z Ustawienia, gdy CzyZapisany.
+        /// </summary>
+        public UstawieniaWlasciwosciViewModel(object ustawienia, IMessageBoxService messageService)
+        {
+            Ustawienia = ustawienia;
+            _messageService = messageService;
+        }
+
+        public UstawieniaWlasciwosciViewModel(IBazaUstawien baza, object ustawienia, RodzajUstawienia rodzaj, IMessageBoxService messageService) : this(baza, ustawienia, rodzaj)
+        {
+            _messageService = messageService;
+        }
 
         public UstawieniaWlasciwosciViewModel(IBazaUstawien baza, object ustawienia, RodzajUstawienia rodzaj)
         {
@@ -30,6 +46,8 @@ namespace DorvaTor.View.COMMON.OKNA
         /// </summary>
         public override bool PrzedZapisem()
         {
+            if (_baza == null)
+                return true;
             _baza.AktualizujUstawieniaAktualnegoProfilu(_rodzaj, SerializacjaXml.SerializeObjectToString(Ustawienia));
             return true;
         }

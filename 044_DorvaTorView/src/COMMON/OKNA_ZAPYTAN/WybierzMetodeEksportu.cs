@@ -39,7 +39,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
 
             // The enum values are mapped to MetodaEksportu objects, because the dialog shows and
             // returns those objects and not bare enum values.
-            var dostepneMetody = MetodyEksportu.Instance.GetMetody(metody);
+            var dostepneMetody = metody.Select(x => MetodyEksportu.Instance.GetMetoda(x)).Where(x => x != null).ToList();
 
             var wybranametoda = Wybierz(dostepneMetody, dodatkoweinformacje);
 

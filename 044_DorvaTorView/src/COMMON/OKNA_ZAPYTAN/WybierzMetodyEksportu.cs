@@ -4,6 +4,7 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
 {
@@ -22,8 +23,8 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
         {
             // The left-hand lookup offers every method that has a source. The grid starts from the
             // previously saved list.
-            var mozliweMetody = MetodyEksportu.Instance.GetMetodyZeZrodlem();
-            var wyswietloneZapisaneMetody = MetodyEksportu.Instance.GetMetody(zapisane);
+            var mozliweMetody = MetodyEksportu.Instance.Metody.Where(x => x.DostepneDla != null && x.DostepneDla.Any()).ToList();
+            var wyswietloneZapisaneMetody = zapisane.Select(x => MetodyEksportu.Instance.GetMetoda(x)).Where(x => x != null).ToList();
 
             var modelView = new WybierzMetodyEksportuViewModel(mozliweMetody, wyswietloneZapisaneMetody);
             _windowService.ShowWindow(modelView, $"Wybór metod");
@@ -33,7 +34,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
             if (!modelView.CzyZapisany)
                 return zapisane;
 
-            return modelView.WyswietloneZapisaneMetody.GetMetodyEnum();
+            return modelView.WyswietloneZapisaneMetody.Select(x => x.Metoda).ToList();
         }
 
     }

@@ -240,7 +240,7 @@ namespace DorvaTor.View.UPRAWNIENIA.VIEWMODEL
             {
                 if (IstniejacyUzytkownik.Audyt.CzyAktywny)
                 {
-                    string hasloWpisane = StringUtils.KonwertujNaMD5(WpisaneHaslo);
+                    string hasloWpisane = ModelSTD.UTILS.StringUtilsStd.KonwertujNaMD5(WpisaneHaslo);
                     if (IstniejacyUzytkownik.Haslo == hasloWpisane)
                         return true;
                     else

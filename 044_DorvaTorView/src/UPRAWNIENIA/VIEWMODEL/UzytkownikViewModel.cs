@@ -1,7 +1,7 @@
 using System;
 using DorvaTor.ModelSTD;
 using DorvaTor.Utils;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System.Collections.Generic;
@@ -202,7 +202,7 @@ namespace DorvaTor.View.UPRAWNIENIA.VIEWMODEL
 
             if (WprowadzoneHaslo != HASLO_TMP)
             {
-                DaneUzytkownika.Haslo = Utils.StringUtils.KonwertujNaMD5(WprowadzoneHaslo);
+                DaneUzytkownika.Haslo = StringUtilsStd.KonwertujNaMD5(WprowadzoneHaslo);
             }
 
             CzyZapisane = true;
