@@ -14,7 +14,7 @@ namespace DorvaTor.ModelSTD.COMON
     /// row of the STATUS table. Rodzaj is the status chosen from the dictionary.
     /// </summary>
     [Serializable]
-    public class StatusWewnetrzny : IAudytowalny
+    public class StatusWewnetrzny : IAudytowalny, ICloneable
     {
         public StatusWewnetrzny()
         {
@@ -28,6 +28,11 @@ namespace DorvaTor.ModelSTD.COMON
         public WartoscSlownika Rodzaj { get; set; }
         public DateTime DataStanu { get; set; }
         public string Komentarz { get; set; }
+
+        /// <summary>
+        /// Płytka kopia: Rodzaj i Audyt wskazują te same obiekty co oryginał.
+        /// </summary>
+        public object Clone() => MemberwiseClone();
 
         /// <summary>
         /// Reads a STATUS row whose columns carry the given prefix (e.g. "STAWEW_" when joined to

@@ -73,7 +73,7 @@ namespace DorvaTor.View.ASORTYMENT
             {
                 if (_czyPodglad == value) return;
                 // Zapisz is notified too, because CanZapiszExecute depends on this flag.
-                _czyPodglad = value; RaisePropertyChanged(hb.Zapisz); RaisePropertyChanged(hb.CzyPodglad);
+                _czyPodglad = value; RaisePropertyChanged(PropertyChangedEventArgsCache.Zapisz); RaisePropertyChanged(PropertyChangedEventArgsCache.CzyPodglad);
             }
         }
         /// <summary>
@@ -89,7 +89,7 @@ namespace DorvaTor.View.ASORTYMENT
             set
             {
                 if (Equals(_wyswietlanyAsortyment, value)) return;
-                _wyswietlanyAsortyment = value; RaisePropertyChanged(hb.WyswietlanyAsortyment);
+                _wyswietlanyAsortyment = value; RaisePropertyChanged(PropertyChangedEventArgsCache.WyswietlanyAsortyment);
             }
         }
         /// <summary>
@@ -105,7 +105,7 @@ namespace DorvaTor.View.ASORTYMENT
             set
             {
                 if (Equals(_rodzajeAsortymentu, value)) return;
-                _rodzajeAsortymentu = value; RaisePropertyChanged(hb.RodzajeAsortymentu);
+                _rodzajeAsortymentu = value; RaisePropertyChanged(PropertyChangedEventArgsCache.RodzajeAsortymentu);
             }
         }
         /// <summary>
@@ -121,7 +121,7 @@ namespace DorvaTor.View.ASORTYMENT
             set
             {
                 if (Equals(_stawkiVAT, value)) return;
-                _stawkiVAT = value; RaisePropertyChanged(hb.StawkiVAT);
+                _stawkiVAT = value; RaisePropertyChanged(PropertyChangedEventArgsCache.StawkiVAT);
             }
         }
         /// <summary>
@@ -137,7 +137,7 @@ namespace DorvaTor.View.ASORTYMENT
             set
             {
                 if (_czyZapisane == value) return; 
-                _czyZapisane = value; RaisePropertyChanged(hb.CzyZapisane);
+                _czyZapisane = value; RaisePropertyChanged(PropertyChangedEventArgsCache.CzyZapisane);
             }
         }
 

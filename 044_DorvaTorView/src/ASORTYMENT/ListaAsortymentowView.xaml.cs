@@ -21,7 +21,7 @@ namespace DorvaTor.View.ASORTYMENT
         {
             InitializeComponent();
             this.DataContext = vm;
-            string sciezkaLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.APPDATA),
+            string sciezkaLayout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia),
                 LAYOUT);
             // The layout is restored only if one was saved earlier; otherwise the grid keeps its
             // default columns.
@@ -34,7 +34,7 @@ namespace DorvaTor.View.ASORTYMENT
         private void bZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
             // Overwrites any previously saved layout.
-            this.dgListaAsortymentow.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.APPDATA), LAYOUT));
+            this.dgListaAsortymentow.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
         }
     }
 }

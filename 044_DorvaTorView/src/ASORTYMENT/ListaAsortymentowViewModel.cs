@@ -79,8 +79,8 @@ namespace DorvaTor.View.ASORTYMENT
             {
                 if (Equals(_parametry, value)) return; _parametry = value;
 
-                RaisePropertyChanged(hb.Wyszukaj);
-                RaisePropertyChanged(hb.Parametry);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.Wyszukaj);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.Parametry);
             }
         }
 
@@ -101,9 +101,9 @@ namespace DorvaTor.View.ASORTYMENT
                 _czyJestPolaczenieZHistoria = value;
                 // Wyszukaj and DodajAsortyment are notified because their can-execute checks read
                 // this flag.
-                RaisePropertyChanged(hb.Wyszukaj);
-                RaisePropertyChanged(hb.DodajAsortyment);
-                RaisePropertyChanged(hb.CzyJestPolaczenieZHistoria);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.Wyszukaj);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.DodajAsortyment);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.CzyJestPolaczenieZHistoria);
             }
         }
 
@@ -121,10 +121,10 @@ namespace DorvaTor.View.ASORTYMENT
             {
                 if (Equals(_listaAsortymentow, value)) return;
                 _listaAsortymentow = value;
-                RaisePropertyChanged(hb.DodajAsortyment);
-                RaisePropertyChanged(hb.EdytujAsortyment);
-                RaisePropertyChanged(hb.UsunAsortyment);
-                RaisePropertyChanged(hb.ListaAsortymentow);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.DodajAsortyment);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.EdytujAsortyment);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.UsunAsortyment);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.ListaAsortymentow);
             }
         }
 
@@ -144,10 +144,10 @@ namespace DorvaTor.View.ASORTYMENT
                 _wybranyAsortyment = value;
                 // Preview, edit and delete depend on the selection, so they are re-notified when
                 // it changes.
-                RaisePropertyChanged(hb.PodgladAsortymentu);
-                RaisePropertyChanged(hb.EdytujAsortyment);
-                RaisePropertyChanged(hb.UsunAsortyment);
-                RaisePropertyChanged(hb.WybranyAsortyment);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.PodgladAsortymentu);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.EdytujAsortyment);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.UsunAsortyment);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.WybranyAsortyment);
             }
         }
 
@@ -165,8 +165,8 @@ namespace DorvaTor.View.ASORTYMENT
             {
                 if (Equals(_rodzajeAsortymentu, value)) return;
                 _rodzajeAsortymentu = value;
-                RaisePropertyChanged(hb.DodajAsortyment);
-                RaisePropertyChanged(hb.RodzajeAsortymentu);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.DodajAsortyment);
+                RaisePropertyChanged(PropertyChangedEventArgsCache.RodzajeAsortymentu);
             }
         }
 

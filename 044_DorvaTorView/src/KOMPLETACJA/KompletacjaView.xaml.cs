@@ -31,7 +31,7 @@ namespace DorvaTor.View.KOMPLETACJA
 
             // Focus starts in the pick field so a scanner's first code goes there.
             KodProduktuDoKompletacji.Focus();
-            String layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT);
+            String layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             if (File.Exists(layout))
             {
                 // Only the grouped grid's layout is restored; the surplus grid keeps its XAML
@@ -108,7 +108,7 @@ namespace DorvaTor.View.KOMPLETACJA
 
         private void BZapiszWyglad_OnClick(object sender, RoutedEventArgs e)
         {
-            String layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT);
+            String layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             dgZgrupowanePozycjeKompletacji.SaveLayoutToXml(layout);
         }
 

@@ -6,7 +6,6 @@ using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
 using DorvaTor.View.COMMON;
-using DorvaTor.View.ROZSZERZENIA_MVVM;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -987,7 +986,7 @@ namespace DorvaTor.View.KOMPLETACJA
             var stanWeryfikacji = StanWeryfikacjiKompletnosci.ZDanychKompletacji(daneKompletacji);
             _dokument.AktualizujInfoOKompletacji(stanWeryfikacji);
 
-            DalszaAkcja = AkcjaPoZakonczeniuKompletacji.Nic;
+            DalszaAkcja = AkcjaPoZakonczeniuKompletacji.NieNieRob;
             CzyZakonczonoKompletacje = false;
             DaneZakonczenia = daneKompletacji;
 
@@ -1090,7 +1089,7 @@ namespace DorvaTor.View.KOMPLETACJA
 
                 // This path always ends with PrzygotujList, whatever was chosen during the
                 // session.
-                DalszaAkcja = AkcjaPoZakonczeniuKompletacji.PrzygotujList;
+                DalszaAkcja = AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy;
                 CzyZakonczonoKompletacje = true;
                 DaneZakonczenia = daneKompletacji;
 
@@ -1139,7 +1138,7 @@ namespace DorvaTor.View.KOMPLETACJA
 
                 // This path always ends with PrzygotujListEdytuj, whatever was chosen during the
                 // session.
-                DalszaAkcja = AkcjaPoZakonczeniuKompletacji.PrzygotujListEdytuj;
+                DalszaAkcja = AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja;
                 CzyZakonczonoKompletacje = true;
                 DaneZakonczenia = daneKompletacji;
 
@@ -1254,7 +1253,7 @@ namespace DorvaTor.View.KOMPLETACJA
                     wiadomosc = "Nie można zakończyć kompletacji";
                     // Remembers the list action, so the next successful finish through
                     // ZakonczKompletacjeExecute uses it, including auto-finish.
-                    DalszaAkcjaWybranaWTrakcie = AkcjaPoZakonczeniuKompletacji.PrzygotujList;
+                    DalszaAkcjaWybranaWTrakcie = AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy;
                 }
                 return true;
             }
@@ -1268,7 +1267,7 @@ namespace DorvaTor.View.KOMPLETACJA
                 {
                     wiadomosc = "Nie można zakończyć kompletacji";
                     // Same as above, for the list-with-editing action.
-                    DalszaAkcjaWybranaWTrakcie = AkcjaPoZakonczeniuKompletacji.PrzygotujListEdytuj;
+                    DalszaAkcjaWybranaWTrakcie = AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja;
                 }
                 return true;
             }

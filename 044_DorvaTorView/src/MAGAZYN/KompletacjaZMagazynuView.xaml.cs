@@ -194,7 +194,7 @@ namespace DorvaTor.View.MAGAZYN
                 // passed as a string.
                 InputBindings.Add(new KeyBinding(_vm.ZmienStanDokumentow, new KeyGesture(skrotZmianaStanuWydano.Skrot.Klawisz, skrotZmianaStanuWydano.Skrot.Modyfikatory))
                 {
-                    CommandParameter = StanKompletacjiDokumentu.WydanoDokument.ToString()
+                    CommandParameter = StanKompletacjiDokumentu.Wydano.ToString()
                 });
 
             }
@@ -204,7 +204,7 @@ namespace DorvaTor.View.MAGAZYN
             {
                 InputBindings.Add(new KeyBinding(_vm.ZmienStanDokumentow, new KeyGesture(skrotZmianaStanuSkompletowano.Skrot.Klawisz, skrotZmianaStanuSkompletowano.Skrot.Modyfikatory))
                 {
-                    CommandParameter = StanKompletacjiDokumentu.SkompletowanoProdukty.ToString()
+                    CommandParameter = StanKompletacjiDokumentu.Skompletowano.ToString()
                 });
 
             }
@@ -214,7 +214,7 @@ namespace DorvaTor.View.MAGAZYN
             {
                 InputBindings.Add(new KeyBinding(_vm.ZmienStanDokumentow, new KeyGesture(skrotZmiantanuBrakTowaru.Skrot.Klawisz, skrotZmiantanuBrakTowaru.Skrot.Modyfikatory))
                 {
-                    CommandParameter = StanKompletacjiDokumentu.BrakProduktu.ToString()
+                    CommandParameter = StanKompletacjiDokumentu.BrakTowaru.ToString()
                 });
 
             }

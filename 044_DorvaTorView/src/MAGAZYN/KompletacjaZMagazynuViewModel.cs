@@ -130,7 +130,7 @@ namespace DorvaTor.View.MAGAZYN
             weryfikacjaLicencji.Start();
             WybraneDokumenty = new ObservableCollection<DataRowView>();
             WybranePozycje = new ObservableCollection<DataRowView>();
-            WyswietloneReferencjeWydruku = _definicjeWydrukkow.GetReferencjeWydrukow(RodzajDefinicjiWydruku.KompletacjaZMagazynu, zrodlo).ToObservableCollection();
+            WyswietloneReferencjeWydruku = _definicjeWydrukkow.GetReferencjeWydrukow(RodzajDefinicjiWydruku.Magazyn, zrodlo).ToObservableCollection();
             DostepneFiltryDat = new ObservableCollection<string> { Z_DZISIAJ, OD_WCZORAJ, Z_3_DNI, Z_7_DNI, Z_14_DNI, Z_30_DNI, Z_60_DNI, Z_ZAWSZE };
             // An empty saved date filter falls back to "Od wczoraj", so WyliczDateOdExecute always
             // has a known key on first use.
@@ -141,7 +141,7 @@ namespace DorvaTor.View.MAGAZYN
             // Only the end date is fixed here; DataOd stays at its default until WyliczDateOd runs
             // for the chosen filter.
             DataDo = DateTime.Today;
-            PrzypisaneSkrotyKlawiszowe skroty = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<PrzypisaneSkrotyKlawiszowe>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PrzypisaneSkrotyKlawiszowe);
+            PrzypisaneSkrotyKlawiszowe skroty = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<PrzypisaneSkrotyKlawiszowe>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SkrotyKlawiszowe);
             Skroty = skroty;
             // Runs last so that the collections and filters above already exist when
             // WybranyMagazyn may be set.
@@ -622,13 +622,13 @@ namespace DorvaTor.View.MAGAZYN
             // the user gets a message and nothing opens.
             if (FunkcjeWWersjach.MagazynDefinicjeWydrukow)
             {
-                DefinicjeWydrukowViewModel okno = new DefinicjeWydrukowViewModel(_zrodlo, RodzajDefinicjiWydruku.KompletacjaZMagazynu, _definicjeWydrukkow, _edycjaDefinicjiWydruku,
-                    new SaveFileDialogService(), new OpenFileDialogService(), _windowService, new DXMessageBoxService(), _ustawieniaModuluDlaZrodla);
+                DefinicjeWydrukowViewModel okno = new DefinicjeWydrukowViewModel(_zrodlo, RodzajDefinicjiWydruku.Magazyn, _definicjeWydrukkow, _edycjaDefinicjiWydruku,
+                    new SaveFileDialogService(), new OpenFileDialogService(), _windowService, _messageService, _ustawieniaModuluDlaZrodla);
                 okno.UstawIdPomocy(_ustawieniaModuluDlaZrodla.PomocUstawieniaWydrukow);
                 _windowService.ShowWindow(okno, "Definicje wydruków");
                 // The list of report references is reloaded after the window closes whether or not
                 // anything changed, since definitions may have been added or removed there.
-                WyswietloneReferencjeWydruku = _definicjeWydrukkow.GetReferencjeWydrukow(RodzajDefinicjiWydruku.KompletacjaZMagazynu, _zrodlo).ToObservableCollection();
+                WyswietloneReferencjeWydruku = _definicjeWydrukkow.GetReferencjeWydrukow(RodzajDefinicjiWydruku.Magazyn, _zrodlo).ToObservableCollection();
             }
             else
             {
@@ -849,7 +849,7 @@ namespace DorvaTor.View.MAGAZYN
         {
             // Differences can be shown only for a document whose STAN column holds the ROZNICA
             // state text; rows from tables without that column never qualify.
-            return WybranyDokument?.Row != null && WybranyDokument.Row.Table.Columns.Contains(KolDokMag.STAN) && WybranyDokument.Row[KolDokMag.STAN].ToString() == StanKompletacjiDokumentu.ROZNICA.ToString();
+            return WybranyDokument?.Row != null && WybranyDokument.Row.Table.Columns.Contains(KolDokMag.STAN) && WybranyDokument.Row[KolDokMag.STAN].ToString() == StanKompletacjiDokumentu.Rozbieznosc.ToString();
         }
 
         public void WyswietlRozbieznosciExecute()
@@ -1112,8 +1112,8 @@ namespace DorvaTor.View.MAGAZYN
                                                                             () => true);
         public void KolektorUstawieniaWidokuTowarowExecute()
         {
-            DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaWidokuTowarow ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaWidokuTowarow>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KOLEKTOR_UstawieniaWidokuTowarow);
-            UstawieniaWlasciwosciView okno = new UstawieniaWlasciwosciView(new UstawieniaWlasciwosciViewModel(_bazaUstawien, ustawienia, DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KOLEKTOR_UstawieniaWidokuTowarow));
+            DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaWidokuTowarow ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaWidokuTowarow>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorListaTowarow);
+            UstawieniaWlasciwosciView okno = new UstawieniaWlasciwosciView(new UstawieniaWlasciwosciViewModel(_bazaUstawien, ustawienia, DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorListaTowarow));
             okno.ShowDialog();
 
 
@@ -1123,8 +1123,8 @@ namespace DorvaTor.View.MAGAZYN
                                                                               () => true);
         public void KolektorUstawieniaMenuKompletacjiExecute()
         {
-            DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaMenuKompletacji ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaMenuKompletacji>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KOLEKTOR_UstawieniaMenuKompletacji);
-            UstawieniaWlasciwosciView okno = new UstawieniaWlasciwosciView(new UstawieniaWlasciwosciViewModel(_bazaUstawien, ustawienia, DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KOLEKTOR_UstawieniaMenuKompletacji));
+            DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaMenuKompletacji ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaMenuKompletacji>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorMenuKompletacji);
+            UstawieniaWlasciwosciView okno = new UstawieniaWlasciwosciView(new UstawieniaWlasciwosciViewModel(_bazaUstawien, ustawienia, DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorMenuKompletacji));
             okno.ShowDialog();
         }
 
@@ -1132,16 +1132,16 @@ namespace DorvaTor.View.MAGAZYN
 
         public void KolektorUstawieniaPodjetychDokumentowExecute()
         {
-            DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaPodjetychDokumentow ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaPodjetychDokumentow>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KOLEKTOR_UstawieniaPodjetychDokumentow);
-            UstawieniaWlasciwosciView okno = new UstawieniaWlasciwosciView(new UstawieniaWlasciwosciViewModel(_bazaUstawien, ustawienia, DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KOLEKTOR_UstawieniaPodjetychDokumentow));
+            DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaPodjetychDokumentow ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaPodjetychDokumentow>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorPodjeteDokumenty);
+            UstawieniaWlasciwosciView okno = new UstawieniaWlasciwosciView(new UstawieniaWlasciwosciViewModel(_bazaUstawien, ustawienia, DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorPodjeteDokumenty));
             okno.ShowDialog();
         }
         public ICommand KolektorUstawieniaListyDokumentow => new RelayCommand(KolektorUstawieniaListyDokumentowExecute, () => true);
 
         public void KolektorUstawieniaListyDokumentowExecute()
         {
-            DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaListyDokumentow ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaListyDokumentow>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KOLEKTOR_UstawieniaListyDokumentow);
-            UstawieniaWlasciwosciView okno = new UstawieniaWlasciwosciView(new UstawieniaWlasciwosciViewModel(_bazaUstawien, ustawienia, DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KOLEKTOR_UstawieniaListyDokumentow));
+            DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaListyDokumentow ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.KOLEKTOR.USTAWIENIA.UstawieniaListyDokumentow>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorListaDokumentow);
+            UstawieniaWlasciwosciView okno = new UstawieniaWlasciwosciView(new UstawieniaWlasciwosciViewModel(_bazaUstawien, ustawienia, DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorListaDokumentow));
             okno.ShowDialog();
         }
 
@@ -1161,7 +1161,7 @@ namespace DorvaTor.View.MAGAZYN
 
 		private void PobierzWyswietlPozycjeDokumentow(List<DataRow> wybraneDokumenty)
         {
-            DataSet polaczone = _modul.PobierzPozycje(wybraneDokumenty, Filtry.CzyDekompletacja, Filtry.CzyLaczenie);
+            DataSet polaczone = _modul.PobierzPozycje(wybraneDokumenty, Filtry.CzyDekompletacja, Filtry.CzyLaczenie, out var _);
             WyswietlPozycje(polaczone);
         }
 
@@ -1229,7 +1229,7 @@ namespace DorvaTor.View.MAGAZYN
 
             // Each print goes to a new file named by a GUID in the application's local data
             // folder, so earlier files are never overwritten and are not removed here.
-            string sciezka =System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.DataLocal), Guid.NewGuid().ToString("N") + ".pdf");
+            string sciezka =System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki), Guid.NewGuid().ToString("N") + ".pdf");
             wydruk.ExportToPdf(sciezka);
             PDF.Otworz(sciezka);
         }

@@ -8,11 +8,10 @@ using DorvaTor.ModelSTD.MAGAZYN.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.UtilsSTD;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.KONFIGURACJA;
-using DorvaTor.View.POMOC_KLAS;
 
 namespace DorvaTor.View.MAGAZYN
 {

@@ -2,7 +2,6 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.MAGAZYN.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN.INTERFEJSY;
 using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
-using DorvaTor.View.POMOC_KLAS;
 using System.Collections.Generic;
 
 namespace DorvaTor.View.MAGAZYN

@@ -9,8 +9,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using DorvaTor.View.POMOC_KLAS;
-using DorvaTor.View.START;
 
 namespace DorvaTor.View.MAGAZYN
 {

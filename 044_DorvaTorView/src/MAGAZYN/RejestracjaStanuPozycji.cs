@@ -3,8 +3,6 @@ using DorvaTor.ModelSTD.MAGAZYN.INTERFEJSY;
 using DorvaTor.ModelSTD.MAGAZYN.POZYCJE;
 using System.Collections.Generic;
 using System.Linq;
-using DorvaTor.Model.KONFIGURACJA;
-using DorvaTor.View.POMOC_KLAS;
 
 namespace DorvaTor.View.MAGAZYN
 {

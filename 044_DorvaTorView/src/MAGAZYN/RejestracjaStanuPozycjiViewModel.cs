@@ -10,10 +10,6 @@ using DorvaTor.Model.COMON;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System.Collections.ObjectModel;
-using DorvaTor.Model.KurieryBaza;
-using DorvaTor.Model.Magazyn;
-using DorvaTor.ModelSTD.KURIERZY;
-using DorvaTor.ModelSTD.PACZKI.INTERFEJSY;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
 using DorvaTor.ModelSTD.UZYTKOWNICY.INTERFEJSY;
 
@@ -99,7 +95,7 @@ namespace DorvaTor.View.MAGAZYN
         public void OznaczJakoSkompletowaneExecute() {
             // Marking a line complete clears any missing quantity, so a line earlier marked out of
             // stock does not keep a shortage.
-            WybranaPozycja.Stan = StanKompletacjiPozycji.KOMPLETOWANA;
+            WybranaPozycja.Stan = StanKompletacjiPozycji.Skompletowano;
             WybranaPozycja.IloscBrakujaca = 0;
         }
 
@@ -120,7 +116,7 @@ namespace DorvaTor.View.MAGAZYN
             // Out of stock means the whole ordered quantity is missing, e.g. Ilosc 5 gives
             // IloscBrakujaca 5.
             WybranaPozycja.IloscBrakujaca = WybranaPozycja.Ilosc;
-            WybranaPozycja.Stan = StanKompletacjiPozycji.BRAK_TOWARU;
+            WybranaPozycja.Stan = StanKompletacjiPozycji.BrakTowaru;
         }
 
         #endregion

@@ -5,9 +5,6 @@ using DorvaTor.Model.COMON;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System.Collections.ObjectModel;
-using DorvaTor.Model.KurieryBaza;
-using DorvaTor.Model.Magazyn;
-using DorvaTor.ModelSTD.Magazyn;
 using DorvaTor.ModelSTD.MAGAZYN;
 
 namespace DorvaTor.View.MAGAZYN

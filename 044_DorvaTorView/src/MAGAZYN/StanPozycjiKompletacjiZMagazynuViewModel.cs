@@ -7,10 +7,6 @@ using DorvaTor.Model.COMON;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System.Collections.ObjectModel;
-using DorvaTor.Model.KurieryBaza;
-using DorvaTor.Model.Magazyn;
-using DorvaTor.ModelSTD.KURIERZY;
-using DorvaTor.ModelSTD.PACZKI.INTERFEJSY;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
 using DorvaTor.ModelSTD.UZYTKOWNICY.INTERFEJSY;
 

@@ -11,16 +11,9 @@ using DorvaTor.Model.COMON;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System.Collections.ObjectModel;
-using DorvaTor.ModelSTD.DANE_USTAWIEN.KRAJE;
-using DorvaTor.ModelSTD.DOSTAWY.INTERFEJSY;
-using DorvaTor.ModelSTD.DOSTAWY.KOSZTOWE;
-using DorvaTor.ModelSTD.DOSTAWY.OPCJONALNE;
-using DorvaTor.ModelSTD.DOSTAWY.WYMAGANE;
-using DorvaTor.ModelSTD.KURIERZY;
 using DorvaTor.ModelSTD.MAGAZYN;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.USTAWIENIA.MARZE;
 
 namespace DorvaTor.View.MAGAZYN
 {
@@ -37,7 +30,7 @@ namespace DorvaTor.View.MAGAZYN
 
             // Settings are loaded for the active profile, and PrzedZapisem writes them back to
             // that same profile.
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaAkcjiPoSkanowaniuListy>(RodzajUstawienia.UstawieniaAkcjiPoSkanowaniuListy);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaAkcjiPoSkanowaniuListy>(RodzajUstawienia.SubiektGtMagazynAkcjePoSkanowaniuListy);
             #region Map
 
             // Edits go to this copied collection and reach Ustawienia only in PrzedZapisem, so a
@@ -209,7 +202,7 @@ namespace DorvaTor.View.MAGAZYN
             Ustawienia.KodyAkcjiDlaStanow = MapowaniaKodowAkcji.ToList();
             // The result of the profile update is returned as the save outcome, so a failed write
             // reports failure.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaAkcjiPoSkanowaniuListy,Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtMagazynAkcjePoSkanowaniuListy,Serializacja.SerializeObjectToString(Ustawienia));
         }
         #endregion
     }

@@ -1,8 +1,8 @@
 using System;
 using DorvaTor.View.COMMON.BASE;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
-using DorvaTor.UtilsSTD;
 using DorvaTor.ModelSTD.MAGAZYN.PODJECIE;
 
 namespace DorvaTor.View.MAGAZYN

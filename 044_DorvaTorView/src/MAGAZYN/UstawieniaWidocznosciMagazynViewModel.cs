@@ -1,5 +1,4 @@
 using DorvaTor.ModelSTD.MAGAZYN.USTAWIENIA;
-using DorvaTor.ModelSTD.TOWAR;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON.BASE;
 using System;

@@ -127,7 +127,7 @@ namespace DorvaTor.View.OPAKOWANIA
         {
             // The kind of packaging decides which editor opens. Any other Rodzaj value does
             // nothing.
-            if (WybraneOpakowanie.Rodzaj == RodzajOpakowaniaEnum.OPAKOWANIE)
+            if (WybraneOpakowanie.Rodzaj == RodzajOpakowaniaEnum.Proste)
             {
                 var zawartosc = new OpakowanieViewModel(WybraneOpakowanie, _baza, AdminPrefs.Instance.GetIdZalogowanego());
                 _windowService.ShowWindow(zawartosc, "Edytuj opakowanie");
@@ -139,7 +139,7 @@ namespace DorvaTor.View.OPAKOWANIA
                     WyswietloneOpakowania.Remove(WybraneOpakowanie);
                 }
             }
-            else if (WybraneOpakowanie.Rodzaj == RodzajOpakowaniaEnum.ZBIOR_OPAKOWAN)
+            else if (WybraneOpakowanie.Rodzaj == RodzajOpakowaniaEnum.Zbiorcze)
             {
                 // The edition check runs before any window opens, so an unsupported set never
                 // reaches its editor.
@@ -202,7 +202,7 @@ namespace DorvaTor.View.OPAKOWANIA
             var kodyKreskowe = new WyswietlEdycjeKodowKreskowych(_bazaKodowKreskowych, _messageService, _windowService,
                 AdminPrefs.Instance.GetIdZalogowanego());
             // Barcodes are attached by object type and IdDefinicji, not IdRekordu.
-            kodyKreskowe.DlaObiektu(TypObiektuEnum.OPAKOWANIE,
+            kodyKreskowe.DlaObiektu(TypObiektuEnum.Opakowanie,
                 WybraneOpakowanie.IdDefinicji);
         }
 

@@ -2,11 +2,11 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 
@@ -31,7 +31,7 @@ namespace DorvaTor.View.OPAKOWANIA
             {
                 opakowanie = new Opakowanie()
                 {
-                    Rodzaj = RodzajOpakowaniaEnum.OPAKOWANIE
+                    Rodzaj = RodzajOpakowaniaEnum.Proste
                 };
             }
 
@@ -41,7 +41,7 @@ namespace DorvaTor.View.OPAKOWANIA
             // ZbiorOpakowanViewModel.
             DostepneRodzaje = new ObservableCollection<RodzajOpakowaniaEnum>()
             {
-                RodzajOpakowaniaEnum.OPAKOWANIE
+                RodzajOpakowaniaEnum.Proste
             };
         }
 

@@ -156,7 +156,7 @@ namespace DorvaTor.View.OPAKOWANIA
                         _messageService.ShowError($"Zeskanowany zbiór opakowań '{opakowanie.Nazwa}' nie zawiera żadnych opakowań.");
                     }
                 }
-                else if (opakowanie.Rodzaj == RodzajOpakowaniaEnum.Etykieta)
+                else if (opakowanie.Rodzaj == RodzajOpakowaniaEnum.Proste)
                 {
                     // Only labels are added directly; any other kind gets an error and the rest of
                     // the loop still runs.

@@ -28,12 +28,12 @@ _baza = baza;
 _idUzytkownika = idUzytkownika;
 if (opakowanie == null)
 {
-opakowanie = new ZbiorOpakowan() { Rodzaj = RodzajOpakowaniaEnum.ZBIOR_OPAKOWAN };
+opakowanie = new ZbiorOpakowan() { Rodzaj = RodzajOpakowaniaEnum.Zbiorcze };
 }
-DostepneRodzaje = new ObservableCollection<RodzajOpakowaniaEnum>(new List<RodzajOpakowaniaEnum>() { RodzajOpakowaniaEnum.ZBIOR_OPAKOWAN });
+DostepneRodzaje = new ObservableCollection<RodzajOpakowaniaEnum>(new List<RodzajOpakowaniaEnum>() { RodzajOpakowaniaEnum.Zbiorcze });
 // Edits go to a serialized clone, so the caller's object stays unchanged unless the set is saved.
 WyswietloneOpakowanie = Model.COMON.Serializacja.KlonujSerializujac<ZbiorOpakowan>(opakowanie);
-DostepneOpakowania = _baza.GetOpakowania(new List<RodzajOpakowaniaEnum>() { RodzajOpakowaniaEnum.PACZKA }).ToObservableCollection();
+DostepneOpakowania = _baza.GetOpakowania(new List<RodzajOpakowaniaEnum>() { RodzajOpakowaniaEnum.Proste }).ToObservableCollection();
 // Distinct keeps one lookup per packaging id when the set holds several entries with the same id.
 var idOpakowan = opakowanie.Skladniki.Select(x => x.IdOpakowania).Distinct().ToList();
 var opakowaniaWZbiorze = _baza.GetOpakowania(idOpakowan);

@@ -2,16 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Windows.Input;
 using DorvaTor.Model;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.MAGAZYN;
-using DorvaTor.Model.NOSNIKI;
-using DorvaTor.Model.WYDANIA;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
-using DorvaTor.ModelSTD.ENUMY;
 using DorvaTor.ModelSTD.KODY_KRESKOWE.INTERFEJSY;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.NOSNIKI;
@@ -27,7 +25,6 @@ using DorvaTor.ModelSTD.WYDANIA.ENUMS;
 using DorvaTor.ModelSTD.WYDANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.WYDANIA.USTAWIENIA;
 using DorvaTor.ModelSTD.WYDANIA.WERYFIKACJA;
-using DorvaTor.ModelSTD.WYDANIA.WYDRUKI;
 using DorvaTor.ModelSTD.WYDANIA.ZRODLO;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
 using DorvaTor.View.COMMON;
@@ -395,7 +392,7 @@ namespace DorvaTor.View.WYDANIA
             var sprawdzenie = rozne.First();
             // Documents in these three states may be in use on a collector right now, so changing
             // them needs an extra Yes from the user.
-            if (sprawdzenie == StanDokumentu.NaOperatora || sprawdzenie == StanDokumentu.WPakowaniu || sprawdzenie == StanDokumentu.Pakowanie)
+            if (sprawdzenie == StanDokumentu.WydaneNaOperatora || sprawdzenie == StanDokumentu.Kompletowane || sprawdzenie == StanDokumentu.Pakowane)
             {
                 if (MessageService.ShowQuestion("Dokumenty ze statusem wydania na operatora mogą być w tej chwili przetwarzane  na kolektorze. Czy na pewno chcesz zmienić stan?") != System.Windows.MessageBoxResult.Yes)
                 {
@@ -590,7 +587,7 @@ namespace DorvaTor.View.WYDANIA
             var pozycje = BazaWydania.PobierzPozycjeDokumentowMagazynowych(new List<long> {dokument.Id});
             var zrodlo = new ZrodloAtrybutuMagazyn(dokument, pozycje);
             // Group definitions come from the settings of the current profile.
-            var definicjeGrup = BazaUstawien.PobierzUstawienieAktualnegoProfilu<GrupyWarunkowWydaniaUstawienia>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WydaniaAtrybutyWarunkowe);
+            var definicjeGrup = BazaUstawien.PobierzUstawienieAktualnegoProfilu<GrupyWarunkowWydaniaUstawienia>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DefinicjeGrupWydania);
             var grupy = definicjeGrup.Grupy;
             var spelnione = new AtrybutyWarunkoweMagazynService();
             // Only the groups whose conditions this document and its positions meet are returned.
@@ -633,25 +630,25 @@ namespace DorvaTor.View.WYDANIA
 
         protected void WyswietlParametryApi()
         {
-            ParametryApi ustawienie = BazaUstawien.PobierzUstawienieAktualnegoProfilu<ParametryApi>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaAktywacjiApi);
+            ParametryApi ustawienie = BazaUstawien.PobierzUstawienieAktualnegoProfilu<ParametryApi>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorParametryApi);
             bool czyZapisane;
             // Only a saved edit is written back. The edited object is serialized to XML and stored
             // for the current profile under the same settings kind.
             var zapisanie = WyswietlJakoPropertyGrid(ustawienie, "Parametry API", out czyZapisane);
             if (czyZapisane)
             {
-                BazaUstawien.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaAktywacjiApi,SerializacjaXml.SerializeObjectToString(zapisanie));
+                BazaUstawien.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorParametryApi,SerializacjaXml.SerializeObjectToString(zapisanie));
                 // The API reads these parameters only when it starts, so it must be restarted.
                 MessageService.ShowInformation("Aby ustawienia zostały użyte na serwerze należy zrestartować API.");
             }
         }
         protected void WyswietlParametryKolektora()
         {
-            var ustawienia = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDlaKolektora>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaKolektora);
+            var ustawienia = BazaUstawien.PobierzUstawienieAktualnegoProfilu<ParametryKolektora>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorParametry);
             bool zmienione;
-            this.EdytujJakoPropertyGrid<UstawieniaDlaKolektora>(
+            this.EdytujJakoPropertyGrid<ParametryKolektora>(
                "Parametry kolektora", 
-                    DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaKolektora,
+                    DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.KolektorParametry,
                 BazaUstawien, MessageService,
                 out zmienione);
             if (zmienione)
@@ -663,11 +660,11 @@ namespace DorvaTor.View.WYDANIA
 
         protected void WyswietlUstawieniaDrukarek()
         {
-            var ustawienia = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWydrukuEtykiet>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DrukujAdresyKurierskie);
+            var ustawienia = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWydrukuEtykiet>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WydaniaUstawieniaDrukarek);
             bool zmienione;
             this.EdytujJakoPropertyGrid<UstawieniaWydrukuEtykiet>(
                 "Ustawienia drukarek",
-                DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DrukujAdresyKurierskie,
+                DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WydaniaUstawieniaDrukarek,
                 BazaUstawien, MessageService,
                 out zmienione);
             if (zmienione)
@@ -684,6 +681,16 @@ namespace DorvaTor.View.WYDANIA
             // Raises this class's own PropertyChanged event. The null-conditional call skips it
             // when no handler is attached.
             PropertyChanged?.Invoke(this, eventArgs);
+        }
+
+        protected void OnPropertyChanged<T>(Expression<Func<T>> wlasciwosc)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(((MemberExpression)wlasciwosc.Body).Member.Name));
+        }
+
+        protected void TriggerPropertyChanged<T>(Expression<Func<T>> wlasciwosc)
+        {
+            OnPropertyChanged(wlasciwosc);
         }
     }
 }

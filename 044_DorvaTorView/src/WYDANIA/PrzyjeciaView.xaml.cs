@@ -48,7 +48,7 @@ namespace DorvaTor.View.WYDANIA
         /// </summary>
         private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PRZYJECIA);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaDostepnosc);
             GridControllHelpers.SaveLayout(DgPrzyjeciaDokumenty, DG_DOKUMENTY);
             GridControllHelpers.SaveLayout(DgPrzyjeciaPozycje, DG_POZYCJE);
             _bazaUstawienPlikowych.DoPliku(_vm.Widocznosc);

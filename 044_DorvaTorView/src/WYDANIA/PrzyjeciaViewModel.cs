@@ -61,7 +61,7 @@ namespace DorvaTor.View.WYDANIA
 
             this.Filtry = filtry;
 
-            this._ustawieniaWydawania = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWydaniaNaOperatora>(RodzajUstawienia.Wydawanie);
+            this._ustawieniaWydawania = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWydaniaNaOperatora>(RodzajUstawienia.WydaniePrzyjeciaNaOperatora);
             WyswietloneDokumenty = new ObservableCollection<WyswietlonyDokumentMagazynowy>();
             WybraneDokumenty = new ObservableCollection<WyswietlonyDokumentMagazynowy>();
             WyswietlonePozycje = new ObservableCollection<ZgrupowanaPozycjaDokumentuMagazynowego>();
@@ -141,7 +141,7 @@ namespace DorvaTor.View.WYDANIA
         public ICommand KonfiguracjaZrodel { get { return new RelayCommand(KonfiguracjaZrodelExecute, () => true); } }
         private void KonfiguracjaZrodelExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaOknoZrodlaDanych);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaKonfiguracjaZrodel);
             this.OtworzZarzadzanieZrodlami();
         }
         public ICommand WyliczDate { get { return new RelayCommand(WyliczDateExecute, () => true); } }
@@ -156,31 +156,31 @@ namespace DorvaTor.View.WYDANIA
         public ICommand OtworzTypyNosnikow { get { return new RelayCommand(OtworzTypyNosnikowExecute, () => true); } }
         private void OtworzTypyNosnikowExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaOknoTypNosnika);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaKonfiguracjaTypuNosnika);
             this.OtworzKonfiguracjeTypowNosnika();
         }
         public ICommand OtworzZarzadzanieNosnikami { get { return new RelayCommand(OtworzZarzadzanieNosnikamiExecute, () => true); } }
         private void OtworzZarzadzanieNosnikamiExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaOknoHistoriaNosnik);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaZarzadzanieNosnikami);
             this.OtworzKonfiguracjeNosnikow();
         }
 
         public ICommand OtworzUstawieniaWydaniaNaOperatora { get { return new RelayCommand(OtworzUstawieniaWydaniaNaOperatoraExecute, () => true); } }
         private void OtworzUstawieniaWydaniaNaOperatoraExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaOknoOpcjeWydrukuNaOperatora);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaUstawieniaWydaniaNaOperatora);
             bool czyZapisano;
             // The dialog's result is written back to the field whether or not it was saved. It is
             // persisted to the profile only when czyZapisano is true.
             this._ustawieniaWydawania = (UstawieniaWydaniaNaOperatora)WyswietlJakoPropertyGrid(this._ustawieniaWydawania, "Ustawienia wydawania", out czyZapisano);
             if (czyZapisano)
-                this.BazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.Wydawanie, SerializacjaXml.SerializeObjectToString(this._ustawieniaWydawania));
+                this.BazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WydaniePrzyjeciaNaOperatora, SerializacjaXml.SerializeObjectToString(this._ustawieniaWydawania));
         }
         public ICommand OtworzUstawieniaWidocznosci { get { return new RelayCommand(OtworzUstawieniaWidocznosciExecute, () => true); } }
         private void OtworzUstawieniaWidocznosciExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaOknoUstawieniaOknaReceptur);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaUstawieniaWidocznosci);
             bool czyZapisano;
             // Unlike the operator settings, the visibility settings are written to file whether or
             // not the dialog reports a save.
@@ -191,7 +191,7 @@ namespace DorvaTor.View.WYDANIA
         public ICommand PobierzNoweDane { get { return new RelayCommand(PobierzNoweDaneExecute, () => true); } }
         private void PobierzNoweDaneExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaOdswiezWydania);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaPobieranieNowych);
             // The lists are emptied before the import, so if nothing is imported the screen is
             // left showing no documents.
             this.WyswietloneDokumenty.Clear();
@@ -317,7 +317,7 @@ namespace DorvaTor.View.WYDANIA
         public ICommand WydajNaOperatora { get { return new RelayCommand(WydajNaOperatoraExecute, () => WybraneDokumenty.Any()); } }
         private void WydajNaOperatoraExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaWydajNaUzytkownika);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaWydanieZbiorcze);
             if (this.WybraneDokumenty?.Any() != true)
             {
                 MessageService.ShowError("Wybierzdokumenty, które mają być wydane na użytkownika");
@@ -326,7 +326,7 @@ namespace DorvaTor.View.WYDANIA
             // Documents are handed to an operator only if every selected document is in the state
             // BrakWydania or GotowoDoRozlozenia. A single document in any other state blocks the
             // whole batch.
-            if (!this.WybraneDokumenty.All(x => x.Dokument.Stan == StanDokumentu.BrakWydania || x.Dokument.Stan == StanDokumentu.GotowoDoRozlozenia))
+            if (!this.WybraneDokumenty.All(x => x.Dokument.Stan == StanDokumentu.Brak || x.Dokument.Stan == StanDokumentu.GotoweDoRozlozenia))
             {
                 this.MessageService.ShowError("Nie można wydać dokumentu o statusie innnym niż Brak lub Gotowe do rozłożenia");
                 return;
@@ -339,11 +339,11 @@ namespace DorvaTor.View.WYDANIA
         public ICommand WydajWybranyNaOperatora { get { return new RelayCommand(WydajWybranyNaOperatoraExecute, () => WybranyDokument != null); } }
         /// <summary>
         /// This action, unlike the one above, does not check the document state and uses a
-        /// different permission, FunkcjaAplikacji.WydaniaAkcjaWydajNaUzytkowniaDowolne.
+        /// different permission, FunkcjaAplikacji.PrzyjeciaWydaniePojedynczego.
         /// </summary>
         private void WydajWybranyNaOperatoraExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaWydajNaUzytkowniaDowolne);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaWydaniePojedynczego);
             var idWydan = new List<long> { this.WybranyDokument.Dokument.Id };
             this.WydajDokumentyNaOperatora(idWydan, this._ustawieniaWydawania);
             this.OdswiezWydaniaNaZestawieniu(idWydan);
@@ -352,7 +352,7 @@ namespace DorvaTor.View.WYDANIA
         public ICommand ZmienStanWydania { get { return new RelayCommand(ZmienStanWydaniaExecute, () => this.WybranyDokument != null); } }
         private void ZmienStanWydaniaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaEdytujStanDokumentu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaZmianaStanu);
             var czyZmieniono = this.ZmienStanDokumentu(this.WybranyDokument.Dokument.Id);
             if (czyZmieniono == true)
             {
@@ -363,7 +363,7 @@ namespace DorvaTor.View.WYDANIA
         public ICommand ZmienStanWydaniaZbiorczo { get { return new RelayCommand(ZmienStanWydaniaZbiorczoExecute, () => this.WybraneDokumenty?.Any() == true); } }
         private void ZmienStanWydaniaZbiorczoExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaEdytujStanDokumentu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaZmianaStanu);
             var idWydan = this.WybraneDokumenty.Select(x => x.Dokument.Id).ToList();
             var czyZmieniono = this.ZmienStanDokumentow(idWydan);
             if (czyZmieniono == true)
@@ -375,7 +375,7 @@ namespace DorvaTor.View.WYDANIA
         public ICommand OdswiezDokumenty { get { return new RelayCommand(OdswiezDokumentyExecute, () => this.WybraneDokumenty?.Any() == true); } }
         private void OdswiezDokumentyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaOdswiezDokumenty);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaOdswiezanieDokumentowZbiorcze);
             var daneDokumentow = this.WybraneDokumenty.Select(x => x.Dokument).ToList();
             Modul.OdswiezDaneDokumentow(daneDokumentow, RodzajDokumentu.Wydanie, AdminPrefs.Instance.GetIdZalogowanego());
         }
@@ -383,14 +383,14 @@ namespace DorvaTor.View.WYDANIA
         public ICommand OdswiezWybranyDokument { get { return new RelayCommand(OdswiezWybranyDokumentExecute, () => this.WybranyDokument != null); } }
         private void OdswiezWybranyDokumentExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaOdswiezWybranyDokument);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaOdswiezanieDokumentu);
             Modul.OdswiezDaneDokumentow(new List<DaneDokumentu> { this.WybranyDokument.Dokument }, RodzajDokumentu.Wydanie, AdminPrefs.Instance.GetIdZalogowanego());
         }
 
         public ICommand UstawDoSynchronizacji => new RelayCommand(this.UstawDoSynchronizacjiExecute, () => this.WybranyDokument != null);
         private void UstawDoSynchronizacjiExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaOznaczDokumentNaSynchronizacje);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaUstawDoSynchronizacji);
             this.UstawDokumentDoSynchronziacji(this.WybranyDokument.Dokument);
             this.OdswiezWydaniaNaZestawieniu(new List<long> { this.WybranyDokument.Dokument.Id });
         }
@@ -398,7 +398,7 @@ namespace DorvaTor.View.WYDANIA
         public ICommand UsunWybranyDokument { get { return new RelayCommand(UsunWybranyDokumentExecute, () => WybranyDokument != null); } }
         private void UsunWybranyDokumentExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaUsunDokument);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaUsuwanieDokumentu);
             if (this.UsunDokument(this.WybranyDokument.Dokument) == true)
             {
                 // The document is removed from the list only after UsunDokument reports success.
@@ -411,7 +411,7 @@ namespace DorvaTor.View.WYDANIA
         public ICommand UsunDokumentyZbiorczo { get { return new RelayCommand(UsunDokumentyZbiorczoExecute, () => WybraneDokumenty?.Any() == true); } }
         private void UsunDokumentyZbiorczoExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaUsunDokumentyZbiorczo);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaUsuwanieZbiorcze);
             var idWydan = this.WybraneDokumenty.Select(x => x.Dokument.Id).ToList();
             if (this.UsunDokumenty(idWydan))
             {
@@ -469,7 +469,7 @@ namespace DorvaTor.View.WYDANIA
         public ICommand WyczyscZawartoscWybranegoNosnika { get { return new RelayCommand(this.WyczyscZawartoscWybranegoNosnikaExecute, () => this.WybranyNosnik != null); } }
         private void WyczyscZawartoscWybranegoNosnikaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaAkcjaOczyscZawartoscNosnika);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PrzyjeciaCzyszczenieNosnika);
             this.WyczyscNosnik(WybranyNosnik.IdNosnika);
         }
         #endregion Commands

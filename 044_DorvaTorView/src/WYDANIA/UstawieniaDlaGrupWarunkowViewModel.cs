@@ -34,7 +34,7 @@ namespace DorvaTor.View.WYDANIA
 
             // Changes are written back into this same object on save, so the loaded instance must
             // be kept.
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDlaGrupDokumentow>(RodzajUstawienia.UstawieniaDlaGrupWarunkowych);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDlaGrupDokumentow>(RodzajUstawienia.WydaniaUstawieniaDlaGrup);
 
             // The grid edits a copy of the list; _ustawienia.Zestawy is replaced only when
             // PrzedZapisem succeeds.
@@ -124,7 +124,7 @@ namespace DorvaTor.View.WYDANIA
             // unchanged.
             _ustawienia.Zestawy = WyswietloneUstawienia.ToList();
 
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaDlaGrupWarunkowych, _ustawienia.SerializeObjectToString());
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WydaniaUstawieniaDlaGrup, _ustawienia.SerializeObjectToString());
 
             return true;
         }

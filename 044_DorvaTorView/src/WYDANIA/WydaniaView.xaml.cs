@@ -47,7 +47,7 @@ namespace DorvaTor.View.WYDANIA
         {
             // The permission check runs before either grid layout or the visibility settings are
             // written, so it always precedes every save step.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.MagazynWydaniaListaDokumentowIPozycji);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDostepnosc);
             GridControllHelpers.SaveLayout(DgWydaniaDokumenty, DG_DOKUMENTY);
             GridControllHelpers.SaveLayout(DgWydaniaPozycje, DG_POZYCJE);
 

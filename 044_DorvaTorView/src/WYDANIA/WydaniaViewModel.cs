@@ -1,79 +1,30 @@
 using DevExpress.Xpf.CodeView;
-using DorvaTor.External.Apaczka.Model;
 using DorvaTor.Model;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.DEFINICJE_ETYKIET;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.LICENCJA;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.UZYTKOWNICY;
-using DorvaTor.Model.WYDRUK.DEFINICJA;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BLEDY;
-using DorvaTor.View.COMMON.HELPER;
-using DorvaTor.View.COMMON.VIEW;
-using DorvaTor.View.COMMON.VIEWMODEL;
-using DorvaTor.View.DEFINICJE_ETYKIET;
-using DorvaTor.View.DefinicjeWydruku;
 using DorvaTor.View.KODY_KRESKOWE;
-using DorvaTor.View.NOSNIKI;
 using DorvaTor.View.USTAWIENIA;
-using DorvaTor.View.UZYTKOWNICY;
-using DorvaTor.View.WYDRUK;
-using DorvaTor.View.WYDRUK.VIEWMODEL;
-using DorvaTor.View.WYDRUK.VIEWMODEL.PODLACZENIA;
-using DorvaTor.View.WYDRUK.VIEWMODEL.SZBLONY_ETYKIET;
 using DorvaTor.View.WYDRUK_DEFINICJE.VIEWMODEL;
-using DorvaTor.View.WYDRUK_REPORT;
-using DorvaTor.View.WYDRUK_REPORT.ViewModel;
-using DorvaTor.View.WYDRUK_REPORT.ViewModel.OBSERWATORY;
-using DorvaTor.View.WYDRUK_REPORTS;
-using DorvaTor.View.WYDRUK_REPORTS.VIEWMODEL;
-using DorvaTor.View.WYDRUK_REPORTS.VIEWMODEL.REPORTS_BUILDER;
-using DorvaTor.View.WYDRUK_REPORTS.VIEWMODEL.THREADS;
-using DorvaTor.View.WYDRUK_REPORTS.VIEWMODEL.VALIDATORS;
-using DorvaTor.View.WYDRUK_ZRODLO_DANYCH;
-using DorvaTor.View.WYDRUK_ZRODLO_DANYCH.VIEWMODEL;
-using DorvaTor.View.WYDRUK_ZRODLO_DANYCH.VIEWMODEL.PODLACZENIA;
-using DorvaTor.View.WYDRUK_ZRODLO_DANYCH.VIEWMODEL.UTILLS;
-using DorvaTor.View.WYDRUKI.VIEWMODEL;
-using DorvaTor.View.WYDRUKI.VIEWMODEL.DOCKING;
-using DorvaTor.View.WYDRUKI.VIEWMODEL.SCALENIE_ETYKIET;
-using DorvaTor.View.WYDRUKI.VIEWMODEL.WYDRUK;
-using DorvaTor.View.WYSYLKI;
-using DorvaTor.View.WYSYLKI.VIEWMODEL;
-using DorvaTor.View.WYSYLKI.VIEWMODEL.OKNA_DIALOGOWE;
 using DorvaTor.ModelSTD.ATRYBUTY;
 using DorvaTor.ModelSTD.ATRYBUTY.INTERFEJSY;
-using DorvaTor.ModelSTD.CENNIKI.MODEL;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
-using DorvaTor.ModelSTD.COMMON.KONFIGURACJA;
-using DorvaTor.ModelSTD.COMMON.LICENCJA.ENUMS;
-using DorvaTor.ModelSTD.COMMON.PARAMETRY.ENUMS;
-using DorvaTor.ModelSTD.COMMON.PARAMETRY.INTERFEJSY;
-using DorvaTor.ModelSTD.COMMON.WYSYLKI;
-using DorvaTor.ModelSTD.COMMON.WYSYLKI.PADARZENIE;
-using DorvaTor.ModelSTD.DEFINICJE_ETYKIET.ENUMS;
-using DorvaTor.ModelSTD.DEFINICJE_ETYKIET.MODEL.ETYKIETY.ELEMENTY;
-using DorvaTor.ModelSTD.DEFINICJE_ETYKIET.MODEL.PODGLAD;
 using DorvaTor.ModelSTD.KODY_KRESKOWE.INTERFEJSY;
 using DorvaTor.ModelSTD.NOSNIKI;
-using DorvaTor.ModelSTD.NOSNIKI.ENUMS;
 using DorvaTor.ModelSTD.NOSNIKI.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
-using DorvaTor.ModelSTD.SLOWNIKI.INTERFEJSY;
-using DorvaTor.ModelSTD.UAR;
-using DorvaTor.ModelSTD.USERCONTROLS;
-using DorvaTor.ModelSTD.USLUGI.KURIERSKIE;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
-using DorvaTor.ModelSTD.UZYTKOWNICY.ENUMS;
 using DorvaTor.ModelSTD.UZYTKOWNICY.INTERFEJSY;
 using DorvaTor.ModelSTD.WYDANIA;
 using DorvaTor.ModelSTD.WYDANIA.DOKUMENTY;
@@ -83,8 +34,8 @@ using DorvaTor.ModelSTD.WYDANIA.SCENARIUSZE;
 using DorvaTor.ModelSTD.WYDANIA.TOWARY;
 using DorvaTor.ModelSTD.WYDANIA.USTAWIENIA;
 using DorvaTor.ModelSTD.WYDANIA.ZRODLO;
+using DorvaTor.ModelSTD.WYDRUK_DEFINICJE;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.ENUMS;
-using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
 using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.Core;
@@ -102,8 +53,6 @@ using System.Linq;
 using System.Timers;
 using System.Windows;
 using System.Windows.Input;
-using DorvaTor.ModelSTD.USLUGI;
-using DorvaTor.ModelSTD.EXTERNAL;
 using System.Threading;
 
 namespace DorvaTor.View.WYDANIA
@@ -129,7 +78,7 @@ namespace DorvaTor.View.WYDANIA
             this._slowniki = slowniki ?? throw new ArgumentNullException(nameof(slowniki));
             // Read once here. It is replaced only when the settings dialog is confirmed, and it is
             // passed to every release and to the user-scenario window.
-            _ustawieniaWydawania = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWydaniaNaOperatora>(RodzajUstawienia.UstawieniaWydaniaNaOperatora);
+            _ustawieniaWydawania = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWydaniaNaOperatora>(RodzajUstawienia.WydaniaNaOperatora);
             WyswietloneWydania = new ObservableCollection<WyswietlonyDokumentMagazynowy>();
             WybraneWydania = new ObservableCollection<WyswietlonyDokumentMagazynowy>();
             WyswietlonePozycje = new ObservableCollection<WyswietlonaPozycjaDokumentuMagazynowego>();
@@ -173,7 +122,7 @@ namespace DorvaTor.View.WYDANIA
             // The scenario dictionary is loaded once for the life of the screen and used to label
             // every displayed document. Values added later are only picked up by the assignment
             // dialog, which reloads the dictionary.
-            _slownikScenariuszy = _slowniki.GetWartosciSlownika(SlownikDefionowany.ScenariuszeMozliweDoPrzypisania);
+            _slownikScenariuszy = _slowniki.GetWartosciSlownika(SlownikDefionowany.ScenariuszKompletacji);
             if (Filtry.WydaniaAutomatycznePobieranieDokumentow)
             {
                 PrzelaczAutoamtycznePobieranieDokumentowExecute();
@@ -467,7 +416,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void KonfiguracjaZrodelExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraKonfiguracjaZrodel);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaKonfiguracjaZrodel);
             OtworzZarzadzanieZrodlami();
         }
 
@@ -495,7 +444,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void OtworzTypyNosnikowExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraTypyNosnikow);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaKonfiguracjaTypuNosnika);
             OtworzKonfiguracjeTypowNosnika();
         }
 
@@ -508,7 +457,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void OtworzZarzadzanieNosnikamiExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraKonfiguracjaNosnikow);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaZarzadzanieNosnikami);
             OtworzKonfiguracjeNosnikow();
         }
 
@@ -521,7 +470,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void OtworzUstawieniaWydaniaNaOperatoraExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraUstawieniaWydaniaNaOperatora);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaUstawieniaWydaniaNaOperatora);
             bool czyZatwierdzone;
             // The dialog returns the edited object. It is stored in memory even if not confirmed,
             // but saved to the profile only when confirmed.
@@ -529,7 +478,7 @@ namespace DorvaTor.View.WYDANIA
             if (czyZatwierdzone)
             {
                 BazaUstawien.AktualizujUstawieniaAktualnegoProfilu(
-                    RodzajUstawienia.UstawieniaWydaniaNaOperatora, SerializacjaXml.SerializeObjectToString(_ustawieniaWydawania));
+                    RodzajUstawienia.WydaniaNaOperatora, SerializacjaXml.SerializeObjectToString(_ustawieniaWydawania));
             }
         }
 
@@ -542,7 +491,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void OtworzUstawieniaWidocznosciExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraUstawieniaWidocznosci);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaUstawieniaWidocznosci);
             bool czyZatwierdzone;
             // Visibility settings are written to file even when the dialog is not confirmed.
             Widocznosc = (UstawieniaWidocznosciWydania)WyswietlJakoPropertyGrid(Widocznosc, "Widoczność", out czyZatwierdzone);
@@ -559,12 +508,12 @@ namespace DorvaTor.View.WYDANIA
         }
         private void PobierzNoweDaneExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraPobranieReczne);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaPobieranieNowych);
             // Both lists are cleared before importing, so an import that returns nothing leaves
             // the screen empty.
             WyswietloneWydania.Clear();
             WyswietlonePozycje.Clear();
-            var pobrane = Importuj(RodzajDokumentu.WydanieNaOperatora);
+            var pobrane = Importuj(RodzajDokumentu.Wydanie);
             if (pobrane.Any())
             {
                 WyczyscIWyswietlWydanai(pobrane);
@@ -590,7 +539,7 @@ namespace DorvaTor.View.WYDANIA
             WyswietloneWydania = new ObservableCollection<WyswietlonyDokumentMagazynowy>();
             WybraneWydania = new ObservableCollection<WyswietlonyDokumentMagazynowy>();
             // Uses DataOd only, with no document number or carrier filter.
-            var pobrane = BazaWydania.PobierzDokumentyMagazynowe(DataOd, RodzajDokumentu.WydanieNaOperatora, false, StanDokumentu.Wszystkie);
+            var pobrane = BazaWydania.PobierzDokumentyMagazynowe(DataOd, RodzajDokumentu.Wydanie, false, StanDokumentu.Brak);
             if (pobrane == null || !pobrane.Any())
             {
                 return;
@@ -685,7 +634,7 @@ namespace DorvaTor.View.WYDANIA
                 return;
             }
             // Replaces the list with matches for the number, clearing it when nothing is found.
-            var pobrane = BazaWydania.PobierzDokumentyMagaznoweDoDokumentu(numer, RodzajDokumentu.WydanieNaOperatora);
+            var pobrane = BazaWydania.PobierzDokumentyMagaznoweDoDokumentu(numer, RodzajDokumentu.Wydanie);
             WyczyscIWyswietlWydanai(pobrane);
         }
 
@@ -757,18 +706,18 @@ namespace DorvaTor.View.WYDANIA
                         var pusteLokalizacje = stanyTowaru.Select(x => x.Lokalizacja).ToList();
                         if (lokalizacjeWDokumencie.All(x => pusteLokalizacje.Contains(x)))
                         {
-                            wPozycji.ZgloszoneBraki = RodzajBrakuWLokalizacjach.BrakWTowarzeWSzystkichLokalizacjach;
+                            wPozycji.ZgloszoneBraki = RodzajBrakuWLokalizacjach.Calkowity;
                         }
                         else
                         {
-                            wPozycji.ZgloszoneBraki = RodzajBrakuWLokalizacjach.BrakWTowarzeWCzekliwychLokalizacjach;
+                            wPozycji.ZgloszoneBraki = RodzajBrakuWLokalizacjach.Czesciowy;
                         }
                     }
                     else
                     {
                         // With no reported entries at all, the row is given the third shortage
                         // kind.
-                        wPozycji.ZgloszoneBraki = RodzajBrakuWLokalizacjach.BrakWTowarzeWKarteTowaru;
+                        wPozycji.ZgloszoneBraki = RodzajBrakuWLokalizacjach.Brak;
                     }
 
                     wszystkieWyswietlonePozycje.Add(wPozycji);
@@ -788,7 +737,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void WydajNaOperatoraExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraWydajNaOperatora);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaWydanieZbiorcze);
             if (WybraneWydania == null
                 || !WybraneWydania.Any())
             {
@@ -864,7 +813,7 @@ namespace DorvaTor.View.WYDANIA
 
         private void WydajWybranyNaOperatoraExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraWydajWybranyNaOperatora);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaWydaniePojedynczego);
             // The unmet conditions are listed to the user, one per line.
             if (!WybraneWydanie.CzyMoznaWydac(out var niespelnione))
             {
@@ -905,7 +854,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void ZmienStanWydaniaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraZmianaStanu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaZmianaStanu);
             // The row is refreshed only if the state really changed, for example when the dialog
             // was not cancelled.
             var zmieniono = ZmienStanDokumentu(WybraneWydanie.Dokument.Id);
@@ -924,7 +873,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void ZmienStanWydaniaZbiorczoExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraZmianaStanu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaZmianaStanu);
             var idWydan = WybraneWydania.Select(x => x.Dokument.Id).ToList();
             var zmieniono = ZmienStanDokumentow(idWydan);
             if (zmieniono)
@@ -942,11 +891,11 @@ namespace DorvaTor.View.WYDANIA
         }
         private void OdswiezDokumentyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraOdswiezenieZrodlaZbiorcze);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaOdswiezanieDokumentowZbiorcze);
             var dokumenty = WybraneWydania.Select(x => x.Dokument).ToList();
             // Refreshes from the source for the logged-in user. The rows on screen are not
             // reloaded here.
-            Modul.OdswiezDaneDokumentow(dokumenty.ToList(), RodzajDokumentu.WydanieNaOperatora, AdminPrefs.Instance.GetIdZalogowanego());
+            Modul.OdswiezDaneDokumentow(dokumenty.ToList(), RodzajDokumentu.Wydanie, AdminPrefs.Instance.GetIdZalogowanego());
         }
 
         public ICommand OdswiezWybranyDokument
@@ -958,8 +907,8 @@ namespace DorvaTor.View.WYDANIA
         }
         private void OdswiezWybranyDokumentExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraOdswiezenieZrodla);
-            Modul.OdswiezDaneDokumentow(new List<DaneDokumentu>() { WybraneWydanie.Dokument }, RodzajDokumentu.WydanieNaOperatora, AdminPrefs.Instance.GetIdZalogowanego());
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydanieOdswiezanieDokumentu);
+            Modul.OdswiezDaneDokumentow(new List<DaneDokumentu>() { WybraneWydanie.Dokument }, RodzajDokumentu.Wydanie, AdminPrefs.Instance.GetIdZalogowanego());
         }
 
         public ICommand UstawDoSynchronizacji
@@ -971,7 +920,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void UstawDoSynchronizacjiExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraPonowneWyslanieSynchronizacji);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaUstawDoSynchronizacji);
             // After the sync flag is set, the row is reloaded so its displayed state matches the
             // database.
             UstawDokumentDoSynchronziacji(WybraneWydanie.Dokument);
@@ -987,7 +936,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void UsunWybranyDokumentExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraUsuwanie);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaUsuwanieDokumentu);
             // The list and the selection change only after a successful delete. Shown items are
             // cleared because they may belong to the removed document.
             var usunieto = UsunDokument(WybraneWydanie.Dokument);
@@ -1008,7 +957,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void UsunDokumentyZbiorczoExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraUsuwanieZbiorcze);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaUsuwanieZbiorcze);
             var id = WybraneWydania.Select(x => x.Dokument.Id).ToList();
             var usunieto = UsunDokumenty(id);
             if (usunieto)
@@ -1109,7 +1058,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void WyczyscZawartoscWybranegoNosnikaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraCzyszczenieNosnika);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaCzyszczenieNosnika);
             WyczyscNosnik(WybranyNosnik.IdNosnika);
         }
 
@@ -1245,8 +1194,8 @@ namespace DorvaTor.View.WYDANIA
 
         private void KonfiguracjaGrupDlaDokumentowExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraUstawieniaGrupWarunkowDlaNosnikow);
-            KonfiguracjaGrupWarunkow(RodzajUstawienia.UstawieniaGrupWarunkowDlaNosnikow);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaKonfiguracjaGrupDokumentow);
+            KonfiguracjaGrupWarunkow(RodzajUstawienia.DefinicjeGrupWydania);
         }
 
         public ICommand UstawieniaMapowaniaScenariuszy
@@ -1258,11 +1207,11 @@ namespace DorvaTor.View.WYDANIA
         }
         private void UstawieniaMapowaniaScenariuszyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraUstawieniaGrupWarunkowNaScenariusze);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaMapowanieScenariuszy);
             // Groups are read from the carrier group settings and mapped to scenario dictionary
             // values; either list being empty stops with an error.
             var zrodloGrupScenariuszy = new ZrodloWarunkowWydania(WindowService, BazaUstawien, MessageService,
-                RodzajUstawienia.UstawieniaGrupWarunkowDlaNosnikow);
+                RodzajUstawienia.DefinicjeGrupWydania);
             var grupy = zrodloGrupScenariuszy.GetGrupy();
             if (grupy == null
                 || !grupy.Any())
@@ -1270,7 +1219,7 @@ namespace DorvaTor.View.WYDANIA
                 MessageService.ShowError("Nie zdefiniowano żadnych grup dla dokumentów.");
                 return;
             }
-            var slowniki = _slowniki.GetWartosciSlownika(SlownikDefionowany.ScenariuszeMozliweDoPrzypisania);
+            var slowniki = _slowniki.GetWartosciSlownika(SlownikDefionowany.ScenariuszKompletacji);
             if (slowniki == null
                 || !slowniki.Any())
             {
@@ -1278,7 +1227,7 @@ namespace DorvaTor.View.WYDANIA
                 return;
             }
             var zwm = new View.USTAWIENIA.GrupaWarunkowNaWartoscSlownikaViewModel(grupy, slowniki, BazaUstawien,
-                RodzajUstawienia.UstawieniaMapowaniaGrupyNaScenariusz, MessageService);
+                RodzajUstawienia.GrupaWarunkowNaScenariuszWydania, MessageService);
             WindowService.ShowWindow(zwm, "Grupy na scenariusze");
         }
 
@@ -1291,7 +1240,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void KonfiguracjaScenariuszyUzytkownikaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraScenariuszeUzytkownika);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaScenariuszeUzytkownika);
             // The permission group comes from the release settings loaded for this profile.
             var scenariusze = new ScenariuszeUzytkownikaViewModel(
                 BazaWydania, _slowniki, UzytkownicyPoid, MessageService, _ustawieniaWydawania.IdGrupyUprawnien, WindowService);
@@ -1307,9 +1256,9 @@ namespace DorvaTor.View.WYDANIA
         }
         private void OtworzUstawieniaDlaGrupExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraUstawieniaDlaGrupyWarunkow);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaUstawieniaDlaGrup);
             var zrodloGrupScenariuszy = new ZrodloWarunkowWydania(WindowService, BazaUstawien, MessageService,
-                RodzajUstawienia.UstawieniaGrupWarunkowDlaNosnikow);
+                RodzajUstawienia.DefinicjeGrupWydania);
             // Uses group references rather than full groups, and needs at least one.
             var grupy = zrodloGrupScenariuszy.GetReferencjeGrup();
             if (grupy == null
@@ -1331,7 +1280,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void OtworzParametryApiExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraParametryApi);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaParametryApi);
             WyswietlParametryApi();
         }
 
@@ -1345,7 +1294,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void OtworzParametryKolektoraExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraParametryKolektora);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaParametryKolektora);
             WyswietlParametryKolektora();
         }
 
@@ -1359,7 +1308,7 @@ namespace DorvaTor.View.WYDANIA
         private void OtworzUstawieniaWydrukuExecute()
         {
             // Uses the client-warehouse permission rather than a separate printing permission.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraMagazynKlienta);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaUstawieniaWydruku);
             WyswietlUstawieniaDrukarek();
         }
 
@@ -1375,8 +1324,8 @@ namespace DorvaTor.View.WYDANIA
         /// </summary>
         private void KonfiguracjaImportuExecute()
         {
-            var ustawienia = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaImportu>(RodzajUstawienia.UstawieniaImportu);
-            KonfiguracjaPropertyGridZapis(ustawienia, "Ustawienia importu", BazaUstawien, RodzajUstawienia.UstawieniaImportu, MessageService);
+            var ustawienia = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaImportu>(RodzajUstawienia.UstawieniaImportuWydan);
+            KonfiguracjaPropertyGridZapis(ustawienia, "Ustawienia importu", BazaUstawien, RodzajUstawienia.UstawieniaImportuWydan, MessageService);
         }
 
         public ICommand WyswietlStanyTowaruWLokalizacjach
@@ -1388,7 +1337,7 @@ namespace DorvaTor.View.WYDANIA
         }
         private void WyswietlStanyTowaruWLokalizacjachExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraMozliweLokalizacje);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaStanyTowarow);
             WyswietlStanyTowaru();
         }
 
@@ -1401,12 +1350,9 @@ namespace DorvaTor.View.WYDANIA
         }
         private void OtworzDefinicjeWydrukowExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDoOperatoraDefinicjeWydrukow);
-            // One empty profile name is passed, so the definitions window works on a single
-            // default profile.
-            var profile = new List<string>() { string.Empty };
-            var vm = new DefinicjeWydrukowViewModel(Zrodlo.WYDANIA, RodzajDefinicjiWydruku.Wydruki, DefinicjeWydrukkow, EdycjaDefinicjiWydruku, new SaveFileDialogService(), new OpenFileDialogService(),
-                                                    WindowService, MessageService, new UprawnieniaDefinicjiWydrukowWydania(), profile);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaDefinicjeWydrukow);
+            var vm = new DefinicjeWydrukowViewModel(Zrodlo.DokumentMagazynowy, RodzajDefinicjiWydruku.Wydanie, DefinicjeWydrukkow, EdycjaDefinicjiWydruku, new SaveFileDialogService(), new OpenFileDialogService(),
+                                                    WindowService, MessageService, new UprawnieniaDefinicjiWydrukowWydania());
             WindowService.ShowWindow(vm, "Definicje wydruków");
         }
 
@@ -1453,7 +1399,7 @@ namespace DorvaTor.View.WYDANIA
         {
             // The dictionary is read again here, so values added after the screen opened can be
             // picked, while row labels still use the copy loaded in the constructor.
-            var scenariusze = _slowniki.GetWartosciSlownika(SlownikDefionowany.ScenariuszeMozliweDoPrzypisania);
+            var scenariusze = _slowniki.GetWartosciSlownika(SlownikDefionowany.ScenariuszKompletacji);
             var wartosc = WybierzWartoscSlownika(scenariusze, "Wybór scenariusza", string.Empty, WindowService);
             if (wartosc != null)
             {

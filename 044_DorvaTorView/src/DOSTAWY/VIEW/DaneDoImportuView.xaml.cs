@@ -20,7 +20,7 @@ namespace DorvaTor.View.DOSTAWY.VIEW
       DataContext = vm;
       // The layout file sits in the per-user application folder. Its name differs from the
       // delivery list's, so the two grids keep separate layouts.
-      var sciezka_layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT);
+      var sciezka_layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
       if (File.Exists(sciezka_layout))
       {
         dgDostawyImport.RestoreLayoutFromXml(sciezka_layout);
@@ -31,7 +31,7 @@ namespace DorvaTor.View.DOSTAWY.VIEW
 
     private void bZapiszLayout_Click(object sender, RoutedEventArgs e)
     {
-      dgDostawyImport.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT));
+      dgDostawyImport.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
     }
   }
 }

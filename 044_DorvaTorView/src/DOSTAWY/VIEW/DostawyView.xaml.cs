@@ -23,7 +23,7 @@ namespace DorvaTor.View.DOSTAWY.VIEW
     {
       InitializeComponent();
       DataContext = vm;
-      var sciezka_layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT);
+      var sciezka_layout = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
       if (File.Exists(sciezka_layout))
       {
         dgDostawy.RestoreLayoutFromXml(sciezka_layout);
@@ -33,7 +33,7 @@ namespace DorvaTor.View.DOSTAWY.VIEW
 
     private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)
     {
-      dgDostawy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownik), LAYOUT));
+      dgDostawy.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
     }
 
         /// <summary>

@@ -114,7 +114,7 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
     public void PobierzDaneExecute()
     {
       // Country dictionary values are loaded once per fetch and reused for every row conversion.
-      var sloownikiKraje = _historia.WartosciSlownikowe.Where(x=> x.IdSlownika == (int)Slowniki.KRAJE).ToList();
+      var sloownikiKraje = _historia.WartosciSlownikowe.Where(x=> x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.SlownikKrajow).ToList();
       // Earlier results are cleared before the query runs, so they never survive a new fetch.
       Zaimportowane = new ObservableCollection<RekordImportuDostawy>();
       // An empty or whitespace query shows an error and leaves the list empty.
@@ -132,7 +132,7 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
           var idzrodel = Zaimportowane.Select(x => x.Id).ToList();
           // One lookup for all source ids, limited to this source type and database name, instead
           // of one query per row.
-          var znalezione = _historia.WyszukajDostawy(idzrodel, Zrodlo.InnaBaza, _zrodlo.NazwaBazy);
+          var znalezione = _historia.WyszukajDostawy(idzrodel, Zrodlo.Inne, _zrodlo.NazwaBazy);
           foreach (var zaimportowany in Zaimportowane)
           {
             // Rows are matched by IdZrodla. With duplicates the first match wins, and unmatched

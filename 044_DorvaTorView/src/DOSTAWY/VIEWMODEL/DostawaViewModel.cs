@@ -168,7 +168,7 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
         /// </summary>
         public void DodajStatusExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.dodawanieStatusuPrzesylki);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DostawaDodanieStatusu);
 
           
             // New status is dated today, bound to this delivery's ID and marked as a delivery
@@ -249,7 +249,7 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
         /// </summary>
         public void EdytujStatusExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.edycjaStatusuPrzesylki);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DostawaEdycjaStatusu);
 
             // Edits go to a clone so that cancelling the dialog leaves the listed status
             // unchanged; the clone only replaces the original when the dialog reports it was
@@ -308,7 +308,7 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
         /// </summary>
         public void UsunStatusExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.usuwanieStatusuPrzesylki);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DostawaUsuniecieStatusu);
 
             // A status with ID 0 has not been stored yet, so it is simply dropped from the list; a
             // stored one stays listed and is only marked deleted in its audit data, so the

@@ -1,49 +1,19 @@
 using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Editors;
-using DorvaTor.Model.BAZA;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.GRIDY;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.DOSTAWY;
-using DorvaTor.Model.PRZEWOZNIK.PACZKOMATY;
-using DorvaTor.Model.PRZEWOZNIK.PACZKOMATYIPUDO;
-using DorvaTor.Model.PRZEWOZNIK.URZEDOWE;
-using DorvaTor.Model.PRZEWOZNIK.ZLECENIA;
-using DorvaTor.ModelSTD.COMMON.INTERFACES;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.LOGI;
 using DorvaTor.ModelSTD.PRZEWOZNIK;
-using DorvaTor.ModelSTD.PRZEWOZNIK.OBIEKTY;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.DOSTAWY.VIEW;
-using DorvaTor.View.GENERATORYETYKIET.VIEW;
-using DorvaTor.View.GENERATORYETYKIET.VIEWMODEL;
-using DorvaTor.View.KURIERZY.MODEL;
-using DorvaTor.View.KURIERZY.VIEW;
-using DorvaTor.View.KURIERZY.VIEWMODEL;
-using DorvaTor.View.LOGIWYSYLEK.VIEW;
-using DorvaTor.View.LOGIWYSYLEK.VIEWMODEL;
-using DorvaTor.View.NADAWCY.VIEW;
-using DorvaTor.View.NADAWCY.VIEWMODEL;
-using DorvaTor.View.ODBIORCY.VIEW;
-using DorvaTor.View.ODBIORCY.VIEWMODEL;
-using DorvaTor.View.PACZKOMATY.VIEW;
-using DorvaTor.View.PACZKOMATY.VIEWMODEL;
-using DorvaTor.View.PACZKOMATYIPUDO.VIEW;
-using DorvaTor.View.PACZKOMATYIPUDO.VIEWMODEL;
 using DorvaTor.View.SLOWNIKI.VIEW;
 using DorvaTor.View.SLOWNIKI.VIEWMODEL;
-using DorvaTor.View.URZEDOWE.VIEW;
-using DorvaTor.View.URZEDOWE.VIEWMODEL;
-using DorvaTor.View.USTAWIENIA.VIEW;
-using DorvaTor.View.USTAWIENIA.VIEWMODEL;
-using DorvaTor.View.VIEW;
-using DorvaTor.View.VIEWMODEL;
 using DorvaTor.View.ZLECENIA.VIEW;
 using DorvaTor.View.ZLECENIA.VIEWMODEL;
 using System;
@@ -320,9 +290,9 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
                 Audyt = new ModelSTD.COMMON.DaneAudytowe(AdminPrefs.Instance.GetIdZalogowanego()),
                 PlanowanaDataPrzybycia = DateTime.Today,
                 Rodzaj = _historia.WartosciSlownikowe
-                                 .Where(x => x.Audyt.CzyAktywny && x.IdSlownika == (int)ModelSTD.COMMON.ENUMS.Slowniki.RodzajeDostaw)
+                                 .Where(x => x.Audyt.CzyAktywny && x.IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajDostawy)
                                  .FirstOrDefault(),
-                Zrodlo = ModelSTD.COMMON.ENUMS.Zrodlo.EtykietySamodzielne,
+                Zrodlo = ModelSTD.COMMON.ENUMS.Zrodlo.Reczny,
 
             };
             DostawaPelna nowaPelnaDostawa = new DostawaPelna() { DaneDostawy = naowaDostawa };
@@ -484,7 +454,7 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
                 ID = 0,
                 IdObiektu = WybranaDostawa.ID,
                 RodzajObiektu = ModelSTD.COMMON.ENUMS.RodzajObiektu.Dostawa,
-                Rodzaj = _historia.WartosciSlownikowe.Where(x => x.Audyt.CzyAktywny && x.IdSlownika == (int)ModelSTD.COMMON.ENUMS.Slowniki.StatusyDostawy).FirstOrDefault()
+                Rodzaj = _historia.WartosciSlownikowe.Where(x => x.Audyt.CzyAktywny && x.IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuDostawy).FirstOrDefault()
             };
 
 
@@ -542,10 +512,10 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
 
             Filtry = filtryAplikacji;
 
-            var tmp = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)ModelSTD.COMMON.ENUMS.Slowniki.StatusyDostawy).ToList();
+            var tmp = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuDostawy).ToList();
             DostepneStatusyDostawy = new ObservableCollection<WartoscSlownika>(tmp);
 
-            var tmp1 = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)ModelSTD.COMMON.ENUMS.Slowniki.RodzajeDostaw).ToList();
+            var tmp1 = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajDostawy).ToList();
             // A "Brak" entry with ID 0 is appended after the real types to give an explicit
             // no-type choice. It exists only in this list.
             tmp1.Add(new WartoscSlownika() { ID = 0, Nazwa = "Brak" });

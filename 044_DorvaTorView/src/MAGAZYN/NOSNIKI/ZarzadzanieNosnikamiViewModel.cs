@@ -218,11 +218,9 @@ namespace DorvaTor.View.MAGAZYN.NOSNIKI
                 _windowService,
                 AdminPrefs.Instance.GetIdZalogowanego());
 
-            // When the barcode window reports false, the row's barcode text is left unchanged.
-            if (!okno.DlaObiektu(DorvaTor.ModelSTD.KODY_KRESKOWE.ENUMS.TypObiektuEnum.MAGAZYN_NOSNIK, WybranyNosnik.IdNosnika, true))
-                return;
+            okno.DlaObiektu(DorvaTor.ModelSTD.KODY_KRESKOWE.ENUMS.TypObiektuEnum.Nosnik, WybranyNosnik.IdNosnika);
 
-            var listaKodow = _bazaKodowKreskowych.PobierzKodyKreskowe(DorvaTor.ModelSTD.KODY_KRESKOWE.ENUMS.TypObiektuEnum.MAGAZYN_NOSNIK, WybranyNosnik.IdNosnika);
+            var listaKodow = _bazaKodowKreskowych.PobierzKodyKreskowe(DorvaTor.ModelSTD.KODY_KRESKOWE.ENUMS.TypObiektuEnum.Nosnik, WybranyNosnik.IdNosnika);
             // With no codes left the old barcode text stays on the row rather than being cleared.
             if (!listaKodow.Any())
                 return;

@@ -1,13 +1,10 @@
 using DevExpress.Mvvm;
-using DorvaTor.Model.MAGAZYN.DOKUMENT;
 using DorvaTor.Model.MAGAZYN.OPERACJE;
 using DorvaTor.Model.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.MAGAZYN.OPERACJE.USTAWIENIA;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN;
-using DorvaTor.ModelSTD.MAGAZYN.DOKUMENT;
 using DorvaTor.ModelSTD.MAGAZYN.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN.OPERACJE;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using DorvaTor.ModelSTD.MAGAZYN.OPERACJE;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
-using DorvaTor.View.WYDARZENIA;
 using DorvaTor.ModelSTD.MAGAZYN.STANY;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL;
 using System.Collections.ObjectModel;

@@ -8,7 +8,6 @@ using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.Model.WYDRUKI;
 using System.Collections.ObjectModel;
 using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL;
-using DorvaTor.View.WYDARZENIA;
 using DorvaTor.ModelSTD.MAGAZYN.STANY;
 using DorvaTor.ModelSTD.MAGAZYN.KOLUMNY;
 

@@ -1,4 +1,5 @@
 using DorvaTor.Model.POWIADOMIENIA;
+using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.MAGAZYN.OPERACJE;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

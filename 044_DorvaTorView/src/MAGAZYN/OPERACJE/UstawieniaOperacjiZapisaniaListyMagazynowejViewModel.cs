@@ -1,6 +1,4 @@
 using DorvaTor.ModelSTD.MAGAZYN.OPERACJE;
-using DorvaTor.Model.MAGAZYN.MODEL;
-using DorvaTor.ModelSTD.MAGAZYN.MODEL;
 using DorvaTor.Utils;
 using System.ComponentModel;
 

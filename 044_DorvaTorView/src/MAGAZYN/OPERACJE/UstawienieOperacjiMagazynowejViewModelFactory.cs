@@ -1,5 +1,4 @@
  using DorvaTor.ModelSTD.MAGAZYN.OPERACJE;
-using DorvaTor.ModelSTD.POWIADOMIENIA.MODEL;
 using System;
 using System.Linq;
 using System.Windows.Controls;
@@ -23,37 +22,37 @@ namespace DorvaTor.View.MAGAZYN.OPERACJE
             if (ustawienie == null)
                 return null;
 
-            if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.WYSWIETLENIE_TEKSTU)
+            if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.ZapytajOUzytkownikaModyfikujacegoIPrzypisanego)
             {
                 // Text display operations have no editor, and this returns null just like a null
                 // setting.
                 return null;
             }
-            else if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.REJESTRACJA_STANU_POZYCJI)
+            else if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.OtworzOknoRejestracjiStanuPozycji)
             {
                 // Each cast assumes Typ matches the concrete setting class; a mismatch throws
                 // InvalidCastException.
                 return new UstawieniaOperacjiRejestracjiStanuPozycjiView(new UstawieniaOperacjiRejestracjiStanuPozycjiViewModel((UstawieniaOperacjiRejestracjiStanuPozycji)ustawienie));
             }
-            else if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.WYSYLANE_POWIADOMIENIE)
+            else if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.WyslijPowiadomienie)
             {
                 // The notification editor is offered only the configurations for the
                 // ZATWIERD_POZYCJA_WYDAN action.
                 var pobieranieInfoOKonf = new Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(bazaUstawien);
-                return new UstawieniaOperacjiWyslaniaPowiadomieniaView(new UstawieniaOperacjiWyslaniaPowiadomieniaViewModel((UstawieniaOperacjiWyslaniaPowiadomienia)ustawienie, pobieranieInfoOKonf.Pobierz(ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.ZATWIERD_POZYCJA_WYDAN)));
+                return new UstawieniaOperacjiWyslaniaPowiadomieniaView(new UstawieniaOperacjiWyslaniaPowiadomieniaViewModel((UstawieniaOperacjiWyslaniaPowiadomienia)ustawienie, pobieranieInfoOKonf.Pobierz(ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentZrodlowy, ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.OperacjaMagazynowa)));
             }
-            else if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.WYSWIETLANIE_WYDRUKU)
+            else if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.WydrukWlasny)
             {
                 // Only PRZYJECIE_WYDANIE print definitions for the given source are offered,
                 // reduced to id and name.
-                var wydruki = definicjeWydrukow.GetDefinicjeWydrukow(ModelSTD.WYDRUK_DEFINICJE.ENUMS.RodzajDefinicjiWydruku.PRZYJECIE_WYDANIE, zrodlo).Select(x => new ModelSTD.WYDRUK_DEFINICJE.MODEL.ReferencjaDefinicjiWydruku() { IdRaportu = x.IdRaportu, Nazwa = x.Nazwa }).ToList();
+                var wydruki = definicjeWydrukow.GetDefinicjeWydrukow(ModelSTD.WYDRUK_DEFINICJE.ENUMS.RodzajDefinicjiWydruku.Dokument, zrodlo).Select(x => new ModelSTD.WYDRUK_DEFINICJE.MODEL.ReferencjaDefinicjiWydruku() { IdRaportu = x.IdRaportu, Nazwa = x.Nazwa }).ToList();
                 return new UstawieniaOperacjiWydrukuView(new UstawieniaOperacjiWydrukuViewModel((UstawieniaOperacjiWydruku)ustawienie, wydruki));
             }
-            else if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.WYDRUK_ZAPISANEJ_LISTY_MAGAZYNOWEJ)
+            else if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.RejestracjaListyMagazynowej)
             {
                 return new UstawieniaOperacjiZapisaniaListyMagazynowejView(new UstawieniaOperacjiZapisaniaListyMagazynowejViewModel((UstawieniaOperacjiZapisaniaListyMagazynowej)ustawienie));
             }
-            else if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.ZAPISANIE_LISTY_MAGAZYNOWEJ)
+            else if (ustawienie.Typ == ModelSTD.MAGAZYN.ENUMS.TypOperacjiMagazynowej.WydrukListyMagazynowej)
             {
                 return new UstawieniaOperacjiWydrukuListyMagazynowejView(new UstawieniaOperacjiWydrukuListyMagazynowejViewModel((UstawieniaOperacjiWydrukuListyMagazynowej)ustawienie));
             }
