@@ -20,12 +20,15 @@ using DorvaTor.View.PRZEWOZNIK.RHENUS;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
 using DorvaTor.Model.USTAWIENIA;
 using DorvaTor.Model.PRZEWOZNIK.DHL;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.View.PRZEWOZNIK.FEDEX;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
 using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.View.PRZEWOZNIK.INPOST_KURIER;
 using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.View.PRZEWOZNIK.UPS;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
@@ -35,6 +38,7 @@ using DorvaTor.Model.PRZEWOZNIK.DPD;
 using DorvaTor.Model.PRZEWOZNIK.GLS;
 using DorvaTor.View.PRZEWOZNIK.GLS;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.View.PRZEWOZNIK.GEIS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.Model.APACZKA;
@@ -47,7 +51,7 @@ using DorvaTor.Model.PRZEWOZNIK.DSV;
 using DorvaTor.View.PRZEWOZNIK.DSV;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP;
-using DorvaTor.Model.PRZEWOZNIK.RABEN;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.View.PRZEWOZNIK.RABEN;
 using DorvaTor.View.PRZEWOZNIK.DHL24;
 using DorvaTor.View.PRZEWOZNIK.RUCH;
@@ -107,14 +111,14 @@ namespace DorvaTor.View.PRZEWOZNIK
 
             // The file-based settings live in the local application folder, separate from the
             // profile settings kept in historia.
-            _bazaUstawienPlikowych = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.LOCAL));
+            _bazaUstawienPlikowych = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
             _slownikPaczek = historia;
             // Several branches build their own country dictionary from the same factory instead of
             // using this field.
             _slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
             _bazaUstawien = historia;
             _kontaAllegro = new HistoriaAllegro(historia);
-            _zapisywarkaDanychListu = ZapisywanieDanychListuFactory.Get(_bazaUstawien, historia);
+            _zapisywarkaDanychListu = ZapisywanieDanychListuFactory.GetDlaPP(_bazaUstawien, historia);
 
             // The same database object serves both constructor roles of the packaging service.
             _wyborOpakowan = new WyborOpakowanService(bazaDanychOrm, bazaDanychOrm);
@@ -182,12 +186,13 @@ namespace DorvaTor.View.PRZEWOZNIK
             }
             // An undetermined method returns null after a message instead of throwing. The caller
             // cannot tell this apart from a user cancel.
-            if (metoda == MetodaEksportuEnum.NieOkreslono)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 _messageService.Show("Nie ustalono właściwej metody eksportu.", "Uruchamianie eksportu", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                 return null;
             }
 
+            InterfejsPrzewoznika? interfejs = MetodyEksportu.Instance.GetMetoda(metoda)?.Interfejs;
             Loger.Instance.ZalogujInformacje(string.Format("Przygotowanie listu dla: {0} - {1} z {2}", paczka.GetIdPms(), paczka.GetNumerPms(), paczka.GetZrodlo()));
 
             // This stays null unless a carrier branch reports success. Every cancel, failure or
@@ -213,84 +218,29 @@ namespace DorvaTor.View.PRZEWOZNIK
             }
 
             // Every Poczta Polska product, including its single-label variants, goes through one
-            // branch. The two Doreczenie methods are split off inside it because they take a
-            // manually entered dispatch number instead of the electronic sender service.
-            if (metoda == MetodaEksportuEnum.ListElektroniczny || metoda == MetodaEksportuEnum.ListElektronicznyNaJednejEtykiecie || metoda == MetodaEksportuEnum.Doreczenie ||
-                metoda == MetodaEksportuEnum.DoreczenieLPAN || metoda == MetodaEksportuEnum.Pobranie ||
-                metoda == MetodaEksportuEnum.PobranieNaJednejEtykiecie || metoda == MetodaEksportuEnum.Ekonomiczna || metoda == MetodaEksportuEnum.EkonomicznaNaJednejEtykiecie ||
-                metoda == MetodaEksportuEnum.Priorytetowa || metoda == MetodaEksportuEnum.PriorytetowaNaJednejEtykiecie ||
-                metoda == MetodaEksportuEnum.ListUslugWartosciowych || metoda == MetodaEksportuEnum.ListUslugWartosciowychNaJednejEtykiecie || metoda == MetodaEksportuEnum.ExPress ||
-                metoda == MetodaEksportuEnum.PaczkaZwykła || metoda == MetodaEksportuEnum.PaczkaZwykłaNaJednejEtykiecie ||
-                metoda == MetodaEksportuEnum.PaczkaPriorytetowa || metoda == MetodaEksportuEnum.PaczkaPriorytetowaNaJednejEtykiecie ||
-                metoda == MetodaEksportuEnum.PocztaPolska_PaczkaPremium || 
-                metoda == MetodaEksportuEnum.PocztaPolska_PaczkaPremiumNaJednejEtykiecie || 
-                metoda == MetodaEksportuEnum.PocztaPolska_Przesylka24 || 
-                metoda == MetodaEksportuEnum.PocztaPolska_Przesylka24NaJednejEtykiecie || 
-                metoda == MetodaEksportuEnum.PaczkaZwyklaZpobraniem || 
-                metoda == MetodaEksportuEnum.PaczkaZwyklaZpobraniemNaJednejEtykiecie ||
-                metoda == MetodaEksportuEnum.PaczkaPriorytetowaZpobraniem || 
-                metoda == MetodaEksportuEnum.PaczkaPriorytetowaZpobraniemNaJednejEtykiecie ||
-                metoda == MetodaEksportuEnum.PrzesyłkaZeZwrotem || 
-                metoda == MetodaEksportuEnum.PrzesyłkaZeZwrotemNaJednejEtykiecie ||
-                metoda == MetodaEksportuEnum.PrzesylkaEpo || 
-                metoda == MetodaEksportuEnum.PrzesylkaEpoNaJednejEtykiecie)
+            // branch.
+            if (interfejs == InterfejsPrzewoznika.ElektronicznyNadawca)
             {
-                Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaType przesylka = paczka.GetListPoczty(metoda, _bazaUstawienPlikowych, _historia);
-                KontaPocztyPolskiej kontaPoczty = _historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PocztaPolska);
+                KontaPocztyPolskiej kontaPoczty = _historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PocztaPolskaKonta);
                 IKontaDostepowe kd = kontaPoczty;
 
                 ModelSTD.INTERFEJSY.IKontoDostepowe kp = WybierzKonto(metoda, kd, paczka);
-                // The service is created before the Doreczenie split, so it is also built on the
-                // manual path, where it is never used. GetKonto takes the Id of the account picked
-                // above.
+                Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaType przesylka = paczka.GetListPoczty(metoda, _bazaUstawienPlikowych, _historia, kontaPoczty.GetKonto(kp.Id));
                 ElektronicznyNadawcaEksportService elektronicznyNadawcaService = new ElektronicznyNadawcaEksportService(kontaPoczty.GetKonto(kp.Id), null, _windowService, _messageService, _wyszukiwarkaKontrahentow, _historia, _zapisywarkaDanychListu);
-                if (metoda == MetodaEksportuEnum.Doreczenie || metoda == MetodaEksportuEnum.DoreczenieLPAN)
-                {
-                    // The form needs the method on the shipment so that it shows the Doreczenie
-                    // variant. It must be set before the view model copies the shipment.
-                    przesylka.Metoda = metoda;
-                    FormularzListuPocztyViewModel vm = new FormularzListuPocztyViewModel(przesylka, "Wprowadź numer nadawczy", _historia, new StanPrzygotowaniaListu(), _windowService, _messageService, _wyszukiwarkaKontrahentow, (KontoPocztyPolskiej)kp, _historia);
-                    (new FormularzListuPocztyView(vm)).ShowDialog();
-
-                    // If the dialog was skipped, nothing is written to history and wyeksportowana
-                    // stays null.
-                    if (!vm.CzyPominiety)
-                    {
-                        przesylka = vm.Przesylka;
-
-                        RekordListuPoczty r = RekordListuPocztyKonwerter.Konwertuj(przesylka);
-                        // A fresh GUID, formatted with "N" as 32 hex digits without hyphens and
-                        // then upper-cased, gives each manual record its own key even when the
-                        // same parcel is shipped twice.
-                        r.NumerGuid = System.Guid.NewGuid().ToString("N").ToUpper();
-                        r.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), kp);
-                        r.SetNadanie(vm.NumerNadawczy, System.DateTime.Now);
-                        // The database ID must be assigned before GetRekordHistorii builds the
-                        // history entry that the parcel keeps as its shipment.
-                        r.ID = _historia.DodajList(r);
-                        ModelSTD.INTERFEJSY.IHistoriaSlownikKrajow _slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(_historia);
-                        // The shipment is attached to the parcel in memory. This is what the
-                        // closing log line reads as NumerListu, and what the reship check later
-                        // sees through GetSkroconeNadanie.
-                        paczka.SetNadanie(r.GetRekordHistorii(_slownikKrajow));
-
-                        wyeksportowana = paczka;
-                    }
-                }
-                else if (elektronicznyNadawcaService.PrzygotujListWElektronicznymNadawcy(paczka, przesylka, zEdycja, metoda, _historia))
+                if (elektronicznyNadawcaService.PrzygotujListWElektronicznymNadawcy(paczka, przesylka, zEdycja, metoda, _historia))
                 {
                     wyeksportowana = paczka;
                 }
 
             }
-            else if (metoda == MetodaEksportuEnum.ListRhenus)
+            else if (interfejs == InterfejsPrzewoznika.Rhenus)
             {
                 if (EksportRhenusService.ZapiszList(paczka, _historia, zEdycja))
                 {
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.ListRaben)
+            else if (interfejs == InterfejsPrzewoznika.Raben)
             {
                 UstawieniaRaben ustawieniaRaben = UstawieniaRaben.Odczytaj();
                 IKontaDostepowe kd = ustawieniaRaben;
@@ -303,11 +253,9 @@ namespace DorvaTor.View.PRZEWOZNIK
                 }
 
             }
-            else if (metoda == MetodaEksportuEnum.DHL24 || 
-                metoda == MetodaEksportuEnum.DHL24NaJednejEtykiecie ||
-                metoda == MetodaEksportuEnum.DHLbenefit)
+            else if (interfejs == InterfejsPrzewoznika.Dhl)
             {
-                UstawieniaDhl24 ustawieniaDhl24 = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DHL24);
+                UstawieniaDhl24 ustawieniaDhl24 = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Dhl24Konta);
                 IKontaDostepowe kd = ustawieniaDhl24;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kp = WybierzKonto(metoda, kd, paczka);
                 KontoDhl24 konfiguracjaDhl24 = ustawieniaDhl24.GetKonto(kp.Id);
@@ -315,18 +263,18 @@ namespace DorvaTor.View.PRZEWOZNIK
 
                 // The return-label settings are read even when czyWystawicEtykieteZwrotna is
                 // false. The DHL24 service decides whether to use them.
-                UstawieniaZwrotuDhl ustawieniaZwrot = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZwrotuDhl>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DHL24Zwrot);
+                UstawieniaZwrotuDhl ustawieniaZwrot = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZwrotuDhl>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DhlZwroty);
 
-                if (Dhl24EksportService.ZapiszList(paczka, _historia, zEdycja, UstawieniaWydrukuDhl24.Odczytaj(), konfiguracjaDhl24, _slownikPaczek,
+                if (Dhl24EksportService.ZapiszList(paczka, _historia, zEdycja, _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhl24>(UstawieniaWydrukuDhl24.NAZWA_PLIKU), konfiguracjaDhl24, _slownikPaczek,
                     _slownikKrajow, metoda, _windowService, _bazaUstawienPlikowych, czyWystawicEtykieteZwrotna, ustawieniaZwrot, _messageService, _wyszukiwarkaKontrahentow, 
                     _zapisywarkaDanychListu, _wyborOpakowan, _bazaUstawien))
                 {
                     wyeksportowana = paczka;
                 }
             }
-            else if ( metoda == MetodaEksportuEnum.DHL_PARCELSHOP )
+            else if (interfejs == InterfejsPrzewoznika.DhlParcelShop)
             {
-                KontaDhlParcelShop kontaDhlParcelShop = _historia.PobierzUstawienieAktualnegoProfilu<KontaDhlParcelShop>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DHLParcelShop);
+                KontaDhlParcelShop kontaDhlParcelShop = _historia.PobierzUstawienieAktualnegoProfilu<KontaDhlParcelShop>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DhlParcelShopKonta);
                 IKontaDostepowe kd = kontaDhlParcelShop;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kp = WybierzKonto(metoda, kd, paczka);
                 KontoDhlParcelShop konfiguracjaDhlParcelShop = kontaDhlParcelShop.GetKonto(kp.Id);
@@ -340,13 +288,9 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.ApaczkaPocztaPolskaPRIOR || metoda == MetodaEksportuEnum.ApaczkaPocztaPolskaPRIORNaJednejEtykiecie ||
-              metoda == MetodaEksportuEnum.ApaczkaPocztaPolskaECON || metoda == MetodaEksportuEnum.ApaczkaPocztaPolskaECONNaJednejEtykiecie ||
-              metoda == MetodaEksportuEnum.ApaczkaTnt || metoda == MetodaEksportuEnum.ApaczkaTntNaJednejEtykiecie ||
-              metoda == MetodaEksportuEnum.ApaczkaDhl ||
-              metoda == MetodaEksportuEnum.ApaczkaPocztaPolskaZagranicznaPRIORN || metoda == MetodaEksportuEnum.ApaczkaPocztaPolskaZagranicznaI)
+            else if (interfejs == InterfejsPrzewoznika.Apaczka)
             {
-                KontaApaczka kontaApaczka = _historia.PobierzUstawienieAktualnegoProfilu<KontaApaczka>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Apaczka);
+                KontaApaczka kontaApaczka = _historia.PobierzUstawienieAktualnegoProfilu<KontaApaczka>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.ApaczkaKonta);
                 IKontaDostepowe kd = kontaApaczka;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kp = WybierzKonto(metoda, kd, paczka);
                 KontoApaczka kontoApaczka = kontaApaczka.GetKonto(kp.Id);
@@ -357,9 +301,9 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if ( metoda == MetodaEksportuEnum.JAS_FK )
+            else if (interfejs == InterfejsPrzewoznika.JasFbg)
             {
-                KontaJas kontaJas = _historia.PobierzUstawienieAktualnegoProfilu<KontaJas>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Jas);
+                KontaJas kontaJas = _historia.PobierzUstawienieAktualnegoProfilu<KontaJas>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.JasFbgKonta);
                 IKontaDostepowe kd = kontaJas;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kp = WybierzKonto(metoda, kd, paczka);
                 KontoJas kontoJas = kontaJas.GetKonto(kp.Id);
@@ -370,25 +314,25 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.Kurier_FedEx)
+            else if (interfejs == InterfejsPrzewoznika.FedEx)
             {
-                UstawieniaFedEx kontaFedEx = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.FedEx);
+                UstawieniaFedEx kontaFedEx = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.FedExKonta);
                 IKontaDostepowe kd = kontaFedEx;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kp = WybierzKonto(metoda, kd, paczka);
                 KontoFedEx kontoFedEx = kontaFedEx.GetKonto(kp.Id);
-                UstawieniaWydruku ustawieniaFedEx = UstawieniaWydruku.Odczytaj();
+                UstawieniaWydruku ustawieniaFedEx = _bazaUstawienPlikowych.ZPliku<UstawieniaWydruku>(UstawieniaWydruku.NAZWA_PLIKU);
                 if(FedExService.EksportujList(paczka, ustawieniaFedEx, zEdycja, _historia, kontoFedEx, _slownikPaczek, 
                     _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu, _bazaUstawienPlikowych))
                 {
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.DPD_Courier || metoda == MetodaEksportuEnum.DPD_CourierNaJednejEtykiecie || metoda == MetodaEksportuEnum.DPD_CourierPobranie)
+            else if (interfejs == InterfejsPrzewoznika.Dpd)
             {
                 // DPD and DSV accounts are read with zero identifiers and an empty key instead of
                 // the current profile, so they are shared across profiles. A missing setting
                 // becomes null through ?. and is reported below as no accounts.
-                KontaDPD kontaDPD = _historia.PobierzUstawienie(0, 0, string.Empty, ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DPD)?.Dekoduj<KontaDPD>();
+                KontaDPD kontaDPD = _historia.PobierzUstawienie(0, 0, string.Empty, ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DpdKonta)?.Dekoduj<KontaDPD>();
                 if (kontaDPD != null && kontaDPD.Konta != null && kontaDPD.Konta.Any())
                 {
                     IKontaDostepowe kd = kontaDPD;
@@ -405,9 +349,9 @@ namespace DorvaTor.View.PRZEWOZNIK
                 }
 
             }
-            else if (metoda == MetodaEksportuEnum.Dsv)
+            else if (interfejs == InterfejsPrzewoznika.Dsv)
             {
-                KontaDsv kontaDsv = _historia.PobierzUstawienie(0, 0, string.Empty, ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DSV)?.Dekoduj<KontaDsv>();
+                KontaDsv kontaDsv = _historia.PobierzUstawienie(0, 0, string.Empty, ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DsvKonta)?.Dekoduj<KontaDsv>();
                 // The account list is checked before WybierzKonto. With no accounts, WybierzKonto
                 // would otherwise throw its generic no-method exception instead of this
                 // carrier-specific message.
@@ -428,9 +372,9 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.InPostKurier || metoda == MetodaEksportuEnum.InPostKurierNaJednejEtykiecie)
+            else if (interfejs == InterfejsPrzewoznika.InPostWebTrucker)
             {
-                UstawieniaInPost kontaInPost = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaInPost>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InPostKurier);
+                UstawieniaInPost kontaInPost = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaInPost>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InPostKonta);
                 IKontaDostepowe kd = kontaInPost;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoIdKlasa = WybierzKonto(metoda, kd, paczka);
                 // WybierzKonto returns null when the user closes the account picker without
@@ -439,7 +383,7 @@ namespace DorvaTor.View.PRZEWOZNIK
                 if (kontoIdKlasa != null)
                 {
                     KontoInPsot konfiguracjaInPost = kontaInPost.GetKonto(kontoIdKlasa.Id);
-                    if (ListService.ZapiszList(paczka, _historia, zEdycja, kontaInPost, konfiguracjaInPost, metoda, UstawieniaWydrukuInPost.Odczytaj(), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu))
+                    if (ListService.ZapiszList(paczka, _historia, zEdycja, kontaInPost, konfiguracjaInPost, metoda, _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuInPost>(UstawieniaWydrukuInPost.NAZWA_PLIKU), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu))
                     {
                         wyeksportowana = paczka;
                     }
@@ -449,9 +393,7 @@ namespace DorvaTor.View.PRZEWOZNIK
                     throw new KomunikatException("Brak wprowadzonego konta dla serwisu InPost");
                 }
             }
-            else if (metoda == MetodaEksportuEnum.InPostPaczkomat || metoda == MetodaEksportuEnum.InPostPaczkomatNaJednejEtykiecie
-                || metoda == MetodaEksportuEnum.InPostPaczkomat_POBRANIE || metoda == MetodaEksportuEnum.InPostPaczkomat_POBRANIE_NaJednejEtykiecie
-                || metoda == MetodaEksportuEnum.InPostPaczkomat_Weekend)
+            else if (interfejs == InterfejsPrzewoznika.InPostPaczkomaty)
             {
                 KontaPaczkomaty kontaPaczkomat = _historia.PobierzUstawienieAktualnegoProfilu<KontaPaczkomaty>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InPostPaczkomaty);
                 IKontaDostepowe kd = kontaPaczkomat;
@@ -465,12 +407,10 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.InPostKurier_ShipX || metoda == MetodaEksportuEnum.InPostKurier_ShipX_NaJednejEtykiecie
-                || metoda == MetodaEksportuEnum.InPostKurier_ShipX_POBRANIE || metoda == MetodaEksportuEnum.InPostKurier_ShipX_POBRANIE_NaJednejEtykiecie
-                || metoda == MetodaEksportuEnum.InPostKurier_ShipX_WEEKEND)
+            else if (interfejs == InterfejsPrzewoznika.InPostShipX)
             {
 
-                KontaInPostShipX kontaInPost = _historia.PobierzUstawienieAktualnegoProfilu<KontaInPostShipX>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InPostKurierShipX);
+                KontaInPostShipX kontaInPost = _historia.PobierzUstawienieAktualnegoProfilu<KontaInPostShipX>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InPostShipXKonta);
                 IKontaDostepowe kd = kontaInPost;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 if (kontoId != null)
@@ -480,7 +420,7 @@ namespace DorvaTor.View.PRZEWOZNIK
 
                     // The ShipX templates are read from the application folder, while the print
                     // settings come from the local settings file.
-                    string sciezkaDoPlikowSzablonu = Serializacja.GetKatalogAplikacji(MiejsceZapisu.APP);
+                    string sciezkaDoPlikowSzablonu = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny);
 
                     if (InPostShipXService.ZapiszList(paczka, _historia, zEdycja, kontaInPost, konfiguracjaInPost, metoda, ustawieniaWydrukuInPost,
                         _windowService, sciezkaDoPlikowSzablonu, _messageService, _bazaUstawienPlikowych, _wyszukiwarkaKontrahentow, _kontaAllegro, _zapisywarkaDanychListu))
@@ -494,10 +434,10 @@ namespace DorvaTor.View.PRZEWOZNIK
                 }
 
             }
-            else if (metoda == MetodaEksportuEnum.ListPatron)
+            else if (interfejs == InterfejsPrzewoznika.PatronService)
             {
 
-                KontaPatron kontaPatron = _historia.PobierzUstawienieAktualnegoProfilu<KontaPatron>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.ListPATRON);
+                KontaPatron kontaPatron = _historia.PobierzUstawienieAktualnegoProfilu<KontaPatron>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PatronServiceKonta);
                 IKontaDostepowe kd = kontaPatron;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 KontoPatron konfiguracjaPatron = kontaPatron.GetKonto(kontoId.Id);
@@ -506,9 +446,9 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.Ruch || metoda == MetodaEksportuEnum.RuchEkspress)
+            else if (interfejs == InterfejsPrzewoznika.Ruch)
             {
-                KontaPWR kontaPWR = _historia.PobierzUstawienieAktualnegoProfilu<KontaPWR>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PWR);
+                KontaPWR kontaPWR = _historia.PobierzUstawienieAktualnegoProfilu<KontaPWR>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PaczkaWRuchKonta);
                 IKontaDostepowe kd = kontaPWR;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 RuchService ruchService = new RuchService(kontaPWR.GetKonto(kontoId.Id), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
@@ -517,20 +457,20 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.Suus)
+            else if (interfejs == InterfejsPrzewoznika.Suus)
             {
-                UstawieniaSuus kontaSuus = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaSuus>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SUUS);
+                UstawieniaSuus kontaSuus = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaSuus>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SuusKonta);
                 IKontaDostepowe kd = kontaSuus;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 KontoSuus konfiguracjaSuus = kontaSuus.GetKonto(kontoId.Id);
-                if (SuusService.ZapiszList(paczka, _historia, zEdycja, UstawieniaWydrukuSuus.Odczytaj(), konfiguracjaSuus, _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu, _bazaUstawienPlikowych))
+                if (SuusService.ZapiszList(paczka, _historia, zEdycja, _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuSuus>(UstawieniaWydrukuSuus.NAZWA_PLIKU), konfiguracjaSuus, _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu, _bazaUstawienPlikowych))
                 {
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.DELTA)
+            else if (interfejs == InterfejsPrzewoznika.DeltaKurier)
             {
-                KontaDelta kontaDelta = _historia.PobierzUstawienieAktualnegoProfilu<KontaDelta>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Delta);
+                KontaDelta kontaDelta = _historia.PobierzUstawienieAktualnegoProfilu<KontaDelta>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DeltaKurierKonta);
                 IKontaDostepowe kd = kontaDelta;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 KontoDelta konfiguracjaDelta = kontaDelta.GetKonto(kontoId.Id);
@@ -541,20 +481,20 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.Geis || metoda == MetodaEksportuEnum.GeisNaJednejEtykiecie)
+            else if (interfejs == InterfejsPrzewoznika.Geis)
             {
-                KontaGeis kontaGeis = _historia.PobierzUstawienieAktualnegoProfilu<KontaGeis>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Geis);
+                KontaGeis kontaGeis = _historia.PobierzUstawienieAktualnegoProfilu<KontaGeis>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GeisKonta);
                 IKontaDostepowe kd = kontaGeis;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 GeisService geisService = new GeisService(kontaGeis.GetKonto(kontoId.Id), _zapisywarkaDanychListu);
-                if (geisService.ZapiszList(paczka, metoda, _historia, zEdycja, UstawieniaWydrukuGeis.Odczytaj(), _windowService, _messageService, _slownikPaczek, _wyszukiwarkaKontrahentow))
+                if (geisService.ZapiszList(paczka, metoda, _historia, zEdycja, _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuGeis>(UstawieniaWydrukuGeis.NAZWA_PLIKU), _windowService, _messageService, _slownikPaczek, _wyszukiwarkaKontrahentow))
                 {
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.GLS)
+            else if (interfejs == InterfejsPrzewoznika.Gls)
             {
-                UstawieniaGls kontaGls = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GLS);
+                UstawieniaGls kontaGls = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsKonta);
                 IKontaDostepowe kd = kontaGls;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 KontoGls konfiguracjaGls = kontaGls.GetKonto(kontoId.Id);
@@ -564,9 +504,9 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.GLS_CZ)
+            else if (interfejs == InterfejsPrzewoznika.GlsCz)
             {
-                UstawieniaGlsCz kontaGls = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaGlsCz>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GLSCZ);
+                UstawieniaGlsCz kontaGls = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaGlsCz>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsCzechKonta);
                 IKontaDostepowe kd = kontaGls;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 KontoGlsCz konfiguracjaGls = kontaGls.GetKonto(kontoId.Id);
@@ -577,9 +517,9 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.GLS_DE)
+            else if (interfejs == InterfejsPrzewoznika.GlsDe)
             {
-                KontaGlsDe kontaGlsDe = _historia.PobierzUstawienieAktualnegoProfilu<KontaGlsDe>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GLSDE);
+                KontaGlsDe kontaGlsDe = _historia.PobierzUstawienieAktualnegoProfilu<KontaGlsDe>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsDeKonta);
                 IKontaDostepowe kd = kontaGlsDe;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 KontoGlsDe konfiguracjaGlsDe = kontaGlsDe.GetKonto(kontoId.Id);
@@ -591,9 +531,9 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.PEKAES_JEDNOSTKOWY)
+            else if (interfejs == InterfejsPrzewoznika.Pekaes)
             {
-                KontaPekaes kontaPekaes = _historia.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Pekaes);
+                KontaPekaes kontaPekaes = _historia.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PekaesKonta);
                 IKontaDostepowe kd = kontaPekaes;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 PekaesService pekaesService = new PekaesService(kontaPekaes.GetKonto(kontoId.Id), _zapisywarkaDanychListu);
@@ -602,9 +542,9 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.Swiat_Przesylek || metoda == MetodaEksportuEnum.SwiatPrzesylek_NaJednejEtykiecie)
+            else if (interfejs == InterfejsPrzewoznika.SwiatPrzesylek)
             {
-                KontaSwiatPrzesylek kontaSwiatPrzesylek = _historia.PobierzUstawienieAktualnegoProfilu<KontaSwiatPrzesylek>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SwiatPrzesylek);
+                KontaSwiatPrzesylek kontaSwiatPrzesylek = _historia.PobierzUstawienieAktualnegoProfilu<KontaSwiatPrzesylek>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SwiatPrzesylekKonta);
                 IKontaDostepowe kd = kontaSwiatPrzesylek;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 KontoSwiatPrzesylek konfigSwiatPrzesylek = kontaSwiatPrzesylek.GetKonto(kontoId.Id);
@@ -613,25 +553,24 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.Omnisell)
+            else if (interfejs == InterfejsPrzewoznika.Omnisell)
             {
-                UstawieniaOmnisell ustawieniaOmnisell = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaOmnisell>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Omnisell);
+                UstawieniaOmnisell ustawieniaOmnisell = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaOmnisell>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.OmnisellKonta);
                 IKontaDostepowe kd = ustawieniaOmnisell;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 KontoOmnisell konfigOminisell = ustawieniaOmnisell.GetKonto(kontoId.Id);
                 ModelSTD.INTERFEJSY.IHistoriaSlownikKrajow _slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(_historia);
 
-                OmnisellService omnisellService = new OmnisellService(konfigOminisell, Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.APP), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
+                OmnisellService omnisellService = new OmnisellService(konfigOminisell, Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Glowny), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
                 // Only dictionary values with IdSlownika 116 are passed to Omnisell.
                 if (omnisellService.ZapiszList(paczka, _historia, zEdycja, UstawieniaWydrukuOmnisell.Odczytaj(), _slownikPaczek, _historia.WartosciSlownikowe.Where(x => x.IdSlownika == 116).ToList(), _slownikKrajow))
                 {
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.UPS_Standard || metoda == MetodaEksportuEnum.UPS_Standard_NaJednejEtykiecie ||
-                metoda == MetodaEksportuEnum.UPS_Ekspress)
+            else if (interfejs == InterfejsPrzewoznika.Ups)
             {
-                KontaUps kontaUps = _historia.PobierzUstawienieAktualnegoProfilu<KontaUps>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UPS);
+                KontaUps kontaUps = _historia.PobierzUstawienieAktualnegoProfilu<KontaUps>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UpsKonta);
                 IKontaDostepowe kd = kontaUps;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 KontoUps konfigUps = kontaUps.GetKonto(kontoId.Id);
@@ -641,13 +580,13 @@ namespace DorvaTor.View.PRZEWOZNIK
                     wyeksportowana = paczka;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.KurierInnyPrzewoznik)
+            else if (interfejs == InterfejsPrzewoznika.InnyPrzewoznik)
             {
-                Model.PRZEWOZNIK.INNY_PRZEWOZNIK.KontaInnegoPrzewoznika kontaInnegoPrzewoznika = _historia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.INNY_PRZEWOZNIK.KontaInnegoPrzewoznika>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InnyPrzewoznik);
+                Model.PRZEWOZNIK.INNY_PRZEWOZNIK.KontaInnegoPrzewoznika kontaInnegoPrzewoznika = _historia.PobierzUstawienieAktualnegoProfilu<Model.PRZEWOZNIK.INNY_PRZEWOZNIK.KontaInnegoPrzewoznika>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InnyPrzewoznikKonta);
                 IKontaDostepowe kd = kontaInnegoPrzewoznika;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 InnyPrzewoznikService innyPrzewoznikService = new InnyPrzewoznikService(kontaInnegoPrzewoznika.GetKonto(kontoId.Id));
-                if (innyPrzewoznikService.ZapiszList(paczka, MetodaEksportuEnum.UPS_Standard, _historia, true))
+                if (innyPrzewoznikService.ZapiszList(paczka, MetodaEksportuEnum.Ups, _historia, true))
                 {
                     wyeksportowana = paczka;
                 }
@@ -705,7 +644,7 @@ namespace DorvaTor.View.PRZEWOZNIK
         /// </summary>
         private static ModelSTD.INTERFEJSY.IKontoDostepowe WybierzKonto(ModelSTD.COMMON.ENUMS.MetodaEksportuEnum metoda, IKontaDostepowe wszystkieKonta, IEksportowalny doEksportu)
         {
-            var Rekord = DorvaTor.Model.COMON.KonfiguracjaMetod.Odczytaj().GetKonfiguracjeDlaModulu(doEksportu.GetZrodlo(), metoda);
+            var Rekord = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia)).ZPliku<DorvaTor.Model.COMON.KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU).GetKonfiguracjeDlaModulu(doEksportu.GetZrodlo(), metoda);
             ModelSTD.INTERFEJSY.IKontoDostepowe kontoAktualne = null;
             var kontoDomyslne = wszystkieKonta.GetDomyslneKonto();
 
@@ -743,7 +682,7 @@ namespace DorvaTor.View.PRZEWOZNIK
             }
             else
             {
-                throw KomunikatZOpisemExceptionFactory.BrakWybranejMetody();
+                throw KomunikatZOpisemExceptionFactory.BrakKontaPrzewoznika();
             }
 
             return kontoAktualne;
@@ -753,7 +692,7 @@ namespace DorvaTor.View.PRZEWOZNIK
         {
             Loger.Instance.ZalogujInformacje(string.Format("Sprawdzanie konfliktu pobrań dla: {0} dla metody {1}", eksportowanyList.GetNumerPms(), metoda));
             // A parcel without COD, or a COD method, never conflicts, so wynik is true.
-            bool czy_pobraniowa_metoda = ModelSTD.COMON.MetodyEksportu.Instance.SprawdzCzyMetodaPobraniowa(metoda);
+            bool czy_pobraniowa_metoda = ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(metoda)?.CzyMetodaDlaListowPobraniowych == true;
 
             bool wynik = false;
             if (eksportowanyList.CzyListPobraniowy() && !czy_pobraniowa_metoda)
@@ -807,13 +746,13 @@ namespace DorvaTor.View.PRZEWOZNIK
                 if (admPr.PytanieoPonowneNadanieDomyslneTak)
                 {
                     odpowiedz = DXMessageBox.Show("Do paczki " + eksportowanyList.GetNumerPms() + " był już przygotowany list przewozowy: " + Environment.NewLine +
-                            skroconeNadanie.NumerListu + " (" + ModelSTD.COMON.MetodyEksportu.Instance.ZnajdzNazweMetody(skroconeNadanie.MetodaEksportu) + ")" + Environment.NewLine +
+                            skroconeNadanie.NumerListu + " (" + ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(skroconeNadanie.MetodaEksportu)?.Nazwa + ")" + Environment.NewLine +
                             "Czy chcesz przygotować kolejny list?", "Ponowny eksport", MessageBoxButton.YesNo, MessageBoxImage.Exclamation, MessageBoxResult.Yes);
                 }
                 else if (admPr.PytanieoPonowneNadanieDomyslneNie)
                 {
                     odpowiedz = DXMessageBox.Show("Do paczki " + eksportowanyList.GetNumerPms() + " był już przygotowany list przewozowy: " + Environment.NewLine +
-                            skroconeNadanie.NumerListu + " (" + ModelSTD.COMON.MetodyEksportu.Instance.ZnajdzNazweMetody(skroconeNadanie.MetodaEksportu) + ")" + Environment.NewLine +
+                            skroconeNadanie.NumerListu + " (" + ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(skroconeNadanie.MetodaEksportu)?.Nazwa + ")" + Environment.NewLine +
                             "Czy chcesz przygotować kolejny list?", "Ponowny eksport", MessageBoxButton.YesNo, MessageBoxImage.Exclamation, MessageBoxResult.No);
                 }
                 else

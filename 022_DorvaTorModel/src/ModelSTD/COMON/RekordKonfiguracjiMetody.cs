@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 
 namespace DorvaTor.ModelSTD.COMON
@@ -21,5 +22,10 @@ namespace DorvaTor.ModelSTD.COMON
         public bool WlaczonaWMenuKontekstowym { get; set; }
 
         public bool WlaczonaWMenuKontekstowymEdycja { get; set; }
+
+        /// <summary>
+        /// Ids of the carrier accounts assigned to this method in this module; empty when none is assigned.
+        /// </summary>
+        public List<string> PrzypisaneKonta { get; set; } = new List<string>();
     }
 }

@@ -31,6 +31,14 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             return dane;
         }
 
+        /// <summary>
+        /// Writes the set to the same file that Odczytaj reads.
+        /// </summary>
+        public void Zapisz()
+        {
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Glowny);
+        }
+
         public PlacowkaOdbioruPrzesylkiPoczty Znajdz(int idUrzedu)
         {
             // Returns the first entry with that id, or null. An entry whose Placowka is null

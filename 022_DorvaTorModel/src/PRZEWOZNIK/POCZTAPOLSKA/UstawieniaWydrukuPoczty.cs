@@ -88,6 +88,34 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
 
         public bool ZagranicznaPoleconaWysylajDoDrukarki { get; set; }
 
+        public bool DrukujEtykietyPrzyEksporcie { get; set; }
+
+        public string DaneNadawcyNaEtykietyWlasne { get; set; }
+
+        public string DaneUmowyNaEtykietyWlasne { get; set; }
+
+        public bool BiznesowaBlankietCodNaInnejDrukarce { get; set; }
+
+        public string BlankietNazwaDrukarki { get; set; }
+
+        public bool BlankietWysylajDoDrukarki { get; set; }
+
+        public bool DrukujKsiazkeAdresowa { get; set; }
+
+        public string KsiazkaNadawczaNazwaDrukarki { get; set; }
+
+        public bool KsiazkaNadawczaWysylajNaDrukarke { get; set; }
+
+        public int IloscKopiiKsiazkiNadawczej { get; set; } = 1;
+
+        public bool DrukujPoczteFirmowa { get; set; }
+
+        public string PocztaFirmowaNazwaDrukarki { get; set; }
+
+        public bool PocztaFirmowaWysylajNaDrukarke { get; set; }
+
+        public int IloscKopiiPocztyFirmowej { get; set; } = 1;
+
         /// <summary>
         /// Reads the saved settings; with no saved file the defaults of a new object are returned.
         /// </summary>

@@ -3,7 +3,7 @@ using DorvaTor.View.PRZEWOZNIK.SCHENKER;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using System;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.Model.PRZEWOZNIK.WEJSCIOWKA;
+using DorvaTor.ModelSTD.COMON.ENUMS;
 
 namespace DorvaTor.View.PRZEWOZNIK.COMON
 {
@@ -17,9 +17,9 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
 
 			switch (metodaEksportu.Interfejs)
 			{
-				case Eksport.SCHENKERNET: return new AnulowanieListuSchenker();
+				case InterfejsPrzewoznika.Schenker: return new AnulowanieListuSchenker();
 			}
-			// Callers get null for any interface other than SCHENKERNET and must check for it.
+			// Callers get null for any interface other than Schenker and must check for it.
 			return null;
 		}
 	}

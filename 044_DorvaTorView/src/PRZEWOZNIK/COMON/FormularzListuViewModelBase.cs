@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.Native;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.OPAKOWANIA;
@@ -13,7 +12,7 @@ using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.USTAWIENIA;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.OPAKOWANIA;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
@@ -384,11 +383,11 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
                 // A simple packaging adds one package. An aggregate one loads its definition by
                 // IdDefinicji and adds one package from all its components. Any other kind adds
                 // nothing.
-                if (viewModel.WybraneOpakowanie.Rodzaj == RodzajOpakowaniaEnum.Prosta)
+                if (viewModel.WybraneOpakowanie.Rodzaj == RodzajOpakowaniaEnum.Proste)
                 {
                     DodajPaczkeZOpakowania(new List<Opakowanie>() { viewModel.WybraneOpakowanie });
                 }
-                else if (viewModel.WybraneOpakowanie.Rodzaj == RodzajOpakowaniaEnum.Zbiorcza)
+                else if (viewModel.WybraneOpakowanie.Rodzaj == RodzajOpakowaniaEnum.Zbiorcze)
                 {
                     var zOpakSkladajacegoSieZOpakowan = _wyborOpakowania.PobierzZbiorcze(viewModel.WybraneOpakowanie.IdDefinicji);
                     if (zOpakSkladajacegoSieZOpakowan == null)
@@ -587,7 +586,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
                  " jeżeli to nie pomogło, to ",
                  "1. Skopiuj komunikat przyciskiem i prześlij go do nas. Postaramy się Tobie pomóc"
             },
-                     s.ToString()));
+                     s.ToString(), null));
             
         }
         #endregion
@@ -750,7 +749,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
 
         public List<PrzypisanySkrotKlawiszowy> PobierzPrzypisaneSkroty()
         {
-            var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<PrzypisaneSkrotyKlawiszowe>(RodzajUstawienia.PrzypisaneSkrotyKlawiszowe);
+            var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<PrzypisaneSkrotyKlawiszowe>(RodzajUstawienia.SkrotyKlawiszowe);
             // No saved setting yields an empty list rather than null.
             if (ustawienia == null)
             {
@@ -774,9 +773,19 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
             PropertyChanged?.Invoke(this, eventArgs);
         }
 
-        private void RaisePropertyChanged(string propertyName)
+        protected void RaisePropertyChanged(string propertyName)
         {
             RaisePropertyChanged(new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        {
+            RaisePropertyChanged(nazwaWlasciwosci);
+        }
+
+        protected void OnPropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> wlasciwosc)
+        {
+            RaisePropertyChanged(((System.Linq.Expressions.MemberExpression)wlasciwosc.Body).Member.Name);
         }
         #endregion
     }

@@ -11,14 +11,12 @@ using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY;
-using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.WALIDACJA;
 using DorvaTor.Model.SLOWNIKI;
-using DorvaTor.Model.SLOWNIKI.LISTY;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.UtilsSTD;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEW;
 using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL;
@@ -143,7 +141,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                 // Rebuild the record from the shipment as finally sent, because the form may have
                 // changed it. Then carry over the source data, the linked source records and the
                 // export method from the caller's record.
-                RekordListuPoczty listPoczty = RekordListuPocztyKonwerter.Konwertuj(przesylka);
+                RekordListuPoczty listPoczty = RekordListuPocztyKonwerter.KonwertujBezNumerowPaczek(przesylka);
                 listPoczty.ZapiszDaneZrodla(list.GetDaneZrodla(), list.DataImportu, _konto);
                 listPoczty.DodatkowoPowiazaneRekordyZrodla = list.DodatkowoPowiazaneRekordyZrodla;
                 listPoczty.SetNadanie(nrNadania, DateTime.Now);
@@ -191,7 +189,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                 // These four methods never ask the service for a label. The PDF is rendered
                 // locally and treated as an immediate success, so it is saved and printed like a
                 // downloaded label.
-                if (metoda == MetodaEksportuEnum.ListZwyklyDoIPolecony || metoda == MetodaEksportuEnum.ListZwyklyDoIPolecony_KilkaSzt || metoda == MetodaEksportuEnum.ListZwyklyFirmowy || metoda == MetodaEksportuEnum.ListZwyklyIFirmowy)
+                if (metoda == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || metoda == MetodaEksportuEnum.PocztaZwyklyPriorytetowy || metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny || metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy)
                 {
                     //dla list zwykłych nie zadziała funkcja pobrania etykiet:
                     //- najpierw trzeba wykonać funkcja addParcelForQuickLabel
@@ -207,7 +205,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                     //w ten sposób, żeby podczas wyśiwtlania listy nadań na tej metodzie sprzedaży nie popraszać
                     //o pobieranie pliku etykiety na serwerze pocztowym (w przeszłości pobierało to bardzo długo)
 
-                    odp.Status = StatusPobraniaEtykiety.Sukces;
+                    odp.Status = StatusPobraniaEtykiety.Pobrano;
                     odp.Pliki.Add(xmlEtykieta);
                 }
                 else
@@ -217,7 +215,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                     odp = _client.PobierzEtykietyZBufora(new List<string>() { listPoczty.NumerGuid });
                 }
 
-                if(odp.Status == StatusPobraniaEtykiety.Sukces)
+                if(odp.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     // Labels are saved before printing, so they stay stored even if printing
                     // throws.
@@ -233,14 +231,14 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                             // Otherwise the shipment number is used.
                             string identyfikator = !string.IsNullOrWhiteSpace(etykieta.NumerPaczki) ? etykieta.NumerPaczki : listPoczty.NumerListu;
 
-                            Drukowanie.WydrukujEtykiete(etykieta.Zawartosc, identyfikator, daneWydruku.WysylajDoDrukarki, daneWydruku.NazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                            Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, identyfikator, daneWydruku.WysylajDoDrukarki, daneWydruku.NazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                         }
                     }
 
                     // The cash-on-delivery form goes to its own printer only for the business
                     // method, only when that setting is on, and only when the amount is above
                     // zero.
-                    if (listPoczty.MetodaEksportu == MetodaEksportuEnum.NadaniePrzesylkiBiznesowejZnakOplatyPobraniowej && _setWydruki.BiznesowaBlankietCodNaInnejDrukarce && listPoczty.KwotaPobrania > 0)
+                    if (listPoczty.MetodaEksportu == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa && _setWydruki.BiznesowaBlankietCodNaInnejDrukarce && listPoczty.KwotaPobrania > 0)
                     {
                         DrukujBlankietPobraniaZBufora(listPoczty, idBufor);
                     }
@@ -308,7 +306,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                 // last attempt.
                 stan = _client.PrzygotujList(paczka, envelopeId);
 
-                if (stan.Status == StatusPrzygotowaniaListu.Sukces)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     czyZakonczycEdycje = true;
                     wyslanoDoWysylki = true;
@@ -446,7 +444,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         {
             // A null return is unreachable, because PrzekazBlad throws on failure.
             StanOdpowiedziPobraniaPlikow stan = _client.PobierzWydrukiDlaZbioru(idZbioru);
-            if (stan.Status == StatusPobraniaEtykiety.Sukces)
+            if (stan.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 return stan.Pliki;
             }
@@ -460,14 +458,14 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         internal void GetNalepkiDlaZbioru(int idZbioru)
         {
             StanOdpowiedziPobraniaPlikow stan = _client.PobierzEtykietyDlaCalegoZbioruZbiorczo(idZbioru);
-            if (stan.Status == StatusPobraniaEtykiety.Sukces)
+            if (stan.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (ZwroconaEtykieta pdfFile in stan.Pliki)
                 {
                     // The printout name combines the set id and the file's package identifier,
                     // e.g. "etykiety_zbior_12_ABC". These are never sent to a printer (false, no
                     // printer name).
-                    Drukowanie.WydrukujEtykiete(pdfFile.Zawartosc, $"etykiety_zbior_{idZbioru}_{pdfFile.IdentyfikatorPaczki}", false, string.Empty, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                    Drukowanie.WydrukujEtykietePdf(pdfFile.Zawartosc, $"etykiety_zbior_{idZbioru}_{pdfFile.IdentyfikatorPaczki}", false, string.Empty, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
             }
             else
@@ -563,7 +561,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         public void DrukujZbior(int envelopeId)
         {
             StanOdpowiedziPobraniaPliku odp = _client.PobierzKsiazkeAdresowa(envelopeId);
-            if (odp.Status == StatusPobraniaEtykiety.Sukces)
+            if (odp.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 Drukowanie.WydrukujDpp(odp.Plik.Zawartosc, string.Format("pp_ksiazka_{0}", envelopeId), _setWydruki.KsiazkaNadawczaWysylajNaDrukarke, _setWydruki.KsiazkaNadawczaNazwaDrukarki, _setWydruki.IloscKopiiKsiazkiNadawczej, AdminPrefs.Instance.ProgramDoWydruku);
             }
@@ -579,7 +577,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         public void DrukujPocztaFirmowa(int idZbioru)
         {
             StanOdpowiedziPobraniaPliku odp = _client.PobierzPocztaFirmowa(idZbioru);
-            if (odp.Status == StatusPobraniaEtykiety.Sukces)
+            if (odp.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 Drukowanie.WydrukujDpp(odp.Plik.Zawartosc, string.Format("pp_firmowa_{0}", idZbioru), _setWydruki.PocztaFirmowaWysylajNaDrukarke, _setWydruki.PocztaFirmowaNazwaDrukarki, _setWydruki.IloscKopiiPocztyFirmowej, AdminPrefs.Instance.ProgramDoWydruku);
             }
@@ -672,15 +670,15 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
 
             foreach (RekordListuPoczty list in listy)
             {
-                if (list.MetodaEksportu == MetodaEksportuEnum.ListPolecony || list.MetodaEksportu == MetodaEksportuEnum.ListPolecony_KilkaSzt)
+                if (list.MetodaEksportu == MetodaEksportuEnum.PocztaPoleconyEkonomiczny || list.MetodaEksportu == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
                 {
                     listyPolecone.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.FirmowyPolecony || list.MetodaEksportu == MetodaEksportuEnum.ListZagranicznyPolecony || list.MetodaEksportu == MetodaEksportuEnum.ListZagranicznyPolecony_KilkaSzt)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona || list.MetodaEksportu == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna || list.MetodaEksportu == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa || list.MetodaEksportu == MetodaEksportuEnum.PocztaZagranicznaPolecona)
                 {
                     listyFirmowePolecone.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.NadaniePrzesylkiBiznesowejZnakOplatyPobraniowej)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
                 {
                     // Business COD shipments get a label. When COD forms go to a separate printer
                     // and the amount is positive, they are also queued for a form.
@@ -691,63 +689,51 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                         listyWg19FPodejrzenie.Add(list.NumerGuid);
                     }
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.NadaniePrzesylkiUsluga24)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaValrovia || list.MetodaEksportu == MetodaEksportuEnum.PocztaValroviaKurier2021 || list.MetodaEksportu == MetodaEksportuEnum.PocztaValroviaKurierNaDzis)
                 {
                     listyPoczteks.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.ListZwyklyZiPD2 || list.MetodaEksportu == MetodaEksportuEnum.ListPriorytetowyZiPD)
-                {
-                    listyPE.Add(list.NumerGuid);
-                }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.PaczkaPocztowa)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaPocztowa || list.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna || list.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa)
                 {
                     listyPP.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.ListPriorytetowy)
-                {
-                    listyUniwersalne.Add(list.NumerGuid);
-                }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.ListZwyklyIFirmowy || list.MetodaEksportu == MetodaEksportuEnum.ListZwyklyFirmowy)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny || list.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy)
                 {
                     listyListyWZwyklyeFireg.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.ListZwyklyDoIPolecony || list.MetodaEksportu == MetodaEksportuEnum.ListZwyklyDoIPolecony_KilkaSzt)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || list.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)
                 {
                     listyListyWZwyklyeFzfg.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.ListZwyklyPrzemyslowyQuality || list.MetodaEksportu == MetodaEksportuEnum.ListZwyklyPrzemyslowy)
-                {
-                    listyListyWZwyklyeFirmowe.Add(list.NumerGuid);
-                }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.NadaniePrzesylkiKurierskiejGlobalExpress)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaGlobalExpres)
                 {
                     przesylkiGlobalExpress.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.NadaniePrzesylkiPaletowej)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaPrzesylkaPaletowa)
                 {
                     listyPaletowe.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.UslugaPaczkowa || list.MetodaEksportu == MetodaEksportuEnum.UslugaPaczkowaNaZgloszenie)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaPaczka24 || list.MetodaEksportu == MetodaEksportuEnum.PocztaPaczka48)
                 {
                     uslugiPaczkowe.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.PaczkaZagranicznaDoKrajowUE || list.MetodaEksportu == MetodaEksportuEnum.PaczkaZagranicznaDoKrajowUE_KilkaSzt)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon || list.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio)
                 {
                     paczkaZagranicznaDoUnii.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.AllegroOdbiorWPunkcie)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
                 {
                     paczkaAllegroOdbiorWPunkcie.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.AllegroValrovia48)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.AllegroValroviaKurier48)
                 {
                     paczkaAllegroValrovia48.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.AllegroValrovia24)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.AllegroValroviaKurier24)
                 {
                     paczkaAllegroValrovia24.Add(list.NumerGuid);
                 }
-                else if (list.MetodaEksportu == MetodaEksportuEnum.AllegroPolecony)
+                else if (list.MetodaEksportu == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
                 {
                     paczkaAllegroPolecony.Add(list.NumerGuid);
                 }
@@ -1005,7 +991,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
             {
                 // Only business COD shipments get a form. The amount is not checked here, unlike
                 // in DrukujListy.
-                if (list.MetodaEksportu == MetodaEksportuEnum.NadaniePrzesylkiBiznesowejZnakOplatyPobraniowej)
+                if (list.MetodaEksportu == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
                 {
                     listyWg19FPodejrzenie.Add(list.NumerGuid);
                 }
@@ -1058,7 +1044,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         public ZwroconaEtykieta PrzygotujEtykietyListuZwyklego(RekordListuPoczty listZwykly, DateTime dataNadania, string daneNadawcy, string daneUmowy)
         {            
             ListZwyklyEtykieta etykieta = new ListZwyklyEtykieta(listZwykly, daneNadawcy, daneUmowy, dataNadania);
-            var folder = Serializacja.GetKatalogAplikacji();
+            var folder = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny);
             // NumerGuid must parse as a GUID, otherwise the Guid constructor throws
             // FormatException. The file name uses the 32-digit form plus the timestamp, e.g.
             // poczta_list_zwykly_<32 hex>_20240105031500.pdf.
@@ -1070,7 +1056,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
             {
                 Zawartosc = System.IO.File.ReadAllBytes(plikDocelowy),
                 IdentyfikatorPaczki = listZwykly.NumerGuid,
-                Rodzaj = RodzajPlikuEtykiety.PDF
+                Rodzaj = RodzajPlikuEtykiety.Pdf
             };
 
             return zEtyk;
@@ -1114,7 +1100,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
 
         private void DrukujEtykieteWlasna(DevExpress.XtraReports.UI.XtraReport etykieta, bool wysylajNaDrukarke, string nazwaDrukarki, string guidListu)
         {
-            var folder = Serializacja.GetKatalogAplikacji();
+            var folder = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny);
             // The same naming as line 965 applies, so guidListu must parse as a GUID.
             string plikDocelowy = Path.Combine(folder, string.Format("poczta_list_zwykly_{0}_{1:yyyyMMddhhmmss}.pdf", new Guid(guidListu).ToString("N"), DateTime.Now));
             etykieta.ExportToPdf(plikDocelowy);
@@ -1130,7 +1116,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                 var etykieta = etykiety.Where(e => e.IdentyfikatorPaczki == guid).FirstOrDefault();
                 if (etykieta != null)
                 {
-                    Drukowanie.WydrukujEtykiete(etykieta.Zawartosc, etykieta.NumerPaczki, wyslijDoDrukarki, nazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                    Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, etykieta.NumerPaczki, wyslijDoDrukarki, nazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
                 else
                 {
@@ -1159,11 +1145,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
             // in the fetch.
             StanOdpowiedziPobraniaPlikow stan = _client.PobierzEtykietyZBufora(listaGuid);
 
-            if (stan.Status == StatusPobraniaEtykiety.Sukces)
+            if (stan.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (ZwroconaEtykieta pdfFile in stan.Pliki)
                 {
-                    Drukowanie.WydrukujEtykiete(pdfFile.Zawartosc, pdfFile.NumerPaczki, wyslijDoDrukarki, nazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                    Drukowanie.WydrukujEtykietePdf(pdfFile.Zawartosc, pdfFile.NumerPaczki, wyslijDoDrukarki, nazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
             }
             else
@@ -1182,7 +1168,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                 var etykieta = etykiety.Where(e => e.IdentyfikatorPaczki == guid).FirstOrDefault();
                 if (etykieta != null)
                 {
-                    Drukowanie.WydrukujEtykiete(etykieta.Zawartosc, etykieta.NumerPaczki, wyslijDoDrukarki, nazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                    Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, etykieta.NumerPaczki, wyslijDoDrukarki, nazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
                 else
                 {
@@ -1205,11 +1191,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         private void DrukujBlankietyPobraniaZBufora(List<string> listaGuid, bool wyslijDoDrukarki, string nazwaDrukarki, int idBufora, bool idBuforaUstawione)
         {
             StanOdpowiedziPobraniaPlikow stan = _client.PobierzBlankietyPobraniaZBufora(listaGuid);
-            if (stan.Status == StatusPobraniaEtykiety.Sukces)
+            if (stan.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (ZwroconaEtykieta pdfFile in stan.Pliki)
                 {
-                    Drukowanie.WydrukujEtykiete(pdfFile.Zawartosc, pdfFile.NumerPaczki, wyslijDoDrukarki, nazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                    Drukowanie.WydrukujEtykietePdf(pdfFile.Zawartosc, pdfFile.NumerPaczki, wyslijDoDrukarki, nazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
             }
             else
@@ -1229,12 +1215,12 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         public void DrukujListyZbiorczoZBufora(List<string> listaGuid, bool wyslijDoDrukarki, string nazwaDrukarki)
         {
             StanOdpowiedziPobraniaPlikow stan = _client.PobierzEtykietyZBuforaZbiorczo(listaGuid);
-            if (stan.Status == StatusPobraniaEtykiety.Sukces)
+            if (stan.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (ZwroconaEtykieta pdfFile in stan.Pliki)
                 {
                     // The printout name is built as "poczta_zbiorcze_" + identifier + "_".
-                    Drukowanie.WydrukujEtykiete(pdfFile.Zawartosc, "poczta_zbiorcze_" + pdfFile.IdentyfikatorPaczki + "_", wyslijDoDrukarki, nazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
+                    Drukowanie.WydrukujEtykietePdf(pdfFile.Zawartosc, "poczta_zbiorcze_" + pdfFile.IdentyfikatorPaczki + "_", wyslijDoDrukarki, nazwaDrukarki, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
             }
             else

@@ -102,15 +102,15 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                 przesylka.SetAttribute("Guid", new Guid(paczkaMini.NumerGuid).ToString("B"));
             }
             przesylka.AppendChild(DodajAtrybut(string.Empty, "Symbol", "835", xml));
-            przesylka.AppendChild(DodajAtrybut("Adresat", "Nazwa", paczkaMini.Adres.nazwa, xml));
-            przesylka.AppendChild(DodajAtrybut("Adresat", "NazwaII", paczkaMini.Adres.nazwa2, xml));
-            przesylka.AppendChild(DodajAtrybut("Adresat", "Ulica", paczkaMini.Adres.ulica, xml));
-            przesylka.AppendChild(DodajAtrybut("Adresat", "Dom", paczkaMini.Adres.numerDomu, xml));
-            przesylka.AppendChild(DodajAtrybut("Adresat", "Lokal", paczkaMini.Adres.numerLokalu, xml));
-            przesylka.AppendChild(DodajAtrybut("Adresat", "Miejscowosc", paczkaMini.Adres.miejscowosc, xml));
-            przesylka.AppendChild(DodajAtrybut("Adresat", "Kod", paczkaMini.Adres.kodPocztowy.Replace("-", ""), xml));
+            przesylka.AppendChild(DodajAtrybut("Adresat", "Nazwa", paczkaMini.Adres.Nazwa, xml));
+            przesylka.AppendChild(DodajAtrybut("Adresat", "NazwaII", paczkaMini.Adres.Nazwa2, xml));
+            przesylka.AppendChild(DodajAtrybut("Adresat", "Ulica", paczkaMini.Adres.Ulica, xml));
+            przesylka.AppendChild(DodajAtrybut("Adresat", "Dom", paczkaMini.Adres.NumerDomu, xml));
+            przesylka.AppendChild(DodajAtrybut("Adresat", "Lokal", paczkaMini.Adres.NumerLokalu, xml));
+            przesylka.AppendChild(DodajAtrybut("Adresat", "Miejscowosc", paczkaMini.Adres.Miejscowosc, xml));
+            przesylka.AppendChild(DodajAtrybut("Adresat", "Kod", paczkaMini.Adres.KodPocztowy.Replace("-", ""), xml));
             // "PL" is written out as "POLSKA"; any other country code is passed through unchanged.
-            przesylka.AppendChild(DodajAtrybut("Adresat", "Kraj", paczkaMini.Adres.kraj == "PL" ? "POLSKA" : paczkaMini.Adres.kraj, xml));
+            przesylka.AppendChild(DodajAtrybut("Adresat", "Kraj", paczkaMini.Adres.Kraj == "PL" ? "POLSKA" : paczkaMini.Adres.Kraj, xml));
 
             przesylka.AppendChild(DodajAtrybut("", "NrNadania", paczkaMini.NumerListu, xml));
             przesylka.AppendChild(DodajAtrybut("", "Ilosc", "1", xml));
@@ -165,15 +165,15 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
 
             // Email takes precedence over mobile; only one notification form is ever written, and
             // none when both are blank.
-            if (!string.IsNullOrWhiteSpace(paczkaMini.Adres?.email ?? string.Empty))
+            if (!string.IsNullOrWhiteSpace(paczkaMini.Adres?.Email ?? string.Empty))
             {
                 przesylka.AppendChild(DodajAtrybut("", "FormaPowiadomieniaAdresata", "E", xml));
-                przesylka.AppendChild(DodajAtrybut("", "KontaktPowiadomieniaAdresata", paczkaMini.Adres.email, xml));
+                przesylka.AppendChild(DodajAtrybut("", "KontaktPowiadomieniaAdresata", paczkaMini.Adres.Email, xml));
             }
-            else if (!string.IsNullOrWhiteSpace(paczkaMini.Adres?.mobile ?? string.Empty))
+            else if (!string.IsNullOrWhiteSpace(paczkaMini.Adres?.Mobile ?? string.Empty))
             {
                 przesylka.AppendChild(DodajAtrybut("", "FormaPowiadomieniaAdresata", "M", xml));
-                przesylka.AppendChild(DodajAtrybut("", "KontaktPowiadomieniaAdresata", paczkaMini.Adres.mobile, xml));
+                przesylka.AppendChild(DodajAtrybut("", "KontaktPowiadomieniaAdresata", paczkaMini.Adres.Mobile, xml));
             }
 
             zbior.AppendChild(przesylka);

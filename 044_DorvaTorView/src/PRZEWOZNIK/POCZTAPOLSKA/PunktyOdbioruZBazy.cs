@@ -123,8 +123,8 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         private PlacowkaOdbioruPrzesylkiPoczty WyborPrzezUzytkownika(string podpowiedzi, List<PlacowkaOdbioruPrzesylkiPoczty> listaZnalezionychPlacowek)
         {
             var vm = new WybierzWartoscViewModel(
-                    nagowek: podpowiedzi,
-                    opcje: listaZnalezionychPlacowek.Select(x => x.Opis).ToList()
+                    podpowiedz: podpowiedzi,
+                    listaWartosci: listaZnalezionychPlacowek.Select(x => x.Opis).ToList()
                  );
             var w = new WybierzWartoscView(vm);
             w.ShowDialog();

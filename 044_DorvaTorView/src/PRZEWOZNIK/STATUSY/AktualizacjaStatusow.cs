@@ -11,6 +11,7 @@ using DorvaTor.External.Fedex;
 using DorvaTor.Model;
 using DorvaTor.External.Omnisell;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
@@ -32,6 +33,7 @@ using DorvaTor.Model.PRZEWOZNIK.DSV;
 using DorvaTor.External.Dsv;
 using DorvaTor.External.Geis;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.External.InPost.WebTrucker;
 using DorvaTor.External.Dpd;
@@ -40,6 +42,7 @@ using DorvaTor.External.InPost.ShipX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.External.InPost.ShipX.MODEL;
 using DorvaTor.Model.PRZEWOZNIK.DHL;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.External.Dhl;
 using DorvaTor.External.PatronService;
 using DorvaTor.External.InPost.Manager;
@@ -189,11 +192,12 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
         /// </summary>
         public RekordStatusu PobierzStatusOdOperatora(DaneListuDoWyswietlenia nadanyList)
         {
-            SpedytorEnum spedytor = nadanyList.MetodaEksportu != MetodaEksportuEnum.Brak ? MetodyEksportu.Instance.GetMetoda(nadanyList.MetodaEksportu).Spedytor : SpedytorEnum.Brak;
+            SpedytorEnum spedytor = nadanyList.MetodaEksportu != MetodaEksportuEnum.Brak ? MetodyEksportu.Instance.GetMetoda(nadanyList.MetodaEksportu).Spedytor : SpedytorEnum.Nieznany;
+            InterfejsPrzewoznika? interfejs = MetodyEksportu.Instance.GetMetoda(nadanyList.MetodaEksportu)?.Interfejs;
 
             RekordStatusu status = null;
 
-            if(spedytor == SpedytorEnum.POCZTA_POLSKA)
+            if(spedytor == SpedytorEnum.PocztaPolska)
             {
                 if(_serwisStatosowPoczta == null)
                 {
@@ -205,9 +209,9 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
            
             // DHL is matched by export method before the carrier chain. A DHL method is therefore
             // not tried against the branches below it in this chain.
-            if (nadanyList.MetodaEksportu == MetodaEksportuEnum.DHL24_API || nadanyList.MetodaEksportu == MetodaEksportuEnum.DHL_POP_API)
+            if (interfejs == InterfejsPrzewoznika.Dhl)
             {
-                KontoDhl24 konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaAktualnegoKontaDhl24).GetKonto(nadanyList.GuidKonta);
+                KontoDhl24 konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Dhl24Konta).GetKonto(nadanyList.GuidKonta);
                 if(konto != null)
                 {
                     // A new service is built for each parcel, because the account comes from the
@@ -222,11 +226,11 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
             }
             else if(spedytor == SpedytorEnum.FedEx)
             {
-                KontoFedEx kontoFedEx = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaAktualnegoKontaFedEx).GetKonto(nadanyList.GuidKonta);
+                KontoFedEx kontoFedEx = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.FedExKonta).GetKonto(nadanyList.GuidKonta);
                 _serwisStatosowFedEx = new DorvaTor.External.Fedex.FedExStatusService(kontoFedEx);
                 status = _serwisStatosowFedEx.SprawdzOstatni(nadanyList.NumerListu);
             }
-            else if (spedytor == SpedytorEnum.TBA)
+            else if (spedytor == SpedytorEnum.Tba)
             {
                 if (_serwisStatosowTba == null)
                 {
@@ -234,7 +238,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
                 }
                 status = _serwisStatosowTba.SprawdzOstatni(nadanyList.NumerListu);
             }
-            else if (spedytor == SpedytorEnum.OMNISELL)
+            else if (spedytor == SpedytorEnum.Paketo24)
             {
                 if (_serwisStatusowOmnisell == null)
                 {
@@ -244,7 +248,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
                 // internal record ID, not by the tracking number.
                 status = _serwisStatusowOmnisell.SprawdzOstatni(nadanyList.ID.ToString());
             }
-            else if (spedytor == SpedytorEnum.PATRON_SERVICE)
+            else if (spedytor == SpedytorEnum.PatronService)
             {
                 if (_sersisPatronService == null)
                 {
@@ -252,9 +256,9 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
                 }
                 status = _sersisPatronService.SprawdzOstatni(nadanyList.ID);
             }
-            else if (nadanyList.MetodaEksportu == MetodaEksportuEnum.Pekaes_UDO)
+            else if (interfejs == InterfejsPrzewoznika.Pekaes)
             {
-                KontoPekaes konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaKontaPekaes).GetKonto(nadanyList.GuidKonta);
+                KontoPekaes konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PekaesKonta).GetKonto(nadanyList.GuidKonta);
                 
                 if(konto != null)
                 {
@@ -266,7 +270,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
                 }
                 
             }
-            else if (nadanyList.MetodaEksportu == MetodaEksportuEnum.InPost_WebTrucker || nadanyList.MetodaEksportu == MetodaEksportuEnum.InPost_WebTrucker_P)
+            else if (interfejs == InterfejsPrzewoznika.InPostWebTrucker)
             {
                 if (_sersisInPostService == null)
                 {
@@ -274,17 +278,13 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
                 }
                 status = _sersisInPostService.SprawdzOstatni(nadanyList.ID);
             }
-            else if (nadanyList.MetodaEksportu == MetodaEksportuEnum.Id_kurier_Standard
-                || nadanyList.MetodaEksportu == MetodaEksportuEnum.Id_kurier_Guma || nadanyList.MetodaEksportu == MetodaEksportuEnum.InPost_PaczkaWGabarycie_C
-                || nadanyList.MetodaEksportu == MetodaEksportuEnum.InPost_PaczkaWKopercie_A || nadanyList.MetodaEksportu == MetodaEksportuEnum.InPost_PaczkaWKopercie_B)
+            else if (interfejs == InterfejsPrzewoznika.InPostPaczkomaty)
             {
                 // Returns at once, so the separate checks further down are skipped for these
                 // methods.
                 return new DorvaTor.External.InPost.Manager.PaczkomatyTrackingService().SprawdzOstatni(nadanyList.NumerListu);
             }
-            else if (nadanyList.MetodaEksportu == MetodaEksportuEnum.InPost_ShipX
-                || nadanyList.MetodaEksportu == MetodaEksportuEnum.InPost_ShipX_Europa || nadanyList.MetodaEksportu == MetodaEksportuEnum.InPost_ShipX_8
-                || nadanyList.MetodaEksportu == MetodaEksportuEnum.InPost_ShipX_Europa9 || nadanyList.MetodaEksportu == MetodaEksportuEnum.InPost_ShipX_9)
+            else if (interfejs == InterfejsPrzewoznika.InPostShipX)
             {
                 if (_apiShipXStatusService == null)
                 {
@@ -295,7 +295,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
                 }
                 status = _apiShipXStatusService.SprawdzOstatni(nadanyList.NumerListu);
             }
-            else if (nadanyList.MetodaEksportu == MetodaEksportuEnum.Dpd_Api_V2)
+            else if (interfejs == InterfejsPrzewoznika.Dpd)
             {
                 if (_serwisStatusowDpd == null)
                 {
@@ -306,7 +306,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
             else if (nadanyList.MetodaEksportu == MetodaEksportuEnum.Dsv)
             {
 
-                KontoDsv konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaDsv>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaKontaDsv).GetKonto(nadanyList.GuidKonta);
+                KontoDsv konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaDsv>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DsvKonta).GetKonto(nadanyList.GuidKonta);
 
                 if (konto != null)
                 {
@@ -326,7 +326,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
                 }
                 status = _glsStatusy.SprawdzOstatni(nadanyList.NumerListu);
             }
-            else if (nadanyList.MetodaEksportu == MetodaEksportuEnum.GlsDE_P2P_REST)
+            else if (interfejs == InterfejsPrzewoznika.GlsDe)
             {
 
                 // The cast requires that PobierzKonto returns a KontoGlsDe for this method;
@@ -336,11 +336,11 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
             }
             // This starts a new if chain, not a continuation of the one above. A match here or in
             // the checks below overwrites any status already set.
-            if (nadanyList.MetodaEksportu == MetodaEksportuEnum.Geis_Api_v2 || nadanyList.MetodaEksportu == MetodaEksportuEnum.Geis_Api_v2_B)
+            if (interfejs == InterfejsPrzewoznika.Geis)
             {
                 // The GUID is lowercased before lookup, so the stored Geis account keys are
                 // expected in lowercase. This call throws if GuidKonta is null.
-                KontoGeis konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaGeis>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaKontaGeis).GetKonto(nadanyList.GuidKonta.ToLower());
+                KontoGeis konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaGeis>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GeisKonta).GetKonto(nadanyList.GuidKonta.ToLower());
 
                 if (konto != null)
                 {
@@ -361,7 +361,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
                 status = _glsStatusy.SprawdzOstatni(nadanyList.NumerListu);
             }
             
-            if (nadanyList.MetodaEksportu == MetodaEksportuEnum.jasFbg_Api)
+            if (interfejs == InterfejsPrzewoznika.JasFbg)
             {
                 // A new account helper is built for each parcel, so account changes made during
                 // the run are picked up.
@@ -375,7 +375,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
                 status = new SkyLogisticApiService(konto).SprawdzOstatni(nadanyList.NumerListu);
             }
             
-            if (nadanyList.MetodaEksportu == MetodaEksportuEnum.UPS_API)
+            if (interfejs == InterfejsPrzewoznika.Ups)
             {
                 var konto = new KontaPrzewoznika(_bazaUstawien).PobierzKonto(nadanyList.GuidKonta, nadanyList.MetodaEksportu);
                 status = new UpsApiTrackService(konto).SprawdzOstatni(nadanyList.NumerListu);
@@ -391,11 +391,11 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
         /// </summary>
         public List<RekordStatusu> PobierzStatusyOdOperatora(RekordHistorii nadanyList)
         {
-            SpedytorEnum spedytor = nadanyList.MetodaEksportu != MetodaEksportuEnum.Brak ? MetodyEksportu.Instance.GetMetoda(nadanyList.MetodaEksportu).Spedytor : SpedytorEnum.Brak;
+            SpedytorEnum spedytor = nadanyList.MetodaEksportu != MetodaEksportuEnum.Brak ? MetodyEksportu.Instance.GetMetoda(nadanyList.MetodaEksportu).Spedytor : SpedytorEnum.Nieznany;
 
             List<RekordStatusu> status = new List<RekordStatusu>();
 
-            if (spedytor == SpedytorEnum.POCZTA_POLSKA)
+            if (spedytor == SpedytorEnum.PocztaPolska)
             {
                 if (_serwisStatosowPoczta == null)
                 {
@@ -407,9 +407,9 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
 
             // Separate if: for Poczta Polska parcels, this chain still runs, but none of its
             // branches match.
-            if (spedytor == SpedytorEnum.DHL24)
+            if (spedytor == SpedytorEnum.Dhl)
             {
-                KontoDhl24 konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaAktualnegoKontaDhl24).GetKonto(nadanyList.GuidKonta);
+                KontoDhl24 konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Dhl24Konta).GetKonto(nadanyList.GuidKonta);
                 if(konto != null)
                 {
                     status = ((ISerwisStatusow)new External.Dhl.Dhl24WebApiService(konto)).PobierzWszystkie(nadanyList.NumerListu);
@@ -424,12 +424,12 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
             {
                 if (_serwisStatosowFedEx == null)
                 {
-                    KontoFedEx kontoFedEx = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaAktualnegoKontaFedEx).GetKonto(nadanyList.GuidKonta);
+                    KontoFedEx kontoFedEx = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.FedExKonta).GetKonto(nadanyList.GuidKonta);
                     _serwisStatosowFedEx = new DorvaTor.External.Fedex.FedExStatusService(kontoFedEx);
                 }
                 status = _serwisStatosowFedEx.PobierzWszystkie(nadanyList.NumerListu);
             }
-            else if (spedytor == SpedytorEnum.TBA)
+            else if (spedytor == SpedytorEnum.Tba)
             {
                 if (_serwisStatosowTba == null)
                 {
@@ -437,7 +437,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
                 }
                 status = _serwisStatosowTba.PobierzWszystkie(nadanyList.NumerListu);
             }
-            else if (spedytor == SpedytorEnum.OMNISELL)
+            else if (spedytor == SpedytorEnum.Paketo24)
             {
                 if (_serwisStatusowOmnisell == null)
                 {
@@ -447,9 +447,9 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
             }
             // Separate if, evaluated after the chain above. For Geis parcels, only this branch
             // sets the result.
-            if (spedytor == SpedytorEnum.GEIS)
+            if (spedytor == SpedytorEnum.Geis)
             {
-                KontoGeis konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaGeis>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaKontaGeis).GetKonto(nadanyList.GuidKonta.ToLower());
+                KontoGeis konto = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaGeis>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GeisKonta).GetKonto(nadanyList.GuidKonta.ToLower());
 
                 if (konto != null)
                 {

@@ -57,7 +57,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.RODZAJE
             _slownikiProste = slownikiProste;
             // Loads the mapping settings of the current profile; every add and remove below works
             // on this object.
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<MapowanieRodzajuPaczkiUstawienia>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.MapowanieRodzajowPaczek);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<MapowanieRodzajuPaczkiUstawienia>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.RodzajOpakowaniaNaTypPaczki);
             _generatorRodzajowPaczek = new GeneratorRodzajowPaczekFactory(_slownikiProste, bazaUstawien);
 
             //rodzaje opakowan
@@ -303,7 +303,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.RODZAJE
         /// </summary>
         public override bool PrzedZapisem()
         {
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.MapowanieRodzajowPaczek, ModelSTD.UTILS.SerializacjaXml.SerializeObjectToString(Ustawienia));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.RodzajOpakowaniaNaTypPaczki, ModelSTD.UTILS.SerializacjaXml.SerializeObjectToString(Ustawienia));
             return true;
         }
 

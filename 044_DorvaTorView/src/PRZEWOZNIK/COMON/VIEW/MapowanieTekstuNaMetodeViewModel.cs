@@ -93,7 +93,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                     return;
                 }
                 _dostepneMetodyEksprtu = value;
-                DodajPowiadomienie(nameof(DostepneMetodyEksprtu));
+                OnPropertyChanged(nameof(DostepneMetodyEksprtu));
             }
         }
 
@@ -113,8 +113,8 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 _wybranaMetoda = value;
                 // DodajMapowania's availability depends on the method, so the command is notified
                 // as well as the property.
-                DodajPowiadomienie(nameof(DodajMapowania));
-                DodajPowiadomienie(nameof(WybranaMetoda));
+                OnPropertyChanged(nameof(DodajMapowania));
+                OnPropertyChanged(nameof(WybranaMetoda));
             }
         }
 
@@ -130,7 +130,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 if (_wyborZListyRozwijanej == value)
                     return;
                 _wyborZListyRozwijanej = value;
-                DodajPowiadomienie(nameof(WyborZListyRozwijanej));
+                OnPropertyChanged(nameof(WyborZListyRozwijanej));
             }
         }
 
@@ -148,7 +148,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                     return;
                 }
                 _dostepneTeksty = value;
-                DodajPowiadomienie(nameof(DostepneTeksty));
+                OnPropertyChanged(nameof(DostepneTeksty));
             }
         }
 
@@ -168,8 +168,8 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                     return;
                 }
                 _wpisanyTekst = value;
-                DodajPowiadomienie(nameof(DodajMapowania));
-                DodajPowiadomienie(nameof(WpisanyTekst));
+                OnPropertyChanged(nameof(DodajMapowania));
+                OnPropertyChanged(nameof(WpisanyTekst));
             }
         }
 
@@ -187,7 +187,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                     return;
                 }
                 _mapowania = value;
-                DodajPowiadomienie(nameof(Mapowania));
+                OnPropertyChanged(nameof(Mapowania));
             }
         }
 
@@ -203,9 +203,9 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 }
 
                 _wyswietloneMapowania = value;
-                DodajPowiadomienie(nameof(DodajMapowania));
-                DodajPowiadomienie(nameof(UsunMapowanie));
-                DodajPowiadomienie(nameof(WyswietloneMapowania));
+                OnPropertyChanged(nameof(DodajMapowania));
+                OnPropertyChanged(nameof(UsunMapowanie));
+                OnPropertyChanged(nameof(WyswietloneMapowania));
             }
         }
         private MapowanieTekstuNaMetode _wybraneMapowanie;
@@ -220,8 +220,8 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 }
 
                 _wybraneMapowanie = value;
-                DodajPowiadomienie(nameof(UsunMapowanie));
-                DodajPowiadomienie(nameof(WybraneMapowanie));
+                OnPropertyChanged(nameof(UsunMapowanie));
+                OnPropertyChanged(nameof(WybraneMapowanie));
             }
         }
 

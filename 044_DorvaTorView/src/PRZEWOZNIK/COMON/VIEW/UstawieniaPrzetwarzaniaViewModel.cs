@@ -57,7 +57,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
             // below and saving later still have an object to work on.
             if (metodaNaUstawienie == null)
             {
-                metodaNaUstawienie = new Ustawienie(RodzajUstawienia.MetodyNaUstawienieDlaZrodla_GetDataFromDB);
+                metodaNaUstawienie = new Ustawienie(RodzajUstawienia.SubiektNexoMetodaNaUstawienie);
             }
             this._metodaNaUstawienieUstawienie = metodaNaUstawienie;
             // Activate and deactivate change only this decoded copy; nothing reaches the database
@@ -217,7 +217,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
 
         public bool CanWybranoMetodeExecute()
         {
-            return (WybranaMetoda != null && WybranaMetoda.Metoda != MetodaEksportuEnum.NIEZDEFINIOWANY);
+            return (WybranaMetoda != null && WybranaMetoda.Metoda != MetodaEksportuEnum.Brak);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
             RodzajUstawieniaDlaMetody = _mapowania.Pometodzie(WybranaMetoda.Metoda);
             WyswietloneUstawienia = new ObservableCollection<UstawienieWyswietlaneContainer>();
             WyswietloneKodyKreskowe = new ObservableCollection<KodKreskowy>();
-            if (RodzajUstawieniaDlaMetody == RodzajUstawienia.NIEZDEFINIOWANY)
+            if (RodzajUstawieniaDlaMetody == default(RodzajUstawienia))
                 return;
 
             foreach (var ust in _bazaUstawien.PobierzUstawienia(RodzajUstawieniaDlaMetody))
@@ -250,8 +250,8 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
         public bool CanDodajUstawienieExecute()
         {
             return (WybranaMetoda != null
-                    && WybranaMetoda.Metoda != MetodaEksportuEnum.NIEZDEFINIOWANY
-                    && RodzajUstawieniaDlaMetody != RodzajUstawienia.NIEZDEFINIOWANY);
+                    && WybranaMetoda.Metoda != MetodaEksportuEnum.Brak
+                    && RodzajUstawieniaDlaMetody != default(RodzajUstawienia));
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 return;
             }
             new WyswietlEdycjeKodowKreskowych(this._bazaKodowKreskowych,_messageService,_windowService,_idUzytkownika)
-                .DlaObiektu(TypObiektuEnum.USTAWIENIE,WybraneUstawienie.Ustawienie.IdUstawienia);
+                .DlaObiektu(TypObiektuEnum.Ustawienie,WybraneUstawienie.Ustawienie.IdUstawienia);
             // Barcodes are reloaded after the editor call returns, so the list shows whatever was
             // saved there.
             PobierzKodyDlaUstawienia(WybraneUstawienie.Ustawienie);
@@ -385,7 +385,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
 
         public void PobierzKodyDlaUstawienia(Ustawienie ustawienie)
         {
-            var listaKodow = _bazaKodowKreskowych.PobierzKodyKreskowe(TypObiektuEnum.USTAWIENIE,
+            var listaKodow = _bazaKodowKreskowych.PobierzKodyKreskowe(TypObiektuEnum.Ustawienie,
                 (long) ustawienie.IdUstawienia);
             WyswietloneKodyKreskowe = listaKodow.ToObservableCollection();
         }

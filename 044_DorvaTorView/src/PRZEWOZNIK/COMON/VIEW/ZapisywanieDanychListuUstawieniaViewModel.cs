@@ -12,7 +12,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
         {
             this.Baza = baza;
             // Loads the label saving settings of the current profile once, when constructed.
-            Ustawienia = baza.PobierzUstawienieAktualnegoProfilu<ZapisywanieDanychListuUstawienia>(RodzajUstawienia.ZapisywanieDanychListu_Global);
+            Ustawienia = baza.PobierzUstawienieAktualnegoProfilu<ZapisywanieDanychListuUstawienia>(RodzajUstawienia.HistoriaZapisywanieDanychListu);
         }
 
         private ZapisywanieDanychListuUstawienia _ustawienia;
@@ -34,7 +34,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
             // The whole settings object is serialized to a string and saved for the current
             // profile, replacing the stored value.
             this.Baza.AktualizujUstawieniaAktualnegoProfilu(
-                RodzajUstawienia.ZapisywanieDanychListu_Global,
+                RodzajUstawienia.HistoriaZapisywanieDanychListu,
                  _ustawienia.SerializeObjectToString());
             return true;
         }

@@ -1,11 +1,8 @@
 using DevExpress.Utils;
 using DevExpress.Xpf.Core;
 using DorvaTor.Model;
-using DorvaTor.Model.DB_MANAGERS;
-using DorvaTor.Model.HELPERS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.VALROVIA;
 using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
 using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL;
 using System.Windows;

@@ -1,13 +1,9 @@
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Printing;
-using DorvaTor.Model.DB_MANAGERS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.VALROVIA;
 using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
 using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL;
 using System.Windows;

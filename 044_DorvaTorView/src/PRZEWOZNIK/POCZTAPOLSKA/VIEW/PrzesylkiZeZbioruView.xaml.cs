@@ -1,5 +1,4 @@
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.VALROVIA;
 using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL;
 using System.Windows;
 using System.Windows.Input;

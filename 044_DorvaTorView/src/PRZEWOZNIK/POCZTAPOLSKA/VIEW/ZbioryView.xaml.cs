@@ -27,10 +27,10 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEW
             _vm = vm;
             // A saved layout is restored only if its file exists. On first run the grid keeps the
             // column setup from the XAML.
-            var plik = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.PlikKonfiguracyjny), LAYOUT);
+            var plik = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             if (File.Exists(plik))
                 dgPrzesylkiZeZbioru.RestoreLayoutFromXml(plik);
-            var plikIwd = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.PlikKonfiguracyjny), LAYOUT_IWD);
+            var plikIwd = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT_IWD);
             if (File.Exists(plikIwd))
                 dgPocztaPolskaPrzesylkiIwd.RestoreLayoutFromXml(plikIwd);
         }
@@ -42,9 +42,9 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEW
         private void bZapiszLayoutZbiory_Click(object sender, RoutedEventArgs e)
         {
             dgPrzesylkiZeZbioru.SaveLayoutToXml(Path.Combine(Serializacja
-                .GetKatalogAplikacji(MiejsceZapisu.PlikKonfiguracyjny), LAYOUT));
+                .GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
             dgPocztaPolskaPrzesylkiIwd.SaveLayoutToXml(Path.Combine(Serializacja
-                .GetKatalogAplikacji(MiejsceZapisu.PlikKonfiguracyjny), LAYOUT_IWD));
+                .GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT_IWD));
         }
         private void DgPrzesylkiZeZbioru_OnCurrentColumnChanged(object sender, CurrentColumnChangedEventArgs e)
         {

@@ -8,6 +8,77 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 {
     public partial class FormularzListuPocztyViewModel : FormularzListuViewModelBase
     {
+        PrzesylkaType afc;
+        KontoPocztyPolskiej afd;
+        bool afe;
+        string aff;
+        bool afg;
+        int afh;
+        bool afi;
+        decimal afj;
+        RodzajUbezpieczeniaType afk;
+        ObservableCollection<String> afl;
+        bool afm;
+        bool afn;
+        bool afo;
+        int afp;
+        bool afq;
+        GabarytBiznesowaType afr;
+        ObservableCollection<String> afs;
+        bool aft;
+        String afu;
+        ObservableCollection<SposobPobraniaType> afv;
+        SposobPobraniaType afw;
+        string afx;
+        int afy;
+        bool afz;
+        bool aga;
+        AdresPoczty agb;
+        KategoriaType agc;
+        bool agd;
+        ObservableCollection<String> age;
+        GabarytType agf;
+        ObservableCollection<String> agg;
+        bool agh;
+        bool agi;
+        ObservableCollection<FormatType> agj;
+        FormatType agk;
+        bool agl;
+        bool agm;
+        bool agn;
+        bool ago;
+        bool agp;
+        bool agq;
+        bool agr;
+        bool ags;
+        bool agt;
+        bool agu;
+        bool agv;
+        bool agw;
+        bool agx;
+        bool agy;
+        bool agz;
+        bool aha;
+        bool ahb;
+        bool ahc;
+        bool ahd;
+        bool ahe;
+        ObservableCollection<TerminKurierskaType> ahf;
+        TerminKurierskaType ahg;
+        bool ahh;
+        ObservableCollection<TerminPaczkowaType> ahi;
+        bool ahj;
+        TerminPaczkowaType ahk;
+        bool ahl;
+        bool ahm;
+        bool ahn;
+        string aho;
+        ObservableCollection<PodpaczkaPoczty> ahp;
+        bool ahq;
+        PodpaczkaPoczty ahr;
+        decimal ahs;
+        decimal aht;
+        decimal ahu;
         #region Przesyłka
 
         /// <summary>

@@ -1,25 +1,87 @@
 using DevExpress.Mvvm;
 using DorvaTor.External.PocztaPolska;
-using DorvaTor.Model.COMMON.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DorvaTor.Utils.CONVERTERS;
 using DorvaTor.View.PRZEWOZNIK.COMON;
-using DorvaTor.VM.WINDOW;
 using System;
-using DorvaTor.Model.ADRES.MODEL;
 using DorvaTor.Model.PRZEWOZNIK;
-using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.NIESTANDARDOWE;
-using DorvaTor.Model.PRZEWOZNIK.SPECYFIKACJE;
 using DorvaTor.Utils;
-using DorvaTor.Utils.CONVERTERS.COMBODATASOUCRE_ENUM;
-using DorvaTor.View.COMMON.CONTROLS.DEV;
 using System.Collections.ObjectModel;
 
 namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 {
     public partial class FormularzListuPocztyViewModel : FormularzListuViewModelBase
     {
+        bool ahv;
+        bool ahw;
+        string ahx;
+        PaczkaMiniZawartosc ahy;
+        ObservableCollection<string> ahz;
+        bool aia;
+        bool aib;
+        bool aic;
+        bool aid;
+        bool aie;
+        string aif;
+        bool aig;
+        bool aih;
+        bool aii;
+        bool aij;
+        bool aik;
+        bool ail;
+        string aim;
+        int ain;
+        ObservableCollection<PlacowkaOdbioruPrzesylkiPoczty> aio;
+        PlacowkaOdbioruPrzesylkiPoczty aip;
+        PlacowkiOdbioruPrzesylek aiq;
+        bool air;
+        RodzajPaletyType ais;
+        ObservableCollection<RodzajPaletyType> ait;
+        ObservableCollection<string> aiu;
+        bool aiv;
+        int aiw;
+        bool aix;
+        int aiy;
+        bool aiz;
+        int aja;
+        bool ajb;
+        DateTime ajc;
+        bool ajd;
+        bool aje;
+        DateTime ajf;
+        bool ajg;
+        bool ajh;
+        int aji;
+        bool ajj;
+        string ajk;
+        string ajl;
+        string ajm;
+        bool ajn;
+        string ajo;
+        string ajp;
+        string ajq;
+        bool ajr;
+        bool ajs;
+        string ajt;
+        ESposobPowiadomieniaType aju;
+        bool ajv;
+        bool ajw;
+        ObservableCollection<ESposobPowiadomieniaType> ajx;
+        bool ajy;
+        ObservableCollection<RodzajeEpoPoczty> ajz;
+        RodzajeEpoPoczty aka;
+        string akb;
+        bool akc;
+        SposobZwrotuType akd;
+        ObservableCollection<SposobZwrotuType> ake;
+        bool akf;
+        int akg;
+        bool akh;
+        bool aki;
+        bool akj;
+        bool akk;
+        bool akl;
+        bool akm;
         #region DOSTĘPNOŚĆ USŁUG
 
         /// <summary>

@@ -1,12 +1,13 @@
 using System;
 using System.Linq;
-using DevExpress.Xpf.CodeView;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 
 namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 {
   public partial class FormularzListuPocztyViewModel:DorvaTor.View.PRZEWOZNIK.COMON.FormularzListuViewModelBase
     {
+        Model.PRZEWOZNIK.POCZTAPOLSKA.RelatedToAllegroType akn;
+        System.Collections.ObjectModel.ObservableCollection<Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType> ako;
         public Model.PRZEWOZNIK.POCZTAPOLSKA.RelatedToAllegroType PowiazanieAllegro
         {
             get => akn;
@@ -46,7 +47,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
             CzyPobranieWlaczone = true;
             KwotaPobrania = paczka.pobranie != null ? paczka.pobranie.kwotaPobrania : 0;
-            SposobZwrotuPobrania = paczka.pobranie != null ? paczka.pobranie.sposobPobrania : Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.przekazTradycyjny;
+            SposobZwrotuPobrania = paczka.pobranie != null ? paczka.pobranie.sposobPobrania : Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.PRZEKAZ;
             NumerKonta = paczka.pobranie != null ? paczka.pobranie.nrb : string.Empty;
             TytulPrzelewu = paczka.pobranie != null ? paczka.pobranie.tytulem : string.Empty;
             SprawdzenieZawartosci = paczka.pobranie != null ? paczka.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce : false;
@@ -320,7 +321,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
             CzyPobranieWlaczone = true;
             KwotaPobrania = paczka.pobranie != null ? paczka.pobranie.kwotaPobrania : 0;
-            SposobZwrotuPobrania = paczka.pobranie != null ? paczka.pobranie.sposobPobrania : Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.przekazTradycyjny;
+            SposobZwrotuPobrania = paczka.pobranie != null ? paczka.pobranie.sposobPobrania : Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.PRZEKAZ;
             NumerKonta = paczka.pobranie != null ? paczka.pobranie.nrb : string.Empty;
             TytulPrzelewu = paczka.pobranie != null ? paczka.pobranie.tytulem : string.Empty;
             SprawdzenieZawartosci = paczka.pobranie != null ? paczka.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce : false;

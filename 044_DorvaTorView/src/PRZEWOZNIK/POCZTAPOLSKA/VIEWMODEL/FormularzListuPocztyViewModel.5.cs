@@ -1,5 +1,4 @@
 using DevExpress.Mvvm;
-using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Core;
 using DorvaTor.Model;
 using DorvaTor.Model.ENUMS;
@@ -7,7 +6,6 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.Utils;
 using DorvaTor.View.PRZEWOZNIK.COMON;
-using DorvaTor.View.REPOZYTORIA;
 using DorvaTor.View.Utils;
 using System;
 using System.Collections.Generic;
@@ -15,7 +13,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using DorvaTor.Utils.ExtensionMethods;
-using AdresType = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.AdresType;
 using ENUMS = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using PrzesylkaBiznesowaType = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaBiznesowaType;
 using PrzesylkaRejestrowanaType = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaRejestrowanaType;
@@ -41,7 +38,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
             CzyPobranieWlaczone = true;
             KwotaPobrania = paczka.pobranie != null ? paczka.pobranie.kwotaPobrania : 0;
-            SposobZwrotuPobrania = paczka.pobranie?.sposobPobrania ?? ENUMS.SposobPobraniaType.przelewNaRachunekBankowy;
+            SposobZwrotuPobrania = paczka.pobranie?.sposobPobrania ?? ENUMS.SposobPobraniaType.RACHUNEK_BANKOWY;
             NumerKonta = paczka.pobranie != null ? paczka.pobranie.nrb : string.Empty;
             TytulPrzelewu = paczka.pobranie != null ? paczka.pobranie.tytulem : string.Empty;
             SprawdzenieZawartosci = paczka.pobranie != null ? paczka.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce : false;
@@ -57,7 +54,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
             CzyUbezpieczenieWlaczone = true;
             KwotaUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.kwota : 0M;
-            RodzajUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.rodzaj : ENUMS.RodzajUbezpieczeniaType.standardowe;
+            RodzajUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.rodzaj : ENUMS.RodzajUbezpieczeniaType.STANDARD;
 
             CzyWartoscWlaczona = true;
             Wartosc = paczka.wartosc;
@@ -237,7 +234,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
                         subPrzesylkaBiznesowaType.ubezpieczenie = new Model.PRZEWOZNIK.POCZTAPOLSKA.UbezpieczenieType
                         {
                             kwota = podpaczka.Ubezpieczenie,
-                            rodzaj = ENUMS.RodzajUbezpieczeniaType.standardowe
+                            rodzaj = ENUMS.RodzajUbezpieczeniaType.STANDARD
                         };
                     }
                     // Sub-parcel value is sent in whole hundredths and the decimal part beyond
@@ -300,7 +297,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             CzyPobranieWlaczone = true;
 
             KwotaPobrania = przesylka.pobranie?.kwotaPobrania ?? 0;
-            SposobZwrotuPobrania = przesylka.pobranie?.sposobPobrania ?? ENUMS.SposobPobraniaType.przelewNaRachunekBankowy;
+            SposobZwrotuPobrania = przesylka.pobranie?.sposobPobrania ?? ENUMS.SposobPobraniaType.RACHUNEK_BANKOWY;
             NumerKonta = przesylka.pobranie?.nrb ?? string.Empty;
             SprawdzenieZawartosci = przesylka.pobranie?.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce ?? false;
             TytulPrzelewu = przesylka.pobranie?.tytulem ?? string.Empty;
@@ -321,7 +318,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
             CzyUbezpieczenieWlaczone = true;
             KwotaUbezpieczenia = przesylka.ubezpieczenie?.kwota ?? 0M;
-            RodzajUbezpieczenia = przesylka.ubezpieczenie?.rodzaj ?? ENUMS.RodzajUbezpieczeniaType.standardowe;
+            RodzajUbezpieczenia = przesylka.ubezpieczenie?.rodzaj ?? ENUMS.RodzajUbezpieczeniaType.STANDARD;
             Wartosc = przesylka.wartosc;
             CzyWartoscWlaczona = true;
 
@@ -468,7 +465,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
                         subUslugaKurierskaType.ubezpieczenie = new Model.PRZEWOZNIK.POCZTAPOLSKA.UbezpieczenieType
                         {
                             kwota = podpaczka.Ubezpieczenie,
-                            rodzaj = ENUMS.RodzajUbezpieczeniaType.standardowe
+                            rodzaj = ENUMS.RodzajUbezpieczeniaType.STANDARD
                         };
                     }
                     // The same truncating conversions as for Kurier48 apply: value to hundredths
@@ -503,7 +500,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
             CzyUbezpieczenieWlaczone = true;
             KwotaUbezpieczenia = paczka.Ubezpieczenie != null ? paczka.Ubezpieczenie.kwota : 0M;
-            RodzajUbezpieczenia = paczka.Ubezpieczenie != null ? paczka.Ubezpieczenie.rodzaj : ENUMS.RodzajUbezpieczeniaType.standardowe;
+            RodzajUbezpieczenia = paczka.Ubezpieczenie != null ? paczka.Ubezpieczenie.rodzaj : ENUMS.RodzajUbezpieczeniaType.STANDARD;
 
             CzyOpisWlaczony = true;
             Opis = paczka.opis;

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
-using DevExpress.Xpf.CodeView;
 using System.Windows;
 using DevExpress.Xpf.Core;
 using DorvaTor.ModelSTD.WYJATKI;
@@ -63,12 +62,12 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             PaczkaZagranicznaType paczka = new PaczkaZagranicznaType();
             paczka.Kategoria = Kategoria;
             //Ustawienie wlasciwosci paczki w zaleznosci od kateogrii
-            if (Kategoria == KategoriaType.PRIO)
+            if (Kategoria == KategoriaType.PRIORYTETOWA)
             {
                 //MetodaEksport mowi nam jakiej kategorii jest ta metoda
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_PaczkaNadawanaWKraju;//Ustawienie metody
             }
-            else if (Kategoria == KategoriaType.ECONOMY)
+            else if (Kategoria == KategoriaType.EKONOMICZNA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_PaczkaNadawanaWKraju;
             }
@@ -205,7 +204,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
             // The recipient is always set as the one who pays for this service parcel; the form
             // offers no choice here.
-            paczka.uiszczaOplate = UiszczaOplateType.ODBIORCA;
+            paczka.uiszczaOplate = UiszczaOplateType.ADRESAT;
             // Each created item gets a fresh GUID, so creating twice from the same form gives two
             // separate consignments.
             paczka.guid = Guid.NewGuid().ToString();
@@ -291,11 +290,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             paczka.kategoria = Kategoria;
             // For registered letters ECONOMY maps to PPdB_Polecony and PRIO to PPdA_Polecony;
             // other categories throw before the GUID is made.
-            if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.ECONOMY)
+            if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.EKONOMICZNA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_Polecony;
             }
-            else if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.PRIO)
+            else if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.PRIORYTETOWA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_Polecony;
             }
@@ -344,11 +343,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             ListZwyklyType paczka = new ListZwyklyType();
             paczka.kategoria = Kategoria;
             // ECONOMY maps to PPdB_ListZwykly and PRIO to PPdA_ListZwykly; other categories throw.
-            if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.ECONOMY)
+            if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.EKONOMICZNA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_ListZwykly;
             }
-            else if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.PRIO)
+            else if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.PRIORYTETOWA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_ListZwykly;
             }
@@ -395,11 +394,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             paczka.kategoria = Kategoria;
             // ECONOMY maps to PPdB and PRIO to PPdA; any other category throws before the address
             // and the rest are copied.
-            if (paczka.kategoria == KategoriaType.ECONOMY)
+            if (paczka.kategoria == KategoriaType.EKONOMICZNA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_PaczkaNadawanaZagranica;
             }
-            else if (paczka.kategoria == KategoriaType.PRIO)
+            else if (paczka.kategoria == KategoriaType.PRIORYTETOWA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_PaczkaNadawanaZagranica;
             }
@@ -443,11 +442,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             paczka.kategoria = Kategoria;
             // ECONOMY maps to PPdB and PRIO to PPdA for company ordinary letters; other categories
             // throw.
-            if (paczka.kategoria == KategoriaType.ECONOMY)
+            if (paczka.kategoria == KategoriaType.EKONOMICZNA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_ZwyklyFirmowyZagraniczny;
             }
-            else if (paczka.kategoria == KategoriaType.PRIO)
+            else if (paczka.kategoria == KategoriaType.PRIORYTETOWA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_ZwyklyFirmowyZagraniczny;
             }
@@ -497,11 +496,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             paczka.kategoria = Kategoria;
             // ECONOMY maps to PPdB_FirmowyPolecony and PRIO to PPdA_FirmowyPolecony. The GUID and
             // address are set before this check, but a throw still discards the whole object.
-            if (paczka.kategoria == KategoriaType.ECONOMY)
+            if (paczka.kategoria == KategoriaType.EKONOMICZNA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_FirmowyPolecony;
             }
-            else if (paczka.kategoria == KategoriaType.PRIO)
+            else if (paczka.kategoria == KategoriaType.PRIORYTETOWA)
             {
                 paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_FirmowyPolecony;
             }

@@ -11,7 +11,6 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     using DorvaTor.ModelSTD.COMMON.ENUMS;
     using DorvaTor.ModelSTD.ROZSZEZENIA;
     using System.Collections.ObjectModel;
-    using DevExpress.Xpf.CodeView;
     public partial class FormularzListuPocztyViewModel : DorvaTor.View.PRZEWOZNIK.COMON.FormularzListuViewModelBase
     {
         #region METODY POCZTA POLSKA KURIER
@@ -64,7 +63,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // standardowe. A zero amount means UtworzPrzesylkeKurierska adds no insurance block on
             // save.
             KwotaUbezpieczenia = przesylka.ubezpieczenie?.kwota ?? Decimal.Zero;
-            RodzajUbezpieczenia = przesylka.ubezpieczenie?.rodzaj ?? RodzajUbezpieczeniaType.standardowe;
+            RodzajUbezpieczenia = przesylka.ubezpieczenie?.rodzaj ?? RodzajUbezpieczeniaType.STANDARD;
             Wartosc = przesylka.wartosc;
             CzyWartoscWlaczona = true;
             Opis = przesylka.opis;
@@ -245,7 +244,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
                         {
                             nowaSubUsluga.ubezpieczenie = new UbezpieczenieType();
                             nowaSubUsluga.ubezpieczenie.kwota = subPaczka.Ubezpieczenie;
-                            nowaSubUsluga.ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.standardowe;
+                            nowaSubUsluga.ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.STANDARD;
                         }
                         // WARTOSC
                         nowaSubUsluga.wartosc = (int)(subPaczka.Wartosc * 100);
@@ -320,7 +319,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             PaczkaMiniType przesylkaPaczkaMini = new PaczkaMiniType();
 
             przesylkaPaczkaMini.Kategoria = Kategoria;
-            if (przesylkaPaczkaMini.Kategoria == KategoriaType.PRIORYTET)
+            if (przesylkaPaczkaMini.Kategoria == KategoriaType.PRIORYTETOWA)
             {
                 przesylkaPaczkaMini.Metoda = MetodaEksportuEnum.INT03;
             }
@@ -374,42 +373,42 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             }
             // These checks also read the Adres fields directly, so Adres must not be null at this
             // point.
-            if (String.IsNullOrEmpty(Adres.nazwa) || (!String.IsNullOrEmpty(Adres.nazwa) && Adres.nazwa.Length > 30))
+            if (String.IsNullOrEmpty(Adres.Nazwa) || (!String.IsNullOrEmpty(Adres.Nazwa) && Adres.Nazwa.Length > 30))
             {
                 _komunikat.AppendLine("NAZWA30 - Nazwa nie może mieć wiecej niż 30 znaków");
             }
-            if (!String.IsNullOrEmpty(Adres.nazwa2) && Adres.nazwa2.Length > 30)
+            if (!String.IsNullOrEmpty(Adres.Nazwa2) && Adres.Nazwa2.Length > 30)
             {
                 _komunikat.AppendLine("NAZWA30 - Nazwa2 nie może mieć wiecej niż 30 znaków");
             }
-            if (!String.IsNullOrEmpty(Adres.ulica) && Adres.ulica.Length > 35)
+            if (!String.IsNullOrEmpty(Adres.Ulica) && Adres.Ulica.Length > 35)
             {
                 _komunikat.AppendLine("ULICA35 - Nazwa ulicy nie może być dłuższa niż 35 znaków");
             }
-            if (!String.IsNullOrEmpty(Adres.numerDomu) && Adres.numerDomu.Length > 11)
+            if (!String.IsNullOrEmpty(Adres.NumerDomu) && Adres.NumerDomu.Length > 11)
             {
                 _komunikat.AppendLine("DOM11 - Numer domu nie może być dłuższy niż 11 znaków");
             }
-            if (!String.IsNullOrEmpty(Adres.numerLokalu) && Adres.numerLokalu.Length > 11)
+            if (!String.IsNullOrEmpty(Adres.NumerLokalu) && Adres.NumerLokalu.Length > 11)
             {
                 _komunikat.AppendLine("LOKAL11 - Numer lokalu nie może być dłuższy niż 11 znaków");
             }
-            if (String.IsNullOrEmpty(Adres.miejscowosc) || (!String.IsNullOrEmpty(Adres.miejscowosc) && Adres.miejscowosc.Length > 30))
+            if (String.IsNullOrEmpty(Adres.Miejscowosc) || (!String.IsNullOrEmpty(Adres.Miejscowosc) && Adres.Miejscowosc.Length > 30))
             {
                 _komunikat.AppendLine("MIEJSC30 - Nazwa miejscowości musi mieć mniej niż 30 znaków");
             }
-            if (String.IsNullOrEmpty(Adres.kraj) || (!String.IsNullOrEmpty(Adres.kraj) && Adres.kraj.Length > 40))
+            if (String.IsNullOrEmpty(Adres.Kraj) || (!String.IsNullOrEmpty(Adres.Kraj) && Adres.Kraj.Length > 40))
             {
                 _komunikat.AppendLine("KRAJ40 - Nazwa kraju nie może być dłuższa niż 40 znaków");
             }
             // The postal code is compared without dashes. For example, 00-950 counts as 5
             // characters and passes. kraj and kodPocztowy are dereferenced without null checks; a
             // null kraj has already been reported above, but the error is still raised here.
-            if (Adres.kraj.ToUpper() == "POLSKA" && Adres.kodPocztowy.Replace("-", "").Length > 5)
+            if (Adres.Kraj.ToUpper() == "POLSKA" && Adres.KodPocztowy.Replace("-", "").Length > 5)
             {
                 _komunikat.AppendLine("KOD5 - Dla kraju POLSKA wymagane jest kod pocztowy w formacie XX-YYY lub XXYYY");
             }
-            else if (Adres.kraj.ToUpper() != "POLSKA" && Adres.kodPocztowy.Length > 10)
+            else if (Adres.Kraj.ToUpper() != "POLSKA" && Adres.KodPocztowy.Length > 10)
             {
                 _komunikat.AppendLine("KOD10 - dla przesyłek zagranicznych kod pocztowy nie może być dłuższy niż 10 znaków");
             }
@@ -419,7 +418,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             }
             // The recipient must have at least one contact, either a mobile number or an email
             // address.
-            if (String.IsNullOrWhiteSpace(Adres.mobile) && String.IsNullOrWhiteSpace(Adres.email))
+            if (String.IsNullOrWhiteSpace(Adres.Mobile) && String.IsNullOrWhiteSpace(Adres.Email))
             {
                 _komunikat.AppendLine("E/T - Wymagane jest podanie numeru telefonu komórkowego lub adresu e-mail obiorcy");
             }
@@ -452,7 +451,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             PaczkaPocztowaType przesylkaPoczta = new PaczkaPocztowaType();
 
             przesylkaPoczta.kategoria = Kategoria;
-            if (przesylkaPoczta.kategoria == KategoriaType.PRIORYTET)
+            if (przesylkaPoczta.kategoria == KategoriaType.PRIORYTETOWA)
             {
                 przesylkaPoczta.Metoda = MetodaEksportuEnum.INT35;
             }

@@ -3,15 +3,11 @@ using DevExpress.Mvvm.Native;
 using DevExpress.Utils;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Core.Native;
-using DevExpress.Xpf.Core.Serialization;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Editors.Settings;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model;
 using DorvaTor.Model.HISTORIA;
-using DorvaTor.Model.INTESPEDYCJA;
-using DorvaTor.Model.OPAKOWANIA;
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
@@ -22,17 +18,9 @@ using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.Utils;
 using DorvaTor.View.COMMON;
-using DorvaTor.View.PRZEWOZNIK.CZASDOSTAWY.VIEW;
-using DorvaTor.View.PRZEWOZNIK.CZASDOSTAWY.VIEWMODEL;
 using DorvaTor.View.PRZEWOZNIK.COMON;
-using DorvaTor.View.PRZEWOZNIK.DHL.VIEW;
 using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEW;
-using DorvaTor.View.PRZEWOZNIK.SUUS.VIEW;
 using DorvaTor.View.SLOWNIKI.VIEW;
-using DorvaTor.View.UC.ORGANIZACJA.VIEW;
-using DorvaTor.View.UC.PRZEWOZNIK.VIEW;
-using DorvaTor.View.UC.PRZEWOZNIK.VIEWMODEL;
-using DorvaTor.View.ZLECENIECOLLECT.VIEWMODEL;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -80,7 +68,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         private PrzesylkaPaletowaType UtworzPrzesylkePaletowa()
         {
             PrzesylkaPaletowaType przesylka = new PrzesylkaPaletowaType();
-            przesylka.Metoda = MetodaEksportuEnum.PRZESYLKI_PALETOWE;
+            przesylka.Metoda = MetodaEksportuEnum.PocztaPrzesylkaPaletowa;
             przesylka.platnik = new PlatnikType() { Item = UiszczaOplateType.NADAWCA };
             // Starts out null, so the sender is notified only when a delivery-notification contact
             // was entered below.
@@ -184,7 +172,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         private PrzesylkaPoleconaZagranicznaType UtworzPrzesylkeZagranicznaPolecona()
         {
             PrzesylkaPoleconaZagranicznaType przesylka = new PrzesylkaPoleconaZagranicznaType();
-            przesylka.Metoda = MetodaEksportuEnum.PRZESYLKA_POLECONA_ZAGRANICZNA;
+            przesylka.Metoda = MetodaEksportuEnum.PocztaZagranicznaPolecona;
 
             przesylka.adres = this.Adres;
 
@@ -265,14 +253,14 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // Choosing a point is enabled only for the return-to-pickup-point method, and only
             // with the pickup option on and a point selected. The execute method also accepts
             // three other methods, but this guard never lets them through.
-            return Przesylka != null && Przesylka.Metoda == MetodaEksportuEnum.POCZTA_ALLEGRO_ODBIOR_W_PUNKCIE_ZWROT
+            return Przesylka != null && Przesylka.Metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie
                 && CzyOdbiorWPunkcieWlaczny
                 && WybranyPunktOdbioru != null;
         }
 
         public void WybranoPunktOdbioruExecute()
         {
-            if (Przesylka.Metoda == MetodaEksportuEnum.POCZTA_ALLEGRO_KURIER1DZIEN || Przesylka.Metoda == MetodaEksportuEnum.POCZTA_ALLEGRO_ODBIOR_W_PUNKCIE_ZWROT || Przesylka.Metoda == MetodaEksportuEnum.POCZTA_ALLEGRO_VALROVIA_48_NON_POP || Przesylka.Metoda == MetodaEksportuEnum.POCZTA_ALLEGRO_VALROVIA_KURIER_24_NON_POP)
+            if (Przesylka.Metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona || Przesylka.Metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie || Przesylka.Metoda == MetodaEksportuEnum.AllegroValroviaKurier48 || Przesylka.Metoda == MetodaEksportuEnum.AllegroValroviaKurier24)
             {
                 // The recipient address is replaced by one built from the chosen point's data, so
                 // any address entered earlier is overwritten.
@@ -381,75 +369,75 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         private PrzesylkaType UtworzPrzesylke()
         {
-            if (Przesylka.Metoda == MetodaEksportuEnum.POCZTA_ALLEGRO_KURIER1DZIEN)
+            if (Przesylka.Metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
             {
                 return UtworzAllegroPrzesylkaPolecona();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.POCZTA_ALLEGRO_ODBIOR_W_PUNKCIE_ZWROT)
+            if (Przesylka.Metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 return UtworzAllegroPocztaOdbiorWPunkcie();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.POCZTA_ALLEGRO_VALROVIA_48_NON_POP)
+            if (Przesylka.Metoda == MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 return UtworzAllegroValroviaKurier48();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.POCZTA_ALLEGRO_VALROVIA_KURIER_24_NON_POP)
+            if (Przesylka.Metoda == MetodaEksportuEnum.AllegroValroviaKurier24)
             {
                 return UtworzAllegroValroviaKurier24();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_BIZNESOWA)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 return UtworzPrzesylkeBiznesowa();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_KRAJOWA_ZPE || Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_KRAJOWA)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny || Przesylka.Metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 return UtworzPrzesylkePolecona();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_POLECENIE_FIRMOWA || Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_FIRMOWA_ZPE || Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_FIRMOWA_GABARYT_A_ZPE)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona || Przesylka.Metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna || Przesylka.Metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa)
             {
                 return UtworzPrzesylkeFirmowaPolecona();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_KURIERSKA)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaValrovia || Przesylka.Metoda == MetodaEksportuEnum.PocztaValroviaKurier2021 || Przesylka.Metoda == MetodaEksportuEnum.PocztaValroviaKurierNaDzis)
             {
                 return UtworzPrzesylkeKurierska();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PACZKA_MINI_KRAJOWA || Przesylka.Metoda == MetodaEksportuEnum.PACZKA_MINI_KRAJOWA_POBRANIE)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaPaczkaMini || Przesylka.Metoda == MetodaEksportuEnum.PocztaPaczkaMiniPrio)
             {
                 return UtworzPrzesylkePaczkaMini();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PACZKA_POCZTOWA || Przesylka.Metoda == MetodaEksportuEnum.PACZKA_POCZTOWA_POBRANIE)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaPaczkaPocztowa || Przesylka.Metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna || Przesylka.Metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa)
             {
                 return UtworzPaczkePocztowa();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_ZAGRANICZNA)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaZagranicznaPolecona)
             {
                 return UtworzPrzesylkeZagranicznaPolecona();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_REJESTROWANA || Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_REJEST_Z_ROZSZERZONYM_POTWIERDZENIEM_ODBIORU)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || Przesylka.Metoda == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)
             {
                 return UtworzListZwyklyWlasny();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_NIEREJESTROWANA || Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_NIEREJESTROWANA_MIEJSCOWA)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna || Przesylka.Metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
             {
                 return UtworzPrzesylkaNierejestrowanaKrajowaType();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_REJESTROWANA_FIRMOWA || Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKA_REJESTROWANA_FIRMOWA_POBRANIE)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny || Przesylka.Metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy)
             {
                 return UtworzListZwyklyFirmowy();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.USLUGA_PACZKOWA_KRAJOWA || Przesylka.Metoda == MetodaEksportuEnum.USLUGA_PACZKOWA_KRAJOWA_POBRANIE)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaPaczka24 || Przesylka.Metoda == MetodaEksportuEnum.PocztaPaczka48)
             {
                 return UtworzUslugePaczkowa();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PRZESYLKI_PALETOWE)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaPrzesylkaPaletowa)
             {
                 return UtworzPrzesylkePaletowa();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.GLOBAL_EXPRESS)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaGlobalExpres)
             {
                 return UtworzGlobalExpres();
             }
-            if (Przesylka.Metoda == MetodaEksportuEnum.PACZKA_POCZTOWA_ZAGRANICZNA || Przesylka.Metoda == MetodaEksportuEnum.PACZKA_POCZTOWA_ZAGRANICZNA_POBRANIE)
+            if (Przesylka.Metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon || Przesylka.Metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio)
             {
                 return UtworzPaczkeZagraniczna();
             }
@@ -473,7 +461,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             // The contractor search always runs as a domestic registered-item search, whatever
             // method is currently chosen.
-            var kontrahent = WyszukajKontrahenta(MetodaEksportuEnum.PRZESYLKA_POLECONA_KRAJOWA);
+            var kontrahent = WyszukajKontrahenta(MetodaEksportuEnum.PocztaPoleconyEkonomiczny);
             if (kontrahent != null)
             {
                 // This direct cast throws InvalidCastException if the returned contractor cannot

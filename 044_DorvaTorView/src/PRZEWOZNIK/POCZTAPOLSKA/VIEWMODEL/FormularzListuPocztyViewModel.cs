@@ -8,14 +8,11 @@ using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DevExpress.Xpf.Printing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Utils.Images.ICONS.RESOURCE;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.HISTORIA;
-using DorvaTor.External.Poczta;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 
 namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
@@ -85,82 +82,82 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // The form section is chosen by Metoda, not by the runtime type. Several Metoda values
             // can share one section. Each branch casts the shipment to the class its section
             // expects.
-            if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.KURIER_A)
+            if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroPrzesylkaPolecona)
             {
                 // This is a direct cast, so a shipment of another class throws
                 // InvalidCastException here. Most other branches use "as", which passes null
                 // instead.
                 WyswietlAllegroPrzesylkaPolecona((PrzesylkaFirmowaPoleconaType)paczka);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTAODBIORWPUNKCIE)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 // The "as" cast gives null when the shipment is not a PrzesylkaBiznesowaType. The
                 // display method then receives null rather than an exception being thrown here.
                 WyswietlAllegroPocztaOdbiorWPunkcie(paczka as PrzesylkaBiznesowaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.VALROVIA48)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 WyswietlAllegroValroviaKurier48(paczka as PrzesylkaBiznesowaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.VALROVIA24)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroValroviaKurier24)
             {
                 WyswietlAllegroValroviaKurier24(paczka as UslugaKurierskaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BIZNESOWA_PACZKA_ODBIOR_W_PUNKCIE)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 WyswietlPrzesylkeBiznesowa(paczka as PrzesylkaBiznesowaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PRZESYLKA_POLECONA_KRAJOWA || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PRZESYLKA_POLECONA_KRAJOWA_ODBIOR_W_PUNKCIE)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyEkonomiczny || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 WyswietlPrzesylkePolecona(paczka as PrzesylkaPoleconaKrajowaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_FIRMOWA || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_FIRMOWA_ODBIOR_W_PUNKCIE_N_POBRANIE || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_FIRMOWA_N_POBRANIE)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa)
             {
                 WyswietlPrzesylkeFirmowaPolecona(paczka as PrzesylkaFirmowaPoleconaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.USLUGA_KURIERSKA_POCZTY)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaValrovia || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaValroviaKurier2021 || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaValroviaKurierNaDzis)
             {
                 WyswietlPrzesylkeKurierska(paczka as UslugaKurierskaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PACZKA_MINI || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PACZKA_MINI_ODBIOR_W_PUNKCIE)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaMini || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaMiniPrio)
             {
                 WyswietlPrzesylkePaczkaMini(paczka as PaczkaMiniType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PACZKA_POCZTOWA_24_POBRANIE || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PACZKA_POCZTOWA_24_ODBIOR_W_PUNKCIE)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaPocztowa || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa)
             {
                 WyswietlPaczkePocztowa(paczka as PaczkaPocztowaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PRZESYLKA_POLECONA_ZAGRANICZNA)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaZagranicznaPolecona)
             {
                 WyswietlPrzesylkeZagranicznaPolecona(paczka as PrzesylkaPoleconaZagranicznaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.LIST_ZWYKLY_WLASNY_N_POBRANIE || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.LIST_ZWYKLY_WLASNY_ODBIOR_W_PUNKCIE_N_POBRANIE)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaZwyklyEkonomiczny || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaZwyklyPriorytetowy)
             {
                 WyswietlListZwyklyWlasny(paczka as ListZwyklyType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.NIEREJESTROWANA_KRAJOWA || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.NIEREJESTROWANA_KRAJOWA_BEZP_NADAWCY)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
             {
                 // This is a direct cast like the KURIER_A branch, so a mismatched shipment class
                 // fails here with InvalidCastException.
                 WyswietlPrzesylkaNierejestrowanaKrajowaType((PrzesylkaNierejestrowanaKrajowaType)paczka);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.LIST_ZWYKLY_FIRMOWY_N_POBRANIE || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.LIST_ZWYKLY_FIRMOWY_ODBIOR_W_PUNKCIE_N_POBRANIE)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy)
             {
                 WyswietlListZwyklyFirmowy(paczka as ListZwyklyFirmowyType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.USLUGA_PACZKOWA || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.USLUGA_PACZKOWA_PUNKT)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczka24 || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczka48)
             {
                 WyswietlUslugaPaczkowa(paczka as UslugaPaczkowaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PRZESYLKA_PALETOWA_PODPALETOWA)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaPaletowa)
             {
                 WyswietlPrzesylkePaletowa(paczka as PrzesylkaPaletowaType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GLOBAL_EXPRES)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaGlobalExpres)
             {
                 WyswietlPrzesylkeGlobalExpres(paczka as GlobalExpresType);
             }
-            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PACZKA_ZAGRANICZNA_PRIORYTETOWA || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PACZKA_ZAGRANICZNA_NIEPRIORYTETOWA)
+            else if (Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon || Przesylka.Metoda == DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio)
             {
                 WyswietlPaczkeZagraniczna(paczka as PaczkaZagranicznaType);
             }
@@ -244,7 +241,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
                 if (_typPrzesylki == value)
                     return;
                 _typPrzesylki = value;
-                Wywolaj(nameof(TypPrzesylki));
+                RaisePropertyChanged(nameof(TypPrzesylki));
             }
         }
         PrzesylkaType _przesylka;

@@ -26,7 +26,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             this.Baza = bazaUstawien;
             this.Ustawienia =
-                this.Baza.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolska);
+                this.Baza.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta);
             // A separate collection is built from Ustawienia.Konta. Adding and removing here leave
             // Ustawienia.Konta untouched until save.
             this.Konta = new ObservableCollection<KontoPocztyPolskiej>(Ustawienia.Konta);
@@ -163,7 +163,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         public override bool PrzedZapisem()
         {
             this.Ustawienia.Konta = this.Konta.ToList();
-            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PocztaPolska,
+            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PocztaPolskaKonta,
                Serializacja.SerializeObjectToString(this.Ustawienia));
 
         }

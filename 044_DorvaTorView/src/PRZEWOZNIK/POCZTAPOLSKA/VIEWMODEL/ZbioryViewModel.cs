@@ -144,11 +144,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this._messageService = messageService;
       this.Filtry = filtry;
       this._historia = historia;
-      this._set = this._historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.POCZTA_POLSKA);
+      this._set = this._historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta);
       this._setWydruki = UstawieniaWydrukuPoczty.Odczytaj();
       this._wyszukiwarkaKontrahentow = wyszukiwarkaKontrahentow;
       this._powiadomienia = powiadomienia;
-      this._zapisywarka = ZapisywanieDanychListuFactory.Get(this._historia, this._historia);
+      this._zapisywarka = ZapisywanieDanychListuFactory.GetDlaPP(this._historia, this._historia);
       this.WybraneKonto = this._set.GetDomyslne();
       if (this.WybraneKonto != null)
       {
@@ -332,11 +332,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     public void OtworzUstawieniaENadawcyExecute()
     {
       // The permission check throws before the dialog opens if the user lacks the right.
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EksportUstawieniaElektronicznyNadawca);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PocztaUstawieniaKonta);
 
       new POCZTAPOLSKA.VIEW.UstawieniaPocztyPolskiej(this._historia).ShowDialog();
       // Settings are read again because the dialog may have added, removed or changed accounts.
-      this._set = this._historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.POCZTA_POLSKA);
+      this._set = this._historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta);
       if (this._set != null && this._set.Konta != null && this._set.Konta.Any<KontoPocztyPolskiej>())
       {
         // A single account is taken directly. With several, the previous choice is kept by Id; if
@@ -358,7 +358,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
     public void OtworzUstawieniaWdyrukowPocztyExecute()
     {
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EksportUstawieniaWydrukiPocztaPolska);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PocztaUstawieniaWydruku);
 
       new UstawieniaWydrudkuPocztyView().ShowDialog();
       // The service gets the new print settings, because it holds its own reference to them.
@@ -407,7 +407,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.WybraneKonto.AktywnyZbior = this.WybranyZbior;
       this._set.Konta.Where<KontoPocztyPolskiej>((Func<KontoPocztyPolskiej, bool>) (x => x.Id == this.WybraneKonto.Id)).FirstOrDefault<KontoPocztyPolskiej>().AktywnyZbior = this.WybranyZbior;
       // The whole account list is written back, so other accounts' settings must be kept in _set.
-      this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.POCZTA_POLSKA, Serializacja.SerializeObjectToString<KontaPocztyPolskiej>(this._set));
+      this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PocztaPolskaKonta, Serializacja.SerializeObjectToString<KontaPocztyPolskiej>(this._set));
       this.OdswiezAktuwnyZbior();
     }
 
@@ -430,9 +430,9 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.WybraneKonto.AktywnyZbior = (BuforType) null;
       // The settings are read again from the profile, and this copy is what gets saved. Changes
       // held only in _set are not written by this step.
-      KontaPocztyPolskiej pocztyPolskiej = this._historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.POCZTA_POLSKA);
+      KontaPocztyPolskiej pocztyPolskiej = this._historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta);
       pocztyPolskiej.Konta.Where<KontoPocztyPolskiej>((Func<KontoPocztyPolskiej, bool>) (x => x.Id == this.WybraneKonto.Id)).FirstOrDefault<KontoPocztyPolskiej>().AktywnyZbior = (BuforType) null;
-      this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.POCZTA_POLSKA, Serializacja.SerializeObjectToString<KontaPocztyPolskiej>(pocztyPolskiej));
+      this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PocztaPolskaKonta, Serializacja.SerializeObjectToString<KontaPocztyPolskiej>(pocztyPolskiej));
       this.OdswiezAktuwnyZbior();
     }
 
@@ -482,7 +482,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
     public void UsunPrzesylkeZeZbioruExecute()
     {
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EksportUsunListZbioru);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PocztaUsuwanieListu);
 
       // The buffer entry is removed first. Deleting from local history is offered only when that
       // succeeds and a history record exists.
@@ -522,7 +522,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
     public void ZamknijZbiorExecute()
     {
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EksportZamknijZbior);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PocztaZamykanieZbioru);
       if (this.WybranyZbior == null)
         throw new KomunikatException("Brak wybranego zbioru do zamknięcia");
       if (this.WybranyUrzadNadania == null)
@@ -538,7 +538,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         // Only parcels with a stored history record (ID > 0) get the closed status. The note has
         // the form "(id) description", e.g. "(345) Zbiór A" for set 345.
         if (przesylkaZeZbioru.ZHistorii != null && przesylkaZeZbioru.ZHistorii.ID > 0L)
-          this._historia.SetStatusZamkniecia(przesylkaZeZbioru.ZHistorii.ID, StatusAplikacji.EKSPORT_ZAMKNIETY.ToString(), DateTime.Now, string.Format("({0}) {1}", (object) idZbioru, (object) this.WybranyZbior.opis));
+          this._historia.SetStatusZamkniecia(przesylkaZeZbioru.ZHistorii.ID, StatusAplikacji.PP_PMA.ToString(), DateTime.Now, string.Format("({0}) {1}", (object) idZbioru, (object) this.WybranyZbior.opis));
       }
       // The same history IDs go to the manifest preparation notice, so parcels without history are
       // left out of it too.
@@ -569,7 +569,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
     public void UsunZbiorExecute()
     {
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EksportUsunZbior);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PocztaUsuwanieZbioru);
       // The confirmation shows the number of loaded parcels. This is the count for the set only
       // after its parcels were fetched.
       if (MessageBoxResult.Yes != DXMessageBox.Show(string.Format("Czy na pewno chcesz usunąć zbiór {0} ze wszystkimi przesyłkami: {1}", (object) this.WybranyZbior.opis, (object) this.PrzesylkiZeZbioru.Count), "Usuwanie zbioru", MessageBoxButton.YesNo, MessageBoxImage.Question))
@@ -627,7 +627,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       List<string> list1 = listyDoWydurku.Select<PrzesylkaZeZbioru, string>((Func<PrzesylkaZeZbioru, string>) (x => x.ZeZbioru.guid)).ToList<string>();
       foreach (PrzesylkaZeZbioru przesylkaZeZbioru in listyDoWydurku)
       {
-        if (przesylkaZeZbioru.ZHistorii != null && (przesylkaZeZbioru.ZHistorii.MetodaEksportu == MetodaEksportuEnum.LIST_ZWYKLY_EKONOMICZNY || przesylkaZeZbioru.ZHistorii.MetodaEksportu == MetodaEksportuEnum.LIST_ZWYKLY_PRZYSPIESZONY))
+        if (przesylkaZeZbioru.ZHistorii != null && (przesylkaZeZbioru.ZHistorii.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || przesylkaZeZbioru.ZHistorii.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyPriorytetowy))
           list1.Remove(przesylkaZeZbioru.ZeZbioru.guid);
       }
       if (list1.Any<string>())
@@ -635,7 +635,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // Ordinary letters (economy or priority) are printed as the program's own labels, not
       // through the service batch. For example, 5 ticked parcels with 2 ordinary letters send 3
       // guids to the service and 2 records to the own-label print.
-      List<RekordListuPoczty> list2 = listyDoWydurku.Where<PrzesylkaZeZbioru>((Func<PrzesylkaZeZbioru, bool>) (x => x.ZHistorii != null)).Select<PrzesylkaZeZbioru, RekordListuPoczty>((Func<PrzesylkaZeZbioru, RekordListuPoczty>) (x => x.ZHistorii)).Where<RekordListuPoczty>((Func<RekordListuPoczty, bool>) (x => x.MetodaEksportu == MetodaEksportuEnum.LIST_ZWYKLY_EKONOMICZNY || x.MetodaEksportu == MetodaEksportuEnum.LIST_ZWYKLY_PRZYSPIESZONY)).ToList<RekordListuPoczty>();
+      List<RekordListuPoczty> list2 = listyDoWydurku.Where<PrzesylkaZeZbioru>((Func<PrzesylkaZeZbioru, bool>) (x => x.ZHistorii != null)).Select<PrzesylkaZeZbioru, RekordListuPoczty>((Func<PrzesylkaZeZbioru, RekordListuPoczty>) (x => x.ZHistorii)).Where<RekordListuPoczty>((Func<RekordListuPoczty, bool>) (x => x.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || x.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)).ToList<RekordListuPoczty>();
       if (!list2.Any<RekordListuPoczty>())
         return;
       // Own labels take the set's planned posting date and the sender and contract data from the
@@ -761,7 +761,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     {
       // DateTime.MinValue removes the lower date bound when the start-date option is off. Results
       // are limited to the selected account.
-      List<RekordListuPoczty> pocztyPrzesylkiIwd = this._historia.GetPrzesylkiIwd(MetodaEksportuEnum.NIEOKRESLONO, this.CzyDataOdIwd ? this.DataOdIwd : DateTime.MinValue, this.WybraneKonto.Id, string.Empty, 0, this.PokazujNieZamknieteIwd);
+      List<RekordListuPoczty> pocztyPrzesylkiIwd = this._historia.GetPrzesylkiIwd(MetodaEksportuEnum.Brak, this.CzyDataOdIwd ? this.DataOdIwd : DateTime.MinValue, this.WybraneKonto.Id, string.Empty, 0, this.PokazujNieZamknieteIwd);
       this.WyswietloneRekordyIwd = new ObservableCollection<RekordListuPoczty>((IEnumerable<RekordListuPoczty>) pocztyPrzesylkiIwd);
     }
 
@@ -806,7 +806,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         // Only after the set is created are the sent records marked closed, with the note "(id)
         // set name".
         foreach (RekordListuPoczty rekordListuPoczty in list)
-          this._historia.SetStatusZamkniecia(rekordListuPoczty.ID, StatusAplikacji.EKSPORT_ZAMKNIETY.ToString(), DateTime.Now, string.Format("({0}) {1}", (object) idNadawcaIwd, (object) this.NazwaZbioruIwd));
+          this._historia.SetStatusZamkniecia(rekordListuPoczty.ID, StatusAplikacji.PP_PMA.ToString(), DateTime.Now, string.Format("({0}) {1}", (object) idNadawcaIwd, (object) this.NazwaZbioruIwd));
         new POCZTAPOLSKA.VIEW.PrzesylkiZeZbioruView(new PrzesylkiZeZbioruViewModel(idNadawcaIwd, this._usluga, this._historia)).ShowDialog();
       }
     }
@@ -864,9 +864,9 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
     public void DodajListRecznyExecute()
     {
-      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.EksportTworzenieRecznieNowejPrzesylki);
+      KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PocztaDodanieRecznego);
       // Only export methods that use the electronic sender interface can be chosen.
-      WybierzMetodeEksportuViewModel viewModel = new WybierzMetodeEksportuViewModel(MetodyEksportu.Instance.Metody.Where<MetodaEksportu>((Func<MetodaEksportu, bool>) (x => x.Interfejs == InterfejsPrzewoznika.ElektronicznyNadawca_PocztaPolska)).ToList<MetodaEksportu>(), "List nie powiązany z dokumentem");
+      WybierzMetodeEksportuViewModel viewModel = new WybierzMetodeEksportuViewModel(MetodyEksportu.Instance.Metody.Where<MetodaEksportu>((Func<MetodaEksportu, bool>) (x => x.Interfejs == InterfejsPrzewoznika.ElektronicznyNadawca)).ToList<MetodaEksportu>(), "List nie powiązany z dokumentem");
       new WybierzMetodeEksportuView(viewModel).ShowDialog();
       if (viewModel.WybranaMetodaEksportu == null)
         return;
@@ -890,146 +890,146 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       MetodaEksportuEnum metoda,
       KontoPocztyPolskiej wybraneKonto)
     {
-      if (metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_KRAJOWA_PRIORYTETOWA || metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_KRAJOWA_PRIORYTETOWA_BULK)
+      if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna)
         return (PocztaPrzesylki) new PaczkaPocztowaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "PL"
+            Kraj = "PL"
           },
           gabaryt = GabarytType.GABARYT_B,
           kategoria = KategoriaType.EKONOMICZNA
         };
-      if (metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_KRAJOWA_EKONOMICZNA)
+      if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowa || metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa)
         return (PocztaPrzesylki) new PaczkaPocztowaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "PL"
+            Kraj = "PL"
           },
           gabaryt = GabarytType.GABARYT_B,
           kategoria = KategoriaType.PRIORYTETOWA
         };
-      if (metoda == MetodaEksportuEnum.PRZESYLKA_KURIERSKA48_BULK)
+      if (metoda == MetodaEksportuEnum.PocztaValrovia || metoda == MetodaEksportuEnum.PocztaValroviaKurier2021 || metoda == MetodaEksportuEnum.PocztaValroviaKurierNaDzis)
         return (PocztaPrzesylki) new UslugaKurierskaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "PL"
+            Kraj = "PL"
           },
           termin = TerminKurierskaType.KURIERSKA48
         };
-      if (metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_KRAJOWA_PRIORYTETOWA_EKONOMICZNA)
+      if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
         return (PocztaPrzesylki) new PrzesylkaPoleconaKrajowaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "PL"
+            Kraj = "PL"
           },
           gabaryt = GabarytType.GABARYT_A,
           Format = FormatType.B4,
           kategoria = KategoriaType.EKONOMICZNA
         };
-      if (metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_KRAJOWA_PRIORYTETOWA_EKONOMICZNA_BULK)
+      if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
         return (PocztaPrzesylki) new PrzesylkaPoleconaKrajowaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "PL"
+            Kraj = "PL"
           },
           gabaryt = GabarytType.GABARYT_A,
           Format = FormatType.B4,
           kategoria = KategoriaType.PRIORYTETOWA
         };
-      if (metoda == MetodaEksportuEnum.URZAD_PRZESYLKA_BIZNESOWA_BULK)
+      if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
         return (PocztaPrzesylki) new PrzesylkaBiznesowaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "PL"
+            Kraj = "PL"
           },
           gabaryt = GabarytBiznesowaType.GABARYT_A
         };
-      if (metoda == MetodaEksportuEnum.URZAD_PRZESYLKA_FIRMOWA_POLECONA || metoda == MetodaEksportuEnum.PRZESYLKA_BIZNESOWA_BULK)
+      if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona || metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna)
         return (PocztaPrzesylki) new PrzesylkaFirmowaPoleconaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "PL"
+            Kraj = "PL"
           },
           kategoria = KategoriaType.EKONOMICZNA
         };
-      if (metoda == MetodaEksportuEnum.URZAD_PRZESYLKA_FIRMOWA_POLECONA_EKONOMICZNA)
+      if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa)
         return (PocztaPrzesylki) new PrzesylkaFirmowaPoleconaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "PL"
+            Kraj = "PL"
           },
           kategoria = KategoriaType.PRIORYTETOWA
         };
-      if (metoda == MetodaEksportuEnum.PRZESYLKA_POLECONA_ZAGRANICZNA_PRIORYTETOWA)
+      if (metoda == MetodaEksportuEnum.PocztaZagranicznaPolecona)
         return (PocztaPrzesylki) new PrzesylkaPoleconaZagranicznaType()
         {
           // The country is left empty for foreign registered mail, so the user must enter it.
           adres = new AdresPoczty()
           {
-            kraj = ""
+            Kraj = ""
           }
         };
-      if (metoda == MetodaEksportuEnum.LIST_ZWYKLY_EKONOMICZNY)
+      if (metoda == MetodaEksportuEnum.PocztaZwyklyEkonomiczny)
         return (PocztaPrzesylki) new ListZwyklyType()
         {
           Adres = new AdresPoczty(),
           kategoria = KategoriaType.EKONOMICZNA
         };
-      if (metoda == MetodaEksportuEnum.LIST_ZWYKLY_PRZYSPIESZONY)
+      if (metoda == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)
         return (PocztaPrzesylki) new ListZwyklyType()
         {
           Adres = new AdresPoczty()
           {
-            kraj = "PL"
+            Kraj = "PL"
           },
           kategoria = KategoriaType.PRIORYTETOWA
         };
-      if (metoda == MetodaEksportuEnum.PRZESYLKA_NIEREJESTROWANA_KRAJOWA)
+      if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna)
         return (PocztaPrzesylki) new PrzesylkaNierejestrowanaKrajowaType()
         {
           Adres = new AdresPoczty(),
           kategoria = KategoriaType.EKONOMICZNA
         };
-      if (metoda == MetodaEksportuEnum.PRZESYLKA_NIEREJESTROWANA_KRAJOWA_PRIORYTETOWA)
+      if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
         return (PocztaPrzesylki) new PrzesylkaNierejestrowanaKrajowaType()
         {
           Adres = new AdresPoczty(),
           kategoria = KategoriaType.PRIORYTETOWA
         };
-      if (metoda == MetodaEksportuEnum.URZAD_LIST_ZWYKLY_FIRMOWY_EKONOMICZNA)
+      if (metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny)
         return (PocztaPrzesylki) new ListZwyklyFirmowyType()
         {
           adres = new AdresPoczty(),
           kategoria = KategoriaType.EKONOMICZNA
         };
-      if (metoda == MetodaEksportuEnum.URZAD_LIST_ZWYKLY_FIRMOWY_PRIORYTETOWY)
+      if (metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy)
         return (PocztaPrzesylki) new ListZwyklyFirmowyType()
         {
           adres = new AdresPoczty(),
           kategoria = KategoriaType.EKONOMICZNA
         };
-      if (metoda == MetodaEksportuEnum.URZAD_USLUGA_PACZKOWA_EKONOMICZNA || metoda == MetodaEksportuEnum.URZAD_USLUGA_PACZKOWA_PRIORYTETOWA)
+      if (metoda == MetodaEksportuEnum.PocztaPaczka24 || metoda == MetodaEksportuEnum.PocztaPaczka48)
         return (PocztaPrzesylki) new UslugaPaczkowaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "PL"
+            Kraj = "PL"
           }
         };
-      if (metoda == MetodaEksportuEnum.URZAD_PRZESYLKA_PALETOWA)
+      if (metoda == MetodaEksportuEnum.PocztaPrzesylkaPaletowa)
         return (PocztaPrzesylki) new PrzesylkaPaletowaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "Polska"
+            Kraj = "Polska"
           },
           paleta = new PaletaType()
           {
@@ -1038,34 +1038,34 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           dataDostawy = DateTime.Today.AddDays(1.0),
           dataZaladunku = DateTime.Today
         };
-      if (metoda == MetodaEksportuEnum.URZAD_GLOBAL_EXPRESS)
+      if (metoda == MetodaEksportuEnum.PocztaGlobalExpres)
         return (PocztaPrzesylki) new GlobalExpresType()
         {
           adres = new AdresPoczty()
         };
-      if (metoda == MetodaEksportuEnum.PACZKA_ZAGRANICZNA_PRIORYTETOWA || metoda == MetodaEksportuEnum.PACZKA_ZAGRANICZNA_EKONOMICZNA)
+      if (metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon || metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio)
         return (PocztaPrzesylki) new PaczkaZagranicznaType()
         {
           adres = new AdresPoczty(),
           Zwrot = new ZwrotType()
         };
-      if (metoda == MetodaEksportuEnum.URZAD_PRZESYLKA_FIRMOWA_POLECONA_RELATEDTOALLEGRO)
+      if (metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
         return (PocztaPrzesylki) new PrzesylkaFirmowaPoleconaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "Polska"
+            Kraj = "Polska"
           },
           kategoria = KategoriaType.EKONOMICZNA,
           relatedToAllegro = new RelatedToAllegroType(),
           Metoda = metoda
         };
-      if (metoda == MetodaEksportuEnum.PRZESYLKA_BIZNESOWA_RELATEDTOALLEGRO)
+      if (metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
       {
         PrzesylkaBiznesowaType przesylkaBiznesowaType = new PrzesylkaBiznesowaType();
         przesylkaBiznesowaType.adres = new AdresPoczty()
         {
-          kraj = "Polska"
+          Kraj = "Polska"
         };
         przesylkaBiznesowaType.gabaryt = GabarytBiznesowaType.GABARYT_A;
         przesylkaBiznesowaType.relatedToAllegro = new RelatedToAllegroType();
@@ -1077,12 +1077,12 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         przesylkaBiznesowaType.Metoda = metoda;
         return (PocztaPrzesylki) przesylkaBiznesowaType;
       }
-      if (metoda == MetodaEksportuEnum.PRZESYLKA_BIZNESOWA_RELATEDTOALLEGRO_EMAIL)
+      if (metoda == MetodaEksportuEnum.AllegroValroviaKurier48)
         return (PocztaPrzesylki) new PrzesylkaBiznesowaType()
         {
           adres = new AdresPoczty()
           {
-            kraj = "Polska"
+            Kraj = "Polska"
           },
           gabaryt = GabarytBiznesowaType.GABARYT_A,
           relatedToAllegro = new RelatedToAllegroType(),
