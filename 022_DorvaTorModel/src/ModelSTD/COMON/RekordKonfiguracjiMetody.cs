@@ -34,11 +34,7 @@ namespace DorvaTor.ModelSTD.COMON
         public bool WlaczonaWMenuKontekstowymEdycja { get; set; }
 
         /// <summary>
-<<<<<<< HEAD
-        /// Id kont przypisanych do metody w tym module.
-=======
         /// Ids of the carrier accounts assigned to this method in this module; empty when none is assigned.
->>>>>>> v2
         /// </summary>
         public List<string> PrzypisaneKonta { get; set; } = new List<string>();
     }
