@@ -20,5 +20,13 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC
         {
             return SposobyDostawy?.FirstOrDefault(x => x.Id == id);
         }
+
+        /// <summary>
+        /// True when the dictionary holds at least one delivery method.
+        /// </summary>
+        public bool CzyUzupelnione()
+        {
+            return SposobyDostawy?.Any() == true;
+        }
     }
 }

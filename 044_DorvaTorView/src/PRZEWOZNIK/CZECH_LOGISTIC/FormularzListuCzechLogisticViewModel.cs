@@ -13,7 +13,7 @@ using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
-using DorvaTor.Model.USTAWIENIA.ENUMS;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
 
 namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
 {
@@ -120,7 +120,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
         /// The delivery-method field and the parcel-type field are mutually exclusive, so exactly
         /// one of them is shown.
         /// </summary>
-        public bool CzyWyswietlicSposobDostawy => WyswietlonyList.MetodaEksportu == MetodaEksportu.WeWlasnymImieniu;
+        public bool CzyWyswietlicSposobDostawy => WyswietlonyList.MetodaEksportu == MetodaEksportuEnum.CzechLogistic;
         public bool CzyWyswietlicTypPaczki => !CzyWyswietlicSposobDostawy;
 
         public ObservableCollection<TypPaczkiCzechLogistic> DostepneTypyPaczek

@@ -32,8 +32,9 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
         #region konstruktory
 
         public KontaCzechLogisticViewModel(IBazaUstawien bazaUstawien, IMessageBoxService messageService)
-            : base(bazaUstawien)
+            : base()
         {
+            Baza = bazaUstawien;
             _messageService = messageService;
             Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<KontaCzechLogistic>(RodzajUstawienia.CzechLogisticKonta);
 

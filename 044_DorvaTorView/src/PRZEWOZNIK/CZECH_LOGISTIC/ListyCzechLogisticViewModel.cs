@@ -6,7 +6,6 @@ using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.ModelSTD.COMMON;
-using DorvaTor.ModelSTD.COMMON.CENNIKI;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.LOGER;
@@ -22,7 +21,6 @@ using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.COMMON.INTERFEJSY;
 using DorvaTor.View.COMMON.OKNA;
 using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
-using DorvaTor.View.FORMULARZE.OKNA;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using System;
 using System.Collections.Generic;
@@ -205,7 +203,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             if (WybraneKonto != null && CanWybranoKontoExecute())
                 WybranoKontoExecute();
 
-            FiltrPobierania = new ObservableCollection<string>() { WSZYSTKIE, BEZ_MANIFESTU };
+            FiltrPobierania = new ObservableCollection<string>() { Wszystkie, BezManifestu };
 
             PrzypiszWszystkieFiltryDat();
             this.ZmienUstawienieDatyExecute(Filtry.CzechLogisticFiltrDaty);

@@ -1,5 +1,5 @@
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.UWIERZYTELNIENIA.ENUMS;
+using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
@@ -94,7 +94,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             if (!oknoWybory.CzyZapisany)
                 return;
 
-            var obiekt = (SposobDostawyCzechLogistic)oknoWybory.WybranyObiekt.Obiekt;
+            var obiekt = (SposobDostawyCzechLogistic)((ObiektDoWyboru)oknoWybory.WybranyObiekt).Obiekt;
             // Matching uses both Kod and Typ, so the same code with a different type counts as a
             // separate entry and is added without asking.
             var czyJuzIstnieje = Wyswietlone.Where(x => x.Kod == obiekt.Kod && x.Typ == obiekt.Typ).ToList().Any();

@@ -1,4 +1,5 @@
 using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
@@ -50,7 +51,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
 
             // Cancelling the window returns false; only a confirmed choice is cast back to the
             // dictionary entry type.
-            wybrany = (SposobDostawyCzechLogistic)oknoWybory.WybranyObiekt.Obiekt;
+            wybrany = (SposobDostawyCzechLogistic)((ObiektDoWyboru)oknoWybory.WybranyObiekt).Obiekt;
 
             return true;
         }

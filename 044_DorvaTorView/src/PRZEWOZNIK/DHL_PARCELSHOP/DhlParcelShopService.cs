@@ -3,7 +3,6 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PETLE;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
@@ -14,9 +13,6 @@ using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON.OKNA;
-using DorvaTor.View.COMMON.PAKIETY;
-using DorvaTor.View.COMMON.RESOURCES;
-using DorvaTor.View.COMMON.RESOURCES.ROZMIARY;
 using DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEW;
 using DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL;
 using DorvaTor.View.PRZEWOZNIK.GLS.VIEW;
@@ -83,7 +79,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP
                     var serviceForm = WindowServiceFactory.DlaFormularzaListu();
                     string odpowiedzSerwera = stanPrzygotowania.Bledy.ZlaczStringi(Environment.NewLine);
                     FormularzListuDhlParcelShopViewModel formularz = new FormularzListuDhlParcelShopViewModel(list,
-                        isReadOnly: false, bledy: odpowiedzSerwera, paczki: paczki, api: service,
+                        czyPodglad: false, komunikaty: odpowiedzSerwera, paczki: paczki, szukanieLokacji: service,
                         stan: stanPrzygotowania,
                         windowService: windowService, messageService: messageService,
                         wyszukiwarkaKontrahentow: wyszukiwarkaKontrahentow);

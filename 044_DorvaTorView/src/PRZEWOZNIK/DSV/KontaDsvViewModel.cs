@@ -54,7 +54,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             {
                 if (Equals(_ustawienia, value)) return;
                 _ustawienia = value;
-                Uodrerniony(() => Ustawienia);
+                RaisePropertyChanged(() => Ustawienia);
             }
         }
         public ObservableCollection<KontoDsv> Konta
@@ -66,10 +66,10 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
                 _konta = value;
                 // Command properties build a new RelayCommand on every read, so raising their
                 // change makes bound buttons fetch fresh ones and re-check CanExecute.
-                Uodrerniony(() => UstawDomyslne);
-                Uodrerniony(() => DodajNoweKonto);
-                Uodrerniony(() => UsunKonto);
-                Uodrerniony(() => Konta);
+                RaisePropertyChanged(() => UstawDomyslne);
+                RaisePropertyChanged(() => DodajNoweKonto);
+                RaisePropertyChanged(() => UsunKonto);
+                RaisePropertyChanged(() => Konta);
             }
         }
 
@@ -82,12 +82,12 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
                 _wybraneKonto = value;
                 // Selecting an account changes which commands may run, so each dependent command
                 // is raised again here.
-                Uodrerniony(() => CzyWybraneKonto);
-                Uodrerniony(() => WybranoKonto);
-                Uodrerniony(() => UstawDomyslne);
-                Uodrerniony(() => UsunKonto);
-                Uodrerniony(() => DodajPodmiot);
-                Uodrerniony(() => WybraneKonto);
+                RaisePropertyChanged(() => CzyWybraneKonto);
+                RaisePropertyChanged(() => WybranoKonto);
+                RaisePropertyChanged(() => UstawDomyslne);
+                RaisePropertyChanged(() => UsunKonto);
+                RaisePropertyChanged(() => DodajPodmiot);
+                RaisePropertyChanged(() => WybraneKonto);
             }
         }
 
@@ -99,8 +99,8 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             {
                 if (Equals(_oczyszczonaListaPodmiotow, value)) return;
                 _oczyszczonaListaPodmiotow = value;
-                Uodrerniony(() => DodajPodmiot);
-                Uodrerniony(() => PodmiotyDlaKonta);
+                RaisePropertyChanged(() => DodajPodmiot);
+                RaisePropertyChanged(() => PodmiotyDlaKonta);
             }
         }
         public PodmiotDsv WybranyPodmiotKonta
@@ -110,7 +110,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             {
                 if (Equals(_wybranyPodmiotKonta, value)) return;
                 _wybranyPodmiotKonta = value;
-                Uodrerniony(() => WybranyPodmiotKonta);
+                RaisePropertyChanged(() => WybranyPodmiotKonta);
             }
         }
 
@@ -121,7 +121,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             {
                 if (Equals(_dostepneTypy, value)) return;
                 _dostepneTypy = value;
-                Uodrerniony(() => DostepneTypy);
+                RaisePropertyChanged(() => DostepneTypy);
             }
         }
 

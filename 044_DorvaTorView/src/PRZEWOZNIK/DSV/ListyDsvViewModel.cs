@@ -102,19 +102,19 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
 
         }
 
-        private bool _czyJestPolaczenieZHistoria; public bool CzyJestPolaczenieZHistoria { get { return _czyJestPolaczenieZHistoria; } set { if (_czyJestPolaczenieZHistoria == value) { return; } _czyJestPolaczenieZHistoria = value; RaisePropertyChanged(() => CzyJestPolaczenieZHistoria); } }
-        private ObservableCollection<KontoDsv> _dostepneKonta; public ObservableCollection<KontoDsv> DostepneKonta { get { return _dostepneKonta; } set { if (Equals(_dostepneKonta, value)) { return; } _dostepneKonta = value; RaisePropertyChanged(() => DostepneKonta); } }
+        private bool _czyJestPolaczenieZHistoria; public bool CzyJestPolaczenieZHistoria { get { return _czyJestPolaczenieZHistoria; } set { if (_czyJestPolaczenieZHistoria == value) { return; } _czyJestPolaczenieZHistoria = value; OnPropertyChanged(nameof(CzyJestPolaczenieZHistoria)); } }
+        private ObservableCollection<KontoDsv> _dostepneKonta; public ObservableCollection<KontoDsv> DostepneKonta { get { return _dostepneKonta; } set { if (Equals(_dostepneKonta, value)) { return; } _dostepneKonta = value; OnPropertyChanged(nameof(DostepneKonta)); } }
         /// <summary>
         /// Commands are rebuilt on every get, so raising the command properties makes bindings
         /// fetch fresh commands and re-query CanExecute for the new account.
         /// </summary>
-        private KontoDsv _wybraneKonto; public KontoDsv WybraneKonto { get { return _wybraneKonto; } set { if (Equals(_wybraneKonto, value)) { return; } _wybraneKonto = value; RaisePropertyChanged(() => WybranoKonto); RaisePropertyChanged(() => PobierzListy); RaisePropertyChanged(() => WydrukWybranego); RaisePropertyChanged(() => WydrukujListy); RaisePropertyChanged(() => GenerujDokumentPrzekazaniaPaczek); RaisePropertyChanged(() => DodajReczny); RaisePropertyChanged(() => WybraneKonto); } }
+        private KontoDsv _wybraneKonto; public KontoDsv WybraneKonto { get { return _wybraneKonto; } set { if (Equals(_wybraneKonto, value)) { return; } _wybraneKonto = value; OnPropertyChanged(nameof(WybranoKonto)); OnPropertyChanged(nameof(PobierzListy)); OnPropertyChanged(nameof(WydrukWybranego)); OnPropertyChanged(nameof(WydrukujListy)); OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek)); OnPropertyChanged(nameof(DodajReczny)); OnPropertyChanged(nameof(WybraneKonto)); } }
         /// <summary>
         /// Replacing the collection re-raises the commands that read it; in-place changes such as
         /// Remove do not.
         /// </summary>
-        private ObservableCollection<WyswietlanyListDsv> _wyswietloneListy; public ObservableCollection<WyswietlanyListDsv> WyswietloneListy { get { return _wyswietloneListy; } set { if (Equals(_wyswietloneListy, value)) { return; } _wyswietloneListy = value; RaisePropertyChanged(() => WydrukujListy); RaisePropertyChanged(() => UsunWybrany); RaisePropertyChanged(() => GenerujDokumentPrzekazaniaPaczek); RaisePropertyChanged(() => WyswietloneListy); } }
-        private WyswietlanyListDsv _wybranyList; public WyswietlanyListDsv WybranyList { get { return _wybranyList; } set { if (Equals(_wybranyList, value)) { return; } _wybranyList = value; RaisePropertyChanged(() => WydrukWybranego); RaisePropertyChanged(() => UsunWybrany); RaisePropertyChanged(() => WybranyList); } }
+        private ObservableCollection<WyswietlanyListDsv> _wyswietloneListy; public ObservableCollection<WyswietlanyListDsv> WyswietloneListy { get { return _wyswietloneListy; } set { if (Equals(_wyswietloneListy, value)) { return; } _wyswietloneListy = value; OnPropertyChanged(nameof(WydrukujListy)); OnPropertyChanged(nameof(UsunWybrany)); OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek)); OnPropertyChanged(nameof(WyswietloneListy)); } }
+        private WyswietlanyListDsv _wybranyList; public WyswietlanyListDsv WybranyList { get { return _wybranyList; } set { if (Equals(_wybranyList, value)) { return; } _wybranyList = value; OnPropertyChanged(nameof(WydrukWybranego)); OnPropertyChanged(nameof(UsunWybrany)); OnPropertyChanged(nameof(WybranyList)); } }
 
         public ICommand WybranoKonto => new RelayCommand(WybranoKontoExecute, CanWybranoKontoExecute);
         public bool CanWybranoKontoExecute()
@@ -283,8 +283,8 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             list.DataDoreczenia = DateTime.Today.AddDays(2);
             list.GodzinaDoreczeniaOd = "00:00";
             list.GodzinaDoreczeniaDo = "00:00";
-            list.Platnosc = new PlatnoscDsv() { Kod = TypPlatnosciDsvEnum.Inna, Lokacja = "BIELSKO BIAŁA" };
-            list.Produkt = new ProduktDsv() { Nazwa = ProduktDsvEnum.CARGOGROUP_SZYBKI };
+            list.Platnosc = new PlatnoscDsv() { Kod = TypPlatnosciDsvEnum.EXW, Lokacja = "BIELSKO BIAŁA" };
+            list.Produkt = new ProduktDsv() { Nazwa = ProduktDsvEnum.Road };
             list.Ustawienia = UstawieniaDsv.GetDomyslne();
             // The template and participating parties come from the account, so edits to the
             // account's defaults affect new manual lists.

@@ -40,7 +40,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
                 }
 
                 ustawienia = value;
-                ONPropertyChanged(nameof(Ustawienia));
+                OnPropertyChanged(nameof(Ustawienia));
             }
         }
 
@@ -57,7 +57,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
                 }
 
                 zainstalowaneDrukarki = value;
-                ONPropertyChanged(nameof(ZainstalowaneDrukarki));
+                OnPropertyChanged(nameof(ZainstalowaneDrukarki));
             }
         }
 
@@ -71,7 +71,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
                 if (Equals(dostepneFormatyEtykiet, value)) return;
 
                 dostepneFormatyEtykiet = value;
-                ONPropertyChanged(nameof(DostepneFormatyEtykiet));
+                OnPropertyChanged(nameof(DostepneFormatyEtykiet));
             }
         }
 

@@ -120,6 +120,16 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
 
         #region Właściwości
 
+        /// <summary>
+        /// Commands are rebuilt on every get, so raising the named properties makes bound buttons
+        /// fetch fresh commands and re-query CanExecute.
+        /// </summary>
+        private void RefreshComands(params string[] nazwyWlasciwosci)
+        {
+            foreach (string nazwa in nazwyWlasciwosci)
+                OnPropertyChanged(nazwa);
+        }
+
         private ObservableCollection<ListEurohermes> _wyswietloneListy;
         /// <summary>
         /// Powinny abyć pobrane przez <see cref="PobierzListyExecute()"/>

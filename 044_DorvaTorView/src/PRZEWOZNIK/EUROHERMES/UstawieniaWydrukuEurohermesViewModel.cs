@@ -45,7 +45,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                     return;
                 }
                 _zainstalowaneDrukarki = value;
-                ustawieniaWydrukuEurohermesViewModel.ddj(hb.ZainstalowaneDrukarki);
+                ustawieniaWydrukuEurohermesViewModel.OnPropertyChanged(hb.ZainstalowaneDrukarki);
             }
         }
 
@@ -63,7 +63,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                     return;
                 }
                 _ustawienia = value;
-                ustawieniaWydrukuEurohermesViewModel.ddj(hb.Ustawienia);
+                ustawieniaWydrukuEurohermesViewModel.OnPropertyChanged(hb.Ustawienia);
             }
         }
 

@@ -48,7 +48,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
                 }
 
                 this._Ustawienia = value;
-                this.OnPropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
 
@@ -67,7 +67,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
                 }
 
                 this._ZaintalowaneDrukarki = value;
-                this.OnPropertyChanged();
+                this.RaisePropertyChanged();
             }
         }
         #endregion

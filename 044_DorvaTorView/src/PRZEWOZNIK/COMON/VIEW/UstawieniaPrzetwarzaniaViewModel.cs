@@ -80,8 +80,8 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 _czyDostepnePrzypisanieKodow = value;
                 // The barcode command's can-execute state depends on this flag, so bound buttons
                 // are told to re-query.
-                ON(nameof(EdytujPrzypisaneKodyKreskowe));
-                ON(nameof(CzyDostepnePrzypisanieKodow));
+                OnPropertyChanged(nameof(EdytujPrzypisaneKodyKreskowe));
+                OnPropertyChanged(nameof(CzyDostepnePrzypisanieKodow));
             }
         }
 
@@ -95,7 +95,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 if (Equals(_dostepneMetody, value))
                     return;
                 _dostepneMetody = value;
-                ON(nameof(DostepneMetody));
+                OnPropertyChanged(nameof(DostepneMetody));
             }
         }
 
@@ -111,12 +111,12 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 _wybranaMetoda = value;
                 // Each command whose can-execute reads the selected method is notified so its
                 // button enables or disables at once.
-                ON(nameof(WybranoMetode));
-                ON(nameof(DodajUstawienie));
-                ON(nameof(EdytujUstawienie));
-                ON(nameof(Aktywujustawienie));
-                ON(nameof(DeaktywujUstawienie));
-                ON(nameof(WybranaMetoda));
+                OnPropertyChanged(nameof(WybranoMetode));
+                OnPropertyChanged(nameof(DodajUstawienie));
+                OnPropertyChanged(nameof(EdytujUstawienie));
+                OnPropertyChanged(nameof(Aktywujustawienie));
+                OnPropertyChanged(nameof(DeaktywujUstawienie));
+                OnPropertyChanged(nameof(WybranaMetoda));
             }
         }
 
@@ -130,11 +130,11 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 if (_rodzajUstawieniaDlaMetody == value)
                     return;
                 _rodzajUstawieniaDlaMetody = value;
-                ON(nameof(WybranoMetode));
-                ON(nameof(DodajUstawienie));
-                ON(nameof(EdytujUstawienie));
+                OnPropertyChanged(nameof(WybranoMetode));
+                OnPropertyChanged(nameof(DodajUstawienie));
+                OnPropertyChanged(nameof(EdytujUstawienie));
 
-                ON(nameof(RodzajUstawieniaDlaMetody));
+                OnPropertyChanged(nameof(RodzajUstawieniaDlaMetody));
             }
         }
 
@@ -150,11 +150,11 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 _wyswietloneUstawienia = value;
                 // Replacing the list is notified to the commands as well, since a reload follows
                 // add, edit and method changes.
-                ON(nameof(WybranoMetode));
-                ON(nameof(DodajUstawienie));
-                ON(nameof(EdytujUstawienie));
-                ON(nameof(UsunUstawienie));
-                ON(nameof(WyswietloneUstawienia));
+                OnPropertyChanged(nameof(WybranoMetode));
+                OnPropertyChanged(nameof(DodajUstawienie));
+                OnPropertyChanged(nameof(EdytujUstawienie));
+                OnPropertyChanged(nameof(UsunUstawienie));
+                OnPropertyChanged(nameof(WyswietloneUstawienia));
             }
         }
 
@@ -168,13 +168,13 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 if (Equals(_wybraneUstawienie, value))
                     return;
                 _wybraneUstawienie = value;
-                ON(nameof(EdytujUstawienie));
-                ON(nameof(UsunUstawienie));
+                OnPropertyChanged(nameof(EdytujUstawienie));
+                OnPropertyChanged(nameof(UsunUstawienie));
 
-                ON(nameof(Aktywujustawienie));
-                ON(nameof(DeaktywujUstawienie));
-                ON(nameof(EdytujPrzypisaneKodyKreskowe));
-                ON(nameof(WybraneUstawienie));
+                OnPropertyChanged(nameof(Aktywujustawienie));
+                OnPropertyChanged(nameof(DeaktywujUstawienie));
+                OnPropertyChanged(nameof(EdytujPrzypisaneKodyKreskowe));
+                OnPropertyChanged(nameof(WybraneUstawienie));
             }
         }
 
@@ -188,7 +188,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 if (Equals(_wyswietloneKodyKreskowe, value))
                     return;
                 _wyswietloneKodyKreskowe = value;
-                ON(nameof(WyswietloneKodyKreskowe));
+                OnPropertyChanged(nameof(WyswietloneKodyKreskowe));
             }
         }
 
@@ -202,7 +202,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 if (Equals(_wybranyKodKreskowy, value))
                     return;
                 _wybranyKodKreskowy = value;
-                ON(nameof(WybranyKodKreskowy));
+                OnPropertyChanged(nameof(WybranyKodKreskowy));
             }
         }
 

@@ -25,7 +25,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
                 if (Equals(_ustawienia, value))
                     return;
                 _ustawienia = value;
-                ON(nameof(Ustawienia));
+                OnPropertyChanged(nameof(Ustawienia));
             }
         }
 

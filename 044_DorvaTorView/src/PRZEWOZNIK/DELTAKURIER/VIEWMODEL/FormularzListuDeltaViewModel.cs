@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER;
 using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL;
 
@@ -144,6 +147,53 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
         protected override void Zatwierdzone()
         {
             WyswietlonyList.SetPaczki(WyswietlonePodpaczki.ToList());
+        }
+
+        protected override int GetLiczbaPaczek()
+        {
+            return WyswietlonePodpaczki?.Count ?? 0;
+        }
+
+        protected override decimal GetWagaPaczekWKg()
+        {
+            return WyswietlonePodpaczki?.Sum(x => x.Waga) ?? 0.0M;
+        }
+
+        protected override void UsunWszystkiePaczki()
+        {
+            WyswietlonePodpaczki = new ObservableCollection<PodpaczkaDelta>();
+        }
+
+        protected override void UsunOstatniaPaczke()
+        {
+            if (WyswietlonePodpaczki.Any())
+                WyswietlonePodpaczki.RemoveAt(WyswietlonePodpaczki.Count - 1);
+        }
+
+        protected override void UsunWybranaPaczke()
+        {
+            WyswietlonePodpaczki.Remove(WybranaPodpaczka);
+        }
+
+        /// <summary>
+        /// One parcel per scanned packaging, with its weight and dimensions rounded up to whole
+        /// numbers.
+        /// </summary>
+        protected override void DodajPaczkeZOpakowania(List<Opakowanie> opakowania)
+        {
+            if (opakowania?.Any() != true)
+                return;
+
+            foreach (var opakowanie in opakowania)
+            {
+                WyswietlonePodpaczki.Add(new PodpaczkaDelta()
+                {
+                    Waga = opakowanie.Waga.WGoreDoCalkowitej(),
+                    Dlugosc = opakowanie.Wymiary.Dlugosc.WGoreDoCalkowitej(),
+                    Szerokosc = opakowanie.Wymiary.Szerokosc.WGoreDoCalkowitej(),
+                    Wysokosc = opakowanie.Wymiary.Wysokosc.WGoreDoCalkowitej(),
+                });
+            }
         }
 
         protected override bool SprawdzCzyWybranoPodpaczke()

@@ -589,7 +589,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
                 NumerKuriera = WybraneKonto.NumerKuriera,
                 Placi = RodzajPlatnikaDelta.Nadawca,
                 PodpisNadawcy = WybraneKonto.PodpisNadawcy,
-                RodzajPrzesylki = RodzajPrzesylkiDelta.PALETOWY,
+                RodzajPrzesylki = RodzajPrzesylkiDelta.Krajowa,
                 Odbiorca = new OdbiorcaDelta(),
                 Podpaczki = new List<PodpaczkaDelta>()
                 {

@@ -30,7 +30,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
                 // not refreshed needlessly.
                 if (Equals(_ustawienia, value)) return;
                 _ustawienia = value;
-                OnPropertyChanged();
+                RaisePropertyChanged();
             }
         }
 
@@ -41,7 +41,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
             {
                 if (Equals(_zainstalowaneDrukarki, value)) return;
                 _zainstalowaneDrukarki = value;
-                OnPropertyChanged();
+                RaisePropertyChanged();
             }
         }
 

@@ -59,9 +59,9 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
             IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow)
             : base(
                   stan: stan,
-                  czyEdycja: !czyPodglad,
+                  czyTrybEdycji: !czyPodglad,
                   komunikaty: komunikaty,
-                  paczki: paczki,
+                  slownikPaczek: paczki,
                   windowService: windowService,
                   messageService: messageService,
                   wyszukiwarkaKontrahentow: wyszukiwarkaKontrahentow)
@@ -114,9 +114,9 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                 this._wyswietlonyList = value;
                 // Both commands read WyswietlonyList when they run, so they are announced again
                 // whenever the list is replaced.
-                this.NotifyPropertyChanged(nameof(this.SzukajLokacji));
-                this.NotifyPropertyChanged(nameof(this.WyszukajOdbiorce));
-                this.NotifyPropertyChanged(nameof(this.WyswietlonyList));
+                this.RaisePropertyChanged(nameof(this.SzukajLokacji));
+                this.RaisePropertyChanged(nameof(this.WyszukajOdbiorce));
+                this.RaisePropertyChanged(nameof(this.WyswietlonyList));
             }
         }
 
@@ -138,7 +138,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                 }
 
                 this._wyswietlonePodpaczki = value;
-                this.NotifyPropertyChanged(nameof(this.WyswietlonePodpaczki));
+                this.RaisePropertyChanged(nameof(this.WyswietlonePodpaczki));
             }
         }
 
@@ -160,7 +160,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                 }
 
                 this._wybranaPodpaczka = value;
-                this.NotifyPropertyChanged(nameof(this.WybranaPodpaczka));
+                this.RaisePropertyChanged(nameof(this.WybranaPodpaczka));
             }
         }
 
@@ -182,7 +182,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                 }
 
                 this._typyUslugi = value;
-                this.NotifyPropertyChanged(nameof(this.TypyUslugi));
+                this.RaisePropertyChanged(nameof(this.TypyUslugi));
             }
         }
 
@@ -204,7 +204,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                 }
 
                 this._typyPaczek = value;
-                this.NotifyPropertyChanged(nameof(this.TypyPaczek));
+                this.RaisePropertyChanged(nameof(this.TypyPaczek));
             }
         }
 
@@ -232,11 +232,11 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                 api: this._szukanieLokacji,
                 kodPocztowy: this.WyswietlonyList.Odbiorca.KodPocztowy,
                 miasto: this.WyswietlonyList.Odbiorca.Miasto,
-                liczbaResultatow: 10,
-                czyPobranie: 0 < this.WyswietlonyList.KwotaPobrania);
+                odleglosc: 10,
+                czyCod: 0 < this.WyswietlonyList.KwotaPobrania);
             this._windowService.ShowWindow(
                 viewModel: viewModel,
-                title: "DHL - wyszukiwanie ParcelShop");
+                nazwa: "DHL - wyszukiwanie ParcelShop");
             // The list's ParcelShop number is changed only when the search window ends with a
             // save. Otherwise the previous number stays.
             if (viewModel.CzyZapisany)

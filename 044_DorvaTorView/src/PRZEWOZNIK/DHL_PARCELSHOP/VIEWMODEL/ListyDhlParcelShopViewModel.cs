@@ -1,6 +1,5 @@
 using DorvaTor.External.Dhl;
 using DorvaTor.Model;
-using DorvaTor.Model.COMMON;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
@@ -11,7 +10,6 @@ using DorvaTor.Model.PRZEWOZNIK.DHL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP.ENUMS;
-using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP.KONTROLKI;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
@@ -23,14 +21,11 @@ using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.POWIADOMIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.POWIADOMIENIA.KONFIG;
-using DorvaTor.ModelSTD.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
-using DorvaTor.View.PRZEWOZNIK.FORMULARZ;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -145,7 +140,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
             {
                 if (_czyJestPolaczenieZHistoria == value) return;
                 _czyJestPolaczenieZHistoria = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(CzyJestPolaczenieZHistoria));
             }
         }
 
@@ -157,7 +152,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
             {
                 if (Equals(_dostepneKonta, value)) return;
                 _dostepneKonta = value;
-                OnPropertyChanged();
+                OnPropertyChanged(nameof(DostepneKonta));
             }
         }
 

@@ -54,7 +54,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
             {
                 if (Equals(_podpaczki, value)) return;
                 _podpaczki = value;
-                NotifyOfPropertyChange(() => Podpaczki);
+                OnPropertyChanged(() => Podpaczki);
             }
         }
 
@@ -66,7 +66,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
             {
                 if (Equals(_wybranaPodpaczka, value)) return;
                 _wybranaPodpaczka = value;
-                NotifyOfPropertyChange(() => WybranaPodpaczka);
+                OnPropertyChanged(() => WybranaPodpaczka);
             }
         }
 
@@ -78,7 +78,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
             {
                 if (Equals(_listaOdbiorWlasnych, value)) return;
                 _listaOdbiorWlasnych = value;
-                NotifyOfPropertyChange(() => ListaOdbiorWlasnych);
+                OnPropertyChanged(() => ListaOdbiorWlasnych);
             }
         }
 
@@ -90,7 +90,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
             {
                 if (Equals(_dostepneZastrzezeniaDoreczenia, value)) return;
                 _dostepneZastrzezeniaDoreczenia = value;
-                NotifyOfPropertyChange(() => DostepneZastrzezeniaDoreczenia);
+                OnPropertyChanged(() => DostepneZastrzezeniaDoreczenia);
             }
         }
 
@@ -106,10 +106,10 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
                 // PrzelaczonoUslugeDoreczenia and WyszukajOdbiorce build a new command on every
                 // read, so they are re-raised here to make bindings fetch commands that capture
                 // the new LP.
-                NotifyOfPropertyChange(() => PrzelaczonoUslugeDoreczenia);
+                OnPropertyChanged(() => PrzelaczonoUslugeDoreczenia);
 
-                NotifyOfPropertyChange(() => WyszukajOdbiorce);
-                NotifyOfPropertyChange(() => LP);
+                OnPropertyChanged(() => WyszukajOdbiorce);
+                OnPropertyChanged(() => LP);
             }
         }
 
@@ -121,7 +121,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
             {
                 if (_czyDoreczenieGodzinaAKtywna == value) return;
                 _czyDoreczenieGodzinaAKtywna = value;
-                NotifyOfPropertyChange(() => CzyDoreczenieGodzinaAKtywna);
+                OnPropertyChanged(() => CzyDoreczenieGodzinaAKtywna);
             }
         }
 
@@ -136,7 +136,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
             {
                 if (_czyKodPunktuPugoDostepny == value) return;
                 _czyKodPunktuPugoDostepny = value;
-                NotifyOfPropertyChange(() => CzyKodPunktuPugoDostepny);
+                OnPropertyChanged(() => CzyKodPunktuPugoDostepny);
             }
         }
 
@@ -147,7 +147,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
         public ICommand PrzelaczonoUslugeDoreczenia =>
             new RelayCommand(() =>
            {
-               if (LP != null && LP.UslugaDoreczenia == ZastrzDoreczeniaDpdEnum.W_GODZINĘ)
+               if (LP != null && LP.UslugaDoreczenia == ZastrzDoreczeniaDpdEnum.NaGodzine)
                    CzyDoreczenieGodzinaAKtywna = true;
                else
                    CzyDoreczenieGodzinaAKtywna = false;

@@ -295,7 +295,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
                 StanOdpowiedziPobraniaPliku odp = _dpdService.GetEtykiety(
                     zagraniczne,
                     true,
-                    FormatWydrukuDpd.BCR
+                    FormatWydrukuDpd.Etykieta
                     );
 
                 if (odp.Status == StatusPobraniaEtykiety.Pobrano)
@@ -323,7 +323,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
                 StanOdpowiedziPobraniaPliku odp = _dpdService.GetEtykiety(
                     krajowe,
                     false,
-                    FormatWydrukuDpd.BCR                    
+                    FormatWydrukuDpd.Etykieta                    
                     );
 
                 if (odp.Status == StatusPobraniaEtykiety.Pobrano)
@@ -611,7 +611,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
                 StanOdpowiedziPobraniaPliku odp = _dpdService.GetEtykiety(
                     zagraniczne,
                     true,
-                    FormatWydrukuDpd.PDF
+                    FormatWydrukuDpd.Etykieta
                     );
 
                 if (odp.Status == StatusPobraniaEtykiety.Pobrano)

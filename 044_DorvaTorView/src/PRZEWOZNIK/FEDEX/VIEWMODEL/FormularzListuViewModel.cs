@@ -1362,6 +1362,45 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         {
             throw new InvalidOperationException("Nie można używać słownika w oknie listu");
         }
+        /// <summary>
+        /// Single parcels are picked in the sub-window, not in this form, so nothing is ever
+        /// selected here.
+        /// </summary>
+        protected override bool SprawdzCzyWybranoPodpaczke()
+        {
+            return false;
+        }
+
+        protected override void UsunWybranaPaczke()
+        {
+            throw new InvalidOperationException("Podpaczkę można usunąć tylko w oknie podpaczek");
+        }
+
+        /// <summary>
+        /// The table is rebuilt from the remaining parcels, as after the sub-window.
+        /// </summary>
+        protected override void UsunWszystkiePaczki()
+        {
+            List.SetPaczki(new List<RekordPaczkiFedEx>());
+            PokazPaczkiNaTabeli(List.Paczki);
+        }
+
+        protected override void UsunOstatniaPaczke()
+        {
+            if (List.Paczki?.Any() != true)
+                return;
+
+            List.SetPaczki(List.Paczki.Take(List.Paczki.Count - 1).ToList());
+            PokazPaczkiNaTabeli(List.Paczki);
+        }
+
+        /// <summary>
+        /// FedEx takes all parcels when the request is read, so parcels are not added from packaging.
+        /// </summary>
+        protected override void DodajPaczkeZOpakowania(List<Opakowanie> opakowania)
+        {
+            throw new InvalidOperationException("Dodawanie paczek z opakowań nie jest obsługiwane w FedEx");
+        }
         #endregion Wspólne
 
         #endregion Optymalizacja - metody zastępujące

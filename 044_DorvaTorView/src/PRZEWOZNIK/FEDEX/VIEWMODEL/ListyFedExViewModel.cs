@@ -77,7 +77,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
             // what creates _api for the starting account.
             this.WybranoKontoExecute();
 
-            this.FiltrPobierania = new ObservableCollection<string>(new[] { WSZYSTKIE, BEZ_MANIFESTU, BEZ_STATUSU });
+            this.FiltrPobierania = new ObservableCollection<string>(new[] { Wszystkie, BezManifestu, BezStatusu });
 
             this._ustawieniaWydruku = this._bazaUstawienPlikowych.ZPliku<UstawieniaWydruku>(UstawieniaWydruku.NAZWA_PLIKU);
             this.PrzypiszWszystkieFiltryDat();
@@ -236,15 +236,15 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
             // Each filter name maps to two flags: the first selects waybills without a manifest,
             // the second selects waybills without a status. An unknown filter value leaves the
             // list empty.
-            if (this.Filtry.FedExWybranyFiltrPobierania == WSZYSTKIE)
+            if (this.Filtry.FedExWybranyFiltrPobierania == Wszystkie)
             {
                 listy = this._historia.GetListyFedEx(0, false, false, this.DataOd, this.DataDo, this.WybraneKonto.Id);
             }
-            else if (this.Filtry.FedExWybranyFiltrPobierania == BEZ_MANIFESTU)
+            else if (this.Filtry.FedExWybranyFiltrPobierania == BezManifestu)
             {
                 listy = this._historia.GetListyFedEx(0, true, false, this.DataOd, this.DataDo, this.WybraneKonto.Id);
             }
-            else if (this.Filtry.FedExWybranyFiltrPobierania == BEZ_STATUSU)
+            else if (this.Filtry.FedExWybranyFiltrPobierania == BezStatusu)
             {
                 listy = this._historia.GetListyFedEx(0, false, true, this.DataOd, this.DataDo, this.WybraneKonto.Id);
             }
@@ -541,10 +541,10 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
                 DataNadania = DateTime.Now,
                 MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.FedEx,
                 Nadawca = new RekordNadawcyFedEx(WybraneKonto.DaneNadawcy),
-                FormaPlatnosci = FormaPlatnosci.FormaDomyslna,
+                FormaPlatnosci = FormaPlatnosci.Gotowka,
                 NumerKuriera = this.WybraneKonto.NumerKuriera,
                 PodpisNadawcy = this.WybraneKonto.DaneNadawcy.PodpisNadawcy,
-                RodzajPrzesylki = RodzajPrzesylki.Paczka,
+                RodzajPrzesylki = RodzajPrzesylki.Krajowa,
                 Odbiorca = new RekordOdbiorcyFedEx(),
                 Paczki = new List<RekordPaczkiFedEx>(),
                 Uslugi = new Uslugi(),
