@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.POCO;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using DevExpress.Utils.Extensions;
 using DevExpress.Xpf.Grid;
 using DorvaTor.ModelSTD.MAGAZYN.POZYCJE;
 using DorvaTor.View.COMMON.HELPERS;

@@ -39,8 +39,6 @@ using DorvaTor.ModelSTD.WYDRUK_DEFINICJE.ENUMS;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
 using DevExpress.Mvvm.UI;
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Core.Native;
-using DevExpress.Xpf.Core.ServerMode;
 using DevExpress.Xpf.Grid;
 using DevExpress.XtraReports.UI;
 using Microsoft.Win32;

@@ -10,11 +10,15 @@ namespace DevExpress.XtraPrinting
         internal const float RozmiarCzcionki = 10f;
         internal const float WysokoscLinii = RozmiarCzcionki * 1.2f / 0.72f;
 
-        internal Page(int szerokosc, int wysokosc)
+        internal Page(int szerokosc, int wysokosc, int numer)
         {
             Szerokosc = szerokosc;
             Wysokosc = wysokosc;
+            Numer = numer;
         }
+
+        /// <summary>Number of the page in its report, from 1.</summary>
+        internal int Numer { get; }
 
         internal int Szerokosc { get; }
 

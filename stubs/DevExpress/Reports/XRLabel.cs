@@ -7,7 +7,11 @@ namespace DevExpress.XtraReports.UI
     /// <summary>A text, one line of the page for each line of Text.</summary>
     public class XRLabel : XRControl
     {
-        private string[] Linie => (Text ?? string.Empty).Replace("\r\n", "\n").Split('\n');
+        public bool Multiline { get; set; }
+
+        public bool WordWrap { get; set; } = true;
+
+        internal string[] Linie => (Text ?? string.Empty).Replace("\r\n", "\n").Split('\n');
 
         internal override float WysokoscNaStronie => Math.Max(HeightF, Linie.Length * Page.WysokoscLinii);
 

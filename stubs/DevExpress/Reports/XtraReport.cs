@@ -1,6 +1,11 @@
 // Stand-in for DevExpress reporting (DevExpress.XtraReports.UI), which NuGet does not serve.
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
@@ -11,9 +16,12 @@ namespace DevExpress.XtraReports.UI
     /// ExportToPdf writes Pages (created first when there are none) to a PDF file. A saved DevExpress
     /// layout (FromStream, FromXmlStream) is not interpreted here: the report it gives has no bands.
     /// DataSource and DataMember are kept for the caller; Print lays the pages out, with no printer
-    /// engine to send them to.
+    /// engine to send them to. The bands are laid out by their kind (top margin, report header,
+    /// detail, report footer, bottom margin), each once; Margins and Version are kept as set.
+    /// SaveLayoutToXml writes the bands and controls with their place, size and text; there is no
+    /// report designer here, so ShowDesignerDialog throws.
     /// </summary>
-    public class XtraReport
+    public class XtraReport : Component, IReport, ISupportInitialize
     {
         public object DataSource { get; set; }
 
@@ -42,18 +50,57 @@ namespace DevExpress.XtraReports.UI
 
         public List<Page> Pages { get; } = new List<Page>();
 
+        public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
+
+        public string Version { get; set; }
+
+        /// <summary>Components the report holds besides its bands (its data sources).</summary>
+        public List<IComponent> ComponentStorage { get; } = new List<IComponent>();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        public void ShowDesignerDialog()
+        {
+            throw new NotSupportedException("Projektant wydruków nie jest dostępny w tej wersji programu.");
+        }
+
+        /// <summary>Writes the report's layout: its page and margins, its bands and their controls with place, size and text.</summary>
+        public void SaveLayoutToXml(string fileName)
+        {
+            XElement Kontrolka(XRControl c, string element) => new XElement(element,
+                new XAttribute("ControlType", c.GetType().Name), new XAttribute("Name", c.Name ?? string.Empty),
+                new XAttribute("LocationFloat", FormattableString.Invariant($"{c.LocationFloat.X},{c.LocationFloat.Y}")),
+                new XAttribute("SizeF", FormattableString.Invariant($"{c.WidthF},{c.HeightF}")),
+                new XAttribute("Text", c.Text ?? string.Empty));
+            new XDocument(new XElement("XtraReportsLayoutSerializer",
+                new XAttribute("Version", Version ?? string.Empty), new XAttribute("PageWidth", PageWidth), new XAttribute("PageHeight", PageHeight),
+                new XAttribute("Margins", $"{Margins.Left},{Margins.Right},{Margins.Top},{Margins.Bottom}"),
+                new XElement("Bands", Bands.Select(b =>
+                {
+                    XElement band = Kontrolka(b, "Item");
+                    band.Add(new XElement("Controls", b.Controls.Select(c => Kontrolka(c, "Item"))));
+                    return band;
+                })))).Save(fileName);
+        }
+
         public void CreateDocument()
         {
             Pages.Clear();
-            Page strona = new Page(PageWidth, PageHeight);
+            Page strona = new Page(PageWidth, PageHeight, 1);
             Pages.Add(strona);
             float y = 0f;
-            foreach (Band band in Bands)
+            foreach (Band band in Bands.OrderBy(b => b.Kolejnosc))
             {
                 float wysokosc = band.WysokoscNaStronie;
                 if (y > 0f && y + wysokosc > PageHeight)
                 {
-                    strona = new Page(PageWidth, PageHeight);
+                    strona = new Page(PageWidth, PageHeight, Pages.Count + 1);
                     Pages.Add(strona);
                     y = 0f;
                 }

@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.Core.Native;
 using Microsoft.Win32;
 using DorvaTor.Model.ADMINISTRACJA;
 using DorvaTor.ModelSTD.COMON.ENUMS;

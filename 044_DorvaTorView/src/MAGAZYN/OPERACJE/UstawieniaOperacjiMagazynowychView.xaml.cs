@@ -7,7 +7,6 @@ using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.WYDRUKI;
-using DevExpress.Xpf.Grid.ModelTree;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DevExpress.XtraReports.UI;
 using DorvaTor.View.MAGAZYN.OPERACJE;

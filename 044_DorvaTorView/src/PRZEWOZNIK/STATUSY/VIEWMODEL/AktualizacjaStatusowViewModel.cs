@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.POCO;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.ModelSTD.HISTORIA;
