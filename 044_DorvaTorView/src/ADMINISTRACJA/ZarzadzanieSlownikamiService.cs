@@ -128,7 +128,7 @@ namespace DorvaTor.View.ADMINISTRACJA
             else if(slownikDoOtwarcia.ID == (int)SlownikDefionowany.RodzajOpakowaniaDoRodzajuPaczki)
             {
                 // Only active entries of the parcel-type table are offered as mapping targets.
-                List<WartoscSlownikaNazwa> typyPaczek = _slownikiOdczyt.PobierzWartosciSlownikowe().Where(x => x.IdSlownika == (int)Slowniki.RabenPaczki && x.Audyt.CzyAktywny).Select(x => x.GetNazwa()).ToList();
+                List<WartoscSlownikaNazwa> typyPaczek = _slownikiOdczyt.PobierzWartosciSlownikowe().Where(x => x.IdSlownika == (int)SlownikDefionowany.RodzajeOpakowan && x.Audyt.CzyAktywny).Select(x => x.GetNazwa()).ToList();
                 MapowanieRodzajuPaczkiViewModel mrpVM = new MapowanieRodzajuPaczkiViewModel(_bazaUstawien, typyPaczek, _messageService, _windowService, _slownikiOdczyt, czyPodglad);
                 _windowService.ShowWindow(mrpVM, "Opakowanie -> typ paczki");
                 czyZaktualizowano = mrpVM.CzyZapisany;

@@ -6,6 +6,7 @@ using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
 using DorvaTor.View.COMMON;
+using DorvaTor.View.ROZSZERZENIA_MVVM;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

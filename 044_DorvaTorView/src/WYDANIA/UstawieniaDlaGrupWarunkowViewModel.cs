@@ -105,7 +105,7 @@ namespace DorvaTor.View.WYDANIA
         /// The property grid's result replaces the settings object outright, not the fields of the
         /// existing one.
         /// </summary>
-        public ICommand EdytujUstawienie => new RelayCommand(() => { WybraneUstawienie.Ustawienia = (UstawieniaDlaGrupyDokumentow)KonfiguracjaPropertyGrid(WybraneUstawienie.Ustawienia, "Ustawienia", _messageService); }, () => WybraneUstawienie != null);
+        public ICommand EdytujUstawienie => new RelayCommand(() => { WybraneUstawienie.Ustawienia = (UstawieniaDlaGrupyDokumentow)ViewModelBase.KonfiguracjaPropertyGrid(WybraneUstawienie.Ustawienia, "Ustawienia", _messageService); }, () => WybraneUstawienie != null);
 
         public override bool PrzedZapisem()
         {

@@ -28,7 +28,7 @@ namespace DorvaTor.View.COMMON.BASE
         /// the caller gets the edited copy only when the dialog reports it was saved, otherwise the
         /// original instance.
         /// </summary>
-        protected object KonfiguracjaPropertyGrid(object obiekt, string tytulOkna, IMessageBoxService messageService)
+        protected internal static object KonfiguracjaPropertyGrid(object obiekt, string tytulOkna, IMessageBoxService messageService)
         {
             UstawieniaWlasciwosciViewModel vm = new UstawieniaWlasciwosciViewModel(SerializacjaXml.KlonujSerializujac<object>(obiekt), messageService);
             System.Windows.Window win = new UstawieniaWlasciwosciView(vm);

@@ -188,6 +188,35 @@ namespace DorvaTor.View.COMMON.HELPERS
         }
 
         /// <summary>
+        /// Zapisuje wiersze widoku do pliku XLSX wskazanego w oknie zapisu; anulowanie niczego nie zapisuje.
+        /// </summary>
+        public static void ExportToXlsx(TableView widok)
+        {
+            var okno = new OknoZapisuPliku { FileName = "eksport.xlsx" };
+            if (okno.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                widok.ExportToXlsx(okno.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Jak ExportToXlsx, ale tylko zaznaczone wiersze.
+        /// </summary>
+        public static void ExportZaznaczonychToXlsx(TableView widok)
+        {
+            var tylkoZaznaczone = widok.PrintSelectedRowsOnly;
+            widok.PrintSelectedRowsOnly = true;
+            try
+            {
+                ExportToXlsx(widok);
+            }
+            finally
+            {
+                widok.PrintSelectedRowsOnly = tylkoZaznaczone;
+            }
+        }
+
+        /// <summary>
         /// For a user without permission for the given function, removes Column Chooser from the
         /// column header menu. Other menu types are left untouched.
         /// </summary>
