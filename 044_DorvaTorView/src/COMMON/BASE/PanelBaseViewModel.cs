@@ -98,6 +98,10 @@ namespace DorvaTor.View.COMMON.BASE
         {
             OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
         }
+
+        protected void OnPropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> wlasciwosc) => OnPropertyChanged(((System.Linq.Expressions.MemberExpression)wlasciwosc.Body).Member.Name);
+        protected void RaisePropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
+        protected void RaisePropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);
         #endregion
     }
 }

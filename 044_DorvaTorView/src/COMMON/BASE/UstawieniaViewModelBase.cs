@@ -175,7 +175,7 @@ namespace DorvaTor.View.COMMON.BASE
             PropertyChanged?.Invoke(this, eventArgs);
         }
 
-        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        protected void OnPropertyChanged([CallerMemberName] string nazwaWlasciwosci = null)
         {
             OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
         }
@@ -190,6 +190,8 @@ namespace DorvaTor.View.COMMON.BASE
         protected void RaisePropertyChanged<T>(Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);
         protected void NotifyPropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         protected void NotifyPropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
+        protected void Powiadom(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
+        protected void Jestem(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         #endregion
     }
 }

@@ -14,5 +14,8 @@ namespace DorvaTor.View.COMMON.BASE
         /// </summary>
         protected IBazaUstawien Baza;
         #endregion
+
+        protected UstawieniaZBazyViewModelBase() { }
+        protected UstawieniaZBazyViewModelBase(IBazaUstawien baza) { Baza = baza; }
     }
 }

@@ -778,10 +778,13 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
             RaisePropertyChanged(new PropertyChangedEventArgs(propertyName));
         }
 
-        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string nazwaWlasciwosci = null)
         {
             RaisePropertyChanged(nazwaWlasciwosci);
         }
+
+        protected void Powiadom(string nazwaWlasciwosci) => RaisePropertyChanged(nazwaWlasciwosci);
+        protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs) => RaisePropertyChanged(eventArgs);
 
         protected void OnPropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> wlasciwosc)
         {

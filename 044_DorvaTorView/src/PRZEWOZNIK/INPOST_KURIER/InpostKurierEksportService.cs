@@ -96,7 +96,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER
             while (!czyWyjscZPetliWalidacji)
             {
                 stan = webTruckerService.ZapiszList(list);
-                if (!stan.IsPoprawny)
+                if (stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     string bledySformatowane = Laczenie.ZlaczStringi(stan.Bledy, Environment.NewLine);
                     var vm = new FormularzListuInPostViewModel(list, bledySformatowane, false, historia, stan, windowService, messageService, wyszukiwarkaKontrahentow);

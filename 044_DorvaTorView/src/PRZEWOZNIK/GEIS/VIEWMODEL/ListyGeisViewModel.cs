@@ -78,7 +78,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 
 			FiltrPobierania = new ObservableCollection<string> { Wszystkie, BezManifestu };
 
-			_ustWydruku = UstawieniaWydrukuGeis.Odczytaj();
+			_ustWydruku = (DorvaTor.Model.COMON.Serializacja.DeSerializeObject<UstawieniaWydrukuGeis>(UstawieniaWydrukuGeis.NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuGeis());
 
 			//Daty
 			DataDo = DateTime.Today;
@@ -381,7 +381,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 					var numeryPodpaczek = GetNumeryPodpaczekDlaListow(listyUp);
 					// Batch printing always uses the LS format and never sends labels to the
 					// printer. The configured format and printer apply only to single prints.
-					var stan = _usluga.DrukujEtykiete(KanalDystrybucjiGeis.Parcel, numeryPodpaczek, FormatEtykietyGeis.LS, _ustWydruku.RozdzielczoscEtykiety, _ustWydruku.PozycjaEtykiety);
+					var stan = _usluga.DrukujEtykiete(KanalDystrybucjiGeis.Parcel, numeryPodpaczek, FormatEtykietyGeis.Pdf, _ustWydruku.RozdzielczoscEtykiety, _ustWydruku.PozycjaEtykiety);
 					if (stan.Status == StatusPobraniaEtykiety.Pobrano)
 					{
 						// Each file gets a fresh GUID name, so batch files never overwrite each
@@ -400,7 +400,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 				if (listyOd.Any())
 				{
 					var numeryListow = listyOd.Select(x => x.NumerListu).ToList();
-					var stan = _usluga.DrukujEtykiete(KanalDystrybucjiGeis.Cargo, numeryListow, FormatEtykietyGeis.LS, _ustWydruku.RozdzielczoscEtykiety, _ustWydruku.PozycjaEtykiety);
+					var stan = _usluga.DrukujEtykiete(KanalDystrybucjiGeis.Cargo, numeryListow, FormatEtykietyGeis.Pdf, _ustWydruku.RozdzielczoscEtykiety, _ustWydruku.PozycjaEtykiety);
 					if (stan.Status == StatusPobraniaEtykiety.Pobrano)
 					{
 						foreach (var etykieta in stan.Pliki)
@@ -464,7 +464,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			new UstawieniaWydrukuGeisView().ShowDialog();
 			// The settings are re-read after the dialog closes, so later prints use the saved
 			// values.
-			_ustWydruku = UstawieniaWydrukuGeis.Odczytaj();
+			_ustWydruku = (DorvaTor.Model.COMON.Serializacja.DeSerializeObject<UstawieniaWydrukuGeis>(UstawieniaWydrukuGeis.NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuGeis());
 		}
 
 		public ICommand OtowrzUstawieniaDostepu

@@ -24,7 +24,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
         public UstawieniaWydrukuGeisViewModel()
         {
             // Stored settings are read once, and the screen edits this instance in place.
-            this.Ustawienia = UstawieniaWydrukuGeis.Odczytaj();
+            this.Ustawienia = (DorvaTor.Model.COMON.Serializacja.DeSerializeObject<UstawieniaWydrukuGeis>(UstawieniaWydrukuGeis.NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuGeis());
             // The printer list includes an empty entry, so the user can pick no specific printer.
             this.ZaintalowaneDrukarki = new ObservableCollection<string>(DrukarkiService.GetZainstalowaneZPustym());
 			// Every value of the enum is offered, in declaration order.
@@ -96,7 +96,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
         /// </summary>
         public override bool PrzedZapisem()
         {
-            this.Ustawienia.Zapisz();
+            DorvaTor.Model.COMON.Serializacja.SerializeObject(this.Ustawienia, UstawieniaWydrukuGeis.NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
             return true;
         }
     }

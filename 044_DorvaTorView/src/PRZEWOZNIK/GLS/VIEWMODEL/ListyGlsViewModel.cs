@@ -511,7 +511,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
                         _ustWydruku = UstawieniaWydrukuGls.Odczytaj();
 
                     var manifest = _ade2Api.PobierzManifest(string.Empty, numerManifestu,
-                        Model.PRZEWOZNIK.GLS.ENUMS.FormatManifestuGls.Pdf);
+                        Model.PRZEWOZNIK.GLS.ENUMS.FormatManifestuGls.with_barcodes);
                     Drukowanie.WydrukujDpp(manifest, numerManifestu.ToString(),
                         _ustWydruku.WysylajDppDoDrukarki, _ustWydruku.NazwaDrukarkiDpp, _ustWydruku.LiczbaKopiiDpp,
                         AdminPrefs.Instance.ProgramDoWydruku);
@@ -550,7 +550,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
             // non-numeric value is reported instead of sent.
             if (int.TryParse(WybranyList.NumerZamkniecia, out numerZamkniecia))
             {
-                var manifest = _ade2Api.PobierzManifest(string.Empty, numerZamkniecia, Model.PRZEWOZNIK.GLS.ENUMS.FormatManifestuGls.Pdf);
+                var manifest = _ade2Api.PobierzManifest(string.Empty, numerZamkniecia, Model.PRZEWOZNIK.GLS.ENUMS.FormatManifestuGls.with_barcodes);
                 if (_ustWydruku == null)
                     _ustWydruku = UstawieniaWydrukuGls.Odczytaj();
 
@@ -726,7 +726,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
                 NumerPms = daneZrodla.Numer,
                 NazwaBazy = daneZrodla.NazwaBazy,
                 MetodaEksportu = MetodaEksportuEnum.Gls,
-                AdresNadawcy = new AdresZKontaktemGls(WybraneKonto.AdresNadawcy),
+                AdresNadawcy = AdresZKontaktemGls.UtworzNaPodstawie(WybraneKonto.AdresNadawcy),
             };
             // The receiver country defaults to PL for manually added shipments; the user can
             // change it in the form that opens.

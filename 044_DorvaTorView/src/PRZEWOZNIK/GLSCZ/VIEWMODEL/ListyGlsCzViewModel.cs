@@ -13,7 +13,6 @@ using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEW;
-using DorvaTor.View.UZYTKOWNICY.SERVICES;
 using DorvaTor.ModelSTD.UTILS;
 using System;
 using System.Collections.ObjectModel;

@@ -81,7 +81,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
             }
             this.FiltrPobierania = new ObservableCollection<string>() { Wszystkie, BezManifestu };
 
-            _ustWydruku = UstawieniaWydrukuInPost.Odczytaj();
+            _ustWydruku = (DorvaTor.Model.COMON.Serializacja.DeSerializeObject<UstawieniaWydrukuInPost>(UstawieniaWydrukuInPost.NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuInPost());
 
             this.PrzypiszWszystkieFiltryDat();
             // The saved date filter is applied last because it overwrites DataOd and DataDo, which
@@ -516,7 +516,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
             okienko.ShowDialog();
             // Print settings are read again after the dialog so later prints use any changes saved
             // there.
-            _ustWydruku = UstawieniaWydrukuInPost.Odczytaj();
+            _ustWydruku = (DorvaTor.Model.COMON.Serializacja.DeSerializeObject<UstawieniaWydrukuInPost>(UstawieniaWydrukuInPost.NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuInPost());
         }
         #endregion OTWORZ USTAWIENIA WYDRUKU
 

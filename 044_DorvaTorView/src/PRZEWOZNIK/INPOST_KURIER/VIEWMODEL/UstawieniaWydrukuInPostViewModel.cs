@@ -17,7 +17,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
         /// </summary>
         public UstawieniaWydrukuInPostViewModel()
         {
-            Ustawienia = UstawieniaWydrukuInPost.Odczytaj();
+            Ustawienia = (DorvaTor.Model.COMON.Serializacja.DeSerializeObject<UstawieniaWydrukuInPost>(UstawieniaWydrukuInPost.NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuInPost());
             ZainstalowaneDrukarki = new ObservableCollection<string>(DrukarkiService.GetZainstalowaneZPustym());
         }
 
@@ -65,7 +65,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.VIEWMODEL
         /// </summary>
         public override bool PrzedZapisem()
         {
-            Ustawienia.Zapisz();
+            DorvaTor.Model.COMON.Serializacja.SerializeObject(Ustawienia, UstawieniaWydrukuInPost.NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
             return true;
         }
         #endregion

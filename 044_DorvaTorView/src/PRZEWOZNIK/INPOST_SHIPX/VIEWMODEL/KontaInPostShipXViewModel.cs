@@ -9,7 +9,6 @@ using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
-using static DorvaTor.Model.DEBUG.SFormatter;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 
 namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL

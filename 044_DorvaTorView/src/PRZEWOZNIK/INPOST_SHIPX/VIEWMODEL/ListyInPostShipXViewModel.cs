@@ -19,8 +19,6 @@ using DorvaTor.External.InPost.ShipX.MODEL;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.PRZEWOZNIK.COMON;
-using DorvaTor.View.PRZEWOZNIK.FORMULARZ;
-using DorvaTor.View.PRZEWOZNIK.INPOST_WIDGET.VIEWMODEL;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -382,7 +382,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		{
 			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj((DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji)4902);
 			DorvaTor.ModelSTD.COMMON.DaneZrodla dane = DorvaTor.ModelSTD.COMMON.DaneZrodla.Reczne();
-			DorvaTor.Model.INTERFEJSY.IZapisywanieDanychListu dodawanie = DorvaTor.Model.PRZEWOZNIK.COMMON.ZapisywanieDanychListuFactory.Get(_bazaUstawien, _historiaDodajDaneListu);
+			DorvaTor.Model.INTERFEJSY.IZapisywanieDanychListu dodawanie = DorvaTor.Model.PRZEWOZNIK.COMMON.ZapisywanieDanychListuFactory.GetDlaPP(_bazaUstawien, _historiaDodajDaneListu);
 			DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJas list = new DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJas();
 			list.ZapiszDaneZrodla(dane, System.DateTime.Now, WybraneKonto);
 			// Export method 86 and the empty recipient and unloading objects give the manual form
