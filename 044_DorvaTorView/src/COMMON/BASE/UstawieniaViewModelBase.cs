@@ -175,7 +175,7 @@ namespace DorvaTor.View.COMMON.BASE
             PropertyChanged?.Invoke(this, eventArgs);
         }
 
-        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        protected void OnPropertyChanged([CallerMemberName] string nazwaWlasciwosci = null)
         {
             OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
         }
@@ -191,8 +191,13 @@ namespace DorvaTor.View.COMMON.BASE
         protected void RaisePropertyChanged(params string[] nazwyWlasciwosci) { foreach (var nazwa in nazwyWlasciwosci) OnPropertyChanged(nazwa); }
         protected void NotifyPropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         protected void NotifyPropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
+<<<<<<< HEAD
         protected void RaisePropertyChangedEvent(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
         protected void EmitOnPropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
+=======
+        protected void Powiadom(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
+        protected void Jestem(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
+>>>>>>> w4
         #endregion
     }
 }
