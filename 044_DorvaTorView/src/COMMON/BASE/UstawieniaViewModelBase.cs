@@ -191,13 +191,10 @@ namespace DorvaTor.View.COMMON.BASE
         protected void RaisePropertyChanged(params string[] nazwyWlasciwosci) { foreach (var nazwa in nazwyWlasciwosci) OnPropertyChanged(nazwa); }
         protected void NotifyPropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         protected void NotifyPropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
-<<<<<<< HEAD
         protected void RaisePropertyChangedEvent(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
         protected void EmitOnPropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
-=======
         protected void Powiadom(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
         protected void Jestem(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
->>>>>>> w4
         #endregion
     }
 }
