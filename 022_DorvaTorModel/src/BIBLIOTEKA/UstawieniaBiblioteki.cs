@@ -1,4 +1,6 @@
 using DorvaTor.Model.BIBLIOTEKA.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA;
+using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using System;
 using System.ComponentModel;
 
@@ -77,6 +79,17 @@ namespace DorvaTor.Model.BIBLIOTEKA  {
             }
         }
         #endregion Properties
+
+        /// <summary>
+        /// The settings as a stored record of kind Biblioteka (profile 0, no user, no workstation),
+        /// the same keys under which the view reads them.
+        /// </summary>
+        public Ustawienie Konwertuj()
+        {
+            Ustawienie ustawienie = new Ustawienie(RodzajUstawienia.Biblioteka);
+            ustawienie.Zakoduj(this);
+            return ustawienie;
+        }
 
         #region ImplementacjaINotifyProperty
 

@@ -25,6 +25,11 @@ namespace DorvaTor.Model.POWIADOMIENIA
             }
         }
 
+        public void SetNazwa(string nazwa)
+        {
+            Nazwa = nazwa;
+        }
+
         public abstract bool CzyPoleDoZastosowania(IDaneDoPowiadomien kontekst, AkcjaWywolaniaPowiadomienia akcja);
 
         public object Clone()

@@ -32,5 +32,17 @@ namespace DorvaTor.Model.UTILS
                 return $"{wersja} ({release})";
             }
         }
+
+        /// <summary>
+        /// Makes the embedded browser control of the given program run in IE11 mode
+        /// (FEATURE_BROWSER_EMULATION of the current user).
+        /// </summary>
+        public static void DodajWymuszenieWykorzystaniaIE11(string nazwaProgramu)
+        {
+            using (var klucz = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION"))
+            {
+                klucz.SetValue(nazwaProgramu, 11001, RegistryValueKind.DWord);
+            }
+        }
     }
 }

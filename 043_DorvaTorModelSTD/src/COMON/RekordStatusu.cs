@@ -46,5 +46,13 @@ namespace DorvaTor.ModelSTD.COMON
         public string SymbolStatusu { get; set; }
         public string OpisStatusu { get; set; }
         public bool CzyKonczacy { get; set; }
+
+        /// <summary>
+        /// One line for the user: the status date, the carrier's description and its symbol.
+        /// </summary>
+        public string GetInformacja()
+        {
+            return $"{DataStatusu:yyyy-MM-dd HH:mm} {OpisStatusu} ({SymbolStatusu})";
+        }
     }
 }

@@ -1,8 +1,6 @@
 using DorvaTor.Model;
 using DorvaTor.Model.APACZKA;
 using DorvaTor.Model.COMON.ABSTRAKTY;
-using DorvaTor.Model.COMMON.INTERFEJSY;
-using DorvaTor.Model.COMMON.KONTO;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK;
@@ -11,6 +9,7 @@ using DorvaTor.Model.PRZEWOZNIK.DHL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
+using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.Model.PRZEWOZNIK.GEIS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.Model.PRZEWOZNIK.GLS;
@@ -22,8 +21,7 @@ using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.OMNISELL;
-using DorvaTor.Model.PRZEWOZNIK.RABEN;
-using DorvaTor.Model.PAJECZEK;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
 using DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE;
 using DorvaTor.Model.PRZEWOZNIK.PEKAES;
@@ -32,8 +30,6 @@ using DorvaTor.Model.PRZEWOZNIK.RHENUS;
 using DorvaTor.Model.PRZEWOZNIK.SUUS;
 using DorvaTor.Model.PRZEWOZNIK.TBA;
 using DorvaTor.Model.PRZEWOZNIK.UPS;
-using DorvaTor.Model.TARGOWISKO;
-using DorvaTor.Model.TARGOWISKO.INTERFEJSY;
 using DorvaTor.View.INNE_ZRODLO.DO_POCZTY;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
@@ -481,19 +477,19 @@ public class RekordInnegoZrodla : DokumentBase, IEksportowalny
     /// Only three export methods are converted to a postal shipment. Any other method throws
     /// NotImplementedException, so callers must pick one of these three.
     /// </summary>
-    public PrzesylkaType GetListPoczty(MetodaEksportuEnum metoda, IBazaUstawienPlikowych bazaUstawienPlikowych, IPocztaWyszukiwaniePlacowek punktyOdbioru)
+    public PrzesylkaType GetListPoczty(MetodaEksportuEnum metoda, IBazaUstawienPlikowych bazaUstawienPlikowych, IPocztaWyszukiwaniePlacowek punktyOdbioru, KontoPocztyPolskiej konto)
     {
-        if (metoda == MetodaEksportuEnum.InnePowszechnyDokument)
+        if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
         {
-            // The Dokument and Epo methods use the same converter. The second argument, false here
-            // and true below, is the only difference between them.
+            // Both registered-letter methods use the same converter. The second argument
+            // (czyPriorytetowa), false here and true below, is the only difference between them.
             return InneZrodloDoPocztaPolecony.Konwertuj(this, false);
         }
-        else if (metoda == MetodaEksportuEnum.InnePowszechnyEpo)
+        else if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
         {
             return InneZrodloDoPocztaPolecony.Konwertuj(this, true);
         }
-        else if (metoda == MetodaEksportuEnum.InnePriorytetowyPaczkaBiznesowa)
+        else if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
         {
             return InneZrodloDoPocztaBiznesowy.Konwertuj(this);
         }
@@ -561,9 +557,38 @@ public class RekordInnegoZrodla : DokumentBase, IEksportowalny
         return Zrodlo.Inne;
     }
 
-    public DaneZrodla GetDaneZrodla()
+    public override DaneZrodla GetDaneZrodla()
     {
-        throw new NotImplementedException();
+        return new DaneZrodla() { Rodzaj = Zrodlo.Inne, Id = GetIdPms(), Numer = GetNumerPms(), NazwaBazy = GetNazwaBazy() };
+    }
+
+    public ModelSTD.COMON.DaneObiektuEksportowalnego GetDaneObiektuEksportowalnego()
+    {
+        return new ModelSTD.COMON.DaneObiektuEksportowalnego(GetDaneZrodla(), GetDataImportu());
+    }
+
+    /// <summary>
+    /// One row of the external table is always a single document.
+    /// </summary>
+    public bool CzyDokumentZbiorczy()
+    {
+        return false;
+    }
+
+    /// <summary>
+    /// A row of the external table names no conditions for the account choice.
+    /// </summary>
+    public List<string> SprawdzWarunkiWyboruKonta(MetodaEksportuEnum metoda)
+    {
+        return new List<string>();
+    }
+
+    /// <summary>
+    /// Rows of the external table do not come from Allegro, so there is no Allegro account.
+    /// </summary>
+    public string GetIdKontaAllegro()
+    {
+        return null;
     }
 
     public ListGlsCz GetListGlsCz(KontoGlsCz konto)

@@ -2,7 +2,6 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.ENUMS;
 using DorvaTor.Model.ZLECENIA.MODEL;
 using DorvaTor.ModelSTD.SLOWNIKI;
-using DorvaTor.Utils.IO;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.KONTRAHENCI;
 using System;
@@ -230,7 +229,7 @@ namespace DorvaTor.View.KONTRAHENCI
             var kontrahent = new OsobaKontaktowa();
             kontrahent.IdKontrahenta = WyswietlonyKontrahent.ID;
             kontrahent.Audyt = new DaneAudytowe();
-            OsobaKontaktowaViewModel vmOsobaKontaktowa = new OsobaKontaktowaViewModel(kontrahent);
+            OsobaKontaktowaViewModel vmOsobaKontaktowa = new OsobaKontaktowaViewModel(kontrahent, false);
             OsobaKontaktowaView window = new OsobaKontaktowaView(vmOsobaKontaktowa);
             window.ShowDialog();
             if(vmOsobaKontaktowa.CzyZapisane == true)
@@ -271,7 +270,7 @@ namespace DorvaTor.View.KONTRAHENCI
             // Edits a clone, so cancelling leaves the listed person unchanged. On save the
             // original is swapped for the clone, which moves it to the end of the list.
             var kontrahent = (OsobaKontaktowa)WybranaOsobaKontaktowa.Clone();
-            OsobaKontaktowaViewModel vmOsobaKontaktowa = new OsobaKontaktowaViewModel(kontrahent);
+            OsobaKontaktowaViewModel vmOsobaKontaktowa = new OsobaKontaktowaViewModel(kontrahent, false);
             OsobaKontaktowaView window = new OsobaKontaktowaView(vmOsobaKontaktowa);
             window.ShowDialog();
             if (vmOsobaKontaktowa.CzyZapisane == true)

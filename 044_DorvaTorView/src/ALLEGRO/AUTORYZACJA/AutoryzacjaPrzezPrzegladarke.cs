@@ -6,6 +6,7 @@ using DorvaTor.Model;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.View.ALLEGRO.VIEW;
 using DorvaTor.Utils;
+using DorvaTor.Model.UTILS;
 using DorvaTor.ModelSTD.LOGER;
 using DevExpress.Xpf.Core;
 using System.Windows;

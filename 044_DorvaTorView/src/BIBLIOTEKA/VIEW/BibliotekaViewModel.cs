@@ -47,7 +47,7 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
             // default UstawieniaBiblioteki is used.
             Ustawienie ustKraje = _bazaUstawien.PobierzUstawienie(0, 0, string.Empty, RodzajUstawienia.Biblioteka);
             UstawieniaBiblioteki ust = ustKraje != null ? ustKraje.Dekoduj<UstawieniaBiblioteki>() : new UstawieniaBiblioteki();
-            _biblioteka = new Model.BIBLIOTEKA.Biblioteka(ust, historia);
+            _biblioteka = new Model.BIBLIOTEKA.Biblioteka(ust, new Model.BIBLIOTEKA.HistoriaBiblioteki(historia));
         }
 
         private void Inicjalizacja()
@@ -238,7 +238,8 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
                 DataOtrzymaniaOdWlaczona ? DataOtrzymaniaOd : DateTime.MinValue,
                 DataOtrzymaniaDoWlaczona ? DataOtrzymaniaDo : DateTime.MaxValue,
                 DataPrzekazaniaOdWlaczona ? DataPrzekazaniaOd : DateTime.MinValue,
-                DataPrzekazaniaDoWlaczona ? DataPrzekazaniaDo : DateTime.MaxValue);
+                DataPrzekazaniaDoWlaczona ? DataPrzekazaniaDo : DateTime.MaxValue,
+                0);
             // Replacing the collection, instead of refilling it, goes through the setter and
             // notifies the view.
             WyswietloneDokumenty = new ObservableCollection<DokumentBiblioteki>(dokumenty);
@@ -265,7 +266,7 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
             if (vm.CzyZapisano)
             {
                 _bazaUstawien.AktualizujUstawienia(vm.Ustawienia.Konwertuj());
-                _biblioteka = new Model.BIBLIOTEKA.Biblioteka(vm.Ustawienia, _historia);
+                _biblioteka = new Model.BIBLIOTEKA.Biblioteka(vm.Ustawienia, new Model.BIBLIOTEKA.HistoriaBiblioteki(_historia));
             }
         }
 

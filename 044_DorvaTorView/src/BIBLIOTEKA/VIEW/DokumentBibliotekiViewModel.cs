@@ -207,7 +207,7 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
             {
                 // The file leaves the list only when the library reports success, so a failed
                 // delete keeps it visible.
-                var sukces = _biblioteka.UsunPlik(WybranyPlik.ID, AdminPrefs.Instance.GetIdZalogowanego());
+                var sukces = _biblioteka.UsunPlik(WybranyPlik, AdminPrefs.Instance.GetIdZalogowanego());
 
                 if (sukces)
                 {

@@ -15,7 +15,7 @@ namespace DorvaTor.View.COMMON.BASE
     /// Base for settings dialogs. Saving or cancelling records the outcome in CzyZapisany and then
     /// closes the window.
     /// </summary>
-    public abstract class UstawieniaViewModelBase : INotifyPropertyChanged
+    public abstract class UstawieniaViewModelBase : ViewModelBase, INotifyPropertyChanged
     {
         #region Properties
 
@@ -175,7 +175,7 @@ namespace DorvaTor.View.COMMON.BASE
             PropertyChanged?.Invoke(this, eventArgs);
         }
 
-        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        protected void OnPropertyChanged([CallerMemberName] string nazwaWlasciwosci = null)
         {
             OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
         }
@@ -185,6 +185,39 @@ namespace DorvaTor.View.COMMON.BASE
             OnPropertyChanged(((MemberExpression)wlasciwosc.Body).Member.Name);
         }
 
+        protected void OnPropertyChanged(params string[] nazwyWlasciwosci)
+        {
+            foreach (string nazwa in nazwyWlasciwosci)
+                OnPropertyChanged(nazwa);
+        }
+
+        protected void OnPropertyChanged(params PropertyChangedEventArgs[] zmiany)
+        {
+            foreach (PropertyChangedEventArgs zmiana in zmiany)
+                OnPropertyChanged(zmiana);
+        }
+
+        /// <summary>
+        /// Returns true when the field already holds the value (nothing to do); otherwise stores it and returns false.
+        /// </summary>
+        protected bool TrwaUstawianieWartosci<T>(ref T pole, T wartosc)
+        {
+            if (Equals(pole, wartosc))
+                return true;
+            pole = wartosc;
+            return false;
+        }
+
+        protected bool SetProperty<T>(ref T pole, T wartosc, string nazwaWlasciwosci)
+        {
+            if (TrwaUstawianieWartosci(ref pole, wartosc))
+                return false;
+            OnPropertyChanged(nazwaWlasciwosci);
+            return true;
+        }
+
+        protected void OnNotifyPropertyChanged<T>(Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);
+        protected void SetProperty<T>(Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);
         protected void RaisePropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         protected void RaisePropertyChanged([CallerMemberName] string nazwaWlasciwosci = null) => OnPropertyChanged(nazwaWlasciwosci);
         protected void RaisePropertyChanged<T>(Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);

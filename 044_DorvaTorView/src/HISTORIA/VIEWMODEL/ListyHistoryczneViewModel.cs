@@ -381,7 +381,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 		{
 			// The first filter is passed as an empty string, so only the search text and the audit
 			// dates narrow the query.
-			List<DaneListuDoWyswietlenia> daneListuDoWyswietlenia = _historia.GetDaneListow(string.Empty, SzukanaWartosc, dataAudytuOd: DataOd, dataAudytuDo: DataDo);
+			List<DaneListuDoWyswietlenia> daneListuDoWyswietlenia = _historia.GetDaneListow(string.Empty, SzukanaWartosc, true, true, true, true, true, true, true, true, true, DataOd, DataDo, string.Empty, RodzajWyszukiwanejDaty.Eksportu);
 
 			RekordyHistoryczne = daneListuDoWyswietlenia.ToObservableCollection();
 		}
@@ -439,7 +439,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
 				// status or a terminal one are skipped, so a null Status never reaches the update
 				// window.
 				rekordyHistoryczne = _historia
-									 .GetDaneListow(string.Empty, string.Empty, dataAudytuOd: DataOd, dataAudytuDo: DataDo)
+									 .GetDaneListow(string.Empty, string.Empty, true, true, true, true, true, true, true, true, true, DataOd, DataDo, string.Empty, RodzajWyszukiwanejDaty.Eksportu)
 									 .Where(x => x.Status != null && !x.Status.CzyKonczacy)
 									 .ToList();
 			}

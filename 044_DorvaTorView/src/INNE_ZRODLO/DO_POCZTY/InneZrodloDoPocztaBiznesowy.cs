@@ -12,7 +12,7 @@ namespace DorvaTor.View.INNE_ZRODLO.DO_POCZTY
         {
             PrzesylkaBiznesowaType list = new PrzesylkaBiznesowaType();
             list.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
-            list.gabaryt = GabarytBiznesowaType.Gabaryt5;
+            list.gabaryt = GabarytBiznesowaType.XL;
             // Mass is flagged as present only for a positive weight. Waga times 1000, truncated:
             // 1.25 becomes 1250, and 0.0004 becomes 0.
             list.masaSpecified = dokument.Waga > 0;
@@ -43,7 +43,7 @@ namespace DorvaTor.View.INNE_ZRODLO.DO_POCZTY
             if (dokument.KwotaUbezpieczenia>0)
             { 
                 ubezpieczenie.kwota = dokument.KwotaUbezpieczenia;
-                ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.Poszerzone;
+                ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.STANDARD;
             }
             else
             {

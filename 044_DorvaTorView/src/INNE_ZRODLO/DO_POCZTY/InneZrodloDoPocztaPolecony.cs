@@ -42,19 +42,19 @@ namespace DorvaTor.View.INNE_ZRODLO.DO_POCZTY
         {
             return new AdresPoczty
             {
-                email = dokument.EmailOdbiorcy,
-                kraj = dokument.KodKrajuOdbiorcy,
-                telefon = dokument.TelefonOdbiorcy,
-                numerDomu = dokument.NumerDomuOdbiorcy,
-                numerLokalu = dokument.NumerDomuOdbiorcy,
-                nip = dokument.NipOdbiorcy,
-                mobile = string.Empty,
-                osobaKontaktowa = dokument.NazwiskoOdbiorcy,
-                nazwa = dokument.FirmaOdbiorcy,
-                nazwa2 = string.Empty,
-                kodPocztowy = dokument.KodPocztowyOdbiorcy,
-                miejscowosc = dokument.MiejscowoscOdbiorcy,
-                ulica = dokument.UlicaOdbiorcy
+                Email = dokument.EmailOdbiorcy,
+                Kraj = dokument.KodKrajuOdbiorcy,
+                Telefon = dokument.TelefonOdbiorcy,
+                NumerDomu = dokument.NumerDomuOdbiorcy,
+                NumerLokalu = dokument.NumerDomuOdbiorcy,
+                NIP = dokument.NipOdbiorcy,
+                Mobile = string.Empty,
+                OsobaKontaktowa = dokument.NazwiskoOdbiorcy,
+                Nazwa = dokument.FirmaOdbiorcy,
+                Nazwa2 = string.Empty,
+                KodPocztowy = dokument.KodPocztowyOdbiorcy,
+                Miejscowosc = dokument.MiejscowoscOdbiorcy,
+                Ulica = dokument.UlicaOdbiorcy
             };
         }
     }

@@ -1,6 +1,5 @@
 using DevExpress.Mvvm;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.POCZTA;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using DevExpress.Mvvm;
+using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;

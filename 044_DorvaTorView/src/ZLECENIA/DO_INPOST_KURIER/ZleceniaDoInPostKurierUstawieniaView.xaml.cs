@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
 using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_INPOST_KURIER;
-using DorvaTor.UtilsSTD.Statyczne;
 using DorvaTor.View.COMMON.BASE;
 
 namespace DorvaTor.View.ZLECENIA.DO_INPOST_KURIER

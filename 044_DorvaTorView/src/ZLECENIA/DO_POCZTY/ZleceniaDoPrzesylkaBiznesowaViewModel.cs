@@ -1,13 +1,11 @@
 using DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_POCZTY;
 using DorvaTor.View.COMMON;
-using DorvaTor.View.GIEŁDA_PRZESYŁEK.VIEW;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DorvaTor.UtilsSTD.Statyczne;
 
 namespace DorvaTor.View.ZLECENIA.DO_POCZTY
 {

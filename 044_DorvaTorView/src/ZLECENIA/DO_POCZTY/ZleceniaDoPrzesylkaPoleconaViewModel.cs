@@ -6,8 +6,6 @@ using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.View.COMMON;
-using DorvaTor.View.GIEŁDA_PRZESYŁEK.VIEW;
-using DorvaTor.UtilsSTD.Statyczne;
 
 namespace DorvaTor.View.ZLECENIA.DO_POCZTY
 {

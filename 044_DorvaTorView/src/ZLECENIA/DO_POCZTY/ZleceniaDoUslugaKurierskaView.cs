@@ -1,13 +1,11 @@
 using DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_POCZTY;
 using DorvaTor.View.COMMON;
-using DorvaTor.View.GIEŁDA_PRZESYŁEK.VIEW;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DorvaTor.UtilsSTD.Statyczne;
 
 namespace DorvaTor.View.ZLECENIA.DO_POCZTY
 {
@@ -32,8 +30,8 @@ namespace DorvaTor.View.ZLECENIA.DO_POCZTY
             // Only these two TerminKurierskaType values are offered, in the order added. Other
             // members of the enum never appear in the picker.
             DostepneTerminy = new ObservableCollection<string>();
-            DostepneTerminy.Add(TerminKurierskaType.DoGodziny_10_I.ToString());
-            DostepneTerminy.Add(TerminKurierskaType.DoGodziny_17.ToString());
+            DostepneTerminy.Add(TerminKurierskaType.KRAJOWY.ToString());
+            DostepneTerminy.Add(TerminKurierskaType.EKSPRES24.ToString());
         }
 
         public ObservableCollection<string> RodzajeUbezpieczenia

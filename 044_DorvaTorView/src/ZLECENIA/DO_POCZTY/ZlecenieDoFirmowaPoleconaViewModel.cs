@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using DorvaTor.View.COMMON;
-using DorvaTor.View.GIEŁDA_PRZESYŁEK.VIEW;
-using DorvaTor.UtilsSTD.Statyczne;
 
 namespace DorvaTor.View.ZLECENIA.DO_POCZTY
 {

@@ -5,7 +5,6 @@ using System.IO;
 
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.FORMULARZE.MODEL;
 using DorvaTor.Model.ZLECENIA.MODEL;
 using DorvaTor.View.COMMON.HELPERS;
 using DorvaTor.View.ZLECENIA.VIEWMODEL;

@@ -662,7 +662,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			// again with everything typed in.
 			do
 			{
-				ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyEdycja: false, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 100).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 101).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 103).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 102).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 107).ToList(), Filtry);
+				ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyPodlad: false, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 100).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 101).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 103).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 102).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 107).ToList(), Filtry);
 				new ZlecenieView(zlecenieViewModel).ShowDialog();
 				if (zlecenieViewModel.CzyZapisane)
 				{
@@ -681,7 +681,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 					{
 						List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 						ZleceniePelne zlecenie2 = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
-						_powiadomienia.DodajNowe(AkcjaWywolaniaPowiadomienia.DodanieZlecenia, (IDaneDoPowiadomien)(object)zlecenie2, AdminPrefs.Instance.GetIdZalogowanego());
+						_powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.DodanieZlecenia, (IDaneDoPowiadomien)(object)zlecenie2, AdminPrefs.Instance.GetIdZalogowanego());
 					}
 					catch (Exception ex2)
 					{
@@ -792,7 +792,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		public void PodgladZleceniaExecute()
 		{
 			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-			new ZlecenieView(new ZlecenieViewModel(_historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych), czyEdycja: true, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 100).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 101).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 103).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 102).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).Kraje, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 107).ToList(), Filtry)).ShowDialog();
+			new ZlecenieView(new ZlecenieViewModel(_historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych), czyPodlad: true, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 100).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 101).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 103).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 102).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).Kraje, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == 107).ToList(), Filtry)).ShowDialog();
 		}
 
 		public ICommand EdycjaZlecenia => new RelayCommand(EdycjaZleceniaExecute, CanEdycjaZleceniaExecute);
@@ -807,7 +807,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ZleceniaEdycjaZamowienia);
 			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
-			ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyEdycja: false, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 100).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 101).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 103).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 102).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 107).ToList(), Filtry);
+			ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyPodlad: false, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 100).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 101).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 103).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 102).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == 107).ToList(), Filtry);
 			// Saved changes are written with AktualizujZlecenie; the row in Zlecenia keeps its old
 			// values until the next search.
 			new ZlecenieView(zlecenieViewModel).ShowDialog();
@@ -830,7 +830,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ZleceniaUsuwanieZamowienia);
 			// The && keeps the order: deletion runs only after Yes, and the row leaves the list
 			// only when UsunZlecenie reports success.
-			if (MessageBoxResult.Yes == DevExpress.Xpf.Core.DXMessageBox.Show("Czy na pewno usunąć zlecenie " + WybraneZlecenie.NumerPelny + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question) && _historiaZlecenia.UsunZlecenie(((DokumentBase)WybraneZlecenie).ID, DateTime.Now, 1L))
+			if (MessageBoxResult.Yes == DevExpress.Xpf.Core.DXMessageBox.Show("Czy na pewno usunąć zlecenie " + WybraneZlecenie.NumerPelny + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question) && _historiaZlecenia.UsunZlecenie(((DokumentBase)WybraneZlecenie).ID, DateTime.Now, 1))
 			{
 				Zlecenia.Remove(WybraneZlecenie);
 			}
@@ -958,7 +958,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				// All ticked orders are loaded in full before the method is asked for, and the
 				// message shows their count, e.g. "dla 3 pozycji:".
 				MetodaEksportuEnum metoda = WyznaczenieMetodyEksportu($"Wybierz metodę eksportu dla {list.Count} pozycji:");
-				Eksportuj(metoda, list2, czyEdycja: false);
+				Eksportuj(metoda, list2, zEdycja: false);
 			}
 			else
 			{

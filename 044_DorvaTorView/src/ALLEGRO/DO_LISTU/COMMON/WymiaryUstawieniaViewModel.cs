@@ -1,6 +1,5 @@
 using DorvaTor.Model.ALLEGRO.DO_LISTU.COMMON;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.InPostManager.ENUMS;
 using DorvaTor.View.ADMINISTRACJA.VIEWMODEL;
 using DorvaTor.View.COMMON.BASE;
 

@@ -1,6 +1,5 @@
 using DorvaTor.Model.ALLEGRO.DO_LISTU.INPOST;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.EXTERNAL.DorvaTor;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.ALLEGRO.DO_LISTU.COMMON;
