@@ -1,5 +1,7 @@
 using DorvaTor.Model.PRZEWOZNIK.SUUS.ENUMS;
+using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.COMMON.ABSTRAKTY;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using System;
@@ -59,6 +61,19 @@ namespace DorvaTor.Model.PRZEWOZNIK.SUUS
         public string GetNazwaPliku()
         {
             return NAZWA_PLIKU;
+        }
+
+        /// <summary>
+        /// When there is no saved file, a fresh instance with the defaults is returned.
+        /// </summary>
+        public static UstawieniaWydrukuSuus Odczytaj()
+        {
+            return Serializacja.DeSerializeObject<UstawieniaWydrukuSuus>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaWydrukuSuus();
+        }
+
+        public void Zapisz()
+        {
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

@@ -175,7 +175,7 @@ namespace DorvaTor.View.COMMON.BASE
             PropertyChanged?.Invoke(this, eventArgs);
         }
 
-        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        protected void OnPropertyChanged([CallerMemberName] string nazwaWlasciwosci = null)
         {
             OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
         }

@@ -10,9 +10,18 @@ namespace DorvaTor.View.COMMON.BASE
         #region Properties
 
         /// <summary>
-        /// This field is not assigned in this class and stays null until a derived class sets it.
+        /// Set by the constructor that takes it; otherwise null until a derived class sets it.
         /// </summary>
         protected IBazaUstawien Baza;
         #endregion
+
+        protected UstawieniaZBazyViewModelBase()
+        {
+        }
+
+        protected UstawieniaZBazyViewModelBase(IBazaUstawien baza)
+        {
+            Baza = baza;
+        }
     }
 }

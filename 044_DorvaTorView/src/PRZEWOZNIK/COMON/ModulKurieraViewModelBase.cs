@@ -164,6 +164,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
 		protected const string Wszystkie = "Wszystkie";
 		protected const string BezManifestu = "Bez manifestu";
 		protected const string BezStatusu = "Bez statusu";
+		protected const string BezNumeruListu = "Bez numeru listu";
 
 		/// <summary>
 		/// The empty "no limit" entry goes first so it heads the list the user picks from.

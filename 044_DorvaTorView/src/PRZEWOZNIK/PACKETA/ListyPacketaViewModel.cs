@@ -383,7 +383,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
         {
             KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PacketaDodanieRecznego);
 
-            var metodyInt = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.Packeta);
+            var metodyInt = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.Packetery);
             var wybierzMetodeEksportu = new View.COMMON.OKNA_ZAPYTAN.WybierzMetodeEksportu(WindowService);
             var metoda = wybierzMetodeEksportu.Wybierz(metodyInt, "List ręczny");
             // Null means the selection dialog was closed without a choice. Brak is treated the

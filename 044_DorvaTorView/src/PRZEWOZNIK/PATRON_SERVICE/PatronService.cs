@@ -100,7 +100,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
                         list.Paczki[i].Numer = stanListu.Podpaczki[i].NumerPodpaczki;
                     }
                 }
-                list.MetodaEksportu = Model.MetodyEksportu.PATRON_SERVICE;
+                list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PatronService;
                 // The shipment is added to history before its messages and labels are saved,
                 // because both are stored under the ID assigned here.
                 list.ID = ((HistoriaPp)historia).DodajList(list);

@@ -227,10 +227,10 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
             // limit the result.
             var listy = _historia.GetListyPharmalink(
                 bezNumeruListu: Filtry.PharmalinkWybranyFiltrPobierania == BezNumeruListu,
-                bezManifestu: Filtry.PharmalinkWybranyFiltrPobierania == BezManifestu,
+                bezmanifestu: Filtry.PharmalinkWybranyFiltrPobierania == BezManifestu,
                 dataOd: DataOd,
                 dataDo: DataDo,
-                idKonta: WybraneKonto.Id);
+                guidKonta: WybraneKonto.Id);
 
             WyswietloneListy.AddRange(listy);
         }
@@ -328,7 +328,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
                 _mapowaniaRodzajuPaczek);
 
             // edytuj: true opens the shipment for editing before it is saved.
-            mapowanie.ZapiszList(reczny, edytuj: true, false);
+            mapowanie.ZapiszList(reczny, czyEdycjaPrzedEksportem: true, false);
         }
 
 

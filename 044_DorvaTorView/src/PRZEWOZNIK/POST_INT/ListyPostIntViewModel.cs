@@ -627,7 +627,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
         private void DodajListRecznyExecute()
         {
             KontrolaUprawnieniaUzytkownika.Kontroluj(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PostIntDodanieRecznego);
-            var metody = ModelSTD.COMON.MetodyEksportu.Instance.GetMetodyInterfejsu(ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.POSTINT);
+            var metody = ModelSTD.COMON.MetodyEksportu.Instance.GetMetodyInterfejsu(ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.PostInternational);
 
             var wybierarka = new WybierzMetodeEksportu(this.WindowService);
             MetodaEksportu metoda = wybierarka.Wybierz(metody, "List ręczny");

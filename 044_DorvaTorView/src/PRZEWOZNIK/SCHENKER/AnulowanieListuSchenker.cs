@@ -20,7 +20,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER
 			StanAnulowaniaSchenker stan = serwis.AnulujList(list.NumerListu);
 			// A failed cancellation is raised as an exception carrying the courier's error
 			// message, so callers never see a silent failure.
-			if (!stan.CzySukces) throw new Exception($"Anulowanie listu w API Schenker nie powiodło się: {stan.GetKomunikatBledu()}");
+			if (!stan.CzySukces) throw new Exception($"Anulowanie listu w API Schenker nie powiodło się: {stan.GetStatus()}");
 		}
 	}
 }

@@ -71,7 +71,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
         private Historia _historiaNadan;
         private BazaDanychPP _bazaDanychPp;
         private IHistoriaStatusow _historia;
-        private KontaPrzewoznika _kontaPrzewoznikow;
+        private KontaPrzewoznikaService _kontaPrzewoznikow;
         private BackgroundWorker _worker;
 
         public AktualizacjaStatusow(IHistoriaStatusow historiaStatusow, Historia historiaNadan, BazaDanychPP bazaDanychPp)
@@ -83,7 +83,7 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
             // The shipment history object also serves as the settings store for carrier accounts.
             _bazaUstawien = historiaNadan;
 
-            _kontaPrzewoznikow = new KontaPrzewoznika(_bazaUstawien);
+            _kontaPrzewoznikow = new KontaPrzewoznikaService(_bazaUstawien, MetodyEksportu.Instance);
         }
 
         /// <summary>
@@ -365,19 +365,19 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
             {
                 // A new account helper is built for each parcel, so account changes made during
                 // the run are picked up.
-                KontoJas konto = (KontoJas)new KontaPrzewoznika(_bazaUstawien).PobierzKonto(nadanyList.GuidKonta, nadanyList.MetodaEksportu);
+                KontoJas konto = (KontoJas)new KontaPrzewoznikaService(_bazaUstawien, MetodyEksportu.Instance).PobierzKonto(nadanyList.GuidKonta, nadanyList.MetodaEksportu);
                 status = new ApiJasService(konto).SprawdzOstatni(nadanyList.NumerListu);
             }
             
             if (nadanyList.MetodaEksportu == MetodaEksportuEnum.SkyLogistic)
             {
-                KontoSkyLogistic konto = (KontoSkyLogistic)new KontaPrzewoznika(_bazaUstawien).PobierzKonto(nadanyList.GuidKonta, nadanyList.MetodaEksportu);
+                KontoSkyLogistic konto = (KontoSkyLogistic)new KontaPrzewoznikaService(_bazaUstawien, MetodyEksportu.Instance).PobierzKonto(nadanyList.GuidKonta, nadanyList.MetodaEksportu);
                 status = new SkyLogisticApiService(konto).SprawdzOstatni(nadanyList.NumerListu);
             }
             
             if (interfejs == InterfejsPrzewoznika.Ups)
             {
-                var konto = new KontaPrzewoznika(_bazaUstawien).PobierzKonto(nadanyList.GuidKonta, nadanyList.MetodaEksportu);
+                var konto = new KontaPrzewoznikaService(_bazaUstawien, MetodyEksportu.Instance).PobierzKonto(nadanyList.GuidKonta, nadanyList.MetodaEksportu);
                 status = new UpsApiTrackService(konto).SprawdzOstatni(nadanyList.NumerListu);
             }
 

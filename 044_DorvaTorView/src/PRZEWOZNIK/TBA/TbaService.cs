@@ -29,7 +29,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA
             Boolean koniec = false;
 
             ListTba przygotowanyList = null;
-            przygotowanyList.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(),kodDostepu);
+            przygotowanyList.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), null);
 
             do
             {

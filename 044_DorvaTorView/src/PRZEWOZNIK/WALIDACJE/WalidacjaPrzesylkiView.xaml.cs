@@ -49,7 +49,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WALIDACJE
 
             // The collections must exist before OdswiezListyExecute runs, because it clears and
             // refills them in place.
-            DostepneMetody = MetodyEksportu.Instance.GetMetodyZRegulami().ToObservableCollection();
+            DostepneMetody = MetodyEksportu.Instance.Metody.Where(x => new RegulyWalidacjiFactory().Get(x.Interfejs).Any()).ToObservableCollection();
             DostepneKonta = new ObservableCollection<IKontoDostepowe>();
             DostepneReguly = new ObservableCollection<RegulaWalidacji>();
 

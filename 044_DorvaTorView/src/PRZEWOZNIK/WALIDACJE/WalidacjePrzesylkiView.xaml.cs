@@ -113,7 +113,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WALIDACJE
         /// </summary>
         private void DodajExecute()
         {
-            System.Collections.Generic.List<MetodaEksportu> wszystkieMetody = MetodyEksportu.Instance.GetMetodyZRegulami();
+            System.Collections.Generic.List<MetodaEksportu> wszystkieMetody = MetodyEksportu.Instance.Metody.Where(x => new RegulyWalidacjiFactory().Get(x.Interfejs).Any()).ToList();
             var wyswietlonyElement = new WyswietlaneMapowanieWalidacjiPrzesylki(
                 new MapowanieWalidacji() { Metoda = wszystkieMetody.First().Metoda });
             var walidacjaViewModel = new WalidacjaPrzesylkiViewModel(_messageService, wyswietlonyElement, _kontaService);

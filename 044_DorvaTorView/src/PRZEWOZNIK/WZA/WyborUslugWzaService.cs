@@ -64,7 +64,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
                         "B. Przejdź do ustawień konta i dodaj umowę dla tego przewoźnika",
                         "C. Wybierz inne konto dostępowe na którym zdefiniowano umowę dla danego przewoźnika",
                         "D. Zmień metodę dostawy na inną"
-                     }, uslugiKonta.SerializeObjectToString());
+                     }, uslugiKonta.SerializeObjectToString(), null);
             }
 
             // A single match is used directly without showing a dialog.

@@ -27,8 +27,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
         public ReferencjaUslugiDostawyWza Wybierz(System.Collections.Generic.List<ReferencjaUslugiDostawyWza> referencje)
         {
             // Duplicates are removed first so the user sees each service once.
-            var uslugiPrezentacyjne = referencje
-                .GetUnikalneReferencje()
+            var uslugiPrezentacyjne = AllegroHelpers.GetUnikalneReferencje(referencje)
                 .Select(x =>
                 {
                     return new ObiektDoWyboru

@@ -466,7 +466,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
             bool result = false;
             string error = String.Empty;
 
-            if (_api.UsunList(listDoAnulowania.NumerListu, ref error))
+            if (_api.UsunList(listDoAnulowania.NumerListu, out error))
             {
                 result = _historia.UsunList(listDoAnulowania.ID, AdminPrefs.Instance.GetIdZalogowanego());
             }
@@ -551,7 +551,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
 
             // Saving is passed to the shared PatronService. The new shipment is not added to
             // WyswietloneListy here and shows up only after the shipments are loaded again.
-            PatronService.PatronService.ZapiszList(lp, _historia, true, _ustawienia, WybraneKonto, _windowService, _messageService, _slownikPaczek, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
+            PatronService.ZapiszList(lp, _historia, true, _ustawienia, WybraneKonto, _windowService, _messageService, _slownikPaczek, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
         }
         #endregion
    }

@@ -19,7 +19,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEW
             InitializeComponent();
             // Only the service dictionary values are passed to the view model, not the whole
             // dictionary list.
-            DataContext = new KontaPekaesViewModel(historia, historia.WartosciSlownikowe.Where(x => x.IdSlownika == SlownikNazwa.Przesylka_Usluga).ToList());
+            DataContext = new KontaPekaesViewModel(historia, historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.SymbolLokalizacjiPekaes).ToList());
         }
     }
 }

@@ -13,8 +13,10 @@ using DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA;
+using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.PEKAES.KONWERTERY;
@@ -49,8 +51,18 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
               IHistoriaSlownikPaczek paczki, List<WartoscSlownika> symboleOpakowan, List<WartoscSlownika> lokalizacjeNadania,
               StanPrzygotowaniaListu stan,
               IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow)
+              : this(list, komunikat, paczki, symboleOpakowan, lokalizacjeNadania, stan, windowService, messageService,
+                    wyszukiwarkaKontrahentow, null, null, null)
+        {
+        }
+
+        public FormularzListuPekaesViewModel(ListPekaes list, string komunikat,
+              IHistoriaSlownikPaczek paczki, List<WartoscSlownika> symboleOpakowan, List<WartoscSlownika> lokalizacjeNadania,
+              StanPrzygotowaniaListu stan,
+              IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow,
+              IWyborOpakowan wyborOpakowan, IFunkcjeWWersjachFormularzListu funkcjeProduktu, IBazaUstawien bazaUstawien)
               : base(stan, true, komunikat, paczki, windowService, messageService,
-                    wyszukiwarkaKontrahentow)
+                    wyszukiwarkaKontrahentow, wyborOpakowan, funkcjeProduktu, bazaUstawien)
         {
             Inicjalizacja();
 			WyswietlonyList = list;

@@ -23,13 +23,10 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using static DorvaTor.Model.COMON.IStatus;
-using static DorvaTor.Model.HISTORIA.HistoriaMetody;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
-using static DorvaTor.ModelSTD.COMMON.ENUMS.StanEdycji;
 using DorvaTor.External.Pekaes;
 using static DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.KategoriaPekaes;
 

@@ -4,6 +4,11 @@ using DorvaTor.View.PRZEWOZNIK.COMON;
 using System.Collections.Generic;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SLOWNIKI;
+using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
+using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
+using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
+using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 
 namespace DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL
 {
@@ -30,6 +35,30 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL
             _slownikPaczek = paczki;
             CzyPominiety = true;
         }
+
+        /// <summary>
+        /// The form of the export loop: the packaging kinds, Incoterms codes and goods types it offers
+        /// come from the dictionaries given here.
+        /// </summary>
+        public FormularzListuRabenViewModel(ListRaben list, string komunikaty, bool czyPodglad, IHistoriaSlownikPaczek paczki,
+            ModelSTD.PRZEWOZNIK.COMMON.StanPrzygotowaniaListu stan, IWindowService windowService, IMessageBoxService messageService,
+            IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IWyborOpakowan wyborOpakowan, IFunkcjeWWersjachFormularzListu funkcjeProduktu,
+            IBazaUstawien bazaUstawien, SlownikOpakowanRaben rodzajeOpakowan, List<WartoscSlownikaNazwaOpis> kodyIncoterm,
+            List<WartoscSlownikaNazwaOpis> typyTowaru, MapowanieRodzajuOpakowaniaService mapowaniaRodzajuPaczek)
+            : base(stan, !czyPodglad, komunikaty, paczki, windowService, messageService, wyszukiwarkaKontrahentow, wyborOpakowan, funkcjeProduktu, bazaUstawien)
+        {
+            Inicjalizacja();
+            WyswietlonyList = list;
+            RodzajeOpakowan = rodzajeOpakowan;
+            KodyIncoterm = kodyIncoterm;
+            TypyTowaru = typyTowaru;
+            MapowaniaRodzajuPaczek = mapowaniaRodzajuPaczek;
+        }
+
+        public SlownikOpakowanRaben RodzajeOpakowan { get; }
+        public List<WartoscSlownikaNazwaOpis> KodyIncoterm { get; }
+        public List<WartoscSlownikaNazwaOpis> TypyTowaru { get; }
+        public MapowanieRodzajuOpakowaniaService MapowaniaRodzajuPaczek { get; }
 
         private void Inicjalizacja()
         {           

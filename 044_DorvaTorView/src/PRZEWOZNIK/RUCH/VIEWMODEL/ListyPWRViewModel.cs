@@ -394,7 +394,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
           MetodaEksportu = MetodaEksportuEnum.PaczkaWRuch
         };
         newlist.ZapiszDaneZrodla(danezrodla, DateTime.Now, WybraneKonto);
-        this._usluga.ZapiszList(newlist, this._historia, archnr: true, ustawienia: _ustWydruku);
+        this._usluga.ZapiszList(newlist, this._historia, edycjaPrzedEksportem: true, ustWydruku: _ustWydruku);
       }
       else if (this.WybranaMetodaPrzygotowaniaListuRecznego.Metoda == MetodaEksportuEnum.PaczkaWRuchAllegro)
       {
@@ -410,7 +410,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
           MetodaEksportu = MetodaEksportuEnum.PaczkaWRuch
         };
         newlist.ZapiszDaneZrodla(danezrodla, DateTime.Now, WybraneKonto);
-        this._usluga.ZapiszList(newlist, this._historia, archnr: true, ustawienia: _ustWydruku);
+        this._usluga.ZapiszList(newlist, this._historia, edycjaPrzedEksportem: true, ustWydruku: _ustWydruku);
       }
       else
       {

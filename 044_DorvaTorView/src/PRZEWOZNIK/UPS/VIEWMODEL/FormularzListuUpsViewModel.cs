@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using DorvaTor.ModelSTD.USTAWIENIA;
-using DorvaTor.View.PRZEWOZNIK.UPS.WIDOK;
 using DorvaTor.View.COMMON;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
-using DorvaTor.View.PRZEWOZNIK.COMON.WIDOK;
 using DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
@@ -39,7 +37,15 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
 
         public FormularzListuUpsViewModel(ListUps list, string komunikat, bool czyTrybPodgladu, StanPrzygotowaniaListu stan, IWindowService windowService, IMessageBoxService messageService, IHistoriaSlownikPaczek slownikPaczek, PR.IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IWyszukiwaniePlacowekUps wyszukiwarkaPlacowek,
             List<UslugaNaKraj> dostepneUslugiKurierskie, List<UslugaNaKraj> dostepneUslugiAccessPoint) :
-            base(stan, !czyTrybPodgladu, komunikat, slownikPaczek, windowService, messageService, wyszukiwarkaKontrahentow)
+            this(list, komunikat, czyTrybPodgladu, stan, windowService, messageService, slownikPaczek, wyszukiwarkaKontrahentow, wyszukiwarkaPlacowek,
+                dostepneUslugiKurierskie, dostepneUslugiAccessPoint, null, null, null)
+        {
+        }
+
+        public FormularzListuUpsViewModel(ListUps list, string komunikat, bool czyTrybPodgladu, StanPrzygotowaniaListu stan, IWindowService windowService, IMessageBoxService messageService, IHistoriaSlownikPaczek slownikPaczek, PR.IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IWyszukiwaniePlacowekUps wyszukiwarkaPlacowek,
+            List<UslugaNaKraj> dostepneUslugiKurierskie, List<UslugaNaKraj> dostepneUslugiAccessPoint,
+            ModelSTD.OPAKOWANIA.INTERFEJSY.IWyborOpakowan wyborOpakowan, IFunkcjeWWersjachFormularzListu funkcjeProduktu, ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien bazaUstawien) :
+            base(stan, !czyTrybPodgladu, komunikat, slownikPaczek, windowService, messageService, wyszukiwarkaKontrahentow, wyborOpakowan, funkcjeProduktu, bazaUstawien)
         {
             // Runs before the real values are assigned, so the collections are never null even if
             // a later step throws.
@@ -55,7 +61,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             // Edits go to this copy; list.Podpaczki stays untouched until Zatwierdzone.
             WyswietlonePodpaczki = list.Podpaczki.ToObservableCollection();
 
-            DostepneKodyOpakowania = KodOpakowaniaUps.GetDostepneKody().ToObservableCollection();
+            DostepneKodyOpakowania = KodyOpakowaniaUps.GetDostepneKody().ToObservableCollection();
 
             // An Access Point shipment also shows the alternate address and ADL notification
             // fields; other export methods leave them hidden.
@@ -75,7 +81,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
         {
             WyswietlonePodpaczki = new ObservableCollection<PodpaczkaUps>();
             DostepneUslugi = new ObservableCollection<KodUslugiUps>();
-            DostepneKodyOpakowania = new ObservableCollection<KodOpakowaniaUps>();
+            DostepneKodyOpakowania = new ObservableCollection<KodyOpakowaniaUps>();
         }
 
         #region PROPERTIES ENABLE
@@ -161,8 +167,8 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             }
         }
 
-        private ObservableCollection<KodOpakowaniaUps> _dostepneKody;
-        public ObservableCollection<KodOpakowaniaUps> DostepneKodyOpakowania
+        private ObservableCollection<KodyOpakowaniaUps> _dostepneKody;
+        public ObservableCollection<KodyOpakowaniaUps> DostepneKodyOpakowania
         {
             get { return _dostepneKody; }
             set

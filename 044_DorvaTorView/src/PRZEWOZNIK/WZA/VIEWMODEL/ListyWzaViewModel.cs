@@ -673,7 +673,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 MessageService.ShowError($"Wybrane konto nie zostało poprawnie połączone z kontem Allegro. Przejdź do ustawień kont dostępowych i zweryfikuj konfigurację.", "Konto");
                 return;
             }
-            List<MetodaEksportu> metody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.WzA);
+            List<MetodaEksportu> metody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.WysylamZAllegro);
             WybierzMetodeEksportu okno = new WybierzMetodeEksportu(WindowService);
             MetodaEksportu wybranaMetoda = okno.Wybierz(metody, "List ręczny");
             if (wybranaMetoda == null || wybranaMetoda.Metoda == MetodaEksportuEnum.Brak)
