@@ -81,7 +81,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         /// </summary>
         private static void Konwertuj(RekordListuPoczty rekord, XmlElement zbior, XmlDocument xml)
         {
-            if (rekord.MetodaEksportu == MetodaEksportuEnum.PocztaPolska_E1_E2_paczkaMini || rekord.MetodaEksportu == MetodaEksportuEnum.PocztaPolska_E1_E2_Pakiet_Priorytetowy)
+            if (rekord.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaMini || rekord.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaMiniPrio)
             {
                 KonwertujZPaczkaMini(rekord, zbior, xml);
             }
@@ -145,11 +145,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
             }
 
             string zawartosc = string.Empty;
-            if (paczkaMini.RodzajZawartosci == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.PaczkaMiniZawartosc.paczkaMini_Karton)
+            if (paczkaMini.RodzajZawartosci == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.PaczkaMiniZawartosc.Korespondencja)
             {
                 zawartosc = "K";
             }
-            else if (paczkaMini.RodzajZawartosci == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.PaczkaMiniZawartosc.paczkaMini_Palety)
+            else if (paczkaMini.RodzajZawartosci == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.PaczkaMiniZawartosc.Pozostale)
             {
                 zawartosc = "P";
             }
@@ -158,7 +158,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
             przesylka.AppendChild(DodajAtrybut("", "Zawartosc", zawartosc, xml));
             przesylka.AppendChild(DodajAtrybut("", "OplaconeUbezpieczenie", paczkaMini.OplaconeUbezpieczenie ? "T" : "N", xml));
             przesylka.AppendChild(DodajAtrybut("", "Wersja", "1", xml));
-            if (paczkaMini.MetodaEksportu == MetodaEksportuEnum.PocztaPolska_E1_E2_Pakiet_Priorytetowy)
+            if (paczkaMini.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaMiniPrio)
                 przesylka.AppendChild(DodajAtrybut("", "Uwagi", "Pakiet Priorytetowy "+paczkaMini.Opis, xml));
             else
                 przesylka.AppendChild(DodajAtrybut("", "Uwagi", paczkaMini.Opis, xml));

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
+using DorvaTor.Utils.ExtensionMethods;
 
 namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 {
@@ -63,7 +64,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
             CzyUbezpieczenieWlaczone = true;
             KwotaUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.kwota : 0;
-            RodzajUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.rodzaj : Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RodzajUbezpieczeniaType.Nieustalony;
+            RodzajUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.rodzaj : Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RodzajUbezpieczeniaType.STANDARD;
 
             CzyWartoscWlaczona = true;
             Wartosc = paczka.wartosc;
@@ -138,7 +139,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaBiznesowaType paczka = new Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaBiznesowaType();
 
             // The method is fixed to KP here, whatever method the edited shipment had.
-            paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.KP;
+            paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaBiznesowa;
             paczka.guid = System.Guid.NewGuid().ToString();
 
             paczka.adres = this.Adres;
@@ -224,7 +225,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
                         podpaczka.ubezpieczenie.kwota = p.Ubezpieczenie;
                         // Sub-parcels have no insurance-type field in the form, so the type is
                         // always set to Nieustalony.
-                        podpaczka.ubezpieczenie.rodzaj = Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RodzajUbezpieczeniaType.Nieustalony;
+                        podpaczka.ubezpieczenie.rodzaj = Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RodzajUbezpieczeniaType.STANDARD;
                     }
 
                     // The decimal value is scaled by 100 and truncated toward zero, so 12.345
@@ -337,7 +338,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
             CzyUbezpieczenieWlaczone = true;
             KwotaUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.kwota : 0;
-            RodzajUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.rodzaj : Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RodzajUbezpieczeniaType.Nieustalony;
+            RodzajUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.rodzaj : Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RodzajUbezpieczeniaType.STANDARD;
 
             CzyWartoscWlaczona = true;
             Wartosc = paczka.wartosc;
@@ -401,7 +402,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaBiznesowaType paczka = new Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaBiznesowaType();
 
             // The method is fixed for this kind instead of being taken from the edited shipment.
-            paczka.Metoda = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTAPRZEZALLEGRO;
+            paczka.Metoda = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie;
             paczka.guid = System.Guid.NewGuid().ToString();
 
             paczka.adres = this.Adres;

@@ -6,7 +6,6 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.Utils;
 using DorvaTor.View.PRZEWOZNIK.COMON;
-using DorvaTor.View.Utils;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -128,9 +127,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             return new ObservableCollection<Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType>
             {
-                Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType.NIE_WYBRANO,
-                Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType.ALLEGROLOKALNIE,
-                Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType.ALLEGROMAJKELETEMPOST
+                Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType.Nieznany
             };
         }
 
@@ -142,7 +139,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             var wynik = new PrzesylkaBiznesowaType
             {
-                Metoda = MetodaEksportuEnum.PocztaPolskaPrzesylkiRejestrowane_UslugaValroviaKurier48,
+                Metoda = MetodaEksportuEnum.AllegroValroviaKurier48,
                 guid = Guid.NewGuid().ToString(),
                 adres = Adres
             };
@@ -309,8 +306,6 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // be one of them for the selection to show.
             RodzajeTerminow = new ObservableCollection<ENUMS.TerminKurierskaType>
             {
-                ENUMS.TerminKurierskaType.ekonomiczny,
-                ENUMS.TerminKurierskaType.priorytetowy
             };
 
             Termin = przesylka.termin;
@@ -377,7 +372,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             var wynik = new UslugaKurierskaType
             {
-                Metoda = MetodaEksportuEnum.PocztaPolskaPrzesylkiRejestrowane_UslugaValroviaKurier24,
+                Metoda = MetodaEksportuEnum.AllegroValroviaKurier24,
                 relatedToAllegro = PowiazanieAllegro,
                 adres = Adres,
                 doreczenie = new Model.PRZEWOZNIK.POCZTAPOLSKA.DoreczenieUslugaKurierskaType
@@ -517,11 +512,10 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             var wynik = new Model.PRZEWOZNIK.POCZTAPOLSKA.GlobalExpresType
             {
-                Metoda = MetodaEksportuEnum.PocztaPolskaPrzesylkiRejestrowane_UslugaGlobalExpress,
+                Metoda = MetodaEksportuEnum.PocztaGlobalExpres,
                 adres = Adres,
                 Masa = Masa,
-                MasaSpecified = Masa > 0,
-                Kategoria = ENUMS.KategoriaType.Usluga_Global_Express
+                MasaSpecified = Masa > 0
             };
 
             if (KwotaUbezpieczenia > 0)

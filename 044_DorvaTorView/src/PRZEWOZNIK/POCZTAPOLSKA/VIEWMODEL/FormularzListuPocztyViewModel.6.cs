@@ -1,5 +1,6 @@
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
+using DorvaTor.Utils.ExtensionMethods;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -65,11 +66,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             if (Kategoria == KategoriaType.PRIORYTETOWA)
             {
                 //MetodaEksport mowi nam jakiej kategorii jest ta metoda
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_PaczkaNadawanaWKraju;//Ustawienie metody
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio;//Ustawienie metody
             }
             else if (Kategoria == KategoriaType.EKONOMICZNA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_PaczkaNadawanaWKraju;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon;
             }
             else
             {
@@ -113,7 +114,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // to a neutral value when pobranie is null: amount 0, method POPOD, empty account and
             // title, no content check.
             KwotaPobrania = paczka.pobranie != null ? paczka.pobranie.kwotaPobrania : 0;
-            SposobZwrotuPobrania = paczka.pobranie != null ? paczka.pobranie.sposobPobrania : SposobPobraniaType.POPOD;
+            SposobZwrotuPobrania = paczka.pobranie != null ? paczka.pobranie.sposobPobrania : SposobPobraniaType.PRZEKAZ;
             NumerKonta = paczka.pobranie != null ? paczka.pobranie.nrb : String.Empty;
             TytulPrzelewu = paczka.pobranie != null ? paczka.pobranie.tytulem : String.Empty;
             SprawdzenieZawartosci = paczka.pobranie != null ? paczka.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce : false;
@@ -136,7 +137,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // UtworzUslugePaczkowa adds insurance only for an amount above zero, a parcel saved
             // without insurance comes back without it.
             KwotaUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.kwota : 0.00M;
-            RodzajUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.rodzaj : RodzajUbezpieczeniaType.KrajowaPlus;
+            RodzajUbezpieczenia = paczka.ubezpieczenie != null ? paczka.ubezpieczenie.rodzaj : RodzajUbezpieczeniaType.STANDARD;
             CzyWartoscWlaczona = true;
             Wartosc = paczka.wartosc;
             CzyOpisWlaczony = true;
@@ -188,14 +189,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // goes to PPdB. Any other term throws.
             paczka.termin = TerminPaczkowa;
             //Ustawienie wlasciwosci paczki w zaleznosci od kateogrii
-            if (paczka.termin == TerminPaczkowaType.BASE ||
-                paczka.termin == TerminPaczkowaType.ECO)
+            if (paczka.termin == TerminPaczkowaType.PACZKA_48)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_PaczkaNadawanaWKraju;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczka48;
             }
-            else if (paczka.termin == TerminPaczkowaType.PRIO)
+            else if (paczka.termin == TerminPaczkowaType.PACZKA_24)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_PaczkaNadawanaWKraju;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczka24;
             }
             else
             {
@@ -292,11 +292,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // other categories throw before the GUID is made.
             if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.EKONOMICZNA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_Polecony;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyEkonomiczny;
             }
             else if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.PRIORYTETOWA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_Polecony;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyPriorytetowy;
             }
             else
             {
@@ -345,11 +345,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // ECONOMY maps to PPdB_ListZwykly and PRIO to PPdA_ListZwykly; other categories throw.
             if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.EKONOMICZNA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_ListZwykly;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaZwyklyEkonomiczny;
             }
             else if (paczka.kategoria == Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.PRIORYTETOWA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_ListZwykly;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaZwyklyPriorytetowy;
             }
             else
             {
@@ -396,11 +396,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // and the rest are copied.
             if (paczka.kategoria == KategoriaType.EKONOMICZNA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_PaczkaNadawanaZagranica;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna;
             }
             else if (paczka.kategoria == KategoriaType.PRIORYTETOWA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_PaczkaNadawanaZagranica;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa;
             }
             else
             {
@@ -421,10 +421,6 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             CzyAdresOdbiorcyWlaczony = true;
             Adres = paczka.adres;
-            CzyDlaOciemnialychWlaczone = true;
-            DlaOciemnialych = paczka.dlaOciemnialych;
-            CzyEgzemplarzBibliotecznyWlaczony = true;
-            EgzemplarzBiblioteczny = paczka.egzemplarzBiblioteczny;
             CzyPosteRestanteWlaczone = true;
             PosteRestante = paczka.posteRestante;
             CzyGabarytWlaczony = true;
@@ -444,11 +440,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // throw.
             if (paczka.kategoria == KategoriaType.EKONOMICZNA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_ZwyklyFirmowyZagraniczny;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny;
             }
             else if (paczka.kategoria == KategoriaType.PRIORYTETOWA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_ZwyklyFirmowyZagraniczny;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy;
             }
             else
             {
@@ -457,8 +453,6 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             paczka.adres = Adres;
             paczka.guid = Guid.NewGuid().ToString().ToUpper().Replace("-", "");
             paczka.ilosc = 1;
-            paczka.dlaOciemnialych = DlaOciemnialych;
-            paczka.egzemplarzBiblioteczny = EgzemplarzBiblioteczny;
             paczka.posteRestante = PosteRestante;
             paczka.gabaryt = Gabaryt;
             paczka.masa = Masa;
@@ -498,11 +492,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // address are set before this check, but a throw still discards the whole object.
             if (paczka.kategoria == KategoriaType.EKONOMICZNA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdB_FirmowyPolecony;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna;
             }
             else if (paczka.kategoria == KategoriaType.PRIORYTETOWA)
             {
-                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PPdA_FirmowyPolecony;
+                paczka.Metoda = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa;
             }
             else
             {

@@ -1,6 +1,7 @@
 namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 {
     using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+    using DorvaTor.Utils.ExtensionMethods;
     using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
     using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY;
     using System;
@@ -44,7 +45,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // return to the sender's account, and empty account number and title. This matches how
             // UtworzPrzesylkeKurierska leaves pobranie out whenever the amount is not above zero.
             KwotaPobrania = przesylka.pobranie?.kwotaPobrania ?? 0;
-            SposobZwrotuPobrania = przesylka.pobranie?.sposobPobrania ?? SposobPobraniaType.elektronicznieKontoNadawcy;
+            SposobZwrotuPobrania = przesylka.pobranie?.sposobPobrania ?? SposobPobraniaType.RACHUNEK_BANKOWY;
             NumerKonta = przesylka.pobranie?.nrb ?? string.Empty;
             SprawdzenieZawartosci = przesylka.pobranie?.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce ?? false;
             TytulPrzelewu = przesylka.pobranie?.tytulem ?? string.Empty;
@@ -52,8 +53,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             CzyPonadGabarytWlaczony = true;
             //RODZAJ TERMINU
             RodzajeTerminow = new ObservableCollection<TerminKurierskaType> {
-                TerminKurierskaType.doreczeniePrzesylkiDoKoncaNastepnegoDniaRobocznego,
-                TerminKurierskaType.przesylkaDoreczonaBezZwlokiNadejsciuDoOddzialuDocelowego
+                TerminKurierskaType.KRAJOWY
             };
             Termin = przesylka.termin;
             CzyTerminWlaczony = true;
@@ -133,7 +133,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         private UslugaKurierskaType UtworzPrzesylkeKurierska()
         {
             UslugaKurierskaType przesylkaKurier = new UslugaKurierskaType();
-            przesylkaKurier.Metoda = MetodaEksportuEnum.INT37;
+            przesylkaKurier.Metoda = MetodaEksportuEnum.PocztaValrovia;
             //Adres
             przesylkaKurier.adres = Adres;
             // DORECZENIE
@@ -321,11 +321,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             przesylkaPaczkaMini.Kategoria = Kategoria;
             if (przesylkaPaczkaMini.Kategoria == KategoriaType.PRIORYTETOWA)
             {
-                przesylkaPaczkaMini.Metoda = MetodaEksportuEnum.INT03;
+                przesylkaPaczkaMini.Metoda = MetodaEksportuEnum.PocztaPaczkaMiniPrio;
             }
             else if (przesylkaPaczkaMini.Kategoria == KategoriaType.EKONOMICZNA)
             {
-                przesylkaPaczkaMini.Metoda = MetodaEksportuEnum.INT13;
+                przesylkaPaczkaMini.Metoda = MetodaEksportuEnum.PocztaPaczkaMini;
             }
             else
             {
@@ -453,11 +453,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             przesylkaPoczta.kategoria = Kategoria;
             if (przesylkaPoczta.kategoria == KategoriaType.PRIORYTETOWA)
             {
-                przesylkaPoczta.Metoda = MetodaEksportuEnum.INT35;
+                przesylkaPoczta.Metoda = MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa;
             }
             else if (przesylkaPoczta.kategoria == KategoriaType.EKONOMICZNA)
             {
-                przesylkaPoczta.Metoda = MetodaEksportuEnum.INT36;
+                przesylkaPoczta.Metoda = MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna;
             }
             else
             {
@@ -549,7 +549,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // POBRANIE
             CzyPobranieWlaczone = true;
             KwotaPobrania = paczka.pobranie?.kwotaPobrania ?? 0;
-            SposobZwrotuPobrania = paczka.pobranie?.sposobPobrania ?? SposobPobraniaType.elektronicznieKontoNadawcy;
+            SposobZwrotuPobrania = paczka.pobranie?.sposobPobrania ?? SposobPobraniaType.RACHUNEK_BANKOWY;
             NumerKonta = paczka.pobranie?.nrb ?? string.Empty;
             SprawdzenieZawartosci = paczka.pobranie?.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce ?? false;
             TytulPrzelewu = paczka.pobranie?.tytulem ?? string.Empty;

@@ -917,7 +917,6 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           {
             Kraj = "PL"
           },
-          termin = TerminKurierskaType.KURIERSKA48
         };
       if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
         return (PocztaPrzesylki) new PrzesylkaPoleconaKrajowaType()
@@ -927,7 +926,6 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             Kraj = "PL"
           },
           gabaryt = GabarytType.GABARYT_A,
-          Format = FormatType.B4,
           kategoria = KategoriaType.EKONOMICZNA
         };
       if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
@@ -938,7 +936,6 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             Kraj = "PL"
           },
           gabaryt = GabarytType.GABARYT_A,
-          Format = FormatType.B4,
           kategoria = KategoriaType.PRIORYTETOWA
         };
       if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
@@ -948,7 +945,6 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           {
             Kraj = "PL"
           },
-          gabaryt = GabarytBiznesowaType.GABARYT_A
         };
       if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona || metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna)
         return (PocztaPrzesylki) new PrzesylkaFirmowaPoleconaType()
@@ -1033,7 +1029,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           },
           paleta = new PaletaType()
           {
-            rodzajPalety = RodzajPaletyType.EURO_PALETA
+            rodzajPalety = RodzajPaletyType.EUR
           },
           dataDostawy = DateTime.Today.AddDays(1.0),
           dataZaladunku = DateTime.Today
@@ -1067,7 +1063,6 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
           Kraj = "Polska"
         };
-        przesylkaBiznesowaType.gabaryt = GabarytBiznesowaType.GABARYT_A;
         przesylkaBiznesowaType.relatedToAllegro = new RelatedToAllegroType();
         // A business shipment linked to Allegro carries one handover office item by default.
         przesylkaBiznesowaType.Items = new object[1]
@@ -1084,7 +1079,6 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           {
             Kraj = "Polska"
           },
-          gabaryt = GabarytBiznesowaType.GABARYT_A,
           relatedToAllegro = new RelatedToAllegroType(),
           Metoda = metoda
         };
