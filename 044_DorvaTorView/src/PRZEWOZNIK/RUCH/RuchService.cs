@@ -295,5 +295,10 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
             return _apiRuch.GetListaPOPeR();
 
         }
+
+        public List<LokacjaRuch> GetListaPOPeROrlen()
+        {
+            return _apiRuch.GetListaPOPeROrlen();
+        }
     }
 }

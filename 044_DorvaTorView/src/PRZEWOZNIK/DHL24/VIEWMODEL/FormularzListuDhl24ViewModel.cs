@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
-using DorvaTor.Model.COMON.INTERFEJSY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.DHL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;

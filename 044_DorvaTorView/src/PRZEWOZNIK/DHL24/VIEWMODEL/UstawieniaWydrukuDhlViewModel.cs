@@ -1,4 +1,5 @@
 using DorvaTor.Model.PRZEWOZNIK.DHL;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.View.COMMON.BASE;

@@ -1,5 +1,5 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.EXTERNALDATA;
+using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.Model.PRZEWOZNIK.DHL;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;

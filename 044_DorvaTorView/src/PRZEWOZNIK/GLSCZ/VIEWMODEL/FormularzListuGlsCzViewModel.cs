@@ -124,6 +124,16 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
             return decimal.Zero;
         }
 
+        // The GLS CZ shipment keeps only a parcel count, no per-parcel weight or size to overwrite.
+        protected override void NadpiszPaczkeZeSlwonika(WartoscSlownikaPaczek wartosc)
+        {
+        }
+
+        protected override void DuplikujWybranaPodpaczke()
+        {
+            WyswietlonyList.LiczbaPaczek++;
+        }
+
         public System.Windows.Input.ICommand WyszukajOdbiorce
         {
             get
