@@ -126,6 +126,20 @@ namespace DorvaTor.External.InPost.WebTrucker
         }
 
         /// <summary>
+        /// The consignment's tracking events: each Status element holds Data, Symbol, Opis, Oddzial, NumerPaczki and
+        /// CzyKonczacy; empty when the call failed.
+        /// </summary>
+        public List<ModelSTD.COMON.RekordStatusu> PobierzStatusy(string numerListu)
+        {
+            var statusy = new List<ModelSTD.COMON.RekordStatusu>();
+            Wywolaj("PobierzStatusy", new StanPobraniaStatusu(), odpowiedz => statusy.AddRange(Elementy(odpowiedz, "Status").Select(x =>
+                new ModelSTD.COMON.RekordStatusu(DateTime.Parse(Wartosc(x, "Data"), System.Globalization.CultureInfo.InvariantCulture), Wartosc(x, "NumerPaczki"),
+                    Wartosc(x, "Oddzial"), Wartosc(x, "Opis"), Wartosc(x, "Symbol"), Wartosc(x, "CzyKonczacy") == "true") { DataAktualizacji = DateTime.Now })),
+                new XElement(Ns + "NumerListu", numerListu));
+            return statusy;
+        }
+
+        /// <summary>
         /// Sends one operation and hands the reply's body element to odczyt. Returns false when the call failed,
         /// the reply held errors or odczyt threw; the errors go to stan.Bledy, request and reply to stan.
         /// </summary>

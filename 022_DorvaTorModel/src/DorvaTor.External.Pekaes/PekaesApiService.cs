@@ -112,6 +112,14 @@ namespace DorvaTor.External.Pekaes
         }
 
         /// <summary>
+        /// The consignment's tracking events as the service returns them; null when the call failed.
+        /// </summary>
+        public List<ModelSTD.COMON.RekordStatusu> PobierzStatusy(string numerListu)
+        {
+            return Wywolaj("PobierzStatusy", new StanPobraniaStatusu(), new { _konto.IdNadawcy, NumerListu = numerListu })?.Statusy;
+        }
+
+        /// <summary>
         /// Sends one operation. Returns the reply, or null when the call failed or the reply held errors; the
         /// errors go to stan.Bledy, request and reply to stan.
         /// </summary>

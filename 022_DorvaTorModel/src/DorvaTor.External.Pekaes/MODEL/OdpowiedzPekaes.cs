@@ -17,6 +17,11 @@ namespace DorvaTor.External.Pekaes.MODEL
         /// </summary>
         public List<byte[]> Pliki { get; set; }
 
+        /// <summary>
+        /// Tracking events of a consignment (PobierzStatusy).
+        /// </summary>
+        public List<DorvaTor.ModelSTD.COMON.RekordStatusu> Statusy { get; set; }
+
         public List<string> Bledy { get; set; }
     }
 }
