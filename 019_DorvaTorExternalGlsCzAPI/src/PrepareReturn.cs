@@ -10,5 +10,9 @@ namespace DorvaTor.External.GlsCz.API {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [SoapType(Namespace="http://online.gls-czech.com/soap/ApplicationServices")]
     internal class PrepareReturn {
+        public bool successfull;
+        public string errcode;
+        public string errdesc;
+        public string[] pcls;
     }
 }

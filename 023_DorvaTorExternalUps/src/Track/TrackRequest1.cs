@@ -6,5 +6,10 @@ namespace DorvaTor.External.Ups.Track
     [System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public class TrackRequest1
     {
+        [System.ServiceModel.MessageHeaderAttribute(Namespace = "http://www.ups.com/XMLSchema/XOLTWS/UPSS/v1.0")]
+        public UPSSecurity UPSSecurity;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.ups.com/XMLSchema/XOLTWS/Track/v2.0", Order = 0)]
+        public TrackRequest TrackRequest;
     }
 }

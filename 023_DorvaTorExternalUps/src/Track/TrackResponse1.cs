@@ -6,5 +6,7 @@ namespace DorvaTor.External.Ups.Track
     [System.ServiceModel.MessageContractAttribute(IsWrapped = false)]
     public class TrackResponse1
     {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.ups.com/XMLSchema/XOLTWS/Track/v2.0", Order = 0)]
+        public TrackResponse TrackResponse;
     }
 }

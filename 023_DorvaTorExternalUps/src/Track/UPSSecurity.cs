@@ -1,0 +1,49 @@
+namespace DorvaTor.External.Ups.Track
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://www.ups.com/XMLSchema/XOLTWS/UPSS/v1.0")]
+    public class UPSSecurity : System.ComponentModel.INotifyPropertyChanged
+    {
+        private UPSSecurityUsernameToken usernameTokenField;
+
+        private UPSSecurityServiceAccessToken serviceAccessTokenField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public UPSSecurityUsernameToken UsernameToken
+        {
+            get => this.usernameTokenField;
+            set
+            {
+                this.usernameTokenField = value;
+                this.RaisePropertyChanged("UsernameToken");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order = 1)]
+        public UPSSecurityServiceAccessToken ServiceAccessToken
+        {
+            get => this.serviceAccessTokenField;
+            set
+            {
+                this.serviceAccessTokenField = value;
+                this.RaisePropertyChanged("ServiceAccessToken");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if (propertyChanged != null)
+            {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
