@@ -5,5 +5,11 @@ namespace DorvaTor.External.Dhl.ParcelShopApi {
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(WrapperName="createShipment", WrapperNamespace="https://dhl24.com.pl/servicepoint/provider/service.html?ws=1", IsWrapped=true)]
     public partial class createShipmentRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public AuthdataStructure authData;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
+        public ShipmentStructure shipment;
     }
 }

@@ -5,5 +5,14 @@ namespace DorvaTor.External.Dhl.ParcelShopApi {
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(WrapperName="getLabel", WrapperNamespace="https://dhl24.com.pl/servicepoint/provider/service.html?ws=1", IsWrapped=true)]
     public partial class getLabelRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public AuthdataStructure authData;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=1)]
+        public string shipmentNumber;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=2)]
+        public string labelType;
     }
 }

@@ -5,5 +5,8 @@ namespace DorvaTor.External.Dhl.ParcelShopApi {
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(WrapperName="getNearestServicepointsResponse", WrapperNamespace="https://dhl24.com.pl/servicepoint/provider/service.html?ws=1", IsWrapped=true)]
     public partial class getNearestServicepointsResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public ServicePointStructure[] getNearestServicepointsResult;
     }
 }
