@@ -120,7 +120,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
            // below.
            if (edycjaPrzedEksportem)
             {
-                var vm = new FormularzListuPWRViewModel(list,  string.Empty, _lokacjeZBazy, stanPrzygotowania, _windowService, _messageService, _wyszukiwarkaKontrahentow); //przekazywanie referencji tego co jest
+                var vm = new FormularzListuPWRViewModel(list,  string.Empty, this, stanPrzygotowania, _windowService, _messageService, _wyszukiwarkaKontrahentow); //przekazywanie referencji tego co jest
                 var view = new FormularzListuPWRView(vm);
                 view.ShowDialog();
                 if (vm.CzyPominiety)
@@ -174,7 +174,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                 }
                 else
                 {
-                    var vm = new FormularzListuPWRViewModel(list, Laczenie.ZlaczStringi(stanPrzygotowania.Bledy, Environment.NewLine), _lokacjeZBazy, stanPrzygotowania, _windowService, _messageService, _wyszukiwarkaKontrahentow);
+                    var vm = new FormularzListuPWRViewModel(list, Laczenie.ZlaczStringi(stanPrzygotowania.Bledy, Environment.NewLine), this, stanPrzygotowania, _windowService, _messageService, _wyszukiwarkaKontrahentow);
                     var view = new FormularzListuPWRView(vm);
                     view.ShowDialog();
 
@@ -205,7 +205,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
             Model.COMON.StanPrzygotowaniaListuZEtykieta stanPrzygotowania = new Model.COMON.StanPrzygotowaniaListuZEtykieta();
             if (edycjaPrzedEksportem)
             {
-                var vm = new FormularzListuPWRViewModel(list, string.Empty, _lokacjeZBazy, stanPrzygotowania, _windowService, _messageService, _wyszukiwarkaKontrahentow); //przekazywanie referencji tego co jest
+                var vm = new FormularzListuPWRViewModel(list, string.Empty, this, stanPrzygotowania, _windowService, _messageService, _wyszukiwarkaKontrahentow); //przekazywanie referencji tego co jest
                 var view = new FormularzListuPWRView(vm);
                 view.ShowDialog();
                 if (vm.CzyPominiety)
@@ -249,7 +249,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                 }
                 else
                 {
-                    var vm = new FormularzListuPWRViewModel(list, Laczenie.ZlaczStringi(stanPrzygotowania.Bledy, Environment.NewLine), _lokacjeZBazy, stanPrzygotowania, _windowService, _messageService, _wyszukiwarkaKontrahentow);
+                    var vm = new FormularzListuPWRViewModel(list, Laczenie.ZlaczStringi(stanPrzygotowania.Bledy, Environment.NewLine), this, stanPrzygotowania, _windowService, _messageService, _wyszukiwarkaKontrahentow);
                     var view = new FormularzListuPWRView(vm);
                     view.ShowDialog();
 

@@ -27,7 +27,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
         {
             if (listyPWR == null || !listyPWR.Any()) throw new ArgumentException("Nie podano listów do wydruku");
 
-            var serwis = new RuchApiService(konto);
+            var serwis = new RuchApiService(konto, null);
 
             // Labels are fetched and printed one at a time, so a failure stops the loop with
             // earlier labels already printed and later ones untouched.
@@ -57,7 +57,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
             // One request carries all parcel numbers; the server returns a single combined file,
             // printed under the fixed name "pwr_zbiorczo".
             var listyZbiorczo = listyPWR.Select(x => x.NumerListu).ToList();
-            var pobranie = new RuchApiService(konto) .PobierzWydrukZbiorczy(listyZbiorczo);
+            var pobranie = new RuchApiService(konto, null) .PobierzWydrukZbiorczy(listyZbiorczo);
 
             if (pobranie.Status == StatusPobraniaEtykiety.Pobrano)
                 Drukowanie.WydrukujEtykietePdf(pobranie.Plik.Zawartosc, "pwr_zbiorczo", ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet,
@@ -76,7 +76,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
             // Parcel numbers must be numeric text; a non-numeric or negative-overflowing value
             // throws FormatException or OverflowException before any request is sent.
             List<ulong> listaNumerow = listy.Select(z => (ulong)long.Parse(z.NumerListu)).ToList();
-            var serwis = new RuchApiService(wybraneKonto);
+            var serwis = new RuchApiService(wybraneKonto, null);
             byte[] plikDpp;
             // The manifest file comes back through the out parameter; the response itself carries
             // per-parcel rows.

@@ -29,7 +29,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEW
             // columns exist only once the XAML is loaded.
             GridControllHelpers.RestoreLayout(
                 grid: this.dgListyDhlParcelShop,
-                fileName: LAYOUT);
+                layoutFileName: LAYOUT);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEW
             this.DataContext = vm;
             GridControllHelpers.RestoreLayout(
                 grid: this.dgListyDhlParcelShop,
-                fileName: LAYOUT);
+                layoutFileName: LAYOUT);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEW
             // This passes the table view so the helper can handle the checkbox column when the
             // current column changes.
             GridControllHelpers.ZaznaczalnyCheckbox(
-                tableView: this.dgListyDhlParcelShopTableView,
+                gridTableView: this.dgListyDhlParcelShopTableView,
                 e: e);
         }
 
@@ -75,7 +75,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEW
         private void DgListyDhlParcelShop_OnCustomUnboundColumnData(object sender, GridColumnDataEventArgs e)
         {
             GridControllHelpers.OdswiezLiczbePorzadkowa(
-                grid: this.dgListyDhlParcelShop,
+                dgPodpaczki: this.dgListyDhlParcelShop,
                 e: e);
         }
     }

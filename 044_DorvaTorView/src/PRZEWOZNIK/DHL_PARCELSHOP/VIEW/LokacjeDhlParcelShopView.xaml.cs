@@ -24,7 +24,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEW
         {
             // This fills the grid's unbound ordinal number column through the shared helper.
             COMMON.HELPERS.GridControllHelpers.OdswiezLiczbePorzadkowa(
-                grid: this.dgLokacjeDhlParcelShop,
+                dgPodpaczki: this.dgLokacjeDhlParcelShop,
                 e: e);
         }
     }

@@ -54,7 +54,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
       this._historia = historia;
       this._wyszukiwarkaKontrahentow = wyszukiwarkaKontrahentow;
       this.Filtry = filtry;
-      this._zapisywarka = ZapisywanieDanychListuFactory.Get((IBazaUstawien)historia, (IHistoriaDodajDaneListu)historia); ;
+      this._zapisywarka = ZapisywanieDanychListuFactory.GetDlaPP((IBazaUstawien)historia, (IHistoriaDodajDaneListu)historia); ;
       this.Konta = ((HistoriaPp)this._historia)
         .PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.PaczkaWRuchKonta); ;
 
