@@ -38,7 +38,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24
             bool zapisano = false;
             // Regular shipments may also issue a return label; return shipments go through their
             // own overload.
-            if (metoda != MetodaEksportuEnum.DHL_LIST_ZWROTNY)
+            if (metoda != MetodaEksportuEnum.Dhl24Zwrot)
             {
                 var list = doEksportu.GetListDhl24(metoda, wybraneKonto, bazaUstawienPlikowych);
                 list.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), wybraneKonto);
@@ -55,10 +55,10 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24
                 // the return did not.
                 if (zapisano & czyWystawicEtykieteZwrotna)
                 {
-                    zapisano = ZapiszList(ListDhlDoListZwrotnyDhl.Konwertuj(list, ustawieniaZwrotu), historia, czyEdycja, ustawienia, wybraneKonto, paczki,MetodaEksportuEnum.DHL_LIST_ZWROTNY, windowService, messageService, wyszukiwarkaKontrahentow);
+                    zapisano = ZapiszList(ListDhlDoListZwrotnyDhl.Konwertuj(list, ustawieniaZwrotu), historia, czyEdycja, ustawienia, wybraneKonto, paczki,MetodaEksportuEnum.Dhl24Zwrot, windowService, messageService, wyszukiwarkaKontrahentow);
                 }
             }
-            else if (metoda == MetodaEksportuEnum.DHL_LIST_ZWROTNY)
+            else if (metoda == MetodaEksportuEnum.Dhl24Zwrot)
             {
                 var list = (ListZwrotnyDhl)doEksportu.GetList(metoda, wybraneKonto, bazaUstawienPlikowych);
                 list.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), wybraneKonto);
@@ -101,7 +101,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24
                     czyEdycja = false;
                 }
 
-				if (odpowiedz.Status != StatusPrzygotowaniaListu.GOTOWY)
+				if (odpowiedz.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     var bledy = odpowiedz.Bledy.ZlaczStringi(Environment.NewLine);
                     FormularzListuDhl24ViewModel formularzVM = new FormularzListuDhl24ViewModel(list, false, bledy, paczki, odpowiedz, windowService, messageService, wyszukiwarkaKontrahentow, wyborOpakowan, AdminPrefs.Instance.FunkcjeWWersjach, bazaUstawien);
@@ -126,7 +126,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24
 
 
             // Checked again because the loop also ends on skip, with a status other than GOTOWY.
-            if (odpowiedz.Status == StatusPrzygotowaniaListu.GOTOWY)
+            if (odpowiedz.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(odpowiedz.NumerListu, DateTime.Now);
 
@@ -140,7 +140,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24
 
                 if (ustawienia.DrukujEtykietePrzyEksporcie)
                 {
-	                Drukowanie.WydrukujEtykiete(odpowiedz.Plik.Zawartosc, odpowiedz.Plik.NumerPaczki, ustawienia.WysylajEtykieteDoDrukarki,
+	                Drukowanie.WydrukujEtykietePdf(odpowiedz.Plik.Zawartosc, odpowiedz.Plik.NumerPaczki, ustawienia.WysylajEtykieteDoDrukarki,
 		                ustawienia.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
             }
@@ -173,7 +173,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24
                     czyEdycja = false;
                 }
 
-                if (odpowiedz.Status != StatusPrzygotowaniaListu.GOTOWY)
+                if (odpowiedz.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     var bledy = odpowiedz.Bledy.ZlaczStringi(Environment.NewLine);
 					FormularzListuZwrotnegoDhlViewModel formularzVM = new FormularzListuZwrotnegoDhlViewModel(list, false, bledy, paczki, odpowiedz, windowService, messageService, wyszukiwarkaKontrahentow);
@@ -187,7 +187,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24
 
             } while (!wypelnionyPoprawnie);
 
-            if (odpowiedz.Status == StatusPrzygotowaniaListu.GOTOWY)
+            if (odpowiedz.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(odpowiedz.NumerListu, DateTime.Now);
 
@@ -204,7 +204,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24
                         apiService.PobierzWydruk(new List<string> { list.NumerListu }, ustawienia.FormatEtykiety);
                     foreach (var plikStream in response.Pliki)
                     {
-                        Drukowanie.WydrukujEtykiete(plikStream.Zawartosc, plikStream.NumerPaczki, ustawienia.WysylajEtykieteDoDrukarki,
+                        Drukowanie.WydrukujEtykietePdf(plikStream.Zawartosc, plikStream.NumerPaczki, ustawienia.WysylajEtykieteDoDrukarki,
                             ustawienia.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                     }
                 }

@@ -25,7 +25,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         public KontaDhlViewModel(IBazaUstawien bazaUstawien)
         {
             Baza = bazaUstawien;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DHL24);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Dhl24Konta);
             // The view model edits its own collection; Ustawienia.Konta is replaced from it only
             // when saving.
             Konta = new ObservableCollection<KontoDhl24>(Ustawienia.Konta);            
@@ -148,7 +148,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             // Copies the edited collection into the settings before serializing, so the stored
             // profile reflects adds, removals and default changes.
             Ustawienia.Konta = Konta.ToList();
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.DHL24, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Dhl24Konta, Serializacja.SerializeObjectToString(Ustawienia));
         }    
         
         private UstawieniaDhl24 ustawienia;

@@ -223,7 +223,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
 
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DHL24_WydrukEtykietyListuZwrotnego);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Dhl24UstawieniaWydruku);
             var window = new UstawieniaWydrukuDhlView();
             window.ShowDialog();
             // Print settings are reread after the dialog closes so later prints use what was just
@@ -240,12 +240,12 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
 
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DHL24_Ustawienia);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Dhl24UstawieniaKonta);
             var window = new KontaDhlView(_bazaustawien);
             window.ShowDialog();
             // Accounts are reloaded from the current profile after the dialog, and the account
             // list instance is replaced. The selected account is not reset here.
-            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(RodzajUstawienia.DHL24);
+            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(RodzajUstawienia.Dhl24Konta);
             DostepneKonta = new ObservableCollection<KontoDhl24>(_ustawienia.Konta);
         }
 
@@ -253,13 +253,13 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
 
         public void OtworzUstawieniaZwrotowExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DHL24_UstawieniaListuZwrotnego);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Dhl24UstawieniaZwrotu);
             var model = new UstawieniaZwrotuDhlViewModel(_bazaustawien);
             _windowService.ShowWindow(model, "DHL - ust. zwrotów");
             // Return settings are reloaded only when the dialog reports a save.
             if (model.CzyZapisany)
             {
-                _ustawieniaZwrotow = _bazaustawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZwrotuDhl>(RodzajUstawienia.DHL24_USTAWIENIA_ZWROTU);
+                _ustawieniaZwrotow = _bazaustawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZwrotuDhl>(RodzajUstawienia.DhlZwroty);
             }
         }
 
@@ -297,11 +297,11 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             // model.
             if (_ustWydruku == null) _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
             var wynik = _usluga.PobierzWydruk(new List<string>() { WybranyList.NumerListu }, _ustWydruku.FormatEtykiety);
-            if (wynik.Status == StatusPobraniaEtykiety.OK)
+            if (wynik.Status == StatusPobraniaEtykiety.Pobrano)
             {
                 foreach (var etykieta in wynik.Pliki)
                 {
-                    Drukowanie.WydrukujEtykiete(etykieta.Zawartosc, etykieta.NumerPaczki,
+                    Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, etykieta.NumerPaczki,
                         _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
             }
@@ -333,11 +333,11 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
                     // value is reused.
                     if (_ustWydruku == null) _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
                     var wynik = _usluga.PobierzWydruk(new List<string>() { item.NumerListu }, _ustWydruku.FormatEtykiety);
-                    if (wynik.Status == StatusPobraniaEtykiety.OK)
+                    if (wynik.Status == StatusPobraniaEtykiety.Pobrano)
                     {
                         foreach (var etykieta in wynik.Pliki)
                         {
-                            Drukowanie.WydrukujEtykiete(etykieta.Zawartosc, etykieta.NumerPaczki,
+                            Drukowanie.WydrukujEtykietePdf(etykieta.Zawartosc, etykieta.NumerPaczki,
                                 _ustWydruku.WysylajEtykieteDoDrukarki, _ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                         }
                     }
@@ -364,7 +364,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
 
         public void UsunWybranyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DHL24_Usuwanie);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Dhl24UsuwanieListu);
             if (MessageBoxResult.Yes == _messageService.Show(
                 "Czy na pewno chcesz usunąć list " + WybranyList.NumerListu + "?", "Usuwanie", MessageBoxButton.YesNo,
                 MessageBoxImage.Question))
@@ -390,19 +390,19 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         {
             // A return can be issued only for lists exported as DHL_REKORD. No selection gives
             // false via the null check.
-            return WybranyList?.MetodaEksportu == MetodaEksportuEnum.DHL_REKORD;
+            return WybranyList?.MetodaEksportu == MetodaEksportuEnum.Dhl24;
         }
 
         public void WystawZwrotDoWybranegoExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DHL24_Dodawanie);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Dhl24DodawanieRecznego);
             // The selected list, account and current return settings are converted into a return
             // shipment, then saved as DHL_LIST.
             var list = WyswietlanyListDhlDoListZwrotnyDhl.Konwertuj(WybranyList, WybraneKonto,
                 _ustawieniaZwrotow);
             if (_ustWydruku == null) _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
             Dhl24EksportService.ZapiszList(list, _dodanieListu, true, _ustWydruku,
-                WybraneKonto, _slownikPaczek, MetodaEksportuEnum.DHL_LIST, _windowService, _messageService, _wyszukiwarkaKontrahentow);
+                WybraneKonto, _slownikPaczek, MetodaEksportuEnum.Dhl24Zwrot, _windowService, _messageService, _wyszukiwarkaKontrahentow);
         }
 
         public ICommand DodajListReczny => new RelayCommand(DodajListRecznyExecute, CanDodajListRecznyExecute);
@@ -414,7 +414,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
 
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DHL24_Dodawanie);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Dhl24DodawanieRecznego);
             // Manual entry has no source document, so the source fields come from the
             // manual-source descriptor.
             var dane = DaneZrodla.Reczne();
@@ -426,7 +426,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
                 Pms = dane.Rodzaj,
                 NumerPms = dane.Numer,
                 NazwaBazy = dane.NazwaBazy,
-                MetodaEksportu = MetodaEksportuEnum.DHL_REKORD,
+                MetodaEksportu = MetodaEksportuEnum.Dhl24,
             };
             // The sender is copied field by field from the account's sender. The country code is
             // not copied here.
@@ -447,7 +447,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             if (_ustWydruku == null) _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
 
             Dhl24EksportService.ZapiszList(list, _dodanieListu, true, _ustWydruku,
-                WybraneKonto, _slownikPaczek, MetodaEksportuEnum.DHL_REKORD, _windowService, _messageService,
+                WybraneKonto, _slownikPaczek, MetodaEksportuEnum.Dhl24, _windowService, _messageService,
                 _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu, _wyborOpakowan, _bazaustawien);
         }
 
@@ -455,7 +455,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
 
         public void DodajRecznyZwrotExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DHL24_Dodawanie);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.Dhl24DodawanieRecznego);
             var dane = DaneZrodla.Reczne();
 
             // Return defaults: the link expires seven days from today and the service type is the
@@ -467,7 +467,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
                 Pms = dane.Rodzaj,
                 NumerPms = dane.Numer,
                 NazwaBazy = dane.NazwaBazy,
-                MetodaEksportu = MetodaEksportuEnum.DHL_LIST,
+                MetodaEksportu = MetodaEksportuEnum.Dhl24Zwrot,
                 DataWygasniecia = DateTime.Today.AddDays(7),
                 TypUslugi = TypUslugiZwrotuDhl.eKonto,
                 Nadawca = new KontrahentDhl24()
@@ -493,7 +493,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             list.Podpaczki[0].Liczba = 1;
             if (_ustWydruku == null) _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
             Dhl24EksportService.ZapiszList(list, _dodanieListu, true, _ustWydruku,
-                WybraneKonto, _slownikPaczek, MetodaEksportuEnum.DHL_LIST, _windowService, _messageService,
+                WybraneKonto, _slownikPaczek, MetodaEksportuEnum.Dhl24Zwrot, _windowService, _messageService,
                 _wyszukiwarkaKontrahentow);
         }
 
@@ -524,7 +524,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
                 // A failed download prints nothing and shows no message, yet the closing question
                 // still follows. In the file name the date is formatted down to seconds, so a
                 // midnight date ends in six zeros.
-                if (wynik.Status == StatusPobraniaEtykiety.OK)
+                if (wynik.Status == StatusPobraniaEtykiety.Pobrano)
                     Drukowanie.WydrukujDpp(wynik.Plik.Zawartosc, $"dhl24_dpp_{DataManifestu:yyyyMMddHHmmss}", _ustWydruku.WysylajDppDoDrukarki, _ustWydruku.NazwaDrukarkiDpp, _ustWydruku.LiczbaKopiiDpp, AdminPrefs.Instance.ProgramDoWydruku);
 
                 // Only this answer gates closing. Any answer other than Yes exits before history
@@ -538,7 +538,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
                 {
                     // The last argument is the manifest date as zero-padded year-month-day joined
                     // by hyphens, built from the same date passed as the third argument.
-                    _zmianaStatusu.SetStatusZamkniecia(item.ID, StatusAplikacji.Zamkniety.ToString(), DataManifestu, $"{DataManifestu:yyyy}-{DataManifestu:MM}-{DataManifestu:dd}");
+                    _zmianaStatusu.SetStatusZamkniecia(item.ID, StatusAplikacji.Zakonczony.ToString(), DataManifestu, $"{DataManifestu:yyyy}-{DataManifestu:MM}-{DataManifestu:dd}");
                 }
                 // Notifications get exactly the IDs just closed. If nothing matched the date, the
                 // call still happens, with an empty list.
@@ -592,8 +592,8 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             _bazaustawien = historia;
             _ustawieniaZwrotow =
                 _bazaustawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZwrotuDhl>(RodzajUstawienia
-                    .DHL24_USTAWIENIA_ZWROTU);
-            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(RodzajUstawienia.DHL24);
+                    .DhlZwroty);
+            _ustawienia = _bazaustawien.PobierzUstawienieAktualnegoProfilu<UstawieniaDhl24>(RodzajUstawienia.Dhl24Konta);
             DostepneKonta = new ObservableCollection<KontoDhl24>(_ustawienia.Konta);
             // The first account marked as default is chosen, or none. The service exists only when
             // one is found.
@@ -604,9 +604,9 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             // The report types are offered as enum names.
             TypyManifestu = new ObservableCollection<string>()
             {
-                TypRaportuDhl24.ManifestBa.ToString(),
-                TypRaportuDhl24.Dpp.ToString(),
-                TypRaportuDhl24.MpkDhl.ToString()
+                TypRaportuDhl24.EX.ToString(),
+                TypRaportuDhl24.DR.ToString(),
+                TypRaportuDhl24.ALL.ToString()
             };
             FiltrPobierania = new ObservableCollection<string>() { Wszystkie, BezManifestu };
             PrzypiszWszystkieFiltryDat();

@@ -25,7 +25,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         {
             Baza = baza;
 
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaZwrotuDhl>(RodzajUstawienia.DhlProstyZwrot);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaZwrotuDhl>(RodzajUstawienia.DhlZwroty);
         }
         #endregion
 
@@ -48,7 +48,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         {
             // Stores the whole settings object serialized to a string. The save proceeds only if
             // the database reports success.
-            var zapisanoUstawienia = Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DhlProstyZwrot, Serializacja.SerializeObjectToString(Ustawienia));
+            var zapisanoUstawienia = Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DhlZwroty, Serializacja.SerializeObjectToString(Ustawienia));
             return zapisanoUstawienia;
         }
         #endregion
