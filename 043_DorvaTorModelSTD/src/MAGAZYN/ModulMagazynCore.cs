@@ -91,6 +91,32 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             return dokumenty;
         }
 
+        /// <summary>
+        /// Fetches documents for the range together with their positions. Saved history is merged
+        /// into the positions and sets each document's state; the merged positions are kept in
+        /// PozycjePobranychDokumentow.
+        /// </summary>
+        public DataSet PobierzDokumentyZPozycjami(DateTime dataOd, DateTime dataDo, string symbolMagazynu)
+        {
+            var dokumenty = PobierzDokumenty(dataOd, dataDo, symbolMagazynu);
+            if (dokumenty.Rows.Count == 0)
+            {
+                PozycjePobranychDokumentow = new List<PozycjaKompletacji>();
+                dokumenty.TableName = TabMag.DOKUMENTY;
+                var pusty = new DataSet();
+                pusty.Tables.Add(dokumenty);
+                return pusty;
+            }
+
+            var pelneDane = _zrodlo.PobierzPozycje(dokumenty.JakoEnumerable().ToList(), out var dokumentyBezPozycji);
+            var zapisane = _historia.PobierzPozycjeDlaDokumentow(WyciagnijDaneZrodla.ZDokumentow(dokumenty));
+            ZarzadzaniePozycjami.Uzupelnij(pelneDane.Tables[TabMag.POZYCJE], zapisane);
+            WyznaczStanDokumentu.DlaListy(pelneDane.Tables[TabMag.DOKUMENTY], zapisane);
+
+            PozycjePobranychDokumentow = WyciagnijDanePozycji.Wyciagnij(pelneDane.Tables[TabMag.POZYCJE]);
+            return pelneDane;
+        }
+
         public List<DataRow> PobierzDokumentyDoPodjecia(UstawieniaPodjecia ustawieniaPodjecia, string symbolMagazynu, out DataSet pelneDanePobranychDokumentow)
         {
             pelneDanePobranychDokumentow = null;

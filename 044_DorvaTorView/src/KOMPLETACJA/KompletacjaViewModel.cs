@@ -705,7 +705,7 @@ namespace DorvaTor.View.KOMPLETACJA
                         var ileMozliwe = _kompletacja.PozostaloDlaKodu(KodProduktuDoKompletacji);
                         ilosc = _oknoPytaniaOIlosc.Zapytaj(ileMozliwe);
                     }
-                    czySkompletowano = _kompletacja.SkompletujWiele(KodProduktuDoKompletacji, ilosc, out zeskanowanaPozycja, out pozostaly);
+                    czySkompletowano = _kompletacja.SkompletujWiele(KodProduktuDoKompletacji, ilosc, out zeskanowanaPozycja, out pozostaly, out _, out _);
                     if (_oknoDodatkowegoSkanu != null)
                     {
                         // An extra scan is requested only when this scan actually counted
@@ -787,7 +787,7 @@ namespace DorvaTor.View.KOMPLETACJA
                         var ileMozliwe = _kompletacja.NadmiaroweDlaKodu(KodProduktuDoUsuniecia);
                         ilosc = _oknoPytaniaOIlosc.ZapytajPrzyUsuwaniu(ileMozliwe);
                     }
-                    czySkompletowano = _kompletacja.UsunWielePozycji(KodProduktuDoUsuniecia, ilosc, out zeskanowanaPozycja);
+                    czySkompletowano = _kompletacja.UsunWielePozycji(KodProduktuDoUsuniecia, ilosc, out zeskanowanaPozycja, out _, out _);
                     if (czySkompletowano && zeskanowanaPozycja != null)
                     {
                         if (zeskanowanaPozycja.CzyWymaganyDodatkowySkan)

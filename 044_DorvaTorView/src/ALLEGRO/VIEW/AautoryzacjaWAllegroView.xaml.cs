@@ -4,6 +4,7 @@ namespace DorvaTor.View.ALLEGRO.VIEW
     using System.Linq;
     using System.Windows;
     using System.Windows.Controls;
+    using System.Windows.Interactivity;
     using DorvaTor.Model.INTERFEJSY;
 
     public partial class AautoryzacjaWAllegroView

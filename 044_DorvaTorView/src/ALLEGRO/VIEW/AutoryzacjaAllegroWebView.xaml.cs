@@ -5,6 +5,7 @@ namespace DorvaTor.View.ALLEGRO.VIEW
     using System.Net.Http;
     using System.Windows;
     using System.Windows.Controls;
+    using System.Windows.Interactivity;
     using Microsoft.Toolkit.Win32.UI.Controls.Interop.WinRT;
     using DorvaTor.Model.INTERFEJSY;
 
