@@ -422,8 +422,8 @@ namespace DorvaTor.View.PRZEWOZNIK
                     // settings come from the local settings file.
                     string sciezkaDoPlikowSzablonu = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny);
 
-                    if (InPostShipXService.ZapiszList(paczka, _historia, zEdycja, kontaInPost, konfiguracjaInPost, metoda, ustawieniaWydrukuInPost,
-                        _windowService, sciezkaDoPlikowSzablonu, _messageService, _bazaUstawienPlikowych, _wyszukiwarkaKontrahentow, _kontaAllegro, _zapisywarkaDanychListu))
+                    if (InPostShipXEksportService.ZapiszList(paczka, _historia, zEdycja, kontaInPost, konfiguracjaInPost, metoda, ustawieniaWydrukuInPost,
+                        _windowService, sciezkaDoPlikowSzablonu, _messageService, _bazaUstawienPlikowych, _wyszukiwarkaKontrahentow, _kontaAllegro, _zapisywarkaDanychListu, _wyborOpakowan, _bazaUstawien))
                     {
                         wyeksportowana = paczka;
                     }
@@ -463,7 +463,7 @@ namespace DorvaTor.View.PRZEWOZNIK
                 IKontaDostepowe kd = kontaSuus;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
                 KontoSuus konfiguracjaSuus = kontaSuus.GetKonto(kontoId.Id);
-                if (SuusService.ZapiszList(paczka, _historia, zEdycja, _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuSuus>(UstawieniaWydrukuSuus.NAZWA_PLIKU), konfiguracjaSuus, _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu, _bazaUstawienPlikowych))
+                if (SuusEksportService.ZapiszList(paczka, _historia, zEdycja, _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuSuus>(UstawieniaWydrukuSuus.NAZWA_PLIKU), konfiguracjaSuus, _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu, _bazaUstawienPlikowych, _wyborOpakowan, _bazaUstawien))
                 {
                     wyeksportowana = paczka;
                 }

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
+using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 
@@ -37,6 +38,19 @@ namespace DorvaTor.View.COMMON.BASE
             PierwszePoleUslug = poleUslug;
         }
 
+        /// <summary>
+        /// Also registers the message field (target of the go-to-message shortcut) and the record
+        /// the form displays.
+        /// </summary>
+        protected void PrzypiszPolaFormularza(TextEdit kodAkcji, TableView tabelaPaczek, TextEdit poleNadawcy, TextEdit poleOdbiorcy, TextEdit poleUslug, TextEdit poleKomunikatu, RekordNadaniaBase wyswietlonyRekord)
+        {
+            PrzypiszPolaFormularza(kodAkcji, tabelaPaczek, poleNadawcy, poleOdbiorcy, poleUslug);
+            PoleKomunikatu = poleKomunikatu;
+            WyswietlonyRekord = wyswietlonyRekord;
+        }
+
+        public TextEdit PoleKomunikatu { get; private set; }
+        public RekordNadaniaBase WyswietlonyRekord { get; private set; }
         public TextEdit PoleSkanowaniaKoduAkcji { get; private set; }
         public TableView TabelaPaczek { get; private set; }
         public TextEdit PierwszePoleNadawcy { get; private set; }
@@ -132,6 +146,12 @@ namespace DorvaTor.View.COMMON.BASE
             {
                 InputBindings.Add(new KeyBinding(PrzejdzDoUslug, new KeyGesture(uslugi.Skrot.Klawisz, uslugi.Skrot.Modyfikatory)));
             }
+
+            var komunikat = skroty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.OknoListuPrzejdzDoKomunikatu);
+            if (komunikat != null)
+            {
+                InputBindings.Add(new KeyBinding(PrzejdzDoKomunikatu, new KeyGesture(komunikat.Skrot.Klawisz, komunikat.Skrot.Modyfikatory)));
+            }
         }
 
         /// <summary>
@@ -145,6 +165,8 @@ namespace DorvaTor.View.COMMON.BASE
         public ICommand PrzejdzDoNadawcy => new RelayCommand(() => { PierwszePoleNadawcy.Focus(); }, () => PierwszePoleNadawcy != null);
 
         public ICommand PrzejdzDoOdbiorcy => new RelayCommand(() => { PierwszePoleOdbiorcy.Focus(); }, () => PierwszePoleOdbiorcy != null);
+
+        public ICommand PrzejdzDoKomunikatu => new RelayCommand(() => { PoleKomunikatu.Focus(); }, () => PoleKomunikatu != null);
 
         public ICommand PrzejdzDoUslug => new RelayCommand(() => { PierwszePoleUslug.Focus(); }, () => PierwszePoleUslug != null);
 

@@ -41,12 +41,15 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
         private IMessageBoxService _messageService;
         private IWyszukiwarkaKontrahentowWZrodlach _wyszukiwarkaKontrahentow;
         private IZapisywanieDanychListu _zapisywarkaDanychListu;
+        private ModelSTD.OPAKOWANIA.INTERFEJSY.IWyborOpakowan _wyborOpakowan;
+        private ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien _bazaUstawien;
+        private ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych _bazaUstawienPlikowych;
 
         /// <summary>
         /// Order matters: Inicjalizacja sets defaults first, then the passed filters replace them,
         /// and the account selection must exist before WybranoKontoExecute builds the API client.
         /// </summary>
-        public ListySuusViewModel(Historia historia, FiltryAplikacji filtry, IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IZapisywanieDanychListu zapisywarkaDanychListu)
+        public ListySuusViewModel(Historia historia, FiltryAplikacji filtry, IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IZapisywanieDanychListu zapisywarkaDanychListu, ModelSTD.OPAKOWANIA.INTERFEJSY.IWyborOpakowan wyborOpakowan, ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien bazaUstawien, ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych bazaUstawienPlikowych)
         {
             Inicjalizacja();
             Filtry = filtry;
@@ -55,6 +58,9 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
             _messageService = messageService;
             _wyszukiwarkaKontrahentow = wyszukiwarkaKontrahentow;
             _zapisywarkaDanychListu = zapisywarkaDanychListu;
+            _wyborOpakowan = wyborOpakowan;
+            _bazaUstawien = bazaUstawien;
+            _bazaUstawienPlikowych = bazaUstawienPlikowych;
 
             _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaSuus>(RodzajUstawienia.SuusKonta);
             DostepneKonta = new ObservableCollection<KontoSuus>(_ustawienia.Konta);
@@ -294,7 +300,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS.VIEWMODEL
             }
             // The new manual shipment starts with one empty package and the selected account's
             // carrier and loading address; saving and further editing are handed to SuusService.
-            SuusService.ZapiszList(nowyList, _historia, true, _ustWydruku, WybraneKonto, _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
+            SuusEksportService.ZapiszList(nowyList, _historia, true, _ustWydruku, WybraneKonto, _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu, _wyborOpakowan, _bazaUstawien);
         }
     }
 }
