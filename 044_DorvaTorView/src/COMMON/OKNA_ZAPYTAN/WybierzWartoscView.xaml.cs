@@ -1,4 +1,3 @@
-<<<<<<< HEAD
 using DevExpress.Xpf.Core;
 
 namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
@@ -14,21 +13,6 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
             InitializeComponent();
 
             DataContext = vm;
-=======
-namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
-{
-    /// <summary>
-    /// Okno wyboru jednej wartości tekstowej z listy; wywołujący odczytuje WybranaWartosc, gdy CzyWybrana.
-    /// </summary>
-    public partial class WybierzWartoscView
-    {
-        public WybierzWartoscView(WybierzWartoscViewModel vm)
-        {
-            InitializeComponent();
-            DataContext = vm;
-            // Focus on the list lets the user choose with the keyboard straight away.
-            LbListaDoWyboru.Focus();
->>>>>>> a4
         }
     }
 }
