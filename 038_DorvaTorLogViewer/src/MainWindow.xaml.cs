@@ -21,6 +21,11 @@ namespace DorvaTor.LogViewer
             DataContext = new MainWindowViewModel();
 
         }
+        private void BOtworz_OnClick(object sender, RoutedEventArgs e)
+        {
+            ((MainWindowViewModel)DataContext).OtworzPlikExecute();
+        }
+
         private void SeFontSize_OnEditValueChanged(object sender, EditValueChangedEventArgs e)
         {
             // Casting to int drops any fractional font size, so the grid and the text box stay at

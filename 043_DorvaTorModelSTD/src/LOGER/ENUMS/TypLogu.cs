@@ -13,6 +13,13 @@ namespace DorvaTor.ModelSTD.LOGER.ENUMS
         KOMUNIKATY = 200,
         SQL_ZEWNETRZNY = 300,
         SQL_WLASNY = 400,
-        BLAD = 1000
+        BLAD = 1000,
+
+        // The kinds the log viewer reads back from a line's letter (E/, W/, I/ D/ V/). They lie
+        // below every kind that is written, so no configuration logs them.
+        brakTypu = 0,
+        wiadomoscStandardowa = 1,
+        ostrzezenie = 2,
+        bladStandardowy = 3
     }
 }
