@@ -82,14 +82,14 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             var parties = new Parties
             {
-                sender = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.SENDER),
-                receiver = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.RECEIVER),
-                delivery = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.DELIVERY),
-                pickup = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.PICKUP),
-                notify = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.NOTIFY),
-                freightPayer = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.FREIGHT_PAYER),
-                bookingParty = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.BOOKING_PARTY),
-                carrier = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.CARRIER)
+                sender = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.Nadawca),
+                receiver = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.Odbiorca),
+                delivery = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.DoreczajacyWimieniu),
+                pickup = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.WystawiajacyBl),
+                notify = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.Notify),
+                freightPayer = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.PlatnikFrachtu),
+                bookingParty = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.Rezerwujacy),
+                carrier = WyszukajKonwertujPodmiot(podmioty, TypPodmiotuDsvEnum.Przewoznik)
             };
             return parties;
         }

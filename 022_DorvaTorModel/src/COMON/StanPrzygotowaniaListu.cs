@@ -40,15 +40,6 @@ namespace DorvaTor.Model.COMON
 		}
 
 		/// <summary>
-		/// Marks the preparation as cancelled by the user; the cancellation is also recorded in Bledy.
-		/// </summary>
-		public void UstawAnulowanie()
-		{
-			Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
-			Bledy.Add("Anulowane przez użytkownika");
-		}
-
-		/// <summary>
 		/// Builds a failed state from a conversion error container; only its list of messages is
 		/// kept.
 		/// </summary>

@@ -35,7 +35,9 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
         {
             switch (atrybut.Warunek.RodzajPorownania)
             {
-                case RodzajPorownaniaAtrybutu.Tekstowe:
+                case RodzajPorownaniaAtrybutu.Rowne:
+                    return CzyWarunekSpelnionyTekstowe(atrybut, dokument);
+                case RodzajPorownaniaAtrybutu.ZawieraSie:
                     return CzyWarunekSpelnionyTekstowe(atrybut, dokument);
                 default:
                     throw new InvalidOperationException($"Brak obsługi porównywania wartości o typie '{atrybut.Warunek.RodzajPorownania}' dla dokumentu z Subiekta nexo");
@@ -50,11 +52,11 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
         {
             switch (grupa.Porownanie)
             {
-                case SposobPorownaniaWarunkow.Oraz:
+                case SposobPorownaniaWarunkow.WszystkieZWarunkow:
                 {
                     return grupa.Warunki.All(x => CzySpelniony(x, dokument));
                 }
-                case SposobPorownaniaWarunkow.Lub:
+                case SposobPorownaniaWarunkow.ConajmniejJedenZWarunkow:
                     return grupa.Warunki.Any(x => CzySpelniony(x, dokument));
             }
             throw new InvalidOperationException($"Brak obsługi porównywania atrybutów warunkowych ze sposobem porównywania '{grupa.Porownanie}' dla dokumentu z Subiekta nexo");
@@ -80,7 +82,7 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
         public List<string> WybierzKontaDlaMetody(MetodaEksportuEnum metoda, IBazaUstawien bazaUstawien, DokumentSubiektNexo dokument)
         {
             List<MapowanieGrupyWarunkowNaKontoSubiektNexo> mapowaniaWMetodzie = bazaUstawien
-                .PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaSubiektNexo>(RodzajUstawienia.SubiektNexoWyborKonta)
+                .PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaSubiektNexo>(RodzajUstawienia.MapaAtrybutowNaPole_KontaPrzewoznikow)
                 .Mapowania
                 .Where(x => x.CzyDlaMetody(metoda))
                 .ToList();

@@ -1,18 +1,17 @@
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
+using DorvaTor.Model.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using DorvaTor.ModelSTD.HISTORIA.ENUMS;
+using DorvaTor.Model.HISTORIA.ENUMS;
+using DorvaTor.Model.PRZEWOZNIK.DHL.KONWERTERY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
-using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 
 namespace DorvaTor.Model.PRZEWOZNIK.DHL
 {
@@ -67,7 +66,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!object.Equals(nadawca, value))
 				{
 					nadawca = value;
-					OnPropertyChanged("Nadawca");
+					NotifyPropertyChanged("Nadawca");
 				}
 			}
 		}
@@ -83,7 +82,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!object.Equals(odbiorca, value))
 				{
 					odbiorca = value;
-					OnPropertyChanged("Odbiorca");
+					NotifyPropertyChanged("Odbiorca");
 				}
 			}
 		}
@@ -99,7 +98,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!object.Equals(daneSasiada, value))
 				{
 					daneSasiada = value;
-					OnPropertyChanged("DaneSasiada");
+					NotifyPropertyChanged("DaneSasiada");
 				}
 			}
 		}
@@ -115,7 +114,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!object.Equals(podpaczki, value))
 				{
 					podpaczki = value;
-					OnPropertyChanged("Podpaczki");
+					NotifyPropertyChanged("Podpaczki");
 				}
 			}
 		}
@@ -131,7 +130,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!object.Equals(uslugi, value))
 				{
 					uslugi = value;
-					OnPropertyChanged("Uslugi");
+					NotifyPropertyChanged("Uslugi");
 				}
 			}
 		}
@@ -147,7 +146,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(poczatekZakresuOdbioru, value, StringComparison.Ordinal))
 				{
 					poczatekZakresuOdbioru = value;
-					OnPropertyChanged("PoczatekZakresuOdbioru");
+					NotifyPropertyChanged("PoczatekZakresuOdbioru");
 				}
 			}
 		}
@@ -163,7 +162,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(koniecZakresuOdbioru, value, StringComparison.Ordinal))
 				{
 					koniecZakresuOdbioru = value;
-					OnPropertyChanged("KoniecZakresuOdbioru");
+					NotifyPropertyChanged("KoniecZakresuOdbioru");
 				}
 			}
 		}
@@ -179,7 +178,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!DateTime.Equals(dataOdbioru, value))
 				{
 					dataOdbioru = value;
-					OnPropertyChanged("DataOdbioru");
+					NotifyPropertyChanged("DataOdbioru");
 				}
 			}
 		}
@@ -195,7 +194,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!decimal.Equals(kwotaPobrania, value))
 				{
 					kwotaPobrania = value;
-					OnPropertyChanged("KwotaPobrania");
+					NotifyPropertyChanged("KwotaPobrania");
 				}
 			}
 		}
@@ -211,7 +210,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!decimal.Equals(kwotaUbezpieczenia, value))
 				{
 					kwotaUbezpieczenia = value;
-					OnPropertyChanged("KwotaUbezpieczenia");
+					NotifyPropertyChanged("KwotaUbezpieczenia");
 				}
 			}
 		}
@@ -227,7 +226,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(zawartosc, value, StringComparison.Ordinal))
 				{
 					zawartosc = value;
-					OnPropertyChanged("Zawartosc");
+					NotifyPropertyChanged("Zawartosc");
 				}
 			}
 		}
@@ -243,7 +242,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(komentarz, value, StringComparison.Ordinal))
 				{
 					komentarz = value;
-					OnPropertyChanged("Komentarz");
+					NotifyPropertyChanged("Komentarz");
 				}
 			}
 		}
@@ -259,7 +258,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(numerReferencyjny, value, StringComparison.Ordinal))
 				{
 					numerReferencyjny = value;
-					OnPropertyChanged("NumerReferencyjny");
+					NotifyPropertyChanged("NumerReferencyjny");
 				}
 			}
 		}
@@ -275,7 +274,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (!string.Equals(mpk, value, StringComparison.Ordinal))
 				{
 					mpk = value;
-					OnPropertyChanged("Mpk");
+					NotifyPropertyChanged("Mpk");
 				}
 			}
 		}
@@ -291,7 +290,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 				if (formatEtykiety != value)
 				{
 					formatEtykiety = value;
-					OnPropertyChanged("FormatEtykiety");
+					NotifyPropertyChanged("FormatEtykiety");
 				}
 			}
 		}
@@ -581,12 +580,12 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 		/// <summary>
 		/// Replaces all existing parcels with one parcel per package preset, in the presets' order.
 		/// </summary>
-		public void NadpiszPaczkiOpakowaniami(List<Opakowanie> opakowania, MapowanieRodzajuOpakowaniaService mapowania)
+		public void NadpiszPaczkiOpakowaniami(List<Opakowanie> opakowania)
 		{
 			Podpaczki = new List<PodpaczkaDhl24>();
 			foreach (Opakowanie opakowanie in opakowania)
 			{
-				DodajPaczkeZOpakowania(opakowanie, mapowania);
+				DodajPaczkeZOpakowania(opakowanie);
 			}
 		}
 
@@ -594,9 +593,9 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 		/// Appends to the current list, which the constructor and NadpiszPaczkiOpakowaniami always
 		/// create.
 		/// </summary>
-		public void DodajPaczkeZOpakowania(Opakowanie opakowanie, MapowanieRodzajuOpakowaniaService mapowania)
+		public void DodajPaczkeZOpakowania(Opakowanie opakowanie)
 		{
-			PodpaczkaDhl24 podpaczkaDhl = PaczkaDhlKonwerter.Konwertuj(opakowanie, mapowania);
+			PodpaczkaDhl24 podpaczkaDhl = PaczkaDhlKonwerter.Konwertuj(opakowanie);
 			Podpaczki.Add(podpaczkaDhl);
 		}
 	}

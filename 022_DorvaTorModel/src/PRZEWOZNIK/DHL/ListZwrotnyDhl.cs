@@ -5,12 +5,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using DorvaTor.ModelSTD.HISTORIA.ENUMS;
+using DorvaTor.Model.HISTORIA.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 #endregion
 
 namespace DorvaTor.Model.PRZEWOZNIK.DHL

@@ -1,7 +1,6 @@
-using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 namespace DorvaTor.Model.PRZEWOZNIK.FEDEX
 {
-    using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
+    using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;
     using DorvaTor.ModelSTD.COMMON.ENUMS;
     using DorvaTor.ModelSTD.COMON;
     using DorvaTor.ModelSTD.COMON.ENUMS;
@@ -42,7 +41,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.FEDEX
                 Zrodlo.Reczny,
                 daneNadawcy.PodpisNadawcy,
                 RodzajPrzesylki.Krajowa,
-                new RekordStatusu(DateTime.Now, "", "", "Zaimportowany", StatusAplikacji.PP_IMP.ToString(), false),
+                new RekordStatusu(DateTime.Now, "", "", "Zaimportowany", StatusAplikacji.Zaimportowany.ToString(), false),
                 uslugi,
                 nadawca,
                 "",

@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 namespace DorvaTor.Model.PRZEWOZNIK.FEDEX
 {
     using System;
@@ -19,7 +18,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.FEDEX
             var numerPP = wierszPaczki[KPPFedEx.NUMER_PP].ToString();
             var numerExt = wierszPaczki[KPPFedEx.NR_EXT].ToString();
             // The type number is cast without a range check, so an undefined value passes through.
-            var typ = (DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPaczki)Convert.ToInt32(wierszPaczki[KPPFedEx.TYP].ToString());
+            var typ = (DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS.RodzajPaczki)Convert.ToInt32(wierszPaczki[KPPFedEx.TYP].ToString());
             var szerokosc = Convert.ToInt32(wierszPaczki[KPPFedEx.SZEROKOSC].ToString());
             // decimal.Parse uses the current culture, so the decimal separator must match it.
             var waga = decimal.Parse(wierszPaczki[KPPFedEx.WAGA].ToString());

@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 namespace DorvaTor.Model.PRZEWOZNIK.FEDEX
 {
     using System.Collections.Generic;

@@ -1,8 +1,7 @@
-using DorvaTor.ModelSTD.HISTORIA.ENUMS;
+using DorvaTor.Model.HISTORIA.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -33,7 +32,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (innyAdresNadawcy != value)
                 {
                     innyAdresNadawcy = value;
-                    OnPropertyChanged(_.InnyAdresNadawcy);
+                    NotifyPropertyChanged(_.InnyAdresNadawcy);
                 }
             }
         }
@@ -47,7 +46,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!Equals(nadawca, value))
                 {
                     nadawca = value;
-                    OnPropertyChanged(_.Nadawca);
+                    NotifyPropertyChanged(_.Nadawca);
                 }
             }
         }
@@ -61,7 +60,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!Equals(odbiorca, value))
                 {
                     odbiorca = value;
-                    OnPropertyChanged(_.Odbiorca);
+                    NotifyPropertyChanged(_.Odbiorca);
                 }
             }
         }
@@ -75,7 +74,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!Equals(kontaktOdbiorcy, value))
                 {
                     kontaktOdbiorcy = value;
-                    OnPropertyChanged(_.KontaktOdbiorcy);
+                    NotifyPropertyChanged(_.KontaktOdbiorcy);
                 }
             }
         }
@@ -89,7 +88,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (kanalDystrybucji != value)
                 {
                     kanalDystrybucji = value;
-                    OnPropertyChanged(_.KanalDystrybucji);
+                    NotifyPropertyChanged(_.KanalDystrybucji);
                 }
             }
         }
@@ -103,7 +102,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!Equals(podpaczki, value))
                 {
                     podpaczki = value;
-                    OnPropertyChanged(_.Podpaczki);
+                    NotifyPropertyChanged(_.Podpaczki);
                 }
             }
         }
@@ -117,7 +116,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!Equals(uslugi, value))
                 {
                     uslugi = value;
-                    OnPropertyChanged(_.Uslugi);
+                    NotifyPropertyChanged(_.Uslugi);
                 }
             }
         }
@@ -131,7 +130,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!string.Equals(uwagiDlaOdbiorcy, value, StringComparison.Ordinal))
                 {
                     uwagiDlaOdbiorcy = value;
-                    OnPropertyChanged(_.UwagiDlaOdbiorcy);
+                    NotifyPropertyChanged(_.UwagiDlaOdbiorcy);
                 }
             }
         }
@@ -145,7 +144,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!string.Equals(uwagiDlaKierowcy, value, StringComparison.Ordinal))
                 {
                     uwagiDlaKierowcy = value;
-                    OnPropertyChanged(_.UwagiDlaKierowcy);
+                    NotifyPropertyChanged(_.UwagiDlaKierowcy);
                 }
             }
         }
@@ -159,7 +158,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!string.Equals(numerZewnetrzny, value, StringComparison.Ordinal))
                 {
                     numerZewnetrzny = value;
-                    OnPropertyChanged(_.NumerZewnetrzny);
+                    NotifyPropertyChanged(_.NumerZewnetrzny);
                 }
             }
         }
@@ -173,7 +172,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!DateTime.Equals(dataOdbioru, value))
                 {
                     dataOdbioru = value;
-                    OnPropertyChanged(_.DataOdbioru);
+                    NotifyPropertyChanged(_.DataOdbioru);
                 }
             }
         }
@@ -187,7 +186,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!string.Equals(numerReferencyjny, value, StringComparison.Ordinal))
                 {
                     numerReferencyjny = value;
-                    OnPropertyChanged(_.NumerReferencyjny);
+                    NotifyPropertyChanged(_.NumerReferencyjny);
                 }
             }
         }
@@ -201,7 +200,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GEIS
                 if (!string.Equals(guid, value, StringComparison.Ordinal))
                 {
                     guid = value;
-                    OnPropertyChanged(_.Guid);
+                    NotifyPropertyChanged(_.Guid);
                 }
             }
         }

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 
 namespace DorvaTor.Model.PRZEWOZNIK.INPOST
 {

@@ -1,5 +1,4 @@
 using System;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 
 namespace DorvaTor.Model.PRZEWOZNIK.INPOST
 {

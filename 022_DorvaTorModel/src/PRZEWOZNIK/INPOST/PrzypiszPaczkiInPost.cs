@@ -1,7 +1,6 @@
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using System.Collections.Generic;
 using System.Linq;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 
 namespace DorvaTor.Model.PRZEWOZNIK.INPOST
 {

@@ -5,7 +5,6 @@ using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using DorvaTor.Utils;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using DorvaTor.Model.COMON.ABSTRAKTY;
+using DorvaTor.Model.COMON.DOCHODZENIE_REKLAMACJA;
 using DorvaTor.Model.PRZEWOZNIK.JAS.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 

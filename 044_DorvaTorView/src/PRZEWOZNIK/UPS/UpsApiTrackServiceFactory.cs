@@ -20,10 +20,10 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
         {
             switch (konto.Autoryzacja)
             {
-                case RodzajAutoryzacjiUps.WebService:
+                case RodzajAutoryzacjiUps.Xml:
                     return new UpsApiTrackService(konto);
 
-                case RodzajAutoryzacjiUps.TokenRest:
+                case RodzajAutoryzacjiUps.Rest:
                     return new UpsRestTrackingApiService(konto);
 
                 default:

@@ -1,7 +1,6 @@
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
+using DorvaTor.Model.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA;
-using DorvaTor.ModelSTD.UTILS;
+using DorvaTor.Utils;
 
 namespace DorvaTor.Model.PRZEWOZNIK.DHL.KONWERTERY
 {

@@ -1,4 +1,4 @@
-using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
+using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;
 using System;
 using System.Globalization;
 using System.Windows.Data;
@@ -59,7 +59,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
             }
 
             // An unrecognized parameter writes back NieDefiniowana.
-            return UslugaDoreczenia.Brak;
+            return UslugaDoreczenia.NieDefiniowana;
         }
     }
 }

@@ -9,8 +9,7 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
-using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
-using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
+using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
@@ -21,7 +20,7 @@ using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.ModelSTD.UTILS;
+using DorvaTor.UtilsSTD;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
 using DorvaTor.View.PRZEWOZNIK.FEDEX.VIEW;
@@ -79,7 +78,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
             this._wyszukiwarkaKontrahentow = wyszukiwarkaKontrahentow;
             this._zapisywarkaDanychListu = zapisywarkaDanychListu;
             this._powiadomienia = powiadomienia;
-            this._ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.FedExKonta);
+            this._ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.FedEx);
 
             this.DostepneKonta = _ustawienia.Konta.ToObservableCollection();
             this.WybraneKonto = this.DostepneKonta.FirstOrDefault(x => x.CzyDomyslne);
@@ -366,7 +365,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
                     // The row is updated first because the history call below reads
                     // list.NumerZamkniecia. Reversing the two lines would save the old number.
                     list.SetZamkniecie(numer, System.DateTime.Now);
-                    _historia.SetStatusZamkniecia(list.ID, ModelSTD.COMON.ENUMS.StatusAplikacji.PP_PMA.ToString(), System.DateTime.Now, list.NumerZamkniecia);
+                    _historia.SetStatusZamkniecia(list.ID, StatusAplikacji.WydrukZamkniecia.ToString(), System.DateTime.Now, list.NumerZamkniecia);
                 }
             }
 
@@ -395,7 +394,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         }
         public void OtworzUstawieniaWydrukuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.FedExUstawieniaWydruku);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UstawieniaWydruku);
 
             UstawieniaWydrukuViewModel wm = new UstawieniaWydrukuViewModel();
             UstawieniaWydrukuView formularz = new UstawieniaWydrukuView(wm);
@@ -415,14 +414,14 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         }
         public void OtowrzUstawieniaDostepuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.FedExUstawieniaKonta);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.UstawieniaFedEx);
 
             KontaFedExViewModel wm = new KontaFedExViewModel(this._historia);
             KontaFedExView formularz = new KontaFedExView(wm);
             formularz.ShowDialog();
             if (wm.CzyZapisany)
             {
-                _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.FedExKonta);
+                _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(RodzajUstawienia.FedEx);
             }
 
             // The list is rebuilt even when the dialog was not saved, so the selection is
@@ -445,7 +444,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         {
             // Permission is checked before the confirmation, so users without the right never see
             // the question.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.FedExUsuwanieListu);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ListyFedExUsun);
             var odp = DevExpress.Xpf.Core.DXMessageBox.Show("Czy na pewno chcesz usunąć list " + WybranyList.NumerListu + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question);
             if (odp == MessageBoxResult.Yes)
             {
@@ -466,7 +465,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         }
         public void DodajListRecznyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.FedExDodanieRecznego);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ListyFedExDodaj);
 
             // A hand-added label has a manual source, defaults to cash payment and document
             // shipment, and takes its sender from the selected account.
@@ -498,7 +497,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
             list.Placi = this.WybraneKonto.Placi;
             // For a third-party payer, the account's payer replaces the empty placeholder set
             // above.
-            if (this.WybraneKonto.Placi == RodzajPlatnika.Trzeci)
+            if (this.WybraneKonto.Placi == RodzajPlatnika.TrzeciPlatnik)
             {
                 list.Platnik = this.WybraneKonto.TrzeciPlatnik;
             }
@@ -515,9 +514,9 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         {
             var etykieta = _api.PobierzWydruk(zaznaczony.NumerListu, this._ustawieniaWydruku.Format);
             // On any status other than Sukces, the returned errors are shown one per line.
-            if (etykieta.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPobraniaEtykiety.Pobrano)
+            if (etykieta.Status == Model.COMON.ENUMS.StatusPobraniaEtykiety.Sukces)
             {
-                Drukowanie.WydrukujEtykietePdf(etykieta.Plik.Zawartosc, zaznaczony.NumerListu,
+                Drukowanie.WydrukujEtykiete(etykieta.Plik.Zawartosc, zaznaczony.NumerListu,
                     _ustawieniaWydruku.WysylajEtykieteNaDrukarke, _ustawieniaWydruku.DrukarkaLp,
                     AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
             }

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Data;
 using DorvaTor.Model.PRZEWOZNIK.TBA.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
+using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;
 
 namespace DorvaTor.View.PRZEWOZNIK.TBA.KONWERTERY_VIEW
 {
