@@ -17,6 +17,11 @@ namespace DorvaTor.External.SkyLogistic.MODEL
     /// </summary>
     public partial class Komunikacja
     {
+        // LastRequest, LastResponse, UkryjKlucz and the two POST overloads below stand also in
+        // Komunikacja.2.cs, whose overloads are fuller (the error reply read from the exception's
+        // response, a PDF told by its content type, the request length in UTF-8 bytes); they are
+        // built once, from there, and these copies are kept here whole but not compiled.
+#if false
         public string LastRequest { get; set; }
     
         public string LastResponse { get; set; }
@@ -111,6 +116,7 @@ namespace DorvaTor.External.SkyLogistic.MODEL
                 }
             }
         }
+#endif
     
     
         /// <summary>
