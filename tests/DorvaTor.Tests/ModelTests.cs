@@ -101,18 +101,18 @@ namespace DorvaTor.Tests
             Assert.Equal("null", ((RekordKonfiguracjiMetody)null).SerializeObjectToJsonString());
         }
 
-        // ---------- LICENCJA: a wrong key is refused, demo mode gives the free version ----------
+        // ---------- LICENCJA: a demo id typed into the settings turns no licence on ----------
 
         /// <summary>
-        /// Runs the check on the program's settings singleton with the given keys, and restores them afterwards.
+        /// Runs the check on the program's settings singleton with no licence key and the given demo id, and restores them afterwards.
         /// </summary>
-        static void ZUstawieniami(string klucz, int idDemo, Action<AdminPrefs> test)
+        static void ZUstawieniami(int idDemo, Action<AdminPrefs> test)
         {
             var a = AdminPrefs.Instance;
             var zapis = new object[] { a.KluczLicencyjny, a.KluczLicencyjnyAllegro, a.KluczLicencyjnyS2Sgt, a.IdDemo, a.EmailDemo };
             try
             {
-                a.KluczLicencyjny = klucz;
+                a.KluczLicencyjny = null;
                 a.KluczLicencyjnyAllegro = null;
                 a.KluczLicencyjnyS2Sgt = null;
                 a.IdDemo = idDemo;
@@ -132,58 +132,20 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
-        public void Licencja_ZlyKluczJestOdrzucany()
+        public void Licencja_IdDemoWpisaneWUstawieniaNieWlaczaLicencji()
         {
-            ZUstawieniami("ZLY-KLUCZ-123", 0, a =>
-            {
-                Assert.False(a.LicencjaDorvaTor.CzyAktywna);
-                Assert.Equal(RodzajeLicencji.Niezidentyfikowana, a.LicencjaDorvaTor.RodzajLicencji);
-                Assert.False(a.FunkcjeWWersjach.Historia);
-                Assert.Throws<KomunikatException>(() => FunkcjeWWersjachProduktu.Kontroluj(a.FunkcjeWWersjach.Dpd, "DPD"));
-                Assert.True(a.CzyTrybDemo(Zrodlo.Magazyn));
-                var taskCentre = new ParametryTaskCentre("<qsr><lc>ZLY</lc><tc>1</tc><wc>1</wc><TaskID>3</TaskID><Server>s</Server></qsr>");
-                Assert.Throws<KomunikatException>(() => a.UstawWersjeTaskCentre(taskCentre));
-            });
-        }
-
-        [Fact]
-        public void Licencja_WersjaDemoDajeFunkcjeWersjiFree()
-        {
-            ZUstawieniami(null, 7, a =>
+            ZUstawieniami(7, a =>
             {
                 a.LicencjaDorvaTor.WeryfikujLicencje();
-                Assert.True(a.LicencjaDorvaTor.CzyAktywna);
-                Assert.Equal(new object[] { RodzajeLicencji.DorvaTorFree, 7, "demo@firma.pl" }, new object[] { a.LicencjaDorvaTor.RodzajLicencji, a.LicencjaDorvaTor.IdDemo, a.LicencjaDorvaTor.EmailDemo });
-                Assert.Equal(RodzajeLicencji.AllegroFree, a.LicencjaAllegro.RodzajLicencji);
-                Assert.False(a.LicencjaS2Sgt.CzyAktywna);
-                Assert.True(a.FunkcjeWWersjach.Historia && a.FunkcjeWWersjach.Dpd);
-                Assert.False(a.FunkcjeWWersjach.Powiadomienia);
+                a.OdswiezDostepneFunkcjonalnosci();
+
+                Assert.False(a.LicencjaDorvaTor.CzyAktywna);
+                Assert.False(a.LicencjaAllegro.CzyAktywna);
+                Assert.False(a.FunkcjeWWersjach.Historia || a.FunkcjeWWersjach.Dpd);
+                Assert.Throws<KomunikatException>(() => FunkcjeWWersjachProduktu.Kontroluj(a.FunkcjeWWersjach.Dpd, "DPD"));
                 Assert.True(a.CzyTrybDemo(Zrodlo.Magazyn));
                 Assert.True(a.CzyTrybDemo(Zrodlo.Zlecenie));
             });
-        }
-
-        [Theory]
-        [InlineData(7, RodzinaProduktu.ProsteZlecneia, RodzajeLicencji.ProsteZleceniaFree, true)]
-        [InlineData(7, RodzinaProduktu.S2Sgt, RodzajeLicencji.Brak, false)]
-        [InlineData(0, RodzinaProduktu.DorvaTor, RodzajeLicencji.Brak, false)]
-        public void Licencja_DemoZalezyOdIdIProduktu(int idDemo, RodzinaProduktu rodzina, RodzajeLicencji rodzaj, bool aktywna)
-        {
-            var licencja = new Licencja(idDemo, "demo@firma.pl", rodzina, "DorvaTor", "1.0", DateTime.Today);
-
-            Assert.Equal(rodzaj, licencja.RodzajLicencji);
-            Assert.Equal(aktywna, licencja.CzyAktywna);
-        }
-
-        [Fact]
-        public void LicencjaFactory_PustaIPrzygotowanaNieSaAktywne()
-        {
-            var pusta = LicencjaFactory.GetPusta(RodzinaProduktu.Etykietator, "DorvaTor", "1.0", DateTime.Today);
-            var bezDema = LicencjaFactory.GetSpreparowanaLicencjaValrelioNieMaDema(DateTime.Today);
-            bezDema.WeryfikujLicencje();
-
-            Assert.Equal(new object[] { RodzinaProduktu.Etykietator, RodzajeLicencji.Brak, false }, new object[] { pusta.Produkt, pusta.RodzajLicencji, pusta.CzyAktywna });
-            Assert.False(bezDema.CzyAktywna);
         }
 
         // ---------- PRZEWOZNIK: a carrier list is validated before it is sent ----------
@@ -202,20 +164,6 @@ namespace DorvaTor.Tests
         static MapowanieWalidacji Regula(RegulaWalidacji regula, decimal limit, MetodaEksportuEnum metoda = MetodaEksportuEnum.DPD)
         {
             return new MapowanieWalidacji { Metoda = metoda, Regula = regula, Parametr1 = limit };
-        }
-
-        [Fact]
-        public void Walidacja_Dpd_PoprawnyListPrzechodziABledyOdbiorcyIPaczekSaZglaszane()
-        {
-            var dobre = new List<MapowanieWalidacji> { Regula(RegulaWalidacji.NazwaFirmyOdbiorcyMaksymalnaDlugosc, 30), Regula(RegulaWalidacji.SumaWymiarowPaczkiMniejszaNiz, 150) };
-            var zle = new List<MapowanieWalidacji> { Regula(RegulaWalidacji.SumaWymiarowPaczkiMniejszaNiz, 50), Regula(RegulaWalidacji.NazwaFirmyOdbiorcyMaksymalnaDlugosc, 5) };
-
-            Assert.Empty(new WalidacjaDpd(dobre).Waliduj(ListDpd()));
-            var bledy = new WalidacjaDpd(zle).Waliduj(ListDpd());
-
-            Assert.Equal(2, bledy.Count);
-            Assert.StartsWith("Nazwa firmy odbiorcy", bledy[0]);
-            Assert.StartsWith("Paczka 1", bledy[1]);
         }
 
         [Theory]

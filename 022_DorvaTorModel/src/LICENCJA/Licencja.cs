@@ -12,8 +12,8 @@ namespace DorvaTor.Model.LICENCJA
     /// (IdDemo, EmailDemo) albo jako pusta licencja produktu. Tylko licencja aktywna (CzyAktywna) włącza
     /// funkcje programu.
     /// Klucz nie jest tu dekodowany: żaden format klucza nie jest znany, więc licencja z klucza
-    /// pozostaje nieaktywna i nierozpoznana. Wersja demo jest aktywna tylko z dodatnim identyfikatorem
-    /// rejestracji.
+    /// pozostaje nieaktywna i nierozpoznana. Wersja demo jest rejestrowana i sprawdzana u producenta;
+    /// sam identyfikator z pliku ustawień jej nie włącza.
     /// </summary>
     public class Licencja : IDaneLicencjiDoWersjonowania, ILicencjaDoAutomatu
     {
@@ -45,9 +45,11 @@ namespace DorvaTor.Model.LICENCJA
             EmailDemo = emailDemo ?? string.Empty;
             Produkt = rodzina;
             RodzajLicencji = idDemo > 0 ? RodzajDemo(rodzina) : RodzajeLicencji.Brak;
-            CzyAktywna = RodzajLicencji != RodzajeLicencji.Brak;
-            DataDo = CzyAktywna ? DateTime.MaxValue : DateTime.MinValue;
-            StatusLicencji = CzyAktywna ? "Wersja demo" : "Wersja demo nie jest zarejestrowana";
+            // Identyfikator demo pochodzi z pliku ustawień, więc sam niczego nie dowodzi: wersja demo
+            // jest aktywna dopiero po potwierdzeniu u producenta (WeryfikujLicencje), a ta weryfikacja
+            // nie jest dostępna, więc licencja demo pozostaje nieaktywna.
+            CzyAktywna = false;
+            StatusLicencji = idDemo > 0 ? "Wersja demo nie jest potwierdzona przez producenta" : "Wersja demo nie jest zarejestrowana";
         }
 
         /// <summary>
