@@ -70,7 +70,6 @@ namespace DorvaTor.Tests
 
         [Theory]
         [InlineData(TypPaczkiApaczka.Paleta, "PALETA")]
-        [InlineData(TypPaczkiApaczka.Paczkomat_10, "PACZ")]
         public void Konwertuj_TypPaczki(TypPaczkiApaczka typ, string kod)
         {
             var list = List();

@@ -1,16 +1,25 @@
+using DorvaTor.External.OlzaLogistic;
 using DorvaTor.External.OlzaLogistic.MODEL;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.OLZA;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace DorvaTor.Tests
 {
     /// <summary>
     /// Olza Logistic (034): a list turned into the createShipments request as the service serialises it,
-    /// and the error lines of a reply. The reply itself is read inside the service from its own HTTP call.
+    /// and a reply read by the service (ZapiszList) from a listener on this machine.
     /// </summary>
     public class ExternalOlzaLogisticTests
     {
@@ -64,14 +73,59 @@ namespace DorvaTor.Tests
             Assert.Throws<Exception>(() => CreateShipmentRequestFactory.Utworz(list, new KontoOlza(), Naglowek));
         }
 
-        [Fact]
-        public void Odpowiedz_BledyPrzesylekJakoKodIOpis()
+        /// <summary>
+        /// The service's address is a field of the service, not a setting, so it is pointed at a listener on this
+        /// machine that answers every call with the given reply.
+        /// </summary>
+        static StanPrzygotowaniaListu ZapiszListZOdpowiedzia(ListOlza list, string odpowiedz, List<string> wywolania)
         {
-            var odpowiedz = JsonConvert.DeserializeObject<PostShipmentResponse>("{\"status\":{\"responseCode\":0,\"responseDescription\":\"OK\"},\"response\":{\"list_error\":{\"1\":{\"shipmentId\":\"1\",\"responseCode\":401,\"responseDescription\":\"Zly kod pocztowy\"}}}}");
+            var nasluch = new TcpListener(IPAddress.Loopback, 0);
+            nasluch.Start();
+            int port = ((IPEndPoint)nasluch.LocalEndpoint).Port;
+            nasluch.Stop();
 
-            Assert.Equal("0: OK", odpowiedz.status.ToString());
-            Assert.Equal(new[] { "401: Zly kod pocztowy" }, odpowiedz.response.list_error.Values.Select(x => x.ToString()));
-            Assert.Empty(odpowiedz.response.list_processed);
+            var serwer = new HttpListener();
+            serwer.Prefixes.Add("http://127.0.0.1:" + port + "/api/v1/");
+            serwer.Start();
+            var obsluga = Task.Run(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext kontekst;
+                    try { kontekst = serwer.GetContext(); }
+                    catch (Exception) { return; }
+                    wywolania.Add(kontekst.Request.Url.AbsolutePath);
+                    var tresc = Encoding.UTF8.GetBytes(odpowiedz);
+                    kontekst.Response.ContentType = "application/json";
+                    kontekst.Response.OutputStream.Write(tresc, 0, tresc.Length);
+                    kontekst.Response.Close();
+                }
+            });
+            try
+            {
+                var serwis = new OlzaApiService(new KontoOlza { Login = "jan", Haslo = "tajne" });
+                typeof(OlzaApiService).GetField("Endpoint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(serwis, "http://127.0.0.1:" + port + "/api/v1/");
+                return serwis.ZapiszList(list);
+            }
+            finally
+            {
+                serwer.Close();
+                obsluga.Wait(5000);
+            }
+        }
+
+        [Fact]
+        public void ZapiszList_BledyPrzesylkiZOdpowiedziJakoKodIOpis()
+        {
+            var wywolania = new List<string>();
+            var list = List();
+
+            var stan = ZapiszListZOdpowiedzia(list, "{\"status\":{\"responseCode\":0,\"responseDescription\":\"OK\"},\"response\":{\"list_error\":{\"1\":{\"shipmentId\":\"1\",\"responseCode\":401,\"responseDescription\":\"Zly kod pocztowy\"}}}}", wywolania);
+
+            Assert.Equal(new[] { "/api/v1/createShipments" }, wywolania);
+            Assert.Equal(StatusPrzygotowaniaListu.Blad, stan.Status);
+            Assert.Equal(new[] { "401: Zly kod pocztowy" }, stan.Bledy);
+            Assert.Null(list.NumerListu);
         }
     }
 }

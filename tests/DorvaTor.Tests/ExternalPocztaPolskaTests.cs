@@ -1,3 +1,4 @@
+using DevExpress.XtraReports.UI;
 using DorvaTor.External.PocztaPolska.ENadawcaService;
 using DorvaTor.External.PocztaPolska.ETYKIETY;
 using DorvaTor.External.PocztaPolska.KONWERTERY;
@@ -7,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Xml.Serialization;
 using Xunit;
 
@@ -16,7 +16,7 @@ namespace DorvaTor.Tests
     /// <summary>
     /// The Poczta Polska carrier (009): a shipment of the model turned into the ENadawca request by its converters,
     /// the request serialized as the service's XML, the service's errors read back, and the own label of an ordinary
-    /// letter (ListZwyklyEtykieta) written as a PDF. No network.
+    /// letter (ListZwyklyEtykieta) laid out. No network.
     /// </summary>
     public class ExternalPocztaPolskaTests
     {
@@ -138,42 +138,26 @@ namespace DorvaTor.Tests
         // ---------- the own label of an ordinary letter ----------
 
         [Fact]
-        public void EtykietaListuZwyklego_StronyIPdf()
+        public void EtykietaListuZwyklego_NadawcaUmowaDataIAdresatNaSwoichMiejscach()
         {
-            var list1 = new RekordListuPoczty { NumerGuid = Guid.NewGuid().ToString("N"), Adres = Adres("Jan Kowalski") };
-            var list2 = new RekordListuPoczty { NumerGuid = Guid.NewGuid().ToString("N"), Adres = Adres("Anna Nowak") };
-            var data = new DateTime(2024, 3, 5);
+            var list = new RekordListuPoczty { NumerGuid = Guid.NewGuid().ToString("N"), Adres = Adres("Jan Kowalski") };
+            string nl = Environment.NewLine;
 
-            var etykieta = new ListZwyklyEtykieta(list1, "Sklep Sp. z o.o.\nul. Polna 1, 00-001 Warszawa", "OPŁATA POBRANA\nUmowa nr 123/2024", data);
-            etykieta.CreateDocument();
-            Assert.Single(etykieta.Pages);
-            // the batch print adds the pages of the other letters, as the view does
-            var druga = new ListZwyklyEtykieta(list2, "Sklep", "Umowa", data);
-            druga.CreateDocument();
-            etykieta.Pages.AddRange(druga.Pages);
+            var etykieta = new ListZwyklyEtykieta(list, "Sklep Sp. z o.o.", "OPŁATA POBRANA", new DateTime(2024, 3, 5));
 
-            string plik = Path.Combine(Path.GetTempPath(), "dorvator-pp-" + Guid.NewGuid().ToString("N") + ".pdf");
-            try
+            Assert.Equal((591, 394), (etykieta.PageWidth, etykieta.PageHeight));
+            var napisy = etykieta.Bands.SelectMany(b => b.Controls).OfType<XRLabel>()
+                .Select(l => (l.LocationFloat.X, l.LocationFloat.Y, l.Text)).ToList();
+            Assert.Equal(new[]
             {
-                etykieta.ExportToPdf(plik);
-                string pdf = Encoding.ASCII.GetString(File.ReadAllBytes(plik));
-                Assert.StartsWith("%PDF-1.4", pdf);
-                Assert.Contains("/Count 2", pdf);
-                Assert.Contains("(Jan Kowalski ) Tj", pdf);
-                Assert.Contains("(D\\207uga 5 m. 2) Tj", pdf);
-                Assert.Contains("(Anna Nowak ) Tj", pdf);
-                Assert.Contains("(Data nadania: 05.03.2024) Tj", pdf);
-                Assert.Contains("(OP\\206ATA POBRANA) Tj", pdf);
-            }
-            finally
-            {
-                File.Delete(plik);
-            }
+                (20f, 20f, "Nadawca:" + nl + "Sklep Sp. z o.o."),
+                (320f, 20f, "OPŁATA POBRANA" + nl + "Data nadania: 05.03.2024"),
+                (250f, 200f, "Adresat:" + nl + "Jan Kowalski " + nl + "Długa 5 m. 2" + nl + "00-950 Warszawa" + nl + "Polska")
+            }, napisy);
 
             // a guid missing from the data gives a label without the recipient
-            var bezListu = new ListZwyklyEtykieta(null, "Sklep", "Umowa", data);
-            bezListu.CreateDocument();
-            Assert.Single(bezListu.Pages);
+            var bezListu = new ListZwyklyEtykieta(null, "Sklep", "Umowa", new DateTime(2024, 3, 5));
+            Assert.Equal("Adresat:" + nl, bezListu.Bands.SelectMany(b => b.Controls).OfType<XRLabel>().Last().Text);
         }
     }
 }

@@ -1,27 +1,59 @@
-using DorvaTor.External.Suus.API;
-using DorvaTor.External.Suus.KONWERTERY;
+using DorvaTor.External.Suus;
 using DorvaTor.Model.PRZEWOZNIK.SUUS;
 using DorvaTor.Model.PRZEWOZNIK.SUUS.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
+using System.Net;
+using System.Net.Sockets;
+using System.Xml.Linq;
 using Xunit;
 
 namespace DorvaTor.Tests
 {
     /// <summary>
-    /// SUUS (027): a list turned into the addOrder order. The answer comes back through the service's
-    /// own SOAP client, so only the request side is tested here.
+    /// SUUS (027): a list sent by SuusApiService.ZapiszList, as the program calls it, becomes the addOrder order.
+    /// The call goes through a proxy on this machine that refuses the connection, so nothing leaves the machine;
+    /// the order is read from the request the service records with its failed answer.
     /// </summary>
     public class ExternalSuusTests
     {
-        /// <summary>OrderKonwerter is internal to the part; it is reached by reflection.</summary>
-        static Order Zlecenie(ListSuus list)
+        static XElement Zlecenie(ListSuus list)
         {
-            var metoda = typeof(PackageSuusKonwerter).Assembly.GetType("DorvaTor.External.Suus.KONWERTERY.OrderKonwerter").GetMethod("UtworzZLecenie");
-            try { return (Order)metoda.Invoke(null, new object[] { list }); }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
+            var nasluch = new TcpListener(IPAddress.Loopback, 0);
+            nasluch.Start();
+            int port = ((IPEndPoint)nasluch.LocalEndpoint).Port;
+            nasluch.Stop();
+
+            var proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            try
+            {
+                var stan = new SuusApiService(new KontoSuus { Login = "jan", Haslo = "tajne" }).ZapiszList(list);
+
+                Assert.Equal(StatusPrzygotowaniaListu.Blad, stan.Status);
+                var zadanie = XDocument.Parse(stan.Request.Substring(stan.Request.IndexOf('<')));
+                return zadanie.Descendants().Single(x => x.Name.LocalName == "order");
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+            }
         }
+
+        static XElement E(XElement e, string nazwa) => e.Elements().SingleOrDefault(x => x.Name.LocalName == nazwa);
+
+        static string W(XElement e, string sciezka)
+        {
+            foreach (var nazwa in sciezka.Split('/'))
+            {
+                e = e == null ? null : E(e, nazwa);
+            }
+            return e?.Value;
+        }
+
+        static IEnumerable<XElement> Uslugi(XElement order) => E(order, "additionalServices")?.Elements() ?? Enumerable.Empty<XElement>();
 
         static ListSuus List(string kraj = "PL")
         {
@@ -31,7 +63,7 @@ namespace DorvaTor.Tests
             return list;
         }
 
-        static AdditionalService Usluga(Order order, string symbol) => order.additionalServices.Single(x => x.symbol == symbol);
+        static XElement Usluga(XElement order, string symbol) => Uslugi(order).Single(x => W(x, "symbol") == symbol);
 
         [Fact]
         public void UtworzZLecenie_ListNaZlecenie()
@@ -41,14 +73,14 @@ namespace DorvaTor.Tests
 
             var order = Zlecenie(list);
 
-            Assert.Equal(("ZAM/1", true, false, "", "B2B"), (order.header.reference, order.header.loadingDateSpecified, order.header.unloadingDateSpecified, order.header.incoterms, order.header.orderType));
-            Assert.Equal(("Odbiorca", "Polna", "1", "PL"), (order.consignee.name, order.consignee.street, order.consignee.streetNo, order.consignee.country));
-            Assert.Null(order.shipper);
-            Assert.Null(order.loadingAddress);
-            var paczka = Assert.Single(order.packages);
-            Assert.Equal(("EUR", "2", 120.5m, "120", "80", "100", "1"), (paczka.symbol, paczka.quantity, paczka.weightKg, paczka.lenghtCm, paczka.widthCm, paczka.heightCm, paczka.stackable));
-            var pobranie = Assert.Single(order.additionalServices);
-            Assert.Equal(("RohligCOD", 250m, true), (pobranie.symbol, pobranie.decimal1, pobranie.decimal1Specified));
+            Assert.Equal(("ZAM/1", "true", "false", "", "B2B"), (W(order, "header/reference"), W(order, "header/loadingDateSpecified"), W(order, "header/unloadingDateSpecified"), W(order, "header/incoterms"), W(order, "header/orderType")));
+            Assert.Equal(("Odbiorca", "Polna", "1", "PL"), (W(order, "consignee/name"), W(order, "consignee/street"), W(order, "consignee/streetNo"), W(order, "consignee/country")));
+            Assert.Null(E(order, "shipper"));
+            Assert.Null(E(order, "loadingAddress"));
+            var paczka = Assert.Single(E(order, "packages").Elements());
+            Assert.Equal(("EUR", "2", "120.5", "120", "80", "100", "1"), (W(paczka, "symbol"), W(paczka, "quantity"), W(paczka, "weightKg"), W(paczka, "lenghtCm"), W(paczka, "widthCm"), W(paczka, "heightCm"), W(paczka, "stackable")));
+            var pobranie = Assert.Single(Uslugi(order));
+            Assert.Equal(("RohligCOD", "250", "true"), (W(pobranie, "symbol"), W(pobranie, "decimal1"), W(pobranie, "decimal1Specified")));
         }
 
         [Fact]
@@ -61,10 +93,10 @@ namespace DorvaTor.Tests
             list.Uslugi.RyzykoDodatkoweWojenne = true;
             list.Uslugi.Oswiadczenie = true;
 
-            var u = Assert.Single(Zlecenie(list).additionalServices);
+            var u = Assert.Single(Uslugi(Zlecenie(list)));
 
-            Assert.Equal(("RohligUbezpieczenie3", 1000m, "PLN", 0m, "UB_LEK", "1"), (u.symbol, u.decimal1, u.varchar1, u.decimal2, u.varchar2, u.int01));
-            Assert.Equal((false, true, true), (u.bool1Specified, u.bool2, u.bool2Specified));
+            Assert.Equal(("RohligUbezpieczenie3", "1000", "PLN", "0.00", "UB_LEK", "1"), (W(u, "symbol"), W(u, "decimal1"), W(u, "varchar1"), W(u, "decimal2"), W(u, "varchar2"), W(u, "int01")));
+            Assert.Equal(("false", "true", "true"), (W(u, "bool1Specified"), W(u, "bool2"), W(u, "bool2Specified")));
 
             list.Uslugi.RodzajTowaru = (RodzajTowaruSuus)9;
             Assert.Throws<Exception>(() => Zlecenie(list));
@@ -81,7 +113,7 @@ namespace DorvaTor.Tests
 
             var u = Usluga(Zlecenie(list), "RohligZatwierdzeniePowiadomienie");
 
-            Assert.Equal((varchar1, varchar2), (u.varchar1, u.varchar2));
+            Assert.Equal((varchar1, varchar2), (W(u, "varchar1"), W(u, "varchar2")));
         }
 
         [Theory]
@@ -92,9 +124,9 @@ namespace DorvaTor.Tests
             var list = List(kraj);
             list.Uslugi.DokumentZwrotny = new DokumentZwrotnySuus { CzyZaznaczyc = true, NumerDokumentu = "WZ/1", Znacznik = ZnacznikDokumentuZwrotnegoSuus.DZ, TypDokumentu = TypDokumentuZwrotnegoSuus.WZ };
 
-            var u = Assert.Single(Zlecenie(list).additionalServices);
+            var u = Assert.Single(Uslugi(Zlecenie(list)));
 
-            Assert.Equal((symbol, "1", "WZ/1", "DZ", "WZ"), (u.symbol, u.int01, u.varchar1, u.varchar2, u.varchar3));
+            Assert.Equal((symbol, "1", "WZ/1", "DZ", "WZ"), (W(u, "symbol"), W(u, "int01"), W(u, "varchar1"), W(u, "varchar2"), W(u, "varchar3")));
         }
 
         [Fact]
@@ -111,10 +143,10 @@ namespace DorvaTor.Tests
 
             var order = Zlecenie(list);
 
-            Assert.Equal(new[] { "RohligWinda", "StdDostawaWlasna", "StdRozladNaGodz", "DostawaPrzedzial", "StdAwizacjaSms" }, order.additionalServices.Select(x => x.symbol));
-            Assert.Equal(("P", "T1"), (Usluga(order, "StdDostawaWlasna").char1, Usluga(order, "StdDostawaWlasna").varchar1));
-            Assert.Equal("10:00", Usluga(order, "StdRozladNaGodz").varchar1);
-            Assert.Equal("NGD01", Usluga(order, "DostawaPrzedzial").varchar1);
+            Assert.Equal(new[] { "RohligWinda", "StdDostawaWlasna", "StdRozladNaGodz", "DostawaPrzedzial", "StdAwizacjaSms" }, Uslugi(order).Select(x => W(x, "symbol")));
+            Assert.Equal(("P", "T1"), (W(Usluga(order, "StdDostawaWlasna"), "char1"), W(Usluga(order, "StdDostawaWlasna"), "varchar1")));
+            Assert.Equal("10:00", W(Usluga(order, "StdRozladNaGodz"), "varchar1"));
+            Assert.Equal("NGD01", W(Usluga(order, "DostawaPrzedzial"), "varchar1"));
         }
     }
 }
