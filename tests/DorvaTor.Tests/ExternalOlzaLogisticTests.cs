@@ -101,6 +101,9 @@ namespace DorvaTor.Tests
                     kontekst.Response.Close();
                 }
             });
+            // a proxy named by the environment is left out: the listener is on this machine
+            var proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy();
             try
             {
                 var serwis = new OlzaApiService(new KontoOlza { Login = "jan", Haslo = "tajne" });
@@ -109,6 +112,7 @@ namespace DorvaTor.Tests
             }
             finally
             {
+                WebRequest.DefaultWebProxy = proxy;
                 serwer.Close();
                 obsluga.Wait(5000);
             }
