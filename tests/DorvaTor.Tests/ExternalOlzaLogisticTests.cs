@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using Xunit;
@@ -103,15 +102,16 @@ namespace DorvaTor.Tests
             });
             // a proxy named by the environment is left out: the listener is on this machine
             var proxy = WebRequest.DefaultWebProxy;
+            var adres = OlzaApiService.Endpoint;
             WebRequest.DefaultWebProxy = new WebProxy();
+            OlzaApiService.Endpoint = "http://127.0.0.1:" + port + "/api/v1/";
             try
             {
-                var serwis = new OlzaApiService(new KontoOlza { Login = "jan", Haslo = "tajne" });
-                typeof(OlzaApiService).GetField("Endpoint", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(serwis, "http://127.0.0.1:" + port + "/api/v1/");
-                return serwis.ZapiszList(list);
+                return new OlzaApiService(new KontoOlza { Login = "jan", Haslo = "tajne" }).ZapiszList(list);
             }
             finally
             {
+                OlzaApiService.Endpoint = adres;
                 WebRequest.DefaultWebProxy = proxy;
                 serwer.Close();
                 obsluga.Wait(5000);
