@@ -65,8 +65,8 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             // Only these two service types are offered for return shipments, not every enum value.
             TypyUslugi = new ObservableCollection<TypUslugiZwrotuDhl>()
             {
-                 TypUslugiZwrotuDhl.UsługaP2P,
-                 TypUslugiZwrotuDhl.XDayRetoure
+                 TypUslugiZwrotuDhl.Krajowa,
+                 TypUslugiZwrotuDhl.Connect
             };
             TypyPaczek = EnumExtension.GetObservableCollection<TypPaczkiDhl24>();
 

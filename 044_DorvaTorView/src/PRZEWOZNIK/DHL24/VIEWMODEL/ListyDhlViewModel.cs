@@ -37,6 +37,7 @@ using DorvaTor.View.COMMON;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.DHL24.VIEW;
 using DorvaTor.Model.HISTORIA;
+using DorvaTor.Model.USTAWIENIA;
 
 namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
 {
@@ -63,6 +64,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         private IWyszukiwarkaKontrahentowWZrodlach _wyszukiwarkaKontrahentow;
         private IPowiadomieniaService _powiadomienia;
         private IWyborOpakowan _wyborOpakowan;
+        private readonly IBazaUstawienPlikowych _bazaUstawienPlikowych = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
 
         private bool _czyJestPolaczenieZHistoria;
         private ObservableCollection<KontoDhl24> _dostepneKonta;
@@ -228,7 +230,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             window.ShowDialog();
             // Print settings are reread after the dialog closes so later prints use what was just
             // saved.
-            _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
+            _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhl24>(UstawieniaWydrukuDhl24.NAZWA_PLIKU);
         }
 
         public ICommand OtowrzUstawieniaDostepu => new RelayCommand(OtowrzUstawieniaDostepuExecute, CanOtowrzUstawieniaDostepuExecute);
@@ -276,10 +278,10 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             // showing another account's or range's results.
             WyswietloneListy = new ObservableCollection<WyswietlanyListDhl>();
             // The download filter maps onto two flags. "Bez manifestu" sets only the first,
-            // "Wszystkie" only the second, and any other value sets neither. The status argument
-            // is always "all".
+            // "Wszystkie" only the second, and any other value sets neither. The id argument
+            // 0 means no single-list filter.
             var szukane = _historia
-                .GetListy(StatusWyszukiwaneDhl24.Wszystkie, Filtry.Dhl24WybranyFiltrPobierania == BezManifestu,
+                .GetListy(0, Filtry.Dhl24WybranyFiltrPobierania == BezManifestu,
                     Filtry.Dhl24WybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
             WyswietloneListy = new ObservableCollection<WyswietlanyListDhl>(szukane.ToArray());
         }
@@ -295,7 +297,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         {
             // Print settings are read once on first use and then kept for the lifetime of this
             // model.
-            if (_ustWydruku == null) _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
+            if (_ustWydruku == null) _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhl24>(UstawieniaWydrukuDhl24.NAZWA_PLIKU);
             var wynik = _usluga.PobierzWydruk(new List<string>() { WybranyList.NumerListu }, _ustWydruku.FormatEtykiety);
             if (wynik.Status == StatusPobraniaEtykiety.Pobrano)
             {
@@ -331,7 +333,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
                 {
                     // Only the first iteration actually reads the settings; after that the cached
                     // value is reused.
-                    if (_ustWydruku == null) _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
+                    if (_ustWydruku == null) _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhl24>(UstawieniaWydrukuDhl24.NAZWA_PLIKU);
                     var wynik = _usluga.PobierzWydruk(new List<string>() { item.NumerListu }, _ustWydruku.FormatEtykiety);
                     if (wynik.Status == StatusPobraniaEtykiety.Pobrano)
                     {
@@ -400,7 +402,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             // shipment, then saved as DHL_LIST.
             var list = WyswietlanyListDhlDoListZwrotnyDhl.Konwertuj(WybranyList, WybraneKonto,
                 _ustawieniaZwrotow);
-            if (_ustWydruku == null) _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
+            if (_ustWydruku == null) _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhl24>(UstawieniaWydrukuDhl24.NAZWA_PLIKU);
             Dhl24EksportService.ZapiszList(list, _dodanieListu, true, _ustWydruku,
                 WybraneKonto, _slownikPaczek, MetodaEksportuEnum.Dhl24Zwrot, _windowService, _messageService, _wyszukiwarkaKontrahentow);
         }
@@ -444,7 +446,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             };
             // One empty parcel line is added so the form opens with a row to fill in.
             list.Podpaczki.Add(new PodpaczkaDhl24());
-            if (_ustWydruku == null) _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
+            if (_ustWydruku == null) _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhl24>(UstawieniaWydrukuDhl24.NAZWA_PLIKU);
 
             Dhl24EksportService.ZapiszList(list, _dodanieListu, true, _ustWydruku,
                 WybraneKonto, _slownikPaczek, MetodaEksportuEnum.Dhl24, _windowService, _messageService,
@@ -459,7 +461,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             var dane = DaneZrodla.Reczne();
 
             // Return defaults: the link expires seven days from today and the service type is the
-            // e-account. The sender starts empty for the customer to fill in.
+            // domestic return. The sender starts empty for the customer to fill in.
             var list = new ListZwrotnyDhl()
             {
                 ID = 0,
@@ -469,7 +471,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
                 NazwaBazy = dane.NazwaBazy,
                 MetodaEksportu = MetodaEksportuEnum.Dhl24Zwrot,
                 DataWygasniecia = DateTime.Today.AddDays(7),
-                TypUslugi = TypUslugiZwrotuDhl.eKonto,
+                TypUslugi = TypUslugiZwrotuDhl.Krajowa,
                 Nadawca = new KontrahentDhl24()
             };
             // The return comes back to the account's own sender address, with the country fixed to
@@ -491,7 +493,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             // The default single parcel is one pallet.
             list.Podpaczki[0].Typ = TypPaczkiDhl24.Paleta;
             list.Podpaczki[0].Liczba = 1;
-            if (_ustWydruku == null) _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
+            if (_ustWydruku == null) _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhl24>(UstawieniaWydrukuDhl24.NAZWA_PLIKU);
             Dhl24EksportService.ZapiszList(list, _dodanieListu, true, _ustWydruku,
                 WybraneKonto, _slownikPaczek, MetodaEksportuEnum.Dhl24Zwrot, _windowService, _messageService,
                 _wyszukiwarkaKontrahentow);
@@ -519,7 +521,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
                 // for the chosen date and report type.
                 var wynik = _usluga.PobierzManifest(DataManifestu, WybranyTypManifestu);
                 if (_ustWydruku == null)
-                    _ustWydruku = UstawieniaWydrukuDhl24.Odczytaj();
+                    _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhl24>(UstawieniaWydrukuDhl24.NAZWA_PLIKU);
 
                 // A failed download prints nothing and shows no message, yet the closing question
                 // still follows. In the file name the date is formatted down to seconds, so a
@@ -588,7 +590,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
             CzyJestPolaczenieZHistoria = _historia.CzyPolaczeniePrawidlowe;
             Filtry = filtry;
             _zapisywarkaDanychListu =
-                ZapisywanieDanychListuFactory.Get(_bazaustawien, (IHistoriaDodajDaneListu)historia);
+                ZapisywanieDanychListuFactory.GetDlaPP(historia, (IHistoriaDodajDaneListu)historia);
             _bazaustawien = historia;
             _ustawieniaZwrotow =
                 _bazaustawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZwrotuDhl>(RodzajUstawienia

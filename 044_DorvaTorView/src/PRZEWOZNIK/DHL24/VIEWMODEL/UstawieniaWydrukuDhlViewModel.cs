@@ -2,6 +2,10 @@ using DorvaTor.Model.PRZEWOZNIK.DHL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.Model.WYDRUKI;
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.USTAWIENIA;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON.BASE;
 using System;
 using System.Collections.ObjectModel;
@@ -15,6 +19,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         private ObservableCollection<string> _formatyEtykiet;
         private ObservableCollection<string> _zainstalowaneDrukarki;
         private UstawieniaWydrukuDhl24 _ustawienia;
+        private readonly IBazaUstawienPlikowych _bazaUstawienPlikowych = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
 
         /// <summary>
         /// Loads the saved print settings. The printer list comes from GetZainstalowaneZPustym, and
@@ -22,7 +27,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         /// </summary>
         public UstawieniaWydrukuDhlViewModel()
         {
-            Ustawienia = UstawieniaWydrukuDhl24.Odczytaj();
+            Ustawienia = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhl24>(UstawieniaWydrukuDhl24.NAZWA_PLIKU);
             ZainstalowaneDrukarki =
                 new ObservableCollection<string>(DrukarkiService.GetZainstalowaneZPustym());
             // Formats are exposed as strings, so the view binds names rather than enum values.
@@ -75,7 +80,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         /// </summary>
         public override bool PrzedZapisem()
         {
-            Ustawienia.Zapisz();
+            _bazaUstawienPlikowych.DoPliku(Ustawienia);
             return true;
         }
         #endregion
