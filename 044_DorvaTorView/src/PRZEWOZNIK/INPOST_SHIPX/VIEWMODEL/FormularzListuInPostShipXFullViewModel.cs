@@ -45,8 +45,8 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
         private PodpaczkaInPostShipX _wybranaPodpaczka;
 
         public FormularzListuInPostShipXFullViewModel(ListInPostShipXFull list, string komunikaty, bool czyTrybPodgladu, IHistoriaSlownikPaczek paczki, StanPrzygotowaniaListu stan, IWindowService windowService, IMessageBoxService messageService, 
-            IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow) 
-            : base(stan, !czyTrybPodgladu, komunikaty, paczki, windowService, messageService, wyszukiwarkaKontrahentow)
+            IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY.IWyborOpakowan wyborOpakowan, IFunkcjeWWersjachFormularzListu funkcjeProduktu, DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien bazaUstawien) 
+            : base(stan, !czyTrybPodgladu, komunikaty, paczki, windowService, messageService, wyszukiwarkaKontrahentow, wyborOpakowan, funkcjeProduktu, bazaUstawien)
         {
             List = list;
             WyswietlDaneListu(list);

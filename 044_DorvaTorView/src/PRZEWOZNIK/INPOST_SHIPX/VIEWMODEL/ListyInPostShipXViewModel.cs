@@ -11,6 +11,7 @@ using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
+using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.Model.WYDRUKI;
@@ -59,6 +60,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
         private string _katalogZapisuEtykiet;
         private IWyszukiwarkaKontrahentowWZrodlach _wyszukiwarkaKontrahentow;
         private IPowiadomieniaService _powiadomienia;
+        private readonly IWyborOpakowan _wyborOpakowan;
 
         #endregion
 
@@ -67,7 +69,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
         public ListyInPostShipXViewModel(Historia historia, FiltryAplikacji filtry,
             IWindowService windowService, IMessageBoxService messageService,
             IBazaUstawienPlikowych bazaUstawienPlikowych, IBazaUstawien bazaUstawien, string katalogZapisuEtykiet,
-            IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IPowiadomieniaService powiadomienia)
+            IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IPowiadomieniaService powiadomienia, IWyborOpakowan wyborOpakowan)
         {
             _historia = historia;
             _historiaShipX = new HistoriaInPostShipX(historia);
@@ -79,6 +81,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
             _katalogZapisuEtykiet = katalogZapisuEtykiet;
             _wyszukiwarkaKontrahentow = wyszukiwarkaKontrahentow;
             _powiadomienia = powiadomienia;
+            _wyborOpakowan = wyborOpakowan;
             // Inicjalizacja runs before the account settings load, so every collection exists and
             // the date range is set to the last 30 days before anything below reads them.
             Inicjalizacja();
@@ -732,11 +735,11 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     listRecznyKurier.Ubezpieczenie = new KwotaInPost();
                     listRecznyKurier.Ubezpieczenie.Waluta = "PLN";
 
-                    InPostShipXService.ZapiszList(listRecznyKurier, _historia, true,
+                    InPostShipXEksportService.ZapiszList(listRecznyKurier, _historia, true, false,
                     _ustawienia, WybraneKonto,
                     _ustWydruku,
                      _windowService,
-                    _katalogZapisuEtykiet, _messageService, _wyszukiwarkaKontrahentow, zapisywacz);
+                    _katalogZapisuEtykiet, _messageService, _wyszukiwarkaKontrahentow, zapisywacz, _wyborOpakowan, _bazaUstawien);
 
                     break;
 
@@ -757,11 +760,11 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     listRecznyPaczkomaty.Ubezpieczenie = new KwotaInPost();
                     listRecznyPaczkomaty.Ubezpieczenie.Waluta = "PLN";
 
-                    InPostShipXService.ZapiszList(listRecznyPaczkomaty, _historia, true,
+                    InPostShipXEksportService.ZapiszList(listRecznyPaczkomaty, _historia, true, false,
                         _ustawienia, WybraneKonto,
                         _ustWydruku,
                          _windowService,
-                        _katalogZapisuEtykiet, _messageService, _wyszukiwarkaKontrahentow, zapisywacz);
+                        _katalogZapisuEtykiet, _messageService, _wyszukiwarkaKontrahentow, zapisywacz, _wyborOpakowan, _bazaUstawien);
 
                     break;
 
@@ -781,11 +784,11 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     inPostPaczkomatyAllegro.Ubezpieczenie = new KwotaInPost();
                     inPostPaczkomatyAllegro.Ubezpieczenie.Waluta = "PLN";
 
-                    InPostShipXService.ZapiszList(inPostPaczkomatyAllegro, _historia, true,
+                    InPostShipXEksportService.ZapiszList(inPostPaczkomatyAllegro, _historia, true, false,
                         _ustawienia, WybraneKonto,
                         _ustWydruku,
                          _windowService,
-                        _katalogZapisuEtykiet, _messageService, _wyszukiwarkaKontrahentow, zapisywacz);
+                        _katalogZapisuEtykiet, _messageService, _wyszukiwarkaKontrahentow, zapisywacz, _wyborOpakowan, _bazaUstawien);
 
                     break;
 
@@ -806,11 +809,11 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     inPostKurierAllegro.Ubezpieczenie = new KwotaInPost();
                     inPostKurierAllegro.Ubezpieczenie.Waluta = "PLN";
 
-                    InPostShipXService.ZapiszList(inPostKurierAllegro, _historia, true,
+                    InPostShipXEksportService.ZapiszList(inPostKurierAllegro, _historia, true, false,
                         _ustawienia, WybraneKonto,
                         _ustWydruku,
                          _windowService,
-                        _katalogZapisuEtykiet, _messageService, _wyszukiwarkaKontrahentow, zapisywacz);
+                        _katalogZapisuEtykiet, _messageService, _wyszukiwarkaKontrahentow, zapisywacz, _wyborOpakowan, _bazaUstawien);
 
                     break;
 
@@ -829,11 +832,11 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     inPostMiniPaczkaAllegro.Ubezpieczenie = new KwotaInPost();
                     inPostMiniPaczkaAllegro.Ubezpieczenie.Waluta = "PLN";
 
-                    InPostShipXService.ZapiszList(inPostMiniPaczkaAllegro, _historia, true,
+                    InPostShipXEksportService.ZapiszList(inPostMiniPaczkaAllegro, _historia, true, false,
                         _ustawienia, WybraneKonto,
                         _ustWydruku,
                          _windowService,
-                        _katalogZapisuEtykiet, _messageService, _wyszukiwarkaKontrahentow, zapisywacz);
+                        _katalogZapisuEtykiet, _messageService, _wyszukiwarkaKontrahentow, zapisywacz, _wyborOpakowan, _bazaUstawien);
                     break;
 
             }
