@@ -22,19 +22,27 @@ namespace DorvaTor.Model.Baza
                 var z = from listId in db.List
                         join jasId in db.JasList on listId.Id equals jasId.Id
                         where listId.Aktywny == "1" && listId.GuidKonta == guidKonta && listId.DataEksportu >= dataOdMin && listId.DataEksportu <= dataDoMax
-                        select listId;
+                        select new { listId, jasId };
 
                 if (bezmanifestu && !wszystkie)
                 {
-                    z = z.Where(x => string.IsNullOrWhiteSpace(x.NumerDwp));
+                    z = z.Where(x => string.IsNullOrWhiteSpace(x.listId.NumerDwp));
                 }
 
                 var wynik = new List<ListJasWyswietlany>();
-                foreach (var lp in z.OrderByDescending(x => x.Id).ToList())
+                foreach (var wiersz in z.OrderByDescending(x => x.listId.Id).ToList())
                 {
+                    var lp = wiersz.listId;
                     var list = new ListJasWyswietlany();
                     DaneNadania nadanie = list;
                     DaneNadaniaKonwerter.Uzupelnij(ref nadanie, lp);
+                    // The JAS id fetches the label; the recipient, description, parcels and COD
+                    // come from the history row for the manifest.
+                    list.IdOperatora = wiersz.jasId.IdOperatora;
+                    list.AdresOdbiorcy = string.Join(" ", new[] { lp.OdbiorcaNazwa, lp.OdbiorcaUlica, lp.OdbiorcaNumerDomu, lp.OdbiorcaKodPocztowy, lp.OdbiorcaMiasto }.Where(x => !string.IsNullOrWhiteSpace(x)));
+                    list.Opis = lp.OpisZawartosci;
+                    list.LiczbaPaczek = lp.LiPaczek ?? 0;
+                    list.KwotaPobrania = lp.PobranieKwota ?? 0;
                     wynik.Add(list);
                 }
 
