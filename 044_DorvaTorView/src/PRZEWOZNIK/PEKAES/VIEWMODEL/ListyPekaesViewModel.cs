@@ -566,14 +566,14 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
 
             var aServis = new PekaesService(WybraneKonto, _zapisywarkaDanychListu);
 
-            // The manual shipment is saved with automatic dispatch on. The shared services are
+            // The manual shipment opens in the form before it is sent. The shared services are
             // passed along so the save can open dialogs and look up contractors.
-            aServis.ZapiszList(paczkaDoEwykwortu: aListDoUtworzenia,
-                metodaEksportu: MetodaEksportuEnum.Reczny,
+            aServis.ZapiszList(listPekaes: aListDoUtworzenia,
+                metoda: MetodaEksportuEnum.Reczny,
                 historia: _historia,
-                czyNadajAutomatycznie: true,
+                czyEdycjaPrzedEksportem: true,
                 ustWydruku: _ustWydruku,
-                windowServcie: _windowServcie,
+                windowService: _windowServcie,
                 messageService: _messageService,
                 wyszukiwarkaKontrahentow: _wyszukiwarkaKontrahentow);
         }
