@@ -1,11 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Text;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.HISTORIA.ENUMS;
+using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 
 namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
@@ -15,7 +19,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
     /// Nowy list ma puste adresy, pobranie, podjęcie i listę paczek (nie null).
     /// </summary>
     [Serializable]
-    public class ListPolkurier : RekordNadaniaBase, IWspolneDanePolkurier
+    public class ListPolkurier : RekordNadaniaBase, IZapytanieHistorii, IWspolneDanePolkurier
     {
         private KodNazwa _typPrzesylki;
         private KodNazwa _przewoznik;
@@ -244,6 +248,171 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
                 historia.Add(podpaczka);
             }
             return historia;
+        }
+
+        /// <summary>
+        /// One INSERT for POLKURIER_LIST, the columns the history reader (ListPolkurierKonwerter)
+        /// maps back onto the list. Unquoted values are numbers or NULL.
+        /// </summary>
+        public string GetInsertQueryList(int id, CultureInfo kultura, string formatDaty)
+        {
+            var sb = new StringBuilder();
+            sb.AppendLine("INSERT INTO POLKURIER_LIST (ID, TYP_KOD, TYP_NAZWA, PRZEWOZNIK_KOD, PRZEWOZNIK_NAZWA, USLUGA_KOD, USLUGA_NAZWA, OPIS, " +
+                          "NAD_FIRMA, NAD_OSOBA, NAD_TELEFON, NAD_EMAIL, NAD_KRAJ, NAD_KOD_POCZTOWY, NAD_MIASTO, NAD_ULICA, NAD_DOM, NAD_LOKAL, NAD_PUNKT, " +
+                          "ODB_FIRMA, ODB_OSOBA, ODB_TELEFON, ODB_EMAIL, ODB_KRAJ, ODB_KOD_POCZTOWY, ODB_MIASTO, ODB_ULICA, ODB_DOM, ODB_LOKAL, ODB_PUNKT, " +
+                          "POBRANIE, POBRANIE_TYP, POBRANIE_KONTO, POBRANIE_ZWROT, UBEZPIECZENIE, ROD, COURIER_LABEL, WEEKEND, NADANIE_WLASNE, " +
+                          "PODJECIE_DATA, PODJECIE_GODZ_OD, PODJECIE_GODZ_DO, CENA_NETTO, CENA_BRUTTO, URL_TRACKING, NR_ZAMOWIENIA)");
+            sb.AppendLine(" VALUES (");
+            sb.AppendLine($"{id},");
+            sb.AppendLine($"'{Escape(TypPrzesylki?.Kod)}', '{Escape(TypPrzesylki?.Nazwa)}',");
+            sb.AppendLine($"'{Escape(Przewoznik?.Kod)}', '{Escape(Przewoznik?.Nazwa)}',");
+            sb.AppendLine($"'{Escape(Usluga?.Kod)}', '{Escape(Usluga?.Nazwa)}',");
+            sb.AppendLine($"'{Escape(Opis)}',");
+            sb.AppendLine(AdresDoZapytania(Nadawca) + ",");
+            sb.AppendLine(AdresDoZapytania(Odbiorca) + ",");
+            sb.AppendLine($"{FormatujLiczba(Pobranie?.Kwota ?? 0, kultura)}, {(short)(Pobranie?.Typ ?? 0)}, '{Escape(Pobranie?.NumerKonta)}', {(short)(Pobranie?.TypZwrotu ?? 0)},");
+            sb.AppendLine($"{FormatujLiczba(Ubezpieczenie, kultura)},");
+            sb.AppendLine($"'{FormatujBool(DokumentyZwrotne)}', '{FormatujBool(PodjazdKurieraZEtykieta)}', '{FormatujBool(DostawaWeekendowa)}', '{FormatujBool(CzyNadanieWlasne)}',");
+            // A pickup without a date is stored as NULL, which the reader turns back into MinValue.
+            sb.AppendLine((Podjecie == null || Podjecie.Data == DateTime.MinValue ? "NULL" : $"'{FormatujData(Podjecie.Data, formatDaty, kultura)}'") + ",");
+            sb.AppendLine($"'{Escape(Podjecie?.GodzinaOd)}', '{Escape(Podjecie?.GodzinaDo)}',");
+            sb.AppendLine($"{FormatujLiczba(CenaNetto, kultura)}, {FormatujLiczba(CenaBrutto, kultura)},");
+            sb.AppendLine($"'{Escape(UrlTrackingu)}', '{Escape(NumerZamowienia)}');");
+            return sb.ToString();
+        }
+
+        private string AdresDoZapytania(AdresPolkurier adres)
+        {
+            adres = adres ?? new AdresPolkurier();
+            return $"'{Escape(adres.NazwaFirmy)}', '{Escape(adres.Osoba)}', '{Escape(adres.Telefon)}', '{Escape(adres.Email)}', '{Escape(adres.KodKraju)}', " +
+                   $"'{Escape(adres.KodPocztowy)}', '{Escape(adres.Miasto)}', '{Escape(adres.Ulica)}', '{Escape(adres.NumerDomu)}', '{Escape(adres.NumerLokalu)}', '{Escape(adres.KodPunktu)}'";
+        }
+
+        /// <summary>
+        /// One INSERT per parcel into POLKURIER_PACZKA, each row keyed by GEN_POLKURIER_PACZKA_ID.
+        /// </summary>
+        public string GetInsertQueryPodpaczki(int id, CultureInfo kultura, string formatDaty)
+        {
+            var sb = new StringBuilder();
+            foreach (var paczka in Paczki ?? new List<PaczkaPolkurier>())
+            {
+                sb.AppendLine("INSERT INTO POLKURIER_PACZKA (ID, ID_LIST, WAGA, DLUGOSC, SZEROKOSC, WYSOKOSC, LICZBA, TYP) VALUES (" +
+                              $"GEN_ID(GEN_POLKURIER_PACZKA_ID, 1), {id}, {FormatujLiczba(paczka.Waga, kultura)}, {paczka.Dlugosc}, {paczka.Szerokosc}, {paczka.Wysokosc}, {paczka.Liczba}, {(int)paczka.Typ});");
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// The recipient goes into history as a company when a company name is given, else under
+        /// the person's name. The chosen carrier is kept as the carrier's delivery method.
+        /// </summary>
+        public RekordHistorii GetRekordHistorii(IHistoriaSlownikKrajow slownikKrajow)
+        {
+            var rh = new RekordHistorii();
+            rh.ZapiszDaneZrodla(this);
+            rh.CzyIgnorowany = false;
+            rh.KodSposobuDostawyPrzewoznika = Przewoznik?.Kod ?? string.Empty;
+            rh.NazwaSposobuDostawyPrzewoznika = Przewoznik?.Nazwa ?? string.Empty;
+            rh.UrlTrackingu = UrlTrackingu;
+            rh.CenaNetto = CenaNetto;
+            rh.CenaNettoWaluta = CenaNettoWaluta;
+            rh.KwotaPobrania = Pobranie?.Kwota ?? 0;
+            rh.KwotaUbezpieczenia = Ubezpieczenie;
+            rh.OpisZawartosci = Opis;
+            rh.Uwagi = string.Empty;
+            rh.LiczbaPaczek = Paczki?.Sum(x => Math.Max(x.Liczba, 1)) ?? 0;
+            rh.WagaPaczek = Paczki?.Sum(x => x.Waga * Math.Max(x.Liczba, 1)) ?? 0;
+
+            var odbiorca = Odbiorca ?? new AdresPolkurier();
+            rh.CzyFirma = !string.IsNullOrWhiteSpace(odbiorca.NazwaFirmy);
+            rh.NazwaOdbiorcy = rh.CzyFirma ? odbiorca.NazwaFirmy : odbiorca.Osoba;
+            rh.NumerNIPOdbiorcy = string.Empty;
+            rh.ImieOdbiorcy = string.Empty;
+            rh.NazwiskoOdbiorcy = rh.CzyFirma ? odbiorca.Osoba : string.Empty;
+            rh.KodKrajuOdbiorcy = odbiorca.KodKraju;
+            rh.NazwakrajuOdbiorcy = slownikKrajow.GetNazwaKraju(odbiorca.KodKraju);
+            rh.KodPocztowyOdbiorcy = odbiorca.KodPocztowy;
+            rh.MiastoOdbiorcy = odbiorca.Miasto;
+            rh.UlicaOdbiorcy = odbiorca.Ulica;
+            rh.NumerDomuOdbiorcy = odbiorca.NumerDomu;
+            rh.NumerLokaluOdbiorcy = odbiorca.NumerLokalu;
+            rh.EmailOdbiorcy = odbiorca.Email;
+            rh.TelefonOdbiorcy = odbiorca.Telefon;
+            return rh;
+        }
+
+        public int GetLiczbaPodpaczek()
+        {
+            return Paczki?.Count ?? 0;
+        }
+
+        /// <summary>
+        /// History ids go onto the parcels by position; GetPodpaczkaHistorii reads them from Id.
+        /// </summary>
+        public void ZapiszIdPodpaczek(List<long> identyfikatory)
+        {
+            if (Paczki?.Any() == true)
+            {
+                for (var i = 0; i < Paczki.Count; i++)
+                {
+                    Paczki[i].Id = (int)identyfikatory[i];
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads the list from a POLKURIER_LIST row written by GetInsertQueryList. Parcels are kept
+        /// in their own table and are not read here.
+        /// </summary>
+        public void Konwertuj(DataRow dr, CultureInfo kultura, string formatDaty)
+        {
+            ID = Convert.ToInt32(dr["ID"]);
+            TypPrzesylki = new KodNazwa(dr["TYP_KOD"].ToString(), dr["TYP_NAZWA"].ToString());
+            Przewoznik = new KodNazwa(dr["PRZEWOZNIK_KOD"].ToString(), dr["PRZEWOZNIK_NAZWA"].ToString());
+            Usluga = new KodNazwa(dr["USLUGA_KOD"].ToString(), dr["USLUGA_NAZWA"].ToString());
+            Opis = dr["OPIS"].ToString();
+            Nadawca = AdresZWiersza(dr, "NAD_");
+            Odbiorca = AdresZWiersza(dr, "ODB_");
+            Pobranie = new PobraniePolkurier
+            {
+                Kwota = dr["POBRANIE"] != DBNull.Value ? Convert.ToDecimal(dr["POBRANIE"]) : 0,
+                Typ = (TypPobraniaPolkurier)(dr["POBRANIE_TYP"] != DBNull.Value ? Convert.ToInt32(dr["POBRANIE_TYP"]) : 0),
+                NumerKonta = dr["POBRANIE_KONTO"].ToString(),
+                TypZwrotu = (TypZwrotuPobraniaPolkurier)(dr["POBRANIE_ZWROT"] != DBNull.Value ? Convert.ToInt32(dr["POBRANIE_ZWROT"]) : 0)
+            };
+            Ubezpieczenie = dr["UBEZPIECZENIE"] != DBNull.Value ? Convert.ToDecimal(dr["UBEZPIECZENIE"]) : 0;
+            DokumentyZwrotne = dr["ROD"].ToString() == "1";
+            PodjazdKurieraZEtykieta = dr["COURIER_LABEL"].ToString() == "1";
+            DostawaWeekendowa = dr["WEEKEND"].ToString() == "1";
+            CzyNadanieWlasne = dr["NADANIE_WLASNE"].ToString() == "1";
+            Podjecie = new PodjeciePolkurier
+            {
+                Data = dr["PODJECIE_DATA"] != DBNull.Value ? DateTime.Parse(dr["PODJECIE_DATA"].ToString(), kultura) : DateTime.MinValue,
+                GodzinaOd = dr["PODJECIE_GODZ_OD"].ToString(),
+                GodzinaDo = dr["PODJECIE_GODZ_DO"].ToString()
+            };
+            CenaNetto = dr["CENA_NETTO"] != DBNull.Value ? Convert.ToDecimal(dr["CENA_NETTO"]) : 0;
+            CenaBrutto = dr["CENA_BRUTTO"] != DBNull.Value ? Convert.ToDecimal(dr["CENA_BRUTTO"]) : 0;
+            UrlTrackingu = dr["URL_TRACKING"].ToString();
+            NumerZamowienia = dr["NR_ZAMOWIENIA"].ToString();
+        }
+
+        private static AdresPolkurier AdresZWiersza(DataRow dr, string prefiks)
+        {
+            return new AdresPolkurier
+            {
+                NazwaFirmy = dr[prefiks + "FIRMA"].ToString(),
+                Osoba = dr[prefiks + "OSOBA"].ToString(),
+                Telefon = dr[prefiks + "TELEFON"].ToString(),
+                Email = dr[prefiks + "EMAIL"].ToString(),
+                KodKraju = dr[prefiks + "KRAJ"].ToString(),
+                KodPocztowy = dr[prefiks + "KOD_POCZTOWY"].ToString(),
+                Miasto = dr[prefiks + "MIASTO"].ToString(),
+                Ulica = dr[prefiks + "ULICA"].ToString(),
+                NumerDomu = dr[prefiks + "DOM"].ToString(),
+                NumerLokalu = dr[prefiks + "LOKAL"].ToString(),
+                KodPunktu = dr[prefiks + "PUNKT"].ToString()
+            };
         }
     }
 }
