@@ -247,7 +247,7 @@ namespace DorvaTor.View.PRZEWOZNIK
                 ModelSTD.INTERFEJSY.IKontoDostepowe kp = WybierzKonto(metoda, kd, paczka);
                 KontoRaben konfiguracjaRaben = ustawieniaRaben.GetKonto(kp.Id);
                 ModelSTD.INTERFEJSY.IHistoriaSlownikKrajow _slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(_historia);
-                if (RabenService.ZapiszList(paczka, _historia, zEdycja, ustawieniaRaben, konfiguracjaRaben, _slownikPaczek, _slownikKrajow))
+                if (RabenService.ZapiszList(paczka, _historia, zEdycja, ustawieniaRaben, konfiguracjaRaben, _slownikPaczek, _slownikKrajow, _bazaUstawienPlikowych))
                 {
                     wyeksportowana = paczka;
                 }
@@ -451,7 +451,7 @@ namespace DorvaTor.View.PRZEWOZNIK
                 KontaPWR kontaPWR = _historia.PobierzUstawienieAktualnegoProfilu<KontaPWR>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PaczkaWRuchKonta);
                 IKontaDostepowe kd = kontaPWR;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoId = WybierzKonto(metoda, kd, paczka);
-                RuchService ruchService = new RuchService(kontaPWR.GetKonto(kontoId.Id), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
+                RuchEksportService ruchService = new RuchEksportService(kontaPWR.GetKonto(kontoId.Id), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu, _bazaDanychOrm);
                 if (ruchService.ZapiszList(paczka, _historia, zEdycja, UstawieniaWydrukuPWR.Odczytaj(), metoda, _bazaUstawienPlikowych, _wyszukiwarkaKontrahentow))
                 {
                     wyeksportowana = paczka;

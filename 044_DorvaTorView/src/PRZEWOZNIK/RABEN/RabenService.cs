@@ -7,6 +7,13 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.View.PRZEWOZNIK.RABEN.VIEW;
 using DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL;
+using DorvaTor.External.Raben.Raben;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using DorvaTor.ModelSTD.UTILS;
+using DorvaTor.ModelSTD.WYJATKI;
 using System;
 using System.Collections.Generic;
 
@@ -14,11 +21,11 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
 {
     public partial class RabenService
     {
-        internal static bool ZapiszList(IEksportowalny doEksportu, IHistoriaList historia, bool czyEdycja, UstawieniaRaben ustawienia, KontoRaben wybraneKonto, IHistoriaSlownikPaczek paczki, IHistoriaSlownikKrajow sloKraje)
+        internal static bool ZapiszList(IEksportowalny doEksportu, IHistoriaList historia, bool czyEdycja, UstawieniaRaben ustawienia, KontoRaben wybraneKonto, IHistoriaSlownikPaczek paczki, IHistoriaSlownikKrajow sloKraje, IBazaUstawienPlikowych bazaUstawienPlikowych)
         {
             // The consignment is taken from the exportable source and stamped with its source data
             // and import date before saving.
-            ListRaben list = doEksportu.GetListRaben(wybraneKonto);
+            ListRaben list = (ListRaben)doEksportu.GetList(MetodaEksportuEnum.Raben, wybraneKonto, bazaUstawienPlikowych);
             list.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), wybraneKonto);
             bool czyZapisano = ZapiszList(list, historia, czyEdycja, ustawienia, wybraneKonto, paczki);
             if (czyZapisano)
@@ -42,7 +49,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
                 string komunikat = string.Empty;
                 if (!czyEdycja)
                 {
-                    numerListu = ZapiszList(list, wybraneKonto.Login, wybraneKonto.Haslo, out komunikat);
+                    numerListu = ZapiszList(list, wybraneKonto, out komunikat);
                 }
                 else
                 {
@@ -75,26 +82,35 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
                 czyZapisano = true;
                 if (ustawienia.DrukujEtykietePoEksporcie)
                 {
-                    List<string> numery = new List<string>();
-                    numery.Add(list.NumerListu);
-                    foreach (byte bajt in PobierzWydruk(numery, wybraneKonto.Login, wybraneKonto.Haslo))
-                    {
-                        Drukowanie.WydrukujEtykietePdf((byte[])null, string.Empty, ustawienia.WysylajEtykieteNaDrukarke, ustawienia.DrukarkaEtykiet,
-                            AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
-                    }
+                    Drukowanie.WydrukujEtykietePdf(PobierzWydruk(list.NumerListu, wybraneKonto), list.NumerListu, ustawienia.WysylajEtykieteNaDrukarke, ustawienia.DrukarkaEtykiet,
+                        AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
                 }
             }
             return czyZapisano;
         }
 
         /// <summary>
-        /// As written, this always returns an empty number and an empty message.
+        /// Sends the order with the account's credentials. A rejected order gives an empty number
+        /// and the carrier's errors, one per line.
         /// </summary>
-        private static string ZapiszList(ListRaben list, string uzytkownik, string haslo, out string komunikatBledu)
+        private static string ZapiszList(ListRaben list, KontoRaben konto, out string komunikatBledu)
         {
-            string numerListu = string.Empty;
-            komunikatBledu = string.Empty;
-            return numerListu;
+            StanPrzygotowaniaListu stan = new RabenApiService(konto).ZapiszList(list);
+            komunikatBledu = Laczenie.ZlaczStringi(stan.Bledy, Environment.NewLine);
+            return stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList ? stan.NumerListu : string.Empty;
+        }
+
+        /// <summary>
+        /// The label of one order as PDF. A failed download throws with the carrier's answer.
+        /// </summary>
+        internal static byte[] PobierzWydruk(string numerListu, KontoRaben konto)
+        {
+            StanOdpowiedziPobraniaPliku odp = new RabenApiService(konto).PobierzWydruk(numerListu, FormatEtykietyRaben.Etykieta);
+            if (odp.Status == StatusPobraniaEtykiety.Blad)
+            {
+                throw new KomunikatZOpisemException("Problem z wydrukiem etykiety dla paczki: " + numerListu, odp);
+            }
+            return odp.Plik.Zawartosc;
         }
     }
 }

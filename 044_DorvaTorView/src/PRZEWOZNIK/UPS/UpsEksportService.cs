@@ -42,7 +42,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
         readonly IZapisywanieDanychListu _zapisywarka;
         readonly List<MapowanieWalidacji> _walidacje;
 
-        public UpsEksportService(KontoUps konto, IZapisywanieDanychListu zapisywarka, List<MapowanieWalidacji> walidacje)
+        public UpsEksportService(KontoUps konto, IZapisywanieDanychListu zapisywarka, List<MapowanieWalidacji> walidacje, IUpsBazaTokenow bazaTokenow)
         {
             // The validation mappings are required in both branches; a null list fails here rather
             // than later inside WalidacjaUps.
@@ -50,7 +50,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
             if (konto != null)
             {
                 _konto = konto;
-                _client = UpsApiServiceFactory.Get(_konto);
+                _client = DorvaTor.External.UpsRest.UpsApiServiceFactory.Get(_konto, bazaTokenow);
                 _zapisywarka = zapisywarka;
             }
             else

@@ -23,5 +23,13 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
         {
             return Serializacja.DeSerializeObject<UstawieniaRaben>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaRaben();
         }
+
+        /// <summary>
+        /// Writes to the same file and location that Odczytaj reads.
+        /// </summary>
+        public void Zapisz()
+        {
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
+        }
     }
 }

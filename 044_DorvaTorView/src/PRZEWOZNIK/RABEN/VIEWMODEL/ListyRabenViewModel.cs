@@ -342,7 +342,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL
              // The label is fetched for this one note number using the selected account's
              // credentials. It is then sent to the printer or saved as a copy, depending on the
              // print settings and the admin preferences.
-             Drukowanie.WydrukujEtykietePdf(RabenService.PobierzWydruk(new List<string>() { WybranyList.NumerListu}, WybraneKonto.Login, WybraneKonto.Haslo),
+             Drukowanie.WydrukujEtykietePdf(RabenService.PobierzWydruk(WybranyList.NumerListu, WybraneKonto),
                  WybranyList.NumerListu,
                  _ustawienia.WysylajEtykieteNaDrukarke, _ustawienia.DrukarkaEtykiet,
                  AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety, AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku

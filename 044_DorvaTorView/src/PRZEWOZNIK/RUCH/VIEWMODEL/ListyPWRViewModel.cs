@@ -18,6 +18,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
   using DorvaTor.Model.PRZEWOZNIK.COMMON;
   using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
   using DorvaTor.Model.PRZEWOZNIK.RUCH;
+  using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;
   using DorvaTor.Model.PRZEWOZNIK.RUCH.ENUMS;
   using DorvaTor.Model.UZYTKOWNICY;
   using DorvaTor.ModelSTD.COMMON;
@@ -40,15 +41,17 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
 
     /// <summary>
     /// Order matters here: the collection is created first, the account is resolved before
-    /// RuchService is built, and date filters are assigned before the saved date filter is applied.
+    /// RuchEksportService is built, and date filters are assigned before the saved date filter is applied.
     /// </summary>
     public ListyPWRViewModel(Model.HISTORIA.Historia historia,
       FiltryAplikacji filtry,
       IWindowService windowService,
       IMessageBoxService messageService,
-      IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow)
+      IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow,
+      ILokalizacjeRuch lokalizacjeZBazy)
     {
       this.Inicjalizacja();
+      this._lokalizacjeZBazy = lokalizacjeZBazy;
       this._windowService = windowService;
       this._messageService = messageService;
       this._historia = historia;
@@ -61,11 +64,12 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
       // With no default account, an empty id is looked up; if that yields null, commands that
       // require an account stay disabled.
       this.WybraneKonto = Konta.GetKonto(Konta.GetDomyslneKonto()?.Id ?? string.Empty);
-      this._usluga = new RuchService(WybraneKonto,
+      this._usluga = new RuchEksportService(WybraneKonto,
         this._windowService,
         this._messageService,
         this._wyszukiwarkaKontrahentow,
-        this._zapisywarka);
+        this._zapisywarka,
+          this._lokalizacjeZBazy);
 
       // The two entries are compared by value in PobierzListyExecute; the saved filter must match
       // one of them, or neither flag is set.
@@ -90,7 +94,8 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
       this.CzySrodowiskoTestowe = false;
     }
 
-    private RuchService _usluga;
+    private RuchEksportService _usluga;
+    private readonly ILokalizacjeRuch _lokalizacjeZBazy;
     private IWindowService _windowService;
     private IMessageBoxService _messageService;
     private IWyszukiwarkaKontrahentowWZrodlach _wyszukiwarkaKontrahentow;
@@ -217,11 +222,12 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
       this.WyswietloneListy = new ObservableCollection<ListPWR>();
       this.WybranyList = null;
       if (this.WybraneKonto != null)
-        this._usluga = new RuchService(WybraneKonto,
+        this._usluga = new RuchEksportService(WybraneKonto,
           this._windowService,
           this._messageService,
           this._wyszukiwarkaKontrahentow,
-          this._zapisywarka);
+          this._zapisywarka,
+          this._lokalizacjeZBazy);
     }
 
     public ICommand PobierzListy => new RelayCommand(
