@@ -1,5 +1,5 @@
 using DevExpress.Xpf.Core;
-using DorvaTor.Model.PRZEWOZNIK.RABEN;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System;

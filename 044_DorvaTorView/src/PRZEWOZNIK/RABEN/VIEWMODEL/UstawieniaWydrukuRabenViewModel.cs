@@ -1,4 +1,4 @@
-using DorvaTor.Model.PRZEWOZNIK.RABEN;
+using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.Model.WYDRUKI;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
