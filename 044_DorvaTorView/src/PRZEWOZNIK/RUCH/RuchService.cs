@@ -1,32 +1,35 @@
-using System;
-using System.Collections.Generic;
-using DorvaTor.ModelSTD.COMMON;
+using DorvaTor.Model.COMMON;
 using DorvaTor.Model.COMON.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.ModelSTD.OPAKOWANIA;
+using DorvaTor.Model.OPAKOWANIA;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
-using DorvaTor.Model.PRZEWOZNIK.RUCH.INTERFEJSY;
+using DorvaTor.Model.PRZESYLKA;
 using DorvaTor.External.Ruch;
+using DorvaTor.Model.PRZEWOZNIK.RUCH.VIEW;
+using DorvaTor.Model.PRZEWOZNIK.UTILS;
+using DorvaTor.Model.SENDER;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.Model.USTAWIENIA;
 using DorvaTor.Model.WYDRUKI;
+using DorvaTor.Model.ZAMOWIENIA;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
+using DorvaTor.Model.PRZEWOZNIK.SWIATPRZESYLEK;
 using DorvaTor.Model.COMON;
-using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL;
 using DorvaTor.View.PRZEWOZNIK.RUCH.VIEW;
 using DorvaTor.Model.PRZEWOZNIK.GLS;
 using DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL;
 using DorvaTor.View.PRZEWOZNIK.GLS.VIEW;
-using DorvaTor.ModelSTD.UTILS;
+using DorvaTor.UtilsSTD;
+using DorvaTor.Model.PRZEWOZNIK.PocztaPolska;
+using DorvaTor.Model.USTAWIENIA.PrzywracanieUstawien;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 
 namespace DorvaTor.View.PRZEWOZNIK.RUCH
@@ -77,7 +80,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
             var list = (ListPWR)doEksportu.GetList(metoda, _konto, bazaUstawien);
             list.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), _konto);
 
-            if (metoda == MetodaEksportuEnum.PaczkaWRuch)
+            if (metoda == MetodaEksportuEnum.PWRPACZKI)
             {
                 var packList = list;
                 result = ZapiszList(packList, historia, edycjaPrzedEksportem, ustWydruku);
@@ -87,7 +90,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                     doEksportu.SetNadanie(packList.GetRekordHistorii(s));
                 }
             }
-            else if (metoda == MetodaEksportuEnum.PaczkaWRuchAllegro)
+            else if (metoda == MetodaEksportuEnum.PWRALLEGRO)
             {
                 // The cast requires GetList to have built a ListPWRAllegro for this method;
                 // otherwise InvalidCastException.
@@ -145,7 +148,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                 // Each pass resubmits the same list object, which the form may have changed in
                 // between.
                 stan = _apiRuch.PrzygotujList(list);
-                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
+                if (stan.Status == StatusPrzygotowaniaListu.Powodzenie)
                 {
                     formularzPominiety = true;
                     result = true;
@@ -156,12 +159,12 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                     // Label download is separate from preparation; if it fails the parcel is still
                     // saved and the result stays true, only the label is missing.
                     StanOdpowiedziPobraniaPliku odpowiedzEtykieta = _apiRuch.PobierzWydruk(list.NumerListu);
-                    if (odpowiedzEtykieta.Status == StatusPobraniaEtykiety.Pobrano)
+                    if (odpowiedzEtykieta.Status == StatusPobraniaEtykiety.Powodzenie)
                     {
                         _zapisywarka.ZapiszEtykiete(list.ID, odpowiedzEtykieta.Plik);
                         if (ustWydruku.DrukujEtykietePrzyEksporcie)
                         {
-                            DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujEtykietePdf(odpowiedzEtykieta.Plik.Zawartosc, list.NumerListu,
+                            DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujEtykiete(odpowiedzEtykieta.Plik.Zawartosc, list.NumerListu,
                             ustWydruku.WysylajEtykieteDoDrukarki,
                             ustWydruku.NazwaDrukarkiEtykiet,
                             AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
@@ -232,7 +235,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
             {
 
                 stan = _apiRuch.PrzygotujList(list);
-                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList || stan.Status == StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
+                if (stan.Status == StatusPrzygotowaniaListu.Powodzenie || stan.Status == StatusPrzygotowaniaListu.Ostrzezenie)
                 {
                     formularzPominiety = true;
                     result = true;
@@ -242,9 +245,9 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                     _zapisywarka.ZapiszEtykiete(list.ID, stan.Plik);
                     // Only a clean success prints the returned file directly; on a warning the
                     // label goes through WydrukPwrService instead, so exactly one print path runs.
-                    if (ustWydruku.DrukujEtykietePrzyEksporcie && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
+                    if (ustWydruku.DrukujEtykietePrzyEksporcie && stan.Status == StatusPrzygotowaniaListu.Powodzenie)
                     {
-                        DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujEtykietePdf(stan.Plik.Zawartosc, list.NumerListu,
+                        DorvaTor.Model.WYDRUKI.Drukowanie.WydrukujEtykiete(stan.Plik.Zawartosc, list.NumerListu,
                          ustWydruku.WysylajEtykieteDoDrukarki,
                          ustWydruku.NazwaDrukarkiEtykiet,
                          AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
@@ -253,7 +256,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
 
                     }
 
-                    if (ustWydruku.DrukujEtykietePrzyEksporcie && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoListBladPobrania)
+                    if (ustWydruku.DrukujEtykietePrzyEksporcie && stan.Status == StatusPrzygotowaniaListu.Ostrzezenie)
                     {
                         WydrukPwrService.DrukujEtykiety(new List<ListPWR>() { list }, _konto, ustWydruku);
                     }
@@ -294,11 +297,6 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
 
             return _apiRuch.GetListaPOPeR();
 
-        }
-
-        public List<LokacjaRuch> GetListaPOPeROrlen()
-        {
-            return _apiRuch.GetListaPOPeROrlen();
         }
     }
 }

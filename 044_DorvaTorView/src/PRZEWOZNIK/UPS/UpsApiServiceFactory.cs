@@ -26,10 +26,10 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
 
             switch (konto.Autoryzacja)
             {
-                case RodzajAutoryzacjiUps.WebService:
+                case RodzajAutoryzacjiUps.Xml:
                     return new UpsApiService(konto);
 
-                case RodzajAutoryzacjiUps.TokenRest:
+                case RodzajAutoryzacjiUps.Rest:
                     return new UpsRestApiService(konto);
 
                 default:
