@@ -1,12 +1,13 @@
 using DorvaTor.Model.Baza;
 using DorvaTor.Model.Baza.DbModels;
+using DorvaTor.Model.HISTORIA;
+using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text;
 using Xunit;
@@ -14,72 +15,89 @@ using Xunit;
 namespace DorvaTor.Tests
 {
     /// <summary>
-    /// The database layer (039) on the stand-in provider: each test works on its own temporary database file, whose
-    /// schema Entity Framework Core makes from FbDbContext's model (EnsureCreated).
+    /// The program's database on a real Firebird server, through both of its ways in: Historia (FirebirdClient) and
+    /// BazaDanychPP / FbDbContext (Entity Framework Core on the Firebird stand-in), with the one connection string of the
+    /// program. Each test works on its own fresh database made from the shipped schema (BazaFirebird).
     /// </summary>
     public class ModelBazaTests : IDisposable
     {
-        readonly string _plik;
-        readonly string _connString;
-
-        public ModelBazaTests()
-        {
-            _plik = Path.Combine(Path.GetTempPath(), "dorvator-baza-" + Guid.NewGuid().ToString("N") + ".fdb");
-            _connString = "User=SYSDBA;Password=masterkey;Database=" + _plik + ";DataSource=localhost;Port=3050";
-            using (var db = new FbDbContext(_connString))
-            {
-                db.Database.EnsureCreated();
-            }
-        }
+        readonly BazaFirebird _baza = new BazaFirebird();
 
         public void Dispose()
         {
-            File.Delete(_plik);
+            _baza.Dispose();
         }
 
-        // ---------- a list saved and read back ----------
+        // ---------- the connection check and the update to the program's version ----------
 
         [Fact]
-        public void ListWza_ZapisanyOdczytujeSieZPaczkamiINumerami()
+        public void HistoriaPp_PolaczenieSprawdzoneIAktualizacjaDoWersjiProgramu()
+        {
+            var historia = new Historia(_baza.Konfiguracja);
+
+            Assert.True(historia.CzyPolaczeniePrawidlowe);
+            Assert.Equal(205, historia.GetWersjeBazy());
+
+            Assert.True(historia.AktualizujBaze(historia.WERSJA_DB, "DorvaTor test"));
+            Assert.Equal(historia.WERSJA_DB, historia.GetWersjeBazy());
+            // the tables of the update to 206 are there, and Entity Framework reaches them
+            using (var db = new FbDbContext(historia.Baza.ConnectionString))
+            {
+                Assert.Empty(db.PharmalinkList.ToList());
+                Assert.Equal(new[] { 205, 206, historia.WERSJA_DB }, db.Wersja.OrderBy(x => x.Wersja1).Select(x => x.Wersja1).ToArray());
+            }
+        }
+
+        // ---------- a list saved by one layer is found by the other ----------
+
+        [Fact]
+        public void ListWza_ZapisanyPrzezHistorieOdczytujeBazaDanychPP()
+        {
+            var historia = new Historia(_baza.Konfiguracja);
+            var konto = Guid.NewGuid().ToString();
+            var list = NowyListWza(konto);
+
+            var idListu = historia.DodajList(list, 3, 0, IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia));
+            Assert.True(idListu > 0);
+
+            var baza = new BazaDanychPP(historia.Baza.ConnectionString);
+            var guidKonta = new Guid(konto).ToString("N").ToUpper();
+            var odczytany = Assert.Single(baza.GetListyWza(false, false, DateTime.Today, DateTime.Today, guidKonta));
+
+            Assert.Equal(idListu, odczytany.ID);
+            Assert.Equal("guid-wza", odczytany.Guid);
+            Assert.Equal("Nowak", odczytany.Odbiorca.Nazwisko);
+            Assert.Equal(new List<string> { "ODBIOR_W_PUNKCIE" }, odczytany.UslugiDodatkowe);
+            var paczka = Assert.Single(odczytany.Paczki);
+            Assert.Equal(2.5m, paczka.Waga);
+            Assert.Equal(30, paczka.Dlugosc);
+
+            // the state written back by BazaDanychPP, with the parcel numbers, is seen by Historia's search
+            baza.ZapiszStanTworzeniaListuWza(idListu, StatusListuWza.Utworzony, "allegro-1", 3);
+            baza.ZapiszSzczegolyPaczkiWza(idListu, new List<PaczkaWzaZwracana> { new PaczkaWzaZwracana { NumerPaczki = "WZA123" } }, 3);
+            Assert.Equal("allegro-1", Assert.Single(baza.GetListyWza(false, false, DateTime.Today, DateTime.Today, guidKonta)).IdAllegro);
+            Assert.Equal(idListu, Assert.Single(historia.GetDaneListow("WZA123")).ID);
+        }
+
+        [Fact]
+        public void List_ZapisanyPrzezBazaDanychPPZnajdujeWyszukiwanieHistorii()
         {
             var teraz = DateTime.Now;
-            using (var db = new FbDbContext(_connString))
+            using (var db = new FbDbContext(_baza.ConnectionString))
             {
                 db.List.Add(new List
                 {
-                    Id = 7, Aktywny = "1", GuidKonta = "konto-1", DataEksportu = teraz, DataZamkniecia = DateTime.MinValue,
-                    MetodaEksportu = (short)MetodaEksportuEnum.WzaAllegroDpd, Pms = (short)Zrodlo.Allegro, IdExt = "FOD-1", NumerPms = "Z/1"
+                    Id = 7, Aktywny = "1", GuidKonta = "KONTO1", NumerLp = "NR-EF-7", DataEksportu = teraz, DataImportu = teraz, DataZamkniecia = DateTime.MinValue,
+                    MetodaEksportu = (short)MetodaEksportuEnum.WzaAllegroDpd, Pms = (short)Zrodlo.Allegro, IdExt = "FOD-1", NumerPms = "Z/1", OdbiorcaNazwisko = "Kowalska"
                 });
-                db.AllegroList.Add(new AllegroList { Id = 7, Guid = "guid-7", Status = (short)StatusListuWza.Tworzony, PobranieKwota = 0, OdbNazwisko = "Nowak" });
-                db.ListPaczka.Add(new ListPaczka { Id = 70, IdList = 7, CzyAktywny = "1", DataUtworzenia = teraz, DataModyfikacji = teraz });
-                db.AllegroPaczka.Add(new AllegroPaczka { Id = 1, IdList = 7, IdListPaczka = 70, Waga = 2.5m, Dlugosc = 30, Szerokosc = 20, Wysokosc = 10, Typ = (short)TypPaczkiWza.Paczka });
-                // another account's list is not read
-                db.List.Add(new List { Id = 8, Aktywny = "1", GuidKonta = "konto-2", DataEksportu = teraz, DataZamkniecia = DateTime.MinValue, MetodaEksportu = 0, Pms = 0 });
-                db.AllegroList.Add(new AllegroList { Id = 8, Status = (short)StatusListuWza.Tworzony, PobranieKwota = 0 });
                 db.SaveChanges();
             }
 
-            var baza = new BazaDanychPP(_connString);
-            baza.ZapiszStanTworzeniaListuWza(7, StatusListuWza.Utworzony, "allegro-7", 3);
-            baza.ZapiszSzczegolyPaczkiWza(7, new List<PaczkaWzaZwracana> { new PaczkaWzaZwracana { NumerPaczki = "NR123" } }, 3);
+            var historia = new Historia(_baza.Konfiguracja);
+            var znaleziony = Assert.Single(historia.GetDaneListow("NR-EF-7"));
 
-            var listy = baza.GetListyWza(false, false, teraz.AddDays(-1), teraz, "konto-1");
-
-            var list = Assert.Single(listy);
-            Assert.Equal(7, list.ID);
-            Assert.Equal("guid-7", list.Guid);
-            Assert.Equal("allegro-7", list.IdAllegro);
-            Assert.Equal(StatusListuWza.Utworzony, list.StatusAllegro);
-            Assert.Equal("NR123", list.NumerListu);
-            Assert.Equal("Nowak", list.Odbiorca.Nazwisko);
-            var paczka = Assert.Single(list.Paczki);
-            Assert.Equal("NR123", paczka.NumerPaczki);
-            Assert.Equal(2.5m, paczka.Waga);
-            Assert.Empty(baza.GetListyWza(false, true, teraz.AddDays(-1), teraz, "konto-1"));
-            using (var db = new FbDbContext(_connString))
-            {
-                Assert.Equal("NR123", db.ListPaczka.Single(x => x.Id == 70).Numer);
-            }
+            Assert.Equal(7, znaleziony.ID);
+            Assert.Empty(historia.GetDaneListow("NR-EF-8"));
         }
 
         // ---------- a user found by code ----------
@@ -88,14 +106,14 @@ namespace DorvaTor.Tests
         public void Uzytkownik_ZnajdowanyPoKodzie()
         {
             var teraz = DateTime.Now;
-            using (var db = new FbDbContext(_connString))
+            using (var db = new FbDbContext(_baza.ConnectionString))
             {
                 db.Uzytkownik.Add(new Uzytkownik { Id = 1, Login = "anna", Imie = "Anna", Nazwisko = "Kowalska", Kod = "K-001", CzyAktywny = "1", Administrator = "0", Pin = 1234, DataUtworzenia = teraz, DataModyfikacji = teraz });
                 db.Uzytkownik.Add(new Uzytkownik { Id = 2, Login = "jan", Kod = "K-002", CzyAktywny = "1", DataUtworzenia = teraz, DataModyfikacji = teraz });
                 db.SaveChanges();
             }
 
-            var baza = new BazaDanychPP(_connString);
+            var baza = new BazaDanychPP(_baza.ConnectionString);
             var uzytkownik = baza.PobierzUzytkownikaPoKodzie("K-001");
 
             Assert.Equal(1, uzytkownik.ID);
@@ -111,7 +129,7 @@ namespace DorvaTor.Tests
         public void Ustawienie_ZapisaneOdczytujeSieDlaProfilu()
         {
             var rodzaj = (short)RodzajUstawienia.RodzajOpakowaniaNaTypPaczki;
-            using (var db = new FbDbContext(_connString))
+            using (var db = new FbDbContext(_baza.ConnectionString))
             {
                 db.Ustawienia.Add(new Ustawienia { Id = 1, Rodzaj = rodzaj, IdProfilu = 0, CzyAktywny = "1", Wartosc = Encoding.UTF8.GetBytes("ogolne") });
                 db.Ustawienia.Add(new Ustawienia { Id = 2, Rodzaj = rodzaj, IdProfilu = 5, CzyAktywny = "1", Wartosc = Encoding.UTF8.GetBytes("profil 5") });
@@ -119,8 +137,8 @@ namespace DorvaTor.Tests
                 db.SaveChanges();
             }
 
-            var baza = new BazaDanychPP(_connString);
-            using (var db = new FbDbContext(_connString))
+            var baza = new BazaDanychPP(_baza.ConnectionString);
+            using (var db = new FbDbContext(_baza.ConnectionString))
             {
                 var dlaProfilu = baza.PobierzUstawienie(db, 5, 0, string.Empty, RodzajUstawienia.RodzajOpakowaniaNaTypPaczki);
                 var bezProfilu = baza.PobierzUstawienie(db, 9, 0, string.Empty, RodzajUstawienia.RodzajOpakowaniaNaTypPaczki);
@@ -130,6 +148,49 @@ namespace DorvaTor.Tests
                 Assert.Equal(1, bezProfilu.Id);
                 Assert.Equal("ogolne", bezProfilu.Wartosc);
             }
+        }
+
+        // ---------- a row that Entity Framework adds gets its key from the database, and is found and changed ----------
+
+        [Fact]
+        public void TokenUps_ZapisanyDostajeIdZGeneratoraINadpisujeSie()
+        {
+            var baza = new BazaDanychPP(_baza.ConnectionString);
+            var waznyDo = new DateTime(2030, 1, 2, 3, 4, 5);
+
+            var idA = baza.ZapiszTokenUps("konto-a", new DorvaTor.Model.PRZEWOZNIK.UPS.TokenUps { Token = new string('t', 1200), RefreshToken = "r1", WaznyDo = waznyDo });
+            var idB = baza.ZapiszTokenUps("konto-b", new DorvaTor.Model.PRZEWOZNIK.UPS.TokenUps { Token = "b", RefreshToken = "rb", WaznyDo = waznyDo });
+            var idA2 = baza.ZapiszTokenUps("konto-a", new DorvaTor.Model.PRZEWOZNIK.UPS.TokenUps { Token = "a2", RefreshToken = "r2", WaznyDo = waznyDo });
+
+            Assert.True(idA > 0);
+            Assert.Equal(idA + 1, idB);
+            Assert.Equal(idA, idA2);
+            var token = baza.PobierzTokenUps("konto-a");
+            Assert.Equal("a2", token.Token);
+            Assert.Equal(waznyDo, token.WaznyDo);
+            Assert.Null(baza.PobierzTokenUps("konto-c"));
+        }
+
+        static ListWza NowyListWza(string konto)
+        {
+            var list = new ListWza
+            {
+                Guid = "guid-wza", IdAllegro = string.Empty, IdUslugi = "usl-1", NazwaUslugi = "Kurier", IdPrzewoznika = "DPD",
+                StatusAllegro = StatusListuWza.Tworzony, Referencja = "ref", OpisPrzesylki = "opis", GuidAnulowania = string.Empty,
+                Odbiorca = new KontrahentWza { Nazwisko = "Nowak", Email = "n@example.com", Telefon = "600100200" },
+                Nadawca = new KontrahentWza { NazwaFirmy = "Sklep" },
+                MiejscePodjecia = new KontrahentWza(),
+                Pobranie = new PobranieWza(),
+                Ubezpieczenie = new KwotaWza { Waluta = "PLN" },
+                UslugiDodatkowe = new List<string> { "ODBIOR_W_PUNKCIE" },
+                Paczki = new List<PaczkaWza> { new PaczkaWza { Waga = 2.5m, Dlugosc = 30, Szerokosc = 20, Wysokosc = 10, Opis = "p", Wartosc = new KwotaWza { Waluta = "PLN" }, Typ = TypPaczkiWza.Paczka } },
+            };
+            list.Odbiorca.Adres.Miasto = "Opole";
+            list.Odbiorca.Adres.KodKraju = "PL";
+            list.GuidKonta = konto;
+            list.DataEksportu = DateTime.Now;
+            list.MetodaEksportu = MetodaEksportuEnum.WzaAllegroDpd;
+            return list;
         }
     }
 }

@@ -37,7 +37,9 @@ namespace DorvaTor.Model.HISTORIA
 
         /// <summary>
         /// Runs the scripts of versions above wersjaBazy and up to the target; an exception from
-        /// a script stops the run and reaches the caller.
+        /// a script stops the run and reaches the caller. The program carries no script for the
+        /// versions above its last one (PP_DB.sql, the shipped schema, already holds every table
+        /// and column its code names), so the target version is then recorded on its own.
         /// </summary>
         public void Aktualizuj(Baza baza, int wersjaBazy)
         {
@@ -45,11 +47,22 @@ namespace DorvaTor.Model.HISTORIA
             {
                 Loger.Instance.ZalogujInformacje($"Aktualizacja bazy historii do wersji {aktualizacja.Key}");
                 var polecenia = aktualizacja.Value.Select(x => new FbCommand(x)).ToList();
-                var zapisWersji = new FbCommand("INSERT INTO WERSJA (WERSJA) VALUES (@WERSJA)");
-                zapisWersji.Parameters.Add("@WERSJA", aktualizacja.Key);
-                polecenia.Add(zapisWersji);
+                polecenia.Add(ZapisWersji(aktualizacja.Key));
                 baza.UruchomNonQuery(polecenia);
             }
+
+            if (_wersjaDocelowa > wersjaBazy && !_aktualizacje.ContainsKey(_wersjaDocelowa))
+            {
+                Loger.Instance.ZalogujInformacje($"Aktualizacja bazy historii do wersji {_wersjaDocelowa}");
+                baza.UruchomNonQuery(new List<FbCommand> { ZapisWersji(_wersjaDocelowa) });
+            }
+        }
+
+        private static FbCommand ZapisWersji(int wersja)
+        {
+            var zapisWersji = new FbCommand("INSERT INTO WERSJA (WERSJA) VALUES (@WERSJA)");
+            zapisWersji.Parameters.Add("@WERSJA", wersja);
+            return zapisWersji;
         }
     }
 }
