@@ -8,6 +8,7 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Xunit;
@@ -22,9 +23,17 @@ namespace DorvaTor.Tests
     public class ModelBazaTests : IDisposable
     {
         readonly BazaFirebird _baza = new BazaFirebird();
+        readonly CultureInfo _kultura = CultureInfo.CurrentCulture;
+
+        /// <summary>Historia reads dates back in the culture of the Polish Windows that the program runs on.</summary>
+        public ModelBazaTests()
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+        }
 
         public void Dispose()
         {
+            CultureInfo.CurrentCulture = _kultura;
             _baza.Dispose();
         }
 

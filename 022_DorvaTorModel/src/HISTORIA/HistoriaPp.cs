@@ -223,8 +223,9 @@ namespace DorvaTor.Model.HISTORIA
             h.AppendLine("end");
 
             // The return value is 0 when the block reports no affected rows. Otherwise it is the
-            // generated shipment id.
-            if (Baza.UruchomNonQuery(h.ToString()) > 0)
+            // generated shipment id. FirebirdClient reports an execute block's rows as -1 (not
+            // counted); a failed block throws.
+            if (Baza.UruchomNonQuery(h.ToString()) != 0)
             {
                 return idListu;
             }
