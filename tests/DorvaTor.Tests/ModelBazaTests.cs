@@ -81,10 +81,13 @@ namespace DorvaTor.Tests
             Assert.Equal(2.5m, paczka.Waga);
             Assert.Equal(30, paczka.Dlugosc);
 
+            Assert.Single(baza.GetListyWza(false, true, DateTime.Today, DateTime.Today, guidKonta));
+
             // the state written back by BazaDanychPP, with the parcel numbers, is seen by Historia's search
             baza.ZapiszStanTworzeniaListuWza(idListu, StatusListuWza.Utworzony, "allegro-1", 3);
             baza.ZapiszSzczegolyPaczkiWza(idListu, new List<PaczkaWzaZwracana> { new PaczkaWzaZwracana { NumerPaczki = "WZA123" } }, 3);
             Assert.Equal("allegro-1", Assert.Single(baza.GetListyWza(false, false, DateTime.Today, DateTime.Today, guidKonta)).IdAllegro);
+            Assert.Empty(baza.GetListyWza(false, true, DateTime.Today, DateTime.Today, guidKonta));
             Assert.Equal(idListu, Assert.Single(historia.GetDaneListow("WZA123")).ID);
         }
 
