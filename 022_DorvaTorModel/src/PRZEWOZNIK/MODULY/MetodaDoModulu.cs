@@ -1,4 +1,6 @@
+using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using System.Collections.Generic;
@@ -82,6 +84,29 @@ namespace DorvaTor.Model.PRZEWOZNIK.MODULY
             {
                 typeof(IModulyPrzewoznika).GetProperty(FlagiModulow[interfejs]).SetValue(moduly, true);
             }
+        }
+
+        /// <summary>
+        /// Makes every export method of the interface available in each source module it serves:
+        /// enabled, on the list and in both context menus. Accounts already assigned are kept.
+        /// Nothing is saved here; the caller writes the configuration to its file.
+        /// </summary>
+        public static void WlaczMetody(InterfejsPrzewoznika interfejs, KonfiguracjaMetod konfiguracja)
+        {
+            var rekordy = new List<RekordKonfiguracjiMetody>();
+            foreach (var metoda in MetodyEksportu.Instance.Metody.Where(x => x.Interfejs == interfejs))
+            {
+                foreach (var zrodlo in metoda.DostepneDla ?? new List<Zrodlo>())
+                {
+                    var rekord = konfiguracja.GetKonfiguracjeDlaModulu(zrodlo, metoda.Metoda) ?? new RekordKonfiguracjiMetody(metoda.Metoda, zrodlo);
+                    rekord.Wlaczona = true;
+                    rekord.WlaczonaNaLiscie = true;
+                    rekord.WlaczonaWMenuKontekstowym = true;
+                    rekord.WlaczonaWMenuKontekstowymEdycja = true;
+                    rekordy.Add(rekord);
+                }
+            }
+            konfiguracja.SetKonfiguracjeDlaModulu(rekordy);
         }
     }
 }
