@@ -1,23 +1,43 @@
 // Stand-in for the DevExpress WPF controls (DevExpress.Xpf.Editors), which NuGet does not serve.
+using System.Collections;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Input;
 
 namespace DevExpress.Xpf.Editors
 {
-    /// <summary>A drop-down list: EditValue follows SelectedItem (or SelectedValue when ValueMember is set); DisplayMember names the shown field.</summary>
-    public class ComboBoxEdit : ComboBox
+    /// <summary>
+    /// A drop-down list. As in the real library it is a TextEdit (there through its popup and button
+    /// editor bases, which the code does not use); it shows a WPF ComboBox (PART_Lista) bound to its
+    /// properties. EditValue follows SelectedItem (or the ValueMember field of it when ValueMember is
+    /// set); DisplayMember names the shown field; IsTextEditable lets the text be typed.
+    /// </summary>
+    public class ComboBoxEdit : TextEdit
     {
-        public static readonly DependencyProperty EditValueProperty =
-            DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(default(object), FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnEditValueChanged));
+        public static readonly DependencyProperty ItemsSourceProperty =
+            DependencyProperty.Register(nameof(ItemsSource), typeof(IEnumerable), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(default(IEnumerable), FrameworkPropertyMetadataOptions.None, OnItemsSourceChanged));
 
-        public object EditValue
+        public IEnumerable ItemsSource
         {
-            get { return (object)GetValue(EditValueProperty); }
-            set { SetValue(EditValueProperty, value); }
+            get { return (IEnumerable)GetValue(ItemsSourceProperty); }
+            set { SetValue(ItemsSourceProperty, value); }
+        }
+
+        public static readonly DependencyProperty SelectedItemProperty =
+            DependencyProperty.Register(nameof(SelectedItem), typeof(object), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(default(object), FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnSelectedItemChanged));
+
+        public object SelectedItem
+        {
+            get { return GetValue(SelectedItemProperty); }
+            set { SetValue(SelectedItemProperty, value); }
         }
 
         public static readonly DependencyProperty DisplayMemberProperty =
-            DependencyProperty.Register(nameof(DisplayMember), typeof(string), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(default(string), FrameworkPropertyMetadataOptions.None, OnDisplayMemberChanged));
+            DependencyProperty.Register(nameof(DisplayMember), typeof(string), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(default(string)));
 
         public string DisplayMember
         {
@@ -26,7 +46,7 @@ namespace DevExpress.Xpf.Editors
         }
 
         public static readonly DependencyProperty ValueMemberProperty =
-            DependencyProperty.Register(nameof(ValueMember), typeof(string), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(default(string), FrameworkPropertyMetadataOptions.None, OnValueMemberChanged));
+            DependencyProperty.Register(nameof(ValueMember), typeof(string), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(default(string)));
 
         public string ValueMember
         {
@@ -35,7 +55,7 @@ namespace DevExpress.Xpf.Editors
         }
 
         public static readonly DependencyProperty IsTextEditableProperty =
-            DependencyProperty.Register(nameof(IsTextEditable), typeof(bool), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.None, OnIsTextEditableChanged));
+            DependencyProperty.Register(nameof(IsTextEditable), typeof(bool), typeof(ComboBoxEdit), new FrameworkPropertyMetadata(true));
 
         public bool IsTextEditable
         {
@@ -61,84 +81,93 @@ namespace DevExpress.Xpf.Editors
             set { SetValue(AllowNullInputProperty, value); }
         }
 
-        public static readonly RoutedEvent EditValueChangedEvent =
-            EventManager.RegisterRoutedEvent(nameof(EditValueChanged), RoutingStrategy.Bubble, typeof(EditValueChangedEventHandler), typeof(ComboBoxEdit));
+        /// <summary>The control's look: one WPF ComboBox bound to the editor (ItemsSource first, so that the selection finds its item).</summary>
+        private static readonly ControlTemplate Szablon = UtworzSzablon();
 
-        public event EditValueChangedEventHandler EditValueChanged
-        {
-            add { AddHandler(EditValueChangedEvent, value); }
-            remove { RemoveHandler(EditValueChangedEvent, value); }
-        }
-
-        private bool _synchronizacja;
-
-        private static void OnEditValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            ComboBoxEdit edytor = (ComboBoxEdit)d;
-            if (!edytor._synchronizacja)
-            {
-                edytor._synchronizacja = true;
-                try
-                {
-                    if (string.IsNullOrEmpty(edytor.ValueMember))
-                        edytor.SelectedItem = e.NewValue;
-                    else
-                        edytor.SelectedValue = e.NewValue;
-                }
-                finally
-                {
-                    edytor._synchronizacja = false;
-                }
-            }
-            edytor.RaiseEvent(new EditValueChangedEventArgs(EditValueChangedEvent, e.OldValue, e.NewValue));
-        }
-
-        /// <summary>Sets EditValue from what the control shows.</summary>
-        private void UstawWartosc(object wartosc)
-        {
-            if (_synchronizacja)
-                return;
-            _synchronizacja = true;
-            try
-            {
-                SetCurrentValue(EditValueProperty, wartosc);
-            }
-            finally
-            {
-                _synchronizacja = false;
-            }
-        }
+        private ComboBox _lista;
 
         public ComboBoxEdit()
         {
-            IsEditable = true;
+            Template = Szablon;
+            // The inner list takes the focus and the Tab key; Focus() on the editor hands the focus on to it.
+            IsTabStop = false;
         }
 
-        private static void OnDisplayMemberChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        /// <summary>The element inside the editor that takes the focus and the typing: the inner ComboBox.</summary>
+        public override FrameworkElement EditCore
         {
-            ((ComboBoxEdit)d).DisplayMemberPath = (string)e.NewValue;
+            get { return _lista ?? (FrameworkElement)this; }
         }
 
-        private static void OnValueMemberChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        public override void OnApplyTemplate()
         {
-            ((ComboBoxEdit)d).SelectedValuePath = (string)e.NewValue;
+            base.OnApplyTemplate();
+            _lista = GetTemplateChild("PART_Lista") as ComboBox;
         }
 
-        private static void OnIsTextEditableChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        protected override void OnGotKeyboardFocus(KeyboardFocusChangedEventArgs e)
         {
-            ((ComboBoxEdit)d).IsEditable = (bool)e.NewValue;
+            base.OnGotKeyboardFocus(e);
+            if (ReferenceEquals(e.NewFocus, this) && _lista != null)
+                _lista.Focus();
         }
 
-        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+        /// <summary>A new EditValue selects its item (the item whose ValueMember field holds it, when ValueMember is set).</summary>
+        protected override void PokazWartosc(object wartosc)
         {
-            base.OnSelectionChanged(e);
-            UstawWartosc(string.IsNullOrEmpty(ValueMember) ? SelectedItem : SelectedValue);
+            SetCurrentValue(SelectedItemProperty, ElementDlaWartosci(wartosc));
         }
 
-        /// <summary>The element inside the editor that takes the focus and the typing.</summary>
-        public FrameworkElement EditCore
+        /// <summary>Keys that the inner list leaves unhandled reach the editor's own (hidden) text; they do not change EditValue.</summary>
+        protected override object WartoscZTekstu(string tekst)
         {
-            get { return GetTemplateChild("PART_EditableTextBox") as FrameworkElement ?? this; }
+            return EditValue;
+        }
+
+        private object ElementDlaWartosci(object wartosc)
+        {
+            if (string.IsNullOrEmpty(ValueMember) || wartosc == null)
+                return wartosc;
+            return ItemsSource?.Cast<object>().FirstOrDefault(x => Equals(WartoscElementu(x), wartosc));
+        }
+
+        private object WartoscElementu(object element)
+        {
+            if (element == null || string.IsNullOrEmpty(ValueMember))
+                return element;
+            return TypeDescriptor.GetProperties(element)[ValueMember]?.GetValue(element);
+        }
+
+        private static void OnSelectedItemChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ComboBoxEdit edytor = (ComboBoxEdit)d;
+            edytor.UstawWartosc(edytor.WartoscElementu(e.NewValue));
+        }
+
+        /// <summary>With ValueMember set, a value given before its list is looked up again in the new list.</summary>
+        private static void OnItemsSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ComboBoxEdit edytor = (ComboBoxEdit)d;
+            if (!string.IsNullOrEmpty(edytor.ValueMember) && edytor.EditValue != null && edytor.SelectedItem == null)
+                edytor.SetCurrentValue(SelectedItemProperty, edytor.ElementDlaWartosci(edytor.EditValue));
+        }
+
+        private static ControlTemplate UtworzSzablon()
+        {
+            FrameworkElementFactory lista = new FrameworkElementFactory(typeof(ComboBox), "PART_Lista");
+            lista.SetBinding(ItemsControl.ItemsSourceProperty, Powiazanie(nameof(ItemsSource), BindingMode.OneWay));
+            lista.SetBinding(ItemsControl.DisplayMemberPathProperty, Powiazanie(nameof(DisplayMember), BindingMode.OneWay));
+            lista.SetBinding(ComboBox.IsEditableProperty, Powiazanie(nameof(IsTextEditable), BindingMode.OneWay));
+            lista.SetBinding(ComboBox.IsReadOnlyProperty, Powiazanie(nameof(IsReadOnly), BindingMode.OneWay));
+            lista.SetBinding(Selector.SelectedItemProperty, Powiazanie(nameof(SelectedItem), BindingMode.TwoWay));
+            lista.SetBinding(Control.HorizontalContentAlignmentProperty, Powiazanie(nameof(HorizontalContentAlignment), BindingMode.OneWay));
+            lista.SetBinding(Control.VerticalContentAlignmentProperty, Powiazanie(nameof(VerticalContentAlignment), BindingMode.OneWay));
+            return new ControlTemplate(typeof(ComboBoxEdit)) { VisualTree = lista };
+        }
+
+        private static Binding Powiazanie(string sciezka, BindingMode tryb)
+        {
+            return new Binding(sciezka) { RelativeSource = RelativeSource.TemplatedParent, Mode = tryb };
         }
     }
 }

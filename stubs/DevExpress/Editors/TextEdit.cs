@@ -36,7 +36,7 @@ namespace DevExpress.Xpf.Editors
                 edytor._synchronizacja = true;
                 try
                 {
-                    edytor.Text = Convert.ToString(e.NewValue);
+                    edytor.PokazWartosc(e.NewValue);
                 }
                 finally
                 {
@@ -46,8 +46,14 @@ namespace DevExpress.Xpf.Editors
             edytor.RaiseEvent(new EditValueChangedEventArgs(EditValueChangedEvent, e.OldValue, e.NewValue));
         }
 
+        /// <summary>Shows a new EditValue in the control (as its text).</summary>
+        protected virtual void PokazWartosc(object wartosc)
+        {
+            Text = Convert.ToString(wartosc);
+        }
+
         /// <summary>Sets EditValue from what the control shows.</summary>
-        private void UstawWartosc(object wartosc)
+        protected void UstawWartosc(object wartosc)
         {
             if (_synchronizacja)
                 return;
@@ -75,7 +81,7 @@ namespace DevExpress.Xpf.Editors
         }
 
         /// <summary>The element inside the editor that takes the focus and the typing.</summary>
-        public FrameworkElement EditCore
+        public virtual FrameworkElement EditCore
         {
             get { return this; }
         }

@@ -13,7 +13,7 @@ namespace DevExpress.Xpf.Grid
     /// The view of a GridControl: which row and column have the focus, scrolling, editing; works on the
     /// DataGrid the grid shows its rows in. A row handle is the row's index in the source.
     /// </summary>
-    public abstract class DataViewBase : Control
+    public abstract partial class DataViewBase : Control
     {
         public static readonly DependencyProperty FocusedRowHandleProperty =
             DependencyProperty.Register(nameof(FocusedRowHandle), typeof(int), typeof(DataViewBase), new FrameworkPropertyMetadata(int.MinValue, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnFocusedRowHandleChanged));
