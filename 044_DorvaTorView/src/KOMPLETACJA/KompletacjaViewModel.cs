@@ -1,11 +1,13 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.KOMPLETACJA;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
 using DorvaTor.View.COMMON;
+using DorvaTor.View.COMMON.OKNA;
 using DorvaTor.View.ROZSZERZENIA_MVVM;
 using System;
 using System.Collections.Generic;
@@ -82,10 +84,14 @@ namespace DorvaTor.View.KOMPLETACJA
             _dodatkoweWartosci = new List<DodatkowaWartoscDoKodu>();
             _messageService = messageService;
 
-            _historia = new HistoriaKompletacji(historia);
+            // The program's Historia also keeps the documents' historical states.
+            _historia = new HistoriaKompletacji(historia, historia as IHistoriaStanyHistoryczne);
             // dokument and uzytkownikKompletujacy must be non-null. The model is built with the
             // user's ID.
-            _kompletacja = new Model.KOMPLETACJA.Kompletacja(dokument.GetDaneZrodla(), dokument.GetDodatkoweZrodla(), zrodlo, uzytkownikKompletujacy.ID);
+            // A code that fits several positions is settled in the goods-choice window; no pack
+            // converters are given in this form.
+            _kompletacja = new Model.KOMPLETACJA.Kompletacja(dokument.GetDaneZrodla(), dokument.GetDodatkoweZrodla(), zrodlo, uzytkownikKompletujacy.ID,
+                new WyborTowaruDoKompletacji(new WindowService()), null);
 
             // Uruchom must run before DoKompletacji is read on the next line.
             _kompletacja.Uruchom(pozycjeDoKkompletacji);
