@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace DevExpress.Xpf.CodeView
 {
-    public static class CollectionExtensions
+    public static class Extensions
     {
         /// <summary>Adds the items to the collection one by one, in their order.</summary>
         public static void AddRange<T>(this ICollection<T> collection, IEnumerable<T> items)
