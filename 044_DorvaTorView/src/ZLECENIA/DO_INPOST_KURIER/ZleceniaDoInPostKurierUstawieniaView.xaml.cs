@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 using DorvaTor.Model.PRZEWOZNIK.INPOST;
 using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_INPOST_KURIER;
@@ -11,6 +12,7 @@ namespace DorvaTor.View.ZLECENIA.DO_INPOST_KURIER
         public ZlecenieDoInPostKurierUstawieniaView()
         {
             InitializeComponent();
+            DataContext = new ZlecenieDoInPostKurierUstawieniaViewModel();
         }
     }
 
@@ -29,6 +31,9 @@ namespace DorvaTor.View.ZLECENIA.DO_INPOST_KURIER
             Ustawienia = ZlecenieDoInPostKurierUstawienia.Odczytaj();
             // The list holds SerwisInPost objects from GetUslugiKurierskie, not name strings.
             DostepneSerwisy = new ObservableCollection<SerwisInPost>(SerwisInPost.GetUslugiKurierskie());
+            // The saved service is read as a copy; the listed one with its ID stands in for it, so
+            // the list shows it chosen.
+            Ustawienia.DomyslnySerwis = DostepneSerwisy.FirstOrDefault(x => x.ID == Ustawienia.DomyslnySerwis?.ID) ?? Ustawienia.DomyslnySerwis;
         }
 
         public ObservableCollection<SerwisInPost> DostepneSerwisy
