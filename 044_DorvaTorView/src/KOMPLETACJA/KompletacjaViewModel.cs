@@ -3,12 +3,15 @@ using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.KOMPLETACJA;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
+using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.OKNA;
 using DorvaTor.View.ROZSZERZENIA_MVVM;
+using DorvaTor.View.UPRAWNIENIA.INTERFEJSY;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -47,6 +50,20 @@ namespace DorvaTor.View.KOMPLETACJA
         /// Restored into DalszaAkcjaWybranaWTrakcie when a plain finish code is refused.
         /// </summary>
         private AkcjaPoZakonczeniuKompletacji DomyslnaAkcja;
+        private IKontrolaUprawnieniaUzytkownikaView _kontrolaUprawnien;
+        private bool _zmianaIlosciDostepna;
+        private bool _kompletacjaWszystkiegoDostepna;
+        private bool _przerwanieDostepne;
+        private bool _automatycznyZapisStanu;
+        /// <summary>
+        /// An interrupted session of the same document taken up again; the saved record is brought
+        /// up to date instead of a new one being added.
+        /// </summary>
+        private DaneKompletacji _wznowiona;
+        /// <summary>
+        /// Id of this session's record in history once it has been written (0 before).
+        /// </summary>
+        private int _idZapisanej;
         #endregion
         #region konstruktory
         /// <summary>
@@ -57,11 +74,48 @@ namespace DorvaTor.View.KOMPLETACJA
         {
             Inicjalizacja();
         }
+        /// <summary>
+        /// The form with the action codes one by one: the program's Historia also keeps the
+        /// documents' historical states, a code that fits several positions is settled in the
+        /// goods-choice window, and the quantity change, picking everything and interrupting are
+        /// off.
+        /// </summary>
         public KompletacjaViewModel(IZrodloDoKompletacji zrodlo, List<IPozycjaDoKompletacji> pozycjeDoKkompletacji,
            IHistoriaOgolna historia, IKompletowanyDokument dokument, string kodZakonczenia, string kodZakonczeniaZListem, string kodZakonczeniaZListemEdycja,
            string kodAnulowania, string kodDodawania, string kodUsuwania, bool zamknijPoSkompletowaniu, IOknoPytaniaOliczbeJednostek pytanieOIlosci,
            IDrobnica obslugaDrobnicy, WidocznoscDanychKompletowanegoDokumentu widocznoscDanychDokumentu, DaneUzytkownika uzytkownikKompletujacy, IDodatkoweWartosciPrzyKompletacji oknoDodatkowegoSkanu,
            IMessageBoxService messageService, AkcjaPoZakonczeniuKompletacji domyslnaAkcja)
+            : this(zrodlo, pozycjeDoKkompletacji, historia, historia as IHistoriaStanyHistoryczne, dokument,
+                  new UstawieniaKodowAkcjiKompletacji
+                  {
+                      KodZakonczenia = kodZakonczenia,
+                      KodPrzygotowaniaListu = kodZakonczeniaZListem,
+                      KodPrzygotowaniaListuZEdycja = kodZakonczeniaZListemEdycja,
+                      KodAnulowania = kodAnulowania,
+                      KodDodawania = kodDodawania,
+                      KodUsuwania = kodUsuwania
+                  },
+                  zamknijPoSkompletowaniu, pytanieOIlosci, obslugaDrobnicy, widocznoscDanychDokumentu, uzytkownikKompletujacy, oknoDodatkowegoSkanu,
+                  messageService, domyslnaAkcja, null, new WindowService(), null, false, false, false, false, string.Empty, null)
+        {
+        }
+
+        /// <summary>
+        /// zmianaIlosci, kompletacjaWszystkiego and przerwanie let the codes KodZmianyIlosci,
+        /// KompletacjaWszystkiego and KodPrzerwania of kodyAkcji work (each also needs the user's
+        /// permission when kontrolaUprawnien is given). With przerwanie or automatycznyZapisStanu an
+        /// interrupted session of the document can be taken up again; with automatycznyZapisStanu
+        /// the state is written to history after every scan. Non-empty uwagi are shown when the
+        /// session starts (ustawieniaOknaUwag, the look of a notes pop-up, has no counterpart in a
+        /// message box).
+        /// </summary>
+        public KompletacjaViewModel(IZrodloDoKompletacji zrodlo, List<IPozycjaDoKompletacji> pozycjeDoKkompletacji,
+           IHistoriaOgolna historia, IHistoriaStanyHistoryczne historiaStany, IKompletowanyDokument dokument, UstawieniaKodowAkcjiKompletacji kodyAkcji,
+           bool zamknijPoSkompletowaniu, IOknoPytaniaOliczbeJednostek pytanieOIlosci, IDrobnica obslugaDrobnicy,
+           WidocznoscDanychKompletowanegoDokumentu widocznoscDanychDokumentu, DaneUzytkownika uzytkownikKompletujacy, IDodatkoweWartosciPrzyKompletacji oknoDodatkowegoSkanu,
+           IMessageBoxService messageService, AkcjaPoZakonczeniuKompletacji domyslnaAkcja, IKontrolaUprawnieniaUzytkownikaView kontrolaUprawnien,
+           IWindowService windowService, List<PrzelicznikOpakowaniaZbiorczego> przeliczniki, bool zmianaIlosci, bool kompletacjaWszystkiego,
+           bool przerwanie, bool automatycznyZapisStanu, string uwagi, UstawieniaOknaOstrzezenia ustawieniaOknaUwag)
         {
             // Measures the whole constructor; the result is logged at the end.
             Benchmark benchmark = new Benchmark();
@@ -71,12 +125,20 @@ namespace DorvaTor.View.KOMPLETACJA
             // Runs before the model exists. The empty lists it creates are replaced once the model
             // has started.
             Inicjalizacja();
-            KodZakonczenia = kodZakonczenia;
-            KodZakonczeniaZListem = kodZakonczeniaZListem;
-            KodZakonczeniaZListemEdycja = kodZakonczeniaZListemEdycja;
-            KodAnulowania = kodAnulowania;
-            KodDodawania = kodDodawania;
-            KodUsuwania = kodUsuwania;
+            KodZakonczenia = kodyAkcji.KodZakonczenia;
+            KodZakonczeniaZListem = kodyAkcji.KodPrzygotowaniaListu;
+            KodZakonczeniaZListemEdycja = kodyAkcji.KodPrzygotowaniaListuZEdycja;
+            KodAnulowania = kodyAkcji.KodAnulowania;
+            KodDodawania = kodyAkcji.KodDodawania;
+            KodUsuwania = kodyAkcji.KodUsuwania;
+            KodZmianyIlosci = kodyAkcji.KodZmianyIlosci;
+            KodKompletacjiWszystkiego = kodyAkcji.KompletacjaWszystkiego;
+            KodPrzerwania = kodyAkcji.KodPrzerwania;
+            _kontrolaUprawnien = kontrolaUprawnien;
+            _zmianaIlosciDostepna = zmianaIlosci;
+            _kompletacjaWszystkiegoDostepna = kompletacjaWszystkiego;
+            _przerwanieDostepne = przerwanie;
+            _automatycznyZapisStanu = automatycznyZapisStanu;
             ZamknijOknoPoSkompletowaniu = zamknijPoSkompletowaniu;
             _oknoPytaniaOIlosc = pytanieOIlosci;
             _drobnica = obslugaDrobnicy;
@@ -84,17 +146,22 @@ namespace DorvaTor.View.KOMPLETACJA
             _dodatkoweWartosci = new List<DodatkowaWartoscDoKodu>();
             _messageService = messageService;
 
-            // The program's Historia also keeps the documents' historical states.
-            _historia = new HistoriaKompletacji(historia, historia as IHistoriaStanyHistoryczne);
+            _historia = new HistoriaKompletacji(historia, historiaStany);
             // dokument and uzytkownikKompletujacy must be non-null. The model is built with the
             // user's ID.
-            // A code that fits several positions is settled in the goods-choice window; no pack
-            // converters are given in this form.
             _kompletacja = new Model.KOMPLETACJA.Kompletacja(dokument.GetDaneZrodla(), dokument.GetDodatkoweZrodla(), zrodlo, uzytkownikKompletujacy.ID,
-                new WyborTowaruDoKompletacji(new WindowService()), null);
+                new WyborTowaruDoKompletacji(windowService), przeliczniki);
 
             // Uruchom must run before DoKompletacji is read on the next line.
             _kompletacja.Uruchom(pozycjeDoKkompletacji);
+            if (_przerwanieDostepne || _automatycznyZapisStanu)
+            {
+                WznowPrzerwana(dokument);
+            }
+            if (!string.IsNullOrWhiteSpace(uwagi))
+            {
+                _messageService.Show(uwagi, "Uwagi do dokumentu", MessageBoxButton.OK, MessageBoxImage.Information);
+            }
             PozycjeKompletowane = new System.Collections.ObjectModel.ObservableCollection<IPozycjaDoKompletacji>(_kompletacja.DoKompletacji);
             KompletowanyDokument = dokument.GetDaneKompletowanegoDokumentu();
             WidocznoscDanychDokumentu = widocznoscDanychDokumentu;
@@ -210,6 +277,26 @@ namespace DorvaTor.View.KOMPLETACJA
             }
         }
         private DanaKompletowanegoDokumentu _kompletowanyDokument;
+        /// <summary>
+        /// Scanned, turns the question about the quantity of each scan on or off.
+        /// </summary>
+        public string KodZmianyIlosci { get; private set; }
+
+        /// <summary>
+        /// Scanned, picks every position still to pick.
+        /// </summary>
+        public string KodKompletacjiWszystkiego { get; private set; }
+
+        /// <summary>
+        /// Scanned, interrupts the session, keeping its state for a later continuation.
+        /// </summary>
+        public string KodPrzerwania { get; private set; }
+
+        /// <summary>
+        /// False where the caller cannot go on to a shipping list: finishing with a list is refused.
+        /// </summary>
+        public bool CzyMozliwePrzygotowanieListu { get; set; } = true;
+
         public DanaKompletowanegoDokumentu KompletowanyDokument
         {
             get
@@ -748,6 +835,7 @@ namespace DorvaTor.View.KOMPLETACJA
             // The refresh runs after success, failure and exceptions alike, and before the field
             // is cleared. The refresh itself can finish the session and close the window.
             OdsiezStanKompletacji();
+            ZapiszStanAutomatycznie();
             KodProduktuDoKompletacji = string.Empty;
         }
 
@@ -836,6 +924,7 @@ namespace DorvaTor.View.KOMPLETACJA
             }
             KodProduktuDoUsuniecia = string.Empty;
             OdsiezStanKompletacji();
+            ZapiszStanAutomatycznie();
         }
 
 
@@ -987,8 +1076,7 @@ namespace DorvaTor.View.KOMPLETACJA
             // Cancelling still closes the session in the model and writes it to history and to the
             // document, with DalszaAkcja set to Nic and CzyZakonczonoKompletacje false. Extra
             // scanned values are not saved on this path.
-            DaneKompletacji daneKompletacji = _kompletacja.Przerwij();
-            _historia.DodajKompletacje(daneKompletacji);
+            DaneKompletacji daneKompletacji = ZapiszStan(_kompletacja.Przerwij());
 
             var stanWeryfikacji = StanWeryfikacjiKompletnosci.ZDanychKompletacji(daneKompletacji);
             _dokument.AktualizujInfoOKompletacji(stanWeryfikacji);
@@ -1030,7 +1118,7 @@ namespace DorvaTor.View.KOMPLETACJA
             if (CzySkompletowanoWszystkieProduktu)
             {
                 DaneKompletacji daneKompletacji = _kompletacja.Zakoncz();
-                _historia.DodajKompletacje(daneKompletacji);
+                daneKompletacji = ZapiszStan(daneKompletacji);
 
                 var stanWeryfikacji = StanWeryfikacjiKompletnosci.ZDanychKompletacji(daneKompletacji);
                 _dokument.AktualizujInfoOKompletacji(stanWeryfikacji);
@@ -1077,7 +1165,7 @@ namespace DorvaTor.View.KOMPLETACJA
         }
         public bool CanPrzygotujListExecute()
         {
-            return CzySkompletowanoWszystkieProduktu;
+            return CzySkompletowanoWszystkieProduktu && CzyMozliwePrzygotowanieListu;
         }
         public void PrzygotujListExecute()
         {
@@ -1085,7 +1173,7 @@ namespace DorvaTor.View.KOMPLETACJA
             if (CzySkompletowanoWszystkieProduktu)
             {
                 DaneKompletacji daneKompletacji = _kompletacja.Zakoncz();
-                _historia.DodajKompletacje(daneKompletacji);
+                daneKompletacji = ZapiszStan(daneKompletacji);
 
                 var stanWeryfikacji = StanWeryfikacjiKompletnosci.ZDanychKompletacji(daneKompletacji);
                 _dokument.AktualizujInfoOKompletacji(stanWeryfikacji);
@@ -1126,7 +1214,7 @@ namespace DorvaTor.View.KOMPLETACJA
         }
         public bool CanPrzygotujListZEdycjaExecute()
         {
-            return CzySkompletowanoWszystkieProduktu;
+            return CzySkompletowanoWszystkieProduktu && CzyMozliwePrzygotowanieListu;
         }
         public void PrzygotujListZEdycjaExecute()
         {
@@ -1134,7 +1222,7 @@ namespace DorvaTor.View.KOMPLETACJA
             if (CzySkompletowanoWszystkieProduktu)
             {
                 DaneKompletacji daneKompletacji = _kompletacja.Zakoncz();
-                _historia.DodajKompletacje(daneKompletacji);
+                daneKompletacji = ZapiszStan(daneKompletacji);
 
                 var stanWeryfikacji = StanWeryfikacjiKompletnosci.ZDanychKompletacji(daneKompletacji);
                 _dokument.AktualizujInfoOKompletacji(stanWeryfikacji);
@@ -1249,6 +1337,11 @@ namespace DorvaTor.View.KOMPLETACJA
                 }
                 return true;
             }
+            if (!CzyMozliwePrzygotowanieListu && (text == KodZakonczeniaZListem || text == KodZakonczeniaZListemEdycja))
+            {
+                wiadomosc = "Przygotowanie listu nie jest tu dostępne";
+                return true;
+            }
             if (text == KodZakonczeniaZListem)
             {
                 if (CanPrzygotujListExecute())
@@ -1288,7 +1381,115 @@ namespace DorvaTor.View.KOMPLETACJA
                 // being closed.
                 return true;
             }
+            if (_zmianaIlosciDostepna && !string.IsNullOrEmpty(KodZmianyIlosci) && text == KodZmianyIlosci)
+            {
+                if (!CzyDozwolone(FunkcjaAplikacji.KompletacjeZmienIloscSkanowania))
+                {
+                    wiadomosc = "Brak uprawnień do zmiany ilości";
+                    return true;
+                }
+                if (_oknoPytaniaOIlosc == null)
+                {
+                    _oknoPytaniaOIlosc = IOknoPytaniaOliczbeJednostekFactory.Get(new UstawieniaWprowadzaniaIlosci());
+                }
+                bool pytaj = !_oknoPytaniaOIlosc.CzyUruchamiacPrzyKompletacji();
+                _oknoPytaniaOIlosc.PrzelaczPytanieOIlosci(pytaj);
+                wiadomosc = pytaj ? "Pytanie o ilość włączone" : "Pytanie o ilość wyłączone";
+                return true;
+            }
+            if (_kompletacjaWszystkiegoDostepna && !string.IsNullOrEmpty(KodKompletacjiWszystkiego) && text == KodKompletacjiWszystkiego)
+            {
+                if (!CzyDozwolone(FunkcjaAplikacji.KompletacjeSkompletujWszystko))
+                {
+                    wiadomosc = "Brak uprawnień do skompletowania wszystkiego";
+                    return true;
+                }
+                foreach (var grupa in _kompletacja.DoKompletacjiGrupa.Where(x => x.IloscPozostalaTowarow > 0).ToList())
+                {
+                    _kompletacja.SkompletujGrupe(grupa.Id);
+                }
+                wiadomosc = "Skompletowano wszystkie pozycje";
+                // The refresh may finish the session at once when the window closes after picking.
+                OdsiezStanKompletacji();
+                ZapiszStanAutomatycznie();
+                return true;
+            }
+            if (_przerwanieDostepne && !string.IsNullOrEmpty(KodPrzerwania) && text == KodPrzerwania)
+            {
+                if (!CzyDozwolone(FunkcjaAplikacji.KompletacjePrzerwijj))
+                {
+                    wiadomosc = "Brak uprawnień do przerwania kompletacji";
+                    return true;
+                }
+                // Written as unfinished with its state, so the next session of the document can
+                // go on from it.
+                AnulujKompletacjeExecute();
+                return true;
+            }
             return false;
+        }
+
+        private bool CzyDozwolone(FunkcjaAplikacji funkcja)
+        {
+            return _kontrolaUprawnien?.CzyUdzielicDostepu(funkcja) ?? true;
+        }
+
+        /// <summary>
+        /// Offers to go on from the latest interrupted (unfinished, with a saved state) session of
+        /// the same document and, when accepted, loads its picked quantities.
+        /// </summary>
+        private void WznowPrzerwana(IKompletowanyDokument dokument)
+        {
+            var zrodloDokumentu = dokument.GetDaneZrodla();
+            var przerwana = _historia.PobierzKompletacjeDokumentu(zrodloDokumentu.Id, zrodloDokumentu.NazwaBazy)
+                .Where(x => !x.CzyZakonczona && x.StanTmp != null && x.Audyt?.CzyAktywny != false && x.PorownajDokumenty(dokument))
+                .OrderByDescending(x => x.DataRozpoczecia)
+                .FirstOrDefault();
+            if (przerwana == null)
+            {
+                return;
+            }
+            if (_messageService.Show("Kompletacja dokumentu rozpoczęta " + przerwana.DataRozpoczecia + " została przerwana. Czy kontynuować od zapisanego stanu?",
+                    "Kompletacja", MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes)
+            {
+                return;
+            }
+            _kompletacja.WczytajDaneTymczasowe(przerwana.StanTmp);
+            _wznowiona = przerwana;
+            _idZapisanej = przerwana.ID;
+        }
+
+        /// <summary>
+        /// Writes the session to history: the first time as a new record, then over that record. A
+        /// session taken up again adds its counts to the interrupted one's. Returns what was written.
+        /// </summary>
+        private DaneKompletacji ZapiszStan(DaneKompletacji dane)
+        {
+            var doZapisu = _wznowiona != null ? _wznowiona.Aktualizuj(dane) : dane;
+            if (_idZapisanej > 0)
+            {
+                doZapisu.ID = _idZapisanej;
+                _historia.EdytujKompletacje(doZapisu);
+            }
+            else
+            {
+                _idZapisanej = _historia.DodajKompletacje(doZapisu);
+                doZapisu.ID = _idZapisanej;
+            }
+            return doZapisu;
+        }
+
+        /// <summary>
+        /// With automatycznyZapisStanu, writes the unfinished state after a scan (not once the
+        /// session has ended).
+        /// </summary>
+        private void ZapiszStanAutomatycznie()
+        {
+            if (!_automatycznyZapisStanu || DaneZakonczenia != null)
+            {
+                return;
+            }
+            ZapiszStan(_kompletacja.Przerwij());
         }
 
 
