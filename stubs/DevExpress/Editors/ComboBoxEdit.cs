@@ -103,6 +103,21 @@ namespace DevExpress.Xpf.Editors
         {
             base.OnApplyTemplate();
             _lista = GetTemplateChild("PART_Lista") as ComboBox;
+            UstawTylkoDoOdczytu();
+        }
+
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            if (e.Property == IsReadOnlyProperty)
+                UstawTylkoDoOdczytu();
+        }
+
+        /// <summary>A read-only editor's list shows its value but takes no clicks, so the choice cannot change.</summary>
+        private void UstawTylkoDoOdczytu()
+        {
+            if (_lista != null)
+                _lista.IsHitTestVisible = !IsReadOnly;
         }
 
         protected override void OnGotKeyboardFocus(KeyboardFocusChangedEventArgs e)
