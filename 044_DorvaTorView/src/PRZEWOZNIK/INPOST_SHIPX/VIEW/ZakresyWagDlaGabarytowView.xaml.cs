@@ -8,8 +8,8 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEW
     public partial class ZakresyWagDlaGabarytowView : UserControl
     {
         /// <summary>
-        /// The DataContext is the view model declared in the XAML, so this control needs no data
-        /// passed in from code.
+        /// The DataContext is the ZakresyWagDlaGabarytowViewModel of the window that shows it (its
+        /// data template), so this control needs no data passed in from code.
         /// </summary>
         public ZakresyWagDlaGabarytowView()
         {
