@@ -1,0 +1,243 @@
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.HISTORIA;
+using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.MODULY;
+using DorvaTor.Model.PRZEWOZNIK.RHENUS;
+using DorvaTor.Model.PRZEWOZNIK.RHENUS.ENUMS;
+using DorvaTor.ModelSTD.COMMON;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.COMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
+using DorvaTor.ModelSTD.WYJATKI;
+using DorvaTor.View.COMMON.BASE;
+using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
+using DorvaTor.View.HISTORIA;
+using DorvaTor.View.PRZEWOZNIK.RHENUS;
+using DorvaTor.View.PRZEWOZNIK.WZA;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace DorvaTor.Tests
+{
+    /// <summary>
+    /// DorvaTor.View (044): the jobs of its screens that run without a window (Mono has no WPF): the Rhenus order file
+    /// and status import, the choice of an Allegro contract, linking extra documents to a label, reading a carrier's
+    /// settings file into a profile, switching on a carrier's methods. Those that keep their data go to a fresh
+    /// database of the program on the Firebird server of this machine (BazaFirebird).
+    /// </summary>
+    public class ViewTests : IDisposable
+    {
+        readonly CultureInfo _kultura = CultureInfo.CurrentCulture;
+        BazaFirebird _baza;
+
+        /// <summary>Historia reads dates back in the culture of the Polish Windows that the program runs on.</summary>
+        Historia NowaHistoria()
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+            _baza = new BazaFirebird();
+            return new Historia(_baza.Konfiguracja);
+        }
+
+        public void Dispose()
+        {
+            CultureInfo.CurrentCulture = _kultura;
+            _baza?.Dispose();
+        }
+
+        static string PlikTymczasowy(string nazwa, string tresc)
+        {
+            var katalog = Path.Combine(Path.GetTempPath(), "dorvator-view-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(katalog);
+            var plik = Path.Combine(katalog, nazwa);
+            File.WriteAllText(plik, tresc);
+            return plik;
+        }
+
+        // ---------- RHENUS: an order goes out in the CSV file, its status and number come back in the XML file ----------
+
+        static AdresRhenus Adres(string nazwa, string miasto, string email = null)
+        {
+            return new AdresRhenus { Nazwa = nazwa, Adres = "Długa 1", KodPocztowy = "60-001", Miasto = miasto, Kraj = "PL", Telefon = "600100200", Email = email };
+        }
+
+        static ListRhenus ZlecenieRhenus()
+        {
+            var list = new ListRhenus
+            {
+                DataZaladunku = new DateTime(2024, 3, 4), DataDostawy = new DateTime(2024, 3, 5), GodzinaDostawyOd = "08:00", GodzinaDostawyDo = "16:00",
+                Uwagi = "brama 2; rampa", KwotaPobrania = 150.5m, LiczbaOpakowanZwrotnych = 1, CzyAdr = true, MetodaEksportu = MetodaEksportuEnum.Rhenus,
+                MiejsceZaladunku = Adres("Magazyn", "Poznań"), Odbiorca = Adres("Jan Nowak", "Kraków", "jan@nowak.pl"), MiejsceDostawy = Adres("Sklep", "Wieliczka")
+            };
+            list.ZapiszDaneZrodla(new DaneZrodla { Id = "17", Rodzaj = Zrodlo.SubiektGT, Numer = "FS 17/2024", NazwaBazy = "FIRMA" }, DateTime.Now, null);
+            list.Podpaczki = new List<PodpaczkaRhenus>
+            {
+                new PodpaczkaRhenus { Opakowanie = OpakowanieRhenus.PAC, Ilosc = 1, Waga = 120m, Dlugosc = 1.2m, Szerokosc = 0.8m, Wysokosc = 1m, NazwaProduktu = "Regał" },
+                new PodpaczkaRhenus { Opakowanie = OpakowanieRhenus.KAR, Ilosc = 1, Waga = 5m, Dlugosc = 0.4m, Szerokosc = 0.3m, Wysokosc = 0.2m, NazwaProduktu = "Półki" }
+            };
+            return list;
+        }
+
+        /// <summary>
+        /// What EksportRhenusService.ZapiszList does with a valid order: stored in history with no number yet (the method
+        /// itself also holds the order's WPF form, which Mono cannot load, so its last two steps are taken here).
+        /// </summary>
+        static int ZapiszBezNumeru(ListRhenus list, Historia historia)
+        {
+            Assert.Equal(string.Empty, list.Waliduj().Trim());
+            list.SetNadanie(string.Empty, DateTime.Now);
+            return list.ID = historia.DodajList(list);
+        }
+
+        static string PlikStatusow(params string[] statusy)
+        {
+            return PlikTymczasowy("statusy.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><Statusy>" + string.Concat(statusy) + "</Statusy>");
+        }
+
+        [Fact]
+        public void Rhenus_ZlecenieWPlikuCsvAStatusINumerZPlikuXmlWracajaDoHistorii()
+        {
+            var historia = NowaHistoria();
+            var rhenus = new HistoriaRhenus(historia);
+
+            ZapiszBezNumeru(ZlecenieRhenus(), historia);
+            var bezNumeru = Assert.Single(rhenus.GetListy(0, true, true, DateTime.Today, DateTime.Today, string.Empty));
+
+            // the file handed to Rhenus: one line per parcel, the reference is the order's id in history
+            var wiersze = EksportRhenusService.PrzygotujPlik(new List<ListRhenus> { bezNumeru }).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(3, wiersze.Length);
+            var zlecenie = bezNumeru.ID + ";2024-03-04;2024-03-05;08:00;16:00;Magazyn;Długa 1;60-001;Poznań;PL;600100200;"
+                + "Jan Nowak;Długa 1;60-001;Kraków;PL;600100200;jan@nowak.pl;Sklep;Długa 1;60-001;Wieliczka;PL;600100200;;\"brama 2; rampa\";150.50;0.00;1;1;0;";
+            Assert.Equal(zlecenie + "PAC;1;120.00;1.20;0.80;1.00;Regał", wiersze[1]);
+            Assert.Equal(zlecenie + "KAR;1;5.00;0.40;0.30;0.20;Półki", wiersze[2]);
+
+            // the status file names the order by that reference and brings the waybill number
+            var plik = PlikStatusow("<Status><Id>9</Id><NumerPrzesylki>RH-100</NumerPrzesylki><NrExt>" + bezNumeru.ID
+                + "</NrExt><Data>2024-03-05 14:30</Data><Lokalizacja>Wieliczka</Lokalizacja><Symbol>TE_6</Symbol></Status>");
+            var wynik = Assert.Single(ImportStatusuService.ZapiszStatusy(rhenus, ImportStatusuService.OdczytajPlik(plik)));
+
+            Assert.True(wynik.CzyZaktualizowano);
+            Assert.Equal("DOSTA - Przesyłkę dostarczono odbiorcy", wynik.Opis);
+            var poImporcie = rhenus.GetList(bezNumeru.ID);
+            Assert.Equal(("RH-100", "TE_6"), (poImporcie.NumerListu, poImporcie.Status.SymbolStatusu));
+            Assert.Empty(rhenus.GetListy(0, true, true, DateTime.Today, DateTime.Today, string.Empty));
+        }
+
+        [Fact]
+        public void Rhenus_ImportStatusu_ZlyNumerZewnetrznyNieznaneZlecenieINadanyNumerZostaje()
+        {
+            var historia = NowaHistoria();
+            var rhenus = new HistoriaRhenus(historia);
+            var list = ZlecenieRhenus();
+            ZapiszBezNumeru(list, historia);
+            rhenus.DodajNumerListu(list.ID, "RH-1");
+
+            var plik = PlikStatusow(
+                "<Status><NrExt>FS/17</NrExt><Symbol>TE_4</Symbol></Status>",
+                "<Status><NrExt>" + (list.ID + 1000) + "</NrExt><Symbol>TE_4</Symbol></Status>",
+                "<status><numerprzesylki>RH-2</numerprzesylki><nrext>" + list.ID + "</nrext><symbol>TE_4</symbol></status>");
+            var wynik = ImportStatusuService.ZapiszStatusy(rhenus, ImportStatusuService.OdczytajPlik(plik));
+
+            Assert.Equal(new[] { false, true, true }, wynik.Select(x => x.CzyPoprawnyExt));
+            Assert.Equal(new[] { false, false, true }, wynik.Select(x => x.CzyIstniejeList));
+            Assert.Equal(new[] { false, false, true }, wynik.Select(x => x.CzyZaktualizowano));
+            var poImporcie = rhenus.GetList(list.ID);
+            Assert.Equal(("RH-1", "TE_4"), (poImporcie.NumerListu, poImporcie.Status.SymbolStatusu));
+        }
+
+        // ---------- WZA: the Allegro contract that a shipment goes out under ----------
+
+        /// <summary>
+        /// The contract dialog: records what it offered and, when told to, picks an entry and saves (the dialog's Save
+        /// button closes a WPF window, so its outcome is set as the button sets it).
+        /// </summary>
+        class OknoWyboruUmowy : IWindowService
+        {
+            readonly int? _wybor;
+            public List<string> Pokazane = new List<string>();
+
+            public OknoWyboruUmowy(int? wybor = null) { _wybor = wybor; }
+
+            public void ShowWindow(object viewModel, string nazwa)
+            {
+                var vm = (WybierzObiektViewModel)viewModel;
+                Pokazane.AddRange(vm.Obiekty.Select(x => x.NazwaWyswietlana));
+                if (_wybor != null)
+                {
+                    vm.WybranyObiekt = vm.Obiekty[_wybor.Value];
+                    typeof(UstawieniaViewModelBase).GetProperty(nameof(UstawieniaViewModelBase.CzyZapisany)).SetValue(vm, vm.PrzedZapisem());
+                }
+            }
+
+            public double ShowWindowResize(object viewModel, string nazwa, double szerokosc) { throw new InvalidOperationException(nazwa); }
+        }
+
+        static UslugaDostawyWza Umowa(string idUslugi, string nazwa, string przewoznik)
+        {
+            return new UslugaDostawyWza { IdUslugi = idUslugi, NazwaUslugi = nazwa, IdPrzewoznika = przewoznik };
+        }
+
+        const string DpdBezPobrania = "c3066682-97a3-42fe-9eb5-3beeccab840c", DpdPobranie = "259b5c7a-9056-4c74-80ec-8bdc50cb0413";
+
+        [Fact]
+        public void Wza_JednaUmowaMetodyPobraniaIKrajuBezPytania()
+        {
+            var konto = new KontoWza { Nazwa = "Sklep" };
+            konto.DostepneUslugi.AddRange(new[]
+            {
+                Umowa("0e4c7d59-64b6-4b06-89c3-c1d941506dd0#U", "Allegro Kurier UPS", "UPS"),
+                Umowa(DpdBezPobrania + "#D", "Allegro Kurier DPD", "DPD"),
+                Umowa(DpdPobranie + "#D", "Allegro Kurier DPD pobranie", "DPD")
+            });
+            var okno = new OknoWyboruUmowy();
+            var wybor = new WyborUslugWzaService(okno);
+
+            // a recipient without a country is sent to Poland
+            Assert.Equal(DpdBezPobrania + "#D", wybor.GetIdUslugi(konto, MetodaEksportuEnum.WzaAllegroDpd, false, " "));
+            Assert.Equal(DpdPobranie + "#D", wybor.GetIdUslugi(konto, MetodaEksportuEnum.WzaAllegroDpd, true, "PL"));
+            Assert.Empty(okno.Pokazane);
+        }
+
+        [Fact]
+        public void Wza_BrakUmowyToKomunikatKilkaDoWyboruAPominiecieToBlad()
+        {
+            var konto = new KontoWza { Nazwa = "Sklep" };
+            konto.DostepneUslugi.AddRange(new[] { Umowa(DpdBezPobrania + "#A", "Allegro Kurier DPD", "DPD"), Umowa(DpdBezPobrania + "#B", "Allegro Kurier DPD", "DPD-2") });
+
+            var brak = Assert.Throws<KomunikatZOpisemException>(() => new WyborUslugWzaService(new OknoWyboruUmowy()).GetIdUslugi(konto, MetodaEksportuEnum.WzaAllegroDpd, false, "DE"));
+            Assert.Contains("'Sklep'", brak.Message);
+            Assert.Contains("kraj odbiorcy: 'DE'", brak.Message);
+
+            var okno = new OknoWyboruUmowy(1);
+            Assert.Equal(DpdBezPobrania + "#B", new WyborUslugWzaService(okno).GetIdUslugi(konto, MetodaEksportuEnum.WzaAllegroDpd, false, "PL"));
+            Assert.Equal(new[] { "Allegro Kurier DPD - DPD (" + DpdBezPobrania + "#A)", "Allegro Kurier DPD - DPD-2 (" + DpdBezPobrania + "#B)" }, okno.Pokazane);
+
+            Assert.Throws<InvalidOperationException>(() => new WyborUslugWzaService(new OknoWyboruUmowy()).GetIdUslugi(konto, MetodaEksportuEnum.WzaAllegroDpd, false, "PL"));
+        }
+
+        // ---------- ADMINISTRACJA: switching on a carrier's module offers its methods in every module they serve ----------
+
+        [Fact]
+        public void WlaczMetody_MetodyPrzewoznikaWlaczoneWKazdymModuleZPrzypisanymiKontami()
+        {
+            var metodyDpd = MetodyEksportu.Instance.Metody.Where(x => x.Interfejs == InterfejsPrzewoznika.Dpd).ToList();
+            var pierwsza = metodyDpd.First(x => x.DostepneDla?.Any() == true);
+            var konfiguracja = new KonfiguracjaMetod();
+            konfiguracja.Rekordy.Add(new RekordKonfiguracjiMetody(pierwsza.Metoda, pierwsza.DostepneDla[0]) { PrzypisaneKonta = new List<string> { "konto-1" } });
+            konfiguracja.Rekordy.Add(new RekordKonfiguracjiMetody(MetodaEksportuEnum.FedEx, Zrodlo.Allegro));
+
+            MetodaDoModulu.WlaczMetody(InterfejsPrzewoznika.Dpd, konfiguracja);
+
+            var oczekiwane = metodyDpd.SelectMany(m => (m.DostepneDla ?? new List<Zrodlo>()).Select(z => (m.Metoda, z))).OrderBy(x => x.ToString()).ToList();
+            var dpd = konfiguracja.Rekordy.Where(x => metodyDpd.Any(m => m.Metoda == x.Metoda)).ToList();
+            Assert.Equal(oczekiwane, dpd.Select(x => (x.Metoda, x.Modul)).OrderBy(x => x.ToString()));
+            Assert.All(dpd, x => Assert.True(x.Wlaczona && x.WlaczonaNaLiscie && x.WlaczonaWMenuKontekstowym && x.WlaczonaWMenuKontekstowymEdycja));
+            Assert.Equal(new List<string> { "konto-1" }, konfiguracja.GetKonfiguracjeDlaModulu(pierwsza.DostepneDla[0], pierwsza.Metoda).PrzypisaneKonta);
+            Assert.False(konfiguracja.GetKonfiguracjeDlaModulu(Zrodlo.Allegro, MetodaEksportuEnum.FedEx).Wlaczona);
+        }
+    }
+}
