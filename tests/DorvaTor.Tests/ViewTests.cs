@@ -1,15 +1,27 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.DPD;
 using DorvaTor.Model.PRZEWOZNIK.MODULY;
 using DorvaTor.Model.PRZEWOZNIK.RHENUS;
 using DorvaTor.Model.PRZEWOZNIK.RHENUS.ENUMS;
+using DorvaTor.ModelSTD.ATRYBUTY;
+using DorvaTor.ModelSTD.ATRYBUTY.ENUMS;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
+using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.USTAWIENIA;
+using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using DorvaTor.ModelSTD.WYDANIA.ATRYBUTY;
+using DorvaTor.ModelSTD.WYDANIA.DOKUMENTY;
+using DorvaTor.ModelSTD.WYDANIA.INTERFEJSY;
+using DorvaTor.ModelSTD.WYDANIA.SCENARIUSZE;
 using DorvaTor.ModelSTD.WYJATKI;
+using DorvaTor.View.ADMINISTRACJA.MODEL;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
 using DorvaTor.View.HISTORIA;
@@ -20,6 +32,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using Xunit;
 
 namespace DorvaTor.Tests
@@ -238,6 +252,107 @@ namespace DorvaTor.Tests
             Assert.All(dpd, x => Assert.True(x.Wlaczona && x.WlaczonaNaLiscie && x.WlaczonaWMenuKontekstowym && x.WlaczonaWMenuKontekstowymEdycja));
             Assert.Equal(new List<string> { "konto-1" }, konfiguracja.GetKonfiguracjeDlaModulu(pierwsza.DostepneDla[0], pierwsza.Metoda).PrzypisaneKonta);
             Assert.False(konfiguracja.GetKonfiguracjeDlaModulu(Zrodlo.Allegro, MetodaEksportuEnum.FedEx).Wlaczona);
+        }
+
+        // ---------- HISTORIA: extra documents linked to every label of the main document, each once ----------
+
+        [Fact]
+        public void Powiazania_DodatkoweDokumentyDolaczoneDoListuGlownegoRazIWTejSamejBazie()
+        {
+            var historia = NowaHistoria();
+            var list = ZlecenieRhenus();
+            var idListu = ZapiszBezNumeru(list, historia);
+            var glowny = list.GetDaneZrodla();
+            var zamowienie = new DaneZrodla { Id = "5", Rodzaj = Zrodlo.SubiektGT, Numer = "ZK 5/2024", NazwaBazy = "FIRMA" };
+            var korekta = new DaneZrodla { Id = "6", Rodzaj = Zrodlo.SubiektGT, Numer = "KFS 6/2024", NazwaBazy = "FIRMA" };
+            var powiazania = new DodawaniePowiazan(historia, historia, AdminPrefs.Instance.GetIdZalogowanego());
+
+            powiazania.UzupelnijBrakujace(glowny, new List<DaneZrodla> { zamowienie });
+            powiazania.UzupelnijBrakujace(glowny, new List<DaneZrodla> { zamowienie, korekta });
+            // the same document number in another database has no label
+            powiazania.UzupelnijBrakujace(new DaneZrodla { Id = "17", Rodzaj = Zrodlo.SubiektGT, Numer = "FS 17/2024", NazwaBazy = "INNA" },
+                new List<DaneZrodla> { new DaneZrodla { Id = "7", Rodzaj = Zrodlo.SubiektGT, Numer = "ZK 7/2024", NazwaBazy = "INNA" } });
+
+            Assert.Equal(new[] { "FS 17/2024", "KFS 6/2024", "ZK 5/2024" }, historia.GetStanyListu(idListu).Select(x => x.NumerPms).OrderBy(x => x));
+        }
+
+        // ---------- ADMINISTRACJA: a carrier's settings file read into a profile of the database ----------
+
+        [Fact]
+        public void WczytanieUstawien_PlikKontDpdTrafiaDoUstawienProfilu()
+        {
+            var historia = NowaHistoria();
+            var konta = new KontaDPD();
+            konta.Konta.Add(new KontoDPD { Login = "dpd-login", NazwaFirmy = "Sklep" });
+            var plik = PlikTymczasowy(KontaDPD.NAZWA_PLIKU, string.Empty);
+            Serializacja.SerializeObjectToFile(konta, plik);
+
+            Assert.True(new WczytanieUstawienService(historia).WczytajUstawienie(new FileInfo(plik), 3));
+
+            var ustawienie = historia.PobierzUstawienie(3, RodzajUstawienia.DpdKonta);
+            var wczytane = Serializacja.DeSerializeObjectFromString<KontaDPD>(ustawienie.Wartosc);
+            Assert.Equal(("dpd-login", "Sklep"), (Assert.Single(wczytane.Konta).Login, wczytane.Konta[0].NazwaFirmy));
+            Assert.Throws<NotImplementedException>(() => new WczytanieUstawienService(historia).WczytajUstawienie(new FileInfo(PlikTymczasowy("inne_konta.xml", "<KontaDPD/>")), 3));
+        }
+
+        // ---------- WYDANIA: the picking scenario of a warehouse document from the condition groups ----------
+
+        /// <summary>A stand-in for an interface of the program's database: each call goes to the given handler by name.</summary>
+        class Atrapa<T> : RealProxy where T : class
+        {
+            readonly Func<string, object[], object> _obsluga;
+
+            public Atrapa(Func<string, object[], object> obsluga) : base(typeof(T)) { _obsluga = obsluga; }
+
+            public T Obiekt => (T)GetTransparentProxy();
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var wywolanie = (IMethodCallMessage)msg;
+                return new ReturnMessage(_obsluga(wywolanie.MethodName, wywolanie.Args), null, 0, wywolanie.LogicalCallContext, wywolanie);
+            }
+        }
+
+        static GrupaAtrybutowWarunkowychMagazyn Grupa(string guid, AtrybutDokumentuMagazynowegoBase atrybut, ZnakPorownaniaAtrybutu znak, string wartosc)
+        {
+            var warunek = new AtrybutWarunkowyMagazyn(new List<AtrybutBase> { atrybut }, atrybut.Rodzaj);
+            warunek.Warunek.Znak = znak;
+            warunek.Warunek.Wartosc = wartosc;
+            return new GrupaAtrybutowWarunkowychMagazyn { GuidGrupy = guid, NazwaGrupy = guid, Porownanie = SposobPorownaniaWarunkow.Oraz, Warunki = new List<AtrybutWarunkowyMagazyn> { warunek } };
+        }
+
+        [Fact]
+        public void Scenariusze_PierwszaSpelnionaGrupaZeScenariuszemZapisanaDlaDokumentu()
+        {
+            var grupy = new GrupyWarunkowWydaniaUstawienia();
+            grupy.Grupy.Add(Grupa("kurier", new ProstyAtrybutMagazyn(RodzajAtrybutuMagazyn.SposobDostawy), ZnakPorownaniaAtrybutu.RownaSie, "Kurier"));
+            grupy.Grupy.Add(Grupa("ciezkie", new RzeczywistyAtrybutMagazyn(RodzajAtrybutuMagazyn.WagaWszystkichPozycji), ZnakPorownaniaAtrybutu.WiekszeNiz, "30"));
+            grupy.Grupy.Add(Grupa("magazyn", new ProstyAtrybutMagazyn(RodzajAtrybutuMagazyn.SymbolMagazynu), ZnakPorownaniaAtrybutu.RownaSie, "MAG"));
+            var scenariusze = new GuidNaWartoscSlownikaUstawienia();
+            scenariusze.Mapowania.Add(new GuidNaWartoscSlownika("magazyn", new WartoscSlownikaNazwa { ID = 4, Nazwa = "Szybki" }));
+            scenariusze.Mapowania.Add(new GuidNaWartoscSlownika("ciezkie", new WartoscSlownikaNazwa { ID = 7, Nazwa = "Paleta" }));
+            var ustawienia = new Atrapa<IBazaUstawien>((metoda, argumenty) =>
+                (RodzajUstawienia)argumenty[0] == RodzajUstawienia.DefinicjeGrupWydania ? (object)grupy : scenariusze).Obiekt;
+            var zapisane = new List<string>();
+            var wydania = new Atrapa<IBazaDokumentowMagazynowych>((metoda, argumenty) =>
+            {
+                if (metoda == nameof(IBazaDokumentowMagazynowych.AktualizujScenariuszWydania))
+                {
+                    zapisane.Add(string.Join(",", (List<long>)argumenty[0]) + ":" + argumenty[1] + ":" + argumenty[2]);
+                    return null;
+                }
+                return new List<PozycjaDokumentuMagazynowego>();
+            }).Obiekt;
+            var serwis = new WyznaczanieScenariuszyService(ustawienia, wydania, 3);
+
+            // the courier group fits first but has no scenario; of the two with one, the heavier group comes first
+            Assert.True(serwis.WyznaczDlaDokumentu(new DaneDokumentu { Id = 11, SposobDostawy = "Kurier", Waga = 50m, Magazyn = "MAG" }, out var wynik));
+            Assert.Equal("Paleta", wynik);
+            Assert.False(serwis.WyznaczDlaDokumentu(new DaneDokumentu { Id = 12, SposobDostawy = "Kurier", Waga = 2m, Magazyn = "MAG2" }, out wynik));
+            Assert.Equal("Żadna z grup dokumentu nie ma przypisanego scenariusza.", wynik);
+            serwis.WyznaczDlaWielu(new List<DaneDokumentu> { new DaneDokumentu { Id = 13, Waga = 1m, Magazyn = "MAG" }, new DaneDokumentu { Id = 14, Waga = 1m, Magazyn = "INNY" } });
+
+            Assert.Equal(new[] { "11:7:3", "13:4:3" }, zapisane);
         }
     }
 }

@@ -186,7 +186,8 @@ namespace DorvaTor.Model.HISTORIA
 
         }
         /// <summary>
-        /// Returns the active source states of type NaList that are attached to the given list.
+        /// Returns the active source states attached to the given list: the documents it was sent
+        /// for and the documents linked to it later (DodawaniePowiazan).
         /// idListu is a long and is formatted straight into the SQL.
         /// </summary>
         public List<StanRekorduZrodla> GetStanyListu(long idListu)
@@ -202,11 +203,13 @@ namespace DorvaTor.Model.HISTORIA
                 stan.NUMER_PMS, 
                 stan.NAZWA_BAZY_PMS, 
                 stan.CZY_IGNOROWANY, 
-                stan.ID_LIST               
+                stan.ID_LIST,
+                stan.ID_POWIADOMIENIA,
+                stan.ID_KOMPLETACJI
             FROM ZRODLO_STAN stan                
             WHERE
                 stan.CZY_AKTYWNY = '1'
-                AND stan.TYP = " + (int)TypStanuRekorduZrodlowego.NadanyList);
+                AND stan.TYP IN (" + (int)TypStanuRekorduZrodlowego.NadanyList + ", " + (int)TypStanuRekorduZrodlowego.PowiazaneDaneRoboczeRetoure + ")");
 
             query.AppendLine($"AND stan.ID_LIST = {idListu}");
             var tbl = this.Baza.UruchomQuery(query.ToString());
