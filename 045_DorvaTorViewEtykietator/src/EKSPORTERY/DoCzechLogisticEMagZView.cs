@@ -1,16 +1,10 @@
 using DorvaTor.External.CzechLogistic;
-using DorvaTor.Model.Etykietator.SLOWNIKI;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.EMAG;
-using DorvaTor.ModelSTD.USTAWIENIA.COMMON.CZAST;
-using DorvaTor.ModelSTD.USTAWIENIA.COOKIES;
-using DorvaTor.ModelSTD.USTAWIENIA.CZAST;
-using DorvaTor.ModelSTD.WALUTY;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.PRZEWOZNIK.COMON;
@@ -20,12 +14,10 @@ using LOKALNE_INTERFEJSY = DorvaTor.Model.Etykietator.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.COMMON.ENUMS;
 using DorvaTor.Model.Etykietator.USTAWIENIA;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DPD.INTERFEJSY;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {

@@ -1,16 +1,10 @@
 using DorvaTor.External.CzechLogistic;
-using DorvaTor.Model.COMMON.ENUMS;
-using DorvaTor.Model.Etykietator.SLOWNIKI;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.EMAG;
-using DorvaTor.ModelSTD.USTAWIENIA.COMMON.CZAST;
-using DorvaTor.ModelSTD.USTAWIENIA.COOKIES;
-using DorvaTor.ModelSTD.USTAWIENIA.CZAST;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.PRZEWOZNIK.COMON;
@@ -27,7 +21,6 @@ using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DPD.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY

@@ -15,8 +15,6 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.DPD.VIEW;
-using DorvaTor.View.PRZEWOZNIK.FORMULARZ;
-using DorvaTor.View.PRZEWOZNIK.SCANNERY;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {

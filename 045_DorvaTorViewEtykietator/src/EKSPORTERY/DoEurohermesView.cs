@@ -9,7 +9,6 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.EUROHERMES;
-using DorvaTor.View.PRZEWOZNIK.EUROHERMES.VIEW;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {

@@ -1,6 +1,5 @@
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {
-    using ModelSTD.COMON.STANDARY.ABSTRAKCJE;
     using ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
     using Model;
     using Model.Etykietator.INTERFEJSY;

@@ -1,7 +1,6 @@
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {
     using External.Geis;
-    using ModelSTD.COMON.STANDARY.ABSTRAKCJE;
     using ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
     using Model;
     using Model.Etykietator.INTERFEJSY;

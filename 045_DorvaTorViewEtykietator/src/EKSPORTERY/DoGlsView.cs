@@ -8,7 +8,6 @@ using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.GLS;
 using DorvaTor.Model.PRZEWOZNIK.GLS.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.ADRESY.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using KontoGls = DorvaTor.Model.PRZEWOZNIK.GLS.KontoGls;
 using ListGls = DorvaTor.Model.PRZEWOZNIK.GLS.ListGls;
@@ -17,7 +16,6 @@ using DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.Model.PRZEWOZNIK.GLS.NADANIE;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {

@@ -8,7 +8,6 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEW;
 using DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL;
-using DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK.INTERFEJSY;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {

@@ -1,6 +1,4 @@
 using System;
-using DorvaTor.Model.Baza.KOMENDY;
-using DorvaTor.Model.COMMON.DOKUMENTACJA;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.Etykietator;

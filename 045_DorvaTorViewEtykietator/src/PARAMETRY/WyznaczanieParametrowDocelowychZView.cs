@@ -1,4 +1,3 @@
-using DorvaTor.Model.COMMON.DOKUMENTACJA;
 using DorvaTor.Model.Etykietator.PARAMETRY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;

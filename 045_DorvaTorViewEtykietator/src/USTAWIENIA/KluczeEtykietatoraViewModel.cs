@@ -1,5 +1,4 @@
 using DorvaTor.Model.ADMINISTRACJA;
-using DorvaTor.Model.COMON.LICENCJA;
 using DorvaTor.Model.Etykietator.USTAWIENIA;
 using DorvaTor.Model.LICENCJA;
 using DorvaTor.View.COMMON;

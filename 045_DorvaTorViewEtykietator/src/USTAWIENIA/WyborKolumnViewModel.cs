@@ -1,5 +1,4 @@
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.STALE;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON.BASE;
 using System;

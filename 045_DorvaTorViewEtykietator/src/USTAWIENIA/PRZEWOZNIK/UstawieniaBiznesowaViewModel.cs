@@ -3,7 +3,6 @@ using DorvaTor.Model;
 using DorvaTor.Model.Etykietator.USTAWIENIA.PRZEWOZNIKAk;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
-using DorvaTor.Model.STALE;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON;

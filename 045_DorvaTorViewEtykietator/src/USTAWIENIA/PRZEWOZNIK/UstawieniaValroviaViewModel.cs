@@ -2,7 +2,6 @@ using DevExpress.Mvvm.UI;
 using DorvaTor.Model;
 using DorvaTor.Model.Etykietator.USTAWIENIA.PRZEWOZNIKAk;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.NARZEDZIOWE.FLAGI;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
