@@ -75,7 +75,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
             var odpowiedzZapisu = czechLApi.ZapiszListEMag(list);
 
-            if (odpowiedzZapisu.Status == StatusPrzygotowaniaListu.Sukces)
+            if (odpowiedzZapisu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 return odpowiedzZapisu;
             }

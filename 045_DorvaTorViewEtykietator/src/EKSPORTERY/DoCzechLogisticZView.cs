@@ -128,7 +128,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 odpowiedzZapisu = czechLApi.ZapiszList(list);
 
-                if (odpowiedzZapisu.Status == StatusPrzygotowaniaListu.Sukces)
+                if (odpowiedzZapisu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     return odpowiedzZapisu;
                 }

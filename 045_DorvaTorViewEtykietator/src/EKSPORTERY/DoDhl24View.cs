@@ -83,7 +83,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = vm.WyswietlonyList;
                 else
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                    stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stan.Bledy.Add("Anulowane przez użytkownika");
                     return stan;
                 }
@@ -94,7 +94,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // The loop ends only on success or cancel; every accepted edit is sent again with
                 // no retry limit.
                 stan = _api.ZapiszList(list);
-                if (stan.Status == StatusPrzygotowaniaListu.SUKCES)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     powtorzenie = true;
                 }
@@ -112,7 +112,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     {
                         // On cancel the status becomes the cancel status; earlier service errors
                         // stay ahead of the cancel message.
-                        stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                        stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stan.Bledy.Add("Anulowane przez użytkownika");
                         powtorzenie = true;
                     }

@@ -93,7 +93,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 }
                 else
                 {
-                    sp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.anulowano;
+                    sp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     sp.Bledy.Add("Anulowane przez użytkownika");
                     return sp;
                 }
@@ -104,7 +104,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 sp = _api.ZapiszList(list);
-                if (sp.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.sukces)
+                if (sp.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     czyKoniec = true;
                 }
@@ -127,7 +127,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     }
                     else
                     {
-                        sp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.anulowano;
+                        sp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         sp.Bledy.Add("Anulowane przez użytkownika");
                         czyKoniec = true;
                     }

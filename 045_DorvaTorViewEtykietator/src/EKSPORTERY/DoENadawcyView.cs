@@ -100,7 +100,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = okienkoEdytora.Przesylka;
                 else
                 {
-                    stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                    stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanZapisuListu;
                 }
@@ -113,7 +113,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // Each attempt uses the current shipment, which includes the user's latest edits,
                 // and the same buffer id.
                 stanZapisuListu = _api.PrzygotujList(list, idBufora);
-                if (stanZapisuListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Ok)
+                if (stanZapisuListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                     czyGotoweDoWyslania = true;
                 else
                 {
@@ -135,7 +135,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     else
                     {
                         stanZapisuListu.Status =
-                            ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                            ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                         // This only stops the loop; the status returned is the cancellation.
                         czyGotoweDoWyslania = true;

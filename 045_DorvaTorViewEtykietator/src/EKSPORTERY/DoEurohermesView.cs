@@ -76,7 +76,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = okienkoEdytora.WyswietlonyList;
                 else
                 {
-                    stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                    stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanZapisuListu;
                 }
@@ -86,7 +86,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanZapisuListu = api.ZapiszList(list);
-                if (stanZapisuListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Ok)
+                if (stanZapisuListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                     czyGotoweDoWyslania = true;
                 else
                 {
@@ -101,7 +101,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         list = okienkoEdytora.WyswietlonyList;
                     else
                     {
-                        stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                        stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                         // Here a cancel returns at once instead of setting the flag, so the loop
                         // only ends on Ok this way.

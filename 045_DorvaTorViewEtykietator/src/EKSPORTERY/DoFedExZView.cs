@@ -88,7 +88,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanOdpowiedzi = apiService.ZapiszList(list);
-                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.OK)
+                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                     czyWyslacPonownie = true;
                 else
                 {

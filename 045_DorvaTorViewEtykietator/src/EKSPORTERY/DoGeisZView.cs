@@ -119,7 +119,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 stanOdpowiedzi = _api.PrzygotujList(list);
 
-                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.OK)
+                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                     return stanOdpowiedzi;
 
                 string komunikat = Laczenie.ZlaczStringi(stanOdpowiedzi.Bledy, System.Environment.NewLine);

@@ -92,7 +92,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 stanOdpowiedzi = _api.ZapiszList(list);
 
-                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.OK)
+                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     return stanOdpowiedzi;
                 }

@@ -77,7 +77,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanOdpowiedzi = _api.ZapiszList(list, format);
-                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.OK)
+                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                     czyWyslacPonownie = true;
                 else
                 {

@@ -68,7 +68,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = vm.List;
                 else
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                    stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stan.Bledy.Add("Anulowane przez użytkownika");
 
                     return stan;
@@ -80,7 +80,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stan = _api.ZapiszList(list, format);
-                if (stan.Status == StatusPrzygotowaniaListu.SUKCES)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     powtorzenie = true;
                 }
@@ -98,7 +98,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = vm.List;
                     else
                     {
-                        stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                        stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stan.Bledy.Add("Anulowane przez użytkownika");
                         // The cancel status overwrites the service's failure status, while the
                         // service's errors stay in the list ahead of the cancel message.

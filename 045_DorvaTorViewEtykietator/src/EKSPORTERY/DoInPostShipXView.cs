@@ -110,7 +110,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // been sent at this point.
                 if (listForm.CzyPominiety)
                 {
-                    stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                    stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanListu;
                 }
@@ -126,11 +126,11 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanListu = api.ZapiszList(list);
-                if (stanListu.Status == StatusPrzygotowaniaListu.Sukces)
+                if (stanListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     return stanListu;
                 }
-                else if (stanListu.Status == StatusPrzygotowaniaListu.BrakNumeruListu)
+                else if (stanListu.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                 {
                     bool czyNieMaOkreslonegoZachowania = false;
                     // The same question is repeated until a choice settles the state; a failed
@@ -143,14 +143,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         switch (czynoscDoWykonania)
                         {
                             case BrakListuCoDalej.Anuluj:
-                                stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                                stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                                 return stanListu;
-                            case BrakListuCoDalej.Kontynuuj:
+                            case BrakListuCoDalej.SprawdzStatus:
                                 // Old errors are cleared so the message shown after the check
                                 // holds only the outcome of this check.
                                 stanListu.Bledy.Clear();
                                 api.SprawdzCzyJestJuzList(list, ref stanListu);
-                                if (stanListu.Status == StatusPrzygotowaniaListu.Sukces)
+                                if (stanListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                                 {
                                     czyNieMaOkreslonegoZachowania = true;
                                     // Only this path confirms the shipment without a new send, so
@@ -161,7 +161,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                 }
 
                                 break;
-                            case BrakListuCoDalej.Popraw:
+                            case BrakListuCoDalej.UsunList:
                                 stanListu.Bledy.Clear();
                                 string bleduUsunieciaListu = string.Empty;
                                 // Popraw removes the registered shipment before the user edits, so
@@ -173,7 +173,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                     // The status is set to cancelled only to leave the question
                                     // loop; the edit form below still opens and the loop sends
                                     // again.
-                                    stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                                    stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                                     czyNieMaOkreslonegoZachowania = true;
                                     _czyWyswietlicOknoEdycji = true;
                                 }
@@ -181,14 +181,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                 {
                                     // If deletion fails the status stays unnumbered, so the user
                                     // is asked again, and the form is not opened.
-                                    stanListu.Status = StatusPrzygotowaniaListu.BrakNumeruListu;
+                                    stanListu.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                     stanListu.Bledy.Add("Nie udało się usunąć listu o identyfikatorze: " + stanListu.IdListuOperator + ". Sprawdź czy nie został nadany numer listu.");
                                     stanListu.Bledy.Add(bleduUsunieciaListu);
                                     _czyWyswietlicOknoEdycji = false;
                                 }
 
                                 break;
-                            case BrakListuCoDalej.PomiśTenWpis:
+                            case BrakListuCoDalej.UtworzKolejny:
                                 // The operator id is dropped and the form reopens; a later send
                                 // registers the shipment again without deleting the earlier one.
                                 stanListu.IdListuOperator = string.Empty;
@@ -229,7 +229,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     tmpWysMod = _windowService.ShowWindowResize(listForm, nazwaFormularza, tmpWysMod);
                     if (listForm.CzyPominiety)
                     {
-                        stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                        stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanListu.Bledy.Add("Anulowane przez użytkownika");
                         return stanListu;
                     }
@@ -268,10 +268,10 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             // becomes the default.
             return new List<Enum>
                     {
-                        BrakListuCoDalej.Kontynuuj,
+                        BrakListuCoDalej.SprawdzStatus,
                         BrakListuCoDalej.Anuluj,
-                        BrakListuCoDalej.Popraw,
-                        BrakListuCoDalej.PomiśTenWpis
+                        BrakListuCoDalej.UsunList,
+                        BrakListuCoDalej.UtworzKolejny
                     };
         }
 

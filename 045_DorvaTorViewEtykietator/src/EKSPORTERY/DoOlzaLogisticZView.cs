@@ -109,7 +109,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 stanFormularza = api.ZapiszList(list);
 
-                if (stanFormularza.Status == StatusPrzygotowaniaListu.ListLubEtykietaPrzygotowana)
+                if (stanFormularza.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     return stanFormularza;
                 }

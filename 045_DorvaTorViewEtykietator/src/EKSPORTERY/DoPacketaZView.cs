@@ -101,7 +101,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
                 if (viewModel.CzyPominiety)
                 {
-                    wynik.Status = StatusPrzygotowaniaListu.Pominiety;
+                    wynik.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     wynik.Bledy.Add("Anulowane przez użytkownika");
                     return wynik;
                 }
@@ -115,14 +115,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 wynik = apiService.ZapiszList(list);
-                if (wynik.Status == StatusPrzygotowaniaListu.Ok)
+                if (wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     return wynik;
                 }
 
                 // NieRozpoznano means the shipment exists on the Packeta side but is not ready at
                 // the carrier, so the user picks what to do instead of the form opening directly.
-                if (wynik.Status == StatusPrzygotowaniaListu.NieRozpoznano)
+                if (wynik.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                 {
                     bool czyMaCoSieNiePrzetworzylo = false;
 
@@ -136,16 +136,16 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
                         switch (odpowiedz)
                         {
-                            case BrakListuPacketaCoDalej.PowrocDoEdycji:
-                                wynik.Status = StatusPrzygotowaniaListu.Pominiety;
+                            case BrakListuPacketaCoDalej.ZapiszPrzerwij:
+                                wynik.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                                 return wynik;
                             // Asks again without sending a new shipment; previous errors are
                             // cleared first so the dialog shows only the result of this check.
-                            case BrakListuPacketaCoDalej.SzukajPonownie:
+                            case BrakListuPacketaCoDalej.SprawdzStatus:
                                 wynik.Bledy.Clear();
                                 apiService.SprawdzCzyJestJuzList(list, ref wynik);
 
-                                if (wynik.Status == StatusPrzygotowaniaListu.Ok)
+                                if (wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                                 {
                                     return wynik;
                                 }
@@ -153,7 +153,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                 // back with the new errors.
                                 _czyWyswietlicOknoEdycji = false;
                                 break;
-                            case BrakListuPacketaCoDalej.UsunListIUtworzPonownie:
+                            case BrakListuPacketaCoDalej.UsunList:
                                 wynik.Bledy.Clear();
                                 var stanUsuniecia = apiService.UsunList(list.IdPaczki);
                                 if (stanUsuniecia.CzyUsunieto)
@@ -165,7 +165,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                     // Zeroing the package id makes the next save create a new
                                     // shipment instead of pointing at the deleted one.
                                     list.IdPaczki = 0;
-                                    wynik.Status = StatusPrzygotowaniaListu.Pominiety;
+                                    wynik.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                                     czyMaCoSieNiePrzetworzylo = true;
                                     czyKoniec = false;
                                     _czyWyswietlicOknoEdycji = true;
@@ -176,7 +176,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                     // the shipment as existing but unprepared; the message hints
                                     // that a shipment with a number already given cannot be
                                     // deleted.
-                                    wynik.Status = StatusPrzygotowaniaListu.NieRozpoznano;
+                                    wynik.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                     wynik.Bledy.Add($"Nie udało się usunąć listu o identyfikatorze: {wynik.IdListuOperator}. Sprawdź czy nie został nadany numer listu.");
                                     if(stanUsuniecia.Bledy.Any())
                                     {
@@ -190,7 +190,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                 break;
                             // Drops the link to the existing shipment without deleting it, then
                             // reopens the form and sends a new one.
-                            case BrakListuPacketaCoDalej.UtworzListPonownie:
+                            case BrakListuPacketaCoDalej.UtworzKolejny:
                                 wynik.IdListuOperator = string.Empty;
                                 list.IdPaczki = 0;
                                 czyMaCoSieNiePrzetworzylo = true;
@@ -198,7 +198,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                 czyKoniec = false;
                                 break;
                             case BrakListuPacketaCoDalej.Anuluj:
-                                wynik.Status = StatusPrzygotowaniaListu.NieRozpoznano;
+                                wynik.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                 return wynik;
                         }
                     }
@@ -225,7 +225,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
                     if (viewModel.CzyPominiety)
                     {
-                        wynik.Status = StatusPrzygotowaniaListu.Pominiety;
+                        wynik.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         wynik.Bledy.Add("Anulowane przez użytkownika");
                         return wynik;
                     }
@@ -259,10 +259,10 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         {
             return new List<Enum>()
             {
-                BrakListuPacketaCoDalej.SzukajPonownie,
-                BrakListuPacketaCoDalej.PowrocDoEdycji,
-                BrakListuPacketaCoDalej.UsunListIUtworzPonownie,
-                BrakListuPacketaCoDalej.UtworzListPonownie,
+                BrakListuPacketaCoDalej.SprawdzStatus,
+                BrakListuPacketaCoDalej.ZapiszPrzerwij,
+                BrakListuPacketaCoDalej.UsunList,
+                BrakListuPacketaCoDalej.UtworzKolejny,
                 BrakListuPacketaCoDalej.Anuluj
             };
         }

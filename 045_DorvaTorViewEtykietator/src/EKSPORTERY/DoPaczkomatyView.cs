@@ -52,7 +52,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 }
                 else
                 {
-                    stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                    stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanListu;
                 }
@@ -63,7 +63,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanListu = _api.ZapiszList(list, list.MetodaEksportu);
-                if (stanListu.Status == StatusPrzygotowaniaListu.Sukces)
+                if (stanListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     czyOstatniTramsakcjaZakonczona = true;
                 }
@@ -82,7 +82,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     {
                         // Cancelling keeps the errors from the last send and adds a note so the
                         // caller sees why it stopped.
-                        stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                        stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanListu.Bledy.Add("Anulowane przez użytkownika");
                         czyOstatniTramsakcjaZakonczona = true;
                     }

@@ -97,7 +97,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 }
                 else
                 {
-                    wynik.Status = StatusPrzygotowaniaListu.Pominiety;
+                    wynik.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     wynik.Bledy.Add("Anulowane przez użytkownika");
                     return wynik;
                 }
@@ -109,7 +109,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // since the form always opens in between.
                 wynik = apiService.ZapiszList(list);
 
-                if (wynik.Status == StatusPrzygotowaniaListu.Ok)
+                if (wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     czyKoniec = true;
                 }
@@ -130,7 +130,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     }
                     else
                     {
-                        wynik.Status = StatusPrzygotowaniaListu.Pominiety;
+                        wynik.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         wynik.Bledy.Add("Anulowane przez użytkownika");
                         // Sets the flag instead of returning, so the loop ends and the Pominiety
                         // result is returned below.

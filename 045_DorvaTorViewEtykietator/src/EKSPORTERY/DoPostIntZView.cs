@@ -95,7 +95,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 }
                 else
                 {
-                    wynik.Status = StatusPrzygotowaniaListu.Pominiety;
+                    wynik.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     wynik.Bledy.Add("Anulowane przez użytkownika");
                     return wynik;
                 }
@@ -107,7 +107,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // back through the form first.
                 wynik = apiService.ZapiszList(list);
 
-                if (wynik.Status == StatusPrzygotowaniaListu.Ok)
+                if (wynik.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     czyKoniec = true;
                 }
@@ -128,7 +128,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     }
                     else
                     {
-                        wynik.Status = StatusPrzygotowaniaListu.Pominiety;
+                        wynik.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         wynik.Bledy.Add("Anulowane przez użytkownika");
                         // Ends the loop instead of returning, so the Pominiety result goes out
                         // through the final return.

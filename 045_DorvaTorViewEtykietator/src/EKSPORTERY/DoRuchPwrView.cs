@@ -79,7 +79,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = okienkoEdytora.List;
                 else
                 {
-                    stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                    stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanZapisuListu;
                 }
@@ -89,7 +89,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanZapisuListu = _api.PrzygotujList(list);
-                if (stanZapisuListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Ok)
+                if (stanZapisuListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                     czyGotoweDoWyslania = true;
                 else
                 {
@@ -105,7 +105,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     else
                     {
                         stanZapisuListu.Status =
-                            ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                            ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                         // This only ends the loop; the returned status stays AnulowaneUzytkownika.
                         czyGotoweDoWyslania = true;

@@ -79,7 +79,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = okienkoEdytora.WyswietlonyList;
                 else
                 {
-                    stanZapisuListu.Status = StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                    stanZapisuListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanZapisuListu;
                 }
@@ -90,7 +90,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanZapisuListu = _api.ZapiszList(list);
-                if (stanZapisuListu.Status == StatusPrzygotowaniaListu.Ok)
+                if (stanZapisuListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                     czyGotoweDoWyslania = true;
                 else
                 {
@@ -104,7 +104,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         list = okienkoEdytora.WyswietlonyList;
                     else
                     {
-                        stanZapisuListu.Status = StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                        stanZapisuListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                         // Setting the ready flag here only ends the loop; the returned status is
                         // the cancellation, not Ok.

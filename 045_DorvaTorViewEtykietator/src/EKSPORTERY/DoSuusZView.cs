@@ -110,7 +110,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			while (true)
 			{
 				StanPrzygotowaniaListu stp = (stanPrzygotowaniaListu = _api.ZapiszList(list));
-				if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Ok)
+				if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
 				{
 					break;
 				}

@@ -57,7 +57,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 }
                 else
                 {
-                    sp.Status = StatusPrzygotowaniaListu.anulowano;
+                    sp.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     sp.Bledy.Add("Anulowane przez użytkownika");
                     return sp;
                 }
@@ -67,7 +67,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 // Each pass sends the waybill most recently accepted from the form.
                 sp = _api.ZapiszList(list);
-                if (sp.Status == StatusPrzygotowaniaListu.sukces)
+                if (sp.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     czyKoniec = true;
                 }
@@ -87,7 +87,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     {
                         // A cancel after a rejection keeps the carrier's errors in sp and adds the
                         // cancel reason after them.
-                        sp.Status = StatusPrzygotowaniaListu.anulowano;
+                        sp.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         sp.Bledy.Add("Anulowane przez użytkownika");
                         czyKoniec = true;
                     }

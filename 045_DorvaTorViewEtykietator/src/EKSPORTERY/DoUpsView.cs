@@ -104,7 +104,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = vm.WyswietlonyList;
                 else
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                    stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stan.Bledy.Add("Anulowane przez użytkownika");
 
                     return stan;
@@ -115,7 +115,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 // The loop ends only on success or cancel; there is no retry limit.
                 stan = _api.ZapiszList(list);
-                if (stan.Status == StatusPrzygotowaniaListu.SUKCES)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     powtorzenie = true;
                 }
@@ -133,7 +133,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     {
                         // The cancel status overwrites the failure status; the service's errors
                         // remain ahead of the cancel message.
-                        stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                        stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stan.Bledy.Add("Anulowane przez użytkownika");
                         powtorzenie = true;
                     }

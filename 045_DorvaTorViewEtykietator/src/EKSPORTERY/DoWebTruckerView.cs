@@ -58,7 +58,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 }
                 else
                 {
-                    stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                    stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanListu;
                 }
@@ -69,7 +69,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // Each send replaces the previous state, so errors from earlier attempts are not
                 // carried over.
                 stanListu = _api.ZapiszList(list);
-                if (stanListu.Status == StatusPrzygotowaniaListu.Sukces)
+                if (stanListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     czyOstatniTramsakcjaZakonczona = true;
                 }
@@ -87,7 +87,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     {
                         // Skipping after a failure returns the failed send's errors with the
                         // cancel note added.
-                        stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                        stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanListu.Bledy.Add("Anulowane przez użytkownika");
                         czyOstatniTramsakcjaZakonczona = true;
                     }

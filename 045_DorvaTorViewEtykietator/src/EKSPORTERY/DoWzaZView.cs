@@ -136,21 +136,21 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
             // This early return keeps the retry loop from starting for a list that saved on the
             // first try.
-            if (stan.Status == StatusPrzygotowaniaListu.Sukces)
+            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 return stan;
             }
 
             do
             {
-                if (stan.Status == StatusPrzygotowaniaListu.Sukces)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     return stan;
                 }
 
                 // A shipment that is registered but still waiting for a number opens the action
                 // dialog. Any other non-success status sends the user back to the edit form.
-                if (stan != null && stan.Status == StatusPrzygotowaniaListu.StatusOczekiwaniaNaUtworzenieWCentrali)
+                if (stan != null && stan.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                 {
                     var listaDostepnychCzynnosci = WybierzMozliweKroki(list);
 
@@ -201,7 +201,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     stan = nadawcaWza.ZapiszListZOczekiwaniem(list, konto.CzasOczekiwania, konto.LiczbaProb, konto.CzyOczyszczacNumerTelefonu);
                     // After an edit and resave, the loop ends only on success. Any other result
                     // loops back to the dialog or the form.
-                    czyKoniecEksportu = stan.Status == StatusPrzygotowaniaListu.Sukces;
+                    czyKoniecEksportu = stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList;
                 }
             } while (czyKoniecEksportu == false);
 
@@ -228,10 +228,10 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         {
             return new List<Enum>()
             {
-                BrakListuCoDalej.PonowNadawanieListu,
-                BrakListuCoDalej.KoniecPracy,
-                BrakListuCoDalej.UsunListZBazyINadajPonownie,
-                BrakListuCoDalej.PonowSprobujdzNadacPaczke
+                BrakListuCoDalej.UtworzKolejny,
+                BrakListuCoDalej.ZapiszPrzerwij,
+                BrakListuCoDalej.UsunList,
+                BrakListuCoDalej.SprawdzStatus
             };
         }
         /// <summary>
@@ -244,7 +244,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
             if (kontoAllegro == null)
             {
-                var wynik = new StanOdpowiedziPobraniaPliku() { Status = StatusPobraniaEtykiety.BladPobrania };
+                var wynik = new StanOdpowiedziPobraniaPliku() { Status = StatusPobraniaEtykiety.Blad };
                 wynik.Bledy.Add($"Brak konta allegro dla konta WzA: {konto.Nazwa}, id szukanego konta Allegro: {konto.IdKontaAllegro}");
 
                 return wynik;
@@ -267,23 +267,23 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
             switch (wybranaAkcja)
             {
-                case BrakListuCoDalejWza.AnulujDalszeDzialania:
+                case BrakListuCoDalejWza.Anuluj:
                     {
                         czyKoniecEksportu = true;
                         stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         break;
                     }
 
-                case BrakListuCoDalejWza.PonowSprobujdzNadacPaczke:
+                case BrakListuCoDalejWza.SprawdzStatus:
                     {
                         // The check uses the list's Guid, so it finds the shipment created by the
                         // earlier save request.
                         var stanSprzwdzaniaPaczki = api.SprawdzCzyJestJuzList(list.Guid);
                         stan.ZapiszRequestResponse(stanSprzwdzaniaPaczki.Request, stanSprzwdzaniaPaczki.Response);
 
-                        if (stanSprzwdzaniaPaczki.Status == StatusListuWza.Error)
+                        if (stanSprzwdzaniaPaczki.Status == StatusListuWza.Blad)
                         {
-                            stan.Status = StatusPrzygotowaniaListu.BrakPrzygotowanegoListu;
+                            stan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
                             stan.Bledy.Add("API odrzuciło przygotowanie etykiety.");
 
                             if (stanSprzwdzaniaPaczki.Bledy?.Any() == true)
@@ -298,9 +298,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                             list.ResetujDoPonownegoNadania();
                             return;
                         }
-                        else if (stanSprzwdzaniaPaczki.Status == StatusListuWza.Created)
+                        else if (stanSprzwdzaniaPaczki.Status == StatusListuWza.Utworzony)
                         {
-                            stan.Status = StatusPrzygotowaniaListu.StatusOczekiwaniaNaUtworzenieWCentrali;
+                            stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                             stan.IdListuOperator = stanSprzwdzaniaPaczki.IdListuAllegro;
                             // Once the shipment is created, the status stays at waiting, but the
                             // list now has its marketplace id. Next time the dialog offers
@@ -309,12 +309,12 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
                             return;
                         }
-                        else if (stanSprzwdzaniaPaczki.Status == StatusListuWza.New)
+                        else if (stanSprzwdzaniaPaczki.Status == StatusListuWza.Tworzony)
                         {
                             // A shipment that is still new keeps the waiting status. The dialog
                             // shows again with the suggested delay.
                             stan.Bledy.Add($"List nie został jeszcze przygotowany. Sugerowany czas do ponownej weryfikacji: {stanSprzwdzaniaPaczki.SprobujZa} s");
-                            stan.Status = StatusPrzygotowaniaListu.StatusOczekiwaniaNaUtworzenieWCentrali;
+                            stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                             return;
                         }
 
@@ -324,7 +324,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         return;
                     }
 
-                case BrakListuCoDalejWza.PobierzDaneDodatkowePaczki:
+                case BrakListuCoDalejWza.PobierzDanePaczki:
                     {
                         // Details can be fetched only after the marketplace has given the shipment
                         // an id.
@@ -340,7 +340,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         if (szczegoly.Bledy?.Any() == true)
                         {
                             stan.Bledy.AddRange(szczegoly.Bledy);
-                            stan.Status = StatusPrzygotowaniaListu.StatusOczekiwaniaNaUtworzenieWCentrali;
+                            stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                         }
                         else
                         {
@@ -348,22 +348,22 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                             // stan.NumerListu is then copied from it.
                             list.ZapiszNumeryPaczek(szczegoly.Paczki);
                             stan.NumerListu = list.NumerListu;
-                            stan.Status = StatusPrzygotowaniaListu.Sukces;
+                            stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
                             czyKoniecEksportu = true;
                         }
                         break;
                     }
 
-                case BrakListuCoDalejWza.KoniecPracy:
+                case BrakListuCoDalejWza.ZapiszPrzerwij:
                     {
                         // Ending work leaves the shipment in the waiting state. It is not reported
                         // as success or as cancelled.
-                        stan.Status = StatusPrzygotowaniaListu.StatusOczekiwaniaNaUtworzenieWCentrali;
+                        stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                         czyKoniecEksportu = true;
                         break;
                     }
 
-                case BrakListuCoDalejWza.AnulujListIPonowNadaj:
+                case BrakListuCoDalejWza.UsunList:
                     {
                         // A fresh uuid identifies this cancellation request. It is stored on the
                         // list together with AwaitingCancellation whether or not the API accepts
@@ -372,16 +372,16 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         var anulowaniePaczki = api.AnulujList(list.IdAllegro, guid);
 
                         list.GuidAnulowania = guid;
-                        list.StatusAllegro = StatusListuWza.AwaitingCancellation;
+                        list.StatusAllegro = StatusListuWza.Anulowanie;
 
                         if (anulowaniePaczki.CzyPrzyjete == true)
                         {
                             stan.Bledy.Add("Zgłoszono anulowanie listu o id " + list.IdAllegro);
-                            stan.Status = StatusPrzygotowaniaListu.StatusOczekiwaniaNaUtworzenieWCentrali;
+                            stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                         }
                         else
                         {
-                            stan.Status = StatusPrzygotowaniaListu.StatusOczekiwaniaNaUtworzenieWCentrali;
+                            stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                             stan.Bledy.Add("Nie udało się zgłosić usunięcia listu o identyfikatorze: " + stan.IdListuOperator);
                             stan.Bledy.AddRange(anulowaniePaczki.Bledy);
                         }
@@ -389,7 +389,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         break;
                     }
 
-                case BrakListuCoDalejWza.ZmienNumerTelefonu:
+                case BrakListuCoDalejWza.UtworzKolejny:
                     {
                         // Both ids are cleared before the list is reset, so the resave in the form
                         // starts as a new shipment.
@@ -414,21 +414,21 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
             if (string.IsNullOrEmpty(list.IdAllegro))
             {
-                wynik.Add(BrakListuCoDalejWza.PonowSprobujdzNadacPaczke);
+                wynik.Add(BrakListuCoDalejWza.SprawdzStatus);
             }
 
             if (!string.IsNullOrWhiteSpace(list.IdAllegro))
             {
-                wynik.Add(BrakListuCoDalejWza.PobierzDaneDodatkowePaczki);
+                wynik.Add(BrakListuCoDalejWza.PobierzDanePaczki);
             }
 
-            wynik.Add(BrakListuCoDalejWza.AnulujDalszeDzialania);
-            wynik.Add(BrakListuCoDalejWza.ZmienNumerTelefonu);
+            wynik.Add(BrakListuCoDalejWza.Anuluj);
+            wynik.Add(BrakListuCoDalejWza.UtworzKolejny);
 
             // Ending work is offered only when no extra source records are linked to the list.
             if (list.DodatkowoPowiazaneRekordyZrodla?.Any() != true)
             {
-                wynik.Add(BrakListuCoDalejWza.KoniecPracy);
+                wynik.Add(BrakListuCoDalejWza.ZapiszPrzerwij);
             }
 
             return wynik;

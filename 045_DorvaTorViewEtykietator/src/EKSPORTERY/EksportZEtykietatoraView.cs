@@ -160,7 +160,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			// therefore always go to the e-Nadawca exporter, whatever interface their method data
 			// reports. A new Poczta Polska variant must be added to this list, or it falls through
 			// to the later branches.
-			if (docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaFunkcjonalnoscDoENadawcyEPaczka || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcy || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaFunkcjonalnoscDoENadawcy || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcyPaczkaPocztowa || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcyValrovia || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcyKurier48 || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcyPaczkaPlus || docelowaMetodaEksportu == MetodaEksportuEnum.PocztaPolskaDoENadawcyOdbiorWPunkcie)
+			if (metoda.Interfejs == InterfejsPrzewoznika.ElektronicznyNadawca)
 			{
 				IPocztaZEtykietatora zapytanie = new DoENadawcyView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _punktyPoczty, _ustawienia, _wyborOpakowan);
 				IPunktyOdbioruV2 punktyInformacje = new PunktyOdbioruZBazy(_punktyPoczty, _windowService, _messageService);
@@ -170,7 +170,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			// interface here. EMag gets its own dialog and exporter. Every other method of the
 			// interface uses the common path, which also receives the carrier's delivery method
 			// id.
-			if (metoda.Interfejs == InterfejsPrzewoznika.CzechLogisticEMag)
+			if (metoda.Interfejs == InterfejsPrzewoznika.CzechLogistic)
 			{
 				if (docelowaMetodaEksportu == MetodaEksportuEnum.CzechLogisticEMag)
 				{
@@ -185,22 +185,22 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				IOlzaLogisticZEtykietatora zapytanie3 = new DoOlzaLogisticZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
 				return new DoOlzaLogistic(_ustawienia, _historiaListow, zapytanie3, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, wyznaczone.IdSposobuDostawyPrzewoznika, doceloweGuidKontaPrzewoznika);
 			}
-			if (docelowaMetodaEksportu == MetodaEksportuEnum.Dhl24Ws)
+			if (metoda.Interfejs == InterfejsPrzewoznika.Dhl)
 			{
 				IDhl24ZEtykietatora przewoznikDhl = new DoDhl24View(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
 				return new DoDhl24(_ustawienia, _historiaListow, pola, przewoznikDhl, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 			}
-			if (docelowaMetodaEksportu == MetodaEksportuEnum.DpdWebApi)
+			if (metoda.Interfejs == InterfejsPrzewoznika.Dpd)
 			{
 				IDpd przywozna = new DoDpdView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
 				return DoDpdWebApi.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, przywozna, wyborKonta, _sloKrajow, bledyKontener, pola, _zapisywarka);
 			}
-			if (docelowaMetodaEksportu == MetodaEksportuEnum.Eurohermes)
+			if (metoda.Interfejs == InterfejsPrzewoznika.Eurohermes)
 			{
 				IEurohermesZEtykietatora parametry2 = new DoEurohermesView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
 				return DoEurohermes.Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry2, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, bledyKontener, _zapisywarka);
 			}
-			if (docelowaMetodaEksportu == MetodaEksportuEnum.FedEx)
+			if (metoda.Interfejs == InterfejsPrzewoznika.FedEx)
 			{
 				IFedexZEtykietatora parametry3 = new DoFedExZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
 				return DoFedEx.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, parametry3, wyborKonta, _sloKrajow, bledyKontener, _zapisywarka);
@@ -209,32 +209,32 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			{
 				// Every value in this dictionary is cast to WartoscSlownikaNazwa. A value of
 				// another type throws InvalidCastException before the dialog opens.
-				List<WartoscSlownikaNazwa> dothiNazwisko = (from x in _historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.GeisKurierUslugaLokalizacjaDostawy)
+				List<WartoscSlownikaNazwa> dothiNazwisko = (from x in _historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.KodyJednManipulacyjnychGeis)
 					select (WartoscSlownikaNazwa)x).ToList();
 				IGeisZEtykietatora parametry4 = new DoGeisZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, dothiNazwisko);
 				return new DoGeis(_ustawienia, _historiaListow, pola, parametry4, wyborKonta, _sloKrajow, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 			}
-			if (docelowaMetodaEksportu == MetodaEksportuEnum.GlsWebService)
+			if (metoda.Interfejs == InterfejsPrzewoznika.Gls)
 			{
 				IGlsZEtykietatora parametry5 = new DoGlsView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia);
 				return DoGlsPl.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry5, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
 			}
-			if (docelowaMetodaEksportu == MetodaEksportuEnum.GlsHu || docelowaMetodaEksportu == MetodaEksportuEnum.GlsHuPobranie || docelowaMetodaEksportu == MetodaEksportuEnum.GlsHuTylkoEtykieta)
+			if (metoda.Interfejs == InterfejsPrzewoznika.GlsHuMyGls)
 			{
 				DoGlsHuZView zapytanie4 = new DoGlsHuZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia);
 				return new DoGlsHu(_ustawienia, _historiaListow, zapytanie4, wyborKonta, _sloKrajow, pola, bledyKontener, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
 			}
-			if (docelowaMetodaEksportu == MetodaEksportuEnum.GlsDe)
+			if (metoda.Interfejs == InterfejsPrzewoznika.GlsDe)
 			{
 				DoGlsDeZView zapytanie5 = new DoGlsDeZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
 				return new DoGlsDe(_ustawienia, _historiaListow, zapytanie5, wyborKonta, _sloKrajow, pola, bledyKontener, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
 			}
-			if (docelowaMetodaEksportu == MetodaEksportuEnum.InPostWebTrucker)
+			if (metoda.Interfejs == InterfejsPrzewoznika.InPostWebTrucker)
 			{
 				IWebTruckerZEtykietatora opcji = new DoWebTruckerView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService);
 				return DoInPost.DoInPostWebTrucker(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, opcji, wyborKonta, _sloKrajow, _zapisywarka);
 			}
-			if (metoda.Interfejs == InterfejsPrzewoznika.Packeta)
+			if (metoda.Interfejs == InterfejsPrzewoznika.Packetery)
 			{
 				// The print settings are read from the label tool's settings file on every export.
 				// Changes saved between exports are picked up without a restart.
@@ -246,19 +246,19 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			// the whole block and fall through to DoInPostManger at the end. Every other method
 			// must match a branch inside the block, or the exception at the end of the block is
 			// thrown. A new method must get its own branch inside this block.
-			if (docelowaMetodaEksportu != MetodaEksportuEnum.Paczkomaty24_7_Ws && docelowaMetodaEksportu != MetodaEksportuEnum.InPostManager && docelowaMetodaEksportu != MetodaEksportuEnum.InPostManagerKontoAlternatywne && docelowaMetodaEksportu != MetodaEksportuEnum.Paczkomaty24_7_WsKontoAlternatywne)
+			if (metoda.Interfejs != InterfejsPrzewoznika.InPostPaczkomaty)
 			{
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.RuchPwr)
+				if (metoda.Interfejs == InterfejsPrzewoznika.Ruch)
 				{
 					IRuchZEtykietatora parametry6 = new DoRuchPwrView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _lokacjeRuchZBazy);
 					return DoRuchPwr.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, parametry6, wyborKonta, _sloKrajow, bledyKontener, _zapisywarka);
 				}
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.InPostShipX || docelowaMetodaEksportu == MetodaEksportuEnum.InPostShipX_KontoAlternatywne || docelowaMetodaEksportu == MetodaEksportuEnum.InPostShipX_Kontener || docelowaMetodaEksportu == MetodaEksportuEnum.InPostShipX_KontenerNaPalecie || docelowaMetodaEksportu == MetodaEksportuEnum.InPostShipX_KontenerKontoAlternatywne)
+				if (metoda.Interfejs == InterfejsPrzewoznika.InPostShipX)
 				{
 					IInPostShipXZEtykietatora przewoznik = new DoInPostShipXView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
 					return new DoInPostShipX(_ustawienia, _historiaListow, przewoznik, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka).DoShipX(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.Pekaes)
+				if (metoda.Interfejs == InterfejsPrzewoznika.Pekaes)
 				{
 					List<WartoscSlownika> x2 = _historiaSlowniki.PobierzWartosciSlownikowe();
 					// Both lists are filtered out of one full dictionary read. The cast assumes
@@ -274,21 +274,21 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 					IPekaesZEtykietatora operatorWeThermostat = new DoPekaesZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, dostepneUslugi, dostepneDodatkoweUslugi, _wyborOpakowan, _ustawienia);
 					return DoPekaes.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, operatorWeThermostat, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
 				}
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.Pharmalink)
+				if (metoda.Interfejs == InterfejsPrzewoznika.Pharmalink)
 				{
 					IPharmalinkZEtykietatora opcji2 = new DoPharmalinkZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
 					return new DoPharmalink(_ustawienia, _historiaListow, pola, opcji2, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietParcelLockerNoZc || docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietParcelLockerZc || docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietParcelLockerNoId || docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietStandardNoZc || docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietStandardWithReturnLabel || docelowaMetodaEksportu == MetodaEksportuEnum.PostIntDoDrukarkiEtykietStandardNoZcWithReturnLabel)
+				if (metoda.Interfejs == InterfejsPrzewoznika.PostInternational)
 				{
 					IPostIntZEtykietatora opcji3 = new DoPostIntZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
 					return DoPostInt.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, opcji3, wyborKonta, _sloKrajow, bledyKontener, _bazaUstawienPlikowychPp, _zapisywarka);
 				}
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.RabenDoDrukarkiLaserowej)
+				if (metoda.Interfejs == InterfejsPrzewoznika.Raben)
 				{
-					global::DorvaTor.ModelSTD.SLOWNIKI.SlownikOpakowanRaben dostepneOpakowaniaRaben = _ustawienia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.ModelSTD.SLOWNIKI.SlownikOpakowanRaben>(RodzajUstawienia.SlownikOpakowanRaben);
-					List<WartoscSlownikaNazwaOpis> nazwiskaOpakowan = SlownikiHelpers.GetNazwaOpis(_historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.RabenTypOpakowania));
-					List<WartoscSlownikaNazwaOpis> nazwiskaDodatkowychUslug = SlownikiHelpers.GetNazwaOpis(_historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.RabenUslugiDodatkowe));
+					global::DorvaTor.ModelSTD.SLOWNIKI.SlownikOpakowanRaben dostepneOpakowaniaRaben = _ustawienia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.ModelSTD.SLOWNIKI.SlownikOpakowanRaben>(RodzajUstawienia.RabenSlownikOpakowan);
+					List<WartoscSlownikaNazwaOpis> nazwiskaOpakowan = SlownikiHelpers.GetNazwaOpis(_historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.IncotermsRaben));
+					List<WartoscSlownikaNazwaOpis> nazwiskaDodatkowychUslug = SlownikiHelpers.GetNazwaOpis(_historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.TypTowaruRaben));
 					// The exporter gets a mapping built from the current settings and dictionaries
 					// at call time. The dialog gets the mapping injected into this class. Both are
 					// kept as they are, because each is handed to a different consumer.
@@ -296,7 +296,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 					IRabenZEtykietatora przewoznik2 = new DoRabenZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, dostepneOpakowaniaRaben, nazwiskaOpakowan, nazwiskaDodatkowychUslug);
 					return new DoRaben(_ustawienia, _historiaListow, pola, przewoznik2, wyborKonta, _sloKrajow, _zapisywarka, aktualneMapowanie, dostepneOpakowaniaRaben, nazwiskaOpakowan, nazwiskaDodatkowychUslug).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.SkyLogisticWebApi)
+				if (metoda.Interfejs == InterfejsPrzewoznika.SkyLogistic)
 				{
 					ISkyLogisticZEtykietatora parametry7 = new DoSkyLogisticView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
 					// This reads from the second settings store, not the label tool's store used
@@ -307,33 +307,33 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 					List<DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.ENUMS.TypListuSkyLogistic> typWydruku = skyLogisticUstawieniaWydruku?.DomyslnyTypWydruku ?? new List<DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.ENUMS.TypListuSkyLogistic>();
 					return DoSkyLogistic.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, parametry7, wyborKonta, typWydruku, _sloKrajow, bledyKontener, _zapisywarka);
 				}
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.Schenker)
+				if (metoda.Interfejs == InterfejsPrzewoznika.Schenker)
 				{
 					// The saved Schenker packages come from the current profile and are handed to
 					// the dialog as the list of choices.
-					global::DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ZapisaneOpakowaniaSchenker podWarunkiem = _ustawienia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ZapisaneOpakowaniaSchenker>(RodzajUstawienia.ZapisaneOpakowaniaSchenker);
+					global::DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ZapisaneOpakowaniaSchenker podWarunkiem = _ustawienia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania);
 					List<OpakowanieSchenker> zapisaneUslugi = podWarunkiem.Opakowania;
 					ISchenkerZEtykietatora parametry8 = new DoSchenkerZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, zapisaneUslugi);
 					return new DoSchenker(_ustawienia, _historiaListow, pola, parametry8, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.ElogisticSuus)
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.Suus)
 				{
 					ISuusZEtykietatora parametry9 = new DoSuusZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
 					return new DoSuus(_ustawienia, _historiaListow, pola, parametry9, wyborKonta, _sloKrajow, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.SwiatPrzesylek || docelowaMetodaEksportu == MetodaEksportuEnum.SwiatPrzesylekKontoAlternatywne)
+				if (metoda.Interfejs == InterfejsPrzewoznika.SwiatPrzesylek)
 				{
 					ISwiatPrzesylek parametry10 = new DoSwiatPrzesylekView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService);
 					return DoSwiatPrzesylek.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry10, wyborKonta, _sloKrajow, _zapisywarka);
 				}
-				if (docelowaMetodaEksportu == MetodaEksportuEnum.UPS)
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.Ups)
 				{
 					IUpsZEtykietatora parametry11 = new DoUpsView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia, obslugaBledowKonwersji, _bazaTokenowUps, _mapowanieRodzajuPaczek);
 					return DoUps.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry11, wyborKonta, _zapisywarka, pola, bledyKontener, _mapowanieRodzajuPaczek);
 				}
 				// This test comes after all the enum tests, so any Allegro-interface method that
 				// is not matched earlier lands here.
-				if (metoda.Interfejs == InterfejsPrzewoznika.Allegro)
+				if (metoda.Interfejs == InterfejsPrzewoznika.WysylamZAllegro)
 				{
 					HistoriaAllegro historiaAllegro = new HistoriaAllegro(_historiaOgolna);
 					// The same HistoriaAllegro instance fills two constructor parameters. Both
