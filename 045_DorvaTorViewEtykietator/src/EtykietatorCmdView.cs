@@ -75,7 +75,7 @@ namespace DorvaTor.View.Etykietator
                     Id = parametry.IdObiektu,
                     Numer = parametry.NumerObiektu
                 },
-                KomunikatBledu = "Licencja nieaktywna: " + licencjaWywolujaca.Komunikaty
+                KomunikatBledu = "Licencja nieaktywna: " + licencjaWywolujaca.StatusLicencji
             };
 
             // Extra objects are listed by Id only, with no Numer, so each one gets its own entry
@@ -116,13 +116,13 @@ namespace DorvaTor.View.Etykietator
             historia.PobierzKraje();
             
             var baza = new Model.Baza.BazaDanychPP(historia.GetConnectionString());
-            var parametryOgolne = historia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.Model.Etykietator.USTAWIENIA.ParametrySterujaceEtykiety>(RodzajUstawienia.ParametrySterujaceEtykiety);
+            var parametryOgolne = historia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.Model.Etykietator.USTAWIENIA.ParametrySterujaceEtykiety>(RodzajUstawienia.EtykietatorParametrySterujace);
             var zapisywanieDanychListu = ZapisywanieDanychListuFactory.GetDlaEtykiety(historia, parametryOgolne.ZapisEtykietyWBazie, parametryOgolne.ZapisKomunikatuWBazie);
             var windowService = WindowServiceFactory.DlaFormularzaListu();
 
-            var messageBoxService = new MessageBoxService(windowService);
+            var messageBoxService = new MessageBoxService();
             var parametryAlternatywne = _bazaUstawienPlikowych.ZPliku<ParametryAlternatywneEtykietatora>(ParametryAlternatywneEtykietatora.NAZWA_PLIKU);
-            var konfiguracjaZrodla = historia.PobierzUstawienieAktualnegoProfilu<KonfiguracjaZrodla>(RodzajUstawienia.ZrodloDanychListu);
+            var konfiguracjaZrodla = historia.PobierzUstawienieAktualnegoProfilu<KonfiguracjaZrodla>(RodzajUstawienia.EtykietatorPolaczenie);
             var iZrodloEtykietator = IZrodloEtykietatoraFactory.GetZrodlo(konfiguracjaZrodla);
 
             var slownik = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
@@ -130,16 +130,16 @@ namespace DorvaTor.View.Etykietator
             var historiaBiblioteki = new HistoriaBiblioteki(historia);
             var biblioteka = new Biblioteka(historia.PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(RodzajUstawienia.Biblioteka), historiaBiblioteki);
             var zapisywaniePliku = new ZapisywaniePliku();
-            IPowiadomieniaService powiadomieniaService = new PowiadomieniaService(historia, new HistoriaPowiadomien(historia), slownik, historia, zapisywaniePliku, biblioteka, ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.Lokalny));
+            IPowiadomieniaService powiadomieniaService = new PowiadomieniaService(historia, new HistoriaPowiadomien(historia), slownik, historia, zapisywaniePliku, biblioteka, ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.Glowny));
             
             var wyborOpakowanService = new WyborOpakowanService(baza, baza);
             var mapowanieRodzajuService = MapowanieRodzajuOpakowaniaFactory.Get(historia, historia);
 
 
             IEksportPrzesylkiZEtykietatora eksportu = new EksportZEtykietatoraView(historia, historia, slownik, historia, parametry.CzyEdycja, windowService, messageBoxService, _bazaUstawienPlikowych, _bazaUstawienPlikowychPp, historia, historia, wyborOpakowanService, baza, zapisywanieDanychListu, mapowanieRodzajuService, historia, baza);
-            // Carrier field behaviour comes from the ZachowanieEtykietatoraSpeedway profile
+            // Carrier field behaviour comes from the EtykietatorPolaPrzewoznika profile
             // setting.
-            var konfiguracja = historia.PobierzUstawienieAktualnegoProfilu<KonfiguracjaPolPrzewoznika>(RodzajUstawienia.ZachowanieEtykietatoraSpeedway);
+            var konfiguracja = historia.PobierzUstawienieAktualnegoProfilu<KonfiguracjaPolPrzewoznika>(RodzajUstawienia.EtykietatorPolaPrzewoznika);
             IWyznaczanieParametrowDocelowych zapisywanieParametrow = new WyznaczanieParametrowDocelowychZView(windowService);
             return new EtykietatorCmd(konfiguracjaZrodla, iZrodloEtykietator, eksportu, konfiguracja.Pola, parametryAlternatywne, zapisywanieParametrow, historia, historia, slownik, powiadomieniaService, zapisywanieDanychListu);
         }

@@ -43,6 +43,11 @@ namespace DorvaTor.Model.Etykietator.ENUMS
         [Description("Błąd przy wydruku")]
         BladPrzyWydruku = 300,
         [Description("Brak plików do wydruku")]
-        BrakPlikowDoWydruku = 302
+        BrakPlikowDoWydruku = 302,
+        /// <summary>
+        /// The call was not carried out because the calling licence is not active (EtykietatorCmdView).
+        /// </summary>
+        [Description("Licencja nieaktywna")]
+        LicencjaNieAktywna = 400
     }
 }

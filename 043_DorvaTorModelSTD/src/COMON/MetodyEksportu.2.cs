@@ -217,6 +217,15 @@ namespace DorvaTor.ModelSTD.COMON
         }
 
         /// <summary>
+        /// Descriptions of the given export methods, in the order given; a method the catalogue
+        /// does not hold is left out.
+        /// </summary>
+        public List<MetodaEksportu> GetMetody(IEnumerable<MetodaEksportuEnum> metody)
+        {
+            return metody.Select(GetMetoda).Where(x => x != null).ToList();
+        }
+
+        /// <summary>
         /// The catalogue's methods offered for the given source, in catalogue order.
         /// </summary>
         public List<MetodaEksportu> GetDostepneMetody(Zrodlo zrodlo)

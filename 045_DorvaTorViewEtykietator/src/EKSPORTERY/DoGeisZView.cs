@@ -146,9 +146,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         {
             if (konto == null) throw new ArgumentNullException(nameof(konto));
             GeisApiService apiService = new GeisApiService(konto);
-            // Labels are always asked for through the Automat channel as a 200 dpi PDF placed at
+            // Labels are always asked for through the Parcel channel as a 200 dpi PDF placed at
             // the top left; only the shipment number and account vary.
-            return apiService.DrukujEtykiete(KanalDystrybucjiGeis.Automat, numerListu, FormatEtykietyGeis.PDF, RozdzielczoscEtykietyGeis.R_200dpi, PozycjaEtykietyGeis.Lewy_gorny);
+            return apiService.DrukujEtykiete(KanalDystrybucjiGeis.Parcel, numerListu, FormatEtykietyGeis.Pdf, RozdzielczoscEtykietyGeis.Dpi200, PozycjaEtykietyGeis.LewaGora);
         }
     }
 }

@@ -64,7 +64,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         {
             double tmpWysMod = 0;
             IKomunikacjaShipX komHTTP = new KomunikacjaShipX(konto.Token);
-            string miejscedoZapisuLogToken = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.InPostShipX);
+            string miejscedoZapisuLogToken = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.Wydruki);
             var api = new InPostApiShipXService(konto, komHTTP, miejscedoZapisuLogToken);
             string bledyMapowaniaPol = string.Empty;
             // The conversion-error handler decides first; when it refuses, nothing is sent and the
@@ -87,7 +87,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 FormularzListuInPostShipXFullViewModel listForm =
                     new FormularzListuInPostShipXFullViewModel(
-                        new ListInPostShipXFullKonwerter().Konwertuj(list),
+                        ListInPostShipXFullKonwerter.Konwertuj(list),
                         bledyMapowaniaPol, false, _sloPaczek, null,
                         _windowService,
                         _messageService,
@@ -117,7 +117,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 else
                 {
                     list =
-                        new ListInPostShipXFullKonwerter().Konwertuj(listForm.List);
+                        ListInPostShipXFullKonwerter.Konwertuj(listForm.List);
                 }
             }
 
@@ -164,9 +164,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                             case BrakListuCoDalej.UsunList:
                                 stanListu.Bledy.Clear();
                                 string bleduUsunieciaListu = string.Empty;
-                                // Popraw removes the registered shipment before the user edits, so
+                                // UsunList removes the registered shipment before the user edits, so
                                 // the next send creates a fresh one rather than a second copy.
-                                if (api.UsunList(stanListu.IdListuOperator, ref bleduUsunieciaListu))
+                                if (api.UsunList(stanListu.IdListuOperator, out bleduUsunieciaListu))
                                 {
                                     stanListu.Bledy.Add("Usunięto list o identyfikatorze: " + stanListu.IdListuOperator);
                                     stanListu.IdListuOperator = string.Empty;
@@ -212,7 +212,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
                     FormularzListuInPostShipXFullViewModel listForm =
                         new FormularzListuInPostShipXFullViewModel(
-                            new ListInPostShipXFullKonwerter().Konwertuj(list),
+                            ListInPostShipXFullKonwerter.Konwertuj(list),
                             komunikat, false, _sloPaczek, stanListu,
                             _windowService,
                             _messageService,
@@ -236,7 +236,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     else
                     {
                         list =
-                            new ListInPostShipXFullKonwerter().Konwertuj(listForm.List);
+                            ListInPostShipXFullKonwerter.Konwertuj(listForm.List);
                         // Ensures another send follows the edit, regardless of earlier state.
                         czyOstatniTramsakcjaZakonczona = false;
                     }
@@ -285,7 +285,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         {
             IKomunikacjaShipX komHTTP = new KomunikacjaShipX(konto.Token);
 
-            string miejscedoZapisuLogToken = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.InPostShipX);
+            string miejscedoZapisuLogToken = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.Wydruki);
             var api = new InPostApiShipXService(konto, komHTTP, miejscedoZapisuLogToken);
 
             return api.PobierzEtykiete(idShipX, numerListu, formatEtykiety, rodzajEtykiety);

@@ -143,7 +143,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				throw new ArgumentNullException("konto");
 			}
 			SuusApiService suusApiService = new SuusApiService(konto);
-			return suusApiService.PobierzWydruk(numerListu, FormatEtykietySuus.Plain);
+			return suusApiService.PobierzWydruk(numerListu, FormatEtykietySuus.label);
 		}
 	}
 }

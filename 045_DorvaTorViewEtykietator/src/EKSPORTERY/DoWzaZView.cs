@@ -92,7 +92,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
             // The services offered in the form are narrowed to the chosen export method unless
             // that method allows every service on the account.
-            var umowyUslugDlaNadawcy = list.MetodaEksportu == MetodyEksportuWza.WszystkieDostepneUslugi ? konto.DostepneUslugi : AllegroHelpers.GetUmowyDlaMetody(list.MetodaEksportu, konto.DostepneUslugi);
+            var umowyUslugDlaNadawcy = list.MetodaEksportu == MetodaEksportuEnum.WzaAllegro ? konto.DostepneUslugi : AllegroHelpers.GetUmowyDlaMetody(list.MetodaEksportu, konto.DostepneUslugi);
             var komunikatINT = string.Empty;
 
             // If the conversion error handler says stop, the export ends here. Errors it lets

@@ -82,7 +82,7 @@ namespace DorvaTor.View.Etykietator.KOMPLETACJA
             var okno = new KompletacjaView(new KompletacjaViewModel(
                 zrodloDokompletacji, pozycje, _historiaOgolna, _historiaStany, dokumentDoKompletacji, ustawieniaAkcji
                 , false, null, null, dosteponeDaneWidok, ParametryEtykietatora.Instance.GetUzytkownikaZalogowanego()
-                , null, _messageBox, AkcjaPoZakonczeniuKompletacji.BrakAkcji, _kontrolaUprawnienia, _windowService
+                , null, _messageBox, AkcjaPoZakonczeniuKompletacji.NieNieRob, _kontrolaUprawnienia, _windowService
                 , null, true, true, true, false, string.Empty, new UstawieniaOknaOstrzezenia())
             {
                 CzyMozliwePrzygotowanieListu = false

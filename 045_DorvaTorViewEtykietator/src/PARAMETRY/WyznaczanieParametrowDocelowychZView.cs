@@ -33,7 +33,7 @@ namespace DorvaTor.View.Etykietator.PARAMETRY
 
             // An explicit export method from the call overrides anything read from the source. If
             // both are unset, the result keeps its default method.
-            if (wywolane.MetodaEksportu != MetodaEksportuEnum.NieWybrano)
+            if (wywolane.MetodaEksportu != MetodaEksportuEnum.Brak)
             {
                 wynik.DocelowaMetodaEksportu = wywolane.MetodaEksportu;
             }

@@ -45,7 +45,7 @@ namespace DorvaTor.View.Etykietator.POLA
         {
             // Collects the underlying values rather than the display rows, so repair edits the
             // objects the rows already show.
-            var certainFields = ZdefiniowanePola.Select(x => x.Wartosc).Where(x => x.Metoda == MetodaEksportuEnum.None).ToList();
+            var certainFields = ZdefiniowanePola.Select(x => x.Wartosc).Where(x => x.Metoda == MetodaEksportuEnum.Brak).ToList();
             if (!certainFields.Any()) return;
             if (_messageService.ShowQuestion($"Niektóre ze zdefiniowanych pól ({certainFields.Count}) nie posiadają przypisanej metody. Czy spróbować przypisać metodę automatycznie?", "Naprawianie") != System.Windows.MessageBoxResult.Yes) return;
             new WyznaczanieMetodDlaPola(_konfiguracja).Napraw(certainFields);
@@ -108,7 +108,7 @@ namespace DorvaTor.View.Etykietator.POLA
         private void DodajNowePoleExecute()
         {
             // Null as the field means the dialog starts from an empty definition.
-            var viewModel = new PolePrzewoznikaViewModel (_konfiguracja, null, TrybOtwarciaOkna.DodawanieNowego, _dostepneKolumny, _messageService);
+            var viewModel = new PolePrzewoznikaViewModel (_konfiguracja, null, TrybOtwarciaOkna.Dodanie, _dostepneKolumny, _messageService);
             var wyswietelniePola = new PolePrzewoznikaView(viewModel);
             wyswietelniePola.ShowDialog();
             if (!viewModel.CzyZapisany) return;
@@ -127,7 +127,7 @@ namespace DorvaTor.View.Etykietator.POLA
             // Works on a serialized copy so edits in the dialog never touch the listed row when it
             // is cancelled.
             var poleDoDuplikowania = SerializacjaXml.KlonujSerializujac(WybranePole.Wartosc);
-            var viewModel = new PolePrzewoznikaViewModel(_konfiguracja, poleDoDuplikowania, TrybOtwarciaOkna.DodawanieNowego, _dostepneKolumny, _messageService);
+            var viewModel = new PolePrzewoznikaViewModel(_konfiguracja, poleDoDuplikowania, TrybOtwarciaOkna.Dodanie, _dostepneKolumny, _messageService);
             var wyswietelniePola = new PolePrzewoznikaView(viewModel);
             wyswietelniePola.ShowDialog();
             if (!viewModel.CzyZapisany) return;
@@ -152,9 +152,9 @@ namespace DorvaTor.View.Etykietator.POLA
             // Reloads from the store first so the check counts saved state, discarding unsaved
             // in-memory repairs.
             ZdefiniowanePola = _konfiguracja.GetPolaDoWyswietlenia().ToObservableCollection();
-            // For example 2 of 10 fields with MetodaEksportuEnum.None block saving and the message
+            // For example 2 of 10 fields with MetodaEksportuEnum.Brak block saving and the message
             // reports 2.
-            var ileBrakuje = ZdefiniowanePola.Count(x => x.Wartosc.Metoda == MetodaEksportuEnum.None);
+            var ileBrakuje = ZdefiniowanePola.Count(x => x.Wartosc.Metoda == MetodaEksportuEnum.Brak);
             if (ileBrakuje > 0)
             {
                 _messageService.ShowInformation($"Niektóre z pól ({ileBrakuje}) nie posiadają przypisanej metody. Popraw przypisanie aby móc zapisać zmiany.","Metody");

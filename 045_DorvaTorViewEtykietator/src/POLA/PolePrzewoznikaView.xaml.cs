@@ -41,10 +41,10 @@ namespace DorvaTor.View.Etykietator.POLA
             // Assumes DataContext is the view model set in the constructor; anything else throws
             // InvalidCastException.
             var viewmodel = ((PolePrzewoznikaViewModel)DataContext);
-            // The wrapper must match the table of the field being defined; Paczka uses the main
-            // wrapper and Fragmenty the sub-package one.
-            if (viewmodel.DefinicjaWyswietlonegoPola.Tabela == RodzajTabeliEtykietatora.Paczka) TxtWartosc.SelectedText = IdentyfikatoryKolumm.OpakujGlowna(viewmodel.WybranaKolumnaDlaPola);
-            else if (viewmodel.DefinicjaWyswietlonegoPola.Tabela == RodzajTabeliEtykietatora.Fragmenty) TxtWartosc.SelectedText = IdentyfikatoryKolumm.OpakujPaczki(viewmodel.WybranaKolumnaDlaPola);
+            // The wrapper must match the table of the field being defined; Glowna uses the main
+            // wrapper and Podpaczki the sub-package one.
+            if (viewmodel.DefinicjaWyswietlonegoPola.Tabela == RodzajTabeliEtykietatora.Glowna) TxtWartosc.SelectedText = IdentyfikatoryKolumm.OpakujGlowna(viewmodel.WybranaKolumnaDlaPola);
+            else if (viewmodel.DefinicjaWyswietlonegoPola.Tabela == RodzajTabeliEtykietatora.Podpaczki) TxtWartosc.SelectedText = IdentyfikatoryKolumm.OpakujPaczki(viewmodel.WybranaKolumnaDlaPola);
             else if (viewmodel.DefinicjaWyswietlonegoPola.Tabela == RodzajTabeliEtykietatora.Towary) TxtWartosc.SelectedText = IdentyfikatoryKolumm.OpakujTowary(viewmodel.WybranaKolumnaDlaPola);
             else throw new NotImplementedException($"Brak metody opakowania kolumny dla rodzaju tabeli: {viewmodel.DefinicjaWyswietlonegoPola.Tabela}");
         }

@@ -58,7 +58,7 @@ namespace DorvaTor.View.Etykietator.POLA
             {
                 // An edited field whose method is unknown gets the first method that defines its
                 // field; if none does, FirstOrDefault leaves the enum's default value.
-                if (WyswietlonePole.Metoda == MetodaEksportuEnum.Nieznany)
+                if (WyswietlonePole.Metoda == MetodaEksportuEnum.Brak)
                     UstalMetodeDlaPola();
 
                 if (CanWyswietlPolaPrzewoznikaExecute())
@@ -71,7 +71,7 @@ namespace DorvaTor.View.Etykietator.POLA
                 WyswietlonePole = new WartoscPolaPrzewoznika();
                 // With no available methods the method stays Nieznany, so the fields list is not
                 // loaded below.
-                WyswietlonePole.Metoda = DostepneMetodyEksportu?.FirstOrDefault()?.Metoda ?? MetodaEksportuEnum.Nieznany;
+                WyswietlonePole.Metoda = DostepneMetodyEksportu?.FirstOrDefault()?.Metoda ?? MetodaEksportuEnum.Brak;
 
                 // The first definition for the chosen method supplies the default field; a null
                 // definition list or no match throws, so the window cannot open without one.
@@ -202,7 +202,7 @@ namespace DorvaTor.View.Etykietator.POLA
         /// <summary>
         /// Fields are listed only once a known export method is chosen.
         /// </summary>
-        public bool CanWyswietlPolaPrzewoznikaExecute() => WyswietlonePole.Metoda != MetodaEksportuEnum.Nieznany;
+        public bool CanWyswietlPolaPrzewoznikaExecute() => WyswietlonePole.Metoda != MetodaEksportuEnum.Brak;
 
         public void WyswietlPolaPrzewoznikaExecute()
         {
@@ -263,7 +263,7 @@ namespace DorvaTor.View.Etykietator.POLA
                 return false;
             }
 
-            if (_tryb == TrybOtwarciaOkna.Dodawanie)
+            if (_tryb == TrybOtwarciaOkna.Dodanie)
                 return _konfiguracja.DodajNowePole(WyswietlonePole);
 
             // The field's current method, field and account guid serve as the key of the row to

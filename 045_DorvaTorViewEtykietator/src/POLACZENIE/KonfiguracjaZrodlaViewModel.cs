@@ -77,7 +77,7 @@ namespace DorvaTor.View.Etykietator.POLACZENIE
 		{
 			// The order here is the order the server kinds are offered.
 			// KonfigurujPolaczenieExecute handles exactly these four kinds; any other throws.
-			DostepneRodzajeSerwera = new ObservableCollection<RodzajSerwera> { RodzajSerwera.KursorFirebird, RodzajSerwera.MsSql, RodzajSerwera.MySql, RodzajSerwera.Oracle };
+			DostepneRodzajeSerwera = new ObservableCollection<RodzajSerwera> { RodzajSerwera.Firebird, RodzajSerwera.MsSql, RodzajSerwera.MySql, RodzajSerwera.Oracle };
 			// The default range is the last five days up to today. For example, day 10 gives
 			// DataOd on day 5 and DataDo on day 10, both at midnight.
 			DataOd = DateTime.Today.AddDays(-5.0);
@@ -269,7 +269,7 @@ namespace DorvaTor.View.Etykietator.POLACZENIE
 		{
 			switch (Ustawienia.Rodzaj)
 			{
-			case RodzajSerwera.KursorFirebird:
+			case RodzajSerwera.Firebird:
 			{
 				// The dialog edits a copy. If it is closed without saving, Ustawienia keeps its
 				// old connection settings untouched. Firebird copies through Clone, the other

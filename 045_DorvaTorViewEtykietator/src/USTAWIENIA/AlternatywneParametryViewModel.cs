@@ -74,11 +74,11 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
 
                 // The commands are rebuilt on every read, so notifying them makes bindings fetch
                 // fresh commands whose can-execute state reflects the new settings.
-                Notify(nameof(WybierzSciezkeZapisuEtykiet));
-                Notify(nameof(OtworzMapowaniePrzewoznikow));
-                Notify(nameof(WstawMapowaniaPrzewoznikaDoZrodla));
+                OnPropertyChanged(nameof(WybierzSciezkeZapisuEtykiet));
+                OnPropertyChanged(nameof(OtworzMapowaniePrzewoznikow));
+                OnPropertyChanged(nameof(WstawMapowaniaPrzewoznikaDoZrodla));
 
-                Notify(nameof(Ustawienia));
+                OnPropertyChanged(nameof(Ustawienia));
             }
         }
 

@@ -1,5 +1,6 @@
 using DorvaTor.Model.ADMINISTRACJA;
 using DorvaTor.Model.Etykietator.USTAWIENIA;
+using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.LICENCJA;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
@@ -53,8 +54,8 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                 ke = value;
                 // Notifying the command makes bindings fetch a new RelayCommand, whose can-execute
                 // then sees the new key.
-                Notify(nameof(WeryfikujLicencjeEtykietator));
-                Notify(nameof(KluczEtykietatora));
+                OnPropertyChanged(nameof(WeryfikujLicencjeEtykietator));
+                OnPropertyChanged(nameof(KluczEtykietatora));
             }
         }
 
@@ -68,7 +69,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     return;
 
                 kew = value;
-                Notify(nameof(KluczEtykietatoraWiadomosc));
+                OnPropertyChanged(nameof(KluczEtykietatoraWiadomosc));
             }
         }
 
@@ -82,8 +83,8 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     return;
 
                 kek = value;
-                Notify(nameof(WeryfikujLicencjeKompletacja));
-                Notify(nameof(KluczEtykietatoraKompletacja));
+                OnPropertyChanged(nameof(WeryfikujLicencjeKompletacja));
+                OnPropertyChanged(nameof(KluczEtykietatoraKompletacja));
             }
         }
 
@@ -97,7 +98,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     return;
 
                 kekw = value;
-                Notify(nameof(KluczEtykietatoraKompletacjaWiadomosc));
+                OnPropertyChanged(nameof(KluczEtykietatoraKompletacjaWiadomosc));
             }
         }
 
@@ -111,8 +112,8 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     return;
 
                 kec = value;
-                Notify(nameof(WeryfikujLicencjeEtykietatorCmd));
-                Notify(nameof(KluczEtykietatoraCmd));
+                OnPropertyChanged(nameof(WeryfikujLicencjeEtykietatorCmd));
+                OnPropertyChanged(nameof(KluczEtykietatoraCmd));
             }
         }
 
@@ -126,7 +127,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     return;
 
                 kecw = value;
-                Notify(nameof(KluczEtykietatoraCmdWiadomosc));
+                OnPropertyChanged(nameof(KluczEtykietatoraCmdWiadomosc));
             }
         }
 
@@ -140,8 +141,8 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     return;
 
                 kecv = value;
-                Notify(nameof(WeryfikujLicencjeEtykietatorCmdView));
-                Notify(nameof(KluczEtykietatoraCmdView));
+                OnPropertyChanged(nameof(WeryfikujLicencjeEtykietatorCmdView));
+                OnPropertyChanged(nameof(KluczEtykietatoraCmdView));
             }
         }
 
@@ -155,7 +156,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     return;
 
                 kecvw = value;
-                Notify(nameof(KluczEtykietatoraCmdViewWiadomosc));
+                OnPropertyChanged(nameof(KluczEtykietatoraCmdViewWiadomosc));
             }
         }
 
@@ -169,8 +170,8 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     return;
 
                 keca = value;
-                Notify(nameof(WeryfikujLicencjeEtykietatorCmdAuto));
-                Notify(nameof(KluczEtykietatoraCmdAuto));
+                OnPropertyChanged(nameof(WeryfikujLicencjeEtykietatorCmdAuto));
+                OnPropertyChanged(nameof(KluczEtykietatoraCmdAuto));
             }
         }
 
@@ -184,7 +185,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     return;
 
                 kecaw = value;
-                Notify(nameof(KluczEtykietatoraCmdAutoWiadomosc));
+                OnPropertyChanged(nameof(KluczEtykietatoraCmdAutoWiadomosc));
             }
         }
 
@@ -204,7 +205,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     return;
 
                 kewew = value;
-                Notify(nameof(KluczEtykietatoraWiadomoscWew));
+                OnPropertyChanged(nameof(KluczEtykietatoraWiadomoscWew));
             }
         }
 
@@ -239,7 +240,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
 
             // Both the Start and Basic kinds are accepted for this edition; any other kind gets a
             // mismatch message even when the key itself is valid.
-            if (licencja.RodzajLicencji == RodzajeLicencji.EtykietatorStart || licencja.RodzajLicencji == RodzajeLicencji.EtykietatorBasic)
+            if (licencja.RodzajLicencji == RodzajeLicencji.Etykietator || licencja.RodzajLicencji == RodzajeLicencji.EtykietatorZestawienie)
             {
                 KluczEtykietatoraWiadomosc = licencja.GetPodsumowanie();
             }
@@ -296,7 +297,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
             licencja.WeryfikujLicencje();
 
 
-            if (licencja.RodzajLicencji == RodzajeLicencji.EtykietatorCmdStart)
+            if (licencja.RodzajLicencji == RodzajeLicencji.EtykietatorCmd)
             {
                 KluczEtykietatoraCmdWiadomosc = licencja.GetPodsumowanie();
             }
@@ -325,7 +326,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
             KluczEtykietatoraCmdAutoWiadomosc = licencja.GetPodsumowanie();
             licencja.WeryfikujLicencje();
 
-            if (licencja.RodzajLicencji == RodzajeLicencji.EtykietatorCmdAutoStart)
+            if (licencja.RodzajLicencji == RodzajeLicencji.EtykietatorCmdAuto)
             {
                 KluczEtykietatoraCmdAutoWiadomosc = licencja.GetPodsumowanie();
             }
@@ -352,7 +353,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
             KluczEtykietatoraWiadomoscWew = licencja.GetPodsumowanie();
             licencja.WeryfikujLicencje();
 
-            if (licencja.RodzajLicencji == RodzajeLicencji.EtykietatorCmdViewStart)
+            if (licencja.RodzajLicencji == RodzajeLicencji.EtykietatorCmdView)
             {
                 KluczEtykietatoraCmdViewWiadomosc = licencja.GetPodsumowanie();
             }

@@ -25,7 +25,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
         {
             _bazaUstawien = bazaUstawien;
             _dostepneKolumny = dostepneKolumny;
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaTabelDodatkowych>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaLaczeniaTabelDodatkowychXML);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaTabelDodatkowych>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.EtykietatorLaczenieRekordowDodatkowych);
         }
 
         public UstawieniaLaczeniaTabelDodatkowych Ustawienia
@@ -67,7 +67,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
         {
             // Always saves and never refuses, since this screen has no validation; the settings
             // are stored as an XML string for the current profile.
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaLaczeniaTabelDodatkowychXML, SerializacjaXml.SerializeObjectToString(Ustawienia));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.EtykietatorLaczenieRekordowDodatkowych, SerializacjaXml.SerializeObjectToString(Ustawienia));
             return true;
         }
     }

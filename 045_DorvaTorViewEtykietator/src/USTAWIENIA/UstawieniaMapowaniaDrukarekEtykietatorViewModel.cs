@@ -41,7 +41,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
             _bazaUstawienPlikowych = bazaUstawienPlikowych;
             // The data source comes from the profile database, while the mappings come from a
             // file, so the two are loaded and saved by different stores.
-            zrodlo = Baza.PobierzUstawienieAktualnegoProfilu<KonfiguracjaZrodla>(RodzajUstawienia.UstawieniaZasilaniaEtykietatora);
+            zrodlo = Baza.PobierzUstawienieAktualnegoProfilu<KonfiguracjaZrodla>(RodzajUstawienia.EtykietatorPolaczenie);
 
             Ustawienia = bazaUstawienPlikowych.ZPliku<ParametryAlternatywneEtykietatora>(ParametryAlternatywneEtykietatora.NAZWA_PLIKU);
 

@@ -20,7 +20,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
         public UstawieniaWstawianiaDoAllegroEtykietatorViewModel(IBazaUstawien bazaUstawien, KolumnyTabeliEtykietatora dostepneKolumny)
         {
             Baza = bazaUstawien;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaWstawianiaDoAllegroEtykietator>(RodzajUstawienia.UstawieniaWstawianiaDoAllegroEtykietator);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaWstawianiaDoAllegroEtykietator>(RodzajUstawienia.EtykietatorAkcjeWAllegro);
             DostepneKolumny = dostepneKolumny.Glowna.ToObservableCollection();
         }
 
@@ -58,7 +58,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
         {
             // The settings are serialized to a string and stored under the current profile; the
             // value returned by the database call decides whether saving succeeds.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaWstawianiaDoAllegroEtykietator, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.EtykietatorAkcjeWAllegro, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 }

@@ -522,5 +522,13 @@ namespace DorvaTor.ModelSTD.COMMON.ENUMS
 		/// below without changing this line.
 		/// </summary>
 		OlzaLogisticUstawieniaSposobowDostawy = 6505,
+
+		/// <summary>
+		/// Label tool (PP Etykieta): actions on the report definitions of its labels.
+		/// </summary>
+		EtyFunKonfRaportyImport = 6601,
+		EtyFunKonfRaportyUsuniecie = 6602,
+		EtyFunKonfRaportyEksport = 6603,
+		EtyFunKonfRaportyZastapienie = 6604,
 	}
 }
