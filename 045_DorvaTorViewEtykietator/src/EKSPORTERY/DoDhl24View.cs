@@ -76,7 +76,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
             if (_czyEdycja)
             {
-                var vm = new FormularzListuDhl24ViewModel(list, false, err, _sloPaczek, stan, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, konto.GetPlatnicy(), _mapowanieRodzajuPaczek);
+                var vm = new FormularzListuDhl24ViewModel(list, false, err, _sloPaczek, stan, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
                 var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 height = _windowService.ShowWindowResize(vm, title, height);
                 if (vm.CzyPominiety == false)
@@ -103,7 +103,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     var bledy = stan.Bledy.ZlaczStringi(System.Environment.NewLine);
                     // The form is rebuilt from the list that failed, showing the service's errors
                     // one per line, with the account's payers available.
-                    var vm = new FormularzListuDhl24ViewModel(list, false, bledy, _sloPaczek, stan, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, konto.GetPlatnicy(), _mapowanieRodzajuPaczek);
+                    var vm = new FormularzListuDhl24ViewModel(list, false, bledy, _sloPaczek, stan, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
                     var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                     height = _windowService.ShowWindowResize(vm, title, height);
                     if (vm.CzyPominiety == false)

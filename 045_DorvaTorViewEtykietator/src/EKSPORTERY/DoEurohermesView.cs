@@ -64,7 +64,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // The first form gets null instead of the state object, because nothing has been
                 // sent yet. Retry forms get the carrier's state.
                 var okienkoEdytora = new FormularzListuEurohermesViewModel(list, komunikatKonwersji, true,
-                    null, _windowService, _messageService, _sloPaczek);
+                    null, _windowService, _messageService, _sloPaczek, null);
                 // The window title combines the export method's full name with the account name,
                 // and is looked up again for each form.
                 var metoda = MetodyEksportu.Instance.GetMetoda(list.MetodaEksportu);
@@ -93,7 +93,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     // Carrier errors are joined one per line for display in the form.
                     var komunikatBledow = stanZapisuListu.Bledy.ZlaczStringi(Environment.NewLine);
                     var okienkoEdytora = new FormularzListuEurohermesViewModel(list, komunikatBledow, true,
-                        stanZapisuListu, _windowService, _messageService, _sloPaczek);
+                        stanZapisuListu, _windowService, _messageService, _sloPaczek, null);
                     var metoda = MetodyEksportu.Instance.GetMetoda(list.MetodaEksportu);
                     _windowService.ShowWindow(okienkoEdytora, metoda.NazwaPelna + " - konto: " + konto.Nazwa);
 

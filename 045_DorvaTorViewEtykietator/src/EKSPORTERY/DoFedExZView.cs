@@ -64,7 +64,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             bool czyWyslacPonownie = false;
             if (_czyEdycja)
             {
-                FormularzListuViewModel viewMdl = new FormularzListuViewModel(list, bledyKonwersji, false, stanOdpowiedzi, _windowService, _messageService, _sloPaczek);
+                FormularzListuViewModel viewMdl = new FormularzListuViewModel(list, bledyKonwersji, false, stanOdpowiedzi, _windowService, _messageService, _sloPaczek, null);
                 Window wn = new FormularzListuView(viewMdl);
                 wn.Title = NazwaFormularza.Get(list.MetodaEksportu, kontoPelne);
                 wn.ShowDialog();
@@ -96,7 +96,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     // the top of the form.
                     string komunikat = Laczenie.ZlaczStringi(stanOdpowiedzi.Bledy, System.Environment.NewLine);
 
-                    FormularzListuViewModel viewMdl = new FormularzListuViewModel(list, komunikat, false, stanOdpowiedzi, _windowService, _messageService, _sloPaczek);
+                    FormularzListuViewModel viewMdl = new FormularzListuViewModel(list, komunikat, false, stanOdpowiedzi, _windowService, _messageService, _sloPaczek, null);
                     Window wn = new FormularzListuView(viewMdl);
 
                     wn.Title = NazwaFormularza.Get(list.MetodaEksportu, kontoPelne);

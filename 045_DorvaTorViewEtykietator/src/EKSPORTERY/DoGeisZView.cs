@@ -96,7 +96,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             //wyświetl formularz do edycji
             if (_czyEdycja)
             {
-                var viewModel = new FormularzListuGeisViewModel(list, bledyKonwersji, _sloPaczek, listaKodowJednosMani, stanOdpowiedzi, _windowService, _messageService, false);
+                var viewModel = new FormularzListuGeisViewModel(list, bledyKonwersji, _sloPaczek, listaKodowJednosMani, stanOdpowiedzi, _windowService, _messageService, false, null);
                 var wn = new FormularzListuGeisView(viewModel);
                 wn.Title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 wn.ShowDialog();
@@ -124,7 +124,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
                 string komunikat = Laczenie.ZlaczStringi(stanOdpowiedzi.Bledy, System.Environment.NewLine);
 
-                var viewModel = new FormularzListuGeisViewModel(list, komunikat, _sloPaczek, listaKodowJednosMani, stanOdpowiedzi, _windowService, _messageService, false);
+                var viewModel = new FormularzListuGeisViewModel(list, komunikat, _sloPaczek, listaKodowJednosMani, stanOdpowiedzi, _windowService, _messageService, false, null);
                 var wn = new FormularzListuGeisView(viewModel);
                 wn.Title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 wn.ShowDialog();

@@ -69,7 +69,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             //wyświetl formularz do edycji
             if (_czyEdycja)
             {
-                FormularzListuGlsDeViewModel viewMdl = new FormularzListuGlsDeViewModel(list, bledyKonwersji, false, _sloPaczek, stanOdpowiedzi, _windowService, _messageService);
+                FormularzListuGlsDeViewModel viewMdl = new FormularzListuGlsDeViewModel(list, bledyKonwersji, false, _sloPaczek, stanOdpowiedzi, _windowService, _messageService, null);
 
                 var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 // Storing the returned height means a form resized by the user opens at that size
@@ -98,7 +98,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 }
 
                 string komunikat = Laczenie.ZlaczStringi(stanOdpowiedzi.Bledy, System.Environment.NewLine);
-                var viewMdl = new FormularzListuGlsDeViewModel(list, komunikat, false, _sloPaczek, stanOdpowiedzi, _windowService, _messageService);
+                var viewMdl = new FormularzListuGlsDeViewModel(list, komunikat, false, _sloPaczek, stanOdpowiedzi, _windowService, _messageService, null);
 
                 var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 wysokoscFormularza_c = _windowService.ShowWindowResize(viewMdl, title, wysokoscFormularza_c);

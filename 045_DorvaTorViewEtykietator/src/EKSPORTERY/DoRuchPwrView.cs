@@ -67,7 +67,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             if (_czyEdycja)
             {
                 var okienkoEdytora = new FormularzListuPWRViewModel(list, komunikatKonwersji, _lokacjeZBazy,
-                    stanZapisuListu, _windowService, _messageService);
+                    stanZapisuListu, _windowService, _messageService, null);
                 // ShowDialog is modal and blocks, so the view model's result is final when the
                 // next line reads it.
                 var widok = new FormularzListuPWRView(okienkoEdytora);
@@ -96,7 +96,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     // All errors are joined one per line for the form's message area.
                     var komunikatBledow = stanZapisuListu.Bledy.ZlaczStringi(Environment.NewLine);
                     var okienkoEdytora = new FormularzListuPWRViewModel(list, komunikatBledow, _lokacjeZBazy,
-                        stanZapisuListu, _windowService, _messageService);
+                        stanZapisuListu, _windowService, _messageService, null);
                     var widok = new FormularzListuPWRView(okienkoEdytora);
                     widok.ShowDialog();
 

@@ -100,7 +100,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			{
 				// The form fills the shared state object, so a skip is recorded on the same
 				// instance that this method returns.
-				FormularzListuSchenkerViewModel formularzListuSchenkerViewModel = new FormularzListuSchenkerViewModel(list, komunikat, czyTylkoDoOdczytu: false, _sloPaczek, stanPrzygotowaniaListu, _windowService, _messageService, null, _slownikOpakowan, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowanieRodzajuPaczek);
+				FormularzListuSchenkerViewModel formularzListuSchenkerViewModel = new FormularzListuSchenkerViewModel(list, komunikat, czyTrybPodgladu: false, _sloPaczek, stanPrzygotowaniaListu, _windowService, _messageService, null, _slownikOpakowan, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowanieRodzajuPaczek);
 				string nazwaFormularza = NazwaFormularza.Get(((DaneNadania)list).MetodaEksportu, konto);
 				height = _windowService.ShowWindowResize(formularzListuSchenkerViewModel, nazwaFormularza, height);
 				if (formularzListuSchenkerViewModel.CzyPominiety)
@@ -126,7 +126,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				string komunikat2 = Laczenie.ZlaczStringi(((StanOdpowiedziBase)stanPrzygotowaniaListu).Bledy, Environment.NewLine);
 				// The form gets the rejected response, not a new state object, so a skip marks
 				// that response as cancelled.
-				FormularzListuSchenkerViewModel formularzListuSchenkerViewModel2 = new FormularzListuSchenkerViewModel(list, komunikat2, czyTylkoDoOdczytu: false, _sloPaczek, stp, _windowService, _messageService, null, _slownikOpakowan, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowanieRodzajuPaczek);
+				FormularzListuSchenkerViewModel formularzListuSchenkerViewModel2 = new FormularzListuSchenkerViewModel(list, komunikat2, czyTrybPodgladu: false, _sloPaczek, stp, _windowService, _messageService, null, _slownikOpakowan, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowanieRodzajuPaczek);
 				string nazwaFormularza2 = NazwaFormularza.Get(((DaneNadania)list).MetodaEksportu, konto);
 				height = _windowService.ShowWindowResize(formularzListuSchenkerViewModel2, nazwaFormularza2, height);
 				if (formularzListuSchenkerViewModel2.CzyPominiety)

@@ -70,7 +70,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             if (_czyEdycja)
             {
                 var okienkoEdytora = new FormularzListuSkyLogisticViewModel(list, komunikatKonwersji, true,
-                    stanZapisuListu, _windowService, _messageService, _sloPaczek);
+                    stanZapisuListu, _windowService, _messageService, _sloPaczek, null);
                 _windowService.ShowWindow(okienkoEdytora, "Sky Logistic");
 
                 // Only an edited shipment that was not skipped replaces the input; a skip ends the
@@ -97,7 +97,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     // All carrier errors are joined one per line so the form shows them together.
                     var komunikatBledow = stanZapisuListu.Bledy.ZlaczStringi(Environment.NewLine);
                     var okienkoEdytora = new FormularzListuSkyLogisticViewModel(list, komunikatBledow, true,
-                        stanZapisuListu, _windowService, _messageService, _sloPaczek);
+                        stanZapisuListu, _windowService, _messageService, _sloPaczek, null);
                     _windowService.ShowWindow(okienkoEdytora, "Sky Logistic");
 
                     if (!okienkoEdytora.CzyPominiety)

@@ -93,7 +93,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 // The form gets the service itself and the account's available services, including
                 // access-point services, so the user can pick among them.
-                var vm = new FormularzListuUpsViewModel(list, "", false, stan, _windowService, _messageService, _sloPaczek, null, _api, konto.DostepneUslugi, konto.DostepneUslugiAccessPoint, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowaniaRodzajowPaczek);
+                var vm = new FormularzListuUpsViewModel(list, "", false, stan, _windowService, _messageService, _sloPaczek, null, _api, konto.DostepneUslugi, konto.DostepneUslugiAccessPoint, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
                 var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 // Height is always 0 here, so the first window opens at 880; later windows reuse
                 // the height the user left.
@@ -122,7 +122,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 else
                 {
                     var bledy = stan.Bledy.ZlaczStringi(System.Environment.NewLine);
-                    var vm = new FormularzListuUpsViewModel(list, bledy, false, stan, _windowService, _messageService, _sloPaczek, null, _api, konto.DostepneUslugi, konto.DostepneUslugiAccessPoint, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowaniaRodzajowPaczek);
+                    var vm = new FormularzListuUpsViewModel(list, bledy, false, stan, _windowService, _messageService, _sloPaczek, null, _api, konto.DostepneUslugi, konto.DostepneUslugiAccessPoint, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
                     var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                     if (height == 0)
                         height = 880;
