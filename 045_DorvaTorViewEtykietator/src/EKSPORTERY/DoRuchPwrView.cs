@@ -66,7 +66,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             var czyGotoweDoWyslania = false;
             if (_czyEdycja)
             {
-                var okienkoEdytora = new FormularzListuPWRViewModel(list, komunikatKonwersji, _lokacjeZBazy,
+                var okienkoEdytora = new FormularzListuPWRViewModel(list, komunikatKonwersji, _api,
                     stanZapisuListu, _windowService, _messageService, null);
                 // ShowDialog is modal and blocks, so the view model's result is final when the
                 // next line reads it.
@@ -95,7 +95,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 {
                     // All errors are joined one per line for the form's message area.
                     var komunikatBledow = stanZapisuListu.Bledy.ZlaczStringi(Environment.NewLine);
-                    var okienkoEdytora = new FormularzListuPWRViewModel(list, komunikatBledow, _lokacjeZBazy,
+                    var okienkoEdytora = new FormularzListuPWRViewModel(list, komunikatBledow, _api,
                         stanZapisuListu, _windowService, _messageService, null);
                     var widok = new FormularzListuPWRView(okienkoEdytora);
                     widok.ShowDialog();

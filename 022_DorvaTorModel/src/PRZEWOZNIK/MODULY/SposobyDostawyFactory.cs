@@ -10,7 +10,7 @@ using System.Collections.Generic;
 namespace DorvaTor.Model.PRZEWOZNIK.MODULY
 {
     /// <summary>
-    /// Maps each export method to its delivery-method module; only CZECH_LOGISTIC and OLZA are
+    /// Maps each export method to its delivery-method module; only CzechLogistic and OlzaLogistic are
     /// registered, and any other method yields an empty list instead of null.
     /// </summary>
     public class SposobyDostawyFactory : ISposobyDostawyPoMetodzie
@@ -26,8 +26,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.MODULY
             _moduly = new Dictionary<MetodaEksportuEnum, IZwracajacySposobyDostawy>();
             // Both modules are built once here from the same settings, so every DlaMetody call for
             // a method returns that same instance.
-            _moduly.Add(MetodaEksportuEnum.CZECH_LOGISTIC, (IZwracajacySposobyDostawy)SposobyDostawyDoMapowaniaCzechLogistic.Utworz(bazaUstawien));
-            _moduly.Add(MetodaEksportuEnum.OLZA, (IZwracajacySposobyDostawy)SposobyDostawyDoMapowaniaOlzaLogistic.Utworz(bazaUstawien));
+            _moduly.Add(MetodaEksportuEnum.CzechLogistic, (IZwracajacySposobyDostawy)SposobyDostawyDoMapowaniaCzechLogistic.Utworz(bazaUstawien));
+            _moduly.Add(MetodaEksportuEnum.OlzaLogistic, (IZwracajacySposobyDostawy)SposobyDostawyDoMapowaniaOlzaLogistic.Utworz(bazaUstawien));
         }
         public IZwracajacySposobyDostawy DlaMetody(MetodaEksportuEnum metoda)
         {
