@@ -122,7 +122,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             }
 
             // The loop ends only by a return or when a registered-but-unnumbered shipment is
-            // confirmed through Kontynuuj; every other path reopens the form and sends again.
+            // confirmed through SprawdzStatus; every other path reopens the form and sends again.
             do
             {
                 stanListu = api.ZapiszList(list);
@@ -134,7 +134,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 {
                     bool czyNieMaOkreslonegoZachowania = false;
                     // The same question is repeated until a choice settles the state; a failed
-                    // Kontynuuj check or a failed deletion asks again.
+                    // SprawdzStatus check or a failed deletion asks again.
                     while (czyNieMaOkreslonegoZachowania == false)
                     {
                         var listaDostepnychCzynnosci = GetCzynnosciDoWyboru();
@@ -204,7 +204,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     _czyWyswietlicOknoEdycji = true;
                 }
 
-                // After a successful Kontynuuj this flag is false, the form is skipped and the
+                // After a successful SprawdzStatus this flag is false, the form is skipped and the
                 // loop condition ends the method.
                 if (_czyWyswietlicOknoEdycji)
                 {
@@ -264,7 +264,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
         private List<Enum> GetCzynnosciDoWyboru()
         {
-            // The order here is the order of buttons in the dialog, and the first one, Kontynuuj,
+            // The order here is the order of buttons in the dialog, and the first one, SprawdzStatus,
             // becomes the default.
             return new List<Enum>
                     {

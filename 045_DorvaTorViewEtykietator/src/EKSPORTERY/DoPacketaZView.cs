@@ -59,9 +59,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         }
 
         /// <summary>
-        /// Returns Pominiety when the user closes the form, NieRozpoznano when the user cancels the
+        /// Returns AnulowanePrzezUzytkownika when the user closes the form, ZarejestrowanoListBrakNumeru when the user cancels the
         /// unprepared-shipment dialog, otherwise the service result; loops until the service
-        /// reports Ok or the user leaves.
+        /// reports PrzygotowanoList or the user leaves.
         /// </summary>
         public StanPrzygotowaniaListu ZapiszList(ListPacketa list, KontoPacketa konto, IBledyPrzetwarzaniaKontener bledyPrzetwarzania)
         {            
@@ -120,7 +120,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     return wynik;
                 }
 
-                // NieRozpoznano means the shipment exists on the Packeta side but is not ready at
+                // ZarejestrowanoListBrakNumeru means the shipment exists on the Packeta side but is not ready at
                 // the carrier, so the user picks what to do instead of the form opening directly.
                 if (wynik.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                 {
@@ -172,7 +172,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                 }
                                 else
                                 {
-                                    // Status stays NieRozpoznano so the outer code keeps treating
+                                    // Status stays ZarejestrowanoListBrakNumeru so the outer code keeps treating
                                     // the shipment as existing but unprepared; the message hints
                                     // that a shipment with a number already given cannot be
                                     // deleted.
@@ -210,7 +210,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     _czyWyswietlicOknoEdycji = true;
                 }
 
-                // Reached after delete-and-recreate, recreate, or any non-NieRozpoznano failure;
+                // Reached after delete-and-recreate, recreate, or any non-ZarejestrowanoListBrakNumeru failure;
                 // the current errors become the form's message.
                 if (_czyWyswietlicOknoEdycji)
                 {
@@ -244,7 +244,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         }
 
         /// <summary>
-        /// The first choice on the list, SzukajPonownie, is the dialog's default; the returned Enum
+        /// The first choice on the list, SprawdzStatus, is the dialog's default; the returned Enum
         /// is cast to BrakListuPacketaCoDalej, so only values of that type may be offered.
         /// </summary>
         private BrakListuPacketaCoDalej ZapytajUzytkownika(List<Enum> listaDostepnychCzynnosci, StanPrzygotowaniaListu stanListu)

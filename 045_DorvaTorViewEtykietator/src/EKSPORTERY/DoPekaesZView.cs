@@ -55,8 +55,8 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         }
 
         /// <summary>
-        /// Unlike the Packeta variant, any non-Ok result simply reopens the form; closing the form
-        /// inside the loop ends it with status Pominiety rather than returning early.
+        /// Unlike the Packeta variant, any non-PrzygotowanoList result simply reopens the form; closing the form
+        /// inside the loop ends it with status AnulowanePrzezUzytkownika rather than returning early.
         /// </summary>
         public StanPrzygotowaniaListu ZapiszList(ListPekaes list, KontoPekaes konto, IBledyPrzetwarzaniaKontener bledyPrzetwarzania)
         {
@@ -132,7 +132,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     {
                         wynik.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         wynik.Bledy.Add("Anulowane przez użytkownika");
-                        // Sets the flag instead of returning, so the loop ends and the Pominiety
+                        // Sets the flag instead of returning, so the loop ends and the AnulowanePrzezUzytkownika
                         // result is returned below.
                         czyKoniec = true;
                     }

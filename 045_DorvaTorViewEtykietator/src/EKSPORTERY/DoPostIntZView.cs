@@ -52,7 +52,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         }
 
         /// <summary>
-        /// Returns the Ok result, Pominiety when the user closes the form, or the conversion errors
+        /// Returns the PrzygotowanoList result, AnulowanePrzezUzytkownika when the user closes the form, or the conversion errors
         /// when the handler refuses to continue.
         /// </summary>
         public StanPrzygotowaniaListu ZapiszList(ListPostInt list, KontoPostInt konto, IBledyPrzetwarzaniaKontener bledyPrzetwarzania)
@@ -130,7 +130,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     {
                         wynik.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         wynik.Bledy.Add("Anulowane przez użytkownika");
-                        // Ends the loop instead of returning, so the Pominiety result goes out
+                        // Ends the loop instead of returning, so the AnulowanePrzezUzytkownika result goes out
                         // through the final return.
                         czyKoniec = true;
                     }

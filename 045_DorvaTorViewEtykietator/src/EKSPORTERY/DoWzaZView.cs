@@ -366,7 +366,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 case BrakListuCoDalejWza.UsunList:
                     {
                         // A fresh uuid identifies this cancellation request. It is stored on the
-                        // list together with AwaitingCancellation whether or not the API accepts
+                        // list together with Anulowanie whether or not the API accepts
                         // it.
                         var guid = AllegroHelpers.GenerujUuid();
                         var anulowaniePaczki = api.AnulujList(list.IdAllegro, guid);

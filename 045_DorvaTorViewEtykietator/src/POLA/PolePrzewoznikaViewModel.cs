@@ -69,7 +69,7 @@ namespace DorvaTor.View.Etykietator.POLA
             else
             {
                 WyswietlonePole = new WartoscPolaPrzewoznika();
-                // With no available methods the method stays Nieznany, so the fields list is not
+                // With no available methods the method stays Brak, so the fields list is not
                 // loaded below.
                 WyswietlonePole.Metoda = DostepneMetodyEksportu?.FirstOrDefault()?.Metoda ?? MetodaEksportuEnum.Brak;
 
