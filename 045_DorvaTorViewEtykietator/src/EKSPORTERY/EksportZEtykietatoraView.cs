@@ -156,10 +156,8 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			{
 				throw new Exception($"Nie udało się uzyskać szczegółowych danych metody dla enumeracji: {docelowaMetodaEksportu}");
 			}
-			// The Poczta Polska test runs before any test on metoda.Interfejs. These eight methods
-			// therefore always go to the e-Nadawca exporter, whatever interface their method data
-			// reports. A new Poczta Polska variant must be added to this list, or it falls through
-			// to the later branches.
+			// Every method whose data names the e-Nadawca interface goes to the e-Nadawca
+			// exporter.
 			if (metoda.Interfejs == InterfejsPrzewoznika.ElektronicznyNadawca)
 			{
 				IPocztaZEtykietatora zapytanie = new DoENadawcyView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _punktyPoczty, _ustawienia, _wyborOpakowan);
@@ -200,7 +198,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				IEurohermesZEtykietatora parametry2 = new DoEurohermesView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
 				return DoEurohermes.Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry2, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, bledyKontener, _zapisywarka);
 			}
-			if (metoda.Interfejs == InterfejsPrzewoznika.FedEx)
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.FedEx)
 			{
 				IFedexZEtykietatora parametry3 = new DoFedExZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
 				return DoFedEx.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, parametry3, wyborKonta, _sloKrajow, bledyKontener, _zapisywarka);
@@ -224,7 +222,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				DoGlsHuZView zapytanie4 = new DoGlsHuZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia);
 				return new DoGlsHu(_ustawienia, _historiaListow, zapytanie4, wyborKonta, _sloKrajow, pola, bledyKontener, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
 			}
-			if (metoda.Interfejs == InterfejsPrzewoznika.GlsDe)
+			if (docelowaMetodaEksportu == MetodaEksportuEnum.GlsDe)
 			{
 				DoGlsDeZView zapytanie5 = new DoGlsDeZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
 				return new DoGlsDe(_ustawienia, _historiaListow, zapytanie5, wyborKonta, _sloKrajow, pola, bledyKontener, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
@@ -242,10 +240,10 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				IPacketaZEtykietatora zapytanie6 = new DoPacketaZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, polecenie, _wyborOpakowan, _ustawienia);
 				return new DoPacketa(_ustawienia, _historiaListow, zapytanie6, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 			}
-			// This is a negative test. The four Paczkomaty 24/7 and InPost Manager methods skip
-			// the whole block and fall through to DoInPostManger at the end. Every other method
-			// must match a branch inside the block, or the exception at the end of the block is
-			// thrown. A new method must get its own branch inside this block.
+			// This is a negative test. The methods of the InPost Paczkomaty (InPost Manager)
+			// interface skip the whole block and fall through to DoInPostManger at the end. Every
+			// other method must match a branch inside the block, or the exception at the end of
+			// the block is thrown. A new method must get its own branch inside this block.
 			if (metoda.Interfejs != InterfejsPrzewoznika.InPostPaczkomaty)
 			{
 				if (metoda.Interfejs == InterfejsPrzewoznika.Ruch)
@@ -258,7 +256,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 					IInPostShipXZEtykietatora przewoznik = new DoInPostShipXView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
 					return new DoInPostShipX(_ustawienia, _historiaListow, przewoznik, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka).DoShipX(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
-				if (metoda.Interfejs == InterfejsPrzewoznika.Pekaes)
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.Pekaes)
 				{
 					List<WartoscSlownika> x2 = _historiaSlowniki.PobierzWartosciSlownikowe();
 					// Both lists are filtered out of one full dictionary read. The cast assumes
@@ -274,7 +272,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 					IPekaesZEtykietatora operatorWeThermostat = new DoPekaesZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, dostepneUslugi, dostepneDodatkoweUslugi, _wyborOpakowan, _ustawienia);
 					return DoPekaes.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, operatorWeThermostat, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
 				}
-				if (metoda.Interfejs == InterfejsPrzewoznika.Pharmalink)
+				if (docelowaMetodaEksportu == MetodaEksportuEnum.Pharmalink)
 				{
 					IPharmalinkZEtykietatora opcji2 = new DoPharmalinkZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
 					return new DoPharmalink(_ustawienia, _historiaListow, pola, opcji2, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
@@ -346,7 +344,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				// KomunikatException.
 				throw new Exception($"Brak możliwości uruchomienia metody {docelowaMetodaEksportu} w EksportZEtykietatoraView");
 			}
-			// Only the Paczkomaty 24/7 and InPost Manager methods excluded at the negative test
+			// Only the InPost Paczkomaty methods excluded at the negative test
 			// above reach this point.
 			IPaczkomatyZEtykietatora opcji4 = new DoPaczkomatyView(_czyEdycjaPrzedEksportem, _windowService, _messageService);
 			return DoInPost.DoInPostManger(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, bledyKontener, opcji4, wyborKonta);
