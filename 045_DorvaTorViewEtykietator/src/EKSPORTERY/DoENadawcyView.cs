@@ -81,7 +81,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             if (_czyEdycja)
             {
                 var okienkoEdytora = new FormularzListuPocztyViewModel(list, komunikatKonwersji, _sloPaczek,
-                    stanZapisuListu, _windowService, _messageService, wyszukiwarkaKontrahentow: null, konto: konto, placowkiPoczty: _punktyOdbioru);
+                    stanZapisuListu, _windowService, _messageService, punktyOdbioru: _punktyOdbioru, konto: konto,
+                    wyborOpakowan: _wyborOpakowan, funkcje: ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach,
+                    bazaUstawien: _bazaUstawien);
                 // The title depends on the shipment's method and the account, so it is rebuilt
                 // from the current list each time.
                 string title
@@ -118,7 +120,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     // Errors are shown one per line in the editor's message area.
                     var komunikatBledow = stanZapisuListu.Bledy.ZlaczStringi(Environment.NewLine);
                     var okienkoEdytora = new FormularzListuPocztyViewModel(list, komunikatBledow, _sloPaczek,
-                        stanZapisuListu, _windowService, _messageService, wyszukiwarkaKontrahentow: null, konto: konto, placowkiPoczty: _punktyOdbioru);
+                        stanZapisuListu, _windowService, _messageService, punktyOdbioru: _punktyOdbioru, konto: konto,
+                        wyborOpakowan: _wyborOpakowan,
+                        funkcje: ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, bazaUstawien: _bazaUstawien);
 
                     string tytul
                         = NazwaFormularza.Get(

@@ -60,6 +60,16 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             _placowkiPoczty = placowkiPoczty;
             InicjalizacjaFormularza(paczka, komunikat);
         }
+        /// <summary>
+        /// The form as the label tool opens it: no contractor search, with the pickup-point
+        /// lookup, package choice, product functions and settings store it passes.
+        /// </summary>
+        public FormularzListuPocztyViewModel(PrzesylkaType paczka, string komunikat, DorvaTor.Model.INTERFEJSY.IHistoriaSlownikPaczek paczki, StanPrzygotowaniaListu stan, IWindowService windowService, IMessageBoxService messageService, IPocztaWyszukiwaniePlacowek punktyOdbioru, DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KontoPocztyPolskiej konto, DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY.IWyborOpakowan wyborOpakowan, IFunkcjeWWersjachFormularzListu funkcje, DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien bazaUstawien) : base(stan, true, komunikat, paczki, windowService, messageService, null, wyborOpakowan, funkcje, bazaUstawien)
+        {
+            WybraneKontoPoczty = konto;
+            _placowkiPoczty = punktyOdbioru;
+            InicjalizacjaFormularza(paczka, komunikat);
+        }
         private void InicjalizacjaFormularza(DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaType paczka, string komunikat)
         {
 
