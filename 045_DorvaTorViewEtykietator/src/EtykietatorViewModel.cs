@@ -115,7 +115,8 @@ namespace DorvaTor.View.Etykietator
         public ICommand PokazPrzyciskUstawien => new RelayCommand(() => CzyWidocznyPrzyciskUstawien = true, () => true);
 
         /// <summary>
-        /// Exports the record of the scanned id and number.
+        /// Exports the record of the scanned id and number; the list form opens only when the
+        /// export needs it (errors), so the next scan can follow straight away.
         /// </summary>
         public void UruchomEksprotPoSkanieNumeruExecute()
         {
@@ -177,7 +178,7 @@ namespace DorvaTor.View.Etykietator
                     IdObiektu = idObiektu ?? string.Empty,
                     NumerObiektu = numerObiektu ?? string.Empty,
                     DodatkoweObiektyId = new List<string>(),
-                    CzyEdycja = true
+                    CzyEdycja = false
                 };
                 var stan = _eksport.Uruchom(parametry, ParametryEtykietatora.Instance.Licencje.Etykietator);
                 if (stan != null && stan.Status != StatusPrzygotowaniaListu.PrzygotowanoList && stan.Bledy.Count > 0)
