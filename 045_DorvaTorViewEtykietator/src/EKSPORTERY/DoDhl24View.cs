@@ -76,14 +76,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
             if (_czyEdycja)
             {
-                var vm = new FormularzListuDhl24ViewModel(list, false, err, _sloPaczek, stan, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, konto.GetPlatnicy(), _mapowanieRodzajuPaczek);
+                var vm = new FormularzListuDhl24ViewModel(list, false, err, _sloPaczek, stan, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
                 var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 height = _windowService.ShowWindowResize(vm, title, height);
                 if (vm.CzyPominiety == false)
                     list = vm.WyswietlonyList;
                 else
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                    stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stan.Bledy.Add("Anulowane przez użytkownika");
                     return stan;
                 }
@@ -94,7 +94,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // The loop ends only on success or cancel; every accepted edit is sent again with
                 // no retry limit.
                 stan = _api.ZapiszList(list);
-                if (stan.Status == StatusPrzygotowaniaListu.SUKCES)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     powtorzenie = true;
                 }
@@ -103,7 +103,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     var bledy = stan.Bledy.ZlaczStringi(System.Environment.NewLine);
                     // The form is rebuilt from the list that failed, showing the service's errors
                     // one per line, with the account's payers available.
-                    var vm = new FormularzListuDhl24ViewModel(list, false, bledy, _sloPaczek, stan, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, konto.GetPlatnicy(), _mapowanieRodzajuPaczek);
+                    var vm = new FormularzListuDhl24ViewModel(list, false, bledy, _sloPaczek, stan, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
                     var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                     height = _windowService.ShowWindowResize(vm, title, height);
                     if (vm.CzyPominiety == false)
@@ -112,7 +112,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     {
                         // On cancel the status becomes the cancel status; earlier service errors
                         // stay ahead of the cancel message.
-                        stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                        stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stan.Bledy.Add("Anulowane przez użytkownika");
                         powtorzenie = true;
                     }

@@ -15,8 +15,6 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.DPD.VIEW;
-using DorvaTor.View.PRZEWOZNIK.FORMULARZ;
-using DorvaTor.View.PRZEWOZNIK.SCANNERY;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {
@@ -95,7 +93,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 }
                 else
                 {
-                    sp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.anulowano;
+                    sp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     sp.Bledy.Add("Anulowane przez użytkownika");
                     return sp;
                 }
@@ -106,7 +104,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 sp = _api.ZapiszList(list);
-                if (sp.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.sukces)
+                if (sp.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     czyKoniec = true;
                 }
@@ -129,7 +127,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     }
                     else
                     {
-                        sp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.anulowano;
+                        sp.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         sp.Bledy.Add("Anulowane przez użytkownika");
                         czyKoniec = true;
                     }

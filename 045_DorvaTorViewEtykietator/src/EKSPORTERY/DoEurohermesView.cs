@@ -9,7 +9,6 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.EUROHERMES;
-using DorvaTor.View.PRZEWOZNIK.EUROHERMES.VIEW;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {
@@ -65,7 +64,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // The first form gets null instead of the state object, because nothing has been
                 // sent yet. Retry forms get the carrier's state.
                 var okienkoEdytora = new FormularzListuEurohermesViewModel(list, komunikatKonwersji, true,
-                    null, _windowService, _messageService, _sloPaczek);
+                    null, _windowService, _messageService, _sloPaczek, null);
                 // The window title combines the export method's full name with the account name,
                 // and is looked up again for each form.
                 var metoda = MetodyEksportu.Instance.GetMetoda(list.MetodaEksportu);
@@ -77,7 +76,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = okienkoEdytora.WyswietlonyList;
                 else
                 {
-                    stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                    stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanZapisuListu;
                 }
@@ -87,14 +86,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanZapisuListu = api.ZapiszList(list);
-                if (stanZapisuListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Ok)
+                if (stanZapisuListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                     czyGotoweDoWyslania = true;
                 else
                 {
                     // Carrier errors are joined one per line for display in the form.
                     var komunikatBledow = stanZapisuListu.Bledy.ZlaczStringi(Environment.NewLine);
                     var okienkoEdytora = new FormularzListuEurohermesViewModel(list, komunikatBledow, true,
-                        stanZapisuListu, _windowService, _messageService, _sloPaczek);
+                        stanZapisuListu, _windowService, _messageService, _sloPaczek, null);
                     var metoda = MetodyEksportu.Instance.GetMetoda(list.MetodaEksportu);
                     _windowService.ShowWindow(okienkoEdytora, metoda.NazwaPelna + " - konto: " + konto.Nazwa);
 
@@ -102,7 +101,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         list = okienkoEdytora.WyswietlonyList;
                     else
                     {
-                        stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                        stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                         // Here a cancel returns at once instead of setting the flag, so the loop
                         // only ends on Ok this way.

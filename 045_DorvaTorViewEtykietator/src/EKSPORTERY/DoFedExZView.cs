@@ -1,6 +1,5 @@
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {
-    using ModelSTD.COMON.STANDARY.ABSTRAKCJE;
     using ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
     using Model;
     using Model.Etykietator.INTERFEJSY;
@@ -65,7 +64,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             bool czyWyslacPonownie = false;
             if (_czyEdycja)
             {
-                FormularzListuViewModel viewMdl = new FormularzListuViewModel(list, bledyKonwersji, false, stanOdpowiedzi, _windowService, _messageService, _sloPaczek);
+                FormularzListuViewModel viewMdl = new FormularzListuViewModel(list, bledyKonwersji, false, stanOdpowiedzi, _windowService, _messageService, _sloPaczek, null);
                 Window wn = new FormularzListuView(viewMdl);
                 wn.Title = NazwaFormularza.Get(list.MetodaEksportu, kontoPelne);
                 wn.ShowDialog();
@@ -89,7 +88,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanOdpowiedzi = apiService.ZapiszList(list);
-                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.OK)
+                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                     czyWyslacPonownie = true;
                 else
                 {
@@ -97,7 +96,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     // the top of the form.
                     string komunikat = Laczenie.ZlaczStringi(stanOdpowiedzi.Bledy, System.Environment.NewLine);
 
-                    FormularzListuViewModel viewMdl = new FormularzListuViewModel(list, komunikat, false, stanOdpowiedzi, _windowService, _messageService, _sloPaczek);
+                    FormularzListuViewModel viewMdl = new FormularzListuViewModel(list, komunikat, false, stanOdpowiedzi, _windowService, _messageService, _sloPaczek, null);
                     Window wn = new FormularzListuView(viewMdl);
 
                     wn.Title = NazwaFormularza.Get(list.MetodaEksportu, kontoPelne);

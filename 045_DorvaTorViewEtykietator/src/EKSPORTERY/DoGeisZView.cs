@@ -1,7 +1,6 @@
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {
     using External.Geis;
-    using ModelSTD.COMON.STANDARY.ABSTRAKCJE;
     using ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
     using Model;
     using Model.Etykietator.INTERFEJSY;
@@ -97,7 +96,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             //wyświetl formularz do edycji
             if (_czyEdycja)
             {
-                var viewModel = new FormularzListuGeisViewModel(list, bledyKonwersji, _sloPaczek, listaKodowJednosMani, stanOdpowiedzi, _windowService, _messageService, false);
+                var viewModel = new FormularzListuGeisViewModel(list, bledyKonwersji, _sloPaczek, listaKodowJednosMani, stanOdpowiedzi, _windowService, _messageService, false, null);
                 var wn = new FormularzListuGeisView(viewModel);
                 wn.Title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 wn.ShowDialog();
@@ -120,12 +119,12 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 stanOdpowiedzi = _api.PrzygotujList(list);
 
-                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.OK)
+                if (stanOdpowiedzi.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                     return stanOdpowiedzi;
 
                 string komunikat = Laczenie.ZlaczStringi(stanOdpowiedzi.Bledy, System.Environment.NewLine);
 
-                var viewModel = new FormularzListuGeisViewModel(list, komunikat, _sloPaczek, listaKodowJednosMani, stanOdpowiedzi, _windowService, _messageService, false);
+                var viewModel = new FormularzListuGeisViewModel(list, komunikat, _sloPaczek, listaKodowJednosMani, stanOdpowiedzi, _windowService, _messageService, false, null);
                 var wn = new FormularzListuGeisView(viewModel);
                 wn.Title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 wn.ShowDialog();
@@ -147,9 +146,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         {
             if (konto == null) throw new ArgumentNullException(nameof(konto));
             GeisApiService apiService = new GeisApiService(konto);
-            // Labels are always asked for through the Automat channel as a 200 dpi PDF placed at
+            // Labels are always asked for through the Parcel channel as a 200 dpi PDF placed at
             // the top left; only the shipment number and account vary.
-            return apiService.DrukujEtykiete(KanalDystrybucjiGeis.Automat, numerListu, FormatEtykietyGeis.PDF, RozdzielczoscEtykietyGeis.R_200dpi, PozycjaEtykietyGeis.Lewy_gorny);
+            return apiService.DrukujEtykiete(KanalDystrybucjiGeis.Parcel, numerListu, FormatEtykietyGeis.Pdf, RozdzielczoscEtykietyGeis.Dpi200, PozycjaEtykietyGeis.LewaGora);
         }
     }
 }

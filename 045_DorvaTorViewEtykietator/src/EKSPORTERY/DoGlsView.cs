@@ -8,7 +8,6 @@ using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.GLS;
 using DorvaTor.Model.PRZEWOZNIK.GLS.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.ADRESY.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using KontoGls = DorvaTor.Model.PRZEWOZNIK.GLS.KontoGls;
 using ListGls = DorvaTor.Model.PRZEWOZNIK.GLS.ListGls;
@@ -17,7 +16,6 @@ using DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.Model.PRZEWOZNIK.GLS.NADANIE;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {
@@ -70,7 +68,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = vm.List;
                 else
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                    stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stan.Bledy.Add("Anulowane przez użytkownika");
 
                     return stan;
@@ -82,7 +80,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stan = _api.ZapiszList(list, format);
-                if (stan.Status == StatusPrzygotowaniaListu.SUKCES)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     powtorzenie = true;
                 }
@@ -100,7 +98,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = vm.List;
                     else
                     {
-                        stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                        stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stan.Bledy.Add("Anulowane przez użytkownika");
                         // The cancel status overwrites the service's failure status, while the
                         // service's errors stay in the list ahead of the cancel message.

@@ -64,7 +64,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         {
             double tmpWysMod = 0;
             IKomunikacjaShipX komHTTP = new KomunikacjaShipX(konto.Token);
-            string miejscedoZapisuLogToken = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.InPostShipX);
+            string miejscedoZapisuLogToken = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.Wydruki);
             var api = new InPostApiShipXService(konto, komHTTP, miejscedoZapisuLogToken);
             string bledyMapowaniaPol = string.Empty;
             // The conversion-error handler decides first; when it refuses, nothing is sent and the
@@ -87,7 +87,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 FormularzListuInPostShipXFullViewModel listForm =
                     new FormularzListuInPostShipXFullViewModel(
-                        new ListInPostShipXFullKonwerter().Konwertuj(list),
+                        ListInPostShipXFullKonwerter.Konwertuj(list),
                         bledyMapowaniaPol, false, _sloPaczek, null,
                         _windowService,
                         _messageService,
@@ -110,31 +110,31 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // been sent at this point.
                 if (listForm.CzyPominiety)
                 {
-                    stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                    stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanListu;
                 }
                 else
                 {
                     list =
-                        new ListInPostShipXFullKonwerter().Konwertuj(listForm.List);
+                        ListInPostShipXFullKonwerter.Konwertuj(listForm.List);
                 }
             }
 
             // The loop ends only by a return or when a registered-but-unnumbered shipment is
-            // confirmed through Kontynuuj; every other path reopens the form and sends again.
+            // confirmed through SprawdzStatus; every other path reopens the form and sends again.
             do
             {
                 stanListu = api.ZapiszList(list);
-                if (stanListu.Status == StatusPrzygotowaniaListu.Sukces)
+                if (stanListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     return stanListu;
                 }
-                else if (stanListu.Status == StatusPrzygotowaniaListu.BrakNumeruListu)
+                else if (stanListu.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
                 {
                     bool czyNieMaOkreslonegoZachowania = false;
                     // The same question is repeated until a choice settles the state; a failed
-                    // Kontynuuj check or a failed deletion asks again.
+                    // SprawdzStatus check or a failed deletion asks again.
                     while (czyNieMaOkreslonegoZachowania == false)
                     {
                         var listaDostepnychCzynnosci = GetCzynnosciDoWyboru();
@@ -143,14 +143,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         switch (czynoscDoWykonania)
                         {
                             case BrakListuCoDalej.Anuluj:
-                                stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                                stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                                 return stanListu;
-                            case BrakListuCoDalej.Kontynuuj:
+                            case BrakListuCoDalej.SprawdzStatus:
                                 // Old errors are cleared so the message shown after the check
                                 // holds only the outcome of this check.
                                 stanListu.Bledy.Clear();
                                 api.SprawdzCzyJestJuzList(list, ref stanListu);
-                                if (stanListu.Status == StatusPrzygotowaniaListu.Sukces)
+                                if (stanListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                                 {
                                     czyNieMaOkreslonegoZachowania = true;
                                     // Only this path confirms the shipment without a new send, so
@@ -161,19 +161,19 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                 }
 
                                 break;
-                            case BrakListuCoDalej.Popraw:
+                            case BrakListuCoDalej.UsunList:
                                 stanListu.Bledy.Clear();
                                 string bleduUsunieciaListu = string.Empty;
-                                // Popraw removes the registered shipment before the user edits, so
+                                // UsunList removes the registered shipment before the user edits, so
                                 // the next send creates a fresh one rather than a second copy.
-                                if (api.UsunList(stanListu.IdListuOperator, ref bleduUsunieciaListu))
+                                if (api.UsunList(stanListu.IdListuOperator, out bleduUsunieciaListu))
                                 {
                                     stanListu.Bledy.Add("Usunięto list o identyfikatorze: " + stanListu.IdListuOperator);
                                     stanListu.IdListuOperator = string.Empty;
                                     // The status is set to cancelled only to leave the question
                                     // loop; the edit form below still opens and the loop sends
                                     // again.
-                                    stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                                    stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                                     czyNieMaOkreslonegoZachowania = true;
                                     _czyWyswietlicOknoEdycji = true;
                                 }
@@ -181,14 +181,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                                 {
                                     // If deletion fails the status stays unnumbered, so the user
                                     // is asked again, and the form is not opened.
-                                    stanListu.Status = StatusPrzygotowaniaListu.BrakNumeruListu;
+                                    stanListu.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
                                     stanListu.Bledy.Add("Nie udało się usunąć listu o identyfikatorze: " + stanListu.IdListuOperator + ". Sprawdź czy nie został nadany numer listu.");
                                     stanListu.Bledy.Add(bleduUsunieciaListu);
                                     _czyWyswietlicOknoEdycji = false;
                                 }
 
                                 break;
-                            case BrakListuCoDalej.PomiśTenWpis:
+                            case BrakListuCoDalej.UtworzKolejny:
                                 // The operator id is dropped and the form reopens; a later send
                                 // registers the shipment again without deleting the earlier one.
                                 stanListu.IdListuOperator = string.Empty;
@@ -204,7 +204,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     _czyWyswietlicOknoEdycji = true;
                 }
 
-                // After a successful Kontynuuj this flag is false, the form is skipped and the
+                // After a successful SprawdzStatus this flag is false, the form is skipped and the
                 // loop condition ends the method.
                 if (_czyWyswietlicOknoEdycji)
                 {
@@ -212,7 +212,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
                     FormularzListuInPostShipXFullViewModel listForm =
                         new FormularzListuInPostShipXFullViewModel(
-                            new ListInPostShipXFullKonwerter().Konwertuj(list),
+                            ListInPostShipXFullKonwerter.Konwertuj(list),
                             komunikat, false, _sloPaczek, stanListu,
                             _windowService,
                             _messageService,
@@ -229,14 +229,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     tmpWysMod = _windowService.ShowWindowResize(listForm, nazwaFormularza, tmpWysMod);
                     if (listForm.CzyPominiety)
                     {
-                        stanListu.Status = StatusPrzygotowaniaListu.Anulluj;
+                        stanListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanListu.Bledy.Add("Anulowane przez użytkownika");
                         return stanListu;
                     }
                     else
                     {
                         list =
-                            new ListInPostShipXFullKonwerter().Konwertuj(listForm.List);
+                            ListInPostShipXFullKonwerter.Konwertuj(listForm.List);
                         // Ensures another send follows the edit, regardless of earlier state.
                         czyOstatniTramsakcjaZakonczona = false;
                     }
@@ -264,14 +264,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
         private List<Enum> GetCzynnosciDoWyboru()
         {
-            // The order here is the order of buttons in the dialog, and the first one, Kontynuuj,
+            // The order here is the order of buttons in the dialog, and the first one, SprawdzStatus,
             // becomes the default.
             return new List<Enum>
                     {
-                        BrakListuCoDalej.Kontynuuj,
+                        BrakListuCoDalej.SprawdzStatus,
                         BrakListuCoDalej.Anuluj,
-                        BrakListuCoDalej.Popraw,
-                        BrakListuCoDalej.PomiśTenWpis
+                        BrakListuCoDalej.UsunList,
+                        BrakListuCoDalej.UtworzKolejny
                     };
         }
 
@@ -285,7 +285,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         {
             IKomunikacjaShipX komHTTP = new KomunikacjaShipX(konto.Token);
 
-            string miejscedoZapisuLogToken = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.InPostShipX);
+            string miejscedoZapisuLogToken = ParametryEtykietatora.Instance.GetMiejsceZapisu(MiejsceZapisu.Wydruki);
             var api = new InPostApiShipXService(konto, komHTTP, miejscedoZapisuLogToken);
 
             return api.PobierzEtykiete(idShipX, numerListu, formatEtykiety, rodzajEtykiety);

@@ -66,8 +66,8 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             var czyGotoweDoWyslania = false;
             if (_czyEdycja)
             {
-                var okienkoEdytora = new FormularzListuPWRViewModel(list, komunikatKonwersji, _lokacjeZBazy,
-                    stanZapisuListu, _windowService, _messageService);
+                var okienkoEdytora = new FormularzListuPWRViewModel(list, komunikatKonwersji, _api,
+                    stanZapisuListu, _windowService, _messageService, null);
                 // ShowDialog is modal and blocks, so the view model's result is final when the
                 // next line reads it.
                 var widok = new FormularzListuPWRView(okienkoEdytora);
@@ -79,7 +79,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = okienkoEdytora.List;
                 else
                 {
-                    stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                    stanZapisuListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanZapisuListu;
                 }
@@ -89,14 +89,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanZapisuListu = _api.PrzygotujList(list);
-                if (stanZapisuListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Ok)
+                if (stanZapisuListu.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                     czyGotoweDoWyslania = true;
                 else
                 {
                     // All errors are joined one per line for the form's message area.
                     var komunikatBledow = stanZapisuListu.Bledy.ZlaczStringi(Environment.NewLine);
-                    var okienkoEdytora = new FormularzListuPWRViewModel(list, komunikatBledow, _lokacjeZBazy,
-                        stanZapisuListu, _windowService, _messageService);
+                    var okienkoEdytora = new FormularzListuPWRViewModel(list, komunikatBledow, _api,
+                        stanZapisuListu, _windowService, _messageService, null);
                     var widok = new FormularzListuPWRView(okienkoEdytora);
                     widok.ShowDialog();
 
@@ -105,7 +105,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     else
                     {
                         stanZapisuListu.Status =
-                            ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                            ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                         // This only ends the loop; the returned status stays AnulowaneUzytkownika.
                         czyGotoweDoWyslania = true;

@@ -70,7 +70,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             if (_czyEdycja)
             {
                 var okienkoEdytora = new FormularzListuSkyLogisticViewModel(list, komunikatKonwersji, true,
-                    stanZapisuListu, _windowService, _messageService, _sloPaczek);
+                    stanZapisuListu, _windowService, _messageService, _sloPaczek, null);
                 _windowService.ShowWindow(okienkoEdytora, "Sky Logistic");
 
                 // Only an edited shipment that was not skipped replaces the input; a skip ends the
@@ -79,7 +79,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = okienkoEdytora.WyswietlonyList;
                 else
                 {
-                    stanZapisuListu.Status = StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                    stanZapisuListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                     return stanZapisuListu;
                 }
@@ -90,21 +90,21 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             do
             {
                 stanZapisuListu = _api.ZapiszList(list);
-                if (stanZapisuListu.Status == StatusPrzygotowaniaListu.Ok)
+                if (stanZapisuListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                     czyGotoweDoWyslania = true;
                 else
                 {
                     // All carrier errors are joined one per line so the form shows them together.
                     var komunikatBledow = stanZapisuListu.Bledy.ZlaczStringi(Environment.NewLine);
                     var okienkoEdytora = new FormularzListuSkyLogisticViewModel(list, komunikatBledow, true,
-                        stanZapisuListu, _windowService, _messageService, _sloPaczek);
+                        stanZapisuListu, _windowService, _messageService, _sloPaczek, null);
                     _windowService.ShowWindow(okienkoEdytora, "Sky Logistic");
 
                     if (!okienkoEdytora.CzyPominiety)
                         list = okienkoEdytora.WyswietlonyList;
                     else
                     {
-                        stanZapisuListu.Status = StatusPrzygotowaniaListu.AnulowaneUzytkownika;
+                        stanZapisuListu.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stanZapisuListu.Bledy.Add("Anulowane przez użytkownika");
                         // Setting the ready flag here only ends the loop; the returned status is
                         // the cancellation, not Ok.

@@ -110,7 +110,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			while (true)
 			{
 				StanPrzygotowaniaListu stp = (stanPrzygotowaniaListu = _api.ZapiszList(list));
-				if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.Ok)
+				if (stanPrzygotowaniaListu.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
 				{
 					break;
 				}
@@ -143,7 +143,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				throw new ArgumentNullException("konto");
 			}
 			SuusApiService suusApiService = new SuusApiService(konto);
-			return suusApiService.PobierzWydruk(numerListu, FormatEtykietySuus.Plain);
+			return suusApiService.PobierzWydruk(numerListu, FormatEtykietySuus.label);
 		}
 	}
 }

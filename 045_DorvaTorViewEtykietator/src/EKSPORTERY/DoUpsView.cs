@@ -5,10 +5,8 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.UPS;
-using DorvaTor.Model.UDOSTEPNIENIE.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.UPS.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.ADRESY.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.Model.Etykietator.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
@@ -95,7 +93,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 // The form gets the service itself and the account's available services, including
                 // access-point services, so the user can pick among them.
-                var vm = new FormularzListuUpsViewModel(list, "", false, stan, _windowService, _messageService, _sloPaczek, null, _api, konto.DostepneUslugi, konto.DostepneUslugiAccessPoint, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowaniaRodzajowPaczek);
+                var vm = new FormularzListuUpsViewModel(list, "", false, stan, _windowService, _messageService, _sloPaczek, null, _api, konto.DostepneUslugi, konto.DostepneUslugiAccessPoint, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
                 var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 // Height is always 0 here, so the first window opens at 880; later windows reuse
                 // the height the user left.
@@ -106,7 +104,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     list = vm.WyswietlonyList;
                 else
                 {
-                    stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                    stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                     stan.Bledy.Add("Anulowane przez użytkownika");
 
                     return stan;
@@ -117,14 +115,14 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             {
                 // The loop ends only on success or cancel; there is no retry limit.
                 stan = _api.ZapiszList(list);
-                if (stan.Status == StatusPrzygotowaniaListu.SUKCES)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
                 {
                     powtorzenie = true;
                 }
                 else
                 {
                     var bledy = stan.Bledy.ZlaczStringi(System.Environment.NewLine);
-                    var vm = new FormularzListuUpsViewModel(list, bledy, false, stan, _windowService, _messageService, _sloPaczek, null, _api, konto.DostepneUslugi, konto.DostepneUslugiAccessPoint, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowaniaRodzajowPaczek);
+                    var vm = new FormularzListuUpsViewModel(list, bledy, false, stan, _windowService, _messageService, _sloPaczek, null, _api, konto.DostepneUslugi, konto.DostepneUslugiAccessPoint, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
                     var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                     if (height == 0)
                         height = 880;
@@ -135,7 +133,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     {
                         // The cancel status overwrites the failure status; the service's errors
                         // remain ahead of the cancel message.
-                        stan.Status = StatusPrzygotowaniaListu.BLAD_PO_KORISTNIK;
+                        stan.Status = StatusPrzygotowaniaListu.AnulowanePrzezUzytkownika;
                         stan.Bledy.Add("Anulowane przez użytkownika");
                         powtorzenie = true;
                     }
