@@ -53,10 +53,10 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
                     return RodzajAtrybutu.Data;
 
                 case TypPolaWlasnegoSubiektGT.Kwota:
-                    return RodzajAtrybutu.Decimal;
+                    return RodzajAtrybutu.LiczbaRzeczywista;
 
                 case TypPolaWlasnegoSubiektGT.Liczba:
-                    return RodzajAtrybutu.Integer;
+                    return RodzajAtrybutu.LiczbaCalkowita;
 
                 case TypPolaWlasnegoSubiektGT.Tekstowe:
                 case TypPolaWlasnegoSubiektGT.Slownikowe:

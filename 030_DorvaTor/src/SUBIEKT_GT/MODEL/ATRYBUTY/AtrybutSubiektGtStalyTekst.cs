@@ -13,9 +13,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
     {
         public AtrybutSubiektGtStalyTekst()
         {
-            // Fixed to the report kind and the fixed-text Subiekt GT kind; nothing in this class
+            // Fixed to the text kind and the fixed-text Subiekt GT kind; nothing in this class
             // changes them later.
-            Rodzaj = RodzajAtrybutu.Raport;
+            Rodzaj = RodzajAtrybutu.Tekst;
             RodzajGt = RodzajAtrybutuSubiektGt.StalyTekst;
         }
 

@@ -18,17 +18,17 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
 
         public CalkowityAtrybutSubiektGt()
         {
-            Rodzaj = RodzajAtrybutu.LICZBA_CALKOWITA;
+            Rodzaj = RodzajAtrybutu.LiczbaCalkowita;
             RodzajGt = RodzajAtrybutuSubiektGt.LiczbaCalkowita;
         }
 
         /// <summary>
-        /// Rodzaj stays LICZBA_CALKOWITA whatever is passed. Only RodzajGt, and with it the
+        /// Rodzaj stays LiczbaCalkowita whatever is passed. Only RodzajGt, and with it the
         /// name, follows the argument.
         /// </summary>
         public CalkowityAtrybutSubiektGt(RodzajAtrybutuSubiektGt rodzajGt)
         {
-            Rodzaj = RodzajAtrybutu.LICZBA_CALKOWITA;
+            Rodzaj = RodzajAtrybutu.LiczbaCalkowita;
             RodzajGt = rodzajGt;
         }
 

@@ -18,17 +18,17 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
 
         public ProstyAtrybutSubiektGt()
         {
-            Rodzaj = RodzajAtrybutu.ATRYBUT_PROSTY;
+            Rodzaj = RodzajAtrybutu.Tekst;
             RodzajGt = RodzajAtrybutuSubiektGt.NumerDokumentu;
         }
 
         /// <summary>
-        /// Rodzaj stays ATRYBUT_PROSTY whatever is passed. Only RodzajGt, and with it the name,
+        /// Rodzaj stays Tekst whatever is passed. Only RodzajGt, and with it the name,
         /// follows the argument.
         /// </summary>
         public ProstyAtrybutSubiektGt(RodzajAtrybutuSubiektGt rodzajGt)
         {
-            Rodzaj = RodzajAtrybutu.ATRYBUT_PROSTY;
+            Rodzaj = RodzajAtrybutu.Tekst;
             RodzajGt = rodzajGt;
         }
 

@@ -18,17 +18,17 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
 
         public RzeczywistyAtrybutSubiektGt()
         {
-            Rodzaj = RodzajAtrybutu.LICZBA_RZECZYWISTA;
+            Rodzaj = RodzajAtrybutu.LiczbaRzeczywista;
             RodzajGt = RodzajAtrybutuSubiektGt.LiczbaRzeczywista;
         }
 
         /// <summary>
-        /// Rodzaj stays LICZBA_RZECZYWISTA whatever is passed. Only RodzajGt, and with it the
+        /// Rodzaj stays LiczbaRzeczywista whatever is passed. Only RodzajGt, and with it the
         /// name, follows the argument.
         /// </summary>
         public RzeczywistyAtrybutSubiektGt(RodzajAtrybutuSubiektGt rodzajGt)
         {
-            Rodzaj = RodzajAtrybutu.LICZBA_RZECZYWISTA;
+            Rodzaj = RodzajAtrybutu.LiczbaRzeczywista;
             RodzajGt = rodzajGt;
         }
 
