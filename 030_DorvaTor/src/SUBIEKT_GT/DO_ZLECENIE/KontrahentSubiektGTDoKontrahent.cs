@@ -1,3 +1,4 @@
+using DorvaTor.SUBIEKT_GT.MODEL;
 using System.Collections.Generic;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.ZLECENIA.MODEL;

@@ -1,3 +1,4 @@
+using DorvaTor.SUBIEKT_GT.MODEL;
 using System;
 using System.Collections.Generic;
 

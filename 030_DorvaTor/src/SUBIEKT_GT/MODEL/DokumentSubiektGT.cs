@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using DorvaTor.Model.COMON.ABSTRAKTY;
+using DorvaTor.Model.COMON;
 using DorvaTor.Model.KOMPLETACJA;
 using DorvaTor.ModelSTD.ATRYBUTY;
 using DorvaTor.ModelSTD.ATRYBUTY.ENUMS;

@@ -1,4 +1,5 @@
 using DorvaTor.Model.SubiektNexo.Sfera;
+using DorvaTor.ModelSTD.MAGAZYN.USTAWIENIA;
 using DorvaTor.ModelSTD.WYDANIA.LOKALIZACJE;
 using DorvaTor.SUBIEKT_GT.ENUMS;
 using DorvaTor.SUBIEKT_GT.MODEL;

@@ -5,6 +5,7 @@ using DorvaTor.Model.LICENCJA;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN;
 using DorvaTor.ModelSTD.MAGAZYN.INTERFEJSY;
 using DorvaTor.ModelSTD.MAGAZYN.LISTA_MAGAZYNOWA;
