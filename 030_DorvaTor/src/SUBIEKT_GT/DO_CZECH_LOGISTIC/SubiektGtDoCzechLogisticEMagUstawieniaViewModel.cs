@@ -72,7 +72,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
                 // The picker gets the current definition and its result replaces it, so the field
                 // keeps whatever the dialog returns. Only text attributes are offered for the
                 // order id.
-                return new RelayCommand(() => { Ustawienia.IdZamowieniaEMag = KonfiguracjaAtrybutowDokumentow(Ustawienia.IdZamowieniaEMag, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekstowy); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.IdZamowieniaEMag = KonfiguracjaAtrybutowDokumentow(Ustawienia.IdZamowieniaEMag, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst); }, () => { return true; });
             }
         }
 
@@ -83,7 +83,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return new RelayCommand(() => { Ustawienia.KodKrajuEMag = KonfiguracjaAtrybutowDokumentow(Ustawienia.KodKrajuEMag, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekstowy); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.KodKrajuEMag = KonfiguracjaAtrybutowDokumentow(Ustawienia.KodKrajuEMag, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst); }, () => { return true; });
             }
         }
 

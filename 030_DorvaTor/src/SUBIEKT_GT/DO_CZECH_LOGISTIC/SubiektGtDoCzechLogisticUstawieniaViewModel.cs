@@ -104,7 +104,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
                 // converter: text for numbers and ids, real for insurance and weight, integer for
                 // the parcel count. A mismatch here would let the user pick an attribute the
                 // converter cannot read in the expected type.
-                return new RelayCommand(() => { Ustawienia.NumerZbioru = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerZbioru, RodzajAtrybutu.Tekstowy); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.NumerZbioru = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerZbioru, RodzajAtrybutu.Tekst); }, () => { return true; });
             }
         }
 
@@ -115,7 +115,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return new RelayCommand(() => { Ustawienia.NumerReferencyjny = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerReferencyjny, RodzajAtrybutu.Tekstowy); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.NumerReferencyjny = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerReferencyjny, RodzajAtrybutu.Tekst); }, () => { return true; });
             }
         }
 
@@ -126,7 +126,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return new RelayCommand(() => { Ustawienia.NumerZewnetrzny = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerZewnetrzny, RodzajAtrybutu.Tekstowy); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.NumerZewnetrzny = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerZewnetrzny, RodzajAtrybutu.Tekst); }, () => { return true; });
             }
         }
 
@@ -137,7 +137,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return new RelayCommand(() => { Ustawienia.NumerWZ = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerWZ, RodzajAtrybutu.Tekstowy); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.NumerWZ = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerWZ, RodzajAtrybutu.Tekst); }, () => { return true; });
             }
         }
 
@@ -149,7 +149,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
             get
             {
                 // Insurance is read as a real number, matching GetRzeczywista in the converter.
-                return new RelayCommand(() => { Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Rzeczywisty); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.LiczbaRzeczywista); }, () => { return true; });
             }
         }
 
@@ -160,7 +160,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return new RelayCommand(() => { Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.Rzeczywisty); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.LiczbaRzeczywista); }, () => { return true; });
             }
         }
 
@@ -173,7 +173,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
             {
                 // The parcel count must be an integer attribute, because the converter reads it
                 // with GetCalkowita.
-                return new RelayCommand(() => { Ustawienia.LiczbaPaczek = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaPaczek, RodzajAtrybutu.Calkowity); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.LiczbaPaczek = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaPaczek, RodzajAtrybutu.LiczbaCalkowita); }, () => { return true; });
             }
         }
 
@@ -184,7 +184,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return new RelayCommand(() => { Ustawienia.IdPunktuNadania = KonfiguracjaAtrybutowDokumentow(Ustawienia.IdPunktuNadania, RodzajAtrybutu.Tekstowy); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.IdPunktuNadania = KonfiguracjaAtrybutowDokumentow(Ustawienia.IdPunktuNadania, RodzajAtrybutu.Tekst); }, () => { return true; });
             }
         }
 
@@ -195,7 +195,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return new RelayCommand(() => { Ustawienia.IdBiuraOdbioru = KonfiguracjaAtrybutowDokumentow(Ustawienia.IdBiuraOdbioru, RodzajAtrybutu.Tekstowy); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.IdBiuraOdbioru = KonfiguracjaAtrybutowDokumentow(Ustawienia.IdBiuraOdbioru, RodzajAtrybutu.Tekst); }, () => { return true; });
             }
         }
 
@@ -206,7 +206,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return new RelayCommand(() => { Ustawienia.IdPunktuGeis = KonfiguracjaAtrybutowDokumentow(Ustawienia.IdPunktuGeis, RodzajAtrybutu.Tekstowy); }, () => { return true; });
+                return new RelayCommand(() => { Ustawienia.IdPunktuGeis = KonfiguracjaAtrybutowDokumentow(Ustawienia.IdPunktuGeis, RodzajAtrybutu.Tekst); }, () => { return true; });
             }
         }
 

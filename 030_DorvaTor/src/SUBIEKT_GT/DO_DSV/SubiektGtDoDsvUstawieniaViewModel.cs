@@ -188,7 +188,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
                 {
                     // The insured amount is restricted to numeric attributes, while the insurance
                     // currency on the next command is restricted to string attributes.
-                    Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie, RodzajAtrybutu.Number);
+                    Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie, RodzajAtrybutu.LiczbaRzeczywista);
                 }, () => { return true; });
             }
         }
@@ -198,7 +198,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.WalutaUbezpieczenia = KonfiguracjaAtrybutowDokumentow(Ustawienia.WalutaUbezpieczenia, RodzajAtrybutu.String);
+                    Ustawienia.WalutaUbezpieczenia = KonfiguracjaAtrybutowDokumentow(Ustawienia.WalutaUbezpieczenia, RodzajAtrybutu.Tekst);
                 }, () => { return true; });
             }
         }
@@ -209,7 +209,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.ReferencjeInvoice = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjeInvoice, RodzajAtrybutu.String);
+                    Ustawienia.ReferencjeInvoice = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjeInvoice, RodzajAtrybutu.Tekst);
                 }, () => { return true; });
             }
         }
@@ -219,7 +219,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.ReferencjeOrder = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjeOrder, RodzajAtrybutu.String);
+                    Ustawienia.ReferencjeOrder = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjeOrder, RodzajAtrybutu.Tekst);
                 }, () => { return true; });
             }
         }
@@ -229,7 +229,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.ReferencjeInne = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjeInne, RodzajAtrybutu.String);
+                    Ustawienia.ReferencjeInne = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjeInne, RodzajAtrybutu.Tekst);
                 }, () => { return true; });
             }
         }
@@ -239,7 +239,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.ReferencjeShippper = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjeShippper, RodzajAtrybutu.String);
+                    Ustawienia.ReferencjeShippper = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjeShippper, RodzajAtrybutu.Tekst);
                 }, () => { return true; });
             }
         }
@@ -249,7 +249,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.ReferencjeConsignee = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjeConsignee, RodzajAtrybutu.String);
+                    Ustawienia.ReferencjeConsignee = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjeConsignee, RodzajAtrybutu.Tekst);
                 }, () => { return true; });
             }
         }
@@ -261,7 +261,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
                 {
                     // The parcel count uses Integer and the weights use Number, so only attributes
                     // of a matching kind can be chosen for numeric fields.
-                    Ustawienia.LiczbaPaczek = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaPaczek, RodzajAtrybutu.Integer);
+                    Ustawienia.LiczbaPaczek = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaPaczek, RodzajAtrybutu.LiczbaCalkowita);
                 }, () => { return true; });
             }
         }
@@ -272,7 +272,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.WagaNettoPaczki = KonfiguracjaAtrybutowDokumentow(Ustawienia.WagaNettoPaczki, RodzajAtrybutu.Number);
+                    Ustawienia.WagaNettoPaczki = KonfiguracjaAtrybutowDokumentow(Ustawienia.WagaNettoPaczki, RodzajAtrybutu.LiczbaRzeczywista);
                 }, () => { return true; });
             }
         }
@@ -283,7 +283,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.WagaCalkowita = KonfiguracjaAtrybutowDokumentow(Ustawienia.WagaCalkowita, RodzajAtrybutu.Number);
+                    Ustawienia.WagaCalkowita = KonfiguracjaAtrybutowDokumentow(Ustawienia.WagaCalkowita, RodzajAtrybutu.LiczbaRzeczywista);
                 }, () => { return true; });
             }
         }
@@ -293,7 +293,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.OpisPaczki = KonfiguracjaAtrybutowDokumentow(Ustawienia.OpisPaczki, RodzajAtrybutu.String);
+                    Ustawienia.OpisPaczki = KonfiguracjaAtrybutowDokumentow(Ustawienia.OpisPaczki, RodzajAtrybutu.Tekst);
                 }, () => { return true; });
             }
         }
@@ -303,7 +303,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.OznaczeniePaczki = KonfiguracjaAtrybutowDokumentow(Ustawienia.OznaczeniePaczki, RodzajAtrybutu.String);
+                    Ustawienia.OznaczeniePaczki = KonfiguracjaAtrybutowDokumentow(Ustawienia.OznaczeniePaczki, RodzajAtrybutu.Tekst);
                 }, () => { return true; });
             }
         }

@@ -91,7 +91,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_JAS
                 return new RelayCommand(
                     () =>
                     {
-                        Ustawienia.Uwagi = KonfiguracjaAtrybutowDokumentow(Ustawienia.Uwagi, RodzajAtrybutu.AtrybutTekstowy);
+                        Ustawienia.Uwagi = KonfiguracjaAtrybutowDokumentow(Ustawienia.Uwagi, RodzajAtrybutu.Tekst);
                     }, () => true
                 );
             }
@@ -104,7 +104,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_JAS
                 return new RelayCommand(
                     () =>
                     {
-                        Ustawienia.RodzajTowarow = KonfiguracjaAtrybutowDokumentow(Ustawienia.RodzajTowarow, RodzajAtrybutu.AtrybutTekstowy);
+                        Ustawienia.RodzajTowarow = KonfiguracjaAtrybutowDokumentow(Ustawienia.RodzajTowarow, RodzajAtrybutu.Tekst);
                     }, () => true
                 );
             }
@@ -119,7 +119,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_JAS
                     {
                         // Package count and weight take value attributes, while remarks and goods
                         // type take text attributes.
-                        Ustawienia.LiczbaOpakowan = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaOpakowan, RodzajAtrybutu.AtrybutWartosc);
+                        Ustawienia.LiczbaOpakowan = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaOpakowan, RodzajAtrybutu.LiczbaCalkowita);
                     }, () => true
                 );
             }
@@ -132,7 +132,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_JAS
                 return new RelayCommand(
                     () =>
                     {
-                        Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.AtrybutWartosc);
+                        Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.LiczbaRzeczywista);
                     }, () => true
                 );
             }

@@ -107,7 +107,7 @@ public class SubiektGtDoValrovia2021UstawieniaViewModel : UstawieniaSubiektGtVie
     public ICommand UstawieniaPunktOdbioru => new RelayCommand(() =>
     {
         Ustawienia.PunktOdbioru =
-            UstawieniaWyboruAtrybutu(Ustawienia.PunktOdbioru, RodzajAtrybutu.CONTRACTOR_AND_ME,
+            UstawieniaWyboruAtrybutu(Ustawienia.PunktOdbioru, RodzajAtrybutu.Tekst,
                 "Punkt odbioru");
     }, () => true);
 

@@ -91,29 +91,29 @@ namespace DorvaTor.SUBIEKT_GT.DO_POLKURIER
         {
             // Each getter makes a new command, so the dialog always edits whatever settings object
             // is current. The result of the dialog replaces the stored attribute.
-            get => new RelayCommand(() => Ustawienia.Opis = KonfiguracjaAtrybutowDokumentow(Ustawienia.Opis, RodzajAtrybutu.TylkoTekstowe), () => true);
+            get => new RelayCommand(() => Ustawienia.Opis = KonfiguracjaAtrybutowDokumentow(Ustawienia.Opis, RodzajAtrybutu.Tekst), () => true);
         }
 
         public ICommand UstawieniaUbezpieczenie
         {
-            get => new RelayCommand(() => Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie, RodzajAtrybutu.Rzeczywista), () => true);
+            get => new RelayCommand(() => Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie, RodzajAtrybutu.LiczbaRzeczywista), () => true);
         }
 
         public ICommand UstawieniaPunktOdbioru
         {
             // Pickup point uses the simple attribute picker with its own title rather than the
             // document attribute configuration.
-            get => new RelayCommand(() => Ustawienia.PunktOdbioru = UstawieniaWyboruAtrybutu(Ustawienia.PunktOdbioru, RodzajAtrybutu.TylkoTekstowe, "Punkt odbioru"), () => true);
+            get => new RelayCommand(() => Ustawienia.PunktOdbioru = UstawieniaWyboruAtrybutu(Ustawienia.PunktOdbioru, RodzajAtrybutu.Tekst, "Punkt odbioru"), () => true);
         }
 
         public ICommand UstawieniaWaga
         {
-            get => new RelayCommand(() => Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.Rzeczywista), () => true);
+            get => new RelayCommand(() => Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.LiczbaRzeczywista), () => true);
         }
 
         public ICommand UstawieniaLiczbaPaczek
         {
-            get => new RelayCommand(() => Ustawienia.LiczbaPaczek = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaPaczek, RodzajAtrybutu.Calkowita), () => true);
+            get => new RelayCommand(() => Ustawienia.LiczbaPaczek = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaPaczek, RodzajAtrybutu.LiczbaCalkowita), () => true);
         }
 
         public ICommand UstawieniaWymiary

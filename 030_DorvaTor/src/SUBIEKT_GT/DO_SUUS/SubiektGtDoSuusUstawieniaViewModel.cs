@@ -101,32 +101,32 @@ namespace DorvaTor.SUBIEKT_GT.DO_SUUS
         /// </summary>
         public ICommand UstawieniaUbezpieczenie => new RelayCommand(() =>
         {
-            Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie, RodzajAtrybutu.NumerycznyDecymalny);
+            Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie, RodzajAtrybutu.LiczbaRzeczywista);
         }, () => true);
 
         public ICommand UstawieniaNumerReferencyjny => new RelayCommand(() =>
         {
-            Ustawienia.NumerReferencyjny = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerReferencyjny, RodzajAtrybutu.Tekstowy);
+            Ustawienia.NumerReferencyjny = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerReferencyjny, RodzajAtrybutu.Tekst);
         }, () => true);
 
         public ICommand UstawieniaOpisTowarow => new RelayCommand(() =>
         {
-            Ustawienia.OpisTowarow = KonfiguracjaAtrybutowDokumentow(Ustawienia.OpisTowarow, RodzajAtrybutu.Tekstowy);
+            Ustawienia.OpisTowarow = KonfiguracjaAtrybutowDokumentow(Ustawienia.OpisTowarow, RodzajAtrybutu.Tekst);
         }, () => true);
 
         public ICommand UstawieniaUwagi => new RelayCommand(() =>
         {
-            Ustawienia.Uwagi = KonfiguracjaAtrybutowDokumentow(Ustawienia.Uwagi, RodzajAtrybutu.Tekstowy);
+            Ustawienia.Uwagi = KonfiguracjaAtrybutowDokumentow(Ustawienia.Uwagi, RodzajAtrybutu.Tekst);
         }, () => true);
 
         public ICommand UstawieniaLiczbaPaczek => new RelayCommand(() =>
         {
-            Ustawienia.LiczbaPaczek = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaPaczek, RodzajAtrybutu.NumerycznyCalkowity);
+            Ustawienia.LiczbaPaczek = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaPaczek, RodzajAtrybutu.LiczbaCalkowita);
         }, () => true);
 
         public ICommand UstawieniaWaga => new RelayCommand(() =>
              {
-                Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.NumerycznyDecymalny);
+                Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.LiczbaRzeczywista);
             }, () => true);
 
         public ICommand UstawieniaWymiary => new RelayCommand(() =>

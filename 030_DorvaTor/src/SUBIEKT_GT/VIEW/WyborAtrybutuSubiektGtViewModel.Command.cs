@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 {
                     // Conditional attributes are always configured as sales document attributes,
                     // whatever kind this screen was opened with.
-                    Ustawienia.WybierajGdyAtrybuty = KonfiguracjaAtrybutowDokumentow(Ustawienia.WybierajGdyAtrybuty, RodzajAtrybutu.DokumentSprzedaży);
+                    Ustawienia.WybierajGdyAtrybuty = KonfiguracjaAtrybutowDokumentow(Ustawienia.WybierajGdyAtrybuty, RodzajAtrybutu.Tekst);
                 }, () => { return true; });
             }
         }
