@@ -1,8 +1,5 @@
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.DANEOBIEKTY;
 using DorvaTor.ModelSTD.LOGER;
-using DorvaTor.ModelSTD.MODEL;
-using DorvaTor.ModelSTD.SYSTEM;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;

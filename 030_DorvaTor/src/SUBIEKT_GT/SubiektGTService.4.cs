@@ -4,7 +4,6 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.ENUMS;
 using DorvaTor.Model.SubiektNexo.INTERFEJSY;
-using DorvaTor.Model.SubiektNexo.MODEL;
 using DorvaTor.Model.UTILS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.LOGER;

@@ -5,25 +5,19 @@ using System.Linq;
 using System.Text;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
-using DorvaTor.SUBIEKT_GT.UTILS;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SUBIEKT_GT.MODEL.TOWAR;
 using DorvaTor.SUBIEKT_GT.KONWERTERY;
 using DorvaTor.SUBIEKT_GT.MODEL.POZYCJE;
-using DorvaTor.ModelSTD.KONTRAHENCI;
-using DorvaTor.ModelSTD.UTILS.Paginacja;
 using DorvaTor.SUBIEKT_GT.MODEL;
-using DorvaTor.ModelSTD.NETTO_BRUTTO;
 using DorvaTor.SUBIEKT_GT.ENUMS;
 using DorvaTor.SUBIEKT_GT.MODEL.FLAGI;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.TERMINY.Model;
 using DorvaTor.SUBIEKT_GT.WYDANIA;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.WYDANIA.DOKUMENTY;
 using DorvaTor.SUBIEKT_GT.MODEL.ZDJECIA;
-using DorvaTor.SUBIEKT_GT.MODEL.RAPORTY;
 using DorvaTor.SUBIEKT_GT.MODEL.POLA;
 
 namespace DorvaTor.SUBIEKT_GT

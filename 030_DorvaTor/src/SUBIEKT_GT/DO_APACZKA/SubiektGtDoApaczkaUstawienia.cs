@@ -2,8 +2,6 @@ using DorvaTor.Model.APACZKA;
 using DorvaTor.Model.APACZKA.ENUMS;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.GRID;
-using DorvaTor.ModelSTD.GRID.INTERFACES;
 using DorvaTor.SUBIEKT_GT.ENUMS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using System;

@@ -3,7 +3,6 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.SUBIEKT_GT.ATRYBUTY;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;

@@ -3,7 +3,6 @@ using DorvaTor.Model;
 using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER;
 using DorvaTor.Model.PRZEWOZNIK.DELTA_KURIER.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
-using DorvaTor.ModelSTD.STANDARD_INTERFACE.DELTA_KURIER;
 using DorvaTor.View.COMMON.BASE;
 using System;
 using System.Collections.ObjectModel;

@@ -1,5 +1,4 @@
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP;
-using DorvaTor.ModelSTD.KONTRAHENCI;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;

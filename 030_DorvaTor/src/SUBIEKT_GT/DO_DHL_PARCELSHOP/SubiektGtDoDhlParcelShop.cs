@@ -1,4 +1,3 @@
-using DorvaTor.Model.KONTO;
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP;
 using DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP.ENUMS;

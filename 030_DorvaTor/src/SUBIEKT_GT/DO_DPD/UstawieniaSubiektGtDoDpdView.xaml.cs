@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Core;
-using DorvaTor.ModelSTD.IO.NSReader;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;

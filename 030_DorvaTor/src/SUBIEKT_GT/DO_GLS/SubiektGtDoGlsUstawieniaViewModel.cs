@@ -1,10 +1,7 @@
 using System;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.ModelSTD.FUNKCJONALNOSCI;
 using DorvaTor.ModelSTD;
-using DorvaTor.ModelSTD.INTERFEJSY.POLA_WLASNE;
 using DorvaTor.Model;
-using DorvaTor.Model.SubiektNexo.Baza;
 
 namespace DorvaTor.SUBIEKT_GT.DO_GLS
 {

@@ -1,12 +1,9 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMMON.INTERFACES;
-using DorvaTor.SUBIEKT_GT.COMON;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
-using DorvaTor.SUBIEKT_GT.MODEL.WYNIKI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

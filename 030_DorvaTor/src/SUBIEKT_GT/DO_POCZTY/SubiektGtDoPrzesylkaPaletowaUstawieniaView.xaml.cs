@@ -2,9 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DorvaTor.Model.SubiektNexo.Sfera.SUBIEKT.CLASS;
-using DorvaTor.Model.SubiektNexo.Sfera.SUBIEKT.CLASS.SOURCE;
-using DorvaTor.Model.SubiektNexo.Sfera.SUBIEKT.CLASS.STATIC;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.View.COMMON.BASE;
 

@@ -1,7 +1,4 @@
-using DorvaTor.Converter.Subiekt_GT.Do_kuriera;
-using DorvaTor.ModelSTD.USTAWIENIA.BAZA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.Subiekt_GT;
 using DorvaTor.View.COMMON.BASE;
 
 namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO

@@ -1,7 +1,5 @@
 using System.Xml.Serialization;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.TAGI.ENUMS;
-using DorvaTor.ModelSTD.TAGI.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.VIEW;

@@ -4,8 +4,6 @@ using System.Xml.Serialization;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
-using DorvaTor.ModelSTD.TAGI.ENUMS;
-using DorvaTor.ModelSTD.TAGI.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;

@@ -1,4 +1,3 @@
-using DorvaTor.Model.PRZEWOZNIK.APACZKA;
 using DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 

@@ -1,5 +1,4 @@
 using DorvaTor.Model.PRZEWOZNIK.SUUS.ENUMS;
-using DorvaTor.ModelSTD.USTAWIENIA.HELPERS;
 using System.Windows.Controls;
 
 namespace DorvaTor.SUBIEKT_GT.DO_SUUS

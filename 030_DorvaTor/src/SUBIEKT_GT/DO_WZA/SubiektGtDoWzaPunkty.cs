@@ -5,7 +5,6 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
-using DorvaTor.SUBIEKT_GT.MODEL.WYGLAD;
 
 namespace DorvaTor.SUBIEKT_GT.DO_WZA
 {

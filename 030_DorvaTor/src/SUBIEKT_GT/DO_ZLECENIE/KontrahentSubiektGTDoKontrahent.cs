@@ -5,7 +5,6 @@ using DorvaTor.Model.ZLECENIA.MODEL;
 using DorvaTor.SUBIEKT_GT.ENUMS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using System.Linq;
-using DorvaTor.Model.Enums;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.SLOWNIKI;
 

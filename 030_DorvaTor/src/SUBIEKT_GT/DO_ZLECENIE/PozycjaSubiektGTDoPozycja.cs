@@ -1,5 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.Enums;
 using DorvaTor.Model.ZLECENIA.MODEL;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;

@@ -1,6 +1,5 @@
 using System;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.Enums;
 using DorvaTor.ModelSTD.COMMON;
 using SLOWNIKI = DorvaTor.Model.SLOWNIKI;
 using System.Collections.Generic;

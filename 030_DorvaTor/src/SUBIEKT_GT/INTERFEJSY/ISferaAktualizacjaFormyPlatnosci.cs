@@ -1,4 +1,3 @@
-using DorvaTor.Model.COMON.INTERFEJSY;
 
 namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
 {

@@ -1,12 +1,5 @@
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.ENUMS;
 using DorvaTor.SUBIEKT_GT.ENUMS;
-using DorvaTor.SUBIEKT_GT.INTERFEJSY.MODEL;
-using DorvaTor.SUBIEKT_GT.MODEL.MAPOWANIE_POL;
-using DorvaTor.SUBIEKT_GT.MODEL.NEXO_SFERA;
-using DorvaTor.SUBIEKT_GT.MODEL.POLA_WLASNE;
-using DorvaTor.SUBIEKT_GT.MODEL.SESJA;
-using DorvaTor.SUBIEKT_GT.SYMFONIA;
 using System.Collections.Generic;
 using System.Linq;
 

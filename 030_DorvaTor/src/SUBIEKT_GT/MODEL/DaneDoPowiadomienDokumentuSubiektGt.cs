@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.EXTENSIONS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS;
 using DorvaTor.SUBIEKT_GT.MODEL.POZYCJE;

@@ -11,7 +11,6 @@ using DorvaTor.Model.LICENCJA;
 using DorvaTor.Model.POWIADOMIENIA;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.COON;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS;
@@ -28,7 +27,6 @@ using DorvaTor.View.COON;
 using DorvaTor.View.KONFIGURACJA;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
-using DorvaTor.SUBIEKT_GT.INTERFEJSY.KOMPLETACJA.model;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
 using NUMERACJA = DorvaTor.ModelSTD.COMON.NUMERACJA;
 

@@ -9,14 +9,12 @@ using DevExpress.Xpf.Grid;
 
 using DorvaTor.Model.ALLEGRO.MODEL;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.EXTERNAL;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
-using DorvaTor.SUBIEKT_GT.INTERFEJSY.SFERA;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.View.ALLEGRO;
 using DorvaTor.View.COMMON.BASE;

@@ -1,8 +1,6 @@
 using System.IO;
 using System.Windows;
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.Serwis;
-using DorvaTor.SPEDYCJE.DPD_COM.MODEL.HISTORIA;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.ModelSTD.COMMON.ENUMS;

@@ -4,7 +4,6 @@ using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON.BASE;
 using System.Linq;
-using DorvaTor.ModelSTD.USTAWIENIA.BAZOWE;
 using System.Collections.ObjectModel;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.ROZSZEZENIA;

@@ -1,5 +1,4 @@
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.ModelSTD.EVENTS;
 using DorvaTor.ModelSTD.STATUSY;
 using DorvaTor.SUBIEKT_GT.ENUMS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;

@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.KONTRAHENCI;
-using DorvaTor.Model.KONTRAHENCI.ENUMS;
 using DorvaTor.Model.MAGAZYN;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY.MAGAZYN;
 using DorvaTor.SUBIEKT_GT.MODEL.FLAGI;
@@ -19,8 +17,6 @@ using DorvaTor.View.MAGAZYN;
 using DorvaTor.View.MAGAZYN.PODJECIE;
 using DorvaTor.View.MAGAZYN.PRIORYTET;
 using DorvaTor.ModelSTD.MAGAZYN;
-using DorvaTor.Model.COMON.Rozszerzenia;
-using DorvaTor.ModelSTD.USTAWIENIA.WARTOSC;
 
 namespace DorvaTor.SUBIEKT_GT.VIEW
 {

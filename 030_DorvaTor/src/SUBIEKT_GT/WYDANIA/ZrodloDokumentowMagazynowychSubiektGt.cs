@@ -16,7 +16,6 @@ using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.WYDANIA;
 using DorvaTor.ModelSTD.WYDANIA.DOKUMENTY;
 using DorvaTor.ModelSTD.WYDANIA.ENUMS;
-using DorvaTor.ModelSTD.WYDANIA.KONWERTERY;
 using DorvaTor.ModelSTD.WYDANIA.LOKALIZACJE;
 using DorvaTor.ModelSTD.WYDANIA.TOWARY;
 using DorvaTor.ModelSTD.WYDANIA.ZRODLO;

@@ -2,7 +2,6 @@ using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.MAGAZYN.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN.OPERACJE;
 using DorvaTor.SUBIEKT_GT.ENUMS;
-using DorvaTor.SUBIEKT_GT.EXTENSIONS;
 using DorvaTor.SUBIEKT_GT.SFERA;
 using System;
 using System.Linq;

@@ -1,6 +1,5 @@
 using DorvaTor.ModelSTD.MAGAZYN.ENUMS;
 using DorvaTor.SUBIEKT_GT.ENUMS;
-using DorvaTor.SUBIEKT_GT.MODEL.ENUMS;
 using DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using DorvaTor.Baza.SubiektGt.MODEL.ATRYBUTY;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using DorvaTor.Model.COMMON;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.HISTORIA;

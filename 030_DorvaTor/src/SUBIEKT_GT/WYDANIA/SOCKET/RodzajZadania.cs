@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.ENUMS;
 
 namespace DorvaTor.SUBIEKT_GT.WYDANIA.SOCKET
 {

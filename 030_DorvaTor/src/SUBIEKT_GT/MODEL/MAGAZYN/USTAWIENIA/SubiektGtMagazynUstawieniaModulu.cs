@@ -1,6 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.COMON.KONFIGURACJA_POBRANY_WYDRUK;
-using DorvaTor.Model.COMON.KONFIGURACJA_POBRANY_WYDRUK.ENUMS;
 using DorvaTor.Model.LICENCJA;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
@@ -9,7 +7,6 @@ using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN;
 using DorvaTor.ModelSTD.MAGAZYN.INTERFEJSY;
 using DorvaTor.ModelSTD.MAGAZYN.LISTA_MAGAZYNOWA;
-using DorvaTor.ModelSTD.MAGAZYN.SZAFKA;
 using DorvaTor.ModelSTD.MAGAZYN.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
