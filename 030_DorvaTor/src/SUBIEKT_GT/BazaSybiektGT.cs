@@ -6,6 +6,7 @@ using DorvaTor.SUBIEKT_GT.ENUMS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 
 namespace DorvaTor.SUBIEKT_GT
 {
@@ -141,6 +142,46 @@ namespace DorvaTor.SUBIEKT_GT
         public bool GetAutoryzacjaWindows()
         {
             return _konfiguracja.AutoryzacjaWindows;
+        }
+
+        /// <summary>
+        /// Runs a query whose values are passed as parameters (for example @id), on the same
+        /// connection string as the other queries.
+        /// </summary>
+        public DataTable UruchomQuery(string query, params SqlParameter[] parametry)
+        {
+            var B = new Benchmark();
+            var dt = new DataTable();
+            using (var polaczenie = new SqlConnection(_connStr))
+            using (var polecenie = new SqlCommand(query, polaczenie))
+            {
+                polecenie.Parameters.AddRange(parametry);
+                polaczenie.Open();
+                using (var adapter = new SqlDataAdapter(polecenie))
+                {
+                    adapter.Fill(dt);
+                }
+            }
+            Loger.Instance.ZalogujWydajnoscMetody(B.Stop());
+            return dt;
+        }
+
+        /// <summary>
+        /// Runs a command whose values are passed as parameters and returns the number of rows it changed.
+        /// </summary>
+        public int UruchomNonQuery(string query, params SqlParameter[] parametry)
+        {
+            var B = new Benchmark();
+            int wynik;
+            using (var polaczenie = new SqlConnection(_connStr))
+            using (var polecenie = new SqlCommand(query, polaczenie))
+            {
+                polecenie.Parameters.AddRange(parametry);
+                polaczenie.Open();
+                wynik = polecenie.ExecuteNonQuery();
+            }
+            Loger.Instance.ZalogujWydajnoscMetody(B.Stop());
+            return wynik;
         }
     }
 }

@@ -69,8 +69,8 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
         public string NazwaPelna { get => _nazwaPelna; set { if (Equals(_nazwaPelna, value)) return; _nazwaPelna = value; OnPropertyChanged(nameof(NazwaPelna)); } }
         private string _nazwaPelna;
 
-        public int IdOdbiorcy { get => _idOdbiorcy; set { if (Equals(_idOdbiorcy, value)) return; _idOdbiorcy = value; OnPropertyChanged(nameof(IdOdbiorcy)); } }
-        private int _idOdbiorcy;
+        public long IdOdbiorcy { get => _idOdbiorcy; set { if (Equals(_idOdbiorcy, value)) return; _idOdbiorcy = value; OnPropertyChanged(nameof(IdOdbiorcy)); } }
+        private long _idOdbiorcy;
 
         public int IdRodzajuOdbiorcy { get => _idRodzajuOdbiorcy; set { if (Equals(_idRodzajuOdbiorcy, value)) return; _idRodzajuOdbiorcy = value; OnPropertyChanged(nameof(IdRodzajuOdbiorcy)); } }
         private int _idRodzajuOdbiorcy;

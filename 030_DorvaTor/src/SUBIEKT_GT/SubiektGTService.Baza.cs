@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using DorvaTor.Model.COMON;
+using DorvaTor.SUBIEKT_GT.ENUMS;
+using DorvaTor.SUBIEKT_GT.INTERFEJSY;
+using DorvaTor.SUBIEKT_GT.KONWERTERY;
+using DorvaTor.SUBIEKT_GT.MODEL;
+using DorvaTor.SUBIEKT_GT.MODEL.FLAGI;
+
+namespace DorvaTor.SUBIEKT_GT
+{
+    /// <summary>
+    /// The Subiekt GT database connection of the service, the document search that turns the rows
+    /// of WyszukajDokumentyDT into documents, and the simple reads and writes of dictionaries and
+    /// document fields. Values go into new SQL as parameters.
+    /// </summary>
+    public partial class SubiektGTService
+    {
+        private readonly BazaSybiektGT _baza;
+
+        public SubiektGTService(KonfiguracjaBazySubiektGT konfiguracja)
+        {
+            _baza = new BazaSybiektGT(konfiguracja);
+        }
+
+        #region Dokumenty
+
+        /// <summary>
+        /// Documents matching the parameters and settings, with their addresses chosen and the
+        /// cash-on-delivery amount worked out from the settings.
+        /// </summary>
+        public List<DokumentSubiektGT> WyszukajDokumenty(ParametryWyszukiwaniaDokumentu parametry, DateTime dataOd, DateTime dataDo, UstawieniaSubiektGT ustawienia, ListaKrajow kodyKrajow)
+        {
+            DataTable dt = WyszukajDokumentyDT(parametry, dataOd, dataDo, ustawienia);
+            bool czyIstniejeDataUtworzenia = !string.IsNullOrWhiteSpace(ustawienia.NazwaKolumnyZDataUtworzenia);
+            // The dates come back as DateTime and are read from their default text form.
+            string formatDaty = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentCulture.DateTimeFormat.LongTimePattern;
+            string nazwaBazy = _baza.GetBazaDanych();
+
+            List<DokumentSubiektGT> dokumenty = new List<DokumentSubiektGT>();
+            if (dt != null)
+            {
+                foreach (DataRow row in dt.Rows)
+                {
+                    DokumentSubiektGT dokument = DataRowDoDokumentSubiektGt.KonwertujDokument(row, czyIstniejeDataUtworzenia, formatDaty);
+                    dokument.NazwaBazyDanych = nazwaBazy;
+                    dokument.KwotaPobrania = WyznaczKwotePobrania(dokument, ustawienia);
+                    dokumenty.Add(dokument);
+                }
+            }
+
+            UzupelnijAdresami(dokumenty, kodyKrajow, ustawienia);
+            return dokumenty;
+        }
+
+        public DokumentSubiektGT PobierzDokument(long idDokumentu, ListaKrajow kraje)
+        {
+            var parametry = new ParametryWyszukiwaniaDokumentu { Id = idDokumentu };
+            return WyszukajDokumenty(parametry, DateTime.MinValue, DateTime.MaxValue, UstawieniaSubiektGT.Odczytaj(), kraje).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Sum of the payments the settings name as cash on delivery: cash, card and credit (only the
+        /// payment forms listed, or any when none is listed), merchant credit (only the deferrals
+        /// listed, or any) and the amount written in the custom fields chosen.
+        /// </summary>
+        private static decimal WyznaczKwotePobrania(DokumentSubiektGT dokument, UstawieniaSubiektGT ustawienia)
+        {
+            if (ustawienia.NieWyznaczajPobrania)
+            {
+                return 0m;
+            }
+
+            decimal kwota = 0m;
+            if (ustawienia.PobranieZKwotyGotowki)
+            {
+                kwota += dokument.KwotaPlatnosciGotowka;
+            }
+            if (ustawienia.PobranieZKwotyKarty && CzyNaLiscie(ustawienia.PozycjePobraniaZKwotyKarty, dokument.NazwaPlatnosciKarta))
+            {
+                kwota += dokument.KwotaPlatnosciKarta;
+            }
+            if (ustawienia.PobranieZKwotyKredytu && CzyNaLiscie(ustawienia.PozycjePobraniaZKwotyKredytu, dokument.NazwaPozycjiKredytu))
+            {
+                kwota += dokument.KwotaPlatnosciKredytem;
+            }
+            if (ustawienia.PobranieZKredytuKupieckiego
+                && (ustawienia.OdroczeniaPobraniaZKredytuKupieckiego == null || !ustawienia.OdroczeniaPobraniaZKredytuKupieckiego.Any() || ustawienia.OdroczeniaPobraniaZKredytuKupieckiego.Contains(dokument.OdroczeniePlatnosci)))
+            {
+                kwota += dokument.KwotaPlatnosciKredytemKupieckim;
+            }
+            if (ustawienia.PobranieZPolaWlasnego && ustawienia.PolaWlasneDoPobrania != null && dokument.PolaWlasne != null)
+            {
+                var pole = ustawienia.PolaWlasneDoPobrania.FirstOrDefault(x => x.TypDokumentu == dokument.TypDokumentu);
+                if (pole != null && decimal.TryParse(dokument.PolaWlasne.PobierzZawartoscPolaPoNazwie(pole.NazwaKolumny), NumberStyles.Any, CultureInfo.CurrentCulture, out decimal zPola))
+                {
+                    kwota += zPola;
+                }
+            }
+            return kwota;
+        }
+
+        private static bool CzyNaLiscie(List<string> lista, string nazwa)
+        {
+            return lista == null || !lista.Any() || lista.Contains(nazwa);
+        }
+
+        public InfoODokumencieSubiektGt PobierzDaneDokumentu(long idDokumentu)
+        {
+            DataTable dt = _baza.UruchomQuery(
+                "SELECT dok_Id, dok_MagId, dok_Nr, dok_NrPelny, dok_Typ, dok_Podtyp FROM dbo.dok__Dokument WITH (NOLOCK) WHERE dok_Id = @id",
+                new SqlParameter("@id", idDokumentu));
+            return dt.Rows.Count > 0 ? KonwertujInfo(dt.Rows[0]) : null;
+        }
+
+        /// <summary>
+        /// The first document issued from the given one (the one that names it as its source).
+        /// </summary>
+        public InfoODokumencieSubiektGt PobierzDaneDokumentuKoncowego(int idZamowienia)
+        {
+            DataTable dt = _baza.UruchomQuery(
+                "SELECT TOP 1 dok_Id, dok_MagId, dok_Nr, dok_NrPelny, dok_Typ, dok_Podtyp FROM dbo.dok__Dokument WITH (NOLOCK) WHERE dok_DoDokId = @id ORDER BY dok_Id",
+                new SqlParameter("@id", idZamowienia));
+            return dt.Rows.Count > 0 ? KonwertujInfo(dt.Rows[0]) : null;
+        }
+
+        private static InfoODokumencieSubiektGt KonwertujInfo(DataRow row)
+        {
+            int typ = row["dok_Typ"] == DBNull.Value ? 0 : Convert.ToInt32(row["dok_Typ"]);
+            int podtyp = row["dok_Podtyp"] == DBNull.Value ? 0 : Convert.ToInt32(row["dok_Podtyp"]);
+            return new InfoODokumencieSubiektGt
+            {
+                Id = Convert.ToInt32(row["dok_Id"]),
+                IdMagazynu = row["dok_MagId"] == DBNull.Value ? 0 : Convert.ToInt32(row["dok_MagId"]),
+                Numer = row["dok_Nr"] == DBNull.Value ? 0 : Convert.ToInt32(row["dok_Nr"]),
+                NumerPelny = row["dok_NrPelny"].ToString(),
+                TypDokumentu = WyznaczanieTypuDokumentuSubiektGt.Wyznacz(typ, podtyp)
+            };
+        }
+
+        public bool AktualizujKategorie(long idDokumentu, int idKategorii)
+        {
+            return _baza.UruchomNonQuery("UPDATE dbo.dok__Dokument SET dok_KatId = @kat WHERE dok_Id = @id",
+                new SqlParameter("@kat", idKategorii), new SqlParameter("@id", idDokumentu)) > 0;
+        }
+
+        public bool AktualizujTerminRealizacji(long idDokumentu, DateTime dataRealizacji)
+        {
+            return _baza.UruchomNonQuery("UPDATE dbo.dok__Dokument SET dok_TerminRealizacji = @termin WHERE dok_Id = @id",
+                new SqlParameter("@termin", dataRealizacji), new SqlParameter("@id", idDokumentu)) > 0;
+        }
+
+        /// <summary>
+        /// Appends the text to the document's remarks.
+        /// </summary>
+        public bool ZapiszWartoscWUwagac(string wpis, long idDokumentu)
+        {
+            return _baza.UruchomNonQuery("UPDATE dbo.dok__Dokument SET dok_Uwagi = ISNULL(dok_Uwagi, '') + @wpis WHERE dok_Id = @id",
+                new SqlParameter("@wpis", wpis ?? string.Empty), new SqlParameter("@id", idDokumentu)) > 0;
+        }
+
+        /// <summary>
+        /// Writes the value into the document's subtitle, after what is there (separated by a space)
+        /// when czyDodanie, otherwise in its place.
+        /// </summary>
+        public bool ZapiszWPodtytule(long idDokumentu, bool czyDodanie, string wartosc)
+        {
+            string query = czyDodanie
+                ? "UPDATE dbo.dok__Dokument SET dok_Podtytul = CASE WHEN ISNULL(dok_Podtytul, '') = '' THEN @wartosc ELSE dok_Podtytul + ' ' + @wartosc END WHERE dok_Id = @id"
+                : "UPDATE dbo.dok__Dokument SET dok_Podtytul = @wartosc WHERE dok_Id = @id";
+            return _baza.UruchomNonQuery(query, new SqlParameter("@wartosc", wartosc ?? string.Empty), new SqlParameter("@id", idDokumentu)) > 0;
+        }
+
+        #endregion
+
+        #region Słowniki
+
+        public List<KategoriaSubiektGt> PobierzKategorie()
+        {
+            DataTable dt = _baza.UruchomQuery("SELECT kat_Id, kat_Nazwa FROM dbo.sl_Kategoria WITH (NOLOCK) ORDER BY kat_Nazwa");
+            return dt.Rows.Cast<DataRow>().Select(r => new KategoriaSubiektGt
+            {
+                Id = Convert.ToInt32(r["kat_Id"]),
+                Nazwa = r["kat_Nazwa"].ToString()
+            }).ToList();
+        }
+
+        public List<MagazynSubiektGt> GetMagazyny2()
+        {
+            DataTable dt = _baza.UruchomQuery("SELECT mag_Id, mag_Symbol FROM dbo.sl_Magazyn WITH (NOLOCK) ORDER BY mag_Symbol");
+            return dt.Rows.Cast<DataRow>().Select(r => new MagazynSubiektGt
+            {
+                Id = Convert.ToInt32(r["mag_Id"]),
+                Symbol = r["mag_Symbol"].ToString()
+            }).ToList();
+        }
+
+        public List<FlagaSubiektGt> GetFlagi2()
+        {
+            DataTable dt = _baza.UruchomQuery("SELECT flg_Id, flg_Text FROM dbo.fl__Flagi WITH (NOLOCK) ORDER BY flg_Text");
+            return dt.Rows.Cast<DataRow>().Select(r => new FlagaSubiektGt
+            {
+                Id = Convert.ToInt32(r["flg_Id"]),
+                Nazwa = r["flg_Text"].ToString()
+            }).ToList();
+        }
+
+        public List<string> GetFlagi()
+        {
+            return GetFlagi2().Select(x => x.Nazwa).Distinct().ToList();
+        }
+
+        /// <summary>
+        /// Entries of a custom field's dictionary, read with the query stored in the field's
+        /// definition: its first column is the id and its second the text.
+        /// </summary>
+        public List<RekordSlownikaSubiektGT> PobierzSlownikPolaWlasnego(string sloQuery)
+        {
+            List<RekordSlownikaSubiektGT> wynik = new List<RekordSlownikaSubiektGT>();
+            if (string.IsNullOrWhiteSpace(sloQuery))
+            {
+                return wynik;
+            }
+            DataTable dt = _baza.UruchomQuery(sloQuery);
+            if (dt == null || dt.Columns.Count < 2)
+            {
+                return wynik;
+            }
+            foreach (DataRow r in dt.Rows)
+            {
+                wynik.Add(new RekordSlownikaSubiektGT { ID = Convert.ToInt32(r[0]), Wartosc = r[1].ToString() });
+            }
+            return wynik;
+        }
+
+        #endregion
+
+        #region Połączenie
+
+        public bool TestujPolaczenie()
+        {
+            return _baza.TestujDostep();
+        }
+
+        public string GetBazaDanych()
+        {
+            return _baza.GetBazaDanych();
+        }
+
+        #endregion
+    }
+}
