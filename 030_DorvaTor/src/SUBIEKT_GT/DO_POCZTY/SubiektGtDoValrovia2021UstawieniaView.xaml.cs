@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using DevExpress.Xpf.Editors.Helpers;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK;

@@ -1,4 +1,3 @@
-using DevExpress.Utils.Filtering;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;

@@ -28,7 +28,6 @@ using DorvaTor.View.KONFIGURACJA;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
-using NUMERACJA = DorvaTor.ModelSTD.COMON.NUMERACJA;
 
 namespace DorvaTor.SUBIEKT_GT.VIEW
 {

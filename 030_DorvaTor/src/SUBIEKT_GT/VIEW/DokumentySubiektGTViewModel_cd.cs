@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm;
 using DorvaTor.ModelSTD;
 using DorvaTor.Model;
