@@ -10,6 +10,7 @@ using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.KONWERTERY;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.FLAGI;
+using DorvaTor.SUBIEKT_GT.MODEL.POZYCJE;
 
 namespace DorvaTor.SUBIEKT_GT
 {
@@ -140,6 +141,48 @@ namespace DorvaTor.SUBIEKT_GT
                 NumerPelny = row["dok_NrPelny"].ToString(),
                 TypDokumentu = WyznaczanieTypuDokumentuSubiektGt.Wyznacz(typ, podtyp)
             };
+        }
+
+        /// <summary>
+        /// Positions of a sales document (czyHandlowy) or a warehouse document, in their order on
+        /// the document, with the product data the position converter reads.
+        /// </summary>
+        public List<PozycjaDokumentuSubiektGt> PobierzPozycjeDokumentu(long idDokumentu, bool czyHandlowy)
+        {
+            string kolumnaDokumentu = czyHandlowy ? "poz.ob_DokHanId" : "poz.ob_DokMagId";
+            string kolumnaLp = czyHandlowy ? "poz.ob_DokHanLp" : "poz.ob_DokMagLp";
+            string query = $@"SELECT
+    poz.ob_Id AS POZ_ID,
+    poz.ob_DokHanId AS POZ_DOK_HAND_ID,
+    poz.ob_DokHanLp AS POZ_DOK_HAND_LP,
+    poz.ob_DokMagId AS POZ_DOK_MAG_ID,
+    poz.ob_DokMagLp AS POZ_DOK_MAG_LP,
+    poz.ob_Ilosc AS POZ_ILOSC,
+    poz.ob_IloscMag AS POZ_ILOSC_MAG,
+    poz.ob_Jm AS POZ_JM,
+    poz.ob_Opis AS POZ_OPIS,
+    poz.ob_TowRodzaj AS POZ_RODZ_TOW,
+    tw.tw_Id AS TOW_ID,
+    tw.tw_Symbol AS TOW_SYMBOL,
+    tw.tw_Nazwa AS TOW_NAZWA,
+    tw.tw_Opis AS TOW_OPIS,
+    tw.tw_Uwagi AS TOW_UWAGI,
+    tw.tw_JednMiary AS TOW_JM,
+    tw.tw_Rodzaj AS TOW_RODZAJ,
+    tw.tw_Masa AS TOW_MASA,
+    tw.tw_Objetosc AS TOW_OBJETOSC,
+    tw.tw_Glebokosc AS TOW_GLEBOKOSC,
+    tw.tw_Szerokosc AS TOW_SZEROKOSC,
+    tw.tw_Wysokosc AS TOW_WYSOKOSC,
+    tw.tw_PodstKodKresk AS TOW_KOD_KRESKOWY,
+    tw.tw_Pole1 AS POLE1, tw.tw_Pole2 AS POLE2, tw.tw_Pole3 AS POLE3, tw.tw_Pole4 AS POLE4,
+    tw.tw_Pole5 AS POLE5, tw.tw_Pole6 AS POLE6, tw.tw_Pole7 AS POLE7, tw.tw_Pole8 AS POLE8
+FROM dbo.dok_Pozycja poz WITH (NOLOCK)
+    LEFT OUTER JOIN dbo.tw__Towar tw WITH (NOLOCK) ON (poz.ob_TowId = tw.tw_Id)
+WHERE {kolumnaDokumentu} = @id
+ORDER BY {kolumnaLp}";
+            DataTable dt = _baza.UruchomQuery(query, new SqlParameter("@id", idDokumentu));
+            return dt.Rows.Cast<DataRow>().Select(PozycjaDokumentuSubiektGtKonwerter.Konwertuj).ToList();
         }
 
         public bool AktualizujKategorie(long idDokumentu, int idKategorii)
