@@ -61,7 +61,7 @@ namespace DorvaTor.SUBIEKT_GT
                 IWindowService window = WindowServiceFactory.DlaFormularzaListu();
                 var mesBoxSer = new MessageBoxService(window);
 
-                IBazaUstawienPlikowych bazaUstawien = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.AppData));
+                IBazaUstawienPlikowych bazaUstawien = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
                 var historiaBiblioteki = new HistoriaBiblioteki(historia);
                 var biblioteka = new Biblioteka(((HistoriaPp)historia).PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(), historiaBiblioteki);
                 var zapisaniePliku = new ZapisywaniePliku();
@@ -72,7 +72,7 @@ namespace DorvaTor.SUBIEKT_GT
                     IHistoriaSlownikKrajowFactory.GetSlownikAktualizowany(historia),
                     historia,
                     zapisaniePliku, biblioteka,
-                    Serializacja.GetKatalogAplikacji(MiejsceZapisu.LocalApplicationData));
+                    Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
 
                 var mapowanieOPakowan = MapowanieRodzajuOpakowaniaFactory.Get(historia, historia);
 

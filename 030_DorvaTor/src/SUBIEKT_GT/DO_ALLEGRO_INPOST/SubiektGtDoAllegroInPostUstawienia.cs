@@ -126,7 +126,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
             Serializacja.SerializeObject(
                 this,
                 NAZWA_PLIKU,
-                MiejsceZapisu.Uzytkownik);
+                MiejsceZapisu.Ustawienia);
         }
 
         public static SubiektGtDoAllegroInPostUstawienia Odczytaj()
@@ -135,7 +135,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
             // is returned, so callers never receive null from this method.
             return Serializacja.DeSerializeObject<SubiektGtDoAllegroInPostUstawienia>(
                 NAZWA_PLIKU,
-                MiejsceZapisu.Uzytkownik) ?? new SubiektGtDoAllegroInPostUstawienia();
+                MiejsceZapisu.Ustawienia) ?? new SubiektGtDoAllegroInPostUstawienia();
         }
     }
 }

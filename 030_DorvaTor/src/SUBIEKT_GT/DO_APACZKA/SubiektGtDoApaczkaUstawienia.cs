@@ -669,16 +669,16 @@ namespace DorvaTor.SUBIEKT_GT.DO_APACZKA
         /// tell a loaded file from a default object.
         /// </summary>
         public static SubiektGtDoApaczkaUstawienia Odczytaj() =>
-            Serializacja.DeSerializeObject<SubiektGtDoApaczkaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.FolderAplikacji) ??
+            Serializacja.DeSerializeObject<SubiektGtDoApaczkaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ??
             new SubiektGtDoApaczkaUstawienia();
 
         /// <summary>
         /// Writes the whole current state under the same name and location that Odczytaj reads.
-        /// Both rely on NAZWA_PLIKU and MiejsceZapisu.FolderAplikacji, so change them together or
+        /// Both rely on NAZWA_PLIKU and MiejsceZapisu.Ustawienia, so change them together or
         /// saved settings will no longer be found.
         /// </summary>
         public void Zapisz() =>
-            Serializacja.SerializeObject<SubiektGtDoApaczkaUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.FolderAplikacji);
+            Serializacja.SerializeObject<SubiektGtDoApaczkaUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 
         #endregion
 

@@ -134,12 +134,12 @@ namespace DorvaTor.SUBIEKT_GT.DO_DELTAKURIER
 
         public static SubiektGtDoDeltaUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<SubiektGtDoDeltaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new SubiektGtDoDeltaUstawienia();
+            return Serializacja.DeSerializeObject<SubiektGtDoDeltaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoDeltaUstawienia();
         }
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         [field: NonSerialized]

@@ -732,7 +732,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
         {
             // When deserialization yields null, a new object with the constructor defaults is
             // returned, so callers always receive an instance.
-            return Serializacja.DeSerializeObject<SubiektDoDhl24Ustawienia>(NAZWA_PLIKU, MiejsceZapisu.APPDATA) ?? new SubiektDoDhl24Ustawienia();
+            return Serializacja.DeSerializeObject<SubiektDoDhl24Ustawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektDoDhl24Ustawienia();
         }
 
         /// <summary>
@@ -747,7 +747,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
         {
             // Writes the current state, including list contents, to the same file that Odczytaj
             // reads.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.APPDATA);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         private TypUslugiDhl24 domyslnyTypUslugi;

@@ -631,7 +631,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
         /// </summary>
         public static SubiektGtDoFedExUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<SubiektGtDoFedExUstawienia>(NAZWA_PLIKU, MiejsceZapisu.DANE_UZYTKOWNIKA) ?? new SubiektGtDoFedExUstawienia();
+            return Serializacja.DeSerializeObject<SubiektGtDoFedExUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoFedExUstawienia();
         }
 
         /// <summary>
@@ -640,7 +640,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject<SubiektGtDoFedExUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.DANE_UZYTKOWNIKA);
+            Serializacja.SerializeObject<SubiektGtDoFedExUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

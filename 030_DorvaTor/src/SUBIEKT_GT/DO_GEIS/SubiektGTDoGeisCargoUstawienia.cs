@@ -642,14 +642,14 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS
         {
             // The whole object is written under NAZWA_PLIKU in AppData, overwriting the previously
             // saved settings of that name.
-            Model.COMON.Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Model.COMON.Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static SubiektGtDoGeisCargoUstawienia Odczytaj()
         {
             // A null result from deserialization is replaced by a new instance with the
             // constructor defaults, so this method never returns null.
-            return Model.COMON.Serializacja.DeSerializeObject<SubiektGtDoGeisCargoUstawienia>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new SubiektGtDoGeisCargoUstawienia();
+            return Model.COMON.Serializacja.DeSerializeObject<SubiektGtDoGeisCargoUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoGeisCargoUstawienia();
         }
 
         #region Zmiana wartości

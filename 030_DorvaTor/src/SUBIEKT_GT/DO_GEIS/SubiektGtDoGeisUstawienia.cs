@@ -492,7 +492,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject<SubiektGtDoGeisUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.PLIK_XML);
+            Serializacja.SerializeObject<SubiektGtDoGeisUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>
@@ -502,7 +502,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS
         /// </summary>
         public static SubiektGtDoGeisUstawienia Odczytaj()
         {
-            var tmp = Serializacja.DeSerializeObject<SubiektGtDoGeisUstawienia>(NAZWA_PLIKU, MiejsceZapisu.PLIK_XML);
+            var tmp = Serializacja.DeSerializeObject<SubiektGtDoGeisUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             if (tmp == null)
             {
                 tmp = new SubiektGtDoGeisUstawienia();

@@ -332,12 +332,12 @@ namespace DorvaTor.SUBIEKT_GT.DO_GLS
 		{
 			// The whole object is written in one call, so every stored field must stay
 			// serializable.
-			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.ApplicationDataFolder);
+			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 		}
 
 		public static SubiektGtDoGlsUstawienia Odczytaj()
 		{
-			var odczyt = Serializacja.DeSerializeObject<SubiektGtDoGlsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.ApplicationDataFolder);
+			var odczyt = Serializacja.DeSerializeObject<SubiektGtDoGlsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 			// When nothing is read back, callers get a fresh object with constructor defaults
 			// instead of null.
 			return odczyt ?? new SubiektGtDoGlsUstawienia();

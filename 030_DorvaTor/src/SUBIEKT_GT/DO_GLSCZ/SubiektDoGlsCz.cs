@@ -145,12 +145,12 @@ namespace DorvaTor.SUBIEKT_GT.DO_GLSCZ
         {
             // Falls back to default settings, all flags off and zero insurance, when nothing can
             // be read.
-            return Serializacja.DeSerializeObject<SubiektDoGlsCzUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Lokalnie) ?? new SubiektDoGlsCzUstawienia();
+            return Serializacja.DeSerializeObject<SubiektDoGlsCzUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektDoGlsCzUstawienia();
         }
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Lokalnie);            
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);            
         }
     }
 }

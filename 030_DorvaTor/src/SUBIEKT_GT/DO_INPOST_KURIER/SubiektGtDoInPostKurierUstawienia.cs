@@ -598,7 +598,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER
         {
             // A null result from deserialization is replaced by a new instance with constructor
             // defaults, so this method never returns null.
-            return Serializacja.DeSerializeObject<SubiektGtDoInPostKurierUstawienia>(NAZWA_PLIKU, MiejsceZapisu.AppData) ??
+            return Serializacja.DeSerializeObject<SubiektGtDoInPostKurierUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ??
                    new SubiektGtDoInPostKurierUstawienia();
         }
 
@@ -608,7 +608,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public string GetNazwaPliku() => NAZWA_PLIKU;

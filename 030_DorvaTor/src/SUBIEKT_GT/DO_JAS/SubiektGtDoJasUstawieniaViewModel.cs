@@ -30,7 +30,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_JAS
             _bazaUstawienPlikowych = bazaUstawienPlikowych;
             Ustawienia = bazaUstawienPlikowych.ZPliku<SubiektGtDoJasUstawienia>(SubiektGtDoJasUstawienia.NAZWA_PLIKU);
 
-            var typy = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<TypyPaczekJasContainer>(RodzajUstawienia.PrzewozJas_TypyPaczek);
+            var typy = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<TypyPaczekJasContainer>(RodzajUstawienia.JasFbgTypyPaczek);
             DostepneTypyPaczek = typy.DostepneTypy.ToObservableCollection();
 
             //nadpisanie wybranego tresciami z typy

@@ -103,7 +103,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_OMNISELL
 		/// </summary>
 		public static SubiektDoOmnisellUstawienia Odczytaj()
 		{
-			var ret = Serializacja.DeSerializeObject<SubiektDoOmnisellUstawienia>(NAZWA_PLIKU, MiejsceZapisu.DowolnyKatalog)
+			var ret = Serializacja.DeSerializeObject<SubiektDoOmnisellUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia)
 			          ?? new SubiektDoOmnisellUstawienia();
 			return ret;
 		}
@@ -113,7 +113,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_OMNISELL
 		/// </summary>
 		public void Zapisz()
 		{
-			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.DowolnyKatalog);
+			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 		}
 	}
 }

@@ -487,13 +487,13 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
         /// </summary>
         [Obsolete("Użyj odczytywanie z interfejsu")]
         public static SubiektGtDoPaczkomatyUstawienia Odczytaj() =>
-            Serializacja.DeSerializeObject<SubiektGtDoPaczkomatyUstawienia>(NAZWA_PLIKU, MiejsceZapisu.KatalogProgramu) ?? new SubiektGtDoPaczkomatyUstawienia();
+            Serializacja.DeSerializeObject<SubiektGtDoPaczkomatyUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoPaczkomatyUstawienia();
 
         /// <summary>
         /// This writes the whole object to the same file and folder that Odczytaj reads. Every
         /// property is saved with its current value, not only the ones that changed.
         /// </summary>
-        public void Zapisz() => Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.KatalogProgramu);
+        public void Zapisz() => Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         public string GetNazwaPliku() => NAZWA_PLIKU;
 
         /// <summary>

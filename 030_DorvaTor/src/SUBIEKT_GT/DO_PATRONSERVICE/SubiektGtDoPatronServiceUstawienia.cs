@@ -379,7 +379,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
         {
             // When deserialization yields null, a new instance with constructor defaults is
             // returned, so callers always get an object.
-            return Serializacja.DeSerializeObject<SubiektGtDoPatronServiceUstawienia>(NAZWA_PLIKU, MiejsceZapisu.WDanychUzytkownika) ?? new SubiektGtDoPatronServiceUstawienia();
+            return Serializacja.DeSerializeObject<SubiektGtDoPatronServiceUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoPatronServiceUstawienia();
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.WDanychUzytkownika);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

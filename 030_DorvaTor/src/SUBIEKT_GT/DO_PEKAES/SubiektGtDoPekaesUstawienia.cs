@@ -647,7 +647,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PEKAES
         {
             // When the read yields null, a new instance with the constructor defaults is returned
             // instead, so callers never receive null from here.
-            return Serializacja.DeSerializeObject<SubiektGtDoPekaesUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Roaming) ??
+            return Serializacja.DeSerializeObject<SubiektGtDoPekaesUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ??
                    new SubiektGtDoPekaesUstawienia();
         }
 
@@ -655,7 +655,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PEKAES
         {
             // Writes the whole object under the same file name and location that Odczytaj reads,
             // so the two must change together.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Roaming);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

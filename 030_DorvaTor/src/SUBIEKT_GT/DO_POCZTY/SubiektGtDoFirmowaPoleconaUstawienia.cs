@@ -188,12 +188,12 @@ public class SubiektGtDoFirmowaPoleconaUstawienia : INotifyPropertyChanged
     {
         // A null result from loading is replaced with a new instance holding the constructor
         // defaults.
-        return Serializacja.DeSerializeObject<SubiektGtDoFirmowaPoleconaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new SubiektGtDoFirmowaPoleconaUstawienia();
+        return Serializacja.DeSerializeObject<SubiektGtDoFirmowaPoleconaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoFirmowaPoleconaUstawienia();
     }
 
     public void Zapisz()
     {
-        Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+        Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
     }
 
     protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)

@@ -45,12 +45,12 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         public static SubiektGtDoGlobalExpresUstawienia Odczytaj()
         {
             // Falls back to fresh defaults when the file cannot be read.
-            return Serializacja.DeSerializeObject<SubiektGtDoGlobalExpresUstawienia>(NAZWA_PLIKU, MiejsceZapisu.FolderProgramu) ?? new SubiektGtDoGlobalExpresUstawienia();
+            return Serializacja.DeSerializeObject<SubiektGtDoGlobalExpresUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoGlobalExpresUstawienia();
         }
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.FolderProgramu);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

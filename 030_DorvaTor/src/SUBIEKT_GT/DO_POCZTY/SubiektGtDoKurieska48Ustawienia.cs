@@ -728,7 +728,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         {
             // When the helper returns null, the settings fall back to a fresh object with the
             // constructor's defaults. Callers therefore always get an instance and never null.
-            return Serializacja.DeSerializeObject<SubiektGtDoKurieska48Ustawienia>(NAZWA_PLIKU, MiejsceZapisu.FolderAplikacji) ??
+            return Serializacja.DeSerializeObject<SubiektGtDoKurieska48Ustawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ??
                    new SubiektGtDoKurieska48Ustawienia();
         }
 
@@ -738,7 +738,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.FolderAplikacji);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -41,12 +41,12 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
         public static SubiektGtDoListZwyklyUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<SubiektGtDoListZwyklyUstawienia>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new SubiektGtDoListZwyklyUstawienia();
+            return Serializacja.DeSerializeObject<SubiektGtDoListZwyklyUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoListZwyklyUstawienia();
         }
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         [field: NonSerialized]

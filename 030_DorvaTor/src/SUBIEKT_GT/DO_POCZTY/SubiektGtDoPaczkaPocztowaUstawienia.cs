@@ -361,7 +361,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         /// </summary>
         public static SubiektGtDoPaczkaPocztowaUstawienia Odczytaj()
         {
-            var result = Serializacja.DeSerializeObject<SubiektGtDoPaczkaPocztowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.DysksFolderUzytkownika);
+            var result = Serializacja.DeSerializeObject<SubiektGtDoPaczkaPocztowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             return result ?? (new SubiektGtDoPaczkaPocztowaUstawienia());
         }
 
@@ -370,7 +370,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.DysksFolderUzytkownika);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
 		/// <summary>

@@ -578,7 +578,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 		{
 			// When the deserializer returns null, a fresh instance is returned instead. Callers
 			// therefore never get null, and a first run starts from the constructor defaults.
-			return Serializacja.DeSerializeObject<SubiektGtDoPrzesylkaPaletowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.KatalogUzytkownika)
+			return Serializacja.DeSerializeObject<SubiektGtDoPrzesylkaPaletowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia)
 				?? new SubiektGtDoPrzesylkaPaletowaUstawienia();
 		}
 
@@ -590,7 +590,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 		public void Zapisz()
 		{
 			// Writes the whole current state over the file that Odczytaj reads back.
-			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.KatalogUzytkownika);
+			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 		}
 
 		#endregion Public Methods

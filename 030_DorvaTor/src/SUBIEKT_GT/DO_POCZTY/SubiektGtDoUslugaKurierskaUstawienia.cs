@@ -731,7 +731,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         {
             // The ?? falls back to constructor defaults only when deserialization returns null. A
             // non-null result is used as it comes back, including any lists that came back null.
-            return Serializacja.DeSerializeObject<SubiektGtDoUslugaKurierskaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.AppData) ??
+            return Serializacja.DeSerializeObject<SubiektGtDoUslugaKurierskaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ??
                 new SubiektGtDoUslugaKurierskaUstawienia();
         }
 
@@ -742,7 +742,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
         
         /// <summary>

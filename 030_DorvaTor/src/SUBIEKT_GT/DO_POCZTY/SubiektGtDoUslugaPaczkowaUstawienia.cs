@@ -403,13 +403,13 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 			// A null result yields a fresh instance with the constructor defaults. Zapisz spells
 			// out the same file name, so both literals must change together or saved settings are
 			// not found.
-			return Serializacja.DeSerializeObject<SubiektGtDoUslugaPaczkowaUstawienia>("subiekt_gt_poczta_usluga_pocztowa_ustawienia.xml", MiejsceZapisu.FilePerUser) ?? new SubiektGtDoUslugaPaczkowaUstawienia();
+			return Serializacja.DeSerializeObject<SubiektGtDoUslugaPaczkowaUstawienia>("subiekt_gt_poczta_usluga_pocztowa_ustawienia.xml", MiejsceZapisu.Ustawienia) ?? new SubiektGtDoUslugaPaczkowaUstawienia();
 		}
 
 		public void Zapisz()
 		{
 			// FilePerUser keeps a separate saved copy for each user.
-			Serializacja.SerializeObject<SubiektGtDoUslugaPaczkowaUstawienia>(this, "subiekt_gt_poczta_usluga_pocztowa_ustawienia.xml", MiejsceZapisu.FilePerUser);
+			Serializacja.SerializeObject<SubiektGtDoUslugaPaczkowaUstawienia>(this, "subiekt_gt_poczta_usluga_pocztowa_ustawienia.xml", MiejsceZapisu.Ustawienia);
 		}
 
 		/// <summary>

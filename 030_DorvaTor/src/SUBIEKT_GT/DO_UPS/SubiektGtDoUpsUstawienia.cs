@@ -614,7 +614,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
             // get null and a missing file yields the constructor defaults. The file name and
             // location must stay the same as in Zapisz, or previously saved settings would no
             // longer be found.
-            var konfiguracja = Serializacja.DeSerializeObject<SubiektGtDoUpsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.LokalneDostepneDlaWszystkichKont) ?? new SubiektGtDoUpsUstawienia();
+            var konfiguracja = Serializacja.DeSerializeObject<SubiektGtDoUpsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoUpsUstawienia();
             return konfiguracja;
         }
 
@@ -623,7 +623,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
             // Writes the whole object to the same file and location that Odczytaj reads. The
             // location is one meant for all accounts on the machine, so a save here changes the
             // defaults seen by every account.
-            Serializacja.SerializeObject<SubiektGtDoUpsUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.LokalneDostepneDlaWszystkichKont);
+            Serializacja.SerializeObject<SubiektGtDoUpsUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -209,14 +209,14 @@ namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
         {
             // A null result from deserialization is replaced by a fresh instance, so callers never
             // get null and instead get the constructor defaults.
-            return Serializacja.DeSerializeObject<SubiektGTDoZlecenie>(NAZWA_PLIKU, MiejsceZapisu.APPDATA) ?? new SubiektGTDoZlecenie();
+            return Serializacja.DeSerializeObject<SubiektGTDoZlecenie>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGTDoZlecenie();
         }
 
         public void Zapisz()
         {
             // The whole object is written under the same name each time, replacing earlier saved
             // settings.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.APPDATA);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         #endregion

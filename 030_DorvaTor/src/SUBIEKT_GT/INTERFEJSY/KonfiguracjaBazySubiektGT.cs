@@ -52,7 +52,7 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
 
         public static KonfiguracjaBazySubiektGT Odczytaj()
         {
-            var konfiguracja = Serializacja.DeSerializeObject<KonfiguracjaBazySubiektGT>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new KonfiguracjaBazySubiektGT();
+            var konfiguracja = Serializacja.DeSerializeObject<KonfiguracjaBazySubiektGT>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new KonfiguracjaBazySubiektGT();
             if (konfiguracja.Haslo2 != null)
             {
                 konfiguracja.Haslo2 = Szyfrowanie.Odszyfruj(konfiguracja.Haslo2);
@@ -73,7 +73,7 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
             }
             try
             {
-                Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+                Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             }
             finally
             {

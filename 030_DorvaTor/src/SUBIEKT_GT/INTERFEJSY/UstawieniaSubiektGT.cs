@@ -450,7 +450,7 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
         {
             // Odczytaj never returns null. When deserializing from AppData gives null, a fresh
             // instance with the constructor defaults is returned instead.
-            UstawieniaSubiektGT ustawieniaSubiektGT = Serializacja.DeSerializeObject<UstawieniaSubiektGT>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new UstawieniaSubiektGT();
+            UstawieniaSubiektGT ustawieniaSubiektGT = Serializacja.DeSerializeObject<UstawieniaSubiektGT>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaSubiektGT();
             // Haslo2 is stored encrypted by Zapisz. It is decrypted here so the returned object
             // holds the plain password, which is the form Zapisz expects to encrypt on the next
             // save. This step is skipped when Haslo2 is null.
@@ -490,7 +490,7 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
             {
                 // The finally block runs whether or not the write succeeds. A failed write still
                 // leaves the plain password in memory, and the exception propagates to the caller.
-                Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+                Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             }
             finally
             {

@@ -33,7 +33,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             _sferaWydruk = sferaWydruk ?? throw new ArgumentNullException(nameof(sferaWydruk));
             _powiadomienia = powiadomienia ?? throw new ArgumentNullException(nameof(powiadomienia));
             _pobieranieKoncowego = pobieranieKoncowego ?? throw new ArgumentNullException(nameof(pobieranieKoncowego));
-            _katalogDocelowy = Serializacja.GetKatalogAplikacji(MiejsceZapisu.ServerData);
+            _katalogDocelowy = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia);
         }
 
 

@@ -42,7 +42,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         public bool CzyZaznaczoneWszystkie { get; set; }
         /// <summary>
         /// File name only; the folder comes from
-        /// Serializacja.GetKatalogAplikacji(MiejsceZapisu.Lokalnie), so saving and restoring use
+        /// Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), so saving and restoring use
         /// the same local path.
         /// </summary>
         private string LAYOUT = "dgDokumentySubiektGT.xml";
@@ -61,7 +61,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // The layout is restored only when a file was saved earlier with the "Zapisz układ"
             // button; otherwise the grid keeps the columns declared in XAML.
             string layoutGridControl =
-                Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Lokalnie), LAYOUT);
+                Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             if (File.Exists(layoutGridControl))
             {
                 dgDokumentySubiektGT.RestoreLayoutFromXml(layoutGridControl);
@@ -454,7 +454,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // Kontroluj runs before saving. If it throws for a user without the right, the layout
             // file stays as it was.
             KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektGT_Grid_Zapisz_Układ);
-            dgDokumentySubiektGT.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Lokalnie), LAYOUT));
+            dgDokumentySubiektGT.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
         }
 
         /// <summary>

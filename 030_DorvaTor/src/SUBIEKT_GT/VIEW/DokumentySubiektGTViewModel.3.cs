@@ -138,13 +138,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             // The settings object is edited in place by the dialog. After a save it is stored in
             // the current profile and also used as the in-memory copy.
-            var ustawienieSterowaniaPolami = _historia.PobierzUstawienieAktualnegoProfilu<SterowanieEksportemZPolaWlasnegoUstawienia>(RodzajUstawienia.SubiektGtUstawienieSterowaniaPolWlasnych);
+            var ustawienieSterowaniaPolami = _historia.PobierzUstawienieAktualnegoProfilu<SterowanieEksportemZPolaWlasnegoUstawienia>(RodzajUstawienia.SubiektGtSterowanieEksportem);
             SterowanieEksportemZPolaWlasnegoUstawieniaViewModel viewModel = new SterowanieEksportemZPolaWlasnegoUstawieniaViewModel(ustawienieSterowaniaPolami, _subiekt, MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.SubiektGT));
             SterowanieEksportemZPolaWlasnegoUstawieniaView view = new SterowanieEksportemZPolaWlasnegoUstawieniaView(viewModel);
             view.ShowDialog();
             if (viewModel.CzyZapisany)
             {
-                _historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtUstawienieSterowaniaPolWlasnych, Serializacja.SerializeObjectToString(ustawienieSterowaniaPolami));
+                _historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtSterowanieEksportem, Serializacja.SerializeObjectToString(ustawienieSterowaniaPolami));
                 _ustawieniaSterowaniaPolami = ustawienieSterowaniaPolami;
             }
         }
@@ -262,7 +262,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             u.ShowDialog();
             // Picking settings are reloaded after the dialog closes, whether or not anything was
             // saved, since the dialog writes to the profile on its own.
-            _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(RodzajUstawienia.UstawieniaKompletacjiSubiektGt);
+            _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(RodzajUstawienia.SubiektGtKompletacja);
         }
 
         #endregion

@@ -218,7 +218,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // keeps only the packaging valid for the chosen method. That is why FBGPALETA
                     // and FBGEUROPALETA share this branch and still see different lists, and why
                     // tmpEnum is also passed to the view model.
-                    var slownikOpakowan = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.UstawieniaOpakowanSchenker);
+                    var slownikOpakowan = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania);
                     var wczytaneOpakowania = new SlownikOpakowanSchenker(slownikOpakowan).GetDlaMetody(tmpEnum);
                     var subiektGtDoFbgUstawieniaViewModel = new SubiektGtDoSchenkerUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, wczytaneOpakowania, tmpEnum);
                     // The window title comes from the method model, so both pallet methods get
@@ -312,7 +312,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // The list of services is built from every WZA account in the current profile.
                     // Services that appear under several accounts are passed on as
                     // GetUslugiZeWszystkichKont returns them.
-                    var data = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.KontaWza);
+                    var data = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta);
                     var dostepneUslugi = data.GetUslugiZeWszystkichKont();
                     var subiektGtDoWzaUstawieniaViewModel = new SubiektGtDoWzaWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, dostepneUslugi);
                     _windowService.ShowWindow(subiektGtDoWzaUstawieniaViewModel, "SGT - " + metodaEksportuModel.Nazwa);
@@ -333,7 +333,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     break;
                 }
                 case MetodaEksportuEnum.WZA_POLKURIER: {
-                    var d = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.KontaPolkurier);
+                    var d = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.PolkurierKonta);
                     // Only unique carrier code and name pairs from the current profile's Polkurier
                     // accounts are offered, so a carrier used by several accounts shows up once.
                     var dostepneUslugi = d.GetUnikalneKodNazwaPrzewoznikow();

@@ -513,7 +513,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             new UstawieniaLaczeniaDokumentowSubiektGtView(_historia).ShowDialog();
             // The merge settings are read again after the dialog closes, even if nothing was
             // saved, so later merges use what is stored for the current profile.
-            _ustawieniaLaczeniaDokumentow = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(RodzajUstawienia.SubiektGtUstawieniaLaczeniaDokumentow);
+            _ustawieniaLaczeniaDokumentow = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(RodzajUstawienia.SubiektGtLaczenieDokumentow);
         }
 
         /// <summary>
@@ -787,7 +787,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // package definitions until they restart, which is why the message says so.
             if(okno.CzyZapisany)
             {
-                _definicjePaczek = _historia.PobierzUstawienieAktualnegoProfilu<DefinicjePaczekSubiektGtUstawienia>(RodzajUstawienia.SubiektGtDefinicjePaczki);
+                _definicjePaczek = _historia.PobierzUstawienieAktualnegoProfilu<DefinicjePaczekSubiektGtUstawienia>(RodzajUstawienia.SubiektGtDefinicjePaczek);
                 _messageService.ShowInformation("Ustawienia definicji paczek zostały zaktualizowane. Pamiętaj aby uruchomić ponownie program na innych stacjach klienckich.","Definicje paczek");
             }
         }

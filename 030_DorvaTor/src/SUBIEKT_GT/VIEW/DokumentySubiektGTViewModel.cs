@@ -139,29 +139,29 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 			this._ustawieniaSterowaniaPolami =
 				this._historia.PobierzUstawienieAktualnegoProfilu<SterowanieEksportemZPolaWlasnegoUstawienia>(
-					RodzajUstawienia.PP_SUBIEKT_GT_POLE_WLASNE_RODZAJ_BUFORA_MADNROACY_NIP_REGON);
+					RodzajUstawienia.SubiektGtSterowanieEksportem);
 
 			this._ustawieniaSterowaniaPodtytulem =
 				this._historia.PobierzUstawienieAktualnegoProfilu<SterowaniePodtytulemUstawienia>(
-					RodzajUstawienia.PP_SUBIEKT_GT_STEROWANIE_PODTYTULEM);
+					RodzajUstawienia.SubiektGtSterowaniePodtytulem);
 
 
 			this._ustawieniaSterowaniaUwagami =
 				this._historia.PobierzUstawienieAktualnegoProfilu<SterowanieUwagamiUstawienia>(
-					RodzajUstawienia.PP_SUBIEKT_GT_STEROWANIE_UWAGAMI);
+					RodzajUstawienia.SubiektGtSterowanieUwagami);
 
 
 			this._ustawieniaSterowaniaRodzajemKredytu =
 				this._historia.PobierzUstawienieAktualnegoProfilu<SterowanieRodzajemKredytuUstawienia>(
-					RodzajUstawienia.PP_SUBIEKT_GT_STEROWANIE_RODZAJEM_KREDYTU);
+					RodzajUstawienia.SubiektGtSterowanieRodzajemKredytu);
 
 			this._setKompletacja =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(
-					RodzajUstawienia.PP_SUBIEKT_GT_KOMPLETACJA_USTAWIENIA);
+					RodzajUstawienia.SubiektGtKompletacja);
 
 			this._ustawieniaLaczeniaDokumentow =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(
-					RodzajUstawienia.PP_SUBIEKT_GT_LACZENIE_DOKUMENTOW_USTAWIENIA);
+					RodzajUstawienia.SubiektGtLaczenieDokumentow);
 
 			this._ustawieniaRealizacjiZamowienia =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiZamowieniaSubiektGt>(RodzajUstawienia
@@ -169,7 +169,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 			this._ustawieniaWyboruPowiadomien =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruPowiadomienSubiektGt>(
-					RodzajUstawienia.PP_SUBIEKT_GT_USTAWIENIA_WYBORU_POWIADOMIEN);
+					RodzajUstawienia.SubiektGtWyborPowiadomien);
 
 			this._setListDoTowaru =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaListDoTowaruSubiektGt>(RodzajUstawienia

@@ -325,7 +325,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			{
 				// The merge settings load lazily from the current profile the first time this is
 				// called.
-				_ustawieniaLaczeniaDokumentow = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektGTLaczenieZbiorczy);
+				_ustawieniaLaczeniaDokumentow = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektGtLaczenieDokumentow);
 			}
 			DokumentZbiorczySubiektGt dokumentZbiorczy = new DokumentZbiorczySubiektGt(_subiekt, _definicjePaczek, _mapowanieService, _windowService);
 			foreach (DokumentSubiektGT dokument in dokumentyDoPolaczenia)

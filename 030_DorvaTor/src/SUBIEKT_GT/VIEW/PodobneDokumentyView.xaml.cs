@@ -21,7 +21,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             // Restore only after InitializeComponent, once the grid exists; with no saved file the
             // grid keeps its default layout.
-            var fileName = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Roaming_AppData), LAYOUT);
+            var fileName = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             if (File.Exists(fileName))
             {
                 dgDokumentySubiektGT.RestoreLayoutFromXml(fileName);
@@ -32,7 +32,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             // Each save overwrites the previous layout file; nothing is written until the button
             // is clicked.
-            var fileName = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Roaming_AppData), LAYOUT);
+            var fileName = Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT);
             dgDokumentySubiektGT.SaveLayoutToXml(fileName);
         }
     }

@@ -40,7 +40,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // Loads the saved settings of the current profile; PrzedZapisem writes back under the
             // same RodzajUstawienia key, so both must stay in step.
             this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaAkcjiSubiektGtDlaStatusowMagazynowych>(
-                DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SUBIEKT_GT_AKCJE_DLA_STATUSOW_MAGAZYNOWYCH
+                DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektGtAkcjePoStatusieMagazynowym
             );
 
             // Only statuses from DoZmianyRecznej are offered, so actions can be attached only to
@@ -383,7 +383,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // status is saved at once.
             String json = Model.COMON.Serializacja.SerializeObjectToString(Ustawienia);
 
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SUBIEKT_GT_AKCJE_DLA_STATUSOW_MAGAZYNOWYCH, json);
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektGtAkcjePoStatusieMagazynowym, json);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             _subiekt = subiekt;
             _pobieranieFlag = pobieranieFlag;
             // Loaded once per window; every command below edits this same object in place.
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(RodzajUstawienia.UstawieniaKompletacjiSubiektGt);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(RodzajUstawienia.SubiektGtKompletacja);
 
             // Only these three actions are offered as defaults after picking, even if the enum
             // holds more values.
@@ -237,7 +237,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             // The whole settings object is serialized to a string and replaces the profile's
             // stored value for this kind.
-            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaKompletacjiSubiektGt, Ustawienia.SerializeObjectToString());
+            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtKompletacja, Ustawienia.SerializeObjectToString());
         }
     }
 }

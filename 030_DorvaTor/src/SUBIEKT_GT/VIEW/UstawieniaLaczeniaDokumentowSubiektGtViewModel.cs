@@ -46,7 +46,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaLaczeniaDokumentowSubiektGt, Ustawienia.SerializeObjectToString());
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtLaczenieDokumentow, Ustawienia.SerializeObjectToString());
         }
     }
 }

@@ -19,7 +19,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         public UstawieniaListDoTowaruSubiektGtViewModel(IBazaUstawien baza)
         {
             Baza = baza;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaListDoTowaruSubiektGt>(RodzajUstawienia.SUBIEKT_UZUPELNIANIE_LISTU_PRZEWOZOWEGO_DO_TOWARU_WEDLUG_ATRYBUTU);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaListDoTowaruSubiektGt>(RodzajUstawienia.SubiektGtListDoTowaru);
             // The status list holds the descriptions from GetOpis, not the enum values, so bound
             // selections are strings.
             DostepneStatusyDokumentu = EnumExtension.GetObservableCollection<StatusDokumentuSubiektGt>().Select(x => x.GetOpis()).ToList().ToObservableCollection();
@@ -61,7 +61,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SUBIEKT_UZUPELNIANIE_LISTU_PRZEWOZOWEGO_DO_TOWARU_WEDLUG_ATRYBUTU, Serializacja.SerializeObjectToString(Ustawienia));
+            Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtListDoTowaru, Serializacja.SerializeObjectToString(Ustawienia));
 
             return true;
         }

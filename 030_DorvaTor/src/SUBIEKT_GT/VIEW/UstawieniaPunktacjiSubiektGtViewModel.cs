@@ -42,7 +42,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             _dostepneKolumnyDokumentow = kolumnyDokumentow;
             // Loads the saved scoring settings for the active profile; every command reads from
             // this object, so it must not be null.
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPunktacjiSubiektGt>(RodzajUstawienia.SubiektGtPunktacja);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPunktacjiSubiektGt>(RodzajUstawienia.SubiektGtPunktacjaDokumentu);
             _dostepneFlagi = dostepneFlagi;
         }
 
@@ -167,7 +167,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtPunktacja, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtPunktacjaDokumentu, Serializacja.SerializeObjectToString(Ustawienia));
         }
 
         #endregion // Metody

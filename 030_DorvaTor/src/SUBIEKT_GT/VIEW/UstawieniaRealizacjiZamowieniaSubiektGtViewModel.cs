@@ -38,7 +38,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             this._windowService = windowService;
             this._messageService = messageService;
             this._pobieranieKategorii = pobieranieKategorii;
-            this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<DorvaTor.SUBIEKT_GT.MODEL.UstawieniaRealizacjiZamowieniaSubiektGt>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.REALIZACJA_ZDARZLENIE);
+            this.Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<DorvaTor.SUBIEKT_GT.MODEL.UstawieniaRealizacjiZamowieniaSubiektGt>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektGtRealizacjaZamowienia);
             // Only SQL and dictionary custom fields defined for ZK are offered, since the mapping
             // dialogs read their value lists through the field's query.
             this.DostepnePolaSlownikowe = DorvaTor.ModelSTD.ROZSZEZENIA.CollectionExtension.ToObservableCollection<DorvaTor.SUBIEKT_GT.INTERFEJSY.PoleWlasneSubiektGT>(System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(polaWlasne.PobierzDefinicjePolWlasnych(DorvaTor.SUBIEKT_GT.ENUMS.TypDokumentuSubiektGT.ZK, DorvaTor.SUBIEKT_GT.ENUMS.TypPolaWlasnegoSubiektGT.Dowolne), (x => ((x.Typ == DorvaTor.SUBIEKT_GT.ENUMS.TypPolaWlasnegoSubiektGT.SQL) 
@@ -325,7 +325,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             }
             // The whole settings object is stored as an XML string under REALIZACJA_ZDARZLENIE for
             // the current profile; the result of that write is what the caller receives.
-            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.REALIZACJA_ZDARZLENIE, DorvaTor.ModelSTD.UTILS.SerializacjaXml.SerializeObjectToString(this.Ustawienia));
+            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektGtRealizacjaZamowienia, DorvaTor.ModelSTD.UTILS.SerializacjaXml.SerializeObjectToString(this.Ustawienia));
         }
     }
 }

@@ -80,7 +80,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
                     return;
 
                 _pole = value;
-                OnPropertyChanged(ParameterName.Pole);
+                OnPropertyChanged(new PropertyChangedEventArgs(nameof(Pole)));
             }
         }
 

@@ -25,7 +25,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
         {
             // Only the case-sensitive text comparison is handled; any other comparison kind throws
             // instead of returning false.
-            if (atrybut.Warunek.RodzajPorownania == RodzajPorownaniaAtrybutu.TEKST_WIELKOSC_MALE_LITERY)
+            if (atrybut.Warunek.RodzajPorownania == RodzajPorownaniaAtrybutu.Tekstowe)
             {
                 return CzyWarunekSpelnionyTekstowe(atrybut, dokument);
             }
@@ -39,11 +39,11 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
         {
             switch(grupa.Porownanie)
             {
-                case SposobPorownaniaWarunkow.WSZYSTKIE_WARUNKI_MUSZA_PASOWAC:
+                case SposobPorownaniaWarunkow.Oraz:
                     // All on an empty group returns true, so a group with no conditions matches
                     // every document.
                     return grupa.Warunki.All(x => CzySpelniony(x, dokument));
-                case SposobPorownaniaWarunkow.WYSTARCZY_ZALICZENIE_CHOCIAZ_JEDNEGO_WARUNKU:
+                case SposobPorownaniaWarunkow.Lub:
                     // Any on an empty group returns false, so an empty "at least one" group never
                     // matches.
                     return grupa.Warunki.Any(x => CzySpelniony(x, dokument));
@@ -64,7 +64,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
         
         public List<String> WybierzKontaDlaMetody(MetodaEksportuEnum metoda, IBazaUstawien bazaUstawien, DokumentSubiektGT dokument)
         {
-            List<MapowanieGrupyWarunkowNaKontoSubiektGt> mapowania = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaSubiektGt>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.MODUL_SUBIEKT_GT_UST_WYBORU_KONTA_PRZEWOZNIKA)
+            List<MapowanieGrupyWarunkowNaKontoSubiektGt> mapowania = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaSubiektGt>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektGtWyborKonta)
                 .Mapowania.Where(x => x.CzyDlaMetody(metoda)).ToList();
             // No mappings for this method means no accounts, so the caller gets an empty list
             // rather than null.

@@ -90,7 +90,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
                 if (nieWybieraj == value)
                     return;
                 nieWybieraj = value;
-                NotifyPropertyChanged(EventHelpers.NieWybieraj);
+                NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(NieWybieraj)));
             }
         }
 
@@ -108,7 +108,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
                 if (wybierajZawsze == value)
                     return;
                 wybierajZawsze = value;
-                NotifyPropertyChanged(EventHelpers.WybierajZawsze);
+                NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(WybierajZawsze)));
             }
         }
 
@@ -126,7 +126,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
                 if (wybierajGdy == value)
                     return;
                 wybierajGdy = value;
-                NotifyPropertyChanged(EventHelpers.WybierajGdy);
+                NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(WybierajGdy)));
             }
         }
 
@@ -146,7 +146,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
                 if (Object.Equals(wybierajGdyAtrybuty, value))
                     return;
                 wybierajGdyAtrybuty = value;
-                NotifyPropertyChanged(EventHelpers.WybierajGdyAtrybuty);
+                NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(WybierajGdyAtrybuty)));
             }
         }
 
@@ -166,7 +166,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
                 if (String.Equals(wybierajGdyWartoscPorownawcza, value, StringComparison.Ordinal))
                     return;
                 wybierajGdyWartoscPorownawcza = value;
-                NotifyPropertyChanged(EventHelpers.WybierajGdyWartoscPorownawcza);
+                NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(WybierajGdyWartoscPorownawcza)));
             }
         }
 
@@ -184,7 +184,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
                 if (wybierajGdyRodzajPorownania == value)
                     return;
                 wybierajGdyRodzajPorownania = value;
-                NotifyPropertyChanged(EventHelpers.WybierajGdyRodzajPorownania);
+                NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(WybierajGdyRodzajPorownania)));
             }
         }
 
@@ -204,7 +204,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
                 if (Object.Equals(atrybuty, value))
                     return;
                 atrybuty = value;
-                NotifyPropertyChanged(EventHelpers.Atrybuty);
+                NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(Atrybuty)));
             }
         }
 

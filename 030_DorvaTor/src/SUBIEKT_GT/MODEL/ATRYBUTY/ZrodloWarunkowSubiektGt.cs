@@ -36,7 +36,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
 
             // Settings are read once here, so changes saved elsewhere after construction are not
             // seen by this instance.
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaSubiektGt>(RodzajUstawienia.UstawieniaWyboruKontaPrzewoznikaSubiektGt);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaSubiektGt>(RodzajUstawienia.SubiektGtWyborKonta);
         }
 
         public List<MapowanieGrupyWarunkowNaKonto> GetMapowania()
@@ -100,7 +100,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
         {
             // Only this call writes to storage; it stores the whole settings object as XML under
             // the current profile.
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaWyboruKontaPrzewoznikaSubiektGt, SerializacjaXml.SerializeObjectToString(_ustawienia));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtWyborKonta, SerializacjaXml.SerializeObjectToString(_ustawienia));
         }
     }
 }

@@ -63,11 +63,11 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN.USTAWIENIA
             return _bazaUstawienPlikowych.ZPliku<KompletacjaZMagazynuUstawienia>(KompletacjaZMagazynuUstawienia.NAZWA_PLIKU);
         }
 
-        public RodzajUstawienia RodzajUstawieniaPodjecia => RodzajUstawienia.PodjecieDokumetny;
+        public RodzajUstawienia RodzajUstawieniaPodjecia => RodzajUstawienia.SubiektGtMagazynUstawieniaPodjecia;
 
-        public RodzajUstawienia RodzajUstawieniaMiejscaMagazynowego => RodzajUstawienia.MiejscaMagazynowe;
+        public RodzajUstawienia RodzajUstawieniaMiejscaMagazynowego => RodzajUstawienia.SubiektGtMagazynMiejsceMagazynowe;
 
-        public RodzajUstawienia RodzajUstawieniaOperacji => RodzajUstawienia.OperacjeMagazynowe;
+        public RodzajUstawienia RodzajUstawieniaOperacji => RodzajUstawienia.SubiektGtMagazynUstawieniaOperacji;
 
 
         /// <summary>
