@@ -220,11 +220,11 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
             IdTransakcjiAllegroZPolaWlasnegoPola = new List<PoleWlasneSubiektGT>();
             LoginSprzedajacegoZPolaWlasnegoPola = new List<PoleWlasneSubiektGT>();
             SzukajAdresuEmailWPoluWlasnymPola = new List<PoleWlasneSubiektGT>();
-            // Status change is off by default, but SHIPPED is preselected so ZmienStatusAllegroNa
+            // Status change is off by default, but Wyslane is preselected so ZmienStatusAllegroNa
             // already has a value when ZmienStatusAllegro is switched on. The setters do not keep
             // these two flags opposite to each other.
             NieZmieniajStatusuAllegro = true;
-            ZmienStatusAllegroNa = StatusZamowieniaEnum.SHIPPED;
+            ZmienStatusAllegroNa = StatusZamowieniaEnum.Wyslane;
         }
 
         public string NazwaKolumnyZDataUtworzenia

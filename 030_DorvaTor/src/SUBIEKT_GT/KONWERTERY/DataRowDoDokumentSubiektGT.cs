@@ -1,4 +1,5 @@
 using DorvaTor.Model.UTILS;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SUBIEKT_GT.ENUMS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
@@ -39,8 +40,8 @@ namespace DorvaTor.SUBIEKT_GT.KONWERTERY
                 Lista.OdroczeniePlatnosci = int.Parse(row["DOK_ODROCZENIE_PLATNOSCI"].ToString());
             }
             Lista.IdAdresuDostawy = ((row["DOK_ADR_DOSTAWY_ID"] == System.DBNull.Value) ? 0 : Convert.ToInt32(row["DOK_ADR_DOSTAWY_ID"]));
-            Lista.Nazwa = row["DOK_NAZWA"].ToString().KonwertujNaJednoliniowy();
-            Lista.NazwaPelna = row["DOK_NAZWA_PELNA"].ToString().KonwertujNaJednoliniowy();
+            Lista.Nazwa = StringUtilsStd.KonwertujNaJednoliniowy(row["DOK_NAZWA"].ToString());
+            Lista.NazwaPelna = StringUtilsStd.KonwertujNaJednoliniowy(row["DOK_NAZWA_PELNA"].ToString());
             Lista.NIPOdbiorcy = row["KOH_NIP"].ToString();
             Lista.EmailOdbiorcy = row["KOH_EMAIL"].ToString();
             if (!string.IsNullOrEmpty(Lista.EmailOdbiorcy))

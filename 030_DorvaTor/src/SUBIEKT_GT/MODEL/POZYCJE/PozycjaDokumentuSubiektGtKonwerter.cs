@@ -140,7 +140,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.POZYCJE
 
             switch (poleKodu)
             {
-                case PoleKoduSkanowaniaSubiektGt.KodKreskowy:
+                case PoleKoduSkanowaniaSubiektGt.Ean:
 
                     p.Kod = pozycja.KodKreskowyTowaru;
                     p.DodatkoweKody = pozycja.DodatkoweKodyKreskoweTowaru;
