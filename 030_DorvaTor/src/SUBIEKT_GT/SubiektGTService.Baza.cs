@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using DorvaTor.Model.COMON;
+using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.ENUMS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.KONWERTERY;
@@ -278,6 +279,95 @@ ORDER BY {kolumnaLp}";
                 wynik.Add(new RekordSlownikaSubiektGT { ID = Convert.ToInt32(r[0]), Wartosc = r[1].ToString() });
             }
             return wynik;
+        }
+
+        #endregion
+
+        #region Kontrahenci
+
+        /// <summary>
+        /// Customers whose main address, symbol, tax number, e-mail or main phone contain the texts
+        /// given (empty texts do not narrow the search), with their main address. The country comes
+        /// as a code; its name is taken from the country dictionary. The supplier-only condition
+        /// (TylkoDostawcy) is not applied here.
+        /// </summary>
+        public List<KontrahentSubiektGT> WyszukajKontrahentow(ParametryWyszukiwaniaKontrahenta parametry, IHistoriaSlownikKrajow kraje)
+        {
+            var warunki = new List<string>();
+            var wartosci = new List<SqlParameter>();
+            void Dodaj(string kolumna, string nazwa, string wartosc)
+            {
+                if (!string.IsNullOrWhiteSpace(wartosc))
+                {
+                    warunki.Add($" AND {kolumna} LIKE @{nazwa}");
+                    wartosci.Add(new SqlParameter("@" + nazwa, "%" + wartosc.Trim() + "%"));
+                }
+            }
+            Dodaj("kh.kh_Symbol", "symbol", parametry?.Symbol);
+            Dodaj("adr.adr_Nazwa", "nazwa", parametry?.Nazwa);
+            Dodaj("adr.adr_NIP", "nip", parametry?.NIP);
+            Dodaj("kh.kh_EMail", "email", parametry?.Email);
+            Dodaj("adr.adr_Kod", "kod", parametry?.KodPocztowy);
+            Dodaj("adr.adr_Miejscowosc", "miejscowosc", parametry?.Miejscowosc);
+            Dodaj("tel.tel_Numer", "telefon", parametry?.Telefon);
+
+            string query = @"SELECT kh.kh_Id, kh.kh_Symbol, kh.kh_EMail, adr.adr_NIP,
+    adr.adr_Id, adr.adr_Nazwa, adr.adr_NazwaPelna, adr.adr_Ulica, adr.adr_NrDomu, adr.adr_NrLokalu, adr.adr_Kod, adr.adr_Miejscowosc,
+    pan.pa_KodPanstwaUE, pan.pa_Nazwa, tel.tel_Numer
+FROM dbo.kh__Kontrahent kh WITH (NOLOCK)
+    INNER JOIN dbo.adr__Ewid adr WITH (NOLOCK) ON (adr.adr_IdObiektu = kh.kh_Id AND adr.adr_TypAdresu = 1)
+    LEFT OUTER JOIN sl_Panstwo pan WITH (NOLOCK) ON (adr.adr_IdPanstwo = pan.pa_Id)
+    OUTER APPLY (SELECT TOP 1 t.tel_Numer FROM tel__Ewid t WITH (NOLOCK) WHERE t.tel_IdAdresu = adr.adr_Id AND t.tel_Podstawowy = 1 AND t.tel_Faks = 0) tel
+WHERE 1 = 1" + string.Concat(warunki) + @"
+ORDER BY adr.adr_Nazwa";
+
+            DataTable dt = _baza.UruchomQuery(query, wartosci.ToArray());
+            var wynik = new List<KontrahentSubiektGT>();
+            foreach (DataRow r in dt.Rows)
+            {
+                string kodKraju = r["pa_KodPanstwaUE"].ToString();
+                wynik.Add(new KontrahentSubiektGT
+                {
+                    Id = Convert.ToInt32(r["kh_Id"]),
+                    Symbol = r["kh_Symbol"].ToString(),
+                    NIP = r["adr_NIP"].ToString(),
+                    Email = r["kh_EMail"].ToString(),
+                    Telefon = r["tel_Numer"].ToString(),
+                    Adres = new AdresSubiektGt
+                    {
+                        Id = r["adr_Id"].ToString(),
+                        IdKontrahenta = Convert.ToInt64(r["kh_Id"]),
+                        Typ = TypAdresuSubiektGT.Glowny,
+                        Nazwa = r["adr_Nazwa"].ToString(),
+                        NazwaPelna = r["adr_NazwaPelna"].ToString(),
+                        Ulica = r["adr_Ulica"].ToString(),
+                        NumerDomu = r["adr_NrDomu"].ToString(),
+                        NumerLokalu = r["adr_NrLokalu"].ToString(),
+                        KodPocztowy = r["adr_Kod"].ToString(),
+                        Miasto = r["adr_Miejscowosc"].ToString(),
+                        KodKraju = kodKraju,
+                        NazwaKraju = string.IsNullOrWhiteSpace(kodKraju) || kraje == null ? r["pa_Nazwa"].ToString() : kraje.GetNazwaKraju(kodKraju),
+                        Telefon = r["tel_Numer"].ToString(),
+                        Email = r["kh_EMail"].ToString()
+                    }
+                });
+            }
+            return wynik;
+        }
+
+        #endregion
+
+        #region Rachunki bankowe
+
+        public List<RachunekBankowySubiektGt> PobierzRachunkiBankowe()
+        {
+            DataTable dt = _baza.UruchomQuery("SELECT rb_Id, rb_Nazwa, rb_Numer FROM dbo.rb__RachBankowy WITH (NOLOCK) ORDER BY rb_Nazwa");
+            return dt.Rows.Cast<DataRow>().Select(r => new RachunekBankowySubiektGt
+            {
+                Id = Convert.ToInt32(r["rb_Id"]),
+                Nazwa = r["rb_Nazwa"].ToString(),
+                Numer = r["rb_Numer"].ToString()
+            }).ToList();
         }
 
         #endregion

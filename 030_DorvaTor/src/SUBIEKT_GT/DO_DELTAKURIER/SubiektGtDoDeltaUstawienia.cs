@@ -18,7 +18,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DELTAKURIER
 
         public SubiektGtDoDeltaUstawienia()
         {
-            DomyslnyRodzajPaczki = RodzajPaczkiDelta.List;
+            DomyslnyRodzajPaczki = RodzajPaczkiDelta.Koperta;
             DomyslnyNumerDomu = ".";
             WstawiajUbezpieczenieDomyslne = true;
             DodajNumerDokumentuDoNrZewn = true;

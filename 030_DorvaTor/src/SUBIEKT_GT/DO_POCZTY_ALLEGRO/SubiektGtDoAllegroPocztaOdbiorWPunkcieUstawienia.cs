@@ -33,9 +33,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
         public SubiektGtDoAllegroPocztaOdbiorWPunkcieUstawienia()
         {
             UstawiajGabaryt = true;
-            DomyslnyGabaryt = GabarytBiznesowaType.PACZKA;
+            DomyslnyGabaryt = GabarytBiznesowaType.S;
             WstawiajWageZDokumentu = true;
-            RodzajUbezpieczenia = RodzajUbezpieczeniaType.BRAK;
+            RodzajUbezpieczenia = RodzajUbezpieczeniaType.STANDARD;
             DodajNumerDokumentuDoOpisu = true;
             DodajNumerDokumentuDoTytulu = true;
             // Every list starts empty rather than null, so code reading the profile can enumerate
