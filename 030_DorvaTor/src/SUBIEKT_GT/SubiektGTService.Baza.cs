@@ -372,6 +372,30 @@ ORDER BY adr.adr_Nazwa";
 
         #endregion
 
+        #region Towary
+
+        /// <summary>
+        /// Ids of the products whose main barcode is the code given.
+        /// </summary>
+        public List<int> PobierzIdTowaru(string kodKreskowy)
+        {
+            if (string.IsNullOrWhiteSpace(kodKreskowy))
+            {
+                return new List<int>();
+            }
+            DataTable dt = _baza.UruchomQuery("SELECT DISTINCT tw_Id FROM dbo.tw__Towar WITH (NOLOCK) WHERE tw_PodstKodKresk = @kod",
+                new SqlParameter("@kod", kodKreskowy.Trim()));
+            return dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToList();
+        }
+
+        public List<int> PobierzIdWszysktichTowarow()
+        {
+            DataTable dt = _baza.UruchomQuery("SELECT tw_Id FROM dbo.tw__Towar WITH (NOLOCK)");
+            return dt.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToList();
+        }
+
+        #endregion
+
         #region Połączenie
 
         public bool TestujPolaczenie()

@@ -379,7 +379,7 @@ flw.flw_idFlagi AS FLAGA_ID,
 
             if (AdminPrefs.Instance.FunkcjeWWersjach.SubiektGtFiltrowanieStatusuDokumentu == true && (ustawienia.AktywneStatusyDokumentu?.Any() == true))
             {
-                string statusy = ustawienia.AktywneStatusyDokumentu.Select(x => (int)x).ToList().ZlaczKlauzuleIN();
+                string statusy = Laczenie.ZlaczKlauzuleIN(ustawienia.AktywneStatusyDokumentu.Select(x => (int)x).ToList());
 
                 query.AppendLine(" AND dok.dok_Status IN (" + statusy + ") ");
             }
@@ -394,13 +394,13 @@ flw.flw_idFlagi AS FLAGA_ID,
             }
             else if (ustawienia.AktywneMagazyny != null && ustawienia.AktywneMagazyny.Any())
             {
-                query.AppendLine(" AND mag.mag_Symbol IN (" + ustawienia.AktywneMagazyny.ZlaczKlauzuleIN() + ") ");
+                query.AppendLine(" AND mag.mag_Symbol IN (" + Laczenie.ZlaczKlauzuleIN(ustawienia.AktywneMagazyny) + ") ");
             }
             else if (ustawienia.AktywneMagazyny2 != null && ustawienia.AktywneMagazyny2.Any())
             {
                 List<int> ids = ustawienia.AktywneMagazyny2.Select(x => x.Id).Distinct().ToList();
 
-                query.AppendLine(" AND dok.dok_MagId IN (" + ids.ZlaczKlauzuleIN() + ") ");
+                query.AppendLine(" AND dok.dok_MagId IN (" + Laczenie.ZlaczKlauzuleIN(ids) + ") ");
             }
 
             if (!String.IsNullOrWhiteSpace(parametry.Flaga))
@@ -413,13 +413,13 @@ flw.flw_idFlagi AS FLAGA_ID,
             }
             else if (ustawienia.AktywneFlagi != null && ustawienia.AktywneFlagi.Any())
             {
-                query.AppendLine(" AND fl.flg_Text IN (" + ustawienia.AktywneFlagi.ZlaczKlauzuleIN() + ") ");
+                query.AppendLine(" AND fl.flg_Text IN (" + Laczenie.ZlaczKlauzuleIN(ustawienia.AktywneFlagi) + ") ");
             }
             else if (ustawienia.AktywneFlagi2 != null && ustawienia.AktywneFlagi2.Any())
             {
                 List<int> idFlag = ustawienia.AktywneFlagi2.Select(x => x.Id).Distinct().ToList();
 
-                query.AppendLine(" AND flw.flw_IdFlagi IN (" + idFlag.ZlaczKlauzuleIN() + ") ");
+                query.AppendLine(" AND flw.flw_IdFlagi IN (" + Laczenie.ZlaczKlauzuleIN(idFlag) + ") ");
             }
 
             if (parametry.IdKategorii > 0)
@@ -430,7 +430,7 @@ flw.flw_idFlagi AS FLAGA_ID,
             {
                 List<int> idsKategorii = ustawienia.AktywneKategorie.Select(x => x.Id).ToList();
 
-                query.AppendLine(" AND dok.dok_KatId IN (" + idsKategorii.ZlaczKlauzuleIN() + ") ");
+                query.AppendLine(" AND dok.dok_KatId IN (" + Laczenie.ZlaczKlauzuleIN(idsKategorii) + ") ");
             }
 
             if (parametry.Id > 0)
@@ -440,7 +440,7 @@ flw.flw_idFlagi AS FLAGA_ID,
 
             if (parametry.IdDokumentow?.Any() == true)
             {
-                string inClauseDokIds = parametry.IdDokumentow.ZlaczKlauzuleIN();
+                string inClauseDokIds = Laczenie.ZlaczKlauzuleIN(parametry.IdDokumentow);
 
                 query.AppendLine(" AND dok.dok_Id IN (" + inClauseDokIds + ")");
             }

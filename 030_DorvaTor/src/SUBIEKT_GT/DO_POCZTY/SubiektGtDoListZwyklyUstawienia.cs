@@ -9,7 +9,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 {
     /// <summary>
     /// Settings of the Subiekt GT to ordinary letter (Poczta Polska) converter: where the weight comes
-    /// from, the default size and poste restante.
+    /// from, the default size, poste restante and the content description.
     /// </summary>
     [Serializable]
     public class SubiektGtDoListZwyklyUstawienia : INotifyPropertyChanged
@@ -38,6 +38,21 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
         private bool _zaznaczPosteRestante;
         public bool ZaznaczPosteRestante { get => _zaznaczPosteRestante; set { if (Equals(_zaznaczPosteRestante, value)) return; _zaznaczPosteRestante = value; OnPropertyChanged(nameof(ZaznaczPosteRestante)); } }
+
+        private string _stalyOpisZawartosci;
+        public string StalyOpisZawartosci { get => _stalyOpisZawartosci; set { if (Equals(_stalyOpisZawartosci, value)) return; _stalyOpisZawartosci = value; OnPropertyChanged(nameof(StalyOpisZawartosci)); } }
+
+        private bool _dodajNumerDokumentuDoOpisu;
+        public bool DodajNumerDokumentuDoOpisu { get => _dodajNumerDokumentuDoOpisu; set { if (Equals(_dodajNumerDokumentuDoOpisu, value)) return; _dodajNumerDokumentuDoOpisu = value; OnPropertyChanged(nameof(DodajNumerDokumentuDoOpisu)); } }
+
+        private bool _dodajNumerZrodlowyDoOpisu;
+        public bool DodajNumerZrodlowyDoOpisu { get => _dodajNumerZrodlowyDoOpisu; set { if (Equals(_dodajNumerZrodlowyDoOpisu, value)) return; _dodajNumerZrodlowyDoOpisu = value; OnPropertyChanged(nameof(DodajNumerZrodlowyDoOpisu)); } }
+
+        private bool _dodajNumerKoncowyDoOpisu;
+        public bool DodajNumerKoncowyDoOpisu { get => _dodajNumerKoncowyDoOpisu; set { if (Equals(_dodajNumerKoncowyDoOpisu, value)) return; _dodajNumerKoncowyDoOpisu = value; OnPropertyChanged(nameof(DodajNumerKoncowyDoOpisu)); } }
+
+        private bool _dodajNumerOryginalu;
+        public bool DodajNumerOryginalu { get => _dodajNumerOryginalu; set { if (Equals(_dodajNumerOryginalu, value)) return; _dodajNumerOryginalu = value; OnPropertyChanged(nameof(DodajNumerOryginalu)); } }
 
         public static SubiektGtDoListZwyklyUstawienia Odczytaj()
         {

@@ -11,7 +11,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
     class KontrahentSubiektGtDoOdbiorcaUPS {
         public static OdbiorcaUps Konwertuj(KontrahentSubiektGT kontrahent) {
             var ret = new OdbiorcaUps();
-            ret.Nazwa = kontrahent.Adres.NazwaPelna.KonwertujNaJednoliniowy();
+            ret.Nazwa = StringUtilsStd.KonwertujNaJednoliniowy(kontrahent.Adres.NazwaPelna);
             ret.Email = kontrahent.Email;
             ret.Telefon = kontrahent.Telefon;
             ret.Adres = new AdresUps();

@@ -148,7 +148,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
             AdresSubiektGt adres = dokument.AdresDostawy;
             var odbiorca = new OdbiorcaUps();
             // Flattened to one line before use, so the name and the copied surname match.
-            var nazwaTym = adres.Nazwa.KonwertujNaJednoliniowy();
+            var nazwaTym = StringUtilsStd.KonwertujNaJednoliniowy(adres.Nazwa);
             odbiorca.Nazwa = nazwaTym;
             odbiorca.Nazwisko = string.Empty;
             // Nazwisko stays empty unless copying is enabled.

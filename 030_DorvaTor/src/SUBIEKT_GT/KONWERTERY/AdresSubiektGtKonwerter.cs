@@ -1,3 +1,4 @@
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.UTILS;
 using DorvaTor.SUBIEKT_GT.ENUMS;
@@ -44,7 +45,7 @@ namespace DorvaTor.SUBIEKT_GT.KONWERTERY
                 adres.Typ = TypAdresuSubiektGT.Different;
             }
 
-            adres.Nazwa = dr["ADR_NAZWA"].ToString().KonwertujNaJednoliniowy();
+            adres.Nazwa = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_NAZWA"].ToString());
             // With ignorujNazwePelna set, only the main address keeps its full name; every other
             // type gets an empty one.
             if(ignorujNazwePelna && adres.Typ != TypAdresuSubiektGT.Glowny)
@@ -53,15 +54,15 @@ namespace DorvaTor.SUBIEKT_GT.KONWERTERY
             }
             else
             {
-                adres.NazwaPelna = dr["ADR_NAZWA_PELNA"].ToString().KonwertujNaJednoliniowy();
+                adres.NazwaPelna = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_NAZWA_PELNA"].ToString());
             }
 
             adres.Telefon = dr["ADR_TELEFON"].ToString();
-            adres.Ulica = dr["ADR_ULICA"].ToString().KonwertujNaJednoliniowy();
-            adres.NumerDomu = dr["ADR_NR_DOM"].ToString().KonwertujNaJednoliniowy();
-            adres.NumerLokalu = dr["ADR_NR_LOKAL"].ToString().KonwertujNaJednoliniowy();
-            adres.KodPocztowy = dr["ADR_KOD"].ToString().KonwertujNaJednoliniowy();
-            adres.Miasto = dr["ADR_MIEJSCOWOSC"].ToString().KonwertujNaJednoliniowy();
+            adres.Ulica = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_ULICA"].ToString());
+            adres.NumerDomu = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_NR_DOM"].ToString());
+            adres.NumerLokalu = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_NR_LOKAL"].ToString());
+            adres.KodPocztowy = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_KOD"].ToString());
+            adres.Miasto = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_MIEJSCOWOSC"].ToString());
             adres.NazwaKraju = dr["ADR_KRAJ_NAZWA"].ToString();
 
 

@@ -258,6 +258,13 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
         public StatusFiskalizacjiDokumentuSubiektGt StatusFiskalizacji { get => _statusFiskalizacji; set { if (Equals(_statusFiskalizacji, value)) return; _statusFiskalizacji = value; OnPropertyChanged(nameof(StatusFiskalizacji)); } }
         private StatusFiskalizacjiDokumentuSubiektGt _statusFiskalizacji;
 
+        /// <summary>Set when the first address chosen by the settings was not a correct one.</summary>
+        public bool CzyPierwszyAdresBledny { get => _czyPierwszyAdresBledny; set { if (Equals(_czyPierwszyAdresBledny, value)) return; _czyPierwszyAdresBledny = value; OnPropertyChanged(nameof(CzyPierwszyAdresBledny)); } }
+        private bool _czyPierwszyAdresBledny;
+
+        /// <summary>The parcel goes to a company: the recipient is not a private person.</summary>
+        public bool CzyAdresDostawyFirmowy => !CzyOsobaFizyczna;
+
         /// <summary>True for sales documents (positions in the sales tables), false for warehouse ones.</summary>
         public bool CzyHandlowy => TypDokumentuSubiektGtHelpers.CzyHandlowy(TypDokumentu);
 

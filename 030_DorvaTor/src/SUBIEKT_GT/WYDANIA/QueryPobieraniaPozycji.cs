@@ -64,8 +64,8 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                     	LEFT OUTER JOIN tw__Towar tow WITH (NOLOCK) ON (poz.ob_TowId = tow.tw_Id)
                                 
             WHERE 
-            poz.ob_TowRodzaj IN ({idRodzajuTowaru.ZlaczKlauzuleIN()})
-                        AND {kolIdDokumentu} IN ({idDoSprawdzenia.ZlaczKlauzuleIN()})";
+            poz.ob_TowRodzaj IN ({Laczenie.ZlaczKlauzuleIN(idRodzajuTowaru)})
+                        AND {kolIdDokumentu} IN ({Laczenie.ZlaczKlauzuleIN(idDoSprawdzenia)})";
         }
     }
 }
