@@ -18,7 +18,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
         {
             var atrybutyService = new AtrybutySubiektGtService();
 
-            if (metoda == MetodaEksportuEnum.INPOST_MINIPACZKA_ALLEGRO)
+            if (metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka)
             {
                 var rekord = new ListInPostMiniPaczkaAllegro();
                 rekord.Nadawca = konto.Nadawca;
@@ -36,7 +36,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
                 // configured default drop-off method.
                 if (konto.NadanieWPaczkomacie == true)
                 {
-                    rekord.SposobNadania = SposobNadaniaPrzesylki.OD_KLIENTA;
+                    rekord.SposobNadania = SposobNadaniaPrzesylki.OdbiorPrzezKuriera;
                 }
                 else
                 {
@@ -76,7 +76,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
                 return rekord;
             }
-            else if (metoda == MetodaEksportuEnum.INPOST_PACZKOMATY_ALLEGRO)
+            else if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty)
             {
                 var rekord = new ListInPostPaczkomatyAllegro();
                 rekord.Nadawca = konto.Nadawca;
@@ -100,7 +100,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
                 if (konto.NadanieWPaczkomacie == true)
                 {
-                    rekord.SposobNadania = SposobNadaniaPrzesylki.OD_KLIENTA;
+                    rekord.SposobNadania = SposobNadaniaPrzesylki.OdbiorPrzezKuriera;
                     // The sending locker is only filled in when the parcel is dropped off at a
                     // locker, and is otherwise cleared.
                     rekord.PaczkomatNadawczy = konto.PaczkomatNadawczy;
@@ -142,7 +142,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
                 return rekord;
             }
-            else if (metoda == MetodaEksportuEnum.INPOST_KURIER_ALLEGRO)
+            else if (metoda == MetodaEksportuEnum.InPostAllegroKurier)
             {
                 var rekord = new ListInPostShipXKurierAllegro();
                 rekord.Nadawca = konto.Nadawca;
@@ -157,7 +157,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
                 if (konto.NadanieWPaczkomacie == true)
                 {
-                    rekord.SposobNadania = SposobNadaniaPrzesylki.OD_KLIENTA;
+                    rekord.SposobNadania = SposobNadaniaPrzesylki.OdbiorPrzezKuriera;
                 }
                 else
                 {

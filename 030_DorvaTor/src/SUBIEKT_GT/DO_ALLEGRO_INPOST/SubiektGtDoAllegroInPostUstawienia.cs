@@ -38,9 +38,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
             this.MiniPaczkaWstawiajDomyslneUbezpieczenie = true;
             this.PaczkomatyWstawiajDomyslneUbezpieczenie = true;
             this.DodajNumerDoNrZewn = true;
-            this.TypPaczki = TypPaczkiPaczkomat.Gabaryt_A;
+            this.TypPaczki = TypPaczkiPaczkomat.A;
             this.WstawiajDomyslneWymiary = true;
-            this.DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.dropoff;
+            this.DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
             this.DomyslnaWaluta = "PLN";
             this.TypZWagiZakresy = new List<ZakresWagDlaGabarytu>();
             this.DodajZawartoscPolaDoNrZewnPola = new List<PoleWlasneSubiektGT>();

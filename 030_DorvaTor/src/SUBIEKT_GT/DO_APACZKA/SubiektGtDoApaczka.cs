@@ -37,7 +37,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_APACZKA
             wynik.Odbiorca = GetOdbiorca(dokument, ustawienia);
             // Parcel-locker orders get the sending and receiving points plus parcels sized for a
             // locker; all other methods use the default parcel.
-            if (metoda == MetodaEksportuEnum.PUNKT_ODBIORU_PACZKOMATY)
+            if (metoda == MetodaEksportuEnum.APaczkaInPostPaczkomaty)
             {
                 wynik.Punkty.Nadania = ustawienia.DomyslnyPaczkomatNadawczy;
                 string dane = GetDanePaczkomatu(dokument, ustawienia);
@@ -66,7 +66,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_APACZKA
             wynik.Uslugi = GetUslugi(ustawienia);
             // Must come after GetUslugi, which builds a new services object from the general
             // DostarczenieWlasne setting.
-            if (metoda == MetodaEksportuEnum.PUNKT_ODBIORU_PACZKOMATY)
+            if (metoda == MetodaEksportuEnum.APaczkaInPostPaczkomaty)
                 wynik.Uslugi.DostarczenieWlasne = ustawienia.NadanieWPaczkomacie;
             wynik.Odbior = GetOdbior(ustawienia);
             wynik.PowiadomieniaDoListu = GetPowiadomienia(ustawienia);

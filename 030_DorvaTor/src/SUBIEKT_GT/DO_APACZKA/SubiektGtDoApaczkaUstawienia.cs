@@ -30,7 +30,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_APACZKA
             //domyślne wartości po utworzeniu obiektu
             DodajNumerDokumentuDoOpisu = true;
             DodajNumerDokumentuDoNrRef = true;
-            DomyslnyTypPaczki = TypPaczkiApaczka.PACZKA;
+            DomyslnyTypPaczki = TypPaczkiApaczka.Paczka;
             // WagaZDokumentu starts true and WstawiajWageDomyslna false; WstawDomyslnaWartosc
             // starts true and WstawWartoscZDokumentu false. Each pair is two independent flags,
             // and nothing here stops both from being true.

@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DELTAKURIER
             var result = new ListDelta();
             var daneZrodla = dokument.GetDaneZrodla();
             result.ZapiszDaneZrodla(daneZrodla, dokument.DataImportu, konto);
-            result.MetodaEksportu = MetodaEksportuEnum.DELTA_KURIER_ADD_SHIPMENTS;
+            result.MetodaEksportu = MetodaEksportuEnum.DeltaKurier;
             // Sending date is the moment of conversion, not a document date.
             result.DataNadania = DateTime.Now;
             result.FormaPlatnosci = FormaPlatnosciDelta.DorvaTor;
@@ -33,7 +33,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DELTAKURIER
             result.Odbiorca = GetOdbiorca(dokument, ustawienia);
             result.Podpaczki = GetPaczki(dokument, ustawienia);
             // Payer is fixed to the receiving party, so Platnik stays null.
-            result.Placi = RodzajPlatnikaDelta.OdbierajacyPaczke;
+            result.Placi = RodzajPlatnikaDelta.Odbiorca;
             result.PodpisNadawcy = konto.PodpisNadawcy;
             result.Platnik = null;
             result.RodzajPrzesylki = RodzajPrzesylkiDelta.Paczka;
@@ -86,7 +86,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DELTAKURIER
             {
                 Kwota = paczka.KwotaPobrania,
                 NumerKonta = set.NumerRachunkuBankowego,
-                FormaZwrotu = FormaZwrotuPobraniaDelta.PrzekazDoOdbiorcy
+                FormaZwrotu = FormaZwrotuPobraniaDelta.Przekaz
             };
         }
 

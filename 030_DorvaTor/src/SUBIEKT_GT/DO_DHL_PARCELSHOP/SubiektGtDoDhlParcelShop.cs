@@ -25,7 +25,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL_PARCELSHOP
             var list = new ListDhlParcelShop();
 
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.DataImportu, konto);
-            list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DhlApiV1_ShipmentPoints;
+            list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DhlParcelShop;
             list.Nadawca = konto.Nadawca;
             list.Odbiorca = Getodbiorca(dokument, ustawienia);
             list.Podpaczki = GetPodpaczki(dokument, ustawienia);

@@ -27,7 +27,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL_PARCELSHOP
         public SubiektGtDoDhlParcelShopUstawienia()
         {
             // Without this line the enum would start at its zero value.
-            DomyslnyTypPaczki = TypPaczkiDhlParcelShop.PACZKA;
+            DomyslnyTypPaczki = TypPaczkiDhlParcelShop.Paczka;
             WagaZDokumentu = true;
             // StalaKwotaUbezpieczenia starts true while UbezpieczenieZWartosciDokumentu starts
             // false. Neither setter changes the other, so both can be true at once.

@@ -64,14 +64,14 @@ namespace DorvaTor.SUBIEKT_GT.DO_DPD
                                          ? KonwertujWalute(atrybutyService.GetTekst(dokument,
                                                             ustawienia
                                                                 .WalutaPobrania))
-                                         : WalutaDpd.Brak;
+                                         : WalutaDpd.Nieznana;
             // Must run after KwotaPobrania is set on line 57, because the insurance may be raised
             // to the cash-on-delivery amount; moving it earlier would compare against zero.
             nadanie.KwotaUbezpieczenia = GetUbezpieczenie(dokument, ustawienia, nadanie.KwotaPobrania);
             nadanie.UbezpieczenieWaluta = ustawienia.WalutaUbezpieczenia.CzyZdefiniowane()
                                               ? KonwertujWalute(atrybutyService.GetTekst(dokument,
                                                                  ustawienia.WalutaUbezpieczenia))
-                                              : WalutaDpd.Brak;
+                                              : WalutaDpd.Nieznana;
             nadanie.OdbiorWlasny = ustawienia.OdbiorWlasny;
             nadanie.DoRakWlasnych = ustawienia.DoRakWlasnych;
             nadanie.ZwrotDokumentow = ustawienia.ZwrotDokumentow;

@@ -21,7 +21,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DPD
             // The source data and import date are recorded first, so the shipment can be traced
             // back to its document.
             wynik.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), kontoDPD);
-            wynik.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SUBIEKT_GT_PICK_UP;
+            wynik.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DpdPickUp;
 
             // A pick-up shipment always holds exactly one parcel.
             wynik.Podpaczki = GetPodpaczki(dokument, ustawienia, atrybuty);

@@ -19,7 +19,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
         public static PodmiotDsv Konwertuj(KontrahentSubiektGT kontrahent)
         {
             PodmiotDsv model = new PodmiotDsv();
-            model.Typ = TypPodmiotuDsvEnum.ODBIORCA;
+            model.Typ = TypPodmiotuDsvEnum.RECEIVER;
             model.Nazwa = kontrahent.Adres.Nazwa;
             model.KodKraju = kontrahent.Adres.KodKraju;
             model.KodPocztowy = kontrahent.Adres.KodPocztowy;

@@ -23,7 +23,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             AtrybutySubiektGtService atrybuty = new AtrybutySubiektGtService();
             ListDsv model = new ListDsv();
             model.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            model.MetodaEksportu = MetodaEksportuEnum.DSV;
+            model.MetodaEksportu = MetodaEksportuEnum.Dsv;
             model.Szablon = atrybuty.GetTekst(dokument, ustawienia.Szablon);
             model.AutomatycznaRezerwacja = true;
             // Copies the account's parties so adding the recipient below never alters the list
@@ -68,7 +68,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
                 string wartosc = atrybuty.GetTekst(dokument, ustawienia.ReferencjeInvoice);
                 if (!string.IsNullOrEmpty(wartosc))
                 {
-                    referencje.Add(new ReferencjaDsv(TypReferencjiDsvEnum.INVOICE, wartosc));
+                    referencje.Add(new ReferencjaDsv(TypReferencjiDsvEnum.INVOICING_REFERENCE, wartosc));
                 }
             }
             //zamówienie
@@ -77,7 +77,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
                 string wartosc = atrybuty.GetTekst(dokument, ustawienia.ReferencjeOrder);
                 if (!string.IsNullOrEmpty(wartosc))
                 {
-                    referencje.Add(new ReferencjaDsv(TypReferencjiDsvEnum.ORDER, wartosc));
+                    referencje.Add(new ReferencjaDsv(TypReferencjiDsvEnum.ORDER_NUMBER, wartosc));
                 }
             }
             //wysyłający
@@ -86,7 +86,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
                 string wartosc = atrybuty.GetTekst(dokument, ustawienia.ReferencjeShippper);
                 if (!string.IsNullOrEmpty(wartosc))
                 {
-                    referencje.Add(new ReferencjaDsv(TypReferencjiDsvEnum.SHIPPER, wartosc));
+                    referencje.Add(new ReferencjaDsv(TypReferencjiDsvEnum.SHIPPER_REFERENCE, wartosc));
                 }
             }
             //odbiorca
@@ -95,7 +95,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
                 string wartosc = atrybuty.GetTekst(dokument, ustawienia.ReferencjeConsignee);
                 if (!string.IsNullOrEmpty(wartosc))
                 {
-                    referencje.Add(new ReferencjaDsv(TypReferencjiDsvEnum.CONSIGNEE, wartosc));
+                    referencje.Add(new ReferencjaDsv(TypReferencjiDsvEnum.CONSIGNEE_REFERENCE, wartosc));
                 }
             }
             //inne
@@ -104,7 +104,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
                 string wartosc = atrybuty.GetTekst(dokument, ustawienia.ReferencjeInne);
                 if (!string.IsNullOrEmpty(wartosc))
                 {
-                    referencje.Add(new ReferencjaDsv(TypReferencjiDsvEnum.INNE, wartosc));
+                    referencje.Add(new ReferencjaDsv(TypReferencjiDsvEnum.OTHER, wartosc));
                 }
             }
             return referencje;
@@ -160,7 +160,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
         private static PodmiotDsv GetOdbiorca(AdresSubiektGt adres)
         {
             PodmiotDsv model = new PodmiotDsv();
-            model.Typ = TypPodmiotuDsvEnum.ODBIORCA;
+            model.Typ = TypPodmiotuDsvEnum.RECEIVER;
             model.Nazwa = adres.Nazwa;
             model.KodKraju = adres.KodKraju;
             model.Miasto = adres.Miasto;

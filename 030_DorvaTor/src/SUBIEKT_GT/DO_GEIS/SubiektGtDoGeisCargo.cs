@@ -214,7 +214,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS
 
                         if (string.IsNullOrEmpty(paczka.Rodzaj) == false)
                         {
-                            RodzajPaczkiInterfejsuGeis rodzajGeisDM = (RodzajPaczkiInterfejsuGeis)mapowanieRodzajuOpakowaniaService.GetTyp<RodzajPaczkiInterfejsuGeis>(paczka.Rodzaj, ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.GEIS);
+                            RodzajPaczkiInterfejsuGeis rodzajGeisDM = (RodzajPaczkiInterfejsuGeis)mapowanieRodzajuOpakowaniaService.GetTyp<RodzajPaczkiInterfejsuGeis>(paczka.Rodzaj, ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Geis);
 
                             // The mapped kind points at a dictionary entry by ID, and the code
                             // sent out is that entry's name, not the code stored on the mapping.

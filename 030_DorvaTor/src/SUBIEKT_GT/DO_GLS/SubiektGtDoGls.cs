@@ -23,7 +23,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_GLS
 
             var list = new ListGls();
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SUBIEKT_GT_GLS;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Gls;
 
             list.AdresNadawcy = AdresZKontaktemGls.UtworzNaPodstawie(konto.AdresNadawcy);
             list.AdresOdbiorcy = GetOdbiorca(dokument, ustawienia);

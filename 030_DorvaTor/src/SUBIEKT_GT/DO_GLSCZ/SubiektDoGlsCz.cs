@@ -19,7 +19,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_GLSCZ
             var list = new ListGlsCz();
             list.IdPms = dokument.GetIdPms();
             list.NumerPms = dokument.NumerPelny;
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SUBIEKT_GT_GLSCZ;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsCz;
             list.Pms = dokument.GetZrodlo();
             list.NazwaBazy = dokument.GetNazwaBazy();
             list.GuidKonta = konto.Id;

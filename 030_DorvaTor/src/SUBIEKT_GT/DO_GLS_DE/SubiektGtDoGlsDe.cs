@@ -27,7 +27,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_GLS_DE
             var list = new ListGlsDe();
 
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GLS_DE_API;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsDe;
             list.DataNadania = DateTime.Today;
             list.WielkoscEtykiety = ustawieniaWydruku.WielkoscEtykiety;
 

@@ -16,7 +16,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_INNEGO_PRZEWOZNIKA
             var list = new ListInnegoPrzewoznika();
 
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.DataImportu, konto);
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.INNY_PRZEWOZNIK_API;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InnyPrzewoznik;
 
             list.Nadawca = konto.DaneNadawcy;
             list.Odbiorca = GetOdbiorca(dokument);

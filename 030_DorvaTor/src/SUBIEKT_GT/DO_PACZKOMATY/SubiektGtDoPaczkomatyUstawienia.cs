@@ -65,7 +65,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
         public SubiektGtDoPaczkomatyUstawienia()
         {
             AutoLabels = true;
-            TypPaczki = TypPaczkiPaczkomat.GABAROT_A;
+            TypPaczki = TypPaczkiPaczkomat.A;
             DodajNumerDoOpisu = true;
             PolaWlasneDoSymboluPaczkomatu = new List<PoleWlasneSubiektGT>();
             RozpoznanieTypuPaczki = new UstawienaiRozpoznaniaTypuPaczkiPaczkomatu();

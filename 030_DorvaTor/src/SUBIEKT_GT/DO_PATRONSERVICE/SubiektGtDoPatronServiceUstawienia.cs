@@ -65,7 +65,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
             DodajNumerDOkumentuDoOpisu = true;
             // Every other field keeps its type default: false flags, zero amounts, weight and
             // dimensions, and a null content description.
-            DomyslnyRodzajPaczki = RodzajPaczkiPatron.PACZKA_VALROVIA_CLASSIC;
+            DomyslnyRodzajPaczki = RodzajPaczkiPatron.Paczka;
         }
 
         public FormatEtykietyPatron FormatEtykiety

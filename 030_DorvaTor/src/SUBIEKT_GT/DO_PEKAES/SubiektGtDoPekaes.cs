@@ -85,7 +85,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PEKAES
                 uslugi.PowiadomienieEmail = true;
                 uslugi.Powiadomienia.Add(new PowiadomieniePekaes
                 {
-                    Typ = TypPowiadomieniaPekaes.Email,
+                    Typ = TypPowiadomieniaPekaes.EMAIL,
                     Wartosc = dokument.AdresDostawy.Email,
                     PowiadomienieOPrzyjeciu = true
                 });
@@ -96,7 +96,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PEKAES
                 uslugi.PowiadomienieEmail = true;
                 uslugi.Powiadomienia.Add(new PowiadomieniePekaes
                 {
-                    Typ = TypPowiadomieniaPekaes.Email,
+                    Typ = TypPowiadomieniaPekaes.EMAIL,
                     Wartosc = dokument.AdresDostawy.Email,
                     PowiadomienieOWydaniu = true
                 });
@@ -107,7 +107,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PEKAES
                 uslugi.PowiadomienieSms = true;
                 uslugi.Powiadomienia.Add(new PowiadomieniePekaes
                 {
-                    Typ = TypPowiadomieniaPekaes.Telefon,
+                    Typ = TypPowiadomieniaPekaes.SMS,
                     Wartosc = dokument.AdresDostawy.Telefon,
                     PowiadomienieOPrzyjeciu = true
                 });
@@ -118,7 +118,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PEKAES
                 uslugi.PowiadomienieSms = true;
                 uslugi.Powiadomienia.Add(new PowiadomieniePekaes
                 {
-                    Typ = TypPowiadomieniaPekaes.Telefon,
+                    Typ = TypPowiadomieniaPekaes.SMS,
                     Wartosc = dokument.AdresDostawy.Telefon,
                     PowiadomienieOWydaniu = true
                 });

@@ -16,7 +16,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         {
             var result = new PrzesylkaFirmowaPoleconaType();
             result.gabaryt = set.DomyslnyGabaryt;
-            result.kategoria = czyPriorytetowa ? KategoriaType.Priorytetowa : KategoriaType.Ekonomiczna;
+            result.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
             // Document weight is in kilograms and wins only when positive; a zero or negative
             // weight falls back to the default weight or leaves the mass unset.
             if (set.WstawiajWageZDokumentu && paczka.WagaPozycji > 0)

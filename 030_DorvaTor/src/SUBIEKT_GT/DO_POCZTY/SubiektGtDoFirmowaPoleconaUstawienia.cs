@@ -57,7 +57,7 @@ public class SubiektGtDoFirmowaPoleconaUstawienia : INotifyPropertyChanged
         this.DomyslnyGabaryt = GabarytType.Prawy;
         this.WstawiajWageZDokumentu = true;
         this.DodajNumerDokumentuDoOpisu = true;
-        this.DomyslnyRodzajEpo = RodzajeEpoPoczty.brak;
+        this.DomyslnyRodzajEpo = RodzajeEpoPoczty.Brak;
     }
 
     public GabarytType DomyslnyGabaryt

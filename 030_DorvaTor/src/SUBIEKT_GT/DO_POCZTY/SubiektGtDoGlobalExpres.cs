@@ -42,7 +42,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
             globalexpres.Ubezpieczenie = GetUbezpieczenie(dokument, ustawienia);
             globalexpres.PosteRestante = ustawienia.CzyPosteRestante;
             // Category is always A for express parcels, whatever the settings say.
-            globalexpres.Kategoria = KategoriaType.A;
+            globalexpres.Kategoria = KategoriaType.PRIORYTETOWA;
 
             return globalexpres;
         }

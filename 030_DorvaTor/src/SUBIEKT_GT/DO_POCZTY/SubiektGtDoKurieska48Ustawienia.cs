@@ -756,7 +756,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
             WstawiajWageZDokumentu = true;
 
             //Ubezpieczenie
-            RodzajUbezpieczenia = RodzajUbezpieczeniaType.Brak;
+            RodzajUbezpieczenia = RodzajUbezpieczeniaType.STANDARD;
 
             //Opis
             DodajNumerDokumentuDoOpisu = true;

@@ -46,7 +46,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
             listZwykly.gabaryt = ustawienia.DomyslnyGabaryt;
 
-            listZwykly.kategoria = czyPriorytetowa ? KategoriaType.A : KategoriaType.B;
+            listZwykly.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
             listZwykly.posteRestante = ustawienia.ZaznaczPosteRestante;
 
             listZwykly.opis = GetOpis(paczka, ustawienia);

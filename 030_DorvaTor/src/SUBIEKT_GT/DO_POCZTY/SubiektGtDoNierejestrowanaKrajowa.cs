@@ -43,7 +43,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
                 nierejestrowana.masa = 0;
             }
 
-            nierejestrowana.kategoria = czyPriorytetowa ? KategoriaType.A : KategoriaType.B;
+            nierejestrowana.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
 
             nierejestrowana.format = ustawienia.DomyslnyFormat;
 

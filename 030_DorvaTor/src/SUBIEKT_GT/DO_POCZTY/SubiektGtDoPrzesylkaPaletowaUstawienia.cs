@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 			// Only this value option starts true. Setting WartoscZWartosciTransakcji or
 			// WstawiajWartoscDomyslna does not reset it.
 			NieUsatwiajWartosci = true;
-			DomyslnyRodzajPalety = RodzajPaletyType.Euro;
+			DomyslnyRodzajPalety = RodzajPaletyType.EUR;
 			UstawiajDateZaladunkuDzisiaj = true;
 		}
 

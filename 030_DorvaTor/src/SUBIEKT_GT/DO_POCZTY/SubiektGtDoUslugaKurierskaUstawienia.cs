@@ -33,7 +33,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         {
             // Both defaults are set to BRAK explicitly here.
             DomyslnyTermin = TerminKurierskaType.BRAK;
-            DomyslnyRodzajUbezpieczenia = RodzajUbezpieczeniaType.BRAK;
+            DomyslnyRodzajUbezpieczenia = RodzajUbezpieczeniaType.STANDARD;
 
             DodajNumerDokumentuDoTytulu = true;
             DodajNumerDokumentuDoOpisu = true;

@@ -17,11 +17,11 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
             usluga.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             usluga.guid = System.Guid.NewGuid().ToString();
 
-            usluga.uiszczaOplate = Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.UiszczaOplateType.ODBIORCA;
+            usluga.uiszczaOplate = Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.UiszczaOplateType.ADRESAT;
 
             usluga.termin = czyPaczka24
-                ? Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.TerminPaczkowaType.EKO_PACZKA_24
-                : Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.TerminPaczkowaType.EKO_PACZKA_48;
+                ? Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.TerminPaczkowaType.PACZKA_24
+                : Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.TerminPaczkowaType.PACZKA_48;
 
             // Document weight wins only when enabled and positive; otherwise the default weight
             // applies, and with neither the mass is left unspecified. The document weight is

@@ -24,7 +24,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 			public SubiektGtDoUslugaPaczkowaUstawienia()
 		{
 			this.WstawiajWageZDokumentu = true;
-			this.RodzajUbezpieczenia = RodzajUbezpieczeniaType.NORMALNE;
+			this.RodzajUbezpieczenia = RodzajUbezpieczeniaType.STANDARD;
 			this.WartoscDomyslna = true;
 			this.UbezpieczenieDomyslne = true;
 			this.DodajNumerDokumentuDoZawartosci = true;

@@ -102,7 +102,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 				kwotaPobrania = (int)(dokument.KwotaPobrania * 100),
 				nrb = !string.IsNullOrWhiteSpace(set.NumerKonta) ? set.NumerKonta : konto.NumerRachunkuBankowego,
 				tytulem = _atrybuty.GetTekst(dokument, set.TytulPobrania),
-				sposobPobrania = SposobPobraniaType.przelewem
+				sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY
 			};
 			return pobranie;
 		}

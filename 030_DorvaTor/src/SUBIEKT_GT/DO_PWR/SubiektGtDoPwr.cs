@@ -24,12 +24,12 @@ namespace DorvaTor.SUBIEKT_GT.DO_PWR
         public static ListPWR Konwertuj(DokumentSubiektGT dokument, SubiektGtDoPwrUstawieniaBase ustawienia,
             KontoPWR konto, MetodaEksportuEnum metoda)
         {
-            if (metoda == MetodaEksportuEnum.PaczkawRuchWSI)
+            if (metoda == MetodaEksportuEnum.PaczkaWRuch)
             {
                 return Konwertuj(dokument, ustawienia, konto, new ListPWR() {MetodaEksportu = metoda});
             }
 
-            if (metoda == MetodaEksportuEnum.PaczkawRuchAllegro)
+            if (metoda == MetodaEksportuEnum.PaczkaWRuchAllegro)
             {
                 return Konwertuj(dokument, ustawienia, konto, new ListPWRAllegro() {MetodaEksportu = metoda});
             }

@@ -24,8 +24,8 @@ namespace DorvaTor.SUBIEKT_GT.DO_PWR
         /// </summary>
         public SubiektGtDoPwrUstawieniaBase()
         {
-            DomyslnyTypPaczki = TypPaczkiPWR.PACZKA;
-            DomyslnyAdresDoZwrotu = AdresDoZwrotuPWR.NADAWCY;
+            DomyslnyTypPaczki = TypPaczkiPWR.STANDARD;
+            DomyslnyAdresDoZwrotu = AdresDoZwrotuPWR.Nadania;
             // This is the only reference part switched on by default. The other three flags start
             // false.
             DodajNumerDokumentuDoNrZewn = true;

@@ -20,7 +20,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_SUUS
 
             ListSuus zlecenie = new ListSuus();
             zlecenie.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto); 
-            zlecenie.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SUUS_REST;
+            zlecenie.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Suus;
 
             zlecenie.Spedytor = konto.Spedytor;
             zlecenie.AdresZaladunku = SerializacjaXml.KlonujSerializujac<AdresSuus>(konto.AdresZaladunku);

@@ -18,7 +18,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
             // The source timestamp is the document's import date, not the current time.
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.UPSWebApi;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Ups;
             list.Nadawca = konto.DaneNadawcy;
 
             list.Odbiorca = GetOdbiorca(dokument, ustawienia);

@@ -24,7 +24,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
             // document's import date.
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), DateTime.Now, konto);
 
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.UPSWebApiAccessPoint;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.UpsAccessPoint;
             list.Nadawca = konto.DaneNadawcy;
 
             list.Odbiorca = GetOdbiorca(dokument, ustawienia);

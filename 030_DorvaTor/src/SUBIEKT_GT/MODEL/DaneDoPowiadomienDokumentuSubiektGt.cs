@@ -150,7 +150,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
         MetodaEksportu = MetodaEksportuEnum.NIEOKRESLONE,
         KwotaPobrania = _dokument.KwotaPobrania,
         IdObiektu = _dokument.ID.ToString(),
-        Rodzaj = RodzajObiektu.DokumentGT,
+        Rodzaj = RodzajObiektu.DokumentZrodlowy,
         Numer = _dokument.NumerPelny,
         Pochodzenie = _dokument.GetZrodlo(),
         AdresPunktuOdbioru = string.Empty,

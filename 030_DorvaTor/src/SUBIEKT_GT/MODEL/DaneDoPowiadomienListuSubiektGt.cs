@@ -130,7 +130,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 				MetodaEksportu = _nadanie.MetodaEksportu,
 				KwotaPobrania = _nadanie.KwotaPobrania,
 				IdObiektu = _nadanie.ID.ToString(),
-				Rodzaj = RodzajObiektu.DokumentSprzedazy,
+				Rodzaj = RodzajObiektu.DokumentZrodlowy,
 				Numer = _nadanie.NumerListu,
 				Pochodzenie = _dokument.GetZrodlo(),
 				AdresPunktuOdbioru = _nadanie.AdresPunktuOdbioru,

@@ -99,7 +99,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 case MetodaEksportuEnum.DPD_COD:
                 case MetodaEksportuEnum.DPD_POBRANIE:
                     return KontrahentSubiektGtDoOdbiorcaDPD.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.DSV:
+                case MetodaEksportuEnum.Dsv:
                     return KontrahentSubiektGtDoOdbiorcaDsv.Konwertuj(_wybranyKontrahent);
                 case MetodaEksportuEnum.UPS:
                 case MetodaEksportuEnum.UPS_COD:

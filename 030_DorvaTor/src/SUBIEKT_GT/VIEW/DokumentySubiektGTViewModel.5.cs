@@ -133,7 +133,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoSUUSUstawieniaViewModel, "Subiekt GT -> DPD PickUp");
                     break;
                 }
-                case MetodaEksportuEnum.DSV: {
+                case MetodaEksportuEnum.Dsv: {
                     // The loaded DSV settings are not passed on. The view model gets only the
                     // storage object and has to read the settings itself.
                     var subiektGtDoDsvUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoDsvUstawienia>(SubiektGtDoDsvUstawienia.NAZWA_PLIKU);

@@ -53,7 +53,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 Kontrahent = dokument.Kontrahent,
                 Kategoria = dokument.Kategoria,
                 SposobDostawy = GetWartoscDlaPolaWydania(RodzajPolaWydania.SposobDostawy, dokument, dodatkoweMapowania),
-                Referencja = GetWartoscDlaPolaWydania(RodzajPolaWydania.Referencja, dokument, dodatkoweMapowania),
+                Referencja = GetWartoscDlaPolaWydania(RodzajPolaWydania.NumerReferencyjny, dokument, dodatkoweMapowania),
                 Uwagi = GetWartoscDlaPolaWydania(RodzajPolaWydania.Uwagi, dokument, dodatkoweMapowania),
                 PunktOdbioru = GetWartoscDlaPolaWydania(RodzajPolaWydania.PunktOdbioru, dokument, dodatkoweMapowania),
                 Waluta = dokument.Waluta,
@@ -69,16 +69,16 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
             }
             // Throws for an unknown recognition mode, so one bad setting stops the whole list.
             dzz.KwotaPobrania = GetKwotaPobrania(dokument, rozpoznaniePobrania);
-            dzz.PolaDodatkowe.Tekst01 = GetWartoscDlaPolaWydania(RodzajPolaWydania.Tekst01, dokument, dodatkoweMapowania);
-            dzz.PolaDodatkowe.Tekst02 = GetWartoscDlaPolaWydania(RodzajPolaWydania.Tekst02, dokument, dodatkoweMapowania);
-            dzz.PolaDodatkowe.Tekst03 = GetWartoscDlaPolaWydania(RodzajPolaWydania.Tekst03, dokument, dodatkoweMapowania);
-            dzz.PolaDodatkowe.Tekst04 = GetWartoscDlaPolaWydania(RodzajPolaWydania.Tekst04, dokument, dodatkoweMapowania);
-            dzz.PolaDodatkowe.Tekst05 = GetWartoscDlaPolaWydania(RodzajPolaWydania.Tekst05, dokument, dodatkoweMapowania);
-            dzz.PolaDodatkowe.Tekst06 = GetWartoscDlaPolaWydania(RodzajPolaWydania.Tekst06, dokument, dodatkoweMapowania);
-            dzz.PolaDodatkowe.Tekst07 = GetWartoscDlaPolaWydania(RodzajPolaWydania.Tekst07, dokument, dodatkoweMapowania);
-            dzz.PolaDodatkowe.Tekst08 = GetWartoscDlaPolaWydania(RodzajPolaWydania.Tekst08, dokument, dodatkoweMapowania);
-            dzz.PolaDodatkowe.Tekst09 = GetWartoscDlaPolaWydania(RodzajPolaWydania.Tekst09, dokument, dodatkoweMapowania);
-            dzz.PolaDodatkowe.Tekst10 = GetWartoscDlaPolaWydania(RodzajPolaWydania.Tekst10, dokument, dodatkoweMapowania);
+            dzz.PolaDodatkowe.Tekst01 = GetWartoscDlaPolaWydania(RodzajPolaWydania.PoleTekstowe01, dokument, dodatkoweMapowania);
+            dzz.PolaDodatkowe.Tekst02 = GetWartoscDlaPolaWydania(RodzajPolaWydania.PoleTekstowe02, dokument, dodatkoweMapowania);
+            dzz.PolaDodatkowe.Tekst03 = GetWartoscDlaPolaWydania(RodzajPolaWydania.PoleTekstowe03, dokument, dodatkoweMapowania);
+            dzz.PolaDodatkowe.Tekst04 = GetWartoscDlaPolaWydania(RodzajPolaWydania.PoleTekstowe04, dokument, dodatkoweMapowania);
+            dzz.PolaDodatkowe.Tekst05 = GetWartoscDlaPolaWydania(RodzajPolaWydania.PoleTekstowe05, dokument, dodatkoweMapowania);
+            dzz.PolaDodatkowe.Tekst06 = GetWartoscDlaPolaWydania(RodzajPolaWydania.PoleTekstowe06, dokument, dodatkoweMapowania);
+            dzz.PolaDodatkowe.Tekst07 = GetWartoscDlaPolaWydania(RodzajPolaWydania.PoleTekstowe07, dokument, dodatkoweMapowania);
+            dzz.PolaDodatkowe.Tekst08 = GetWartoscDlaPolaWydania(RodzajPolaWydania.PoleTekstowe08, dokument, dodatkoweMapowania);
+            dzz.PolaDodatkowe.Tekst09 = GetWartoscDlaPolaWydania(RodzajPolaWydania.PoleTekstowe09, dokument, dodatkoweMapowania);
+            dzz.PolaDodatkowe.Tekst10 = GetWartoscDlaPolaWydania(RodzajPolaWydania.PoleTekstowe10, dokument, dodatkoweMapowania);
             return dzz;
         }
 

@@ -78,7 +78,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
         {
             switch (rodzaj)
             {
-                case RodzajDokumentu.WydanieMagazynowe:
+                case RodzajDokumentu.Wydanie:
 
                     // Query parameters are deep-cloned through XML serialization, so setting
                     // fields on the copy (for example IdDokumentow in PobierzPozycjeDokumentow)
@@ -87,7 +87,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                     List<DokumentSubiektGtDoMagazynu> dokumentyWydania = _subiekt.PobierzDokumentyDoMagazynu(parametryWydania);
 
                     return KonwertujDokumentyJakoWydanie(dokumentyWydania);
-                case RodzajDokumentu.PrzyjecieMagazynowe:
+                case RodzajDokumentu.Przyjecie:
 
                     PobierzDokumentySubiektGtParametry parametryPrzyjecia = SerializacjaXml.KlonujSerializujac<PobierzDokumentySubiektGtParametry>(_ustawienia.ParametryPobieraniaDokumentowDoPrzyjecia);
                     List<DokumentSubiektGtDoMagazynu> dokumentyPrzyjecia = _subiekt.PobierzDokumentyDoMagazynu(parametryPrzyjecia);
@@ -117,11 +117,11 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
 
             List<DokumentSubiektGtDoMagazynu> dokumenty = _subiekt.PobierzDokumentyDoMagazynu(parametry);
 
-            if (rodzaj == RodzajDokumentu.WydanieMagazynowe)
+            if (rodzaj == RodzajDokumentu.Wydanie)
             {
                 return KonwertujDokumentyJakoWydanie(dokumenty);
             }
-            if (rodzaj == RodzajDokumentu.PrzyjecieMagazynowe)
+            if (rodzaj == RodzajDokumentu.Przyjecie)
             {
                 return KonwertujDokumentyJakoPrzyjecie(dokumenty);
             }
@@ -137,10 +137,10 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
 
             switch (rodzaj)
             {
-                case RodzajDokumentu.WydanieMagazynowe:
+                case RodzajDokumentu.Wydanie:
                     parametry = SerializacjaXml.KlonujSerializujac<PobierzPozycjeSubiektGtParametry>(_ustawienia.ParametryPobieraniaPozycji);
                     break;
-                case RodzajDokumentu.PrzyjecieMagazynowe:
+                case RodzajDokumentu.Przyjecie:
                     parametry = SerializacjaXml.KlonujSerializujac<PobierzPozycjeSubiektGtParametry>(_ustawienia.ParametryPobieraniaPozycjiPrzyjecia);
                     break;
                 default:
@@ -173,8 +173,8 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
 
             List<StanTowaruWMagazynie> stany = PobierzStany(idTowarow);
 
-            MiejsceMagazynoweService miejsceMagazynoweService = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynowe, RodzajStrefy.Picking);
-            MiejsceMagazynoweService miejscaSkladowaniaService = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynoweSkladowanie, RodzajStrefy.Skladowanie);
+            MiejsceMagazynoweService miejsceMagazynoweService = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynowe, RodzajStrefy.Kompletacji);
+            MiejsceMagazynoweService miejscaSkladowaniaService = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynoweSkladowanie, RodzajStrefy.Skladowania);
 
             List<SzczegolyTowaruZrodla> wynik = new List<SzczegolyTowaruZrodla>();
 
@@ -263,10 +263,10 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
             // first. PobierzTowary later splits these same columns per row.
             tabela.TableName = TabMag.TOWARY;
 
-            MiejsceMagazynoweService miejscaPickingService = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynowe, RodzajStrefy.Picking);
+            MiejsceMagazynoweService miejscaPickingService = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynowe, RodzajStrefy.Kompletacji);
             miejscaPickingService.UzupelnijWTabeli(tabela);
 
-            MiejsceMagazynoweService miejscaSkladowaniaService = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynoweSkladowanie, RodzajStrefy.Skladowanie);
+            MiejsceMagazynoweService miejscaSkladowaniaService = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynoweSkladowanie, RodzajStrefy.Skladowania);
             miejscaSkladowaniaService.UzupelnijWTabeli(tabela);
             
             return tabela;
@@ -454,12 +454,12 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
 
         private string GetSeparatorLokalizacji(RodzajStrefy strefa)
         {
-            if (strefa == RodzajStrefy.Picking)
+            if (strefa == RodzajStrefy.Kompletacji)
             {
                 return _ustawienia.MiejsceMagazynowe.SeparatorWKolumnach;
             }
 
-            if (strefa == RodzajStrefy.Skladowanie)
+            if (strefa == RodzajStrefy.Skladowania)
             {
                 return _ustawienia.MiejsceMagazynoweSkladowanie.SeparatorWKolumnach;
             }
@@ -470,11 +470,11 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
         private List<string> PobierzLokalizacjeTowaru(int idTowaru, RodzajStrefy strefa, out PoleTekstoweTowaruSubiektGt pole)
         {
             string nazwaPola;
-            if (strefa == RodzajStrefy.Picking)
+            if (strefa == RodzajStrefy.Kompletacji)
             {
                 nazwaPola = _ustawienia.MiejsceMagazynowe.PoleDoZapisu;
             }
-            else if (strefa == RodzajStrefy.Skladowanie)
+            else if (strefa == RodzajStrefy.Skladowania)
             {
                 nazwaPola = _ustawienia.MiejsceMagazynoweSkladowanie.PoleDoZapisu;
             }
@@ -564,7 +564,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
 
         public ReferencjaDokumentuZrodla UtworzDokument(TworzonyDokument dokument)
         {
-            if (dokument.Rodzaj == RodzajTworzonegoDokumentu.PrzyjecieMagazynowe)
+            if (dokument.Rodzaj == RodzajTworzonegoDokumentu.PrzyjecieZewnetrzne)
             {
                 SFERA.SferaGtService tymczasowaSfera = GetSfera();
 
@@ -624,7 +624,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
 
             // Each kind of status data is written only for issue documents and only when its
             // switch is on. A status can trigger several writes to different custom fields.
-            if (zapis.StatusWPoluTekstowym && info.Log.RodzajDokumentu == RodzajDokumentu.WydanieMagazynowe)
+            if (zapis.StatusWPoluTekstowym && info.Log.RodzajDokumentu == RodzajDokumentu.Wydanie)
             {
                 // Example message: "<status description> 2024-01-05 14:30:00 mod:jan, przyp:anna;
                 // ". The trailing "; " separates entries when the field is appended to rather than
@@ -633,32 +633,32 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 SprobujZapiszLogStatusu(info, zapis.StatusWPoluTekstowymUstawienia, wiadomosc);
             }
 
-            if (zapis.ZapisKompletujacego && info.Log.RodzajDokumentu == RodzajDokumentu.WydanieMagazynowe
+            if (zapis.ZapisKompletujacego && info.Log.RodzajDokumentu == RodzajDokumentu.Wydanie
                 && StanDokumentuHelpers.ZwiazaneZKompletacja().Contains(info.Log.NowyStatus))
             {
                 string wiadomosc = string.Format("{0} {1:yyyy-MM-dd HH:mm:ss} {2}; ", info.Log.NowyStatus.GetOpis(), info.Log.CzasZMiany, info.Modyfikujacy?.Login);
                 SprobujZapiszLogStatusu(info, zapis.ZapisKompletujacegoUstawienia, wiadomosc);
             }
 
-            if (zapis.ZapisOsobyKompletujacej && info.Log.RodzajDokumentu == RodzajDokumentu.WydanieMagazynowe
+            if (zapis.ZapisOsobyKompletujacej && info.Log.RodzajDokumentu == RodzajDokumentu.Wydanie
                 && StanDokumentuHelpers.CzyStatusSkompletowania(info.Log.NowyStatus))
             {
                 SprobujZapiszLogStatusu(info, zapis.ZapisOsobyKompletujacejUstawienia, info.Modyfikujacy?.GetImieINazwisko());
             }
 
-            if (zapis.ZapisDatySkompletowania && info.Log.RodzajDokumentu == RodzajDokumentu.WydanieMagazynowe
+            if (zapis.ZapisDatySkompletowania && info.Log.RodzajDokumentu == RodzajDokumentu.Wydanie
                 && StanDokumentuHelpers.CzyStatusSkompletowania(info.Log.NowyStatus))
             {
                 SprobujZapiszLogStatusu(info, zapis.ZapisDatySkompletowaniaUstawienia, info.Log.CzasZMiany.ToString("yyyy-MM-dd HH:mm:ss"));
             }
 
-            if (zapis.ZapisOsobyPakujacej && info.Log.RodzajDokumentu == RodzajDokumentu.WydanieMagazynowe
+            if (zapis.ZapisOsobyPakujacej && info.Log.RodzajDokumentu == RodzajDokumentu.Wydanie
                 && StanDokumentuHelpers.CzyStatusSpakowania(info.Log.NowyStatus))
             {
                 SprobujZapiszLogStatusu(info, zapis.ZapisOsobyPakujacejUstawienia, info.Modyfikujacy?.GetImieINazwisko());
             }
 
-            if (zapis.ZapisDatySpakowania && info.Log.RodzajDokumentu == RodzajDokumentu.WydanieMagazynowe
+            if (zapis.ZapisDatySpakowania && info.Log.RodzajDokumentu == RodzajDokumentu.Wydanie
                 && StanDokumentuHelpers.CzyStatusSpakowania(info.Log.NowyStatus))
             {
                 SprobujZapiszLogStatusu(info, zapis.ZapisDatySpakowaniaUstawienia, info.Log.CzasZMiany.ToString("yyyy-MM-dd HH:mm:ss"));

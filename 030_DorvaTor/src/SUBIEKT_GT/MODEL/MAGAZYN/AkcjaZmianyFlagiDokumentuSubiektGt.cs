@@ -56,13 +56,13 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
             // Any other launch source leaves the result false and does not change the flag.
             switch (uruchamianeZ)
             {
-                case UrzadzenieUruchamiajace.OperatorKomputer:
+                case UrzadzenieUruchamiajace.Komputer:
 
                     wynik = _sfera.ZmienFlage(dok.Id, dok.IdMagazynu, _ustawienia.FlagaDocelowa.Nazwa, komentarz);
 
                     break;
 
-                case UrzadzenieUruchamiajace.UrzadzenieMobilne:
+                case UrzadzenieUruchamiajace.Kolektor:
 
                     wynik = UruchomWatekSta(dok, komentarz);
 
