@@ -122,18 +122,18 @@ namespace DorvaTor.SUBIEKT_GT
 
                 if (useFullName && !string.IsNullOrWhiteSpace(nazwaPelna))
                 {
-                    newItem.Nazwa = StringUtils.KonwertujNaJednoliniowy(nazwaPelna);
+                    newItem.Nazwa = StringUtilsStd.KonwertujNaJednoliniowy(nazwaPelna);
                 }
                 else
                 {
-                    newItem.Nazwa = StringUtils.KonwertujNaJednoliniowy(nazwaNormalna);
+                    newItem.Nazwa = StringUtilsStd.KonwertujNaJednoliniowy(nazwaNormalna);
                 }
                 newItem.Telefon = dr["ADR_TELEFON"].ToString();
-                newItem.Ulica = StringUtils.KonwertujNaJednoliniowy(dr["ADR_ULICA"].ToString());
-                newItem.NumerDomu = StringUtils.KonwertujNaJednoliniowy(dr["ADR_NR_DOM"].ToString());
-                newItem.NumerLokalu = StringUtils.KonwertujNaJednoliniowy(dr["ADR_NR_LOKAL"].ToString());
-                newItem.KodPocztowy = StringUtils.KonwertujNaJednoliniowy(dr["ADR_KOD"].ToString());
-                newItem.Miasto = StringUtils.KonwertujNaJednoliniowy(dr["ADR_MIEJSCOWOSC"].ToString());
+                newItem.Ulica = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_ULICA"].ToString());
+                newItem.NumerDomu = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_NR_DOM"].ToString());
+                newItem.NumerLokalu = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_NR_LOKAL"].ToString());
+                newItem.KodPocztowy = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_KOD"].ToString());
+                newItem.Miasto = StringUtilsStd.KonwertujNaJednoliniowy(dr["ADR_MIEJSCOWOSC"].ToString());
                 string kodKraju = string.Empty;
                 if(dr["ADR_KRAJ"] != null && !string.IsNullOrWhiteSpace(dr["ADR_KRAJ"].ToString()))
                 {
