@@ -218,6 +218,14 @@ namespace DorvaTor.SUBIEKT_GT.DO_WZA
         /// subscribe again.
         /// </summary>
         [field: NonSerialized]
+        /// <summary>
+        /// Raises PropertyChanged for the named property; the derived settings use it for their own properties.
+        /// </summary>
+        protected void ZmianaPropertisa(string nazwaWlasciwosci)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
+        }
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)

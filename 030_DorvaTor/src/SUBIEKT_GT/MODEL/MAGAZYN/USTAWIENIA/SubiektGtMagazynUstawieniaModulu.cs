@@ -210,35 +210,35 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN.USTAWIENIA
         }
 
         public FunkcjaSkrotu SkrotPobranieDokumentow {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Pobranie_Dokumentow; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtPobranieDokumentow; }
         }
 
         public FunkcjaSkrotu SkrotWydruk {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Wydruk; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtWydruk; }
         }
 
         public FunkcjaSkrotu SkrotUsunStan {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Usun_Stan; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtUsunStan; }
         }
 
         public FunkcjaSkrotu SkrotZmianaStanuWydano {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Zmiana_Stanu_Wydano; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtZmianaStanuNaWydano; }
         }
 
         public FunkcjaSkrotu SkrotZmianaStanuSkompletowano {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Zmiana_Stanu_Skompletowano; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtZmianaStanuNaSkompletowano; }
         }
 
         public FunkcjaSkrotu SkrotZmianatanuBrakTowaru {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Zmiana_Stanu_Brak_Towaru; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtZmianaStanuNaBrakTowaru; }
         }
 
         public FunkcjaSkrotu SkrotDoPolaSkanowaniaDokumentu {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Do_Pola_Skanowania_Dokumentu; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtPrzejscieDoPolaSkanowaniaNumeruDokumentu; }
         }
 
         public FunkcjaSkrotu SkrotDoPolaSkanowaniaListyMagazynowej {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Do_Pola_Lista_Magazynowa; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtPrzejscieDoPolaSkanowaniaNumeruListyMagazynowej; }
         }
 
         /// <summary>
