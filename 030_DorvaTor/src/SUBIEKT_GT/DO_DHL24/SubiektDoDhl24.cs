@@ -16,7 +16,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
             var list = new ListDhl24();
 
-            list.MetodaEksportu = MetodaEksportuEnum.SubiektZFR;
+            list.MetodaEksportu = MetodaEksportuEnum.Dhl24;
             list.NumerPlatnika = konto.NumerKlienta;
             // Source data is recorded with the document's import date and the account used.
             list.ZapiszDaneZrodla(list.GetDaneZrodla(), dokument.GetDataImportu(), konto);

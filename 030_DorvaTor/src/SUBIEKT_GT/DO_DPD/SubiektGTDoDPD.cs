@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DPD
             var nadanie = new ListDPD();
             nadanie.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(),
                 kontoDPD);
-            nadanie.MetodaEksportu = MetodaEksportuEnum.SubiektGT;
+            nadanie.MetodaEksportu = MetodaEksportuEnum.DPD;
             // MinValue marks the shipment as not yet exported and not yet closed.
             nadanie.DataEksportu = DateTime.MinValue;
             nadanie.DataZamkniecia = DateTime.MinValue;

@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             rekord.Uslugi = GetUslugi(dokument, set, konto);
             rekord.Uwagi = GetUwagi(dokument, set);
 
-            rekord.MetodaEksportu = MetodaEksportuEnum.UTWORZ_LISTY;
+            rekord.MetodaEksportu = MetodaEksportuEnum.FedEx;
             return rekord;
         }
 

@@ -24,11 +24,11 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS {
 
             ListGeis list = new ListGeis();
 
-            // PLIK_R maps to the Biznes channel and PLIK_X to Cargo. Any other export method
+            // Geis maps to the Parcel channel and GeisCargo to Cargo. Any other export method
             // throws before anything is filled in.
-            if(metoda == MetodaEksportuEnum.PLIK_R) {
-                list.KanalDystrybucji = KanalDystrybucjiGeis.Biznes;
-            } else if(metoda == MetodaEksportuEnum.PLIK_X) {
+            if(metoda == MetodaEksportuEnum.Geis) {
+                list.KanalDystrybucji = KanalDystrybucjiGeis.Parcel;
+            } else if(metoda == MetodaEksportuEnum.GeisCargo) {
                 list.KanalDystrybucji = KanalDystrybucjiGeis.Cargo;
             } else {
                 throw new NotImplementedException($"Nie da sie skonwertować metody {metoda} na {nameof(list.KanalDystrybucji)}");

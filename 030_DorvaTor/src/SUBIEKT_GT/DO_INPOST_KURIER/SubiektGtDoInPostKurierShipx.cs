@@ -67,7 +67,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER
             result.UslugiDodatkowe.SerwisSms = ustawienia.ZaznaczSerwisSms;
             result.UslugiDodatkowe.ZwrotDokumentow = ustawienia.ZaznaczZwrotDokumentow;
             result.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            result.MetodaEksportu = MetodaEksportuEnum.Subiekt_GT;
+            result.MetodaEksportu = MetodaEksportuEnum.InPostShipXKurier;
             // Only service IDs 38, 100, 41 and 50 set Usluga; any other ID leaves the value given
             // by the constructor.
             if (ustawienia.DomyslnySerwis.ID == 38)

@@ -68,7 +68,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
 
             // Keeps a reference to the source document on the shipment record.
             rekord.ZapiszDaneZrodla2(dokument);
-            rekord.MetodaEksportu = MetodaEksportuEnum.XmlStringSerializacja;
+            rekord.MetodaEksportu = MetodaEksportuEnum.PatronService;
 
             return rekord;
         }

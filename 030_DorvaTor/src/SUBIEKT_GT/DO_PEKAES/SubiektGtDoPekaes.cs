@@ -24,7 +24,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PEKAES
 
             pekaesList.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 
-            pekaesList.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ImportXml;
+            pekaesList.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Pekaes;
             pekaesList.KontaktNadawcy = konto.KontaktNadawcy;
             pekaesList.InnyAdresNadania = konto.InneDaneNadawcy;
             pekaesList.Nadawca = konto.DaneNadawcy;

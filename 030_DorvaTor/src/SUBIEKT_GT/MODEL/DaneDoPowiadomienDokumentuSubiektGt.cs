@@ -147,7 +147,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
       // document ID is passed as text.
       return new DaneObiektuZrodlowego
       {
-        MetodaEksportu = MetodaEksportuEnum.NIEOKRESLONE,
+        MetodaEksportu = MetodaEksportuEnum.Brak,
         KwotaPobrania = _dokument.KwotaPobrania,
         IdObiektu = _dokument.ID.ToString(),
         Rodzaj = RodzajObiektu.DokumentZrodlowy,
