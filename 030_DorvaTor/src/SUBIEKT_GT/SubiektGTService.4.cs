@@ -224,7 +224,7 @@ namespace DorvaTor.SUBIEKT_GT
                             }
 
                         }
-                        if (dokumenty[i].Typ != (int)ENUMS.TypDokumentuSubiektGT.PARAGON)
+                        if (WyznaczanieTypuDokumentuSubiektGt.Wyznacz(dokumenty[i].Typ, dokumenty[i].PodTyp) != ENUMS.TypDokumentuSubiektGT.PA)
                         {
                             var wynikWyboru = WyborAdresuSubiektGt.WybierzPierwszyPoprawny(adresy, ustawienia.PierwszyAdres, ustawienia.DrugiAdres, ustawienia.TrzeciAdres, ustawienia.UstawiajPierwszyAdres, ustawienia.UzywajNazwyPelnej, out var czyAdresyPrawidlowe);
                             dokumenty[i].CzyPierwszyAdresBledny = !czyAdresyPrawidlowe;
@@ -326,7 +326,7 @@ namespace DorvaTor.SUBIEKT_GT
         {
             var b = new Benchmark();
 
-            if (typDokumentu == TypDokumentuSubiektGT.Brak)
+            if (typDokumentu == TypDokumentuSubiektGT.Other)
             {
                 return 0;
             }

@@ -33,8 +33,8 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
         /// </summary>
         public SubiektDoDhl24Ustawienia()
         {
-            DomyslnyTypUslugi = TypUslugiDhl24.KURIER_KRAJ_PACZKA;
-            DomyslnyTypUslugiZagranicznej = TypUslugiDhl24.KURIER_INTERNATIONAL_EXPRESS_DOMESTIC;
+            DomyslnyTypUslugi = TypUslugiDhl24.Krajowa;
+            DomyslnyTypUslugiZagranicznej = TypUslugiDhl24.International;
 
             DomyslnaLiczbaOpakowan = 1;
 

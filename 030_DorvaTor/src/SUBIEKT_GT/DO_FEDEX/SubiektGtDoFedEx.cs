@@ -29,7 +29,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             rekord.Placi = konto.Placi;
             // The third-party payer is copied only when the account says a third party pays;
             // otherwise Platnik keeps its default.
-            if (konto.Placi == RodzajPlatnika.TrzeciPlatnik) rekord.Platnik = konto.TrzeciPlatnik;
+            if (konto.Placi == RodzajPlatnika.Trzeci) rekord.Platnik = konto.TrzeciPlatnik;
             rekord.NumerKuriera = konto.NumerKuriera;
             rekord.NumerZewnetrzny = GetNumerZewnetrzny(dokument, set);
             rekord.Odbiorca = GetOdbiorca(dokument);
@@ -127,7 +127,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             // An account number set in these settings overrides the one stored on the FedEx
             // account.
             rek.NumerKonta = !string.IsNullOrWhiteSpace(set.NumerRachunkuBankowego) ? set.NumerRachunkuBankowego : konto.NumerKontaBankowego;
-            rek.FormaZwrotu = FormaZwrotuPobrania.PrzelewNaKonto;
+            rek.FormaZwrotu = FormaZwrotuPobrania.Przelew;
             return rek;
         }
 

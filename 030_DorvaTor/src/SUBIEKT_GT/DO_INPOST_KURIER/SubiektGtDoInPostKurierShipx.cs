@@ -72,19 +72,19 @@ namespace DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER
             // by the constructor.
             if (ustawienia.DomyslnySerwis.ID == 38)
             {
-                result.Usluga = UslugaInPostShipX.KurierExpress1000;
+                result.Usluga = UslugaInPostShipX.KurierExpres10;
             }
             if (ustawienia.DomyslnySerwis.ID == 100)
             {
-                result.Usluga = UslugaInPostShipX.KurierExpress1200;
+                result.Usluga = UslugaInPostShipX.KurierExpres12;
             }
             if (ustawienia.DomyslnySerwis.ID == 41)
             {
-                result.Usluga = UslugaInPostShipX.KurierExpress1700;
+                result.Usluga = UslugaInPostShipX.kurierExpres17;
             }
             if (ustawienia.DomyslnySerwis.ID == 50)
             {
-                result.Usluga = UslugaInPostShipX.KurierPaleta;
+                result.Usluga = UslugaInPostShipX.KurierPaletaStandard;
             }
             return result;
         }

@@ -119,11 +119,11 @@ namespace DorvaTor.SUBIEKT_GT.DO_SCHENKER
             // an invoice. "ZK" and unmatched numbers both map to INNE.
             if (numer.Contains("FS") || numer.Contains("PA"))
             {
-                referencja.Typ = TypReferencjiSchenker.FAKTURA;
+                referencja.Typ = TypReferencjiSchenker.FV;
             }
             else if (numer.Contains("WZ"))
             {
-                referencja.Typ = TypReferencjiSchenker.WYDANIE_MAGAZYNOWE;
+                referencja.Typ = TypReferencjiSchenker.WZ;
             }
             else if (numer.Contains("ZK"))
             {
@@ -173,7 +173,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_SCHENKER
                         // when the definition names a kind. A blank kind keeps the default from
                         // settings.
                         RodzajPaczkiInterfejsuSchenker rodzaj = (RodzajPaczkiInterfejsuSchenker)(object)mapowanieRodzajuPaczek
-                            .GetTyp<RodzajPaczkiInterfejsuSchenker>(podpaczka.Rodzaj, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.SCHENKER);
+                            .GetTyp<RodzajPaczkiInterfejsuSchenker>(podpaczka.Rodzaj, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Schenker);
 
                         paczka.KodOpakowania = rodzaj.Opakowanie.Kod;
                     }

@@ -105,7 +105,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                 // Only items not fully picked add a line, such as "ABC x2 szt: state 1, remarks".
                 foreach (var p in _kontekst.PozycjeDokumentowDoZmiany)
                 {
-                    if (p.Stan != StanKompletacjiPozycji.Skompletowana)
+                    if (p.Stan != StanKompletacjiPozycji.Skompletowano)
                     {
 
                         string wiersz = $"{p.Symbol} x{OgraniczZera(p.Ilosc)} {p.JednostkaMiary}: {p.Stan} {OgraniczZera(p.IloscBrakujaca)}, {p.Uwagi}";
