@@ -185,6 +185,14 @@ WHERE tw_PodstKodKresk = @kod OR tw_Symbol = @kod
             return lista;
         }
 
+        /// <summary>
+        /// Stock of the given products in every warehouse.
+        /// </summary>
+        public List<StanTowaruSubiektGt> PobierzStanyMagazynowe(List<int> idTowarow)
+        {
+            return PobierzStanyMagazynowe(idTowarow, 0);
+        }
+
         #endregion
 
         #region Dokumenty końcowe

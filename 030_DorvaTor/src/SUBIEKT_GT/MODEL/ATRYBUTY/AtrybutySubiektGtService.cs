@@ -37,6 +37,24 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
         }
 
         /// <summary>
+        /// The text of a document position built from the attributes, each value passed through
+        /// its operations.
+        /// </summary>
+        public string GetTekstPozycji(IZrodloAtrybutu pozycja, List<AtrybutSubiektGtBase> atrybuty)
+        {
+            return base.GetTekstPozycji(pozycja, Konwertuj(atrybuty));
+        }
+
+        /// <summary>
+        /// The text of a product built from the attributes, each value passed through its
+        /// operations.
+        /// </summary>
+        public string GetTekstTowaru(IZrodloAtrybutu towar, List<AtrybutSubiektGtBase> atrybuty)
+        {
+            return base.GetTekstTowaru(towar, Konwertuj(atrybuty));
+        }
+
+        /// <summary>
         /// Metoda zwraca tekst na podstawie atrybutów z listy <paramref name="atrybuty"/> bez weryfikowania, czy atrybuty spełniają jakikolwiek warunek
         /// </summary>
         /// <param name="dokument"></param>
