@@ -171,7 +171,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
                     // type stays; otherwise the mapped FedEx type replaces it.
                     if (!string.IsNullOrEmpty(podpaczka.Rodzaj))
                     {
-                        var rodzaj = mapowanieService.GetTyp<RodzajPaczkiInterfejsuFedEx>(podpaczka.Rodzaj, InterfejsPrzewoznika.FedEx);
+                        var rodzaj = (RodzajPaczkiInterfejsuFedEx)mapowanieService.GetTyp<RodzajPaczkiInterfejsuFedEx>(podpaczka.Rodzaj, InterfejsPrzewoznika.FedEx);
                         paczka.Rodzaj = rodzaj.Typ;
                     }
 

@@ -165,7 +165,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS {
                         // type. A non-blank type is always replaced by the code mapped for GEIS.
                         paczka.KodJednostkiManipulacyjnej = ustawienia.DomyslnaJednostkaCargo;
                         if(!string.IsNullOrWhiteSpace(danePaczki.Rodzaj)) {
-                            var rodzajPaczki = mapowanieRodzajuPaczek.GetTyp<RodzajPaczkiInterfejsuGeis>(danePaczki.Rodzaj, ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Geis);
+                            var rodzajPaczki = (RodzajPaczkiInterfejsuGeis)mapowanieRodzajuPaczek.GetTyp<RodzajPaczkiInterfejsuGeis>(danePaczki.Rodzaj, ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Geis);
                             paczka.KodJednostkiManipulacyjnej = rodzajPaczki.KodJednostkiManipulacyjnej;
                         }
                         paczka.Dlugosc = danePaczki.Dlugosc;

@@ -23,7 +23,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
     /// and the documents it was issued from (source) and that were issued from it (final).
     /// </summary>
     [Serializable]
-    public class DokumentSubiektGT : DokumentBase, IKompletowanyDokument, IZrodloAtrybutu
+    public class DokumentSubiektGT : DokumentBase, IKompletowanyDokument, IZrodloAtrybutu, DorvaTor.ModelSTD.COMMON.INTERFEJSY.IDaneZrodla
     {
         public DokumentSubiektGT()
         {
