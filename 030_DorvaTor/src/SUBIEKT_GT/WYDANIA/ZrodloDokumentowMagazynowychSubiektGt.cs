@@ -18,6 +18,7 @@ using DorvaTor.ModelSTD.WYDANIA.DOKUMENTY;
 using DorvaTor.ModelSTD.WYDANIA.ENUMS;
 using DorvaTor.ModelSTD.WYDANIA.LOKALIZACJE;
 using DorvaTor.ModelSTD.WYDANIA.TOWARY;
+using DorvaTor.ModelSTD.WYDANIA.KONWERTERY;
 using DorvaTor.ModelSTD.WYDANIA.ZRODLO;
 using DorvaTor.ModelSTD;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
