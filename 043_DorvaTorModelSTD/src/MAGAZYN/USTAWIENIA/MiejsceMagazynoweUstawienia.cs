@@ -45,6 +45,29 @@ namespace DorvaTor.ModelSTD.MAGAZYN.USTAWIENIA
             }
         }
 
+        string _poleDoZapisu;
+        /// <summary>
+        /// The name of the product text field that locations added or removed by hand are written
+        /// to (for Subiekt GT a PoleTekstoweTowaruSubiektGt member name). Empty means none is set.
+        /// </summary>
+        public string PoleDoZapisu
+        {
+            get
+            {
+                return _poleDoZapisu;
+            }
+            set
+            {
+                if (String.Equals(_poleDoZapisu, value))
+                {
+                    return;
+                }
+
+                this._poleDoZapisu = value;
+                OnPropertyChanged(new PropertyChangedEventArgs(nameof(PoleDoZapisu)));
+            }
+        }
+
         public MiejsceMagazynoweUstawienia()
         {
             KolumnyZMiejscem = new System.Collections.Generic.List<string>();
