@@ -457,12 +457,12 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
         {
             if (strefa == RodzajStrefy.Kompletacji)
             {
-                return _ustawienia.MiejsceMagazynowe.SeparatorWKolumnach;
+                return _ustawienia.MiejsceMagazynowe.ZnakRozdzielenia;
             }
 
             if (strefa == RodzajStrefy.Skladowania)
             {
-                return _ustawienia.MiejsceMagazynoweSkladowanie.SeparatorWKolumnach;
+                return _ustawienia.MiejsceMagazynoweSkladowanie.ZnakRozdzielenia;
             }
 
             throw new Exception(string.Format("Brak mechanizmu ustalania separatora w ustawieniach dla strefy: {0}", strefa));
