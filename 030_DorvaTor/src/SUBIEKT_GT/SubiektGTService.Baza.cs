@@ -288,8 +288,8 @@ ORDER BY {kolumnaLp}";
         /// <summary>
         /// Customers whose main address, symbol, tax number, e-mail or main phone contain the texts
         /// given (empty texts do not narrow the search), with their main address. The country comes
-        /// as a code; its name is taken from the country dictionary. The supplier-only condition
-        /// (TylkoDostawcy) is not applied here.
+        /// as a code; its name is taken from the country dictionary. With TylkoDostawcy only
+        /// customers whose kind (kh_Rodzaj) is supplier (1) or supplier and recipient (0) are kept.
         /// </summary>
         public List<KontrahentSubiektGT> WyszukajKontrahentow(ParametryWyszukiwaniaKontrahenta parametry, IHistoriaSlownikKrajow kraje)
         {
@@ -310,6 +310,10 @@ ORDER BY {kolumnaLp}";
             Dodaj("adr.adr_Kod", "kod", parametry?.KodPocztowy);
             Dodaj("adr.adr_Miejscowosc", "miejscowosc", parametry?.Miejscowosc);
             Dodaj("tel.tel_Numer", "telefon", parametry?.Telefon);
+            if (parametry != null && parametry.TylkoDostawcy)
+            {
+                warunki.Add(" AND kh.kh_Rodzaj IN (0, 1)");
+            }
 
             string query = @"SELECT kh.kh_Id, kh.kh_Symbol, kh.kh_EMail, adr.adr_NIP,
     adr.adr_Id, adr.adr_Nazwa, adr.adr_NazwaPelna, adr.adr_Ulica, adr.adr_NrDomu, adr.adr_NrLokalu, adr.adr_Kod, adr.adr_Miejscowosc,

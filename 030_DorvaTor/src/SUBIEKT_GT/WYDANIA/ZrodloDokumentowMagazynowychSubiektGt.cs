@@ -548,7 +548,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
             ppk.TylkoDostawcy = true;
 
             LokalnySlownikKrajow lokalnySlownik = new LokalnySlownikKrajow(new List<Kraj>());
-            List<KontrahentSubiektGT> wynik = _subiekt.WyszukajKontrahentow(ppk, lokalnySlownik, false);
+            List<KontrahentSubiektGT> wynik = _subiekt.WyszukajKontrahentow(ppk, lokalnySlownik);
 
             if (wynik == null || !wynik.Any())
             {
