@@ -38,9 +38,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
             this.MiniPaczkaWstawiajDomyslneUbezpieczenie = true;
             this.PaczkomatyWstawiajDomyslneUbezpieczenie = true;
             this.DodajNumerDoNrZewn = true;
-            this.TypPaczki = TypPaczkiPaczkomat.Gabaryt_A;
+            this.TypPaczki = TypPaczkiPaczkomat.A;
             this.WstawiajDomyslneWymiary = true;
-            this.DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.dropoff;
+            this.DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
             this.DomyslnaWaluta = "PLN";
             this.TypZWagiZakresy = new List<ZakresWagDlaGabarytu>();
             this.DodajZawartoscPolaDoNrZewnPola = new List<PoleWlasneSubiektGT>();
@@ -126,7 +126,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
             Serializacja.SerializeObject(
                 this,
                 NAZWA_PLIKU,
-                MiejsceZapisu.Uzytkownik);
+                MiejsceZapisu.Ustawienia);
         }
 
         public static SubiektGtDoAllegroInPostUstawienia Odczytaj()
@@ -135,7 +135,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
             // is returned, so callers never receive null from this method.
             return Serializacja.DeSerializeObject<SubiektGtDoAllegroInPostUstawienia>(
                 NAZWA_PLIKU,
-                MiejsceZapisu.Uzytkownik) ?? new SubiektGtDoAllegroInPostUstawienia();
+                MiejsceZapisu.Ustawienia) ?? new SubiektGtDoAllegroInPostUstawienia();
         }
     }
 }

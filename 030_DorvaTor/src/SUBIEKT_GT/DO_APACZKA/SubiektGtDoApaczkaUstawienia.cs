@@ -2,8 +2,6 @@ using DorvaTor.Model.APACZKA;
 using DorvaTor.Model.APACZKA.ENUMS;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.GRID;
-using DorvaTor.ModelSTD.GRID.INTERFACES;
 using DorvaTor.SUBIEKT_GT.ENUMS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using System;
@@ -32,7 +30,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_APACZKA
             //domyślne wartości po utworzeniu obiektu
             DodajNumerDokumentuDoOpisu = true;
             DodajNumerDokumentuDoNrRef = true;
-            DomyslnyTypPaczki = TypPaczkiApaczka.PACZKA;
+            DomyslnyTypPaczki = TypPaczkiApaczka.Paczka;
             // WagaZDokumentu starts true and WstawiajWageDomyslna false; WstawDomyslnaWartosc
             // starts true and WstawWartoscZDokumentu false. Each pair is two independent flags,
             // and nothing here stops both from being true.
@@ -671,16 +669,16 @@ namespace DorvaTor.SUBIEKT_GT.DO_APACZKA
         /// tell a loaded file from a default object.
         /// </summary>
         public static SubiektGtDoApaczkaUstawienia Odczytaj() =>
-            Serializacja.DeSerializeObject<SubiektGtDoApaczkaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.FolderAplikacji) ??
+            Serializacja.DeSerializeObject<SubiektGtDoApaczkaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ??
             new SubiektGtDoApaczkaUstawienia();
 
         /// <summary>
         /// Writes the whole current state under the same name and location that Odczytaj reads.
-        /// Both rely on NAZWA_PLIKU and MiejsceZapisu.FolderAplikacji, so change them together or
+        /// Both rely on NAZWA_PLIKU and MiejsceZapisu.Ustawienia, so change them together or
         /// saved settings will no longer be found.
         /// </summary>
         public void Zapisz() =>
-            Serializacja.SerializeObject<SubiektGtDoApaczkaUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.FolderAplikacji);
+            Serializacja.SerializeObject<SubiektGtDoApaczkaUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 
         #endregion
 

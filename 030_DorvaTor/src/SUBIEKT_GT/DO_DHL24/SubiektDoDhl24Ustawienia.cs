@@ -33,8 +33,8 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
         /// </summary>
         public SubiektDoDhl24Ustawienia()
         {
-            DomyslnyTypUslugi = TypUslugiDhl24.KURIER_KRAJ_PACZKA;
-            DomyslnyTypUslugiZagranicznej = TypUslugiDhl24.KURIER_INTERNATIONAL_EXPRESS_DOMESTIC;
+            DomyslnyTypUslugi = TypUslugiDhl24.Krajowa;
+            DomyslnyTypUslugiZagranicznej = TypUslugiDhl24.International;
 
             DomyslnaLiczbaOpakowan = 1;
 
@@ -732,7 +732,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
         {
             // When deserialization yields null, a new object with the constructor defaults is
             // returned, so callers always receive an instance.
-            return Serializacja.DeSerializeObject<SubiektDoDhl24Ustawienia>(NAZWA_PLIKU, MiejsceZapisu.APPDATA) ?? new SubiektDoDhl24Ustawienia();
+            return Serializacja.DeSerializeObject<SubiektDoDhl24Ustawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektDoDhl24Ustawienia();
         }
 
         /// <summary>
@@ -747,7 +747,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
         {
             // Writes the current state, including list contents, to the same file that Odczytaj
             // reads.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.APPDATA);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         private TypUslugiDhl24 domyslnyTypUslugi;

@@ -29,7 +29,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             rekord.Placi = konto.Placi;
             // The third-party payer is copied only when the account says a third party pays;
             // otherwise Platnik keeps its default.
-            if (konto.Placi == RodzajPlatnika.TrzeciPlatnik) rekord.Platnik = konto.TrzeciPlatnik;
+            if (konto.Placi == RodzajPlatnika.Trzeci) rekord.Platnik = konto.TrzeciPlatnik;
             rekord.NumerKuriera = konto.NumerKuriera;
             rekord.NumerZewnetrzny = GetNumerZewnetrzny(dokument, set);
             rekord.Odbiorca = GetOdbiorca(dokument);
@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             rekord.Uslugi = GetUslugi(dokument, set, konto);
             rekord.Uwagi = GetUwagi(dokument, set);
 
-            rekord.MetodaEksportu = MetodaEksportuEnum.UTWORZ_LISTY;
+            rekord.MetodaEksportu = MetodaEksportuEnum.FedEx;
             return rekord;
         }
 
@@ -127,7 +127,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             // An account number set in these settings overrides the one stored on the FedEx
             // account.
             rek.NumerKonta = !string.IsNullOrWhiteSpace(set.NumerRachunkuBankowego) ? set.NumerRachunkuBankowego : konto.NumerKontaBankowego;
-            rek.FormaZwrotu = FormaZwrotuPobrania.PrzelewNaKonto;
+            rek.FormaZwrotu = FormaZwrotuPobrania.Przelew;
             return rek;
         }
 
@@ -171,7 +171,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
                     // type stays; otherwise the mapped FedEx type replaces it.
                     if (!string.IsNullOrEmpty(podpaczka.Rodzaj))
                     {
-                        var rodzaj = mapowanieService.GetTyp<RodzajPaczkiInterfejsuFedEx>(podpaczka.Rodzaj, InterfejsPrzewoznika.FedEx);
+                        var rodzaj = (RodzajPaczkiInterfejsuFedEx)mapowanieService.GetTyp<RodzajPaczkiInterfejsuFedEx>(podpaczka.Rodzaj, InterfejsPrzewoznika.FedEx);
                         paczka.Rodzaj = rodzaj.Typ;
                     }
 

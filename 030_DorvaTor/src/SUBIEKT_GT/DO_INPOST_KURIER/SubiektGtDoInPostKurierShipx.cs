@@ -67,24 +67,24 @@ namespace DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER
             result.UslugiDodatkowe.SerwisSms = ustawienia.ZaznaczSerwisSms;
             result.UslugiDodatkowe.ZwrotDokumentow = ustawienia.ZaznaczZwrotDokumentow;
             result.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            result.MetodaEksportu = MetodaEksportuEnum.Subiekt_GT;
+            result.MetodaEksportu = MetodaEksportuEnum.InPostShipXKurier;
             // Only service IDs 38, 100, 41 and 50 set Usluga; any other ID leaves the value given
             // by the constructor.
             if (ustawienia.DomyslnySerwis.ID == 38)
             {
-                result.Usluga = UslugaInPostShipX.KurierExpress1000;
+                result.Usluga = UslugaInPostShipX.KurierExpres10;
             }
             if (ustawienia.DomyslnySerwis.ID == 100)
             {
-                result.Usluga = UslugaInPostShipX.KurierExpress1200;
+                result.Usluga = UslugaInPostShipX.KurierExpres12;
             }
             if (ustawienia.DomyslnySerwis.ID == 41)
             {
-                result.Usluga = UslugaInPostShipX.KurierExpress1700;
+                result.Usluga = UslugaInPostShipX.kurierExpres17;
             }
             if (ustawienia.DomyslnySerwis.ID == 50)
             {
-                result.Usluga = UslugaInPostShipX.KurierPaleta;
+                result.Usluga = UslugaInPostShipX.KurierPaletaStandard;
             }
             return result;
         }

@@ -1,12 +1,9 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMMON.INTERFACES;
-using DorvaTor.SUBIEKT_GT.COMON;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
-using DorvaTor.SUBIEKT_GT.MODEL.WYNIKI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -731,7 +728,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         {
             // When the helper returns null, the settings fall back to a fresh object with the
             // constructor's defaults. Callers therefore always get an instance and never null.
-            return Serializacja.DeSerializeObject<SubiektGtDoKurieska48Ustawienia>(NAZWA_PLIKU, MiejsceZapisu.FolderAplikacji) ??
+            return Serializacja.DeSerializeObject<SubiektGtDoKurieska48Ustawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ??
                    new SubiektGtDoKurieska48Ustawienia();
         }
 
@@ -741,7 +738,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.FolderAplikacji);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>
@@ -759,7 +756,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
             WstawiajWageZDokumentu = true;
 
             //Ubezpieczenie
-            RodzajUbezpieczenia = RodzajUbezpieczeniaType.Brak;
+            RodzajUbezpieczenia = RodzajUbezpieczeniaType.STANDARD;
 
             //Opis
             DodajNumerDokumentuDoOpisu = true;

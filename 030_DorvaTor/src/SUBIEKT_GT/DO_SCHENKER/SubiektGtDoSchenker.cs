@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DorvaTor.Model.COMON.PODPACZKI;
-using DorvaTor.Model.Schenker;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
@@ -10,7 +9,6 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
 using DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
-using DorvaTor.ModelSTD.CZAS.OdbioruPrzewoznika;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ENUMS;
@@ -121,11 +119,11 @@ namespace DorvaTor.SUBIEKT_GT.DO_SCHENKER
             // an invoice. "ZK" and unmatched numbers both map to INNE.
             if (numer.Contains("FS") || numer.Contains("PA"))
             {
-                referencja.Typ = TypReferencjiSchenker.FAKTURA;
+                referencja.Typ = TypReferencjiSchenker.FV;
             }
             else if (numer.Contains("WZ"))
             {
-                referencja.Typ = TypReferencjiSchenker.WYDANIE_MAGAZYNOWE;
+                referencja.Typ = TypReferencjiSchenker.WZ;
             }
             else if (numer.Contains("ZK"))
             {
@@ -175,7 +173,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_SCHENKER
                         // when the definition names a kind. A blank kind keeps the default from
                         // settings.
                         RodzajPaczkiInterfejsuSchenker rodzaj = (RodzajPaczkiInterfejsuSchenker)(object)mapowanieRodzajuPaczek
-                            .GetTyp<RodzajPaczkiInterfejsuSchenker>(podpaczka.Rodzaj, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.SCHENKER);
+                            .GetTyp<RodzajPaczkiInterfejsuSchenker>(podpaczka.Rodzaj, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Schenker);
 
                         paczka.KodOpakowania = rodzaj.Opakowanie.Kod;
                     }

@@ -1,10 +1,10 @@
+using DorvaTor.SUBIEKT_GT.MODEL;
 using System.Collections.Generic;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.ZLECENIA.MODEL;
 using DorvaTor.SUBIEKT_GT.ENUMS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using System.Linq;
-using DorvaTor.Model.Enums;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.SLOWNIKI;
 

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.EXTENSIONS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS;
 using DorvaTor.SUBIEKT_GT.MODEL.POZYCJE;
@@ -148,10 +147,10 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
       // document ID is passed as text.
       return new DaneObiektuZrodlowego
       {
-        MetodaEksportu = MetodaEksportuEnum.NIEOKRESLONE,
+        MetodaEksportu = MetodaEksportuEnum.Brak,
         KwotaPobrania = _dokument.KwotaPobrania,
         IdObiektu = _dokument.ID.ToString(),
-        Rodzaj = RodzajObiektu.DokumentGT,
+        Rodzaj = RodzajObiektu.DokumentZrodlowy,
         Numer = _dokument.NumerPelny,
         Pochodzenie = _dokument.GetZrodlo(),
         AdresPunktuOdbioru = string.Empty,

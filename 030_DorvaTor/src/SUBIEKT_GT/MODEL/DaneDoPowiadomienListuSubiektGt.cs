@@ -5,7 +5,6 @@ using DorvaTor.Model.UTILS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMON.SERVICE;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS;
@@ -131,7 +130,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 				MetodaEksportu = _nadanie.MetodaEksportu,
 				KwotaPobrania = _nadanie.KwotaPobrania,
 				IdObiektu = _nadanie.ID.ToString(),
-				Rodzaj = RodzajObiektu.DokumentSprzedazy,
+				Rodzaj = RodzajObiektu.DokumentZrodlowy,
 				Numer = _nadanie.NumerListu,
 				Pochodzenie = _dokument.GetZrodlo(),
 				AdresPunktuOdbioru = _nadanie.AdresPunktuOdbioru,

@@ -7,7 +7,6 @@ using DorvaTor.SUBIEKT_GT.DO_DHL24;
 using DorvaTor.SUBIEKT_GT.DO_DHL_PARCELSHOP;
 using DorvaTor.SUBIEKT_GT.DO_DPD;
 using DorvaTor.SUBIEKT_GT.DO_DSV;
-using DorvaTor.SUBIEKT_GT.DO_EUROHERMES;
 using DorvaTor.SUBIEKT_GT.DO_FEDEX;
 using DorvaTor.SUBIEKT_GT.DO_GEIS;
 using DorvaTor.SUBIEKT_GT.DO_GLS;
@@ -17,7 +16,6 @@ using DorvaTor.SUBIEKT_GT.DO_GLSCZ;
 using DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER;
 using DorvaTor.SUBIEKT_GT.DO_JAS;
 using DorvaTor.SUBIEKT_GT.DO_OMNISELL;
-using DorvaTor.SUBIEKT_GT.DO_PACKETA;
 using DorvaTor.SUBIEKT_GT.DO_PACZKOMATY;
 using DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE;
 using DorvaTor.SUBIEKT_GT.DO_PEKAES;
@@ -28,7 +26,6 @@ using DorvaTor.SUBIEKT_GT.DO_PWR;
 using DorvaTor.SUBIEKT_GT.DO_SCHENKER;
 using DorvaTor.SUBIEKT_GT.DO_SKYLOGISTIC;
 using DorvaTor.SUBIEKT_GT.DO_SUUS;
-using DorvaTor.SUBIEKT_GT.DO_SWIAT_PRZESYLEK;
 using DorvaTor.SUBIEKT_GT.DO_UPS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.VIEW;
@@ -102,7 +99,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 case MetodaEksportuEnum.DPD_COD:
                 case MetodaEksportuEnum.DPD_POBRANIE:
                     return KontrahentSubiektGtDoOdbiorcaDPD.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.DSV:
+                case MetodaEksportuEnum.Dsv:
                     return KontrahentSubiektGtDoOdbiorcaDsv.Konwertuj(_wybranyKontrahent);
                 case MetodaEksportuEnum.UPS:
                 case MetodaEksportuEnum.UPS_COD:

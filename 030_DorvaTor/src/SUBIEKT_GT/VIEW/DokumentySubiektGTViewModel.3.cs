@@ -11,7 +11,6 @@ using DorvaTor.Model.LICENCJA;
 using DorvaTor.Model.POWIADOMIENIA;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.COON;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS;
@@ -28,9 +27,7 @@ using DorvaTor.View.COON;
 using DorvaTor.View.KONFIGURACJA;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
-using DorvaTor.SUBIEKT_GT.INTERFEJSY.KOMPLETACJA.model;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
-using NUMERACJA = DorvaTor.ModelSTD.COMON.NUMERACJA;
 
 namespace DorvaTor.SUBIEKT_GT.VIEW
 {
@@ -141,13 +138,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             // The settings object is edited in place by the dialog. After a save it is stored in
             // the current profile and also used as the in-memory copy.
-            var ustawienieSterowaniaPolami = _historia.PobierzUstawienieAktualnegoProfilu<SterowanieEksportemZPolaWlasnegoUstawienia>(RodzajUstawienia.SubiektGtUstawienieSterowaniaPolWlasnych);
+            var ustawienieSterowaniaPolami = _historia.PobierzUstawienieAktualnegoProfilu<SterowanieEksportemZPolaWlasnegoUstawienia>(RodzajUstawienia.SubiektGtSterowanieEksportem);
             SterowanieEksportemZPolaWlasnegoUstawieniaViewModel viewModel = new SterowanieEksportemZPolaWlasnegoUstawieniaViewModel(ustawienieSterowaniaPolami, _subiekt, MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.SubiektGT));
             SterowanieEksportemZPolaWlasnegoUstawieniaView view = new SterowanieEksportemZPolaWlasnegoUstawieniaView(viewModel);
             view.ShowDialog();
             if (viewModel.CzyZapisany)
             {
-                _historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtUstawienieSterowaniaPolWlasnych, Serializacja.SerializeObjectToString(ustawienieSterowaniaPolami));
+                _historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtSterowanieEksportem, Serializacja.SerializeObjectToString(ustawienieSterowaniaPolami));
                 _ustawieniaSterowaniaPolami = ustawienieSterowaniaPolami;
             }
         }
@@ -265,7 +262,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             u.ShowDialog();
             // Picking settings are reloaded after the dialog closes, whether or not anything was
             // saved, since the dialog writes to the profile on its own.
-            _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(RodzajUstawienia.UstawieniaKompletacjiSubiektGt);
+            _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(RodzajUstawienia.SubiektGtKompletacja);
         }
 
         #endregion

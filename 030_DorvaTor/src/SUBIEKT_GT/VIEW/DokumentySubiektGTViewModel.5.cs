@@ -1,59 +1,21 @@
 using System;
 using System.Linq;
-using DorvaTor.Model.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ENUMS;
-using Dasync.Collections;
-using DorvaTor.Model.COLLECTIONS;
 using DorvaTor.Model.ENUMS;
-using DorvaTor.Model.FACTORY;
 using DorvaTor.Model.HISTORIA;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.CZECH_LOGISTIC;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.DELTA_PACZKOMATY;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.DHL_PARCELSHOP.PROXY;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.DPD;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.FBG;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.GEIS;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.GLS_DE;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.POLKURIER;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.SCHENKER;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.UPS_PUNKT_PRZYJECIA;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.WZA;
-using DorvaTor.Model.SubiektNexo.REJESTRY;
-using DorvaTor.Model.SubiektNexo.SUUS.KOD_KRESKOWY;
-using DorvaTor.Model.SubiektNexo.SUUS.NOTIFICATIONS;
-using DorvaTor.Model.SubiektNexo.SUUS.ULICA;
 using DorvaTor.ModelSTD.COMMON;
-using DorvaTor.ModelSTD.COMMON.NAPIS;
-using DorvaTor.ModelSTD.KURS;
 using DorvaTor.ModelSTD.PRZEWOZNIK;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC;
-using DorvaTor.ModelSTD.PRZEWOZNIK.GLOBAL_EXPRESS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.KURIERSKA48_ALLEGRO;
-using DorvaTor.ModelSTD.PRZEWOZNIK.KURIERSKA48_POCZTA;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POCZTA_POLSKA_2021;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POCZTA_POLSKA.ZAGRANICZNA_POLECONA_PACZKA;
-using DorvaTor.ModelSTD.PRZEWOZNIK.POCZTA_POLSKA_OPERATOR;
 using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
-using DorvaTor.ModelSTD.PRZEWOZNIK.SWIAT_PRZESYLEK;
 using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.SLOWNIKI;
-using DorvaTor.ModelSTD.TABELE.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.USTAWIENIA.KATALOGI_UCZESTNIKOW;
-using DorvaTor.Model.SubiektNexo.SFERA;
-using Sfera.Dokumenty;
-using Sfera.Dokumenty.Interfejsy;
-using Sfera.Exceptions;
-using Sfera.Wspolne;
-using Sfera.Wspolne.Obiekty;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.REALIZACJA_WYSYLEK.ZDARZENIA.NOTIFIER;
 using DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST;
@@ -72,28 +34,11 @@ using DorvaTor.SUBIEKT_GT.DO_POLKURIER;
 using DorvaTor.SUBIEKT_GT.DO_PWR;
 using DorvaTor.SUBIEKT_GT.DO_SCHENKER;
 using DorvaTor.SUBIEKT_GT.DO_SUUS;
-using DorvaTor.SUBIEKT_GT.DO_SWIAT_PRZESYLEK;
 using DorvaTor.SUBIEKT_GT.DO_UPS;
 using DorvaTor.SUBIEKT_GT.DO_WZA;
-using DorvaTor.Integracje.Allegro.Enums;
-using DorvaTor.Integracje.Allegro.Helpers;
 using DorvaTor.Model.Annotations;
-using DorvaTor.Model.Baza.Repositories;
 using DorvaTor.Model.SubiektNexo;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.EAD;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.JAS;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.KURIERSKA_48.ALLEGRO;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.KURIERSKA_48.POCZTA;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.POCZTA_POLSKA_2021;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.POCZTA_POLSKA.ZAGRANICZNA_POLECONA_PACZKA;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.POCZTA_POLSKA_OPERATOR;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.SWIAT_PRZESYLEK;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.UPS;
-using DorvaTor.Model.SubiektNexo.PRZEWOZNIK.WZA;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DPD;
-using DorvaTor.ModelSTD.PRZEWOZNIK.DSV;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
-using GlobalExpress.Klient;
 using log4net;
 using DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER;
 
@@ -188,7 +133,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoSUUSUstawieniaViewModel, "Subiekt GT -> DPD PickUp");
                     break;
                 }
-                case MetodaEksportuEnum.DSV: {
+                case MetodaEksportuEnum.Dsv: {
                     // The loaded DSV settings are not passed on. The view model gets only the
                     // storage object and has to read the settings itself.
                     var subiektGtDoDsvUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoDsvUstawienia>(SubiektGtDoDsvUstawienia.NAZWA_PLIKU);
@@ -273,7 +218,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // keeps only the packaging valid for the chosen method. That is why FBGPALETA
                     // and FBGEUROPALETA share this branch and still see different lists, and why
                     // tmpEnum is also passed to the view model.
-                    var slownikOpakowan = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.UstawieniaOpakowanSchenker);
+                    var slownikOpakowan = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania);
                     var wczytaneOpakowania = new SlownikOpakowanSchenker(slownikOpakowan).GetDlaMetody(tmpEnum);
                     var subiektGtDoFbgUstawieniaViewModel = new SubiektGtDoSchenkerUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, wczytaneOpakowania, tmpEnum);
                     // The window title comes from the method model, so both pallet methods get
@@ -367,7 +312,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // The list of services is built from every WZA account in the current profile.
                     // Services that appear under several accounts are passed on as
                     // GetUslugiZeWszystkichKont returns them.
-                    var data = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.KontaWza);
+                    var data = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta);
                     var dostepneUslugi = data.GetUslugiZeWszystkichKont();
                     var subiektGtDoWzaUstawieniaViewModel = new SubiektGtDoWzaWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, dostepneUslugi);
                     _windowService.ShowWindow(subiektGtDoWzaUstawieniaViewModel, "SGT - " + metodaEksportuModel.Nazwa);
@@ -388,7 +333,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     break;
                 }
                 case MetodaEksportuEnum.WZA_POLKURIER: {
-                    var d = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.KontaPolkurier);
+                    var d = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.PolkurierKonta);
                     // Only unique carrier code and name pairs from the current profile's Polkurier
                     // accounts are offered, so a carrier used by several accounts shows up once.
                     var dostepneUslugi = d.GetUnikalneKodNazwaPrzewoznikow();

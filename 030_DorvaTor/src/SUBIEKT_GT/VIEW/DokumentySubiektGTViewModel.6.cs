@@ -8,21 +8,14 @@ using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.HISTORIA.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.LICENCJA;
-using DorvaTor.Model.SubiektNexo.Sfera.SferaGT;
-using DorvaTor.Model.WYJATKI;
 using DorvaTor.ModelSTD;
-using DorvaTor.ModelSTD.CENNIKI;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
-using DorvaTor.ModelSTD.SERWIS;
 using DorvaTor.ModelSTD.SLOWNIKI;
-using DorvaTor.ModelSTD.SZABLONY;
-using DorvaTor.ModelSTD.SZABLONY.DANE;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.USTAWIENIA.USTAWIENIAROOT;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.SUBIEKT_GT.DO_APACZKA;
@@ -41,7 +34,6 @@ using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.KOMPLETACJA;
 using DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
 using DorvaTor.SUBIEKT_GT.SFERA;
-using DorvaTor.SUBIEKT_GT.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.COMMON.BLEDY;
@@ -521,7 +513,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             new UstawieniaLaczeniaDokumentowSubiektGtView(_historia).ShowDialog();
             // The merge settings are read again after the dialog closes, even if nothing was
             // saved, so later merges use what is stored for the current profile.
-            _ustawieniaLaczeniaDokumentow = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(RodzajUstawienia.SubiektGtUstawieniaLaczeniaDokumentow);
+            _ustawieniaLaczeniaDokumentow = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(RodzajUstawienia.SubiektGtLaczenieDokumentow);
         }
 
         /// <summary>
@@ -795,7 +787,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // package definitions until they restart, which is why the message says so.
             if(okno.CzyZapisany)
             {
-                _definicjePaczek = _historia.PobierzUstawienieAktualnegoProfilu<DefinicjePaczekSubiektGtUstawienia>(RodzajUstawienia.SubiektGtDefinicjePaczki);
+                _definicjePaczek = _historia.PobierzUstawienieAktualnegoProfilu<DefinicjePaczekSubiektGtUstawienia>(RodzajUstawienia.SubiektGtDefinicjePaczek);
                 _messageService.ShowInformation("Ustawienia definicji paczek zostały zaktualizowane. Pamiętaj aby uruchomić ponownie program na innych stacjach klienckich.","Definicje paczek");
             }
         }

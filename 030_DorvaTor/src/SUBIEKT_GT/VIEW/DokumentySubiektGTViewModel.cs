@@ -1,27 +1,15 @@
 using Microsoft.Win32;
-using PPro;
-using DorvaTor.Model.COMMON.BASE;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
-using DorvaTor.Model.Excel;
-using DorvaTor.Model.EXCEPTIONAL;
 using DorvaTor.Model.HISTORIA;
-using DorvaTor.Model.HISTORIA.BAZA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.MAGAZYN;
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
-using DorvaTor.OKNA.WIDOK.FORMULARZ.OCENA_ADRESU;
-using DorvaTor.PRZEWOZNIK.NAWIGACJE;
-using DorvaTor.SUBIEKT_GT.FORMULARZ_ZDARZENIA;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
-using DorvaTor.SUBIEKT_GT.MODEL.ESKAPOWANIE;
 using DorvaTor.SUBIEKT_GT.MODEL.FLAGI;
-using DorvaTor.SUBIEKT_GT.MODEL.FORMULARZ_Z_ILOSCIAMI;
 using DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
-using DorvaTor.SUBIEKT_GT.MODEL.ROSZ_PRZESUN_WYM;
-using DorvaTor.SUBIEKT_GT.OKIENKA;
 using DorvaTor.SUBIEKT_GT.SFERA;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.LOGI_PP;
@@ -31,17 +19,8 @@ using DorvaTor.View.PRZEWOZNIK;
 using DorvaTor.View.UPRAWNIENIA.INTERFEJSY;
 using DorvaTor.View.WIADOMOSCI.WIADOMOSC;
 using DorvaTor.View.WPROWADZ;
-using DorvaTor.External.Allegro.Service;
-using DorvaTor.Model.COMMON.KONWERTERY;
 using DorvaTor.View.COMMON.KONWERTERY;
-using DorvaTor.Model.CONST;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY.KOMPLETACJA;
-using DorvaTor.SUBIEKT_GT.INTERFEJSY.LISTY_TOWAROW;
-using DorvaTor.SUBIEKT_GT.PRZEWOZNIK.INTERFEJSY.LISTY_TOWAROWE;
-using DorvaTor.SUBIEKT_GT.SERWIS;
-using DorvaTor.SUBIEKT_GT.VIEW.KOMPLETACJA;
-using DorvaTor.SUBIEKT_GT.VIEW.LISTY_TOWAROW;
-using DorvaTor.SUBIEKT_GT.VIEW.OKIENKA.PODGLAD_ZDJEC;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -51,37 +30,17 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Forms;
 using DevExpress.Xpf.CodeView;
-using DorvaTor.Model.COMMON.SERWISY;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.FORMULARZ;
 using DorvaTor.ModelSTD.OPAKOWANIA;
-using DorvaTor.ModelSTD.OPAKOWANIA.FORMILARZ;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
-using DorvaTor.ModelSTD.UPRAWNIENIA.COMON.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.SUBIEKT_GT.EXPORT.INTERFEJSY;
-using DorvaTor.SUBIEKT_GT.INTERFEJSY.PACZKI.PROFILE;
-using DorvaTor.SUBIEKT_GT.PRZEWOZNIK.INTERFEJSY.INTERNE_LISTY;
-using DorvaTor.SUBIEKT_GT.PRZEWOZNIK.INTERFEJSY.ZEWNETRZNY_ETYKIET_PRZEWOZNIKA;
-using DorvaTor.SUBIEKT_GT.SERWIS.ETYKIETY;
-using DorvaTor.SUBIEKT_GT.VIEW.MODEL.INTERNE_LISTY;
-using DorvaTor.SUBIEKT_GT.VIEW.MODEL.MAILE;
-using DorvaTor.SUBIEKT_GT.VIEW.MODEL.POBIERZ_SCIEZKE_ZEWNETRZNA;
-using DorvaTor.SUBIEKT_GT.VIEW.MODEL.POWIADOMIENIA;
-using DorvaTor.SUBIEKT_GT.VIEW.MODEL.RACHUNKI;
-using DorvaTor.SUBIEKT_GT.VIEW.MODEL.UWAGI;
-using DorvaTor.SUBIEKT_GT.VIEW.OPCJE;
-using DorvaTor.SUBIEKT_GT.VIEW.PACZKI.PROFILE;
-using DorvaTor.SUBIEKT_GT.VIEW.UPRAWNIENIA;
-using DorvaTor.SUBIEKT_GT.VIEW.ZEWNETRZNE_LISTY_PRZEWOZNIKA;
 using DorvaTor.View.OPAKOWAN.FORMULARZ;
 using DorvaTor.View.USTAWIENIA.OKIENKO.DOSTAWCY;
 using DorvaTor.View.USTAWIENIA.OKIENKO.DOSTAWCY.VIEW;
 using DorvaTor.View.USTAWIENIA.OKIENKO.USTAWIENIA;
-using Batch = DorvaTor.SUBIEKT_GT.INTERFEJSY.LISTY_TOWAROW.Batch;
 
 namespace DorvaTor.SUBIEKT_GT.VIEW
 {
@@ -180,29 +139,29 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 			this._ustawieniaSterowaniaPolami =
 				this._historia.PobierzUstawienieAktualnegoProfilu<SterowanieEksportemZPolaWlasnegoUstawienia>(
-					RodzajUstawienia.PP_SUBIEKT_GT_POLE_WLASNE_RODZAJ_BUFORA_MADNROACY_NIP_REGON);
+					RodzajUstawienia.SubiektGtSterowanieEksportem);
 
 			this._ustawieniaSterowaniaPodtytulem =
 				this._historia.PobierzUstawienieAktualnegoProfilu<SterowaniePodtytulemUstawienia>(
-					RodzajUstawienia.PP_SUBIEKT_GT_STEROWANIE_PODTYTULEM);
+					RodzajUstawienia.SubiektGtSterowaniePodtytulem);
 
 
 			this._ustawieniaSterowaniaUwagami =
 				this._historia.PobierzUstawienieAktualnegoProfilu<SterowanieUwagamiUstawienia>(
-					RodzajUstawienia.PP_SUBIEKT_GT_STEROWANIE_UWAGAMI);
+					RodzajUstawienia.SubiektGtSterowanieUwagami);
 
 
 			this._ustawieniaSterowaniaRodzajemKredytu =
 				this._historia.PobierzUstawienieAktualnegoProfilu<SterowanieRodzajemKredytuUstawienia>(
-					RodzajUstawienia.PP_SUBIEKT_GT_STEROWANIE_RODZAJEM_KREDYTU);
+					RodzajUstawienia.SubiektGtSterowanieRodzajemKredytu);
 
 			this._setKompletacja =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(
-					RodzajUstawienia.PP_SUBIEKT_GT_KOMPLETACJA_USTAWIENIA);
+					RodzajUstawienia.SubiektGtKompletacja);
 
 			this._ustawieniaLaczeniaDokumentow =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(
-					RodzajUstawienia.PP_SUBIEKT_GT_LACZENIE_DOKUMENTOW_USTAWIENIA);
+					RodzajUstawienia.SubiektGtLaczenieDokumentow);
 
 			this._ustawieniaRealizacjiZamowienia =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiZamowieniaSubiektGt>(RodzajUstawienia
@@ -210,7 +169,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 			this._ustawieniaWyboruPowiadomien =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruPowiadomienSubiektGt>(
-					RodzajUstawienia.PP_SUBIEKT_GT_USTAWIENIA_WYBORU_POWIADOMIEN);
+					RodzajUstawienia.SubiektGtWyborPowiadomien);
 
 			this._setListDoTowaru =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaListDoTowaruSubiektGt>(RodzajUstawienia

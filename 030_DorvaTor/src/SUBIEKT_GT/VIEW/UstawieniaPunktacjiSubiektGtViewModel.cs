@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Input;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.KONTRAHENCI;
-using DorvaTor.Model.KONTRAHENCI.ENUMS;
 using DorvaTor.Model.MAGAZYN;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY.MAGAZYN;
 using DorvaTor.SUBIEKT_GT.MODEL.FLAGI;
@@ -19,8 +17,6 @@ using DorvaTor.View.MAGAZYN;
 using DorvaTor.View.MAGAZYN.PODJECIE;
 using DorvaTor.View.MAGAZYN.PRIORYTET;
 using DorvaTor.ModelSTD.MAGAZYN;
-using DorvaTor.Model.COMON.Rozszerzenia;
-using DorvaTor.ModelSTD.USTAWIENIA.WARTOSC;
 
 namespace DorvaTor.SUBIEKT_GT.VIEW
 {
@@ -46,7 +42,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             _dostepneKolumnyDokumentow = kolumnyDokumentow;
             // Loads the saved scoring settings for the active profile; every command reads from
             // this object, so it must not be null.
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPunktacjiSubiektGt>(RodzajUstawienia.SubiektGtPunktacja);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPunktacjiSubiektGt>(RodzajUstawienia.SubiektGtPunktacjaDokumentu);
             _dostepneFlagi = dostepneFlagi;
         }
 
@@ -171,7 +167,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtPunktacja, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektGtPunktacjaDokumentu, Serializacja.SerializeObjectToString(Ustawienia));
         }
 
         #endregion // Metody

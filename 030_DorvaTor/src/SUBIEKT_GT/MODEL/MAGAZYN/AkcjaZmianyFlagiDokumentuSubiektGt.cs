@@ -56,13 +56,13 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
             // Any other launch source leaves the result false and does not change the flag.
             switch (uruchamianeZ)
             {
-                case UrzadzenieUruchamiajace.OperatorKomputer:
+                case UrzadzenieUruchamiajace.Komputer:
 
                     wynik = _sfera.ZmienFlage(dok.Id, dok.IdMagazynu, _ustawienia.FlagaDocelowa.Nazwa, komentarz);
 
                     break;
 
-                case UrzadzenieUruchamiajace.UrzadzenieMobilne:
+                case UrzadzenieUruchamiajace.Kolektor:
 
                     wynik = UruchomWatekSta(dok, komentarz);
 
@@ -105,7 +105,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                 // Only items not fully picked add a line, such as "ABC x2 szt: state 1, remarks".
                 foreach (var p in _kontekst.PozycjeDokumentowDoZmiany)
                 {
-                    if (p.Stan != StanKompletacjiPozycji.Skompletowana)
+                    if (p.Stan != StanKompletacjiPozycji.Skompletowano)
                     {
 
                         string wiersz = $"{p.Symbol} x{OgraniczZera(p.Ilosc)} {p.JednostkaMiary}: {p.Stan} {OgraniczZera(p.IloscBrakujaca)}, {p.Uwagi}";

@@ -1,14 +1,12 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.COMON.KONFIGURACJA_POBRANY_WYDRUK;
-using DorvaTor.Model.COMON.KONFIGURACJA_POBRANY_WYDRUK.ENUMS;
 using DorvaTor.Model.LICENCJA;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
+using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN;
 using DorvaTor.ModelSTD.MAGAZYN.INTERFEJSY;
 using DorvaTor.ModelSTD.MAGAZYN.LISTA_MAGAZYNOWA;
-using DorvaTor.ModelSTD.MAGAZYN.SZAFKA;
 using DorvaTor.ModelSTD.MAGAZYN.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
@@ -65,11 +63,11 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN.USTAWIENIA
             return _bazaUstawienPlikowych.ZPliku<KompletacjaZMagazynuUstawienia>(KompletacjaZMagazynuUstawienia.NAZWA_PLIKU);
         }
 
-        public RodzajUstawienia RodzajUstawieniaPodjecia => RodzajUstawienia.PodjecieDokumetny;
+        public RodzajUstawienia RodzajUstawieniaPodjecia => RodzajUstawienia.SubiektGtMagazynUstawieniaPodjecia;
 
-        public RodzajUstawienia RodzajUstawieniaMiejscaMagazynowego => RodzajUstawienia.MiejscaMagazynowe;
+        public RodzajUstawienia RodzajUstawieniaMiejscaMagazynowego => RodzajUstawienia.SubiektGtMagazynMiejsceMagazynowe;
 
-        public RodzajUstawienia RodzajUstawieniaOperacji => RodzajUstawienia.OperacjeMagazynowe;
+        public RodzajUstawienia RodzajUstawieniaOperacji => RodzajUstawienia.SubiektGtMagazynUstawieniaOperacji;
 
 
         /// <summary>
@@ -212,35 +210,35 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN.USTAWIENIA
         }
 
         public FunkcjaSkrotu SkrotPobranieDokumentow {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Pobranie_Dokumentow; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtPobranieDokumentow; }
         }
 
         public FunkcjaSkrotu SkrotWydruk {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Wydruk; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtWydruk; }
         }
 
         public FunkcjaSkrotu SkrotUsunStan {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Usun_Stan; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtUsunStan; }
         }
 
         public FunkcjaSkrotu SkrotZmianaStanuWydano {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Zmiana_Stanu_Wydano; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtZmianaStanuNaWydano; }
         }
 
         public FunkcjaSkrotu SkrotZmianaStanuSkompletowano {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Zmiana_Stanu_Skompletowano; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtZmianaStanuNaSkompletowano; }
         }
 
         public FunkcjaSkrotu SkrotZmianatanuBrakTowaru {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Zmiana_Stanu_Brak_Towaru; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtZmianaStanuNaBrakTowaru; }
         }
 
         public FunkcjaSkrotu SkrotDoPolaSkanowaniaDokumentu {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Do_Pola_Skanowania_Dokumentu; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtPrzejscieDoPolaSkanowaniaNumeruDokumentu; }
         }
 
         public FunkcjaSkrotu SkrotDoPolaSkanowaniaListyMagazynowej {
-            get { return FunkcjaSkrotu.SubiektGT_Magazyn_Do_Pola_Lista_Magazynowa; }
+            get { return FunkcjaSkrotu.MagazynSubiektGtPrzejscieDoPolaSkanowaniaNumeruListyMagazynowej; }
         }
 
         /// <summary>
