@@ -2,7 +2,6 @@ using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using DorvaTor.Model.Macierz_szczegolnooperacji;
 using DorvaTor.ModelSTD.WYDANIA.ENUMS;
 using DorvaTor.Model.SubiektNexo.FLAGI;
 using DorvaTor.Model.SubiektNexo.ZAPISYWANIE;
@@ -10,13 +9,8 @@ using DorvaTor.ModelSTD.UTILS;
 using System.Xaml;
 using System.Windows;
 using System.Windows.Controls;
-using DorvaTor.ModelSTD.WYDANIA.UTILS;
-using DorvaTor.Model.SubiektNexo.UTILS;
 using DorvaTor.ModelSTD.WYDANIA;
-using DorvaTor.Model.SubiektNexo.SPRZEDAZ;
 using DorvaTor.Model.SubiektNexo.Sfera;
-using DorvaTor.Model.SubiektNexo.WYDANIA;
-using DorvaTor.Model.SubiektNexo.PARSEROWANIE;
 
 namespace 
     DorvaTor.SUBIEKT_NEXO.WYDANIA

@@ -1,0 +1,11 @@
+namespace AKTUALIZACJE.ENUMS
+{
+    /// <summary>
+    /// Rodzaj zmiany opisanej w pliku aktualizacji.
+    /// </summary>
+    public enum TypZmiany
+    {
+        Nowosc,
+        Modyfikacja
+    }
+}
