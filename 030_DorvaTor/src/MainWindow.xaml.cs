@@ -196,14 +196,14 @@ namespace DorvaTor
 
             this._windowService = new WindowService();
             this._messageService = new MessageBoxService(this._windowService);
-            this._bazaUstawienPlikowych = new Model.USTAWIENIA.UstawieniaZPliku(Model.COMON.Serializacja.GetKatalogAplikacji());
+            this._bazaUstawienPlikowych = new Model.USTAWIENIA.UstawieniaZPliku(Model.COMON.Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia));
             this._konfiguracjeMetod = this._bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
             this._historiaPowiadomien = new HistoriaPowiadomien(historia);
             this._historiaBiblioteki = new HistoriaBiblioteki(historia);
-            var ustawieniaBiblioteki = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaBiblioteki);
+            var ustawieniaBiblioteki = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Biblioteka);
             _biblioteka = new Model.BIBLIOTEKA.Biblioteka(ustawieniaBiblioteki, _historiaBiblioteki);
             this._zapisywaniePlikowBiblioteki = new Model.BIBLIOTEKA.ZapisywaniePliku();
-            this._powiadomienia = new PowiadomieniaService(this._bazaUstawien, this._historiaPowiadomien, this._slownikKrajowAktualizowany, this._historia, _zapisywaniePlikowBiblioteki, this._biblioteka, Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Powiadomienia));
+            this._powiadomienia = new PowiadomieniaService(this._bazaUstawien, this._historiaPowiadomien, this._slownikKrajowAktualizowany, this._historia, _zapisywaniePlikowBiblioteki, this._biblioteka, Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Wydruki));
             this._wyszukiwarkaKontrahentow = DorvaTor.COMMON.WyszukiwarkaKontrahentowWZrodlachFactory.Get(this._historia);
             _zapisywarkaDanychListu = Model.PRZEWOZNIK.COMMON.ZapisywanieDanychListuFactory.GetDlaPP(_historia, _historia);
             _wyborOpakowan = new ModelSTD.OPAKOWANIA.WyborOpakowanService(_historiaCore, _historiaCore);
@@ -248,7 +248,7 @@ namespace DorvaTor
             // The licence kind decides the product name in the title. The version falls back to an
             // empty string when there is no licence object.
             if (AdminPrefs.Instance.LicencjaDorvaTor.RodzajLicencji ==
-                ModelSTD.COMMON.ENUMS.RodzajLicencjiWPp.TaskCentrePaczka)
+                Model.COMON.ENUMS.RodzajeLicencji.TerminowaTaskCentre)
             {
                 this.Title = $@"TaskCentre Paczka v{Model.COMON.AdminPrefs.Instance.LicencjaDorvaTor?.Wersja ?? string.Empty}";
 
@@ -396,9 +396,9 @@ namespace DorvaTor
                 else
                 {
                     ModelSTD.LOGER.Loger.Instance.ZalogujInformacje("Ładowanie stcAdministracja");
-                    if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Administracja) == false)
+                    if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.AdministracjaDostepnosc) == false)
                     {
-                        this.stcAdministracja.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Administracja));
+                        this.stcAdministracja.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.AdministracjaDostepnosc));
                     }
                     else
                     {
@@ -460,9 +460,9 @@ namespace DorvaTor
                     {
                         this.stcWfMag.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DokumentyWfMag) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.WfMagDostepnosc) == false)
                     {
-                        this.stcWfMag.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DokumentyWfMag));
+                        this.stcWfMag.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.WfMagDostepnosc));
                     }
                     else
                     {
@@ -491,9 +491,9 @@ namespace DorvaTor
                     {
                         this.stcPaczkiSello.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Sello) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SelloDostepnosc) == false)
                     {
-                        this.stcPaczkiSello.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Sello));
+                        this.stcPaczkiSello.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SelloDostepnosc));
                     }
                     else
                     {
@@ -519,9 +519,9 @@ namespace DorvaTor
                     {
                         this.stcSubiektNexo.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexo) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoDostepnosc) == false)
                     {
-                        this.stcSubiektNexo.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexo));
+                        this.stcSubiektNexo.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoDostepnosc));
                     }
                     else
                     {
@@ -554,9 +554,9 @@ namespace DorvaTor
                     {
                         this.stcSubiektNexoMagazyn.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazyn) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynDostepnosc) == false)
                     {
-                        this.stcSubiektNexoMagazyn.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazyn));
+                        this.stcSubiektNexoMagazyn.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoMagazynDostepnosc));
                     }
                     else
                     {
@@ -586,7 +586,7 @@ namespace DorvaTor
                             RejestratorPozycji = rejestratorPozycjiService,
                             AutoryzacjaPoKodzie = agreement,
                             BazaUstawienPlikowych = _bazaUstawienPlikowych,
-                            SciezkaKataloguWydrukow = Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Powiadomienia),
+                            SciezkaKataloguWydrukow = Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Wydruki),
                             GeneratorNumeruListyMagazynowej = historiaListMagazynowych,
                             SlownikKrajowZBazy = DorvaTor.Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikAktualizowany(_historia),
                             UstawieniaModuluDlaZrodla = ustawieniaModulSubiektNexo,
@@ -604,11 +604,11 @@ namespace DorvaTor
                             , _bazaUstawienPlikowych, this._historia, zapytanieOAkcjePoSkanie, funkcjeWWersji, pomoc.SlownikKrajowZBazy, factory, pomoc);
 
                         // The same database object fills several parameters.
-                        // Zrodlo.SubiektNexoMagazyn and the Nexo warehouse licence tie this view
+                        // Zrodlo.NexoMagazyn and the Nexo warehouse licence tie this view
                         // to Subiekt Nexo.
                         var viewKompletacja = new KompletacjaZMagazynuView(new KompletacjaZMagazynuViewModel(this._windowService, this._messageService, _filtry,
                             sourceDataAccess, modelMagazyn, this._historia,
-                            _bazaUstawienPlikowych, model, this._historia, ModelSTD.COMMON.ENUMS.Zrodlo.SubiektNexoMagazyn, bazaDanych, bazaDanych, ustawieniaModulSubiektNexo, AdminPrefs.Instance.LicencjaSubiektNexoMagazyn, bazaDanych
+                            _bazaUstawienPlikowych, model, this._historia, ModelSTD.COMMON.ENUMS.Zrodlo.NexoMagazyn, bazaDanych, bazaDanych, ustawieniaModulSubiektNexo, AdminPrefs.Instance.LicencjaSubiektNexoMagazyn, bazaDanych
                             ), this._bazaUstawienPlikowych, ustawieniaModulSubiektNexo);
                         this.stcSubiektNexoMagazyn.Children.Add(viewKompletacja);
                     }
@@ -629,9 +629,9 @@ namespace DorvaTor
                     {
                         this.stcSubiektGT.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGT) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGtDostepnosc) == false)
                     {
-                        this.stcSubiektGT.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGT));
+                        this.stcSubiektGT.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGtDostepnosc));
                     }
                     else
                     {
@@ -668,10 +668,10 @@ namespace DorvaTor
                     {
                         this.stcSubiektGTPobrania.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGTPobrania) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGtDostepnosc) ==
                              false)
                     {
-                        this.stcSubiektGTPobrania.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGTPobrania));
+                        this.stcSubiektGTPobrania.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGtDostepnosc));
                     }
                     else
                     {
@@ -697,7 +697,7 @@ namespace DorvaTor
             }
 
             // The Subiekt GT warehouse block mirrors the Nexo one. The differences are the source
-            // class, the settings class, Zrodlo.MagazynSubiektTG and the GT warehouse licence.
+            // class, the settings class, Zrodlo.Magazyn and the GT warehouse licence.
             if (Equals(item, this.tiMagazynSubiektGt))
             {
                 if (this.stcMagazynSubiektGt.Children.Count > 0)
@@ -711,16 +711,15 @@ namespace DorvaTor
                     {
                         this.stcMagazynSubiektGt.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.KompletacjaZMagazynu) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.KompletacjaZMagazynuDostepnosc) ==
                              false)
                     {
-                        this.stcMagazynSubiektGt.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.KompletacjaZMagazynu));
+                        this.stcMagazynSubiektGt.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.KompletacjaZMagazynuDostepnosc));
                     }
                     else
                     {
-                        // NieZdefiniowane marks that no particular launching device is set for
-                        // this source.
-                        var sourceDataAccess = new ZrodloPozycjiDoMagazynuSubiektGt(_bazaUstawienPlikowych, _historia, ModelSTD.MAGAZYN.ENUMS.UrzadzenieUruchamiajace.NieZdefiniowane);
+                        // The main program is launched on a computer, not on a collector.
+                        var sourceDataAccess = new ZrodloPozycjiDoMagazynuSubiektGt(_bazaUstawienPlikowych, _historia, ModelSTD.MAGAZYN.ENUMS.UrzadzenieUruchamiajace.Komputer);
 
                         var model = new UstawieniaZrodlaKompletacjiZMagazynuSubiektGtViewModel(new SubiektGTService(KonfiguracjaBazySubiektGT.Odczytaj()), this._bazaUstawienPlikowych,
                             _historia, _windowService, _messageService, sourceDataAccess);
@@ -740,7 +739,7 @@ namespace DorvaTor
                             RejestratorPozycji = rejestratorPozycjiService,
                             AutoryzacjaPoKodzie = agreement,
                             BazaUstawienPlikowych = this._bazaUstawienPlikowych,
-                            SciezkaKataloguWydrukow = Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Powiadomienia),
+                            SciezkaKataloguWydrukow = Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Wydruki),
                             GeneratorNumeruListyMagazynowej = historiaListMagazynowych,
                             SlownikKrajowZBazy = DorvaTor.Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikAktualizowany(_historia),
                             UstawieniaModuluDlaZrodla = settingsSource,
@@ -756,7 +755,7 @@ namespace DorvaTor
 
                         var viewKompletacja = new KompletacjaZMagazynuView(new KompletacjaZMagazynuViewModel(this._windowService, this._messageService, _filtry,
                             sourceDataAccess, modelMagazyn, this._historia,
-                            _bazaUstawienPlikowych, model, this._historia, ModelSTD.COMMON.ENUMS.Zrodlo.MagazynSubiektTG, bazaDanych,bazaDanych, settingsSource, AdminPrefs.Instance.LicencjaSubiektGtMagazyn, bazaDanych
+                            _bazaUstawienPlikowych, model, this._historia, ModelSTD.COMMON.ENUMS.Zrodlo.Magazyn, bazaDanych,bazaDanych, settingsSource, AdminPrefs.Instance.LicencjaSubiektGtMagazyn, bazaDanych
                         ) , this._bazaUstawienPlikowych, settingsSource);
                         this.stcMagazynSubiektGt.Children.Add(viewKompletacja);
                     }
@@ -777,9 +776,9 @@ namespace DorvaTor
                     {
                         this.StcPrzyjecia.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Przyjecia) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PrzyjeciaDostepnosc) == false)
                     {
-                        this.StcPrzyjecia.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Przyjecia));
+                        this.StcPrzyjecia.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PrzyjeciaDostepnosc));
                     }
                     else
                     {
@@ -812,9 +811,9 @@ namespace DorvaTor
                     {
                         this.StcWydania.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Wydania) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.WydaniaDostepnosc) == false)
                     {
-                        this.StcWydania.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Wydania));
+                        this.StcWydania.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.WydaniaDostepnosc));
                     }
                     else
                     {
@@ -843,9 +842,9 @@ namespace DorvaTor
                     {
                         this.stcApaczka.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Apaczka) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.ApaczkaDostepnosc) == false)
                     {
-                        this.stcApaczka.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Apaczka));
+                        this.stcApaczka.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.ApaczkaDostepnosc));
                     }
                     else
                     {
@@ -869,9 +868,9 @@ namespace DorvaTor
                     {
                         this.StcCzechLogistic.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.CzechLogistic) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.CzechLogisticDostepnosc) == false)
                     {
-                        this.StcCzechLogistic.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.CzechLogistic));
+                        this.StcCzechLogistic.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.CzechLogisticDostepnosc));
                     }
                     else
                     {
@@ -896,9 +895,9 @@ namespace DorvaTor
                     {
                         this.stcEurohermes.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Eurohermes) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.EurohermesDostepnosc) == false)
                     {
-                        this.stcEurohermes.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Eurohermes));
+                        this.stcEurohermes.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.EurohermesDostepnosc));
                     }
                     else
                     {
@@ -923,9 +922,9 @@ namespace DorvaTor
                     {
                         this.stcFedEx.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.FedEx) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.FedExDostepnosc) == false)
                     {
-                        this.stcFedEx.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.FedEx));
+                        this.stcFedEx.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.FedExDostepnosc));
                     }
                     else
                     {
@@ -949,9 +948,9 @@ namespace DorvaTor
                     {
                         this.stcTba.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Tba) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.TbaDostepnosc) == false)
                     {
-                        this.stcTba.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Tba));
+                        this.stcTba.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.TbaDostepnosc));
                     }
                     else
                     {
@@ -974,9 +973,9 @@ namespace DorvaTor
                     {
                         this.stcDeltaKurier.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Delta) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DeltaKurierDostepnosc) == false)
                     {
-                        this.stcDeltaKurier.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Delta));
+                        this.stcDeltaKurier.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DeltaKurierDostepnosc));
                     }
                     else
                     {
@@ -999,9 +998,9 @@ namespace DorvaTor
                     {
                         this.stcDPD.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DPD) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DpdDostepnosc) == false)
                     {
-                        this.stcDPD.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DPD));
+                        this.stcDPD.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DpdDostepnosc));
                     }
                     else
                     {
@@ -1025,9 +1024,9 @@ namespace DorvaTor
                     {
                         this.stcDsv.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Dsv) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DsvDostepnosc) == false)
                     {
-                        this.stcDsv.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Dsv));
+                        this.stcDsv.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DsvDostepnosc));
                     }
                     else
                     {
@@ -1052,10 +1051,10 @@ namespace DorvaTor
                     {
                         this.stcZbiory.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PocztaPolska) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PocztaDostepnosc) ==
                              false)
                     {
-                        this.stcZbiory.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PocztaPolska));
+                        this.stcZbiory.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PocztaDostepnosc));
                     }
                     else
                     {
@@ -1080,9 +1079,9 @@ namespace DorvaTor
                     {
                         this.StcPostInternational.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PostInternational) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PostIntDostepnosc) == false)
                     {
-                        this.StcPostInternational.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PostInternational));
+                        this.StcPostInternational.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PostIntDostepnosc));
                     }
                     else
                     {
@@ -1108,10 +1107,10 @@ namespace DorvaTor
                     {
                         this.stcInPostKurier.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InpostKurier) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InPostKurierDostepnosc) ==
                              false)
                     {
-                        this.stcInPostKurier.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InpostKurier));
+                        this.stcInPostKurier.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InPostKurierDostepnosc));
                     }
                     else
                     {
@@ -1137,16 +1136,16 @@ namespace DorvaTor
                     {
                         this.stcInPostShipX.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InPostShipX) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InPostShipXDostepnosc) ==
                              false)
                     {
-                        this.stcInPostShipX.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InPostShipX));
+                        this.stcInPostShipX.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InPostShipXDostepnosc));
                     }
                     else
                     {
                         ListyInPostShipXView listyAktualne = new ListyInPostShipXView(
                             new ListyInPostShipXViewModel(this._historia, this._historiaCore, this._filtry, this._windowService, this._messageService, this._bazaUstawienPlikowych, 
-                            this._bazaUstawien, Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Powiadomienia), this._wyszukiwarkaKontrahentow, this._powiadomienia, _wyborOpakowan));
+                            this._bazaUstawien, Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Wydruki), this._wyszukiwarkaKontrahentow, this._powiadomienia, _wyborOpakowan));
                         this.stcInPostShipX.Children.Add(listyAktualne);
                     }
                 }
@@ -1165,9 +1164,9 @@ namespace DorvaTor
                     {
                         this.stcJasFbg.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.JasFbg) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.JasDostepnosc) == false)
                     {
-                        this.stcJasFbg.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.JasFbg));
+                        this.stcJasFbg.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.JasDostepnosc));
                     }
                     else
                     {
@@ -1192,9 +1191,9 @@ namespace DorvaTor
                     {
                         this.StcPacketa.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Packeta) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PacketaDostepnosc) == false)
                     {
-                        this.StcPacketa.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Packeta));
+                        this.StcPacketa.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PacketaDostepnosc));
                     }
                     else
                     {
@@ -1219,9 +1218,9 @@ namespace DorvaTor
                     {
                         this.stcPaczkomaty.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Paczkomaty) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InPostPaczkomatyDostepnosc) == false)
                     {
-                        this.stcPaczkomaty.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Paczkomaty));
+                        this.stcPaczkomaty.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InPostPaczkomatyDostepnosc));
                     }
                     else
                     {
@@ -1245,9 +1244,9 @@ namespace DorvaTor
                     {
                         this.stcPatronService.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PatronService) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PatronServiceDostepnosc) == false)
                     {
-                        this.stcPatronService.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PatronService));
+                        this.stcPatronService.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PatronServiceDostepnosc));
                     }
                     else
                     {
@@ -1271,9 +1270,9 @@ namespace DorvaTor
                     {
                         this.StcOlza.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogistic) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogisticDostepnosc) == false)
                     {
-                        this.StcOlza.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogistic));
+                        this.StcOlza.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OlzaLogisticDostepnosc));
                     }
                     else
                     {
@@ -1299,10 +1298,10 @@ namespace DorvaTor
                     {
                         this.stcPaczkaWRuch.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PaczkaWRuchu) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PWRDostepnosc) ==
                              false)
                     {
-                        this.stcPaczkaWRuch.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PaczkaWRuchu));
+                        this.stcPaczkaWRuch.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PWRDostepnosc));
                     }
                     else
                     {
@@ -1328,10 +1327,10 @@ namespace DorvaTor
                     {
                         this.stcSuus.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Suus) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SuusDostepnosc) ==
                              false)
                     {
-                        this.stcSuus.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Suus));
+                        this.stcSuus.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SuusDostepnosc));
                     }
                     else
                     {
@@ -1356,9 +1355,9 @@ namespace DorvaTor
                     {
                         this.StcPharmalink.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Pharmalink) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PharmalinkDostepnosc) == false)
                     {
-                        this.StcPharmalink.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Pharmalink));
+                        this.StcPharmalink.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PharmalinkDostepnosc));
                     }
                     else
                     {
@@ -1385,9 +1384,9 @@ namespace DorvaTor
                     {
                         this.StcPolkurier.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Polkurier) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PolkurierDostepnosc) == false)
                     {
-                        this.StcPolkurier.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Polkurier));
+                        this.StcPolkurier.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PolkurierDostepnosc));
                     }
                     else
                     {
@@ -1413,9 +1412,9 @@ namespace DorvaTor
                     {
                         this.StcRhenus.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Rhenus) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.RhenusDostepnosc) == false)
                     {
-                        this.StcRhenus.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Rhenus));
+                        this.StcRhenus.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.RhenusDostepnosc));
                     }
                     else
                     {
@@ -1439,9 +1438,9 @@ namespace DorvaTor
                     {
                         this.StcRaben.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Raben) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.RabenDostepnosc) == false)
                     {
-                        this.StcRaben.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Raben));
+                        this.StcRaben.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.RabenDostepnosc));
                     }
                     else
                     {
@@ -1449,13 +1448,13 @@ namespace DorvaTor
                         // is built. Changes made later appear only after a restart.
                         var ustawieniaOpakowan =
                             this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(ModelSTD.USTAWIENIA.
-                                ENUMS.RodzajUstawienia.PaczkiRaben);
+                                ENUMS.RodzajUstawienia.RabenSlownikOpakowan);
                         // Package kinds and package types are taken from the dictionary values
                         // loaded in the constructor.
                         var rodzajeOpakowan = SlownikiHelpers.GetNazwaOpis(_historia.WartosciSlownikowe,
-                            SlownikDefionowany.RodzajeOpakowanRaben);
+                            SlownikDefionowany.RodzajOpakowaniaRaben);
                         var typyOpakowan = SlownikiHelpers.GetNazwaOpis(_historia.WartosciSlownikowe,
-                            SlownikDefionowany.TypyOpakowanRaben);
+                            SlownikDefionowany.TypTowaruRaben);
                         var odczytListyRaben = new ListyRabenView(new ListyRabenViewModel(this._windowService, this._messageService,
                             this._zapisywarkaDanychListu, this._bazaUstawien, this._bazaUstawienPlikowych, this._filtry, this._wyszukiwarkaKontrahentow,
                             this._powiadomienia, this._wyborOpakowan, _historia, _historia, _historia, _historia, _slownikKrajow, _historiaCore, ustawieniaOpakowan,
@@ -1479,9 +1478,9 @@ namespace DorvaTor
                     {
                         this.stcGeis.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Geis) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GeisDostepnosc) == false)
                     {
-                        this.stcGeis.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Geis));
+                        this.stcGeis.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GeisDostepnosc));
                     }
                     else
                     {
@@ -1506,9 +1505,9 @@ namespace DorvaTor
                     {
                         this.stcGls.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Gls) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsDostepnosc) == false)
                     {
-                        this.stcGls.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Gls));
+                        this.stcGls.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsDostepnosc));
                     }
                     else
                     {
@@ -1533,9 +1532,9 @@ namespace DorvaTor
                     {
                         this.stcGlsCz.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsCzydk) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsCzDostepnosc) == false)
                     {
-                        this.stcGlsCz.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsCzydk));
+                        this.stcGlsCz.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsCzDostepnosc));
                     }
                     else
                     {
@@ -1560,9 +1559,9 @@ namespace DorvaTor
                     {
                         this.StcGlsDe.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsDe) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsDeDostepnosc) == false)
                     {
-                        this.StcGlsDe.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsDe));
+                        this.StcGlsDe.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsDeDostepnosc));
                     }
                     else
                     {
@@ -1588,9 +1587,9 @@ namespace DorvaTor
                     {
                         this.StcGlsHu.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsHu) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsHuDostepnosc) == false)
                     {
-                        this.StcGlsHu.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsHu));
+                        this.StcGlsHu.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsHuDostepnosc));
                     }
                     else
                     {
@@ -1598,7 +1597,7 @@ namespace DorvaTor
                         // KrajGlsHu value passed here differs.
                         ListyGlsHuView listyAktualne = new ListyGlsHuView(new ListyGlsHuViewModel(this._historiaCore, this._filtry, this._windowService, this._messageService,
                             this._wyszukiwarkaKontrahentow, this._zapisywarkaDanychListu, this._powiadomienia, this._wyborOpakowan, this._bazaUstawienPlikowych,
-                            _bazaUstawien, this._historia, this._historia, this._historia, Model.PRZEWOZNIK.GLS_HU.ENUMS.KrajGlsHu.Węgry, this._historia, _slownikKrajow, _historia));
+                            _bazaUstawien, this._historia, this._historia, this._historia, Model.PRZEWOZNIK.GLS_HU.ENUMS.KrajGlsHu.Wegry, this._historia, _slownikKrajow, _historia));
                         this.StcGlsHu.Children.Add(listyAktualne);
                     }
                     
@@ -1618,9 +1617,9 @@ namespace DorvaTor
                     {
                         this.StcGlsRo.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsRo) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsRoDostepnosc) == false)
                     {
-                        this.StcGlsRo.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsRo));
+                        this.StcGlsRo.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsRoDostepnosc));
                     }
                     else
                     {
@@ -1647,16 +1646,16 @@ namespace DorvaTor
                     {
                         this.StcGlsSk.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsSk) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsSkDostepnosc) == false)
                     {
-                        this.StcGlsSk.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsSk));
+                        this.StcGlsSk.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.GlsSkDostepnosc));
                     }
                     else
                     {
                         ListyGlsHuView listyAktualne = new ListyGlsHuView(new ListyGlsHuViewModel(this._historiaCore, this._filtry, this._windowService, this._messageService,
                             this._wyszukiwarkaKontrahentow, this._zapisywarkaDanychListu, this._powiadomienia, this._wyborOpakowan,
                             this._bazaUstawienPlikowych, _bazaUstawien, this._historia, this._historia, this._historia,
-                            Model.PRZEWOZNIK.GLS_HU.ENUMS.KrajGlsHu.Słowacja, this._historia, this._slownikKrajow, this._historia));
+                            Model.PRZEWOZNIK.GLS_HU.ENUMS.KrajGlsHu.Slowacja, this._historia, this._slownikKrajow, this._historia));
                         this.StcGlsSk.Children.Add(listyAktualne);
                     }
                     
@@ -1676,9 +1675,9 @@ namespace DorvaTor
                     {
                         this.stcDhl24.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Dhl24) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Dhl24Dostepnosc) == false)
                     {
-                        this.stcDhl24.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Dhl24));
+                        this.stcDhl24.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Dhl24Dostepnosc));
                     }
                     else
                     {
@@ -1703,10 +1702,10 @@ namespace DorvaTor
                     {
                         this.stcDhlParcelShop.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DhlParcelShop) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DhlParcelShopDostepnosc) ==
                              false)
                     {
-                        this.stcDhlParcelShop.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DhlParcelShop));
+                        this.stcDhlParcelShop.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DhlParcelShopDostepnosc));
                     }
                     else
                     {
@@ -1732,9 +1731,9 @@ namespace DorvaTor
                     {
                         this.stcOmnisell.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Omnisell) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OmnisellDostepnosc) == false)
                     {
-                        this.stcOmnisell.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Omnisell));
+                        this.stcOmnisell.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.OmnisellDostepnosc));
                     }
                     else
                     {
@@ -1760,9 +1759,9 @@ namespace DorvaTor
                     {
                         this.stcPekaes.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Pekaes) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PekaesDostepnosc) == false)
                     {
-                        this.stcPekaes.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Pekaes));
+                        this.stcPekaes.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PekaesDostepnosc));
                     }
                     else
                     {
@@ -1786,10 +1785,10 @@ namespace DorvaTor
                     {
                         this.stcSwiatPrzesylek.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SwiatPrzesylek) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SwiatPrzesylekDostepnosc) ==
                              false)
                     {
-                        this.stcSwiatPrzesylek.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SwiatPrzesylek));
+                        this.stcSwiatPrzesylek.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SwiatPrzesylekDostepnosc));
                     }
                     else
                     {
@@ -1818,9 +1817,9 @@ namespace DorvaTor
                     {
                         this.StcSchenker.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DBSchenker) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SchenkerDostepnosc) == false)
                     {
-                        this.StcSchenker.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DBSchenker));
+                        this.StcSchenker.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SchenkerDostepnosc));
                     }
                     else
                     {
@@ -1848,15 +1847,15 @@ namespace DorvaTor
                     {
                         this.stcSkyLogistic.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SkyLogistic) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SkyLogisticDostepnosc) == false)
                     {
-                        this.stcSkyLogistic.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SkyLogistic));
+                        this.stcSkyLogistic.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SkyLogisticDostepnosc));
                     }
                     else
                     {
                         // The same history object is assigned to several interface-typed locals.
                         // This picks the interface each parameter of the view model expects.
-                        ModelSTD.INTERFEJSY.IUsuwanieListu usuwaniesListu = this._historia;
+                        Model.INTERFEJSY.IUsuwanieListu usuwaniesListu = this._historia;
                         IHistoriaList historiaList = this._historia;
                         IHistoriaSlownikPaczek historiaPaczek = this._historia;
                         IZmianaStatusuNaZamkniety zmianyStatusu = this._historia;
@@ -1883,9 +1882,9 @@ namespace DorvaTor
                     {
                         this.stcUps.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Ups) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.UpsDostepnosc) == false)
                     {
-                        this.stcUps.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Ups));
+                        this.stcUps.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.UpsDostepnosc));
                     }
                     else
                     {
@@ -1911,9 +1910,9 @@ namespace DorvaTor
                     {
                         this.stcWza.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Wza) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.WzaDostepnosc) == false)
                     {
-                        this.stcWza.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Wza));
+                        this.stcWza.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.WzaDostepnosc));
                     }
                     else
                     {
@@ -1939,10 +1938,10 @@ namespace DorvaTor
                     {
                         this.stInnyPrzewoznik.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InnyPrzewoznik) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InnyPrzewoznikDostepnosc) ==
                              false)
                     {
-                        this.stInnyPrzewoznik.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InnyPrzewoznik));
+                        this.stInnyPrzewoznik.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.InnyPrzewoznikDostepnosc));
                     }
                     else
                     {
@@ -1967,9 +1966,9 @@ namespace DorvaTor
                     {
                         this.stcPowiadomienia.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Powiadomienia) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PowiadomieniaDostepnosc) == false)
                     {
-                        this.stcPowiadomienia.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Powiadomienia));
+                        this.stcPowiadomienia.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.PowiadomieniaDostepnosc));
                     }
                     else
                     {
@@ -1998,10 +1997,10 @@ namespace DorvaTor
                     {
                         this.stcRozliczaniePobran.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.RozliczPobrania) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.RozliczaniePobranDostepnosc) ==
                              false)
                     {
-                        this.stcRozliczaniePobran.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.RozliczPobrania));
+                        this.stcRozliczaniePobran.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.RozliczaniePobranDostepnosc));
                     }
                     else
                     {
@@ -2025,9 +2024,9 @@ namespace DorvaTor
                     {
                         this.stcHistoria.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Historia) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.HistoriaDostepnosc) == false)
                     {
-                        this.stcHistoria.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Historia));
+                        this.stcHistoria.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.HistoriaDostepnosc));
                     }
                     else
                     {
@@ -2076,9 +2075,9 @@ namespace DorvaTor
                     {
                         this.stcDostawy.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DodajDostawy) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DostawyDostepnosc) == false)
                     {
-                        this.stcDostawy.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DodajDostawy));
+                        this.stcDostawy.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.DostawyDostepnosc));
                     }
                     else
                     {
@@ -2104,9 +2103,9 @@ namespace DorvaTor
                     {
                         this.stcBiblioteka.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Biblioteka) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.BibliotekaDostepnosc) == false)
                     {
-                        this.stcBiblioteka.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Biblioteka));
+                        this.stcBiblioteka.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.BibliotekaDostepnosc));
                     }
                     else
                     {
@@ -2132,9 +2131,9 @@ namespace DorvaTor
                     {
                         this.stcRaporty.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Raporty) == false)
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.RaportyDostep) == false)
                     {
-                        this.stcRaporty.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.Raporty));
+                        this.stcRaporty.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.RaportyDostep));
                     }
                     else
                     {

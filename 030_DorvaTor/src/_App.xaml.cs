@@ -88,7 +88,7 @@ namespace DorvaTor
             var assembly = Assembly.GetExecutingAssembly();
             var appName = "DorvaTor";
             var versionName = assembly.GetName().Version.ToString();
-            var katalogAplikacji = Serializacja.GetKatalogAplikacji(MiejsceZapisu.KatalogPlikowKonfiguracyjnych);
+            var katalogAplikacji = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia);
 
           
             var bazaUstawien = new UstawieniaZPliku(katalogAplikacji);
@@ -97,7 +97,7 @@ namespace DorvaTor
             
             // The logger is configured before the first log line. Entries written earlier would
             // not use these settings.
-            Loger.Instance.OdsiezKonfiguracje(bazaUstawien, Serializacja.GetKatalogAplikacji(MiejsceZapisu.KatalogLogowania),new OdczytywanieWyjatkuService());
+            Loger.Instance.OdsiezKonfiguracje(bazaUstawien, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Logi),new OdczytywanieWyjatkuService());
             
 
             Loger.Instance.ZalogujInformacje($"Start aplikacji {appName} {versionName}: {timeSinceBoot.ToString()}");
@@ -134,7 +134,7 @@ namespace DorvaTor
             // available functions are refreshed from it.
             AdminPrefs.Instance.UtworzLicencje(appName, versionName, dataKompilacji);
 
-            if (AdminPrefs.Instance.LicencjaDorvaTor.RodzajLicencji == RodzajLicencji.TaskCentre)
+            if (AdminPrefs.Instance.LicencjaDorvaTor.RodzajLicencji == Model.COMON.ENUMS.RodzajeLicencji.TerminowaTaskCentre)
             {
                 var parametryTaskCentre = ParametryTaskCentre.Odczytaj();
                 Model.COMON.AdminPrefs.Instance.UstawWersjeTaskCentre(parametryTaskCentre);
@@ -223,7 +223,7 @@ namespace DorvaTor
                         _historia.PobierzSlowniki();
                     }
                     wartosciSlownika=FiltrWartosciSlownika
-                        .GetAktywne(_historia.WartosciSlownikowe, SlownikDefionowany.StanowiskoPracyUzytkownika);
+                        .GetAktywne(_historia.WartosciSlownikowe, SlownikDefionowany.StanowiskoPracy);
                 }
                 //generujemy listę z login view model
                 if (AdminPrefs.Instance.WyborUzytkownikaZListyRowijanej)
@@ -259,7 +259,7 @@ namespace DorvaTor
                     // true switches to per-user mode, with the logged-in user's permissions
                     // checked against the full function list. Without user control the false
                     // branch runs with no permissions list.
-                    AdminPrefs.Instance.UstawTrybPracy(true,uprawnieniaWybranegoUzytkownika,funkcje);
+                    AdminPrefs.Instance.UstawTrybPracy(true,uprawnieniaWybranegoUzytkownika,funkcje,null);
                     AdminPrefs.Instance.SetStanowiskoPracy(loginViewModel.WybraneStanowiskoPracy);
                     
                     
@@ -268,7 +268,7 @@ namespace DorvaTor
             else
             {
                 //brak konta administera seria
-                AdminPrefs.Instance.UstawTrybPracy(false);
+                AdminPrefs.Instance.UstawTrybPracy(false,null,null,null);
 
             }
         
@@ -290,7 +290,7 @@ namespace DorvaTor
                     new List<string>
                     {
                         $"Jeżeli aktualizujesz z wersji starszej niż v19.*, najpierw należy zainstalować wersję v21.1.0.{Environment.NewLine}Dopiero po instalacji tej wersji i zaktualizowaniu bazy danych można przejść do instalacji kolejnych wersji programu."
-                    }));
+                    }, null));
                 Environment.Exit(0);
             }
 
@@ -349,13 +349,13 @@ namespace DorvaTor
                 try
                 {
                     var parametryWywolaniaAplikacji = ParametryWywolaniaAplikacji.ZArgumentow(e.Args);
-                    if (parametryWywolaniaAplikacji.Zrodlo==Zrodlo.WfMag
-                        || parametryWywolaniaAplikacji.Zrodlo==Zrodlo.WfMagAutoWyswietlListZPrzewoznika
-                        || parametryWywolaniaAplikacji.Zrodlo==Zrodlo.WfMagAutoNadruk)
+                    if (parametryWywolaniaAplikacji.Zrodlo==Zrodlo.WfMagHand
+                        || parametryWywolaniaAplikacji.Zrodlo==Zrodlo.WfMagMag
+                        || parametryWywolaniaAplikacji.Zrodlo==Zrodlo.WfMagZam)
                     {
                         WfMagOperacje.PrzygotujLpZOperacji(parametryWywolaniaAplikacji, _historia,bazaUstawien,_bazaDanychOrm);
                     }
-                    else if (parametryWywolaniaAplikacji.Zrodlo==Zrodlo.SubiektGt)
+                    else if (parametryWywolaniaAplikacji.Zrodlo==Zrodlo.SubiektGT)
                     {
                         SubiektGtOperacje.PrzygotujListZCmd(parametryWywolaniaAplikacji, _historia);
                     }
@@ -441,7 +441,7 @@ namespace DorvaTor
             if (AdminPrefs.Instance.LiczbaDniPoKtorychUsuwacWydruki>0)
             {
                 //Usuwamy wydruki starsze niż liczba dni ustawienia
-                var katalog = Serializacja.GetKatalogAplikacji(MiejsceZapisu.KatalogTemp);
+                var katalog = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki);
                 var dataGraniczna = DateTime.Today.AddDays(-1*AdminPrefs.Instance.LiczbaDniPoKtorychUsuwacWydruki);
                 var katalogTemp = new DirectoryInfo(katalog);
                 // GetFiles lists only the top level of the folder, so subfolders are left
@@ -469,7 +469,7 @@ namespace DorvaTor
             if (AdminPrefs.Instance.LiczbaDniPoKtorychUsuwacLogi>0)
             {
                 //Usuwamy logi starsze niż liczba dni ustawienia
-                var katalog = Serializacja.GetKatalogAplikacji(MiejsceZapisu.KatalogLogowania);
+                var katalog = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Logi);
                 var dataGraniczna = DateTime.Today.AddDays(-1*AdminPrefs.Instance.LiczbaDniPoKtorychUsuwacLogi);
                 var katalogTemp = new DirectoryInfo(katalog);
                 var pliki = katalogTemp.GetFiles()
@@ -497,7 +497,7 @@ namespace DorvaTor
             {
                 var ustawieniaZapisywaniaDanychListu =
                     _historia.PobierzUstawienieAktualnegoProfilu<ZapisywanieDanychListuUstawienia>(
-                        RodzajUstawienia.ParametryPrzewoznika);
+                        RodzajUstawienia.HistoriaZapisywanieDanychListu);
                 // The day count comes from the current profile's carrier parameters. Zero or less
                 // keeps every saved label.
                 if (ustawieniaZapisywaniaDanychListu.UsuwanieEtykietLiczbaDni>0)
@@ -527,7 +527,7 @@ namespace DorvaTor
             {
                 var ustawieniaZapisywaniaDanychListu =
                     _historia.PobierzUstawienieAktualnegoProfilu<ZapisywanieDanychListuUstawienia>(
-                        RodzajUstawienia.ParametryPrzewoznika);
+                        RodzajUstawienia.HistoriaZapisywanieDanychListu);
                 // Same rule for saved messages, read from the same profile setting object.
                 if (ustawieniaZapisywaniaDanychListu.UsuwanieKomunikatowLiczbaDni>0)
                 {

@@ -59,7 +59,7 @@ namespace AKTUALIZACJE
 
         private static string SciezkaDoPliku()
         {
-           return System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Release_LOCAL), NAZWA_PLIKU);
+           return System.IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), NAZWA_PLIKU);
         }
 
         internal static List<AKTUALIZACJE.MODEL.Aktualizacja> OdczytajAktualizacje()
@@ -68,7 +68,7 @@ namespace AKTUALIZACJE
             string sciezka = SciezkaDoPliku();
             if (File.Exists(sciezka))
             {
-                aktualizacje = DorvaTor.Model.COMON.Serializacja. DeSerializeObject<List<AKTUALIZACJE.MODEL.Aktualizacja>>(sciezka, MiejsceZapisu.Release_LOCAL);
+                aktualizacje = DorvaTor.Model.COMON.Serializacja. DeSerializeObject<List<AKTUALIZACJE.MODEL.Aktualizacja>>(sciezka, MiejsceZapisu.Glowny);
                 if(aktualizacje == null)
                 {
                     aktualizacje = new List<AKTUALIZACJE.MODEL.Aktualizacja>();

@@ -32,11 +32,11 @@ namespace DorvaTor.COMMON
 
             ENUMS.Zrodlo zrodlo = 0;
             // Enum.TryParse also accepts numeric strings, including numbers with no named member,
-            // so the zero and NieDotyczy checks below are still needed.
+            // so the check below is still needed.
             if (!Enum.TryParse(args[0], out zrodlo))
                 throw new ModelSTD.WYJATKI.KomunikatException("Nie ma takiego źródła valrelio: " + args[0]);
 
-            if (zrodlo == 0 || zrodlo == ENUMS.Zrodlo.NieDotyczy)
+            if (zrodlo == 0 || zrodlo == ENUMS.Zrodlo.Nieznane)
                 throw new ModelSTD.WYJATKI.KomunikatException($"Nieprawidłowe źródło: {zrodlo}");
 
             obj.Zrodlo = zrodlo;

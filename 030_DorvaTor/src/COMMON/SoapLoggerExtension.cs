@@ -73,7 +73,7 @@ namespace DorvaTor.COMMON
 			_NewStream.Position = 0;
 			string contentBodyRequest = new StreamReader(_NewStream).ReadToEnd();
 			_NewStream.Position = 0;
-			Loger.Instance.ZalogujKomunikat(message.Url, contentBodyRequest.FormatujXml());
+			Loger.Instance.ZalogujKomunikat(message.Url, ModelSTD.UTILS.StringUtilsStd.FormatujXml(contentBodyRequest));
 		}
 
 

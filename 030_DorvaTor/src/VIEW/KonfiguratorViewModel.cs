@@ -104,16 +104,16 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 				DostepneMetodyEksportu.Add(new MetodaEksportuDoWyboru(item));
 			}
 		}
-		// The six sources offered here. Other Zrodlo values, such as AllegroTransakcje, WmagFmt or
-		// WmagFirebird, cannot be checked in this wizard.
+		// The six sources offered here. Other Zrodlo values, such as Allegro, WfMagMag or
+		// WfMagZam, cannot be checked in this wizard.
 		DostepneZrodla = new ObservableCollection<RekordZrolaDoWyboru>
 		{
 			new RekordZrolaDoWyboru(Zrodlo.Sello, "InsERT Sello"),
-			new RekordZrolaDoWyboru(Zrodlo.Subiekt, "InsERT Subiekt GT"),
+			new RekordZrolaDoWyboru(Zrodlo.SubiektGT, "InsERT Subiekt GT"),
 			new RekordZrolaDoWyboru(Zrodlo.SubiektNexo, "InsERT Subiekt nexo"),
-			new RekordZrolaDoWyboru(Zrodlo.Wmag, "WAPRO Mag"),
-			new RekordZrolaDoWyboru(Zrodlo.SubiektMagazyn, "Subiekt GT Magazyn"),
-			new RekordZrolaDoWyboru(Zrodlo.SubiektNexoMagazyn, "Subiekt nexo Magazyn")
+			new RekordZrolaDoWyboru(Zrodlo.WfMagHand, "WAPRO Mag"),
+			new RekordZrolaDoWyboru(Zrodlo.Magazyn, "Subiekt GT Magazyn"),
+			new RekordZrolaDoWyboru(Zrodlo.NexoMagazyn, "Subiekt nexo Magazyn")
 		};
 		BrakujaceKombinacje = new ObservableCollection<BrakujacaKombinacjaMetodyEksportu>();
 	}
@@ -467,8 +467,8 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 		KonfiguracjaMetod konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
 		List<Zrodlo> list = new List<Zrodlo>
 		{
-			Zrodlo.SubiektMagazyn,
-			Zrodlo.SubiektNexoMagazyn
+			Zrodlo.Magazyn,
+			Zrodlo.NexoMagazyn
 		};
 		List<RekordKonfiguracjiMetody> list2 = new List<RekordKonfiguracjiMetody>();
 		List<BrakujacaKombinacjaMetodyEksportu> list3 = new List<BrakujacaKombinacjaMetodyEksportu>();
@@ -502,14 +502,14 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 		// Every flag is assigned, so the tab of any source that is not checked is switched off,
 		// not left as it was.
 		AdminPrefs.Instance.WlaczoneSelloPaczki = wybraneZrodla.Contains(Zrodlo.Sello);
-		AdminPrefs.Instance.WlaczonySubiektGT = wybraneZrodla.Contains(Zrodlo.Subiekt);
+		AdminPrefs.Instance.WlaczonySubiektGT = wybraneZrodla.Contains(Zrodlo.SubiektGT);
 		AdminPrefs.Instance.WlaczonySubiektNexo = wybraneZrodla.Contains(Zrodlo.SubiektNexo);
-		// Any of the three WAPRO variants turns on the same tab, although only Wmag is offered in
+		// Any of the three WAPRO variants turns on the same tab, although only WfMagHand is offered in
 		// this wizard.
-		AdminPrefs.Instance.WlaczonyWfMag = wybraneZrodla.Contains(Zrodlo.Wmag) || wybraneZrodla.Contains(Zrodlo.WmagFmt) || wybraneZrodla.Contains(Zrodlo.WmagFirebird);
-		AdminPrefs.Instance.WlaczoneAllegroTransakcje = wybraneZrodla.Contains(Zrodlo.AllegroTransakcje);
-		AdminPrefs.Instance.WlaczonaKompletacjaZMagazynu = wybraneZrodla.Contains(Zrodlo.SubiektMagazyn);
-		AdminPrefs.Instance.WlaczonySubiektNexoMagazyn = wybraneZrodla.Contains(Zrodlo.SubiektNexoMagazyn);
+		AdminPrefs.Instance.WlaczonyWfMag = wybraneZrodla.Contains(Zrodlo.WfMagHand) || wybraneZrodla.Contains(Zrodlo.WfMagMag) || wybraneZrodla.Contains(Zrodlo.WfMagZam);
+		AdminPrefs.Instance.WlaczoneAllegroTransakcje = wybraneZrodla.Contains(Zrodlo.Allegro);
+		AdminPrefs.Instance.WlaczonaKompletacjaZMagazynu = wybraneZrodla.Contains(Zrodlo.Magazyn);
+		AdminPrefs.Instance.WlaczonySubiektNexoMagazyn = wybraneZrodla.Contains(Zrodlo.NexoMagazyn);
 	}
 
 	private static void WlaczZakladkiKurierow(List<MetodaEksportuEnum> wybraneMetody)
@@ -774,12 +774,12 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 		List<Zrodlo> zrodlaWymagajaceListow = new List<Zrodlo>
 		{
 			Zrodlo.Sello,
-			Zrodlo.Subiekt,
-			Zrodlo.AllegroTransakcje,
+			Zrodlo.SubiektGT,
+			Zrodlo.Allegro,
 			Zrodlo.SubiektNexo,
-			Zrodlo.WmagFmt,
-			Zrodlo.Wmag,
-			Zrodlo.WmagFirebird
+			Zrodlo.WfMagMag,
+			Zrodlo.WfMagHand,
+			Zrodlo.WfMagZam
 		};
 		return (from x in DostepneZrodla.Where((RekordZrolaDoWyboru x) => x.Zaznaczone).Select((RekordZrolaDoWyboru x) => x.RodzajZrodla).ToList()
 			where zrodlaWymagajaceListow.Contains(x)
@@ -865,14 +865,14 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 	{
 		if (IdWybranejZakladki == 1)
 		{
-			RekordZrolaDoWyboru rekordZrolaDoWyboru = DostepneZrodla.FirstOrDefault((RekordZrolaDoWyboru x) => x.Zaznaczone && x.RodzajZrodla == Zrodlo.SubiektMagazyn);
+			RekordZrolaDoWyboru rekordZrolaDoWyboru = DostepneZrodla.FirstOrDefault((RekordZrolaDoWyboru x) => x.Zaznaczone && x.RodzajZrodla == Zrodlo.Magazyn);
 			// The warehouse modules are checked against their own keys in AdminPrefs, not the key
 			// typed in this wizard.
 			if (rekordZrolaDoWyboru != null && string.IsNullOrWhiteSpace(AdminPrefs.Instance.KluczLicencyjnyMagazyn))
 			{
 				DXMessageBox.Show("UWAGA! Tryb demo nie działa dla modułu SUBIEKT GT MAGAZYN. Skontaktuj się z nami aby otrzymać klucz testowy.", "Demo", MessageBoxButton.OK, MessageBoxImage.Exclamation);
 			}
-			rekordZrolaDoWyboru = DostepneZrodla.FirstOrDefault((RekordZrolaDoWyboru x) => x.Zaznaczone && x.RodzajZrodla == Zrodlo.SubiektNexoMagazyn);
+			rekordZrolaDoWyboru = DostepneZrodla.FirstOrDefault((RekordZrolaDoWyboru x) => x.Zaznaczone && x.RodzajZrodla == Zrodlo.NexoMagazyn);
 			if (rekordZrolaDoWyboru != null && string.IsNullOrWhiteSpace(AdminPrefs.Instance.KluczLicencyjnySubiektNexoMagazyn))
 			{
 				DXMessageBox.Show("UWAGA! Tryb demo nie działa dla modułu SUBIEKT NEXO MAGAZYN. Skontaktuj się z nami aby otrzymać klucz testowy.", "Demo", MessageBoxButton.OK, MessageBoxImage.Exclamation);

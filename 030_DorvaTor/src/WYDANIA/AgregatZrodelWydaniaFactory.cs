@@ -33,7 +33,7 @@ namespace DorvaTor.WYDANIA
         public static AgregatZrodelDokumentowMagazynowych Get(IBazaUstawien bazaUstawien)
         {
 
-            var ustawieniaWydan = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodelWydan>(RodzajUstawienia.WYDANIA_ZRODLA);
+            var ustawieniaWydan = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodelWydan>(RodzajUstawienia.WydaniaZrodla);
 
             var agregatZrodelDokumentow = new AgregatZrodelDokumentowMagazynowych();
 
@@ -43,7 +43,7 @@ namespace DorvaTor.WYDANIA
             {
                 var rodzajZrodla = ustawienieZrodlaWydan.DaneZrodla.RodzajZrodla;
 
-                if (rodzajZrodla == Zrodlo.SUBIEKT_NEXO)
+                if (rodzajZrodla == Zrodlo.SubiektNexo)
                 {
                     var ustawieniaNexo = SerializacjaXml.DeSerializeObjectFromString<UstawieniaWydanSubiektNexo>(ustawienieZrodlaWydan.UstawieniaWXml);
                     // Connection settings come from the machine-wide configuration read here, not
@@ -55,7 +55,7 @@ namespace DorvaTor.WYDANIA
                     continue;
                 }
 
-                if (rodzajZrodla == Zrodlo.SUBIEKT_GT)
+                if (rodzajZrodla == Zrodlo.SubiektGT)
                 {
                     var ustawieniaGt = SerializacjaXml.DeSerializeObjectFromString<UstawieniaWydanSubiektGt>(ustawienieZrodlaWydan.UstawieniaWXml);
 

@@ -29,14 +29,14 @@ namespace DorvaTor.WYDANIA
             _messageService = messageService ?? throw new ArgumentNullException(nameof(messageService));
 
             _ustawieniaZrodel =
-                _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodelWydan>(RodzajUstawienia.WYDANIA_ZRODLA);
+                _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodelWydan>(RodzajUstawienia.WydaniaZrodla);
         }
 
         public bool KonfigurujZrodla()
         {
             // Re-read so that changes saved elsewhere since construction are not overwritten by a
             // stale copy.
-            _ustawieniaZrodel = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodelWydan>(RodzajUstawienia.WYDANIA_ZRODLA); 
+            _ustawieniaZrodel = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodelWydan>(RodzajUstawienia.WydaniaZrodla); 
 
             // The dialog edits an XML clone, so cancelling leaves the held settings untouched.
             var kopiaUstawienZrodel = SerializacjaXml.KlonujSerializujac(_ustawieniaZrodel);
@@ -58,7 +58,7 @@ namespace DorvaTor.WYDANIA
      
         private void ZapiszUstawienia()
         {
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WYDANIA_ZRODLA, SerializacjaXml.SerializeObjectToString(_ustawieniaZrodel));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WydaniaZrodla, SerializacjaXml.SerializeObjectToString(_ustawieniaZrodel));
         }
 
      

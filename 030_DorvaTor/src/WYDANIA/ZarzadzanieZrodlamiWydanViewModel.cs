@@ -46,7 +46,7 @@ namespace DorvaTor.WYDANIA
             WyswietloneUstawienia = _ustawieniaZrodel.Ustawienia.ToObservableCollection();
             // Only these two kinds can be added; both the factory and the edit dispatch below
             // handle exactly these.
-            DostepneZrodla = new ObservableCollection<Zrodlo> {Zrodlo.SUBIEKT_GT, Zrodlo.SUBIEKT_NEXO  };
+            DostepneZrodla = new ObservableCollection<Zrodlo> {Zrodlo.SubiektGT, Zrodlo.SubiektNexo  };
         }
 
 
@@ -202,13 +202,13 @@ namespace DorvaTor.WYDANIA
 
             var rodzaj = WybraneUstawienie.DaneZrodla.RodzajZrodla; 
 
-            if (rodzaj == Zrodlo.SUBIEKT_NEXO)
+            if (rodzaj == Zrodlo.SubiektNexo)
             {
                 EdytujWybraneZrodloJakoSubiektaNexo();
                 return;
             }
             
-            if (rodzaj == Zrodlo.SUBIEKT_GT)
+            if (rodzaj == Zrodlo.SubiektGT)
             {
                 EdytujWybraneZrodloJakoSubiektaGt();
                 return;
@@ -249,10 +249,10 @@ namespace DorvaTor.WYDANIA
         private string NadpiszDomyslnymi(Zrodlo wybranyRodzaj)
         {
 
-            if (wybranyRodzaj == Zrodlo.SUBIEKT_NEXO)
+            if (wybranyRodzaj == Zrodlo.SubiektNexo)
                 return SerializacjaXml.SerializeObjectToString(UstawieniaWydanSubiektNexo.GetDomyslne());
 
-            if (wybranyRodzaj == Zrodlo.SUBIEKT_GT)
+            if (wybranyRodzaj == Zrodlo.SubiektGT)
                 return SerializacjaXml.SerializeObjectToString(UstawieniaWydanSubiektGt.GetDomyslne());
 
             return string.Empty;
