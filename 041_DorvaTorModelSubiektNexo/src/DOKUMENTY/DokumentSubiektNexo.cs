@@ -6,7 +6,6 @@ using System.Text;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ABSTRAKTY;
 using DorvaTor.Model.KOMPLETACJA;
-using DorvaTor.Model.SubiekBase.ENUMS;
 using DorvaTor.Model.SubiektNexo.ENUMS;
 using DorvaTor.Model.SubiektNexo.POLA;
 using DorvaTor.ModelSTD.COMMON;
@@ -15,11 +14,14 @@ using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS;
-using DorvaTor.SUBIEKT_NEXO.DO_LISTU.INTERFEJSY;
-using DorvaTor.SUBIEKT_NEXO.ENUMS;
+using DorvaTor.Model.SubiektNexo.ATRYBUTY;
+using DorvaTor.Model.SubiektNexo.ATRYBUTY.ENUMS;
+using DorvaTor.Model.SubiektNexo.INTERFEJSY;
+using DorvaTor.ModelSTD.ATRYBUTY;
+using System.Linq;
 using DorvaTor.Utils;
 
-namespace DorvaTor.SUBIEKT_NEXO.MODEL
+namespace DorvaTor.Model.SubiektNexo.DOKUMENTY
 {
     /// <summary>
     /// Klasą reprezentuje model danych dokumentu handlowego dla SubiektaNexo
@@ -74,16 +76,16 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// <summary>
         /// The source kind is fixed for this class and does not depend on any property.
         /// </summary>
-        public Zrodlo GetZrodlo() => Zrodlo.SubiektNEXO;
+        public Zrodlo GetZrodlo() => Zrodlo.SubiektNexo;
 
         /// <summary>
         /// Builds a new object from the current values on every call, so later property changes are
         /// not reflected in objects already handed out.
         /// </summary>
-        public DaneZrodla GetDaneZrodla() => new DaneZrodla
+        public override DaneZrodla GetDaneZrodla() => new DaneZrodla
         {
             Id = ID.ToString(),
-            Rodzaj = Zrodlo.SubiektNEXO,
+            Rodzaj = Zrodlo.SubiektNexo,
             Numer = NumerWewnetrznyPelny,
             NazwaBazy = NazwaBazyDanych
         };
@@ -116,7 +118,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 case "[$#LIST_KRAJ_ODBIORCY#$]": return Nadanie.KodKrajuOdbiorcy;
                 case "[$#LIST_KOD_POCZTOWY_ODBIORCY#$]": return Nadanie.KodPocztowyOdbiorcy;
                 case "[$#LIST_MIASTO_ODBIORCY#$]": return Nadanie.MiastoOdbiorcy;
-                case "[$#LIST_ULICA_DOM_ODBIORCY#$]": return StringUtils.GetUlicaZNumerem(Nadanie.UlicaOdbiorcy, Nadanie.NumerDomuOdbiorcy, Nadanie.NumerLokaluOdbiorcy);
+                case "[$#LIST_ULICA_DOM_ODBIORCY#$]": return DorvaTor.ModelSTD.UTILS.StringUtilsStd.GetUlicaZNumerem(Nadanie.UlicaOdbiorcy, Nadanie.NumerDomuOdbiorcy, Nadanie.NumerLokaluOdbiorcy);
                 case "[$#LIST_EMAIL_ODBIORCY#$]": return Nadanie.EmailOdbiorcy;
 
                 case "[$#LIST_METODA_EKSPORTU#$]": return MetodyEksportu.Instance.GetMetoda(Nadanie.MetodaEksportu).NazwaDoPowiadomienEmail;
@@ -152,7 +154,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 MetodaEksportu = Nadanie.MetodaEksportu,
                 KwotaPobrania = Nadanie.KwotaPobrania,
                 IdObiektu = Nadanie.ID.ToString(),
-                Rodzaj = RodzajObiektu.DokumentHandlowy,
+                Rodzaj = RodzajObiektu.DokumentZrodlowy,
                 Numer = Nadanie.NumerListu,
                 Pochodzenie = GetZrodlo(),
                 AdresPunktuOdbioru = Nadanie.AdresPunktuOdbioru,
@@ -1205,6 +1207,66 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             // found by simple name lookup, so this reaches the class's own
             // AktualizujInfoOKompletacji, which is callable without the interface.
             AktualizujInfoOKompletacji(stan);
+        }
+
+        #endregion
+            #region IZrodloAtrybutu
+
+        /// <summary>
+        /// The document's value for an attribute, boxed: text for the text kinds, int for
+        /// LiczbaCalkowita and decimal for the amounts. Throws for an attribute that is not a
+        /// Subiekt nexo one and for a kind the document holds no value for.
+        /// </summary>
+        public object GetWartoscAtrybutu(AtrybutBase atrybut)
+        {
+            if (atrybut == null)
+            {
+                throw new InvalidOperationException("Nie podano atrybutu do odczytania z dokumentu Subiekta nexo");
+            }
+            if (!(atrybut is AtrybutSubiektNexoBase atrybutNexo))
+            {
+                throw new InvalidOperationException($"Niedozwolone rzutowanie atrybutu dla dokumentu Subiekta nexo. Próba odczytania atrybutu typu: {atrybut.GetType()}");
+            }
+
+            switch (atrybutNexo.RodzajNexo)
+            {
+                case RodzajAtrybutuSubiektNexo.NumerDokumentu:
+                    return NumerWewnetrznyPelny;
+                case RodzajAtrybutuSubiektNexo.ListaPlatnosci:
+                    return string.Join(", ", (Platnosci ?? new List<PlatnoscSubiektNexo>()).Select(x => x.NazwaFormyPlatnosci));
+                case RodzajAtrybutuSubiektNexo.Uwagi:
+                    return Uwagi;
+                case RodzajAtrybutuSubiektNexo.Podtytul:
+                    return Podtytul;
+                case RodzajAtrybutuSubiektNexo.Kategoria:
+                    return Kategoria;
+                case RodzajAtrybutuSubiektNexo.Flaga:
+                    return Flaga;
+                case RodzajAtrybutuSubiektNexo.SposobDostawy:
+                    return SposobDostawy;
+                case RodzajAtrybutuSubiektNexo.WartoscBruttoDokumentu:
+                    return WartoscBruttoPoRabacie;
+                case RodzajAtrybutuSubiektNexo.WagaCalkowita:
+                    return MasaCalkowita;
+                // A constant text or number has no value in the document; its operations give it.
+                case RodzajAtrybutuSubiektNexo.StalyTekst:
+                    return string.Empty;
+                case RodzajAtrybutuSubiektNexo.LiczbaCalkowita:
+                    return 0;
+                case RodzajAtrybutuSubiektNexo.LiczbaRzeczywista:
+                    return 0m;
+                case RodzajAtrybutuSubiektNexo.PoleWlasne:
+                    {
+                        var pole = (atrybutNexo as AtrybutPolaWlasnegoSubiektNexo)?.Pole;
+                        if (pole == null || PolaWlasne2 == null)
+                        {
+                            return string.Empty;
+                        }
+                        return PolaWlasne2.GetWartosc(pole) ?? string.Empty;
+                    }
+                default:
+                    throw new InvalidOperationException($"Brak obsługi atrybutu {atrybutNexo.RodzajNexo} dla dokumentu Subiekta nexo");
+            }
         }
 
         #endregion
