@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DorvaTor.Model.Baza;
-using DorvaTor.Model.Helpers.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY.ENUMS;
 using DorvaTor.Model.SubiektNexo.POLA;

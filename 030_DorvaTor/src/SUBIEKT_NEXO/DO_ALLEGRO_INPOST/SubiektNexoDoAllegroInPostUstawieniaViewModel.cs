@@ -7,7 +7,6 @@ using System.Windows.Input;
 using DorvaTor.Model.SubiektNexo.POLA.INTERFEJSY;
 using DorvaTor.SUBIEKT_NEXO.VIEW;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.BAZADANYCH.PREDEFINIOWANE;
 using System.Windows;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.ENUMS;

@@ -4,7 +4,6 @@ using DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON;
 using System.Collections.ObjectModel;
 using System.Linq;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.SUBIEKT_NEXO.UTILS;
 using DorvaTor.View.COMMON;
 using System.Windows.Input;
 using DorvaTor.Model.COMON.ENUMS;

@@ -3,8 +3,6 @@ using DorvaTor.Model.UTILS;
 using DorvaTor.Model.SubiektNexo.DOKUMENTY;
 
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.PRZEWOZNIK.ALLEGRO;
-using DorvaTor.ModelSTD.PRZEWOZNIK.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using System.Collections.Generic;

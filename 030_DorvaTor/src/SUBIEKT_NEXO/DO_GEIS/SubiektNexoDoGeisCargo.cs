@@ -8,7 +8,6 @@ using DorvaTor.Model.SubiektNexo.DOKUMENTY;
 using DorvaTor.Model.UTILS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.SUBIEKT_NEXO.UTILS;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using DorvaTor.View.COMMON;
-using DorvaTor.View.INTERFEJSY;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
 {

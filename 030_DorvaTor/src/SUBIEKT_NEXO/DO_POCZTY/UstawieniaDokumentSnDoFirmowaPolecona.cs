@@ -5,7 +5,6 @@ using DorvaTor.ModelSTD.COMMON;
 
 using DorvaTor.Model;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMMON.Model;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
 {

@@ -4,14 +4,9 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Input;
-using DorvaTor.Logic;
-using DorvaTor.Model.GUS;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DorvaTor.Model.Subiekt;
 using DorvaTor.ModelSTD;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
-using DorvaTor.SUBIEKT_NEXO.APACZKA.RZECZY;
-using DorvaTor.SUBIEKT_NEXO.APACZKA.FUNKCJE;
 using DorvaTor.View.COMMON;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY

@@ -1,4 +1,3 @@
-using DorvaTor.Model.SubiektNexo.KONTRAHENCI;
 using DorvaTor.SUBIEKT_NEXO.MODEL;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_PWR

@@ -1,21 +1,13 @@
-using DorvaTor.MODEL.STD.USTAWIENIA;
-using DorvaTor.Model.COMPUTING;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.PRZEWOZNIK.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.Model.SubiektNexo.DOKUMENTY;
 using DorvaTor.Model.SubiektNexo.POZYCJE;
 using DorvaTor.Model.UTILS;
 using DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON;
-using DorvaTor.SUBIEKT_NEXO.DOKUMENTY;
 using DorvaTor.SUBIEKT_NEXO.KONWERTERY;
 using DorvaTor.SUBIEKT_NEXO.MODEL;
-using DorvaTor.SUBIEKT_NEXO.QUERIES;
-using DorvaTor.SUBIEKT_NEXO.STAN;
-using DorvaTor.SUBIEKT_NEXO.SYMFONIA;
 using System.Collections.Generic;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.Model.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
 

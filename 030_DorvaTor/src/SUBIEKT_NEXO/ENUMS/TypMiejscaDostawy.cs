@@ -1,4 +1,3 @@
-using DorvaTor.Model.STANDARD;
 
 namespace DorvaTor.SUBIEKT_NEXO.ENUMS
 {

@@ -11,7 +11,6 @@ using DorvaTor.Model.SubiektNexo.POLA;
 using DorvaTor.Model.SubiektNexo.TOWARY;
 using DorvaTor.Model.SubiektNexo.ZAPISYWANIE;
 using DorvaTor.ModelSTD.UZYTKOWNICY;
-using DorvaTor.ModelSTD.UZYTKOWNICY.ENUMS;
 using DorvaTor.View.KOMPLETACJA;
 using DorvaTor.SUBIEKT_NEXO.KONWERTERY;
 using DorvaTor.SUBIEKT_NEXO.VIEW;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.Model.InterfejsyMetody;
-using DorvaTor.Model.INTERFEJSEMETODY;
 using DorvaTor.Model.SubiektNexo.MAGAZYN;
 using DorvaTor.SUBIEKT_NEXO.ENUMS;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.Model.InterfejsyMetody;
 using DorvaTor.SUBIEKT_NEXO.ENUMS;
 
 namespace DorvaTor.SUBIEKT_NEXO.MODEL

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using DorvaTor.ModelSTD.SUBIEKT_NEXO.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.URZADZENIA;
 

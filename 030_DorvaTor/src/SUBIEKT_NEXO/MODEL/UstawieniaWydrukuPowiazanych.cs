@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.Model.KSIEGOWOSC;
-using DorvaTor.ModelSTD.ERA.ENUM;
-using DorvaTor.ModelSTD.SUBIEKT_NEXO.ENUMS;
 
 namespace DorvaTor.SUBIEKT_NEXO.MODEL
 {

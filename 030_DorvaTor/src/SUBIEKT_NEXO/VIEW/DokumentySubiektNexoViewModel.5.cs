@@ -4,8 +4,6 @@ using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo;
 using DorvaTor.Model.SubiektNexo.DOKUMENTY;
-using DorvaTor.Model.SubiektNexo.FORMAT_DANYCH;
-using DorvaTor.Model.SubiektNexo.PLATNOSCI;
 using DorvaTor.Model.SubiektNexo.TOWARY.ENUMS;
 using DorvaTor.Model.SubiektNexo.URZADZENIA;
 using DorvaTor.ModelSTD.COMON;

@@ -1,6 +1,5 @@
 using DevExpress.Xpf.Grid;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.SUBIEKT_NEXO.USTAWIENIA;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BLEDY;
 using System.Linq;

@@ -1,7 +1,6 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.KOMPLETACJA;
-using DorvaTor.Model.KONFIGURACJA_STACJI_ROBOCZEJ;
 using DorvaTor.Model.SubiektNexo.POLA;
 using DorvaTor.Model.SubiektNexo.TOWARY.ENUMS;
 using DorvaTor.Model.SubiektNexo.ZAPISYWANIE;

@@ -1,5 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.EVENTS.ARGS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.POLA.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.ZAPISYWANIE;

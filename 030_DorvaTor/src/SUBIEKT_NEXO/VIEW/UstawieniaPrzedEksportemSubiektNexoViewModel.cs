@@ -1,10 +1,8 @@
-using DorvaTor.Model.RODZAJE_LISTOW.ENUMS;
 using DorvaTor.Model.SubiektNexo.POLA.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.OPAKOWANIA.DO_LISTU;
 using DorvaTor.SUBIEKT_NEXO.MODEL;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;

@@ -7,8 +7,6 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SUBIEKT_NEXO.DO_LISTU;
 using DorvaTor.View.COMMON;
-using DorvaTor.View.COMMON.EVENTS.ARGS;
-using DorvaTor.View.COMMON.WINDOWS;
 using System.Collections.Generic;
 using System.Windows.Input;
 

@@ -5,7 +5,6 @@ using DorvaTor.ModelSTD.MAGAZYN;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.MODUL_MAGAZYN.SUBIEKT_NEXO.KONFIGURACJA;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System.Collections.Generic;

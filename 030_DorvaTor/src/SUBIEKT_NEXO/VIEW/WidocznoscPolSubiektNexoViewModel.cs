@@ -1,5 +1,3 @@
-using DorvaTor.Model.BAZA.SFERA.WIDOKI;
-using DorvaTor.Model.STD.DATASET;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.Model;
 using DorvaTor.Model.SubiektNexo;

@@ -1,8 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using DorvaTor.Model.SubiektNexo.KNTRAHENT_KARTOTEKA.MODEL;
-using DorvaTor.Model.SubiektNexo.PARSEROWANIE;
-using DorvaTor.Model.SubiektNexo.SPRZEDAZ.ENUMS;
 using DorvaTor.ModelSTD.WYDANIA.ENUMS;
 
 namespace DorvaTor.SUBIEKT_NEXO.WYDANIA

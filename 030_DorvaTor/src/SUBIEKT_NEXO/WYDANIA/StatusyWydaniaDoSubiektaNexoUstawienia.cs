@@ -4,16 +4,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
-using DorvaTor.Model.SubiektNexo.KNTRAHENT_KARTOTEKA.MODEL;
-using DorvaTor.Model.SubiektNexo.MAGAZYN_STAN_MAGAZYNOWY;
-using DorvaTor.Model.SubiektNexo.MAGAZYN_STAN_MAGAZYNOWY.ENUMS;
-using DorvaTor.Model.SubiektNexo.PARSEROWANIE;
-using DorvaTor.Model.SubiektNexo.SPRZEDAZ;
-using DorvaTor.Model.SubiektNexo.SPRZEDAZ.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.WYDANIA;
 using DorvaTor.ModelSTD.WYDANIA.ENUMS;
-using DorvaTor.ModelSTD.WYDANIA.UTILS;
 namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
 {
     // Statusy wydania określającego zapisywane cechy w Subiekcie Nexo

@@ -17,7 +17,6 @@ using DorvaTor.ModelSTD.WYDANIA.ENUMS;
 using DorvaTor.ModelSTD.WYDANIA.LOKALIZACJE;
 using System.Data;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
-using DorvaTor.ModelSTD.WYDANIA.KONWERTERY;
 using DorvaTor.ModelSTD.WYDANIA.ZRODLO;
 using DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA;
 using DorvaTor.ModelSTD.MAGAZYN;

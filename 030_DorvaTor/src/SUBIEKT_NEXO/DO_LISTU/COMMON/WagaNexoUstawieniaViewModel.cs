@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
-using DorvaTor.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;

@@ -1,4 +1,3 @@
-using DorvaTor.UTILS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System;

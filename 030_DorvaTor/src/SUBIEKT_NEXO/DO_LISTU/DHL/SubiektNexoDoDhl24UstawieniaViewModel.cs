@@ -2,12 +2,10 @@ using System.Collections.ObjectModel;
 using System.Windows.Input;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.POLA.INTERFEJSY;
-using DorvaTor.Model.SubiektNexo.STATUS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.USTAWIENIA.KLUCZE;
 using DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON;
 using DorvaTor.View.COMMON;
 

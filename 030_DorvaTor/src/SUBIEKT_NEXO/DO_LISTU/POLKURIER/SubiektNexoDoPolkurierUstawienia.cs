@@ -8,7 +8,6 @@ using DorvaTor.Model.SubiektNexo.ATRYBUTY;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.View.COMPONENT.ATRYBUT;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
 {

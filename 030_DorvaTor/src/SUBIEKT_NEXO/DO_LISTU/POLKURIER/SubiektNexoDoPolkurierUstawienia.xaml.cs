@@ -1,6 +1,4 @@
 using System.Windows.Controls;
-using DorvaTor.View.COMPONENT.ATRYBUT;
-using DorvaTor.View.COMPONENT.FILTR;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
 {

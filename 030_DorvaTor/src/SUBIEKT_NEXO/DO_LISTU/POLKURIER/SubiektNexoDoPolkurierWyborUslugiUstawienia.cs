@@ -4,7 +4,6 @@ using System.ComponentModel;
 using DorvaTor.Model.SubiektNexo.ATRYBUTY;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.View.COMPONENT.ATRYBUT;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
 {
