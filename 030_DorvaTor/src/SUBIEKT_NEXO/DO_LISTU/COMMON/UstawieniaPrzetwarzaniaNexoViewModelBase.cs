@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.POLA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA;
@@ -17,6 +18,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
             ISubiektNexoDefinicjePolWlasnych polaWlasne, Ustawienie ustawienie)
             : base(windowService, messageService, ustawienie, polaWlasne)
         {
+        }
+
+        protected void dtf(PropertyChangedEventArgs eventArgs)
+        {
+            OnPropertyChanged(eventArgs);
         }
 
         public OpisNexoUstawienia KonfigurujOpis(OpisNexoUstawienia ustawienia)
