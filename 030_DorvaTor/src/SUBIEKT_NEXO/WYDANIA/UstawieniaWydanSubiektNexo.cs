@@ -1,3 +1,4 @@
+using DorvaTor.ModelSTD.MAGAZYN.USTAWIENIA;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

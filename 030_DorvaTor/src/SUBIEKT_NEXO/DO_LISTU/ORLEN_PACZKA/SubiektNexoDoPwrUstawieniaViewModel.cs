@@ -1,3 +1,4 @@
+using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model;
 using DorvaTor.Model.PRZEWOZNIK.RUCH.ENUMS;
 using DorvaTor.Model.SubiektNexo.POLA.INTERFEJSY;
