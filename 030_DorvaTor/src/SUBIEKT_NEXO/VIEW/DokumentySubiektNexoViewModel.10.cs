@@ -1,5 +1,4 @@
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.POCO;
 using DevExpress.Xpf.Grid;
 using DorvaTor.COMMON;
 using DorvaTor.Model.COMON;

@@ -34,8 +34,6 @@ using STDEnums = DorvaTor.ModelSTD.COMMON.ENUMS;
 using ModelInterfaces = DorvaTor.Model.INTERFEJSY;
 using VIEW = DorvaTor.SUBIEKT_NEXO.VIEW.DokumentySubiektNexoViewModel;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
-using static DorvaTor.SUBIEKT_NEXO.KONFIGURACJA.ObsuzgaUstawienSubiektNexo;
-using static DorvaTor.ModelSTD.USTAWIENIA.PRZETWARZANIA.METODY_DO_USTAWIEN.NalozenieUstawiania;
 
 namespace DorvaTor.SUBIEKT_NEXO.VIEW
 {

@@ -1,7 +1,6 @@
 using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Grid.HitInfo;
 using System;
 using System.Collections.Generic;
 using System.Data;
