@@ -1,0 +1,31 @@
+using System;
+using System.ComponentModel;
+using DorvaTor.ModelSTD.OPAKOWANIA;
+
+namespace DorvaTor.SUBIEKT_NEXO.MODEL
+{
+    /// <summary>
+    /// Checks and questions before a Subiekt nexo document is exported to a list
+    /// (RodzajUstawienia.UstawieniaPrzedEksportem): payments, excluded postcodes, which scanned
+    /// packages go on the list, and the action codes of package scanning.
+    /// </summary>
+    [Serializable]
+    public class UstawieniaPrzedEksportemSubiektNexo : INotifyPropertyChanged
+    {
+        public UstawieniaPrzedEksportemSubiektNexo()
+        {
+            SkanowanieOpakowanKodyAkcji = new KodyAkcjiSkanowaniaOpakowan();
+        }
+
+        public bool SprawdzajCzyIstniejaPlatnosci { get; set; }
+
+        public bool SprawdzajKodPocztowyWWykluczeniach { get; set; }
+
+        public bool PytajKtoreOpakowaniaNaList { get; set; }
+
+        public KodyAkcjiSkanowaniaOpakowan SkanowanieOpakowanKodyAkcji { get; set; }
+
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+    }
+}
