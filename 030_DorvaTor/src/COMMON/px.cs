@@ -204,6 +204,7 @@ namespace DorvaTor
         public static readonly PropertyChangedEventArgs DostepneRodzajePaczki = new PropertyChangedEventArgs("DostepneRodzajePaczki");
         public static readonly PropertyChangedEventArgs DostepneRodzajePorownania = new PropertyChangedEventArgs("DostepneRodzajePorownania");
         public static readonly PropertyChangedEventArgs DostepneSposobyDostawy = new PropertyChangedEventArgs("DostepneSposobyDostawy");
+        public static readonly PropertyChangedEventArgs DostepneTerminy = new PropertyChangedEventArgs("DostepneTerminy");
         public static readonly PropertyChangedEventArgs DostepneTypyPaczek = new PropertyChangedEventArgs("DostepneTypyPaczek");
         public static readonly PropertyChangedEventArgs DostepneTypyPaczki = new PropertyChangedEventArgs("DostepneTypyPaczki");
         public static readonly PropertyChangedEventArgs DostepneUslugiUps = new PropertyChangedEventArgs("DostepneUslugiUps");
