@@ -9,6 +9,16 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
     public partial class DokumentySubiektNexoViewModel : PanelBaseViewModel
     {
         /// <summary>
+        /// Raises PropertyChanged for a command property, so bindings fetch it again and re-check
+        /// whether it can run.
+        /// </summary>
+        private void OnMetodAsPropertyChanged(System.ComponentModel.PropertyChangedEventArgs eventArgs)
+        {
+            OnPropertyChanged(eventArgs);
+        }
+
+        private ObservableCollection<DorvaTor.ModelSTD.COMON.MetodaEksportu> bvu;
+        /// <summary>
         /// Assigning a new collection notifies the label-preparation, export, configuration and
         /// completion members, so anything bound to them is re-read. Adding or removing items in
         /// the same collection does not pass through this setter and raises none of these.
@@ -63,6 +73,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.DostepneMetodyEksportu);
             }
         }
+        private DorvaTor.Model.COMON.MetodyMenuKontekstowego bvv;
         /// <summary>
         /// The context-menu methods notify only themselves. No command or export member is
         /// re-evaluated when this object is replaced.
@@ -83,6 +94,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.MetodyMenuKontekstowego);
             }
         }
+        private ObservableCollection<string> bvw;
         /// <summary>
         /// This and the other lookup lists (RodzajeDat, SposobyDostawy, Magazyny,
         /// RodzajeUruchomienEksportu) notify only their own name. Replacing them does not affect
@@ -104,6 +116,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.FiltryDaty);
             }
         }
+        private DorvaTor.Model.COMON.FiltryAplikacji bvx;
         /// <summary>
         /// Replacing the filter object refreshes fetching, carrier and warehouse-list display, all
         /// export and edit variants, post-export steps, completion and the auto-fetch toggle.
@@ -155,6 +168,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.FiltryAplikacji);
             }
         }
+        private ObservableCollection<string> bvy;
         public ObservableCollection<string> RodzajeDat
         {
             get
@@ -171,6 +185,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.RodzajeDat);
             }
         }
+        private string bvz;
         /// <summary>
         /// Ordinal comparison is case-sensitive, so "fv 1" and "FV 1" count as different and both
         /// raise the full set of notifications. Null and an empty string also differ here, so
@@ -223,6 +238,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.NumerSzukanegoDokumentu);
             }
         }
+        private string bwa;
         /// <summary>
         /// This mirrors NumerSzukanegoDokumentu member for member, differing only in the final
         /// self-notification. A dependency added to one should be checked against the other.
@@ -270,6 +286,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.NumerSzukanegoOryginalu);
             }
         }
+        private string bwb;
         /// <summary>
         /// Unlike the document-number searches, the warehouse list number notifies only the two
         /// list-lookup members. Export and completion are left untouched, so their availability
@@ -293,6 +310,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.NumerListyMagazynowej);
             }
         }
+        private int bwc;
         /// <summary>
         /// The counter notifies only itself and nothing here guards its range. Assigning the value
         /// it already holds, for example 0 to 0, raises nothing.
@@ -313,6 +331,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.NumerListyMagazynowejLiczbaPobranych);
             }
         }
+        private ObservableCollection<string> bwd;
         public ObservableCollection<string> SposobyDostawy
         {
             get
@@ -329,6 +348,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.SposobyDostawy);
             }
         }
+        private ObservableCollection<string> bwe;
         public ObservableCollection<string> Magazyny
         {
             get
@@ -345,6 +365,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.Magazyny);
             }
         }
+        private string bwf;
         /// <summary>
         /// The carrier barcode notifies the clear-carrier member and the carrier lookup, plus
         /// exports and completion. It does not notify PobierzDokumenty,
@@ -395,6 +416,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.KodKreskowyNosnika);
             }
         }
+        private int bwg;
         public int KodKreskowyNosnikaLiczbaPobranych
         {
             get
@@ -411,6 +433,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.KodKreskowyNosnikaLiczbaPobranych);
             }
         }
+        private string bwh;
         /// <summary>
         /// The label text field and the completion text field below both drive
         /// KompletujDokumentPoZawartosciPolaWlasnego. Changing either one re-evaluates completion
@@ -433,6 +456,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoListu);
             }
         }
+        private string bwi;
         /// <summary>
         /// The message strings for both custom fields notify only themselves. Setting them never
         /// changes command state.
@@ -453,6 +477,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoListuKomunikat);
             }
         }
+        private string bwj;
         public string ZawartoscPolaWlasnegoDoKompletacji
         {
             get
@@ -470,6 +495,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoKompletacji);
             }
         }
+        private string bwk;
         public string ZawartoscPolaWlasnegoDoKompletacjiKomunikat
         {
             get
@@ -486,6 +512,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoKompletacjiKomunikat);
             }
         }
+        private WidocznoscPolSubiektNexo bwl;
         /// <summary>
         /// Replacing the visibility settings also refreshes the member that opens their
         /// configuration. Editing fields inside the same instance does not, because the check below
@@ -508,6 +535,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.UstawieniaWidocznosci);
             }
         }
+        private ObservableCollection<string> bwm;
         public ObservableCollection<string> RodzajeUruchomienEksportu
         {
             get
@@ -524,6 +552,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.RodzajeUruchomienEksportu);
             }
         }
+        private ObservableCollection<DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo> bwn;
         /// <summary>
         /// Replacing the displayed list adds the three bulk notification members to the common set.
         /// A count change inside the same collection goes through CollectionChanged instead, and
@@ -577,6 +606,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(px.WyswietloneDokumenty);
             }
         }
+        private DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo bwo;
         /// <summary>
         /// The selection drives the widest set of members. Besides the common fetch, export and
         /// completion set, it covers realising, printing the document and related documents,

@@ -30,6 +30,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 {
     public partial class DokumentySubiektNexoViewModel : PanelBaseViewModel
     {
+        private ObservableCollection<DokumentSubiektNexo> bwp;
         /// <summary>
         /// The setter notifies every bulk-action property because their availability depends on the
         /// selection.
@@ -53,6 +54,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
 
         #region Przenoszenie statusow
+        private bool bwq;
         public bool PrzenoszenieStatusowAktywne
         {
             get { return bwq; }
@@ -64,6 +66,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
         }
 
+        private bool bwr;
         public bool PrzenoszenieStatusowWlaczone
         {
             get { return bwr; }
@@ -75,6 +78,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
         }
 
+        private int bws;
         public int PrzenoszenieStatusowIlePrzetworzono
         {
             get { return bws; }
@@ -86,6 +90,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
         }
 
+        private int bwt;
         public int PrzenoszenieStatusowIleBledow
         {
             get { return bwt; }

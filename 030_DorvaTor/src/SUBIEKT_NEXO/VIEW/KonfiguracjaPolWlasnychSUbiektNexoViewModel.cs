@@ -181,6 +181,14 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
 
         /// <summary>
+        /// Raises PropertyChanged for the property the expression names (the base's OnPropertyChanged).
+        /// </summary>
+        private void ZmienilaSieWlasciowsc<T>(System.Linq.Expressions.Expression<System.Func<T>> wlasciwosc)
+        {
+            OnPropertyChanged(wlasciwosc);
+        }
+
+        /// <summary>
         /// No validation; saving is always allowed.
         /// </summary>
         public override bool PrzedZapisem()

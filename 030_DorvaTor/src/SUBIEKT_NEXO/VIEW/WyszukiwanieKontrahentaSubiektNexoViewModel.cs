@@ -89,6 +89,14 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
 
         /// <summary>
+        /// Raises PropertyChanged for the named property (the base's OnPropertyChanged).
+        /// </summary>
+        private void Notify(string nazwaWlasciwosci)
+        {
+            OnPropertyChanged(nazwaWlasciwosci);
+        }
+
+        /// <summary>
         /// Saving is refused until a partner is selected.
         /// </summary>
         public override bool PrzedZapisem()

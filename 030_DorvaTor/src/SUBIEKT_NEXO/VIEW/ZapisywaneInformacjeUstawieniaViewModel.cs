@@ -219,6 +219,14 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             WybranaInformacja.PolaDokumentow = KonfiguracjaPolSubiektNexo.UruchomKonfiguracje(WybranaInformacja.PolaDokumentow, _definicjePol, _windowService, obslugiwaneTypyPol);
         }
 
+        /// <summary>
+        /// Raises PropertyChanged for the named property (the base's OnPropertyChanged).
+        /// </summary>
+        private void Notify(string nazwaWlasciwosci)
+        {
+            OnPropertyChanged(nazwaWlasciwosci);
+        }
+
         public override bool PrzedZapisem()
         {
             // Copies the screen order into the settings once more before saving; this step never
