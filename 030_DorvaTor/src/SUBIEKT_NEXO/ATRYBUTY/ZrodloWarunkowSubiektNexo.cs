@@ -36,7 +36,7 @@ namespace DorvaTor.SUBIEKT_NEXO.ATRYBUTY
             _polaWlasne = polaWlasne;
             // Settings are read once, here; changes that other code makes to the stored profile
             // after construction are not seen.
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaSubiektNexo>(RodzajUstawienia.KONFIGURACJA_KONTA_PRZEWOZNIKA_SUBIEKT_NEXO);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaSubiektNexo>(RodzajUstawienia.SubiektNexoWyborKonta);
         }
 
         public List<MapowanieGrupyWarunkowNaKonto> GetMapowania()
@@ -97,7 +97,7 @@ namespace DorvaTor.SUBIEKT_NEXO.ATRYBUTY
         {
             // Writes the whole settings object as an XML string under the Subiekt nexo
             // carrier-account key.
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.KONFIGURACJA_KONTA_PRZEWOZNIKA_SUBIEKT_NEXO, SerializacjaXml.SerializeObjectToString<UstawieniaWyboruKontaPrzewoznikaSubiektNexo>(_ustawienia));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoWyborKonta, SerializacjaXml.SerializeObjectToString<UstawieniaWyboruKontaPrzewoznikaSubiektNexo>(_ustawienia));
         }
     }
 }

@@ -133,14 +133,14 @@ namespace DorvaTor.SUBIEKT_NEXO.MAGAZYN
 
             _ustawieniaProduktow = _bazaUstawienPlikowych.ZPliku<ParametryTowarowSubiektNexoMagazyn>(ParametryTowarowSubiektNexoMagazyn.NAZWA_PLIKU);
 
-            _ustawieniaPunktacji = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPunktacjiSubiektNexo>(RodzajUstawienia.ImportPunktowaniePozycjiSubiektNexo);
+            _ustawieniaPunktacji = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPunktacjiSubiektNexo>(RodzajUstawienia.SubiektNexoPunktacjaDokumentu);
 
-            _ustawieniaAkcjiDlaStatusuDokumentu = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaAkcjiSubiektNexoDlaStatusowMagazynowych>(RodzajUstawienia.AkcjeDlaStatusowSubiektNexo);
+            _ustawieniaAkcjiDlaStatusuDokumentu = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaAkcjiSubiektNexoDlaStatusowMagazynowych>(RodzajUstawienia.SubiektNexoAkcjePoStatusieMagazynowym);
 
-            _zapytaniaSzczegolowDokumentu= _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZapytanZMagazynu>(RodzajUstawienia.ZapytaniaDaneUzupelniajaceSubiektNexoDokument);
-            _zapytaniaSzczegolowTowaru = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZapytanZMagazynu>(RodzajUstawienia.ZapytaniaDaneUzupelniajaceSubiektNexoTowar);
+            _zapytaniaSzczegolowDokumentu= _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZapytanZMagazynu>(RodzajUstawienia.SubiektNexoZapytaniaSzczegolowDokumentu);
+            _zapytaniaSzczegolowTowaru = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZapytanZMagazynu>(RodzajUstawienia.SubiektNexoZapytaniaSzczegolowTowaru);
 
-            _miejsceMagazynowe = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<MiejsceMagazynoweUstawienia>(RodzajUstawienia.ZrodloMagazynoweSubiektNexoZapisMagazynu);
+            _miejsceMagazynowe = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<MiejsceMagazynoweUstawienia>(RodzajUstawienia.SubiektNexoMagazynMiejsceMagazynowe);
         }
 
         public void UsunKontekstMagazynu()

@@ -222,7 +222,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     // settings store held by this exporter, keyed by workstation, and not from the
                     // file store passed in. When nothing is stored, or it decodes to null,
                     // defaults from a fresh instance are used.
-                    SubiektNexoDoDsvUstawienia ustawieniaDsv = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(),RodzajUstawienia.ListSubiektNexoDoListDsv)?.Dekoduj<SubiektNexoDoDsvUstawienia>()
+                    SubiektNexoDoDsvUstawienia ustawieniaDsv = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(),RodzajUstawienia.SubiektNexoDoDsv)?.Dekoduj<SubiektNexoDoDsvUstawienia>()
                                                ?? new SubiektNexoDoDsvUstawienia();
                     return SubiektNexoDoDsv.Konwertuj(_dokument, ustawieniaDsv, (KontoDsv)konto);
                     
@@ -238,7 +238,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     return SubiektNexoDoGls.Konwertuj(_dokument, ustawienia, (KontoGls)konto, metoda);
                 case MetodaEksportuEnum.ToListSubiektNexoDoGlsDe:
                     SubiektNexoDoGlsDeUstawienia ustawieniaListu =
-                        _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.ListSubiektNexoDoGlsDe)?.Dekoduj<SubiektNexoDoGlsDeUstawienia>()
+                        _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoGlsDe)?.Dekoduj<SubiektNexoDoGlsDeUstawienia>()
                         ?? new SubiektNexoDoGlsDeUstawienia();
                     // GLS DE needs two settings sources: the label settings from the store and the
                     // print settings from a file.
@@ -248,7 +248,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     
                 case MetodaEksportuEnum.ListSubiektNexoDoJasSendit:
                     var ustawieniaJas = _bazaUstawien
-                            .PobierzUstawienie(0,0,StanowiskoDoustawien.Get(),RodzajUstawienia.ListSubiektNexoDoJasSendit)?
+                            .PobierzUstawienie(0,0,StanowiskoDoustawien.Get(),RodzajUstawienia.SubiektNexoDoJasFbg)?
                             .Dekoduj<DorvaTor.SUBIEKT_NEXO.DO_LISTU.JAS.SubiektNexoDoJasUstawienia>()
                         ?? new SubiektNexoDoJasUstawienia();                        
                     return SubiektNexoDoJasKonwerter.Konwertuj(_dokument, ustawieniaJas, (KontoJas)konto);
@@ -259,7 +259,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     // the converter which one to build.
                     var ustawieniaSwiatPrzesylek =
                _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(),
-                       RodzajUstawienia.ListSubiektNexoDoSwiatPrzesylek)?.Dekoduj<SubiektNexoDoSwiatPrzesylekUstawienia>()
+                       RodzajUstawienia.SubiektNexoDoSwiatPrzesylek)?.Dekoduj<SubiektNexoDoSwiatPrzesylekUstawienia>()
                                         ?? new SubiektNexoDoSwiatPrzesylekUstawienia();
                     return SubiektNexoDoSwiatPrzesylek.Konwertuj(_dokument, ustawieniaSwiatPrzesylek, metoda, (KontoSwiatPrzesylek)konto);
 
@@ -587,7 +587,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 
         public ListSuus GetListSuus(KontoSuus konto, IBazaUstawienPlikowych bazaUstawien)
         {
-            var ustawienia = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.ListSubiektNexoDoListSuus)?.Dekoduj<SubiektNexoDoSuusUstawienia>()
+            var ustawienia = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoSuus)?.Dekoduj<SubiektNexoDoSuusUstawienia>()
                                                ?? new SubiektNexoDoSuusUstawienia();
             return SubiektNexoDoSuus.Konwertuj(_dokument, ustawienia, konto);
         }

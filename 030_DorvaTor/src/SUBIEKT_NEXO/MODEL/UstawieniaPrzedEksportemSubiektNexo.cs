@@ -6,7 +6,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 {
     /// <summary>
     /// Checks and questions before a Subiekt nexo document is exported to a list
-    /// (RodzajUstawienia.UstawieniaPrzedEksportem): payments, excluded postcodes, which scanned
+    /// (RodzajUstawienia.SubiektNexoPrzedEksportem): payments, excluded postcodes, which scanned
     /// packages go on the list, and the action codes of package scanning.
     /// </summary>
     [Serializable]

@@ -86,8 +86,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
             // The custom-field columns are added before the saved layout is restored so that
             // stored widths, order and visibility can apply to them as well.
-            GridControllHelpers.RestoreLayout(dgDokumentySubiektNexo, LAYOUT, RodzajUstawienia.UstawieniaTabeliWidoczneWSystemieDlaWszystkichUzytkownikow, bazaUstawien);
-            PrzypisaneSkrotyKlawiszowe skroty = bazaUstawien.PobierzUstawienieAktualnegoProfilu<PrzypisaneSkrotyKlawiszowe>(RodzajUstawienia.PrzypisaneSkrotyKlawiszowe);
+            GridControllHelpers.RestoreLayout(dgDokumentySubiektNexo, LAYOUT, RodzajUstawienia.SubiektNexoDokumentyLayout, bazaUstawien);
+            PrzypisaneSkrotyKlawiszowe skroty = bazaUstawien.PobierzUstawienieAktualnegoProfilu<PrzypisaneSkrotyKlawiszowe>(RodzajUstawienia.SkrotyKlawiszowe);
             if (skroty != null) PrzypiszSkrotyKlawiszowe(skroty);
         }
 
@@ -274,7 +274,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // layout can be assigned to chosen users.
             KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DokumentySubiektNexo_ZapiszLayoutWszystkoMozliwe_ZapiszJako);
             List<DaneUzytkownika> daneUzytkowników = _uzytkownicy.PobierzDaneUzytkownikow();
-            GridControllHelpers.SaveLayout(dgDokumentySubiektNexo, LAYOUT, RodzajUstawienia.UstawieniaTabeliWidoczneWSystemieDlaWszystkichUzytkownikow, _bazaUstawien, _windowService, _messageService, daneUzytkowników);
+            GridControllHelpers.SaveLayout(dgDokumentySubiektNexo, LAYOUT, RodzajUstawienia.SubiektNexoDokumentyLayout, _bazaUstawien, _windowService, _messageService, daneUzytkowników);
         }
 
         private void DgDokumentySubiektNexoTableView_OnShowGridMenu(object sender, GridMenuEventArgs e)

@@ -158,7 +158,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             {
                 // After a save the settings are reloaded from the current profile so the panel
                 // uses what was persisted.
-                this._ustawieniaWyszukiwaniaWPolu = this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyszukiwaniaWPoluSubiektNexo>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WyszukiwanieWPoluSubiektaNexo);
+                this._ustawieniaWyszukiwaniaWPolu = this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyszukiwaniaWPoluSubiektNexo>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektNexoWyszukiwanieWPolu);
             }
         }
 
@@ -472,7 +472,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             if (uwViewModel.CzyZapisany)
             {
                 this._ustawieniaWydrukuDokumentowPoziazanych =
-                    this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.SUBIEKT_NEXO.MODEL.UstawieniaWydrukuPowiazanych>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawienieWydrukuDokumentowPowiazanych);
+                    this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.SUBIEKT_NEXO.MODEL.UstawieniaWydrukuPowiazanych>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektNexoWydrukPowiazanych);
             }
         }
 
@@ -535,14 +535,14 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             IEdytorUstawien edytorUstawien = new EdytorUstawienNexo(this._windowService, this._messageService, this._subiekt,  this._bazaUstawien, AdminPrefs.Instance.GetIdZalogowanego());
             // The first stored mapping setting, if any, is given as the default; FirstOrDefault
             // yields null when none exists.
-            var ustawienieZDomyslnaWartoscia = this._bazaUstawien.PobierzUstawienia(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.MapowaniePolaNaUstawienie).FirstOrDefault();
+            var ustawienieZDomyslnaWartoscia = this._bazaUstawien.PobierzUstawienia(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektNexoMetodaNaUstawienie).FirstOrDefault();
             UstawieniaPrzetwarzaniaViewModel ustawieniaPrzetwarzania = new UstawieniaPrzetwarzaniaViewModel(this.DostepneMetodyEksportu.ToList(), this._bazaUstawien, this._windowService, this._messageService, STDEnums.Zrodlo.SubiektNexo, AdminPrefs.Instance.GetIdZalogowanego(), edytorUstawien, ustawienieZDomyslnaWartoscia, this._bazaKodowKreskowych, AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoPrzypisywanieKoduKreskowegoUstawieniu);
             this._windowService.ShowWindow(ustawieniaPrzetwarzania, "Ustawienia");
 
             if (ustawieniaPrzetwarzania.CzyZapisany)
             {
                 this._metodyNaUstawienieDlaZrodla =
-                    this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.USTAWIENIA.PRZETWARZANIA.MetodyNaUstawienieDlaZrodla>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.MapowaniePolaNaUstawienie);
+                    this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.USTAWIENIA.PRZETWARZANIA.MetodyNaUstawienieDlaZrodla>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektNexoMetodaNaUstawienie);
             }
         }
 
@@ -560,7 +560,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // The mappings shown are read from the current profile, but on save they are written
             // into the panel's own _sterowanieSposobemDostawy object, which is then serialised as
             // UTF-8 and stored for the profile.
-            var sterowanieSposobemDostawy = this._historia.PobierzUstawienieAktualnegoProfilu<DorvaTor.SUBIEKT_NEXO.MODEL.SterowanieSposobemDostawy>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SterowanieSposobemDostawy);
+            var sterowanieSposobemDostawy = this._historia.PobierzUstawienieAktualnegoProfilu<DorvaTor.SUBIEKT_NEXO.MODEL.SterowanieSposobemDostawy>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektNexoSterowanieSposobemDostawy);
             var sposobyDostawy = this._subiekt.PobierzSposobyDostawy();
             MapowanieTekstuNaMetodeViewModel vm = new MapowanieTekstuNaMetodeViewModel(sterowanieSposobemDostawy.Mapowania, this.DostepneMetodyEksportu.ToList(), sposobyDostawy);
             vm.UstawIdPomocy("subiekt-nexo-ust-mapowania");
@@ -569,7 +569,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             if (vm.CzyZapisany)
             {
                 this._sterowanieSposobemDostawy.Mapowania = vm.Mapowania;
-                this._historia.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SterowanieSposobemDostawy, ((Serializacja.SerializeObjectToStringUtf8(this._sterowanieSposobemDostawy))));
+                this._historia.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektNexoSterowanieSposobemDostawy, ((Serializacja.SerializeObjectToStringUtf8(this._sterowanieSposobemDostawy))));
             }
         }
 

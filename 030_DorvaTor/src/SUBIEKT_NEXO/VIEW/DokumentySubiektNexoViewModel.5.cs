@@ -35,7 +35,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // in-memory _sterowanieUwagami. On save, only Mapowania is replaced and the whole
             // in-memory object is serialized. Any other fields of _sterowanieUwagami are therefore
             // written back exactly as they are held in memory.
-            var win = new MapowanieTekstuNaMetodeViewModel(_historia.PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaUwagamiSubiektNexo>(RodzajUstawienia.sn_esp_ster_uwagami).Mapowania, DostepneMetodyEksportu.ToList());
+            var win = new MapowanieTekstuNaMetodeViewModel(_historia.PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaUwagamiSubiektNexo>(RodzajUstawienia.SubiektNexoSterowanieUwagami).Mapowania, DostepneMetodyEksportu.ToList());
             win.UstawIdPomocy("subiekt-nexo-ust-ster-uwagami");
             new MapowanieTekstuNaMetodeView(win).ShowDialog();
             // If the dialog is cancelled, neither the field nor the profile is touched, so remarks
@@ -45,7 +45,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 _sterowanieUwagami.Mapowania = win.Mapowania;
                 // This persists under sn_esp_ster_uwagami, the same key read above. If the two
                 // keys differ, the dialog would reopen without the saved mappings.
-                _historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.sn_esp_ster_uwagami, Model.COMON.Serializacja.SerializeObjectToString(_sterowanieUwagami));
+                _historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoSterowanieUwagami, Model.COMON.Serializacja.SerializeObjectToString(_sterowanieUwagami));
             }
 
         }
@@ -73,7 +73,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // the old value.
             if (viewModel.CzyZapisany)
             {
-                _przedEksportem = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzedEksportemSubiektNexo>(RodzajUstawienia.sn_esp_przed_eksportem);
+                _przedEksportem = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzedEksportemSubiektNexo>(RodzajUstawienia.SubiektNexoPrzedEksportem);
             }
         }
         public ICommand KonfiguracjaPoEksporcie
@@ -105,7 +105,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 // The after-export settings are reloaded from _bazaUstawien, while the other
                 // settings dialogs in this file reload from _historia. Changing either source
                 // alters which store is read after saving.
-                _ustawieniaPoEksporcie = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieSubiektNexo>(RodzajUstawienia.sn_po_eksporcie);
+                _ustawieniaPoEksporcie = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieSubiektNexo>(RodzajUstawienia.SubiektNexoPoEksporcie);
             }
         }
 
@@ -131,7 +131,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             {
                 // Picking settings are reloaded only when saved. UruchamiajPrzedEksportem is read
                 // from this field by every export command.
-                _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektNexo>(RodzajUstawienia.sn_esp_kompletacja);
+                _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektNexo>(RodzajUstawienia.SubiektNexoKompletacja);
             }
         }
 
@@ -157,7 +157,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             {
                 // Completion settings are stored under sn_esp_zapis_dokument_handlowy. The dialog
                 // is built with _bazaUstawien, but the value is reread here from _historia.
-                _setRealizacji = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiDokumentuSubiektNexo>(RodzajUstawienia.sn_esp_zapis_dokument_handlowy);
+                _setRealizacji = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiDokumentuSubiektNexo>(RodzajUstawienia.SubiektNexoRealizacja);
             }
         }
         public ICommand EksportWybranegoDoFenritra

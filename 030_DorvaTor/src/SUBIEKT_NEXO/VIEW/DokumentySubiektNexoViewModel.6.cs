@@ -186,9 +186,9 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 // zeros are passed as they stand. When no record exists yet, a new unsaved
                 // Ustawienie is built with the same kind and workstation. The view model therefore
                 // always receives an object it can edit and save.
-                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.NEXO_DO_DSV);
+                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoDsv);
                 if (ustawienie == null)
-                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.NEXO_DO_DSV, Stanowisko = StanowiskoDoustawien.Get() };
+                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.SubiektNexoDoDsv, Stanowisko = StanowiskoDoustawien.Get() };
 
                 var vm = new SubiektNexoDoDsvUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawien, ustawienie, AdminPrefs.Instance.GetIdZalogowanego());
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> DSV");
@@ -241,9 +241,9 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_GLS_DE)
             {
-                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.NEXO_DO_GLS_DE);
+                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoGlsDe);
                 if (ustawienie == null)
-                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.NEXO_DO_GLS_DE, Stanowisko = StanowiskoDoustawien.Get() };
+                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.SubiektNexoDoGlsDe, Stanowisko = StanowiskoDoustawien.Get() };
 
                 var vm = new SubiektNexoDoGlsDeUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawien, ustawienie, AdminPrefs.Instance.GetIdZalogowanego());
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> GLS DE");
@@ -291,9 +291,9 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_JAS)
             {
-                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.NEXO_DO_JAS);
+                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoJasFbg);
                 if (ustawienie == null)
-                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.NEXO_DO_JAS, Stanowisko = StanowiskoDoustawien.Get() };
+                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.SubiektNexoDoJasFbg, Stanowisko = StanowiskoDoustawien.Get() };
 
                 var vm = new SubiektNexoDoJasUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawien, ustawienie, AdminPrefs.Instance.GetIdZalogowanego());
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> JAS FBG");
@@ -306,16 +306,16 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 // with duplicates removed by GetUnikalneKodNazwaPrzewoznikow. The call is made
                 // directly on the result, so a profile with no stored account setting fails if
                 // that result is null.
-                List<KodNazwa> przewoznicy = _historia.PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.KONTA_POLKURIER).GetUnikalneKodNazwaPrzewoznikow();
+                List<KodNazwa> przewoznicy = _historia.PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.PolkurierKonta).GetUnikalneKodNazwaPrzewoznikow();
                 var vm = new SubiektNexoDoPolkurierWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, przewoznicy);
                 _windowService.ShowWindow(vm, $"NEXO - {metoda.Nazwa}");
             }
 
             else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_SUUS)
             {
-                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.NEXO_DO_SUUS);
+                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoSuus);
                 if (ustawienie == null)
-                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.NEXO_DO_SUUS, Stanowisko = StanowiskoDoustawien.Get() };
+                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.SubiektNexoDoSuus, Stanowisko = StanowiskoDoustawien.Get() };
 
                 var vm = new SubiektNexoDoSuusUstawieniaViewModel(_bazaUstawien, _windowService, _messageService, _subiekt, ustawienie, AdminPrefs.Instance.GetIdZalogowanego());
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> SUUS");
@@ -324,9 +324,9 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             else if (metodaEnum == MetodaEksportuEnum.ŚWIAT_PRZESYŁEK_PACZKA_KURIERSKA || metodaEnum == MetodaEksportuEnum.ŚWIAT_PRZESYŁEK_ALLEGRO_KURER_48H)
             {
-                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.NEXO_DO_ŚWIATPRZESYŁEK);
+                var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoSwiatPrzesylek);
                 if (ustawienie == null)
-                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.NEXO_DO_ŚWIATPRZESYŁEK, Stanowisko = StanowiskoDoustawien.Get() };
+                    ustawienie = new Ustawienie { Rodzaj = RodzajUstawienia.SubiektNexoDoSwiatPrzesylek, Stanowisko = StanowiskoDoustawien.Get() };
 
                 var vm = new SubiektNexoDoSwiatPrzesylekUstawieniaViewModel(_windowService, _messageService, _subiekt, ustawienie, _bazaUstawien, AdminPrefs.Instance.GetIdZalogowanego());
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> ŚWIAT PRZESYŁEK");
@@ -372,7 +372,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 // The services come from every WZA account of the current profile, stored under
                 // the personal-pickup-address setting kind. As in the Polkurier branch, the result
                 // is used without a null check.
-                List<ReferencjaUslugiDostawyWza> oddstawienie = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.ALLEGRO_ADRES_ODBIORU_OSOBISTEGO_ALLEGRO_WZA).GetUslugiZeWszystkichKont();
+                List<ReferencjaUslugiDostawyWza> oddstawienie = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta).GetUslugiZeWszystkichKont();
                 var vm = new SubiektNexoDoWzaWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, oddstawienie);
                 _windowService.ShowWindow(vm, $"Subiekt nexo- {metoda.Nazwa}");
             }

@@ -145,7 +145,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			}
 			// Settings are read from the current profile each time, so a restart picks up saved
 			// changes.
-			PrzenoszenieStatusuDoDokumentuSubiektNexo przetwarzarkaStatusow = new PrzenoszenieStatusuDoDokumentuSubiektNexo(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoUstawieniaPrzenoszeniaStatusa), (IZapisywanieInformacjiDoPolanexo)_subiekt, _subiekt);
+			PrzenoszenieStatusuDoDokumentuSubiektNexo przetwarzarkaStatusow = new PrzenoszenieStatusuDoDokumentuSubiektNexo(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoPrzenoszenieStatusow), (IZapisywanieInformacjiDoPolanexo)_subiekt, _subiekt);
 			_przenoszenieStatusow = new PrzetwarzanieStatusowScheduler(_historiaCore, przetwarzarkaStatusow, MechanizmObslugiStatusu.PrzenoszenieDoSubiektNexo, Zrodlo.SUBIEKT_NEXO, _subiekt.Baza.GetBazaDanych());
 			// Handlers are attached before Wlacz so the first state and counter changes are not
 			// missed.
@@ -192,7 +192,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
 		public void WyswietlBledyPrzenoszeniaStatusowExecute()
 		{
-			UstawieniaPrzenoszeniaStatusowSubiektNexo ustawieniaPrzenoszeniaStatusowSubiektNexo = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoUstawieniaPrzenoszeniaStatusa);
+			UstawieniaPrzenoszeniaStatusowSubiektNexo ustawieniaPrzenoszeniaStatusowSubiektNexo = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoPrzenoszenieStatusow);
 			PrzegladanieObsluzonychStatusowViewModel przegladanieObsluzonychStatusowViewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.PrzenoszenieDoSubiektNexo, _messageService);
 			przegladanieObsluzonychStatusowViewModel.TylkoBledy = true;
 			// The error list covers the same number of days back as the status-copy settings.

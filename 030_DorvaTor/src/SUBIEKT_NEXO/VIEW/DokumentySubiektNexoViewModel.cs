@@ -217,31 +217,31 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             _ustawieniaWydrukuDokumentowPoziazanych = _bazaUstawien
                 .PobierzUstawienieAktualnegoProfilu<UstawieniaWydrukuPowiazanych>(RodzajUstawienia
-                    .SubiektNexoUstawieniaWydrukuPowiazanych);
+                    .SubiektNexoWydrukPowiazanych);
 
             _przedEksportem =
                 _historia
                     .PobierzUstawienieAktualnegoProfilu<UstawieniaPrzedEksportemSubiektNexo>(RodzajUstawienia
-                        .SubiektPrzedEksporteme);
+                        .SubiektNexoPrzedEksportem);
             _ustawieniaPoEksporcie =
                 _historia
                     .PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieSubiektNexo>(RodzajUstawienia
-                        .SubiektPoEksporcieSubiektNexo);
+                        .SubiektNexoPoEksporcie);
 
             _sterowanieSposobemDostawy =
                 _historia
                     .PobierzUstawienieAktualnegoProfilu<SterowanieSposobemDostawy>(RodzajUstawienia
-                        .SubiektNexoSterowaneSposobemDostawy);
+                        .SubiektNexoSterowanieSposobemDostawy);
             _sterowanieUwagami =
                 _historia
                     .PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaUwagamiSubiektNexo>(RodzajUstawienia
-                        .SubiektNexoSterowaniaUwagami);
+                        .SubiektNexoSterowanieUwagami);
 
-            _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektNexo>(RodzajUstawienia.SubiektNexoUstawieniaKompletacji);
-            _setRealizacji = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiDokumentuSubiektNexo>(RodzajUstawienia.SubiektNexoUstawieniaRealizacji);
-            _ustSterowaniaSlownikiem = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaSlownikiem>(RodzajUstawienia.SubiketNexoSterowanieSlownikiem);
+            _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektNexo>(RodzajUstawienia.SubiektNexoKompletacja);
+            _setRealizacji = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiDokumentuSubiektNexo>(RodzajUstawienia.SubiektNexoRealizacja);
+            _ustSterowaniaSlownikiem = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaSlownikiem>(RodzajUstawienia.SubiektNexoSterowanieSlownikiem);
 
-            _ustawieniaWyszukiwaniaWPolu = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyszukiwaniaWPoluSubiektNexo>(RodzajUstawienia.UstawieniaWyrazeniaWPoluSubiektaNexo);
+            _ustawieniaWyszukiwaniaWPolu = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyszukiwaniaWPoluSubiektNexo>(RodzajUstawienia.SubiektNexoWyszukiwanieWPolu);
             _metodyNaUstawienieDlaZrodla = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<MetodyNaUstawienieDlaZrodla>(RodzajUstawienia.SubiektNexoMetodaNaUstawienie);
 
             // The method saved in the filters is a separate object from the entries in

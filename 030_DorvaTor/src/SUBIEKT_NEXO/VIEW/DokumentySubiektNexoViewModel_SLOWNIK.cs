@@ -39,7 +39,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             {
                 // Reread from the settings store for the current profile, so the panel uses
                 // exactly what was stored.
-                _ustSterowaniaSlownikiem = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.Model.SubiektNexo.USTAWIENIA.UstawieniaSterowaniaSlownikiem>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektNexoSterowanieSlownikiemAuto);
+                _ustSterowaniaSlownikiem = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.Model.SubiektNexo.USTAWIENIA.UstawieniaSterowaniaSlownikiem>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektNexoSterowanieSlownikiem);
             }
         }
     }

@@ -50,40 +50,40 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // value without a case here makes editing it throw.
             switch (ustawienie.Rodzaj)
             {
-                case RodzajUstawienia.DPD:
+                case RodzajUstawienia.SubiektNexoDoDpd:
                     var vmDpd = new SubiektNexoDoDpdUstawieniaViewModel(_windowService, _messageService, _polaWlasne, _bazaUstawien, ustawienie,_idUzytkownika);
                     _windowService.ShowWindow(vmDpd, "Subiekt nexo -> DPD");
                     return vmDpd.CzyZapisany;
-                case RodzajUstawienia.DHL:
+                case RodzajUstawienia.SubiektNexoDoDhl:
                     var vmDhl = new SubiektNexoDoDhl24UstawieniaViewModel(_windowService, _messageService, _polaWlasne, _bazaUstawien, ustawienie, _idUzytkownika);
                     _windowService.ShowWindow(vmDhl, "Subiekt nexo -> DHL");
                     return vmDhl.CzyZapisany;
-                case RodzajUstawienia.DSV:
+                case RodzajUstawienia.SubiektNexoDoDsv:
                     var vmDsv = new SubiektNexoDoDsvUstawieniaViewModel(_windowService, _messageService, _polaWlasne, _bazaUstawien, ustawienie, _idUzytkownika);
                     _windowService.ShowWindow(vmDsv, "Subiekt nexo -> DSV");
                     return vmDsv.CzyZapisany;
                 // GEIS and GEIS_CARGO use a factory that receives only the settings store, the
                 // setting and the user id, not the window, message or custom-field services.
-                case RodzajUstawienia.GEIS:
+                case RodzajUstawienia.SubiektNexoDoGeis:
                     var vmGeis = SubiektNexoDoGeisUstawieniaViewModel.DlaWersjiZBazyDanych(_bazaUstawien, ustawienie, _idUzytkownika);
                     _windowService.ShowWindow(vmGeis, "Subiekt nexo -> GEIS");
                     return vmGeis.CzyZapisany;
-                case RodzajUstawienia.GEIS_CARGO:
+                case RodzajUstawienia.SubiektNexoDoGeisCargo:
                     var vmGeisCargo = SubiektNexoDoGeisCargoUstawieniaViewModel.DlaWersjiZBazyDanych(_bazaUstawien, ustawienie, _idUzytkownika);
                     // GEIS_CARGO reuses the same window title as GEIS.
                     _windowService.ShowWindow(vmGeisCargo, "Subiekt nexo -> GEIS");
                     return vmGeisCargo.CzyZapisany;
-                case RodzajUstawienia.GLS_DE:
+                case RodzajUstawienia.SubiektNexoDoGlsDe:
                     var vmGlsDe = new SubiektNexoDoGlsDeUstawieniaViewModel(_windowService, _messageService, _polaWlasne, _bazaUstawien, ustawienie, _idUzytkownika);
                     _windowService.ShowWindow(vmGlsDe, "Subiekt nexo -> GLS DE");
                     return vmGlsDe.CzyZapisany;
-                case RodzajUstawienia.SUUS:
+                case RodzajUstawienia.SubiektNexoDoSuus:
                     // The SUUS constructor takes the settings store first, unlike the other
                     // carriers, so the argument order differs here.
                     var vmSuus = new SubiektNexoDoSuusUstawieniaViewModel(_bazaUstawien, _windowService, _messageService, _polaWlasne, ustawienie, _idUzytkownika);
                     _windowService.ShowWindow(vmSuus, "Subiekt nexo -> Suus");
                     return vmSuus.CzyZapisany;
-                case RodzajUstawienia.SWIAT_PRZESYLEK:
+                case RodzajUstawienia.SubiektNexoDoSwiatPrzesylek:
                     // This constructor takes the setting before the settings store.
                     var vmSwiatPrzesylek = new SubiektNexoDoSwiatPrzesylekUstawieniaViewModel(_windowService, _messageService, _polaWlasne, ustawienie,_bazaUstawien,_idUzytkownika);
                     _windowService.ShowWindow(vmSwiatPrzesylek, "Subiekt nexo -> ŚWIAT PRZESYŁEK");

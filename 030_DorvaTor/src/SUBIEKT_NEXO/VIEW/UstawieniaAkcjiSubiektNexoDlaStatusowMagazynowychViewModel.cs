@@ -33,7 +33,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             _subiekt = subiekt;
             // Loads this screen's settings from the current profile. PrzedZapisem writes them back
             // under the same RodzajUstawienia.
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaAkcjiSubiektNexoDlaStatusowMagazynowych>(RodzajUstawienia.UstawieniaAkcjiSubiektNexoDlaStatusowMagazynowych);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaAkcjiSubiektNexoDlaStatusowMagazynowych>(RodzajUstawienia.SubiektNexoAkcjePoStatusieMagazynowym);
             // Only states that allow manual change can be chosen here.
             DostepneStatusyDokumentow = StanyDokumentuKompletacjiZMagazynu.DoZmianyRecznej().ToObservableCollection();
             DostepneTypyAkcji = EnumExtension.GetObservableCollection<TypAkcjiSubiektNexoPoStatusieMagazynowym>();
@@ -283,7 +283,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // Stores the whole settings object as a serialized string in the current profile. The
             // returned bool is the result of the save.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaAkcjiSubiektNexoDlaStatusowMagazynowych, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoAkcjePoStatusieMagazynowym, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 }

@@ -217,7 +217,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // it. The lists are edited as separate collections and only written back into
             // Ustawienia in PrzedZapisem.
             Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektNexo>(
-                RodzajUstawienia.INM_KompletacjaSubiektNexo);
+                RodzajUstawienia.SubiektNexoKompletacja);
             ObslugiwaneRodzajeAsortymentu = Ustawienia.RodzajeTowarowDoKompletacji.ToObservableCollection();
             GrupowaneRodzajeAsortymentu = Ustawienia.RodzajeTowarowDoGrupowania.ToObservableCollection();
 
@@ -447,7 +447,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // The whole settings object is serialized to a string and stored under the current
             // profile's picking setting key. This replaces whatever was saved there before.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.INM_KompletacjaSubiektNexo, Ustawienia.SerializeObjectToString());
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoKompletacja, Ustawienia.SerializeObjectToString());
         }
     }
 }

@@ -79,7 +79,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // Going through the property raises change notifications for every command, so
             // bindings made earlier pick up commands that read the new settings object.
-            this.Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieSubiektNexo>(RodzajUstawienia.UstawieniaPoEksportieNexo);
+            this.Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieSubiektNexo>(RodzajUstawienia.SubiektNexoPoEksporcie);
           
 
             // Only one return method is offered, label printing through the X printer, so the
@@ -424,7 +424,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // Settings are saved only after validation passes. The result of the profile update
             // becomes the return value, so a failed write also stops the save.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaPoEksportieNexo, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoPoEksporcie, Serializacja.SerializeObjectToString(Ustawienia));
         }
         #endregion
 

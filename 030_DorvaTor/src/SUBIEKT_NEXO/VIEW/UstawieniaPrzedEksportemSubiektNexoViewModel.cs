@@ -46,7 +46,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             this.Baza = baza ?? throw new ArgumentNullException(nameof(baza));
             
             // Going through the property raises change notifications for the action-code command.
-            Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzedEksportemSubiektNexo>(RodzajUstawienia.UstawieniaPrzedEksportem);
+            Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzedEksportemSubiektNexo>(RodzajUstawienia.SubiektNexoPrzedEksportem);
         }
 
        
@@ -119,7 +119,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public override bool PrzedZapisem()
         {
             // No validation is done. The return value is whatever the profile update reports.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaPrzedEksportem, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoPrzedEksportem, Serializacja.SerializeObjectToString(Ustawienia));
         }
         #endregion
     }

@@ -65,7 +65,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // Settings are loaded through the property so the commands bound to them are announced
             // again.
-            Ustawienia = _bazaUstaiwen.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoPrenoszenieStatusowUstawienia);
+            Ustawienia = _bazaUstaiwen.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoPrzenoszenieStatusow);
         }
 
      
@@ -156,7 +156,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // Settings are written with the XML serializer rather than Serializacja. The result of
             // the update is ignored, and true is always returned, so a failed write still closes
             // as saved.
-            _bazaUstaiwen.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoPrenoszenieStatusowUstawienia, SerializacjaXml.SerializeObjectToString(Ustawienia));
+            _bazaUstaiwen.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoPrzenoszenieStatusow, SerializacjaXml.SerializeObjectToString(Ustawienia));
             return true;
         }
 

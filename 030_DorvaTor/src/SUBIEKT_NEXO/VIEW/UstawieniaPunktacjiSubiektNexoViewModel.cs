@@ -64,7 +64,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // The settings are assigned through the property so the scoring commands are announced
             // again with the loaded values.
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPunktacjiSubiektNexo>(RodzajUstawienia.PunktacjaSubiektNexoUstawienia);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPunktacjiSubiektNexo>(RodzajUstawienia.SubiektNexoPunktacjaDokumentu);
         }
 
     
@@ -190,7 +190,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // The result of the update is ignored and true is always returned, so a failed write
             // is not reported to the caller.
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PunktacjaSubiektNexoUstawienia, SerializacjaXml.SerializeObjectToString(Ustawienia));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoPunktacjaDokumentu, SerializacjaXml.SerializeObjectToString(Ustawienia));
             return true;
         }
 

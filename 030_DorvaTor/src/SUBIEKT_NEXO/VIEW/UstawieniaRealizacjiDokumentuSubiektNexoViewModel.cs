@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public UstawieniaRealizacjiDokumentuSubiektNexoViewModel(IBazaUstawien baza, List<UrzadzenieNexo> dostepneUrzadzenia)
         {
             Baza = baza;
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiDokumentuSubiektNexo>(RodzajUstawienia.USTAWIENIA_REALIZACJI_DOKUMENTOW_NEXO);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiDokumentuSubiektNexo>(RodzajUstawienia.SubiektNexoRealizacja);
 
             // Throws if the caller passes a null device list.
             DostepneUrzadzenia = dostepneUrzadzenia.ToObservableCollection();
@@ -91,7 +91,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.USTAWIENIA_REALIZACJI_DOKUMENTOW_NEXO, Ustawienia.SerializeObjectToString());
+            Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoRealizacja, Ustawienia.SerializeObjectToString());
             return true;
         }
     }

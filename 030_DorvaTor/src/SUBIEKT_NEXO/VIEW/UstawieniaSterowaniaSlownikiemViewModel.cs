@@ -44,7 +44,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             _messageService = messageService;
             _polaWlasne = polaWlasne;
 
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaSlownikiem>(RodzajUstawienia.SubiektNexoUstawieniaSterowaniaSlownikiem);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaSlownikiem>(RodzajUstawienia.SubiektNexoSterowanieSlownikiem);
 
             DostepneMetody = dostepneMetody.ToObservableCollection();
             DostepneWartosciSlownika = new ObservableCollection<WartoscSlownikaWlasnegoNexo>();
@@ -220,7 +220,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public override bool PrzedZapisem()
         {
             Ustawienia.Mapowania = WyswietloneMapowania.ToList();
-            Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoUstawieniaSterowaniaSlownikiem, Ustawienia.SerializeObjectToString());
+            Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoSterowanieSlownikiem, Ustawienia.SerializeObjectToString());
             return true;
         }
     }

@@ -26,7 +26,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // later changes to the caller's list are not reflected.
             ObslugiwaneTypyDokumentow = wszystkieTypy.ToObservableCollection();
 
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWydrukuPowiazanych>(RodzajUstawienia.UstawieniaWydrukuPowiazanych);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWydrukuPowiazanych>(RodzajUstawienia.SubiektNexoWydrukPowiazanych);
         }
 
         private UstawieniaWydrukuPowiazanych _Ustawienia;
@@ -65,7 +65,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaWydrukuPowiazanych, SerializacjaXml.SerializeObjectToString<UstawieniaWydrukuPowiazanych>(Ustawienia));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoWydrukPowiazanych, SerializacjaXml.SerializeObjectToString<UstawieniaWydrukuPowiazanych>(Ustawienia));
             return true;
         }
     }

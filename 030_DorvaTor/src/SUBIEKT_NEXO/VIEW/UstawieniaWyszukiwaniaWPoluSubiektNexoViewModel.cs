@@ -34,7 +34,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             _bazaUstawien = bazaUstawien;
             _polaWlasne = polaWlasne;
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyszukiwaniaWPoluSubiektNexo>(RodzajUstawienia.UstawieniaWyszukiwaniaWPoluSubiektNexo);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyszukiwaniaWPoluSubiektNexo>(RodzajUstawienia.SubiektNexoWyszukiwanieWPolu);
             DostepneSposobyWyszukiwania = EnumExtension.GetObservableCollection<SposobWyszukiwaniaWPoluSubiektNexo>();
         }
 
@@ -94,7 +94,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public override bool PrzedZapisem()
         {
             return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(
-                RodzajUstawienia.UstawieniaWyszukiwaniaWPoluSubiektNexo, 
+                RodzajUstawienia.SubiektNexoWyszukiwanieWPolu, 
                 SerializacjaXml.SerializeObjectToString<UstawieniaWyszukiwaniaWPoluSubiektNexo>(Ustawienia));
         }
     }

@@ -55,7 +55,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.JAS
 
             // The package types on offer come from the current profile's settings, not from the
             // stored conversion settings.
-            var typyPaczekJasContainer = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<TypyPaczekJasContainer>(RodzajUstawienia.SUBIEKT_NEXO___DO_LISTU___JAS);
+            var typyPaczekJasContainer = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<TypyPaczekJasContainer>(RodzajUstawienia.SubiektNexoDoJasFbg);
             DostepneTypyPaczek = typyPaczekJasContainer.DostepneTypy.ToObservableCollection();
             // The stored package type is replaced by the matching instance from the list, matched
             // by Id, so the selection binds to an item that is in the list. If no Id matches, the
