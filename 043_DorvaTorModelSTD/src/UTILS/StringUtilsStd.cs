@@ -18,7 +18,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// <param name="input">Tekst przychodzący</param>
         /// <param name="zastepujZnakiSpacja">Spacja zamiast znakó specjalnych (jeżeli true to spacja, jeżeli false to usuniecie znaku bez spacji)</param>
         /// <returns></returns>
-        public static string Standaryzuj(string input, bool zastepujZnakiSpacja)
+        public static string Standaryzuj(this string input, bool zastepujZnakiSpacja)
         {
             return Standaryzuj(input, zastepujZnakiSpacja, ' ');
         }
@@ -32,12 +32,12 @@ namespace DorvaTor.ModelSTD.UTILS
         /// </summary>
         /// <param name="input"></param>
         /// <returns></returns>
-        public static string Standaryzuj(string input)
+        public static string Standaryzuj(this string input)
         {
             return Standaryzuj(input, true).Replace(" ", string.Empty);
         }
 
-        public static string Standaryzuj(string input, bool zastepujZnakiSpecjalne, char zamiennikZnakuSpecjannego)
+        public static string Standaryzuj(this string input, bool zastepujZnakiSpecjalne, char zamiennikZnakuSpecjannego)
         {
             StringBuilder sb = new StringBuilder();
 
@@ -115,7 +115,7 @@ namespace DorvaTor.ModelSTD.UTILS
             }
         }
 
-        public static string GetUlicaZNumerem(string ulica, string numerDomu, string numerLokalu)
+        public static string GetUlicaZNumerem(this string ulica, string numerDomu, string numerLokalu)
         {
             var ulicaZNumerem = ulica;
 
@@ -187,7 +187,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// </summary>
         /// <param name="numerTelefonu"></param>
         /// <returns></returns>
-        public static string OczyscTelefon(string numerTelefonu)
+        public static string OczyscTelefon(this string numerTelefonu)
         {
             if (!string.IsNullOrWhiteSpace(numerTelefonu))
             {
@@ -546,12 +546,46 @@ namespace DorvaTor.ModelSTD.UTILS
         }
 
         /// <summary>
+        /// The text before the first of the given characters, trimmed; the whole text when none of
+        /// them occurs. E.g. "00-950 Warszawa".ZwrocDoZnaku(" _") gives "00-950".
+        /// </summary>
+        public static string ZwrocDoZnaku(this string tekstZrodlowy, string znaki)
+        {
+            if (string.IsNullOrEmpty(tekstZrodlowy) || string.IsNullOrEmpty(znaki)) { return tekstZrodlowy; }
+
+            var miejsceZnaku = tekstZrodlowy.IndexOfAny(znaki.ToCharArray());
+            if (miejsceZnaku < 0)
+            {
+                return tekstZrodlowy.Trim();
+            }
+
+            return tekstZrodlowy.Substring(0, miejsceZnaku).Trim();
+        }
+
+        /// <summary>
+        /// The text after the first occurrence of the given mark, trimmed; an empty text when the
+        /// mark does not occur. E.g. "00-950 Warszawa".ZwrocPoZnaku(" ") gives "Warszawa".
+        /// </summary>
+        public static string ZwrocPoZnaku(this string tekstZrodlowy, string znakPoczatkowy)
+        {
+            if (string.IsNullOrEmpty(tekstZrodlowy) || string.IsNullOrEmpty(znakPoczatkowy)) { return string.Empty; }
+
+            var miejsceZnaku = tekstZrodlowy.IndexOf(znakPoczatkowy, StringComparison.Ordinal);
+            if (miejsceZnaku < 0)
+            {
+                return string.Empty;
+            }
+
+            return tekstZrodlowy.Substring(miejsceZnaku + znakPoczatkowy.Length).Trim();
+        }
+
+        /// <summary>
         /// Zwraca wszystko po znaku początkowym gdy go nie znajdzie zwraca cały tekst
         /// </summary>
         /// <param name="tekstZrodlowy">Tekst przeszukiany</param>
         /// <param name="znakPoczatkowy">Szukany znak początkowy</param>
         /// <returns></returns>
-        public static string ZwrocPoZnakuAlboCaly(string tekstZrodlowy, string znakPoczatkowy)
+        public static string ZwrocPoZnakuAlboCaly(this string tekstZrodlowy, string znakPoczatkowy)
         {
             if (string.IsNullOrWhiteSpace(tekstZrodlowy)) { return tekstZrodlowy; }
 

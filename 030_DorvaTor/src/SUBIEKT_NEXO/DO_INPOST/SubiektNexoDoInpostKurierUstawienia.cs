@@ -25,7 +25,17 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_INPOST
             DomyslnyRodzajPaczki = RodzajPaczkiInPost.A;
             DomyslnaWaluta = "PLN";
             WstawiajDomyslneWymiary = true;
+            DodajNumerDokumentuDoOpisu = true;
+            DodajNumerDOkumentuDoNrZew = true;
         }
+
+        public bool DodajNumerDOkumentuDoNrZew { get; set; }
+
+        public string StalyOpisZawartosci { get; set; }
+
+        public bool DodajNumerDokumentuDoOpisu { get; set; }
+
+        public bool DodajNumerOryginaluDoOpisu { get; set; }
 
         public FormatEtykietyInPost FormatEtykiety { get; set; }
 

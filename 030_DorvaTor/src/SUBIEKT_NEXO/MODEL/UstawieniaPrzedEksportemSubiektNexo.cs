@@ -25,6 +25,11 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 
         public KodyAkcjiSkanowaniaOpakowan SkanowanieOpakowanKodyAkcji { get; set; }
 
+        /// <summary>
+        /// Whether the list is prepared (packages scanned) before the export.
+        /// </summary>
+        public bool WstepnePrzygotowanieListu { get; set; }
+
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
     }

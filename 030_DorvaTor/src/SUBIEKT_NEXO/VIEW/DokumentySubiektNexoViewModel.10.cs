@@ -1,3 +1,4 @@
+using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Grid;
 using DorvaTor.COMMON;

@@ -1,3 +1,4 @@
+using DevExpress.Data.Extensions;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;

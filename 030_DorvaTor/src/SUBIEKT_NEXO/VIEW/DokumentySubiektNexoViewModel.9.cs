@@ -1,3 +1,4 @@
+using DevExpress.Xpf.Grid.HitInfo;
 using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;

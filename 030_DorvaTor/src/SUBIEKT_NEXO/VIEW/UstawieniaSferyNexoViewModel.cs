@@ -1,3 +1,4 @@
+using DevExpress.Mvvm.POCO;
 using Microsoft.Win32;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.INTERFEJSY;

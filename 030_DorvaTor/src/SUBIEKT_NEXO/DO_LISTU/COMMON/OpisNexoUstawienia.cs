@@ -37,6 +37,19 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
 
         public List<AtrybutSubiektNexoBase> Atrybuty { get; set; }
 
+        /// <summary>
+        /// Whether any part of the text is switched on, so OpisNexoService would build something.
+        /// </summary>
+        public bool CzyUstawioneCokolwiek()
+        {
+            return !string.IsNullOrWhiteSpace(StalyTekst)
+                   || NumerDokumentu
+                   || NumerZewnetrzny
+                   || (ZawartoscPolWlasnych && ZawartoscPolWlasnychPola != null && ZawartoscPolWlasnychPola.Count > 0)
+                   || (ZawartoscPolWlasnych2 && ZawartoscPolWlasnych2Pola != null && ZawartoscPolWlasnych2Pola.Count > 0)
+                   || (Atrybuty != null && Atrybuty.Count > 0);
+        }
+
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
     }

@@ -20,6 +20,15 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
         {
         }
 
+        /// <summary>
+        /// For screens whose settings are not kept as a profile setting (UstawienieBase stays null).
+        /// </summary>
+        protected UstawieniaPrzetwarzaniaNexoViewModelBase(IWindowService windowService, IMessageBoxService messageService,
+            ISubiektNexoDefinicjePolWlasnych polaWlasne)
+            : base(windowService, messageService, polaWlasne)
+        {
+        }
+
         protected void dtf(PropertyChangedEventArgs eventArgs)
         {
             OnPropertyChanged(eventArgs);
