@@ -895,25 +895,25 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
 				switch (typPola)
 				{
 					case "I":
-						pole.Typ = TypPola2NexoEnum.Integer;
+						pole.Typ = TypPola2NexoEnum.LiczbaCalkowita;
 						break;
 					case "G":
-						pole.Typ = TypPola2NexoEnum.GUID;
+						pole.Typ = TypPola2NexoEnum.Guid;
 						break;
 					case "S":
-						pole.Typ = TypPola2NexoEnum.String;
+						pole.Typ = TypPola2NexoEnum.Tekst;
 						break;
 					case "L":
-						pole.Typ = TypPola2NexoEnum.ZawierajacyTekst_TylkoDoOdczytu;
+						pole.Typ = TypPola2NexoEnum.Tekst;
 						break;
 					case "D":
-						pole.Typ = TypPola2NexoEnum.Decimal;
+						pole.Typ = TypPola2NexoEnum.LiczbaRzeczywista;
 						break;
 					case "T":
-						pole.Typ = TypPola2NexoEnum.DateTime;
+						pole.Typ = TypPola2NexoEnum.Data;
 						break;
 					case "B":
-						pole.Typ = TypPola2NexoEnum.Bool;
+						pole.Typ = TypPola2NexoEnum.WartoscLogiczna;
 						break;
 					default:
 						throw new Exception("Próba odczytania nieznanego typu pola: " + typPola + " dla pola: " + pole.NazwaPola +
@@ -1064,7 +1064,7 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
 
 			string zapytanie = string.Empty;
 
-			if (pole.Typ == TypPola2NexoEnum.String || pole.Typ == TypPola2NexoEnum.ZawierajacyTekst_TylkoDoOdczytu)
+			if (pole.Typ == TypPola2NexoEnum.Tekst || pole.Typ == TypPola2NexoEnum.Tekst)
 			{
 				var tekst = ZabezpieczTekst(Convert.ToString(wartoscDoZapisania));
 
@@ -1084,7 +1084,7 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
 						tekst, dokumentId);
 				}
 			}
-			else if (pole.Typ == TypPola2NexoEnum.DateTime)
+			else if (pole.Typ == TypPola2NexoEnum.Data)
 			{
 				if (wartoscDoZapisania.GetType() != typeof(DateTime))
 				{
@@ -1101,7 +1101,7 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
     {1} = {2}
     WHERE Id = {3}", pole.NazwaTabeli, pole.NazwaKolumny, dataString, dokumentId);
 			}
-			else if (pole.Typ == TypPola2NexoEnum.Integer)
+			else if (pole.Typ == TypPola2NexoEnum.LiczbaCalkowita)
 			{
 				if (wartoscDoZapisania.GetType() != typeof(int))
 				{
@@ -1113,7 +1113,7 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
     {1} = {2}
     WHERE Id = {3}", pole.NazwaTabeli, pole.NazwaKolumny, wartoscDoZapisania, dokumentId);
 			}
-			else if (pole.Typ == TypPola2NexoEnum.Decimal)
+			else if (pole.Typ == TypPola2NexoEnum.LiczbaRzeczywista)
 			{
 				if (wartoscDoZapisania.GetType() != typeof(decimal))
 				{
@@ -1126,7 +1126,7 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
     WHERE Id = {3}", pole.NazwaTabeli, pole.NazwaKolumny,
 					((decimal)wartoscDoZapisania).ToString(System.Globalization.CultureInfo.InvariantCulture), dokumentId);
 			}
-			else if (pole.Typ == TypPola2NexoEnum.Bool)
+			else if (pole.Typ == TypPola2NexoEnum.WartoscLogiczna)
 			{
 				if (wartoscDoZapisania.GetType() != typeof(bool))
 				{
@@ -1138,7 +1138,7 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
     {1} = {2}
     WHERE Id = {3}", pole.NazwaTabeli, pole.NazwaKolumny, Convert.ToInt32((bool)wartoscDoZapisania), dokumentId);
 			}
-			else if (pole.Typ == TypPola2NexoEnum.GUID)
+			else if (pole.Typ == TypPola2NexoEnum.Guid)
 			{
 				if (wartoscDoZapisania.GetType() != typeof(int))
 				{
@@ -1161,7 +1161,7 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
 		public List<int> WyszukajWPoluWlasnymV2(PoleWlasne2Nexo pole, string wartoscDoWyszukania,
 			SposobWyszukiwaniaWPoluSubiektNexo porownanie)
 		{
-			if (pole.Typ != TypPola2NexoEnum.String)
+			if (pole.Typ != TypPola2NexoEnum.Tekst)
 			{
 				throw new InvalidOperationException(string.Format("Nie można wyszukiwać wartości w polach innych niż tekstowe. Próba wyszukania w polu: {0}", pole.Typ));
 			}

@@ -27,7 +27,7 @@ namespace DorvaTor.Model.SubiektNexo.DOKUMENTY
     /// Klasą reprezentuje model danych dokumentu handlowego dla SubiektaNexo
     /// </summary>
     [Serializable]
-    public class DokumentSubiektNexo : DokumentBase, IDaneDoPowiadomien, IKompletowanyDokument, IDaneDoOpisuNexo
+    public class DokumentSubiektNexo : DokumentBase, IDaneDoPowiadomien, IKompletowanyDokument, IDaneDoOpisuNexo, IWagaZDokumentuNexo
     {
         /// <summary>
         /// A new instance starts with an empty payments list and empty custom-field objects, so

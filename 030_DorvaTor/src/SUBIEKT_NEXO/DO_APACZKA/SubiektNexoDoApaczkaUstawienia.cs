@@ -608,7 +608,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_APACZKA
         {
             // When deserialization yields null, a fresh instance with the constructor defaults is
             // returned instead. Callers therefore always get a non-null settings object.
-            return Serializacja.DeSerializeObject<DorvaTor.SUBIEKT_NEXO.DO_APACZKA.SubiektNexoDoApaczkaUstawienia>(SubiektNexoDoApaczkaUstawienia.NAZWA_PLIKU, MiejsceZapisu.Katalog_Aplikcji) ?? new SubiektNexoDoApaczkaUstawienia();
+            return Serializacja.DeSerializeObject<DorvaTor.SUBIEKT_NEXO.DO_APACZKA.SubiektNexoDoApaczkaUstawienia>(SubiektNexoDoApaczkaUstawienia.NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektNexoDoApaczkaUstawienia();
         }
 
         public void Zapisz()
@@ -616,7 +616,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_APACZKA
             // Writes the current values to the same file that Odczytaj reads. Whatever
             // Serializacja does on failure is what the caller sees; nothing here catches or
             // retries.
-            Serializacja.SerializeObject(this, SubiektNexoDoApaczkaUstawienia.NAZWA_PLIKU, MiejsceZapisu.Katalog_Aplikcji);
+            Serializacja.SerializeObject(this, SubiektNexoDoApaczkaUstawienia.NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

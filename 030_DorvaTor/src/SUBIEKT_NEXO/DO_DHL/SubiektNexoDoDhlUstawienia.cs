@@ -277,7 +277,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL
         /// </summary>
         public static SubiektNexoDoDhlUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<SubiektNexoDoDhlUstawienia>(NAZWA_PLIKU, MiejsceZapisu.ROAMING) ?? new SubiektNexoDoDhlUstawienia();
+            return Serializacja.DeSerializeObject<SubiektNexoDoDhlUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektNexoDoDhlUstawienia();
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject<SubiektNexoDoDhlUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.ROAMING);
+            Serializacja.SerializeObject<SubiektNexoDoDhlUstawienia>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         #endregion

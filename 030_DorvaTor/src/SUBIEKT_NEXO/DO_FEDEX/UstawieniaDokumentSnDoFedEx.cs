@@ -437,7 +437,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_FEDEX
         public static UstawieniaDokumentSnDoFedEx Odczytaj()
         {
             // A null result means nothing could be loaded, for example on the first run.
-            var encja = Serializacja.DeSerializeObject<UstawieniaDokumentSnDoFedEx>(NAZWA_PLIKU, MiejsceZapisu.Uzytkownik);
+            var encja = Serializacja.DeSerializeObject<UstawieniaDokumentSnDoFedEx>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 
             if (encja == null)
             {
@@ -454,7 +454,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_FEDEX
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Uzytkownik);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>Sygnalizuje, że właściwość ma nową wartość.</summary>

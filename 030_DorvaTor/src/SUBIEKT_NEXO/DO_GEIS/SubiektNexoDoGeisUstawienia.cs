@@ -464,7 +464,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
         {
             // This writes the whole object in its current state. The event is excluded from the
             // output because of the NonSerialized attribute on its field.
-            Model.COMON.Serializacja.SerializeObject(this,NAZWA_PLIKU, ModelSTD.COMMON.ENUMS.MiejsceZapisu.AplikacjaPlik);
+            Model.COMON.Serializacja.SerializeObject(this,NAZWA_PLIKU, ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
                 
         }
 
@@ -478,7 +478,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
             // Callers therefore always get an object. In that fallback every Boolean option is
             // false, both decimals are 0 and all strings are null, so defaults for a first run
             // must be handled by whoever reads these values.
-            return Model.COMON.Serializacja.DeSerializeObject<SubiektNexoDoGeisUstawienia>(NAZWA_PLIKU, ModelSTD.COMMON.ENUMS.MiejsceZapisu.AplikacjaPlik) ??
+            return Model.COMON.Serializacja.DeSerializeObject<SubiektNexoDoGeisUstawienia>(NAZWA_PLIKU, ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia) ??
                 new SubiektNexoDoGeisUstawienia();
         }
 

@@ -396,12 +396,12 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PACZKOMATY
 		/// </summary>
 		public void Zapisz()
 		{
-			Serializacja.SerializeObject(this, "subiekt_nexo_paczkomaty_ustawienia.xml", MiejsceZapisu.Uzytkownik);
+			Serializacja.SerializeObject(this, "subiekt_nexo_paczkomaty_ustawienia.xml", MiejsceZapisu.Ustawienia);
 		}
 
 		public static SubiektNexoDoPaczkomatyUstawienia Odczytaj()
 		{
-			SubiektNexoDoPaczkomatyUstawienia subiektNexoDoPaczkomatyUstawienia = Serializacja.DeSerializeObject<SubiektNexoDoPaczkomatyUstawienia>("subiekt_nexo_paczkomaty_ustawienia.xml", MiejsceZapisu.Uzytkownik);
+			SubiektNexoDoPaczkomatyUstawienia subiektNexoDoPaczkomatyUstawienia = Serializacja.DeSerializeObject<SubiektNexoDoPaczkomatyUstawienia>("subiekt_nexo_paczkomaty_ustawienia.xml", MiejsceZapisu.Ustawienia);
 			// When deserialization yields null, a default instance is returned instead, so callers
 			// never receive null from Odczytaj.
 			return subiektNexoDoPaczkomatyUstawienia ?? new SubiektNexoDoPaczkomatyUstawienia();

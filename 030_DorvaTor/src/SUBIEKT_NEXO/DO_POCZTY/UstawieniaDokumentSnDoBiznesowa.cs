@@ -510,7 +510,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         {
             // A null result from the deserializer falls through to a new instance with constructor
             // defaults, so callers never get null from this method.
-            var odczytaj = Serializacja.DeSerializeObject<UstawieniaDokumentSnDoBiznesowa>(NAZWA_PLIKU, MiejsceZapisu.Sciezka);
+            var odczytaj = Serializacja.DeSerializeObject<UstawieniaDokumentSnDoBiznesowa>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             return odczytaj ?? new UstawieniaDokumentSnDoBiznesowa();
         }
 
@@ -518,7 +518,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         {
             // Writes the whole object to the same file and location that Odczytaj reads, replacing
             // the previous settings.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Sciezka);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -104,7 +104,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         {
             // A missing or unreadable result comes back as null and is replaced by defaults: every
             // flag false, weight 0, description null.
-            return Serializacja.DeSerializeObject<UstawieniaDokumentSnDoFirmowaPolecona>(NAZWA_PLIKU, MiejsceZapisu.Roaming) ?? new UstawieniaDokumentSnDoFirmowaPolecona();
+            return Serializacja.DeSerializeObject<UstawieniaDokumentSnDoFirmowaPolecona>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaDokumentSnDoFirmowaPolecona();
         }
 
 
@@ -114,7 +114,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Roaming);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

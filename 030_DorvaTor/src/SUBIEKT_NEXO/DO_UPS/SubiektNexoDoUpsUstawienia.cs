@@ -681,14 +681,14 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_UPS
         {
             // This always writes the complete current state. Unsaved edits from the settings
             // screen are lost unless this is called.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.APP_DATA);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static SubiektNexoDoUpsUstawienia Odczytaj()
         {
             // If reading yields null, a fresh instance is returned, so callers always get an
             // object carrying the constructor defaults and never have to check for null.
-            return Serializacja.DeSerializeObject<SubiektNexoDoUpsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.APP_DATA) ?? new SubiektNexoDoUpsUstawienia();
+            return Serializacja.DeSerializeObject<SubiektNexoDoUpsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektNexoDoUpsUstawienia();
         }
         
         

@@ -358,7 +358,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 return;
             }
 
-            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentSubiektNexo, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.DOKUMENTY_NEXO_WYSLIJ_POWIADOMIENIE, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DORVATOR);
+            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentZrodlowy, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.DOKUMENTY_NEXO_WYSLIJ_POWIADOMIENIE, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DORVATOR);
             // Templates are loaded only after the document list is final, so cancelling an earlier
             // prompt never queries the configuration.
             if (szablony == null || szablony.Any() == false)
@@ -429,7 +429,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 return;
             }
 
-            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentSubiektNexo, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.DOKUMENTY_NEXO_WYSLIJ_POWIADOMIENIE, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DORVATOR);
+            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentZrodlowy, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.DOKUMENTY_NEXO_WYSLIJ_POWIADOMIENIE, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DORVATOR);
             if (szablony == null || szablony.Any() == false)
             {
                 _messageService.Show("Brak szablonów powiadomienia, które można wysłać", "Wysyłanie", MessageBoxButton.OK, MessageBoxImage.Hand);

@@ -146,7 +146,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			// Settings are read from the current profile each time, so a restart picks up saved
 			// changes.
 			PrzenoszenieStatusuDoDokumentuSubiektNexo przetwarzarkaStatusow = new PrzenoszenieStatusuDoDokumentuSubiektNexo(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoPrzenoszenieStatusow), (IZapisywanieInformacjiDoPolanexo)_subiekt, _subiekt);
-			_przenoszenieStatusow = new PrzetwarzanieStatusowScheduler(_historiaCore, przetwarzarkaStatusow, MechanizmObslugiStatusu.PrzenoszenieDoSubiektNexo, Zrodlo.SUBIEKT_NEXO, _subiekt.Baza.GetBazaDanych());
+			_przenoszenieStatusow = new PrzetwarzanieStatusowScheduler(_historiaCore, przetwarzarkaStatusow, MechanizmObslugiStatusu.PrzenoszenieDoSubiektNexo, Zrodlo.SubiektNexo, _subiekt.Baza.GetBazaDanych());
 			// Handlers are attached before Wlacz so the first state and counter changes are not
 			// missed.
 			_przenoszenieStatusow.ZmianaPrzetworzenia += ZmianaPrzetwarzaniaStatusow;

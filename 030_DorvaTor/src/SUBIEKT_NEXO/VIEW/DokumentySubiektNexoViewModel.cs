@@ -365,13 +365,13 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<DorvaTor.Model.COMON.KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
 
-            List<RekordKonfiguracjiMetody> konfiguracje = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SUBIEKT_NEXO);
+            List<RekordKonfiguracjiMetody> konfiguracje = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SubiektNexo);
             // Only methods enabled for the SUBIEKT_NEXO source in the loaded configuration are
             // offered.
-            var metody = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.SUBIEKT_NEXO, konfiguracje);
+            var metody = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.SubiektNexo, konfiguracje);
 
             DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(metody);
-            MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.SUBIEKT_NEXO);
+            MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.SubiektNexo);
         }
         #region Metody inicjalizujące
 

@@ -206,7 +206,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void KonfiguracjaPol2DoWyszukiwaniaAdresuEmailExecute()
         {
             // Only Tekstowe80Dokument fields are offered for the second e-mail lookup.
-            Ustawienia.SzukajAdresuEmailWPoluWlasnym2Pola = UstawieniaPolWlasnych2(Ustawienia.SzukajAdresuEmailWPoluWlasnym2Pola, _subiekt, new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekstowe80Dokument });
+            Ustawienia.SzukajAdresuEmailWPoluWlasnym2Pola = UstawieniaPolWlasnych2(Ustawienia.SzukajAdresuEmailWPoluWlasnym2Pola, _subiekt, new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekst });
         }
 
         public ICommand KonfiguracjaPolDoWyszukiwaniaTelefonu
@@ -243,7 +243,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void KonfiguracjaPol2DoWyszukiwaniaTelefonuExecute()
         {
             // The phone lookup is limited to the same field type as the e-mail lookup.
-            Ustawienia.SzukajTelefonuWPoluWlasnym2Pola = UstawieniaPolWlasnych2(Ustawienia.SzukajTelefonuWPoluWlasnym2Pola, _subiekt, new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekstowe80Dokument });
+            Ustawienia.SzukajTelefonuWPoluWlasnym2Pola = UstawieniaPolWlasnych2(Ustawienia.SzukajTelefonuWPoluWlasnym2Pola, _subiekt, new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekst });
         }
 
         public ICommand KonfiguracjaPolDoKwotyPobrania

@@ -135,7 +135,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 {
                     // Only TEXT fields can be chosen to hold the written status, since the status
                     // is stored as text.
-                    Ustawienia.ZapisDoPolPola = UstawieniaPolWlasnych2(Ustawienia.ZapisDoPolPola, _subiekt,new List<TypPola2NexoEnum>() { TypPola2NexoEnum.TEXT });
+                    Ustawienia.ZapisDoPolPola = UstawieniaPolWlasnych2(Ustawienia.ZapisDoPolPola, _subiekt,new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekst });
                 }, () => { return true; });
             }
 

@@ -28,7 +28,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
 		public List<TypPola2NexoEnum> GetObslugiwaneTypy2(ZapisywanaInformacjaEnum rodzajInformacji)
 		{
 			if (rodzajInformacji == ZapisywanaInformacjaEnum.WZ_STAN)
-				return new List<TypPola2NexoEnum>() { TypPola2NexoEnum.TEXT };
+				return new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekst };
 			return new List<TypPola2NexoEnum>();
 		}
 

@@ -115,7 +115,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
             this.Ustawienia.CzyZPolaTekstowegoPola = KonfiguracjaPolSubiektNexo2.UruchomKonfiguracje(wejscioweKopiaSerializacja, this._subiekt,
                 this._windowService, new System.Collections.Generic.List<Model.SubiektNexo.ENUMS.TypPola2NexoEnum>()
                 {
-                    Model.SubiektNexo.ENUMS.TypPola2NexoEnum.String
+                    Model.SubiektNexo.ENUMS.TypPola2NexoEnum.Tekst
                 });
         }
 
