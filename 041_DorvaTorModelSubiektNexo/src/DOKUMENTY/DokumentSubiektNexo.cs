@@ -1210,7 +1210,62 @@ namespace DorvaTor.Model.SubiektNexo.DOKUMENTY
         }
 
         #endregion
-            #region IZrodloAtrybutu
+            #region Realizacja i wydruk
+
+        /// <summary>
+        /// Number of the document that fulfilled this one (for an order, its final document); empty
+        /// when none.
+        /// </summary>
+        public string NumerDokumentuRealizujacego
+        {
+            get { return _numerDokumentuRealizujacego; }
+            set
+            {
+                if (value == _numerDokumentuRealizujacego) return;
+                _numerDokumentuRealizujacego = value;
+                OnPropertyChanged(nameof(NumerDokumentuRealizujacego));
+            }
+        }
+
+        private string _numerDokumentuRealizujacego;
+
+        public DateTime DataWydruku
+        {
+            get { return _dataWydruku; }
+            set
+            {
+                if (value == _dataWydruku) return;
+                _dataWydruku = value;
+                OnPropertyChanged(nameof(DataWydruku));
+            }
+        }
+
+        private DateTime _dataWydruku;
+
+        public string OsobaDrukujaca
+        {
+            get { return _osobaDrukujaca; }
+            set
+            {
+                if (value == _osobaDrukujaca) return;
+                _osobaDrukujaca = value;
+                OnPropertyChanged(nameof(OsobaDrukujaca));
+            }
+        }
+
+        private string _osobaDrukujaca;
+
+        /// <summary>
+        /// A customer order (ZK) that no document has fulfilled yet.
+        /// </summary>
+        public bool CzyZkNiezrealizowane()
+        {
+            return Symbol == SymbolDokumentu.ZK && string.IsNullOrWhiteSpace(NumerDokumentuRealizujacego);
+        }
+
+        #endregion
+
+        #region IZrodloAtrybutu
 
         /// <summary>
         /// The document's value for an attribute, boxed: text for the text kinds, int for
@@ -1232,6 +1287,8 @@ namespace DorvaTor.Model.SubiektNexo.DOKUMENTY
             {
                 case RodzajAtrybutuSubiektNexo.NumerDokumentu:
                     return NumerWewnetrznyPelny;
+                case RodzajAtrybutuSubiektNexo.NumerKoncowy:
+                    return NumerDokumentuRealizujacego;
                 case RodzajAtrybutuSubiektNexo.ListaPlatnosci:
                     return string.Join(", ", (Platnosci ?? new List<PlatnoscSubiektNexo>()).Select(x => x.NazwaFormyPlatnosci));
                 case RodzajAtrybutuSubiektNexo.Uwagi:
