@@ -1,3 +1,5 @@
+using DorvaTor.Model.COMON.ABSTRAKTY;
+using DorvaTor.Model.UTILS;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using DorvaTor.View.PRZEWOZNIK.POLKURIER;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
