@@ -38,6 +38,14 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
         public List<AtrybutSubiektNexoBase> Atrybuty { get; set; }
 
         /// <summary>
+        /// A text made of the document's number only (the default of several texts).
+        /// </summary>
+        public static OpisNexoUstawienia ZNumeremDokumentu()
+        {
+            return new OpisNexoUstawienia { NumerDokumentu = true };
+        }
+
+        /// <summary>
         /// Whether any part of the text is switched on, so OpisNexoService would build something.
         /// </summary>
         public bool CzyUstawioneCokolwiek()
