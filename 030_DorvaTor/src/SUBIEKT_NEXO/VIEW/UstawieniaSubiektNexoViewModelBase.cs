@@ -48,8 +48,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 _UstawienieBase = value;
-                this.RaisePropertyChanged(x => x.EdytujDaneUstawienia);
-                this.RaisePropertyChanged(x => x.UstawienieBase);
+                this.RaisePropertyChanged(() => EdytujDaneUstawienia);
+                this.RaisePropertyChanged(() => UstawienieBase);
             }
         }
 

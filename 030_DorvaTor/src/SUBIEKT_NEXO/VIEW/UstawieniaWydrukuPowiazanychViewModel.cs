@@ -40,7 +40,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 _Ustawienia = value;
-                this.RaisePropertyChanged(x => x.Ustawienia);
+                this.RaisePropertyChanged(() => Ustawienia);
             }
         }
 
@@ -55,7 +55,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 _ObslugiwaneTypyDokumentow = value;
-                this.RaisePropertyChanged(x => x.ObslugiwaneTypyDokumentow);
+                this.RaisePropertyChanged(() => ObslugiwaneTypyDokumentow);
             }
         }
 

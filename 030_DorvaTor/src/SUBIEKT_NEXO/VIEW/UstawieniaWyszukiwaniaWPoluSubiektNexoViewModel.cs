@@ -51,8 +51,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 _Ustawienia = value;
                 // Also refreshes WybierzPole, so a binding rebuilt from the getter sees the new
                 // settings instance.
-                this.RaisePropertyChanged(x => x.WybierzPole);
-                this.RaisePropertyChanged(x => x.Ustawienia);
+                this.RaisePropertyChanged(() => WybierzPole);
+                this.RaisePropertyChanged(() => Ustawienia);
             }
         }
 
@@ -67,7 +67,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 _DostepneSposobyWyszukiwania = value;
-                this.RaisePropertyChanged(x => x.DostepneSposobyWyszukiwania);
+                this.RaisePropertyChanged(() => DostepneSposobyWyszukiwania);
             }
         }
 

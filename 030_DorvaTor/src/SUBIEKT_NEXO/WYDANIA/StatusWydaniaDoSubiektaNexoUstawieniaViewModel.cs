@@ -57,7 +57,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
                 if (Equals(ustawienia, value)) return;
 
                 ustawienia = value;
-                RaisePropertyChanged(x => x.Ustawienia);                
+                RaisePropertyChanged(() => Ustawienia);                
             }
         }
 
@@ -72,9 +72,9 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
                 ustawieniaDlaStatusu = value;
                 // Commands are rebuilt on each read, so these notices make the view pick up
                 // commands tied to the new collection.
-                RaisePropertyChanged(x => x.DodajStatus);
-                RaisePropertyChanged(x => x.UsunKonfiguracje);
-                RaisePropertyChanged(x => x.UstawieniaDlaStatusu);
+                RaisePropertyChanged(() => DodajStatus);
+                RaisePropertyChanged(() => UsunKonfiguracje);
+                RaisePropertyChanged(() => UstawieniaDlaStatusu);
             }
         }
 
@@ -88,10 +88,10 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
 
                 wybraneUstawienieDlaStatusu = value;
                 // These members depend on the selection and must be refreshed with it.
-                RaisePropertyChanged(x => x.CzyWybranyStan);
-                RaisePropertyChanged(x => x.UsunKonfiguracje);
-                RaisePropertyChanged(x => x.UstawieniaZapisuDoPol);
-                RaisePropertyChanged(x => x.WybraneUstawienieDlaStatusu);
+                RaisePropertyChanged(() => CzyWybranyStan);
+                RaisePropertyChanged(() => UsunKonfiguracje);
+                RaisePropertyChanged(() => UstawieniaZapisuDoPol);
+                RaisePropertyChanged(() => WybraneUstawienieDlaStatusu);
             }
         }
 
@@ -104,7 +104,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
                 if (Equals(dostepneFlagi, value)) return;
 
                 dostepneFlagi = value;
-                RaisePropertyChanged(x => x.DostepneFlagi);
+                RaisePropertyChanged(() => DostepneFlagi);
             }
         }
 
@@ -117,7 +117,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
                 if (Equals(dostepneStatusy, value)) return;
 
                 dostepneStatusy = value;
-                RaisePropertyChanged(x => x.DostepneStatusy);
+                RaisePropertyChanged(() => DostepneStatusy);
             }
         }
 
@@ -131,9 +131,9 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
 
                 wybranyStatus = value;                
                 // The missing-stock panel and the add command depend on the chosen status.
-                RaisePropertyChanged(x => x.CzyUstawieniaRealizacjiBrakow);
-                RaisePropertyChanged(x => x.DodajStatus);
-                RaisePropertyChanged(x => x.WybranyStatus);
+                RaisePropertyChanged(() => CzyUstawieniaRealizacjiBrakow);
+                RaisePropertyChanged(() => DodajStatus);
+                RaisePropertyChanged(() => WybranyStatus);
             }
         }
 
@@ -146,7 +146,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
                 if (Equals(dostepneRodzajeDokumentu, value)) return;
 
                 dostepneRodzajeDokumentu = value;
-                RaisePropertyChanged(x => x.DostepneRodzajeDokumentu);
+                RaisePropertyChanged(() => DostepneRodzajeDokumentu);
             }
         }
               
@@ -165,7 +165,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
                 if (Equals(dostepneSposobyRealizacjiBraku, value)) return;
 
                 dostepneSposobyRealizacjiBraku = value;
-                RaisePropertyChanged(x => x.DostepneSposobyRealizacjiBraku);
+                RaisePropertyChanged(() => DostepneSposobyRealizacjiBraku);
             }
         }
 

@@ -65,14 +65,14 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
                     return;
                 }
                 _ustawienia = value;
-                OnPropertyChanged(x => x.UstawieniaReferencja);
-                OnPropertyChanged(x => x.UstawieniaOpisPaczki);
-                OnPropertyChanged(x => x.UstawieniaLiczbyPaczek);
-                OnPropertyChanged(x => x.UstawieniaWagi);
-                OnPropertyChanged(x => x.UstawieniaWymiarow);
-                OnPropertyChanged(x => x.UstawieniaWartosci);
-                OnPropertyChanged(x => x.UstawieniaWalutaWartosciPaczki);
-                OnPropertyChanged(x => x.Ustawienia);
+                OnPropertyChanged(() => UstawieniaReferencja);
+                OnPropertyChanged(() => UstawieniaOpisPaczki);
+                OnPropertyChanged(() => UstawieniaLiczbyPaczek);
+                OnPropertyChanged(() => UstawieniaWagi);
+                OnPropertyChanged(() => UstawieniaWymiarow);
+                OnPropertyChanged(() => UstawieniaWartosci);
+                OnPropertyChanged(() => UstawieniaWalutaWartosciPaczki);
+                OnPropertyChanged(() => Ustawienia);
             }
         }
 
@@ -89,7 +89,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
                     return;
                 }
                 _czyPunktOdbioruWlaczony = value;
-                OnPropertyChanged(x => x.CzyPunktOdbioruWlaczony);
+                OnPropertyChanged(() => CzyPunktOdbioruWlaczony);
             }
         }
 
@@ -109,8 +109,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
                 // copied back only in PrzedZapisem, so edits here are not in the settings object
                 // until save.
                 _punktOdbioru = value;
-                OnPropertyChanged(x => x.UstawieniaPunktOdbioru);
-                OnPropertyChanged(x => x.PunktOdbioru);
+                OnPropertyChanged(() => UstawieniaPunktOdbioru);
+                OnPropertyChanged(() => PunktOdbioru);
             }
         }
 
@@ -127,7 +127,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
                     return;
                 }
                 _dostepneTypyPaczek = value;
-                OnPropertyChanged(x => x.DostepneTypyPaczek);
+                OnPropertyChanged(() => DostepneTypyPaczek);
             }
         }
 
