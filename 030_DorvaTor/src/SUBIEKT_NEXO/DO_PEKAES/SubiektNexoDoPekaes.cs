@@ -70,7 +70,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PEKAES
                 uslugi.Powiadomienia.Add(
                     new PowiadomieniePekaes()
                     {
-                        Typ = DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.TypPowiadomieniaPekaes.Email,
+                        Typ = DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.TypPowiadomieniaPekaes.EMAIL,
                         Wartosc = dokument.AdresDoWysylki.Email,
                         PowiadomienieOPrzyjeciu = true
                     }
@@ -84,7 +84,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PEKAES
                 uslugi.Powiadomienia.Add(
                     new PowiadomieniePekaes()
                     {
-                        Typ = DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.TypPowiadomieniaPekaes.Email,
+                        Typ = DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.TypPowiadomieniaPekaes.EMAIL,
                         Wartosc = dokument.AdresDoWysylki.Email,
                         PowiadomienieOWydaniu = true
                     }
@@ -98,7 +98,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PEKAES
                 uslugi.Powiadomienia.Add(
                     new PowiadomieniePekaes()
                     {
-                        Typ = DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.TypPowiadomieniaPekaes.Sms,
+                        Typ = DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.TypPowiadomieniaPekaes.SMS,
                         Wartosc = dokument.AdresDoWysylki.Telefon,
                         PowiadomienieOPrzyjeciu = true
                     }
@@ -110,7 +110,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PEKAES
                 uslugi.Powiadomienia.Add(
                     new PowiadomieniePekaes()
                     {
-                        Typ = DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.TypPowiadomieniaPekaes.Sms,
+                        Typ = DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.TypPowiadomieniaPekaes.SMS,
                         Wartosc = dokument.AdresDoWysylki.Telefon,
                         PowiadomienieOWydaniu = true
                     }

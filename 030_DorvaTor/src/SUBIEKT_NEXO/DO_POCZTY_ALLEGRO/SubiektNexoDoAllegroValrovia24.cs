@@ -136,7 +136,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                 // to the postal account's number.
                 pobranie.nrb = !string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? set.NumerKontaBankowego :
                                                                   konto.NumerRachunkuBankowego;
-                pobranie.sposobPobrania = SposobPobraniaType.NaKontoWskazaneWPrzesylce;
+                pobranie.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
                 pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.WstawiajSprawdzenieZawartosci;
                 pobranie.tytulem = set.DomyslnyTytulPrzelewu;
                 // The document number is added after a space, e.g. "Zamowienie" + " " + the

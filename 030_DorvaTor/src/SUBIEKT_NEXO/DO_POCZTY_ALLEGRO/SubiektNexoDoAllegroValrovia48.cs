@@ -139,7 +139,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                 pobranie.kwotaPobrania = (int)(dokument.KwotaPobrania * 100);
                 pobranie.nrb = !string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? set.NumerKontaBankowego :
                                                                   konto.NumerRachunkuBankowego;
-                pobranie.sposobPobrania = SposobPobraniaType.NaKontoWskazaneWPrzesylce;
+                pobranie.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
                 pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.WstawiajSprawdzenieZawartosci;
                 pobranie.tytulem = set.DomyslnyTytulPrzelewu;
                 if (set.WstawiajNumerDokumentuDoTytulu) pobranie.tytulem += " " + dokument.NumerWewnetrznyPelny;

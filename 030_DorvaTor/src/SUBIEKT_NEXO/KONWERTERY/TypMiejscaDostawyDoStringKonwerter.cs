@@ -32,11 +32,11 @@ namespace DorvaTor.SUBIEKT_NEXO.KONWERTERY
             // instead of throwing.
             switch ((TypMiejscaDostawy)value)
             {
-                case TypMiejscaDostawy.Domyslny: return Domyslny;
+                case TypMiejscaDostawy.Domyslne: return Domyslny;
                 case TypMiejscaDostawy.Zamawiajacego: return Zamawiajacego;
                 case TypMiejscaDostawy.Odbiorcy: return Odbiorcy;
-                case TypMiejscaDostawy.Nabywcy: return Nabywcy;
-                case TypMiejscaDostawy.ZDokumentu: return ZDokumentu;
+                case TypMiejscaDostawy.Nabywca: return Nabywcy;
+                case TypMiejscaDostawy.WpisanyNaDokumencie: return ZDokumentu;
                 case TypMiejscaDostawy.Brak: return Brak;
                 default: return Brak;
             }
@@ -56,11 +56,11 @@ namespace DorvaTor.SUBIEKT_NEXO.KONWERTERY
             // RodzajDatySubiektNexoDoStringKonwerter. Labels must match the constants exactly.
             switch (value as string)
             {
-                case Domyslny: return TypMiejscaDostawy.Domyslny;
+                case Domyslny: return TypMiejscaDostawy.Domyslne;
                 case Zamawiajacego: return TypMiejscaDostawy.Zamawiajacego;
                 case Odbiorcy: return TypMiejscaDostawy.Odbiorcy;
-                case Nabywcy: return TypMiejscaDostawy.Nabywcy;
-                case ZDokumentu: return TypMiejscaDostawy.ZDokumentu;
+                case Nabywcy: return TypMiejscaDostawy.Nabywca;
+                case ZDokumentu: return TypMiejscaDostawy.WpisanyNaDokumencie;
                 case Brak: return TypMiejscaDostawy.Brak;
                 default: return TypMiejscaDostawy.Brak;
             }

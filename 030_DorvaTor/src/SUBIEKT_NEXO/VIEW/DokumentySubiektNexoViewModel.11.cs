@@ -349,7 +349,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 }
             }
 
-            var powtarzajace = dokumenty.Where(x => x.StanWyslaniaPowiadomien != DorvaTor.Model.POWIADOMIENIA.ENUMS.StanWyslaniaPowiadomienDokumentu.Nieokreslono).ToList();
+            var powtarzajace = dokumenty.Where(x => x.StanWyslaniaPowiadomien != DorvaTor.Model.POWIADOMIENIA.ENUMS.StanWyslaniaPowiadomienDokumentu.Brak).ToList();
             // This check runs after documents without a final document have been removed, so the
             // count shown covers only the documents that will actually be sent. Any state other
             // than Nieokreslono counts as already generated.
@@ -424,7 +424,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // For a single document, the repeat prompt uses Yes/No with no explicit default. Any
             // answer other than Yes cancels.
-            if (dokument.StanWyslaniaPowiadomien != DorvaTor.Model.POWIADOMIENIA.ENUMS.StanWyslaniaPowiadomienDokumentu.Nieokreslono && _messageService.Show("Do dokumentu " + dokument.NumerWewnetrznyPelny + ", było już generowane powiadomienie. Czy chcesz t zrobić  jeszcze raz?", "Powiadomienia", MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes)
+            if (dokument.StanWyslaniaPowiadomien != DorvaTor.Model.POWIADOMIENIA.ENUMS.StanWyslaniaPowiadomienDokumentu.Brak && _messageService.Show("Do dokumentu " + dokument.NumerWewnetrznyPelny + ", było już generowane powiadomienie. Czy chcesz t zrobić  jeszcze raz?", "Powiadomienia", MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes)
             {
                 return;
             }

@@ -117,12 +117,12 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			StanSchedulera stanPracy = _przenoszenieStatusow.StanPracy;
 			switch (stanPracy)
 			{
-				case StanSchedulera.Wlaczony:
+				case StanSchedulera.Pracuje:
 					ZatrzymajPrzenoszenieStatusow();
 					break;
 				// While stopping, a second toggle is refused instead of starting a new scheduler
 				// over the old one.
-				case StanSchedulera.TrwaWylaczanie:
+				case StanSchedulera.Zatrzymywanie:
 					_messageService.ShowInformation("Trwa zatrzymywanie pracy. Poczekaj na zakończenie", "Przenoszenie statusów");
 					break;
 				case StanSchedulera.Wylaczony:
@@ -146,7 +146,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			// Settings are read from the current profile each time, so a restart picks up saved
 			// changes.
 			PrzenoszenieStatusuDoDokumentuSubiektNexo przetwarzarkaStatusow = new PrzenoszenieStatusuDoDokumentuSubiektNexo(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoPrzenoszenieStatusow), (IZapisywanieInformacjiDoPolanexo)_subiekt, _subiekt);
-			_przenoszenieStatusow = new PrzetwarzanieStatusowScheduler(_historiaCore, przetwarzarkaStatusow, MechanizmObslugiStatusu.PrzenoszenieDoSubiektNexo, Zrodlo.SubiektNexo, _subiekt.Baza.GetBazaDanych());
+			_przenoszenieStatusow = new PrzetwarzanieStatusowScheduler(_historiaCore, przetwarzarkaStatusow, MechanizmObslugiStatusu.SubiektNexoPrzeniesienieStatusu, Zrodlo.SubiektNexo, _subiekt.Baza.GetBazaDanych());
 			// Handlers are attached before Wlacz so the first state and counter changes are not
 			// missed.
 			_przenoszenieStatusow.ZmianaPrzetworzenia += ZmianaPrzetwarzaniaStatusow;
@@ -159,11 +159,11 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			StanSchedulera stanPracy = _przenoszenieStatusow.StanPracy;
 			switch (stanPracy)
 			{
-				case StanSchedulera.Wlaczony:
+				case StanSchedulera.Pracuje:
 					PrzenoszenieStatusowAktywne = true;
 					PrzenoszenieStatusowWlaczone = true;
 					break;
-				case StanSchedulera.TrwaWylaczanie:
+				case StanSchedulera.Zatrzymywanie:
 					PrzenoszenieStatusowAktywne = false;
 					PrzenoszenieStatusowWlaczone = true;
 					break;
@@ -193,7 +193,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 		public void WyswietlBledyPrzenoszeniaStatusowExecute()
 		{
 			UstawieniaPrzenoszeniaStatusowSubiektNexo ustawieniaPrzenoszeniaStatusowSubiektNexo = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoPrzenoszenieStatusow);
-			PrzegladanieObsluzonychStatusowViewModel przegladanieObsluzonychStatusowViewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.PrzenoszenieDoSubiektNexo, _messageService);
+			PrzegladanieObsluzonychStatusowViewModel przegladanieObsluzonychStatusowViewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.SubiektNexoPrzeniesienieStatusu, _messageService);
 			przegladanieObsluzonychStatusowViewModel.TylkoBledy = true;
 			// The error list covers the same number of days back as the status-copy settings.
 			przegladanieObsluzonychStatusowViewModel.LiczbaDni = ustawieniaPrzenoszeniaStatusowSubiektNexo.LiczbaDniWstecz;

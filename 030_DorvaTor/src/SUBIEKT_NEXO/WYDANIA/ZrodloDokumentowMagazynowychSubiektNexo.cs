@@ -112,10 +112,10 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
             // Any other kind is rejected.
             switch (rodzaj)
             {
-                case RodzajDokumentu.WydanieZewnetrzne:
+                case RodzajDokumentu.Wydanie:
                     tabelaDokumentow = PobierzDokumenty(_ustawienia.PobieranieDokumentow);
                     break;
-                case RodzajDokumentu.PrzyjecieZewnetrzne:
+                case RodzajDokumentu.Przyjecie:
                     tabelaDokumentow = PobierzDokumenty(_ustawienia.PobieranieDokumentowPrzyjecia);
                     break;
                 default:
@@ -142,10 +142,10 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
             // filled.
             switch (rodzaj)
             {
-                case RodzajDokumentu.WydanieZewnetrzne:
+                case RodzajDokumentu.Wydanie:
                     parametry.KolumnaReferencji = _ustawienia.PobieranieDokumentow.KolumnaReferencji;
                     break;
-                case RodzajDokumentu.PrzyjecieZewnetrzne:
+                case RodzajDokumentu.Przyjecie:
                     parametry.KolumnaReferencji = _ustawienia.PobieranieDokumentowPrzyjecia.KolumnaReferencji;
                     break;
             }
@@ -160,13 +160,13 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
             switch (rodzaj)
             {
                 //klonowanie ustawień przez serializację
-                case RodzajDokumentu.WydanieZewnetrzne:
+                case RodzajDokumentu.Wydanie:
                     // The settings object is cloned through XML serialization because IdDokumentow
                     // is assigned below. Writing it straight into _ustawienia would leave one
                     // call's ids in the shared settings for the next call.
                     parametry = DorvaTor.ModelSTD.UTILS.SerializacjaXml.KlonujSerializujac(_ustawienia.PobieraniePozycji);
                     break;
-                case RodzajDokumentu.PrzyjecieZewnetrzne:
+                case RodzajDokumentu.Przyjecie:
                     parametry = DorvaTor.ModelSTD.UTILS.SerializacjaXml.KlonujSerializujac(_ustawienia.PobieraniePozycjiPrzyjecia);
                     break;
                 default:
@@ -211,7 +211,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
             List<DaneZdjeciaTowaru> zdjecia = GetInformacjeOZjeciach(idTowarow);
             List<StanTowaruWMagazynie> stany = PobierzStany(idTowarow);
             // The service is built once and shared by all rows of the product table.
-            MiejsceMagazynoweService serwisMiejscMagazynowych = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynowe, RodzajStrefy.Kompletacja);
+            MiejsceMagazynoweService serwisMiejscMagazynowych = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynowe, RodzajStrefy.Kompletacji);
 
             List<SzczegolyTowaruZrodla> towary = new List<SzczegolyTowaruZrodla>();
             foreach (DataRow row in tabelaTowarow.Rows)
@@ -379,7 +379,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
         {
             // Only the picking zone is supported for storing locations.
             if (lokalizacja == null) throw new ArgumentNullException(nameof(lokalizacja));
-            if (lokalizacja.RodzajStrefy != RodzajStrefy.Kompletacja)
+            if (lokalizacja.RodzajStrefy != RodzajStrefy.Kompletacji)
             {
                 throw new Exception("Brak obsługi zapisania strefy innej niż kompletacji");
             }
@@ -405,7 +405,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
         /// <returns></returns>
         private List<string> PobierzLokalizacjeTowaru(long idTowaru, RodzajStrefy strefa, out string pole)
         {
-            if (strefa != RodzajStrefy.Kompletacja)
+            if (strefa != RodzajStrefy.Kompletacji)
             {
                 throw new Exception($"Brak obsługi pobierania lokalizacji ze strefy: {strefa}");
             }
@@ -439,7 +439,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
         public void UsunLokalizacjeTowaru(string idTowaru, MiejsceMagazynowe lokalizacja)
         {
             if (lokalizacja == null) throw new ArgumentNullException(nameof(lokalizacja));
-            if (lokalizacja.RodzajStrefy != RodzajStrefy.Kompletacja)
+            if (lokalizacja.RodzajStrefy != RodzajStrefy.Kompletacji)
             {
                 throw new Exception($"Brak obsługi usuwania lokalizacji ze strefy: {lokalizacja.RodzajStrefy}");
             }
@@ -1025,7 +1025,7 @@ case dok.Symbol
 
             // Bin location columns are added for the picking zone after filtering, so only the
             // remaining rows are processed.
-            MiejsceMagazynoweService service = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynowe, RodzajStrefy.Kompletacja);
+            MiejsceMagazynoweService service = new MiejsceMagazynoweService(_ustawienia.MiejsceMagazynowe, RodzajStrefy.Kompletacji);
             service.UzupelnijWTabeli(wynikowa);
 
             return wynikowa;

@@ -96,7 +96,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                 {
                     // The configuration dialog gets the current value and returns the one to
                     // store, which replaces the old value in the settings object.
-                    Ustawienia.Opis = KonfiguracjaAtrybutowDokumentut(Ustawienia.Opis, RodzajAtrybutu.Opis);
+                    Ustawienia.Opis = KonfiguracjaAtrybutowDokumentut(Ustawienia.Opis, RodzajAtrybutu.Tekst);
                 }, () => true);
             }
         }
@@ -118,7 +118,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.PunktOdbioru = UstawieniaWyboruAtrybutu(Ustawienia.PunktOdbioru, RodzajAtrybutu.Opis, "Punkt odbioru");
+                    Ustawienia.PunktOdbioru = UstawieniaWyboruAtrybutu(Ustawienia.PunktOdbioru, RodzajAtrybutu.Tekst, "Punkt odbioru");
                 }, () => true);
             }
         } 
