@@ -468,7 +468,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public static ParametryImportuZSubiektaNexo Odczytaj()
         {
-            var model = Serializacja.DeSerializeObject<ParametryImportuZSubiektaNexo>(NAZWA_PLIKU, miejsceZapisu: MiejsceZapisu.Ustawienia);
+            var model = Serializacja.DeSerializeObject<ParametryImportuZSubiektaNexo>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             // Only the null case gets defaults. A deserialized object keeps whatever the file
             // held, including lists the file left null.
             return model ?? new ParametryImportuZSubiektaNexo();
@@ -478,7 +478,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         {
             // Saves the whole object, overwriting the file that Odczytaj reads from the
             // application path.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, miejsceZapisu: MiejsceZapisu.Ustawienia);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -63,32 +63,32 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
 		public ICommand WyslijPowiadomienieBezDokumentu => new RelayCommand(delegate
 		{
-			WyslijPowiadomienieDoDokumentu(WybranyDokument, czyZDokumentem: false, czyZDokumentemKoncowym: false);
+			WyslijPowiadomienieDoDokumentu(WybranyDokument, zalaczDokument: false, zalaczDokumentKoncowy: false);
 		}, () => WybranyDokument != null);
 
 		public ICommand WyslijPowiadomienieZDokumentemWybranym => new RelayCommand(delegate
 		{
-			WyslijPowiadomienieDoDokumentu(WybranyDokument, czyZDokumentem: true, czyZDokumentemKoncowym: false);
+			WyslijPowiadomienieDoDokumentu(WybranyDokument, zalaczDokument: true, zalaczDokumentKoncowy: false);
 		}, () => WybranyDokument != null);
 
 		public ICommand WyslijPowiadomienieZDokumentemKoncowym => new RelayCommand(delegate
 		{
-			WyslijPowiadomienieDoDokumentu(WybranyDokument, czyZDokumentem: false, czyZDokumentemKoncowym: true);
+			WyslijPowiadomienieDoDokumentu(WybranyDokument, zalaczDokument: false, zalaczDokumentKoncowy: true);
 		}, () => !string.IsNullOrWhiteSpace(WybranyDokument?.NumerDokumentuRealizujacego));
 
 		public ICommand WyslaniePowiadomienDoDokumentowZbiorczoBezDokumentu => new RelayCommand(delegate
 		{
-			WyslijPowiadomienieDoDokumentow(czyZDokumentem: false, czyZDokumentemKoncowym: false);
+			WyslijPowiadomienieDoDokumentow(zalaczDokument: false, zalaczDokumentKoncowy: false);
 		}, () => true);
 
 		public ICommand WyslaniePowiadomienDoDokumentowZbiorczoZDokumentem => new RelayCommand(delegate
 		{
-			WyslijPowiadomienieDoDokumentow(czyZDokumentem: true, czyZDokumentemKoncowym: false);
+			WyslijPowiadomienieDoDokumentow(zalaczDokument: true, zalaczDokumentKoncowy: false);
 		}, () => true);
 
 		public ICommand WyslaniePowiadomienDoDokumentowZbiorczoZDokumentemKoncowym => new RelayCommand(delegate
 		{
-			WyslijPowiadomienieDoDokumentow(czyZDokumentem: false, czyZDokumentemKoncowym: true);
+			WyslijPowiadomienieDoDokumentow(zalaczDokument: false, zalaczDokumentKoncowy: true);
 		}, () => true);
 
 		public ICommand UruchomUstawieniaPrzenoszeniaStatusow => new RelayCommand(UruchomUstawieniaPrzenoszeniaStatusowExecute, () => true);
