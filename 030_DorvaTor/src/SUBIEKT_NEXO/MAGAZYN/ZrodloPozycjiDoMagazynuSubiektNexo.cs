@@ -1147,7 +1147,7 @@ FROM ModelDanychContainer.StanyMagazynowe stany WITH (NOLOCK)
             return wszystkie;
         }
 
-        public Zrodlo RodzajZrodla => Zrodlo.Nexo;
+        public Zrodlo RodzajZrodla => Zrodlo.NexoMagazyn;
 
         public string NazwaBazy => _baza.GetBazaDanych();
 

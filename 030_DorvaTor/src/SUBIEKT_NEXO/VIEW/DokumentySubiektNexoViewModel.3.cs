@@ -577,7 +577,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             var b = new Benchmark();
             // Items are cast to DokumentBase, but the objects are the same, so shipments written
             // by the helper show on the documents in doks.
-            UzupelnianieNadan.UzupelnijNadaniamiHistorycznymi(dokumenty.Select(x => (DokumentBase)x).ToList(), _historia, Zrodlo.EksportowyNosnik, _setPolaczenia.BazaDanych);
+            UzupelnianieNadan.UzupelnijNadaniamiHistorycznymi(dokumenty.Select(x => (DokumentBase)x).ToList(), _historia, Zrodlo.SubiektNexo, _setPolaczenia.BazaDanych);
             Loger.Instance.ZalogujWydajnoscMetody(b.Stop());
         }
         #endregion
