@@ -24,8 +24,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL
             // value of the enum.
             DostepneTypyUslug = new ObservableCollection<TypUslugiZwrotuDhl>()
             {
-                TypUslugiZwrotuDhl.GLOBALNY_ZWROT_ZAGRANICZNY,
-                TypUslugiZwrotuDhl.GLOBALNY_ZWROT_KRAJOWY
+                TypUslugiZwrotuDhl.Connect,
+                TypUslugiZwrotuDhl.Krajowa
             };
 
             // Every parcel type of the enum is offered, unlike the service list above.
