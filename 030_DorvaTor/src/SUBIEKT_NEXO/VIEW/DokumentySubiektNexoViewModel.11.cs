@@ -349,7 +349,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 }
             }
 
-            var powtarzajace = dokumenty.Where(x => x.StanWyslaniaPowiadomien != DorvaTor.Model.POWIADOMIENIA.ENUMS.StanWyslaniaPowiadomienDokumentu.Nieokreslono).ToList();
+            var powtarzajace = dokumenty.Where(x => x.StanWyslaniaPowiadomien != DorvaTor.Model.POWIADOMIENIA.ENUMS.StanWyslaniaPowiadomienDokumentu.Brak).ToList();
             // This check runs after documents without a final document have been removed, so the
             // count shown covers only the documents that will actually be sent. Any state other
             // than Nieokreslono counts as already generated.
@@ -358,7 +358,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 return;
             }
 
-            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentSubiektNexo, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.DOKUMENTY_NEXO_WYSLIJ_POWIADOMIENIE, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DORVATOR);
+            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentZrodlowy, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.DOKUMENTY_NEXO_WYSLIJ_POWIADOMIENIE, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DORVATOR);
             // Templates are loaded only after the document list is final, so cancelling an earlier
             // prompt never queries the configuration.
             if (szablony == null || szablony.Any() == false)
@@ -424,12 +424,12 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // For a single document, the repeat prompt uses Yes/No with no explicit default. Any
             // answer other than Yes cancels.
-            if (dokument.StanWyslaniaPowiadomien != DorvaTor.Model.POWIADOMIENIA.ENUMS.StanWyslaniaPowiadomienDokumentu.Nieokreslono && _messageService.Show("Do dokumentu " + dokument.NumerWewnetrznyPelny + ", było już generowane powiadomienie. Czy chcesz t zrobić  jeszcze raz?", "Powiadomienia", MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes)
+            if (dokument.StanWyslaniaPowiadomien != DorvaTor.Model.POWIADOMIENIA.ENUMS.StanWyslaniaPowiadomienDokumentu.Brak && _messageService.Show("Do dokumentu " + dokument.NumerWewnetrznyPelny + ", było już generowane powiadomienie. Czy chcesz t zrobić  jeszcze raz?", "Powiadomienia", MessageBoxButton.YesNo, MessageBoxImage.Question) != MessageBoxResult.Yes)
             {
                 return;
             }
 
-            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentSubiektNexo, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.DOKUMENTY_NEXO_WYSLIJ_POWIADOMIENIE, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DORVATOR);
+            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentZrodlowy, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.DOKUMENTY_NEXO_WYSLIJ_POWIADOMIENIE, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DORVATOR);
             if (szablony == null || szablony.Any() == false)
             {
                 _messageService.Show("Brak szablonów powiadomienia, które można wysłać", "Wysyłanie", MessageBoxButton.OK, MessageBoxImage.Hand);

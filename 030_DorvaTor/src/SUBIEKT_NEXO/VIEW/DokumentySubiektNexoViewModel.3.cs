@@ -1,3 +1,5 @@
+using DorvaTor.Model.COMON.ABSTRAKTY;
+using DorvaTor.Model.UTILS;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,17 +16,12 @@ using System.Collections.ObjectModel;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.SubiektNexo.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.COMUNICATOR.MODEL;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.View.COMMON.BLEDY;
-using DorvaTor.Debugger;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.COMMON.UPRAWNIENIA_UZYTKOWNIKOW;
 using DorvaTor.Model.SubiektNexo.USTAWIENIA;
 using DorvaTor.Model.Baza;
-using DorvaTor.Model.SubiektNexo.ZAMIANY;
-using DorvaTor.Model.Baza.BazaDanychRepo.SubiektGT;
 using System.Text.RegularExpressions;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.ModelSTD.WYJATKI;
@@ -35,6 +32,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 {
     public partial class DokumentySubiektNexoViewModel : PanelBaseViewModel
     {
+        private ObservableCollection<DokumentSubiektNexo> bwp;
         /// <summary>
         /// The setter notifies every bulk-action property because their availability depends on the
         /// selection.
@@ -58,6 +56,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
 
         #region Przenoszenie statusow
+        private bool bwq;
         public bool PrzenoszenieStatusowAktywne
         {
             get { return bwq; }
@@ -69,6 +68,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
         }
 
+        private bool bwr;
         public bool PrzenoszenieStatusowWlaczone
         {
             get { return bwr; }
@@ -80,6 +80,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
         }
 
+        private int bws;
         public int PrzenoszenieStatusowIlePrzetworzono
         {
             get { return bws; }
@@ -91,6 +92,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
         }
 
+        private int bwt;
         public int PrzenoszenieStatusowIleBledow
         {
             get { return bwt; }
@@ -575,7 +577,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             var b = new Benchmark();
             // Items are cast to DokumentBase, but the objects are the same, so shipments written
             // by the helper show on the documents in doks.
-            UzupelnianieNadan.UzupelnijNadaniamiHistorycznymi(dokumenty.Select(x => (DokumentBase)x).ToList(), _historia, Zrodlo.EksportowyNosnik, _setPolaczenia.BazaDanych);
+            UzupelnianieNadan.UzupelnijNadaniamiHistorycznymi(dokumenty.Select(x => (DokumentBase)x).ToList(), _historia, Zrodlo.SubiektNexo, _setPolaczenia.BazaDanych);
             Loger.Instance.ZalogujWydajnoscMetody(b.Stop());
         }
         #endregion

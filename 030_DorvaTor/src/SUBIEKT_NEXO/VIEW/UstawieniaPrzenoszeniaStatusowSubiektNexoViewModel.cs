@@ -7,8 +7,6 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SUBIEKT_NEXO.DO_LISTU;
 using DorvaTor.View.COMMON;
-using DorvaTor.View.COMMON.EVENTS.ARGS;
-using DorvaTor.View.COMMON.WINDOWS;
 using System.Collections.Generic;
 using System.Windows.Input;
 
@@ -67,7 +65,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // Settings are loaded through the property so the commands bound to them are announced
             // again.
-            Ustawienia = _bazaUstaiwen.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoPrenoszenieStatusowUstawienia);
+            Ustawienia = _bazaUstaiwen.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzenoszeniaStatusowSubiektNexo>(RodzajUstawienia.SubiektNexoPrzenoszenieStatusow);
         }
 
      
@@ -137,7 +135,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 {
                     // Only TEXT fields can be chosen to hold the written status, since the status
                     // is stored as text.
-                    Ustawienia.ZapisDoPolPola = UstawieniaPolWlasnych2(Ustawienia.ZapisDoPolPola, _subiekt,new List<TypPola2NexoEnum>() { TypPola2NexoEnum.TEXT });
+                    Ustawienia.ZapisDoPolPola = UstawieniaPolWlasnych2(Ustawienia.ZapisDoPolPola, _subiekt,new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekst });
                 }, () => { return true; });
             }
 
@@ -158,7 +156,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // Settings are written with the XML serializer rather than Serializacja. The result of
             // the update is ignored, and true is always returned, so a failed write still closes
             // as saved.
-            _bazaUstaiwen.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoPrenoszenieStatusowUstawienia, SerializacjaXml.SerializeObjectToString(Ustawienia));
+            _bazaUstaiwen.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoPrzenoszenieStatusow, SerializacjaXml.SerializeObjectToString(Ustawienia));
             return true;
         }
 

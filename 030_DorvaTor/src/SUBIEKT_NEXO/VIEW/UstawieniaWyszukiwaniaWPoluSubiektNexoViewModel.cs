@@ -34,7 +34,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             _bazaUstawien = bazaUstawien;
             _polaWlasne = polaWlasne;
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyszukiwaniaWPoluSubiektNexo>(RodzajUstawienia.UstawieniaWyszukiwaniaWPoluSubiektNexo);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyszukiwaniaWPoluSubiektNexo>(RodzajUstawienia.SubiektNexoWyszukiwanieWPolu);
             DostepneSposobyWyszukiwania = EnumExtension.GetObservableCollection<SposobWyszukiwaniaWPoluSubiektNexo>();
         }
 
@@ -51,8 +51,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 _Ustawienia = value;
                 // Also refreshes WybierzPole, so a binding rebuilt from the getter sees the new
                 // settings instance.
-                this.RaisePropertyChanged(x => x.WybierzPole);
-                this.RaisePropertyChanged(x => x.Ustawienia);
+                this.RaisePropertyChanged(() => WybierzPole);
+                this.RaisePropertyChanged(() => Ustawienia);
             }
         }
 
@@ -67,7 +67,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 _DostepneSposobyWyszukiwania = value;
-                this.RaisePropertyChanged(x => x.DostepneSposobyWyszukiwania);
+                this.RaisePropertyChanged(() => DostepneSposobyWyszukiwania);
             }
         }
 
@@ -94,7 +94,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public override bool PrzedZapisem()
         {
             return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(
-                RodzajUstawienia.UstawieniaWyszukiwaniaWPoluSubiektNexo, 
+                RodzajUstawienia.SubiektNexoWyszukiwanieWPolu, 
                 SerializacjaXml.SerializeObjectToString<UstawieniaWyszukiwaniaWPoluSubiektNexo>(Ustawienia));
         }
     }

@@ -1,3 +1,4 @@
+using DorvaTor.View.PRZEWOZNIK.POLKURIER;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +9,6 @@ using DorvaTor.Model.SubiektNexo.ATRYBUTY;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.View.COMPONENT.ATRYBUT;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
 {
