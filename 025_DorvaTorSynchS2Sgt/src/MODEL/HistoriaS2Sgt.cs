@@ -11,7 +11,6 @@ using DorvaTor.Synch.S2Sgt.KONWERTERY;
 
 using DorvaTor.Model.HISTORIA;
 
-using DorvaTor.Model.WYJATKI;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 

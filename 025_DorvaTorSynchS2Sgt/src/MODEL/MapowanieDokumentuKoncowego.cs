@@ -33,7 +33,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
                 // does not notify bound views.
                 if (_TypSello == value) return;
                 _TypSello = value;
-                RaisePropertyChanged(ATrybuty.TypSello);
+                RaisePropertyChanged(PropertyChangedArgs.TypSello);
             }
         }
         #endregion
@@ -53,7 +53,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_CzyJestNIP == value) return;
                 _CzyJestNIP = value;
-                RaisePropertyChanged(ATrybuty.CzyJestNIP);
+                RaisePropertyChanged(PropertyChangedArgs.CzyJestNIP);
             }
         }
         #endregion
@@ -75,7 +75,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
                 // Equals, or reference identity if it has none.
                 if (Equals(_PozycjaSlownika, value)) return;
                 _PozycjaSlownika = value;
-                RaisePropertyChanged(ATrybuty.PozycjaSlownika);
+                RaisePropertyChanged(PropertyChangedArgs.PozycjaSlownika);
             }
         }
         #endregion

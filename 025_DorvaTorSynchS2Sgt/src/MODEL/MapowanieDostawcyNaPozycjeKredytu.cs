@@ -32,7 +32,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
                 // otherwise reference identity.
                 if (Equals(_Dostawca, value)) return;
                 _Dostawca = value;
-                RaisePropertyChanged(ATrybuty.Dostawca);
+                RaisePropertyChanged(PropertyChangedArgs.Dostawca);
             }
         }
         #endregion
@@ -54,7 +54,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
                 // compares equal raises no notification.
                 if (Equals(_Pozycja, value)) return;
                 _Pozycja = value;
-                RaisePropertyChanged(ATrybuty.Pozycja);
+                RaisePropertyChanged(PropertyChangedArgs.Pozycja);
             }
         }
         #endregion

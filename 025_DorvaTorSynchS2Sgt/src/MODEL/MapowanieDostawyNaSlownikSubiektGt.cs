@@ -31,7 +31,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
                 // different values and trigger a notification.
                 if (string.Equals(_Dostawca, value, StringComparison.Ordinal)) return;
                 _Dostawca = value;
-                RaisePropertyChanged(ATrybuty.Dostawca);
+                RaisePropertyChanged(PropertyChangedArgs.Dostawca);
             }
         }
         #endregion
@@ -53,7 +53,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
                 // values.
                 if (string.Equals(_SposobDostawy, value, StringComparison.Ordinal)) return;
                 _SposobDostawy = value;
-                RaisePropertyChanged(ATrybuty.SposobDostawy);
+                RaisePropertyChanged(PropertyChangedArgs.SposobDostawy);
             }
         }
         #endregion
@@ -75,7 +75,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
                 // override.
                 if (Equals(_RekordSlownika, value)) return;
                 _RekordSlownika = value;
-                RaisePropertyChanged(ATrybuty.RekordSlownika);
+                RaisePropertyChanged(PropertyChangedArgs.RekordSlownika);
             }
         }
         #endregion

@@ -10,7 +10,6 @@ using DorvaTor.SELLO.KONWERTERY;
 
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 
-using DorvaTor.Synch.S2Sgt.PARAMETRY;
 
 namespace DorvaTor.Synch.S2Sgt.MODEL
 {
@@ -38,7 +37,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_Interwal == value) return;
                 _Interwal = value;
-                RaisePropertyChanged(ATrybuty.Interwal);
+                RaisePropertyChanged(PropertyChangedArgs.Interwal);
             }
         }
         #endregion
@@ -60,7 +59,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_TylkoZDokumentemWstepnym == value) return;
                 _TylkoZDokumentemWstepnym = value;
-                RaisePropertyChanged(ATrybuty.TylkoZDokumentemWstepnym);
+                RaisePropertyChanged(PropertyChangedArgs.TylkoZDokumentemWstepnym);
             }
         }
         #endregion
@@ -80,7 +79,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_TylkoZDokumentemKoncowym == value) return;
                 _TylkoZDokumentemKoncowym = value;
-                RaisePropertyChanged(ATrybuty.TylkoZDokumentemKoncowym);
+                RaisePropertyChanged(PropertyChangedArgs.TylkoZDokumentemKoncowym);
             }
         }
         #endregion
@@ -102,7 +101,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_LiczbaDniWstecz == value) return;
                 _LiczbaDniWstecz = value;
-                RaisePropertyChanged(ATrybuty.LiczbaDniWstecz);
+                RaisePropertyChanged(PropertyChangedArgs.LiczbaDniWstecz);
             }
         }
         #endregion
@@ -122,7 +121,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_TylkoDokumentyNiezrealizowane == value) return;
                 _TylkoDokumentyNiezrealizowane = value;
-                RaisePropertyChanged(ATrybuty.TylkoDokumentyNiezrealizowane);
+                RaisePropertyChanged(PropertyChangedArgs.TylkoDokumentyNiezrealizowane);
             }
         }
         #endregion
@@ -144,7 +143,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_TylkoDokumentyWKategorii == value) return;
                 _TylkoDokumentyWKategorii = value;
-                RaisePropertyChanged(ATrybuty.TylkoDokumentyWKategorii);
+                RaisePropertyChanged(PropertyChangedArgs.TylkoDokumentyWKategorii);
             }
         }
         #endregion
@@ -166,7 +165,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
                 // one, otherwise reference identity.
                 if (Equals(_TylkoDokumentyWKategoriiKategoria, value)) return;
                 _TylkoDokumentyWKategoriiKategoria = value;
-                RaisePropertyChanged(ATrybuty.TylkoDokumentyWKategoriiKategoria);
+                RaisePropertyChanged(PropertyChangedArgs.TylkoDokumentyWKategoriiKategoria);
             }
         }
         #endregion

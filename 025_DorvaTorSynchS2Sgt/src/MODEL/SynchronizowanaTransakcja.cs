@@ -35,7 +35,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_Id == value) return;
                 _Id = value;
-                RaisePropertyChanged(ATrybuty.Id);
+                RaisePropertyChanged(PropertyChangedArgs.Id);
             }
         }
         #endregion
@@ -56,7 +56,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_AkcjiWykonanych == value) return;
                 _AkcjiWykonanych = value;
-                RaisePropertyChanged(ATrybuty.AkcjiWykonanych);
+                RaisePropertyChanged(PropertyChangedArgs.AkcjiWykonanych);
             }
         }
         #endregion
@@ -73,7 +73,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_AkcjiBlednych == value) return;
                 _AkcjiBlednych = value;
-                RaisePropertyChanged(ATrybuty.AkcjiBlednych);
+                RaisePropertyChanged(PropertyChangedArgs.AkcjiBlednych);
             }
         }
         #endregion
@@ -90,7 +90,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_AkcjiPoprawnych == value) return;
                 _AkcjiPoprawnych = value;
-                RaisePropertyChanged(ATrybuty.AkcjiPoprawnych);
+                RaisePropertyChanged(PropertyChangedArgs.AkcjiPoprawnych);
             }
         }
         #endregion

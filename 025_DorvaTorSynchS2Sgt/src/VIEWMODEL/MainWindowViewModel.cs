@@ -142,7 +142,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
             // This must be set before ZainicjalizujSynchronizator, which branches on its
             // TypSynchronizacji. A type with no branch there throws NotImplementedException out of
             // this constructor.
-            UstawieniaSynchronizatora = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizatora>(RodzajUstawienia.S2Sgt);
+            UstawieniaSynchronizatora = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizatora>(RodzajUstawienia.S2SgtUstawieniaSynchronizatora);
 
             ZainicjalizujSynchronizator();
 
@@ -391,7 +391,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
         {
             // Only the S2Sgt settings are written. A running synchronizer keeps the settings it
             // was built with until the next start or repeat.
-            this._bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.S2Sgt, Serializacja.SerializeObjectToString(UstawieniaSynchronizatora));
+            this._bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.S2SgtUstawieniaSynchronizatora, Serializacja.SerializeObjectToString(UstawieniaSynchronizatora));
         }
 
         public ICommand WlaczSynchonizacje =>
@@ -494,7 +494,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
             // final-document types share the S2Sgt_Koncowy entry.
             if (UstawieniaSynchronizatora.TypSynchronizacji == TypSynchronizacji.SubiektGtDokumentWstepny)
             {
-                var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacji>(RodzajUstawienia.S2Sgt_Wstepny);
+                var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacji>(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtWstepny);
 
                 var kategorie = _subiekt.PobierzKategorie();
 
@@ -504,12 +504,12 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
                 if (viewModel.CzyZapisany)
                 {
                     ustawienia.ParametryImportu = viewModel.Ustawienia;
-                    _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.S2Sgt_Wstepny, Serializacja.SerializeObjectToString(ustawienia));
+                    _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtWstepny, Serializacja.SerializeObjectToString(ustawienia));
                 }
             }
             else if (UstawieniaSynchronizatora.TypSynchronizacji == TypSynchronizacji.SubiektGtDokumentKoncowy || UstawieniaSynchronizatora.TypSynchronizacji == TypSynchronizacji.SubiektGtDokumentKoncowyPozaSello)
             {
-                var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacjiSgtKoncowy>(RodzajUstawienia.S2Sgt_Koncowy);
+                var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacjiSgtKoncowy>(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtKoncowy);
                 
                 var kategorie = _subiekt.PobierzKategorie();
 
@@ -519,7 +519,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
                 if (viewModel.CzyZapisany)
                 {
                     ustawienia.ParametryImportu = viewModel.Ustawienia;
-                    _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.S2Sgt_Koncowy, Serializacja.SerializeObjectToString(ustawienia));
+                    _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtKoncowy, Serializacja.SerializeObjectToString(ustawienia));
                 }
             }
 
@@ -539,7 +539,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
         {
             if (UstawieniaSynchronizatora.TypSynchronizacji == TypSynchronizacji.SubiektGtDokumentWstepny)
             {
-                var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacji>(RodzajUstawienia.S2Sgt_Wstepny);
+                var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacji>(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtWstepny);
 
 
                 var viewModel = new UstawieniaAkcjiSynchronizacjiViewModel(_bazaUstawien, _windowService, _messageService, _subiekt, this._sello, this._subiekt, this._subiekt, this._subiekt);
@@ -550,7 +550,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
             else if (UstawieniaSynchronizatora.TypSynchronizacji == TypSynchronizacji.SubiektGtDokumentKoncowy || UstawieniaSynchronizatora.TypSynchronizacji == TypSynchronizacji.SubiektGtDokumentKoncowyPozaSello)
             {
                 var ustawienia =
-                    _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacjiSgtKoncowy>(RodzajUstawienia.S2Sgt_Koncowy);
+                    _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacjiSgtKoncowy>(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtKoncowy);
 
                 var viewModel = new UstawieniaAkcjiSynchronizacjiSgtKoncowyViewModel(_bazaUstawien, _windowService, _messageService, _subiekt, this._sello, this._subiekt, this._subiekt);
 
@@ -569,7 +569,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
         {
             if (UstawieniaSynchronizatora.TypSynchronizacji == TypSynchronizacji.SubiektGtDokumentWstepny)
             {
-                var ustawieniaSynchronizator = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacji>(RodzajUstawienia.S2Sgt_Wstepny);
+                var ustawieniaSynchronizator = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacji>(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtWstepny);
                 var aktualizatorSlownikaKrajow = IHistoriaSlownikKrajowFactory.GetSlownikAktualizowany(this._historia);
                 var nowySynchronizator = new ObslugaSynchronizatora(this._sello, this._subiekt, this._sfera, this._historiaSynch, ustawieniaSynchronizator, aktualizatorSlownikaKrajow);
                 nowySynchronizator.Uruchomiono += Wlaczono;
@@ -578,7 +578,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
             }
             else if (UstawieniaSynchronizatora.TypSynchronizacji == TypSynchronizacji.SubiektGtDokumentKoncowy)
             {
-                var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacjiSgtKoncowy>(RodzajUstawienia.S2Sgt_Koncowy);
+                var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacjiSgtKoncowy>(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtKoncowy);
                 
                 var nowySynchronizator = new ObslugaSynchronizatoraSgtKoncowy(this._sello, this._subiekt, this._sfera, this._historiaSynch, ustawienia);
                 nowySynchronizator.Uruchomiono += Wlaczono;
@@ -587,7 +587,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
             }
             else if (UstawieniaSynchronizatora.TypSynchronizacji == TypSynchronizacji.SubiektGtDokumentKoncowyPozaSello)
             {
-                var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacjiSgtKoncowy>(RodzajUstawienia.S2Sgt_Koncowy);
+                var ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacjiSgtKoncowy>(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtKoncowy);
 
                 var nowySynchronizator = new ObslugaSynchronizatoraSgtKoncowyPozaSello(this._sello, this._subiekt, this._sfera, this._historiaSynch, ustawienia);
                 nowySynchronizator.Uruchomiono += Wlaczono;

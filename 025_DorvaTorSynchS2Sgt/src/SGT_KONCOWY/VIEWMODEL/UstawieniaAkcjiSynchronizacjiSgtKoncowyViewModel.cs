@@ -57,7 +57,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCOWY.VIEWMODEL
             _pozycjeKredytu = pozycjeKredytu;
             // Ustawienai
             Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacjiSgtKoncowy>(
-               RodzajUstawienia.UstawieniaSynchronizacjiSgtKoncowy);
+               RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtKoncowy);
             // The shown list is a separate collection; reordering it does not touch DefinicjeAkcji
             // until PrzedZapisem copies it back.
             WyswietloneAkcje = Ustawienia.DefinicjeAkcji.ToObservableCollection();
@@ -217,7 +217,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCOWY.VIEWMODEL
             // The whole settings object is serialized to a string and stored for the current
             // profile; the result of that update is the save result.
             var retVal = Baza.AktualizujUstawieniaAktualnegoProfilu(
-                RodzajUstawienia.UstawieniaSynchronizacjiSgtKoncowy,
+                RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtKoncowy,
             Serializacja.SerializeObjectToString(Ustawienia));
 
             

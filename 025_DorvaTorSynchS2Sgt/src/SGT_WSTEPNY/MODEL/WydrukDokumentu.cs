@@ -7,14 +7,13 @@ using System.Runtime.CompilerServices;
 using DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL;
 using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SELLO;
-using DorvaTor.View.COMMON.INTEFEJSY;
+using DorvaTor.View.COMMON.INTERFEJSY;
 
 
 
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.SUBIEKT_GT.SFERA;
-using DorvaTor.View.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using System.Linq;
 

@@ -82,7 +82,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
             // Loads the synchronization settings of the current profile once. Every add, remove
             // and panel edit below works on this same instance until PrzedZapisem serializes it
             // back.
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacji>(RodzajUstawienia.Synchronizacja);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaSynchronizacji>(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtWstepny);
 
             // The grid binds to this collection, and its order is the run order that gets saved.
             // Reordering only touches this collection, so it must be copied back into Ustawienia
@@ -347,7 +347,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
             // this one step.
             Ustawienia.DefinicjeAkcji = WyswietloneAkcje.ToList();
 
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.Synchronizacja, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.S2SgtUstawieniaSynchronizacjiSgtWstepny, Serializacja.SerializeObjectToString(Ustawienia));
         }
 
         /// <summary>

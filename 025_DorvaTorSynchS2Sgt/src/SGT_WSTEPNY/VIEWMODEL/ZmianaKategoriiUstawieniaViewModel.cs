@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using DorvaTor.Kontrolki.KONTROLKI.Interfejsy;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.SELLO;
 using DorvaTor.Synch.S2Sgt.INTERFEJSY;
@@ -8,7 +7,7 @@ using DorvaTor.Synch.S2Sgt.MODEL;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.COMMON.INTEFEJSY;
+using DorvaTor.View.COMMON.INTERFEJSY;
 using System.Runtime.CompilerServices;
 using DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL;
 using DorvaTor.SUBIEKT_GT;

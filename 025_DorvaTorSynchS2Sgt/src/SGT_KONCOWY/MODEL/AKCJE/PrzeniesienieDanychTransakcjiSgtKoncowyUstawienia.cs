@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.ENUMS;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;

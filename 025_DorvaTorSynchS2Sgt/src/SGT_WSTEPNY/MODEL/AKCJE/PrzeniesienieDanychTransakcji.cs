@@ -1,6 +1,6 @@
 using DorvaTor.Synch.S2Sgt.INTERFEJSY;
 using DorvaTor.ModelSTD.LOGER;
-using DorvaTor.SELLO.ENUM;
+using DorvaTor.SELLO.ENUMS;
 using DorvaTor.SELLO.MODEL;
 using DorvaTor.Synch.S2Sgt.MODEL;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;

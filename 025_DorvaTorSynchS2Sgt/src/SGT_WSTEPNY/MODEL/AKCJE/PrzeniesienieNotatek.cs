@@ -1,7 +1,6 @@
 using DorvaTor.SELLO.MODEL;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.ENUMS;
-using DorvaTor.Synch.S2Sgt.CONST;
 using DorvaTor.Synch.S2Sgt.INTERFEJSY;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.ENUMS;
-using DorvaTor.Synch.S2Sgt.CONST;
 using DorvaTor.Synch.S2Sgt.INTERFEJSY;
 using DorvaTor.Synch.S2Sgt.MODEL;
 using System;
@@ -66,7 +65,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (!string.Equals(this.guid, value, StringComparison.Ordinal))
                 {
                     this.guid = value;
-                    this.OnPropertyChanged(ArgumentyWlasciwosci.Guid);
+                    this.OnPropertyChanged(PropertyChangedArgs.Guid);
                 }
             }
         }
@@ -81,7 +80,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (!object.Equals(this.poleDoZapisu, value))
                 {
                     this.poleDoZapisu = value;
-                    this.OnPropertyChanged(ArgumentyWlasciwosci.PoleDoZapisu);
+                    this.OnPropertyChanged(PropertyChangedArgs.PoleDoZapisu);
                 }
             }
         }
@@ -98,7 +97,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (!object.Equals(this.mapowania, value))
                 {
                     this.mapowania = value;
-                    this.OnPropertyChanged(ArgumentyWlasciwosci.Mapowania);
+                    this.OnPropertyChanged(PropertyChangedArgs.Mapowania);
                 }
             }
         }

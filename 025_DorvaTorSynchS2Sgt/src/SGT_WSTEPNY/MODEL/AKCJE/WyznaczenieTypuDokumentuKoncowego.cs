@@ -1,6 +1,5 @@
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.ENUMS;
-using DorvaTor.Synch.S2Sgt.CONST;
 using DorvaTor.Synch.S2Sgt.INTERFEJSY;
 using DorvaTor.Synch.S2Sgt.MODEL;
 using System;
@@ -76,7 +75,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (!string.Equals(this.guid, value, StringComparison.Ordinal))
                 {
                     this.guid = value;
-                    this.OnPropertyChanged(ArgumentyWlasciwosci.Guid);
+                    this.OnPropertyChanged(PropertyChangedArgs.Guid);
                 }
             }
         }
@@ -90,7 +89,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (!object.Equals(this.poleDoZapisu, value))
                 {
                     this.poleDoZapisu = value;
-                    this.OnPropertyChanged(ArgumentyWlasciwosci.PoleDoZapisu);
+                    this.OnPropertyChanged(PropertyChangedArgs.PoleDoZapisu);
                 }
             }
         }
@@ -106,7 +105,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (!object.Equals(this.mapowania, value))
                 {
                     this.mapowania = value;
-                    this.OnPropertyChanged(ArgumentyWlasciwosci.Mapowania);
+                    this.OnPropertyChanged(PropertyChangedArgs.Mapowania);
                 }
             }
         }

@@ -1,6 +1,5 @@
 using DorvaTor.SELLO.MODEL;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
-using DorvaTor.Synch.S2Sgt.CONST;
 using DorvaTor.Synch.S2Sgt.INTERFEJSY;
 using System;
 using System.ComponentModel;
@@ -60,7 +59,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (!string.Equals(this.guid, value, StringComparison.Ordinal))
                 {
                     this.guid = value;
-                    this.OnPropertyChanged(ArgumentyWlasciwosci.Guid);
+                    this.OnPropertyChanged(PropertyChangedArgs.Guid);
                 }
             }
         }
@@ -73,7 +72,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (!object.Equals(this.kategoria, value))
                 {
                     this.kategoria = value;
-                    this.OnPropertyChanged(ArgumentyWlasciwosci.Kategoria);
+                    this.OnPropertyChanged(PropertyChangedArgs.Kategoria);
                 }
             }
         }
