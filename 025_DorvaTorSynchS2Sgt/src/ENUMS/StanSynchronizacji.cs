@@ -11,6 +11,7 @@ namespace DorvaTor.Synch.S2Sgt.ENUMS
         Wykonana = 1,
         WykonanaCzesciowo = 2,
         Blad = 3,
-        Pominieta = 4
+        Pominieta = 4,
+        Nieskonczona = 5
     }
 }

@@ -12,7 +12,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
 {
     /// <summary>
     /// A transaction as read back from the history. It adds the row ID and the action counters to
-    /// the fields that ZapiszTransakcje writes. RaisePropertyChanged comes from the base class.
+    /// the fields that ZapiszTransakcje writes. NotifyPropertyChanged comes from the base class.
     /// </summary>
     [Serializable]
     public class SynchronizowanaTransakcja : SynchronizowanaTransakcjaZapis   
@@ -35,7 +35,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_Id == value) return;
                 _Id = value;
-                RaisePropertyChanged(PropertyChangedArgs.Id);
+                NotifyPropertyChanged(PropertyChangedArgs.Id);
             }
         }
         #endregion
@@ -56,7 +56,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_AkcjiWykonanych == value) return;
                 _AkcjiWykonanych = value;
-                RaisePropertyChanged(PropertyChangedArgs.AkcjiWykonanych);
+                NotifyPropertyChanged(PropertyChangedArgs.AkcjiWykonanych);
             }
         }
         #endregion
@@ -73,7 +73,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_AkcjiBlednych == value) return;
                 _AkcjiBlednych = value;
-                RaisePropertyChanged(PropertyChangedArgs.AkcjiBlednych);
+                NotifyPropertyChanged(PropertyChangedArgs.AkcjiBlednych);
             }
         }
         #endregion
@@ -90,7 +90,7 @@ namespace DorvaTor.Synch.S2Sgt.MODEL
             {
                 if (_AkcjiPoprawnych == value) return;
                 _AkcjiPoprawnych = value;
-                RaisePropertyChanged(PropertyChangedArgs.AkcjiPoprawnych);
+                NotifyPropertyChanged(PropertyChangedArgs.AkcjiPoprawnych);
             }
         }
         #endregion

@@ -118,7 +118,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
                 this._messageService.Show("Nie ma wprowadzonej licencji. Wprowadź ją w DorvaTor -> ADMINISTRACJA -> KLUCZ", "Weryfikacja licencji", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
 
-            _bazaUstawienPlikowych = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Lokalnie));
+            _bazaUstawienPlikowych = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia));
             _historia = new Historia(_bazaUstawienPlikowych.ZPliku<DorvaTor.ModelSTD.USTAWIENIA.HISTORIA.Konfiguracja>(DorvaTor.ModelSTD.USTAWIENIA.HISTORIA.Konfiguracja.NAZWA_PLIKU));
             // Settings and history are the same Historia object. Profile settings are read from
             // and written to the store that holds the transfer history.

@@ -238,7 +238,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCOWY.VIEWMODEL
             if (akcja.Typ == TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji)
             {
                 // WIDOK DLA SKOPIOWANIA DANYCH
-                var dostępnePola = PolaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.Dowolny, TypPolaWlasnegoSubiektGT.Tekstowe);
+                var dostępnePola = PolaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.Other, TypPolaWlasnegoSubiektGT.Tekstowe);
                 var edycjaTresciMaila =
                    new PrzeniesienieDanychTransakcjiSgtKoncowyUstawieniaView(
                       new PrzeniesienieDanychTransakcjiSgtKoncowyUstawieniaViewModel(

@@ -40,7 +40,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCPWU.MODEL
 
             // Only final documents whose source is of type WK with a positive id narrow the Sello
             // search.
-            List<long> idZdokumentamiWstepnymi = paragonySubiektGt.Where(x => x.IdZrodlowy > 0 && x.TypZrodlowy == Typy.WK).Select(x => x.IdZrodlowy).ToList();
+            List<long> idZdokumentamiWstepnymi = paragonySubiektGt.Where(x => x.IdZrodlowy > 0 && x.TypZrodlowy == SUBIEKT_GT.ENUMS.TypDokumentuSubiektGT.ZK).Select(x => x.IdZrodlowy).ToList();
 
             ParametryWyszukiwaniaTransakcji parametry = new ParametryWyszukiwaniaTransakcji
             {

@@ -132,6 +132,14 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
         }
 
         /// <summary>
+        /// The settings paired with a definition (as Get), as the settings class of its kind.
+        /// </summary>
+        public T Get<T>(DefinicjaAkcjiSynchronizacji definicja) where T : IUstawienieSynchronizacji
+        {
+            return (T)Get(definicja);
+        }
+
+        /// <summary>
         /// Removes the definition and its paired settings. A Guid missing from either place is
         /// tolerated. An unsupported Typ throws NotImplementedException.
         /// </summary>

@@ -45,8 +45,8 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
             Ustawienia = ustawienia;
             // Only fields of the two dictionary-backed types are offered, because a mapping stores
             // a dictionary record and a plain field has none to pick from.
-            DostepnePola = _polaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.Faktura, TypPolaWlasnegoSubiektGT.Nieokreslony)
-                .Where(x => x.Typ == TypPolaWlasnegoSubiektGT.SłownikSubiektGt || x.Typ == TypPolaWlasnegoSubiektGT.TekstSłownikowalny).ToList().ToObservableCollection();
+            DostepnePola = _polaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.FS, TypPolaWlasnegoSubiektGT.Dowolne)
+                .Where(x => x.Typ == TypPolaWlasnegoSubiektGT.Slownikowe || x.Typ == TypPolaWlasnegoSubiektGT.SQL).ToList().ToObservableCollection();
             DostepniDostawcy = dostawcy.ToObservableCollection();
             if (Ustawienia.PoleDoZapisu != null)
             {

@@ -114,7 +114,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
                     return;
 
                 _dostepneTypy = value;
-                OnPropertyChange(() => DostepneTypy);
+                OnPropertyChanged(() => DostepneTypy);
             }
         }
         #endregion
@@ -137,8 +137,8 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
                 _wybranyTyp = value;
                 // Raises a notification for the command property so bindings fetch a fresh command
                 // and re-evaluate whether adding is allowed.
-                OnPropertyChange(() => DodajNowaAkcje);
-                OnPropertyChange(() => WybranyTyp);
+                OnPropertyChanged(() => DodajNowaAkcje);
+                OnPropertyChanged(() => WybranyTyp);
             }
         }
         #endregion
@@ -159,11 +159,11 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
                 _wyswietloneAkcje = value;
                 // The command properties build a new RelayCommand on every get. Raising them here
                 // makes the buttons re-query CanExecute against the new list.
-                OnPropertyChange(() => DodajNowaAkcje);
-                OnPropertyChange(() => UsunWybranaAkcje);
-                OnPropertyChange(() => PrzeniesAkcjeWyzej);
-                OnPropertyChange(() => PrzeniesAkcjeNizej);
-                OnPropertyChange(() => WyswietloneAkcje);
+                OnPropertyChanged(() => DodajNowaAkcje);
+                OnPropertyChanged(() => UsunWybranaAkcje);
+                OnPropertyChanged(() => PrzeniesAkcjeWyzej);
+                OnPropertyChanged(() => PrzeniesAkcjeNizej);
+                OnPropertyChanged(() => WyswietloneAkcje);
             }
         }
         #endregion
@@ -184,11 +184,11 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
                 _wybranaAkcja = value;
                 // Every command whose availability depends on the selection is re-raised, so the
                 // buttons refresh when the grid selection changes.
-                OnPropertyChange(() => UsunWybranaAkcje);
-                OnPropertyChange(() => WyswietlUstawieniaAkcji);
-                OnPropertyChange(() => PrzeniesAkcjeWyzej);
-                OnPropertyChange(() => PrzeniesAkcjeNizej);
-                OnPropertyChange(() => WybranaAkcja);
+                OnPropertyChanged(() => UsunWybranaAkcje);
+                OnPropertyChanged(() => WyswietlUstawieniaAkcji);
+                OnPropertyChanged(() => PrzeniesAkcjeWyzej);
+                OnPropertyChanged(() => PrzeniesAkcjeNizej);
+                OnPropertyChanged(() => WybranaAkcja);
             }
         }
         #endregion
@@ -366,7 +366,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
 
                     // Only text-type custom fields of customer orders are offered as targets for
                     // copied notes.
-                    var definicjePolWlasnychTransakcji = PolaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.ZamowienieOdOdbiorcy, TypPolaWlasnegoSubiektGT.TypTekst);
+                    var definicjePolWlasnychTransakcji = PolaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.ZK, TypPolaWlasnegoSubiektGT.Tekstowe);
 
                     var ustawieniaCzesciTransakcjiViewModel = new PrzeniesienieNotatekUstawieniaViewModel(Ustawienia.Get<PrzeniesienieNotatekUstawienia>(definicja), definicjePolWlasnychTransakcji, _windowService, _messageService);
 
@@ -375,7 +375,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
 
                 case TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji:
 
-                    var definicjePolWlasnychTransakcji_2 = PolaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.ZamowienieOdOdbiorcy, TypPolaWlasnegoSubiektGT.TypTekst);
+                    var definicjePolWlasnychTransakcji_2 = PolaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.ZK, TypPolaWlasnegoSubiektGT.Tekstowe);
 
                     var ustawieniaTransakcjiViewModel = new PrzeniesienieDanychTransakcjiUstawieniaViewModel(Ustawienia.Get<PrzeniesienieDanychTransakcjiUstawienia>(definicja), definicjePolWlasnychTransakcji_2);
 

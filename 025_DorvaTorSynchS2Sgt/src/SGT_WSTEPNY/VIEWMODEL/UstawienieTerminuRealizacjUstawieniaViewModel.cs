@@ -25,7 +25,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
                     return;
 
                 _ustawienia = value;
-                OnPropertyChange(() => Ustawienia);
+                OnPropertyChanged(() => Ustawienia);
             }
         }
         #endregion

@@ -37,8 +37,8 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
             Ustawienia = ustawieia;
             _polaWlasne = polaWlasne;
             WyswietloneMapowania = Ustawienia.Mapowania.ToObservableCollection();
-            DostepnePolaWlasne = _polaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.Faktura, TypPolaWlasnegoSubiektGT.Nieokreslony)
-                .Where(x => x.Typ == TypPolaWlasnegoSubiektGT.SłownikSubiektGt || x.Typ == TypPolaWlasnegoSubiektGT.TekstSłownikowalny).ToList().ToObservableCollection();
+            DostepnePolaWlasne = _polaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.FS, TypPolaWlasnegoSubiektGT.Dowolne)
+                .Where(x => x.Typ == TypPolaWlasnegoSubiektGT.Slownikowe || x.Typ == TypPolaWlasnegoSubiektGT.SQL).ToList().ToObservableCollection();
             // The saved field is matched by Nazwa against the fresh field list, so a selector
             // bound to DostepnePolaWlasne can show it as selected. If no field has that name, it
             // is set to null and no dictionary records are loaded. When the list is empty, the

@@ -63,7 +63,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 {
                     // The field is written on the sales order document type, using the column name
                     // and type from the chosen field.
-                    _zapisDoPola.AktualizujPoleWlasne(_ustawienia.PoleDoZapisu.NazwaKolumny, _ustawienia.PoleDoZapisu.Typ, SUBIEKT_GT.ENUMS.TypDokumentuSubiektGT.SuOdbiorSprzedazy, transakcja.IdDokumentukWstepnego, zmienionaTresc);
+                    _zapisDoPola.AktualizujPoleWlasne(_ustawienia.PoleDoZapisu.NazwaKolumny, _ustawienia.PoleDoZapisu.Typ, SUBIEKT_GT.ENUMS.TypDokumentuSubiektGT.ZK, transakcja.IdDokumentukWstepnego, zmienionaTresc);
                     wynik = new StanOperacji(true, "Zapisano treść w polu " + _ustawienia.PoleDoZapisu.Nazwa);
                 }
                 catch (Exception ex)

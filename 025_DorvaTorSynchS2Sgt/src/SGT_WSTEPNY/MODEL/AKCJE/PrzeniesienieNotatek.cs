@@ -109,7 +109,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
             {
                 try
                 {
-                    _zapisDoPola.AktualizujPoleWlasne(_ustawienia.PoleTekstoweDoZapisuUwag.NazwaKolumny, _ustawienia.PoleTekstoweDoZapisuUwag.Typ, TypDokumentuSubiektGT.Uwolnione, transakcja.IdDokumentukWstepnego, doZapisania);
+                    _zapisDoPola.AktualizujPoleWlasne(_ustawienia.PoleTekstoweDoZapisuUwag.NazwaKolumny, _ustawienia.PoleTekstoweDoZapisuUwag.Typ, TypDokumentuSubiektGT.ZK, transakcja.IdDokumentukWstepnego, doZapisania);
                 }
                 catch (Exception err)
                 {

@@ -140,7 +140,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                         {
                             // The missing quantity is cast to int, so any fractional part of a kit
                             // shortage is dropped before assembly is requested.
-                            stan.Wynik = _montazKompletow.ZmontujKomplet((long)komplet.IdTowaru, (int)iloscBrakujacaWKomplecie, String.Empty, _ustawienia.CzyCenaPwJakoWartoscRw, ref zapisaneDokumenty);
+                            stan.Wynik = _montazKompletow.ZmontujKomplet((long)komplet.IdTowaru, (int)iloscBrakujacaWKomplecie, String.Empty, _ustawienia.CzyCenaPwJakoWartoscRw, out zapisaneDokumenty);
                         }
                         catch (Exception ex)
                         {

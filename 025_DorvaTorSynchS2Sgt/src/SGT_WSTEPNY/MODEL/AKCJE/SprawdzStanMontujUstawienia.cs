@@ -37,7 +37,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (string.Equals(_guid, value, StringComparison.Ordinal)) 
                     return;
                 _guid = value;
-                OnPropertyChanged(Pola.Guid);
+                OnPropertyChanged(PropertyChangedArgs.Guid);
             }
         }
 
@@ -52,7 +52,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (_sprawdzStan == value) 
                     return;
                 _sprawdzStan = value;
-                OnPropertyChanged(Pola.SprawdzStan);
+                OnPropertyChanged(PropertyChangedArgs.SprawdzStan);
             }
         }
         private bool _sprawdzStanSkladnikow;
@@ -64,7 +64,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (_sprawdzStanSkladnikow == value) 
                     return;
                 _sprawdzStanSkladnikow = value;
-                OnPropertyChanged(Pola.SprawdzStanSkladnikow);
+                OnPropertyChanged(PropertyChangedArgs.SprawdzStanSkladnikow);
             }
         }
 
@@ -77,7 +77,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (_sprobojZmontowacKomplet == value) 
                     return;
                 _sprobojZmontowacKomplet = value;
-                OnPropertyChanged(Pola.SprobojZmontowacKomplet);
+                OnPropertyChanged(PropertyChangedArgs.SprobojZmontowacKomplet);
             }
         }
         private bool _czyCenaPwjakowartoscRw;
@@ -89,7 +89,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (_czyCenaPwjakowartoscRw == value) 
                     return;
                 _czyCenaPwjakowartoscRw = value;
-                OnPropertyChanged(Pola.CzyCenaPwJakoWartoscRw);
+                OnPropertyChanged(PropertyChangedArgs.CzyCenaPwJakoWartoscRw);
             }
         }
 
@@ -102,7 +102,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (_zapiszBrakWUwagach == value) 
                     return;
                 _zapiszBrakWUwagach = value;
-                OnPropertyChanged(Pola.ZapiszBrakWUwagach);
+                OnPropertyChanged(PropertyChangedArgs.ZapiszBrakWUwagach);
             }
         }
         private string _zapiszBrakWUwagachPrefix;
@@ -114,7 +114,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (string.Equals(_zapiszBrakWUwagachPrefix, value, StringComparison.Ordinal)) 
                     return;
                 _zapiszBrakWUwagachPrefix = value;
-                OnPropertyChanged(Pola.ZapiszBrakWUwagachPrefix);
+                OnPropertyChanged(PropertyChangedArgs.ZapiszBrakWUwagachPrefix);
             }
         }
         private string _zapiszBrakWUwagachSufix;
@@ -126,7 +126,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (string.Equals(_zapiszBrakWUwagachSufix, value, StringComparison.Ordinal)) 
                     return;
                 _zapiszBrakWUwagachSufix = value;
-                OnPropertyChanged(Pola.ZapiszBrakWUwagachSufix);
+                OnPropertyChanged(PropertyChangedArgs.ZapiszBrakWUwagachSufix);
             }
         }
 

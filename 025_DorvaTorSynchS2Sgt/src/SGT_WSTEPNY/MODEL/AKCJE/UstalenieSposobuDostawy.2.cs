@@ -39,7 +39,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 // The record ID is written as text, not its display value. This call has no
                 // try/catch, so a write exception propagates to the caller instead of becoming a
                 // failed StanOperacji.
-                _zapisDoPola.AktualizujPoleWlasne(_ustawienia.PoleDoZapisu.NazwaKolumny, _ustawienia.PoleDoZapisu.Typ, TypDokumentuSubiektGT.Uwolnione, transakcja.IdDokumentukWstepnego, mapowanieDostawy.RekordSlownika.ID.ToString());
+                _zapisDoPola.AktualizujPoleWlasne(_ustawienia.PoleDoZapisu.NazwaKolumny, _ustawienia.PoleDoZapisu.Typ, TypDokumentuSubiektGT.ZK, transakcja.IdDokumentukWstepnego, mapowanieDostawy.RekordSlownika.ID.ToString());
 
                 return new StanOperacji(true, $"Zapisano {mapowanieDostawy.RekordSlownika.ID} - {mapowanieDostawy.RekordSlownika.Wartosc} do pola {_ustawienia.PoleDoZapisu.Nazwa}");
             }

@@ -28,7 +28,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (string.Equals(_guid, value, StringComparison.Ordinal))
                     return;
                 _guid = value;
-                OnPropertyChanged(Pola.Guid);
+                OnPropertyChanged(PropertyChangedArgs.Guid);
             }
         }
 
@@ -41,7 +41,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (_liczbaDodatkowychDni == value)
                     return;
                 _liczbaDodatkowychDni = value;
-                OnPropertyChanged(Pola.LiczbaDodatkowychDni);
+                OnPropertyChanged(PropertyChangedArgs.LiczbaDodatkowychDni);
             }
         }
 

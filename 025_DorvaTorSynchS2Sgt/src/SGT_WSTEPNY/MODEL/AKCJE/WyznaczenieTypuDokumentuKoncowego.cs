@@ -45,7 +45,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
             // result rather than propagated.
             try
             {
-                _zmianaPola.AktualizujPoleWlasne(_ustawienia.PoleDoZapisu.NazwaKolumny, _ustawienia.PoleDoZapisu.Typ, TypDokumentuSubiektGT.Uwolnione, transakcja.IdDokumentukWstepnego, znaleziony.PozycjaSlownika.ID.ToString());
+                _zmianaPola.AktualizujPoleWlasne(_ustawienia.PoleDoZapisu.NazwaKolumny, _ustawienia.PoleDoZapisu.Typ, TypDokumentuSubiektGT.ZK, transakcja.IdDokumentukWstepnego, znaleziony.PozycjaSlownika.ID.ToString());
                 return new StanOperacji(true, $"Zapisano pozycje {znaleziony.PozycjaSlownika.ID} - {znaleziony.PozycjaSlownika.Wartosc}");
             }
             catch(Exception err)

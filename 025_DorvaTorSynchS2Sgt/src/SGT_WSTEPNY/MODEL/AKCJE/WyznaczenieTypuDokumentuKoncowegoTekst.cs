@@ -35,7 +35,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (string.Equals(_guid, value, StringComparison.Ordinal))
                     return;
                 _guid = value;
-                OnPropertyChanged(Pola.Guid);
+                OnPropertyChanged(PropertyChangedArgs.Guid);
             }
         }
 
@@ -50,7 +50,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (Equals(_mapowania, value)) 
                     return;
                 _mapowania = value;
-                OnPropertyChanged(Pola.Mapowania);
+                OnPropertyChanged(PropertyChangedArgs.Mapowania);
             }
         }
 
@@ -63,7 +63,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (_czyDodacDoIstniejacego == value) 
                     return;
                 _czyDodacDoIstniejacego = value;
-                OnPropertyChanged(Pola.CzyDodacDoIstniejacego);
+                OnPropertyChanged(PropertyChangedArgs.CzyDodacDoIstniejacego);
             }
         }
 
@@ -76,7 +76,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (_zapiszWPodtytule == value) 
                     return;
                 _zapiszWPodtytule = value;
-                OnPropertyChanged(Pola.ZapiszWPodtytule);
+                OnPropertyChanged(PropertyChangedArgs.ZapiszWPodtytule);
             }
         }
 

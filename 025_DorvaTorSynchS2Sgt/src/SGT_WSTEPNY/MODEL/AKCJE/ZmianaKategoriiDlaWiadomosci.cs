@@ -26,7 +26,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (string.Equals(_guid, value, StringComparison.Ordinal))
                     return;
                 _guid = value;
-                OnPropertyChanged(Pola.Guid);
+                OnPropertyChanged(PropertyChangedArgs.Guid);
             }
         }
 
@@ -40,7 +40,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (Equals(_kategoriaBezWiadomosci, value)) 
                     return;
                 _kategoriaBezWiadomosci = value;
-                OnPropertyChanged(Pola.KategoriaBezWiadomosci);
+                OnPropertyChanged(PropertyChangedArgs.KategoriaBezWiadomosci);
             }
         }
         private KategoriaSubiektGt _kategoriaZWiadomoscia;
@@ -53,7 +53,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 if (Equals(_kategoriaZWiadomoscia, value)) 
                     return;
                 _kategoriaZWiadomoscia = value;
-                OnPropertyChanged(Pola.KategoriaZWiadomoscia);
+                OnPropertyChanged(PropertyChangedArgs.KategoriaZWiadomoscia);
             }
         }
 
