@@ -739,7 +739,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// </summary>
         /// <param name="godzinaHHmm">Tabela wejściowa</param>
         /// <returns></returns>
-        public static int WezGodzine(string godzinaHHmm)
+        public static int WezGodzine(this string godzinaHHmm)
         {
             string godzina = StringUtilsStd.ZwrocDoZnakuAlboCaly(godzinaHHmm, ":");
             int godzinaInt = 0;
@@ -756,7 +756,7 @@ namespace DorvaTor.ModelSTD.UTILS
         /// </summary>
         /// <param name="godzinaHHmm">Tabela wejściowa</param>
         /// <returns></returns>
-        public static int WezMinuty(string godzinaHHmm)
+        public static int WezMinuty(this string godzinaHHmm)
         {
             if (!godzinaHHmm.Contains(":")) { return 0; }
 

@@ -15,9 +15,20 @@ namespace DorvaTor.View.COMMON.OKNA
     /// </summary>
     public class MessageBoxService : IMessageBoxService
     {
+        private readonly IWindowService _windowService;
+
         public MessageBoxService()
         {
 
+        }
+
+        /// <summary>
+        /// The given window service shows the choice window of ShowWlasny; without one a plain
+        /// WindowService does.
+        /// </summary>
+        public MessageBoxService(IWindowService windowService)
+        {
+            _windowService = windowService;
         }
 
         public MessageBoxResult Show(string tresc, string tytul, MessageBoxButton przyciski, MessageBoxImage ikona)
@@ -89,7 +100,7 @@ namespace DorvaTor.View.COMMON.OKNA
             vm.DaneDodatkowe = ukryteInformacje;
             vm.CzyPrzyciskKopiowania = !string.IsNullOrWhiteSpace(ukryteInformacje);
             vm.WybranaWartosc = vm.ListaWartosci.FirstOrDefault(x => Equals(x.EnumValue, wartoscDomyslna));
-            new WindowService().ShowWindow(vm, tytul);
+            (_windowService ?? new WindowService()).ShowWindow(vm, tytul);
             wybrane = vm.CzyWybrana ? vm.WybranaWartosc.EnumValue : null;
             return vm.CzyWybrana;
         }

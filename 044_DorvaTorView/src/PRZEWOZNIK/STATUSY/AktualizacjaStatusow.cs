@@ -165,6 +165,30 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
         }
 
         /// <summary>
+        /// Checks one parcel on the calling thread, as the background check does for each parcel:
+        /// a new status is saved before it is set on the parcel. Returns false when the carrier
+        /// gives no status or the one the parcel already has (same symbol and date).
+        /// </summary>
+        public bool AktualizujStatusPrzesylki(DaneListuDoWyswietlenia przesylka)
+        {
+            RekordStatusu status = PobierzStatusOdOperatora(przesylka);
+            if (status == null || String.IsNullOrWhiteSpace(status.SymbolStatusu))
+            {
+                return false;
+            }
+
+            if (przesylka.Status != null && przesylka.Status.SymbolStatusu == status.SymbolStatusu &&
+                przesylka.Status.DataStatusu == status.DataStatusu)
+            {
+                return false;
+            }
+
+            _historia.SetStatus(przesylka.ID, status.SymbolStatusu, status.DataStatusu, status.OpisStatusu, status.CzyKonczacy);
+            przesylka.Status = status;
+            return true;
+        }
+
+        /// <summary>
         /// Runs even after cancellation. The summary then reports only the parcels that were
         /// actually checked.
         /// </summary>
