@@ -47,9 +47,11 @@ namespace DorvaTor.Automat
             var wersja = executing.GetName().Version.ToString();
             var dataKompilacji = DataPublikacjiAplikacji.GetBuildDateTime(executing);
 
-            _bazaUstawienPlikowych = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji());
+            // The settings files (the database's among them) are in the folder where the main program
+            // keeps them.
+            _bazaUstawienPlikowych = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
             // The logger must be configured before the first log call below.
-            Loger.Instance.OdsiezKonfiguracje(_bazaUstawienPlikowych, Serializacja.GetKatalogAplikacji(MiejsceZapisu.DokumentyAplikacji), new OdczytywanieWyjatkuService());
+            Loger.Instance.OdsiezKonfiguracje(_bazaUstawienPlikowych, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Logi), new OdczytywanieWyjatkuService());
             if (AdminPrefs.Instance.WsparcieDlaCzytnikowEkranu)
             {
                 CzytnikiEkranu.UruchomWsparcieDlaCzytnikowEkranu();
@@ -74,7 +76,7 @@ namespace DorvaTor.Automat
 
             var konfiguracjaHistorii = _bazaUstawienPlikowych.ZPliku<ModelSTD.USTAWIENIA.HISTORIA.Konfiguracja>(ModelSTD.USTAWIENIA.HISTORIA.Konfiguracja.NAZWA_PLIKU);
             _historia = new Historia(konfiguracjaHistorii);
-            _historiaCore = new BazaDanychPP(konfiguracjaHistorii);
+            _historiaCore = new BazaDanychPP(_historia.Baza.ConnectionString);
 
             int wersjaBazy = _historia.GetWersjeBazy();
             // A version mismatch only shows an error, and startup continues with the same

@@ -6,7 +6,6 @@ using DorvaTor.Model.Baza;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
-using DorvaTor.ModelSTD.USTAWIENIA.EXTENSIONS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 
 namespace DorvaTor.Automat
@@ -51,7 +50,7 @@ namespace DorvaTor.Automat
             var guidGrupy = args[0];
 
             var definicjaGrupy =
-                _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DefinicjeGrup>(RodzajUstawienia.GrupyOperacjiAuto);
+                _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DefinicjeGrup>(RodzajUstawienia.AutomatGrupyZadan);
 
             // An empty group list fails with its own message, kept apart from the case where the
             // guid is simply not found.

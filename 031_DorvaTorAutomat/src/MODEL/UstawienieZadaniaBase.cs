@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using DorvaTor.Automat.MODEL.ENUMS;
 using DorvaTor.Automat.MODEL.OPERACJE;
@@ -82,6 +84,32 @@ namespace DorvaTor.Automat.MODEL
         protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
         {
             PropertyChanged?.Invoke(this, eventArgs);
+        }
+
+        protected void OnPropertyChanged(string nazwaWlasciwosci)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
+        }
+
+        /// <summary>
+        /// Registers a change of the calling property (or the one named) with the listeners.
+        /// </summary>
+        protected internal void Rejestruj([CallerMemberName] string nazwaWlasciwosci = null)
+        {
+            OnPropertyChanged(nazwaWlasciwosci);
+        }
+    }
+
+    public static class UstawienieZadaniaRozszerzenia
+    {
+        /// <summary>
+        /// Registers a change of the property the expression points at, e.g. x => x.GuidKonta.
+        /// </summary>
+        public static void ZaznaczZmiane<T>(this T ustawienie, Expression<Func<T, object>> wlasciwosc)
+            where T : UstawienieZadaniaBase
+        {
+            var cialo = wlasciwosc.Body is UnaryExpression konwersja ? konwersja.Operand : wlasciwosc.Body;
+            ustawienie.Rejestruj(((MemberExpression) cialo).Member.Name);
         }
     }
 }

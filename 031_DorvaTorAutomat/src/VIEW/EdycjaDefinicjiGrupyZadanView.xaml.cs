@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 using DevExpress.Xpf.Grid;
-using DorvaTor.Model.TRACKING;
 using DorvaTor.View.COMMON.HELPERS;
 
 namespace DorvaTor.Automat.VIEW

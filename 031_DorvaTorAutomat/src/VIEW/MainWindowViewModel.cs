@@ -65,7 +65,7 @@ namespace DorvaTor.Automat.VIEW
         {
             _definicje =
                 _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DefinicjeGrup>(
-                    RodzajUstawienia.InstanceAutomat_Harmonogramy);
+                    RodzajUstawienia.AutomatGrupyZadan);
             WyswietloneGrupy = _definicje.Grupy.Select(x => new GrupaZadan(x, _zadaniaFactory, _historiaAutomat))
                 .ToObservableCollection();
             // New GrupaZadan objects replace the old list, so a previous selection would point at
@@ -245,7 +245,7 @@ namespace DorvaTor.Automat.VIEW
             // The stored list is rebuilt from the displayed groups in their current order. It is
             // saved as XML under the profile's schedule setting.
             _definicje.Grupy = WyswietloneGrupy.Select(x => x.Definicja).ToList();
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.InstanceAutomat_Harmonogramy, SerializacjaXml.SerializeObjectToString(_definicje));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.AutomatGrupyZadan, SerializacjaXml.SerializeObjectToString(_definicje));
         }
 
         public ICommand WyswietlZdarzeniaDoGrupy => new RelayCommand(WyswietlZdarzeniaDoGrupyExecute, () => WybranaGrupaZadan != null);

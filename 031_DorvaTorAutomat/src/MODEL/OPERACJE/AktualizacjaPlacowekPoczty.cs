@@ -76,7 +76,8 @@ namespace DorvaTor.Automat.MODEL.OPERACJE
             {
                 var kontaServis = new KontaPrzewoznikaService(_bazaUstawien, MetodyEksportu.Instance);
 
-                var konto = kontaServis.PobierzKonto(_ustawienia.GuidKonta,MetodaEksportuEnum.ObslugaPrzewoznika);
+                // Every Poczta Polska method reads the same accounts (PocztaPolskaKonta).
+                var konto = kontaServis.PobierzKonto(_ustawienia.GuidKonta,MetodaEksportuEnum.PocztaPoleconyEkonomiczny);
 
                 if (konto == null)
                 {

@@ -50,7 +50,7 @@ namespace DorvaTor.Automat.MODEL.OPERACJE
             {
                 var konto = (KontoPWR) new KontaPrzewoznikaService(_bazaUstawien,
                     MetodyEksportu.Instance).PobierzKonto(_ustawienia.GuidKonta,
-                    MetodaEksportuEnum.ZakladkaOrlenPWR);
+                    MetodaEksportuEnum.PaczkaWRuch);
                 // An unknown GUID is reported as a task failure, not an exception.
                 if (konto==null)
                 {

@@ -56,7 +56,7 @@ namespace DorvaTor.Automat.MODEL.OPERACJE
             // Statuses are looked up in the history database named by the connection
             // configuration, tagged with the label-printer source.
             var zlecenie = new PrzetwarzanieStatusowService(_historia, _przetwarzarka,
-                MechanizmObslugiStatusu.OprogramowanieEtykietator, _konfiguracjaZrodla.GetBazaDanych(),
+                MechanizmObslugiStatusu.EtykietaPrzeniesienieStatusu, _konfiguracjaZrodla.GetBazaDanych(),
                 Zrodlo.Etykietator);
 
             int opdowiedniaData = _przetwarzarka.GetOdKiedyPobieracZmiany();

@@ -47,7 +47,7 @@ namespace DorvaTor.Automat.MODEL.OPERACJE
             // The status source is derived from the configured document kind, so changing the kind
             // changes which history entries are picked up.
             var zlecenie = new PrzetwarzanieStatusowService(_historia, _przetwarzarka,
-                MechanizmObslugiStatusu.WfMag, _wfMag.Baza.GetBazaDanych(), ZrodloNaRodzajDokumentuWfMag.NaZrodlo(_ustawienia.Ustawienia.RodzajDokumentu));
+                MechanizmObslugiStatusu.WfMagPrzeniesienieStatusu, _wfMag.Baza.GetBazaDanych(), ZrodloNaRodzajDokumentuWfMag.NaZrodlo(_ustawienia.Ustawienia.RodzajDokumentu));
 
             int opdowiedniaData = _przetwarzarka.GetOdKiedyPobieracZmiany();
             var statusydoObslugi = zlecenie.PobierzStatusy(opdowiedniaData);
