@@ -32,7 +32,7 @@ namespace DorvaTor.SubiektGt.SferaSerwer
             _sfera = sfera ?? throw new ArgumentNullException(nameof(sfera));
             _bazaUstawien = bazaUstawien ?? throw new ArgumentNullException(nameof(bazaUstawien));
 
-            _ustawieniaRealizacjiZamowienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiZamowieniaSubiektGt>(RodzajUstawienia.SubiektGT_RealizacjaZamowienia);
+            _ustawieniaRealizacjiZamowienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiZamowieniaSubiektGt>(RodzajUstawienia.SubiektGtRealizacjaZamowienia);
             _ustawieniaRealizacjiZamowienia.DrukujDokumentKoncowy = false;
             _ustawieniaRealizacjiZamowienia.UruchamiajPrzedPrzygotowaniemListu = false;
             _ustawieniaRealizacjiZamowienia.WysylajWystawionyNaEmail = false;
@@ -47,10 +47,10 @@ namespace DorvaTor.SubiektGt.SferaSerwer
 
                 switch (zadanie.RodzajZadania)
                 {
-                    case RodzajZadania.RealizacjaZamowienia:
+                    case RodzajZadania.RealizujZamowienie:
                         return UruchomRealizacje(zadanie.ParametryZadania);
 
-                    case RodzajZadania.WydrukDokumentuDoPliku:
+                    case RodzajZadania.ZapiszDokumentDoPliku:
                         return UruchomWydrukDoPliku(zadanie.ParametryZadania);
 
                     default:
@@ -74,14 +74,14 @@ namespace DorvaTor.SubiektGt.SferaSerwer
                 throw new Exception($"Nie znaleziono dokumentu o id {parametry.IdDokumentu} w bazie Subiekta GT.");
             }
 
-            string nazwaPliku = IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Dokumenty), $"dokument_{parametry.IdDokumentu}_{DateTimeUtilsStd.GetBezPrzerw()}.pdf");
+            string nazwaPliku = IO.Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Wydruki), $"dokument_{parametry.IdDokumentu}_{DateTimeUtilsStd.GetBezPrzerw()}.pdf");
 
             if (_sfera.UruchomWydrukDokumentuDoPliku(parametry.IdDokumentu, info.NumerPelny, nazwaPliku))
             {
                 return JsonConvert.SerializeObject(new OdpowiedzSocketa()
                 {
                     CzySukces = true,
-                    Rodzaj = RodzajZadania.WydrukDokumentuDoPliku,
+                    Rodzaj = RodzajZadania.ZapiszDokumentDoPliku,
                     Wiadomosc = $"Zapisano plik",
                     ZwracanyObiekt = nazwaPliku
                 });
@@ -114,7 +114,7 @@ namespace DorvaTor.SubiektGt.SferaSerwer
                 }
 
                 odpowiedz.ZwracanyObiekt = JsonConvert.SerializeObject(zapisaneDokumenty);
-                odpowiedz.Rodzaj = RodzajZadania.RealizacjaZamowienia;
+                odpowiedz.Rodzaj = RodzajZadania.RealizujZamowienie;
 
                 return JsonConvert.SerializeObject(odpowiedz);
             }
@@ -124,7 +124,7 @@ namespace DorvaTor.SubiektGt.SferaSerwer
                 CzySukces = true,
                 Wiadomosc = $"Utworzono dokumentów: {zapisaneDokumenty.Count}",
                 ZwracanyObiekt = JsonConvert.SerializeObject(zapisaneDokumenty),
-                Rodzaj = RodzajZadania.RealizacjaZamowienia
+                Rodzaj = RodzajZadania.RealizujZamowienie
             });
         }
     }
