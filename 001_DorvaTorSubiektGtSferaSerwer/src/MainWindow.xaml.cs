@@ -175,12 +175,21 @@ namespace DorvaTor.SubiektGt.SferaSerwer
                     byte[] buffer = new byte[1024];
                     string data = string.Empty;
 
+                    int numByte;
                     do
                     {
-                        int numByte = clientSocket.Receive(buffer);
+                        numByte = clientSocket.Receive(buffer);
                         data += Encoding.UTF8.GetString(buffer, 0, numByte);
                     }
-                    while (data.IndexOf("<EOF>") <= -1);
+                    while (numByte > 0 && data.IndexOf("<EOF>") <= -1);
+
+                    // The client closed the connection before the end marker: there is nothing to
+                    // answer, and waiting on would loop for ever.
+                    if (data.IndexOf("<EOF>") <= -1)
+                    {
+                        clientSocket.Close();
+                        continue;
+                    }
 
                     Loger.Instance.ZalogujKomunikat(clientSocket.LocalEndPoint.ToString(), data);
                     data = data.Replace("<EOF>", string.Empty);
