@@ -1,5 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.COMON.ADRESY_KURIERSKIE;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;

@@ -3,7 +3,6 @@ using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY.ENUMS;
-using DorvaTor.ModelSTD.INPOST;
 using System.Collections.Generic;
 using System.ComponentModel;
 

@@ -5,7 +5,6 @@ using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
-using DorvaTor.ModelSTD.SERVICES;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SELLO.MODEL;
 

@@ -3,7 +3,6 @@ using DorvaTor.SELLO.MODEL;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
-using DorvaTor.ModelSTD.SZABLONY.PRZEWOZNIK;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.WYJATKI;
 using System;

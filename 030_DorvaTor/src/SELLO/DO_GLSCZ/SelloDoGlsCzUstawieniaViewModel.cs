@@ -1,5 +1,4 @@
 using DorvaTor.View.COMMON.BASE;
-using DevExpress.Mvvm.POCO;
 using System;
 
 namespace DorvaTor.SELLO.DO_GLSCZ

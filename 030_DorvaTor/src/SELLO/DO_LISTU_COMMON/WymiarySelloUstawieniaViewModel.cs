@@ -1,6 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.COMON.POMOCNICZE;
-using DorvaTor.Model.EXCEPTIONS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SELLO;
 using DorvaTor.View.COMMON.BASE;

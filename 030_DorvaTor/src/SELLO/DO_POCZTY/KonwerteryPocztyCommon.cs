@@ -2,8 +2,6 @@ using DorvaTor.Model.PLMN;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.MODEL;
-using DorvaTor.Model.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.Model.UTILS;

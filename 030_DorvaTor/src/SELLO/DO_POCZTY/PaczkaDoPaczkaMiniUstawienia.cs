@@ -1,16 +1,5 @@
-using DorvaTor.ExternaPrinting.PARAGONY.ROZNE.MODEL.WEDLUG_SPRZEDAWCOW;
-using DorvaTor.Model.FIRMA.ODBIORCA;
-using DorvaTor.Model.PRZEWOZNIK.DPD.MODEL.USTAWIENIA;
-using DorvaTor.Model.PRZEWOZNIK.DPD.MODEL.USTAWIENIA.ENUM;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using DorvaTor.Model.Rabaty;
-using DorvaTor.Model.SUBIEKTNEXO.MODEL.ELEMENTY_DOKUMENTU;
-using DorvaTor.ModelSTD.GRID;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.SELLO.PRZEBITKI;
-using DorvaTor.View.COMMON.UTILS;
-using DorvaTor.View.COMMON.VISUALEVENTS;
-using DorvaTor.View.DETAILVIEW.MESSAGEBUILDER;
 using System;
 using System.ComponentModel;
 

@@ -1,5 +1,3 @@
-using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.USTAWIENIA.ENUMS;
-using DorvaTor.ModelSTD.ENUM;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.GRID;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON.BASE;
 using System.Collections.ObjectModel;

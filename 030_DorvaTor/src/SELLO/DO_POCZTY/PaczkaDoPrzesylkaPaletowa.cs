@@ -1,4 +1,3 @@
-using DorvaTor.ExternaPrinting.PARAGONY.ROZNE.MODEL.WEDLUG_SPRZEDAWCOW;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.ModelSTD.UTILS;

@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Core;
-using DorvaTor.View.COMMON.WINDOW;
 
 namespace DorvaTor.SELLO.DO_POCZTY
 {

@@ -1,4 +1,3 @@
-using DorvaTor.Model.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.View.COMMON.BASE;
 using System;

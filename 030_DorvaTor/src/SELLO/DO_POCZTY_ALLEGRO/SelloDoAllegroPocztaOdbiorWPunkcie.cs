@@ -7,10 +7,7 @@ using System;
 using System.Collections.Generic;
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.BUILDERY;
 using System.Runtime.InteropServices;
-using DorvaTor.Model.PaczkomatySlowniki;
-using DorvaTor.Model.PaczkomatySlowniki.SERVICES;
 
 namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
 {

@@ -1,10 +1,7 @@
 using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.EXTERNAL;
-using DorvaTor.ModelSTD.PRZEWOZNIK.BAZA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
-using DorvaTor.ModelSTD.SELLO.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SELLO.MODEL;
 using System.Collections.Generic;

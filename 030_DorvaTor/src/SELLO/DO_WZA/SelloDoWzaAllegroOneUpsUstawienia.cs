@@ -1,14 +1,8 @@
 namespace DorvaTor.SELLO.DO_WZA
 {
     using System;
-    using DevExpress.Mvvm.DataAnnotations;
-    using DevExpress.Xpf.CodeView.Native.Extensions;
     using DorvaTor.ModelSTD.COMMON.ENUMS;
-    using DorvaTor.ModelSTD.USTAWIENIA.ATRYBUTY;
     using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-    using DorvaTor.ModelSTD.USTAWIENIA.UI;
-    using DorvaTor.ModelSTD.USTAWIENIA.ZASTANE.EKSPORTUJ_ZAZNACZONE.WZA;
-    using DorvaTor.ModelSTD.USTAWIENIA.ZASTANE.WZA;
     using DorvaTor.SELLO.DO_LISTU_COMMON;
 
     /// <summary>

@@ -7,7 +7,6 @@ namespace DorvaTor.SELLO.DO_WZA
     using DorvaTor.Model.INTERFEJSY;
     using DorvaTor.ModelSTD.COMMON;
     using DorvaTor.ModelSTD.COMMON.ENUMS;
-    using DorvaTor.ModelSTD.PRZEWOZNIK.INTERFEJSY;
     using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
     using DorvaTor.ModelSTD.UTILS;
     using DorvaTor.SELLO.DO_LISTU_COMMON;

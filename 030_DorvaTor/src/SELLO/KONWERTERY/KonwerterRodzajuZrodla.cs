@@ -1,5 +1,4 @@
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMMON.HELPERS.LOGGER;
 using DorvaTor.SELLO.MODEL;
 
 namespace DorvaTor.SELLO.KONWERTERY

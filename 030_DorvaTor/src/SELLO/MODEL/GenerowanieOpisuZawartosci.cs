@@ -11,7 +11,6 @@ using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.SELLO.DANE;
 
 namespace DorvaTor.SELLO.MODEL
 {

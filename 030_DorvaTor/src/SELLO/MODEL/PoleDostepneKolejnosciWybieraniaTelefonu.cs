@@ -1,4 +1,3 @@
-using DorvaTor.ModelSTD.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 
 namespace DorvaTor.SELLO.MODEL

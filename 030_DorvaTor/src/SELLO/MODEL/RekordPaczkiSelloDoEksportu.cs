@@ -45,7 +45,6 @@ using DorvaTor.SELLO.DO_ALLEGRO_INPOST;
 using DorvaTor.SELLO.DO_APACZKA;
 using DorvaTor.SELLO.DO_DHL;
 using DorvaTor.SELLO.DO_DPD;
-using DorvaTor.SELLO.DO_DPD_PARCEL;
 using DorvaTor.SELLO.DO_FEDEX;
 using DorvaTor.SELLO.DO_GEIS;
 using DorvaTor.SELLO.DO_GLS;
@@ -53,7 +52,6 @@ using DorvaTor.SELLO.DO_GLSCZ;
 using DorvaTor.SELLO.DO_INPOST;
 using DorvaTor.SELLO.DO_OMNISELL;
 using DorvaTor.SELLO.DO_PACZKOMAT;
-using DorvaTor.SELLO.DO_PACZKOM_ABROAD;
 using DorvaTor.SELLO.DO_PATRON;
 using DorvaTor.SELLO.DO_PEKAES;
 using DorvaTor.SELLO.DO_POCZTY;
@@ -62,7 +60,6 @@ using DorvaTor.SELLO.DO_RUCH;
 using DorvaTor.SELLO.DO_SUUS;
 using DorvaTor.SELLO.DO_UPS;
 using DorvaTor.SELLO.DO_WZA;
-using DorvaTor.View.INTERFEJSY.OKNA;
 using DorvaTor.View.PRZEWOZNIK.WZA;
 
 namespace DorvaTor.SELLO.MODEL

@@ -1,5 +1,4 @@
 using System;
-using DorvaTor.SELLO.MODEL.API;
 
 namespace DorvaTor.SELLO.MODEL
 {

@@ -1,14 +1,11 @@
 using DevExpress.Xpf.Core;
-using DorvaTor.Model.BLEDY;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.MAGAZYN;
-using DorvaTor.ModelSTD.COMMON.BLEDY;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.NOSNIKI.INTERFEJSY;
 using DorvaTor.SELLO.MODEL;
 using DorvaTor.VIEW;
-using DorvaTor.VIEW.COMMON.PageService;
 using DorvaTor.VIEWMODEL;
 using System;
 using System.Collections.Generic;

@@ -1,13 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Xpf.Core;
-using DorvaTor.SELLO.MODEL.AUTOMATYZACJA;
-using DorvaTor.SELLO.MODEL.KWARANTANNY;
 using DorvaTor.Model.COMON;
 using DorvaTor.SELLO.MODEL;
-using DorvaTor.Styles;
-using DorvaTor.SELLO.USTAWIENIA.MODEL;
-using DorvaTor.View.MODEL;
 
 namespace DorvaTor.SELLO.VIEW
 {

@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Grid.DragDrop;
 using DorvaTor.Model;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;

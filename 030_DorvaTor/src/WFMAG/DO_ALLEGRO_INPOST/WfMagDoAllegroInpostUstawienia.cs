@@ -7,7 +7,6 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
     using DorvaTor.ModelSTD.COMMON.ENUMS;
     using System;
     using System.ComponentModel;
-    using WF.MAG.ENUMS.DO_ALLEGRO_INPOST;
     #endregion
 
     /// <summary>

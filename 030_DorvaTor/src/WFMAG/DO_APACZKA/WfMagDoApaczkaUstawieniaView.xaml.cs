@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.USTAWIENIA.MVVM;
 using DorvaTor.WFMAG.MODEL.ATRYBUTY;
 
 namespace DorvaTor.WFMAG.DO_APACZKA

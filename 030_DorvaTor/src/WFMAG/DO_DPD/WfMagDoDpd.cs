@@ -2,7 +2,6 @@ using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
 using DorvaTor.WFMAG.MODEL.DOKUMENTY;
-using DorvaTor.WFMAG.USTAWIENIA;
 using System;
 using System.Collections.Generic;
 

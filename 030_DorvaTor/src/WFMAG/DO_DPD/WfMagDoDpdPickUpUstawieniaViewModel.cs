@@ -2,7 +2,6 @@ using DorvaTor.ModelSTD.ATRYBUTY.ENUMS;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON;
-using DorvaTor.WFMAG.USTAWIENIA;
 using DorvaTor.WFMAG.VIEW;
 using System;
 using System.Windows.Input;

@@ -1,5 +1,4 @@
 using DorvaTor.Model.PRZEWOZNIK.DPD.ENUMS;
-using DorvaTor.ModelSTD.EXTERNAL.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.COMMON.BASE;

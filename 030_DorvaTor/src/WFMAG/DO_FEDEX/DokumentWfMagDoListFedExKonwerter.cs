@@ -2,7 +2,6 @@ using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
-using DorvaTor.WFMAG.DO_FEDEX.ENUMS;
 using DorvaTor.WFMAG.MODEL.ATRYBUTY;
 using DorvaTor.WFMAG.MODEL.DOKUMENTY;
 using System;

@@ -2,13 +2,10 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.WFMAG.MODEL.DOKUMENTY;
 using System;
 using System.Collections.Generic;
-using DorvaTor.ModelSTD.APACZKA_PRO.ENUMS;
 using Geis = DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
-using DorvaTor.ModelSTD.NUMERACJA;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ENUMS;
-using DorvaTor.ModelSTD.COMON.OBJEKTY;
 using StdModel = DorvaTor.ModelSTD;
 
 namespace DorvaTor.WFMAG.DO_GEIS

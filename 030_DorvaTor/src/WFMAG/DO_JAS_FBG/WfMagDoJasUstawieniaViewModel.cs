@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
-using DorvaTor.View.COMMON.VIEW_ELEMENTS.LISTY_EDYTOWALNE;
 
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
@@ -10,9 +9,6 @@ using DorvaTor.View.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
-using DorvaTor.WFMAG.MODEL.PRODUCENCI;
-using DorvaTor.ModelSTD.ADRESY;
-using DorvaTor.WFMAG.MODEL.STATY_ANALITYCZNE_UZYTKOWNIKOW;
 
 namespace DorvaTor.WFMAG.DO_JAS_FBG
 {

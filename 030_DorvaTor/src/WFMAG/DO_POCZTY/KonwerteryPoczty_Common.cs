@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
-using DorvaTor.ModelSTD.ATRYBUTY.MODULES;
 using DorvaTor.WFMAG.MODEL.ADRESY;
 using DorvaTor.WFMAG.MODEL.ATRYBUTY;
 using DorvaTor.WFMAG.MODEL.DOKUMENTY;

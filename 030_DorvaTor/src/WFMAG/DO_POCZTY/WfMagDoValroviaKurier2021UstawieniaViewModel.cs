@@ -9,7 +9,6 @@ using DorvaTor.ModelSTD.ATRYBUTY.ENUMS;
 using DorvaTor.ModelSTD.ATRYBUTY.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.USTAWIENIA.WFMAG.POCZTAPOLSKA;
 using DorvaTor.View.COMMON;
 using DorvaTor.WFMAG.VIEW;
 

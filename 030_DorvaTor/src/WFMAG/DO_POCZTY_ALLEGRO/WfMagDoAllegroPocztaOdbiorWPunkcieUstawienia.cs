@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using DorvaTor.Kernel;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 

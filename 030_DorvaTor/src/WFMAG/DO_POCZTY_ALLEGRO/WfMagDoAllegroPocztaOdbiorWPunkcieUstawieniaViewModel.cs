@@ -1,8 +1,6 @@
 using System;
 using DorvaTor.View.COMMON.BASE;
 using System.Collections.ObjectModel;
-using DorvaTor.ModelSTD.USTAWIENIA.BAZA_PLIKOW;
-using DorvaTor.ModelSTD.SPEDYCJE;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.PLMN;
 using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.WFMAG.MODEL.ADRESY;

@@ -1,5 +1,4 @@
 using DorvaTor.Model.PRZEWOZNIK.TBA.ENUMS;
-using DorvaTor.View.APPARATUS.COMON;
 using DorvaTor.View.COMMON;
 using System;
 using System.Collections.ObjectModel;

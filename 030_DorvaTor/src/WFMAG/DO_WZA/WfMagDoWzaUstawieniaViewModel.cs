@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.DataAnnotations;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.WFMAG.MODEL.ADRESY;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;

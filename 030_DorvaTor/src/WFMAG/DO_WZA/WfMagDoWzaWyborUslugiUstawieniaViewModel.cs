@@ -1,6 +1,5 @@
 using DorvaTor.Model;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.ModelSTD.INFORMACJE;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.USTAWIENIA;

@@ -14,7 +14,6 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
 using DorvaTor.WFMAG.MODEL.ATRYBUTY;
-using DorvaTor.View.COMMON.UTILS;
 using DorvaTor.WFMAG.MODEL.USTAWIENIA;
 
 namespace DorvaTor.WFMAG.VIEW

@@ -1,6 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.KONFIGURACJA;
-using DorvaTor.Model.ROZSZERZENIA;
 using DorvaTor.View;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;

@@ -6,7 +6,6 @@ using DorvaTor.ModelSTD.STATUSY;
 using DorvaTor.View;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.COMMON.UTILS;
 using DorvaTor.WFMAG.ENUMS;
 using DorvaTor.WFMAG.MODEL.STATUSY;
 using System.Windows;

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Xml.Serialization;
-using DorvaTor.ModelSTD.ADRESY;
 
 namespace DorvaTor.WFMAG.MODEL.ADRESY
 {

@@ -1,6 +1,5 @@
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.KOMPLETACJA;
-using DorvaTor.ModelSTD.EXTENSIONS;
 using DorvaTor.WFMAG.MODEL.DOKUMENTY;
 using System.Collections.Generic;
 using System.Linq;
