@@ -47,8 +47,10 @@ namespace DorvaTor.SELLO.KONWERTERY
                     return PO_SYMBOLU_PAC_ROSNACO;
                 case RodzajSortowaniaPaczkiSello.PoSymboluPaczkiMalejaco:
                     return PO_SYMBOLU_PAC_MALEJACO;
-                // The two options without spaces in the product symbol have no case here, so they
-                // reach the default branch and the binding keeps its previous text.
+                case RodzajSortowaniaPaczkiSello.PoSymboluTowaruBezSpacjiRosnaco:
+                    return PO_SYMBOLU_TOW_BEZ_SPACJI_ROSNACO;
+                case RodzajSortowaniaPaczkiSello.PoSymboluTowaruBezSpacjiMalejaco:
+                    return PO_SYMBOLU_TOW_BEZ_SPACJI_MALEJACO;
                 case RodzajSortowaniaPaczkiSello.PoSymboluTowaruRosnaco:
                     return PO_SYMBOLU_TOW_ROSNACO;
                 case RodzajSortowaniaPaczkiSello.PoSymboluTowaruMalejaco:
@@ -96,6 +98,14 @@ namespace DorvaTor.SELLO.KONWERTERY
             else if (stringValue == PO_SYMBOLU_TOW_MALEJACO)
             {
                 return RodzajSortowaniaPaczkiSello.PoSymboluTowaruMalejaco;
+            }
+            else if (stringValue == PO_SYMBOLU_TOW_BEZ_SPACJI_ROSNACO)
+            {
+                return RodzajSortowaniaPaczkiSello.PoSymboluTowaruBezSpacjiRosnaco;
+            }
+            else if (stringValue == PO_SYMBOLU_TOW_BEZ_SPACJI_MALEJACO)
+            {
+                return RodzajSortowaniaPaczkiSello.PoSymboluTowaruBezSpacjiMalejaco;
             }
             else if (stringValue == PO_NICKU_ROSNACO)
             {

@@ -14,6 +14,18 @@ using System.Collections.ObjectModel;
 namespace DorvaTor.SELLO.VIEW
 {
     /// <summary>
+    /// The view of GenerowanieOpisuZawartosciSelloViewModel, shown by the window service through
+    /// its data template.
+    /// </summary>
+    public partial class GenerowanieOpisuZawartosciSello : UserControl
+    {
+        public GenerowanieOpisuZawartosciSello()
+        {
+            InitializeComponent();
+        }
+    }
+
+    /// <summary>
     /// View model for the settings screen that picks which parcel, product and custom product
     /// fields go into the content description, and stores them for the current profile.
     /// </summary>
