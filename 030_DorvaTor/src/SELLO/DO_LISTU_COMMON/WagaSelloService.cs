@@ -18,7 +18,7 @@ namespace DorvaTor.SELLO.DO_LISTU_COMMON
         {
             // Rounding applies to every branch, including the default weight and the zero
             // fallback.
-            return this.GetWaga(paczka, liczbaPaczek).Zaokraglij(this._ustawienia.Zaokraglenie);
+            return Zaokraglanie.Zaokraglij(this.GetWaga(paczka, liczbaPaczek), this._ustawienia.Zaokraglenie);
         }
 
         private decimal GetWaga(ISelloWagaZDokumentu paczka, int liczbaPaczek)
