@@ -53,7 +53,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
 
                 // An unresolved field name leaves the result empty instead of reading an undefined
                 // field.
-                if (pole != PoleDodatkoweWfMag.Nieokreslone)
+                if (pole != PoleDodatkoweWfMag.Brak)
                 {
                     wynik = paczka.PolaDodatkowe.GetZawartosc(pole);
                 }
