@@ -14,7 +14,6 @@ using DorvaTor.View.COMMON;
 using DorvaTor.WFMAG.MODEL.POLA;
 using DorvaTor.WFMAG.MODEL.USTAWIENIA;
 using static DorvaTor.WFMAG.MODEL.POLA.DefinicjaPolaWfMag;
-using DoZapisuListuEnum = DorvaTor.Model.COMON.DoZapisuListuEnum;
 
 namespace DorvaTor.WFMAG.VIEW
 {
