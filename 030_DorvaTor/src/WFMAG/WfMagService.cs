@@ -6,7 +6,9 @@ using System.Linq;
 using DorvaTor.Model.BAZY.MSSQL;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.WFMAG.ENUMS;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.WFMAG.HELPERS;
+using DorvaTor.WFMAG.INTERFEJSY;
 using DorvaTor.WFMAG.KONWERTERY;
 using DorvaTor.WFMAG.MODEL;
 using DorvaTor.WFMAG.MODEL.DOKUMENTY;
@@ -21,7 +23,7 @@ namespace DorvaTor.WFMAG
     /// documents, dictionaries, contractors, and the writes made after a list is sent. Reads through
     /// Baza where the query has no values; queries with values take them as parameters.
     /// </summary>
-    public class WfMagService
+    public class WfMagService : IZapisDoPolaDodatkowego, IPobieranieDokumentuWfMag
     {
         private readonly Konfiguracja _konfiguracja;
 
@@ -330,14 +332,14 @@ namespace DorvaTor.WFMAG
 
         public bool ZapiszWartoscPoluDodatkowym(RodzajDokumentuWfMag rodzaj, int idDokumentu, PoleDodatkoweWfMag pole, string wartosc)
         {
-            return ZapiszWartoscPoluDodatkowym(rodzaj, idDokumentu, pole, wartosc, false);
+            return ZapiszWartoscPoluDodatkowym(rodzaj, idDokumentu, pole, wartosc, true);
         }
 
         /// <summary>
-        /// Writes the value into the additional field of the document; with dopisz the value is
-        /// added after the field's text (separated by a space) instead of replacing it.
+        /// Writes the value into the additional field of the document; without czyNadpisac the
+        /// value is added after the field's text (separated by a space) instead of replacing it.
         /// </summary>
-        public bool ZapiszWartoscPoluDodatkowym(RodzajDokumentuWfMag rodzaj, int idDokumentu, PoleDodatkoweWfMag pole, string wartosc, bool dopisz)
+        public bool ZapiszWartoscPoluDodatkowym(RodzajDokumentuWfMag rodzaj, int idDokumentu, PoleDodatkoweWfMag pole, string wartosc, bool czyNadpisac)
         {
             if (pole == PoleDodatkoweWfMag.Brak)
             {
@@ -346,11 +348,33 @@ namespace DorvaTor.WFMAG
             string kolumna = "POLE" + (int)pole;
             string tabela, klucz;
             GetTabela(rodzaj, out tabela, out klucz);
-            string nowaWartosc = dopisz
-                ? "CASE WHEN ISNULL(" + kolumna + ", '') = '' THEN @wartosc ELSE " + kolumna + " + ' ' + @wartosc END"
-                : "@wartosc";
+            string nowaWartosc = czyNadpisac
+                ? "@wartosc"
+                : "CASE WHEN ISNULL(" + kolumna + ", '') = '' THEN @wartosc ELSE " + kolumna + " + ' ' + @wartosc END";
             return Polecenie("UPDATE " + tabela + " SET " + kolumna + " = " + nowaWartosc + " WHERE " + klucz + " = @id",
                 new SqlParameter("@wartosc", wartosc ?? string.Empty), new SqlParameter("@id", idDokumentu)) > 0;
+        }
+
+        /// <summary>
+        /// The number and kind of the document of the given source and id; null when there is no
+        /// such document.
+        /// </summary>
+        public ReferencjaDokumentuWfMag PobierzReferencjeDokumentu(int idDokumentu, Zrodlo zrodlo)
+        {
+            RodzajDokumentuWfMag rodzaj = ZrodloNaRodzajDokumentuWfMag.Konwertuj(zrodlo);
+            string tabela, klucz;
+            GetTabela(rodzaj, out tabela, out klucz);
+            DataTable dt = Zapytanie("SELECT NUMER FROM " + tabela + " WHERE " + klucz + " = @id", new SqlParameter("@id", idDokumentu));
+            if (dt.Rows.Count == 0)
+            {
+                return null;
+            }
+            return new ReferencjaDokumentuWfMag
+            {
+                IdDokumentu = idDokumentu,
+                Rodzaj = rodzaj,
+                Numer = dt.Rows[0]["NUMER"].ToString()
+            };
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace DorvaTor.WFMAG.MODEL.STATUSY
 
             try
             {
-                if (_ustawienia.ZapisDoPolPole == ENUMS.WfMagDokumentEnum_PoleDodatkowe.NIEOKRESLONE)
+                if (_ustawienia.ZapisDoPolPole == ENUMS.PoleDodatkoweWfMag.Brak)
                 {
                     Loger.Instance.ZalogujInformacje($"Nie określono w ustawieniach pola dla dokumentu: {dokument.Rodzaj} {dokument.Numer} - {dokument.IdDokumentu}");
                     return false;
