@@ -94,7 +94,7 @@ namespace DorvaTor.WFMAG
             DorvaTor.Model.BIBLIOTEKA.Biblioteka biblioteka = new DorvaTor.Model.BIBLIOTEKA.Biblioteka(historia.PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(RodzajUstawienia.Biblioteka), historiaBiblioteki);
             ZapisywaniePliku zapisywanieplikow = new ZapisywaniePliku();
 
-            PowiadomieniaService powiadomieniaService = new PowiadomieniaService(historia, new HistoriaPowiadomien(historia), IHistoriaSlownikKrajowFactory.GetSlownikAktualizowany(historia), historia, zapisywanieplikow, biblioteka, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Biblioteka));
+            PowiadomieniaService powiadomieniaService = new PowiadomieniaService(historia, new HistoriaPowiadomien(historia), IHistoriaSlownikKrajowFactory.GetSlownikAktualizowany(historia), historia, zapisywanieplikow, biblioteka, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
 
             MapowanieRodzajuOpakowaniaService mapowanieRodzajuOpakowaniaService = MapowanieRodzajuOpakowaniaFactory.Get(historia, historia);
 

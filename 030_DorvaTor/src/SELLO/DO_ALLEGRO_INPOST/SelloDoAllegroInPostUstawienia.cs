@@ -682,13 +682,13 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.APP_DATA);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
         }
 
         public static SelloDoAllegroInPostUstawienia Odczytaj()
         {
             var ustawienia = Serializacja.DeSerializeObject<SelloDoAllegroInPostUstawienia>(
-                NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.APP_DATA);
+                NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
 
             // A null result from the helper is replaced by a fresh instance, so callers never
             // receive null from here.

@@ -18,7 +18,7 @@ public class SelloDoApaczkaUstawienia : INotifyPropertyChanged
 {
 
     /// <summary>
-    /// Odczytaj and Zapisz both use this name in MiejsceZapisu.Program. Renaming it means a file
+    /// Odczytaj and Zapisz both use this name in MiejsceZapisu.Ustawienia. Renaming it means a file
     /// saved under the old name is no longer read.
     /// </summary>
     private const string NAZWA_PLIKU = "sello_apaczka_ustawienia.xml";
@@ -716,7 +716,7 @@ public class SelloDoApaczkaUstawienia : INotifyPropertyChanged
     /// </summary>
     public static SelloDoApaczkaUstawienia Odczytaj()
     {
-        return Serializacja.DeSerializeObject<SelloDoApaczkaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Program) ?? new SelloDoApaczkaUstawienia();
+        return Serializacja.DeSerializeObject<SelloDoApaczkaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SelloDoApaczkaUstawienia();
     }
 
 
@@ -726,7 +726,7 @@ public class SelloDoApaczkaUstawienia : INotifyPropertyChanged
     /// </summary>
     public void Zapisz()
     {
-        Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Program);
+        Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
     }
 
 

@@ -617,14 +617,14 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
         /// </summary>
         public static SelloDoDeltaUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<SelloDoDeltaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.UstawieniaUzytkownikaRoaming) ?? new SelloDoDeltaUstawienia();
+            return Serializacja.DeSerializeObject<SelloDoDeltaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SelloDoDeltaUstawienia();
         }
 
         public void Zapisz()
         {
             // Writes the whole object to the same file name and location that Odczytaj reads from.
             // The two calls must keep matching arguments.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.UstawieniaUzytkownikaRoaming);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

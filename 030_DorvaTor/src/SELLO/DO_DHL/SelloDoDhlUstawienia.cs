@@ -795,7 +795,7 @@ namespace DorvaTor.SELLO.DO_DHL
 		/// </summary>
 		public void Zapisz()
 		{
-			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.FOLDER_DANYCH_APLIKACJI);
+			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 		}
 
 		/// <summary>
@@ -804,7 +804,7 @@ namespace DorvaTor.SELLO.DO_DHL
 		/// </summary>
 		public static SelloDoDhlUstawienia Odczytaj()
 		{
-			return Serializacja.DeSerializeObject<SelloDoDhlUstawienia>(NAZWA_PLIKU, MiejsceZapisu.FOLDER_DANYCH_APLIKACJI) ?? new SelloDoDhlUstawienia();
+			return Serializacja.DeSerializeObject<SelloDoDhlUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SelloDoDhlUstawienia();
 		}
 
 		/// <summary>

@@ -662,7 +662,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
         public static UstawieniaSelloDoFedEx Odczytaj()
         {
 
-            var ust = Serializacja.DeSerializeObject<UstawieniaSelloDoFedEx>(NAZWA_PLIKU, MiejsceZapisu.NUGET);
+            var ust = Serializacja.DeSerializeObject<UstawieniaSelloDoFedEx>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 
             // A null result from reading falls back to a fresh instance with the constructor
             // defaults.
@@ -675,7 +675,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.NUGET);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
         #endregion
 

@@ -464,9 +464,9 @@ namespace DorvaTor.SELLO.DO_GEIS
         public void Zapisz()
         {
             // Writes the whole object, every public setting, to the fixed file name in the
-            // location chosen by MiejsceZapisu.SciezkaDoDokumentow. Subscribers of PropertyChanged
+            // location chosen by MiejsceZapisu.Ustawienia. Subscribers of PropertyChanged
             // are not written.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static SelloDoGeisUstawienia Odczytaj()
@@ -474,7 +474,7 @@ namespace DorvaTor.SELLO.DO_GEIS
             // A null result from the deserializer is replaced by a fresh instance, so callers
             // always get an object. Either way the instance has no PropertyChanged subscribers, so
             // the screen has to subscribe after calling this.
-            return Serializacja.DeSerializeObject<SelloDoGeisUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new SelloDoGeisUstawienia();
+            return Serializacja.DeSerializeObject<SelloDoGeisUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SelloDoGeisUstawienia();
         }
 
         /// <summary>

@@ -215,12 +215,12 @@ namespace DorvaTor.SELLO.DO_GLS
             }
         }
 
-        public void Zapisz() => Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Lokalnie);
+        public void Zapisz() => Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         /// <summary>
         /// A null result from deserialization is replaced by a new instance with constructor
         /// defaults, so callers never receive null.
         /// </summary>
-        public static SelloDoGlsUstawienia Odczytaj() => Serializacja.DeSerializeObject<SelloDoGlsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Lokalnie) ?? new SelloDoGlsUstawienia();
+        public static SelloDoGlsUstawienia Odczytaj() => Serializacja.DeSerializeObject<SelloDoGlsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SelloDoGlsUstawienia();
 
         /// <summary>
         /// Keeps the event's handler list, and the objects those handlers point at, out of

@@ -333,14 +333,14 @@ namespace DorvaTor.SELLO.DO_GLSCZ
         {
             // The whole object is written to the per-user location under the shared file name,
             // including every flag and the fixed description.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Uzytkownik);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static PaczkaDoGlsCzUstawienia Odczytaj()
         {
             // When nothing is read back, a fresh instance with the constructor defaults is
             // returned, so callers never receive null.
-            return Serializacja.DeSerializeObject<PaczkaDoGlsCzUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Uzytkownik) ??
+            return Serializacja.DeSerializeObject<PaczkaDoGlsCzUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ??
                    new PaczkaDoGlsCzUstawienia();
         }
 

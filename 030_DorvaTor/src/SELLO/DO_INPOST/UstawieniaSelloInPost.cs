@@ -496,12 +496,12 @@ namespace DorvaTor.SELLO.DO_INPOST
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static UstawieniaSelloInPost Odczytaj()
         {
-            return Serializacja.DeSerializeObject<UstawieniaSelloInPost>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new UstawieniaSelloInPost();
+            return Serializacja.DeSerializeObject<UstawieniaSelloInPost>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaSelloInPost();
         }
 
         [field: NonSerialized]

@@ -187,7 +187,7 @@ namespace DorvaTor.SELLO.DO_INPOST
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject<UstawieniaSelloInPostPolecony>(this, NAZWA_PLIKU, MiejsceZapisu.Uzytkownik);
+            Serializacja.SerializeObject<UstawieniaSelloInPostPolecony>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace DorvaTor.SELLO.DO_INPOST
         /// </summary>
         public static UstawieniaSelloInPostPolecony Odczytaj()
         {
-            var settings = Serializacja.DeSerializeObject<UstawieniaSelloInPostPolecony>(NAZWA_PLIKU, MiejsceZapisu.Uzytkownik);
+            var settings = Serializacja.DeSerializeObject<UstawieniaSelloInPostPolecony>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             return settings ?? new UstawieniaSelloInPostPolecony();
         }
 

@@ -136,12 +136,12 @@ namespace DorvaTor.SELLO.DO_OMNISELL
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static SelloDoOmnisellUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<SelloDoOmnisellUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new SelloDoOmnisellUstawienia();
+            return Serializacja.DeSerializeObject<SelloDoOmnisellUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SelloDoOmnisellUstawienia();
         }
 
         [field: NonSerialized]

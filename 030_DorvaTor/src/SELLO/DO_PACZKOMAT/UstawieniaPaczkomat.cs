@@ -334,12 +334,12 @@ namespace DorvaTor.SELLO.DO_PACZKOMAT
         {
             // Everything on this instance is written in one call to the portable location, except
             // the event.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Portatywny);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static UstawieniaPaczkomat Odczytaj()
         {
-            var wyn = Serializacja.DeSerializeObject<UstawieniaPaczkomat>(NAZWA_PLIKU, MiejsceZapisu.Portatywny);
+            var wyn = Serializacja.DeSerializeObject<UstawieniaPaczkomat>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             // A null result falls back to the constructor defaults, so Odczytaj never returns
             // null.
             return wyn ?? new UstawieniaPaczkomat();

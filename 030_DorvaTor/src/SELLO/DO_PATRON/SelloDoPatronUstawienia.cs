@@ -600,7 +600,7 @@ namespace DorvaTor.SELLO.DO_PATRON
 		/// </summary>
 		public void Zapisz()
 		{
-			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.UZYTKOWNIK);
+			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 		}
 
 		/// <summary>
@@ -609,7 +609,7 @@ namespace DorvaTor.SELLO.DO_PATRON
 		/// </summary>
 		public static SelloDoPatronUstawienia Odczytaj()
 		{
-			return Serializacja.DeSerializeObject<SelloDoPatronUstawienia>(NAZWA_PLIKU, MiejsceZapisu.UZYTKOWNIK) ?? new SelloDoPatronUstawienia();
+			return Serializacja.DeSerializeObject<SelloDoPatronUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SelloDoPatronUstawienia();
 		}
 
 		protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)

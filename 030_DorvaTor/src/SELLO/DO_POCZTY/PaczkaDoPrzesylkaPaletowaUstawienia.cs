@@ -523,7 +523,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// </summary>
         public static PaczkaDoPrzesylkaPaletowaUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<PaczkaDoPrzesylkaPaletowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.ApplicationDirectory)
+            return Serializacja.DeSerializeObject<PaczkaDoPrzesylkaPaletowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia)
                 ?? new PaczkaDoPrzesylkaPaletowaUstawienia();
         }
 
@@ -533,7 +533,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.ApplicationDirectory);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         #endregion ZAPIS/ODCZYT

@@ -304,12 +304,12 @@ namespace DorvaTor.SELLO.DO_POCZTY
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static PaczkaDoUslugaPaczkowaUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<PaczkaDoUslugaPaczkowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new PaczkaDoUslugaPaczkowaUstawienia();
+            return Serializacja.DeSerializeObject<PaczkaDoUslugaPaczkowaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new PaczkaDoUslugaPaczkowaUstawienia();
         }
 
         [field: NonSerialized]

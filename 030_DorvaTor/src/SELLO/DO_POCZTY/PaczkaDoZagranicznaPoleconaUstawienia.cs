@@ -160,12 +160,12 @@ namespace DorvaTor.SELLO.DO_POCZTY
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static PaczkaDoZagranicznaPoleconaUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<PaczkaDoZagranicznaPoleconaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new PaczkaDoZagranicznaPoleconaUstawienia();
+            return Serializacja.DeSerializeObject<PaczkaDoZagranicznaPoleconaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new PaczkaDoZagranicznaPoleconaUstawienia();
         }
 
         [field: NonSerialized]

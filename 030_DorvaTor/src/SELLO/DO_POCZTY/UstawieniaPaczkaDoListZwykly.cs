@@ -160,12 +160,12 @@ namespace DorvaTor.SELLO.DO_POCZTY
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static UstawieniaPaczkaDoListZwykly Odczytaj()
         {
-            return Serializacja.DeSerializeObject<UstawieniaPaczkaDoListZwykly>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new UstawieniaPaczkaDoListZwykly();
+            return Serializacja.DeSerializeObject<UstawieniaPaczkaDoListZwykly>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaPaczkaDoListZwykly();
         }
 
         [field: NonSerialized]

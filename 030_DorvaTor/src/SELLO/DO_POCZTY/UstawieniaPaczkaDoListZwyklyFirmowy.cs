@@ -206,7 +206,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         const string NAZWA_PLIKU = "sello_poczta_firmowa_nierejestr_ustawienia.xml";
         public static UstawieniaPaczkaDoListZwyklyFirmowy Odczytaj()
         {
-            var ustawienia = Serializacja.DeSerializeObject<UstawieniaPaczkaDoListZwyklyFirmowy>(NAZWA_PLIKU, MiejsceZapisu.Uzytkownik);
+            var ustawienia = Serializacja.DeSerializeObject<UstawieniaPaczkaDoListZwyklyFirmowy>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             // A null result falls back to a fresh instance carrying the constructor defaults, so
             // callers never receive null.
             return ustawienia ?? new UstawieniaPaczkaDoListZwyklyFirmowy();
@@ -218,7 +218,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Uzytkownik);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -84,7 +84,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// </summary>
         public static UstawieniaSelloDoFirmowaPolecona Odczytaj()
         {
-            var ustawienia = Serializacja.DeSerializeObject<UstawieniaSelloDoFirmowaPolecona>(NAZWA_PLIKU, MiejsceZapisu.Roaming); ;
+            var ustawienia = Serializacja.DeSerializeObject<UstawieniaSelloDoFirmowaPolecona>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia); ;
             // A null result from deserialization is replaced by a default instance, so Odczytaj
             // never returns null.
             if (ustawienia == null)
@@ -100,7 +100,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         {
             // Writes to the same name and location that Odczytaj reads, so saved values come back
             // on the next load.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Roaming);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
 

@@ -450,7 +450,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         public static UstawieniaSelloDoPrzesylkaBizneswa Odczytaj()
         {
             return Serializacja.DeSerializeObject<UstawieniaSelloDoPrzesylkaBizneswa>(NAZWA_PLIKU,
-                       MiejsceZapisu.UstawieniaUzytkownika) ??
+                       MiejsceZapisu.Ustawienia) ??
                    new UstawieniaSelloDoPrzesylkaBizneswa();
         }
 
@@ -460,7 +460,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.UstawieniaUzytkownika);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -72,7 +72,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
 
         public static UstawieniaSelloDoPrzesylkaPolecona Odczytaj()
         {
-            var ustawienia = Serializacja.DeSerializeObject<UstawieniaSelloDoPrzesylkaPolecona>(NAZWA_PLIKU, MiejsceZapisu.Roaming); ;
+            var ustawienia = Serializacja.DeSerializeObject<UstawieniaSelloDoPrzesylkaPolecona>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia); ;
             // Null from deserialization is replaced by a default instance, so Odczytaj never
             // returns null. Flags then start false, DomyslnaWaga at 0 and StalyOpisZawartosci
             // null.
@@ -85,7 +85,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         public void Zapisz()
         {
             // Uses the same file and location that Odczytaj reads.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Roaming);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         #region Implementation of INotifyPropertyChanged

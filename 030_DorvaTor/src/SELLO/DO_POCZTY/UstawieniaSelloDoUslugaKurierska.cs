@@ -642,7 +642,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// </summary>
         public static UstawieniaSelloDoUslugaKurierska Odczytaj()
         {
-            UstawieniaSelloDoUslugaKurierska ustawienia = Serializacja.DeSerializeObject<UstawieniaSelloDoUslugaKurierska>(NAZWA_PLIKU, MiejsceZapisu.AppData);
+            UstawieniaSelloDoUslugaKurierska ustawienia = Serializacja.DeSerializeObject<UstawieniaSelloDoUslugaKurierska>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             if (ustawienia == null)
             {
                 ustawienia = new UstawieniaSelloDoUslugaKurierska();
@@ -657,7 +657,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

@@ -316,12 +316,12 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static SelloDoAllegroPocztaOdbiorWPunkcieUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<SelloDoAllegroPocztaOdbiorWPunkcieUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new SelloDoAllegroPocztaOdbiorWPunkcieUstawienia();
+            return Serializacja.DeSerializeObject<SelloDoAllegroPocztaOdbiorWPunkcieUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SelloDoAllegroPocztaOdbiorWPunkcieUstawienia();
         }
 
         [field: NonSerialized]

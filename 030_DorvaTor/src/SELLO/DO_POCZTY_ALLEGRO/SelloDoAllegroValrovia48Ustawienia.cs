@@ -442,7 +442,7 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
         public static SelloDoAllegroValrovia48Ustawienia Odczytaj()
         {
             // Reads from the same file and location that Zapisz writes.
-            var ustawienia = Serializacja.DeSerializeObject<SelloDoAllegroValrovia48Ustawienia>(NAZWA_PLIKU, MiejsceZapisu.WsponDokument);
+            var ustawienia = Serializacja.DeSerializeObject<SelloDoAllegroValrovia48Ustawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             // When deserialization yields null, a new instance with constructor defaults is
             // returned, so callers never receive null.
             return ustawienia ?? new SelloDoAllegroValrovia48Ustawienia();
@@ -452,7 +452,7 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
         {
             // Writes the whole object, overwriting the previous settings under the same name and
             // location that Odczytaj reads.
-            Serializacja.SerializeObject<SelloDoAllegroValrovia48Ustawienia>(this, NAZWA_PLIKU, MiejsceZapisu.WsponDokument);
+            Serializacja.SerializeObject<SelloDoAllegroValrovia48Ustawienia>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

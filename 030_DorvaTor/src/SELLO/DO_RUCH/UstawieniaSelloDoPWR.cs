@@ -264,14 +264,14 @@ namespace DorvaTor.SELLO.DO_RUCH
         public void Zapisz()
         {
             // Writes every public setting at once. There is no partial save.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static UstawieniaSelloDoPWR Odczytaj()
         {
             // A null result falls back to defaults. These are not written until Zapisz is called,
             // so the file may still be missing after reading.
-            return Serializacja.DeSerializeObject<UstawieniaSelloDoPWR>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new UstawieniaSelloDoPWR();
+            return Serializacja.DeSerializeObject<UstawieniaSelloDoPWR>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaSelloDoPWR();
         }
 
         /// <summary>

@@ -320,7 +320,7 @@ namespace DorvaTor.SELLO.DO_RUCH
         public void Zapisz()
         {
             Model.COMON.Serializacja
-                .SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.KatalogProgramu);
+                .SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace DorvaTor.SELLO.DO_RUCH
         public static UstawieniaSelloDoPWRAllegro Odczytaj()
         {
             return Model.COMON.Serializacja
-                .DeSerializeObject<UstawieniaSelloDoPWRAllegro>(NAZWA_PLIKU, MiejsceZapisu.KatalogProgramu) ?? new UstawieniaSelloDoPWRAllegro();
+                .DeSerializeObject<UstawieniaSelloDoPWRAllegro>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaSelloDoPWRAllegro();
         }
 
         /// <summary>

@@ -698,7 +698,7 @@ namespace DorvaTor.SELLO.DO_UPS
         /// </summary>
         public static SelloDoUpsUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<SelloDoUpsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.DokumentyRoaming)
+            return Serializacja.DeSerializeObject<SelloDoUpsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia)
                    ?? new SelloDoUpsUstawienia();
         }
 
@@ -706,7 +706,7 @@ namespace DorvaTor.SELLO.DO_UPS
         {
             // Writes the whole object under the same name and location that Odczytaj reads. Any
             // exception from the write is not caught here.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.DokumentyRoaming);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)

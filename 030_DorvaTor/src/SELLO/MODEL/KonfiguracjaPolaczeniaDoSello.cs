@@ -51,7 +51,7 @@ namespace DorvaTor.SELLO.MODEL
 
         public static KonfiguracjaPolaczeniaDoSello Odczytaj()
         {
-            KonfiguracjaPolaczeniaDoSello k = Serializacja.DeSerializeObject<KonfiguracjaPolaczeniaDoSello>(NAZWA_PLIKU, MiejsceZapisu.Wspolne);
+            KonfiguracjaPolaczeniaDoSello k = Serializacja.DeSerializeObject<KonfiguracjaPolaczeniaDoSello>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             if (k == null)
             {
                 // With no saved file the settings start empty, so CzyWprowadzoneUstawienia is
@@ -76,7 +76,7 @@ namespace DorvaTor.SELLO.MODEL
             {
                 Haslo = Szyfrowanie.Szyfruj(Haslo);
             }
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Wspolne);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

@@ -378,7 +378,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
     /// </summary>
     public static UstawieniaEksportuSello Odczytaj()
     {
-        var result = Serializacja.DeSerializeObject<UstawieniaEksportuSello>(NAZWA_PLIKU, MiejsceZapisu.RoamingApplicationData);
+        var result = Serializacja.DeSerializeObject<UstawieniaEksportuSello>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         return result ?? new UstawieniaEksportuSello();
     }
 
@@ -388,7 +388,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
     /// </summary>
     public void Zapisz()
     {
-        Serializacja.SerializeObject(this,NAZWA_PLIKU, MiejsceZapisu.RoamingApplicationData);
+        Serializacja.SerializeObject(this,NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
     }
 
     protected void RaisePropertyChanged(PropertyChangedEventArgs eventArgs)

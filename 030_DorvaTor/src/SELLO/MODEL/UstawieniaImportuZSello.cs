@@ -263,12 +263,12 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
     /// </summary>
     public void Zapisz()
     {
-        Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.RoamingApplicationData);
+        Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
     }
 
     public static UstawieniaImportuZSello Odczytaj()
     {
-        var result= Serializacja.DeSerializeObject<UstawieniaImportuZSello>(NAZWA_PLIKU, MiejsceZapisu.RoamingApplicationData);
+        var result= Serializacja.DeSerializeObject<UstawieniaImportuZSello>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         // A null result is replaced with defaults, so callers always get an object.
         if (result == null)
         {

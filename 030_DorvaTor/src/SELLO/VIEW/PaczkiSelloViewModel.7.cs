@@ -231,7 +231,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
                 var sgtService = new SferaGtService(baza, sgt.Sfera.Uzytkownik,sgt.Sfera.Haslo2);
 
-                string katalogAplikacji = Serializacja.GetKatalogAplikacji(MiejsceZapisu.ModułSello);
+                string katalogAplikacji = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia);
 
                 // The file name combines the standardized document number with the date and a
                 // 12-hour "hhmm" time. Files are written to the Sello module directory, and a

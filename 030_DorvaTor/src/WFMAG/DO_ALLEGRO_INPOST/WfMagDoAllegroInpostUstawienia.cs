@@ -255,14 +255,14 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
         /// Writes the whole current state, including values never changed from the defaults. The
         /// PropertyChanged event is not written.
         /// </summary>
-        public void Zapisz() => Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.DANE_UZYTKOWNIK);
+        public void Zapisz() => Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 
         public static WfMagDoAllegroInpostUstawienia Odczytaj()
         {
             // Callers never get null: when the deserializer returns null, a fresh instance is
             // returned, so the constructor defaults (PLN, GABARYT_UBEZPIECZENIE and the flags set
             // there) apply.
-            return Serializacja.DeSerializeObject<WfMagDoAllegroInpostUstawienia>(NAZWA_PLIKU, MiejsceZapisu.DANE_UZYTKOWNIK) ?? new WfMagDoAllegroInpostUstawienia();
+            return Serializacja.DeSerializeObject<WfMagDoAllegroInpostUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new WfMagDoAllegroInpostUstawienia();
         }
 
         /// <summary>

@@ -474,7 +474,7 @@ public class WfMagDoDeltaUstawienia : INotifyPropertyChanged
 
     public static WfMagDoDeltaUstawienia Odczytaj()
     {
-        var ustaw = DorvaTor.Model.COMON.Serializacja.DeSerializeObject<WfMagDoDeltaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.AppData);
+        var ustaw = DorvaTor.Model.COMON.Serializacja.DeSerializeObject<WfMagDoDeltaUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         // A null result from reading falls back to a fresh instance with the constructor defaults,
         // so callers never receive null.
         return ustaw ?? new WfMagDoDeltaUstawienia();
@@ -484,7 +484,7 @@ public class WfMagDoDeltaUstawienia : INotifyPropertyChanged
     {
         // Writes every serializable member of this instance. The field is overwritten with the
         // current state, not merged with it.
-        DorvaTor.Model.COMON.Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+        DorvaTor.Model.COMON.Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
     }
 
     #region Notify Controll

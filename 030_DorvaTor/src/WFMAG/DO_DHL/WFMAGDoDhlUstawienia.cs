@@ -21,7 +21,7 @@ namespace DorvaTor.WFMAG.DO_DHL
         /// </summary>
         public static WfMagDoDhlUstawienia Odczytaj()
         {
-            var ustawienia = Serializacja.DeSerializeObject<WfMagDoDhlUstawienia>(NAZWA_PLIKU, MiejsceZapisu.KATALOG_APP_DATA_UZYTKOWNIKA);
+            var ustawienia = Serializacja.DeSerializeObject<WfMagDoDhlUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             // A null result from deserialization falls back to a new instance carrying the
             // constructor defaults, so callers never receive null.
             return ustawienia ?? new WfMagDoDhlUstawienia();
@@ -46,7 +46,7 @@ namespace DorvaTor.WFMAG.DO_DHL
         {
             // This overwrites the current user's file with the whole object, so all properties are
             // saved together.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.KATALOG_APP_DATA_UZYTKOWNIKA);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         private string _domyslnyKodKraju;

@@ -322,7 +322,7 @@ namespace DorvaTor.WFMAG.DO_FEDEX
         /// </summary>
         public static UstawieniaPrzetwarzaniaWfMagDoFedEx Odczytaj()
         {
-            UstawieniaPrzetwarzaniaWfMagDoFedEx o = Serializacja.DeSerializeObject<UstawieniaPrzetwarzaniaWfMagDoFedEx>(NAZWA_PLIKU, MiejsceZapisu.APPDATA);
+            UstawieniaPrzetwarzaniaWfMagDoFedEx o = Serializacja.DeSerializeObject<UstawieniaPrzetwarzaniaWfMagDoFedEx>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 
             // A null result from the deserializer falls back to a fresh instance with constructor
             // defaults, so callers never receive null.
@@ -340,7 +340,7 @@ namespace DorvaTor.WFMAG.DO_FEDEX
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.APPDATA);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
 

@@ -376,12 +376,12 @@ namespace DorvaTor.WFMAG.DO_GEIS
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static WfMagDoGeisCargoUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<WfMagDoGeisCargoUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new WfMagDoGeisCargoUstawienia();
+            return Serializacja.DeSerializeObject<WfMagDoGeisCargoUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new WfMagDoGeisCargoUstawienia();
         }
 
         [field: NonSerialized]

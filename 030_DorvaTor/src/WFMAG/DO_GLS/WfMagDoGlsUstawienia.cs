@@ -148,12 +148,12 @@ namespace DorvaTor.WFMAG.DO_GLS
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static WfMagDoGlsUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<WfMagDoGlsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new WfMagDoGlsUstawienia();
+            return Serializacja.DeSerializeObject<WfMagDoGlsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new WfMagDoGlsUstawienia();
         }
 
         [field: NonSerialized]

@@ -157,7 +157,7 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
         public static WfMagDoInPostKurierUstawienia Odczytaj()
         {
             return Serializacja.DeSerializeObject<WfMagDoInPostKurierUstawienia>(NAZWA_PLIKU,
-                 MiejsceZapisu.KatalogProgramu) ?? new WfMagDoInPostKurierUstawienia();
+                 MiejsceZapisu.Ustawienia) ?? new WfMagDoInPostKurierUstawienia();
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
         public void Zapisz()
         {
             Serializacja.SerializeObject<WfMagDoInPostKurierUstawienia>(this, NAZWA_PLIKU,
-                 MiejsceZapisu.KatalogProgramu);
+                 MiejsceZapisu.Ustawienia);
         }
 
     }

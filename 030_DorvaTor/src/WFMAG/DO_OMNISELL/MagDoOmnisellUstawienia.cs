@@ -100,12 +100,12 @@ namespace DorvaTor.WFMAG.DO_OMNISELL
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static MagDoOmnisellUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<MagDoOmnisellUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new MagDoOmnisellUstawienia();
+            return Serializacja.DeSerializeObject<MagDoOmnisellUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new MagDoOmnisellUstawienia();
         }
 
         [field: NonSerialized]

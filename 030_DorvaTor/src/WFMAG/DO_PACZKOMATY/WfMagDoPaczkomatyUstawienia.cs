@@ -172,12 +172,12 @@ namespace DorvaTor.WFMAG.DO_PACZKOMATY
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static WfMagDoPaczkomatyUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<WfMagDoPaczkomatyUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new WfMagDoPaczkomatyUstawienia();
+            return Serializacja.DeSerializeObject<WfMagDoPaczkomatyUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new WfMagDoPaczkomatyUstawienia();
         }
 
         [field: NonSerialized]

@@ -268,12 +268,12 @@ namespace DorvaTor.WFMAG.DO_PATRON
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static WfMagDoPatronUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<WfMagDoPatronUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new WfMagDoPatronUstawienia();
+            return Serializacja.DeSerializeObject<WfMagDoPatronUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new WfMagDoPatronUstawienia();
         }
 
         [field: NonSerialized]

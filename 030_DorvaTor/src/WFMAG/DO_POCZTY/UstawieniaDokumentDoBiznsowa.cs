@@ -527,7 +527,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         /// <returns>instancja ustawien</returns>
         public static UstawieniaDokumentDoBiznsowa Odczytaj()
         {
-            UstawieniaDokumentDoBiznsowa us = Serializacja.DeSerializeObject<UstawieniaDokumentDoBiznsowa>(NAZWA_PLIKU, MiejsceZapisu.PlikAplikacjiCommon);
+            UstawieniaDokumentDoBiznsowa us = Serializacja.DeSerializeObject<UstawieniaDokumentDoBiznsowa>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             // A null result is replaced by a fresh instance with the constructor defaults, so this
             // method never returns null.
             if (us == null)
@@ -541,7 +541,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         public void Zapisz()
         {
             // The whole object is written to the same file name and location that Odczytaj reads.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.PlikAplikacjiCommon);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         #endregion Zapis i odczyt

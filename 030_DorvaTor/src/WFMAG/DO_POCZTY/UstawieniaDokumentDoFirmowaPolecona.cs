@@ -188,7 +188,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         /// <returns>instancja ustawien</returns>
         public static UstawieniaDokumentDoFirmowaPolecona Odczytaj()
         {
-            UstawieniaDokumentDoFirmowaPolecona us = Serializacja.DeSerializeObject<UstawieniaDokumentDoFirmowaPolecona>(NAZWA_PLIKU, MiejsceZapisu.PlikAplikacjiCommon);
+            UstawieniaDokumentDoFirmowaPolecona us = Serializacja.DeSerializeObject<UstawieniaDokumentDoFirmowaPolecona>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             
             // This method never returns null. A fresh instance here has every option off and
             // DomyslnaWaga 0.
@@ -202,7 +202,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         public void Zapisz()
         {
             // Writes to the same file name and location that Odczytaj reads.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.PlikAplikacjiCommon);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         #endregion Zapis i odczyt

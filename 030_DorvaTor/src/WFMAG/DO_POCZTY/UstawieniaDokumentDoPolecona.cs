@@ -148,12 +148,12 @@ namespace DorvaTor.WFMAG.DO_POCZTY
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static UstawieniaDokumentDoPolecona Odczytaj()
         {
-            return Serializacja.DeSerializeObject<UstawieniaDokumentDoPolecona>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new UstawieniaDokumentDoPolecona();
+            return Serializacja.DeSerializeObject<UstawieniaDokumentDoPolecona>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaDokumentDoPolecona();
         }
 
         [field: NonSerialized]

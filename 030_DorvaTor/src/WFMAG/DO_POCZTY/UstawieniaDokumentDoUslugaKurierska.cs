@@ -465,7 +465,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         /// </summary>
         public static UstawieniaDokumentDoUslugaKurierska Odczytaj()
         {
-            var wynik = Serializacja.DeSerializeObject<UstawieniaDokumentDoUslugaKurierska>(NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.SciezkaUzytkownika);
+            var wynik = Serializacja.DeSerializeObject<UstawieniaDokumentDoUslugaKurierska>(NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
             if (wynik == null)
             {
                 wynik = new UstawieniaDokumentDoUslugaKurierska();
@@ -477,7 +477,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         {
             // The whole object is written to the same per-user file, replacing what was saved
             // before.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.SciezkaUzytkownika);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -232,12 +232,12 @@ namespace DorvaTor.WFMAG.DO_PWR
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static WfMagDoPWRUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<WfMagDoPWRUstawienia>(NAZWA_PLIKU, MiejsceZapisu.SciezkaDoDokumentow) ?? new WfMagDoPWRUstawienia();
+            return Serializacja.DeSerializeObject<WfMagDoPWRUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new WfMagDoPWRUstawienia();
         }
 
         [field: NonSerialized]

@@ -216,7 +216,7 @@ namespace DorvaTor.WFMAG.DO_TBA
 
         public static UstawieniaWfMagDoTba Odczytaj()
         {
-            var u = Serializacja.DeSerializeObject<UstawieniaWfMagDoTba>(NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.plik);
+            var u = Serializacja.DeSerializeObject<UstawieniaWfMagDoTba>(NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
             // A null result is replaced by a fresh instance with constructor defaults, so callers
             // never receive null.
             if (u == null)
@@ -229,7 +229,7 @@ namespace DorvaTor.WFMAG.DO_TBA
         {
             // Writes to the same file name that Odczytaj reads, with the same storage location.
             // Both arguments must stay in step with Odczytaj.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.plik);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

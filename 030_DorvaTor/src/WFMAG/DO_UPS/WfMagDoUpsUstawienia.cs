@@ -483,11 +483,11 @@ namespace DorvaTor.WFMAG.DO_UPS
         /// Writes the settings to NAZWA_PLIKU in the application folder. The event's field is
         /// marked NonSerialized, so it is not written.
         /// </summary>
-        public void Zapisz() => Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.KatalogZLokalizacjiAplikacji);
+        public void Zapisz() => Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         /// <summary>
         /// A null result from deserialization yields a new instance with the constructor defaults,
         /// so callers never receive null.
         /// </summary>
-        public static WfMagDoUpsUstawienia Odczytaj() => Serializacja.DeSerializeObject<WfMagDoUpsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.KatalogZLokalizacjiAplikacji) ?? new WfMagDoUpsUstawienia();
+        public static WfMagDoUpsUstawienia Odczytaj() => Serializacja.DeSerializeObject<WfMagDoUpsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new WfMagDoUpsUstawienia();
     }
 }

@@ -56,7 +56,7 @@ namespace DorvaTor.WFMAG.MODEL
         {
             // A null result is replaced by an empty configuration, so callers always get an
             // object.
-            Konfiguracja konfiguracja = Serializacja.DeSerializeObject<Konfiguracja>(NAZWA_PLIKU, MiejsceZapisu.LOCAL);
+            Konfiguracja konfiguracja = Serializacja.DeSerializeObject<Konfiguracja>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
             if (konfiguracja == null)
             {
                 konfiguracja = new Konfiguracja();
@@ -66,7 +66,7 @@ namespace DorvaTor.WFMAG.MODEL
 
         public void Zapisz()
         {
-            Serializacja.SerializeObject<Konfiguracja>(this, NAZWA_PLIKU, MiejsceZapisu.LOCAL);
+            Serializacja.SerializeObject<Konfiguracja>(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
     }
 }

@@ -381,7 +381,7 @@ namespace DorvaTor.WFMAG.MODEL.USTAWIENIA
         #region Public Methods
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Uzytkownik);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
         /// <summary>
         /// A null result from the reader becomes a default instance, so callers always get an
@@ -389,7 +389,7 @@ namespace DorvaTor.WFMAG.MODEL.USTAWIENIA
         /// </summary>
         public static PobieraneDokumenty Odczytaj()
         {
-            var ret = Serializacja.DeSerializeObject<PobieraneDokumenty>(NAZWA_PLIKU, MiejsceZapisu.Uzytkownik);
+            var ret = Serializacja.DeSerializeObject<PobieraneDokumenty>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 
             if (ret == null)
             {
