@@ -42,7 +42,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 _ustawienia = value;
-                PostPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(px.Ustawienia);
             }
         }
 
@@ -56,7 +56,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 _dostepneRodzajePaczki = value;
-                PostPropertyChanged(px.DostepneRodzajePaczki);
+                OnPropertyChanged(px.DostepneRodzajePaczki);
             }
         }
 

@@ -49,7 +49,7 @@ namespace DorvaTor.SELLO.DO_UPS
                 {
                     return;
                 }
-                _ustawienia = value; On(() => Ustawienia);
+                _ustawienia = value; OnPropertyChanged(() => Ustawienia);
             }
         }
 
@@ -66,7 +66,7 @@ namespace DorvaTor.SELLO.DO_UPS
                 {
                     return;
                 }
-                _dostepneUslugiUps = value; On(() => DostepneUslugiUps);
+                _dostepneUslugiUps = value; OnPropertyChanged(() => DostepneUslugiUps);
             }
         }
 
@@ -85,7 +85,7 @@ namespace DorvaTor.SELLO.DO_UPS
                 {
                     return;
                 }
-                _dostepneKodyOpakowania = value; On(() => DostepneKodyOpakowania);
+                _dostepneKodyOpakowania = value; OnPropertyChanged(() => DostepneKodyOpakowania);
             }
         }
 
@@ -104,7 +104,7 @@ namespace DorvaTor.SELLO.DO_UPS
                 {
                     return;
                 }
-                _dostepneFormyZwrotuPobrania = value; On(() => DostepneFormyZwrotuPobrania);
+                _dostepneFormyZwrotuPobrania = value; OnPropertyChanged(() => DostepneFormyZwrotuPobrania);
             }
         }
 

@@ -14,7 +14,7 @@ namespace DorvaTor.SELLO.DO_WZA
                 // Setting the same name again raises no change notification.
                 if (String.Equals(m_NazwaPliku, value)) return;
                 m_NazwaPliku = value;
-                RaisePropertyChanged(nameof(this.NazwaPliku));
+                OnPropertyChanged(nameof(this.NazwaPliku));
             }
             get => m_NazwaPliku;
         }

@@ -1,5 +1,6 @@
 using DorvaTor.Model.KOMPLETACJA;
 using System;
+using System.ComponentModel;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -114,7 +115,7 @@ namespace DorvaTor.SELLO.MODEL
                     return;
                 }
                 miniatura = value;
-                RaisePropertyChanged(nameof(Miniaturka));
+                NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(Miniaturka)));
             }
         }
 
@@ -134,7 +135,7 @@ namespace DorvaTor.SELLO.MODEL
                     return;
                 }
                 ean = value;
-                RaisePropertyChanged(nameof(Ean));
+                NotifyPropertyChanged(new PropertyChangedEventArgs(nameof(Ean)));
             }
         }
 

@@ -26,8 +26,8 @@ namespace DorvaTor.SELLO.VIEW
                 _Ustawienia = value;
                 // A fresh command instance is announced so bindings pick up the new settings
                 // object.
-                RaiseProprtyChanged(nameof(ZmienOpis));
-                RaiseProprtyChanged();
+                OnPropertyChanged(nameof(ZmienOpis));
+                OnPropertyChanged();
             }
         }
         private ObservableCollection<TypSortowaniaSortowaniaPoTowarzeSello> _DostepneTypySortowania;
@@ -38,7 +38,7 @@ namespace DorvaTor.SELLO.VIEW
             {
                 if (Equals(_DostepneTypySortowania, value)) return;
                 _DostepneTypySortowania = value;
-                RaiseProprtyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -51,7 +51,7 @@ namespace DorvaTor.SELLO.VIEW
             {
                 if (string.Equals(_TypSortowaniaOpis, value, System.StringComparison.Ordinal)) return;
                 _TypSortowaniaOpis = value;
-                RaiseProprtyChanged();
+                OnPropertyChanged();
             }
         }
 

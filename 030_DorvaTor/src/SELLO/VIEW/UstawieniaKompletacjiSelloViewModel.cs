@@ -31,9 +31,9 @@ namespace DorvaTor.SELLO.VIEW
             {
                 if (Equals(_Ustawienia, value)) return;
                 _Ustawienia = value;
-                RaiseProprtyChanged(nameof(ZarzadzajWyrazeniamiWykluczajacymiNotatki));
-                RaiseProprtyChanged(nameof(KonfiguracjaOknaZNotatkami));
-                RaiseProprtyChanged();
+                OnPropertyChanged(nameof(ZarzadzajWyrazeniamiWykluczajacymiNotatki));
+                OnPropertyChanged(nameof(KonfiguracjaOknaZNotatkami));
+                OnPropertyChanged();
             }
         }
 
@@ -45,7 +45,7 @@ namespace DorvaTor.SELLO.VIEW
             {
                 if (Equals(_DostepnePola, value)) return;
                 _DostepnePola = value;
-                RaiseProprtyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -57,7 +57,7 @@ namespace DorvaTor.SELLO.VIEW
             {
                 if (Equals(_DostepneAkcje, value)) return;
                 _DostepneAkcje = value;
-                RaiseProprtyChanged();
+                OnPropertyChanged();
             }
         }
 
@@ -69,7 +69,7 @@ namespace DorvaTor.SELLO.VIEW
             {
                 if (Equals(_DostepnePolaZewnetrzne, value)) return;
                 _DostepnePolaZewnetrzne = value;
-                RaiseProprtyChanged();
+                OnPropertyChanged();
             }
         }
 

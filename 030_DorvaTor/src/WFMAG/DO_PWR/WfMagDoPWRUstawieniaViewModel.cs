@@ -53,9 +53,9 @@ namespace DorvaTor.WFMAG.DO_PWR
         /// The setter raises a change notification only when the new value differs, so assigning
         /// the same instance does not refresh bindings.
         /// </summary>
-        public WfMagDoPWRUstawienia Ustawienia { get => ustawienia; set { if (object.Equals(ustawienia, value)) { return; } ustawienia = value; NotifyOfPropertyChange(() => Ustawienia); } }
-        public System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.RUCH.ENUMS.AdresDoZwrotuPWR> DostepneRodzajeAdresuZwrotu { get => dostepneRodzajeAdresuZwrotu; set { if (object.Equals(dostepneRodzajeAdresuZwrotu, value)) { return; } dostepneRodzajeAdresuZwrotu = value; NotifyOfPropertyChange(() => DostepneRodzajeAdresuZwrotu); } }
-        public System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.RUCH.ENUMS.TypPaczkiPWR> DostepneTypyPaczek { get => dostepneTypyPaczek; set { if (object.Equals(dostepneTypyPaczek, value)) { return; } dostepneTypyPaczek = value; NotifyOfPropertyChange(() => DostepneTypyPaczek); } }
+        public WfMagDoPWRUstawienia Ustawienia { get => ustawienia; set { if (object.Equals(ustawienia, value)) { return; } ustawienia = value; OnPropertyChanged(() => Ustawienia); } }
+        public System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.RUCH.ENUMS.AdresDoZwrotuPWR> DostepneRodzajeAdresuZwrotu { get => dostepneRodzajeAdresuZwrotu; set { if (object.Equals(dostepneRodzajeAdresuZwrotu, value)) { return; } dostepneRodzajeAdresuZwrotu = value; OnPropertyChanged(() => DostepneRodzajeAdresuZwrotu); } }
+        public System.Collections.ObjectModel.ObservableCollection<DorvaTor.Model.PRZEWOZNIK.RUCH.ENUMS.TypPaczkiPWR> DostepneTypyPaczek { get => dostepneTypyPaczek; set { if (object.Equals(dostepneTypyPaczek, value)) { return; } dostepneTypyPaczek = value; OnPropertyChanged(() => DostepneTypyPaczek); } }
 
         #endregion Properties
 

@@ -80,7 +80,7 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _dostepneMetodyEksportu = value;
-                NotifyOfPropertyChange(nameof(DostepneMetodyEksportu));
+                OnPropertyChanged(nameof(DostepneMetodyEksportu));
             }
         }
 
@@ -100,8 +100,8 @@ namespace DorvaTor.WFMAG.VIEW
                 _wybranaMetoda = value;
                 // DodajMapowania is raised before the property itself so the bound button's
                 // CanExecute is re-queried when either selection changes.
-                NotifyOfPropertyChange(nameof(DodajMapowania));
-                NotifyOfPropertyChange(nameof(WybranaMetoda));
+                OnPropertyChanged(nameof(DodajMapowania));
+                OnPropertyChanged(nameof(WybranaMetoda));
             }
         }
 
@@ -119,7 +119,7 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _dostepneFormyDostawy = value;
-                NotifyOfPropertyChange(nameof(DostepneFormyDostawy));
+                OnPropertyChanged(nameof(DostepneFormyDostawy));
             }
         }
 
@@ -137,8 +137,8 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _wybranaForma = value;
-                NotifyOfPropertyChange(nameof(DodajMapowania));
-                NotifyOfPropertyChange(nameof(WybranaForma));
+                OnPropertyChanged(nameof(DodajMapowania));
+                OnPropertyChanged(nameof(WybranaForma));
             }
         }
 
@@ -158,9 +158,9 @@ namespace DorvaTor.WFMAG.VIEW
                 _wyswietloneMapowania = value;
                 // Replacing the whole collection re-raises both command properties, since each
                 // getter builds a fresh RelayCommand bound to the new list.
-                NotifyOfPropertyChange(nameof(DodajMapowania));
-                NotifyOfPropertyChange(nameof(UsunMapowanie));
-                NotifyOfPropertyChange(nameof(WyswietloneMapowania));
+                OnPropertyChanged(nameof(DodajMapowania));
+                OnPropertyChanged(nameof(UsunMapowanie));
+                OnPropertyChanged(nameof(WyswietloneMapowania));
             }
         }
 
@@ -178,8 +178,8 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _wybraneMapowanie = value;
-                NotifyOfPropertyChange(nameof(UsunMapowanie));
-                NotifyOfPropertyChange(nameof(WybraneMapowanie));
+                OnPropertyChanged(nameof(UsunMapowanie));
+                OnPropertyChanged(nameof(WybraneMapowanie));
             }
         }
 

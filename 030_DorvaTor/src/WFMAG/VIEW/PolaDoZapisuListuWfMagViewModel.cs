@@ -81,9 +81,9 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _wyswietlanePola = value;
-                NotifyOfPropertyChange(() => DodajPole);
-                NotifyOfPropertyChange(() => UsunPole);
-                NotifyOfPropertyChange(() => WyswietlanePola);
+                OnPropertyChanged(() => DodajPole);
+                OnPropertyChanged(() => UsunPole);
+                OnPropertyChanged(() => WyswietlanePola);
             }
         }
 
@@ -102,8 +102,8 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _wybraneZapisanePole = value;
-                NotifyOfPropertyChange(() => UsunPole);
-                NotifyOfPropertyChange(() => WybraneZapisanePole);
+                OnPropertyChanged(() => UsunPole);
+                OnPropertyChanged(() => WybraneZapisanePole);
             }
         }
 
@@ -122,7 +122,7 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _dostepneRodzajeDokumentow = value;
-                NotifyOfPropertyChange(() => DostepneRodzajeDokumentow);
+                OnPropertyChanged(() => DostepneRodzajeDokumentow);
             }
         }
 
@@ -144,8 +144,8 @@ namespace DorvaTor.WFMAG.VIEW
                 _wybranyRodzajDokumentu = value;
                 // Changing the document type only notifies OdswiezPola; the list of available
                 // fields is rebuilt when that command runs, not in this setter.
-                NotifyOfPropertyChange(() => OdswiezPola);
-                NotifyOfPropertyChange(() => WybranyRodzajDokumentu);
+                OnPropertyChanged(() => OdswiezPola);
+                OnPropertyChanged(() => WybranyRodzajDokumentu);
             }
         }
 
@@ -166,8 +166,8 @@ namespace DorvaTor.WFMAG.VIEW
                 _dostepnePola = value;
                 // A new field list raises OdswiezPola too, so a view bound to it re-reads the
                 // command.
-                NotifyOfPropertyChange(() => OdswiezPola);
-                NotifyOfPropertyChange(() => DostepnePola);
+                OnPropertyChanged(() => OdswiezPola);
+                OnPropertyChanged(() => DostepnePola);
             }
         }
 
@@ -186,8 +186,8 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _wybranePole = value;
-                NotifyOfPropertyChange(() => DodajPole);
-                NotifyOfPropertyChange(() => WybranePole);
+                OnPropertyChanged(() => DodajPole);
+                OnPropertyChanged(() => WybranePole);
             }
         }
 
@@ -209,8 +209,8 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _czyDlaWszystkichMetod = value;
-                NotifyOfPropertyChange(() => DodajPole);
-                NotifyOfPropertyChange(() => CzyDlaWszystkichMetod);
+                OnPropertyChanged(() => DodajPole);
+                OnPropertyChanged(() => CzyDlaWszystkichMetod);
             }
         }
 
@@ -229,7 +229,7 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _dostepneMetody = value;
-                NotifyOfPropertyChange(() => DostepneMetody);
+                OnPropertyChanged(() => DostepneMetody);
             }
         }
 
@@ -248,8 +248,8 @@ namespace DorvaTor.WFMAG.VIEW
                 }
 
                 _wybranaMetoda = value;
-                NotifyOfPropertyChange(() => DodajPole);
-                NotifyOfPropertyChange(() => WybranaMetoda);
+                OnPropertyChanged(() => DodajPole);
+                OnPropertyChanged(() => WybranaMetoda);
             }
         }
 
