@@ -227,7 +227,7 @@ namespace DorvaTor.WFMAG
             }
             // DATA holds a whole number of days counted from 1800-12-28. Every date condition
             // below compares against such a count. For example, 1800-12-31 is 3.
-            if (filtrDaty != FiltrDaty.ObsluzoneTransakcje_Brak_danych)
+            if (filtrDaty != FiltrDaty.Wszystkie)
             {
                 DateTime dataBazowa = new DateTime(1800, 12, 28);
                 // The cast truncates, so the time of day does not count. The result is the day
@@ -236,13 +236,13 @@ namespace DorvaTor.WFMAG
 
                 // Only one date condition is ever added. Each match returns at once, and an
                 // unlisted filter value adds no date condition.
-                if (filtrDaty == FiltrDaty.Ostatnie60Dni)
+                if (filtrDaty == FiltrDaty.DwaMiesiace)
                 {
                     query.AppendLine("  AND zam.DATA >= " + (iloscDni - 60).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Dzis)
+                if (filtrDaty == FiltrDaty.Dzisiaj)
                 {
                     // Today only means a day number greater than or equal to today's. Later dates
                     // also match.
@@ -250,39 +250,39 @@ namespace DorvaTor.WFMAG
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie30Dni)
+                if (filtrDaty == FiltrDaty.Miesiac)
                 {
                     query.AppendLine(" AND zam.DATA >= " + (iloscDni - 30).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie7Dni)
+                if (filtrDaty == FiltrDaty.Tydzien)
                 {
                     query.AppendLine(" AND zam.DATA >= " + (iloscDni - 7).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie1DzienWstecz)
+                if (filtrDaty == FiltrDaty.Wczoraj)
                 {
                     query.AppendLine(" AND zam.DATA >= " + (iloscDni - 1).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie2DeniWstecz)
+                if (filtrDaty == FiltrDaty.Z3Dni)
                 {
                     query.AppendLine(" AND zam.DATA >= " + (iloscDni - 2).ToString());
                     return;
                 }
 
                 // Only a lower bound is applied. dataDo is not used here.
-                if (filtrDaty == FiltrDaty.OdPrzedzialu)
+                if (filtrDaty == FiltrDaty.OdWybranej)
                 {
                     int przedzialOd = (int)(dataOd - dataBazowa).TotalDays;
                     query.AppendLine(" AND zam.DATA >= " + (przedzialOd).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.OdDoOkreslonegoDnia)
+                if (filtrDaty == FiltrDaty.ZakresDat)
                 {
                     // BETWEEN includes both ends, so documents dated on dataDo itself are
                     // included. The time of day on either bound is dropped by the truncation.
@@ -416,55 +416,55 @@ namespace DorvaTor.WFMAG
 
             // The day-count rules here are the same as in the order branch, but they are applied
             // to dm.DATA.
-            if (filtrDaty != FiltrDaty.ObsluzoneTransakcje_Brak_danych)
+            if (filtrDaty != FiltrDaty.Wszystkie)
             {
                 DateTime dataBazowa = new DateTime(1800, 12, 28);
                 int iloscDni = (int)(DateTime.Now - dataBazowa).TotalDays;
 
-                if (filtrDaty == FiltrDaty.Ostatnie60Dni)
+                if (filtrDaty == FiltrDaty.DwaMiesiace)
                 {
                     query.AppendLine("  AND dm.DATA >= " + (iloscDni - 60).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Dzis)
+                if (filtrDaty == FiltrDaty.Dzisiaj)
                 {
                     query.AppendLine(" AND dm.DATA >= " + (iloscDni.ToString()));
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie30Dni)
+                if (filtrDaty == FiltrDaty.Miesiac)
                 {
                     query.AppendLine(" AND dm.DATA >= " + (iloscDni - 30).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie7Dni)
+                if (filtrDaty == FiltrDaty.Tydzien)
                 {
                     query.AppendLine(" AND dm.DATA >= " + (iloscDni - 7).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie1DzienWstecz)
+                if (filtrDaty == FiltrDaty.Wczoraj)
                 {
                     query.AppendLine(" AND dm.DATA >= " + (iloscDni - 1).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie2DeniWstecz)
+                if (filtrDaty == FiltrDaty.Z3Dni)
                 {
                     query.AppendLine(" AND dm.DATA >= " + (iloscDni - 2).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.OdPrzedzialu)
+                if (filtrDaty == FiltrDaty.OdWybranej)
                 {
                     int przedzialOd = (int)(dataOd - dataBazowa).TotalDays;
                     query.AppendLine(" AND dm.DATA >= " + (przedzialOd).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.OdDoOkreslonegoDnia)
+                if (filtrDaty == FiltrDaty.ZakresDat)
                 {
                     int przedzialOd = (int)(dataOd - dataBazowa).TotalDays;
                     int przedzialDo = (int)(dataDo - dataBazowa).TotalDays;
@@ -592,55 +592,55 @@ namespace DorvaTor.WFMAG
             // The day-count rules are the same as in the other branches and are applied to
             // DATA_WYSTAWIENIA. For example, the 7-day filter with today at day 80000 keeps day
             // 79993 and later.
-            if (filtrDaty != FiltrDaty.ObsluzoneTransakcje_Brak_danych)
+            if (filtrDaty != FiltrDaty.Wszystkie)
             {
                 DateTime dataBazowa = new DateTime(1800, 12, 28);
                 int iloscDni = (int)(DateTime.Now - dataBazowa).TotalDays;
 
-                if (filtrDaty == FiltrDaty.Ostatnie60Dni)
+                if (filtrDaty == FiltrDaty.DwaMiesiace)
                 {
                     query.AppendLine("  AND dh.DATA_WYSTAWIENIA >= " + (iloscDni - 60).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Dzis)
+                if (filtrDaty == FiltrDaty.Dzisiaj)
                 {
                     query.AppendLine(" AND dh.DATA_WYSTAWIENIA >= " + (iloscDni.ToString()));
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie30Dni)
+                if (filtrDaty == FiltrDaty.Miesiac)
                 {
                     query.AppendLine(" AND dh.DATA_WYSTAWIENIA >= " + (iloscDni - 30).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie7Dni)
+                if (filtrDaty == FiltrDaty.Tydzien)
                 {
                     query.AppendLine(" AND dh.DATA_WYSTAWIENIA >= " + (iloscDni - 7).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie1DzienWstecz)
+                if (filtrDaty == FiltrDaty.Wczoraj)
                 {
                     query.AppendLine(" AND dh.DATA_WYSTAWIENIA >= " + (iloscDni - 1).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.Ostatnie2DeniWstecz)
+                if (filtrDaty == FiltrDaty.Z3Dni)
                 {
                     query.AppendLine(" AND dh.DATA_WYSTAWIENIA >= " + (iloscDni - 2).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.OdPrzedzialu)
+                if (filtrDaty == FiltrDaty.OdWybranej)
                 {
                     int przedzialOd = (int)(dataOd - dataBazowa).TotalDays;
                     query.AppendLine(" AND dh.DATA_WYSTAWIENIA >= " + (przedzialOd).ToString());
                     return;
                 }
 
-                if (filtrDaty == FiltrDaty.OdDoOkreslonegoDnia)
+                if (filtrDaty == FiltrDaty.ZakresDat)
                 {
                     int przedzialOd = (int)(dataOd - dataBazowa).TotalDays;
                     int przedzialDo = (int)(dataDo - dataBazowa).TotalDays;

@@ -69,7 +69,7 @@ namespace DorvaTor.WFMAG
 
             // Dates are not filtered. The only filter is the object ID, so exactly one document is
             // expected back.
-            List<DokumentWfMag> dokumenty = wfmag.PobierzDokumenty(pobieraneDokumenty, DorvaTor.Model.COMON.ENUMS.FiltrDaty.BezFiltrowaniaDaty, DateTime.MinValue, DateTime.MaxValue, string.Empty, string.Empty, parametry.IdObiektu);
+            List<DokumentWfMag> dokumenty = wfmag.PobierzDokumenty(pobieraneDokumenty, DorvaTor.Model.COMON.ENUMS.FiltrDaty.Wszystkie, DateTime.MinValue, DateTime.MaxValue, string.Empty, string.Empty, parametry.IdObiektu);
 
             // No match, or more than one match, is treated as not found and ends the call without
             // a prompt for a choice.

@@ -95,12 +95,12 @@ namespace DorvaTor.WFMAG
                 return;
             // Each source is handled in its own pass because historical shipments are looked up
             // per source.
-            if (dokumenty.Any(x => x.Zrodlo == Zrodlo.Wfmag) )
-                WfMagPobierzNadania(dokumenty, Zrodlo.Wfmag, wfMag.GetNazwaBazyDanych(), historia);
-            if (dokumenty.Any(X => X.Zrodlo == Zrodlo.WMSasist) )
-                WfMagPobierzNadania(dokumenty, Zrodlo.WMSasist, wfMag.GetNazwaBazyDanych(), historia);
-            if (dokumenty.Any(X => X.Zrodlo == Zrodlo.WaproWysylka) )
-                WfMagPobierzNadania(dokumenty, Zrodlo.WaproWysylka, wfMag.GetNazwaBazyDanych(), historia);
+            if (dokumenty.Any(x => x.Zrodlo == Zrodlo.WfMagHand) )
+                WfMagPobierzNadania(dokumenty, Zrodlo.WfMagHand, wfMag.GetNazwaBazyDanych(), historia);
+            if (dokumenty.Any(X => X.Zrodlo == Zrodlo.WfMagMag) )
+                WfMagPobierzNadania(dokumenty, Zrodlo.WfMagMag, wfMag.GetNazwaBazyDanych(), historia);
+            if (dokumenty.Any(X => X.Zrodlo == Zrodlo.WfMagZam) )
+                WfMagPobierzNadania(dokumenty, Zrodlo.WfMagZam, wfMag.GetNazwaBazyDanych(), historia);
         }
         public static void WfMagPobierzNadania(List<DokumentWfMag> dokumenty, Zrodlo pms, string nazwaBazyDanych, IHistoriaStanyHistoryczne historia)
         {
@@ -127,7 +127,7 @@ namespace DorvaTor.WFMAG
                     return WyborMetodyPrzezUzytkownika(metodyDoWyboruRecznego, wiadomosc);
                 // The guard makes this mode apply only to documents from this source that have an
                 // operator name. Any other document skips the switch and gets the default value.
-                case RodzajUruchomieniaEksportu.AutomatycznieZUstawienFormyDostawy when dokument.Zrodlo == Zrodlo.WaproWysylka && !string.IsNullOrWhiteSpace(dokument.NazwaOperatoraPrzesylki):
+                case RodzajUruchomieniaEksportu.AutomatycznieZUstawienFormyDostawy when dokument.Zrodlo == Zrodlo.WfMagZam && !string.IsNullOrWhiteSpace(dokument.NazwaOperatoraPrzesylki):
                     List<MetodaEksportuEnum> metodyDlaOperatora = 
                         ustSterowaniaOperatorem.Mapowania.Where(x => x.Wartosc == dokument.NazwaOperatoraPrzesylki).ToList().Select(x => x.Metoda).ToList();
                     if (metodyDlaOperatora.Count == 1) return metodyDlaOperatora[0];
@@ -280,12 +280,12 @@ namespace DorvaTor.WFMAG
             try
             {
                 //zapisywanie do zamówienia
-                if (poEksporcie.ZapisujNrListuWNrPrzesylkiZamowienia && dokument.Zrodlo == Zrodlo.WaproWysylka)
+                if (poEksporcie.ZapisujNrListuWNrPrzesylkiZamowienia && dokument.Zrodlo == Zrodlo.WfMagZam)
                 {
                     ZapiszNumerListuWZamowieniu(baza, dokument.GetReferencja(), nadanie.NumerListu);
                 }
 
-                if (poEksporcie.ZamowienieNadpiszOperatora && dokument.Zrodlo == Zrodlo.WaproWysylka)
+                if (poEksporcie.ZamowienieNadpiszOperatora && dokument.Zrodlo == Zrodlo.WfMagZam)
                 {
                     NadpiszOperatoraWZamowieniu(baza, dokument.GetReferencja(), nadanie, mapowaniaOperatora, messageService);
                 }

@@ -799,7 +799,7 @@ namespace DorvaTor.SELLO.MODEL
 
 		public Zrodlo GetZrodlo()
 		{
-			return Zrodlo.SELLO_PACZKA;
+			return Zrodlo.Sello;
 		}
 		
 		public List<DaneZrodla> GetDanePowiazanychZrodel()
@@ -832,7 +832,7 @@ namespace DorvaTor.SELLO.MODEL
 			return new DaneZrodla {Id = this.IdZamowienia.ToString(),
 				Numer = this.NumerZamowienia,
 				NazwaBazy = zrodlo?.BazaDanych ?? String.Empty,
-				Rodzaj = zrodlo?.GetZrodlo() ?? Zrodlo.BRAK_ZRODLA
+				Rodzaj = zrodlo?.GetZrodlo() ?? Zrodlo.Nieznane
 			};
 		}
 
@@ -845,7 +845,7 @@ namespace DorvaTor.SELLO.MODEL
 			return new DaneZrodla {Id = this.IdParagonu.ToString(),
 				Numer = this.NumerParagonu,
 				NazwaBazy = zrodlo?.BazaDanych ?? String.Empty,
-				Rodzaj = zrodlo?.GetZrodlo() ?? Zrodlo.BRAK_ZRODLA
+				Rodzaj = zrodlo?.GetZrodlo() ?? Zrodlo.Nieznane
 			};
 		}
 		
@@ -960,7 +960,7 @@ namespace DorvaTor.SELLO.MODEL
 			return new DaneZrodla
 			{
 				Id = base.ID.ToString(),
-				Rodzaj = Zrodlo.SELLO_PACZKA,
+				Rodzaj = Zrodlo.Sello,
 				Numer = this.SymbolPaczki,
 				NazwaBazy = base.NazwaBazyDanych,
 			};

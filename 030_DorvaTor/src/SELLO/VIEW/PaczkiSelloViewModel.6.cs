@@ -197,13 +197,13 @@ namespace DorvaTor.SELLO.VIEW
 
         public void KonfiguracjaMetodExecute()
         {
-            List<MetodaEksportu> wszystkieMetody = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.SELLO);
+            List<MetodaEksportu> wszystkieMetody = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.Sello);
 
              // The local copy is read fresh from file and passed by ref, so the dialog edits this
              // copy. The field is replaced only after a save.
              KonfiguracjaMetod _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
 
-            KonfiguracjaMetodViewModel viewModel = new KonfiguracjaMetodViewModel(Zrodlo.SELLO, wszystkieMetody, _historia, ref _konfiguracjaMetod, false, null, _messageService, _windowService);
+            KonfiguracjaMetodViewModel viewModel = new KonfiguracjaMetodViewModel(Zrodlo.Sello, wszystkieMetody, _historia, ref _konfiguracjaMetod, false, null, _messageService, _windowService);
             KonfiguracjaMetodView konfiguracja = new KonfiguracjaMetodView(viewModel);
             konfiguracja.ShowDialog();
 
@@ -228,12 +228,12 @@ namespace DorvaTor.SELLO.VIEW
         private void OdswiezenieMetod()
         {
             _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
-            List<RekordKonfiguracjiMetody> listaMetodDostepnychDlaModulu = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SELLO);
+            List<RekordKonfiguracjiMetody> listaMetodDostepnychDlaModulu = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.Sello);
 
-            List<MetodaEksportu> metody = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.SELLO, listaMetodDostepnychDlaModulu);
+            List<MetodaEksportu> metody = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.Sello, listaMetodDostepnychDlaModulu);
             DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(metody);
 
-            MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.SELLO);
+            MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.Sello);
         }
 
         public ICommand DrukujDokumentKoncowyZSubiekta => new RelayCommand(DrukujDokumentKoncowyZSubiektaExecute, CanDrukujDokumentKoncowyZSubiektaExecute);

@@ -13,11 +13,11 @@ namespace DorvaTor.WFMAG.KONWERTERY
         {
             switch (zrodlo)
             {
-                case Zrodlo.WAPROMAGDOKUMENT:
+                case Zrodlo.WfMagHand:
                     return RodzajDokumentuWfMag.Handlowy;
-                case Zrodlo.WAPROMAGMWYPOZDOK:
+                case Zrodlo.WfMagMag:
                     return RodzajDokumentuWfMag.Magazynowy;
-                case Zrodlo.WAPROMAGZAMOWIENIE:
+                case Zrodlo.WfMagZam:
                     return RodzajDokumentuWfMag.Zamowienie;
                 default:
                     throw new Exception($"Nie można przetłumaczyć źródła '{zrodlo}' na rodzaj dokumentu");
@@ -34,11 +34,11 @@ namespace DorvaTor.WFMAG.KONWERTERY
             switch (rodzaj)
             {
                 case RodzajDokumentuWfMag.Zamowienie:
-                    return Zrodlo.WAPROMAGZAMOWIENIE;
+                    return Zrodlo.WfMagZam;
                 case RodzajDokumentuWfMag.Handlowy:
-                    return Zrodlo.WAPROMAGDOKUMENT;
+                    return Zrodlo.WfMagHand;
                 case RodzajDokumentuWfMag.Magazynowy:
-                    return Zrodlo.WAPROMAGMWYPOZDOK;
+                    return Zrodlo.WfMagMag;
                 default:
                     throw new Exception($"Nie można przetłumaczyć rodzaju '{rodzaj}' na źródłodokumentu");
             }

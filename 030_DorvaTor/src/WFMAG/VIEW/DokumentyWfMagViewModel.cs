@@ -900,15 +900,15 @@ namespace DorvaTor.WFMAG.VIEW
 			// Reads the method configuration from its file each time, so changes saved elsewhere
 			// are picked up.
 			_konfiguracjaMetod = this._bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
-			List<RekordKonfiguracjiMetody> konfiguracje = this._konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.MagazynowyWfmag);
+			List<RekordKonfiguracjiMetody> konfiguracje = this._konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.WfMagHand);
 			// _wlaczoneMetodyDlaModulu holds every enabled method for resolution. The next call
 			// gives only those shown for manual choice.
-			this._wlaczoneMetodyDlaModulu = MetodyEksportu.Instance.GetWlaczoneMetody(Zrodlo.MagazynowyWfmag, konfiguracje);
-			List<MetodaEksportu> wlaczoneMetodyNaLiscie = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.MagazynowyWfmag, konfiguracje);
+			this._wlaczoneMetodyDlaModulu = MetodyEksportu.Instance.GetWlaczoneMetody(Zrodlo.WfMagHand, konfiguracje);
+			List<MetodaEksportu> wlaczoneMetodyNaLiscie = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.WfMagHand, konfiguracje);
 			// A null result becomes an empty collection, so the code that enumerates it never
 			// meets null.
 			DostepneMetodyEksportuWyborReczny = (wlaczoneMetodyNaLiscie?.ToObservableCollection() ?? new ObservableCollection<MetodaEksportu>());
-			MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.MagazynowyWfmag);
+			MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.WfMagHand);
 		}
 
 		public bool CanKonfiguracjaMetodExecute()
@@ -923,7 +923,7 @@ namespace DorvaTor.WFMAG.VIEW
 			bool waproMagWarunkowyWyborKonta = AdminPrefs.Instance.FunkcjeWWersjach.WaproMagWarunkowyWyborKonta;
 			// Passed by ref, so the dialog can replace the configuration object. The saved result
 			// is read from this local.
-			KonfiguracjaMetodViewModel vm = new KonfiguracjaMetodViewModel(Zrodlo.MagazynowyWfmag, MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.MagazynowyWfmag), this._historia, ref konfiguracjaMetod, waproMagWarunkowyWyborKonta, zrodloRolWyboruKonta, this._messageService, this._windowService);
+			KonfiguracjaMetodViewModel vm = new KonfiguracjaMetodViewModel(Zrodlo.WfMagHand, MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.WfMagHand), this._historia, ref konfiguracjaMetod, waproMagWarunkowyWyborKonta, zrodloRolWyboruKonta, this._messageService, this._windowService);
 			KonfiguracjaMetodView konfiguracjaMetodView = new KonfiguracjaMetodView(vm);
 			konfiguracjaMetodView.ShowDialog();
 			// Unsaved edits are dropped. The file, the field and the method lists all stay as they
@@ -1276,7 +1276,7 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			// Lists CSV-interface methods available for the order source ZamowienieWfmag, not for
 			// MagazynowyWfmag, which the rest of this screen uses.
-			List<MetodaEksportu> csvMetody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.CsvUzytkownika).Where(x => x.DostepneDla.Contains(Zrodlo.ZamowienieWfmag)).ToList();
+			List<MetodaEksportu> csvMetody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.CsvUzytkownika).Where(x => x.DostepneDla.Contains(Zrodlo.WfMagZam)).ToList();
 			MetodaEksportu metodaEksportu = new WybierzMetodeEksportu(_windowService).Wybierz(csvMetody, "Wybierz metodę dla której chcesz edytować ustawienia");
 			// Both a closed chooser (null) and NIEZIDENTYFIKOWANA mean nothing was picked.
 			if (metodaEksportu == null || metodaEksportu.Metoda == MetodaEksportuEnum.NIEZIDENTYFIKOWANA)
@@ -1481,7 +1481,7 @@ namespace DorvaTor.WFMAG.VIEW
 			// the loop.
 			if (FiltryAplikacji.WfMagWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.OperatorPrzesylki)
 			{
-				List<DokumentWfMag> list2 = list.Where((DokumentWfMag x) => x.Zrodlo == Zrodlo.ZamowienieWfmag).ToList();
+				List<DokumentWfMag> list2 = list.Where((DokumentWfMag x) => x.Zrodlo == Zrodlo.WfMagZam).ToList();
 				foreach (DokumentWfMag item in list2)
 				{
 					// Eksportuj throws when no method is resolved. That stops the loop and leaves
