@@ -1,0 +1,55 @@
+using System;
+using System.Windows;
+using System.Windows.Input;
+using DorvaTor.View.COMMON;
+
+namespace DorvaTor.WFMAG.DO_DELTAKURIER
+{
+    /// <summary>
+    /// The settings window of WfMagDoDeltaUstawienia: shows the saved settings, saves them or closes without saving.
+    /// </summary>
+    public partial class WfMagDoDeltaUstawieniaView : DevExpress.Xpf.Core.DXWindow
+    {
+        public WfMagDoDeltaUstawieniaView()
+        {
+            InitializeComponent();
+            DataContext = new WfMagDoDeltaUstawieniaViewModel();
+        }
+    }
+
+    /// <summary>
+    /// Reads the saved settings when created; Zapisz writes them and closes the window, Anuluj closes
+    /// it without writing.
+    /// </summary>
+    public class WfMagDoDeltaUstawieniaViewModel
+    {
+        public WfMagDoDeltaUstawieniaViewModel()
+        {
+            Ustawienia = WfMagDoDeltaUstawienia.Odczytaj();
+        }
+
+        public WfMagDoDeltaUstawienia Ustawienia { get; set; }
+
+        public ICommand Zapisz { get { return new RelayCommand(new Action(ZapiszExecute), new Func<bool>(() => true)); } }
+
+        public ICommand Anuluj { get { return new RelayCommand(new Action(Zamknij), new Func<bool>(() => true)); } }
+
+        private void ZapiszExecute()
+        {
+            Ustawienia.Zapisz();
+            Zamknij();
+        }
+
+        private void Zamknij()
+        {
+            WindowCollection okna = Application.Current.Windows;
+            for (int i = 0; i < okna.Count; i++)
+            {
+                if (okna[i].DataContext == this)
+                {
+                    okna[i].Close();
+                }
+            }
+        }
+    }
+}
