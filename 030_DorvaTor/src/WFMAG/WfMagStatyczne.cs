@@ -66,7 +66,7 @@ namespace DorvaTor.WFMAG
                 if (odp == MessageBoxResult.Cancel)
                 {
                     czyAnulowanoProces = true;
-                    return AkcjaPoZakonczeniuKompletacji.Brak;
+                    return AkcjaPoZakonczeniuKompletacji.NieNieRob;
                 }
 
                 if (odp == MessageBoxResult.No)
@@ -212,13 +212,13 @@ namespace DorvaTor.WFMAG
 
                 switch (akcjaPoKompletacji)
                 {
-                    case AkcjaPoZakonczeniuKompletacji.Brak:
+                    case AkcjaPoZakonczeniuKompletacji.NieNieRob:
                         return false;
-                    case AkcjaPoZakonczeniuKompletacji.Eksport:
+                    case AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy:
                         // When the default action is plain export, the edit flag passed in by the
                         // caller stays as it is. Only a non-default choice of plain export forces
                         // export without editing.
-                        if (ustawieniaKompletacji.DomyslnaAkcjaPoKompletacji == AkcjaPoZakonczeniuKompletacji.Eksport)
+                        if (ustawieniaKompletacji.DomyslnaAkcjaPoKompletacji == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
                             break;
                         // Editing is switched off only when the user picked plain export over a
                         // different default. An explicit export-with-edit choice always switches

@@ -21,7 +21,7 @@ namespace DorvaTor.SELLO.KONWERTERY
                 return Zrodlo.SubiektNexo;
             }
 
-            return Zrodlo.sello;
+            return Zrodlo.Sello;
         }
     }
 }

@@ -225,12 +225,12 @@ namespace DorvaTor.SELLO.VIEW
 						else
 						{
 							this._messageService.Show(string.Format("Nie znaleziono dokumentu o id {0} w bazie danych Subiekta GT", paczka.IdParagonu), "Sello - kompletacja", MessageBoxButton.OK, MessageBoxImage.Hand);
-							result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+							result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 						}
 					}
 					else
 					{
-						result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+						result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 					}
 				}
 				else
@@ -242,7 +242,7 @@ namespace DorvaTor.SELLO.VIEW
 						if (flag6)
 						{
 							this._messageService.ShowError("Nie można uruchomić kompletacji paczki " + paczka.SymbolPaczki + " - brak numeru dokumentu kkońcowego", null);
-							result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+							result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 						}
 						else
 						{
@@ -253,7 +253,7 @@ namespace DorvaTor.SELLO.VIEW
 							if (flag7)
 							{
 								this._messageService.ShowError(string.Format("Nie znaleziono dokumentu o id {0} w bazie danych Subiekta nexo", paczka.IdParagonu), "Sello - kompletacja");
-								result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+								result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 							}
 							else
 							{
@@ -279,7 +279,7 @@ namespace DorvaTor.SELLO.VIEW
 						// This point is reached when parcel picking is off and neither
 						// final-document option is both configured and enabled by version flags.
 						this._messageService.Show("Nie wybrano źródła kompletacji. Sprawdź ustawienia kompletacji.", "Sello - Kompletacja", MessageBoxButton.OK, MessageBoxImage.Hand);
-						result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+						result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 					}
 				}
 			}
@@ -368,7 +368,7 @@ namespace DorvaTor.SELLO.VIEW
 					}
 					else
 					{
-						result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+						result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 					}
 				}
 			}

@@ -167,7 +167,7 @@ namespace DorvaTor.WFMAG.DO_APACZKA
                 {
                     // Weight and value accept only numeric attributes, since the shipment reads
                     // them with GetRzeczywista.
-                    Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.Liczba);
+                    Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.LiczbaRzeczywista);
                 },
                 () => { return true; });
             }
@@ -179,7 +179,7 @@ namespace DorvaTor.WFMAG.DO_APACZKA
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.Wartosc = KonfiguracjaAtrybutowDokumentow(Ustawienia.Wartosc, RodzajAtrybutu.Liczba);
+                    Ustawienia.Wartosc = KonfiguracjaAtrybutowDokumentow(Ustawienia.Wartosc, RodzajAtrybutu.LiczbaRzeczywista);
                 },
                 () => { return true; });
             }

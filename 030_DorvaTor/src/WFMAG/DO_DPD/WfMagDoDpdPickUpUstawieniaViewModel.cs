@@ -54,7 +54,7 @@ namespace DorvaTor.WFMAG.DO_DPD
                 // The result of the attribute dialog replaces the stored value.
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.NumerReferencyjny1 = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerReferencyjny1, RodzajAtrybutu.atDokument);
+                    Ustawienia.NumerReferencyjny1 = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerReferencyjny1, RodzajAtrybutu.Tekst);
                 }, () =>
                 {
                     return true;
@@ -67,7 +67,7 @@ namespace DorvaTor.WFMAG.DO_DPD
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.KodPunktu = KonfiguracjaAtrybutowDokumentow(Ustawienia.KodPunktu, RodzajAtrybutu.atDokument);
+                    Ustawienia.KodPunktu = KonfiguracjaAtrybutowDokumentow(Ustawienia.KodPunktu, RodzajAtrybutu.Tekst);
                 }, () =>
                 {
                     return true;
@@ -82,7 +82,7 @@ namespace DorvaTor.WFMAG.DO_DPD
                 {
                     // Insurance and weight pick attributes of document lines, while reference,
                     // point code and description pick document-level attributes.
-                    Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie, RodzajAtrybutu.atPozycjaDokumentu);
+                    Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie, RodzajAtrybutu.LiczbaRzeczywista);
                 }, () =>
                 {
                     return true;
@@ -95,7 +95,7 @@ namespace DorvaTor.WFMAG.DO_DPD
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.atPozycjaDokumentu);
+                    Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.LiczbaRzeczywista);
                 }, () =>
                 {
                     return true;
@@ -108,7 +108,7 @@ namespace DorvaTor.WFMAG.DO_DPD
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.OpisPaczki = KonfiguracjaAtrybutowDokumentow(Ustawienia.OpisPaczki, RodzajAtrybutu.atDokument);
+                    Ustawienia.OpisPaczki = KonfiguracjaAtrybutowDokumentow(Ustawienia.OpisPaczki, RodzajAtrybutu.Tekst);
                 }, () =>
                 {
                     return true;

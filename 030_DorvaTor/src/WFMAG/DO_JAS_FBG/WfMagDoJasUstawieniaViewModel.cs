@@ -101,7 +101,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
         /// </summary>
         public ICommand UstawieniaUwagi => new RelayCommand(() =>
         {
-            Ustawienia.Uwagi = KonfiguracjaAtrybutowDokumentow(Ustawienia.Uwagi, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekstowy);
+            Ustawienia.Uwagi = KonfiguracjaAtrybutowDokumentow(Ustawienia.Uwagi, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         },
         () => { return true; });
         /// <summary>
@@ -109,7 +109,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
         /// </summary>
         public ICommand UstawieniaRodzajeTowarow => new RelayCommand(() =>
         {
-            Ustawienia.RodzajTowarow = KonfiguracjaAtrybutowDokumentow(Ustawienia.RodzajTowarow, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekstowy);
+            Ustawienia.RodzajTowarow = KonfiguracjaAtrybutowDokumentow(Ustawienia.RodzajTowarow, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         },
         () => { return true; });
         /// <summary>
@@ -119,7 +119,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
         {
             // Package count and weight are numeric attributes, while notes and goods type are text
             // attributes.
-            Ustawienia.LiczbaOpakowan = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaOpakowan, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Liczbowy);
+            Ustawienia.LiczbaOpakowan = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaOpakowan, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.LiczbaRzeczywista);
         },
         () => { return true; });
         /// <summary>
@@ -127,7 +127,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
         /// </summary>
         public ICommand UstawieniaWaga => new RelayCommand(() =>
         {
-            Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Liczbowy);
+            Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.LiczbaRzeczywista);
         },
         () => { return true; });
 

@@ -82,7 +82,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
                 {
                     // The returned configuration replaces the stored one, so the dialog result
                     // becomes the saved choice.
-                    Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga,RodzajAtrybutu.Liczba);
+                    Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga,RodzajAtrybutu.LiczbaRzeczywista);
                 }, () => true);
             }
         }
@@ -140,7 +140,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
                 return new RelayCommand(() =>
                 {
                     Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie,
-                        RodzajAtrybutu.Liczba);
+                        RodzajAtrybutu.LiczbaRzeczywista);
                 }, () => true);
             }
         }
@@ -151,7 +151,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.Wartosc = KonfiguracjaAtrybutowDokumentow(Ustawienia.Wartosc, RodzajAtrybutu.Liczba);
+                    Ustawienia.Wartosc = KonfiguracjaAtrybutowDokumentow(Ustawienia.Wartosc, RodzajAtrybutu.LiczbaRzeczywista);
                 }, () => true);
             }
         }

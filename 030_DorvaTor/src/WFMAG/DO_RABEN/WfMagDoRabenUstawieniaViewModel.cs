@@ -159,7 +159,7 @@ namespace DorvaTor.WFMAG.DO_RABEN
         {
             // Weight is bound to a decimal document attribute; the text fields below use long
             // string attributes.
-            Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Decimal);
+            Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.LiczbaRzeczywista);
         }, () => true);
 
         public ICommand UstawieniaWymiary => new RelayCommand(() =>
@@ -171,42 +171,42 @@ namespace DorvaTor.WFMAG.DO_RABEN
 
         public ICommand UstawieniaOpisTowaru => new RelayCommand(() =>
         {
-            Ustawienia.OpisTowaru = KonfiguracjaAtrybutowDokumentow(Ustawienia.OpisTowaru, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.StringDlugi);
+            Ustawienia.OpisTowaru = KonfiguracjaAtrybutowDokumentow(Ustawienia.OpisTowaru, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         }, () => true);
 
         public ICommand UstawieniaReferencji => new RelayCommand(() =>
         {
-            Ustawienia.ReferencjaPrzesylki = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjaPrzesylki, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.StringDlugi);
+            Ustawienia.ReferencjaPrzesylki = KonfiguracjaAtrybutowDokumentow(Ustawienia.ReferencjaPrzesylki, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         }, () => true);
 
         public ICommand UstawieniaNumerFaktury => new RelayCommand(() =>
         {
-            Ustawienia.NumerFaktury = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerFaktury, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.StringDlugi);
+            Ustawienia.NumerFaktury = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerFaktury, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         }, () => true);
 
         public ICommand UstawieniaNumerWz => new RelayCommand(() =>
         {
-            Ustawienia.NumerWz = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerWz, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.StringDlugi);
+            Ustawienia.NumerWz = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerWz, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         }, () => true);
 
         public ICommand UstawieniaNumerZamowieniaOdbiorcy => new RelayCommand(() =>
         {
-            Ustawienia.NumerZamowieniaOdbiorcy = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerZamowieniaOdbiorcy, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.StringDlugi);
+            Ustawienia.NumerZamowieniaOdbiorcy = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerZamowieniaOdbiorcy, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         }, () => true);
 
         public ICommand UstawieniaInstrukcjaTransportu => new RelayCommand(() =>
         {
-            Ustawienia.InstrukcjaTransportu = KonfiguracjaAtrybutowDokumentow(Ustawienia.InstrukcjaTransportu, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.StringDlugi);
+            Ustawienia.InstrukcjaTransportu = KonfiguracjaAtrybutowDokumentow(Ustawienia.InstrukcjaTransportu, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         }, () => true);
 
         public ICommand UstawieniaInstrukcjaPodjecia => new RelayCommand(() =>
         {
-            Ustawienia.InstrukcjaPodjecia = KonfiguracjaAtrybutowDokumentow(Ustawienia.InstrukcjaPodjecia, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.StringDlugi);
+            Ustawienia.InstrukcjaPodjecia = KonfiguracjaAtrybutowDokumentow(Ustawienia.InstrukcjaPodjecia, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         }, () => true);
 
         public ICommand UstawieniaRodzajZabezpieczen => new RelayCommand(() =>
         {
-            Ustawienia.RodzajZabezpieczenia = KonfiguracjaAtrybutowDokumentow(Ustawienia.RodzajZabezpieczenia, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.StringDlugi);
+            Ustawienia.RodzajZabezpieczenia = KonfiguracjaAtrybutowDokumentow(Ustawienia.RodzajZabezpieczenia, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         }, () => true);
 
         /// <summary>

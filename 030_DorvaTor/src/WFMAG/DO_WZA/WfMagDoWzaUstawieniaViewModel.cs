@@ -118,7 +118,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                    {
                        // Value attributes must be numeric, while the currency attribute below must
                        // be text.
-                       Ustawienia.WartoscZAtrybutow = KonfiguracjaAtrybutowDokumentow(Ustawienia.WartoscZAtrybutow, RodzajAtrybutu.Liczba);
+                       Ustawienia.WartoscZAtrybutow = KonfiguracjaAtrybutowDokumentow(Ustawienia.WartoscZAtrybutow, RodzajAtrybutu.LiczbaRzeczywista);
                    },
                    canExecute: () =>
                    {
@@ -135,7 +135,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                 return new RelayCommand(
                    execute: () =>
                    {
-                       Ustawienia.WalutaWartosciZAtrybutow = KonfiguracjaAtrybutowDokumentow(Ustawienia.WalutaWartosciZAtrybutow, RodzajAtrybutu.Napis);
+                       Ustawienia.WalutaWartosciZAtrybutow = KonfiguracjaAtrybutowDokumentow(Ustawienia.WalutaWartosciZAtrybutow, RodzajAtrybutu.Tekst);
                    },
                    canExecute: () =>
                    {

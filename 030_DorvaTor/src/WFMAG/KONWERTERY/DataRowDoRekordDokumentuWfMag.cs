@@ -29,17 +29,17 @@ namespace DorvaTor.WFMAG.KONWERTERY
             // exception.
             if (rodzaj == "0") 
             {
-                dokument.Zrodlo = Zrodlo.WAPRO_MAGAZYNOWY;
+                dokument.Zrodlo = Zrodlo.WfMagMag;
                 dokument.RodzajDokumentu = WFMAG.ENUMS.RodzajDokumentuWfMag.Magazynowy;
             }
             else if (rodzaj  == "1") 
             {
-                dokument.Zrodlo = Zrodlo.WAPRO_HANDLOWY;
+                dokument.Zrodlo = Zrodlo.WfMagHand;
                 dokument.RodzajDokumentu = WFMAG.ENUMS.RodzajDokumentuWfMag.Handlowy;
             }
             else if (rodzaj  == "2")
             {
-                dokument.Zrodlo = Zrodlo.WAPRO_ZAMOWIENIE;
+                dokument.Zrodlo = Zrodlo.WfMagZam;
                 dokument.RodzajDokumentu = WFMAG.ENUMS.RodzajDokumentuWfMag.Zamowienie;
             }
             else

@@ -1772,10 +1772,10 @@ namespace DorvaTor.WFMAG.VIEW
 			}
 			switch (akcja)
 			{
-			case AkcjaPoZakonczeniuKompletacji.UruchomWysylke:
+			case AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy:
 				Eksportuj(dokument, string.Empty);
 				break;
-			case AkcjaPoZakonczeniuKompletacji.UruchomWysylkeWTrybieEdycji:
+			case AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja:
 				Eksportuj(dokument, string.Empty, czyEdycja: true);
 				break;
 			}

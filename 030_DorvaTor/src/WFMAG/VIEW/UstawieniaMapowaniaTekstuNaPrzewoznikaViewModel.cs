@@ -61,7 +61,7 @@ namespace DorvaTor.WFMAG.VIEW
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.SposobDostawy = KonfiguracjaAtrybutowDokumentow(Ustawienia.SposobDostawy, RodzajAtrybutu.SposobDostawy);
+                    Ustawienia.SposobDostawy = KonfiguracjaAtrybutowDokumentow(Ustawienia.SposobDostawy, RodzajAtrybutu.Tekst);
 
                 }, () => true);
             }

@@ -15,7 +15,7 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
         {
             // Fixed to the report kind and the fixed-text WfMag kind; nothing in this class
             // changes them later.
-            Rodzaj = RodzajAtrybutu.Raport;
+            Rodzaj = RodzajAtrybutu.Tekst;
             RodzajWfMag = RodzajAtrybutuWfMag.StalyTekst;
         }
 

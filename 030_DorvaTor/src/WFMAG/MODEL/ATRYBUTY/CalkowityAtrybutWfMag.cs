@@ -18,7 +18,7 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
 
         public CalkowityAtrybutWfMag()
         {
-            Rodzaj = RodzajAtrybutu.LICZBA_CALKOWITA;
+            Rodzaj = RodzajAtrybutu.LiczbaCalkowita;
             RodzajWfMag = RodzajAtrybutuWfMag.LiczbaCalkowita;
         }
 
@@ -28,7 +28,7 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
         /// </summary>
         public CalkowityAtrybutWfMag(RodzajAtrybutuWfMag rodzajWfMag)
         {
-            Rodzaj = RodzajAtrybutu.LICZBA_CALKOWITA;
+            Rodzaj = RodzajAtrybutu.LiczbaCalkowita;
             RodzajWfMag = rodzajWfMag;
         }
 

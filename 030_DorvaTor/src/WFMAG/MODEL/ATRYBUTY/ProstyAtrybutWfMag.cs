@@ -18,7 +18,7 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
 
         public ProstyAtrybutWfMag()
         {
-            Rodzaj = RodzajAtrybutu.ATRYBUT_PROSTY;
+            Rodzaj = RodzajAtrybutu.Tekst;
             RodzajWfMag = RodzajAtrybutuWfMag.NumerDokumentu;
         }
 
@@ -28,7 +28,7 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
         /// </summary>
         public ProstyAtrybutWfMag(RodzajAtrybutuWfMag rodzajWfMag)
         {
-            Rodzaj = RodzajAtrybutu.ATRYBUT_PROSTY;
+            Rodzaj = RodzajAtrybutu.Tekst;
             RodzajWfMag = rodzajWfMag;
         }
 

@@ -18,7 +18,7 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
 
         public RzeczywistyAtrybutWfMag()
         {
-            Rodzaj = RodzajAtrybutu.LICZBA_RZECZYWISTA;
+            Rodzaj = RodzajAtrybutu.LiczbaRzeczywista;
             RodzajWfMag = RodzajAtrybutuWfMag.LiczbaRzeczywista;
         }
 
@@ -28,7 +28,7 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
         /// </summary>
         public RzeczywistyAtrybutWfMag(RodzajAtrybutuWfMag rodzajWfMag)
         {
-            Rodzaj = RodzajAtrybutu.LICZBA_RZECZYWISTA;
+            Rodzaj = RodzajAtrybutu.LiczbaRzeczywista;
             RodzajWfMag = rodzajWfMag;
         }
 

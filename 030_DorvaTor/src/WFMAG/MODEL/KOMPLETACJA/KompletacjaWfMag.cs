@@ -165,7 +165,7 @@ namespace DorvaTor.WFMAG.MODEL.KOMPLETACJA
                 if (_ustawienia.ZapiszRozpoczecieWPolu && AdminPrefs.Instance.FunkcjeWWersjach.WaproMagStanKompletacjiDoPola)
                 {
                     PoleDodatkoweWfMag pole = _ustawienia.ZapiszRozpoczecieWPoluPola.GetDlaDokumentu(dokument.RodzajDokumentu);
-                    if (pole != PoleDodatkoweWfMag.brak)
+                    if (pole != PoleDodatkoweWfMag.Brak)
                     {
                         string wartoscDoZapisania = GetWartoscDoZapisania(daneKompletacji, _ustawienia.ZapiszRozpoczecieWPoluInformacje);
                         // An empty value is treated as a settings error, not written. It is thrown
@@ -216,7 +216,7 @@ namespace DorvaTor.WFMAG.MODEL.KOMPLETACJA
                 if (_ustawienia.ZapiszZakonczenieWPolu && AdminPrefs.Instance.FunkcjeWWersjach.WaproMagStanKompletacjiDoPola)
                 {
                     PoleDodatkoweWfMag pole = _ustawienia.ZapiszZakonczenieWPoluPolau.GetDlaDokumentu(dokument.RodzajDokumentu);
-                    if (pole != PoleDodatkoweWfMag.brak)
+                    if (pole != PoleDodatkoweWfMag.Brak)
                     {
                         string wartoscDoZapisania = GetWartoscDoZapisania(daneKompletacji, _ustawienia.ZapiszZakonczenieWPoluInformacje);
                         if (string.IsNullOrWhiteSpace(wartoscDoZapisania))
@@ -328,7 +328,7 @@ namespace DorvaTor.WFMAG.MODEL.KOMPLETACJA
             {
                 // This repeats the caller's brak check so the method stays correct when called on
                 // its own.
-                if (pole == PoleDodatkoweWfMag.brak)
+                if (pole == PoleDodatkoweWfMag.Brak)
                 {
                     throw new Exception($"Brak podanego pola w którym ma być zapisana informacja dla dokumentu: {dokument.RodzajDokumentu}");
                 }
