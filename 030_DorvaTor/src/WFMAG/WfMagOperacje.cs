@@ -84,11 +84,11 @@ namespace DorvaTor.WFMAG
 
             // All settings come from the current profile. They are loaded even for completion,
             // which uses only some of them.
-            UstawieniaKompletacjiWfMag ustawieniaKompletacji = (UstawieniaKompletacjiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.KompletacjaWfMagProfile);
-            UstawieniaMapowaniaOperatoraPrzesylkiWfMag mapowaniePrzewoznikuTekstu = (UstawieniaMapowaniaOperatoraPrzesylkiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.MapowaniePrzewoznikowAllegroWFMag);
-            UstawieniaMapowaniaFormyDostawyWfMag mapowanieFormyDostawyWfMag = (UstawieniaMapowaniaFormyDostawyWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.MapowanieFormDostawyAllegroWFMag);
+            UstawieniaKompletacjiWfMag ustawieniaKompletacji = (UstawieniaKompletacjiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
+            UstawieniaMapowaniaOperatoraPrzesylkiWfMag mapowaniePrzewoznikuTekstu = (UstawieniaMapowaniaOperatoraPrzesylkiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki);
+            UstawieniaMapowaniaFormyDostawyWfMag mapowanieFormyDostawyWfMag = (UstawieniaMapowaniaFormyDostawyWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.WfMagMapowanieFormyDostawy);
             UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag mapowanieOperatora = (UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.MapowanieNaPrzewoznikowWFMag);
-            UstawieniaPoEksporcieWfMag ustawieniaPoEksporcieWfMag = (UstawieniaPoEksporcieWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.PoEksporciWfMag);
+            UstawieniaPoEksporcieWfMag ustawieniaPoEksporcieWfMag = (UstawieniaPoEksporcieWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
             
             DorvaTor.Model.BIBLIOTEKA.HistoriaBiblioteki historiaBiblioteki = new DorvaTor.Model.BIBLIOTEKA.HistoriaBiblioteki(historia);
             DorvaTor.Model.BIBLIOTEKA.Biblioteka biblioteka = new DorvaTor.Model.BIBLIOTEKA.Biblioteka(historia.PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(RodzajUstawienia.Biblioteka), historiaBiblioteki);

@@ -18,7 +18,7 @@ namespace DorvaTor.SELLO.MODEL
 		public static List<DanePodpaczkiDoPrzetworzenia> GetPodpaczki(RekordPaczkiSello paczka)
 		{
 			Historia odczyt = new Historia(Model.HISTORIA.KonfiguracjaBuilder.Odczytaj());
-			UstawieniaZrodlaJezykaPodpaczek ust = odczyt.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodlaJezykaPodpaczek>(RodzajUstawienia.Sello_ZrodloPodpaczek_Jezyk);
+			UstawieniaZrodlaJezykaPodpaczek ust = odczyt.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodlaJezykaPodpaczek>(RodzajUstawienia.SelloZrodlaJezykaPodpaczek);
 
 			List<string> tekstyKonfiguracji = new List<string>();
 			if (ust.SzukajWPoluWlasnymZewnetrznymTowaru)

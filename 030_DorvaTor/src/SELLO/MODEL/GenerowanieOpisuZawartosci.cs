@@ -22,7 +22,7 @@ namespace DorvaTor.SELLO.MODEL
     {
         public static  GenerowanieOpisuZawartosci Get(IBazaUstawien bazaUstawien)
         {
-            return new GenerowanieOpisuZawartosci(bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaGenerowaniaOpisuZawartosciSello>(RodzajUstawienia.Sello_GenerowanieZawartosci_SERVICE).SzablonOpisu);
+            return new GenerowanieOpisuZawartosci(bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaGenerowaniaOpisuZawartosciSello>(RodzajUstawienia.SelloUstawieniaGeneeowaniaOpisuZawartosci).SzablonOpisu);
         }
     }
     /// <summary>

@@ -53,7 +53,7 @@ namespace DorvaTor.SELLO.VIEW
 
             // The same setting kind is used when saving, so load and save always touch the same
             // entry of the profile.
-            Ustawienia = baza.PobierzUstawienieAktualnegoProfilu<UstawieniaGenerowaniaOpisuZawartosciSello>(RodzajUstawienia.OpisZawartosciSello);
+            Ustawienia = baza.PobierzUstawienieAktualnegoProfilu<UstawieniaGenerowaniaOpisuZawartosciSello>(RodzajUstawienia.SelloUstawieniaGeneeowaniaOpisuZawartosci);
             DostepneWlasciwosciPaczki = EnumExtension.GetObservableCollection<WlasciwosciDoOpisuZawartosci>();
             DostepneWlasciwosciTowaru = EnumExtension.GetObservableCollection<WlasciwosciTowaruDoOpisuZawartosci>();
             DostepnePolaZewnetrzneTowaru = polaZewnetrzneTowaru.ToObservableCollection();
@@ -227,7 +227,7 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.OpisZawartosciSello, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SelloUstawieniaGeneeowaniaOpisuZawartosci, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 }

@@ -383,7 +383,7 @@ namespace DorvaTor.SELLO.VIEW
                     // printing.
                     RekordListuPoczty paczkaPoczty = _historia.GetPrzesylkePoczty(nadanie.ID);
                     new ElektronicznyNadawcaEksportService(
-                        _historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.KontaPocztyPolskiej)
+                        _historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta)
                         .GetKonto(paczkaPoczty.GuidKonta), 
                         null, _windowService, _messageService, _wyszukiwarkaKontrahentow,
                         _historia, null, null, _bazaUstawien).DrukujListZBufora(paczkaPoczty);

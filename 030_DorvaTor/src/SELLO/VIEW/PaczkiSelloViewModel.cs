@@ -407,9 +407,9 @@ namespace DorvaTor.SELLO.VIEW
             // OtworzKonfiguracjeUstawienWidocznosci.
             UstawieniaWidocznosci = _bazaUstawienPlikowych.ZPliku<WidocznoscPolSello>(WidocznoscPolSello.NAZWA_PLIKU);
             OdswiezenieMetod();
-            _setKompletacja = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSello>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.USTAWIENIA_WIZUALIZACJI_SELLO);
+            _setKompletacja = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSello>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SelloKompletacja);
 
-            var ustawieniaJezykaPaczek = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodlaJezykaPodpaczek>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SELLO_JEZYK_PODPACZEK);
+            var ustawieniaJezykaPaczek = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodlaJezykaPodpaczek>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SelloZrodlaJezykaPodpaczek);
             _definicjePaczek = new DanePodpaczekWgDefinicjiSello(ustawieniaJezykaPaczek);
 
             // The list order here is the order shown to the user. ZAKRES_DAT must stay among the

@@ -80,7 +80,7 @@ namespace DorvaTor.SELLO.VIEW
             Baza = bazaUstawien;
             // Settings are loaded before the description is filled, because ZmienOpisExecute reads
             // Ustawienia.
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaEksportuZSelloPoTowarze>(RodzajUstawienia.SelloPoTowarze);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaEksportuZSelloPoTowarze>(RodzajUstawienia.SelloEksportPoTowarze);
             // Runs the description command once so the text matches the stored sort order on open.
             if (CanZmienOpisExecute())
                 ZmienOpisExecute();
@@ -92,7 +92,7 @@ namespace DorvaTor.SELLO.VIEW
         {
             // Saves the whole settings object as a serialized string under the SelloPoTowarze key
             // of the current profile.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SelloPoTowarze, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SelloEksportPoTowarze, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 }

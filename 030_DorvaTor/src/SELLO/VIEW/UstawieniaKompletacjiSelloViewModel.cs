@@ -111,7 +111,7 @@ namespace DorvaTor.SELLO.VIEW
             // Unlike the export screen, all services are required here and a null one fails at
             // construction.
             Baza = bazaUstawien ?? throw new ArgumentNullException(nameof(bazaUstawien));
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSello>(RodzajUstawienia.SelloUstawieniaKompletacji);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSello>(RodzajUstawienia.SelloKompletacja);
             List<PoleKoduSello> dostepnePola = Enum.GetValues(typeof(PoleKoduSello)).Cast<PoleKoduSello>().ToList();
             DostepnePola = dostepnePola.ToObservableCollection();
             DostepneAkcje = Enum.GetValues(typeof(AkcjaPoZakonczeniuKompletacji)).Cast<AkcjaPoZakonczeniuKompletacji>().ToList().ToObservableCollection();
@@ -139,7 +139,7 @@ namespace DorvaTor.SELLO.VIEW
             }
             // Writes only after validation passes; the return value reports whether the profile
             // update succeeded.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SelloUstawieniaKompletacji, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SelloKompletacja, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 }

@@ -23,7 +23,7 @@ namespace DorvaTor.SELLO.VIEW
             Baza = baza;
             _windowService = windowService;
             // Settings are read for the profile that is current when the screen opens.
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodlaJezykaPodpaczek>(RodzajUstawienia.UstawieniaZrodlaJezykaPodpaczek);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodlaJezykaPodpaczek>(RodzajUstawienia.SelloZrodlaJezykaPodpaczek);
             DostepnePolaWlasneZewnetrzne = polaWlasneZewnetrzne.ToObservableCollection();
             // The saved field is a separate deserialized instance; it is swapped for the matching
             // entry of the available list so the selector can show it as selected.
@@ -99,7 +99,7 @@ namespace DorvaTor.SELLO.VIEW
 
             // The whole settings object is serialized to a string and written to the current
             // profile; the result of that write is what decides whether saving continues.
-            var resultUstawienia = Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaZrodlaJezykaPodpaczek, Serializacja.SerializeObjectToString(Ustawienia));
+            var resultUstawienia = Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SelloZrodlaJezykaPodpaczek, Serializacja.SerializeObjectToString(Ustawienia));
 
             return resultUstawienia;
         }

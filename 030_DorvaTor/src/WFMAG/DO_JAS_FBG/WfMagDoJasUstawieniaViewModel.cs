@@ -83,7 +83,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
 
             Ustawienia = bazaUstawienPlikowych.ZPliku<WfMagDoJasUstawienia>(WfMagDoJasUstawienia.NAZWA_PLIKU);
 
-            var container = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<TypyPaczekJasContainer>(RodzajUstawienia.TypyPaczekJas);
+            var container = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<TypyPaczekJasContainer>(RodzajUstawienia.JasFbgTypyPaczek);
 
             // A null container or a null DostepneTypy list would throw here, so the profile is
             // expected to hold this setting.

@@ -835,11 +835,11 @@ namespace DorvaTor.WFMAG.VIEW
 			this._konfiguracja = Konfiguracja.Odczytaj();
 			this._wfmag = new WfMagService(_konfiguracja);
 			this._ustawieniaPobierania = DorvaTor.WFMAG.MODEL.USTAWIENIA.PobieraneDokumenty.Odczytaj();
-			this._poEksporcie = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.UstawieniaPoEksporcieWfMag);
-			this._ustMapowaniaOperatoraPrzesylki = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.UstawieniaMapowaniaOperatoraPrzesylkiWfMag);
-			this._ustMapowaniaFormaDostawy = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.UstawieniaMapowaniaFormyDostawyWfMag);
+			this._poEksporcie = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
+			this._ustMapowaniaOperatoraPrzesylki = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki);
+			this._ustMapowaniaFormaDostawy = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.WfMagMapowanieFormyDostawy);
 			this._ustMapowaniaTekstuNaPrzewoznika = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag);
-			this._ustawieniaKompletacji = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.UstawieniaKompletacjiWfMag);
+			this._ustawieniaKompletacji = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
 			this.RodzajeUruchomienEksportu = new ObservableCollection<string>();
 			RodzajUruchomieniaEksportuDoStringKonwerter rodzajUruchomieniaEksportuDoStringKonwerter = new RodzajUruchomieniaEksportuDoStringKonwerter();
 			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.Podstawowy, null, null, null));
@@ -965,32 +965,32 @@ namespace DorvaTor.WFMAG.VIEW
 			WyswietlaneDokumenty = new ObservableCollection<DokumentWfMag>();
 			// Text that matches no case, such as a value saved from an older list, falls back to
 			// the last 30 days.
-			FiltrDatyDokumentow kodFiltrDaty = FiltrDatyDokumentow.Ostatnie30Dni;
+			FiltrDatyDokumentow kodFiltrDaty = FiltrDatyDokumentow.Miesiac;
 			switch (FiltryAplikacji.WfMagFiltrDaty)
 			{
 			case "Tylko z dzisiaj":
-				kodFiltrDaty = FiltrDatyDokumentow.Dzis;
+				kodFiltrDaty = FiltrDatyDokumentow.Dzisiaj;
 				break;
 			case "Od wczoraj":
-				kodFiltrDaty = FiltrDatyDokumentow.OdWczoraj;
+				kodFiltrDaty = FiltrDatyDokumentow.Wczoraj;
 				break;
 			case "Z ostatnich 3 dni":
-				kodFiltrDaty = FiltrDatyDokumentow.Ostatnie3Dni;
+				kodFiltrDaty = FiltrDatyDokumentow.Z3Dni;
 				break;
 			case "Z ostatnich 7 dni":
-				kodFiltrDaty = FiltrDatyDokumentow.Ostatnie7Dni;
+				kodFiltrDaty = FiltrDatyDokumentow.Tydzien;
 				break;
 			case "Z ostatnich 30 dni":
-				kodFiltrDaty = FiltrDatyDokumentow.Ostatnie30Dni;
+				kodFiltrDaty = FiltrDatyDokumentow.Miesiac;
 				break;
 			case "Z ostatnich 60 dni":
-				kodFiltrDaty = FiltrDatyDokumentow.Ostatnie60Dni;
+				kodFiltrDaty = FiltrDatyDokumentow.DwaMiesiace;
 				break;
 			case "Wszystkie":
 				kodFiltrDaty = FiltrDatyDokumentow.Wszystkie;
 				break;
 			case "Od wybranej daty":
-				kodFiltrDaty = FiltrDatyDokumentow.OdWybranejDaty;
+				kodFiltrDaty = FiltrDatyDokumentow.OdWybranej;
 				break;
 			}
 			// The number, barcode and date range are all passed, so a typed number or barcode
@@ -1227,7 +1227,7 @@ namespace DorvaTor.WFMAG.VIEW
 			}
 			else if (result == MetodaEksportuEnum.WFMAG_DO_RABEN)
 			{
-				SlownikOpakowanRaben slownikOpakowanRaben = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.SlownikOpakowanRaben);
+				SlownikOpakowanRaben slownikOpakowanRaben = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.RabenSlownikOpakowan);
 				WfMagDoRabenUstawieniaViewModel vm3 = new WfMagDoRabenUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawienPlikowych, this._historia.WartosciSlownikowe, slownikOpakowanRaben);
 				_windowService.ShowWindow(vm3, "WAPRO - RABEN");
 			}
@@ -1266,7 +1266,7 @@ namespace DorvaTor.WFMAG.VIEW
 			}
 			else if (result == MetodaEksportuEnum.WFMAG_DO_WZA_WYBOR_USLUGI_DOSTAWY)
 			{
-				List<ReferencjaUslugiDostawyWza> uslugiZeWszystkichKont = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.KontaWza).GetUslugiZeWszystkichKont();
+				List<ReferencjaUslugiDostawyWza> uslugiZeWszystkichKont = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta).GetUslugiZeWszystkichKont();
 				WfMagDoWzaWyborUslugiUstawieniaViewModel vm8 = new WfMagDoWzaWyborUslugiUstawieniaViewModel(_windowService, _messageService, _bazaUstawienPlikowych, uslugiZeWszystkichKont);
 				_windowService.ShowWindow(vm8, "WAPRO Mag- " + nazwa);
 			}
@@ -1634,7 +1634,7 @@ namespace DorvaTor.WFMAG.VIEW
 			ustawieniaPoEksporcieWfMagView.ShowDialog();
 			// Reread after the dialog closes, saved or not, so later exports use what the profile
 			// holds.
-			_poEksporcie = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.UstawieniaPoEksporcieWfMag);
+			_poEksporcie = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
 		}
 
 		public bool CanOtworzMapowanieOperatoraPrzesylkiExecute()
@@ -1653,7 +1653,7 @@ namespace DorvaTor.WFMAG.VIEW
 				// The mapping object is readonly but mutable, so only its Mapowania is replaced.
 				// It is then written back to the current profile.
 				this._ustMapowaniaOperatoraPrzesylki.Mapowania = vm.Mapowania;
-				this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaMapowaniaOperatoraPrzesylkiWfMag, Serializacja.SerializeObjectToString(this._ustMapowaniaOperatoraPrzesylki));
+				this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki, Serializacja.SerializeObjectToString(this._ustMapowaniaOperatoraPrzesylki));
 			}
 		}
 
@@ -1661,14 +1661,14 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			List<FormaDostawyWfMag> listaMozliwychDostaw = _wfmag.PobierzFormyDostawy();
 			// The dialog starts from the mapping stored in the profile, not from the cached field.
-			MapowanieFormyDostawyNaMetodeViewModel mapowanieFormyDostawyNaMetodeViewModel = new MapowanieFormyDostawyNaMetodeViewModel(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.UstawieniaMapowaniaFormyDostawyWfMag).Mapowania, listaMozliwychDostaw, _wlaczoneMetodyDlaModulu, _messageService);
+			MapowanieFormyDostawyNaMetodeViewModel mapowanieFormyDostawyNaMetodeViewModel = new MapowanieFormyDostawyNaMetodeViewModel(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.WfMagMapowanieFormyDostawy).Mapowania, listaMozliwychDostaw, _wlaczoneMetodyDlaModulu, _messageService);
 			_windowService.ShowWindow(mapowanieFormyDostawyNaMetodeViewModel, "Mapowanie formy dostawy");
 			if (mapowanieFormyDostawyNaMetodeViewModel.CzyZapisany)
 			{
 				// On save the cached field is updated too, so later exports use the new mapping
 				// without a reload.
 				_ustMapowaniaFormaDostawy.Mapowania = mapowanieFormyDostawyNaMetodeViewModel.WyswietloneMapowania.ToList();
-				_historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaMapowaniaFormyDostawyWfMag, Serializacja.SerializeObjectToString(_ustMapowaniaFormaDostawy));
+				_historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagMapowanieFormyDostawy, Serializacja.SerializeObjectToString(_ustMapowaniaFormaDostawy));
 			}
 		}
 
@@ -1696,7 +1696,7 @@ namespace DorvaTor.WFMAG.VIEW
 			if (ustawieniaKompletacjiWfMagViewModel.CzyZapisany)
 			{
 				// Reread only on save. Cancelling keeps the picking settings loaded earlier.
-				_ustawieniaKompletacji = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.UstawieniaKompletacjiWfMag);
+				_ustawieniaKompletacji = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
 			}
 		}
 

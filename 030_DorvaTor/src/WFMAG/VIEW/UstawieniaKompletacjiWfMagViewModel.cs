@@ -47,7 +47,7 @@ namespace DorvaTor.WFMAG.VIEW
             _windowService = windowService ?? throw new ArgumentNullException(nameof(windowService));
             // Loads the picking settings of the current profile, so switching profiles needs a new
             // instance to show them.
-            this.Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.UstawieniaKompletacji);
+            this.Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
 
             DostepneRodzajeTowaru = EnumExtension.GetObservableCollection<RodzajTowaruWfMag>();
 
@@ -191,7 +191,7 @@ namespace DorvaTor.WFMAG.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaKompletacji, Ustawienia.SerializeObjectToString<UstawieniaKompletacjiWfMag>());
+            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagKompletacja, Ustawienia.SerializeObjectToString<UstawieniaKompletacjiWfMag>());
         }
         #endregion
     }

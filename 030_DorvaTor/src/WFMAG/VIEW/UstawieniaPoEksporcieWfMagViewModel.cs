@@ -42,7 +42,7 @@ namespace DorvaTor.WFMAG.VIEW
             this.Baza = bazaUstawien;
             _dostepneMetody = dostepneMetodyEksportu;
             _definicjePolDodatkowych = definicjePolDodatkowych;
-            Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.UstawieniaPoEksporcie);
+            Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
         }
 
 
@@ -126,7 +126,7 @@ namespace DorvaTor.WFMAG.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaPoEksporcie, Ustawienia.SerializeObjectToString());
+            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagPoEksporcie, Ustawienia.SerializeObjectToString());
         }
 
         #endregion

@@ -78,7 +78,7 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
         {
             // Mappings of the current profile limited to this export method; with none the method
             // returns an empty list.
-            List<DorvaTor.WFMAG.MODEL.USTAWIENIA.MapowanieGrupyWarunkowNaKontoWfMag> mapowaniaAktualnejMetody = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaWfMag>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PrzewoznicyKonfiguracjaPrzesylek).Mapowania
+            List<DorvaTor.WFMAG.MODEL.USTAWIENIA.MapowanieGrupyWarunkowNaKontoWfMag> mapowaniaAktualnejMetody = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaWfMag>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WfMagWyborKonta).Mapowania
                 .Where(x => x.CzyDlaMetody(metoda)).ToList();
 
             if (mapowaniaAktualnejMetody == null || !mapowaniaAktualnejMetody.Any())

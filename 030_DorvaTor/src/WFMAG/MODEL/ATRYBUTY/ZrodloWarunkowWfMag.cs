@@ -32,7 +32,7 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
 
             // Settings are read once here, so edits made elsewhere after construction are not seen
             // and Zapisz overwrites them.
-            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaWfMag>(RodzajUstawienia.USTAWIENIA_WYBRU_KONTA);
+            _ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruKontaPrzewoznikaWfMag>(RodzajUstawienia.WfMagWyborKonta);
         }
 
         public List<MapowanieGrupyWarunkowNaKonto> GetMapowania()
@@ -88,7 +88,7 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
         public void Zapisz()
         {
             // Serializes the full settings object to XML and stores it under the current profile.
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.USTAWIENIA_WYBRU_KONTA, SerializacjaXml.SerializeObjectToString<UstawieniaWyboruKontaPrzewoznikaWfMag>(_ustawienia));
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagWyborKonta, SerializacjaXml.SerializeObjectToString<UstawieniaWyboruKontaPrzewoznikaWfMag>(_ustawienia));
         }
     }
 }
