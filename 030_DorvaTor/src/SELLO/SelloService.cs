@@ -495,7 +495,7 @@ namespace DorvaTor.SELLO
 			else if ( idPaczek != null && idPaczek.Any() )
 			{
 				CMD.AppendLine(
-					" AND p.pc_Id IN (" +  idPaczek.ZlaczKlauzuleIN() + ")"
+					" AND p.pc_Id IN (" +  DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczKlauzuleIN(idPaczek) + ")"
 				);
 			}
 			else if ( !string.IsNullOrWhiteSpace(symbolPaczki) )
@@ -633,7 +633,7 @@ namespace DorvaTor.SELLO
 
 				if (idDokWstepnego != null && idDokWstepnego.Any())
 				{
-					var idy = idDokWstepnego.ZlaczKlauzuleIN();
+					var idy = DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczKlauzuleIN(idDokWstepnego);
 					CMD.AppendLine(
 						"and tr.tr_InitDocId IN (" + idy + ") "
 					);
@@ -653,7 +653,7 @@ namespace DorvaTor.SELLO
 
 				if (idDokKoncowego != null && idDokKoncowego.Any())
 				{
-					var idy = idDokKoncowego.ZlaczKlauzuleIN();
+					var idy = DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczKlauzuleIN(idDokKoncowego);
 
 					// A final document id matches when it is either the document id or the
 					// DoneDocExId of the transaction.
@@ -1040,7 +1040,7 @@ namespace DorvaTor.SELLO
 		{
 			var paczki = new List<RekordPaczkiSello>();
 
-			var LW_ID_CMD = sendingListId.ToList().ZlaczKlauzuleIN();
+			var LW_ID_CMD = DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczKlauzuleIN(sendingListId.ToList());
 
 
 			var data = new System.Data.DataTable();
@@ -1787,7 +1787,7 @@ FROM tr__Transaction tr WITH(NOLOCK)
 			// ZDokumentamiWstepnymiOId must not be null, because Any() is called on it directly.
 			if (parametry.ZDokumentamiWstepnymiOId.Any())
 			{
-				cmd.AppendLine(" AND tr.tr_InitDocId IN (" + parametry.ZDokumentamiWstepnymiOId.ZlaczKlauzuleIN() + ") ");
+				cmd.AppendLine(" AND tr.tr_InitDocId IN (" + DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczKlauzuleIN(parametry.ZDokumentamiWstepnymiOId) + ") ");
 			}
 			// Order and final numbers are matched with LIKE as given, so wildcards come only from
 			// the caller.
@@ -1988,7 +1988,7 @@ where it_ExternalCustomAttributesDict.ecd_Invalidated = 0";
 from it_ExternalCustomAttributes with(nolock)
 	LEFT OUTER JOIN it_ExternalCustomAttributesDict with (nolock) on (it_ExternalCustomAttributes.eca_AttributeId = it_ExternalCustomAttributesDict.ecd_Id)"
 			);
-			cmd.AppendLine(" WHERE it_ExternalCustomAttributes.eca_ItemId IN (" + idTowarow.ZlaczKlauzuleIN()+ ")");
+			cmd.AppendLine(" WHERE it_ExternalCustomAttributes.eca_ItemId IN (" + DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczKlauzuleIN(idTowarow)+ ")");
 
 			var daneWBazie = this.Baza.UruchomQuery(cmd.ToString());
 			if (daneWBazie != null && daneWBazie.Rows.Count > 0)

@@ -59,7 +59,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
             var telefon = adresSello.Telefon;
             // The cleaned number goes into exactly one of Mobile or Telefon, depending on whether
             // it is recognised as mobile; the other field is not set.
-            telefon = telefon.OczyscTelefon();
+            telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(telefon);
             if (NumerTelefonu.CzyTelefonKomorkowy(telefon, tablica.Odczytaj()))
             {
                 adres.Mobile = telefon;

@@ -78,7 +78,7 @@ namespace DorvaTor.SELLO.DO_UPS
             {
                 // Item symbols are joined with ";" inside a single entry, before the outer "; "
                 // join, so they stay one part of the reference.
-                lista.Add(paczka.Towary.ListaSymboli(";"));
+                lista.Add(DorvaTor.SELLO.MODEL.SymboleTowarowSello.ListaSymboli(paczka.Towary, ";"));
             }
 
             // Only enabled fields are joined; with every flag off the list is empty and goes to
@@ -117,7 +117,7 @@ namespace DorvaTor.SELLO.DO_UPS
 
             if (ustawienia.DodajSymboleTowarowDoRef1)
             {
-                lista.Add(paczka.Towary.ListaSymboli(";"));
+                lista.Add(DorvaTor.SELLO.MODEL.SymboleTowarowSello.ListaSymboli(paczka.Towary, ";"));
             }
             return lista.ZlaczStringi("; ");
         }
@@ -160,7 +160,7 @@ namespace DorvaTor.SELLO.DO_UPS
 
             if (ustawienia.DodajSymboleTowarowDoOpisu)
             {
-                lista.Add(paczka.Towary.ListaSymboli(";"));
+                lista.Add(DorvaTor.SELLO.MODEL.SymboleTowarowSello.ListaSymboli(paczka.Towary, ";"));
             }
 
             // Example: fixed text "Shop", parcel symbol "P1" and nick "abc" give "Shop; P1; abc".

@@ -55,7 +55,7 @@ namespace DorvaTor.SELLO.DO_WZA
             {
                 // An empty or null reference is left untouched; only a non-empty one is
                 // standardized with '-'.
-                te.Referencja = te.Referencja.Standaryzuj(true, '-');
+                te.Referencja = DorvaTor.ModelSTD.UTILS.StringUtilsStd.Standaryzuj(te.Referencja, true, '-');
             }
 
             // The service id is not chosen for this export method, so IdUslugi stays unset.

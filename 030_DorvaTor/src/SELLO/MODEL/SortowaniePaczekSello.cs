@@ -58,12 +58,12 @@ namespace DorvaTor.SELLO.MODEL
             {
                 // Codes are compared with spaces removed, so "AB 12" and "AB12" sort next to each
                 // other. A null SymbolPierwszegoTowaru would reach UsunSpacje here.
-                paczki = paczki.OrderBy(x => x.SymbolPierwszegoTowaru.UsunSpacje()).ToList();
+                paczki = paczki.OrderBy(x => DorvaTor.ModelSTD.UTILS.StringUtilsStd.UsunSpacje(x.SymbolPierwszegoTowaru)).ToList();
             }
 
             if (sortowanie == RodzajSortowaniaPaczkiSello.PoSymboluTowaruBezSpacjiMalejaco)
             {
-                paczki = paczki.OrderByDescending(x => x.SymbolPierwszegoTowaru.UsunSpacje()).ToList();
+                paczki = paczki.OrderByDescending(x => DorvaTor.ModelSTD.UTILS.StringUtilsStd.UsunSpacje(x.SymbolPierwszegoTowaru)).ToList();
             }
 
             if(sortowanie == RodzajSortowaniaPaczkiSello.PoNumerzeZListyRosnaco)

@@ -85,7 +85,7 @@ namespace DorvaTor.SELLO.MODEL
                 var zasoby = notatkiPunktow.Select(x => x.Zawartosc).ToList();
 
                 // When all marked notes have matching content, the first is taken without asking.
-                if (!StringUtils.Porownaj(zasoby))
+                if (!DorvaTor.ModelSTD.UTILS.StringUtilsStd.Porownaj(zasoby))
                 {
 
                     string info = "Wybierz notatkę z której ma być pobrany punkt odbioru paczki";
@@ -188,7 +188,7 @@ namespace DorvaTor.SELLO.MODEL
 
                 // Distinct runs before the comparison, so duplicates such as the same point in a
                 // note and in the name do not force a dialog.
-                if (StringUtils.Porownaj(listaPunktow.Select(x=>x.GetDaneDoPorownania()).Distinct().ToList()))
+                if (DorvaTor.ModelSTD.UTILS.StringUtilsStd.Porownaj(listaPunktow.Select(x=>x.GetDaneDoPorownania()).Distinct().ToList()))
                 {
                     return listaPunktow.FirstOrDefault();
                 }

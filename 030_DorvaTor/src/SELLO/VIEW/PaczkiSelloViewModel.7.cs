@@ -236,7 +236,7 @@ namespace DorvaTor.SELLO.VIEW
                 // The file name combines the standardized document number with the date and a
                 // 12-hour "hhmm" time. Files are written to the Sello module directory, and a
                 // second print of the same document in the same minute reuses the same path.
-                string nazwaPliku = numerDokumentu.Standaryzuj() + $"{DateTime.Now:yyyMMdd}_{DateTime.Now:hhmm}.pdf";
+                string nazwaPliku = DorvaTor.ModelSTD.UTILS.StringUtilsStd.Standaryzuj(numerDokumentu) + $"{DateTime.Now:yyyMMdd}_{DateTime.Now:hhmm}.pdf";
 
                 string sciezkaDoPliku = Path.Combine(katalogAplikacji, nazwaPliku);
 

@@ -214,11 +214,11 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
             // customer's phone is used, and it is cleaned the same way.
             if (!string.IsNullOrWhiteSpace(dokument.MiejsceDostawy.Telefon))
             {
-                odbiorca.Telefon = dokument.MiejsceDostawy.Telefon.OczyscTelefon();
+                odbiorca.Telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(dokument.MiejsceDostawy.Telefon);
             }
             else
             {
-                odbiorca.Telefon = dokument.Kontrahent.Telefon.OczyscTelefon();
+                odbiorca.Telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(dokument.Kontrahent.Telefon);
             }
 
             odbiorca.Email = dokument.MiejsceDostawy.Email;

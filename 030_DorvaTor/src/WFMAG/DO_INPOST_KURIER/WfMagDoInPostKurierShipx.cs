@@ -129,11 +129,11 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
             // OczyscTelefon as well.
             if (!string.IsNullOrWhiteSpace(dokument.MiejsceDostawy.Telefon))
             {
-                odbiorca.Telefon = dokument.MiejsceDostawy.Telefon.OczyscTelefon();    
+                odbiorca.Telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(dokument.MiejsceDostawy.Telefon);    
             }
             else
             {
-                odbiorca.Telefon = dokument.MiejsceDostawy.Telefon.OczyscTelefon();
+                odbiorca.Telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(dokument.MiejsceDostawy.Telefon);
             }
             odbiorca.Email = dokument.MiejsceDostawy.Email;
 

@@ -33,7 +33,7 @@ namespace DorvaTor.WFMAG.DO_PWR
             list.NumerZewnetrzny = GetNumerZewnetrzny(dokument, ustawienia);
             list.TypPaczki = ustawienia.DomyslnyTypPaczki;
             // The document number, standardised, doubles as the cash-on-delivery transfer title.
-            list.TytulPrzelewuCOD = dokument.Numer.Standaryzuj(true);
+            list.TytulPrzelewuCOD = DorvaTor.ModelSTD.UTILS.StringUtilsStd.Standaryzuj(dokument.Numer, true);
             list.KwotaCOD = (float)dokument.KwotaPobrania;
 
             // Value source in priority order: document gross value, then the configured default,
@@ -79,7 +79,7 @@ namespace DorvaTor.WFMAG.DO_PWR
             return new KontrahentPWR
             {
                 Email = dokument.MiejsceDostawy.Email,
-                Telefon = dokument.MiejsceDostawy.Telefon.OczyscTelefon(),
+                Telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(dokument.MiejsceDostawy.Telefon),
                 NazwaFirmy = !string.IsNullOrWhiteSpace(dokument.MiejsceDostawy.NazwaFirmy) ? dokument.MiejsceDostawy.NazwaFirmy : dokument.MiejsceDostawy.NazwaOdbiorcy,
                 Imie = string.Empty,
                 Nazwisko = dokument.MiejsceDostawy.NazwaOdbiorcy,

@@ -52,7 +52,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             rekord.Referencja = ustawienia.DodajNumerDoReferencji ? dokument.Numer : string.Empty;
             if (!string.IsNullOrEmpty(rekord.Referencja))
             {
-                rekord.Referencja = rekord.Referencja.Standaryzuj(true, '-');
+                rekord.Referencja = DorvaTor.ModelSTD.UTILS.StringUtilsStd.Standaryzuj(rekord.Referencja, true, '-');
             }
 
             // For KurierZpPaczkomaty no service id is looked up here and IdUslugi keeps its
