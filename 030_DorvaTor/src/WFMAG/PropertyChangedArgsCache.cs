@@ -178,4 +178,19 @@ namespace DorvaTor.WFMAG
             return new PropertyChangedEventArgs(((MemberExpression)wlasciwosc.Body).Member.Name);
         }
     }
+
+    /// <summary>
+    /// Shared PropertyChangedEventArgs of the attribute choice settings (the field name is the
+    /// property name).
+    /// </summary>
+    internal static class EventHelpers
+    {
+        internal static readonly PropertyChangedEventArgs Atrybuty = new PropertyChangedEventArgs("Atrybuty");
+        internal static readonly PropertyChangedEventArgs NieWybieraj = new PropertyChangedEventArgs("NieWybieraj");
+        internal static readonly PropertyChangedEventArgs WybierajGdy = new PropertyChangedEventArgs("WybierajGdy");
+        internal static readonly PropertyChangedEventArgs WybierajGdyAtrybuty = new PropertyChangedEventArgs("WybierajGdyAtrybuty");
+        internal static readonly PropertyChangedEventArgs WybierajGdyRodzajPorownania = new PropertyChangedEventArgs("WybierajGdyRodzajPorownania");
+        internal static readonly PropertyChangedEventArgs WybierajGdyWartoscPorownawcza = new PropertyChangedEventArgs("WybierajGdyWartoscPorownawcza");
+        internal static readonly PropertyChangedEventArgs WybierajZawsze = new PropertyChangedEventArgs("WybierajZawsze");
+    }
 }

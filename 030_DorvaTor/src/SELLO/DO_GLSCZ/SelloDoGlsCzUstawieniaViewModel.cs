@@ -31,7 +31,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                     return;
                 }
                 this.mww = value;
-                this.RaisePropertyChanged(x => x.Ustawienia);
+                this.OnPropertyChanged(() => Ustawienia);
             }
         }
 

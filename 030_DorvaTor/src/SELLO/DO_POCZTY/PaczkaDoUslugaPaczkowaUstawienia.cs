@@ -21,7 +21,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         private bool _dodajSymbolPaczkiDoTytulu;
         private bool _dodajSymboleTowarow;
         private decimal _domyslnaKwotaUbezpieczenia;
-        private decimal _domyslnaWaga;
+        private int _domyslnaWaga;
         private decimal _domyslnaWartoscPaczki;
         private string _numerKontaBankowego;
         private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RodzajUbezpieczeniaType _rodzajUbezpieczenia;
@@ -126,7 +126,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
             }
         }
 
-        public decimal DomyslnaWaga
+        public int DomyslnaWaga
         {
             get { return _domyslnaWaga; }
             set

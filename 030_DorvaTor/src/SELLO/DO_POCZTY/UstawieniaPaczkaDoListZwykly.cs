@@ -19,7 +19,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         private bool _dodajNumerParagonuDoOpisu;
         private bool _dodajSymbolPaczkiDoOpisu;
         private bool _dodajSymboleTowarow;
-        private decimal _domyslnaWaga;
+        private int _domyslnaWaga;
         private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytBiznesowaType _domyslnyGabaryt;
         private string _stalyOpisZawartosci;
         private bool _ustawiajWageDomyslna;
@@ -92,7 +92,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
             }
         }
 
-        public decimal DomyslnaWaga
+        public int DomyslnaWaga
         {
             get { return _domyslnaWaga; }
             set

@@ -21,7 +21,7 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
         private bool _dodajSymbolPaczkiDoTytulu;
         private bool _dodajSymboleTowarow;
         private decimal _domyslnaKwotaUbezpieczenia;
-        private decimal _domyslnaWaga;
+        private int _domyslnaWaga;
         private decimal _domyslnaWartoscPaczki;
         private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytBiznesowaType _domyslnyGabaryt;
         private string _numerKontaBankowego;
@@ -127,7 +127,7 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
             }
         }
 
-        public decimal DomyslnaWaga
+        public int DomyslnaWaga
         {
             get { return _domyslnaWaga; }
             set

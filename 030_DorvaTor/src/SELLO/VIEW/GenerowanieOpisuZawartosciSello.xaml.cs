@@ -79,7 +79,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
 
                 _ustawienia = value;
-                OnPropertyChanged(i => i.Ustawienia);
+                OnPropertyChanged(() => Ustawienia);
             }
         }
 
@@ -98,7 +98,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
 
                 _dostepneWlasciwosciPaczki = value;
-                OnPropertyChanged(i => i.DostepneWlasciwosciPaczki);
+                OnPropertyChanged(() => DostepneWlasciwosciPaczki);
             }
         }
 
@@ -119,7 +119,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
 
                 _wybranaWlasciwoscPaczki = value;
-                OnPropertyChanged(i => i.WybranaWlasciwoscPaczki);
+                OnPropertyChanged(() => WybranaWlasciwoscPaczki);
             }
         }
 
@@ -138,7 +138,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
 
                 _dostepneWlasciwosciTowaru = value;
-                OnPropertyChanged(i => i.DostepneWlasciwosciTowaru);
+                OnPropertyChanged(() => DostepneWlasciwosciTowaru);
             }
         }
 
@@ -157,7 +157,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
 
                 _wybranaWlasciwoscTowaru = value;
-                OnPropertyChanged(i => i.WybranaWlasciwoscTowaru);
+                OnPropertyChanged(() => WybranaWlasciwoscTowaru);
             }
         }
 
@@ -176,7 +176,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
         
                 _dostepnePolaZewnetrzneTowaru = value;
-                OnPropertyChanged(i => i.DostepnePolaZewnetrzneTowaru);
+                OnPropertyChanged(() => DostepnePolaZewnetrzneTowaru);
             }
         }
 
@@ -195,7 +195,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
         
                 _wybranePoleZewnetrzneTowaru = value;
-                OnPropertyChanged(i => i.WybranePoleZewnetrzneTowaru);
+                OnPropertyChanged(() => WybranePoleZewnetrzneTowaru);
             }
         }
 
@@ -216,7 +216,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
         
                 _tworzyciel = value;
-                OnPropertyChanged(i => i.Tworzyciel);
+                OnPropertyChanged(() => Tworzyciel);
             }
         }
 

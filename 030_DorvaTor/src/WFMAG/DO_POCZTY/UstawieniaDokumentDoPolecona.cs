@@ -13,7 +13,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
     {
         private const string NAZWA_PLIKU = "ustawienia_dokument_do_polecona.xml";
 
-        private decimal _domyslnaWaga;
+        private int _domyslnaWaga;
         private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.FormatType _domyslnyFormat;
         private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytBiznesowaType _domyslnyGabaryt;
         private bool _nieWstawiajMasy;
@@ -25,7 +25,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         private bool _wstawiajNumerDokumentuDoOpisu;
         private bool _wstawiajPosteRestante;
 
-        public decimal DomyslnaWaga
+        public int DomyslnaWaga
         {
             get { return _domyslnaWaga; }
             set

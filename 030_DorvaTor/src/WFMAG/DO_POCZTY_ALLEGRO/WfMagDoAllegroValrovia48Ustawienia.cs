@@ -10,8 +10,8 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
     public class WfMagDoAllegroValrovia48Ustawienia : INotifyPropertyChanged, global::DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IUstawienieZapisywalneDoPliku
     {
         private decimal _domyslnaKwotaUbezpieczenia;
-        private decimal _domyslnaWaga;
-        private decimal _domyslnaWartosc;
+        private int _domyslnaWaga;
+        private int _domyslnaWartosc;
         private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytBiznesowaType _domyslnyGabaryt;
         private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RodzajUbezpieczeniaType _domyslnyRodzajUbezpieczenia;
         private string _domyslnyTytulPrzelewu;
@@ -44,7 +44,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
             }
         }
 
-        public decimal DomyslnaWaga
+        public int DomyslnaWaga
         {
             get { return _domyslnaWaga; }
             set
@@ -55,7 +55,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
             }
         }
 
-        public decimal DomyslnaWartosc
+        public int DomyslnaWartosc
         {
             get { return _domyslnaWartosc; }
             set

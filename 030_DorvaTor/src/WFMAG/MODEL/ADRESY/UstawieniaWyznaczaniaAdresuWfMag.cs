@@ -1,6 +1,7 @@
 namespace DorvaTor.WFMAG.MODEL.ADRESY
 {
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
 
     /// <summary>
@@ -72,6 +73,22 @@ namespace DorvaTor.WFMAG.MODEL.ADRESY
                 if (Equals(_czyAdresEmailZUwag, value)) return;
                 _czyAdresEmailZUwag = value;
                 OnPropertyChanged(nameof(CzyAdresEmailZUwag));
+            }
+        }
+
+        private List<string> _doPowiadomienZOsKontaktStanowiska = new List<string>();
+
+        /// <summary>
+        /// Positions of the contact persons whose e-mail is used for notifications.
+        /// </summary>
+        public List<string> DoPowiadomienZOsKontaktStanowiska
+        {
+            get { return _doPowiadomienZOsKontaktStanowiska; }
+            set
+            {
+                if (Equals(_doPowiadomienZOsKontaktStanowiska, value)) return;
+                _doPowiadomienZOsKontaktStanowiska = value;
+                OnPropertyChanged(nameof(DoPowiadomienZOsKontaktStanowiska));
             }
         }
 

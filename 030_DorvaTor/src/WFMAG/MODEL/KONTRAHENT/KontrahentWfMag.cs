@@ -148,6 +148,17 @@ namespace DorvaTor.WFMAG.MODEL.KONTRAHENT
             }
         }
 
+        /// <summary>
+        /// The contractor's delivery place, the same as DomyslneMiejsceDostawy (the name some
+        /// converters read it under).
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public MiejsceDostawyWfMag MiejsceDostawy
+        {
+            get { return DomyslneMiejsceDostawy; }
+            set { DomyslneMiejsceDostawy = value; }
+        }
+
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
