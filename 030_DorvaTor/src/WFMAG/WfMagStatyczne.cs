@@ -225,7 +225,7 @@ namespace DorvaTor.WFMAG
                         // it on.
                         czyEdycjaPrzedEksportem = false;
                         break;
-                    case AkcjaPoZakonczeniuKompletacji.EksportZEdycja:
+                    case AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja:
                         czyEdycjaPrzedEksportem = true;
                         break;
                 }

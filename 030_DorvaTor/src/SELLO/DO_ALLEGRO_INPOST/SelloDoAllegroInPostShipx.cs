@@ -48,7 +48,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 // method from the settings.
                 if (konto.NadanieWPaczkomacie)
                 {
-                    list.SposobNadania = SposobNadaniaPrzesylki.paczkomat;
+                    list.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -96,7 +96,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 {
                     list.Ubezpieczenie.Waluta = ustawienia.DomyslnaWaluta;
                 }
-                list.Usluga = UslugaInPostShipX.inpost_letter_allegro;
+                list.Usluga = UslugaInPostShipX.PoleconyAllegro;
                 return list;
             }
             else if (metoda == MetodaEksportuEnum.INPostPaczkomatyAllegro)
@@ -123,7 +123,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 // otherwise it is left unset.
                 if (konto.NadanieWPaczkomacie)
                 {
-                    list.SposobNadania = SposobNadaniaPrzesylki.paczkomat;
+                    list.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                     list.PaczkomatNadawczy = konto.PaczkomatNadawczy;
                 }
                 else
@@ -164,7 +164,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 // reads them, so the order does not matter.
                 list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
                 list.MetodaEksportu = metoda;
-                list.Usluga = UslugaInPostShipX.inpost_locker_standard;
+                list.Usluga = UslugaInPostShipX.PaczkomatyStandard;
                 return list;
             }
             else if (metoda == MetodaEksportuEnum.INPostKurierAllegro)
@@ -183,7 +183,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
 
                 if (konto.NadanieWPaczkomacie)
                 {
-                    list.SposobNadania = SposobNadaniaPrzesylki.paczkomat;
+                    list.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -199,7 +199,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 }
                 list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
                 list.MetodaEksportu = metoda;
-                list.Usluga = UslugaInPostShipX.Inpost_courier_C2C;
+                list.Usluga = UslugaInPostShipX.KurierStandard;
                 return list;
             }
             else

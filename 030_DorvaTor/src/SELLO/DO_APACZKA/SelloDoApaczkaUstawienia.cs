@@ -56,7 +56,7 @@ public class SelloDoApaczkaUstawienia : INotifyPropertyChanged
     {
         WagaZSello = true;
         WstawDomyslnaWartosc = true;
-        DomyslnyTypPaczki = TypPaczkiApaczka.palletbox3;
+        DomyslnyTypPaczki = TypPaczkiApaczka.Paleta;
         DodajSybolPaczkiDoNrRef = true;
 
         DodajSybolPaczkiDoOpisuZawartosci = true;

@@ -23,7 +23,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
             lista.ZapiszDaneZrodla(dz, dokument.DataImportu, konto);
             lista.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.XmlDelta;
             lista.DataNadania = DateTime.Now;
-            lista.FormaPlatnosci = ENUMS.FormaPlatnosciDelta.OplataBezposrednia;
+            lista.FormaPlatnosci = ENUMS.FormaPlatnosciDelta.Gotowka;
             lista.Mpk = GetMpk(dokument, ustawienia);
             lista.Nadawca = konto.DaneNadawcy;
             lista.NumerKuriera = konto.NumerKuriera;
@@ -33,7 +33,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
             lista.Placi = ENUMS.RodzajPlatnikaDelta.Nadawca;
             lista.PodpisNadawcy = konto.PodpisNadawcy;
             lista.Platnik = null;
-            lista.RodzajPrzesylki = ENUMS.RodzajPrzesylkiDelta.PrzesylkaEkonomiczna;
+            lista.RodzajPrzesylki = ENUMS.RodzajPrzesylkiDelta.Krajowa;
             lista.Uslugi = GetUslugi(dokument, ustawienia);
             lista.Uwagi = string.Empty;
             return lista;

@@ -27,7 +27,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
         /// </summary>
         public SelloDoDeltaUstawienia()
         {
-            DomyslnyRodzajPaczki = RodzajPaczkiDelta.NA_RACKACH;
+            DomyslnyRodzajPaczki = RodzajPaczkiDelta.Paleta;
             DomyslnyNumerDomu = ".";
             WstawiajUbezpieczenieDomyslne = true;
             WstawiajWageZSello = true;

@@ -783,8 +783,8 @@ namespace DorvaTor.SELLO.DO_DHL
 			WstawiajUbezpieczenieDomyslne = true;
 			// Odczytaj also falls back to these values when nothing can be read, so changing them
 			// changes what a first run or an unreadable file starts with.
-			DomyslnyTypUslugi = TypUslugiDhl24.PREMIUM_DOMESTIC;
-			DomyslnyTypPaczki = TypPaczkiDhl24.PACZKA;
+			DomyslnyTypUslugi = TypUslugiDhl24.Krajowa;
+			DomyslnyTypPaczki = TypPaczkiDhl24.Paczka;
 			WagaZSello = true;
 			DodajNumerPaczkiDoOpisuZawartosci = true;
 		}

@@ -14,7 +14,7 @@ namespace DorvaTor.SELLO.DO_DSV
         {
             PodmiotDsv result = new PodmiotDsv()
             {
-                Typ = TypPodmiotuDsvEnum.ODBIORCA,
+                Typ = TypPodmiotuDsvEnum.RECEIVER,
                 Nazwa = kontrahent.NazwaFirmy,
                 OsobaKontaktowa = kontrahent.Nazwa,
                 Adres1 = kontrahent.Adres,

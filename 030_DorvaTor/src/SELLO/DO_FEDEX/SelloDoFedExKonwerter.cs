@@ -25,7 +25,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
             r.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), konto);
 
             r.DataNadania = DateTime.Now;
-            r.FormaPlatnosci = FormaPlatnosci.BankowoKwota;
+            r.FormaPlatnosci = FormaPlatnosci.Przelew;
             r.Mpk = string.Empty;
             r.Nadawca = new RekordNadawcyFedEx(konto.DaneNadawcy);
             r.Placi = konto.Placi;

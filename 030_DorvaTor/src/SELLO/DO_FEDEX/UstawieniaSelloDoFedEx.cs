@@ -22,7 +22,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
         {
             // These assignments go through the setters, but no handler can be attached yet, so no
             // notifications reach anyone during construction.
-            DomyslnyRodzajPaczki = RodzajPaczki.TYP_YOUR_PACKAGING;
+            DomyslnyRodzajPaczki = RodzajPaczki.Paczka;
             WstawiajNickDoOpisuZawartosci = true;
             WstawiajNumerAukcjiDoOpisuZawartosci = true;
 

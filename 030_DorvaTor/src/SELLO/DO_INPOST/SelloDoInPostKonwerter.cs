@@ -104,7 +104,7 @@ namespace DorvaTor.SELLO.DO_INPOST
       {
          ListInPost nadanie = new ListInPost
          {
-            FormatEtykiety = DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS.FormatEtykietyInPost.Etykieta,
+            FormatEtykiety = DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS.FormatEtykietyInPost.PDF,
             KwotaUbezpieczenia = set.DomyslnaKwotaUbezpieczenia,
             Mpk = string.Empty,
             Nadawca = daneNadawcy,
@@ -120,7 +120,7 @@ namespace DorvaTor.SELLO.DO_INPOST
                   // dimensions, whatever the record says.
                   Waga = 1,
                   Dlugosc = 0,Szerokosc = 0,
-                  Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS.RodzajPaczkiInPost.Wewnetrzna,
+                  Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS.RodzajPaczkiInPost.Paczka,
                   Wysokosc = 0,
                }
             },
@@ -198,7 +198,7 @@ namespace DorvaTor.SELLO.DO_INPOST
                   // through the WebTrucker interface mapping.
                   if (string.IsNullOrWhiteSpace(item.Rodzaj) == false)
                   {
-                     var typ = (RodzajPaczkiInterfejsuInPostWebTrucker) mapowanieRodzajow.GetTyp<RodzajPaczkiInterfejsuInPostWebTrucker>(item.Rodzaj, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.IT_InPost_WebTrucker53);
+                     var typ = (RodzajPaczkiInterfejsuInPostWebTrucker) mapowanieRodzajow.GetTyp<RodzajPaczkiInterfejsuInPostWebTrucker>(item.Rodzaj, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.InPostWebTrucker);
 
                      przesylka.Rodzaj = typ.Typ;
                   }

@@ -101,17 +101,17 @@ namespace DorvaTor.SELLO.DO_INPOST
             dokumentWynikowy.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
             dokumentWynikowy.MetodaEksportu = MetodaEksportuEnum.InpostShipX;
             // Locker standard is the fallback for any service ID not matched below.
-            dokumentWynikowy.Usluga = UslugaInPostShipX.inpost_locker_standard;
+            dokumentWynikowy.Usluga = UslugaInPostShipX.PaczkomatyStandard;
 
             // These checks run separately, so when IDs are added only one may match or the last
             // matching one wins.
             if (ustawienia.DomyslnySerwis.ID == 38)
             {
-                dokumentWynikowy.Usluga = UslugaInPostShipX.inpost_locker_standard;
+                dokumentWynikowy.Usluga = UslugaInPostShipX.PaczkomatyStandard;
             }
             if (ustawienia.DomyslnySerwis.ID == 100)
             {
-                dokumentWynikowy.Usluga = UslugaInPostShipX.inpost_locker_allegro;
+                dokumentWynikowy.Usluga = UslugaInPostShipX.PaczkomatyAllegro;
             }
             if (ustawienia.DomyslnySerwis.ID == 41)
             {

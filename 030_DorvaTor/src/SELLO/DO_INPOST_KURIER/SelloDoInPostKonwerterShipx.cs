@@ -111,14 +111,14 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 			doaWyslania.MetodaEksportu = Model.SELLO.ENUMS.MetodaEksportuSelloInPost.IMPORT_SHIPX_KURIER;
 			// KURIER48 is the fallback when the default service matches none of the four checked
 			// IDs.
-			doaWyslania.Usluga = UslugaInPostShipX.KURIER48;
+			doaWyslania.Usluga = UslugaInPostShipX.KurierStandard;
 			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIER48)
 			{
-				doaWyslania.Usluga = UslugaInPostShipX.KURIER48;
+				doaWyslania.Usluga = UslugaInPostShipX.KurierStandard;
 			}
 			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIERPRIORYTET)
 			{
-				doaWyslania.Usluga = UslugaInPostShipX.KURIERPRIORYTET;
+				doaWyslania.Usluga = UslugaInPostShipX.KurierExpres10;
 			}
 			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIERGWARANTOWANYODBIORDOCELOWY)
 			{

@@ -35,7 +35,7 @@ namespace DorvaTor.SELLO.DO_PACZKOMAT {
             // comes from the settings.
             if (konto.NadanieWPaczkomacie) {
                 wynik.PaczkomatNadawczy = konto.PaczkomatNadawczy;
-                wynik.SposobNadania = SposobNadaniaPrzesylki.dispatch_order;
+                wynik.SposobNadania = SposobNadaniaPrzesylki.OdbiorPrzezKuriera;
             }
             else {
                 wynik.PaczkomatNadawczy = string.Empty;
@@ -73,7 +73,7 @@ namespace DorvaTor.SELLO.DO_PACZKOMAT {
             wynik.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), konto);
 
             wynik.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ExportDoInpostListPaczkomatShipX;
-            wynik.Usluga = UslugaInPostShipX.locker_standard;
+            wynik.Usluga = UslugaInPostShipX.PaczkomatyStandard;
 
             return wynik;
         }

@@ -32,10 +32,10 @@ namespace DorvaTor.SELLO.DO_PACZKOMAT
         public UstawieniaPaczkomat()
         {
             AutoLabels = false;
-            TypPaczki = TypPaczkiPaczkomat.SMALL;
+            TypPaczki = TypPaczkiPaczkomat.A;
             RozpoznanieTypuPaczki = new UstawienaiRozpoznaniaTypuPaczkiPaczkomatu();
             DomyslnaWaluta = "PLN";
-            DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.courier;
+            DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.OdbiorPrzezKuriera;
             // An empty list means no weight ranges are defined. It is never null after
             // construction, but the setter accepts null.
             TypPaczkiZWagiZakresy = new List<ZakresWagDlaGabarytu>();

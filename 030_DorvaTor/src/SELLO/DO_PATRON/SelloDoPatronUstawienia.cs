@@ -92,8 +92,8 @@ namespace DorvaTor.SELLO.DO_PATRON
 			// Going through the setters raises PropertyChanged. Nothing can be subscribed yet, so
 			// these calls only store the values.
 			PobierajWageZSello = true;
-			DomyslnyRodzajPaczki = RodzajPaczkiPatron.KURIER;
-			FormatEtykiety = FormatEtykietyPatron.ZWYKLA_A6;
+			DomyslnyRodzajPaczki = RodzajPaczkiPatron.Paczka;
+			FormatEtykiety = FormatEtykietyPatron.PDF;
 			DodajNumerPaczkiDoNumeruZewnetrznego = true;
 			DodajNumerPaczkiDoOpisuZawartosci = true;
 		}

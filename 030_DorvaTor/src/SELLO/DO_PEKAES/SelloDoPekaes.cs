@@ -115,11 +115,11 @@ namespace DorvaTor.SELLO.DO_PEKAES {
             // no entry is added and the email flag stays unset.
             if(ustawienia.PowiadomienieEmailOdbiorcyOPrzyjeciu && !string.IsNullOrWhiteSpace(adres.Email)) {
                 wynik.PowiadomienieEmail = true;
-                wynik.Powiadomienia.Add(new PowiadomieniePekaes() { Typ = TypPowiadomieniaPekaes.Email, Wartosc = adres.Email, PowiadomienieOPrzyjeciu = true});
+                wynik.Powiadomienia.Add(new PowiadomieniePekaes() { Typ = TypPowiadomieniaPekaes.EMAIL, Wartosc = adres.Email, PowiadomienieOPrzyjeciu = true});
             }
             if (ustawienia.PowiadomienieEmailOdbiorcyOWydaniu && !string.IsNullOrWhiteSpace(adres.Email)) {
                 wynik.PowiadomienieEmail = true;
-                wynik.Powiadomienia.Add(new PowiadomieniePekaes() { Typ = TypPowiadomieniaPekaes.Email, Wartosc = adres.Email, PowiadomienieOWydaniu = true });
+                wynik.Powiadomienia.Add(new PowiadomieniePekaes() { Typ = TypPowiadomieniaPekaes.EMAIL, Wartosc = adres.Email, PowiadomienieOWydaniu = true });
             }
             // Acceptance and release notifications are separate entries, so both settings on with
             // one phone number produce two SMS entries.

@@ -41,7 +41,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
 			}
 
 			doPolecona.gabaryt = ustawienia.DomyslnyGabaryt;
-			doPolecona.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTET : KategoriaType.ZWYKŁA;
+			doPolecona.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
 			doPolecona.posteRestante = ustawienia.ZaznaczPosteRestante;
 			doPolecona.opis = GetOpis(paczka, ustawienia);
 

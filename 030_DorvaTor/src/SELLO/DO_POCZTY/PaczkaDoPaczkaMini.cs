@@ -21,7 +21,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         internal static PaczkaMiniType Konwertuj(RekordPaczkiSello paczka, PaczkaDoPaczkaMiniUstawienia ustawienia, bool czyPriorytet)
         {
             var paczkaPrzesylki = new PaczkaMiniType();
-            paczkaPrzesylki.Kategoria = czyPriorytet ? KategoriaType.Priorytetowa : KategoriaType.Ekonomiczna;
+            paczkaPrzesylki.Kategoria = czyPriorytet ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
             paczkaPrzesylki.Adres = KonwerteryPocztyCommon.GetAdres(paczka);
             // Only an empty country falls back to the settings default; GetAdres already turns a
             // missing or "PL" country into "Polska", so this branch runs only if that mapping

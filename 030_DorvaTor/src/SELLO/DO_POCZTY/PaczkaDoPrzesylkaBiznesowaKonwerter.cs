@@ -37,7 +37,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                 {
                     kwotaPobrania = kwotaPob,
                     nrb = string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? konto.NumerRachunkuBankowego : set.NumerKontaBankowego,
-                    sposobPobrania = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.przelew,
+                    sposobPobrania = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.RACHUNEK_BANKOWY,
                     sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.SprawdzanieZawartosciPrzezOdbiorce,
                     tytulem = GetTytulPobrania(paczka, set)
                 };

@@ -17,7 +17,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         {
             PrzesylkaPaletowaType przesylka = new PrzesylkaPaletowaType();
 
-            przesylka.platnik = new PlatnikType { Item = UiszczaOplateType.N };
+            przesylka.platnik = new PlatnikType { Item = UiszczaOplateType.NADAWCA };
             przesylka.powiadomienieNadawcy = ustawienia.DomyslnePowiadomienieNadawcy;
             przesylka.powiadomienieOdbiorcy = ustawienia.DomyslnePowiadomienieOdbiorcy;
             przesylka.adres = KonwerteryPocztyCommon.GetAdres(paczka);
@@ -104,7 +104,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                 {
                     kwotaPobrania = pobrane,
                     nrb = !string.IsNullOrWhiteSpace(ustawienia.NumerKontaBankowego) ? ustawienia.NumerKontaBankowego : konto.NumerRachunkuBankowego,
-                    sposobPobrania = SposobPobraniaType.POB,
+                    sposobPobrania = SposobPobraniaType.PRZEKAZ,
                     sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = ustawienia.SprawdzanieZawartosciPrzezOdbiorce,
                     tytulem = GetTytulPobrania(paczka, ustawienia)
                 };

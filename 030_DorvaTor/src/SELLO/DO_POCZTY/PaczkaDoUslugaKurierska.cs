@@ -57,7 +57,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                 // A bank account in the settings takes precedence over the one stored in the
                 // postal account.
                 paczkaPrzesylki.pobranie.nrb = !string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? set.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                paczkaPrzesylki.pobranie.sposobPobrania = SposobPobraniaType.NaPodstawieNrb;
+                paczkaPrzesylki.pobranie.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
                 paczkaPrzesylki.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.SprawdzanieZawartosciPrzezOdbiorce;
                 paczkaPrzesylki.pobranie.tytulem = GetTytulPobrania(paczka, set);
             }

@@ -32,7 +32,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                 przesylkaNierejestrowana.masa = 0;
             przesylkaNierejestrowana.format = ustawienia.DomyslnyFormat;
             // Category comes from the caller's flag, not from the settings.
-            przesylkaNierejestrowana.kategoria = (czyPriorytetowa) ? KategoriaType.PRI : KategoriaType.EKO;
+            przesylkaNierejestrowana.kategoria = (czyPriorytetowa) ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
             przesylkaNierejestrowana.opis = GetOpis(paczka, ustawienia);
             return przesylkaNierejestrowana;
         }

@@ -97,7 +97,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// </summary>
         public UstawieniaSelloDoUslugaKurierska()
         {
-            this.DomyslnyTermin = TerminKurierskaType.Standardowa;
+            this.DomyslnyTermin = TerminKurierskaType.KRAJOWY;
         }
 
         /// <summary>

@@ -32,8 +32,8 @@ namespace DorvaTor.SELLO.DO_POCZTY
             // Only these two terms are offered, with Priorytetowa first. The settings default,
             // Standardowa, is one of them.
             this.DostepneTerminy = new ObservableCollection<string>();
-            this.DostepneTerminy.Add(TerminKurierskaType.Priorytetowa.ToString());
-            this.DostepneTerminy.Add(TerminKurierskaType.Standardowa.ToString());
+            this.DostepneTerminy.Add(TerminKurierskaType.EKSPRES24.ToString());
+            this.DostepneTerminy.Add(TerminKurierskaType.KRAJOWY.ToString());
         }
 
 

@@ -57,7 +57,7 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
                 // A non-blank account number in the settings takes precedence over the account
                 // stored with the postal operator account.
                 przesylkaBiznesowaType.pobranie.nrb = !String.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? set.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                przesylkaBiznesowaType.pobranie.sposobPobrania = SposobPobraniaType.TRADYCYJNY;
+                przesylkaBiznesowaType.pobranie.sposobPobrania = SposobPobraniaType.PRZEKAZ;
                 przesylkaBiznesowaType.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.SprawdzanieZawartosciPrzezOdbiorce;
                 przesylkaBiznesowaType.pobranie.tytulem = GetTytulPobrania(paczka, set);
             }

@@ -34,7 +34,7 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
                 result.masaSpecified = false;
             }
 
-            result.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTETOWY : KategoriaType.FIRMOWA_KRAJOWA;
+            result.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
             result.posteRestante = set.ZaznaczajPosteRestante;
             result.opis = GetOpis(paczka, set);
 

@@ -47,7 +47,7 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
                 result.pobranie.kwotaPobrania = kwotaPobrania;
                 // The bank account from the settings wins over the postal account's number.
                 result.pobranie.nrb = !string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? set.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                result.pobranie.sposobPobrania = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.W_KWOCIE_POBRANIA;
+                result.pobranie.sposobPobrania = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.RACHUNEK_BANKOWY;
                 result.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.SprawdzanieZawartosciPrzezOdbiorce;
                 result.pobranie.tytulem = GetTytulPobrania(paczka, set);
             }

@@ -42,11 +42,11 @@ namespace DorvaTor.SELLO.DO_RUCH
         /// </summary>
         public UstawieniaSelloDoPWR()
         {
-            DomyslnyAdresDoZwrotu = AdresDoZwrotuPWR.SelloPWR;
+            DomyslnyAdresDoZwrotu = AdresDoZwrotuPWR.Nadania;
             // By default no declared value is set.
             NieUstawiajWartosci = true;
             UstawiajDomyslnyTypPaczki = true;
-            DomyslnyTypPaczki = TypPaczkiPWR.PACZKA;
+            DomyslnyTypPaczki = TypPaczkiPWR.STANDARD;
             // Default marker for the carrier's note. It can be changed and is saved with the other
             // settings.
             IdentyfikatorNotatki = "PACZKA w RUCHu:";

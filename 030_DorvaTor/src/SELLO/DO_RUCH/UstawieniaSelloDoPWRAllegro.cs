@@ -44,7 +44,7 @@ namespace DorvaTor.SELLO.DO_RUCH
         /// </summary>
         public UstawieniaSelloDoPWRAllegro()
         {
-            DomyslnyAdresDoZwrotu = AdresDoZwrotuPWR.AdresWystawcy_z_listu;
+            DomyslnyAdresDoZwrotu = AdresDoZwrotuPWR.Nadania;
             // With this on and both value sources off, no declared value is set by default.
             NieUstawiajWartosci = true;
             UstawiajDomyslnyTypPaczki = true;

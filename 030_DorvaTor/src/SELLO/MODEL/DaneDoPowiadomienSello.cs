@@ -68,7 +68,7 @@ namespace DorvaTor.SELLO.MODEL
                 MetodaEksportu = _nadanie.MetodaEksportu,
                 KwotaPobrania = _nadanie.KwotaPobrania,
                 IdObiektu = _nadanie.ID.ToString(),
-                Rodzaj = RodzajObiektu.RekordHistorii,
+                Rodzaj = RodzajObiektu.List,
                 Numer = _nadanie.NumerListu,
                 Pochodzenie = _paczka.GetZrodlo(),
                 AdresPunktuOdbioru = _nadanie.AdresPunktuOdbioru,

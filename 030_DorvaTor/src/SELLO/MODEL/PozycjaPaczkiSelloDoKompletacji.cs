@@ -53,7 +53,7 @@ namespace DorvaTor.SELLO.MODEL
             {
                 rekord.Kod = Ean;
             }
-            else if (poleKodu == PoleKoduSello.SymbolProduktu)
+            else if (poleKodu == PoleKoduSello.Symbol)
             {
                 rekord.Kod = SymbolTowaru;
             }

@@ -124,7 +124,7 @@ namespace DorvaTor.SELLO.MODEL
 
             // Order: customer card, parcel address, transaction, shipping address. Here the card
             // is first; every other order tries it last.
-            if (wybranaKolejnoscPobieraniaNumeruTelefonu == PoleDostepneKolejnosciWybieraniaTelefonu.NajpierwTelefonZKarty)
+            if (wybranaKolejnoscPobieraniaNumeruTelefonu == PoleDostepneKolejnosciWybieraniaTelefonu.NajpierwTelefonKontaktowyZKartyKlienta)
             {
                 if (String.IsNullOrWhiteSpace(TelefonKontaktowyZKartyKlienta) == false)
                 {

@@ -48,7 +48,7 @@ namespace DorvaTor.SELLO.MODEL
             // Set through the property because the field defaults to false. No one can be
             // subscribed yet, so the event raised here reaches nobody.
             KompletujPaczke = true;
-            DomyslnaAkcjaPoKompletacji = AkcjaPoZakonczeniuKompletacji.Domyslna;
+            DomyslnaAkcjaPoKompletacji = AkcjaPoZakonczeniuKompletacji.WykonajAkcjeDomyslna;
             PoleZKodem = PoleKoduSello.Symbol;
             // These three nested objects are created up front so a fresh instance binds to their
             // members without null checks.

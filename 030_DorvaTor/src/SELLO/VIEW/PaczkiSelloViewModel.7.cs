@@ -377,12 +377,12 @@ namespace DorvaTor.SELLO.VIEW
                         // DomyslnaAkcja is resolved to the configured default before the checks
                         // below. If the default is itself DomyslnaAkcja, none of the branches
                         // match and zEdycja keeps its current value.
-                        if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.DomyslnaAkcja)
+                        if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.WykonajAkcjeDomyslna)
                         {
                             wynikKompletacji = _setKompletacja.DomyslnaAkcjaPoKompletacji;
                         }
 
-                        if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.NieEksportuj)
+                        if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.NieNieRob)
                         {
                             // This parcel is skipped without being exported, and the loop moves on
                             // to the next one.
@@ -395,7 +395,7 @@ namespace DorvaTor.SELLO.VIEW
                             // it again.
                             zEdycja = false;
                         }
-                        else if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.EksportujPoEdycji)
+                        else if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja)
                         {
                             zEdycja = true;
                         }

@@ -382,7 +382,7 @@ namespace DorvaTor.SELLO.VIEW
 		/// </summary>
 		private void WykonajKrokiPoKompletacjI(AkcjaPoZakonczeniuKompletacji akcja, RekordPaczkiSello paczka)
 		{
-			bool flag = akcja == AkcjaPoZakonczeniuKompletacji.Undefine;
+			bool flag = akcja == AkcjaPoZakonczeniuKompletacji.NieNieRob;
 			if (flag)
 			{
 				akcja = this._setKompletacja.DomyslnaAkcjaPoKompletacji;

@@ -41,7 +41,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
 
                 if (konto.NadanieWPaczkomacie)
                 {
-                    przesylka.SposobNadania = SposobNadaniaPrzesylki.Paczkomat;
+                    przesylka.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -79,7 +79,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
                 }
 
                 przesylka.MetodaEksportu = metoda;
-                przesylka.Usluga = UslugaInPostShipX.Inpost_Letter_Allegro;
+                przesylka.Usluga = UslugaInPostShipX.PoleconyAllegro;
 
                 return przesylka;
             }
@@ -103,7 +103,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
                 if (konto.NadanieWPaczkomacie)
                 {
                     paczka.PaczkomatNadawczy = konto.PaczkomatNadawczy;
-                    paczka.SposobNadania = SposobNadaniaPrzesylki.Paczkomat;
+                    paczka.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -145,7 +145,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
                 paczka.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 
                 paczka.MetodaEksportu = metoda;
-                paczka.Usluga = UslugaInPostShipX.Inpost_Locker_Standard;
+                paczka.Usluga = UslugaInPostShipX.PaczkomatyStandard;
 
                 return paczka;
             }
@@ -163,7 +163,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
 
                 if (konto.NadanieWPaczkomacie)
                 {
-                    kurier.SposobNadania = SposobNadaniaPrzesylki.Paczkomat;
+                    kurier.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -182,7 +182,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
                 kurier.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 
                 kurier.MetodaEksportu = metoda;
-                kurier.Usluga = UslugaInPostShipX.Inpost_Courier_C2c;
+                kurier.Usluga = UslugaInPostShipX.KurierStandard;
 
                 return kurier;
             }

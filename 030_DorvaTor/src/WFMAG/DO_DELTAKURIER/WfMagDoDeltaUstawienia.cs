@@ -21,7 +21,7 @@ public class WfMagDoDeltaUstawienia : INotifyPropertyChanged
     /// </summary>
     public WfMagDoDeltaUstawienia()
     {
-        DomyslnyRodzajPaczki = RodzajPaczkiDelta.List;
+        DomyslnyRodzajPaczki = RodzajPaczkiDelta.Koperta;
         // Starts as the literal "." rather than null or empty.
         DomyslnyNumerDomu = ".";
         WstawiajUbezpieczenieDomyslne = true;

@@ -34,8 +34,8 @@ namespace DorvaTor.WFMAG.DO_DHL
         public WfMagDoDhlUstawienia()
         {
             UbezpieczenieDomyslne = true;
-            DomyslnyTypUslugi = TypUslugiDhl24.DOMESTICEXPRESS_12;
-            DomyslnyTypPaczki = TypPaczkiDhl24.MAŁA;
+            DomyslnyTypUslugi = TypUslugiDhl24.Domestic12;
+            DomyslnyTypPaczki = TypPaczkiDhl24.Paczka;
             WagaZDokumentu = true;
             DodajNumerDokumentuDoZawartosci = true;
             // The package count starts at one, so a fresh setup never proposes zero packages.

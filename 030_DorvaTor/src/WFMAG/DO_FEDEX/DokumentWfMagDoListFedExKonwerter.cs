@@ -21,9 +21,9 @@ namespace DorvaTor.WFMAG.DO_FEDEX
             // The constructor arguments are overwritten at once by the initializer. The amount
             // always comes from the document. The bank account from settings wins only when it is
             // not blank, otherwise the account's number is used.
-            return new RekordPobrania(0, FormaZwrotuPobrania.NaPrzelew, string.Empty)
+            return new RekordPobrania(0, FormaZwrotuPobrania.Przelew, string.Empty)
             {
-                FormaZwrotu = FormaZwrotuPobrania.NaPrzelew,
+                FormaZwrotu = FormaZwrotuPobrania.Przelew,
                 NumerKonta = (!string.IsNullOrWhiteSpace(ustPrzetw.NumerRachunkuBankowego)) ? ustPrzetw.NumerRachunkuBankowego : konto.NumerKontaBankowego,
                 Kwota = rekordDokumentu.KwotaPobrania
 
@@ -41,7 +41,7 @@ namespace DorvaTor.WFMAG.DO_FEDEX
             rekord.DataImportu = dokument.DataImportu;
             rekord.DataNadania = DateTime.Now;
             rekord.DataZamkniecia = DateTime.MinValue;
-            rekord.FormaPlatnosci = FormaPlatnosci.Bankowy;
+            rekord.FormaPlatnosci = FormaPlatnosci.Przelew;
             rekord.ID = 0;
             rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
             rekord.Mpk = string.Empty;
@@ -50,7 +50,7 @@ namespace DorvaTor.WFMAG.DO_FEDEX
 
             // A third-party payer is copied only when the account says a third party pays.
             // Otherwise Platnik keeps its default.
-            if (konto.Placi == RodzajPlatnika.KontrahentTrzeci)
+            if (konto.Placi == RodzajPlatnika.Trzeci)
             {
                 rekord.Platnik = konto.TrzeciPlatnik;
             }
@@ -62,7 +62,7 @@ namespace DorvaTor.WFMAG.DO_FEDEX
             rekord.Odbiorca = GetOdbiorca(dokument);
             rekord.Paczki = GetPaczki(dokument, ustawieniaPrzetwarzania);
             rekord.PodpisNadawcy = konto.DaneNadawcy.PodpisNadawcy;
-            rekord.RodzajPrzesylki = RodzajPrzesylki.List;
+            rekord.RodzajPrzesylki = RodzajPrzesylki.Krajowa;
             // The status takes NumerListu, which is still empty at this point.
             rekord.Status = new RekordStatusu(DateTime.Now, rekord.NumerListu, "", "Zaimportowany", StatusAplikacji.OK.ToString(), false);
             rekord.Uslugi = GetUslugi(dokument, ustawieniaPrzetwarzania, konto);

@@ -81,7 +81,7 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
 
             if (ustawienia.DomyslnySerwis.ID == 100)
             {
-                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.COURIER;
+                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierStandard;
             }
             
             if (ustawienia.DomyslnySerwis.ID == 41)
@@ -91,7 +91,7 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
             
             if (ustawienia.DomyslnySerwis.ID == 50)
             {
-                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.COURIER_EXPRESS_1000;
+                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierExpres10;
             }
             
             return list;

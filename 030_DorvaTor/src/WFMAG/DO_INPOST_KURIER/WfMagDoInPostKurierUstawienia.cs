@@ -15,12 +15,12 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
         {
             // Defaults here apply only when no settings file exists or it fails to load; values
             // read from a file replace them.
-            this.FormatEtykiety = FormatEtykietyInPost.PDF10x10;
+            this.FormatEtykiety = FormatEtykietyInPost.PDF;
             // FirstOrDefault leaves the service null when GetUslugiKurierskie returns no entries.
             this.DomyslnySerwis = SerwisInPost.GetUslugiKurierskie().FirstOrDefault();
             this.DodajNrDokumentuDoNrZewnetrznego = true;
 
-            this.DomyslnyRodzajPaczki = RodzajPaczkiInPost.A;
+            this.DomyslnyRodzajPaczki = RodzajPaczkiInPost.Paczka;
             this.DodajNrDokumentuDoOpisu = true;
 
             this.WagaZPozycjiDokumentu = true;

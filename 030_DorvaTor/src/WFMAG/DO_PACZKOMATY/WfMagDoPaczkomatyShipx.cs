@@ -65,7 +65,7 @@ namespace DorvaTor.WFMAG.DO_PACZKOMATY
             #endregion
 
             list.MetodaEksportu = MetodaEksportuEnum.INPOST_SHIPX_WFMAG;
-            list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.inpost_locker_standard;
+            list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.PaczkomatyStandard;
             list.SposobNadania = ustawienia.DomyslnySposobNadania;
             return list;
         }

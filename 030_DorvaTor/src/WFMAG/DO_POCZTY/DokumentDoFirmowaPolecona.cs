@@ -35,7 +35,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             konwersja.miejscowa = set.ZaznaczajMiejscowa;
             konwersja.posteRestante = set.ZaznaczajPosteRestante;
 
-            konwersja.kategoria = czyPriorytet ? KategoriaType.PRIORYTET  : KategoriaType.EKONOMICZNA;
+            konwersja.kategoria = czyPriorytet ? KategoriaType.PRIORYTETOWA  : KategoriaType.EKONOMICZNA;
 
             konwersja.opis = GetOpis(dokument, set);
 

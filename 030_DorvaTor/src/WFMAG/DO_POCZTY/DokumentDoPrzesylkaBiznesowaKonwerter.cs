@@ -222,7 +222,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
                 // The bank account from the settings takes priority, and the postal account's
                 // number is used only when that setting is blank.
                 pobranie.nrb = !string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? set.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                pobranie.sposobPobrania = SposobPobraniaType.GOTOWKOWE;
+                pobranie.sposobPobrania = SposobPobraniaType.PRZEKAZ;
                 pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.WstawiajSprawdzenieZawartosci;
                 pobranie.tytulem = set.DomyslnyTytulPrzelewu;
 

@@ -26,7 +26,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             konwersja.Format = set.DomyslnyFormat;
             if (czyPriorytetowa)
             {
-                konwersja.kategoria = KategoriaType.PRIORYTET;
+                konwersja.kategoria = KategoriaType.PRIORYTETOWA;
             }
             else
             {

@@ -73,7 +73,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
 				kwotaPobrania = (int)(dokument.KwotaPobrania * 100),
 				nrb = !string.IsNullOrWhiteSpace(set.NumerKonta) ? set.NumerKonta : konto.NumerRachunkuBankowego,
 				tytulem = _atrybuty.GetTekst(dokument, set.TytulPobrania),
-				sposobPobrania = SposobPobraniaType.BANKOWY
+				sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY
 
 			};
 			return pobranieIn;

@@ -288,7 +288,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
                 result.kwotaPobrania = (int)(dokument.KwotaPobrania * 100);
                 // An account number in the settings overrides the one from the postal account.
                 result.nrb = string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? konto.NumerRachunkuBankowego : set.NumerKontaBankowego;
-                result.sposobPobrania = SposobPobraniaType.PRZELEW;
+                result.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
                 result.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.WstawiajSprawdzenieZawartosci;
                 result.tytulem = set.DomyslnyTytulPrzelewu;
                 if (set.WstawiajNumerDokumentuDoTytulu == true)

@@ -16,8 +16,8 @@ namespace DorvaTor.WFMAG.DO_TBA
         {
             // The amount and return form given here are overwritten just below. Only the settings'
             // bank account and the document's collection amount reach the result.
-            PobranieTba pobranieFedEx = new PobranieTba(decimal.Zero, Model.PRZEWOZNIK.TBA.ENUMS.FormaZwrotuPobraniaTba.przelewbankowy, "");
-            pobranieFedEx.FormaZwrotu = Model.PRZEWOZNIK.TBA.ENUMS.FormaZwrotuPobraniaTba.przelewbankowy;
+            PobranieTba pobranieFedEx = new PobranieTba(decimal.Zero, Model.PRZEWOZNIK.TBA.ENUMS.FormaZwrotuPobraniaTba.Przelew, "");
+            pobranieFedEx.FormaZwrotu = Model.PRZEWOZNIK.TBA.ENUMS.FormaZwrotuPobraniaTba.Przelew;
             pobranieFedEx.NumerKonta = ustPrzetw.NumerRachunkuBankowego;
             pobranieFedEx.Kwota = rekordDokumentu.KwotaPobrania;
             return pobranieFedEx;
@@ -35,7 +35,7 @@ namespace DorvaTor.WFMAG.DO_TBA
             result.DataImportu = dokument.DataImportu;
             result.DataNadania = DateTime.Now;//Nadajemy odrazu
             result.DataZamkniecia = DateTime.MinValue;
-            result.FormaPlatnosci = Model.PRZEWOZNIK.TBA.ENUMS.FormaPlatnosciTba.gotowkaPrzyOdbiorze;
+            result.FormaPlatnosci = Model.PRZEWOZNIK.TBA.ENUMS.FormaPlatnosciTba.Gotowka;
             result.ID = 0;//Nie nadajemy
             // Copies the source data onto the shipment, so it stays linked to the document it came
             // from.
@@ -48,10 +48,10 @@ namespace DorvaTor.WFMAG.DO_TBA
             result.NumerZewnetrzny = string.Empty;//Nadajemy
             result.Odbiorca = GetOdbiorca(dokument.Kontrahent);
             result.Paczki = GetPaczki(dokument, ustawieniaPrzetwarzania);
-            result.Placi = Model.PRZEWOZNIK.TBA.ENUMS.RodzajPlatnikaTba.nadawca;
+            result.Placi = Model.PRZEWOZNIK.TBA.ENUMS.RodzajPlatnikaTba.Nadawca;
             result.Platnik = GetPlatnik();
             result.PodpisNadawcy = ustFedEx.DaneNadawcy.PodpisNadawcy;
-            result.RodzajPrzesylki = Model.PRZEWOZNIK.TBA.ENUMS.RodzajPrzesylkiTba.paczka;
+            result.RodzajPrzesylki = Model.PRZEWOZNIK.TBA.ENUMS.RodzajPrzesylkiTba.Krajowa;
             // The status is built after NumerListu is set, so it holds the empty shipment number
             // from that line.
             result.Status = new ModelSTD.COMON.RekordStatusu(DateTime.Now, result.NumerListu, "", "Zaimportowany", ModelSTD.COMON.ENUMS.StatusAplikacji.ImportZOprogramowaniaSprzedazowego.ToString(), false);

@@ -23,7 +23,7 @@ namespace DorvaTor.WFMAG.DO_TBA
         {
             // Every new instance starts with a pallet package type, including the fallback in
             // Odczytaj. All other settings keep their type defaults: 0, false or null.
-            RodzajPaczki = RodzajPaczkiTba.paleta;
+            RodzajPaczki = RodzajPaczkiTba.Paleta;
         }
 
         /// <summary>

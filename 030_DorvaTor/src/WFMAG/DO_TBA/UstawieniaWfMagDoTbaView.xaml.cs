@@ -26,9 +26,9 @@ namespace DorvaTor.WFMAG.DO_TBA
         {
             Ustawienia = UstawieniaWfMagDoTba.Odczytaj();
             RodzajePaczek = new ObservableCollection<string>();
-            RodzajePaczek.Add(RodzajPaczkiTba.list.ToString());
-            RodzajePaczek.Add(RodzajPaczkiTba.paleta.ToString());
-            RodzajePaczek.Add(RodzajPaczkiTba.paczka.ToString());
+            RodzajePaczek.Add(RodzajPaczkiTba.Koperta.ToString());
+            RodzajePaczek.Add(RodzajPaczkiTba.Paleta.ToString());
+            RodzajePaczek.Add(RodzajPaczkiTba.Paczka.ToString());
         }
 
         public UstawieniaWfMagDoTba Ustawienia { get; set; }

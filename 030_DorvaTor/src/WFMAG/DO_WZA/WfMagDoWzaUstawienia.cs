@@ -26,7 +26,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             DodajNumerDoReferencji = true;
             WartoscDomyslna = true;
             WagaZPozycjiDokumentu = true;
-            DomyslnyTypPaczki = TypPaczkiWza.SKOROSZYT;
+            DomyslnyTypPaczki = TypPaczkiWza.Koperta;
             WartoscZAtrybutow = new List<AtrybutWfMagBase>();
             WalutaWartosciZAtrybutow = new List<AtrybutWfMagBase>();
         }

@@ -49,9 +49,9 @@ namespace DorvaTor.WFMAG.MODEL
                 case "[$#LIST_EMAIL_DO#$]":
                     // The recipient's e-mail is passed as the fallback for the main address; the
                     // copy address below gets an empty fallback instead.
-                    return AdresaciDoZastepnik.Get(TypAdresata.To0, _nadanie.EmailDoPowiadomien, _nadanie.EmailOdbiorcy);
+                    return AdresaciDoZastepnik.Get(TypAdresata.Do, _nadanie.EmailDoPowiadomien, _nadanie.EmailOdbiorcy);
                 case "[$#LIST_EMAIL_DW#$]":
-                    return AdresaciDoZastepnik.Get(TypAdresata.To1, _nadanie.EmailDoPowiadomien, string.Empty);
+                    return AdresaciDoZastepnik.Get(TypAdresata.Dw, _nadanie.EmailDoPowiadomien, string.Empty);
                 case "[$#LIST_METODA_EKSPORTU#$]":
                     // An export method that is not found yields an empty string rather than a null
                     // in the message.
@@ -88,7 +88,7 @@ namespace DorvaTor.WFMAG.MODEL
                     MetodaEksportu = _nadanie.MetodaEksportu,
                     KwotaPobrania = _nadanie.KwotaPobrania,
                     IdObiektu = _nadanie.ID.ToString(),
-                    Rodzaj = RodzajObiektu.Dokument,
+                    Rodzaj = RodzajObiektu.DokumentZrodlowy,
                     Numer = _nadanie.NumerListu,
                     Pochodzenie = _dokument.GetZrodlo(),
                     AdresPunktuOdbioru = _nadanie.AdresPunktuOdbioru,

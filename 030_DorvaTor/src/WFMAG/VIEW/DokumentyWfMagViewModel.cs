@@ -1755,7 +1755,7 @@ namespace DorvaTor.WFMAG.VIEW
 
 		public void WyswietlBledyPrzenoszeniaStatusowExecute()
 		{
-			PrzegladanieObsluzonychStatusowViewModel przegladanieObsluzonychStatusowViewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.Wyciaganie, _messageService);
+			PrzegladanieObsluzonychStatusowViewModel przegladanieObsluzonychStatusowViewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.WfMagPrzeniesienieStatusu, _messageService);
 			// Shows only errors, and only from the last 7 days.
 			przegladanieObsluzonychStatusowViewModel.TylkoBledy = true;
 			przegladanieObsluzonychStatusowViewModel.LiczbaDni = 7;

@@ -38,9 +38,9 @@ namespace DorvaTor.WFMAG.MODEL.ATRYBUTY
             // false, per All and Any. Both stop at the first deciding condition.
             switch (grupa.Porownanie)
             {
-                case SposobPorownaniaWarunkow.Wszystkie:
+                case SposobPorownaniaWarunkow.Oraz:
                     return grupa.Warunki.All(x => CzySpelniony(x, dokument));
-                case SposobPorownaniaWarunkow.PrzynajmniejJeden:
+                case SposobPorownaniaWarunkow.Lub:
                     return grupa.Warunki.Any(x => CzySpelniony(x, dokument));
                 default:
                     break;

@@ -579,7 +579,7 @@ namespace DorvaTor.WFMAG.MODEL.DOKUMENTY
                 {
                     // For example, with WartoscBrutto 250.00 and KwotaPozostala 100.00, Brutto
                     // collects 250.00 and Pozostala collects 100.00.
-                    case PoleKwotyPobraniaWfMag.Brutto:
+                    case PoleKwotyPobraniaWfMag.WartoscBrutto:
                         {
                             var wartoscCalkowita = this.WartoscBrutto;
                             this.CzyPobraniowy = true;

@@ -78,7 +78,7 @@ namespace DorvaTor.WFMAG.MODEL.STATUSY
                     }
 
                     StanObslugiStatusuZapis sos = new StanObslugiStatusuZapis();
-                    sos.Mechanizm = MechanizmObslugiStatusu.DokumentWfMag;
+                    sos.Mechanizm = MechanizmObslugiStatusu.WfMagPrzeniesienieStatusu;
                     // Success means no error was collected; with no errors the message is whatever
                     // joining an empty list gives.
                     sos.CzySukces = bledy.Count == 0;
@@ -92,7 +92,7 @@ namespace DorvaTor.WFMAG.MODEL.STATUSY
                     // Any exception for one source becomes a failed record with the exception
                     // message, so one bad source never stops the others.
                     StanObslugiStatusuZapis sos = new StanObslugiStatusuZapis();
-                    sos.Mechanizm = MechanizmObslugiStatusu.DokumentWfMag;
+                    sos.Mechanizm = MechanizmObslugiStatusu.WfMagPrzeniesienieStatusu;
                     sos.Wiadomosc = ex.Message;
                     sos.CzySukces = false;
                     sos.IdZmianyStatusu = status.Status.Id;
