@@ -35,7 +35,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
             listPaczkomat.NumerZewnetrzny = GetNumerZewnetrzny(paczka, ustawienia);
             // Cleared here; none of the branches below sets it again.
             listPaczkomat.PlacowkaOdbioru = "";
-            if (metoda == MetodaEksportuEnum.ALLEGRO_INPOST_PACZKOMAT_SHIPX)
+            if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty)
             {
                 // The locker comes from the record itself, and the parcel type is worked out from
                 // the rules set on the settings screen.
@@ -74,7 +74,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                     listPaczkomat.KwotaUbezpieczenia = ustawienia.StalaKwotaUbezpieczenia;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.ALLEGRO_INPOST_KURIER_SHIPX)
+            else if (metoda == MetodaEksportuEnum.InPostAllegroKurier)
             {
                 // The courier branch sets the recipient address and cash-on-delivery only. No
                 // insurance, locker or parcel type is filled in.

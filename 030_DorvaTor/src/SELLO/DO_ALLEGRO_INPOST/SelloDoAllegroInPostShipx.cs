@@ -99,7 +99,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 list.Usluga = UslugaInPostShipX.PoleconyAllegro;
                 return list;
             }
-            else if (metoda == MetodaEksportuEnum.INPostPaczkomatyAllegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 var list = new ListInPostPaczkomatyAllegro();
 
@@ -167,7 +167,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 list.Usluga = UslugaInPostShipX.PaczkomatyStandard;
                 return list;
             }
-            else if (metoda == MetodaEksportuEnum.INPostKurierAllegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 // The courier request gets no insurance object, unlike the two other branches.
                 var list = new ListInPostShipXKurierAllegro();

@@ -21,7 +21,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
             var lista = new ListDelta();
             DaneZrodla dz = dokument.GetDaneZrodla();
             lista.ZapiszDaneZrodla(dz, dokument.DataImportu, konto);
-            lista.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.XmlDelta;
+            lista.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DeltaKurier;
             lista.DataNadania = DateTime.Now;
             lista.FormaPlatnosci = ENUMS.FormaPlatnosciDelta.Gotowka;
             lista.Mpk = GetMpk(dokument, ustawienia);

@@ -22,7 +22,7 @@ namespace DorvaTor.SELLO.DO_DHL
         {
             var result = new ListDhl24
             {
-                MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.USTAW_MZK_P
+                MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Dhl24
             };
             var daneZrodla = paczka.GetDaneZrodla();
             result.IdPms = daneZrodla.Id;

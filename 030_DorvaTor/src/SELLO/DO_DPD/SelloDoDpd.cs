@@ -22,7 +22,7 @@ namespace DorvaTor.SELLO.DO_DPD
         {
             ListDPD result = new ListDPD();
             result.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), kontoDPD);
-            result.MetodaEksportu = MetodaEksportuEnum.SELLO;
+            result.MetodaEksportu = MetodaEksportuEnum.DPD;
             result.Podpaczki = GetPodpaczki(paczka, ustawienia, definicjePaczek);
             result.IdDPD = 0;
             result.NadawcaFid = kontoDPD.Fid;

@@ -17,7 +17,7 @@ namespace DorvaTor.SELLO.DO_GLS
         public static ListGls Konwertuj(RekordPaczkiSello paczka, SelloDoGlsUstawienia ustawienia, KontoGls konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
             var dystansowaniec = new ListGls();
-            dystansowaniec.MetodaEksportu = MetodaEksportuEnum.SelloDoGls;
+            dystansowaniec.MetodaEksportu = MetodaEksportuEnum.Gls;
             dystansowaniec.Pms = paczka.GetZrodlo();
             dystansowaniec.IdPms = paczka.GetIdPms();
             dystansowaniec.NumerPms = paczka.GetNumerPms();
@@ -29,7 +29,7 @@ namespace DorvaTor.SELLO.DO_GLS
             dystansowaniec.Uwagi = GetUwagi(paczka, ustawienia);
             dystansowaniec.Mpk = ustawienia.DomyslneMpk;
             dystansowaniec.Uslugi = GetUslugi(paczka, ustawienia);
-            dystansowaniec.MetodaEksportu = MetodaEksportuEnum.SelloDoGls;
+            dystansowaniec.MetodaEksportu = MetodaEksportuEnum.Gls;
             return dystansowaniec;
         }
 

@@ -19,7 +19,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
             var paczka = new ListGlsCz();
             paczka.IdPms = dokument.GetIdPms();
             paczka.NumerPms = dokument.GetNumerPms();
-            paczka.MetodaEksportu = MetodaEksportuEnum.SelloDoGlsCz;
+            paczka.MetodaEksportu = MetodaEksportuEnum.GlsCz;
             paczka.Pms = dokument.GetZrodlo();
             paczka.NazwaBazy = dokument.GetNazwaBazy();
             paczka.GuidKonta = konto.Id;

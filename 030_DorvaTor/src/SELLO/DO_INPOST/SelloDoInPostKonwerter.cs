@@ -24,7 +24,7 @@ namespace DorvaTor.SELLO.DO_INPOST
 
          ListInPost nadanie = new ListInPost();
          nadanie.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), null);
-         nadanie.MetodaEksportu = MetodaEksportuEnum.API_Paczkomaty;
+         nadanie.MetodaEksportu = MetodaEksportuEnum.Paczkomaty;
          nadanie.FormatEtykiety = ust.FormatEtykiety;
 
          // The first matching option wins. When none is set, KwotaUbezpieczenia keeps whatever
@@ -134,7 +134,7 @@ namespace DorvaTor.SELLO.DO_INPOST
          // Pobranie must allow for null.
          nadanie.Uslugi = null;
          nadanie.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), null);
-         nadanie.MetodaEksportu = MetodaEksportuEnum.API_PoleconyInPost;
+         nadanie.MetodaEksportu = MetodaEksportuEnum.InPostPolecony;
          return nadanie;
       }
       static Lokacja GetOdbiorca(RekordPaczkiSello paczka)

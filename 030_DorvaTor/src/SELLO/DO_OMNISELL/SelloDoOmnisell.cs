@@ -17,7 +17,7 @@ namespace DorvaTor.SELLO.DO_OMNISELL
             ListOmnisell list = new ListOmnisell();
             // ID 0 marks a label that has not been saved yet.
             list.ID = 0;
-            list.MetodaEksportu = MetodaEksportuEnum.SelloDoOmnisell;
+            list.MetodaEksportu = MetodaEksportuEnum.OmnisellDhl;
             // Stores the order's source data and import date against the chosen account.
             list.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), konto);
             list.Identyfikator = paczka.ID.ToString();

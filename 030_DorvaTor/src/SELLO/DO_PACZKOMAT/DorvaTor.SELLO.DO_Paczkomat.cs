@@ -72,7 +72,7 @@ namespace DorvaTor.SELLO.DO_PACZKOMAT {
 
             wynik.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), konto);
 
-            wynik.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ExportDoInpostListPaczkomatShipX;
+            wynik.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXPaczkomaty;
             wynik.Usluga = UslugaInPostShipX.PaczkomatyStandard;
 
             return wynik;

@@ -22,7 +22,7 @@ namespace DorvaTor.SELLO.DO_PEKAES {
             // account.
             wynik.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.DataImportu, konto);
 
-            wynik.MetodaEksportu = MetodaEksportuEnum.TXT_SELLO_DO_PEKAES;
+            wynik.MetodaEksportu = MetodaEksportuEnum.Pekaes;
             wynik.KontaktNadawcy = konto.KontaktNadawcy;
             wynik.InnyAdresNadania = konto.InneDaneNadawcy;
             wynik.Nadawca = konto.DaneNadawcy;

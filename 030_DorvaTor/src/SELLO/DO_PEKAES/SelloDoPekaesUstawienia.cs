@@ -24,7 +24,7 @@ namespace DorvaTor.SELLO.DO_PEKAES
         private int _domyslnaDlugosc;
         private decimal _domyslnaIloscMiejsca;
         private int _domyslnaIloscOpakowanZwrotnych;
-        private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType _domyslnaKategoria;
+        private global::DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.KategoriaPekaes _domyslnaKategoria;
         private decimal _domyslnaObjetosc;
         private int _domyslnaSzerokosc;
         private decimal _domyslnaWaga;
@@ -215,7 +215,7 @@ namespace DorvaTor.SELLO.DO_PEKAES
             }
         }
 
-        public global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType DomyslnaKategoria
+        public global::DorvaTor.Model.PRZEWOZNIK.PEKAES.ENUMS.KategoriaPekaes DomyslnaKategoria
         {
             get { return _domyslnaKategoria; }
             set
@@ -487,6 +487,23 @@ namespace DorvaTor.SELLO.DO_PEKAES
                 if (Equals(_zwiekszajWartoscDoKwotyPobrania, value)) return;
                 _zwiekszajWartoscDoKwotyPobrania = value;
                 OnPropertyChanged(nameof(ZwiekszajWartoscDoKwotyPobrania));
+            }
+        }
+
+        private bool _uwagiZOpisuDlaModulu;
+
+        /// <summary>
+        /// The remarks are the content description generated for the parcel instead of the fields
+        /// the other settings add.
+        /// </summary>
+        public bool UwagiZOpisuDlaModulu
+        {
+            get { return _uwagiZOpisuDlaModulu; }
+            set
+            {
+                if (Equals(_uwagiZOpisuDlaModulu, value)) return;
+                _uwagiZOpisuDlaModulu = value;
+                OnPropertyChanged(nameof(UwagiZOpisuDlaModulu));
             }
         }
 

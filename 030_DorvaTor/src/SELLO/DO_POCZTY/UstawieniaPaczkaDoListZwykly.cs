@@ -20,7 +20,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         private bool _dodajSymbolPaczkiDoOpisu;
         private bool _dodajSymboleTowarow;
         private int _domyslnaWaga;
-        private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytBiznesowaType _domyslnyGabaryt;
+        private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytType _domyslnyGabaryt;
         private string _stalyOpisZawartosci;
         private bool _ustawiajWageDomyslna;
         private bool _wstawiajWageZSello;
@@ -103,7 +103,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
             }
         }
 
-        public global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytBiznesowaType DomyslnyGabaryt
+        public global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytType DomyslnyGabaryt
         {
             get { return _domyslnyGabaryt; }
             set

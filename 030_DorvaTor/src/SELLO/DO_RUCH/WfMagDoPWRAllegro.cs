@@ -26,7 +26,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             result.DataEksportu = DateTime.MinValue;
             result.DataImportu = dokument.DataImportu;
             result.DataZamkniecia = DateTime.MinValue;
-            result.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.IMPORT_RĘCZNY;
+            result.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Reczny;
             result.Status = new DorvaTor.ModelSTD.COMON.RekordStatusu(DateTime.Now, "", "", "Utworzony list", DorvaTor.ModelSTD.COMON.ENUMS.StatusAplikacji.NOWY.ToString(), false);
             result.KodPOPeR = GetKodPOPeR(dokument, ustawienia);
             result.KodPOPeRAlt = string.Empty;

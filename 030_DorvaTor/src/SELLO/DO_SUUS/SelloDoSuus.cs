@@ -26,7 +26,7 @@ namespace DorvaTor.SELLO.DO_SUUS
             // Records which imported order and account this shipment came from, so the source can
             // be traced back.
             spisInformacji.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), konto);
-            spisInformacji.MetodaEksportu = MetodaEksportuEnum.XmlSuuSelloSchemaType17;
+            spisInformacji.MetodaEksportu = MetodaEksportuEnum.Suus;
 
             //dane nadawcy i odbiorcy
             spisInformacji.Spedytor = konto.Spedytor;

@@ -24,7 +24,7 @@ namespace DorvaTor.SELLO.DO_UPS
             ListUps list = new ListUps();
             // The current local time is recorded along with the source data and the account.
             list.ZapiszDaneZrodla(paczka.GetDaneZrodla(), System.DateTime.Now, konto);
-            list.MetodaEksportu = MetodaEksportuEnum.UPS_ACCESS_POINT;
+            list.MetodaEksportu = MetodaEksportuEnum.AllegroUpsAccessPoint;
             list.WylaczWalidacjeAdresu = ustawienia.WylaczajWalidacjeAdresu;
             list.KodUslugi = ustawienia.DomyslnyKodUslugi;
             list.Nadawca = konto.DaneNadawcy;

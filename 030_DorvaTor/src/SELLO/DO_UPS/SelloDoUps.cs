@@ -27,7 +27,7 @@ namespace DorvaTor.SELLO.DO_UPS
             list.NazwaBazy = daneZrodla.NazwaBazy;
             list.NumerPms = daneZrodla.Numer;
             list.DataImportu = paczka.DataImportu;
-            list.MetodaEksportu = MetodaEksportuEnum.SI_UpsApi;
+            list.MetodaEksportu = MetodaEksportuEnum.Ups;
             list.WylaczWalidacjeAdresu = ustawienia.WylaczajWalidacjeAdresu;
             list.KodUslugi = ustawienia.DomyslnyKodUslugi;
             list.Nadawca = daneNadawcy;

@@ -21,7 +21,7 @@ namespace DorvaTor.SELLO.DO_UPS
         {
             ListUps list = new ListUps();
             list.ZapiszDaneZrodla(paczka.GetDaneZrodla(), System.DateTime.Now, konto);
-            list.MetodaEksportu = MetodaEksportuEnum.UPS_ACCESS_POINT;
+            list.MetodaEksportu = MetodaEksportuEnum.UpsAccessPoint;
             list.WylaczWalidacjeAdresu = ustawienia.WylaczajWalidacjeAdresu;
             list.KodUslugi = ustawienia.DomyslnyKodUslugi;
             list.Nadawca = konto.DaneNadawcy;

@@ -17,7 +17,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroAutomatValroviaUstawienia ustawienia, KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            var wzaBezposrednie = Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaBezposrednie, definicjePaczek);
+            var wzaBezposrednie = Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroAutomatValrovia, definicjePaczek);
             // The pickup point is optional; without one the shipment keeps the recipient data from
             // the base conversion.
             var punktOdbioru = dokument.GetDanePunktu();

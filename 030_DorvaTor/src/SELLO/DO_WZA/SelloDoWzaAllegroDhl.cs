@@ -16,7 +16,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroKurierDhlUstawienia ustawienia ,   KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            return base.Konwertuj(dokument,ustawienia,konto,MetodaEksportuEnum.AllegroKurierDHL,definicjePaczek);
+            return base.Konwertuj(dokument,ustawienia,konto,MetodaEksportuEnum.WzaAllegroKurierDhl,definicjePaczek);
         }
 
 

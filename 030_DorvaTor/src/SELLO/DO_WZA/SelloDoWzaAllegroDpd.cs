@@ -18,7 +18,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroDpdUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            return base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.AllegroCourierDpd, definicjePaczek);
+            return base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroDpd, definicjePaczek);
 
         }
     }

@@ -18,7 +18,7 @@ namespace DorvaTor.SELLO.DO_WZA
 
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroDpdZaGraniceUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            return base.Konwertuj(dokument,ustawienia,konto,MetodaEksportuEnum.AllegroDpdZaGranice,definicjePaczek);
+            return base.Konwertuj(dokument,ustawienia,konto,MetodaEksportuEnum.WzaAllegroDpdZaGranice,definicjePaczek);
         }
     }
 

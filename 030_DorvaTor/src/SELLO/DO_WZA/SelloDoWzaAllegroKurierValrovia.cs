@@ -19,7 +19,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroKurierValroviaUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            return base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.AllegroCourierValrovia, definicjePaczek);
+            return base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroKurierValrovia, definicjePaczek);
 
         }
     }

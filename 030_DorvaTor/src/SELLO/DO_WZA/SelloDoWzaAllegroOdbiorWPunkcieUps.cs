@@ -18,7 +18,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroOdbiorWPunkcieUpsUstawienia ustawienia, KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.AllegroOdbiorWPunkcieUps, definicjePaczek);
+            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie, definicjePaczek);
 
             var punktSello = dokument.GetDanePunktu();
 

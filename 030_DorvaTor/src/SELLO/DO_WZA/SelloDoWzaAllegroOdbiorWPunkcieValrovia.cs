@@ -19,7 +19,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroOdbiorWPunkcieValroviaUstawienia ustawienia, KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.AllegroOdbiorWPunkcieValrovia, definicjePaczek);
+            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia, definicjePaczek);
 
             var punktSello = dokument.GetDanePunktu();
 

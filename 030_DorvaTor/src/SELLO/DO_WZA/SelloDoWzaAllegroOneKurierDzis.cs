@@ -21,7 +21,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroOneKurierDzisUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            return base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.AllegroKurierOneDzis, definicjePaczek);
+            return base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroOneKurierDzis, definicjePaczek);
 
         }
     }

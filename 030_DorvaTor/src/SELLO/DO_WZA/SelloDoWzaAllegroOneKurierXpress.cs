@@ -19,7 +19,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroOneKurierXpressUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            return base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.AllegroOneKurierXpress, definicjePaczek);
+            return base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroOneKurierXpress, definicjePaczek);
 
         }
     }

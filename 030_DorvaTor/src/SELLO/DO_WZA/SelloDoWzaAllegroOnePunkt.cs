@@ -19,7 +19,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroOnePunktUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.AllegroOneOnePunkt, definicjePaczek);
+            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroOnePunkt, definicjePaczek);
 
             var punktSello = dokument.GetDanePunktu();
 

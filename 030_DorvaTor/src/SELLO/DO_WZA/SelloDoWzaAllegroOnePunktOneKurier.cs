@@ -20,7 +20,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroOnePunktOneKurierUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.AllegroOnePunktKurier, definicjePaczek);
+            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroOnePunktOneKurier, definicjePaczek);
 
             var punktSello = dokument.GetDanePunktu();
 
@@ -111,7 +111,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroOneBoxOneKurierUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.AllegroOneBoxOneKurier, definicjePaczek);
+            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroOneBoxOneKurier, definicjePaczek);
 
             var punktSello = dokument.GetDanePunktu();
 

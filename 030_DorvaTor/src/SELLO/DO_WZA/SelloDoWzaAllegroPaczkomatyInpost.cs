@@ -23,7 +23,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaAllegroPaczkomatyInpostUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            var konwersja =  base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.AllegroPackstationInpost, definicjePaczek);
+            var konwersja =  base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroPaczkomaty, definicjePaczek);
 
             var punktSello = dokument.GetDanePunktu();
 

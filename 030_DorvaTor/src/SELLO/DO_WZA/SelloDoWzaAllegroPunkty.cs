@@ -20,7 +20,7 @@ namespace DorvaTor.SELLO.DO_WZA
 
         public ListWza GetAllegroPunkty(RekordPaczkiSello dokument, SelloDoWzaAllegroPunktyUstawienia ustawienia, KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            var list = Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.GenerujWiele_UslugaAllegroPunkty, definicjePaczek);
+            var list = Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroPunkty, definicjePaczek);
             // Orders without point data keep the list as converted, with no point id set.
             var punkt = dokument.GetDanePunktu();
 

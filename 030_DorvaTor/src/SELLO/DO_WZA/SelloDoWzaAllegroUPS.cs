@@ -19,7 +19,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza GetAllegruUps(RekordPaczkiSello dokument, SelloDoWzaAllegroUpsUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            return base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.UkurierUps, definicjePaczek);
+            return base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzAAllegroUpsDo10, definicjePaczek);
 
         }
     }

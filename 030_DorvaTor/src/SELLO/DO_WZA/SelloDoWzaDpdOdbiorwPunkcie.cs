@@ -20,7 +20,7 @@ namespace DorvaTor.SELLO.DO_WZA
         /// </summary>
         public ListWza Konwertuj(RekordPaczkiSello dokument, SelloDoWzaDpdOdbiorwPunkcieUstawienia ustawienia,  KontoWza konto, DanePodpaczekWgDefinicjiSello definicjePaczek)
         {
-            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.DPDOdbiorwPunkcie, definicjePaczek);
+            var konwersja = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie, definicjePaczek);
 
             var punktSello = dokument.GetDanePunktu();
 

@@ -163,14 +163,14 @@ namespace DorvaTor.SELLO.MODEL
             // This branch and the plain Dpd branch share the same converter but use different
             // settings files. Only this branch stamps the export method on the result, so the
             // label records which DPD variant produced it.
-            if (metoda == MetodaEksportuEnum.SelloDoAllegroNaCzarnoPlDpd)
+            if (metoda == MetodaEksportuEnum.AllegroDpd)
             {
                 var ust = bazaUstawien.ZPliku<SelloDoAllegroDpdUstawienia>("sello_allegro_dpd_ustawienia.xml");
                 var ret = SelloDoDpd.Konwertuj(_paczka, ust, (KontoDPD)konto, _definicjePaczek);
                 ret.MetodaEksportu = metoda; ;
                 return ret;
             }
-            if (metoda == MetodaEksportuEnum.Dpd)
+            if (metoda == MetodaEksportuEnum.DPD)
             {
                 var ust = bazaUstawien.ZPliku<SelloDoDpdUstawienia>("sello_dpd_ustawienia.xml");
                 return SelloDoDpd.Konwertuj(_paczka, ust, (KontoDPD)konto, _definicjePaczek);
@@ -180,11 +180,11 @@ namespace DorvaTor.SELLO.MODEL
                 // Settings come from the converter's own Odczytaj, not from the passed file store.
                 return SelloDoGls.Konwertuj(_paczka, SelloDoGlsUstawienia.Odczytaj(), (KontoGls)konto, _definicjePaczek);
             }
-            if (metoda == MetodaEksportuEnum.Pwr)
+            if (metoda == MetodaEksportuEnum.PaczkaWRuch)
             {
                 return SelloDoPWR.Konwertuj(_paczka, UstawieniaSelloDoPWR.Odczytaj(), (KontoPWR)konto);
             }
-            if (metoda == MetodaEksportuEnum.PwrAllegro)
+            if (metoda == MetodaEksportuEnum.PaczkaWRuchAllegro)
             {
                 return SelloDoPWRAllegro.Konwertuj(_paczka, UstawieniaSelloDoPWRAllegro.Odczytaj(), (KontoPWR)konto);
             }
@@ -217,7 +217,7 @@ namespace DorvaTor.SELLO.MODEL
                 var sello = new SelloDoWzaAllegroOneBox(_windowService);
                 return sello.Konwertuj(_paczka, ust, (KontoWza)konto, _definicjePaczek);
             }
-            if (metoda == MetodaEksportuEnum.WzaAllegroOneKurierPunkt)
+            if (metoda == MetodaEksportuEnum.WzaAllegroOnePunktOneKurier)
             {
                 var ust = bazaUstawien.ZPliku<SelloDoWzaAllegroOnePunktUstawienia>(SelloDoWzaAllegroOnePunktUstawienia.NAZWA_PLIKU);
                 var sello = new SelloDoWzaAllegroOnePunkt(_windowService);
@@ -265,7 +265,7 @@ namespace DorvaTor.SELLO.MODEL
                 var sello = new SelloDoWzaAllegroDpd(_windowService);
                 return sello.Konwertuj(_paczka, ust, (KontoWza)konto, _definicjePaczek);
             }
-            if (metoda == MetodaEksportuEnum.WzaDpdOdbiorWPunkcie)
+            if (metoda == MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie)
             {
                 var ust = bazaUstawien.ZPliku<SelloDoWzaDpdOdbiorwPunkcieUstawienia>(SelloDoWzaDpdOdbiorwPunkcieUstawienia.NAZWA_PLIKU);
                 var sello = new SelloDoWzaDpdOdbiorwPunkcie(_windowService);
@@ -277,19 +277,19 @@ namespace DorvaTor.SELLO.MODEL
                 var sello = new SelloDoWzaAllegroDpdZaGranice(_windowService);
                 return sello.Konwertuj(_paczka, ust, (KontoWza)konto, _definicjePaczek);
             }
-            if (metoda == MetodaEksportuEnum.WzaAllegroUps)
+            if (metoda == MetodaEksportuEnum.WzAAllegroUpsDo10)
             {
                 var ust = bazaUstawien.ZPliku<SelloDoWzaAllegroUpsUstawienia>(SelloDoWzaAllegroUpsUstawienia.NAZWA_PLIKU);
                 var sello = new SelloDoWzaAllegroUps(_windowService);
                 return sello.GetAllegruUps(_paczka, ust, (KontoWza)konto, _definicjePaczek);
             }
-            if (metoda == MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieUps)
+            if (metoda == MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie)
             {
                 var ust = bazaUstawien.ZPliku<SelloDoWzaAllegroOdbiorWPunkcieUpsUstawienia>(SelloDoWzaAllegroOdbiorWPunkcieUpsUstawienia.NAZWA_PLIKU);
                 var sello = new SelloDoWzaAllegroOdbiorWPunkcieUps(_windowService);
                 return sello.Konwertuj(_paczka, ust, (KontoWza)konto, _definicjePaczek);
             }
-            if (metoda == MetodaEksportuEnum.WzaAllegroPaczkomatyInpost)
+            if (metoda == MetodaEksportuEnum.WzaAllegroPaczkomaty)
             {
                 var ust = bazaUstawien.ZPliku<SelloDoWzaAllegroPaczkomatyInpostUstawienia>(SelloDoWzaAllegroPaczkomatyInpostUstawienia.NAZWA_PLIKU);
                 var sello = new SelloDoWzaAllegroPaczkomatyInpost(_windowService);
@@ -323,7 +323,7 @@ namespace DorvaTor.SELLO.MODEL
             // order matters: the account's services and the configured mappings are checked first,
             // then a service is chosen, then that service's own settings file is loaded. The list
             // is converted next, and only after that are the service and pickup point set on it.
-            if (metoda == MetodaEksportuEnum.WzaAllegroWybierzDostawe)
+            if (metoda == MetodaEksportuEnum.WzaAllegro)
             {
                 // A direct cast, so an account that is not KontoWza throws InvalidCastException
                 // here rather than a user-facing message.
@@ -371,20 +371,20 @@ namespace DorvaTor.SELLO.MODEL
         /// </summary>
         public PrzesylkaType GetListPoczty(MetodaEksportuEnum metoda, IBazaUstawienPlikowych bazaUstawienPlikowych, IPocztaWyszukiwaniePlacowek punktyOdbioru, KontoPocztyPolskiej konto)
         {
-            if (metoda == MetodaEksportuEnum.PocztaAllegroPolecony)
+            if (metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<SelloDoAllegroPoleconyUstawienia>(SelloDoAllegroPoleconyUstawienia.NAZWA_PLIKU);
                 // The false flag is fixed for this method. The flag's meaning is not shown.
                 return SelloDoAllegroPolecony.Go(_paczka, ustawienia, false);
             }
 
-            if (metoda == MetodaEksportuEnum.PocztaOdbiorWPunkcieAllegro)
+            if (metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 var ustawienia = SelloDoAllegroPocztaOdbiorWPunkcieUstawienia.Odczytaj();
                 return SelloDoAllegroPocztaOdbiorWPunkcie.Go(_paczka, ustawienia, punktyOdbioru, konto);
             }
 
-            if (metoda == MetodaEksportuEnum.Valrovia48Allegro)
+            if (metoda == MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 var ustawienia = SelloDoAllegroValrovia48Ustawienia.Odczytaj();
                 return SelloDoAllegroValrovia48.Go(_paczka, ustawienia, punktyOdbioru, konto);
@@ -402,7 +402,7 @@ namespace DorvaTor.SELLO.MODEL
                 return PaczkaDoPrzesylkaPoleconaKonwerter.Go(_paczka, UstawieniaSelloDoPrzesylkaPolecona.Odczytaj(), true);
             }
 
-            if (metoda == MetodaEksportuEnum.PrzesylkaBiznes)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 return PaczkaDoPrzesylkaBiznesowaKonwerter.Go(_paczka, UstawieniaSelloDoPrzesylkaBizneswa.Odczytaj(), punktyOdbioru, konto);
             }
@@ -417,7 +417,7 @@ namespace DorvaTor.SELLO.MODEL
                 return PaczkaDoFirmowaPoleconaKonwerter.Go(_paczka, UstawieniaSelloDoFirmowaPolecona.Odczytaj(), true);
             }
 
-            if (metoda == MetodaEksportuEnum.ValroviaKurier2021)
+            if (metoda == MetodaEksportuEnum.PocztaValroviaKurier2021)
             {
                 SelloDoValroviaKurier2021Ustawienia ustawienia = bazaUstawienPlikowych.ZPliku<SelloDoValroviaKurier2021Ustawienia>(SelloDoValroviaKurier2021Ustawienia.NAZWA_PLIKU);
                 SelloDoValroviaKurier2021Konwerter sello = new SelloDoValroviaKurier2021Konwerter(punktyOdbioru);
@@ -430,7 +430,7 @@ namespace DorvaTor.SELLO.MODEL
             }
 
             // Both Paczka Mini variants share one settings file and differ only in the flag.
-            if (metoda == MetodaEksportuEnum.PaczkaMini)
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaMini)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<PaczkaDoPaczkaMiniUstawienia>(PaczkaDoPaczkaMiniUstawienia.NAZWA_PLIKU);
                 return PaczkaDoPaczkaMini.Konwertuj(_paczka, ustawienia, false);
@@ -452,23 +452,23 @@ namespace DorvaTor.SELLO.MODEL
             }
             // Both domestic unregistered variants read one settings file. The flag separates
             // accepted from delivered.
-            if (metoda == MetodaEksportuEnum.KrajowaPrzesylkaPrzyjeta
-                || metoda == MetodaEksportuEnum.KrajowaPrzesylkaDoreczona)
+            if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna
+                || metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<SelloDoNierejestrowanaKrajowaUstawienia>(SelloDoNierejestrowanaKrajowaUstawienia.NAZWA_PLIKU);
-                if (metoda == MetodaEksportuEnum.KrajowaPrzesylkaPrzyjeta)
+                if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna)
                     return SelloDoNierejestrowanaKrajowa.Konwertuj(_paczka, ustawienia, false);
 
-                if (metoda == MetodaEksportuEnum.KrajowaPrzesylkaDoreczona)
+                if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
                     return SelloDoNierejestrowanaKrajowa.Konwertuj(_paczka, ustawienia, true);
             }
             // These two methods pass the flag in the opposite order to the other pairs: the plain
             // variant passes true and the registered one passes false.
-            if (metoda == MetodaEksportuEnum.ListListownyZwyklyFirmowa)
+            if (metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny)
             {
                 return PaczkaDoListZwyklyFirmowy.Konwertuj(_paczka, UstawieniaPaczkaDoListZwyklyFirmowy.Odczytaj(), true);
             }
-            if (metoda == MetodaEksportuEnum.ListListownyZwyklyFirmowaPoleconyPotwierdzenieSkany)
+            if (metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy)
             {
                 return PaczkaDoListZwyklyFirmowy.Konwertuj(_paczka, UstawieniaPaczkaDoListZwyklyFirmowy.Odczytaj(), false);
             }
@@ -507,11 +507,11 @@ namespace DorvaTor.SELLO.MODEL
         /// </summary>
         public ListInPost GetListInPostTrucker(MetodaEksportuEnum metoda, Lokacja daneNadawcy)
         {
-            if (metoda == MetodaEksportuEnum.Kurier)
+            if (metoda == MetodaEksportuEnum.InPostKurier)
             {
                 return SelloDoInPostKonwerter.DoKurier(_paczka, UstawieniaSelloInPost.Odczytaj(), daneNadawcy, _definicjePaczek, _mapowanieRodzajuPaczek, _bazaUstawien);
             }
-            if (metoda == MetodaEksportuEnum.InPostTruckerPolecony)
+            if (metoda == MetodaEksportuEnum.InPostPolecony)
             {
                 return SelloDoInPostKonwerter.DoPolecony(_paczka, UstawieniaSelloInPostPolecony.Odczytaj(), daneNadawcy);
             }
@@ -524,15 +524,15 @@ namespace DorvaTor.SELLO.MODEL
         /// </summary>
         public ListInPostShipX GetListInPostShipX(MetodaEksportuEnum metoda, KontoInPostShipX konto, IBazaUstawienPlikowych bazaUstawien, IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro, IWyborGabarytuPaczkomatu wyborOperatora)
         {
-            if (metoda == MetodaEksportuEnum.KurierInPostShipX)
+            if (metoda == MetodaEksportuEnum.InPostShipXKurier)
                 return SelloDoInPostKonwerterShipx.Konwertuj(_paczka, UstawieniaSelloInPost.Odczytaj(), konto, _definicjePaczek, _bazaUstawien);
 
-            if (metoda == MetodaEksportuEnum.InPostPaczkomatShipx)
+            if (metoda == MetodaEksportuEnum.InPostShipXPaczkomaty)
                 return PaczkaDoListPaczkomatShipx.Konwertuj(_paczka, UstawieniaPaczkomat.Odczytaj(), konto, _definicjePaczek);
-            if (metoda == MetodaEksportuEnum.WysylamZAllegroInPostShipX)
-                return SelloDoAllegroInPostShipx.Konwertuj(_paczka, konto, SelloDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.WysylamZAllegroInPostShipX, _definicjePaczek);
-            if (metoda == MetodaEksportuEnum.WysylamZAllegroInPostShipXKurier)
-                return SelloDoAllegroInPostShipx.Konwertuj(_paczka, konto, SelloDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.WysylamZAllegroInPostShipXKurier, _definicjePaczek);
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
+                return SelloDoAllegroInPostShipx.Konwertuj(_paczka, konto, SelloDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPostShipXAllegroPaczkomaty, _definicjePaczek);
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
+                return SelloDoAllegroInPostShipx.Konwertuj(_paczka, konto, SelloDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPostShipXAllegroKurier, _definicjePaczek);
             if (metoda == MetodaEksportuEnum.WysylamZAllegroInPostShipXPaczka48H)
                 return SelloDoAllegroInPostShipx.Konwertuj(_paczka, konto, SelloDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.WysylamZAllegroInPostShipXPaczka48H, _definicjePaczek);
 
@@ -551,7 +551,7 @@ namespace DorvaTor.SELLO.MODEL
         public ListPaczkomat GetListPaczkomat(MetodaEksportuEnum metoda, KontoPaczkomaty daneNadawcy,
             IBazaUstawienPlikowych bazaUstawienPlikowych, IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro)
         {
-            if (metoda == MetodaEksportuEnum.PaczkomatInpost)
+            if (metoda == MetodaEksportuEnum.Paczkomaty)
             {
                 return PaczkaDoListPaczkomat.Konwertuj(_paczka, UstawieniaPaczkomat.Odczytaj(), daneNadawcy, _definicjePaczek);
             }
@@ -638,7 +638,7 @@ namespace DorvaTor.SELLO.MODEL
                 return SelloDoUpsAccessPoint.Go(_paczka, ust, konto);
             }
 
-            if (metoda == MetodaEksportuEnum.UpsAccessPointAllegro)
+            if (metoda == MetodaEksportuEnum.AllegroUpsAccessPoint)
             {
                 var ust = baza.ZPliku<SelloDoAllegroUpsAccessPointUstawienia>(SelloDoAllegroUpsAccessPointUstawienia.NAZWA_PLIKU);
                 return SelloDoAllegroUpsAccessPoint.Go(_paczka, ust, konto);

@@ -116,7 +116,7 @@ namespace DorvaTor.SELLO.MODEL
                 case MetodaEksportuEnum.UPSDE:
                 case MetodaEksportuEnum.UPSEZE:
                     return KontrahentSelloDoOdbiorcaUPS.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.Fedex:
+                case MetodaEksportuEnum.FedEx:
                     return KontrahentSelloDoOdbiorcaFedex.Konwertuj(_wybranyKontrahent);
                 case MetodaEksportuEnum.KPelBlp:
                 case MetodaEksportuEnum.KPelBlpCOD:

@@ -153,7 +153,7 @@ namespace DorvaTor.SELLO.VIEW
 
                     // BLAD means no export method could be chosen. The parcel is then not exported
                     // and the symbol stays in the field.
-                    if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BLAD)
+                    if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
                     {
                         Eksportuj(metoda, result[0], edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
 
@@ -223,7 +223,7 @@ namespace DorvaTor.SELLO.VIEW
                     var paczka = result[0];
                     var metoda = WyznaczenieMetodyEksportu(paczka.GetDaneDoWyboruMetody(), paczka.SymbolDostawcy, paczka.SposobWysylki);
 
-                    if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BLAD)
+                    if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
                     {
                         Eksportuj(metoda, result[0], edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
 
@@ -323,7 +323,7 @@ namespace DorvaTor.SELLO.VIEW
             var paczka = result[0];
             var metoda = WyznaczenieMetodyEksportu(paczka.GetDaneDoWyboruMetody(), paczka.SymbolDostawcy, paczka.SposobWysylki);
 
-            if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BLAD)
+            if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
             {
                 Eksportuj(metoda, result[0], edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
 
@@ -401,7 +401,7 @@ namespace DorvaTor.SELLO.VIEW
 
                             // A parcel with no method only shows a message, and the loop goes on
                             // with the rest. One message box appears per such parcel.
-                            if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BLAD)
+                            if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
                             {
                                 Eksportuj(metoda, paczka, edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
                             }

@@ -193,7 +193,7 @@ namespace DorvaTor.SELLO.VIEW
                 SelloDoSuusUstawieniaViewModel viewModel = new SelloDoSuusUstawieniaViewModel(_bazaUstawienPlikowych, _windowService, _messageService);
                 _windowService.ShowWindow(viewModel, "Sello -> SUUS");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoOmnisell)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.OmnisellDhl)
             {
                 new SelloDoOmnisellUstawieniaView().ShowDialog();
             }

@@ -83,7 +83,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
 
                 return przesylka;
             }
-            else if (metoda == MetodaEksportuEnum.Inpost_Shipx_Pacza_Allegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 var paczka = new ListInPostPaczkomatyAllegro();
 
@@ -149,7 +149,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
 
                 return paczka;
             }
-            else if (metoda == MetodaEksportuEnum.Inpost_Shipx_Kurier_Allegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 var kurier = new ListInPostShipXKurierAllegro();
 

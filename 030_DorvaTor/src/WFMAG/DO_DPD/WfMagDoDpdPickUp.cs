@@ -17,7 +17,7 @@ namespace DorvaTor.WFMAG.DO_DPD
 
             var listDPD = new ListDPD();
             listDPD.ZapiszDaneZrodla(dokument.GetDaneZrodla(),dokument.GetDataImportu(), kontoDPD);
-            listDPD.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPDPickUp;
+            listDPD.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DpdPickUp;
             // Parcels are built first and share the same attribute service instance.
             listDPD.Podpaczki = GetPodpaczki(dokument,ustawienia,atrybuty);
             listDPD.NadawcaFid = kontoDPD.Fid;

@@ -24,7 +24,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
 
             jas.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 
-            jas.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Jas;
+            jas.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.JasFbg;
 
             jas.FrachtOplaca = ModelSTD.PRZEWOZNIK.JAS.ENUMS.PlatnikJasEnum.Odbiorca;
 

@@ -64,7 +64,7 @@ namespace DorvaTor.WFMAG.DO_PACZKOMATY
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
             #endregion
 
-            list.MetodaEksportu = MetodaEksportuEnum.INPOST_SHIPX_WFMAG;
+            list.MetodaEksportu = MetodaEksportuEnum.InPostShipXPaczkomaty;
             list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.PaczkomatyStandard;
             list.SposobNadania = ustawienia.DomyslnySposobNadania;
             return list;

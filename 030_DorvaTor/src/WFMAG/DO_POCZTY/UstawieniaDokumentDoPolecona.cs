@@ -15,7 +15,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
 
         private int _domyslnaWaga;
         private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.FormatType _domyslnyFormat;
-        private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytBiznesowaType _domyslnyGabaryt;
+        private global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytType _domyslnyGabaryt;
         private bool _nieWstawiajMasy;
         private string _stalyOpisZawartosci;
         private bool _wstawiajDlaOciemnialych;
@@ -47,7 +47,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             }
         }
 
-        public global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytBiznesowaType DomyslnyGabaryt
+        public global::DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytType DomyslnyGabaryt
         {
             get { return _domyslnyGabaryt; }
             set

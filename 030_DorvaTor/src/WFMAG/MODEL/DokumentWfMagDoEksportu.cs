@@ -180,17 +180,17 @@ namespace DorvaTor.WFMAG.MODEL
                 lista.MetodaEksportu = MetodaEksportuEnum.DPD;
                 return lista;
             }
-            else if (metoda == MetodaEksportuEnum.DPD_WEBSERVICE)
+            else if (metoda == MetodaEksportuEnum.DPD)
             {
                 WfMagDoDpdUstawienia ustawienia = bazaUstawien.ZPliku<WfMagDoDpdUstawienia>(WfMagDoDpdUstawienia.NAZWA_PLIKU);
                 return WfMagDoDpd.Konwertuj(_dokument, ustawienia, (KontoDPD)konto);
             }
-            else if (metoda == MetodaEksportuEnum.DPD_WEBSERVICE_PICKUP)
+            else if (metoda == MetodaEksportuEnum.DpdPickUp)
             {
                 WfMagDoDpdPickUpUstawienia ustawienia = bazaUstawien.ZPliku<WfMagDoDpdPickUpUstawienia>(WfMagDoDpdPickUpUstawienia.NAZWA_PLIKU);
                 return WfMagDoDpdPickUp.Konwertuj(_dokument, ustawienia, (KontoDPD)konto);
             }
-            else if (metoda == MetodaEksportuEnum.JASLOGISTIC)
+            else if (metoda == MetodaEksportuEnum.JasFbg)
             {
                 // JAS reads its settings through the injected file store and not through the
                 // bazaUstawien parameter, unlike the DPD and Raben branches.
@@ -209,7 +209,7 @@ namespace DorvaTor.WFMAG.MODEL
                 return WfMagDoPWRAllegro.Konwertuj(_dokument, WfMagDoPWRUstawienia.Odczytaj(), (KontoPWR)konto);
             }
 
-            else if (metoda == MetodaEksportuEnum.GLS)
+            else if (metoda == MetodaEksportuEnum.Gls)
             {
                 return WfMagDoGls.Konwertuj(_dokument, WfMagDoGlsUstawienia.Odczytaj(), (KontoGls)konto);
             }
@@ -413,7 +413,7 @@ namespace DorvaTor.WFMAG.MODEL
 
         public RekordListuFedEx GetListFedEx(MetodaEksportuEnum metoda, KontoFedEx konto, IBazaUstawienPlikowych bazaUstawienPlikowych)
         {
-            if (metoda == MetodaEksportuEnum.FEDEX)
+            if (metoda == MetodaEksportuEnum.FedEx)
             {
                 return DokumentWfMagDoListFedExKonwerter.Konwertruj(_dokument, UstawieniaPrzetwarzaniaWfMagDoFedEx.Odczytaj(), konto);
             }
@@ -425,7 +425,7 @@ namespace DorvaTor.WFMAG.MODEL
 
         public ListInPost GetListInPostTrucker(MetodaEksportuEnum metoda, Lokacja daneNadawcy)
         {
-            if (metoda == MetodaEksportuEnum.INPOST_KURIER)
+            if (metoda == MetodaEksportuEnum.InPostKurier)
             {
                 WfMagDoInPostKurierUstawienia ustawienia = WfMagDoInPostKurierUstawienia.Odczytaj();
                 return WfMagDoInPostKurier.Konwertuj(_dokument, ustawienia, daneNadawcy);
