@@ -555,8 +555,8 @@ namespace DorvaTor.SELLO.MODEL
             {
                 return PaczkaDoListPaczkomat.Konwertuj(_paczka, UstawieniaPaczkomat.Odczytaj(), daneNadawcy, _definicjePaczek);
             }
-            else if (metoda == MetodaEksportuEnum.InPostPaczkomaty
-                    || metoda == MetodaEksportuEnum.WysylamZAllegroPaczkomatyInpost
+            else if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty
+                    || metoda == MetodaEksportuEnum.InPostAllegro
                     || metoda == MetodaEksportuEnum.WysylamZAllegroPaczkomatyInpostFurgonetka
                     || metoda == MetodaEksportuEnum.WysylamZAllegroPaczkomatyInpostSobota)
             {

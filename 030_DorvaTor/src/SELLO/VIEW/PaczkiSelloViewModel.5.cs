@@ -64,7 +64,7 @@ namespace DorvaTor.SELLO.VIEW
 
             // The branches form one else-if chain, so exactly one window opens per method; an enum
             // value with no branch here passes silently and opens nothing.
-            if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoAllegroPoleconyEnum)
+            if (metodaEksportuEnum == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
             {
                 // Windows opened through _windowService receive their view model and a title;
                 // branches that call ShowDialog on a view directly open a modal window and block
@@ -73,31 +73,31 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(viewModel, "SELLO -> ALLEGRO POLECONY");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoAllegroNapPocztaOdbiorWPunkcieEnum)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 SelloDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel viewModel = new SelloDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel();
 
                 _windowService.ShowWindow(viewModel, "SELLO -> ALLEGRO ODB. W PKT.");
             } 
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoAllegroValrovia48Enum)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 SelloDoAllegroValrovia48UstawieniaViewModel viewModel = new SelloDoAllegroValrovia48UstawieniaViewModel();
 
                 _windowService.ShowWindow(viewModel, "SELLO -> ALLEGRO VALROVIA 48");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoValroviaKurier2021Enum)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.PocztaValroviaKurier2021)
             {
                 SelloDoValroviaKurier2021UstawieniaViewModel viewModel = new DO_POCZTY.SelloDoValroviaKurier2021UstawieniaViewModel(_windowService, _messageService, _bazaUstawienPlikowych);
 
                 _windowService.ShowWindow(viewModel, "SELLO -> Valrovia kurier 2.0");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.PACZKAtoPACZKAmini)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.PocztaPaczkaMini)
             {
                 PaczkaDoPaczkaMiniUstawieniaViewModel viewModel = new DO_POCZTY.PaczkaDoPaczkaMiniUstawieniaViewModel(_bazaUstawienPlikowych);
 
                 _windowService.ShowWindow(viewModel, "Sello -> Paczka MINI (Poczta)");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoPocztaPolskaAllegroNierejestrowana || metodaEksportuEnum == MetodaEksportuEnum.SelloDoNierejestrowanaKrajowaEnum)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna || metodaEksportuEnum == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
             {
                 DO_POCZTY.SelloDoNierejestrowanaKrajowaUstawieniaViewModel viewModel = new DO_POCZTY.SelloDoNierejestrowanaKrajowaUstawieniaViewModel(_bazaUstawienPlikowych);
 
@@ -107,79 +107,79 @@ namespace DorvaTor.SELLO.VIEW
             {
                 new SelloDoApaczkaUstawieniaView().ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SheloDoDeltaKurierEnum)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.DeltaKurier)
             {
                 new SelloDoDeltaUstawieniaView().ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoDhl)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.Dhl24)
             {
                 new SelloDoDhlUstawieniaView().ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoDpdAllegroKurierV2)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.AllegroDpd)
             {
                 // The Allegro DPD and plain DPD branches share one view and view model; they
                 // differ only in the settings type and file read, so each keeps its settings
                 // apart.
                 new SelloDoDpdUstawieniaView(new SelloDoDpdUstawieniaViewModel(_bazaUstawienPlikowych.ZPliku<SelloDoAllegroDpdUstawienia>("sello_allegro_dpd_ustawienia.xml"), _bazaUstawienPlikowych, _windowService, _messageService)).ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoDpdKurierV2)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.DPD)
             {
 
                 new SelloDoDpdUstawieniaView(new SelloDoDpdUstawieniaViewModel(_bazaUstawienPlikowych.ZPliku<SelloDoDpdUstawienia>("sello_dpd_ustawienia.xml"), _bazaUstawienPlikowych, _windowService, _messageService)).ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloSelloDoFedEx)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.FedEx)
             {
                 new UstawieniaSelloDoFedExView().ShowDialog();
             }
 
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoGLSAllegro)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.Geis)
             {
                 // Only the Nazwa values of dictionary entries with id 119 are passed on, so the
                 // window receives plain names, not the dictionary entries.
                 new SelloDoGeisUstawieniaView(_historia.WartosciSlownikowe.Where(x => x.IdSlownika == 119).Select(x => x.Nazwa).ToList()).ShowDialog();
             }
             
-            else if (metodaEksportuEnum == MetodaEksportuEnum.GlsEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.Gls)
             {
                 new SelloDoGlsUstawieniaView().ShowDialog();
             }
 
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoGlsCzEnum)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.GlsCz)
             {
                 new SelloDoGlsCzUstawieniaView().ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoInPost)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.InPostKurier)
             {
                 new UstawieniaSelloInPostView().ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.InPostPłatnośćUO)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.InPostPolecony)
             {
                 new UstawieniaSelloInPostPoleconyView().ShowDialog();
             }
 
-            else if (metodaEksportuEnum == MetodaEksportuEnum.PaczkomatyKurierskieEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.Paczkomaty)
             {
                 new UstawieniaPaczkomatyView(new UstawieniaPaczkomatyViewModel(_windowService, _messageService)).ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoAllegroInPostInWyborProfilu || metodaEksportuEnum == MetodaEksportuEnum.SelloDoAllegroInPostByStatus || metodaEksportuEnum == MetodaEksportuEnum.SelloDoAllegroInPostPocztowy || metodaEksportuEnum == MetodaEksportuEnum.SelloDoAllegroInPostKurier)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.InPostAllegro || metodaEksportuEnum == MetodaEksportuEnum.InPostAllegroPaczkomaty || metodaEksportuEnum == MetodaEksportuEnum.InPostAllegroMiniPaczka || metodaEksportuEnum == MetodaEksportuEnum.InPostAllegroKurier)
             {
                 new SelloDoAllegroInPostUstawieniaView(new SelloDoAllegroInPostUstawieniaViewModel(this._windowService, this._messageService)).ShowDialog();
             }
 
 
-            else if (metodaEksportuEnum == MetodaEksportuEnum.PWRtoPWRmobile)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.PaczkaWRuch)
             {
                 new UstawieniaSelloDoPWRView().ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SELLOtoPWRallegro)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.PaczkaWRuchAllegro)
             {
                 new UstawieniaSelloDoPWRAllegroView().ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoPatron)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.PatronService)
             {
                 new SelloDoPatronView().ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoPekaes)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.Pekaes)
             {
                 // Here the whole dictionary entries with id 117 are passed, not just their names.
                 // If no entries match, the list is empty rather than null.
@@ -188,7 +188,7 @@ namespace DorvaTor.SELLO.VIEW
                 var selloDoPekaesUstawieniaViewModel = new SelloDoPekaesUstawieniaViewModel(_bazaUstawienPlikowych, listaProfiliPekaesCsv);
                 _windowService.ShowWindow(selloDoPekaesUstawieniaViewModel, "Sello -> GEODIS");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoSuusEnum)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.Suus)
             {
                 SelloDoSuusUstawieniaViewModel viewModel = new SelloDoSuusUstawieniaViewModel(_bazaUstawienPlikowych, _windowService, _messageService);
                 _windowService.ShowWindow(viewModel, "Sello -> SUUS");
@@ -197,16 +197,16 @@ namespace DorvaTor.SELLO.VIEW
             {
                 new SelloDoOmnisellUstawieniaView().ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoUpsEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.Ups)
             {
                 new SelloDoUpsUstawieniaView().ShowDialog();
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoUpsAccessPointEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.UpsAccessPoint)
             {
                 var vm = new SelloDoUpsAccessPointUstawieniaViewModel(this._bazaUstawienPlikowych);
                 _windowService.ShowWindow(vm, "Sello - UPS AP");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoUpsAccessPointAllegroEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.AllegroUpsAccessPoint)
             {
                 var vm = new SelloDoAllegroUpsAccessPointUstawieniaViewModel(_bazaUstawienPlikowych);
 
@@ -225,7 +225,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro One");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroDpdKurierEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroDpd)
             {
                 SelloDoWzaAllegroDpdUstawienia ustawieniaDpdAllegro = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroDpdUstawienia>(SelloDoWzaAllegroDpdUstawienia.NAZWA_PLIKU);
 
@@ -233,7 +233,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro DPD");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroDpdKurierZaGranice)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroDpdZaGranice)
             {
                 SelloDoWzaAllegroDpdZaGraniceUstawienia ustawieniaDpdAllegro = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroDpdZaGraniceUstawienia>(SelloDoWzaAllegroDpdZaGraniceUstawienia.NAZWA_PLIKU);
 
@@ -241,7 +241,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro DPD za granicę");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaDpdOdbiorwPunkcie)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie)
             {
                 SelloDoWzaDpdOdbiorwPunkcieUstawienia ustawienieAllePanktyDpd = _bazaUstawienPlikowych.ZPliku<SelloDoWzaDpdOdbiorwPunkcieUstawienia>(SelloDoWzaDpdOdbiorwPunkcieUstawienia.NAZWA_PLIKU);
 
@@ -249,7 +249,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro DPD punkty");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroUpsKurier)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzAAllegroUpsDo10)
             {
                 SelloDoWzaAllegroUpsUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroUpsUstawienia>(SelloDoWzaAllegroUpsUstawienia.NAZWA_PLIKU);
 
@@ -257,7 +257,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro UPS");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroUpsOdbiorWPunkcie)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie)
             {
                 SelloDoWzaAllegroOdbiorWPunkcieUpsUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOdbiorWPunkcieUpsUstawienia>(SelloDoWzaAllegroOdbiorWPunkcieUpsUstawienia.NAZWA_PLIKU);
 
@@ -265,7 +265,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro Odbiór w punkcie UPS");
             }           
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroMojePaczkomatyInpostPobranie)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroPaczkomaty)
             {
                 SelloDoWzaAllegroPaczkomatyInpostUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroPaczkomatyInpostUstawienia>(SelloDoWzaAllegroPaczkomatyInpostUstawienia.NAZWA_PLIKU);
 
@@ -273,7 +273,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro Paczkomaty Inpost");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOneUpsKurier)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroOneUps)
             {
                 SelloDoWzaAllegroOneUpsUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOneUpsUstawienia>(SelloDoWzaAllegroOneUpsUstawienia.NAZWA_PLIKU);
 
@@ -281,7 +281,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro ONE UPS");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOneBoxEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroOneBox)
             {
                 SelloDoWzaAllegroOneBoxUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOneBoxUstawienia>(SelloDoWzaAllegroOneBoxUstawienia.NAZWA_PLIKU);
 
@@ -289,7 +289,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro ONE BOX");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOnePunktEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroOnePunkt)
             {
                 SelloDoWzaAllegroOnePunktUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOnePunktUstawienia>(SelloDoWzaAllegroOnePunktUstawienia.NAZWA_PLIKU);
 
@@ -297,7 +297,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro ONE PUNKT");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOneBoxSelloDoOneKurierXfer)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroOneBoxOneKurier)
             {
                 SelloDoWzaAllegroOneBoxOneKurierUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOneBoxOneKurierUstawienia>(SelloDoWzaAllegroOneBoxOneKurierUstawienia.NAZWA_PLIKU);
 
@@ -305,7 +305,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro ONE BOX");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOnePunktSelloDoOneKurierXfer)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroOnePunktOneKurier)
             {
                 SelloDoWzaAllegroOnePunktOneKurierUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOnePunktOneKurierUstawienia>(SelloDoWzaAllegroOnePunktOneKurierUstawienia.NAZWA_PLIKU);
 
@@ -313,7 +313,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro ONE PUNKTY");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOneKurierSelloDoOneKurierXressXfer)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroOneKurierXpress)
             {
                 SelloDoWzaAllegroOneKurierXpressUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOneKurierXpressUstawienia>(SelloDoWzaAllegroOneKurierXpressUstawienia.NAZWA_PLIKU);
 
@@ -321,7 +321,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro ONE KURIER");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOneKurierSelloDoOneKurierJutroXfer)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroOneKurierJutro)
             {
                 SelloDoWzaAllegroOneKurierJutroUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOneKurierJutroUstawienia>(SelloDoWzaAllegroOneKurierJutroUstawienia.NAZWA_PLIKU);
 
@@ -329,7 +329,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro ONE KURIER (JUTRO)");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOneKurierSelloDoOneKurierDzisXfer)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroOneKurierDzis)
             {
                 SelloDoWzaAllegroOneKurierDzisUstawienia ustawieniaPolaczenia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOneKurierDzisUstawienia>(SelloDoWzaAllegroOneKurierDzisUstawienia.NAZWA_PLIKU);
 
@@ -337,7 +337,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro ONE KURIER (DZIŚ)");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOneBoxSelloDoOneBoxDzisXfer)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis)
             {
                 SelloDoWzaAllegroOneBoxOneKurierDzisUstawienia ustawieniaDpdAllegro = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOneBoxOneKurierDzisUstawienia>(SelloDoWzaAllegroOneBoxOneKurierDzisUstawienia.NAZWA_PLIKU);
 
@@ -345,7 +345,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro ONE BOX (dziś)");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroValroviaKurierEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroKurierValrovia)
             {
                 var ustawieniaKurierValrovia = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroKurierValroviaUstawienia>(SelloDoWzaAllegroKurierValroviaUstawienia.NAZWA_PLIKU);
 
@@ -353,7 +353,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro Valrovia Kurier");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOdbiorWPunkcieValroviaEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia)
             {
                 var ustawieniaOdbior = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroOdbiorWPunkcieValroviaUstawienia>(SelloDoWzaAllegroOdbiorWPunkcieValroviaUstawienia.NAZWA_PLIKU);
 
@@ -361,7 +361,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro Odbiór w punkcie Valrovia");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroAutomatValroviaEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroAutomatValrovia)
             {
                 var ustawieniaOdbior = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroAutomatValroviaUstawienia>(SelloDoWzaAllegroAutomatValroviaUstawienia.NAZWA_PLIKU);
 
@@ -370,7 +370,7 @@ namespace DorvaTor.SELLO.VIEW
                 _windowService.ShowWindow(vm, "Sello - Allegro Automat Valrovia");
 
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroKurierDhl)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroKurierDhl)
             {
                 SelloDoWzaAllegroKurierDhlUstawienia ustawieniaKurierDhl = _bazaUstawienPlikowych.ZPliku<SelloDoWzaAllegroKurierDhlUstawienia>(SelloDoWzaAllegroKurierDhlUstawienia.NAZWA_PLIKU);
 

@@ -197,7 +197,7 @@ namespace DorvaTor.WFMAG.MODEL
                 WfMagDoJasUstawienia ustawienia = _bazaUstawienPlikowych.ZPliku<WfMagDoJasUstawienia>(WfMagDoJasUstawienia.NAZWA_PLIKU);
                 return WfMagDoJasKonwerter.Konwertuj(_dokument, ustawienia, (KontoJas)konto);
             }
-            else if (metoda == MetodaEksportuEnum.PWR)
+            else if (metoda == MetodaEksportuEnum.PaczkaWRuch)
             {
                 return WfMagDoPwr.Konwertuj(_dokument, WfMagDoPWRUstawienia.Odczytaj(), (KontoPWR)konto);
             }
@@ -223,7 +223,7 @@ namespace DorvaTor.WFMAG.MODEL
 
             // This chain is a series of plain if statements instead of else if. It still works,
             // because every earlier branch returns.
-            if (metoda == MetodaEksportuEnum.WZA_PUNKTY_ALLEGRO)
+            if (metoda == MetodaEksportuEnum.WzaAllegroPunkty)
             {
                 WfMagDoWzaAllegroPunktyUstawienia ustawienia = bazaUstawien.ZPliku<WfMagDoWzaAllegroPunktyUstawienia>(WfMagDoWzaAllegroPunktyUstawienia.NAZWA_PLIKU);
                 return new WfMagDoWzaKonwerter(WindowServiceFactory.DlaFormularzaListu())
@@ -386,7 +386,7 @@ namespace DorvaTor.WFMAG.MODEL
                 return DokumentDoFirmowaPolecona.Go(_dokument, UstawieniaDokumentDoFirmowaPolecona.Odczytaj(), true);
             }
 
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_EPRZESYLKA_BIZNESOWA)
+            else if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 return DokumentDoPrzesylkaBiznesowaKonwerter.Go(
                     _dokument,
@@ -399,7 +399,7 @@ namespace DorvaTor.WFMAG.MODEL
             {
                 return DokumentDoUslugaKurierska.Go(_dokument, UstawieniaDokumentDoUslugaKurierska.Odczytaj(), konto);
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_VALROVIA_KURIER_48_2021)
+            else if (metoda == MetodaEksportuEnum.PocztaValroviaKurier2021)
             {
                 // This branch reads settings from the injected file store and ignores the
                 // bazaUstawienPlikowych parameter.
@@ -446,15 +446,15 @@ namespace DorvaTor.WFMAG.MODEL
             IWyborGabarytuPaczkomatu wyborOperatora
             )
         {
-            if (metoda == MetodaEksportuEnum.WfmagDoInpost)
+            if (metoda == MetodaEksportuEnum.InPostShipXKurier)
             {
                 return WfMagDoInPostKurierShipx.Konwertuj(_dokument, WfMagDoInPostKurierUstawienia.Odczytaj(), konto);
             }
-            else if (metoda == MetodaEksportuEnum.WfMagDoPaczkomaty)
+            else if (metoda == MetodaEksportuEnum.InPostShipXPaczkomaty)
             {
                 return WfMagDoPaczkomatyShipx.Konwertuj(_dokument, WfMagDoPaczkomatyUstawienia.Odczytaj(), konto);
             }
-            else if (metoda == MetodaEksportuEnum.WfMagDoPaczkomatyAllegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 return WfMagDoAllegroInpostShipx.Konwertuj(_dokument, konto,
                     WfMagDoAllegroInpostUstawienia.Odczytaj()
@@ -466,7 +466,7 @@ namespace DorvaTor.WFMAG.MODEL
                     WfMagDoAllegroInpostUstawienia.Odczytaj()
                     , metoda);
             }
-            else if (metoda == MetodaEksportuEnum.WfMagDoInpostKurierAllegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 return WfMagDoAllegroInpostShipx.Konwertuj(_dokument, konto,
                     WfMagDoAllegroInpostUstawienia.Odczytaj()
@@ -491,8 +491,8 @@ namespace DorvaTor.WFMAG.MODEL
             // These are the same three Allegro methods as in GetListInPostShipX, here for the
             // older Paczkomaty list type.
             if (metoda == MetodaEksportuEnum.WfMagDoPaczkomatyAllegroOdbiorWPunkcie
-                || metoda == MetodaEksportuEnum.WfMagDoPaczkomatyAllegro
-                || metoda == MetodaEksportuEnum.WfMagDoInpostKurierAllegro
+                || metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty
+                || metoda == MetodaEksportuEnum.InPostShipXAllegroKurier
                 )
             {
                 return WfMagDoAllegroInpost.Konwertuj(_dokument,
@@ -500,7 +500,7 @@ namespace DorvaTor.WFMAG.MODEL
                    WfMagDoAllegroInpostUstawienia.Odczytaj(),
                  metoda);
             }
-            else if (metoda == MetodaEksportuEnum.WfMagDoPaczkomaty)
+            else if (metoda == MetodaEksportuEnum.InPostShipXPaczkomaty)
             {
 
                 return WfMagDoPaczkomaty.Konwertuj(_dokument, WfMagDoPaczkomatyUstawienia.Odczytaj(), daneNadawcy);
@@ -552,7 +552,7 @@ namespace DorvaTor.WFMAG.MODEL
 
         public ListUps GetListUps(KontoUps konto, MetodaEksportuEnum metoda, IBazaUstawienPlikowych baza)
         {
-            if (metoda == MetodaEksportuEnum.WfMagDoUps)
+            if (metoda == MetodaEksportuEnum.Ups)
             {
                 return WfMagDoUps.Konwertuj(_dokument, WfMagDoUpsUstawienia.Odczytaj(), konto);
             }

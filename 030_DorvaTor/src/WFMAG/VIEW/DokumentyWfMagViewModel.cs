@@ -1177,22 +1177,22 @@ namespace DorvaTor.WFMAG.VIEW
 			// Read before branching, so GetMetoda runs for every parsed value, not just the
 			// branches that use the name.
 			string nazwa = MetodyEksportu.Instance.GetMetoda(result).Nazwa;
-			if (result == MetodaEksportuEnum.WFMAG_DO_ALLEGRO_POCZTA_ODBIOR_W_PUNKCIE)
+			if (result == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
 			{
 				WfMagDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel wfMagDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel = new WfMagDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel(_bazaUstawienPlikowych);
 				_windowService.ShowWindow(wfMagDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel, "WAPRO MAG -> " + nazwa);
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_ALLEGRO_POCZTA_VALROVIA48)
+			else if (result == MetodaEksportuEnum.AllegroValroviaKurier48)
 			{
 				WfMagDoAllegroValrovia48UstawieniaViewModel wfMagDoAllegroValrovia48UstawieniaViewModel = new WfMagDoAllegroValrovia48UstawieniaViewModel(_bazaUstawienPlikowych);
 				_windowService.ShowWindow(wfMagDoAllegroValrovia48UstawieniaViewModel, "WAPRO MAG -> " + nazwa);
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_POCZTA_POLSKA_VALROVIA_KURIER_2021)
+			else if (result == MetodaEksportuEnum.PocztaValroviaKurier2021)
 			{
 				WfMagDoValroviaKurier2021UstawieniaViewModel wfMagDoValroviaKurier2021UstawieniaViewModel = new WfMagDoValroviaKurier2021UstawieniaViewModel(_windowService, _messageService, _bazaUstawienPlikowych);
 				_windowService.ShowWindow(wfMagDoValroviaKurier2021UstawieniaViewModel, "WAPRO - Valrovia 2.0");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_DELTAKURIER)
+			else if (result == MetodaEksportuEnum.DeltaKurier)
 			{
 				WfMagDoDeltaUstawieniaView wfMagDoDeltaUstawieniaView = new WfMagDoDeltaUstawieniaView();
 				wfMagDoDeltaUstawieniaView.ShowDialog();
@@ -1202,12 +1202,12 @@ namespace DorvaTor.WFMAG.VIEW
 				WfMagDoDpdUstawieniaView wfMagDoDpdUstawieniaView = new WfMagDoDpdUstawieniaView(new WfMagDoDpdUstawieniaViewModel(_bazaUstawienPlikowych.ZPliku<WfMagDoAllegroDpdUstawienia>(WfMagDoAllegroDpdUstawienia.NAZWA_PLIKU), _bazaUstawienPlikowych));
 				wfMagDoDpdUstawieniaView.ShowDialog();
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_DPD_KURIER_NIESEGREGOWANE)
+			else if (result == MetodaEksportuEnum.DPD)
 			{
 				WfMagDoDpdUstawieniaView wfMagDoDpdUstawieniaView2 = new WfMagDoDpdUstawieniaView(new WfMagDoDpdUstawieniaViewModel(_bazaUstawienPlikowych.ZPliku<WfMagDoDpdUstawienia>(WfMagDoDpdUstawienia.NAZWA_PLIKU), _bazaUstawienPlikowych));
 				wfMagDoDpdUstawieniaView2.ShowDialog();
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_DPD_PICK_UP_NIESEGREGOWANE)
+			else if (result == MetodaEksportuEnum.DpdPickUp)
 			{
 				// The load result is not kept. The view model below is given only the settings
 				// store.
@@ -1215,23 +1215,23 @@ namespace DorvaTor.WFMAG.VIEW
 				WfMagDoDpdPickUpUstawieniaViewModel vm = new WfMagDoDpdPickUpUstawieniaViewModel(_windowService, _messageService, _bazaUstawienPlikowych);
 				_windowService.ShowWindow(vm, "WAPRO - DPD PickUp");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_JAS_FBG)
+			else if (result == MetodaEksportuEnum.JasFbg)
 			{
 				WfMagDoJasUstawieniaViewModel vm2 = new WfMagDoJasUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawien, this._bazaUstawienPlikowych);
 				_windowService.ShowWindow(vm2, "WAPRO - JAS-FBG");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_PWR)
+			else if (result == MetodaEksportuEnum.PaczkaWRuch)
 			{
 				WfMagDoPWRUstawieniaView wfMagDoPWRUstawieniaView = new WfMagDoPWRUstawieniaView();
 				wfMagDoPWRUstawieniaView.ShowDialog();
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_RABEN)
+			else if (result == MetodaEksportuEnum.Raben)
 			{
 				SlownikOpakowanRaben slownikOpakowanRaben = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.RabenSlownikOpakowan);
 				WfMagDoRabenUstawieniaViewModel vm3 = new WfMagDoRabenUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawienPlikowych, this._historia.WartosciSlownikowe, slownikOpakowanRaben);
 				_windowService.ShowWindow(vm3, "WAPRO - RABEN");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_SUUS)
+			else if (result == MetodaEksportuEnum.Suus)
 			{
 				WfMagDoSuusUstawieniaViewModel vm4 = new WfMagDoSuusUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawienPlikowych);
 				_windowService.ShowWindow(vm4, "WAPRO - SUUS");
