@@ -85,7 +85,7 @@ namespace DorvaTor.SELLO.MODEL
         /// <summary>
         /// Returns an object whose type depends on the method, so the caller must cast to the
         /// recipient type that method expects. Each case group shares one converter, for example
-        /// all Valrovia and Kraj postal variants map to the same postal address. A new method needs
+        /// all Poczta Polska methods map to the same postal address. A new method needs
         /// either a case here or a matching interface in the inner switch.
         /// </summary>
         public Object KonwertujNaMetode(MetodaEksportuEnum metoda)
@@ -96,119 +96,129 @@ namespace DorvaTor.SELLO.MODEL
 
             switch (metoda)
             {
-                // Paczkomaty and the PC* methods use the Shipx recipient. The other parcel-locker
-                // methods are handled further down with different converters: Inpost and
-                // InpostOpiekun2V1 map to a location, and PaczkomatSerwerowy, InPostPodpis and
-                // PaczkomatEkonomiczny map to a locker recipient.
+                // Paczkomaty and the ShipX methods use the Shipx recipient. The other InPost
+                // methods are handled further down with different converters: the courier, registered
+                // and Allegro ones map to a location, and the Allegro parcel-locker ones map to a
+                // locker recipient.
                 case MetodaEksportuEnum.Paczkomaty:
-                case MetodaEksportuEnum.PCELS:
-                case MetodaEksportuEnum.PCEXP:
-                case MetodaEksportuEnum.PCLP:
-                case MetodaEksportuEnum.PCPRI:
+                case MetodaEksportuEnum.InPostShipXPaczkomaty:
+                case MetodaEksportuEnum.InPostShipXKurier:
+                case MetodaEksportuEnum.InPostShipXAllegroPaczkomaty:
+                case MetodaEksportuEnum.InPostShipXAllegroPolecony:
+                case MetodaEksportuEnum.InPostShipXAllegroKurier:
                     return WyszukiwanyKontrahentSelloDoOdbiorcaShipx.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.DPDKraj:
-                case MetodaEksportuEnum.DPDPUDOKraj:
-                case MetodaEksportuEnum.DPDKurier:
+                case MetodaEksportuEnum.DPD:
+                case MetodaEksportuEnum.DpdPickUp:
+                case MetodaEksportuEnum.AllegroDpd:
                     return KontrahentSelloDoOdbiorcaDPD.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.DSVKraj:
+                case MetodaEksportuEnum.Dsv:
                     return KontrahentSelloDoOdbiorcaDsv.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.UPS:
-                case MetodaEksportuEnum.UPSDE:
-                case MetodaEksportuEnum.UPSEZE:
+                case MetodaEksportuEnum.Ups:
+                case MetodaEksportuEnum.UpsAccessPoint:
+                case MetodaEksportuEnum.AllegroUpsAccessPoint:
                     return KontrahentSelloDoOdbiorcaUPS.Konwertuj(_wybranyKontrahent);
                 case MetodaEksportuEnum.FedEx:
                     return KontrahentSelloDoOdbiorcaFedex.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.KPelBlp:
-                case MetodaEksportuEnum.KPelBlpCOD:
-                case MetodaEksportuEnum.KPelStd:
-                case MetodaEksportuEnum.KPelStdCOD:
-                case MetodaEksportuEnum.KPelPriority:
-                case MetodaEksportuEnum.KPelPriorityCOD:
-                case MetodaEksportuEnum.NonPack:
-                case MetodaEksportuEnum.MostPost:
-                case MetodaEksportuEnum.ValroviaF8:
-                case MetodaEksportuEnum.ValroviaEken:
-                case MetodaEksportuEnum.ValroviaNastepny:
-                case MetodaEksportuEnum.ValroviaSzybciej:
-                case MetodaEksportuEnum.ValroviaEkonomiczny:
-                case MetodaEksportuEnum.ValroviaPriorytet:
-                case MetodaEksportuEnum.Kraj:
-                case MetodaEksportuEnum.KrajEko:
-                case MetodaEksportuEnum.KrajEkonomiczny:
-                case MetodaEksportuEnum.KrajPaczka14:
-                case MetodaEksportuEnum.KrajPrzesylka19:
-                case MetodaEksportuEnum.ValroviaKurier48:
-                case MetodaEksportuEnum.ValroviaKurier48Dokument:
-                case MetodaEksportuEnum.ValroviaKurierWeWwSasDuzy:
-                case MetodaEksportuEnum.ValroviaKurierWeWwSasMaly:
+                case MetodaEksportuEnum.PocztaPoleconyEkonomiczny:
+                case MetodaEksportuEnum.PocztaPoleconyPriorytetowy:
+                case MetodaEksportuEnum.PocztaPrzesylkaBiznesowa:
+                case MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona:
+                case MetodaEksportuEnum.PocztaValrovia:
+                case MetodaEksportuEnum.PocztaPaczkaMini:
+                case MetodaEksportuEnum.PocztaPaczkaPocztowa:
+                case MetodaEksportuEnum.PocztaZagranicznaPolecona:
+                case MetodaEksportuEnum.PocztaZwyklyEkonomiczny:
+                case MetodaEksportuEnum.PocztaZwyklyPriorytetowy:
+                case MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny:
+                case MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy:
+                case MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna:
+                case MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa:
+                case MetodaEksportuEnum.PocztaPaczka24:
+                case MetodaEksportuEnum.PocztaPaczka48:
+                case MetodaEksportuEnum.PocztaPrzesylkaPaletowa:
+                case MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna:
+                case MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa:
+                case MetodaEksportuEnum.PocztaGlobalExpres:
+                case MetodaEksportuEnum.PocztaPaczkaMiniPrio:
+                case MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon:
+                case MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio:
+                case MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie:
+                case MetodaEksportuEnum.AllegroValroviaKurier48:
+                case MetodaEksportuEnum.AllegroValroviaKurier24:
+                case MetodaEksportuEnum.AllegroPrzesylkaPolecona:
+                case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna:
+                case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa:
+                case MetodaEksportuEnum.PocztaValroviaKurier2021:
+                case MetodaEksportuEnum.PocztaValroviaKurierNaDzis:
                     return KontrahentSelloDoAdresPoczty.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.Apaczka:
-                case MetodaEksportuEnum.ApaczkaDHL:
-                case MetodaEksportuEnum.ApaczkaDPD:
-                case MetodaEksportuEnum.ApaczkaUPS:
-                case MetodaEksportuEnum.ApaczkaTNT:
-                case MetodaEksportuEnum.ApaczkaKEX:
-                case MetodaEksportuEnum.ApaczkaFedex:
-                case MetodaEksportuEnum.ApaczkaValrovia:
-                case MetodaEksportuEnum.ApaczkaInpost:
+                case MetodaEksportuEnum.APaczkaUps:
+                case MetodaEksportuEnum.APaczkaDPD:
+                case MetodaEksportuEnum.APaczkaDhl:
+                case MetodaEksportuEnum.APaczkaKex:
+                case MetodaEksportuEnum.APaczkaFedEx:
+                case MetodaEksportuEnum.APaczkaValrovia:
+                case MetodaEksportuEnum.APaczkaTnt:
+                case MetodaEksportuEnum.APaczkaInPostKurier:
+                case MetodaEksportuEnum.APaczkaInPostPaczkomaty:
                     return KontrahentSelloDoOdbiorcaApaczka.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.GEISBIZNES:
-                case MetodaEksportuEnum.GEISTERMINAL:
+                case MetodaEksportuEnum.Geis:
+                case MetodaEksportuEnum.GeisCargo:
                     return KontrahentSelloDoOdbiorcaGeis.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.SwiatPrzesylekW10:
-                case MetodaEksportuEnum.SwiatPrzesylekW9:
+                case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
+                case MetodaEksportuEnum.SwiatPrzesylekPreRouting:
                     return KontrahentSelloDoOdbiorcaSwiatPrzesylek.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.ZyworadPickUp:
-                case MetodaEksportuEnum.ZyworadKurier:
+                case MetodaEksportuEnum.PaczkaWRuch:
+                case MetodaEksportuEnum.PaczkaWRuchAllegro:
                     return KontrahentSelloDoOdbiorcaPWR.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.DhlKraj:
-                case MetodaEksportuEnum.DhlKrajDod:
-                case MetodaEksportuEnum.DhlKrajDod2:
+                case MetodaEksportuEnum.Dhl24:
+                case MetodaEksportuEnum.Dhl24AllegroWieczor:
+                case MetodaEksportuEnum.Dhl24Zwrot:
                     return KontrahentSelloDoOdbiorcaDHL24.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.PatronServiceKraj:
+                case MetodaEksportuEnum.PatronService:
                     return KontrahentSelloDoOdbiorcaPatronService.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.SchenkerKurier:
-                case MetodaEksportuEnum.SchenkerStandard:
+                case MetodaEksportuEnum.SchenkerParcel:
+                case MetodaEksportuEnum.SchenkerSystem:
                     return KontrahentSelloDoOdbiorcaSchenker.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.SuusKraj:
+                case MetodaEksportuEnum.Suus:
                     return KontrahentSelloDoOdbiorcaSuus.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.OmnisellKurier:
+                case MetodaEksportuEnum.OmnisellDhl:
                     return KontrahentSelloDoOdbiorcaOmnisell.Konwertuj(_wybranyKontrahent);
                 case MetodaEksportuEnum.SkyLogistic:
                     return KontrahentSelloDoOdbiorcaSkyLogistic.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.GlsPrzesyłka:
+                case MetodaEksportuEnum.Gls:
                     return KontrahentSelloDoAdresZKontaktemGls.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.GlsCzech:
+                case MetodaEksportuEnum.GlsCz:
                     return KontrahentSelloDoKontrahentGlsCz.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.GlsGermany:
+                case MetodaEksportuEnum.GlsDe:
                     return KontrahentSelloDoAdresGlsDe.Konwertuj(_wybranyKontrahent);
                 case MetodaEksportuEnum.Pekaes:
                     return KontrahentSelloDoKontrahentPekaes.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.Inpost:
-                case MetodaEksportuEnum.InpostOpiekun2V1:
+                case MetodaEksportuEnum.InPostKurier:
+                case MetodaEksportuEnum.InPostPolecony:
+                case MetodaEksportuEnum.InPostAllegro:
+                case MetodaEksportuEnum.InPostAllegroKurier:
                     return WyszukiwanyKontrahentSelloDoLokacja.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.PaczkomatSerwerowy:
-                case MetodaEksportuEnum.InPostPodpis:
-                case MetodaEksportuEnum.PaczkomatEkonomiczny:
+                case MetodaEksportuEnum.InPostAllegroPaczkomaty:
+                case MetodaEksportuEnum.InPostAllegroMiniPaczka:
                     return WyszukiwanyKontrahentSelloDoOdbiorcaPaczkomat.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.EurohermesList:
-                case MetodaEksportuEnum.EurohermesTymczas:
-                case MetodaEksportuEnum.Eurohermes:
-                case MetodaEksportuEnum.EurohermesPaczkaGwarantowana:
-                case MetodaEksportuEnum.EurohermesPaczkaOszczedna:
-                case MetodaEksportuEnum.EurohermesPrzesylkaGwarantowana:
-                case MetodaEksportuEnum.EurohermesPodrozneFirmowe:
+                case MetodaEksportuEnum.EurohermesDhl:
+                case MetodaEksportuEnum.EurohermesRoyalMail24Tracked:
+                case MetodaEksportuEnum.EurohermesRoyalMail48Tracked:
+                case MetodaEksportuEnum.EurohermesRoyalMail24:
+                case MetodaEksportuEnum.EurohermesRoyalMail48:
+                case MetodaEksportuEnum.EurohermesB2CEurope:
+                case MetodaEksportuEnum.EurohermesDhlRetour:
                     return KontrahentSelloDoOdbiorcaEurohermes.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.PostNLSTS:
-                case MetodaEksportuEnum.PostNLBIG:
-                case MetodaEksportuEnum.PostNLPAKKEMAND:
-                case MetodaEksportuEnum.PostNLMULTIMAND:
-                case MetodaEksportuEnum.PostNLLATEROB:
-                case MetodaEksportuEnum.PostNLLATEROB_BIZNES:
+                case MetodaEksportuEnum.PostIntAutomatic:
+                case MetodaEksportuEnum.PostIntNovaPoczta:
+                case MetodaEksportuEnum.PostIntUkrposhta:
+                case MetodaEksportuEnum.PostIntInPost:
+                case MetodaEksportuEnum.PostIntJustIn:
+                case MetodaEksportuEnum.PostIntSat:
                     return KontrahentSelloDoOdbiorcaPostInt.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.GlsHungaria:
-                case MetodaEksportuEnum.GlsHungariaPL:
-                case MetodaEksportuEnum.GlsHungariaCsomagmegkuldes:
+                case MetodaEksportuEnum.GlsHungary:
+                case MetodaEksportuEnum.GlsRomania:
+                case MetodaEksportuEnum.GlsSlovakia:
                     return KontrahentSelloDoOdbiorcaGlsHu.Konwertuj(_wybranyKontrahent);
                 case MetodaEksportuEnum.Polkurier:
                     return KontrahentSelloDoAdresPolkurier.Konwertuj(_wybranyKontrahent);
