@@ -13,27 +13,31 @@ namespace DorvaTor.WFMAG.DO_WZA
         public static string GetNazwa(MetodaEksportuEnum metoda)
         {
             // Only the methods listed here have a settings file name; any other value throws.
-            if (metoda == MetodaEksportuEnum.Valrovia1 ||
-                metoda == MetodaEksportuEnum.ValroviaDoreczenieDoSkrytkiPocztowej ||
-                metoda == MetodaEksportuEnum.ValroviaKurier ||
-                metoda == MetodaEksportuEnum.ValroviaKurierBezPobrania ||
-                metoda == MetodaEksportuEnum.ValroviaKurier48 ||
-                metoda == MetodaEksportuEnum.ValroviaKurier48BezPobrania ||
-                metoda == MetodaEksportuEnum.OdbiorWPunkcie ||
-                metoda == MetodaEksportuEnum.Package ||
-                metoda == MetodaEksportuEnum.AnyPoint ||
-                metoda == MetodaEksportuEnum.KurierZpPaczkomaty ||
-                metoda == MetodaEksportuEnum.KurierDPDPickup ||
-                metoda == MetodaEksportuEnum.KurierDPD ||
-                metoda == MetodaEksportuEnum.Poczta ||
-                metoda == MetodaEksportuEnum.OdbiorOsobistyWPunkcieFurgonetkaKurier ||
-                metoda == MetodaEksportuEnum.OdbiorOsobistyWPunkcieFurgonetkaPaczkomaty ||
-                metoda == MetodaEksportuEnum.KurierDHLPaczkomaty ||
-                metoda == MetodaEksportuEnum.KurierDHL ||
-                metoda == MetodaEksportuEnum.KurierDHLPaczkomatyD2D ||
-                metoda == MetodaEksportuEnum.KurierDHLPaczkomatyD2P)
+            if (metoda == MetodaEksportuEnum.WzAAllegroUpsDo10 ||
+                metoda == MetodaEksportuEnum.WzaUps ||
+                metoda == MetodaEksportuEnum.WzaAllegroDpd ||
+                metoda == MetodaEksportuEnum.WzaDpd ||
+                metoda == MetodaEksportuEnum.WzaFedex ||
+                metoda == MetodaEksportuEnum.WzaAllegroDpdZaGranice ||
+                metoda == MetodaEksportuEnum.WzaAllegroOneKurierXpress ||
+                metoda == MetodaEksportuEnum.WzaAllegroOneKurierJutro ||
+                metoda == MetodaEksportuEnum.WzaAllegroOneKurierDzis ||
+                metoda == MetodaEksportuEnum.WzaAllegroKurierValrovia ||
+                metoda == MetodaEksportuEnum.WzaAllegroKurierDhl ||
+                metoda == MetodaEksportuEnum.WzaAllegro ||
+                metoda == MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie ||
+                metoda == MetodaEksportuEnum.WzaAllegroOneUps ||
+                metoda == MetodaEksportuEnum.WzaAllegroOneBoxOneKurier ||
+                metoda == MetodaEksportuEnum.WzaAllegroOnePunktOneKurier ||
+                metoda == MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie ||
+                metoda == MetodaEksportuEnum.WzaAllegroPaczkomaty ||
+                metoda == MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia ||
+                metoda == MetodaEksportuEnum.WzaAllegroAutomatValrovia ||
+                metoda == MetodaEksportuEnum.WzaAllegroOneBox ||
+                metoda == MetodaEksportuEnum.WzaAllegroOnePunkt ||
+                metoda == MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis)
             {
-                // For example, KurierDPD gives "wfmag_do_KurierDPD_ustawienia.xml", so renaming an
+                // For example, WzaDpd gives "wfmag_do_WzaDpd_ustawienia.xml", so renaming an
                 // enum member changes its file name.
                 return string.Format("wfmag_do_{0}_ustawienia.xml", metoda.ToString());
             }

@@ -231,14 +231,18 @@ namespace DorvaTor.WFMAG.MODEL
             }
 
 
-            if (metoda == MetodaEksportuEnum.WZA_ALLEGRO
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_PRIORYTET
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_EKSPRESOWA
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_Z_UBEZPIECZENIEM
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_PROBNA
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_SWIATOW
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_AJO
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_SMART
+            if (metoda == MetodaEksportuEnum.WzAAllegroUpsDo10
+                || metoda == MetodaEksportuEnum.WzaUps
+                || metoda == MetodaEksportuEnum.WzaAllegroDpd
+                || metoda == MetodaEksportuEnum.WzaDpd
+                || metoda == MetodaEksportuEnum.WzaFedex
+                || metoda == MetodaEksportuEnum.WzaAllegroDpdZaGranice
+                || metoda == MetodaEksportuEnum.WzaAllegroOneKurierXpress
+                || metoda == MetodaEksportuEnum.WzaAllegroOneKurierJutro
+                || metoda == MetodaEksportuEnum.WzaAllegroOneKurierDzis
+                || metoda == MetodaEksportuEnum.WzaAllegroKurierValrovia
+                || metoda == MetodaEksportuEnum.WzaAllegroKurierDhl
+                || metoda == MetodaEksportuEnum.WzaAllegro
                 )
             {
                 // Each of these WZA services has its own settings file, named by the method. The
@@ -253,17 +257,17 @@ namespace DorvaTor.WFMAG.MODEL
             }
             // These methods use the points-based settings type and the ZPunktami conversion, while
             // the list above uses BezPunktow.
-            if (metoda == MetodaEksportuEnum.WZA_ALLEGRO_STANDARD
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_PRIORYTET_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_EKSPRESOWA_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_Z_UBEZPIECZENIEM_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_PROBNA_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_SWIATOW_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_AJO_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_SMART_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_ISIPS_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_ISIPS
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_KURIER_PALETA_120
+            if (metoda == MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie
+                || metoda == MetodaEksportuEnum.WzaAllegroOneUps
+                || metoda == MetodaEksportuEnum.WzaAllegroOneBoxOneKurier
+                || metoda == MetodaEksportuEnum.WzaAllegroOnePunktOneKurier
+                || metoda == MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie
+                || metoda == MetodaEksportuEnum.WzaAllegroPaczkomaty
+                || metoda == MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia
+                || metoda == MetodaEksportuEnum.WzaAllegroAutomatValrovia
+                || metoda == MetodaEksportuEnum.WzaAllegroOneBox
+                || metoda == MetodaEksportuEnum.WzaAllegroOnePunkt
+                || metoda == MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis
                 )
             {
                 string nazwaUstawien = WfMagDoWzaNazwyUstawien.GetNazwa(metoda);
@@ -276,7 +280,7 @@ namespace DorvaTor.WFMAG.MODEL
             // The carrier service is chosen at run time from the account's available services and
             // the mapping settings. Both must be non-empty, or a message for the user is thrown
             // before any window is shown.
-            if (metoda == MetodaEksportuEnum.WZA_ALLEGRO_WYBOR_OPERATORA)
+            if (metoda == MetodaEksportuEnum.WysylamZAllegro)
             {
                 KontoWza kontoWza = (KontoWza)konto;
                 if (kontoWza.DostepneUslugi is null || kontoWza.DostepneUslugi.Any() == false)

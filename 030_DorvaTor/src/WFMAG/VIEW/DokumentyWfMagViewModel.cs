@@ -1236,13 +1236,13 @@ namespace DorvaTor.WFMAG.VIEW
 				WfMagDoSuusUstawieniaViewModel vm4 = new WfMagDoSuusUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawienPlikowych);
 				_windowService.ShowWindow(vm4, "WAPRO - SUUS");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_VALROVIA_CARGO)
+			else if (result == MetodaEksportuEnum.WzaAllegroPunkty)
 			{
 				WfMagDoWzaAllegroPunktyUstawienia punktyUstawienia = _bazaUstawienPlikowych.ZPliku<WfMagDoWzaAllegroPunktyUstawienia>(WfMagDoWzaAllegroPunktyUstawienia.NAZWA_PLIKU);
 				WfMagDoWzaUstawieniaViewModel vm5 = new WfMagDoWzaUstawieniaViewModel(_bazaUstawienPlikowych, punktyUstawienia, _windowService, _messageService);
 				_windowService.ShowWindow(vm5, "WAPRO - Allegro One");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_WZA_INPOST || result == MetodaEksportuEnum.WFMAG_DO_WZA_PACZKOMATY || result == MetodaEksportuEnum.WFMAG_DO_WZA_GEIS || result == MetodaEksportuEnum.WFMAG_DO_WZA_DHL24 || result == MetodaEksportuEnum.WFMAG_DO_WZA_DPD || result == MetodaEksportuEnum.WFMAG_DO_WZA_ROHLIG_SKY || result == MetodaEksportuEnum.WFMAG_DO_WZA_POCZTA_POLSKA_VALROVIA_KURIER_48 || result == MetodaEksportuEnum.WFMAG_DO_WZA_INPOST_KURIER || result == MetodaEksportuEnum.WFMAG_DO_WZA_UPS || result == MetodaEksportuEnum.WFMAG_DO_WZA_DPD_BIZNES || result == MetodaEksportuEnum.WFMAG_DO_WZA_GLS)
+			else if (result == MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie || result == MetodaEksportuEnum.WzaAllegroOneUps || result == MetodaEksportuEnum.WzaAllegroOneBoxOneKurier || result == MetodaEksportuEnum.WzaAllegroOnePunktOneKurier || result == MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie || result == MetodaEksportuEnum.WzaAllegroPaczkomaty || result == MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia || result == MetodaEksportuEnum.WzaAllegroAutomatValrovia || result == MetodaEksportuEnum.WzaAllegroOneBox || result == MetodaEksportuEnum.WzaAllegroOnePunkt || result == MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis)
 			{
 				// One settings type backs several carrier methods, so the file name comes from the
 				// method. It is also set on the loaded object so that object carries which file it
@@ -1254,7 +1254,7 @@ namespace DorvaTor.WFMAG.VIEW
 				MetodaEksportu wzaMetody = MetodyEksportu.Instance.GetMetoda(result);
 				_windowService.ShowWindow(vm6, "WAPRO - " + wzaMetody.Nazwa);
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_WZA_APACZKA || result == MetodaEksportuEnum.WFMAG_DO_WZA_SALMEDIA || result == MetodaEksportuEnum.WFMAG_DO_WZA_POCZTA_POLSKA || result == MetodaEksportuEnum.WFMAG_DO_WZA_FEDEX || result == MetodaEksportuEnum.WFMAG_DO_WZA_JAS_FBG || result == MetodaEksportuEnum.WFMAG_DO_WZA_UPS_CAPITAL || result == MetodaEksportuEnum.WFMAG_DO_WZA_PWR || result == MetodaEksportuEnum.WFMAG_DO_WZA_RHENUS_HOME)
+			else if (result == MetodaEksportuEnum.WzAAllegroUpsDo10 || result == MetodaEksportuEnum.WzaUps || result == MetodaEksportuEnum.WzaAllegroDpd || result == MetodaEksportuEnum.WzaDpd || result == MetodaEksportuEnum.WzaFedex || result == MetodaEksportuEnum.WzaAllegroDpdZaGranice || result == MetodaEksportuEnum.WzaAllegroOneKurierXpress || result == MetodaEksportuEnum.WzaAllegroOneKurierJutro || result == MetodaEksportuEnum.WzaAllegroOneKurierDzis || result == MetodaEksportuEnum.WzaAllegroKurierValrovia || result == MetodaEksportuEnum.WzaAllegroKurierDhl || result == MetodaEksportuEnum.WzaAllegro)
 			{
 				// Same per-method file rule as the group above, with the other settings type.
 				string nazwaPliku2 = WfMagDoWzaNazwyUstawien.GetNazwa(result);
@@ -1264,7 +1264,7 @@ namespace DorvaTor.WFMAG.VIEW
 				MetodaEksportu wzaMetody2 = MetodyEksportu.Instance.GetMetoda(result);
 				_windowService.ShowWindow(vm7, "WAPRO - " + wzaMetody2.Nazwa);
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_WZA_WYBOR_USLUGI_DOSTAWY)
+			else if (result == MetodaEksportuEnum.WysylamZAllegro)
 			{
 				List<ReferencjaUslugiDostawyWza> uslugiZeWszystkichKont = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta).GetUslugiZeWszystkichKont();
 				WfMagDoWzaWyborUslugiUstawieniaViewModel vm8 = new WfMagDoWzaWyborUslugiUstawieniaViewModel(_windowService, _messageService, _bazaUstawienPlikowych, uslugiZeWszystkichKont);
