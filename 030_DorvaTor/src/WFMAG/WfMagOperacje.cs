@@ -108,7 +108,7 @@ namespace DorvaTor.WFMAG
 
                 // When the caller names no method, one is worked out from the enabled methods and
                 // the carrier and delivery-form mappings. That step may ask the user to choose.
-                if (metoda == MetodaEksportuEnum.Domyslna)
+                if (metoda == MetodaEksportuEnum.Brak)
                 {
                     var konfiguracjaMetod = bazaUstawienPlikowych.ZPliku<DorvaTor.Model.COMON.KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU).GetKonfiguracjeDlaModulu(doPrzetworzenia.Zrodlo);
                     List<DorvaTor.ModelSTD.COMON.MetodaEksportu> wlaczoneMetody = DorvaTor.ModelSTD.COMON.MetodyEksportu.Instance.GetWlaczoneMetody(doPrzetworzenia.Zrodlo, konfiguracjaMetod);

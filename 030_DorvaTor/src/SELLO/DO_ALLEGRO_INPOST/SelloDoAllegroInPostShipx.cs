@@ -26,7 +26,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
         {
             // Mini-parcel branch: uses the settings ending in Mini and the MiniPaczka insurance
             // options, not the courier ones.
-            if (metoda == MetodaEksportuEnum.INPostMiniPaczkaAllegro)
+            if (metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka)
             {
                 var list = new ListInPostMiniPaczkaAllegro();
                 list.MetodaEksportu = metoda;

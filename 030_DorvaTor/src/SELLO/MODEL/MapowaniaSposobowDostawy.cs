@@ -37,7 +37,7 @@ namespace DorvaTor.SELLO.MODEL
             if (string.IsNullOrWhiteSpace(sposobDostawy))
                 throw new InvalidOperationException("Nie można dodać mapowania z pustym sposobem dostawy: " + sposobDostawy);
 
-            if (metoda == MetodaEksportuEnum.brak)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 throw new InvalidOperationException("Nie można dodać mapowania bez podania metody: " + metoda.ToString());
             }
@@ -59,7 +59,7 @@ namespace DorvaTor.SELLO.MODEL
 
             if (string.IsNullOrWhiteSpace(sposob)) { throw new InvalidOperationException("Nie można usunąć mapowania z pustym sposobem dostawy: " + sposob); }
 
-            if (metoda == MetodaEksportuEnum.brak) { throw new InvalidOperationException("Nie można usunąć mapowania bez podania metody: " + metoda.ToString()); }
+            if (metoda == MetodaEksportuEnum.Brak) { throw new InvalidOperationException("Nie można usunąć mapowania bez podania metody: " + metoda.ToString()); }
 
             for (int i = 0; i < Mapowania.Count; i++)
             {

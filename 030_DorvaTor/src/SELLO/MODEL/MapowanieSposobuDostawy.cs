@@ -93,7 +93,7 @@ namespace DorvaTor.SELLO.MODEL
         {
            // A parameterless instance starts on Recznie, not the enum default; both names stay
            // null.
-           this.Metoda = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Recznie;
+           this.Metoda = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Reczny;
         }
         
         public MapowanieSposobuDostawyEnum(

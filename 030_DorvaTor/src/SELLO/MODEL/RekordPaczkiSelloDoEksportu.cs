@@ -390,14 +390,14 @@ namespace DorvaTor.SELLO.MODEL
                 return SelloDoAllegroValrovia48.Go(_paczka, ustawienia, punktyOdbioru, konto);
             }
 
-            if (metoda == MetodaEksportuEnum.PrzesylkaPolecona)
+            if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
             {
                 // The same converter and settings serve both the plain and the cash-on-delivery
                 // variant; only the flag differs.
                 return PaczkaDoPrzesylkaPoleconaKonwerter.Go(_paczka, UstawieniaSelloDoPrzesylkaPolecona.Odczytaj(), false);
             }
 
-            if (metoda == MetodaEksportuEnum.PrzesylkaPoleconaPobraniowa)
+            if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 return PaczkaDoPrzesylkaPoleconaKonwerter.Go(_paczka, UstawieniaSelloDoPrzesylkaPolecona.Odczytaj(), true);
             }
@@ -407,12 +407,12 @@ namespace DorvaTor.SELLO.MODEL
                 return PaczkaDoPrzesylkaBiznesowaKonwerter.Go(_paczka, UstawieniaSelloDoPrzesylkaBizneswa.Odczytaj(), punktyOdbioru, konto);
             }
 
-            if (metoda == MetodaEksportuEnum.FirmowaPolecona)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna)
             {
                 return PaczkaDoFirmowaPoleconaKonwerter.Go(_paczka, UstawieniaSelloDoFirmowaPolecona.Odczytaj(), false);
             }
 
-            if (metoda == MetodaEksportuEnum.FirmowaPoleconaPobraniowa)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa)
             {
                 return PaczkaDoFirmowaPoleconaKonwerter.Go(_paczka, UstawieniaSelloDoFirmowaPolecona.Odczytaj(), true);
             }
@@ -424,7 +424,7 @@ namespace DorvaTor.SELLO.MODEL
                 return sello.Konwertuj(_paczka, ustawienia, konto);
             }
 
-            if (metoda == MetodaEksportuEnum.UslugaKurierska)
+            if (metoda == MetodaEksportuEnum.PocztaValrovia)
             {
                 return PaczkaDoUslugaKurierska.Go(_paczka, UstawieniaSelloDoUslugaKurierska.Odczytaj(), konto);
             }
@@ -436,17 +436,17 @@ namespace DorvaTor.SELLO.MODEL
                 return PaczkaDoPaczkaMini.Konwertuj(_paczka, ustawienia, false);
             }
 
-            if (metoda == MetodaEksportuEnum.PaczkaMiniPobraniowa)
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaMiniPrio)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<PaczkaDoPaczkaMiniUstawienia>(PaczkaDoPaczkaMiniUstawienia.NAZWA_PLIKU);
                 return PaczkaDoPaczkaMini.Konwertuj(_paczka, ustawienia, true);
             }
 
-            if (metoda == MetodaEksportuEnum.ListZwykly)
+            if (metoda == MetodaEksportuEnum.PocztaZwyklyEkonomiczny)
             {
                 return PaczkaDoListZwykly.Konwertuj(_paczka, UstawieniaPaczkaDoListZwykly.Odczytaj(), false);
             }
-            if (metoda == MetodaEksportuEnum.ListPolecony)
+            if (metoda == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)
             {
                 return PaczkaDoListZwykly.Konwertuj(_paczka, UstawieniaPaczkaDoListZwykly.Odczytaj(), true);
             }
@@ -464,20 +464,20 @@ namespace DorvaTor.SELLO.MODEL
             }
             // These two methods pass the flag in the opposite order to the other pairs: the plain
             // variant passes true and the registered one passes false.
-            if (metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny)
+            if (metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy)
             {
                 return PaczkaDoListZwyklyFirmowy.Konwertuj(_paczka, UstawieniaPaczkaDoListZwyklyFirmowy.Odczytaj(), true);
             }
-            if (metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy)
+            if (metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny)
             {
                 return PaczkaDoListZwyklyFirmowy.Konwertuj(_paczka, UstawieniaPaczkaDoListZwyklyFirmowy.Odczytaj(), false);
             }
             // Cash on delivery is set by the method, not by the package's own flag.
-            if (metoda == MetodaEksportuEnum.PaczkaPobraniowa)
+            if (metoda == MetodaEksportuEnum.PocztaPaczka24)
             {
                 return PaczkaDoUslugaPaczkowa.Go(_paczka, PaczkaDoUslugaPaczkowaUstawienia.Odczytaj(), true, punktyOdbioru, konto);
             }
-            if (metoda == MetodaEksportuEnum.PaczkaNiepobraniowa)
+            if (metoda == MetodaEksportuEnum.PocztaPaczka48)
             {
                 return PaczkaDoUslugaPaczkowa.Go(_paczka, PaczkaDoUslugaPaczkowaUstawienia.Odczytaj(), false, punktyOdbioru, konto);
             }
@@ -485,7 +485,7 @@ namespace DorvaTor.SELLO.MODEL
             {
                 return PaczkaDoPrzesylkaPaletowa.Go(_paczka, PaczkaDoPrzesylkaPaletowaUstawienia.Odczytaj(), konto);
             }
-            if (metoda == MetodaEksportuEnum.PrzesylkaIEgzekucyjna)
+            if (metoda == MetodaEksportuEnum.PocztaZagranicznaPolecona)
             {
                 return PaczkaDoZagranicznaPolecona.Go(_paczka, PaczkaDoZagranicznaPoleconaUstawienia.Odczytaj());
             }

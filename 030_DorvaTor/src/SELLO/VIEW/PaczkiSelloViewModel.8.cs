@@ -275,7 +275,7 @@ namespace DorvaTor.SELLO.VIEW
                  RodzajUruchomieniaEksportu.StatycznaMetodaEksportu)
             {
                 // A static launch mode with no method selected also yields Nieznana.
-                return FiltryAplikacji.SelloWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Nieznana;
+                return FiltryAplikacji.SelloWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Brak;
             }
             else if (FiltryAplikacji.SelloWybranyRodzajUruchomienia ==
                  RodzajUruchomieniaEksportu.Okno)
@@ -287,7 +287,7 @@ namespace DorvaTor.SELLO.VIEW
                 okno.ShowDialog();
                 if (viewModel.WybranaMetodaEksportu == null)
                 {
-                    return MetodaEksportuEnum.Nieznana;
+                    return MetodaEksportuEnum.Brak;
                 }
                 else
                 {
@@ -328,7 +328,7 @@ namespace DorvaTor.SELLO.VIEW
                         okno.ShowDialog();
                         if (viewModel.WybranaMetodaEksportu == null)
                         {
-                            return MetodaEksportuEnum.Nieznana;
+                            return MetodaEksportuEnum.Brak;
                         }
                         else
                         {
@@ -337,7 +337,7 @@ namespace DorvaTor.SELLO.VIEW
                     }
                     else
                     {
-                        return MetodaEksportuEnum.Nieznana;
+                        return MetodaEksportuEnum.Brak;
                     }
                 }
                 else
@@ -351,7 +351,7 @@ namespace DorvaTor.SELLO.VIEW
                 // Individual profiles are not supported in this module and always throw.
                 throw new InvalidOperationException("Brak obłsugi sterowania eksportem w tym module");
             }
-            return MetodaEksportuEnum.Nieznana;
+            return MetodaEksportuEnum.Brak;
         }
         #endregion
 

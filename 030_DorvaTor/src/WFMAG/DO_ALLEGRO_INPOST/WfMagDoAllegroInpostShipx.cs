@@ -22,7 +22,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
             WfMagDoAllegroInpostUstawienia ustawienia,
             MetodaEksportuEnum metoda)
         {
-            if (metoda == MetodaEksportuEnum.Inpost_Shipx_Miniprzesylka_Allegro)
+            if (metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka)
             {
                 var przesylka = new ListInPostMiniPaczkaAllegro();
 

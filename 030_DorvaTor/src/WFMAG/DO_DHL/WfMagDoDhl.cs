@@ -20,7 +20,7 @@ namespace DorvaTor.WFMAG.DO_DHL
             {
                 IdPms = dokument.GetIdPms(),
                 NumerPms = dokument.GetNumerPms(),
-                MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.WFMagBezposrednioDhl,
+                MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Dhl24,
                 Pms = dokument.GetZrodlo(),
                 NazwaBazy = dokument.GetNazwaBazy(),
                 GuidKonta = konto.Id,

@@ -21,7 +21,7 @@ namespace DorvaTor.WFMAG.DO_DPD
             {
                 IdPms = dokument.GetIdPms(),
                 NumerPms = dokument.GetNumerPms(),
-                MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.WFMAG,
+                MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPD,
                 Podpaczki = GetPodpaczki(dokument, ustawienia),
                 Pms = dokument.GetZrodlo(),
                 NazwaBazy = dokument.GetNazwaBazy(),

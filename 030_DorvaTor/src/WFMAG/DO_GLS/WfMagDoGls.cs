@@ -16,7 +16,7 @@ namespace DorvaTor.WFMAG.DO_GLS
         {
             var list = new ListGls
             {
-                MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.WFMagBezposrednio,
+                MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Gls,
             };
             // Records the document source, import date and account on the list so the shipment can
             // be traced back to its document.
@@ -32,7 +32,7 @@ namespace DorvaTor.WFMAG.DO_GLS
 
             // Sets the export method again after the other fields are filled, so none of the
             // earlier steps can leave it different.
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.WFMagBezposrednio;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Gls;
             return list;
         }
 

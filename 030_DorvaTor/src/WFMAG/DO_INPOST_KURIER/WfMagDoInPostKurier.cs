@@ -87,7 +87,7 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
 
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu());
 
-            list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Plik;
+            list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostKurier;
 
 
             return list;

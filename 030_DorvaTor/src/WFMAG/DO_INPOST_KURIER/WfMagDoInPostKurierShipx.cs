@@ -70,7 +70,7 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
 
             // Records which document and import the shipment came from, together with the account.
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Plik;
+            list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXKurier;
             
             // Service ID is mapped to the service enum by fixed numbers; any other ID leaves
             // Usluga at its default value.

@@ -18,7 +18,7 @@ namespace DorvaTor.WFMAG.DO_OMNISELL
             var listOmnisell = new ListOmnisell();
 
             listOmnisell.ID = 0;
-            listOmnisell.MetodaEksportu = MetodaEksportuEnum.WF_MAG_DO_OMNISELL;
+            listOmnisell.MetodaEksportu = MetodaEksportuEnum.OmnisellDhl;
 
             listOmnisell.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 

@@ -28,7 +28,7 @@ namespace DorvaTor.WFMAG.DO_PACZKOMATY
             listy.Pms = dokument.GetZrodlo(); 
             #endregion
 
-            listy.MetodaEksportu = MetodaEksportuEnum.PACZKOMATY_WFMAG;
+            listy.MetodaEksportu = MetodaEksportuEnum.Paczkomaty;
             listy.GuidKonta = konto.Id;
 
             // A new id is generated on every conversion, as 32 hex digits without hyphens (format

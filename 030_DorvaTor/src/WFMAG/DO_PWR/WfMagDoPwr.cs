@@ -23,7 +23,7 @@ namespace DorvaTor.WFMAG.DO_PWR
 
             list.NumerListu = string.Empty;
             list.NumerZamkniecia = string.Empty;
-            list.MetodaEksportu = MetodaEksportuEnum.PaczkaPLWWWPr;
+            list.MetodaEksportu = MetodaEksportuEnum.PaczkaWRuch;
             // A fresh shipment starts with an undetermined application status and the current
             // local time.
             list.Status = new RekordStatusu(System.DateTime.Now, "", "", "Utworzony list", StatusAplikacji.Nieokreslony.ToString(), false);

@@ -22,7 +22,7 @@ namespace DorvaTor.WFMAG.DO_RABEN
         {
             var atrybuty = new AtrybutyWfMagService();
             var wynik = new ListRaben();
-            wynik.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.XmlRaben;
+            wynik.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Raben;
             wynik.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
             // The account addresses are cloned through XML serialization, so the order never
             // shares objects with the saved account.

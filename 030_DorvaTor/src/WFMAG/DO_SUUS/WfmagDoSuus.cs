@@ -22,7 +22,7 @@ namespace DorvaTor.WFMAG.DO_SUUS
             var atrybuty = new AtrybutyWfMagService();
             var wynik = new ListSuus();
             wynik.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            wynik.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.XmlSuus;
+            wynik.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Suus;
             wynik.Spedytor = konto.Spedytor;
             // The loading address is cloned through XML serialization, so edits to the order never
             // change the saved account.

@@ -202,7 +202,7 @@ namespace DorvaTor.WFMAG.MODEL
                 return WfMagDoPwr.Konwertuj(_dokument, WfMagDoPWRUstawienia.Odczytaj(), (KontoPWR)konto);
             }
 
-            else if (metoda == MetodaEksportuEnum.RuchSellLabel)
+            else if (metoda == MetodaEksportuEnum.PaczkaWRuchAllegro)
             {
                 // Ruch via Allegro shares the PWR settings and account type, but it uses the
                 // Allegro converter.

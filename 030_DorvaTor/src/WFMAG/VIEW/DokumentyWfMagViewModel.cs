@@ -1167,7 +1167,7 @@ namespace DorvaTor.WFMAG.VIEW
 
 		public void UruchomUstawieniaPrzetwarzaniaExecute(object metodaEksportu)
 		{
-			MetodaEksportuEnum result = MetodaEksportuEnum.NIEZIDENTYFIKOWANA;
+			MetodaEksportuEnum result = MetodaEksportuEnum.Brak;
 			// A null or unparseable parameter opens nothing. A parsed value that matches no branch
 			// below also opens nothing.
 			if (metodaEksportu == null || !Enum.TryParse<MetodaEksportuEnum>(metodaEksportu.ToString(), out result))
@@ -1279,7 +1279,7 @@ namespace DorvaTor.WFMAG.VIEW
 			List<MetodaEksportu> csvMetody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.CsvUzytkownika).Where(x => x.DostepneDla.Contains(Zrodlo.WfMagZam)).ToList();
 			MetodaEksportu metodaEksportu = new WybierzMetodeEksportu(_windowService).Wybierz(csvMetody, "Wybierz metodę dla której chcesz edytować ustawienia");
 			// Both a closed chooser (null) and NIEZIDENTYFIKOWANA mean nothing was picked.
-			if (metodaEksportu == null || metodaEksportu.Metoda == MetodaEksportuEnum.NIEZIDENTYFIKOWANA)
+			if (metodaEksportu == null || metodaEksportu.Metoda == MetodaEksportuEnum.Brak)
 			{
 				return;
 			}
@@ -1497,7 +1497,7 @@ namespace DorvaTor.WFMAG.VIEW
 			// One method is resolved from the first selected document only and then applied to
 			// every selected document, including ones that would map to another carrier.
 			MetodaEksportuEnum metodaEksportuEnum = WfMagStatyczne.WyznaczenieMetodyEksportu($"Eksport zbiorczy. Ilość: {list.Count}", list[0], FiltryAplikacji, _wlaczoneMetodyDlaModulu, DostepneMetodyEksportuWyborReczny.ToList(), _ustMapowaniaOperatoraPrzesylki, _ustMapowaniaFormaDostawy, this._ustMapowaniaTekstuNaPrzewoznika);
-			if (metodaEksportuEnum != MetodaEksportuEnum.NIEZIDENTYFIKOWANA)
+			if (metodaEksportuEnum != MetodaEksportuEnum.Brak)
 			{
 				foreach (DokumentWfMag item2 in list)
 				{
@@ -1788,7 +1788,7 @@ namespace DorvaTor.WFMAG.VIEW
 			{
 				throw new ArgumentNullException("wybranyDokument");
 			}
-			MetodaEksportuEnum result = MetodaEksportuEnum.NIEZIDENTYFIKOWANA;
+			MetodaEksportuEnum result = MetodaEksportuEnum.Brak;
 			// A parametr that names a MetodaEksportuEnum member, or holds its numeric value,
 			// exports straight away with that method. An empty or other text goes to method
 			// resolution through the mappings or a prompt.
@@ -1798,7 +1798,7 @@ namespace DorvaTor.WFMAG.VIEW
 				return;
 			}
 			result = WfMagStatyczne.WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + wybranyDokument.Numer, wybranyDokument, FiltryAplikacji, _wlaczoneMetodyDlaModulu, DostepneMetodyEksportuWyborReczny.ToList(), _ustMapowaniaOperatoraPrzesylki, _ustMapowaniaFormaDostawy, this._ustMapowaniaTekstuNaPrzewoznika);
-			if (result != MetodaEksportuEnum.NIEZIDENTYFIKOWANA)
+			if (result != MetodaEksportuEnum.Brak)
 			{
 				WfMagStatyczne.Eksportuj(wybranyDokument, czyEdycja, _wfmag, _historia, result, _poEksporcie, this._messageService, this._windowService, this._powiadomienia, this._eksportService, this._ustMapowaniaOperatoraPrzesylki, _ustawieniaKompletacji, false, _kontrolaUzytkownika, this._bazaUstawienPlikowych);
 			}

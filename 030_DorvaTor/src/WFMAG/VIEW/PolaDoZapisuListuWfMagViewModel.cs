@@ -302,7 +302,7 @@ namespace DorvaTor.WFMAG.VIEW
             var zapisanePole = new PoleDoZapisuListuWfMag
             {
                 DlaWszystkichMetod = CzyDlaWszystkichMetod,
-                Metoda = CzyDlaWszystkichMetod ? MetodaEksportuEnum.nieokreślona : WybranaMetoda.Metoda,
+                Metoda = CzyDlaWszystkichMetod ? MetodaEksportuEnum.Brak : WybranaMetoda.Metoda,
                 Pole = WybranePole
             };
 

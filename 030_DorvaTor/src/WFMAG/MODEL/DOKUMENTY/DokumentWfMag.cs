@@ -541,7 +541,7 @@ namespace DorvaTor.WFMAG.MODEL.DOKUMENTY
         {
             switch (metoda)
             {
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.WAPRO_TBA_EKSPORT_MIEJSCE_DOSTAWY_DO_TBA:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.TBA:
                     {
                         var ustawienia = UstawieniaWfMagDoTba.Odczytaj();
                         var lista = DokumentDoListTba.Konwertruj(this, ustawienia, DorvaTor.Model.PRZEWOZNIK.TBA.UstawieniaTba.Odczytaj());
