@@ -155,7 +155,7 @@ namespace DorvaTor.SELLO.VIEW
                     // and the symbol stays in the field.
                     if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
                     {
-                        Eksportuj(metoda, result[0], edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+                        Eksportuj(metoda, result[0], zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
 
                         if (CanPobierzPaczkiExecute())
                         {
@@ -225,7 +225,7 @@ namespace DorvaTor.SELLO.VIEW
 
                     if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
                     {
-                        Eksportuj(metoda, result[0], edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+                        Eksportuj(metoda, result[0], zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
 
                         if (CanPobierzPaczkiExecute())
                         {
@@ -325,7 +325,7 @@ namespace DorvaTor.SELLO.VIEW
 
             if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
             {
-                Eksportuj(metoda, result[0], edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+                Eksportuj(metoda, result[0], zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
 
                 if (CanPobierzPaczkiExecute())
                 {
@@ -403,7 +403,7 @@ namespace DorvaTor.SELLO.VIEW
                             // with the rest. One message box appears per such parcel.
                             if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
                             {
-                                Eksportuj(metoda, paczka, edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+                                Eksportuj(metoda, paczka, zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
                             }
                             else
                             {
@@ -591,7 +591,7 @@ namespace DorvaTor.SELLO.VIEW
         {
             // This export skips method selection and always uses business parcel. With edycja
             // false the parcel is exported without the edit step.
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, WybranaPaczka, edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, WybranaPaczka, zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand EksportWybranegoDoPrzesylkaBiznesowaEdycja
@@ -610,7 +610,7 @@ namespace DorvaTor.SELLO.VIEW
         public void EksportWybranegoDoPrzesylkaBiznesowaEdycjaExecute()
         {
             // This is the same fixed method as the command above, but with edycja true.
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, WybranaPaczka, edycja: true, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, WybranaPaczka, zEdycja: true, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand UruchomUstawieniaListZwykly
@@ -708,7 +708,7 @@ namespace DorvaTor.SELLO.VIEW
         {
             // This uses the priority registered method with edycja true. The non-edit variant
             // below differs only in that flag.
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyPriorytetowy, WybranaPaczka, edycja: true, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyPriorytetowy, WybranaPaczka, zEdycja: true, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand EksportWybranegoDoPrzesylkaPoleconaPrio
@@ -726,7 +726,7 @@ namespace DorvaTor.SELLO.VIEW
 
         public void EksportWybranegoDoPrzesylkaPoleconaaPrioExecute()
         {
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyPriorytetowy, WybranaPaczka, edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyPriorytetowy, WybranaPaczka, zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand EksportWybranegoDoPrzesylkaPoleconaEko
@@ -746,7 +746,7 @@ namespace DorvaTor.SELLO.VIEW
         {
             // This uses the economy registered method without the edit step; the next command is
             // the edit variant.
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyEkonomiczny, WybranaPaczka, edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyEkonomiczny, WybranaPaczka, zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand EksportWybranegoDoPrzesylkaPoleconaEkoEdycja
@@ -764,7 +764,7 @@ namespace DorvaTor.SELLO.VIEW
 
         public void EksportWybranegoDoPrzesylkaPoleconaEkoEdycjaExecute()
         {
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyEkonomiczny, WybranaPaczka, edycja: true, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyEkonomiczny, WybranaPaczka, zEdycja: true, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand UstawieniaPrzesylkaFirmowaPolecona

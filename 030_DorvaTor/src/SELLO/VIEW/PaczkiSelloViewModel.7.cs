@@ -388,7 +388,7 @@ namespace DorvaTor.SELLO.VIEW
                             // to the next one.
                             continue;
                         }
-                        else if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.EksportujPrzedEdycją)
+                        else if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
                         {
                             // zEdycja is also a parameter, so a choice made during completion
                             // carries over to the following parcels unless a later completion sets

@@ -93,7 +93,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.Zawartosc = KonfiguracjaAtrybutowDokumentow(Ustawienia.Zawartosc);
+                    Ustawienia.Zawartosc = KonfiguracjaAtrybutowDokumentow(Ustawienia.Zawartosc, RodzajAtrybutu.Tekst);
                 }, () => true);
             }
         }
@@ -104,7 +104,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.Opis = KonfiguracjaAtrybutowDokumentow(Ustawienia.Opis);
+                    Ustawienia.Opis = KonfiguracjaAtrybutowDokumentow(Ustawienia.Opis, RodzajAtrybutu.Tekst);
                 }, () => true);
             }
         }
@@ -115,7 +115,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.NumerReferencyjny = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerReferencyjny);
+                    Ustawienia.NumerReferencyjny = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerReferencyjny, RodzajAtrybutu.Tekst);
 
                 }, () => true);
             }
@@ -127,7 +127,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.TytulPobrania = KonfiguracjaAtrybutowDokumentow(Ustawienia.TytulPobrania);
+                    Ustawienia.TytulPobrania = KonfiguracjaAtrybutowDokumentow(Ustawienia.TytulPobrania, RodzajAtrybutu.Tekst);
 
                 }, () => true);
             }

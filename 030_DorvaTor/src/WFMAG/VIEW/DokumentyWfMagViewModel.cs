@@ -1501,7 +1501,7 @@ namespace DorvaTor.WFMAG.VIEW
 			{
 				foreach (DokumentWfMag item2 in list)
 				{
-					WfMagStatyczne.Eksportuj(item2, czyEdycja: false, _wfmag, _historia, metodaEksportuEnum, _poEksporcie, this._messageService, this._windowService, this._powiadomienia, this._eksportService, this._ustMapowaniaOperatoraPrzesylki, _ustawieniaKompletacji, false, _kontrolaUzytkownika, this._bazaUstawienPlikowych);
+					WfMagStatyczne.Eksportuj(item2, czyEdycjaPrzedEksportem: false, _wfmag, _historia, metodaEksportuEnum, _poEksporcie, this._messageService, this._windowService, this._powiadomienia, this._eksportService, this._ustMapowaniaOperatoraPrzesylki, _ustawieniaKompletacji, false, _kontrolaUzytkownika, this._bazaUstawienPlikowych);
 				}
 			}
 			else
