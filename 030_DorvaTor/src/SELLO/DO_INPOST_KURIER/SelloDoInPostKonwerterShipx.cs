@@ -109,24 +109,22 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 
 			doaWyslania.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 			doaWyslania.MetodaEksportu = Model.SELLO.ENUMS.MetodaEksportuSelloInPost.IMPORT_SHIPX_KURIER;
-			// KURIER48 is the fallback when the default service matches none of the four checked
-			// IDs.
-			doaWyslania.Usluga = UslugaInPostShipX.KurierStandard;
-			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIER48)
+			// The default service is one of SerwisInPost.GetUslugiKurierskie (by ID: 38 standard,
+			// 100 express by 10:00, 41 by 12:00, 50 by 17:00); any other ID falls back to standard.
+			switch (ustawienia.DomyslnySerwis?.ID)
 			{
-				doaWyslania.Usluga = UslugaInPostShipX.KurierStandard;
-			}
-			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIERPRIORYTET)
-			{
-				doaWyslania.Usluga = UslugaInPostShipX.KurierExpres10;
-			}
-			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIERGWARANTOWANYODBIORDOCELOWY)
-			{
-				doaWyslania.Usluga = UslugaInPostShipX.KURIERGWARANTOWANYODBIORDOCELOWY;
-			}
-			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIERDOZWOLONEGOGABARYTU)
-			{
-				doaWyslania.Usluga = UslugaInPostShipX.KURIERDOZWOLONEGOGABARYTU;
+				case 100:
+					doaWyslania.Usluga = UslugaInPostShipX.KurierExpres10;
+					break;
+				case 41:
+					doaWyslania.Usluga = UslugaInPostShipX.KurierExpres12;
+					break;
+				case 50:
+					doaWyslania.Usluga = UslugaInPostShipX.kurierExpres17;
+					break;
+				default:
+					doaWyslania.Usluga = UslugaInPostShipX.KurierStandard;
+					break;
 			}
 
 			return doaWyslania;
@@ -238,7 +236,7 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 				if (set.DodajSymboleTowarowDoOpisuZawartosci)
 					skladoweOpisu.Add(SymboleTowarowSello.ListaSymboli(dokument.Towary, ";"));
 
-				return UtilsSTD.Laczenie.ZlaczStringi(skladoweOpisu, "; ");
+				return DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczStringi(skladoweOpisu, "; ");
 			}
 		}
 

@@ -48,7 +48,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             // With this on and both value sources off, no declared value is set by default.
             NieUstawiajWartosci = true;
             UstawiajDomyslnyTypPaczki = true;
-            DomyslnyTypPaczki = TypPaczkiPWR.Paczkomat24_7;
+            DomyslnyTypPaczki = TypPaczkiPWR.STANDARD;
             // This default text is stored with the other settings, so changing it here only
             // affects installations with no saved file.
             IdentyfikatorNotatki = "PACZKA w RUCHu:";

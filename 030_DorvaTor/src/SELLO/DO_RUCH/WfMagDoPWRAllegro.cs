@@ -27,7 +27,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             result.DataImportu = dokument.DataImportu;
             result.DataZamkniecia = DateTime.MinValue;
             result.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Reczny;
-            result.Status = new DorvaTor.ModelSTD.COMON.RekordStatusu(DateTime.Now, "", "", "Utworzony list", DorvaTor.ModelSTD.COMON.ENUMS.StatusAplikacji.NOWY.ToString(), false);
+            result.Status = new DorvaTor.ModelSTD.COMON.RekordStatusu(DateTime.Now, "", "", "Utworzony list", DorvaTor.ModelSTD.COMON.ENUMS.StatusAplikacji.PP_IMP.ToString(), false);
             result.KodPOPeR = GetKodPOPeR(dokument, ustawienia);
             result.KodPOPeRAlt = string.Empty;
             // The external number joins the fixed description and the document number, each only

@@ -64,7 +64,7 @@ namespace DorvaTor.WFMAG.DO_FEDEX
             rekord.PodpisNadawcy = konto.DaneNadawcy.PodpisNadawcy;
             rekord.RodzajPrzesylki = RodzajPrzesylki.Krajowa;
             // The status takes NumerListu, which is still empty at this point.
-            rekord.Status = new RekordStatusu(DateTime.Now, rekord.NumerListu, "", "Zaimportowany", StatusAplikacji.OK.ToString(), false);
+            rekord.Status = new RekordStatusu(DateTime.Now, rekord.NumerListu, "", "Zaimportowany", StatusAplikacji.PP_IMP.ToString(), false);
             rekord.Uslugi = GetUslugi(dokument, ustawieniaPrzetwarzania, konto);
             rekord.Uwagi = string.Empty;
             return rekord;

@@ -26,7 +26,7 @@ namespace DorvaTor.WFMAG.DO_PWR
             list.MetodaEksportu = MetodaEksportuEnum.PaczkaWRuch;
             // A fresh shipment starts with an undetermined application status and the current
             // local time.
-            list.Status = new RekordStatusu(System.DateTime.Now, "", "", "Utworzony list", StatusAplikacji.Nieokreslony.ToString(), false);
+            list.Status = new RekordStatusu(System.DateTime.Now, "", "", "Utworzony list", StatusAplikacji.PP_IMP.ToString(), false);
 
             list.KodPOPeR = GetKodPOPeR(dokument, ustawienia);
             list.KodPOPeRAlt = string.Empty;

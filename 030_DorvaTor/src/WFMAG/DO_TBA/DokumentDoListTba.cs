@@ -54,7 +54,7 @@ namespace DorvaTor.WFMAG.DO_TBA
             result.RodzajPrzesylki = Model.PRZEWOZNIK.TBA.ENUMS.RodzajPrzesylkiTba.Krajowa;
             // The status is built after NumerListu is set, so it holds the empty shipment number
             // from that line.
-            result.Status = new ModelSTD.COMON.RekordStatusu(DateTime.Now, result.NumerListu, "", "Zaimportowany", ModelSTD.COMON.ENUMS.StatusAplikacji.ImportZOprogramowaniaSprzedazowego.ToString(), false);
+            result.Status = new ModelSTD.COMON.RekordStatusu(DateTime.Now, result.NumerListu, "", "Zaimportowany", ModelSTD.COMON.ENUMS.StatusAplikacji.PP_IMP.ToString(), false);
             // Services are filled last. Insurance depends on the collection amount, which is
             // created inside GetUslugi.
             result.Uslugi = GetUslugi(dokument, ustawieniaPrzetwarzania);
