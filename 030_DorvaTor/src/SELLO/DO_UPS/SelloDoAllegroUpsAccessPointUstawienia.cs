@@ -49,7 +49,7 @@ namespace DorvaTor.SELLO.DO_UPS
             DomyslnyKodOpakowania = KodyOpakowaniaUps.GetDostepneKody().FirstOrDefault()?.Kod ?? string.Empty;
             // The default cash-on-delivery return form. Since it is an enum, a value without a
             // named member can still be assigned.
-            DomyslnaFormaPobrania = FormaZwrotuPobraniaUps.WLOZYC_DO_PRZESYLKI;
+            DomyslnaFormaPobrania = FormaZwrotuPobraniaUps.Check;
             // The default country code is fixed here and is not taken from any list.
             DomyslnyKodKraju = "PL";
         }

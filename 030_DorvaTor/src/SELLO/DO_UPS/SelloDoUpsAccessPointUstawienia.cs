@@ -81,7 +81,7 @@ namespace DorvaTor.SELLO.DO_UPS
             // Same rule as the service code: the first available packaging code, or an empty
             // string when the list is empty.
             DomyslnyKodOpakowania = KodyOpakowaniaUps.GetDostepneKody().FirstOrDefault()?.Kod ?? string.Empty;
-            DomyslnaFormaPobrania = FormaZwrotuPobraniaUps.EXTERNAL_CONSENT_LETTER;
+            DomyslnaFormaPobrania = FormaZwrotuPobraniaUps.Check;
             // Compared ordinally in the setter, so a lower-case code written later counts as a
             // different value.
             DomyslnyKodKraju = "PL";

@@ -135,7 +135,7 @@ namespace DorvaTor.SELLO.DO_UPS
             // If no packaging codes are available, the code becomes an empty string rather than
             // null.
             DomyslnyKodOpakowania = KodyOpakowaniaUps.GetDostepneKody().FirstOrDefault()?.Kod ?? string.Empty;
-            DomyslnaFormaPobrania = FormaZwrotuPobraniaUps.PRZELEW;
+            DomyslnaFormaPobrania = FormaZwrotuPobraniaUps.Check;
         }
 
         public bool WylaczajWalidacjeAdresu

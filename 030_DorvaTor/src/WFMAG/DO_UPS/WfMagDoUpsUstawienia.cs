@@ -470,7 +470,7 @@ namespace DorvaTor.WFMAG.DO_UPS
             DodajNumerDokumentuDoRef1 = true;
             DomyslnyKodUslugi = "11";
             DomyslnyKodOpakowania = "02";
-            DomyslnaFormaZwrotuPobrania = FormaZwrotuPobraniaUps.WynikPobraniaNaNumerKonta;
+            DomyslnaFormaZwrotuPobrania = FormaZwrotuPobraniaUps.Check;
         }
         protected void RaisePropertyChanged(PropertyChangedEventArgs eventArgs)
         {
