@@ -37,7 +37,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (Equals(_sposobyDostawy, value))
                     return;
                 _sposobyDostawy = value;
-                OnPropertyChanged(NazwyWlasciwosci.SposobyDostawy);
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(SposobyDostawy)));
             }
             get { return _sposobyDostawy; }
         }

@@ -35,7 +35,7 @@ namespace DorvaTor.WFMAG.DO_RABEN
 
             // Both pickup times are worked out against the account cut-off hour by the same
             // helper, so start and end follow the same rule.
-            wynik.PlanowanePodjecieStart = GodzinyPodjeciaRabenHelper.Wyznacz(konto.godzinaPodjeciaOd, konto.GodzinaGranicznaPodjecia);
+            wynik.PlanowanePodjecieStart = GodzinyPodjeciaRabenHelper.Wyznacz(konto.GodzinaPodjeciaOd, konto.GodzinaGranicznaPodjecia);
             wynik.PlanowanePodjecieKoniec = GodzinyPodjeciaRabenHelper.Wyznacz(konto.GodzinaPodjeciaDo, konto.GodzinaGranicznaPodjecia);
             wynik.Uslugi.KwotaPobrania = dokument.KwotaPobrania;
 
