@@ -95,7 +95,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 };
                 listPaczkomat.KwotaPobrania = paczka.KwotaPobrania;
             }
-            else if (metoda == MetodaEksportuEnum.ALLEGRO_GABARYT_BIURO_NADAWCZE_SHIPX)
+            else if (metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka)
             {
                 AdresSello adresSello = paczka.GetAdresOdbiorcy();
                 listPaczkomat.Odbiorca = new OdbiorcaPaczkomat

@@ -28,11 +28,11 @@ namespace DorvaTor.SELLO.DO_GEIS
             // here, before the order is filled in.
             switch (metoda)
             {
-                case MetodaEksportuEnum.GEIS_API_Przesylka_Krajowa:
-                    zlecenie.KanalDystrybucji = ModelSTD.PRZEWOZNIK.GEIS.ENUMS.KanalDystrybucjiGeis.PrzesylkaKrajowa;
+                case MetodaEksportuEnum.Geis:
+                    zlecenie.KanalDystrybucji = ModelSTD.PRZEWOZNIK.GEIS.ENUMS.KanalDystrybucjiGeis.Parcel;
                     break;
-                case MetodaEksportuEnum.GEIS_Przesylka_Krajowa_Dokument:
-                    zlecenie.KanalDystrybucji = ModelSTD.PRZEWOZNIK.GEIS.ENUMS.KanalDystrybucjiGeis.PrzesylkaKrajowaDokument;
+                case MetodaEksportuEnum.GeisCargo:
+                    zlecenie.KanalDystrybucji = ModelSTD.PRZEWOZNIK.GEIS.ENUMS.KanalDystrybucjiGeis.Cargo;
                     break;
                 default:
                     throw new NotImplementedException($"Nie ma sposobu konwersji metody {metoda} na kanał dystrybucji GEIS");

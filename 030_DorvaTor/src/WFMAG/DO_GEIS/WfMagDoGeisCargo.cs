@@ -14,8 +14,8 @@ namespace DorvaTor.WFMAG.DO_GEIS
     {
 
         /// <summary>
-        /// Builds one Geis shipment from a warehouse document. The export method must be SmartPack
-        /// or SystemPack; any other value throws before any field is filled.
+        /// Builds one Geis shipment from a warehouse document. The export method must be Geis (the
+        /// Parcel channel) or GeisCargo (the Cargo channel); any other value throws before any field is filled.
         /// </summary>
         public static ListGeis Konwertuj(DokumentWfMag dokument, WfMagDoGeisCargoUstawienia ustawienia, KontoGeis konto,
             MetodaEksportuEnum metoda)
@@ -24,11 +24,11 @@ namespace DorvaTor.WFMAG.DO_GEIS
           
             switch (metoda)
             {
-                case MetodaEksportuEnum.GEIS_SMARTPACK:
-                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.SmartPack;
+                case MetodaEksportuEnum.Geis:
+                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.Parcel;
                     break;
-                case MetodaEksportuEnum.GEIS_SYSTEMPACK:
-                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.SystemPack;
+                case MetodaEksportuEnum.GeisCargo:
+                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.Cargo;
                     break;
                 default:
                     throw new NotImplementedException(string.Format("Nie da sie skonwertować metody {0} na {1}", metoda, nameof(nadanie.KanalDystrybucji)));

@@ -57,7 +57,7 @@ namespace DorvaTor.WFMAG.DO_WZA
 
             // For KurierZpPaczkomaty no service id is looked up here and IdUslugi keeps its
             // default.
-            if (metoda != MetodaEksportuEnum.KurierZpPaczkomaty)
+            if (metoda != MetodaEksportuEnum.WzaAllegroPaczkomaty)
             {
                 var serviceId = new WyborUslugWzaService(_windowService);
                 // Service lookup uses CzyPobraniowy, so Pobranie and Odbiorca must be set before

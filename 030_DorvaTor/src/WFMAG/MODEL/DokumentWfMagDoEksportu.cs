@@ -353,7 +353,7 @@ namespace DorvaTor.WFMAG.MODEL
             IPocztaWyszukiwaniePlacowek punktyOdbioru,
             KontoPocztyPolskiej konto)
         {
-            if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_ODBIOR_W_PLACOWCE)
+            if (metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 // Pickup at a post office needs both the Allegro settings and the shared operator
                 // settings, from the file store passed in.
@@ -364,7 +364,7 @@ namespace DorvaTor.WFMAG.MODEL
                 return WfMagDoAllegroPocztaOdbiorWPunkcie.Go(_dokument, ustawieniaAllegro, ustawieniaOperator, punktyOdbioru, konto);
             }
 
-            if (metoda == MetodaEksportuEnum.POCZTA_POLSKA)
+            if (metoda == MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 WfMagDoAllegroValrovia48Ustawienia ustawieniaAllegro =
                     bazaUstawienPlikowych.ZPliku<WfMagDoAllegroValrovia48Ustawienia>(WfMagDoAllegroValrovia48Ustawienia.NAZWA_PLIKU);
@@ -372,20 +372,20 @@ namespace DorvaTor.WFMAG.MODEL
                     bazaUstawienPlikowych.ZPliku<WfMagAllegroPocztaUstawienia>(WfMagAllegroPocztaUstawienia.NAZWA_PLIKU);
                 return WfMagDoAllegroValrovia48.Go(_dokument, ustawieniaAllegro, ustawieniaOperator, konto);
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_EPRZESYLKA_POLECONA_ZPOTWIERZDENIEM)
+            else if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
             {
                 return DokumentDoPrzesylkaPoleconaKonwerter.Go(_dokument, UstawieniaDokumentDoPolecona.Odczytaj(), false);
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_EPRZESYLKA_POLECONA_BEZPOTWIERZDENIA)
+            else if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 return DokumentDoPrzesylkaPoleconaKonwerter.Go(_dokument, UstawieniaDokumentDoPolecona.Odczytaj(), true);
             }
 
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_EPRZESYLKA_FIRMOWA_POLECONA_ZPOTWIERZDENIEM)
+            else if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna)
             {
                 return DokumentDoFirmowaPolecona.Go(_dokument, UstawieniaDokumentDoFirmowaPolecona.Odczytaj(), false);
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_EPRZESYLKA_FIRMOWA_POLECONA_BEZPOTWIERZDENIA)
+            else if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa)
             {
                 return DokumentDoFirmowaPolecona.Go(_dokument, UstawieniaDokumentDoFirmowaPolecona.Odczytaj(), true);
             }
@@ -399,7 +399,7 @@ namespace DorvaTor.WFMAG.MODEL
                     konto);
 
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_KURIER48)
+            else if (metoda == MetodaEksportuEnum.PocztaValrovia)
             {
                 return DokumentDoUslugaKurierska.Go(_dokument, UstawieniaDokumentDoUslugaKurierska.Odczytaj(), konto);
             }
@@ -464,7 +464,7 @@ namespace DorvaTor.WFMAG.MODEL
                     WfMagDoAllegroInpostUstawienia.Odczytaj()
                     , metoda);
             }
-            else if (metoda == MetodaEksportuEnum.WfMagDoPaczkomatyAllegroOdbiorWPunkcie)
+            else if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty)
             {
                 return WfMagDoAllegroInpostShipx.Konwertuj(_dokument, konto,
                     WfMagDoAllegroInpostUstawienia.Odczytaj()
@@ -494,7 +494,7 @@ namespace DorvaTor.WFMAG.MODEL
         {
             // These are the same three Allegro methods as in GetListInPostShipX, here for the
             // older Paczkomaty list type.
-            if (metoda == MetodaEksportuEnum.WfMagDoPaczkomatyAllegroOdbiorWPunkcie
+            if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty
                 || metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty
                 || metoda == MetodaEksportuEnum.InPostShipXAllegroKurier
                 )

@@ -1197,7 +1197,7 @@ namespace DorvaTor.WFMAG.VIEW
 				WfMagDoDeltaUstawieniaView wfMagDoDeltaUstawieniaView = new WfMagDoDeltaUstawieniaView();
 				wfMagDoDeltaUstawieniaView.ShowDialog();
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_DPD_PUDO)
+			else if (result == MetodaEksportuEnum.DpdPickUp)
 			{
 				WfMagDoDpdUstawieniaView wfMagDoDpdUstawieniaView = new WfMagDoDpdUstawieniaView(new WfMagDoDpdUstawieniaViewModel(_bazaUstawienPlikowych.ZPliku<WfMagDoAllegroDpdUstawienia>(WfMagDoAllegroDpdUstawienia.NAZWA_PLIKU), _bazaUstawienPlikowych));
 				wfMagDoDpdUstawieniaView.ShowDialog();
