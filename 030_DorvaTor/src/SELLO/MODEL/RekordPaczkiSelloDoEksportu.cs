@@ -533,8 +533,8 @@ namespace DorvaTor.SELLO.MODEL
                 return SelloDoAllegroInPostShipx.Konwertuj(_paczka, konto, SelloDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPostShipXAllegroPaczkomaty, _definicjePaczek);
             if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
                 return SelloDoAllegroInPostShipx.Konwertuj(_paczka, konto, SelloDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPostShipXAllegroKurier, _definicjePaczek);
-            if (metoda == MetodaEksportuEnum.WysylamZAllegroInPostShipXPaczka48H)
-                return SelloDoAllegroInPostShipx.Konwertuj(_paczka, konto, SelloDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.WysylamZAllegroInPostShipXPaczka48H, _definicjePaczek);
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroPolecony)
+                return SelloDoAllegroInPostShipx.Konwertuj(_paczka, konto, SelloDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPostShipXAllegroPolecony, _definicjePaczek);
 
             throw new NotImplementedException();
         }
@@ -557,8 +557,8 @@ namespace DorvaTor.SELLO.MODEL
             }
             else if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty
                     || metoda == MetodaEksportuEnum.InPostAllegro
-                    || metoda == MetodaEksportuEnum.WysylamZAllegroPaczkomatyInpostFurgonetka
-                    || metoda == MetodaEksportuEnum.WysylamZAllegroPaczkomatyInpostSobota)
+                    || metoda == MetodaEksportuEnum.InPostAllegroKurier
+                    || metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka)
             {
                 return SelloDoAllegroInPost.Konwertuj(_paczka, daneNadawcy, SelloDoAllegroInPostUstawienia.Odczytaj(), metoda, _definicjePaczek);
             }
@@ -589,7 +589,7 @@ namespace DorvaTor.SELLO.MODEL
 
             // Built exactly like Dhl24, then two fields are overwritten on the result. Because
             // they are set after conversion, they replace whatever the converter put there.
-            if (metoda == MetodaEksportuEnum.WysylamZAllegroDHLParcelshop48H)
+            if (metoda == MetodaEksportuEnum.Dhl24AllegroWieczor)
             {
                 var ret = SelloDoDhl.Konwertuj(_paczka, SelloDoDhlUstawienia.Odczytaj(), konto, _definicjePaczek, _mapowanieRodzajuPaczek);
                 // The 17–22 delivery option is forced on for this method only.
