@@ -208,7 +208,7 @@ namespace DorvaTor.SELLO.DO_INPOST
         {
             if (set.OpisZawartosciZOpisuDlaModulu && AdminPrefs.Instance.FunkcjeWWersjach.SelloGenerowanieOpisuZawartosci)
             {
-                MODEL.IGenerowanieOpisuZawartosciSello gen = GenerowanieOpisuZawartosciFactory.Get(bazaUstawien);
+                MODEL.GenerowanieOpisuZawartosci gen = GenerowanieOpisuZawartosciFactory.Get(bazaUstawien);
                 return gen.Konwertuj(dokument);
             }
             else

@@ -19,7 +19,7 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 		/// from the account; the recipient, parcels, amounts and services come from the record and
 		/// the module settings.
 		/// </summary>
-		public static ListInPostKurier Konwertuj(RekordPaczkiSello dokument, UstawieniaSelloInPost ustawienia, Model.PRZEWOZNIK.INPOST_SHIPX.KontoInPostShipX konto)
+		public static ListInPostKurier Konwertuj(RekordPaczkiSello dokument, UstawieniaSelloInPost ustawienia, Model.PRZEWOZNIK.INPOST_SHIPX.KontoInPostShipX konto, DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien bazaUstawien = null)
 		{
 			ListInPostKurier doaWyslania = new ListInPostKurier();
 			doaWyslania.Nadawca = konto.Nadawca;
@@ -30,7 +30,7 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 			// otherwise it is an empty string, not null.
 			doaWyslania.Referencja = ustawienia.DodajNumerPaczkiDoNumeruZewnetrznego ? dokument.SymbolPaczki : string.Empty;
 
-			doaWyslania.Uwagi = GetOpisZawartosci(dokument, ustawienia);
+			doaWyslania.Uwagi = GetOpisZawartosci(dokument, ustawienia, bazaUstawien);
 			
 
 
@@ -209,11 +209,13 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 		}
 
 
-		private static string GetOpisZawartosci(RekordPaczkiSello dokument, UstawieniaSelloInPost set)
+		private static string GetOpisZawartosci(RekordPaczkiSello dokument, UstawieniaSelloInPost set, DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien bazaUstawien)
 		{
-			if (set.OpisZawartosciZOpisuDlaModulu && AdminPrefs.Instance.FunkcjeWWersjach.SelloGenerowanieOpisuZawartosci)
+			// The module's description template is read from the settings store, so it is used only
+			// when a store is given; otherwise the parts below make the description.
+			if (bazaUstawien != null && set.OpisZawartosciZOpisuDlaModulu && AdminPrefs.Instance.FunkcjeWWersjach.SelloGenerowanieOpisuZawartosci)
 			{
-				return GenerowanieOpisuZawartosciFactory.Get().Konwertuj(dokument);
+				return GenerowanieOpisuZawartosciFactory.Get(bazaUstawien).Konwertuj(dokument);
 			}
 			else
 			{

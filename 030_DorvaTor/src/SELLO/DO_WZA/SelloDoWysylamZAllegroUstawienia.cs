@@ -19,6 +19,23 @@ namespace DorvaTor.SELLO.DO_WZA
             get => m_NazwaPliku;
         }
 
+        private string m_RegexIdPunktu;
+
+        /// <summary>
+        /// Regular expression finding the pickup point's id in the parcel's delivery address (the
+        /// whole match is the id); empty means the default, the text in parentheses.
+        /// </summary>
+        public string RegexIdPunktu
+        {
+            set
+            {
+                if (String.Equals(m_RegexIdPunktu, value)) return;
+                m_RegexIdPunktu = value;
+                OnPropertyChanged(nameof(this.RegexIdPunktu));
+            }
+            get => m_RegexIdPunktu;
+        }
+
         /// <summary>
         /// The save file name is whatever was last assigned to NazwaPliku, and null until it is
         /// set.
