@@ -84,13 +84,13 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
         /// </summary>
         public SelloDoAllegroInPostUstawienia()
         {
-            TypPaczki = TypPaczkiPaczkomat.NIESTANDARDOWA;
+            TypPaczki = TypPaczkiPaczkomat.A;
             UbezpieczenieZSello = true;
             DodajNumerPaczkiDoOpisuZawartosci = true;
             // Created here so RozpoznanieTypuPaczki is never null on a fresh instance.
             RozpoznanieTypuPaczki = new UstawienaiRozpoznaniaTypuPaczkiPaczkomatu();
 
-            DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.POZA_FIRMOWY;
+            DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.OdbiorPrzezKuriera;
             DomyslnaWaluta = "PLN";
             // Only the flag is turned on here. The default length, height and width stay 0 until
             // set.

@@ -26,8 +26,8 @@ namespace DorvaTor.SELLO.DO_OMNISELL
             // can be empty.
             list.NumerReferencyjny = GetNumerRef(paczka, ustawienia);
             // A new label always starts with no reservation and always uses the same carrier.
-            list.Stan = Model.PRZEWOZNIK.OMNISELL.ENUMS.StanListuOmnisell.BrakRezerwacji;
-            list.Dostawca = Model.PRZEWOZNIK.OMNISELL.ENUMS.DostawcaOmnisell.PocztaPolska;
+            list.Stan = Model.PRZEWOZNIK.OMNISELL.ENUMS.StanListuOmnisell.PrzygotowanyWOmnisell;
+            list.Dostawca = Model.PRZEWOZNIK.OMNISELL.ENUMS.DostawcaOmnisell.DHL;
             list.Nadawca = konto.Nadawca;
             list.Odbiorca = GetOdbiorca(paczka);
             list.Paczka = GetPaczka(ustawienia, paczka.WagaTowaru);

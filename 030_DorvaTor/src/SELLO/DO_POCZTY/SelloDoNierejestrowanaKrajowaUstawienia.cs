@@ -39,7 +39,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         {
             DodajSymbolPaczkiDoOpisu = true;
             WstawiajWageZSello = true;
-            DomyslnyFormat = FormatType.Krajowy_2;
+            DomyslnyFormat = FormatType.S;
         }
 
         public string StalyOpisZawartosci

@@ -40,7 +40,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
             paczka.Format = GetFormat(set, masaPaczkiKg);
 
             paczka.Ubezpieczenie.kwota = UbezpieczenieSelloService.Get(set.Ubezpieczenie, dokument);
-            paczka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.DON;
+            paczka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.STANDARD;
 
             // Declared value is stored in grosze: 123.45 becomes 12345, with any further fraction
             // truncated.

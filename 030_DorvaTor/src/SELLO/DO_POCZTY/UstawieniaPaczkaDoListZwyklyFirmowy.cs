@@ -246,7 +246,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         {
             DodajSymbolPaczkiDoOpisu = true;
             WstawiajWageZSello = true;
-            DomyslnyGabaryt = GabarytType.Paczka16Gabaryt;
+            DomyslnyGabaryt = GabarytType.GABARYT_A;
         }
 
     }

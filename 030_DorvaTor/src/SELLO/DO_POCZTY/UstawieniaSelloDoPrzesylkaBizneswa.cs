@@ -60,7 +60,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
             this.DodajSymbolPaczkiDoTytulu = true;
             // Insurance is set explicitly even if it matches the enum default, so the starting
             // choice stays "no insurance" if the enum order changes.
-            this.RodzajUbezpieczenia = RodzajUbezpieczeniaType.BRAK_UBEZPIECZENIA;
+            this.RodzajUbezpieczenia = RodzajUbezpieczeniaType.STANDARD;
             this.WstawiajWageZSello = true;
             this.DodajSymbolPaczkiDoOpisu = true;
             this.SzukajPunktuOdbioruW = true;

@@ -18,7 +18,7 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
                 sellerId = paczka.IdUzytkownikaAllegro,
                 idTransakcji = paczka.IdFormularzaAllegro,
                 deliveryMethod = paczka.IdFormyWysylkiAllegro,
-                channel = RelatedToAllegroChannelType.ALLEGRO
+                channel = RelatedToAllegroChannelType.RestApi
             };
         }
     }

@@ -23,7 +23,7 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
             this.DodajSymbolPaczkiDoTytulu = true;
             // The insurance type is set explicitly so a new instance never relies on the enum's
             // default member.
-            this.RodzajUbezpieczenia = RodzajUbezpieczeniaType.None;
+            this.RodzajUbezpieczenia = RodzajUbezpieczeniaType.STANDARD;
             this.WstawiajWageZSello = true;
 
             this.DodajSymbolPaczkiDoOpisu = true;

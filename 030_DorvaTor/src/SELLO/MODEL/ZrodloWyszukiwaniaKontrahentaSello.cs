@@ -233,7 +233,7 @@ namespace DorvaTor.SELLO.MODEL
                     {
                         case DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.CzechLogistic:
                             return KontrahentSelloDoOdbiorcaCzechLogistic.Konwertuj(_wybranyKontrahent);
-                        case DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Packeta:
+                        case DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Packetery:
                             return KontrahentSelloDoKontrahentPacketa.Konwertuj(_wybranyKontrahent);
                     }
                     // Reached when neither the method nor its carrier interface has a converter.

@@ -84,7 +84,7 @@ namespace DorvaTor.SELLO.VIEW
                 // A notification failure is logged and shown, but the remaining steps still run.
                 try
                 {
-                    _powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.UtworzenieNowegoListu, paczkaDoPowiadomien, AdminPrefs.Instance.GetIdZalogowanego());
+                    _powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.PrzygotowanieListu, paczkaDoPowiadomien, AdminPrefs.Instance.GetIdZalogowanego());
                 }
                 catch (Exception e)
                 {

@@ -357,14 +357,14 @@ namespace DorvaTor.SELLO.VIEW
 				bool flag2 = dr == MessageBoxResult.Yes;
 				if (flag2)
 				{
-					result = AkcjaPoZakonczeniuKompletacji.ZamienKurieraZOdpowiedniegoNaSzablonZListem;
+					result = AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja;
 				}
 				else
 				{
 					bool flag3 = dr == MessageBoxResult.No;
 					if (flag3)
 					{
-						result = AkcjaPoZakonczeniuKompletacji.ZamienKurieraNaOdpowiedniZListem;
+						result = AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy;
 					}
 					else
 					{
@@ -387,7 +387,7 @@ namespace DorvaTor.SELLO.VIEW
 			{
 				akcja = this._setKompletacja.DomyslnaAkcjaPoKompletacji;
 			}
-			bool flag2 = akcja == AkcjaPoZakonczeniuKompletacji.ZamienKurieraNaOdpowiedniZListem;
+			bool flag2 = akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy;
 			if (flag2)
 			{
 				MetodaEksportuEnum metoda = this.WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + paczka.SymbolPaczki, paczka.SymbolDostawcy, paczka.SposobWysylki);
@@ -397,7 +397,7 @@ namespace DorvaTor.SELLO.VIEW
 			}
 			else
 			{
-				bool flag3 = akcja == AkcjaPoZakonczeniuKompletacji.ZamienKurieraZOdpowiedniegoNaSzablonZListem;
+				bool flag3 = akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja;
 				if (flag3)
 				{
 					MetodaEksportuEnum metoda2 = this.WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + paczka.SymbolPaczki, paczka.SymbolDostawcy, paczka.SposobWysylki);

@@ -70,7 +70,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
             // amounts of 0.
             this.StaleUbezpieczeniePaczkomat = true;
 
-            this.DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.GABARYT_UBEZPIECZENIE;
+            this.DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.OdbiorPrzezKuriera;
             // A plain currency code; nothing here checks it.
             this.DomyslnaWaluta = "PLN";
         }

@@ -307,7 +307,7 @@ namespace DorvaTor.WFMAG.DO_FEDEX
         {
             // Assigning through the property raises PropertyChanged, but no handler can be
             // attached yet during construction.
-            RodzajPaczki = RodzajPaczki.PACZKA;
+            RodzajPaczki = DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS.RodzajPaczki.Paczka;
         }
 
 

@@ -29,7 +29,7 @@ namespace DorvaTor.WFMAG.DO_OMNISELL
             listOmnisell.NumerReferencyjny = dokument.Numer;
 
 
-            listOmnisell.Stan = StanListuOmnisell.aktywna;
+            listOmnisell.Stan = StanListuOmnisell.PrzygotowanyWOmnisell;
             listOmnisell.Dostawca = DostawcaOmnisell.DHL;
 
             listOmnisell.Nadawca = konto.Nadawca;

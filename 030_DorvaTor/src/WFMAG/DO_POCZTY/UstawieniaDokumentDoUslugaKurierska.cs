@@ -21,7 +21,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         /// </summary>
         public UstawieniaDokumentDoUslugaKurierska()
         {
-            DomyslnyTermin = TerminKurierskaType.ASAP;
+            DomyslnyTermin = TerminKurierskaType.KRAJOWY;
         }
 
         /// <summary>

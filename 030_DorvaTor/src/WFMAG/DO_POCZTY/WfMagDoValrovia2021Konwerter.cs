@@ -36,7 +36,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
 			przesylka.Masa = (int)(_atrybuty.GetRzeczywista(dokument, set.Waga) * 1000);
 			przesylka.Format = set.Format;
 			przesylka.Ubezpieczenie.kwota = _atrybuty.GetRzeczywista(dokument, set.Ubezpieczenie);
-			przesylka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.NIEOKRESLONY;
+			przesylka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.STANDARD;
 			// Declared value is stored in grosze, truncated: 129.999 becomes 12999, so fractions
 			// below one grosz are lost.
 			przesylka.Wartosc = (int)(_atrybuty.GetRzeczywista(dokument, set.Wartosc) * 100);

@@ -92,13 +92,13 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
             // before any binding reads it.
             Ustawienia = _bazaUstawienPlikowych.ZPliku<WfMagAllegroPocztaUstawienia>(WfMagAllegroPocztaUstawienia.NAZWA_PLIKU);
 
-            // Only the three marketplace channels are offered, whatever other values the enum
+            // Only the three Allegro channels are offered, whatever other values the enum
             // holds.
             DostepneKanaly = new ObservableCollection<RelatedToAllegroChannelType>
             {
-                RelatedToAllegroChannelType.ALLEGRO_COM_PL,
-                RelatedToAllegroChannelType.ALLEGRO_CZ,
-                RelatedToAllegroChannelType.ALLEGRO_SK,
+                RelatedToAllegroChannelType.RestApi,
+                RelatedToAllegroChannelType.WebApi,
+                RelatedToAllegroChannelType.Ms,
             };
 
         }

@@ -94,7 +94,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
 
                     // The office is matched by company name, postal code and street, with the
                     // point's full text as a further key.
-                    PunktyOdbioruZBazy prePlacowida = new PunktyOdbioruZBazy(placowki);
+                    PunktyOdbioruZBazy prePlacowida = new PunktyOdbioruZBazy(placowki, null, null);
                     PlacowkaOdbioruPrzesylkiPoczty placowkaDocelowa = prePlacowida.WybierzPlacowke(dokument.PunktOdbioruKontrahenta.NazwaFirmy,
                                                          dokument.PunktOdbioruKontrahenta.KodPocztowy,
                                                          dokument.PunktOdbioruKontrahenta.UlicaNrDom,
@@ -154,7 +154,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
                                 );
                     }
 
-                    PunktyOdbioruZBazy prePlacowida = new PunktyOdbioruZBazy(placowki);
+                    PunktyOdbioruZBazy prePlacowida = new PunktyOdbioruZBazy(placowki, null, null);
                     PlacowkaOdbioruPrzesylkiPoczty placowkaDocelowa = prePlacowida.WybierzPlacowke(punktOdbioruInt);
 
                     if (placowkaDocelowa != null)

@@ -81,7 +81,7 @@ namespace DorvaTor.WFMAG.MODEL
         {
             // A source description is produced only for a background trigger with a new shipment;
             // every other action gets null.
-            if (akcja == AkcjaWywolaniaPowiadomienia.BackgroundZNowymNadaniem)
+            if (akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieListu)
             {
                 return new DaneObiektuZrodlowego()
                 {

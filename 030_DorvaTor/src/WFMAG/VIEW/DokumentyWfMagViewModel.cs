@@ -1031,7 +1031,7 @@ namespace DorvaTor.WFMAG.VIEW
 			// WfMagFiltrStanu is used as an index into StanyDokumentow, so it must be between 0
 			// and Count - 1, or this line throws ArgumentOutOfRangeException.
 			StanDokumentu filtrStanu = this.StanyDokumentow[FiltryAplikacji.WfMagFiltrStanu].Stan;
-			if (filtrStanu != StanDokumentu.Wszystkie)
+			if (filtrStanu != StanDokumentu.Dowolny)
 			{
 				list = (from d in PobraneDokumenty
 					where d.Stan == filtrStanu
@@ -1276,7 +1276,7 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			// Lists CSV-interface methods available for the order source ZamowienieWfmag, not for
 			// MagazynowyWfmag, which the rest of this screen uses.
-			List<MetodaEksportu> csvMetody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.CsvUzytkownika).Where(x => x.DostepneDla.Contains(Zrodlo.WfMagZam)).ToList();
+			List<MetodaEksportu> csvMetody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.Inny).Where(x => x.DostepneDla.Contains(Zrodlo.WfMagZam)).ToList();
 			MetodaEksportu metodaEksportu = new WybierzMetodeEksportu(_windowService).Wybierz(csvMetody, "Wybierz metodę dla której chcesz edytować ustawienia");
 			// Both a closed chooser (null) and NIEZIDENTYFIKOWANA mean nothing was picked.
 			if (metodaEksportu == null || metodaEksportu.Metoda == MetodaEksportuEnum.Brak)

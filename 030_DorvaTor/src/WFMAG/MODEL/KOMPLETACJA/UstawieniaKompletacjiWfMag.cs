@@ -61,7 +61,7 @@ namespace DorvaTor.WFMAG.MODEL.KOMPLETACJA
 		/// </summary>
 		public UstawieniaKompletacjiWfMag()
 		{
-			this.DomyslnaAkcjaPoKompletacji = AkcjaPoZakonczeniuKompletacji.Zapakuj;
+			this.DomyslnaAkcjaPoKompletacji = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 			this.RodzajeTowarowDoKompletacji = new List<RodzajTowaruWfMag>();
 
 			this.WidocznoscDanychDokumentu = new WidocznoscDanychKompletowanegoDokumentu();
