@@ -43,7 +43,7 @@ namespace DorvaTor.SELLO.VIEW
                 return true;
             }
 
-            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia != RodzajUruchomieniaEksportu.KonfiguracjaMetod)
+            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia != RodzajUruchomieniaEksportu.WyborZListy)
             {
                 return true;
             }
@@ -70,7 +70,7 @@ namespace DorvaTor.SELLO.VIEW
             // Default and method-configuration launch modes share one path: a single export method
             // is chosen and all selected packages go to it in one call. Any other mode falls
             // through to the checks below.
-            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.Domyslna || FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.KonfiguracjaMetod)
+            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborPrzyEksporcie || FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborZListy)
             {
                 // The dialog caption carries the package count, for example "Eksport zbiorczy.
                 // Ilość: 12" for twelve selected packages.
@@ -91,7 +91,7 @@ namespace DorvaTor.SELLO.VIEW
 
             // In manual mode each package is exported separately with an empty method argument, so
             // every package runs its own export flow in the sorted order.
-            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.Reczne)
+            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.Mapowanie)
             {
                 for (int i = 0; i < zaznaczonePaczki.Count; i++)
                 {

@@ -272,13 +272,13 @@ namespace DorvaTor.SELLO.VIEW
             // dialog is closed without a selection. Callers must treat that value as "do not
             // export".
             if (FiltryAplikacji.SelloWybranyRodzajUruchomienia ==
-                 RodzajUruchomieniaEksportu.StatycznaMetodaEksportu)
+                 RodzajUruchomieniaEksportu.WyborZListy)
             {
                 // A static launch mode with no method selected also yields Nieznana.
                 return FiltryAplikacji.SelloWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Brak;
             }
             else if (FiltryAplikacji.SelloWybranyRodzajUruchomienia ==
-                 RodzajUruchomieniaEksportu.Okno)
+                 RodzajUruchomieniaEksportu.WyborPrzyEksporcie)
             {
                 // The dialog offers every available method, with the passed message shown to the
                 // user.
@@ -295,7 +295,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
             }
             else if (FiltryAplikacji.SelloWybranyRodzajUruchomienia ==
-                 RodzajUruchomieniaEksportu.PobierzZMapowaniaSposobowWysylki)
+                 RodzajUruchomieniaEksportu.Mapowanie)
             {
                 // The mapping mode needs at least one mapping defined. An empty or missing list
                 // throws instead of quietly returning Nieznana.
@@ -346,7 +346,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
             }
             else if (FiltryAplikacji.SelloWybranyRodzajUruchomienia ==
-                     RodzajUruchomieniaEksportu.IndywidualnyProfilNieZmieniaFiltrow)
+                     RodzajUruchomieniaEksportu.SterowaniePolamiWlasnymi)
             {
                 // Individual profiles are not supported in this module and always throw.
                 throw new InvalidOperationException("Brak obłsugi sterowania eksportem w tym module");

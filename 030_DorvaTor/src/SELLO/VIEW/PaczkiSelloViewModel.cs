@@ -456,9 +456,9 @@ namespace DorvaTor.SELLO.VIEW
             // Export start modes are shown as strings produced by the converter, with only these
             // three enum values offered. Converter parameters are not used here, so null is passed
             // for each.
-            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.tylkoDokumentKoncowy, null, null, null) as string);
-            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.tylkoDokumentWstepny, null, null, null) as string);
-            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.wstepnyIKoncowy, null, null, null) as string);
+            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.WyborZListy, null, null, null) as string);
+            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.WyborPrzyEksporcie, null, null, null) as string);
+            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.Mapowanie, null, null, null) as string);
 
             // Suppliers are loaded only when the connection test succeeds. Otherwise
             // ListaDostawcow stays as the empty collection from Inicjalizacja, and the user only

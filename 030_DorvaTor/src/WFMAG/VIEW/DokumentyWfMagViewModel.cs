@@ -842,11 +842,11 @@ namespace DorvaTor.WFMAG.VIEW
 			this._ustawieniaKompletacji = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
 			this.RodzajeUruchomienEksportu = new ObservableCollection<string>();
 			RodzajUruchomieniaEksportuDoStringKonwerter rodzajUruchomieniaEksportuDoStringKonwerter = new RodzajUruchomieniaEksportuDoStringKonwerter();
-			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.Podstawowy, null, null, null));
-			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.Wsadowy, null, null, null));
-			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.OperatorPrzesylki, null, null, null));
-			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WynikowyDokumentSprzedazy, null, null, null));
-			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.MapowanieTekstowe, null, null, null));
+			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WyborZListy, null, null, null));
+			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WyborPrzyEksporcie, null, null, null));
+			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki, null, null, null));
+			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.Mapowanie, null, null, null));
+			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.SterowanieUwagami, null, null, null));
 			this.OdswiezenieMetod();
 			// The saved method is swapped for the instance with the same Metoda from the list. The
 			// selected item is then one of the list's own objects, not a separate copy from the
@@ -1479,7 +1479,7 @@ namespace DorvaTor.WFMAG.VIEW
 			// In operator mode each order goes through Eksportuj on its own, so the method is
 			// found per document. Documents from other sources are skipped and reported once after
 			// the loop.
-			if (FiltryAplikacji.WfMagWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.OperatorPrzesylki)
+			if (FiltryAplikacji.WfMagWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki)
 			{
 				List<DokumentWfMag> list2 = list.Where((DokumentWfMag x) => x.Zrodlo == Zrodlo.WfMagZam).ToList();
 				foreach (DokumentWfMag item in list2)
