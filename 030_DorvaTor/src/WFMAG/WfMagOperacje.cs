@@ -7,6 +7,7 @@ using DorvaTor.Model.POWIADOMIENIA;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
@@ -85,9 +86,9 @@ namespace DorvaTor.WFMAG
             // All settings come from the current profile. They are loaded even for completion,
             // which uses only some of them.
             UstawieniaKompletacjiWfMag ustawieniaKompletacji = (UstawieniaKompletacjiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
-            UstawieniaMapowaniaOperatoraPrzesylkiWfMag mapowaniePrzewoznikuTekstu = (UstawieniaMapowaniaOperatoraPrzesylkiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki);
+            UstawieniaMapowaniaOperatoraPrzesylkiWfMag mapowanieOperatora = (UstawieniaMapowaniaOperatoraPrzesylkiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki);
             UstawieniaMapowaniaFormyDostawyWfMag mapowanieFormyDostawyWfMag = (UstawieniaMapowaniaFormyDostawyWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.WfMagMapowanieFormyDostawy);
-            UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag mapowanieOperatora = (UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.MapowanieNaPrzewoznikowWFMag);
+            UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag mapowaniePrzewoznikuTekstu = (UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika);
             UstawieniaPoEksporcieWfMag ustawieniaPoEksporcieWfMag = (UstawieniaPoEksporcieWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
             
             DorvaTor.Model.BIBLIOTEKA.HistoriaBiblioteki historiaBiblioteki = new DorvaTor.Model.BIBLIOTEKA.HistoriaBiblioteki(historia);
@@ -115,7 +116,7 @@ namespace DorvaTor.WFMAG
                     List<DorvaTor.ModelSTD.COMON.MetodaEksportu> metodyNaLiscie = DorvaTor.ModelSTD.COMON.MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(doPrzetworzenia.Zrodlo, konfiguracjaMetod);
                     FiltryAplikacji filtryAplikacji = DorvaTor.Model.COMON.FiltryAplikacji.Odczytaj();
 
-                    metoda = WfMagStatyczne.WyznaczenieMetodyEksportu($"Wybierz metodę przygotowania listu dla dokumentu: {doPrzetworzenia.Numer}", doPrzetworzenia, filtryAplikacji, wlaczoneMetody, metodyNaLiscie, mapowanieOperatora, mapowaniePrzewoznikuTekstu, mapowanieFormyDostawyWfMag);
+                    metoda = WfMagStatyczne.WyznaczenieMetodyEksportu($"Wybierz metodę przygotowania listu dla dokumentu: {doPrzetworzenia.Numer}", doPrzetworzenia, filtryAplikacji, wlaczoneMetody, metodyNaLiscie, mapowanieOperatora, mapowanieFormyDostawyWfMag, mapowaniePrzewoznikuTekstu);
                 }
                 WfMagStatyczne.Eksportuj(doPrzetworzenia, parametry.WywolajOknoEdycji, wfmag, historia, metoda, ustawieniaPoEksporcieWfMag, messageBoxService, windowService, powiadomieniaService, eksportService, mapowanieOperatora, ustawieniaKompletacji, false, uzytkownik, bazaUstawienPlikowych);
             }

@@ -838,7 +838,7 @@ namespace DorvaTor.WFMAG.VIEW
 			this._poEksporcie = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
 			this._ustMapowaniaOperatoraPrzesylki = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki);
 			this._ustMapowaniaFormaDostawy = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.WfMagMapowanieFormyDostawy);
-			this._ustMapowaniaTekstuNaPrzewoznika = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag);
+			this._ustMapowaniaTekstuNaPrzewoznika = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika);
 			this._ustawieniaKompletacji = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
 			this.RodzajeUruchomienEksportu = new ObservableCollection<string>();
 			RodzajUruchomieniaEksportuDoStringKonwerter rodzajUruchomieniaEksportuDoStringKonwerter = new RodzajUruchomieniaEksportuDoStringKonwerter();
@@ -1680,7 +1680,7 @@ namespace DorvaTor.WFMAG.VIEW
 			{
 				// The dialog stores its own result, so the field is only reread when it reports a
 				// save.
-				_ustMapowaniaTekstuNaPrzewoznika = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag);
+				_ustMapowaniaTekstuNaPrzewoznika = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika);
 			}
 		}
 

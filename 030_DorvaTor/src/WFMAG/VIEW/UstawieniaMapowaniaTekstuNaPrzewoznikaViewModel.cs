@@ -32,7 +32,7 @@ namespace DorvaTor.WFMAG.VIEW
         {
             _bazaUstawien = bazaUstawien ?? throw new ArgumentNullException(nameof(bazaUstawien));
             _metodyEksportu = metodyEksportu ?? throw new ArgumentNullException(nameof(metodyEksportu));
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaMapowaniaTekstuNaPrzewoznika);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika);
         }
 
         private UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag _ustawienia;
@@ -110,7 +110,7 @@ namespace DorvaTor.WFMAG.VIEW
             }
 
             // The storage result is ignored here; true is returned once the update call returns.
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaMapowaniaTekstuNaPrzewoznika, Ustawienia.SerializeObjectToString());
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika, Ustawienia.SerializeObjectToString());
             return true;
         }
     }

@@ -151,5 +151,9 @@ namespace DorvaTor.ModelSTD.USTAWIENIA.ENUMS
         CzechLogisticSposobyDostawy = 142,
         OlzaKonta = 143,
         OlzaSposobyDostawy = 144,
+        /// <summary>
+        /// WF-Mag: texts in a document's remarks mapped to carriers (UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag).
+        /// </summary>
+        WfMagMapowanieTekstuNaPrzewoznika = 145,
     }
 }
