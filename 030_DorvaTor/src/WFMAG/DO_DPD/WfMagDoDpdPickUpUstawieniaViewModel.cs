@@ -121,7 +121,7 @@ namespace DorvaTor.WFMAG.DO_DPD
             {
                 return new RelayCommand(() => {
                     // Dimensions use the generic window instead of the attribute picker.
-                    Ustawienia.DomyslneWymiary = KonfiguracjaOknoGeneryczne(Ustawienia.DomyslneWymiary, "Wymiary", WindowService);
+                    Ustawienia.DomyslneWymiary = (ModelSTD.COMMON.WymiaryCalkowitae)KonfiguracjaOknoGeneryczne(Ustawienia.DomyslneWymiary, "Wymiary", WindowService);
                 }, () =>
                 {
                     return true;

@@ -155,7 +155,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             // Weight is taken from document items or the default, then rounded by the configured
             // mode.
             paczka.Waga = ustawienia.WagaZPozycjiDokumentu ? dokument.WagaPozycji : ustawienia.DomyslnaWagaPaczki;
-            paczka.Waga = paczka.Waga.Zaokraglij(ustawienia.ZaokraglanieWagi);
+            paczka.Waga = DorvaTor.ModelSTD.UTILS.Zaokraglanie.Zaokraglij(paczka.Waga, ustawienia.ZaokraglanieWagi);
             paczka.Dlugosc = ustawienia.DomyslnaDlugosc;
             paczka.Szerokosc = ustawienia.DomyslnaSzerokosc;
             paczka.Wysokosc = ustawienia.DomyslnaWysokosc;

@@ -31,7 +31,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                 }
 
                 _punktOdbioru = value;
-                OnPropertyChanged(nameof(PunktOdbioru));
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(PunktOdbioru)));
             }
         }
     }

@@ -551,7 +551,7 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			get
 			{
-				return new RelayCommand<object>(new Action<object>(this.UruchomUstawieniaPrzetwarzaniaExecute), new Predicate<object>(this.CanUruchomUstawieniaPrzetwarzaniaExecute));
+				return new RelayCommand<object>(new Action<object>(this.UruchomUstawieniaPrzetwarzaniaExecute), new Func<object, bool>(this.CanUruchomUstawieniaPrzetwarzaniaExecute));
 			}
 		}
 
@@ -689,7 +689,7 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			get
 			{
-				return new RelayCommand<object>(new Action<object>(this.EksportWybranegoExecute), new Predicate<object>(this.CanEksportWybranegoExecute));
+				return new RelayCommand<object>(new Action<object>(this.EksportWybranegoExecute), new Func<object, bool>(this.CanEksportWybranegoExecute));
 			}
 		}
 
@@ -697,7 +697,7 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			get
 			{
-				return new RelayCommand<object>(new Action<object>(this.EksportWybranegoEdycjaExecute), new Predicate<object>(this.CanEksportWybranegoEdycjaExecute));
+				return new RelayCommand<object>(new Action<object>(this.EksportWybranegoEdycjaExecute), new Func<object, bool>(this.CanEksportWybranegoEdycjaExecute));
 			}
 		}
 

@@ -110,7 +110,7 @@ namespace DorvaTor.WFMAG.VIEW
             }
 
             // The storage result is ignored here; true is returned once the update call returns.
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika, Ustawienia.SerializeObjectToString());
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika, Serializacja.SerializeObjectToString(Ustawienia));
             return true;
         }
     }

@@ -21,7 +21,7 @@ namespace DorvaTor.WFMAG.VIEW
             // A serialized clone lets edits be discarded; null input starts from default settings.
             if (ustawienia != null)
             {
-                Ustawienia = ustawienia.KlonujSerializujac<UstawieniaPolDodatkowychWfMag>();
+                Ustawienia = DorvaTor.ModelSTD.UTILS.SerializacjaXml.KlonujSerializujac(ustawienia);
             }
             else
             {
