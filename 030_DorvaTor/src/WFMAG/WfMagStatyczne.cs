@@ -121,13 +121,13 @@ namespace DorvaTor.WFMAG
             // among them, and no match falls to the default value at the end.
             switch (filtry.WfMagWybranyRodzajUruchomienia)
             {
-                case RodzajUruchomieniaEksportu.AutomatycznieZWybranejWAppPP:
+                case RodzajUruchomieniaEksportu.WyborZListy:
                     return filtry.WfMagWybranaMetodaEksportu?.Metoda ?? default;
-                case RodzajUruchomieniaEksportu.PytajGdyNiejednoznaczne:
+                case RodzajUruchomieniaEksportu.WyborPrzyEksporcie:
                     return WyborMetodyPrzezUzytkownika(metodyDoWyboruRecznego, wiadomosc);
                 // The guard makes this mode apply only to documents from this source that have an
                 // operator name. Any other document skips the switch and gets the default value.
-                case RodzajUruchomieniaEksportu.AutomatycznieZUstawienFormyDostawy when dokument.Zrodlo == Zrodlo.WfMagZam && !string.IsNullOrWhiteSpace(dokument.NazwaOperatoraPrzesylki):
+                case RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki when dokument.Zrodlo == Zrodlo.WfMagZam && !string.IsNullOrWhiteSpace(dokument.NazwaOperatoraPrzesylki):
                     List<MetodaEksportuEnum> metodyDlaOperatora = 
                         ustSterowaniaOperatorem.Mapowania.Where(x => x.Wartosc == dokument.NazwaOperatoraPrzesylki).ToList().Select(x => x.Metoda).ToList();
                     if (metodyDlaOperatora.Count == 1) return metodyDlaOperatora[0];
@@ -136,7 +136,7 @@ namespace DorvaTor.WFMAG
                     break;
                 // Documents without a delivery form id (zero or less) skip this mode and get the
                 // default value.
-                case RodzajUruchomieniaEksportu.AutomatycznieZMapowaniaFormyDostawyWapro when dokument.IdFormyDostawy > 0:
+                case RodzajUruchomieniaEksportu.Mapowanie when dokument.IdFormyDostawy > 0:
                     List<MetodaEksportuEnum> metodyDlaFormy =
                         ustSterowaniaFormaDostawy.Mapowania.Where(x => x.IdFormyDostawy == dokument.IdFormyDostawy).ToList().Select(x => x.Metoda).ToList();
                     if (metodyDlaFormy.Count == 1) return metodyDlaFormy[0];
@@ -146,7 +146,7 @@ namespace DorvaTor.WFMAG
                 // Unlike the other modes, this one throws rather than returning the default when
                 // settings are missing or nothing matches, so the user sees why no method was
                 // chosen.
-                case RodzajUruchomieniaEksportu.AutomatycznieZTekstu:
+                case RodzajUruchomieniaEksportu.SterowanieUwagami:
 
                     //walidacja
                     if (!ustawieniaMapowaniaTekstu.SposobDostawy.CzyUzupelnione())
@@ -396,7 +396,7 @@ namespace DorvaTor.WFMAG
                 try
                 {
                     DaneDoPowiadomienWapro daneDoPowiadomien = new DaneDoPowiadomienWapro(dokument, nadanie);
-                    powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.ListNadany, daneDoPowiadomien,
+                    powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.PrzygotowanieListu, daneDoPowiadomien,
                         AdminPrefs.Instance.GetIdZalogowanego());
                 }
                 catch (Exception e)

@@ -51,13 +51,13 @@ namespace DorvaTor.SELLO.DO_POCZTY
             {
                 // Drop-off at a point needs a positive point id; zero or negative stops the whole
                 // conversion with an exception.
-                if (set.IdPunktuNadania <= 0)
+                if (!int.TryParse(set.IdPunktuNadania, out int idPunktuNadania) || idPunktuNadania <= 0)
                 {
                     throw new Exception("W ustawieniach przetwarzania nie ustawiono identyfikatora punktu nadania");
                 }
 
                 var wyszukiwarkaPunktu = new WyszukiwaniePunktuNadania(_placowki);
-                paczka.PunktNadania = wyszukiwarkaPunktu.Wyszukaj(set.IdPunktuNadania);
+                paczka.PunktNadania = wyszukiwarkaPunktu.Wyszukaj(idPunktuNadania);
             }
 
             if (set.SzukajPunktuOdbioru)

@@ -92,7 +92,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
                 // number, unless it is blank.
                 pobranie.nrb = !string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? 
                     set.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                pobranie.sposobPobrania = SposobPobraniaType.Przelewem;
+                pobranie.sposobPobrania = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.RACHUNEK_BANKOWY;
                 pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.WstawiajSprawdzenieZawartosci;
                 pobranie.tytulem = set.DomyslnyTytulPrzelewu;
                 if (set.WstawiajNumerDokumentuDoTytulu)

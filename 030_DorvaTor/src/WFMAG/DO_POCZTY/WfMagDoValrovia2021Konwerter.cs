@@ -46,13 +46,13 @@ namespace DorvaTor.WFMAG.DO_POCZTY
 			{
 				// A drop-off point ID of zero or less is treated as unset and stops the
 				// conversion.
-				if (set.IdPunktuNadania <= 0)
+				if (!int.TryParse(set.IdPunktuNadania, out int idPunktuNadania) || idPunktuNadania <= 0)
 				{
 					throw new Exception("W ustawieniach przetwarzania nie ustawiono identyfikatora punktu nadania");
 				}
 
 				var service = new WyszukiwaniePunktuNadania(_placowki);
-				przesylka.PunktNadania = service.Wyszukaj(set.IdPunktuNadania);
+				przesylka.PunktNadania = service.Wyszukaj(idPunktuNadania);
 			}
 
 			// A pickup point is set only when the configured condition holds for this document.
