@@ -42,7 +42,7 @@ namespace DorvaTor.SELLO.DO_INPOST
             nadanie.KwotaUbezpieczenia = ust.DomyslnaKwotaUbezpieczenia;
          }
 
-         nadanie.Pobranie = new PobranieInPost(paczka.KwotaPobrania, ust.NumerRachunkuBankowego);
+         nadanie.Pobranie = new PobranieInPost(paczka.KwotaPobrania, DorvaTor.SELLO.KONWERTERY.NumerRachunkuBankowego.JakoLiczba(ust.NumerRachunkuBankowego));
 
          // Pobranie was just assigned with new, so this check always passes. The later line that
          // reads Pobranie.Kwota without a check depends on that.

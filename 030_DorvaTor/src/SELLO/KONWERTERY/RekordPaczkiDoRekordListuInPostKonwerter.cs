@@ -44,7 +44,7 @@ namespace DorvaTor.SELLO.KONWERTERY
 			rekord.Odbiorca = GetOdbiorca(rekordPaczki, "PL");
 			rekord.OpisZawartosci = GetOpisZawartosci(rekordPaczki, ustPrzetwarzania);
 			rekord.Paczki = GetPaczki(rekordPaczki, ustPrzetwarzania);
-			rekord.Pobranie = new PobranieInPost(rekordPaczki.KwotaPobrania, ustPrzetwarzania.NumerRachunkuBankowego);
+			rekord.Pobranie = new PobranieInPost(rekordPaczki.KwotaPobrania, NumerRachunkuBankowego.JakoLiczba(ustPrzetwarzania.NumerRachunkuBankowego));
 			rekord.SerwisKurierski = ustPrzetwarzania.DomyslnySerwis;
 			// Reset after the consignment fields are set, so the record starts with no postings.
 			rekord.ResetujNadania();

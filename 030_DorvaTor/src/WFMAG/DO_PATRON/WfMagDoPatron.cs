@@ -50,7 +50,7 @@ namespace DorvaTor.WFMAG.DO_PATRON
             list.NumerZewnetrzny = ust.DodajNrDokumentuDoNrZewnetrznego ? dokument.Numer : string.Empty;
             list.OpisZawartosci = GetOpisZawartosci(dokument, ust);
             list.Paczki = GetPaczki(dokument, ust);
-            list.Pobranie = new PobraniePatron(dokument.KwotaPobrania, ust.NumerRachunkuBankowego);
+            list.Pobranie = new PobraniePatron(dokument.KwotaPobrania, DorvaTor.SELLO.KONWERTERY.NumerRachunkuBankowego.JakoLiczba(ust.NumerRachunkuBankowego));
             // This must run after the insurance amount is set above, so that a cash-on-delivery
             // amount can only raise the insured value and never lower it. For example, insurance
             // 100 with cash on delivery 250 becomes 250.
