@@ -20,8 +20,8 @@ namespace DorvaTor.SELLO.DO_POCZTY
 
 
             up.guid = System.Guid.NewGuid().ToString(); //wygenerowac
-            up.uiszczaOplate = ENUMS.UiszczaOplateType.NADAWCA; // 1 - nadawca (2) -  odbierający
-            up.termin = czyPaczka24 ? ENUMS.TerminPaczkowaType._24h : ENUMS.TerminPaczkowaType.GWARANTOWANY_PIATEK;
+            up.uiszczaOplate = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.UiszczaOplateType.NADAWCA; // 1 - nadawca (2) -  odbierający
+            up.termin = czyPaczka24 ? DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.TerminPaczkowaType.PACZKA_24 : DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.TerminPaczkowaType.PACZKA_48;
             if (ustawienia.WstawiajWageZSello && paczka.WagaTowaru > 0)
             {
                 // Weight is taken as kilograms and sent in grams, truncated: 1.2345 kg becomes
@@ -56,7 +56,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                 // The account number from settings wins only when it has non-blank text; otherwise
                 // the account's own bank number is used.
                 up.pobranie.nrb = !string.IsNullOrWhiteSpace(ustawienia.NumerKontaBankowego) ? ustawienia.NumerKontaBankowego: konto.NumerRachunkuBankowego;
-                up.pobranie.sposobPobrania = ENUMS.SposobPobraniaType.BEZPOSREDNIO_NA_RACHUNEK_KLIENTA;
+                up.pobranie.sposobPobrania = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.RACHUNEK_BANKOWY;
                 up.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = ustawienia.SprawdzanieZawartosciPrzezOdbiorce;
                 up.pobranie.tytulem = GetTytulPobrania(paczka, ustawienia);
             }

@@ -85,7 +85,7 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
             list.Uslugi.SerwisSms = ust.ZaznaczSerwisSMS;
             list.Uslugi.ZwrotDokumentow = ust.ZaznaczZwrotDokumentow;
 
-            list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu());
+            list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), null);
 
             list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostKurier;
 

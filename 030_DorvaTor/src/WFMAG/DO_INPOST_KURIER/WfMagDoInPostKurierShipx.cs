@@ -72,26 +72,27 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
             list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXKurier;
             
-            // Service ID is mapped to the service enum by fixed numbers; any other ID leaves
+            // Service ID is mapped to the service enum by the numbers of SerwisInPost.GetUslugiKurierskie (38 standard,
+            // 100 express by 10:00, 41 by 12:00, 50 by 17:00); any other ID leaves
             // Usluga at its default value.
             if (ustawienia.DomyslnySerwis.ID == 38)
             {
-                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.ANYWHERE;
+                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierStandard;
             }
 
             if (ustawienia.DomyslnySerwis.ID == 100)
             {
-                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierStandard;
+                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierExpres10;
             }
             
             if (ustawienia.DomyslnySerwis.ID == 41)
             {
-                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.COURIER_WEEKEND;
+                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierExpres12;
             }
             
             if (ustawienia.DomyslnySerwis.ID == 50)
             {
-                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierExpres10;
+                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.kurierExpres17;
             }
             
             return list;

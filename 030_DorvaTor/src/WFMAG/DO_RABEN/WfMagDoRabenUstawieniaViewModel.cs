@@ -29,8 +29,8 @@ namespace DorvaTor.WFMAG.DO_RABEN
         {
             _bazaUstawienPlikowych = bazaUstawienPlikowych ?? throw new ArgumentNullException(nameof(bazaUstawienPlikowych));
             _slownikOpakowan = slownikOpakowan ?? throw new ArgumentNullException(nameof(slownikOpakowan));
-            DostepneKodyIncoterm = SlownikiHelpers.GetNazwaOpis(wwartosciSlownika, SlownikDefionowany.KodWalutyiINCOTERMS).ToObservableCollection<WartoscSlownikaNazwaOpis>();
-            DostepneTypyTowaru = SlownikiHelpers.GetNazwaOpis(wwartosciSlownika, SlownikDefionowany.IsKodLadunkuNaczepyRaben).ToObservableCollection<WartoscSlownikaNazwaOpis>();
+            DostepneKodyIncoterm = SlownikiHelpers.GetNazwaOpis(wwartosciSlownika, SlownikDefionowany.IncotermsRaben).ToObservableCollection<WartoscSlownikaNazwaOpis>();
+            DostepneTypyTowaru = SlownikiHelpers.GetNazwaOpis(wwartosciSlownika, SlownikDefionowany.TypTowaruRaben).ToObservableCollection<WartoscSlownikaNazwaOpis>();
             // Only active packaging entries are offered, which is why a saved code can fail to
             // match below.
             DostepneKodyOpakowan = slownikOpakowan.GetAktywne().ToObservableCollection<PozycjaSlownikaOpakowaniaRaben>();

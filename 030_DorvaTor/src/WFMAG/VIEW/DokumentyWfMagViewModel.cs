@@ -1333,7 +1333,7 @@ namespace DorvaTor.WFMAG.VIEW
 
 		public void PrzetwarzanieDoGeisCargoExecute()
 		{
-			WfMagDoGeisCargoUstawieniaViewModel vm = new WfMagDoGeisCargoUstawieniaViewModel((from x in _historia.WartosciSlownikowe.GetNazwaOpis(SlownikDefionowany.ListaSegregacjiGeis)
+			WfMagDoGeisCargoUstawieniaViewModel vm = new WfMagDoGeisCargoUstawieniaViewModel((from x in _historia.WartosciSlownikowe.GetNazwaOpis(SlownikDefionowany.KodyJednManipulacyjnychGeis)
 				select x.Nazwa).ToList());
 			_windowService.ShowWindow(vm, "WAPRO - GEIS");
 		}
