@@ -10,7 +10,7 @@ namespace DorvaTor.SELLO.MODEL
     public class UstawieniaZrodlaJezykaPodpaczek : INotifyPropertyChanged
     {
         private bool _szukajWPoluWlasnymZewnetrznymTowaru;
-        private string _szukajWPoluWlasnymZewnetrznymTowaruPole;
+        private DefinicjapPolaZewnetrznegoTowaruSello _szukajWPoluWlasnymZewnetrznymTowaruPole;
         private global::DorvaTor.Model.COMON.PODPACZKI.UstawieniaParsowaniaJezykaPodpaczek _ustawieniaParsowania;
 
         public bool SzukajWPoluWlasnymZewnetrznymTowaru
@@ -24,7 +24,7 @@ namespace DorvaTor.SELLO.MODEL
             }
         }
 
-        public string SzukajWPoluWlasnymZewnetrznymTowaruPole
+        public DefinicjapPolaZewnetrznegoTowaruSello SzukajWPoluWlasnymZewnetrznymTowaruPole
         {
             get { return _szukajWPoluWlasnymZewnetrznymTowaruPole; }
             set

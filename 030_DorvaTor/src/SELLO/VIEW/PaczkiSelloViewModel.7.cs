@@ -409,7 +409,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 // Item id 0 is excluded, and repeated ids are removed, before custom fields are
                 // requested for the items.
-                var wszystkieIdTowarów = paczka.Towary.Select(x => x.IdTowaru).Where(x => x != 0).Distinct().ToList();
+                var wszystkieIdTowarów = paczka.Towary.Select(x => (long)x.IdTowaru).Where(x => x != 0).Distinct().ToList();
 
                 paczka.PolaWlasneZewnetrzneTowarow = _sello.PobierzZawartoscPolTowaru(wszystkieIdTowarów);
 

@@ -305,7 +305,7 @@ namespace DorvaTor.SELLO.VIEW
 			if (pozycje != null && pozycje.Any<PozycjaPaczkiSelloDoKompletacji>())
 			{
 				List<long> idTowarow = (from x in pozycje
-				select x.IdTowaru).Distinct<long>().ToList<long>();
+				select (long)x.IdTowaru).Distinct<long>().ToList<long>();
 				// Location data from an external field is fetched only when the version feature
 				// and the setting are both on. Otherwise an empty list makes every location lookup
 				// below return null.

@@ -1587,7 +1587,7 @@ namespace DorvaTor.WFMAG.VIEW
 		public void InstalujSkryptyExecute()
 		{
 			// Checked before any script is installed.
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.C_WfMag_UstawieniaPoczatkowe);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WfMagInstalacjaOperacji);
 			new WfMagSkrypty(_windowService, _messageService, _wfmag).InstalujOperacje();
 		}
 
