@@ -312,7 +312,7 @@ namespace DorvaTor.SELLO.VIEW
                         {
                             "1. Sprawdź czy masz wybrany odpowiedni tryb pracy",
                             "2. Sprawdź ustawienia dla wybranego trybu pracy"
-                        }));
+                        }, null));
                 }
             }
         }
