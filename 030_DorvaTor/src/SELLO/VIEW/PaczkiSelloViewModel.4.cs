@@ -41,7 +41,7 @@ namespace DorvaTor.SELLO.VIEW
         {
             // The false flag sends the parcel straight to export without editing, and the
             // kompletacja setting decides whether that step runs before the export.
-            Eksportuj(MetodaEksportuEnum.valrovia_nadania_dla_paczki, WybranaPaczka, false, _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(MetodaEksportuEnum.PocztaValrovia, WybranaPaczka, false, _setKompletacja.UruchamiajPrzedEksportem);
         }
         public ICommand EksportWybranegoDoValroviaEdycja
         {
@@ -54,7 +54,7 @@ namespace DorvaTor.SELLO.VIEW
         public void EksportWybranegoDoValroviaEdycjaExecute()
         {
             // Same export as the direct command, but the true flag opens editing before sending.
-            Eksportuj(MetodaEksportuEnum.valrovia_nadania_dla_paczki, WybranaPaczka, true, _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(MetodaEksportuEnum.PocztaValrovia, WybranaPaczka, true, _setKompletacja.UruchamiajPrzedEksportem);
         }
         public ICommand UstawieniaPrzesylkaPaletowa
         {

@@ -103,7 +103,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(viewModel, "Sello -> Nierejestrowana krajowa");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoDpdAllegro)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.APaczkaDPD)
             {
                 new SelloDoApaczkaUstawieniaView().ShowDialog();
             }
@@ -212,7 +212,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro UPS");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaAllegroOneEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WzaAllegroPunkty)
             {
                 // Each WZA branch below follows one pattern: load that service's settings from its
                 // own file named by NAZWA_PLIKU, then hand them to the shared
@@ -378,7 +378,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 _windowService.ShowWindow(vm, "Sello - Allegro kurier DHL");
             }
-            else if (metodaEksportuEnum == MetodaEksportuEnum.SelloDoWzaEksport)
+            else if (metodaEksportuEnum == MetodaEksportuEnum.WysylamZAllegro)
             {
                 // The service list is gathered from every WZA account in the current profile's
                 // settings, so the chooser offers services from all accounts and not only one.

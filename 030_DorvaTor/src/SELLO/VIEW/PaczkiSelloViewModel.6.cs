@@ -201,7 +201,7 @@ namespace DorvaTor.SELLO.VIEW
 
              // The local copy is read fresh from file and passed by ref, so the dialog edits this
              // copy. The field is replaced only after a save.
-             KonfiguracjaMetod _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
+             KonfiguracjaMetod _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
 
             KonfiguracjaMetodViewModel viewModel = new KonfiguracjaMetodViewModel(Zrodlo.Sello, wszystkieMetody, _historia, ref _konfiguracjaMetod, false, null, _messageService, _windowService);
             KonfiguracjaMetodView konfiguracja = new KonfiguracjaMetodView(viewModel);
@@ -227,7 +227,7 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         private void OdswiezenieMetod()
         {
-            _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
+            _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
             List<RekordKonfiguracjiMetody> listaMetodDostepnychDlaModulu = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.Sello);
 
             List<MetodaEksportu> metody = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.Sello, listaMetodDostepnychDlaModulu);

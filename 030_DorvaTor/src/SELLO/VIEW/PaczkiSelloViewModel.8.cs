@@ -217,7 +217,7 @@ namespace DorvaTor.SELLO.VIEW
                     if (!string.IsNullOrWhiteSpace(paczka.NumerParagonu))
                     {
                         // Sends the final document to the printer named in the export settings.
-                        this.DrukujDokumentySubiektaDoPliku(paczka.IdParagonu, paczka.NumerParagonu, _ustawieniaEksportu.NazwaDrukarkiDokumentuKoncowego);
+                        DrukujDokumentySubiektaDoPliku(paczka.IdParagonu, paczka.NumerParagonu, _ustawieniaEksportu.NazwaDrukarkiDokumentuKoncowego);
                     }
                     else
                     {
@@ -248,7 +248,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 try
                 {
-                    this.OtworzDokumentySubiekta(paczka.IdParagonu, paczka.NumerParagonu);
+                    OtworzDokumentySubiekta(paczka.IdParagonu, paczka.NumerParagonu);
                 }
                 catch (Exception e)
                 {
@@ -367,16 +367,12 @@ namespace DorvaTor.SELLO.VIEW
                 throw new KomunikatException();
             }
 
-            // Only shipments exported by the Poczta Polska methods listed below are printed. All
+            // Only shipments exported through Poczta Polska's Elektroniczny Nadawca are printed. All
             // others are passed over silently.
             foreach (var nadanie in nadania)
             {
                 //Wydruk listów z poczty Polskiej
-                if (nadanie.MetodaEksportu == MetodaEksportuEnum.CourierAPRun ||
-                    nadanie.MetodaEksportu == MetodaEksportuEnum.CourierAPRunNSTDXML ||
-                    nadanie.MetodaEksportu == MetodaEksportuEnum.CourierAPRunUXML ||
-                    nadanie.MetodaEksportu == MetodaEksportuEnum.ElektronicznyNadawcaXML ||
-                    nadanie.MetodaEksportu == MetodaEksportuEnum.CourierAPRunC2XML)
+                if (MetodyEksportu.Instance.GetMetoda(nadanie.MetodaEksportu)?.Interfejs == DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.ElektronicznyNadawca)
                 {
                     // The Poczta Polska shipment is looked up by the history record ID. Its
                     // account GUID selects which account from the current profile is used for
