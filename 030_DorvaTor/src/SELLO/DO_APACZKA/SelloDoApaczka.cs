@@ -44,7 +44,7 @@ namespace DorvaTor.SELLO.DO_APACZKA
 
             zamowienie.PowiadomieniaDoListu = GetPowiadomienia();
 
-            if (metoda == MetodaEksportuEnum.PrzekazanieDoDpdPaczkomat)
+            if (metoda == MetodaEksportuEnum.APaczkaInPostPaczkomaty)
             {
                 // Only reached for locker shipments: the sending locker comes from settings, the
                 // receiving point from the record.

@@ -58,8 +58,9 @@ namespace DorvaTor.SELLO.DO_WZA
                 te.Referencja = DorvaTor.ModelSTD.UTILS.StringUtilsStd.Standaryzuj(te.Referencja, true, '-');
             }
 
-            // The service id is not chosen for this export method, so IdUslugi stays unset.
-            if (metoda != MetodaEksportuEnum.ZUTYLIZOWANO_Eksport_do_zbiorczego_listu)
+            // For WysylamZAllegro the service was chosen from the delivery-method mappings before
+            // the conversion (and is set on the list afterwards), so it is not chosen here.
+            if (metoda != MetodaEksportuEnum.WysylamZAllegro)
             {
                 WyborUslugWzaService serviceUslugi = new WyborUslugWzaService(this._windowService);
                 // The choice depends on whether cash on delivery applies and on the recipient's
