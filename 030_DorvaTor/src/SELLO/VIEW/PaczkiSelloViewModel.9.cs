@@ -202,7 +202,7 @@ namespace DorvaTor.SELLO.VIEW
 						{
 							// The GT services and the history object are each passed to several
 							// interface parameters of KompletacjaSubiektGt.
-							KompletacjaSubiektGt kompletacja = new KompletacjaSubiektGt(this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(RodzajUstawienia.SubiektGtKompletacja), subiektService, subiektService, subiektService, subiektService, sferaService, sferaService, this._historia, subiektService, sferaService, this._messageService, this._windowService, this._kontrolaUzytkownika, sferaService, this._historia);
+							DorvaTor.SUBIEKT_GT.MODEL.KOMPLETACJA.KompletacjaSubiektGt kompletacja = new DorvaTor.SUBIEKT_GT.MODEL.KOMPLETACJA.KompletacjaSubiektGt(this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(RodzajUstawienia.SubiektGtKompletacja), subiektService, subiektService, subiektService, subiektService, sferaService, sferaService, this._historia, subiektService, sferaService, this._messageService, this._windowService, this._kontrolaUzytkownika, sferaService, this._historia);
 							AkcjaPoZakonczeniuKompletacji wykonanaAkcja = kompletacja.KompletujDokument(dokument);
 							DaneKompletacji dane = kompletacja.DaneWykonanejKompletacji;
 							// DaneWykonanejKompletacji can be null, and then nothing goes to
