@@ -55,9 +55,9 @@ namespace DorvaTor.WFMAG.DO_WZA
                 rekord.Referencja = DorvaTor.ModelSTD.UTILS.StringUtilsStd.Standaryzuj(rekord.Referencja, true, '-');
             }
 
-            // For KurierZpPaczkomaty no service id is looked up here and IdUslugi keeps its
-            // default.
-            if (metoda != MetodaEksportuEnum.WzaAllegroPaczkomaty)
+            // For WysylamZAllegro the service was chosen from the delivery-form mappings before the
+            // conversion (and is set on the list afterwards), so no service id is looked up here.
+            if (metoda != MetodaEksportuEnum.WysylamZAllegro)
             {
                 var serviceId = new WyborUslugWzaService(_windowService);
                 // Service lookup uses CzyPobraniowy, so Pobranie and Odbiorca must be set before
