@@ -5,15 +5,14 @@ using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.POWIADOMIENIA;
 using DorvaTor.Model.SLOWNIKI;
-using DorvaTor.Model.WAGA;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.View.COMMON.OKNA;
-using DorvaTor.View.OKNA;
 using DorvaTor.View.PRZEWOZNIK;
 using DorvaTor.View.UPRAWNIENIA;
 using DorvaTor.View.UPRAWNIENIA.INTERFEJSY;
@@ -71,7 +70,7 @@ namespace DorvaTor.WFMAG
 
             // Dates are not filtered. The only filter is the object ID, so exactly one document is
             // expected back.
-            List<DokumentWfMag> dokumenty = wfmag.PobierzDokumenty(pobieraneDokumenty, DorvaTor.Model.COMON.ENUMS.FiltrDaty.BezFiltrowaniaDaty, DateTime.MinValue, DateTime.MaxValue, string.Empty, string.Empty, parametry.IdObiektu);
+            List<DokumentWfMag> dokumenty = wfmag.PobierzDokumenty(pobieraneDokumenty, DorvaTor.Model.COMON.ENUMS.FiltrDaty.Wszystkie, DateTime.MinValue, DateTime.MaxValue, string.Empty, string.Empty, parametry.IdObiektu);
 
             // No match, or more than one match, is treated as not found and ends the call without
             // a prompt for a choice.
@@ -86,17 +85,17 @@ namespace DorvaTor.WFMAG
 
             // All settings come from the current profile. They are loaded even for completion,
             // which uses only some of them.
-            UstawieniaKompletacjiWfMag ustawieniaKompletacji = (UstawieniaKompletacjiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.KompletacjaWfMagProfile);
-            UstawieniaMapowaniaOperatoraPrzesylkiWfMag mapowaniePrzewoznikuTekstu = (UstawieniaMapowaniaOperatoraPrzesylkiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.MapowaniePrzewoznikowAllegroWFMag);
-            UstawieniaMapowaniaFormyDostawyWfMag mapowanieFormyDostawyWfMag = (UstawieniaMapowaniaFormyDostawyWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.MapowanieFormDostawyAllegroWFMag);
-            UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag mapowanieOperatora = (UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.MapowanieNaPrzewoznikowWFMag);
-            UstawieniaPoEksporcieWfMag ustawieniaPoEksporcieWfMag = (UstawieniaPoEksporcieWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.PoEksporciWfMag);
+            UstawieniaKompletacjiWfMag ustawieniaKompletacji = (UstawieniaKompletacjiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
+            UstawieniaMapowaniaOperatoraPrzesylkiWfMag mapowanieOperatora = (UstawieniaMapowaniaOperatoraPrzesylkiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki);
+            UstawieniaMapowaniaFormyDostawyWfMag mapowanieFormyDostawyWfMag = (UstawieniaMapowaniaFormyDostawyWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.WfMagMapowanieFormyDostawy);
+            UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag mapowaniePrzewoznikuTekstu = (UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika);
+            UstawieniaPoEksporcieWfMag ustawieniaPoEksporcieWfMag = (UstawieniaPoEksporcieWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
             
             DorvaTor.Model.BIBLIOTEKA.HistoriaBiblioteki historiaBiblioteki = new DorvaTor.Model.BIBLIOTEKA.HistoriaBiblioteki(historia);
             DorvaTor.Model.BIBLIOTEKA.Biblioteka biblioteka = new DorvaTor.Model.BIBLIOTEKA.Biblioteka(historia.PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(RodzajUstawienia.Biblioteka), historiaBiblioteki);
             ZapisywaniePliku zapisywanieplikow = new ZapisywaniePliku();
 
-            PowiadomieniaService powiadomieniaService = new PowiadomieniaService(historia, new HistoriaPowiadomien(historia), IHistoriaSlownikKrajowFactory.GetSlownikAktualizowany(historia), historia, zapisywanieplikow, biblioteka, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Biblioteka));
+            PowiadomieniaService powiadomieniaService = new PowiadomieniaService(historia, new HistoriaPowiadomien(historia), IHistoriaSlownikKrajowFactory.GetSlownikAktualizowany(historia), historia, zapisywanieplikow, biblioteka, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
 
             MapowanieRodzajuOpakowaniaService mapowanieRodzajuOpakowaniaService = MapowanieRodzajuOpakowaniaFactory.Get(historia, historia);
 
@@ -110,14 +109,14 @@ namespace DorvaTor.WFMAG
 
                 // When the caller names no method, one is worked out from the enabled methods and
                 // the carrier and delivery-form mappings. That step may ask the user to choose.
-                if (metoda == MetodaEksportuEnum.Domyslna)
+                if (metoda == MetodaEksportuEnum.Brak)
                 {
                     var konfiguracjaMetod = bazaUstawienPlikowych.ZPliku<DorvaTor.Model.COMON.KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU).GetKonfiguracjeDlaModulu(doPrzetworzenia.Zrodlo);
                     List<DorvaTor.ModelSTD.COMON.MetodaEksportu> wlaczoneMetody = DorvaTor.ModelSTD.COMON.MetodyEksportu.Instance.GetWlaczoneMetody(doPrzetworzenia.Zrodlo, konfiguracjaMetod);
                     List<DorvaTor.ModelSTD.COMON.MetodaEksportu> metodyNaLiscie = DorvaTor.ModelSTD.COMON.MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(doPrzetworzenia.Zrodlo, konfiguracjaMetod);
                     FiltryAplikacji filtryAplikacji = DorvaTor.Model.COMON.FiltryAplikacji.Odczytaj();
 
-                    metoda = WfMagStatyczne.WyznaczenieMetodyEksportu($"Wybierz metodę przygotowania listu dla dokumentu: {doPrzetworzenia.Numer}", doPrzetworzenia, filtryAplikacji, wlaczoneMetody, metodyNaLiscie, mapowanieOperatora, mapowaniePrzewoznikuTekstu, mapowanieFormyDostawyWfMag);
+                    metoda = WfMagStatyczne.WyznaczenieMetodyEksportu($"Wybierz metodę przygotowania listu dla dokumentu: {doPrzetworzenia.Numer}", doPrzetworzenia, filtryAplikacji, wlaczoneMetody, metodyNaLiscie, mapowanieOperatora, mapowanieFormyDostawyWfMag, mapowaniePrzewoznikuTekstu);
                 }
                 WfMagStatyczne.Eksportuj(doPrzetworzenia, parametry.WywolajOknoEdycji, wfmag, historia, metoda, ustawieniaPoEksporcieWfMag, messageBoxService, windowService, powiadomieniaService, eksportService, mapowanieOperatora, ustawieniaKompletacji, false, uzytkownik, bazaUstawienPlikowych);
             }

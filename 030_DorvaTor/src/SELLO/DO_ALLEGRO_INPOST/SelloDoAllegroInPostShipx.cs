@@ -1,5 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.COMON.ADRESY_KURIERSKIE;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
@@ -27,7 +26,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
         {
             // Mini-parcel branch: uses the settings ending in Mini and the MiniPaczka insurance
             // options, not the courier ones.
-            if (metoda == MetodaEksportuEnum.INPostMiniPaczkaAllegro)
+            if (metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka)
             {
                 var list = new ListInPostMiniPaczkaAllegro();
                 list.MetodaEksportu = metoda;
@@ -49,7 +48,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 // method from the settings.
                 if (konto.NadanieWPaczkomacie)
                 {
-                    list.SposobNadania = SposobNadaniaPrzesylki.paczkomat;
+                    list.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -97,10 +96,10 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 {
                     list.Ubezpieczenie.Waluta = ustawienia.DomyslnaWaluta;
                 }
-                list.Usluga = UslugaInPostShipX.inpost_letter_allegro;
+                list.Usluga = UslugaInPostShipX.PoleconyAllegro;
                 return list;
             }
-            else if (metoda == MetodaEksportuEnum.INPostPaczkomatyAllegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 var list = new ListInPostPaczkomatyAllegro();
 
@@ -124,7 +123,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 // otherwise it is left unset.
                 if (konto.NadanieWPaczkomacie)
                 {
-                    list.SposobNadania = SposobNadaniaPrzesylki.paczkomat;
+                    list.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                     list.PaczkomatNadawczy = konto.PaczkomatNadawczy;
                 }
                 else
@@ -165,10 +164,10 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 // reads them, so the order does not matter.
                 list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
                 list.MetodaEksportu = metoda;
-                list.Usluga = UslugaInPostShipX.inpost_locker_standard;
+                list.Usluga = UslugaInPostShipX.PaczkomatyStandard;
                 return list;
             }
-            else if (metoda == MetodaEksportuEnum.INPostKurierAllegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 // The courier request gets no insurance object, unlike the two other branches.
                 var list = new ListInPostShipXKurierAllegro();
@@ -184,7 +183,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
 
                 if (konto.NadanieWPaczkomacie)
                 {
-                    list.SposobNadania = SposobNadaniaPrzesylki.paczkomat;
+                    list.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -200,7 +199,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 }
                 list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
                 list.MetodaEksportu = metoda;
-                list.Usluga = UslugaInPostShipX.Inpost_courier_C2C;
+                list.Usluga = UslugaInPostShipX.KurierStandard;
                 return list;
             }
             else

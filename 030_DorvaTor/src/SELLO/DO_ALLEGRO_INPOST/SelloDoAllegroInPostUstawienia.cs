@@ -3,7 +3,6 @@ using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX;
 using DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY;
 using DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY.ENUMS;
-using DorvaTor.ModelSTD.INPOST;
 using System.Collections.Generic;
 using System.ComponentModel;
 
@@ -85,13 +84,13 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
         /// </summary>
         public SelloDoAllegroInPostUstawienia()
         {
-            TypPaczki = TypPaczkiPaczkomat.NIESTANDARDOWA;
+            TypPaczki = TypPaczkiPaczkomat.A;
             UbezpieczenieZSello = true;
             DodajNumerPaczkiDoOpisuZawartosci = true;
             // Created here so RozpoznanieTypuPaczki is never null on a fresh instance.
             RozpoznanieTypuPaczki = new UstawienaiRozpoznaniaTypuPaczkiPaczkomatu();
 
-            DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.POZA_FIRMOWY;
+            DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.OdbiorPrzezKuriera;
             DomyslnaWaluta = "PLN";
             // Only the flag is turned on here. The default length, height and width stay 0 until
             // set.
@@ -683,13 +682,13 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.APP_DATA);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
         }
 
         public static SelloDoAllegroInPostUstawienia Odczytaj()
         {
             var ustawienia = Serializacja.DeSerializeObject<SelloDoAllegroInPostUstawienia>(
-                NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.APP_DATA);
+                NAZWA_PLIKU, DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia);
 
             // A null result from the helper is replaced by a fresh instance, so callers never
             // receive null from here.

@@ -24,7 +24,7 @@ namespace DorvaTor.SELLO.DO_INPOST
 
          ListInPost nadanie = new ListInPost();
          nadanie.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), null);
-         nadanie.MetodaEksportu = MetodaEksportuEnum.API_Paczkomaty;
+         nadanie.MetodaEksportu = MetodaEksportuEnum.Paczkomaty;
          nadanie.FormatEtykiety = ust.FormatEtykiety;
 
          // The first matching option wins. When none is set, KwotaUbezpieczenia keeps whatever
@@ -42,7 +42,7 @@ namespace DorvaTor.SELLO.DO_INPOST
             nadanie.KwotaUbezpieczenia = ust.DomyslnaKwotaUbezpieczenia;
          }
 
-         nadanie.Pobranie = new PobranieInPost(paczka.KwotaPobrania, ust.NumerRachunkuBankowego);
+         nadanie.Pobranie = new PobranieInPost(paczka.KwotaPobrania, DorvaTor.SELLO.KONWERTERY.NumerRachunkuBankowego.JakoLiczba(ust.NumerRachunkuBankowego));
 
          // Pobranie was just assigned with new, so this check always passes. The later line that
          // reads Pobranie.Kwota without a check depends on that.
@@ -104,7 +104,7 @@ namespace DorvaTor.SELLO.DO_INPOST
       {
          ListInPost nadanie = new ListInPost
          {
-            FormatEtykiety = DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS.FormatEtykietyInPost.Etykieta,
+            FormatEtykiety = DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS.FormatEtykietyInPost.PDF,
             KwotaUbezpieczenia = set.DomyslnaKwotaUbezpieczenia,
             Mpk = string.Empty,
             Nadawca = daneNadawcy,
@@ -120,7 +120,7 @@ namespace DorvaTor.SELLO.DO_INPOST
                   // dimensions, whatever the record says.
                   Waga = 1,
                   Dlugosc = 0,Szerokosc = 0,
-                  Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS.RodzajPaczkiInPost.Wewnetrzna,
+                  Rodzaj = DorvaTor.ModelSTD.PRZEWOZNIK.INPOST.ENUMS.RodzajPaczkiInPost.Paczka,
                   Wysokosc = 0,
                }
             },
@@ -134,7 +134,7 @@ namespace DorvaTor.SELLO.DO_INPOST
          // Pobranie must allow for null.
          nadanie.Uslugi = null;
          nadanie.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), null);
-         nadanie.MetodaEksportu = MetodaEksportuEnum.API_PoleconyInPost;
+         nadanie.MetodaEksportu = MetodaEksportuEnum.InPostPolecony;
          return nadanie;
       }
       static Lokacja GetOdbiorca(RekordPaczkiSello paczka)
@@ -198,7 +198,7 @@ namespace DorvaTor.SELLO.DO_INPOST
                   // through the WebTrucker interface mapping.
                   if (string.IsNullOrWhiteSpace(item.Rodzaj) == false)
                   {
-                     var typ = (RodzajPaczkiInterfejsuInPostWebTrucker) mapowanieRodzajow.GetTyp<RodzajPaczkiInterfejsuInPostWebTrucker>(item.Rodzaj, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.IT_InPost_WebTrucker53);
+                     var typ = (RodzajPaczkiInterfejsuInPostWebTrucker) mapowanieRodzajow.GetTyp<RodzajPaczkiInterfejsuInPostWebTrucker>(item.Rodzaj, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.InPostWebTrucker);
 
                      przesylka.Rodzaj = typ.Typ;
                   }

@@ -17,7 +17,7 @@ namespace DorvaTor.SELLO.DO_OMNISELL
             ListOmnisell list = new ListOmnisell();
             // ID 0 marks a label that has not been saved yet.
             list.ID = 0;
-            list.MetodaEksportu = MetodaEksportuEnum.SelloDoOmnisell;
+            list.MetodaEksportu = MetodaEksportuEnum.OmnisellDhl;
             // Stores the order's source data and import date against the chosen account.
             list.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), konto);
             list.Identyfikator = paczka.ID.ToString();
@@ -26,8 +26,8 @@ namespace DorvaTor.SELLO.DO_OMNISELL
             // can be empty.
             list.NumerReferencyjny = GetNumerRef(paczka, ustawienia);
             // A new label always starts with no reservation and always uses the same carrier.
-            list.Stan = Model.PRZEWOZNIK.OMNISELL.ENUMS.StanListuOmnisell.BrakRezerwacji;
-            list.Dostawca = Model.PRZEWOZNIK.OMNISELL.ENUMS.DostawcaOmnisell.PocztaPolska;
+            list.Stan = Model.PRZEWOZNIK.OMNISELL.ENUMS.StanListuOmnisell.PrzygotowanyWOmnisell;
+            list.Dostawca = Model.PRZEWOZNIK.OMNISELL.ENUMS.DostawcaOmnisell.DHL;
             list.Nadawca = konto.Nadawca;
             list.Odbiorca = GetOdbiorca(paczka);
             list.Paczka = GetPaczka(ustawienia, paczka.WagaTowaru);

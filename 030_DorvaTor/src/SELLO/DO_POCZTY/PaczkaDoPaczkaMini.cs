@@ -1,8 +1,6 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.MODEL;
-using DorvaTor.Model.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.Model.UTILS;
@@ -23,7 +21,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         internal static PaczkaMiniType Konwertuj(RekordPaczkiSello paczka, PaczkaDoPaczkaMiniUstawienia ustawienia, bool czyPriorytet)
         {
             var paczkaPrzesylki = new PaczkaMiniType();
-            paczkaPrzesylki.Kategoria = czyPriorytet ? KategoriaType.Priorytetowa : KategoriaType.Ekonomiczna;
+            paczkaPrzesylki.Kategoria = czyPriorytet ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
             paczkaPrzesylki.Adres = KonwerteryPocztyCommon.GetAdres(paczka);
             // Only an empty country falls back to the settings default; GetAdres already turns a
             // missing or "PL" country into "Polska", so this branch runs only if that mapping

@@ -1,8 +1,6 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.MODEL;
-using DorvaTor.Model.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.Model.UTILS;
@@ -59,7 +57,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                 // A bank account in the settings takes precedence over the one stored in the
                 // postal account.
                 paczkaPrzesylki.pobranie.nrb = !string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? set.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                paczkaPrzesylki.pobranie.sposobPobrania = SposobPobraniaType.NaPodstawieNrb;
+                paczkaPrzesylki.pobranie.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
                 paczkaPrzesylki.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.SprawdzanieZawartosciPrzezOdbiorce;
                 paczkaPrzesylki.pobranie.tytulem = GetTytulPobrania(paczka, set);
             }

@@ -60,7 +60,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
             this.DodajSymbolPaczkiDoTytulu = true;
             // Insurance is set explicitly even if it matches the enum default, so the starting
             // choice stays "no insurance" if the enum order changes.
-            this.RodzajUbezpieczenia = RodzajUbezpieczeniaType.BRAK_UBEZPIECZENIA;
+            this.RodzajUbezpieczenia = RodzajUbezpieczeniaType.STANDARD;
             this.WstawiajWageZSello = true;
             this.DodajSymbolPaczkiDoOpisu = true;
             this.SzukajPunktuOdbioruW = true;
@@ -450,7 +450,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         public static UstawieniaSelloDoPrzesylkaBizneswa Odczytaj()
         {
             return Serializacja.DeSerializeObject<UstawieniaSelloDoPrzesylkaBizneswa>(NAZWA_PLIKU,
-                       MiejsceZapisu.UstawieniaUzytkownika) ??
+                       MiejsceZapisu.Ustawienia) ??
                    new UstawieniaSelloDoPrzesylkaBizneswa();
         }
 
@@ -460,7 +460,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.UstawieniaUzytkownika);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>

@@ -7,10 +7,7 @@ using System;
 using System.Collections.Generic;
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.ModelSTD.UTILS;
-using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.BUILDERY;
 using System.Runtime.InteropServices;
-using DorvaTor.Model.PaczkomatySlowniki;
-using DorvaTor.Model.PaczkomatySlowniki.SERVICES;
 
 namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
 {
@@ -60,7 +57,7 @@ namespace DorvaTor.SELLO.DO_POCZTY_ALLEGRO
                 // A non-blank account number in the settings takes precedence over the account
                 // stored with the postal operator account.
                 przesylkaBiznesowaType.pobranie.nrb = !String.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? set.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                przesylkaBiznesowaType.pobranie.sposobPobrania = SposobPobraniaType.TRADYCYJNY;
+                przesylkaBiznesowaType.pobranie.sposobPobrania = SposobPobraniaType.PRZEKAZ;
                 przesylkaBiznesowaType.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.SprawdzanieZawartosciPrzezOdbiorce;
                 przesylkaBiznesowaType.pobranie.tytulem = GetTytulPobrania(paczka, set);
             }

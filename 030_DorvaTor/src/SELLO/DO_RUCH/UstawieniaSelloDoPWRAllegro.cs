@@ -44,11 +44,11 @@ namespace DorvaTor.SELLO.DO_RUCH
         /// </summary>
         public UstawieniaSelloDoPWRAllegro()
         {
-            DomyslnyAdresDoZwrotu = AdresDoZwrotuPWR.AdresWystawcy_z_listu;
+            DomyslnyAdresDoZwrotu = AdresDoZwrotuPWR.Nadania;
             // With this on and both value sources off, no declared value is set by default.
             NieUstawiajWartosci = true;
             UstawiajDomyslnyTypPaczki = true;
-            DomyslnyTypPaczki = TypPaczkiPWR.Paczkomat24_7;
+            DomyslnyTypPaczki = TypPaczkiPWR.STANDARD;
             // This default text is stored with the other settings, so changing it here only
             // affects installations with no saved file.
             IdentyfikatorNotatki = "PACZKA w RUCHu:";
@@ -320,7 +320,7 @@ namespace DorvaTor.SELLO.DO_RUCH
         public void Zapisz()
         {
             Model.COMON.Serializacja
-                .SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.KatalogProgramu);
+                .SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace DorvaTor.SELLO.DO_RUCH
         public static UstawieniaSelloDoPWRAllegro Odczytaj()
         {
             return Model.COMON.Serializacja
-                .DeSerializeObject<UstawieniaSelloDoPWRAllegro>(NAZWA_PLIKU, MiejsceZapisu.KatalogProgramu) ?? new UstawieniaSelloDoPWRAllegro();
+                .DeSerializeObject<UstawieniaSelloDoPWRAllegro>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaSelloDoPWRAllegro();
         }
 
         /// <summary>

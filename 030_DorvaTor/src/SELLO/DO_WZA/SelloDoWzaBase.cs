@@ -7,7 +7,6 @@ namespace DorvaTor.SELLO.DO_WZA
     using DorvaTor.Model.INTERFEJSY;
     using DorvaTor.ModelSTD.COMMON;
     using DorvaTor.ModelSTD.COMMON.ENUMS;
-    using DorvaTor.ModelSTD.PRZEWOZNIK.INTERFEJSY;
     using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
     using DorvaTor.ModelSTD.UTILS;
     using DorvaTor.SELLO.DO_LISTU_COMMON;
@@ -56,11 +55,12 @@ namespace DorvaTor.SELLO.DO_WZA
             {
                 // An empty or null reference is left untouched; only a non-empty one is
                 // standardized with '-'.
-                te.Referencja = te.Referencja.Standaryzuj(true, '-');
+                te.Referencja = DorvaTor.ModelSTD.UTILS.StringUtilsStd.Standaryzuj(te.Referencja, true, '-');
             }
 
-            // The service id is not chosen for this export method, so IdUslugi stays unset.
-            if (metoda != MetodaEksportuEnum.ZUTYLIZOWANO_Eksport_do_zbiorczego_listu)
+            // For WysylamZAllegro the service was chosen from the delivery-method mappings before
+            // the conversion (and is set on the list afterwards), so it is not chosen here.
+            if (metoda != MetodaEksportuEnum.WysylamZAllegro)
             {
                 WyborUslugWzaService serviceUslugi = new WyborUslugWzaService(this._windowService);
                 // The choice depends on whether cash on delivery applies and on the recipient's

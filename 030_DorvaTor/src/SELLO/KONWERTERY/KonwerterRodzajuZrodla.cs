@@ -1,5 +1,4 @@
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMMON.HELPERS.LOGGER;
 using DorvaTor.SELLO.MODEL;
 
 namespace DorvaTor.SELLO.KONWERTERY
@@ -22,7 +21,7 @@ namespace DorvaTor.SELLO.KONWERTERY
                 return Zrodlo.SubiektNexo;
             }
 
-            return Zrodlo.sello;
+            return Zrodlo.Sello;
         }
     }
 }

@@ -11,7 +11,6 @@ using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.WYJATKI;
-using DorvaTor.SELLO.DANE;
 
 namespace DorvaTor.SELLO.MODEL
 {
@@ -23,7 +22,7 @@ namespace DorvaTor.SELLO.MODEL
     {
         public static  GenerowanieOpisuZawartosci Get(IBazaUstawien bazaUstawien)
         {
-            return new GenerowanieOpisuZawartosci(bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaGenerowaniaOpisuZawartosciSello>(RodzajUstawienia.Sello_GenerowanieZawartosci_SERVICE).SzablonOpisu);
+            return new GenerowanieOpisuZawartosci(bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaGenerowaniaOpisuZawartosciSello>(RodzajUstawienia.SelloUstawieniaGeneeowaniaOpisuZawartosci).SzablonOpisu);
         }
     }
     /// <summary>

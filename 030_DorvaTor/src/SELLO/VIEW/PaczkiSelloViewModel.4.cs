@@ -3,13 +3,9 @@ using DevExpress.Xpf.Grid;
 using DorvaTor.External.Allegro;
 using DorvaTor.Model;
 using DorvaTor.Model.Baza;
-using DorvaTor.Model.COMMON.EXT;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMMON.ExportAlgorytm;
-using DorvaTor.ModelSTD.COMMON.Interfaces;
 using DorvaTor.Model.SubiektNexo;
 using DorvaTor.Model.SubiektNexo.Sfera;
-using DorvaTor.Model.UI;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using System.Windows;
@@ -45,7 +41,7 @@ namespace DorvaTor.SELLO.VIEW
         {
             // The false flag sends the parcel straight to export without editing, and the
             // kompletacja setting decides whether that step runs before the export.
-            Eksportuj(MetodaEksportuEnum.valrovia_nadania_dla_paczki, WybranaPaczka, false, _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(MetodaEksportuEnum.PocztaValrovia, WybranaPaczka, false, _setKompletacja.UruchamiajPrzedEksportem);
         }
         public ICommand EksportWybranegoDoValroviaEdycja
         {
@@ -58,7 +54,7 @@ namespace DorvaTor.SELLO.VIEW
         public void EksportWybranegoDoValroviaEdycjaExecute()
         {
             // Same export as the direct command, but the true flag opens editing before sending.
-            Eksportuj(MetodaEksportuEnum.valrovia_nadania_dla_paczki, WybranaPaczka, true, _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(MetodaEksportuEnum.PocztaValrovia, WybranaPaczka, true, _setKompletacja.UruchamiajPrzedEksportem);
         }
         public ICommand UstawieniaPrzesylkaPaletowa
         {

@@ -231,12 +231,12 @@ namespace DorvaTor.SELLO.VIEW
                 }
                 var sgtService = new SferaGtService(baza, sgt.Sfera.Uzytkownik,sgt.Sfera.Haslo2);
 
-                string katalogAplikacji = Serializacja.GetKatalogAplikacji(MiejsceZapisu.ModułSello);
+                string katalogAplikacji = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia);
 
                 // The file name combines the standardized document number with the date and a
                 // 12-hour "hhmm" time. Files are written to the Sello module directory, and a
                 // second print of the same document in the same minute reuses the same path.
-                string nazwaPliku = numerDokumentu.Standaryzuj() + $"{DateTime.Now:yyyMMdd}_{DateTime.Now:hhmm}.pdf";
+                string nazwaPliku = DorvaTor.ModelSTD.UTILS.StringUtilsStd.Standaryzuj(numerDokumentu) + $"{DateTime.Now:yyyMMdd}_{DateTime.Now:hhmm}.pdf";
 
                 string sciezkaDoPliku = Path.Combine(katalogAplikacji, nazwaPliku);
 
@@ -312,7 +312,7 @@ namespace DorvaTor.SELLO.VIEW
                         {
                             "1. Sprawdź czy masz wybrany odpowiedni tryb pracy",
                             "2. Sprawdź ustawienia dla wybranego trybu pracy"
-                        }));
+                        }, null));
                 }
             }
         }
@@ -377,25 +377,25 @@ namespace DorvaTor.SELLO.VIEW
                         // DomyslnaAkcja is resolved to the configured default before the checks
                         // below. If the default is itself DomyslnaAkcja, none of the branches
                         // match and zEdycja keeps its current value.
-                        if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.DomyslnaAkcja)
+                        if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.WykonajAkcjeDomyslna)
                         {
                             wynikKompletacji = _setKompletacja.DomyslnaAkcjaPoKompletacji;
                         }
 
-                        if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.NieEksportuj)
+                        if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.NieNieRob)
                         {
                             // This parcel is skipped without being exported, and the loop moves on
                             // to the next one.
                             continue;
                         }
-                        else if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.EksportujPrzedEdycją)
+                        else if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
                         {
                             // zEdycja is also a parameter, so a choice made during completion
                             // carries over to the following parcels unless a later completion sets
                             // it again.
                             zEdycja = false;
                         }
-                        else if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.EksportujPoEdycji)
+                        else if (wynikKompletacji == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja)
                         {
                             zEdycja = true;
                         }
@@ -409,7 +409,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 // Item id 0 is excluded, and repeated ids are removed, before custom fields are
                 // requested for the items.
-                var wszystkieIdTowarów = paczka.Towary.Select(x => x.IdTowaru).Where(x => x != 0).Distinct().ToList();
+                var wszystkieIdTowarów = paczka.Towary.Select(x => (long)x.IdTowaru).Where(x => x != 0).Distinct().ToList();
 
                 paczka.PolaWlasneZewnetrzneTowarow = _sello.PobierzZawartoscPolTowaru(wszystkieIdTowarów);
 

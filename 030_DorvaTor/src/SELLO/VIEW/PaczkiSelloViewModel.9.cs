@@ -14,9 +14,7 @@ using DorvaTor.Model.SubiektNexo.USTAWIENIA;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.LOGER;
-using DorvaTor.Sello.MODEL;
 using DorvaTor.SELLO.MODEL;
-using DorvaTor.SELLO.MODEL.MAGAZYN_ZEWNETRZNY;
 using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY.KOMPLETACJA;
@@ -29,150 +27,29 @@ using DorvaTor.View;
 using DorvaTor.View.ALLEGRO;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.COMMON.BLEDY;
-using DorvaTor.View.DIALOGI_EDYCJI;
 using DorvaTor.View.HISTORIA;
 using DorvaTor.View.KOMPLETACJA;
-using DorvaTor.View.MODEL.DRUK_WIELOPROFILOWY;
 using DorvaTor.View.UPRAWNIENIA.INTERFEJSY;
 using DorvaTor.Model.ALLEGRO.INTERFEJSY;
 using DorvaTor.Model.ALLEGRO.MODEL;
 using DorvaTor.Model.ALLEGRO.OPERACJE;
 using DorvaTor.External.Allegro;
 using DorvaTor.ModelSTD.SLOWNIKI;
-using DorvaTor.SELLO.MODEL.PACZKA.WLASNE_POLA;
-using DorvaTor.Sello.MODEL.EKSPORT_STANU;
-using DorvaTor.Model.SubiektNexo.MAGAZYN_ZEWNETRZNY;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.SELLO.MODEL.FILTRY;
-using DorvaTor.Model.INVALIDATOR_ZRODLA_DANYCH.USTAWIENIA;
-using DorvaTor.Model.INVALIDATOR_ZRODLA_DANYCH.USTAWIENIA.SELLO;
-using DorvaTor.SUBIEKT_NEXO.VIEW.PARAMETRY_POSZERZONE;
 using DorvaTor.ModelSTD.USTAWIENIA;
-using DorvaTor.ModelSTD.USTAWIENIA.WINDYKACJA;
-using DorvaTor.SUBIEKT_GT.MODEL.FILTRY;
-using DorvaTor.SELLO.MODEL.MODEL_WIDOKU;
-using DorvaTor.Model.SubiektNexo.MODEL;
 using DorvaTor.External.Apaczka;
-using DorvaTor.Model.WSPARCIE_IAI.INTERFEJSY;
-using DorvaTor.Model.WSPARCIE.INTERFEJSY;
 using System.Windows.Forms;
-using DorvaTor.ModelSTD.WEBSERVICES;
-using DorvaTor.SELLO.USTAWIENIA.MODEL.AUTOMATYZACJA;
-using DorvaTor.View.AUTOMATYZACJA;
-using DorvaTor.Model.INTERFEJSY.URUCHAMIANIE_AKCESORIOW;
-using DorvaTor.Model.INVALIDATOR_ZRODLA_DANYCH;
 using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
-using DorvaTor.SUBIEKT_GT.BAZA;
 using DevExpress.Xpf.Core;
-using DorvaTor.SELLO.USTAWIENIA.MODEL;
-using DorvaTor.View.COMMON.WIDOKI_WYNIKOW;
-using DorvaTor.View.SUBIEKT_NEXO.PARAMETRY_POSZERZONE;
 using Newtonsoft.Json;
-using DorvaTor.SELLO.MODEL.AUTOMATYCZNE_ZARZADZANIE_ZREALIZOWANYMI_ZAMOWIENIAMI;
-using DorvaTor.SUBIEKT_NEXO.USTAWIENIA;
 using DorvaTor.Model.ALLEGRO;
-using DorvaTor.External.Allegro.APIEksportBezposredni;
-using DorvaTor.External.Allegro.APIEksportBezposredni.INTERFACES;
-using DorvaTor.Model.ALLEGRO.EXCEPTIONS;
-using DorvaTor.Model.COMON.ALLEGRO;
-using DorvaTor.SELLO.MODEL.MAGAZYN_ZEWNETRZNY.MODELE;
-using DorvaTor.SELLO.WINDOWS;
-using DorvaTor.View.KOMPLETACJA.BAZA;
 using DorvaTor.View.USTAWIENIA;
-using DorvaTor.View.PRZYCISKI_EKSPORTU;
-using DorvaTor.View.WSPARCIE;
-using DorvaTor.View.WSPARCIE.OPERACJE.CSV;
-using DorvaTor.External.Allegro.API;
-using DorvaTor.External.Allegro.API.CERTIFICATE_COPY;
-using DorvaTor.External.Allegro.APIMasowaInstrukcja;
-using DorvaTor.External.Allegro.APIMasowaInstrukcja.MODEL;
-using DorvaTor.ModelSTD.USTAWIENIA.AKTUALIZACJA;
-using DorvaTor.Sello.USTAWIENIA.MODEL;
-using DorvaTor.SELLO.USTAWIENIA.MODEL.AUTOMATYZACJA.ZWOTA_NA_MAGAZYN;
-using DorvaTor.SELLO.USTAWIENIA;
-using DorvaTor.Model.SubiektNexo.USTAWIENIA.PODSTAWOWE;
-using DorvaTor.View.SELLO;
 using DorvaTor.SUBIEKT_GT.SFERA;
 using DorvaTor.ModelSTD.INTERFEJSY;
-using DorvaTor.Model.WSPARCIE.COMPONENTS;
-using DorvaTor.Model.WSPARCIE.MODEL.CSV;
-using DorvaTor.Model.WSPARCIE.EXCEPTIONS;
-using DorvaTor.View.WSPARCIE.OPERACJE;
-using DorvaTor.SELLO.MODEL.EKSPORT_DANYCH;
-using DorvaTor.Sello.MODEL.EKSPORT_TABELI_Z_HISTORII;
-using DorvaTor.Model.COMON.XLS;
-using DorvaTor.SELLO.MODEL.PACZKA.TRANSPORT;
-using DorvaTor.Sello.MODEL.RAPORTY_SPRZEDAZOWE;
-using DorvaTor.Validator.VALIDATOR_ZRODLA_DANYCH;
-using DorvaTor.Validator.VALIDATOR_ZRODLA_DANYCH.BaseClasses;
-using DorvaTor.Validator.VALIDATOR_ZRODLA_DANYCH.Sello;
-using DorvaTor.Pakowanie.Model;
-using DorvaTor.Model.IMPORTY;
-using DorvaTor.Sello.OKNA.RAPORT_PRODUKCJI_I_WYLOTOW;
-using DorvaTor.SELLO.USTAWIENIA.MODEL.BAZA;
-using DorvaTor.SELLO.USTAWIENIA.MODEL.BAZA.TYPY_DOKUMENTOW;
-using DorvaTor.SUBIEKT_NEXO.MODEL.IMPORT;
-using DorvaTor.Packway.Interfaces;
-using DorvaTor.Packway;
-using DorvaTor.Packway.Model;
-using DorvaTor.Packway.Operacje;
-using DorvaTor.Sello.Interfaces;
-using DorvaTor.Sello.OKNA.ZARZADZANIE_DMUCHAWAMI;
-using DorvaTor.Model.SubiektNexo.MODEL.Pola;
-using DorvaTor.Sello.MODEL.NOTATKI;
-using DorvaTor.Model.COMON.FLAGI;
-using DorvaTor.SELLO.USTAWIENIA.MODEL.COMMON;
-using DorvaTor.SELLO.MODEL.FILTRY.ZGRUPOWANIE;
-using DorvaTor.Model.INTERFEJSY.SLOWNIKI;
-using DorvaTor.SELLO.MODEL.KWARANTANNY.STATYSTYKI;
 using DorvaTor.Model.SubiektNexo;
-using DorvaTor.Styles;
-using DorvaTor.Allegro.Api.GetEvents;
-using DorvaTor.Allegro.Api.GetProductDetails;
-using DorvaTor.Allegro.Api.SetSuccessStatus;
-using DorvaTor.Allegro.Api.GetCustomerReturns;
-using DorvaTor.Allegro.Api.SetReturnStatus;
-using DorvaTor.Allegro.Api.Core;
-using DorvaTor.Allegro.Api.GetReturnDetails;
-using DorvaTor.AllegroRest.INTERFACES;
-using DorvaTor.AllegroRest.Wyplaty;
-using DorvaTor.External.Allegro.APIWyplaty;
-using DorvaTor.USTAWIENIA.AKTUALIZACJA.MODEL;
-using DorvaTor.Allegro.Api.GetWalletTransactions;
-using DorvaTor.Allegro.Api.PostBillingExport;
-using DorvaTor.Model.SubiektNexo.MODEL.ROZLICZENIA;
-using DorvaTor.AllegroRest.WYPLATY;
-using DorvaTor.Sello.MODEL.NOTATKI.JSON.USTAWIENIA;
-using DorvaTor.View.SELLO.NOTATKI;
 using DorvaTor.SELLO.MODEL;
-using DorvaTor.USTAWIENIA.KROK_PO_ZAKONCZENIU_KOMPLETACJI;
-using DorvaTor.KRAJE.MODEL;
-using DorvaTor.View.COMMON.WIDOK_OGOLNY;
-using DorvaTor.SELLO.MODEL.SenderAddressService;
-using DorvaTor.SELLO.USTAWIENIA.MODEL.AUTOMATYZACJA;
-using DorvaTor.View.MODEL;
-using DorvaTor.View.UPRAWNIENIA.PREFS;
-using DorvaTor.Obroty.MODEL.ALLEGRO;
-using DorvaTor.Sello.MODEL.RAPORTY_SPRZEDAZOWE.SELLO;
-using DorvaTor.Model.VIES;
-using DorvaTor.External.Allegro.API.TRACKING;
-using DorvaTor.SELLO.USTAWIENIA.MODEL.LOKALIZACJA;
-using DorvaTor.External.Allegro.APIMasowaInstrukcja.INTERFACE;
-using DorvaTor.Model.DOSTAWCA;
-using DorvaTor.Obroty.MODEL.ALLEGRO.DORVATOR;
-using DorvaTor.Model.ALLEGRO.MODEL.Import;
-using DorvaTor.Model.ALLEGRO.OPERACJE.Import;
-using DorvaTor.Sello.ALLEGRO.KLIENT;
-using DorvaTor.SELLO.MODEL.PACZKA.WLASNE_POLA.ELEMENTY.ODWOLANIA;
-using DorvaTor.SELLO.MODEL.FILTRY.CUSTOM_SFERA_QUERY_HANDLERS;
-using DorvaTor.SELLO.MODEL.AUTOMATYZACJA;
-using DorvaTor.Model.INTERFEJSY.URUCHAMIANIE_AKCESORIOW.FILTROWANIE;
 using System.Windows.Forms.VisualStyles;
-using DorvaTor.SUBIEKT_GT.USTAWIENIA.PODSTAWOWE;
-using DorvaTor.Valtezo;
-using DorvaTor.WspolneOperacje.Interface.Export.Etykiety.Model.FiltrowaniePresetu;
-using DorvaTor.WspolneOperacje.Interface.Export.Etykiety;
 using DorvaTor.SUBIEKT_NEXO;
 
 namespace DorvaTor.SELLO.VIEW
@@ -325,7 +202,7 @@ namespace DorvaTor.SELLO.VIEW
 						{
 							// The GT services and the history object are each passed to several
 							// interface parameters of KompletacjaSubiektGt.
-							KompletacjaSubiektGt kompletacja = new KompletacjaSubiektGt(this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(RodzajUstawienia.SubiektGtKompletacja), subiektService, subiektService, subiektService, subiektService, sferaService, sferaService, this._historia, subiektService, sferaService, this._messageService, this._windowService, this._kontrolaUzytkownika, sferaService, this._historia);
+							DorvaTor.SUBIEKT_GT.MODEL.KOMPLETACJA.KompletacjaSubiektGt kompletacja = new DorvaTor.SUBIEKT_GT.MODEL.KOMPLETACJA.KompletacjaSubiektGt(this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektGt>(RodzajUstawienia.SubiektGtKompletacja), subiektService, subiektService, subiektService, subiektService, sferaService, sferaService, this._historia, subiektService, sferaService, this._messageService, this._windowService, this._kontrolaUzytkownika, sferaService, this._historia);
 							AkcjaPoZakonczeniuKompletacji wykonanaAkcja = kompletacja.KompletujDokument(dokument);
 							DaneKompletacji dane = kompletacja.DaneWykonanejKompletacji;
 							// DaneWykonanejKompletacji can be null, and then nothing goes to
@@ -348,12 +225,12 @@ namespace DorvaTor.SELLO.VIEW
 						else
 						{
 							this._messageService.Show(string.Format("Nie znaleziono dokumentu o id {0} w bazie danych Subiekta GT", paczka.IdParagonu), "Sello - kompletacja", MessageBoxButton.OK, MessageBoxImage.Hand);
-							result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+							result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 						}
 					}
 					else
 					{
-						result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+						result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 					}
 				}
 				else
@@ -365,7 +242,7 @@ namespace DorvaTor.SELLO.VIEW
 						if (flag6)
 						{
 							this._messageService.ShowError("Nie można uruchomić kompletacji paczki " + paczka.SymbolPaczki + " - brak numeru dokumentu kkońcowego", null);
-							result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+							result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 						}
 						else
 						{
@@ -376,7 +253,7 @@ namespace DorvaTor.SELLO.VIEW
 							if (flag7)
 							{
 								this._messageService.ShowError(string.Format("Nie znaleziono dokumentu o id {0} w bazie danych Subiekta nexo", paczka.IdParagonu), "Sello - kompletacja");
-								result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+								result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 							}
 							else
 							{
@@ -402,7 +279,7 @@ namespace DorvaTor.SELLO.VIEW
 						// This point is reached when parcel picking is off and neither
 						// final-document option is both configured and enabled by version flags.
 						this._messageService.Show("Nie wybrano źródła kompletacji. Sprawdź ustawienia kompletacji.", "Sello - Kompletacja", MessageBoxButton.OK, MessageBoxImage.Hand);
-						result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+						result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 					}
 				}
 			}
@@ -428,7 +305,7 @@ namespace DorvaTor.SELLO.VIEW
 			if (pozycje != null && pozycje.Any<PozycjaPaczkiSelloDoKompletacji>())
 			{
 				List<long> idTowarow = (from x in pozycje
-				select x.IdTowaru).Distinct<long>().ToList<long>();
+				select (long)x.IdTowaru).Distinct<long>().ToList<long>();
 				// Location data from an external field is fetched only when the version feature
 				// and the setting are both on. Otherwise an empty list makes every location lookup
 				// below return null.
@@ -480,18 +357,18 @@ namespace DorvaTor.SELLO.VIEW
 				bool flag2 = dr == MessageBoxResult.Yes;
 				if (flag2)
 				{
-					result = AkcjaPoZakonczeniuKompletacji.ZamienKurieraZOdpowiedniegoNaSzablonZListem;
+					result = AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja;
 				}
 				else
 				{
 					bool flag3 = dr == MessageBoxResult.No;
 					if (flag3)
 					{
-						result = AkcjaPoZakonczeniuKompletacji.ZamienKurieraNaOdpowiedniZListem;
+						result = AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy;
 					}
 					else
 					{
-						result = AkcjaPoZakonczeniuKompletacji.BrakAkcji;
+						result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 					}
 				}
 			}
@@ -505,12 +382,12 @@ namespace DorvaTor.SELLO.VIEW
 		/// </summary>
 		private void WykonajKrokiPoKompletacjI(AkcjaPoZakonczeniuKompletacji akcja, RekordPaczkiSello paczka)
 		{
-			bool flag = akcja == AkcjaPoZakonczeniuKompletacji.Undefine;
+			bool flag = akcja == AkcjaPoZakonczeniuKompletacji.NieNieRob;
 			if (flag)
 			{
 				akcja = this._setKompletacja.DomyslnaAkcjaPoKompletacji;
 			}
-			bool flag2 = akcja == AkcjaPoZakonczeniuKompletacji.ZamienKurieraNaOdpowiedniZListem;
+			bool flag2 = akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy;
 			if (flag2)
 			{
 				MetodaEksportuEnum metoda = this.WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + paczka.SymbolPaczki, paczka.SymbolDostawcy, paczka.SposobWysylki);
@@ -520,7 +397,7 @@ namespace DorvaTor.SELLO.VIEW
 			}
 			else
 			{
-				bool flag3 = akcja == AkcjaPoZakonczeniuKompletacji.ZamienKurieraZOdpowiedniegoNaSzablonZListem;
+				bool flag3 = akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja;
 				if (flag3)
 				{
 					MetodaEksportuEnum metoda2 = this.WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + paczka.SymbolPaczki, paczka.SymbolDostawcy, paczka.SposobWysylki);

@@ -22,7 +22,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
             WfMagDoAllegroInpostUstawienia ustawienia,
             MetodaEksportuEnum metoda)
         {
-            if (metoda == MetodaEksportuEnum.Inpost_Shipx_Miniprzesylka_Allegro)
+            if (metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka)
             {
                 var przesylka = new ListInPostMiniPaczkaAllegro();
 
@@ -41,7 +41,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
 
                 if (konto.NadanieWPaczkomacie)
                 {
-                    przesylka.SposobNadania = SposobNadaniaPrzesylki.Paczkomat;
+                    przesylka.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -79,11 +79,11 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
                 }
 
                 przesylka.MetodaEksportu = metoda;
-                przesylka.Usluga = UslugaInPostShipX.Inpost_Letter_Allegro;
+                przesylka.Usluga = UslugaInPostShipX.PoleconyAllegro;
 
                 return przesylka;
             }
-            else if (metoda == MetodaEksportuEnum.Inpost_Shipx_Pacza_Allegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 var paczka = new ListInPostPaczkomatyAllegro();
 
@@ -103,7 +103,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
                 if (konto.NadanieWPaczkomacie)
                 {
                     paczka.PaczkomatNadawczy = konto.PaczkomatNadawczy;
-                    paczka.SposobNadania = SposobNadaniaPrzesylki.Paczkomat;
+                    paczka.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -145,11 +145,11 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
                 paczka.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 
                 paczka.MetodaEksportu = metoda;
-                paczka.Usluga = UslugaInPostShipX.Inpost_Locker_Standard;
+                paczka.Usluga = UslugaInPostShipX.PaczkomatyStandard;
 
                 return paczka;
             }
-            else if (metoda == MetodaEksportuEnum.Inpost_Shipx_Kurier_Allegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 var kurier = new ListInPostShipXKurierAllegro();
 
@@ -163,7 +163,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
 
                 if (konto.NadanieWPaczkomacie)
                 {
-                    kurier.SposobNadania = SposobNadaniaPrzesylki.Paczkomat;
+                    kurier.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -182,7 +182,7 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
                 kurier.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 
                 kurier.MetodaEksportu = metoda;
-                kurier.Usluga = UslugaInPostShipX.Inpost_Courier_C2c;
+                kurier.Usluga = UslugaInPostShipX.KurierStandard;
 
                 return kurier;
             }
@@ -214,11 +214,11 @@ namespace DorvaTor.WFMAG.DO_ALLEGRO_INPOST
             // customer's phone is used, and it is cleaned the same way.
             if (!string.IsNullOrWhiteSpace(dokument.MiejsceDostawy.Telefon))
             {
-                odbiorca.Telefon = dokument.MiejsceDostawy.Telefon.OczyscTelefon();
+                odbiorca.Telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(dokument.MiejsceDostawy.Telefon);
             }
             else
             {
-                odbiorca.Telefon = dokument.Kontrahent.Telefon.OczyscTelefon();
+                odbiorca.Telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(dokument.Kontrahent.Telefon);
             }
 
             odbiorca.Email = dokument.MiejsceDostawy.Email;

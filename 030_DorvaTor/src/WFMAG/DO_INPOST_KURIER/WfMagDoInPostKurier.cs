@@ -85,9 +85,9 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
             list.Uslugi.SerwisSms = ust.ZaznaczSerwisSMS;
             list.Uslugi.ZwrotDokumentow = ust.ZaznaczZwrotDokumentow;
 
-            list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu());
+            list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), null);
 
-            list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Plik;
+            list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostKurier;
 
 
             return list;

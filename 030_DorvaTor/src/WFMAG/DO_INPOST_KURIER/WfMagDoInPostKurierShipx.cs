@@ -70,28 +70,29 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
 
             // Records which document and import the shipment came from, together with the account.
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Plik;
+            list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXKurier;
             
-            // Service ID is mapped to the service enum by fixed numbers; any other ID leaves
+            // Service ID is mapped to the service enum by the numbers of SerwisInPost.GetUslugiKurierskie (38 standard,
+            // 100 express by 10:00, 41 by 12:00, 50 by 17:00); any other ID leaves
             // Usluga at its default value.
             if (ustawienia.DomyslnySerwis.ID == 38)
             {
-                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.ANYWHERE;
+                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierStandard;
             }
 
             if (ustawienia.DomyslnySerwis.ID == 100)
             {
-                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.COURIER;
+                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierExpres10;
             }
             
             if (ustawienia.DomyslnySerwis.ID == 41)
             {
-                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.COURIER_WEEKEND;
+                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.KurierExpres12;
             }
             
             if (ustawienia.DomyslnySerwis.ID == 50)
             {
-                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.COURIER_EXPRESS_1000;
+                list.Usluga = Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.kurierExpres17;
             }
             
             return list;
@@ -129,11 +130,11 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
             // OczyscTelefon as well.
             if (!string.IsNullOrWhiteSpace(dokument.MiejsceDostawy.Telefon))
             {
-                odbiorca.Telefon = dokument.MiejsceDostawy.Telefon.OczyscTelefon();    
+                odbiorca.Telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(dokument.MiejsceDostawy.Telefon);    
             }
             else
             {
-                odbiorca.Telefon = dokument.MiejsceDostawy.Telefon.OczyscTelefon();
+                odbiorca.Telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(dokument.MiejsceDostawy.Telefon);
             }
             odbiorca.Email = dokument.MiejsceDostawy.Email;
 

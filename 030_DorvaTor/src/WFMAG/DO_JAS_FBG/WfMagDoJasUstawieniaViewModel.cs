@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
-using DorvaTor.View.COMMON.VIEW_ELEMENTS.LISTY_EDYTOWALNE;
 
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
@@ -10,9 +9,6 @@ using DorvaTor.View.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.JAS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
-using DorvaTor.WFMAG.MODEL.PRODUCENCI;
-using DorvaTor.ModelSTD.ADRESY;
-using DorvaTor.WFMAG.MODEL.STATY_ANALITYCZNE_UZYTKOWNIKOW;
 
 namespace DorvaTor.WFMAG.DO_JAS_FBG
 {
@@ -87,7 +83,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
 
             Ustawienia = bazaUstawienPlikowych.ZPliku<WfMagDoJasUstawienia>(WfMagDoJasUstawienia.NAZWA_PLIKU);
 
-            var container = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<TypyPaczekJasContainer>(RodzajUstawienia.TypyPaczekJas);
+            var container = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<TypyPaczekJasContainer>(RodzajUstawienia.JasFbgTypyPaczek);
 
             // A null container or a null DostepneTypy list would throw here, so the profile is
             // expected to hold this setting.
@@ -105,7 +101,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
         /// </summary>
         public ICommand UstawieniaUwagi => new RelayCommand(() =>
         {
-            Ustawienia.Uwagi = KonfiguracjaAtrybutowDokumentow(Ustawienia.Uwagi, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekstowy);
+            Ustawienia.Uwagi = KonfiguracjaAtrybutowDokumentow(Ustawienia.Uwagi, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         },
         () => { return true; });
         /// <summary>
@@ -113,7 +109,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
         /// </summary>
         public ICommand UstawieniaRodzajeTowarow => new RelayCommand(() =>
         {
-            Ustawienia.RodzajTowarow = KonfiguracjaAtrybutowDokumentow(Ustawienia.RodzajTowarow, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekstowy);
+            Ustawienia.RodzajTowarow = KonfiguracjaAtrybutowDokumentow(Ustawienia.RodzajTowarow, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst);
         },
         () => { return true; });
         /// <summary>
@@ -123,7 +119,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
         {
             // Package count and weight are numeric attributes, while notes and goods type are text
             // attributes.
-            Ustawienia.LiczbaOpakowan = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaOpakowan, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Liczbowy);
+            Ustawienia.LiczbaOpakowan = KonfiguracjaAtrybutowDokumentow(Ustawienia.LiczbaOpakowan, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.LiczbaRzeczywista);
         },
         () => { return true; });
         /// <summary>
@@ -131,7 +127,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG
         /// </summary>
         public ICommand UstawieniaWaga => new RelayCommand(() =>
         {
-            Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Liczbowy);
+            Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.LiczbaRzeczywista);
         },
         () => { return true; });
 

@@ -36,7 +36,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
 			przesylka.Masa = (int)(_atrybuty.GetRzeczywista(dokument, set.Waga) * 1000);
 			przesylka.Format = set.Format;
 			przesylka.Ubezpieczenie.kwota = _atrybuty.GetRzeczywista(dokument, set.Ubezpieczenie);
-			przesylka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.NIEOKRESLONY;
+			przesylka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.STANDARD;
 			// Declared value is stored in grosze, truncated: 129.999 becomes 12999, so fractions
 			// below one grosz are lost.
 			przesylka.Wartosc = (int)(_atrybuty.GetRzeczywista(dokument, set.Wartosc) * 100);
@@ -46,13 +46,13 @@ namespace DorvaTor.WFMAG.DO_POCZTY
 			{
 				// A drop-off point ID of zero or less is treated as unset and stops the
 				// conversion.
-				if (set.IdPunktuNadania <= 0)
+				if (!int.TryParse(set.IdPunktuNadania, out int idPunktuNadania) || idPunktuNadania <= 0)
 				{
 					throw new Exception("W ustawieniach przetwarzania nie ustawiono identyfikatora punktu nadania");
 				}
 
 				var service = new WyszukiwaniePunktuNadania(_placowki);
-				przesylka.PunktNadania = service.Wyszukaj(set.IdPunktuNadania);
+				przesylka.PunktNadania = service.Wyszukaj(idPunktuNadania);
 			}
 
 			// A pickup point is set only when the configured condition holds for this document.
@@ -73,7 +73,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
 				kwotaPobrania = (int)(dokument.KwotaPobrania * 100),
 				nrb = !string.IsNullOrWhiteSpace(set.NumerKonta) ? set.NumerKonta : konto.NumerRachunkuBankowego,
 				tytulem = _atrybuty.GetTekst(dokument, set.TytulPobrania),
-				sposobPobrania = SposobPobraniaType.BANKOWY
+				sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY
 
 			};
 			return pobranieIn;

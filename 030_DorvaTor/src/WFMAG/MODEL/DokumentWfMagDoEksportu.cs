@@ -27,7 +27,6 @@ using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.COMON.DaneZrodla;
 using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
@@ -181,36 +180,36 @@ namespace DorvaTor.WFMAG.MODEL
                 lista.MetodaEksportu = MetodaEksportuEnum.DPD;
                 return lista;
             }
-            else if (metoda == MetodaEksportuEnum.DPD_WEBSERVICE)
+            else if (metoda == MetodaEksportuEnum.DPD)
             {
                 WfMagDoDpdUstawienia ustawienia = bazaUstawien.ZPliku<WfMagDoDpdUstawienia>(WfMagDoDpdUstawienia.NAZWA_PLIKU);
                 return WfMagDoDpd.Konwertuj(_dokument, ustawienia, (KontoDPD)konto);
             }
-            else if (metoda == MetodaEksportuEnum.DPD_WEBSERVICE_PICKUP)
+            else if (metoda == MetodaEksportuEnum.DpdPickUp)
             {
                 WfMagDoDpdPickUpUstawienia ustawienia = bazaUstawien.ZPliku<WfMagDoDpdPickUpUstawienia>(WfMagDoDpdPickUpUstawienia.NAZWA_PLIKU);
                 return WfMagDoDpdPickUp.Konwertuj(_dokument, ustawienia, (KontoDPD)konto);
             }
-            else if (metoda == MetodaEksportuEnum.JASLOGISTIC)
+            else if (metoda == MetodaEksportuEnum.JasFbg)
             {
                 // JAS reads its settings through the injected file store and not through the
                 // bazaUstawien parameter, unlike the DPD and Raben branches.
                 WfMagDoJasUstawienia ustawienia = _bazaUstawienPlikowych.ZPliku<WfMagDoJasUstawienia>(WfMagDoJasUstawienia.NAZWA_PLIKU);
                 return WfMagDoJasKonwerter.Konwertuj(_dokument, ustawienia, (KontoJas)konto);
             }
-            else if (metoda == MetodaEksportuEnum.PWR)
+            else if (metoda == MetodaEksportuEnum.PaczkaWRuch)
             {
                 return WfMagDoPwr.Konwertuj(_dokument, WfMagDoPWRUstawienia.Odczytaj(), (KontoPWR)konto);
             }
 
-            else if (metoda == MetodaEksportuEnum.RuchSellLabel)
+            else if (metoda == MetodaEksportuEnum.PaczkaWRuchAllegro)
             {
                 // Ruch via Allegro shares the PWR settings and account type, but it uses the
                 // Allegro converter.
                 return WfMagDoPWRAllegro.Konwertuj(_dokument, WfMagDoPWRUstawienia.Odczytaj(), (KontoPWR)konto);
             }
 
-            else if (metoda == MetodaEksportuEnum.GLS)
+            else if (metoda == MetodaEksportuEnum.Gls)
             {
                 return WfMagDoGls.Konwertuj(_dokument, WfMagDoGlsUstawienia.Odczytaj(), (KontoGls)konto);
             }
@@ -224,7 +223,7 @@ namespace DorvaTor.WFMAG.MODEL
 
             // This chain is a series of plain if statements instead of else if. It still works,
             // because every earlier branch returns.
-            if (metoda == MetodaEksportuEnum.WZA_PUNKTY_ALLEGRO)
+            if (metoda == MetodaEksportuEnum.WzaAllegroPunkty)
             {
                 WfMagDoWzaAllegroPunktyUstawienia ustawienia = bazaUstawien.ZPliku<WfMagDoWzaAllegroPunktyUstawienia>(WfMagDoWzaAllegroPunktyUstawienia.NAZWA_PLIKU);
                 return new WfMagDoWzaKonwerter(WindowServiceFactory.DlaFormularzaListu())
@@ -232,14 +231,18 @@ namespace DorvaTor.WFMAG.MODEL
             }
 
 
-            if (metoda == MetodaEksportuEnum.WZA_ALLEGRO
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_PRIORYTET
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_EKSPRESOWA
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_Z_UBEZPIECZENIEM
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_PROBNA
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_SWIATOW
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_AJO
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_SMART
+            if (metoda == MetodaEksportuEnum.WzAAllegroUpsDo10
+                || metoda == MetodaEksportuEnum.WzaUps
+                || metoda == MetodaEksportuEnum.WzaAllegroDpd
+                || metoda == MetodaEksportuEnum.WzaDpd
+                || metoda == MetodaEksportuEnum.WzaFedex
+                || metoda == MetodaEksportuEnum.WzaAllegroDpdZaGranice
+                || metoda == MetodaEksportuEnum.WzaAllegroOneKurierXpress
+                || metoda == MetodaEksportuEnum.WzaAllegroOneKurierJutro
+                || metoda == MetodaEksportuEnum.WzaAllegroOneKurierDzis
+                || metoda == MetodaEksportuEnum.WzaAllegroKurierValrovia
+                || metoda == MetodaEksportuEnum.WzaAllegroKurierDhl
+                || metoda == MetodaEksportuEnum.WzaAllegro
                 )
             {
                 // Each of these WZA services has its own settings file, named by the method. The
@@ -254,17 +257,17 @@ namespace DorvaTor.WFMAG.MODEL
             }
             // These methods use the points-based settings type and the ZPunktami conversion, while
             // the list above uses BezPunktow.
-            if (metoda == MetodaEksportuEnum.WZA_ALLEGRO_STANDARD
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_PRIORYTET_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_EKSPRESOWA_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_Z_UBEZPIECZENIEM_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_PROBNA_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_SWIATOW_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_AJO_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_SMART_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_ISIPS_PALETA_120
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_ISIPS
-                || metoda == MetodaEksportuEnum.WZA_ALLEGRO_KURIER_PALETA_120
+            if (metoda == MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie
+                || metoda == MetodaEksportuEnum.WzaAllegroOneUps
+                || metoda == MetodaEksportuEnum.WzaAllegroOneBoxOneKurier
+                || metoda == MetodaEksportuEnum.WzaAllegroOnePunktOneKurier
+                || metoda == MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie
+                || metoda == MetodaEksportuEnum.WzaAllegroPaczkomaty
+                || metoda == MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia
+                || metoda == MetodaEksportuEnum.WzaAllegroAutomatValrovia
+                || metoda == MetodaEksportuEnum.WzaAllegroOneBox
+                || metoda == MetodaEksportuEnum.WzaAllegroOnePunkt
+                || metoda == MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis
                 )
             {
                 string nazwaUstawien = WfMagDoWzaNazwyUstawien.GetNazwa(metoda);
@@ -277,7 +280,7 @@ namespace DorvaTor.WFMAG.MODEL
             // The carrier service is chosen at run time from the account's available services and
             // the mapping settings. Both must be non-empty, or a message for the user is thrown
             // before any window is shown.
-            if (metoda == MetodaEksportuEnum.WZA_ALLEGRO_WYBOR_OPERATORA)
+            if (metoda == MetodaEksportuEnum.WysylamZAllegro)
             {
                 KontoWza kontoWza = (KontoWza)konto;
                 if (kontoWza.DostepneUslugi is null || kontoWza.DostepneUslugi.Any() == false)
@@ -350,7 +353,7 @@ namespace DorvaTor.WFMAG.MODEL
             IPocztaWyszukiwaniePlacowek punktyOdbioru,
             KontoPocztyPolskiej konto)
         {
-            if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_ODBIOR_W_PLACOWCE)
+            if (metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 // Pickup at a post office needs both the Allegro settings and the shared operator
                 // settings, from the file store passed in.
@@ -361,7 +364,7 @@ namespace DorvaTor.WFMAG.MODEL
                 return WfMagDoAllegroPocztaOdbiorWPunkcie.Go(_dokument, ustawieniaAllegro, ustawieniaOperator, punktyOdbioru, konto);
             }
 
-            if (metoda == MetodaEksportuEnum.POCZTA_POLSKA)
+            if (metoda == MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 WfMagDoAllegroValrovia48Ustawienia ustawieniaAllegro =
                     bazaUstawienPlikowych.ZPliku<WfMagDoAllegroValrovia48Ustawienia>(WfMagDoAllegroValrovia48Ustawienia.NAZWA_PLIKU);
@@ -369,25 +372,25 @@ namespace DorvaTor.WFMAG.MODEL
                     bazaUstawienPlikowych.ZPliku<WfMagAllegroPocztaUstawienia>(WfMagAllegroPocztaUstawienia.NAZWA_PLIKU);
                 return WfMagDoAllegroValrovia48.Go(_dokument, ustawieniaAllegro, ustawieniaOperator, konto);
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_EPRZESYLKA_POLECONA_ZPOTWIERZDENIEM)
+            else if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
             {
                 return DokumentDoPrzesylkaPoleconaKonwerter.Go(_dokument, UstawieniaDokumentDoPolecona.Odczytaj(), false);
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_EPRZESYLKA_POLECONA_BEZPOTWIERZDENIA)
+            else if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 return DokumentDoPrzesylkaPoleconaKonwerter.Go(_dokument, UstawieniaDokumentDoPolecona.Odczytaj(), true);
             }
 
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_EPRZESYLKA_FIRMOWA_POLECONA_ZPOTWIERZDENIEM)
+            else if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna)
             {
                 return DokumentDoFirmowaPolecona.Go(_dokument, UstawieniaDokumentDoFirmowaPolecona.Odczytaj(), false);
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_EPRZESYLKA_FIRMOWA_POLECONA_BEZPOTWIERZDENIA)
+            else if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa)
             {
                 return DokumentDoFirmowaPolecona.Go(_dokument, UstawieniaDokumentDoFirmowaPolecona.Odczytaj(), true);
             }
 
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_EPRZESYLKA_BIZNESOWA)
+            else if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 return DokumentDoPrzesylkaBiznesowaKonwerter.Go(
                     _dokument,
@@ -396,11 +399,11 @@ namespace DorvaTor.WFMAG.MODEL
                     konto);
 
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_KURIER48)
+            else if (metoda == MetodaEksportuEnum.PocztaValrovia)
             {
                 return DokumentDoUslugaKurierska.Go(_dokument, UstawieniaDokumentDoUslugaKurierska.Odczytaj(), konto);
             }
-            else if (metoda == MetodaEksportuEnum.POCZTA_POLSKA_VALROVIA_KURIER_48_2021)
+            else if (metoda == MetodaEksportuEnum.PocztaValroviaKurier2021)
             {
                 // This branch reads settings from the injected file store and ignores the
                 // bazaUstawienPlikowych parameter.
@@ -414,7 +417,7 @@ namespace DorvaTor.WFMAG.MODEL
 
         public RekordListuFedEx GetListFedEx(MetodaEksportuEnum metoda, KontoFedEx konto, IBazaUstawienPlikowych bazaUstawienPlikowych)
         {
-            if (metoda == MetodaEksportuEnum.FEDEX)
+            if (metoda == MetodaEksportuEnum.FedEx)
             {
                 return DokumentWfMagDoListFedExKonwerter.Konwertruj(_dokument, UstawieniaPrzetwarzaniaWfMagDoFedEx.Odczytaj(), konto);
             }
@@ -426,7 +429,7 @@ namespace DorvaTor.WFMAG.MODEL
 
         public ListInPost GetListInPostTrucker(MetodaEksportuEnum metoda, Lokacja daneNadawcy)
         {
-            if (metoda == MetodaEksportuEnum.INPOST_KURIER)
+            if (metoda == MetodaEksportuEnum.InPostKurier)
             {
                 WfMagDoInPostKurierUstawienia ustawienia = WfMagDoInPostKurierUstawienia.Odczytaj();
                 return WfMagDoInPostKurier.Konwertuj(_dokument, ustawienia, daneNadawcy);
@@ -447,27 +450,27 @@ namespace DorvaTor.WFMAG.MODEL
             IWyborGabarytuPaczkomatu wyborOperatora
             )
         {
-            if (metoda == MetodaEksportuEnum.WfmagDoInpost)
+            if (metoda == MetodaEksportuEnum.InPostShipXKurier)
             {
                 return WfMagDoInPostKurierShipx.Konwertuj(_dokument, WfMagDoInPostKurierUstawienia.Odczytaj(), konto);
             }
-            else if (metoda == MetodaEksportuEnum.WfMagDoPaczkomaty)
+            else if (metoda == MetodaEksportuEnum.InPostShipXPaczkomaty)
             {
                 return WfMagDoPaczkomatyShipx.Konwertuj(_dokument, WfMagDoPaczkomatyUstawienia.Odczytaj(), konto);
             }
-            else if (metoda == MetodaEksportuEnum.WfMagDoPaczkomatyAllegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 return WfMagDoAllegroInpostShipx.Konwertuj(_dokument, konto,
                     WfMagDoAllegroInpostUstawienia.Odczytaj()
                     , metoda);
             }
-            else if (metoda == MetodaEksportuEnum.WfMagDoPaczkomatyAllegroOdbiorWPunkcie)
+            else if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty)
             {
                 return WfMagDoAllegroInpostShipx.Konwertuj(_dokument, konto,
                     WfMagDoAllegroInpostUstawienia.Odczytaj()
                     , metoda);
             }
-            else if (metoda == MetodaEksportuEnum.WfMagDoInpostKurierAllegro)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 return WfMagDoAllegroInpostShipx.Konwertuj(_dokument, konto,
                     WfMagDoAllegroInpostUstawienia.Odczytaj()
@@ -491,9 +494,9 @@ namespace DorvaTor.WFMAG.MODEL
         {
             // These are the same three Allegro methods as in GetListInPostShipX, here for the
             // older Paczkomaty list type.
-            if (metoda == MetodaEksportuEnum.WfMagDoPaczkomatyAllegroOdbiorWPunkcie
-                || metoda == MetodaEksportuEnum.WfMagDoPaczkomatyAllegro
-                || metoda == MetodaEksportuEnum.WfMagDoInpostKurierAllegro
+            if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty
+                || metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty
+                || metoda == MetodaEksportuEnum.InPostShipXAllegroKurier
                 )
             {
                 return WfMagDoAllegroInpost.Konwertuj(_dokument,
@@ -501,7 +504,7 @@ namespace DorvaTor.WFMAG.MODEL
                    WfMagDoAllegroInpostUstawienia.Odczytaj(),
                  metoda);
             }
-            else if (metoda == MetodaEksportuEnum.WfMagDoPaczkomaty)
+            else if (metoda == MetodaEksportuEnum.InPostShipXPaczkomaty)
             {
 
                 return WfMagDoPaczkomaty.Konwertuj(_dokument, WfMagDoPaczkomatyUstawienia.Odczytaj(), daneNadawcy);
@@ -553,7 +556,7 @@ namespace DorvaTor.WFMAG.MODEL
 
         public ListUps GetListUps(KontoUps konto, MetodaEksportuEnum metoda, IBazaUstawienPlikowych baza)
         {
-            if (metoda == MetodaEksportuEnum.WfMagDoUps)
+            if (metoda == MetodaEksportuEnum.Ups)
             {
                 return WfMagDoUps.Konwertuj(_dokument, WfMagDoUpsUstawienia.Odczytaj(), konto);
             }

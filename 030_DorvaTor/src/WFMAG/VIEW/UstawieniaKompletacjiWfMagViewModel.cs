@@ -4,14 +4,11 @@ using System.Windows.Input;
 using DorvaTor.ModelSTD.UTILS;
 using DevExpress.Mvvm;
 using DorvaTor.ModelSTD.ATRYBUTY.ENUMS;
-using DorvaTor.ModelSTD.LOG.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD;
 using DorvaTor.Model;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.KONFIGURACJA;
-using DorvaTor.Model.ROZSZERZENIA;
 using DorvaTor.Model.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
@@ -19,8 +16,6 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.COMMON.UTILS;
-using DorvaTor.View.KOMPLETACJA.VIEW;
 using DorvaTor.WFMAG.ENUMS;
 using DorvaTor.WFMAG.MODEL.KOMPLETACJA;
 using static DorvaTor.WFMAG.MODEL.ATRYBUTY.AtrybutWfMagBaseExtensions;
@@ -52,7 +47,7 @@ namespace DorvaTor.WFMAG.VIEW
             _windowService = windowService ?? throw new ArgumentNullException(nameof(windowService));
             // Loads the picking settings of the current profile, so switching profiles needs a new
             // instance to show them.
-            this.Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.UstawieniaKompletacji);
+            this.Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
 
             DostepneRodzajeTowaru = EnumExtension.GetObservableCollection<RodzajTowaruWfMag>();
 
@@ -196,7 +191,7 @@ namespace DorvaTor.WFMAG.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaKompletacji, Ustawienia.SerializeObjectToString<UstawieniaKompletacjiWfMag>());
+            return _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagKompletacja, Ustawienia.SerializeObjectToString<UstawieniaKompletacjiWfMag>());
         }
         #endregion
     }

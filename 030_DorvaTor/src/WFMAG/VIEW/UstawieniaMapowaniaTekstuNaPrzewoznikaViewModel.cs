@@ -14,7 +14,6 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
 using DorvaTor.WFMAG.MODEL.ATRYBUTY;
-using DorvaTor.View.COMMON.UTILS;
 using DorvaTor.WFMAG.MODEL.USTAWIENIA;
 
 namespace DorvaTor.WFMAG.VIEW
@@ -33,7 +32,7 @@ namespace DorvaTor.WFMAG.VIEW
         {
             _bazaUstawien = bazaUstawien ?? throw new ArgumentNullException(nameof(bazaUstawien));
             _metodyEksportu = metodyEksportu ?? throw new ArgumentNullException(nameof(metodyEksportu));
-            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UstawieniaMapowaniaTekstuNaPrzewoznika);
+            Ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika);
         }
 
         private UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag _ustawienia;
@@ -62,7 +61,7 @@ namespace DorvaTor.WFMAG.VIEW
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.SposobDostawy = KonfiguracjaAtrybutowDokumentow(Ustawienia.SposobDostawy, RodzajAtrybutu.SposobDostawy);
+                    Ustawienia.SposobDostawy = KonfiguracjaAtrybutowDokumentow(Ustawienia.SposobDostawy, RodzajAtrybutu.Tekst);
 
                 }, () => true);
             }
@@ -111,7 +110,7 @@ namespace DorvaTor.WFMAG.VIEW
             }
 
             // The storage result is ignored here; true is returned once the update call returns.
-            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaMapowaniaTekstuNaPrzewoznika, Ustawienia.SerializeObjectToString());
+            _bazaUstawien.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika, Serializacja.SerializeObjectToString(Ustawienia));
             return true;
         }
     }

@@ -1,6 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.KONFIGURACJA;
-using DorvaTor.Model.ROZSZERZENIA;
 using DorvaTor.View;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
@@ -23,7 +21,7 @@ namespace DorvaTor.WFMAG.VIEW
             // A serialized clone lets edits be discarded; null input starts from default settings.
             if (ustawienia != null)
             {
-                Ustawienia = ustawienia.KlonujSerializujac<UstawieniaPolDodatkowychWfMag>();
+                Ustawienia = DorvaTor.ModelSTD.UTILS.SerializacjaXml.KlonujSerializujac(ustawienia);
             }
             else
             {
