@@ -71,7 +71,7 @@ namespace DorvaTor.Tests
             TransakcjePoBledzie = { new TransakcjaDoWykonania { Kwerendy = { new KwerendaDoWykonania { Kwerenda = "UPDATE ZAM SET STAN='{$STAN_PRZYGOTOWANIA_KOD$}', BLAD='{$BLEDY$}' WHERE ID={$ID_OBIEKTU$}" } } } }
         };
 
-        static WartoscPolaPrzewoznika Pole(Pola pole, string wartosc, string guidKonta = null)
+        internal static WartoscPolaPrzewoznika Pole(Pola pole, string wartosc, string guidKonta = null)
             => new WartoscPolaPrzewoznika { Metoda = MetodaEksportuEnum.DPD, Pole = pole, Wartosc = wartosc, GuidKonta = guidKonta };
 
         // ---------- KONWERTERY: a labeller row with carrier fields becomes a DPD list ----------
@@ -107,7 +107,7 @@ namespace DorvaTor.Tests
         /// <summary>
         /// The user's database: answers the configured selects and records the statements the labeller writes back.
         /// </summary>
-        class ZrodloWPamieci : IZrodloEtykietatora
+        internal class ZrodloWPamieci : IZrodloEtykietatora
         {
             readonly string _guidKonta;
             public readonly List<string> Wykonane = new List<string>();
@@ -156,10 +156,11 @@ namespace DorvaTor.Tests
                 new ZapisywanieDanychListu(null, null, 0), historia, ustawienia, baza);
         }
 
-        static EtykietatorCmd Cmd(ZrodloWPamieci zrodlo, KontoDPD konto, List<WartoscPolaPrzewoznika> pola, ParametryAlternatywneEtykietatora alternatywne)
+        internal static EtykietatorCmd Cmd(ZrodloWPamieci zrodlo, KontoDPD konto, List<WartoscPolaPrzewoznika> pola, ParametryAlternatywneEtykietatora alternatywne,
+            IWyznaczanieParametrowDocelowych wyznaczanie = null)
         {
             var ustawienia = new Ustawienia(konto);
-            return new EtykietatorCmd(Konfiguracja(), zrodlo, Eksporter(ustawienia), pola, alternatywne, new WyznaczanieParametrowDocelowychBezView(),
+            return new EtykietatorCmd(Konfiguracja(), zrodlo, Eksporter(ustawienia), pola, alternatywne, wyznaczanie ?? new WyznaczanieParametrowDocelowychBezView(),
                 ustawienia, new HistoriaPp(), new LokalnySlownikKrajow(new List<Kraj>()), new PowiadomieniaService(null, null, null, null, null, null, null),
                 new ZapisywanieDanychListu(null, null, 0));
         }
