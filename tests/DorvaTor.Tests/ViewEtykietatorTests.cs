@@ -38,9 +38,10 @@ namespace DorvaTor.Tests
 {
     /// <summary>
     /// DorvaTor.View.Etykietator (045): the jobs of the labeller's screens that run without a window (Mono has no WPF):
-    /// the target method, account and printer worked out for a request, the transactions edited for the source, the
-    /// substitute label's print settings. Every other job of 045 takes an IMessageBoxService (its methods carry WPF's
-    /// MessageBox types, so Mono can neither load an implementation nor proxy it) or opens a WPF window itself.
+    /// the target method, account and printer worked out for a request, the transactions edited for the source, one
+    /// carrier field added or edited, the automat's print settings, the InPost locker screens and the settings kept in
+    /// the current profile. The other jobs of 045 need an IMessageBoxService (its methods carry WPF's MessageBox types,
+    /// so Mono can neither load an implementation nor proxy it) or open a WPF window themselves.
     /// </summary>
     public class ViewEtykietatorTests
     {
