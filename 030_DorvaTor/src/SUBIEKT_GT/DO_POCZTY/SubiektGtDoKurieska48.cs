@@ -8,7 +8,6 @@ using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
 using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA;
-using DorvaTor.View.SUBIEKT_GT;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -19,10 +19,6 @@ using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.View.ALLEGRO;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.COMMON.BLEDY;
-using DorvaTor.View.COMMON.PARAGONY;
-using DorvaTor.View.COMMON.PARAGONY.DRUKOWANIE;
-using DorvaTor.View.SUBIEKT_NEXO.HISTORIA;
-using DorvaTor.View.SUBIEKT_NEXO.HISTORIA.UTILS;
 
 namespace DorvaTor.SUBIEKT_GT.VIEW
 {

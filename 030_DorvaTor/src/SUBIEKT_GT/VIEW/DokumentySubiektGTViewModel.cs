@@ -12,13 +12,8 @@ using DorvaTor.SUBIEKT_GT.MODEL.FLAGI;
 using DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
 using DorvaTor.SUBIEKT_GT.SFERA;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.LOGI_PP;
-using DorvaTor.View.OPAKOWAN;
-using DorvaTor.View.OPIS;
 using DorvaTor.View.PRZEWOZNIK;
 using DorvaTor.View.UPRAWNIENIA.INTERFEJSY;
-using DorvaTor.View.WIADOMOSCI.WIADOMOSC;
-using DorvaTor.View.WPROWADZ;
 using DorvaTor.View.COMMON.KONWERTERY;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY.KOMPLETACJA;
 using System;
@@ -37,10 +32,6 @@ using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.View.OPAKOWAN.FORMULARZ;
-using DorvaTor.View.USTAWIENIA.OKIENKO.DOSTAWCY;
-using DorvaTor.View.USTAWIENIA.OKIENKO.DOSTAWCY.VIEW;
-using DorvaTor.View.USTAWIENIA.OKIENKO.USTAWIENIA;
 
 namespace DorvaTor.SUBIEKT_GT.VIEW
 {

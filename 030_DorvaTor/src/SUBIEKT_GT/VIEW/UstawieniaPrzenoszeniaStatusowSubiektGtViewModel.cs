@@ -6,7 +6,6 @@ using DorvaTor.SUBIEKT_GT.MODEL.STATUSY;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.COMMON.INTERFEJSY;
-using DorvaTor.View.COMMON.POP_UP.VIEWS.EDYCJA_WARUNKOW;
 using System;
 using System.Windows.Input;
 

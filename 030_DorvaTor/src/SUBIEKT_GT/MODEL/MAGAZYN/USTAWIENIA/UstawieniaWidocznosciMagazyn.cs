@@ -5,7 +5,6 @@ using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.View.COMMON.ENUMS;
 using DorvaTor.View.MAGAZYN;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 

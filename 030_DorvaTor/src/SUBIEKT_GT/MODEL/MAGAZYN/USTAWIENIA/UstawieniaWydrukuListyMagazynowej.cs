@@ -6,10 +6,7 @@ using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.MAGAZYN.LISTA_MAGAZYNOWA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.View.COMMON.ENUMS;
-using DorvaTor.View.KOMPLETACJA_Z_MAGAZYNU.PRODUKT;
 using DorvaTor.View.MAGAZYN;
-using DorvaTor.View.MAGAZYN.WYDRUKI;
 using System;
 
 namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN.USTAWIENIA
