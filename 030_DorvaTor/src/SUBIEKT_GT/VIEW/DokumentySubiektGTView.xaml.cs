@@ -9,6 +9,7 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.UZYTKOWNICY;
 using DorvaTor.ModelSTD;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
@@ -87,37 +88,37 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             // Each lookup below follows the same pattern: a function without a configured shortcut
             // is left unbound.
-            var skrotPobierz = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_PobierzDokumenty);
+            var skrotPobierz = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtPobranieDokumentow);
             if (skrotPobierz != null)
             {
                 InputBindings.Add(new KeyBinding(_vm.PobierzDokumenty, new KeyGesture(skrotPobierz.Skrot.Klawisz, skrotPobierz.Skrot.Modyfikatory)));
             }
 
-            var skrotPobierzPDF = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_PobierzDokumenty_PDF);
+            var skrotPobierzPDF = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtDrukujDokument);
             if (skrotPobierzPDF != null)
             {
                 InputBindings.Add(new KeyBinding(_vm.DrukujDokumentZeSfery, new KeyGesture(skrotPobierzPDF.Skrot.Klawisz, skrotPobierzPDF.Skrot.Modyfikatory)));
             }
 
-            var skrotNumerSkup = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Numer_Pelny_Focus);
+            var skrotNumerSkup = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtFocusNumerDokumentu);
             if (skrotNumerSkup != null)
             {
                 InputBindings.Add(new KeyBinding(NumerFocus, new KeyGesture(skrotNumerSkup.Skrot.Klawisz, skrotNumerSkup.Skrot.Modyfikatory)));
             }
 
-            var skrotNumerSkupKomplet = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Numer_Kompletacja_Focus);
+            var skrotNumerSkupKomplet = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtFocusNumerDokumentuDoKompletacji);
             if (skrotNumerSkupKomplet != null)
             {
                 InputBindings.Add(new KeyBinding(KompletacjaFocus, new KeyGesture(skrotNumerSkupKomplet.Skrot.Klawisz, skrotNumerSkupKomplet.Skrot.Modyfikatory)));
             }
 
-            var skrotKompletacja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Kompletacja);
+            var skrotKompletacja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtKompletacjaWybranego);
             if (skrotKompletacja != null)
             {
                 InputBindings.Add(new KeyBinding(_vm.UruchomKompletacje, new KeyGesture(skrotKompletacja.Skrot.Klawisz, skrotKompletacja.Skrot.Modyfikatory)));
             }
 
-            var skrotListyZbiorcze = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_PobierzDokumenty_ListyZbiorcze);
+            var skrotListyZbiorcze = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtPrzygotujZbiorczo);
             if (skrotListyZbiorcze != null)
             {
                 InputBindings.Add(new KeyBinding(_vm.PrzygotujListyZbiorczo, new KeyGesture(skrotListyZbiorcze.Skrot.Klawisz, skrotListyZbiorcze.Skrot.Modyfikatory)));
@@ -127,13 +128,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             // With no CommandParameter, EksportWybranego receives null, which is different from
             // the per-courier bindings below.
-            var skrotWybrane = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Dokument);
+            var skrotWybrane = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranego);
             if (skrotWybrane != null)
             {
                 InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotWybrane.Skrot.Klawisz, skrotWybrane.Skrot.Modyfikatory)));
             }
 
-            var skrotWybraneEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Dokument_Edycja);
+            var skrotWybraneEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycja);
             if (skrotWybraneEdycja != null)
             {
                 InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotWybraneEdycja.Skrot.Klawisz, skrotWybraneEdycja.Skrot.Modyfikatory)));
@@ -143,21 +144,21 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             #region DHL
 
-            var skrotDHL = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_DHL);
+            var skrotDHL = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoDhl24);
             if (skrotDHL != null)
             {
 
                 // The courier is chosen by CommandParameter, the enum name as a string (for
                 // example "DHL_ListPrzewozowy"), so the view model command has to accept that
                 // string form. Renaming an enum member changes what it receives.
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotDHL.Skrot.Klawisz, skrotDHL.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.DHL_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotDHL.Skrot.Klawisz, skrotDHL.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Dhl24.ToString() });
             }
 
-            var skrotDHLEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_DHL_Edycja);
+            var skrotDHLEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaDhl24);
             if (skrotDHLEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotDHLEdycja.Skrot.Klawisz, skrotDHLEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.DHL_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotDHLEdycja.Skrot.Klawisz, skrotDHLEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Dhl24.ToString() });
             }
 
 
@@ -165,18 +166,18 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             #region DPD
 
-            var skrotDPD = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_DPD);
+            var skrotDPD = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoDpd);
             if (skrotDPD != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotDPD.Skrot.Klawisz, skrotDPD.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.DPD_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotDPD.Skrot.Klawisz, skrotDPD.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.DPD.ToString() });
             }
 
-            var skrotDPDEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_DPD_Edycja);
+            var skrotDPDEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaDpd);
             if (skrotDPDEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotDPDEdycja.Skrot.Klawisz, skrotDPDEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.DPD_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotDPDEdycja.Skrot.Klawisz, skrotDPDEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.DPD.ToString() });
             }
 
 
@@ -184,18 +185,18 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             #region Valrovia
 
-            var skrotValrovia = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Valrovia);
+            var skrotValrovia = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoKurierska48);
             if (skrotValrovia != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotValrovia.Skrot.Klawisz, skrotValrovia.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Valrovia_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotValrovia.Skrot.Klawisz, skrotValrovia.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.PocztaValrovia.ToString() });
             }
 
-            var skrotValroviaEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Valrovia_Edycja);
+            var skrotValroviaEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaKurierska48);
             if (skrotValroviaEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotValroviaEdycja.Skrot.Klawisz, skrotValroviaEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Valrovia_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotValroviaEdycja.Skrot.Klawisz, skrotValroviaEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.PocztaValrovia.ToString() });
             }
 
 
@@ -203,18 +204,18 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             #region GLS
 
-            var skrotGLS = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_GLS);
+            var skrotGLS = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoGls);
             if (skrotGLS != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotGLS.Skrot.Klawisz, skrotGLS.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.GLS_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotGLS.Skrot.Klawisz, skrotGLS.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Gls.ToString() });
             }
 
-            var skrotGLSEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_GLS_Edycja);
+            var skrotGLSEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaGls);
             if (skrotGLSEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotGLSEdycja.Skrot.Klawisz, skrotGLSEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.GLS_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotGLSEdycja.Skrot.Klawisz, skrotGLSEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Gls.ToString() });
             }
 
 
@@ -222,18 +223,18 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             #region InPost_Locker
 
-            var skrotInPost_Locker = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_InPost_Locker);
+            var skrotInPost_Locker = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoPaczkomaty);
             if (skrotInPost_Locker != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotInPost_Locker.Skrot.Klawisz, skrotInPost_Locker.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.InPost_Locker_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotInPost_Locker.Skrot.Klawisz, skrotInPost_Locker.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Paczkomaty.ToString() });
             }
 
-            var skrotInPost_LockerEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_InPost_Locker_Edycja);
+            var skrotInPost_LockerEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaPaczkomaty);
             if (skrotInPost_LockerEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotInPost_LockerEdycja.Skrot.Klawisz, skrotInPost_LockerEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.InPost_Locker_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotInPost_LockerEdycja.Skrot.Klawisz, skrotInPost_LockerEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Paczkomaty.ToString() });
             }
 
             #endregion
@@ -244,14 +245,14 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             if (skrotRUCH != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotRUCH.Skrot.Klawisz, skrotRUCH.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Ruch_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotRUCH.Skrot.Klawisz, skrotRUCH.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.PaczkaWRuch.ToString() });
             }
 
             var skrotRUCHEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Ruch_Edycja);
             if (skrotRUCHEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotRUCHEdycja.Skrot.Klawisz, skrotRUCHEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Ruch_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotRUCHEdycja.Skrot.Klawisz, skrotRUCHEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.PaczkaWRuch.ToString() });
             }
 
             #endregion Ruch
@@ -280,14 +281,14 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             if (skrotGEIS != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotGEIS.Skrot.Klawisz, skrotGEIS.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Geis_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotGEIS.Skrot.Klawisz, skrotGEIS.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Geis.ToString() });
             }
 
             var skrotGEISEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Geis_Edycja);
             if (skrotGEISEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotGEISEdycja.Skrot.Klawisz, skrotGEISEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Geis_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotGEISEdycja.Skrot.Klawisz, skrotGEISEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Geis.ToString() });
             }
 
             #endregion
@@ -314,14 +315,14 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             if (skrotFEDEX_Europe != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotFEDEX_Europe.Skrot.Klawisz, skrotFEDEX_Europe.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.FEDEX_Europe_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotFEDEX_Europe.Skrot.Klawisz, skrotFEDEX_Europe.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.FedEx.ToString() });
             }
 
             var skrotFEDEX_EuropeEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_FEDEX_Europe_Edycja);
             if (skrotFEDEX_EuropeEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotFEDEX_EuropeEdycja.Skrot.Klawisz, skrotFEDEX_EuropeEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.FEDEX_Europe_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotFEDEX_EuropeEdycja.Skrot.Klawisz, skrotFEDEX_EuropeEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.FedEx.ToString() });
             }
 
             #endregion
@@ -453,7 +454,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             // Kontroluj runs before saving. If it throws for a user without the right, the layout
             // file stays as it was.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektGT_Grid_Zapisz_Układ);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektGtZapisywanieWygladuTabeli);
             dgDokumentySubiektGT.SaveLayoutToXml(Path.Combine(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), LAYOUT));
         }
 
@@ -565,7 +566,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             try
             {
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ProstaMenu_Ustawienia);
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektGtUstawienia);
             }
             catch (Exception)
             {
@@ -580,7 +581,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         /// </summary>
         private void DgDokumentySubiektGTTableView_OnShowGridMenu(object sender, GridMenuEventArgs e)
         {
-            GridControllHelpers.SprawdzUkryjColumnChooser(e, FunkcjaAplikacji.SubiektGT_Grid_Zmien_Widocznosc_Kolumn);
+            GridControllHelpers.SprawdzUkryjColumnChooser(e, FunkcjaAplikacji.SubiektGtUkrywaniePokazywanieKolumnWTabeli);
             if (e.MenuType == GridMenuType.RowCell)
             {
                 var info = (GridCellMenuInfo)e.MenuInfo;

@@ -62,7 +62,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             var benchmark = new Benchmark();
             FunkcjeWWersjachProduktu.Kontroluj(AdminPrefs.Instance.FunkcjeWWersjach.SubiektGtRealizacjaZbiorczaZamowien, "SubiektGtRealizacjaZbiorczaZamowien");
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektRealizacjaZbiorcza);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektGtRealizacjaZbiorcza);
             var zaznaczone = GetZaznaczoneDokumenty();
             if (!zaznaczone.Any())
             {

@@ -389,7 +389,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             // The bulk permission is checked before the confirmation dialog. Each item is still
             // checked again against its own permission inside Rozlicz.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_ROZLICZENIE_LIST_ZBIORCZO);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektGtPobraniaRozliczenieZbiorcze);
 
             var razem = WybraneRozrachunki.Count;
 
@@ -429,19 +429,19 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             if (rozrachunek.Status == StatusRozliczeniaPobraniaSubiektGt.DoRozliczenia)
             {
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_ROZLICZENIE_LIST_ROZLICZ);
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektGtPobraniaRozliczenieRozliczonejCalkowicie);
 
                 kwotaDoRozliczenia = rozrachunek.SumaWplat;
             }
             else if (rozrachunek.Status == StatusRozliczeniaPobraniaSubiektGt.Rozbieznosc && rozrachunek.Rozrachunek.Wartosc > 0 && rozrachunek.SumaWplat > 0 && rozrachunek.SumaWplat != rozrachunek.Rozrachunek.Wartosc)
             {
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_ROZLICZENIE_LIST_ROZLICZ_CZESCIOWO);
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektGtPobraniaRozliczenieRozliczonejCzesciowo);
 
                 kwotaDoRozliczenia = rozrachunek.SumaWplat;
             }
             else if (rozrachunek.Status == StatusRozliczeniaPobraniaSubiektGt.Rozbieznosc && rozrachunek.Rozrachunek.Wartosc > 0 && rozrachunek.SumaWplat == 0)
             {
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_ROZLICZENIE_LIST_ROZLICZ_00);
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektGtPobraniaRozliczenieNieRozliczonej);
 
                 kwotaDoRozliczenia = rozrachunek.Rozrachunek.Wartosc;
             }

@@ -91,91 +91,91 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN.USTAWIENIA
         }
 
         public FunkcjaAplikacji FunkcjaPrzygotowanieRaportu {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Przygotowanie_Raportu; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuPrzygotowanieRaportu; }
         }
 
         public FunkcjaAplikacji FunkcjaPobranieDokumentow {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Pobranie_Dokumentow; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuPobranieDokumentow; }
         }
 
         public FunkcjaAplikacji FunkcjaUsuwanieStanuDokumentu {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Usun_Stan; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuUsuwanieStanuDokumentu; }
         }
 
         public FunkcjaAplikacji FunkcjaUsuwanieStanuDokumentow {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Usun_Stan_Dokumentow; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuUsuwanieStanuDokumentow; }
         }
 
         public FunkcjaAplikacji FunkcjaZmianaStanuDokumentu {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Zmiana_Stanu_Dokumentu; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuZmianaStanuDokumentu; }
         }
 
         public FunkcjaAplikacji FunkcjaZmianaStanuPozycji {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Zmiana_Stanu_Pozycji; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuZmianaStanuPozycji; }
         }
 
         public FunkcjaAplikacji FunkcjaZbiorczaZmianaStanu {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Zbiorcza_Zmiana_Stanu; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuZbiorczaZmianaStanu; }
         }
 
         public FunkcjaAplikacji FunkcjaRaporty {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Raporty; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuRaporty; }
         }
 
         public FunkcjaAplikacji FunkcjaUstawieniaWydrukuListyMagazynowej {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Ustawienia_Listy_Magazynowej; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuUstawieniaWydrukuListyMagazynowej; }
         }
 
         public FunkcjaAplikacji FunkcjaUstawieniaPodjecia {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Ustawienia_Podjecia; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuUstawieniaPodjecia; }
         }
 
         public FunkcjaAplikacji FunkcjaPodjecieDokumentow {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Podjecie_Dokumentow; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuPodjecieDokumentow; }
         }
 
         public FunkcjaAplikacji FunkcjaWydrukRaportuWlasnegoZPanlelu {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Wydruk_Raportu_Panel; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuWydrukRaportuWlasnegoZPanelu; }
         }
 
         public FunkcjaAplikacji FunkcjaUstawieniaOperacji {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Ustawienia_Operacji; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuUstawieniaOperacji; }
         }
 
         public FunkcjaAplikacji FunkcjaUstawieniaAkcjiPoSkanowaniu {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Ustawienia_Akcji_Po_Skanowaniu; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuUstawieniaAkcjiPoSkanowaniu; }
         }
 
         public FunkcjaAplikacji FunkcjaUstawieniaWidocznosci {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Ustawienia_Widocznosci; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuUstawieniaWidocznosci; }
         }
 
         public FunkcjaAplikacji FunkcjaUstawieniaMiejsca {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Ustawienia_Miejsca; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuUstawieniaMiejsca; }
         }
 
         public FunkcjaAplikacji FunkcjaZapisLayotu {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Zapis_Layotu; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuZapisLayoutu; }
         }
 
         public FunkcjaAplikacji FunkcjaDostepnoscUstawien {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Dostepnosc_Ustawien; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuDostepnoscUstawien; }
         }
 
         public FunkcjaAplikacji FunkcjaRaportyImport {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Raporty_Import; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuRaportyImport; }
         }
 
         public FunkcjaAplikacji FunkcjaRaportyUsuniecie {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Raporty_Usuniecie; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuRaportyUsuniecie; }
         }
 
         public FunkcjaAplikacji FunkcjaRaportyEksport {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Raporty_Eksport; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuRaportyEksport; }
         }
 
         public FunkcjaAplikacji FunkcjaRaportyZastapienie {
-            get { return FunkcjaAplikacji.SubiektGT_Magazyn_Raporty_Zastapienie; }
+            get { return FunkcjaAplikacji.KompletacjaZMagazynuRaportyEkZastapienie; }
         }
 
         /// <summary>
