@@ -47,6 +47,12 @@ namespace DorvaTor.Model.PRZEWOZNIK.DSV
         }
 
         /// <summary>
+        /// Whether the sender brings the goods to a DSV branch instead of having them picked up.
+        /// The DSV client in use sends no product parameters, so the carrier does not receive it.
+        /// </summary>
+        public bool NadanieWOddziale { get; set; }
+
+        /// <summary>
         /// Retried until the handler list was not changed by another thread between read and store.
         /// </summary>
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged

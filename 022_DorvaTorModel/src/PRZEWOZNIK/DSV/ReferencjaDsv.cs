@@ -30,6 +30,15 @@ namespace DorvaTor.Model.PRZEWOZNIK.DSV
             this.Typ = TypReferencjiDsvEnum.OTHER;
         }
 
+        /// <summary>
+        /// A reference of the given type and number, as the source converters build them.
+        /// </summary>
+        public ReferencjaDsv(TypReferencjiDsvEnum typ, String numer)
+        {
+            this.Typ = typ;
+            this.Numer = numer;
+        }
+
         public String Numer
         {
             set

@@ -38,7 +38,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             model.DataOdbioru = DateTime.Today;
             model.GodzinaOdbioruOd = ustawienia.GodzinaOdbioruOd;
             model.GodzinaOdbioruDo = ustawienia.GodzinaOdbioruDo;
-            model.Incoterm = GetIncoterm(ustawienia);
+            model.Platnosc = GetIncoterm(ustawienia);
             // Cash on delivery is taken from the document itself, while its currency is read from
             // the configured attributes.
             model.Pobranie = dokument.KwotaPobrania;
@@ -50,7 +50,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             model.Referencje = GetReferencje(dokument, ustawienia, atrybuty);
             // Units are always the defaults, so the dimensions and weights in settings must be
             // entered in those units.
-            model.Jednostki = JednostkiDsv.GetDomyslne();
+            model.Ustawienia = UstawieniaDsv.GetDomyslne();
             return model;
         }
 
@@ -138,10 +138,14 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
             return new List<PaczkaDsv>() { paczka };
         }
 
-        private static IncotermsDsv GetIncoterm(SubiektGtDoDsvUstawienia ustawienia)
+        /// <summary>
+        /// The trade term is sent as the list's payment (Platnosc): both enums number the terms alike
+        /// (EXW = 1 ... CIF = 15), so an unset term (Brak) is refused by the DSV client.
+        /// </summary>
+        private static PlatnoscDsv GetIncoterm(SubiektGtDoDsvUstawienia ustawienia)
         {
-            IncotermsDsv model = new IncotermsDsv();
-            model.Kod = ustawienia.KodIncoterm;
+            PlatnoscDsv model = new PlatnoscDsv();
+            model.Kod = (TypPlatnosciDsvEnum)ustawienia.KodIncoterm;
             model.Lokacja = ustawienia.LokacjaIncoterm;
             return model;
         }

@@ -29,7 +29,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
 
         #region PRODUKT
 
-        public ProduktDsvEnum TypProduktu { get; set; } = ProduktDsvEnum.EXPRESS;
+        public ProduktDsvEnum TypProduktu { get; set; } = ProduktDsvEnum.Road;
         public bool NadanieWOddziale { get; set; } = false;
 
         #endregion PRODUKT
@@ -83,7 +83,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DSV
         /// <summary>
         /// Parcel type defaults to DOC; the numeric fields below default to zero until set.
         /// </summary>
-        public TypPaczkiDsvEnum TypPaczki { get; set; } = TypPaczkiDsvEnum.DOC;
+        public TypPaczkiDsvEnum TypPaczki { get; set; } = TypPaczkiDsvEnum.BAG;
         public decimal Dlugosc { get; set; }
         public decimal Szerokosc { get; set; }
         public decimal Wysokosc { get; set; }
