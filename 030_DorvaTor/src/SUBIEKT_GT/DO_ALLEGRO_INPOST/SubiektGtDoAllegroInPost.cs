@@ -47,7 +47,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
             paczkaNowa.PlacowkaOdbioru = string.Empty;
 
-            if (metoda == MetodaEksportuEnum.PACZKOMAT)
+            if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty)
             {
                 paczkaNowa.Paczkomat = GetSymbolPaczkomatu(paczka, ustawienia);
                 paczkaNowa.AdresPaczkomatu = GetAdresPaczkomatu(paczka, ustawienia);
@@ -87,7 +87,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
                     }
                 }
             }
-            else  if (metoda == MetodaEksportuEnum.MINIPACZKA)
+            else  if (metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka)
             {
                 // The recipient is sent as a company name only; first name, surname and region
                 // stay empty. Email comes from the document address, not the delivery address.
@@ -119,7 +119,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
                     }
                 }
             }
-            else if (metoda == MetodaEksportuEnum.KURIER)
+            else if (metoda == MetodaEksportuEnum.InPostAllegroKurier)
             {
                 paczkaNowa.Odbiorca = new OdbiorcaPaczkomat()
                 {

@@ -72,7 +72,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
                 rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
                 rekord.MetodaEksportu = metoda;
-                rekord.Usluga = UslugaInPostShipX.MINI;
+                rekord.Usluga = UslugaInPostShipX.PaczkomatyAllegro;
 
                 return rekord;
             }
@@ -138,7 +138,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
                 rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
                 rekord.MetodaEksportu = metoda;
-                rekord.Usluga = UslugaInPostShipX.INPOST_PACZKA_POBRANIE;
+                rekord.Usluga = UslugaInPostShipX.PaczkomatyAllegro;
 
                 return rekord;
             }
@@ -176,7 +176,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
                 rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
                 rekord.MetodaEksportu = metoda;
-                rekord.Usluga = UslugaInPostShipX.POBRANIE;
+                rekord.Usluga = UslugaInPostShipX.KurierAllegro;
 
                 return rekord;
             }

@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
             NumerZewnetrzny = new List<AtrybutSubiektGtBase>();
             NumerWZ = new List<AtrybutSubiektGtBase>();
             Ubezpieczenie = new List<AtrybutSubiektGtBase>();
-            TypPaczki = TypPaczkiCzechLogistic.NIEOKRESLONY;
+            TypPaczki = TypPaczkiCzechLogistic.Ignorowany;
             Waga = new List<AtrybutSubiektGtBase>();
             IdPunktuNadania = new List<AtrybutSubiektGtBase>();
             IdBiuraOdbioru = new List<AtrybutSubiektGtBase>();

@@ -25,7 +25,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DELTAKURIER
             result.MetodaEksportu = MetodaEksportuEnum.DeltaKurier;
             // Sending date is the moment of conversion, not a document date.
             result.DataNadania = DateTime.Now;
-            result.FormaPlatnosci = FormaPlatnosciDelta.DorvaTor;
+            result.FormaPlatnosci = FormaPlatnosciDelta.Przelew;
             result.Mpk = GetMpk(dokument, ustawienia);
             result.Nadawca = konto.DaneNadawcy;
             result.NumerKuriera = konto.NumerKuriera;
@@ -36,7 +36,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DELTAKURIER
             result.Placi = RodzajPlatnikaDelta.Odbiorca;
             result.PodpisNadawcy = konto.PodpisNadawcy;
             result.Platnik = null;
-            result.RodzajPrzesylki = RodzajPrzesylkiDelta.Paczka;
+            result.RodzajPrzesylki = RodzajPrzesylkiDelta.Krajowa;
             result.Uslugi = GetUslugi(dokument, ustawienia);
             result.Uwagi = string.Empty;
             return result;

@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
             DodajNumerDokumentuDoOpisuZawartosci = true;
 
             WagaZDokumentu = true;
-            DomyslnyTypPaczki = TypPaczkiDhl24.WLASNA;
+            DomyslnyTypPaczki = TypPaczkiDhl24.Paczka;
 
             // The lists start empty rather than null, so callers can add items to a fresh object
             // straight away.

@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL_PARCELSHOP
             list.KwotaPobrania = dokument.KwotaPobrania;
             // An empty string here means no point number could be found from the chosen source.
             list.NumerParcelShop = GetParcelShop(dokument, ustawienia);
-            list.RodzajUslugi = RodzajUslugiDhlParcelShop.Standard;
+            list.RodzajUslugi = RodzajUslugiDhlParcelShop.StaleOdbiory;
             list.Uslugi = new UslugiDhlParcelShop();
             list.Uslugi.Preawizacja = ustawienia.Preawizacja;
 

@@ -109,10 +109,10 @@ namespace DorvaTor.SUBIEKT_GT.DO_DPD
         {
             if (Enum.TryParse(waluta, out WalutaDpd wal))
                 return wal;
-            // An unrecognised or empty currency text falls back to Forez instead of failing, so
+            // An unrecognised or empty currency text falls back to Nieznana instead of failing, so
             // the shipment is still built; UstawWalute below is the throwing variant for the same
             // parse.
-            return WalutaDpd.Forez;
+            return WalutaDpd.Nieznana;
         }
 
         static WalutaDpd UstawWalute(string waluta)

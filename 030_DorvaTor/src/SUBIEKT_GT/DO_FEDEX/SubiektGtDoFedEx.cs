@@ -37,7 +37,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             // definitions matched to the document's items.
             rekord.Paczki = set.PaczkiZDefinicji == false ? GetPaczki(dokument, set) : GetPaczkiZDefinicji(dokument, set, pozycje, ustawieniaDefinicji, mapowanieService);
             rekord.PodpisNadawcy = konto.DaneNadawcy?.PodpisNadawcy ?? string.Empty;
-            rekord.RodzajPrzesylki = RodzajPrzesylki.Paczkowa;
+            rekord.RodzajPrzesylki = RodzajPrzesylki.Krajowa;
             rekord.Uslugi = GetUslugi(dokument, set, konto);
             rekord.Uwagi = GetUwagi(dokument, set);
 

@@ -33,7 +33,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             DodajNumerDokumentuDoNrZewnetrznego = true;
             DodajNumerDokumentuDoOpisuZawartosci = true;
             // Without this the field would hold the enum's zero value instead of INNY.
-            DomyslnyRodzajPaczki = RodzajPaczki.INNY;
+            DomyslnyRodzajPaczki = RodzajPaczki.Paczka;
 
         }
 

@@ -61,7 +61,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER
             doInPostKurier.Uslugi.SerwisEmail = ustawienia.ZaznaczSerwisEmail;
             doInPostKurier.Uslugi.SerwisSms = ustawienia.ZaznaczSerwisSms;
             doInPostKurier.Uslugi.ZwrotDokumentow = ustawienia.ZaznaczZwrotDokumentow;
-            doInPostKurier.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SubiektGt;
+            doInPostKurier.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostKurier;
             return doInPostKurier;
         }
 

@@ -108,7 +108,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER
             DodajNumerDOkumentuDoNrZew = true;
             DodajNumerDOkumentuDoOpisu = true;
 
-            DomyslnyRodzajPaczki = RodzajPaczkiInPost.A;
+            DomyslnyRodzajPaczki = RodzajPaczkiInPost.Paczka;
             // The list starts empty rather than null, so callers can enumerate it or add to it
             // without a null check on a new instance.
             LiczbaPaczek = new List<AtrybutSubiektGtBase>();

@@ -26,7 +26,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
 
             listPaczkomat.ZapiszDaneZrodla2(dokument, konto);
 
-            listPaczkomat.MetodaEksportu = MetodaEksportuEnum.INP_Paczkomaty_1_5_8;
+            listPaczkomat.MetodaEksportu = MetodaEksportuEnum.Paczkomaty;
 
             // A new identifier is made on every call, so converting the same document twice gives
             // two different messages.

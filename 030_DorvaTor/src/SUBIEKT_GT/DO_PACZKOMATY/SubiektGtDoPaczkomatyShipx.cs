@@ -27,9 +27,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
             var listInPost = new ListInPostPaczkomaty();
             listInPost.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 
-            listInPost.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.INP_Paczkomaty_1_66;
+            listInPost.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXPaczkomaty;
 
-            listInPost.Usluga = UslugaInPostShipX.inpost_locker_standard;
+            listInPost.Usluga = UslugaInPostShipX.PaczkomatyStandard;
             listInPost.Nadawca = konto.Nadawca;
             listInPost.Odbiorca = KontrahentSubiektGtDoOdbiorcaInPostShipX.GetOdbiorca(dokument);
 
@@ -62,7 +62,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
             // with another method.
             if (konto.NadanieWPaczkomacie)
             {
-                listInPost.SposobNadania = SposobNadaniaPrzesylki.parcel_locker;
+                listInPost.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 listInPost.PaczkomatNadawczy = konto.PaczkomatNadawczy;
             }
             else

@@ -57,7 +57,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
         /// </summary>
         public SubiektGtDoPatronServiceUstawienia()
         {
-            FormatEtykiety = FormatEtykietyPatron.A6;
+            FormatEtykiety = FormatEtykietyPatron.PDF;
             // If the service list is empty, FirstOrDefault leaves DomyslnySerwis null, so code
             // reading it must allow for no default service.
             DomyslnySerwis = SerwisPatron.GetWszystkieUslugi().FirstOrDefault();

@@ -105,7 +105,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PEKAES
         {
             // Defaults set through properties do raise PropertyChanged, but no listener can be
             // attached while the constructor runs, so nobody is notified.
-            DomyslnaKategoria = KategoriaPekaes.Krajowa;
+            DomyslnaKategoria = KategoriaPekaes.Paczkowa;
             DomyslnyTypReferencji = "DOK.";
             DodajNumerDokumentuDoReferencji = true;
             DodajNumerDokumentuDoUwag = true;

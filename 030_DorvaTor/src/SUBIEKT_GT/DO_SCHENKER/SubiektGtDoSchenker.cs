@@ -30,11 +30,11 @@ namespace DorvaTor.SUBIEKT_GT.DO_SCHENKER
             // TypProduktu at its default.
             switch (metoda)
             {
-                case MetodaEksportuEnum.ZamowKomplet:
-                    dane.TypProduktu = TypProduktuSchenker.DODATKOWE_DANE;
+                case MetodaEksportuEnum.SchenkerParcel:
+                    dane.TypProduktu = TypProduktuSchenker.Parcel;
                     break;
-                case MetodaEksportuEnum.ZamowListyPrzewozowe:
-                    dane.TypProduktu = TypProduktuSchenker.ZWYKLE;
+                case MetodaEksportuEnum.SchenkerSystem:
+                    dane.TypProduktu = TypProduktuSchenker.SYSTEM;
                     break;
                 default:
                     break;
@@ -116,7 +116,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_SCHENKER
             ReferencjaSchenker referencja = new ReferencjaSchenker();
 
             // The first matching marker wins. A number containing both "FS" and "WZ" is typed as
-            // an invoice. "ZK" and unmatched numbers both map to INNE.
+            // an invoice. "ZK" and unmatched numbers both map to ZamowienieNadawcy (the sender's own number).
             if (numer.Contains("FS") || numer.Contains("PA"))
             {
                 referencja.Typ = TypReferencjiSchenker.FV;
@@ -127,11 +127,11 @@ namespace DorvaTor.SUBIEKT_GT.DO_SCHENKER
             }
             else if (numer.Contains("ZK"))
             {
-                referencja.Typ = TypReferencjiSchenker.INNE;
+                referencja.Typ = TypReferencjiSchenker.ZamowienieNadawcy;
             }
             else
             {
-                referencja.Typ = TypReferencjiSchenker.INNE;
+                referencja.Typ = TypReferencjiSchenker.ZamowienieNadawcy;
             }
 
             referencja.Numer = numer;

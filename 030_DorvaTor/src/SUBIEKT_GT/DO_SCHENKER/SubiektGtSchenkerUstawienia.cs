@@ -74,9 +74,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_SCHENKER
 
             // Only the two Schenker methods are accepted; any other method throws, so the view
             // model never exists without loaded settings.
-            if (metoda == MetodaEksportuEnum.SCHENKER_PARCEL)
+            if (metoda == MetodaEksportuEnum.SchenkerParcel)
                 Ustawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoSchenkerUstawieniaParcel>(SubiektGtDoSchenkerUstawieniaParcel.NAZWA_PLIKU);
-            else if (metoda == MetodaEksportuEnum.SCHENKER_SYSTEM)
+            else if (metoda == MetodaEksportuEnum.SchenkerSystem)
                 Ustawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoSchenkerUstawieniaSystem>(SubiektGtDoSchenkerUstawieniaSystem.NAZWA_PLIKU);
             else
                 throw new System.InvalidOperationException($"Brak możliwości edycji ustawień DB Schenker dla metody: {metoda}");

@@ -71,7 +71,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
 
             // Assigning through the properties raises PropertyChanged, but nothing can be
             // subscribed during construction, so these assignments only store values.
-            DomyslnaFormaPobrania = FormaZwrotuPobraniaUps.PobranieGotowkaPrzyRecznymNadaniu;
+            DomyslnaFormaPobrania = FormaZwrotuPobraniaUps.Cash;
             // Weight from the document is on and the fixed default weight is off, with
             // WagaDomyslna left at 0. The class does not keep these two flags exclusive; both may
             // be true, and the code that reads them decides which one wins.

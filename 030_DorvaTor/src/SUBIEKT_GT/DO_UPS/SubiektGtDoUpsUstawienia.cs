@@ -17,7 +17,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
         {
             // These assignments go through the property setters. No handler can be attached yet,
             // so none of them raises PropertyChanged.
-            this.DomyslnaFormaPobrania = FormaZwrotuPobraniaUps.POBRANIE_OSOBISTE;
+            this.DomyslnaFormaPobrania = FormaZwrotuPobraniaUps.Cash;
             this.WagaZDokumentu = true;
 
             // By default only the document number goes into REF1. All other REF1, REF2 and

@@ -61,7 +61,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_WZA
             KontoWza konto)
         {
             var atrybutService = new AtrybutySubiektGtService();
-            var ret = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WYSYLKA_PACZKI_ALLEGRO_ODBIOR_W_PUNKCIE_UPS);
+            var ret = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie);
             ret.Odbiorca.IdPunktuOdbioru =
                 atrybutService.GetTekst(dokument, ustawienia.PunktOdbioru);
             return ret;

@@ -62,7 +62,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_WZA
             KontoWza konto)
         {
             var atrybutService = new AtrybutySubiektGtService();
-            var ret = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WYSYLKA_PACZKI_ONE_BOX_ONE_KURIER);
+            var ret = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroOneBoxOneKurier);
             ret.Odbiorca.IdPunktuOdbioru =
                 atrybutService.GetTekst(dokument, ustawienia.PunktOdbioru);
             return ret;

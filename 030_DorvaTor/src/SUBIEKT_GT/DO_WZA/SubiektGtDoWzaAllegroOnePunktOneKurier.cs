@@ -62,7 +62,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_WZA
             SubiektGtDoWzaAllegroOnePunktOneKurierUstawienia ustawienia, KontoWza konto)
         {
             var atrybutService = new AtrybutySubiektGtService();
-            var ret = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WYSYLKA_PACZKI_ONE_PUNKTY_ONE_KURIER);
+            var ret = base.Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroOnePunktOneKurier);
             ret.Odbiorca.IdPunktuOdbioru =
                 atrybutService.GetTekst(dokument, ustawienia.PunktOdbioru);
             return ret;

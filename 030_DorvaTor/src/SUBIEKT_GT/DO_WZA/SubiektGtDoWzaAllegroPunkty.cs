@@ -18,7 +18,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_WZA
         public ListWza GetAllegroPunkty(DokumentSubiektGT dokument, SubiektGtDoWzaAllegroPunktyUstawienia ustawienia, KontoWza konto)
         {
             AtrybutySubiektGtService atrybuty = new AtrybutySubiektGtService();
-            ListWza wiadomosc = Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.ALLEGRO_PUNKTY);
+            ListWza wiadomosc = Konwertuj(dokument, ustawienia, konto, MetodaEksportuEnum.WzaAllegroPunkty);
             // Set after Konwertuj so the recipient built there is kept and only the point id is
             // added.
             wiadomosc.Odbiorca.IdPunktuOdbioru = atrybuty.GetTekst(dokument, ustawienia.PunktOdbioru);

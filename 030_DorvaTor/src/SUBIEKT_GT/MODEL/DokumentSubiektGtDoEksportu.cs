@@ -199,7 +199,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
         public Zrodlo GetZrodlo()
         {
-            return Zrodlo.SUBIEKT_GT;
+            return Zrodlo.SubiektGT;
         }
 
         public DateTime GetDataImportu()
@@ -620,7 +620,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 MetodaEksportu = _dokument.Nadanie.MetodaEksportu,
                 KwotaPobrania = _dokument.Nadanie.KwotaPobrania,
                 IdObiektu = _dokument.Nadanie.ID.ToString(),
-                Rodzaj = RodzajObiektu.DokumentSubiekt,
+                Rodzaj = RodzajObiektu.DokumentZrodlowy,
                 Numer = _dokument.Nadanie.NumerListu,
                 Pochodzenie = GetZrodlo(),
                 AdresPunktuOdbioru = _dokument.Nadanie.AdresPunktuOdbioru,
@@ -869,7 +869,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                     // These five variants each keep their own settings file, with the name derived
                     // from the source and the method. The name is stored back on the settings,
                     // presumably so the converter knows which file it came from.
-                    var nazwaUstawnienLogistik = GeneratorNazwUstawienPrzetwarzania.Get(Zrodlo.SUBIEKT_GT, metoda);
+                    var nazwaUstawnienLogistik = GeneratorNazwUstawienPrzetwarzania.Get(Zrodlo.SubiektGT, metoda);
                     var ustawieniaLogistik = bazaUstawien.ZPliku<SubiektGtDoCzechLogisticUstawienia>(nazwaUstawnienLogistik);
                     ustawieniaLogistik.NazwaPliku = nazwaUstawnienLogistik;
                     return SubiektGtDoCzechLogisticKonwerter.Konwertuj(_dokument, ustawieniaLogistik, (DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.KontoCzechLogistic)konto, metoda);

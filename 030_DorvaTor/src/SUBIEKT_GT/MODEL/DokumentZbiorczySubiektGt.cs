@@ -248,7 +248,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
       public Zrodlo GetZrodlo()
       {
-         return Zrodlo.SUBIEKT_GT;
+         return Zrodlo.SubiektGT;
       }
 
       public List<DaneZrodla> GetDanePowiazanychZrodel()
@@ -664,7 +664,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
          return new DaneZrodla
          {
             Id = Glowny.ID.ToString(),
-            Rodzaj = Zrodlo.SUBIEKT_GT,
+            Rodzaj = Zrodlo.SubiektGT,
             Numer = Glowny.NumerPelny,
             NazwaBazy = Glowny.NazwaBazyDanych
          };
@@ -898,7 +898,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                // Each Czech Logistic method has its own settings file. The file name is derived
                // from the source and the method and stored back into NazwaPliku, so the settings
                // object carries the name it was read from.
-               var nazwaCzec = GeneratorNazwUstawienPrzetwarzania.Get( Zrodlo.SUBIEKT_GT, metoda );
+               var nazwaCzec = GeneratorNazwUstawienPrzetwarzania.Get( Zrodlo.SubiektGT, metoda );
                var ustawieniaCzec = bazaUstawien.ZPliku<SubiektGtDoCzechLogisticUstawienia>( nazwaCzec );
                ustawieniaCzec.NazwaPliku = nazwaCzec;
                var czec = SubiektGtDoCzechLogisticKonwerter.Konwertuj( Zlaczony, ustawieniaCzec,

@@ -237,9 +237,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 default:
                     switch (ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(metoda).Interfejs)
                     {
-                        case ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.CZECH_LOGISTIC:
+                        case ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.CzechLogistic:
                             return KontrahentSubiektGtDoOdbiorcaCzechLogistic.Konwertuj(_wybranyKontrahent);
-                        case ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.PACKETA:
+                        case ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Packetery:
                             return KontrahentSubiektGtDoKontrahentPacketa.Konwertuj(_wybranyKontrahent);
                         default:
                             throw new Exception("Brak metody konwersji kontrahenta Subiekta GT na metodę: " + metoda.ToString());

@@ -160,7 +160,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         public ICommand WyswietlPolaDlaDokumentu => new RelayCommand(WyswietlPolaDlaDokumentuExecute, CanWyswietlPolaDlaDokumentuExecute);
         public bool CanWyswietlPolaDlaDokumentuExecute()
         {
-            return WybranyTypDokumentu != TypDokumentuSubiektGT.TYP_NIEZDEFINIOWANY;
+            return WybranyTypDokumentu != TypDokumentuSubiektGT.Other;
         }
 
         public void WyswietlPolaDlaDokumentuExecute()
@@ -173,7 +173,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         public ICommand DodajPole => new RelayCommand(DodajPoleExecute, CanDodajPoleExecute);
         public bool CanDodajPoleExecute()
         {
-            return WybranyTypDokumentu != TypDokumentuSubiektGT.TYP_NIEZDEFINIOWANY &&
+            return WybranyTypDokumentu != TypDokumentuSubiektGT.Other &&
                    WybranePoleZDostepnych != null;
         }
 

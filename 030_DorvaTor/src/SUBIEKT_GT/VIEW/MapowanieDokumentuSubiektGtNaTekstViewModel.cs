@@ -165,7 +165,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         /// </summary>
         public bool CanDodajMapowanieExecute()
         {
-            return WybranyTypDokumentu != TypDokumentuSubiektGT.TYP_NIEZDEFINIOWANY &&
+            return WybranyTypDokumentu != TypDokumentuSubiektGT.Other &&
                    !string.IsNullOrWhiteSpace(WpisanyTekst);
         }
 

@@ -215,7 +215,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         public Boolean CanPokazAkcjeDlaStatusuExecute()
         {
             // NIEOKRESLONY is the unset status; showing actions for it is blocked.
-            return WybranyStatusMagazynowy != StanKompletacjiDokumentu.NIEOKRESLONY;
+            return WybranyStatusMagazynowy != StanKompletacjiDokumentu.Brak;
         }
         public void PokazAkcjeDlaStatusuExecute()
         {

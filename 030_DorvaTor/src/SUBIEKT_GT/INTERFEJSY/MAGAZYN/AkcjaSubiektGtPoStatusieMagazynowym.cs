@@ -95,11 +95,11 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY.MAGAZYN
                 {
                     //na razie mamy tylko wersję nowej instancji subiekta, gdy uruchomione przez masoverkę
                     //gdy uruchomione przez subiekta, trzeba robić zupełnie inny mechanizm- musi to oddyłamać wątek
-                    case UrzadzenieUruchamiajace.Masoverka:
+                    case UrzadzenieUruchamiajace.Kolektor:
                         _sfera.UruchomWydrukDokumentuWNowejInstancji(nr_dokumentu, false);
                         czy_wykonano_wydruk = true;
                         break;
-                    case UrzadzenieUruchamiajace.SubiektGT:
+                    case UrzadzenieUruchamiajace.Komputer:
                         czy_wykonano_wydruk = UruchomWatekSta(nr_dokumentu);
                         break;
                     default:

@@ -151,7 +151,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.KOMPLETACJA
                         // whatever the settings say.
                         var poleKodu = AdminPrefs.Instance.FunkcjeWWersjach.SubiektGtKompletacjaZmianaKoduSkanowania
                             ? _setKompletacja.PoleKoduSkanowania
-                            : PoleKoduSkanowaniaSubiektGt.CodeBar;
+                            : PoleKoduSkanowaniaSubiektGt.Ean;
                         var dokompletacji = PozycjaDokumentuSubiektGtKonwerter.KonwertujNaPozycjeDoKompletacji(pozycja, cechyDrobnicowe, wyzwalajaceCechTowaru, _setKompletacja.NieGrupujZOpisemPozycji, poleKodu);
                         // Thumbnails were loaded once for distinct goods ids, so several positions
                         // of the same goods share one photo looked up by id.
@@ -320,7 +320,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.KOMPLETACJA
                 {
                     var cechyDrobnicowe = _setKompletacja.UstawieniaDrobnicy?.CechyDrobnicowe ?? new List<string>();
                     var wyzwalajaceCechTowaru = new List<string>();
-                    var poleKodu = AdminPrefs.Instance.FunkcjeWWersjach.SubiektGtKompletacjaZmianaKoduSkanowania ? _setKompletacja.PoleKoduSkanowania : PoleKoduSkanowaniaSubiektGt.CodeBar;
+                    var poleKodu = AdminPrefs.Instance.FunkcjeWWersjach.SubiektGtKompletacjaZmianaKoduSkanowania ? _setKompletacja.PoleKoduSkanowania : PoleKoduSkanowaniaSubiektGt.Ean;
                     var dokompletacji = PozycjaDokumentuSubiektGtKonwerter.KonwertujNaPozycjeDoKompletacji(pozycja, cechyDrobnicowe, wyzwalajaceCechTowaru, _setKompletacja.NieGrupujZOpisemPozycji, poleKodu);
                     pozycjeDoKompletacji.Add(dokompletacji);
                 }

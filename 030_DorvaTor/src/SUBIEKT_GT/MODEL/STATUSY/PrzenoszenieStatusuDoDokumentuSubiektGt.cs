@@ -88,7 +88,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
                         bledyObslugi.Add(string.Format("Nie udało się wstawić do podtytułu dokumentu {0} statusu {1}", dokument.Numer, status.Status.Symbol));
 
                     var wpisDoLogow = new StanObslugiStatusuZapis();
-                    wpisDoLogow.Mechanizm = MechanizmObslugiStatusu.SystemPodstawowy;
+                    wpisDoLogow.Mechanizm = MechanizmObslugiStatusu.SubiektGtPrzeniesienieStatusu;
                     wpisDoLogow.CzySukces = bledyObslugi.Count == 0;
                     wpisDoLogow.Wiadomosc = Laczenie.ZlaczStringi(bledyObslugi, "; ");
                     wpisDoLogow.IdZmianyStatusu = status.Status.Id;
@@ -99,7 +99,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
                 catch (Exception e)
                 {
                     var wpisDoLogow = new StanObslugiStatusuZapis();
-                    wpisDoLogow.Mechanizm = MechanizmObslugiStatusu.SystemPodstawowy;
+                    wpisDoLogow.Mechanizm = MechanizmObslugiStatusu.SubiektGtPrzeniesienieStatusu;
                     wpisDoLogow.Wiadomosc = e.Message;
                     wpisDoLogow.CzySukces = false;
                     wpisDoLogow.IdZmianyStatusu = status.Status.Id;
