@@ -54,7 +54,7 @@ public class SubiektGtDoFirmowaPoleconaUstawienia : INotifyPropertyChanged
     /// </summary>
     public SubiektGtDoFirmowaPoleconaUstawienia()
     {
-        this.DomyslnyGabaryt = GabarytType.Prawy;
+        this.DomyslnyGabaryt = GabarytType.GABARYT_A;
         this.WstawiajWageZDokumentu = true;
         this.DodajNumerDokumentuDoOpisu = true;
         this.DomyslnyRodzajEpo = RodzajeEpoPoczty.Brak;

@@ -92,13 +92,13 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
             if (ustawienia.UbezpieczenieZWartosci)
             {
                 ubezpieczenie.kwota = dokument.Wartosc;
-                ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.KwotaPodstawowa;
+                ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.STANDARD;
                 return ubezpieczenie;
             }
             else if (ustawienia.WstawiajUbezpieczenieDomyslne)
             {
                 ubezpieczenie.kwota = ustawienia.DomyslnaKwotaUbezpieczenia;
-                ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.KwotaPodstawowa;
+                ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.STANDARD;
                 return ubezpieczenie;
             }
             else if (ustawienia.NieUstawiajUbezpieczenia)

@@ -58,7 +58,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
                 // whitespace-only counts as empty.
                 przesylka.pobranie.nrb = !string.IsNullOrWhiteSpace(ustawienia.NumerKontaBankowego) ? ustawienia.NumerKontaBankowego : konto.NumerRachunkuBankowego;
 
-                przesylka.pobranie.sposobPobrania = SposobPobraniaType.pobranieJednorazowe;
+                przesylka.pobranie.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
                 przesylka.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = ustawienia.SprawdzanieZawartosciPrzezOdbiorce;
                 przesylka.pobranie.tytulem = GetTytulPobrania(dokument, ustawienia);
             }

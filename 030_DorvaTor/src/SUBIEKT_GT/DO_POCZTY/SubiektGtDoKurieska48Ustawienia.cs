@@ -750,7 +750,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         {
             //Wymiary
             UstawiajGabaryt = true;
-            DomyslnyGabaryt = GabarytBiznesowaType.Gabaryt_A;
+            DomyslnyGabaryt = GabarytBiznesowaType.XL;
 
             //Waga
             WstawiajWageZDokumentu = true;

@@ -37,7 +37,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         {
             WstawiajWageZDokumentu = true;
             DodajNumerDokumentuDoOpisu = true;
-            DomyslnyFormat = FormatType.FormatSlupek;
+            DomyslnyFormat = FormatType.S;
         }
         #region PARSOWANE DO XML
         

@@ -31,8 +31,8 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         /// </summary>
         public SubiektGtDoUslugaKurierskaUstawienia()
         {
-            // Both defaults are set to BRAK explicitly here.
-            DomyslnyTermin = TerminKurierskaType.BRAK;
+            // Both defaults are set explicitly here: express 24 h delivery and standard insurance.
+            DomyslnyTermin = TerminKurierskaType.EKSPRES24;
             DomyslnyRodzajUbezpieczenia = RodzajUbezpieczeniaType.STANDARD;
 
             DodajNumerDokumentuDoTytulu = true;

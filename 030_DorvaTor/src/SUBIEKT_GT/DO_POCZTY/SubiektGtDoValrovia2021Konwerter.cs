@@ -63,7 +63,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
             //Ubzpieczenie
             przesyłka.Ubezpieczenie.kwota = _atrybuty.GetRzeczywista(dokument, set.Ubezpieczenie);
             // The insurance type is always this one, whatever amount was read from the document.
-            przesyłka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.pocztowe_swiadczenie;
+            przesyłka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.STANDARD;
 
             // wartość
             przesyłka.Wartosc = (int) (_atrybuty.GetRzeczywista(dokument, set.Wartosc) * 100);

@@ -67,7 +67,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
                 // The account number from settings wins when it is non-blank. Otherwise the
                 // account's own bank number is used.
                 pobranieType.nrb = !string.IsNullOrWhiteSpace(ustawienia.NumerKontaBankowego) ? ustawienia.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                pobranieType.sposobPobrania = SposobPobraniaType.PRZELEW;
+                pobranieType.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
                 pobranieType.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = ustawienia.SprawdzanieZawartosciPrzezOdbiorce;
 
                 pobranieType.tytulem = GetTytulPobrania(dokument, ustawienia);

@@ -38,9 +38,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
 
             DostepneKanaly = new ObservableCollection<RelatedToAllegroChannelType>()
             {
-                RelatedToAllegroChannelType.ALLEGRO,
-                RelatedToAllegroChannelType.SMART_COURIER,
-                RelatedToAllegroChannelType.ALLEGRO_KURIER,
+                RelatedToAllegroChannelType.WebApi,
+                RelatedToAllegroChannelType.Ms,
+                RelatedToAllegroChannelType.RestApi,
             };
         }
 

@@ -59,7 +59,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
                 // The account number from the settings wins over the one on the postal account
                 // when it is not blank.
                 przesylka.pobranie.nrb = !String.IsNullOrWhiteSpace(ustawienia.NumerKontaBankowego) ? ustawienia.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                przesylka.pobranie.sposobPobrania = Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.Przekazem_pocztowym;
+                przesylka.pobranie.sposobPobrania = Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.SposobPobraniaType.PRZEKAZ;
                 przesylka.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = ustawienia.SprawdzanieZawartosciPrzezOdbiorce;
                 przesylka.pobranie.tytulem = GetTytulPobrania(dokument, ustawienia);
             }
