@@ -18,7 +18,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
         {
             var atrybutyService = new AtrybutySubiektGtService();
 
-            if (metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka)
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroPolecony)
             {
                 var rekord = new ListInPostMiniPaczkaAllegro();
                 rekord.Nadawca = konto.Nadawca;
@@ -72,11 +72,11 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
                 rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
                 rekord.MetodaEksportu = metoda;
-                rekord.Usluga = UslugaInPostShipX.PaczkomatyAllegro;
+                rekord.Usluga = UslugaInPostShipX.PoleconyAllegro;
 
                 return rekord;
             }
-            else if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 var rekord = new ListInPostPaczkomatyAllegro();
                 rekord.Nadawca = konto.Nadawca;
@@ -142,7 +142,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
                 return rekord;
             }
-            else if (metoda == MetodaEksportuEnum.InPostAllegroKurier)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 var rekord = new ListInPostShipXKurierAllegro();
                 rekord.Nadawca = konto.Nadawca;

@@ -24,15 +24,15 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS
 		{
 			var rekord = new ListGeis();
 
-			// Only the two GEIS cargo export methods map to a distribution channel; any other
-			// method stops the conversion before anything is filled in.
+			// Only the two GEIS export methods map to a distribution channel (GeisCargo to Cargo,
+			// Geis to Parcel); any other method stops the conversion before anything is filled in.
 			switch (metoda)
 			{
-				case MetodaEksportuEnum.DO_GEIS_CARGO_DM:
-					rekord.KanalDystrybucji = KanalDystrybucjiGeis.DM;
+				case MetodaEksportuEnum.GeisCargo:
+					rekord.KanalDystrybucji = KanalDystrybucjiGeis.Cargo;
 					break;
-				case MetodaEksportuEnum.DO_GEIS_CARGO_PC:
-					rekord.KanalDystrybucji = KanalDystrybucjiGeis.PC;
+				case MetodaEksportuEnum.Geis:
+					rekord.KanalDystrybucji = KanalDystrybucjiGeis.Parcel;
 					break;
 				default:
 					throw new NotImplementedException(string.Format("Nie da sie skonwertować metody {0} na {1}", metoda, nameof(rekord.KanalDystrybucji)));
@@ -203,9 +203,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS
 					podpaczka.Waga = paczka.WagaPojedynczej;
 					podpaczka.Opis = string.Empty;
 
-					// Parcels are only added on the DM channel, so on PC this method always
+					// Parcels are only added on the Cargo channel, so on Parcel this method always
 					// returns an empty list whatever the definitions hold.
-					if (kanal == KanalDystrybucjiGeis.DM)
+					if (kanal == KanalDystrybucjiGeis.Cargo)
                     {
 
 						// The default unit code stays in place when the package has no kind; a
@@ -267,9 +267,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS
 			podpaczka.Opis = string.Empty;
 
 
-            // Unit code and dimensions are only filled on DM; a PC parcel carries just the count
+            // Unit code and dimensions are only filled on Cargo; a Parcel-channel parcel carries just the count
             // and weight.
-            if (kanal == KanalDystrybucjiGeis.DM)
+            if (kanal == KanalDystrybucjiGeis.Cargo)
             {
 
 				podpaczka.KodJednostkiManipulacyjnej = ustawienia.DomyslnaJednostkaCargo;

@@ -14,16 +14,16 @@ namespace DorvaTor.SUBIEKT_GT.DO_WZA
         {
             switch (metoda)
             {
-                case MetodaEksportuEnum.WYSYLKA_DO_PACZKOMATU_INPOST:
-                case MetodaEksportuEnum.WYSYLKA_ZA_POBRANIEM_DO_PACZKOMATU_INPOST:
-                case MetodaEksportuEnum.WYSYLKA_W_PACZCE_DOPYLACANEJ_POCZTA_POLSKA:
-                case MetodaEksportuEnum.WYSYLKA_W_PACZCE_POLECONEJ_POCZTA_POLSKA:
-                case MetodaEksportuEnum.WYSYLKA_W_PACZCE_POLECONEJ_POCZTA_POLSKA_Z_OSOBISTYM_ODBIOREM:
-                case MetodaEksportuEnum.WYSYLKA_W_PACZCE_POLECONEJ_POCZTA_POLSKA_Z_POTWIERDZENIEM_ODBIORU:
-                case MetodaEksportuEnum.WYSYLKA_WAZONEJ_O_GABARYTACH_POCZTA_POLSKA:
-                case MetodaEksportuEnum.WYSYLKA_WAZONEJ_O_GABARYTACH_POCZTA_POLSKA_Z_POTWIERDZENIEM_ODBIORU:
-                case MetodaEksportuEnum.WYSYLKA_PACZKI_ODBIOR_W_PARCELSHOP_GEIS_PACZKA:
-                case MetodaEksportuEnum.WYSYLKA_PACZKI_ODBIOR_W_PARCELSHOP_FURGONETKA_DPD_PACZKA:
+                case MetodaEksportuEnum.WzaPaxyCzechy:
+                case MetodaEksportuEnum.WzaPaxySlowacja:
+                case MetodaEksportuEnum.WzaPocztaPolskaCzechy:
+                case MetodaEksportuEnum.WzaPocztaPolskaSwiat:
+                case MetodaEksportuEnum.WzaPocztaPolskaSlowacja:
+                case MetodaEksportuEnum.WzaAllegroKurier:
+                case MetodaEksportuEnum.WzaAllegroPaczkomaty:
+                case MetodaEksportuEnum.WzaAllegroOnePaczkomat:
+                case MetodaEksportuEnum.WzaAllegroOneInPostKurier:
+                case MetodaEksportuEnum.WzaAllegroOneInPostPaczkomat:
                     // For example WYSYLKA_DO_PACZKOMATU_INPOST gives
                     // "subiekt_gt_WYSYLKA_DO_PACZKOMATU_INPOST.xml". Renaming an enum member
                     // changes its file name, and settings saved under the old name are no longer

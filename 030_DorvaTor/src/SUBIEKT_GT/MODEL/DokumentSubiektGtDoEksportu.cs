@@ -287,7 +287,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
         /// </summary>
         public PrzesylkaType GetListPoczty(MetodaEksportuEnum metoda, IBazaUstawienPlikowych bazaUstawienPlikowych, IPocztaWyszukiwaniePlacowek punktyOdbioru, KontoPocztyPolskiej konto)
         {
-            if (metoda == MetodaEksportuEnum.PocztaPolska_Polecona)
+            if (metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
             {
                 // The registered-letter service needs two settings files, its own and the shared
                 // marketplace-post address settings, because the converter takes both.
@@ -297,7 +297,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return przesylka;
             }
 
-            if (metoda == MetodaEksportuEnum.PocztaPolska_Valrovia48)
+            if (metoda == MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 var ustawieniaValrovia48 = bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroValrovia48Ustawienia>(SubiektGtDoAllegroValrovia48Ustawienia.NAZWA_PLIKU);
                 var ustawieniaAdresoweAllegroPoczta = bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPocztaUstawienia>(SubiektGtDoAllegroPocztaUstawienia.NAZWA_PLIKU);
@@ -305,7 +305,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return przesylka;
             }
 
-            if (metoda == MetodaEksportuEnum.PocztaPolska_OdbiorWPlacowceValroViapressKlientIndywidualny)
+            if (metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 var ustawieniaOdbiorWPlacowceAll = bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPocztaOdbiorWPunkcieUstawienia>(SubiektGtDoAllegroPocztaOdbiorWPunkcieUstawienia.NAZWA_PLIKU);
                 var ustawieniaAdresoweAllegroPoczty = bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPocztaUstawienia>(SubiektGtDoAllegroPocztaUstawienia.NAZWA_PLIKU);
@@ -315,13 +315,13 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
             // Plain and registered letters share one converter and one settings file; the last
             // argument selects registered (true) or plain (false).
-            if (metoda == MetodaEksportuEnum.Poczta_List_Zwykly)
+            if (metoda == MetodaEksportuEnum.PocztaZwyklyEkonomiczny)
             {
                 var ustawienia = SubiektGtDoListZwyklyUstawienia.Odczytaj();
                 var list = SubiektGtDoListZwykly.Konwertuj(_dokument, ustawienia, false);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.Poczta_List_Polecony)
+            if (metoda == MetodaEksportuEnum.PocztaListPolecony)
             {
                 var ustawienia = SubiektGtDoListZwyklyUstawienia.Odczytaj();
                 var list = SubiektGtDoListZwykly.Konwertuj(_dokument, ustawienia, true);
@@ -331,27 +331,27 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             // Domestic and foreign unregistered mail share one settings file, and the bool
             // argument selects foreign. The two inner ifs cover every value the outer condition
             // admits, so control never falls through.
-            if (metoda == MetodaEksportuEnum.MetodaPocztyPolskiej_NierejestrowanaKrajowa || metoda == MetodaEksportuEnum.MetodaPocztyPolskiej_NierejestrowanaZagraniczna)
+            if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna || metoda == MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<SubiektGtDoNierejestrowanaKrajowaUstawienia>(SubiektGtDoNierejestrowanaKrajowaUstawienia.NAZWA_PLIKU);
 
-                if (metoda == MetodaEksportuEnum.MetodaPocztyPolskiej_NierejestrowanaKrajowa)
+                if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna)
                 {
                     var list = SubiektGtDoNierejestrowanaKrajowa.Konwertuj(_dokument, ustawienia, false); return list;
                 }
-                if (metoda == MetodaEksportuEnum.MetodaPocztyPolskiej_NierejestrowanaZagraniczna)
+                if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna)
                 {
                     var list = SubiektGtDoNierejestrowanaKrajowa.Konwertuj(_dokument, ustawienia, true); return list;
                 }
             }
 
-            if (metoda == MetodaEksportuEnum.Poczta_Kurier_48)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 var ustawienia = SubiektGtDoKurieska48Ustawienia.Odczytaj();
                 var list = SubiektGtDoKurieska48.Konwertuj(_dokument, ustawienia, punktyOdbioru, konto);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.Poczta_Paczka_Priorytetowa_Polecona)
+            if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 var ustawienia = SubiektGtDoPoleconaUstawienia.Odczytaj();
                 // False selects the priority variant and true the economy one; the company
@@ -359,32 +359,32 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 var list = SubiektGtDoPolecona.Go(_dokument, ustawienia, false);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.Poczta_Paczka_Priorytetowa_Ekonomiczna)
+            if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
             {
                 var ustawienia = SubiektGtDoPoleconaUstawienia.Odczytaj();
                 var list = SubiektGtDoPolecona.Go(_dokument, ustawienia, true);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.Poczta_Paczka_Priorytetowa_Polecona_Firmowa)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa)
             {
                 var ustawienia = SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj();
                 var list = SubiektGtDoFirmowaPolecona.Go(_dokument, ustawienia, false);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.Poczta_Paczka_Priorytetowa_Ekonomiczna_Firmowa)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna)
             {
                 var ustawienia = SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj();
                 var list = SubiektGtDoFirmowaPolecona.Go(_dokument, ustawienia, true);
                 return list;
             }
 
-            if (metoda == MetodaEksportuEnum.Poczta_Kurier_Priorytetowa)
+            if (metoda == MetodaEksportuEnum.PocztaValrovia)
             {
                 var ustawienia = SubiektGtDoUslugaKurierskaUstawienia.Odczytaj();
                 var list = SubiektGtDoUslugaKurierska.Go(_dokument, ustawienia, punktyOdbioru, konto);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.Poczta_Valrovia_2021)
+            if (metoda == MetodaEksportuEnum.PocztaValroviaKurier2021)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<SubiektGtDoValrovia2021Ustawienia>(SubiektGtDoValrovia2021Ustawienia.NAZWA_PLIKU);
                 // This converter is an instance built around the pickup-point search, unlike the
@@ -395,13 +395,13 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return list;
             }
 
-            if (metoda == MetodaEksportuEnum.Poczta_Zagraniczna_Polecona_Alfa)
+            if (metoda == MetodaEksportuEnum.PocztaZagranicznaPolecona)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<SubiektGtDoZagranicznaPoleconaUstawienia>(SubiektGtDoZagranicznaPoleconaUstawienia.NAZWA_PLIKU);
                 var list = SubiektGtDoZagranicznaPolecona.Go(_dokument, ustawienia);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.Poczta_Zagraniczna_Priorytetowa_ePaczka)
+            if (metoda == MetodaEksportuEnum.PocztaZagranicznaEPaczka)
             {
                 var ustawienia = SubiektGtDoUslugaPaczkowaUstawienia.Odczytaj();
                 // Here the flag is true for the plain variant and false for the company variant,
@@ -409,33 +409,33 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 var list = SubiektGtDoUslugaPaczkowa.Go(_dokument, ustawienia, true, konto);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.Poczta_Zagraniczna_Priorytetowa_Firmowa_ePaczka)
+            if (metoda == MetodaEksportuEnum.PocztaZagranicznaEPaczkaFirmowa)
             {
                 var ustawienia = SubiektGtDoUslugaPaczkowaUstawienia.Odczytaj();
                 var list = SubiektGtDoUslugaPaczkowa.Go(_dokument, ustawienia, false, konto);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.Poczta_Zagraniczna_Paczka_Pocztowa)
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowa)
             {
                 var ustawienia = SubiektGtDoPaczkaPocztowaUstawienia.Odczytaj();
                 var list = SubiektGtDoPaczkaPocztowa.Konwertuj(_dokument, ustawienia, false);
                 return list;
             }
 
-            if (metoda == MetodaEksportuEnum.Poczta_Zagraniczna_Paczka_Pocztowa_Firmowa)
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaFirmowa)
             {
                 var ustawienia = SubiektGtDoPaczkaPocztowaUstawienia.Odczytaj();
                 var list = SubiektGtDoPaczkaPocztowa.Konwertuj(_dokument, ustawienia, true);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.Poczta_Zagraniczna_Polecona_GlobalExpress)
+            if (metoda == MetodaEksportuEnum.PocztaGlobalExpres)
             {
                 var ustawienia = SubiektGtDoGlobalExpresUstawienia.Odczytaj();
                 var list = SubiektGtDoGlobalExpres.Konwertuj(_dokument, ustawienia);
                 return list;
             }
 
-            if (metoda == MetodaEksportuEnum.Poczta_Zagraniczna_Paczka_N_Palecie)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaPaletowa)
             {
                 var ustawienia = SubiektGtDoPrzesylkaPaletowaUstawienia.Odczytaj();
                 var list = SubiektGtDoPrzesylkaPaletowa.Konwertuj(_dokument, ustawienia, konto);
@@ -498,7 +498,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
         public ListPaczkomat GetListPaczkomat(MetodaEksportuEnum metoda, KontoPaczkomaty daneNadawcy, IBazaUstawienPlikowych bazaUstawienPlikowych, IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro)
         {
 
-            if (metoda == MetodaEksportuEnum.InPost_Paczkomaty_Paczkomat_24_7)
+            if (metoda == MetodaEksportuEnum.Paczkomaty)
             {
                 var rekordPaczkomat = SubiektGtDoPaczkomaty.Konwertuj(_dokument, SubiektGtDoPaczkomatyUstawienia.Odczytaj(), daneNadawcy);
 
@@ -511,7 +511,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return rekordPaczkomat;
             }
 
-            if (metoda == MetodaEksportuEnum.InPost_Paczkomaty_OnePack || metoda == MetodaEksportuEnum.InPost_Paczkomaty_Gabaryt_A || metoda == MetodaEksportuEnum.InPost_Paczkomaty_Allegro)
+            if (metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka || metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty || metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty)
             {
                 var rekordPaczkomat = SubiektGtDoAllegroInPost.Konwertuj(_dokument, daneNadawcy, SubiektGtDoAllegroInPostUstawienia.Odczytaj(), metoda, kontaAllegro);
 
@@ -648,7 +648,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
         public ListUps GetListUps(KontoUps konto, MetodaEksportuEnum metoda, IBazaUstawienPlikowych baza)
         {
-            if (metoda == MetodaEksportuEnum.UPS_LISTY_I_PACZKI)
+            if (metoda == MetodaEksportuEnum.Ups)
             {
                 var rekopord = SubiektGtDoUps.Go(_dokument, SubiektGtDoUpsUstawienia.Odczytaj(), konto);
 
@@ -661,7 +661,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return rekopord;
             }
 
-            if (metoda == MetodaEksportuEnum.UPS_LISTY_I_PAKIETY_Z_UPS_ACCESS_POINT)
+            if (metoda == MetodaEksportuEnum.UpsAccessPoint)
             {
                 var ustawienia = baza.ZPliku<SubiektGtDoUpsAccessPointUstawienia>("subiekt_gt_ups_ap_ustawienia.xml");
                 var rekopord = SubiektGtDoUpsAccessPoint.Go(_dokument, ustawienia, konto);
@@ -704,7 +704,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 .ToList();
 
 
-            if (metoda == MetodaEksportuEnum.GEIS_PL)
+            if (metoda == MetodaEksportuEnum.Geis)
             {
                 var rekordGeis = SubiektGtDoGeis.Konwetuj(_dokument, SubiektGtDoGeisUstawienia.Odczytaj(), konto, metoda, this, _definicjePaczekService, _mapowanieService);
 
@@ -717,7 +717,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return rekordGeis;
             }
 
-            if (metoda == MetodaEksportuEnum.GEIS_CARGO)
+            if (metoda == MetodaEksportuEnum.GeisCargo)
             {
                 var ustawienia = SubiektGtDoGeisCargoUstawienia.Odczytaj();
 
@@ -769,7 +769,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
         /// </summary>
         public ListInPostShipX GetListInPostShipX(MetodaEksportuEnum metoda, KontoInPostShipX konto, IBazaUstawienPlikowych bazaUstawien, IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro, IWyborGabarytuPaczkomatu wyborOperatora)
         {
-            if (metoda == MetodaEksportuEnum.InPost_Shipx_Kurier_Standard_24)
+            if (metoda == MetodaEksportuEnum.InPostShipXKurier)
             {
                 var rekordInPost = SubiektGtDoInPostKurierShipx.Konwertuj(_dokument, SubiektGtDoInPostKurierUstawienia.Odczytaj(), konto, this, _ustawieniaDefinicji);
 
@@ -782,7 +782,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return rekordInPost;
             }
 
-            if (metoda == MetodaEksportuEnum.InPost_Shipx_Paczkomaty_Standard_24)
+            if (metoda == MetodaEksportuEnum.InPostShipXPaczkomaty)
             {
                 var rekodrdInPost = SubiektGtDoPaczkomatyShipx.Konwertuj(_dokument, SubiektGtDoPaczkomatyUstawienia.Odczytaj(), konto);
 
@@ -795,9 +795,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return rekodrdInPost;
             }
 
-            if (metoda == MetodaEksportuEnum.InPost_Shipx_Allegro_Paczkomat)
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
-                var rekodrdInPost = SubiektGtDoAllegroInPostShipx.Konwertuj(_dokument, konto, SubiektGtDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPost_Shipx_Allegro_Paczkomat, kontaAllegro);
+                var rekodrdInPost = SubiektGtDoAllegroInPostShipx.Konwertuj(_dokument, konto, SubiektGtDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPostShipXAllegroPaczkomaty, kontaAllegro);
 
                 var zrodla = GetDanePowiazanychZrodel();
                 if (zrodla.Any())
@@ -808,10 +808,10 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return rekodrdInPost;
             }
 
-            if (metoda == MetodaEksportuEnum.InPost_Shipx_Allegro_PaczkomatGabarytA)
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroPolecony)
             {
 
-                var rekodrdInPost = SubiektGtDoAllegroInPostShipx.Konwertuj(_dokument, konto, SubiektGtDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPost_Shipx_Allegro_PaczkomatGabarytA, kontaAllegro);
+                var rekodrdInPost = SubiektGtDoAllegroInPostShipx.Konwertuj(_dokument, konto, SubiektGtDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPostShipXAllegroPolecony, kontaAllegro);
 
                 var zrodla = GetDanePowiazanychZrodel();
                 if (zrodla.Any())
@@ -822,9 +822,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return rekodrdInPost;
             }
 
-            if (metoda == MetodaEksportuEnum.InPost_Shipx_Allegro_PaczkomatGabarytB)
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
-                var rekodrdInPost = SubiektGtDoAllegroInPostShipx.Konwertuj(_dokument, konto, SubiektGtDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPost_Shipx_Allegro_PaczkomatGabarytB, kontaAllegro);
+                var rekodrdInPost = SubiektGtDoAllegroInPostShipx.Konwertuj(_dokument, konto, SubiektGtDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPostShipXAllegroKurier, kontaAllegro);
                 var zrodla = GetDanePowiazanychZrodel();
                 if (zrodla.Any())
                 {
@@ -834,9 +834,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return rekodrdInPost;
             }
 
-            if (metoda == MetodaEksportuEnum.InPost_Shipx_Allegro_PaczkomatGabarytC)
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
-                var rekodrdInPost = SubiektGtDoAllegroInPostShipx.Konwertuj(_dokument, konto, SubiektGtDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPost_Shipx_Allegro_PaczkomatGabarytC, kontaAllegro);
+                var rekodrdInPost = SubiektGtDoAllegroInPostShipx.Konwertuj(_dokument, konto, SubiektGtDoAllegroInPostUstawienia.Odczytaj(), MetodaEksportuEnum.InPostShipXAllegroPaczkomaty, kontaAllegro);
 
                 var zrodla = GetDanePowiazanychZrodel();
                 if (zrodla.Any())
@@ -860,21 +860,25 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
         {
             switch (metoda)
             {
-                case MetodaEksportuEnum.CzechLogistic_Czechy:
-                case MetodaEksportuEnum.CzechLogistic_Deklaracja:
-                case MetodaEksportuEnum.CzechLogistic_Metakarton_Zagrozenie:
-                case MetodaEksportuEnum.CzechLogistik_Swiat_Slowacja:
-                case MetodaEksportuEnum.CzechLogistik_Swiat_Bez_Slowacji:
+                case MetodaEksportuEnum.CzechLogisticCp:
+                case MetodaEksportuEnum.CzechLogisticPpl:
+                case MetodaEksportuEnum.CzechLogisticSp:
+                case MetodaEksportuEnum.CzechLogisticGls:
+                case MetodaEksportuEnum.CzechLogisticFed:
+                case MetodaEksportuEnum.CzechLogisticDpdRo:
+                case MetodaEksportuEnum.CzechLogistic123Kurier:
+                case MetodaEksportuEnum.CzechLogisticFofr:
+                case MetodaEksportuEnum.CzechLogisticGeis:
 
-                    // These five variants each keep their own settings file, with the name derived
-                    // from the source and the method. The name is stored back on the settings,
+                    // These variants (one per carrier Czech Logistic hands the parcel to) each keep
+                    // their own settings file, with the name derived from the source and the method. The name is stored back on the settings,
                     // presumably so the converter knows which file it came from.
                     var nazwaUstawnienLogistik = GeneratorNazwUstawienPrzetwarzania.Get(Zrodlo.SubiektGT, metoda);
                     var ustawieniaLogistik = bazaUstawien.ZPliku<SubiektGtDoCzechLogisticUstawienia>(nazwaUstawnienLogistik);
                     ustawieniaLogistik.NazwaPliku = nazwaUstawnienLogistik;
                     return SubiektGtDoCzechLogisticKonwerter.Konwertuj(_dokument, ustawieniaLogistik, (DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.KontoCzechLogistic)konto, metoda);
 
-                case MetodaEksportuEnum.CzechLogistic_DostawaPaxy_Czechy:
+                case MetodaEksportuEnum.CzechLogistic:
                     var ustawieniaWyboru = bazaUstawien.ZPliku<SubiektGtDoCzechLogisticWyborUslugiUstawienia>(SubiektGtDoCzechLogisticWyborUslugiUstawienia.NAZWA_PLIKU);
 
                     // The PAXY delivery option is picked by mapping a document attribute, so
@@ -917,18 +921,18 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return uCzech;
 
-                case MetodaEksportuEnum.CzechLogistic_EMAG:
+                case MetodaEksportuEnum.CzechLogisticEMag:
 
                     var ustawieniaEMag = bazaUstawien.ZPliku<SubiektGtDoCzechLogisticEMagUstawienia>(SubiektGtDoCzechLogisticEMagUstawienia.NazwaPliku);
                     return SubiektGtDoCzechLogisticEMagKonwerter.Konwertuj(_dokument, ustawieniaEMag, (DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.KontoCzechLogistic)konto, metoda);
 
-                case MetodaEksportuEnum.DPD_Wyslij_z_Allegro_Kurier_Ekonomiczny:
+                case MetodaEksportuEnum.AllegroDpd:
 
                     var ustawieniaDpdAll = bazaUstawien.ZPliku<SubiektGtDoAllegroDpdUstawienia>(SubiektGtDoAllegroDpdUstawienia.NAZWA_PLIKU);
                     var daneKonwersja = SubiektGTDoDPD.Konwertuj(_dokument, ustawieniaDpdAll, (DorvaTor.Model.PRZEWOZNIK.DPD.KontoDPD)konto, this, _ustawieniaDefinicji);
                     // The converter is shared with the plain DPD method, so the method is
                     // overwritten afterwards to mark the record as sent through the marketplace.
-                    daneKonwersja.MetodaEksportu = MetodaEksportuEnum.DPD_Wyslij_z_Allegro_Kurier_Ekonomiczny;
+                    daneKonwersja.MetodaEksportu = MetodaEksportuEnum.AllegroDpd;
 
                     var zrodlaEksportu = GetDanePowiazanychZrodel();
                     if (zrodlaEksportu.Any())
@@ -938,7 +942,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return daneKonwersja;
 
-                case MetodaEksportuEnum.DPD_Kurier_Ekonomiczny:
+                case MetodaEksportuEnum.DPD:
 
                     var ustawieniaDpd = bazaUstawien.ZPliku<SubiektGTDoDPDUstawienia>(SubiektGTDoDPDUstawienia.NAZWA_PLIKU);
                     var dane = SubiektGTDoDPD.Konwertuj(_dokument, ustawieniaDpd, (DorvaTor.Model.PRZEWOZNIK.DPD.KontoDPD)konto, this, _ustawieniaDefinicji);
@@ -950,7 +954,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                     }
 
                     return dane;
-                case MetodaEksportuEnum.DPD_SwobodnaPlatnosc_Sdsk:
+                case MetodaEksportuEnum.DpdPickUp:
 
                     var ustawieniaDpdPickup = bazaUstawien.ZPliku<SubiektGtDoDpdPickUpUstawienia>(SubiektGtDoDpdPickUpUstawienia.NAZWA_PLIKU);
                     var daneDpdPickUp = SubiektGtDoDpdPickUp.Konwertuj(_dokument, ustawieniaDpdPickup, (DorvaTor.Model.PRZEWOZNIK.DPD.KontoDPD)konto);
@@ -963,7 +967,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return daneDpdPickUp;
 
-                case MetodaEksportuEnum.DSV_Wystaw_List:
+                case MetodaEksportuEnum.Dsv:
 
                     var ustawieniaDsv = bazaUstawien.ZPliku<SubiektGtDoDsvUstawienia>(SubiektGtDoDsvUstawienia.NAZWA_PLIKU);
                     var listDsvSgt = SubiektGtDoDsvKonwerter.Get(_dokument, ustawieniaDsv, (DorvaTor.Model.PRZEWOZNIK.DSV.KontoDsv)konto);
@@ -975,7 +979,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                     }
 
                     return listDsvSgt;
-                case MetodaEksportuEnum.GLS_Wyslij:
+                case MetodaEksportuEnum.Gls:
 
                     var ustawieniaGls = SubiektGtDoGlsUstawienia.Odczytaj();
                     var listGlsPl = SubiektGtDoGls.Konwertuj(_dokument, ustawieniaGls, (DorvaTor.Model.PRZEWOZNIK.GLS.KontoGls)konto);
@@ -988,7 +992,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return listGlsPl;
 
-                case MetodaEksportuEnum.GLS_DE_Wyslij:
+                case MetodaEksportuEnum.GlsDe:
 
                     var kontoGlsDe = (DorvaTor.Model.PRZEWOZNIK.GLS_DE.KontoGlsDe)konto;
                     var ustawieniaGlsDe = bazaUstawien.ZPliku<SubiektGtDoGlsDeUstawienia>(SubiektGtDoGlsDeUstawienia.NAZWA_PLIKU);
@@ -1002,13 +1006,13 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                     }
 
                     return listGlsDe;
-                case MetodaEksportuEnum.JAS_AutoSelektorZagranica:
+                case MetodaEksportuEnum.JasFbg:
 
                     var ustawienieJas = bazaUstawien.ZPliku<SubiektGtDoJasUstawienia>(SubiektGtDoJasUstawienia.NAZWA_PLIKU);
                     // JAS records are returned without linking related source documents.
                     return SubiektGtDoJasKonwerter.Konwertuj(_dokument, ustawienieJas, (DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas)konto);
 
-                case MetodaEksportuEnum.PWR_Slodka_Paczka:
+                case MetodaEksportuEnum.PaczkaWRuch:
 
                     var kontoPwr = (KontoPWR)konto;
                     var ustawieniaPwrDok = bazaUstawien.ZPliku<SubiektGtDoPwrUstawienia>(SubiektGtDoPwrUstawienia.NAZWA_PLIKU);
@@ -1023,7 +1027,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return solodkiDok;
 
-                case MetodaEksportuEnum.PWR_Allegro_Paczka_w_RUCH:
+                case MetodaEksportuEnum.PaczkaWRuchAllegro:
 
                     var kontoPwrAll = (KontoPWR)konto;
                     var ustawieniaPwrAll = bazaUstawien.ZPliku<SubiektGtDoAllegroPwrUstawienia>(SubiektGtDoAllegroPwrUstawienia.NAZWA_PLIKU);
@@ -1038,7 +1042,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return solodki;
 
-                case MetodaEksportuEnum.Pekaes_wyslij:
+                case MetodaEksportuEnum.Pekaes:
 
                     var listPekaes = SubiektGtDoPekaes.Go(_dokument, SubiektGtDoPekaesUstawienia.Odczytaj(), (KontoPekaes)konto);
 
@@ -1050,19 +1054,19 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return listPekaes;
 
-                case MetodaEksportuEnum.Schenker_Parcel:
-                case MetodaEksportuEnum.Schenker_System:
+                case MetodaEksportuEnum.SchenkerParcel:
+                case MetodaEksportuEnum.SchenkerSystem:
 
                     // The two Schenker variants read different settings types stored in different
                     // files. The final else cannot be reached from the two case labels and only
                     // guards later edits.
                     SubiektGtDoSchenkerUstawienia ustawieniaSchenker = null;
 
-                    if (metoda == MetodaEksportuEnum.Schenker_Parcel)
+                    if (metoda == MetodaEksportuEnum.SchenkerParcel)
                     {
                         ustawieniaSchenker = bazaUstawien.ZPliku<SubiektGtDoSchenkerUstawieniaParcel>(SubiektGtDoSchenkerUstawieniaParcel.NAZWA_PLIKU);
                     }
-                    else if (metoda == MetodaEksportuEnum.Schenker_System)
+                    else if (metoda == MetodaEksportuEnum.SchenkerSystem)
                     {
                         ustawieniaSchenker = bazaUstawien.ZPliku<SubiektGtDoSchenkerUstawieniaSystem>(SubiektGtDoSchenkerUstawieniaSystem.NAZWA_PLIKU);
                     }
@@ -1082,8 +1086,8 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                     return listSchenker;
 
 
-                case MetodaEksportuEnum.SwiatPrzesylek_Standard:
-                case MetodaEksportuEnum.SwiatPrzesylek_Ekspres:
+                case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
+                case MetodaEksportuEnum.SwiatPrzesylekPreRouting:
 
                     var swiat = SubiektGtDoSwiatPrzesylek.Konwertuj(_dokument, SubiektGtDoSwiatPrzesylekUstawienia.Odczytaj(), metoda, (KontoSwiatPrzesylek)konto);
 
@@ -1095,7 +1099,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return swiat;
 
-                case MetodaEksportuEnum.WZA_Allegro_Punkty:
+                case MetodaEksportuEnum.WzaAllegroPunkty:
 
                     var ustawieniaWza = bazaUstawien.ZPliku<SubiektGtDoWzaAllegroPunktyUstawienia>(SubiektGtDoWzaAllegroPunktyUstawienia.NAZWA_PLIKU);
                     var convertWza = new SubiektGtDoWzaAllegroPunkty(_windowService);
@@ -1109,7 +1113,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return wza;
 
-                case MetodaEksportuEnum.WZA_Allegro_One_Wariant_UPS:
+                case MetodaEksportuEnum.WzaAllegroOneUps:
 
                     var ustawieniaUps = bazaUstawien.ZPliku<SubiektGtDoWzaAllegroOneUpsUstawienia>(SubiektGtDoWzaAllegroOneUpsUstawienia.NAZWA_PLIKU);
                     var convertAllegroOneUps = new SubiektGtDoWzaAllegroOneUps(_windowService);
@@ -1123,7 +1127,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return wzaOneUps;
 
-                case MetodaEksportuEnum.WZA_Allegro_One_Wariant_Kurier:
+                case MetodaEksportuEnum.WzaAllegroOneBoxOneKurier:
 
                     var ustawieniaKurier = bazaUstawien.ZPliku<SubiektGtDoWzaAllegroOneBoxOneKurierUstawienia>(SubiektGtDoWzaAllegroOneBoxOneKurierUstawienia.NAZWA_PLIKU);
                     var convertWzaKurier = new SubiektGtDoWzaAllegroOneBoxOneKurier(_windowService);
@@ -1137,7 +1141,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return wzaOneKurier;
 
-                case MetodaEksportuEnum.WZA_Allegro_One_BOX_One_Punkt_Kurier:
+                case MetodaEksportuEnum.WzaAllegroOnePunktOneKurier:
 
                     var ustawieniaOnePunktOneKurier = bazaUstawien.ZPliku<SubiektGtDoWzaAllegroOnePunktOneKurierUstawienia>(SubiektGtDoWzaAllegroOnePunktOneKurierUstawienia.NAZWA_PLIKU);
                     var convertOnePunktOneKurier = new SubiektGtDoWzaAllegroOnePunktOneKurier(_windowService);
@@ -1151,7 +1155,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return wzaOnePunktOneKurier;
 
-                case MetodaEksportuEnum.WZA_Allegro_One_Kurier_Xpress:
+                case MetodaEksportuEnum.WzaAllegroOneKurierXpress:
                     var ustawieniaKurierXpress = bazaUstawien.ZPliku<SubiektGtDoWzaAllegroOneKurierXpressUstawienia>(SubiektGtDoWzaAllegroOneKurierXpressUstawienia.NAZWA_PLIKU);
                     var convertKurierXpress = new SubiektGtDoWzaAllegroOneKurierXpress(_windowService);
                     var wzaKurierXpress = convertKurierXpress.Konwertuj(_dokument, ustawieniaKurierXpress, (KontoWza)konto);
@@ -1162,7 +1166,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                     }
                     return wzaKurierXpress;
 
-                case MetodaEksportuEnum.WZA_Allegro_One_WariantDPD_Punkty:
+                case MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie:
                     var ustawieniaDpd2 = bazaUstawien.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia>(SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia.NAZWA_PLIKU);
                     var convertWzaDpd = new SubiektGtDoAllegroOdbiorWPunkcieDpd(_windowService);
                     var wzaDpd = convertWzaDpd.Konwertuj(_dokument, ustawieniaDpd2, (KontoWza)konto);
@@ -1174,7 +1178,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                     }
                     return wzaDpd;
 
-                case MetodaEksportuEnum.WZA_Allegro_One_WariantUPS_Punkty:
+                case MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie:
 
                     var ustawienia2 = bazaUstawien.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia>(SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia.NAZWA_PLIKU);
                     var convert2 = new SubiektGtDoAllegroOdbiorWPunkcieUps(_windowService);
@@ -1188,11 +1192,11 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return wza2;
 
-                case MetodaEksportuEnum.WZA_Paxy_Czechy:
-                case MetodaEksportuEnum.WZA_Paxy_Slowaki:
-                case MetodaEksportuEnum.WZA_PocztaPolska_Czechy:
-                case MetodaEksportuEnum.WZA_PocztaPolska_Swiat:
-                case MetodaEksportuEnum.WZA_PocztaPolska_Slowacja:
+                case MetodaEksportuEnum.WzaPaxyCzechy:
+                case MetodaEksportuEnum.WzaPaxySlowacja:
+                case MetodaEksportuEnum.WzaPocztaPolskaCzechy:
+                case MetodaEksportuEnum.WzaPocztaPolskaSwiat:
+                case MetodaEksportuEnum.WzaPocztaPolskaSlowacja:
 
                     // Each of these point-based variants has its own settings file, named by the
                     // method; the name is copied onto the settings object as in the Czech Logistic
@@ -1211,11 +1215,11 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return wzaPaxy;
 
-                case MetodaEksportuEnum.WZA_Allegro_Kurier:
-                case MetodaEksportuEnum.WZA_Allegro_Paczkomat:
-                case MetodaEksportuEnum.WZA_Allegro_One_WariantPaczkomat:
-                case MetodaEksportuEnum.WZA_Allegro_One_WariantInPost_Kurier:
-                case MetodaEksportuEnum.WZA_Allegro_One_WariantInPost_Paczkomat:
+                case MetodaEksportuEnum.WzaAllegroKurier:
+                case MetodaEksportuEnum.WzaAllegroPaczkomaty:
+                case MetodaEksportuEnum.WzaAllegroOnePaczkomat:
+                case MetodaEksportuEnum.WzaAllegroOneInPostKurier:
+                case MetodaEksportuEnum.WzaAllegroOneInPostPaczkomat:
 
                     // Variants without pickup points share one settings type but keep a file per
                     // method, and go through the converter's no-points path.
@@ -1233,7 +1237,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                     return wzaZwykle;
 
-                case MetodaEksportuEnum.WZA_Allegro_One_WariantUslugiDostawy:
+                case MetodaEksportuEnum.WysylamZAllegro:
 
                     // The service is chosen from those enabled on the selected account, so an
                     // account with no services is rejected before any settings are read.
@@ -1271,7 +1275,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                     wzaUslugi.UstawUsluge2(referencjaUslugiWza);
                     return wzaUslugi;
 
-                case MetodaEksportuEnum.WZA_Wysylam_Z_Allegro_Inny_Przewoznik:
+                case MetodaEksportuEnum.Polkurier:
 
                     // This marketplace method runs on a POLKURIER account and converts through the
                     // POLKURIER converter, not the WZA one.
