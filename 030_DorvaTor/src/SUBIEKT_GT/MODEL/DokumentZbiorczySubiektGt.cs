@@ -292,7 +292,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
       public PrzesylkaType GetListPoczty( MetodaEksportuEnum metoda, IBazaUstawienPlikowych bazaUstawienPlikowych,
          IPocztaWyszukiwaniePlacowek punktyPoczty, KontoPocztyPolskiej konto )
       {
-         if ( metoda == MetodaEksportuEnum.ALLEGRO_POCZTA_POLECONA )
+         if ( metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona )
          {
             var ustawieniaPolecona =
                bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPoleconaUstawienia>(
@@ -302,7 +302,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                   SubiektGtDoAllegroPocztaUstawienia.NAZWA_PLIKU );
             return SubiektGtDoAllegroPolecona.Go( Zlaczony, ustawieniaPolecona, ustawieniaPoczta );
          }
-         if ( metoda == MetodaEksportuEnum.ALLEGRO_POCZTA_POLSKA_OP )
+         if ( metoda == MetodaEksportuEnum.AllegroValroviaKurier48 )
          {
             var ustawieniaPolecona =
                bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroValrovia48Ustawienia>( SubiektGtDoAllegroValrovia48Ustawienia
@@ -313,7 +313,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             return SubiektGtDoAllegroValrovia48.Konwertuj( Zlaczony, ustawieniaPolecona, ustawieniaPoczta, punktyPoczty,
                konto );
          }
-         if ( metoda == MetodaEksportuEnum.ALLEGRO_POCZTA_POLSKA_ODBIOR_W_PLACOWCE_POCZTY )
+         if ( metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie )
          {
             var ustawieniaPolecona =
                bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPocztaOdbiorWPunkcieUstawienia>(
@@ -324,16 +324,16 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             return SubiektGtDoAllegroPocztaOdbiorWPunkcie.Konwertuj( Zlaczony, ustawieniaPolecona, ustawieniaPoczta,
                punktyPoczty, konto );
          }
-         if ( metoda == MetodaEksportuEnum.POCZTA_POLSKA )
+         if ( metoda == MetodaEksportuEnum.PocztaZwyklyEkonomiczny )
          {
             return SubiektGtDoListZwykly.Konwertuj( Zlaczony, SubiektGtDoListZwyklyUstawienia.Odczytaj(), false );
          }
-         if ( metoda == MetodaEksportuEnum.POCZTA_POLSKA_POTWIERDZENIEM )
+         if ( metoda == MetodaEksportuEnum.PocztaListPolecony )
          {
             return SubiektGtDoListZwykly.Konwertuj( Zlaczony, SubiektGtDoListZwyklyUstawienia.Odczytaj(), true );
          }
-         if ( metoda == MetodaEksportuEnum.LIST_NIEREJESTROWANY_KRAJ_POTWIERDZENIEM ||
-              metoda == MetodaEksportuEnum.LIST_NIEREJESTROWANY_KRAJ )
+         if ( metoda == MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna ||
+              metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna )
          {
             var ustawienia =
                bazaUstawienPlikowych.ZPliku<SubiektGtDoNierejestrowanaKrajowaUstawienia>(
@@ -342,39 +342,39 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             // returns.
             switch ( metoda )
             {
-               case MetodaEksportuEnum.LIST_NIEREJESTROWANY_KRAJ:
+               case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna:
                   return SubiektGtDoNierejestrowanaKrajowa.Konwertuj( Zlaczony, ustawienia, false );
-               case MetodaEksportuEnum.LIST_NIEREJESTROWANY_KRAJ_POTWIERDZENIEM:
+               case MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna:
                   return SubiektGtDoNierejestrowanaKrajowa.Konwertuj( Zlaczony, ustawienia, true );
             }
          }
-         if ( metoda == MetodaEksportuEnum.KURIERSKA48 )
+         if ( metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa )
          {
             return SubiektGtDoKurieska48.Konwertuj( Zlaczony, SubiektGtDoKurieska48Ustawienia.Odczytaj(), punktyPoczty,
                konto );
          }
-         if ( metoda == MetodaEksportuEnum.POLECONA )
+         if ( metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy )
          {
             return SubiektGtDoPolecona.Go( Zlaczony, SubiektGtDoPoleconaUstawienia.Odczytaj(), false );
          }
-         if ( metoda == MetodaEksportuEnum.POLECONA_POTWIERDZENIE_ODBIORU )
+         if ( metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny )
          {
             return SubiektGtDoPolecona.Go( Zlaczony, SubiektGtDoPoleconaUstawienia.Odczytaj(), true );
          }
-         if ( metoda == MetodaEksportuEnum.POLECONA_POWIADOMIENIE_EMAIL )
+         if ( metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa )
          {
             return SubiektGtDoFirmowaPolecona.Go( Zlaczony, SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj(), false );
          }
-         if ( metoda == MetodaEksportuEnum.POLECONA_POWIADOMIENIE_EMAIL_POTWIERDZENIE_ODBIORU )
+         if ( metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna )
          {
             return SubiektGtDoFirmowaPolecona.Go( Zlaczony, SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj(), true );
          }
-         if ( metoda == MetodaEksportuEnum.POCZTA_POLSKA_KURIERSKA_PRIORITY )
+         if ( metoda == MetodaEksportuEnum.PocztaValrovia )
          {
             return SubiektGtDoUslugaKurierska.Go( Zlaczony, SubiektGtDoUslugaKurierskaUstawienia.Odczytaj(), punktyPoczty,
                konto );
          }
-         if ( metoda == MetodaEksportuEnum.POCZTA_POLSKA_TRANSPORT_PALETOWY )
+         if ( metoda == MetodaEksportuEnum.PocztaValroviaKurier2021 )
          {
             var ustawienia =
                bazaUstawienPlikowych.ZPliku<SubiektGtDoValrovia2021Ustawienia>(
@@ -382,27 +382,27 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             var konwerter = new SubiektGtDoValrovia2021Konwerter( punktyPoczty );
             return konwerter.Konwertuj( Zlaczony, ustawienia, konto );
          }
-         if ( metoda == MetodaEksportuEnum.POCZTA_POLSKA_USLUGA_PACZKOWA_POTWIERDZENIE_ODBIORU )
+         if ( metoda == MetodaEksportuEnum.PocztaZagranicznaEPaczka )
          {
             return SubiektGtDoUslugaPaczkowa.Go( Zlaczony, SubiektGtDoUslugaPaczkowaUstawienia.Odczytaj(), true, konto );
          }
-         if ( metoda == MetodaEksportuEnum.POCZTA_POLSKA_USLUGA_PACZKOWA )
+         if ( metoda == MetodaEksportuEnum.PocztaZagranicznaEPaczkaFirmowa )
          {
             return SubiektGtDoUslugaPaczkowa.Go( Zlaczony, SubiektGtDoUslugaPaczkowaUstawienia.Odczytaj(), false, konto );
          }
-         if ( metoda == MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_POCZTOWA )
+         if ( metoda == MetodaEksportuEnum.PocztaPaczkaPocztowa )
          {
             return SubiektGtDoPaczkaPocztowa.Konwertuj( Zlaczony, SubiektGtDoPaczkaPocztowaUstawienia.Odczytaj(), false );
          }
-         if ( metoda == MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_POCZTOWA_POW_DORECZ )
+         if ( metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaFirmowa )
          {
             return SubiektGtDoPaczkaPocztowa.Konwertuj( Zlaczony, SubiektGtDoPaczkaPocztowaUstawienia.Odczytaj(), true );
          }
-         if ( metoda == MetodaEksportuEnum.POCZTA_POLSKA_GLOBAL_EXPRESS )
+         if ( metoda == MetodaEksportuEnum.PocztaGlobalExpres )
          {
             return SubiektGtDoGlobalExpres.Konwertuj( Zlaczony, SubiektGtDoGlobalExpresUstawienia.Odczytaj() );
          }
-         if ( metoda == MetodaEksportuEnum.POCZTA_POLSKA_PRZESYLKA_PALETOWA )
+         if ( metoda == MetodaEksportuEnum.PocztaPrzesylkaPaletowa )
          {
             return SubiektGtDoPrzesylkaPaletowa.Konwertuj( Zlaczony, SubiektGtDoPrzesylkaPaletowaUstawienia.Odczytaj(),
                konto );
@@ -467,13 +467,13 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
          IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro )
       {
          Model.PRZEWOZNIK.PACZKOKMATY.ListPaczkomat list = null;
-         if ( metoda == MetodaEksportuEnum.PACZKOMATY_SYSTEM_PACZKOMATOWY )
+         if ( metoda == MetodaEksportuEnum.Paczkomaty )
          {
             list = SubiektGtDoPaczkomaty.Konwertuj( Zlaczony, SubiektGtDoPaczkomatyUstawienia.Odczytaj(), daneNadawcy );
          }
-         if ( metoda == MetodaEksportuEnum.ALLEGRO_INPOST_LABEL ||
-              metoda == MetodaEksportuEnum.ALLEGRO_INPOST_COD ||
-              metoda == MetodaEksportuEnum.ALLEGRO_INPOST_ONE )
+         if ( metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty ||
+              metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty ||
+              metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka )
          {
             list = SubiektGtDoAllegroInPost.Konwertuj( Zlaczony, daneNadawcy, SubiektGtDoAllegroInPostUstawienia.Odczytaj(),
                metoda, kontaAllegro );
@@ -545,14 +545,14 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
       /// </summary>
       public ListUps GetListUps( KontoUps konto, MetodaEksportuEnum metoda, IBazaUstawienPlikowych baza )
       {
-         if ( metoda == MetodaEksportuEnum.UPS )
+         if ( metoda == MetodaEksportuEnum.Ups )
          {
             var list = SubiektGtDoUps.Go( Zlaczony, SubiektGtDoUpsUstawienia.Odczytaj(), konto );
             list.ZapiszDaneZrodla( GetDaneZrodla(), GetDataImportu(), konto );
             list.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
             return list;
          }
-         if ( metoda == MetodaEksportuEnum.UPS_ACCESS_POINT )
+         if ( metoda == MetodaEksportuEnum.UpsAccessPoint )
          {
             var ustawienia = baza.ZPliku<SubiektGtDoUpsAccessPointUstawienia>(
                "subiekt_gt_ups_ap_ustawienia.xml" );
@@ -846,27 +846,27 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
          IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro, IWyborGabarytuPaczkomatu wyborOperatora )
       {
          Model.PRZEWOZNIK.INPOST_SHIPX.ListInPostShipX list;
-         if ( metoda == MetodaEksportuEnum.INPOST_KURIER_API )
+         if ( metoda == MetodaEksportuEnum.InPostShipXKurier )
          {
             list = SubiektGtDoInPostKurierShipx.Konwertuj( Zlaczony, SubiektGtDoInPostKurierUstawienia.Odczytaj(),
                konto, this, _ustawieniaDefinicji );
          }
-         else if ( metoda == MetodaEksportuEnum.INPOST_PACZKOMATY_API )
+         else if ( metoda == MetodaEksportuEnum.InPostShipXPaczkomaty )
          {
             list = SubiektGtDoPaczkomatyShipx.Konwertuj( Zlaczony, SubiektGtDoPaczkomatyUstawienia.Odczytaj(),
                konto );
          }
-         else if ( metoda == MetodaEksportuEnum.INPOST_ALLEGRO_PACZKOMATY_LABEL_API )
+         else if ( metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty )
          {
             list = SubiektGtDoAllegroInPostShipx.Konwertuj( Zlaczony, konto,
                SubiektGtDoAllegroInPostUstawienia.Odczytaj(), metoda, kontaAllegro );
          }
-         else if ( metoda == MetodaEksportuEnum.INPOST_ALLEGRO_PACZKOMATY_COD_API )
+         else if ( metoda == MetodaEksportuEnum.InPostShipXAllegroKurier )
          {
             list = SubiektGtDoAllegroInPostShipx.Konwertuj( Zlaczony, konto,
                SubiektGtDoAllegroInPostUstawienia.Odczytaj(), metoda, kontaAllegro );
          }
-         else if ( metoda == MetodaEksportuEnum.INPOST_ALLEGRO_PACZKOMATY_ONE_API )
+         else if ( metoda == MetodaEksportuEnum.InPostShipXAllegroPolecony )
          {
             list = SubiektGtDoAllegroInPostShipx.Konwertuj( Zlaczony, konto,
                SubiektGtDoAllegroInPostUstawienia.Odczytaj(), metoda, kontaAllegro );
@@ -890,11 +890,15 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
       {
          switch ( metoda )
          {
-            case MetodaEksportuEnum.CZECH_LOGISTIC:
-            case MetodaEksportuEnum.CZECH_LOGISTIC_POTWIERDZENIEM:
-            case MetodaEksportuEnum.CZECH_LOGISTIC_PARCELSHOP_LABEL:
-            case MetodaEksportuEnum.CZECH_LOGISTIC_PARCELSHOP_DOCUMENT:
-            case MetodaEksportuEnum.CZECH_LOGISTIC_PARCELSHOP_COD:
+            case MetodaEksportuEnum.CzechLogisticCp:
+            case MetodaEksportuEnum.CzechLogisticPpl:
+            case MetodaEksportuEnum.CzechLogisticSp:
+            case MetodaEksportuEnum.CzechLogisticGls:
+            case MetodaEksportuEnum.CzechLogisticFed:
+            case MetodaEksportuEnum.CzechLogisticDpdRo:
+            case MetodaEksportuEnum.CzechLogistic123Kurier:
+            case MetodaEksportuEnum.CzechLogisticFofr:
+            case MetodaEksportuEnum.CzechLogisticGeis:
                // Each Czech Logistic method has its own settings file. The file name is derived
                // from the source and the method and stored back into NazwaPliku, so the settings
                // object carries the name it was read from.
@@ -906,10 +910,10 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                czec.ZapiszDaneZrodla( GetDaneZrodla(), GetDataImportu(), konto );
                czec.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return czec;
-            case MetodaEksportuEnum.DPD:
-               // Plain DPD reads the Allegro DPD settings file and stamps MetodaEksportu as DPD on
-               // the record. DPD_COD reads the ordinary DPD settings and keeps whatever method the
-               // converter set.
+            case MetodaEksportuEnum.AllegroDpd:
+               // Allegro DPD reads the Allegro DPD settings file and stamps MetodaEksportu as
+               // AllegroDpd on the record, as the single-document export does. Plain DPD reads the
+               // ordinary DPD settings and keeps whatever method the converter set.
                var ustawieniaAllegroDpd = bazaUstawien.ZPliku<SubiektGtDoAllegroDpdUstawienia>(
                   SubiektGtDoAllegroDpdUstawienia.NAZWA_PLIKU );
                var dpd = SubiektGTDoDPD.Konwertuj( Zlaczony, ustawieniaAllegroDpd, ( KontoDPD )konto, this, _ustawieniaDefinicji );
@@ -918,9 +922,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                dpd.NazwaBazy = GetNazwaBazy();
                dpd.DataImportu = GetDataImportu();
                dpd.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
-               dpd.MetodaEksportu = MetodaEksportuEnum.DPD;
+               dpd.MetodaEksportu = MetodaEksportuEnum.AllegroDpd;
                return dpd;
-            case MetodaEksportuEnum.DPD_COD:
+            case MetodaEksportuEnum.DPD:
                var ustawieniaDpd = bazaUstawien.ZPliku<SubiektGTDoDPDUstawienia>(
                   SubiektGTDoDPDUstawienia.NAZWA_PLIKU );
                var dpdCod = SubiektGTDoDPD.Konwertuj( Zlaczony, ustawieniaDpd, ( KontoDPD )konto, this,
@@ -931,14 +935,14 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                dpdCod.DataImportu = GetDataImportu();
                dpdCod.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return dpdCod;
-            case MetodaEksportuEnum.DPD_PICKUP:
+            case MetodaEksportuEnum.DpdPickUp:
                var ustawieniaPick = bazaUstawien.ZPliku<SubiektGtDoDpdPickUpUstawienia>(
                   SubiektGtDoDpdPickUpUstawienia.NAZWA_PLIKU );
                var pickUp = SubiektGtDoDpdPickUp.Konwertuj( Zlaczony, ustawieniaPick, ( KontoDPD )konto );
                pickUp.ZapiszDaneZrodla( GetDaneZrodla(), GetDataImportu(), konto );
                pickUp.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return pickUp;
-            case MetodaEksportuEnum.GLS_POLAND:
+            case MetodaEksportuEnum.Gls:
                var listGls = SubiektGtDoGls.Konwertuj( Zlaczony, SubiektGtDoGlsUstawienia.Odczytaj(), ( KontoGls )konto );
                listGls.IdPms = GetIdPms();
                listGls.NumerPms = GetNumerPms();
@@ -946,7 +950,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                listGls.DataImportu = GetDataImportu();
                listGls.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return listGls;
-            case MetodaEksportuEnum.GLS_GERMANY:
+            case MetodaEksportuEnum.GlsDe:
             {
                var kontoGlsDe = ( KontoGlsDe )konto;
                var ustawieniaDe =
@@ -958,7 +962,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                listGlsDe.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return listGlsDe;
             }
-            case MetodaEksportuEnum.JAS:
+            case MetodaEksportuEnum.JasFbg:
             {
                var kontoJas = ( KontoJas )konto;
                var ustawieniaJas =
@@ -968,7 +972,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                listJas.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return listJas;
             }
-            case MetodaEksportuEnum.PWR:
+            case MetodaEksportuEnum.PaczkaWRuch:
             {
                var piw = ( KontoPWR )konto;
                var ustawieniaPw = bazaUstawien.ZPliku<SubiektGtDoPwrUstawienia>( SubiektGtDoPwrUstawienia.NAZWA_PLIKU );
@@ -977,7 +981,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                listPw.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return listPw;
             }
-            case MetodaEksportuEnum.ALLEGRO_PWR:
+            case MetodaEksportuEnum.PaczkaWRuchAllegro:
             {
                var piw = ( KontoPWR )konto;
                var ustawienia =
@@ -987,26 +991,26 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                list.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return list;
             }
-            case MetodaEksportuEnum.POCZTA_POLSKA_PEKAES:
+            case MetodaEksportuEnum.Pekaes:
             {
                var list = SubiektGtDoPekaes.Go( Zlaczony, SubiektGtDoPekaesUstawienia.Odczytaj(), ( KontoPekaes )konto );
                list.ZapiszDaneZrodla( Glowny.GetDaneZrodla(), Glowny.DataImportu, konto );
                list.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return list;
             }
-            case MetodaEksportuEnum.DB_SCHENKER_PARCEL:
-            case MetodaEksportuEnum.DB_SCHENKER_SYSTEM:
+            case MetodaEksportuEnum.SchenkerParcel:
+            case MetodaEksportuEnum.SchenkerSystem:
                SubiektGtDoSchenkerUstawienia ustawieniaSchenker;
                // The outer cases admit only these two methods. The default branch is a guard in
                // case more methods are routed here later.
                switch ( metoda )
                {
-                  case MetodaEksportuEnum.DB_SCHENKER_PARCEL:
+                  case MetodaEksportuEnum.SchenkerParcel:
                      ustawieniaSchenker =
                         bazaUstawien.ZPliku<SubiektGtDoSchenkerUstawieniaParcel>(
                            SubiektGtDoSchenkerUstawieniaParcel.NAZWA_PLIKU );
                      break;
-                  case MetodaEksportuEnum.DB_SCHENKER_SYSTEM:
+                  case MetodaEksportuEnum.SchenkerSystem:
                      ustawieniaSchenker =
                         bazaUstawien.ZPliku<SubiektGtDoSchenkerUstawieniaSystem>(
                            SubiektGtDoSchenkerUstawieniaSystem.NAZWA_PLIKU );
@@ -1021,14 +1025,14 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                listSchenkerParcel.ZapiszDaneZrodla( Zlaczony.GetDaneZrodla(), Zlaczony.GetDataImportu(), konto );
                listSchenkerParcel.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return listSchenkerParcel;
-            case MetodaEksportuEnum.WZA_ALLEGRO_SWIAT_PRZESYLEK:
-            case MetodaEksportuEnum.WZA_ALLEGRO_SWIAT_PRZESYLEK_NADAWCA:
+            case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
+            case MetodaEksportuEnum.SwiatPrzesylekPreRouting:
                var listSwiatPrzesylek = SubiektGtDoSwiatPrzesylek.Konwertuj( Zlaczony,
                   SubiektGtDoSwiatPrzesylekUstawienia.Odczytaj(), metoda, ( KontoSwiatPrzesylek )konto );
                listSwiatPrzesylek.ZapiszDaneZrodla( Zlaczony.GetDaneZrodla(), Zlaczony.GetDataImportu(), konto );
                listSwiatPrzesylek.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return listSwiatPrzesylek;
-            case MetodaEksportuEnum.WZA_ALLEGRO_PUNKTY_PELEN_ADRES:
+            case MetodaEksportuEnum.WzaAllegroPunkty:
                var ustawieniaPunkty =
                   bazaUstawien.ZPliku<SubiektGtDoWzaAllegroPunktyUstawienia>(
                      SubiektGtDoWzaAllegroPunktyUstawienia.NAZWA_PLIKU );
@@ -1038,7 +1042,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                listAllegroPunktyLabel.ZapiszDaneZrodla( Zlaczony.GetDaneZrodla(), Zlaczony.GetDataImportu(), konto );
                listAllegroPunktyLabel.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return listAllegroPunktyLabel;
-            case MetodaEksportuEnum.WZA_ALLEGRO_ONE_UPS:
+            case MetodaEksportuEnum.WzaAllegroOneUps:
                var ustawieniaOneUps =
                   bazaUstawien.ZPliku<SubiektGtDoWzaAllegroOneUpsUstawienia>(
                      SubiektGtDoWzaAllegroOneUpsUstawienia.NAZWA_PLIKU );
@@ -1046,7 +1050,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                var listOneUps = konwerterOneUps.Konwertuj( Zlaczony, ustawieniaOneUps, ( KontoWza )konto );
                listOneUps.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return listOneUps;
-            case MetodaEksportuEnum.WZA_ALLEGRO_ONE_BOX_ONE_KURIER:
+            case MetodaEksportuEnum.WzaAllegroOneBoxOneKurier:
                var ustawieniaOneBoxOneKurier =
                   bazaUstawien.ZPliku<SubiektGtDoWzaAllegroOneBoxOneKurierUstawienia>(
                      SubiektGtDoWzaAllegroOneBoxOneKurierUstawienia.NAZWA_PLIKU );
@@ -1055,7 +1059,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                   konwerterBoxOneKurier.Konwertuj( Zlaczony, ustawieniaOneBoxOneKurier, ( KontoWza )konto );
                listOneBoxOneKurier.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return listOneBoxOneKurier;
-            case MetodaEksportuEnum.WZA_ALLEGRO_ONE_PUNKT_ONE_KURIER:
+            case MetodaEksportuEnum.WzaAllegroOnePunktOneKurier:
                var ustawieniaOnePunktOneKurier =
                   bazaUstawien.ZPliku<SubiektGtDoWzaAllegroOnePunktOneKurierUstawienia>(
                      SubiektGtDoWzaAllegroOnePunktOneKurierUstawienia.NAZWA_PLIKU );
@@ -1071,7 +1075,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                   listOnePunktOneKurier.DodatkowoPowiazaneRekordyZrodla = powiazane;
                }
                return listOnePunktOneKurier;
-            case MetodaEksportuEnum.WZA_ALLEGRO_ONE_KURIER_XPRESS:
+            case MetodaEksportuEnum.WzaAllegroOneKurierXpress:
                var ustawieniaOneKurierXpress =
                   bazaUstawien.ZPliku<SubiektGtDoWzaAllegroOneKurierXpressUstawienia>(
                      SubiektGtDoWzaAllegroOneKurierXpressUstawienia.NAZWA_PLIKU );
@@ -1084,7 +1088,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                   listOneKurierXpress.DodatkowoPowiazaneRekordyZrodla = powiazaneKurierXpress;
                }
                return listOneKurierXpress;
-            case MetodaEksportuEnum.WZA_ALLEGRO_ODBIOR_W_PUNKCIE_DPD:
+            case MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie:
             {
                var ustawieniaPunktDpd =
                   bazaUstawien.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia>(
@@ -1095,7 +1099,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                listPunktDpd.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                return listPunktDpd;
             }
-            case MetodaEksportuEnum.WZA_ALLEGRO_ODBIOR_W_PUNKCIE_UPS:
+            case MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie:
                var audi = bazaUstawien.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia>(
                   SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia.NAZWA_PLIKU );
                var mercedes = new SubiektGtDoAllegroOdbiorWPunkcieUps( _windowService );
@@ -1106,11 +1110,11 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                   lexus.DodatkowoPowiazaneRekordyZrodla = powiazaneOw;
                }
                return lexus;
-            case MetodaEksportuEnum.WZA_ALLEGRO_PUNKTY_ODLEGLOSC:
-            case MetodaEksportuEnum.WZA_ETOM_PUNKTY_NADAWCA:
-            case MetodaEksportuEnum.WZA_ALLEGRO_PUNKTY_ODLEGLOSC_AD_REG:
-            case MetodaEksportuEnum.WZA_ALLEGRO_PUNKTY_NADAWCA:
-            case MetodaEksportuEnum.WZA_ETOM_PUNKTY:
+            case MetodaEksportuEnum.WzaPaxyCzechy:
+            case MetodaEksportuEnum.WzaPaxySlowacja:
+            case MetodaEksportuEnum.WzaPocztaPolskaCzechy:
+            case MetodaEksportuEnum.WzaPocztaPolskaSwiat:
+            case MetodaEksportuEnum.WzaPocztaPolskaSlowacja:
             {
                // These WZA point methods share one settings type, but each reads its own file,
                // named by NazwyUstawienWza and recorded in NazwaPliku.
@@ -1128,9 +1132,11 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                }
                return listWzaPunkty;
             }
-            case MetodaEksportuEnum.WZA_ALLEGRO_KURIER_PACZKA_48_H:
-            case MetodaEksportuEnum.WZA_ALLEGRO_KURIER_PACZKA_24_H:
-            case MetodaEksportuEnum.WZA_ETOM_KURIER_KOPERTA:
+            case MetodaEksportuEnum.WzaAllegroKurier:
+            case MetodaEksportuEnum.WzaAllegroPaczkomaty:
+            case MetodaEksportuEnum.WzaAllegroOnePaczkomat:
+            case MetodaEksportuEnum.WzaAllegroOneInPostKurier:
+            case MetodaEksportuEnum.WzaAllegroOneInPostPaczkomat:
                // The courier WZA methods follow the same rule: each has its own settings file, and
                // the converter works without pickup points.
                var nazwaWza = NazwyUstawienWza.GetNazwa( metoda );
