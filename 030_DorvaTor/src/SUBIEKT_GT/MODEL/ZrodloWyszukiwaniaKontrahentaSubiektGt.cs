@@ -89,148 +89,165 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             // because the recipient data does not depend on the variant.
             switch (metoda)
             {
-                case MetodaEksportuEnum.INPOST_SHIPX_PACZKOMATY:
-                case MetodaEksportuEnum.INPOST_SHIPX_PACZKOMATY_COD:
-                case MetodaEksportuEnum.INPOST_SHIPX_PACZKOMATY_GABARYTA_B:
-                case MetodaEksportuEnum.INPOST_SHIPX_PACZKOMATY_GABARYTA_C:
-                case MetodaEksportuEnum.INPOST_SHIPX_KURIER:
+                case MetodaEksportuEnum.InPostShipXKurier:
+                case MetodaEksportuEnum.InPostShipXPaczkomaty:
+                case MetodaEksportuEnum.InPostShipXAllegroPaczkomaty:
+                case MetodaEksportuEnum.InPostShipXAllegroPolecony:
+                case MetodaEksportuEnum.InPostShipXAllegroKurier:
                     return KontrahentSubiektGtDoOdbiorcaInPostShipX.Konwertuj(_wybranyKontrahent);
                 case MetodaEksportuEnum.DPD:
-                case MetodaEksportuEnum.DPD_COD:
-                case MetodaEksportuEnum.DPD_POBRANIE:
+                case MetodaEksportuEnum.AllegroDpd:
+                case MetodaEksportuEnum.DpdPickUp:
                     return KontrahentSubiektGtDoOdbiorcaDPD.Konwertuj(_wybranyKontrahent);
                 case MetodaEksportuEnum.Dsv:
                     return KontrahentSubiektGtDoOdbiorcaDsv.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.UPS:
-                case MetodaEksportuEnum.UPS_COD:
-                case MetodaEksportuEnum.UPS_POBRANIE:
+                case MetodaEksportuEnum.Ups:
+                case MetodaEksportuEnum.UpsAccessPoint:
+                case MetodaEksportuEnum.AllegroUpsAccessPoint:
                     return KontrahentSubiektGtDoOdbiorcaUPS.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.FEDEX:
+                case MetodaEksportuEnum.FedEx:
                     return KontrahentSubiektGtDoOdbiorcaFedex.Konwertuj(_wybranyKontrahent);
-                case MetodaEksportuEnum.POCZTA_PRIORYTET:
-                case MetodaEksportuEnum.POCZTA_EKONOMICZNY:
-                case MetodaEksportuEnum.POCZTA_NIEREJSTROWANY:
-                case MetodaEksportuEnum.POCZTA_REJESTROWANY:
-                case MetodaEksportuEnum.POCZTA_POLECONY_PRIORYTET:
-                case MetodaEksportuEnum.POCZTA_POLECONY_PRIORYTET_REJESTROWANY:
-                case MetodaEksportuEnum.POCZTA_EPRZESYLKA_PRZYSTEP_PRIORYTET:
-                case MetodaEksportuEnum.POCZTA_POLECONY_PRIORYTET_R1_R2:
-                case MetodaEksportuEnum.POCZTA_BIZNES_DOKUMENTY_EKO:
-                case MetodaEksportuEnum.POCZTA_BIZNES_DOKUMENTY_EKO_SORTOWANE:
-                case MetodaEksportuEnum.POCZTA_BIZNES_DOKUMENTY_EKO_REJ:
-                case MetodaEksportuEnum.POCZTA_BIZNES_DOKUMENTY_EKO_REJ_SORT:
-                case MetodaEksportuEnum.POCZTA_ETOWAR_PRIORYTET:
-                case MetodaEksportuEnum.POCZTA_BIZNES_DOKUMENTY_PRIORYTET:
-                case MetodaEksportuEnum.POCZTA_BIZNES_DOKUMENTY_PRIORYTET_REJ:
-                case MetodaEksportuEnum.POCZTA_BIZNES_DOKUMENTY_PRIORTEY_SORT:
-                case MetodaEksportuEnum.POCZTA_BIZNES_DOKUMENTY_PRIORYTET_R1_R2:
-                case MetodaEksportuEnum.POCZTA_BIZNES_TOWARY_EKONOMICZNA:
-                case MetodaEksportuEnum.POCZTA_BIZNES_TOWARY_PRIORYTET:
-                case MetodaEksportuEnum.POCZTA_EPRZESYLKA_PRZYSTEP_EKONOMICZNA:
-                case MetodaEksportuEnum.POCZTOWY_POLATWOONY_KLIENTA:
-                case MetodaEksportuEnum.POCZTOWY_POLATWOONY_ODBIORCY:
-                case MetodaEksportuEnum.POCZTA_POLSKA_PRIORYTET_GABARYT_A:
+                case MetodaEksportuEnum.PocztaPoleconyEkonomiczny:
+                case MetodaEksportuEnum.PocztaPoleconyPriorytetowy:
+                case MetodaEksportuEnum.PocztaPrzesylkaBiznesowa:
+                case MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona:
+                case MetodaEksportuEnum.PocztaValrovia:
+                case MetodaEksportuEnum.PocztaPaczkaMini:
+                case MetodaEksportuEnum.PocztaPaczkaPocztowa:
+                case MetodaEksportuEnum.PocztaZagranicznaPolecona:
+                case MetodaEksportuEnum.PocztaZwyklyEkonomiczny:
+                case MetodaEksportuEnum.PocztaZwyklyPriorytetowy:
+                case MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny:
+                case MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy:
+                case MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna:
+                case MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa:
+                case MetodaEksportuEnum.PocztaPaczka24:
+                case MetodaEksportuEnum.PocztaPaczka48:
+                case MetodaEksportuEnum.PocztaPrzesylkaPaletowa:
+                case MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna:
+                case MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa:
+                case MetodaEksportuEnum.PocztaGlobalExpres:
+                case MetodaEksportuEnum.PocztaPaczkaMiniPrio:
+                case MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon:
+                case MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio:
+                case MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie:
+                case MetodaEksportuEnum.AllegroValroviaKurier48:
+                case MetodaEksportuEnum.AllegroValroviaKurier24:
+                case MetodaEksportuEnum.AllegroPrzesylkaPolecona:
+                case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna:
+                case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa:
+                case MetodaEksportuEnum.PocztaValroviaKurier2021:
+                case MetodaEksportuEnum.PocztaValroviaKurierNaDzis:
+                case MetodaEksportuEnum.PocztaListPolecony:
+                case MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna:
+                case MetodaEksportuEnum.PocztaZagranicznaEPaczka:
+                case MetodaEksportuEnum.PocztaZagranicznaEPaczkaFirmowa:
+                case MetodaEksportuEnum.PocztaPaczkaPocztowaFirmowa:
                     // Every postal service variant, including the ones where payment falls on the
                     // sender or the recipient, uses the same postal address format.
                     return KontrahentSubiektGtDoAdresPoczty.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.APACZKA_INPOST_COD:
-                case MetodaEksportuEnum.APACZKA_INPOST_COD_A:
-                case MetodaEksportuEnum.APACZKA_INPOST_COD_B:
-                case MetodaEksportuEnum.APACZKA_INPOST_COD_C:
-                case MetodaEksportuEnum.APACZKA_INPOST_COD_COURIER:
-                case MetodaEksportuEnum.APACZKA_INPOST_COD_COURIER_COD:
-                case MetodaEksportuEnum.APACZKA_INPOST_COD_COURIER_C:
-                case MetodaEksportuEnum.APACZKA_INPOST_COD_COURIER_COD_C:
-                case MetodaEksportuEnum.DPD_COD_APACZKA:
+                case MetodaEksportuEnum.APaczkaUps:
+                case MetodaEksportuEnum.APaczkaDPD:
+                case MetodaEksportuEnum.APaczkaDhl:
+                case MetodaEksportuEnum.APaczkaKex:
+                case MetodaEksportuEnum.APaczkaFedEx:
+                case MetodaEksportuEnum.APaczkaValrovia:
+                case MetodaEksportuEnum.APaczkaTnt:
+                case MetodaEksportuEnum.APaczkaInPostKurier:
+                case MetodaEksportuEnum.APaczkaInPostPaczkomaty:
                     // The DPD method sent through Apaczka goes to the Apaczka converter, not the
                     // DPD one, because the recipient format follows the intermediary.
                     return KontrahentSubiektGtDoOdbiorcaApaczka.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.GEIS:
-                case MetodaEksportuEnum.GEIS_COD:
+                case MetodaEksportuEnum.Geis:
+                case MetodaEksportuEnum.GeisCargo:
                     return KontrahentSubiektGtDoOdbiorcaGeis.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.SWIAT_PRZESYLEK_PRZESYLKA_KURIERSKA:
-                case MetodaEksportuEnum.SWIAT_PRZESYLEK_PRZESYLKA_KURIERSKA_COD:
+                case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
+                case MetodaEksportuEnum.SwiatPrzesylekPreRouting:
                     return KontrahentSubiektGtDoOdbiorcaSwiatPrzesylek.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.PWR_PRZESYLKA_KURIERSKA:
-                case MetodaEksportuEnum.PWR_PRZESYLKA_KURIERSKA_COD:
+                case MetodaEksportuEnum.PaczkaWRuch:
+                case MetodaEksportuEnum.PaczkaWRuchAllegro:
                     return KontrahentSubiektGtDoOdbiorcaPWR.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.DHL_PARCELSHOP:
+                case MetodaEksportuEnum.DhlParcelShop:
                     return KontrahentSubiektGtDoOdbiorcaDHLParcelShop.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.DHL24:
-                case MetodaEksportuEnum.DHL24_COD:
+                case MetodaEksportuEnum.Dhl24:
+                case MetodaEksportuEnum.Dhl24AllegroWieczor:
+                case MetodaEksportuEnum.Dhl24Zwrot:
                     return KontrahentSubiektGtDoOdbiorcaDHL24.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.PATRON_SERVICE_PRZESYLKA_KURIERSKA_COD_KRAJOWE:
+                case MetodaEksportuEnum.PatronService:
                     return KontrahentSubiektGtDoOdbiorcaPatronService.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.SCHENKER_PRZESYLKA_KURIERSKA:
-                case MetodaEksportuEnum.SCHENKER_PRZESYLKA_KURIERSKA_COD:
+                case MetodaEksportuEnum.SchenkerParcel:
+                case MetodaEksportuEnum.SchenkerSystem:
                     return KontrahentSubiektGtDoOdbiorcaSchenker.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.SUUS_EKONOMICZNA_NO_C:
+                case MetodaEksportuEnum.Suus:
                     return KontrahentSubiektGtDoOdbiorcaSuus.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.OMNI_SELL:
+                case MetodaEksportuEnum.OmnisellDhl:
                     return KontrahentSubiektGtDoOdbiorcaOmnisell.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.SKY_LOGISTIC:
+                case MetodaEksportuEnum.SkyLogistic:
                     return KontrahentSubiektGtDoOdbiorcaSkyLogistic.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.GLS:
+                case MetodaEksportuEnum.Gls:
+                case MetodaEksportuEnum.GlsPlShopDelivery:
                     return KontrahentSubiektGtDoAdresZKontaktemGls.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.GLSCZ:
+                case MetodaEksportuEnum.GlsCz:
                     return KontrahentSubiektGtDoKontrahentGlsCz.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.GLS_DE_COD:
+                case MetodaEksportuEnum.GlsDe:
                     return KontrahentSubiektGtDoAdresGlsDe.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.JAS_COD:
+                case MetodaEksportuEnum.JasFbg:
                     return KontrahentSubiektGtDoKontrahentJasFbg.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.PEKAES:
+                case MetodaEksportuEnum.Pekaes:
                     return KontrahentSubiektGtDoKontrahentPekaes.Konwertuj(_wybranyKontrahent);
 
                 // InPost lockers courier methods use the location converter, while the locker
                 // methods below use the parcel-locker recipient converter.
-                case MetodaEksportuEnum.INPOST_LOCKERS_COURIER:
-                case MetodaEksportuEnum.INPOST_LOCKERS_COURIER_COD:
+                case MetodaEksportuEnum.InPostKurier:
+                case MetodaEksportuEnum.InPostAllegroKurier:
                     return KontrahentSubiektGtDoLokacja.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.INPOST_LOCKERS_PACZKOMATY:
-                case MetodaEksportuEnum.INPOST_LOCKERS_PACZKOMATY_COD:
-                case MetodaEksportuEnum.INPOST_LOCKERS_PACZKOMATY_GABARYTA_C:
+                case MetodaEksportuEnum.Paczkomaty:
+                case MetodaEksportuEnum.InPostAllegro:
+                case MetodaEksportuEnum.InPostPolecony:
+                case MetodaEksportuEnum.InPostAllegroPaczkomaty:
+                case MetodaEksportuEnum.InPostAllegroMiniPaczka:
                     return KontrahentSubiektGtDoOdbiorcaPaczkomat.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.EUROHERMES_DPU:
-                case MetodaEksportuEnum.EUROHERMES_DPP:
-                case MetodaEksportuEnum.EUROHERMES_DPN:
-                case MetodaEksportuEnum.EUROHERMES_DPU_S12:
-                case MetodaEksportuEnum.EUROHERMES_DPP_S12:
-                case MetodaEksportuEnum.EUROHERMES_DPN_S12:
-                case MetodaEksportuEnum.EUROHERMES_DPSERVICES:
+                case MetodaEksportuEnum.EurohermesDhl:
+                case MetodaEksportuEnum.EurohermesRoyalMail24Tracked:
+                case MetodaEksportuEnum.EurohermesRoyalMail48Tracked:
+                case MetodaEksportuEnum.EurohermesRoyalMail24:
+                case MetodaEksportuEnum.EurohermesRoyalMail48:
+                case MetodaEksportuEnum.EurohermesB2CEurope:
+                case MetodaEksportuEnum.EurohermesDhlRetour:
                     return KontrahentSubiektGtDOOdbiorcaEurohermes.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.POST_INT_KURIERSKA_EKO:
-                case MetodaEksportuEnum.POST_INT_KURIERSKA_EKO_COD:
-                case MetodaEksportuEnum.POST_INT_KURIERSKA_EXP:
-                case MetodaEksportuEnum.POST_INT_KURIERSKA_EXP_COD:
-                case MetodaEksportuEnum.POST_INT_EXPRESS:
-                case MetodaEksportuEnum.POST_INT_EXPRESS_COD:
+                case MetodaEksportuEnum.PostIntAutomatic:
+                case MetodaEksportuEnum.PostIntNovaPoczta:
+                case MetodaEksportuEnum.PostIntUkrposhta:
+                case MetodaEksportuEnum.PostIntInPost:
+                case MetodaEksportuEnum.PostIntJustIn:
+                case MetodaEksportuEnum.PostIntSat:
                     return KontrahentSubiektGtDoOdbiorcaPostInt.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.GLS_HU_STANDARD:
-                case MetodaEksportuEnum.GLS_HU_EURO10_PALETTE:
-                case MetodaEksportuEnum.GLS_HU_EURO12_PALETTE:
+                case MetodaEksportuEnum.GlsHungary:
+                case MetodaEksportuEnum.GlsRomania:
+                case MetodaEksportuEnum.GlsSlovakia:
                     return KontrahentSubiektGtDoOdbiorcaGlsHu.Konwertuj(_wybranyKontrahent);
 
-                case MetodaEksportuEnum.POLKURIER_KURIEREX:
+                case MetodaEksportuEnum.Polkurier:
                     return KontrahentSubiektGtDoOdbiorcaPolkurier.Konwertuj(_wybranyKontrahent);
                 // Methods not listed are resolved by their carrier interface, so a new Czech
                 // Logistic or Packeta method needs no new case here; any other interface throws.
