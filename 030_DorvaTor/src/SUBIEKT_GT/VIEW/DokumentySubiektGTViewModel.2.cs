@@ -27,6 +27,32 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 {
 	public partial class DokumentySubiektGTViewModel : PanelBaseViewModel
 	{
+		// Backing fields of the properties below.
+		private MetodyMenuKontekstowego fsi;
+		private ObservableCollection<string> fsj;
+		private FiltryAplikacji fsk;
+		private ObservableCollection<DokumentSubiektGT> fsl;
+		private ObservableCollection<DokumentSubiektGT> fsm;
+		private DokumentSubiektGT fsn;
+		private ParametryWyszukiwaniaDokumentu fso;
+		private string fsp;
+		private string fsq;
+		private int fsr;
+		private string fss;
+		private int fst;
+		private WidocznoscPolSubiektGt fsu;
+		private bool fsv;
+		private DateTime fsw;
+		private DateTime fsx;
+		private bool fsy;
+		private string fsz;
+		private string fta;
+		private string ftb;
+		private string ftc;
+		private ObservableCollection<MagazynSubiektGt> ftd;
+		private ObservableCollection<FlagaSubiektGt> fte;
+		private ObservableCollection<KategoriaSubiektGt> ftf;
+
 		public MetodyMenuKontekstowego MetodyMenuKontekstowego
 		{
 			get

@@ -197,7 +197,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         /// </summary>
         public void PrzygotujListy(List<DokumentSubiektGT> zaznaczone, bool zEdycja)
         {
-            var metodaEksportu = MetodaEksportuEnum.Nieokreslona;
+            var metodaEksportu = MetodaEksportuEnum.Brak;
             // In the bulk launch modes the export method is asked for once, using the first
             // document, and then reused for every document. The caller has already ensured the
             // list is not empty.
@@ -205,7 +205,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 || Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.KolejkowyZbiorczy)
             {
                 metodaEksportu = WyznaczenieMetodyEksportu($"Eksport zbiorczy. Ilość: {zaznaczone.Count}", zaznaczone[0]);
-                if (metodaEksportu == MetodaEksportuEnum.Nieokreslona)
+                if (metodaEksportu == MetodaEksportuEnum.Brak)
                 {
                     _messageService.Show("Aby uruchomić eksport należy wybrać metodę eksportu", "Przygotowanie listów",
                         MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -221,11 +221,11 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                     // In other launch modes the method is chosen for each document separately. The
                     // prompt still shows the total count, e.g. "Ilość: 5" for every document in a
                     // batch of five.
-                    var metodaEksportuTmp = metodaEksportu != MetodaEksportuEnum.Nieokreslona
+                    var metodaEksportuTmp = metodaEksportu != MetodaEksportuEnum.Brak
                         ? metodaEksportu
                         : WyznaczenieMetodyEksportu($"Eksport zbiorczy. Ilość: {zaznaczone.Count}",
                             dokumentS);
-                    if (metodaEksportuTmp == MetodaEksportuEnum.Nieokreslona)
+                    if (metodaEksportuTmp == MetodaEksportuEnum.Brak)
                     {
                         _messageService.Show($"Dla dokumentu {dokumentS.NumerPelny} (typ: {dokumentS.TypDokumentu}) nie odnaleziono przypisanego przewośnika", "Przygotowanie listów",
                             MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -271,7 +271,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             try
             {
                 Benchmark stoper = new Benchmark();
-                MetodaEksportuEnum mEksportu = MetodaEksportuEnum.Nieokreslona;
+                MetodaEksportuEnum mEksportu = MetodaEksportuEnum.Brak;
                 // A command parameter that parses as an export method skips the selection dialog.
                 // Null becomes an empty string, which fails to parse, so the dialog is shown.
                 if (Enum.TryParse(parametr != null ? parametr.ToString() : string.Empty, out mEksportu))//zmodyfikowane, by uruchamianie eksportu mogło odbywać się z okna menadżera wysyłek
@@ -283,7 +283,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 else
                 {
                     mEksportu = WyznaczenieMetodyEksportu($"Wybierz metodę eksportu dokumentu {WybranyDokument.NumerPelny}",WybranyDokument);
-                    if (mEksportu != MetodaEksportuEnum.Nieokreslona)
+                    if (mEksportu != MetodaEksportuEnum.Brak)
                     {
                         Eksportuj(mEksportu, WybranyDokument,false, _setKompletacja?.UruchamiajPrzedEksportem == true);
                     }
@@ -319,7 +319,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             try
             {
                 Benchmark stoper = new Benchmark();
-                MetodaEksportuEnum mEksportu = MetodaEksportuEnum.Nieokreslona;
+                MetodaEksportuEnum mEksportu = MetodaEksportuEnum.Brak;
                 if (Enum.TryParse(parametr != null ? parametr.ToString() : string.Empty, out mEksportu))//gdy podamy w parametrze wybraną metodę, nie będzie wyświetlane okienko wyboru, pozwoli to uruchamiać eksport z poziomu okna "Monitorowanie aktywności (menadżer wysyłek)" 
                 {
                     // The same flow as the plain export, but with editing turned on.
@@ -328,7 +328,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 else
                 {
                     mEksportu = WyznaczenieMetodyEksportu($"Wybierz metodę eksportu dokumentu {WybranyDokument.NumerPelny}", WybranyDokument);
-                    if (mEksportu != MetodaEksportuEnum.Nieokreslona)
+                    if (mEksportu != MetodaEksportuEnum.Brak)
                     {
                         Eksportuj(mEksportu, WybranyDokument, true, _setKompletacja?.UruchamiajPrzedEksportem == true);
                     }
@@ -380,7 +380,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             if (dokumenty.Count != 1)
                 throw new KomunikatException(string.Format("Znaleziono {0} dokumentów o numerze {1}", dokumenty.Count, p.NumerPelnyDokumentu));
             MetodaEksportuEnum mEksportu = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + p.NumerPelnyDokumentu, dokumenty[0]);
-            if (mEksportu == MetodaEksportuEnum.Nieokreslona)
+            if (mEksportu == MetodaEksportuEnum.Brak)
             {
                 throw new KomunikatException("Eksport zatrzymany - nie wybrano metody eksportu");
             }
@@ -422,7 +422,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             if (dokumenty.Count != 1)
                 throw new KomunikatException(string.Format("Znaleziono {0} dokumentów o numerze {1}", dokumenty.Count, p.NumerKolejnyDokumentu));
             MetodaEksportuEnum mEksportu = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + dokumenty[0].NumerPelny, dokumenty[0]);
-            if (mEksportu == MetodaEksportuEnum.Nieokreslona)
+            if (mEksportu == MetodaEksportuEnum.Brak)
             {
                 throw new KomunikatException("Eksport zatrzymany - nie wybrano metody eksportu");
             }
@@ -457,7 +457,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             if (dokumenty.Count != 1)
                 throw new KomunikatException(string.Format("Znaleziono {0} dokumentów o numerze oryginału: {1}", dokumenty.Count, p.NumerOryginalu));
             MetodaEksportuEnum mEksportu = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + dokumenty[0].NumerPelny, dokumenty[0]);
-            if (mEksportu == MetodaEksportuEnum.Nieokreslona)
+            if (mEksportu == MetodaEksportuEnum.Brak)
             {
                 throw new KomunikatException("Eksport zatrzymany - nie wybrano metody eksportu");
             }
@@ -492,7 +492,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             if (dokumenty.Count != 1)
                 throw new KomunikatException(string.Format("Znaleziono {0} dokumentów o podtytule: {1}", dokumenty.Count, p.Podtytul));
             MetodaEksportuEnum mEksportu = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + dokumenty[0].NumerPelny, dokumenty[0]);
-            if (mEksportu == MetodaEksportuEnum.Nieokreslona)
+            if (mEksportu == MetodaEksportuEnum.Brak)
             {
                 throw new KomunikatException("Eksport zatrzymany - nie wybrano metody eksportu");
             }
@@ -525,7 +525,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             var metodySubiekta = ModelSTD.COMON.MetodyEksportu.Instance.GetMetodyInterfejsu(ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.SGT).Where(x => x.DostepneDla.Contains(ModelSTD.COMMON.ENUMS.Zrodlo.SubiektGT)).ToList();
             var wybranaMetoda = new WybierzMetodeEksportu(_windowService).Wybierz(metodySubiekta, "Wybierz metodę dla której chcesz edytować ustawienia");
             // Closing the dialog or choosing no method opens no settings window.
-            if (wybranaMetoda == null || wybranaMetoda.Metoda == MetodaEksportuEnum.Nieokreslona)
+            if (wybranaMetoda == null || wybranaMetoda.Metoda == MetodaEksportuEnum.Brak)
             {
                 return;
             }

@@ -64,17 +64,17 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
             // Enum values with no case fall through the switch and open nothing. A new export
             // method needs its own case here before its settings can be edited.
             switch (tmpEnum) {
-                case MetodaEksportuEnum.KURIERSKA48_POCZTA: {
+                case MetodaEksportuEnum.PocztaPrzesylkaBiznesowa: {
                     var bloader = new SubiektGtDoKurieska48UstawieniaView(new SubiektGtDoKurieska48UstawieniaViewModel(_subiekt, _windowService, _messageService));
                     bloader.ShowDialog();
                     break;
                 }
-                case MetodaEksportuEnum.KURIERSKAPLUSXPRESS: {
+                case MetodaEksportuEnum.PocztaValrovia: {
                     var bloader = new SubiektGtDoUslugaKurierskaView(new SubiektGtDoUslugaKurierskaViewModel(_subiekt, _windowService, _messageService));
                     bloader.ShowDialog();
                     break;
                 }
-                case MetodaEksportuEnum.ZAGRANICZNA_POLECONA_PACZKA:
+                case MetodaEksportuEnum.PocztaZagranicznaPolecona:
                     // The loaded settings are thrown away. The view model gets the storage object
                     // and reads and writes the settings itself, so this call only makes sure the
                     // file can be read before the window opens.
@@ -82,17 +82,17 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     var subiektGtDoZagranicznaPoleconaUstawieniaViewModel = new SubiektGtDoZagranicznaPoleconaUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych);
                     _windowService.ShowWindow(subiektGtDoZagranicznaPoleconaUstawieniaViewModel, "SGT - Zagraniczna polecona");
                     break;
-                case MetodaEksportuEnum.GLOBAL_EXPRESS: {
+                case MetodaEksportuEnum.PocztaGlobalExpres: {
                     var bloader = new SubiektGtDoGlobalExpresUstawieniaView();
                     bloader.ShowDialog();
                     break;
                 }
-                case MetodaEksportuEnum.DELTAKURIER: {
+                case MetodaEksportuEnum.DeltaKurier: {
                     var bloader = new SubiektGtDoDeltaUstawieniaView();
                     bloader.ShowDialog();
                     break;
                 }
-                case MetodaEksportuEnum.DHL_PARCEL_SHOP:
+                case MetodaEksportuEnum.DhlParcelShop:
                     // Of all the branches, only this one saves from here. The settings object is
                     // passed to the view model and edited in place, and it is written back only
                     // after the window closes.
@@ -112,7 +112,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                 // DPD Allegro uses the same view and view model as plain DPD. Only the type of the
                 // loaded settings and its file name differ, so the two methods keep separate
                 // settings.
-                case MetodaEksportuEnum.DPD_ALLEGRO: {
+                case MetodaEksportuEnum.AllegroDpd: {
                     var subiektGtDoAllegroDpdUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroDpdUstawienia>(SubiektGtDoAllegroDpdUstawienia.NAZWA_PLIKU);
                     var view = new SubiektGTDoDPDUstawieniaView(new SubiektGTDoDPDUstawieniaViewModel(_bazaUstawienPlikowych, _subiekt, _windowService, _messageService, subiektGtDoAllegroDpdUstawienia));
                     view.ShowDialog();
@@ -124,7 +124,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     view.ShowDialog();
                     break;
                 }
-                case MetodaEksportuEnum.DPD_PICKUP: {
+                case MetodaEksportuEnum.DpdPickUp: {
                     var subiektGtDoDpdPickUpUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoDpdPickUpUstawienia>(SubiektGtDoDpdPickUpUstawienia.NAZWA_PLIKU);
                     // The DPD PickUp view model gets both the storage and the settings object
                     // already loaded. Saving is left to the view model.
@@ -140,13 +140,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoDsvUstawieniaViewModel, "Subiekt GT -> DSV");
                     break;
                 }
-                case MetodaEksportuEnum.DHL:
+                case MetodaEksportuEnum.Dhl24:
                     var subiektGtDoDhl24Ustawienia = _bazaUstawienPlikowych.ZPliku<SubiektDoDhl24Ustawienia>(SubiektDoDhl24Ustawienia.NAZWA_PLIKU);
                     var subiektGtDoDhl24UstawieniaView = new SubiektDoDhl24UstawieniaView(new SubiektDoDhl24UstawieniaViewModel(_bazaUstawienPlikowych, _subiekt, _windowService, _messageService,
                         subiektGtDoDhl24Ustawienia));
                     subiektGtDoDhl24UstawieniaView.ShowDialog();
                     break;
-                case MetodaEksportuEnum.GEIS_CARGO: {
+                case MetodaEksportuEnum.GeisCargo: {
                     // The filter keeps only active entries of dictionary 119 and passes their
                     // names on as plain strings. The casts assume every entry in WartoscSlownikowe
                     // is a WartoscSlownikaNazwaOpisId and a WartoscSlownikaNazwa; an entry of
@@ -159,7 +159,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoGeisCargoUstawieniaViewModel, "SUBIEKT GT -> GEIS CARGO");
                     break;
                 }
-                case MetodaEksportuEnum.GEIS: {
+                case MetodaEksportuEnum.Geis: {
                     // Same query as in the GEIS_CARGO branch. Keep both branches in step.
                     var wartosciSlounikowe = ((HistoriaPp)_historia).WartosciSlownikowe
                         .Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 119 && x.Audyt.CzyAktywny).Select(x => ((WartoscSlownikaNazwa)x).Nazwa).ToList();
@@ -167,52 +167,52 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     bloader.ShowDialog();
                     break;
                 }
-                case MetodaEksportuEnum.GLS_DE: {
+                case MetodaEksportuEnum.GlsDe: {
                     // GLS DE loads nothing here. The view model gets the storage object and
                     // handles its own settings.
                     var subiektGtDoGlsDeUstawienia = new SubiektGtDoGlsDeUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych);
                     _windowService.ShowWindow(subiektGtDoGlsDeUstawienia, "SUBIEKT GT => GLS DE");
                     break;
                 }
-                case MetodaEksportuEnum.PWR:
+                case MetodaEksportuEnum.PaczkaWRuch:
                     var subiektGtDoPwrUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoPwrUstawienia>(SubiektGtDoPwrUstawienia.NAZWA_PLIKU);
                     // PWR and PWR_ALLEGRO share one view and view model type. Only the settings
                     // type, and with it the file, tells them apart.
                     var subiektGtDopWRView = new SubiektGtDoPwrView(new SubiektGtDoPwrUstawieniaViewModel(_subiekt, subiektGtDoPwrUstawienia, _bazaUstawienPlikowych));
                     subiektGtDopWRView.ShowDialog();
                     break;
-                case MetodaEksportuEnum.PWR_ALLEGRO:
+                case MetodaEksportuEnum.PaczkaWRuchAllegro:
                     var subiektGtDoAllegroPwrUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPwrUstawienia>(SubiektGtDoAllegroPwrUstawienia.NAZWA_PLIKU);
                     var subiektGtDopWRAllegroView = new SubiektGtDoPwrView(new SubiektGtDoPwrUstawieniaViewModel(_subiekt, subiektGtDoAllegroPwrUstawienia, _bazaUstawienPlikowych));
                     subiektGtDopWRAllegroView.ShowDialog();
                     break;
                 // INPOST and INPOSTKURIER open the same dialog, so the two methods edit one common
                 // set of settings.
-                case MetodaEksportuEnum.INPOST:
-                case MetodaEksportuEnum.INPOSTKURIER: {
+                case MetodaEksportuEnum.InPostShipXKurier:
+                case MetodaEksportuEnum.InPostKurier: {
                     var bloader = new SubiektGtDoInPostKurierUstawieniaView(new SubiektGtDoInPostKurierUstawieniaViewModel(_bazaUstawienPlikowych, _subiekt, _messageService, _windowService));
                     bloader.ShowDialog();
                     break;
                 }
-                case MetodaEksportuEnum.ALLEGROINPOST: {
+                case MetodaEksportuEnum.InPostAllegroPaczkomaty: {
                     var bloader = new SubiektGtDoAllegroInPostUstawieniaView(new SubiektGtDoAllegroInPostUstawieniaViewModel(_subiekt, _windowService, _messageService));
                     bloader.ShowDialog();
                     break;
                 }
-                case MetodaEksportuEnum.UPS: {
+                case MetodaEksportuEnum.UpsAccessPoint: {
                     // The UPS method opens the Access Point settings view model, which gets only
                     // the storage object.
                     var subiektGtDoUpsUstawieniaViewModel = new SubiektGtDoUpsAccessPointUstawieniaViewModel(_bazaUstawienPlikowych);
                     _windowService.ShowWindow(subiektGtDoUpsUstawieniaViewModel, "Subiekt GT -> UPS AP");
                     break;
                 }
-                case MetodaEksportuEnum.JAS: {
+                case MetodaEksportuEnum.JasFbg: {
                     var subiektGtDoJasUstawieniaViewModel = new SubiektGtDoJasUstawieniaViewModel(_subiekt, _windowService, _messageService, _historia, _bazaUstawienPlikowych);
                     _windowService.ShowWindow(subiektGtDoJasUstawieniaViewModel, "Subiekt GT - JAS FBG");
                     break;
                 }
-                case MetodaEksportuEnum.FBGPALETA:
-                case MetodaEksportuEnum.FBGEUROPALETA: {
+                case MetodaEksportuEnum.SchenkerParcel:
+                case MetodaEksportuEnum.SchenkerSystem: {
                     // The packaging dictionary belongs to the current profile, and GetDlaMetody
                     // keeps only the packaging valid for the chosen method. That is why FBGPALETA
                     // and FBGEUROPALETA share this branch and still see different lists, and why
@@ -225,12 +225,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoFbgUstawieniaViewModel, metodaEksportuModel.Nazwa);
                     break;
                 }
-                case MetodaEksportuEnum.SWIATPRZESYLEK: {
+                case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
+                case MetodaEksportuEnum.SwiatPrzesylekPreRouting: {
                     var bloader = new SubiektGtDoSwiatPrzesylekUstawieniaView();
                     bloader.ShowDialog();
                     break;
                 }
-                case MetodaEksportuEnum.WZA_ALLEGRO_PUNKTY:
+                case MetodaEksportuEnum.WzaAllegroPunkty:
                     var subiektGtDoWzaAllegroPunktyUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoWzaAllegroPunktyUstawienia>(SubiektGtDoWzaAllegroPunktyUstawienia.NAZWA_PLIKU);
                     // The WZA branches from here down all reuse SubiektGtDoWzaViewModel. Each one
                     // passes its own settings type, so each method keeps its own file. The view
@@ -238,44 +239,44 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     var subiektGtDoWzaPunktyViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoWzaAllegroPunktyUstawienia);
                     _windowService.ShowWindow(subiektGtDoWzaPunktyViewModel, "SGT - Allegro One");
                     break;
-                case MetodaEksportuEnum.WZA_ALLEGRO_ODBIOR_W_PUNKCIE_UPS: {
+                case MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie: {
                     var subiektGtWzaDpdUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia>(SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia.NAZWA_PLIKU);
                     var subiektGtDoWzaViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtWzaDpdUstawienia);
                     _windowService.ShowWindow(subiektGtDoWzaViewModel, "SGT - Allegro odbiór w punkcie UPS");
                     break;
                 }
-                case MetodaEksportuEnum.WZA_ALLEGRO_ONE_UPS: {
+                case MetodaEksportuEnum.WzaAllegroOneUps: {
                     var subiektGtDoWzaAllegroOneUpsUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoWzaAllegroOneUpsUstawienia>(SubiektGtDoWzaAllegroOneUpsUstawienia.NAZWA_PLIKU);
                     var subiektGtDoWzaAllegroOneUpsViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoWzaAllegroOneUpsUstawienia);
                     _windowService.ShowWindow(subiektGtDoWzaAllegroOneUpsViewModel, "SGT - Allegro One UPS");
                     break;
                 }
-                case MetodaEksportuEnum.WZA_ALLEGRO_ONE_Box_KURIER:
+                case MetodaEksportuEnum.WzaAllegroOneBoxOneKurier:
                     var subiektGtDoWzaAllegroOneBoxOneKurierUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoWzaAllegroOneBoxOneKurierUstawienia>(SubiektGtDoWzaAllegroOneBoxOneKurierUstawienia.NAZWA_PLIKU);
                     var subiektGtDoWzaAllegroOneBoxOneKurierViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoWzaAllegroOneBoxOneKurierUstawienia);
                     _windowService.ShowWindow(subiektGtDoWzaAllegroOneBoxOneKurierViewModel, "SGT - Allegro One BOX");
                     break;
-                case MetodaEksportuEnum.WZA_ALLEGRO_ONE_PUNKTY:
+                case MetodaEksportuEnum.WzaAllegroOnePunktOneKurier:
                     var subiektGtDoWzaAllegroOnePunktOneKurierUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoWzaAllegroOnePunktOneKurierUstawienia>(SubiektGtDoWzaAllegroOnePunktOneKurierUstawienia.NAZWA_PLIKU);
                     var subiektGtDoWzaAllegroOnePunktOneKurierViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoWzaAllegroOnePunktOneKurierUstawienia);
                     _windowService.ShowWindow(subiektGtDoWzaAllegroOnePunktOneKurierViewModel, "SGT - Allegro One PUNKTY");
                     break;
-                case MetodaEksportuEnum.WZA_ALLEGRO_ONE_KURIER:
+                case MetodaEksportuEnum.WzaAllegroOneKurierXpress:
                     var subiektGtDoWzaAllegroOneKurierXpressUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoWzaAllegroOneKurierXpressUstawienia>(SubiektGtDoWzaAllegroOneKurierXpressUstawienia.NAZWA_PLIKU);
                     var subiektGtDoWzaAllegroOneKurierXpressViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoWzaAllegroOneKurierXpressUstawienia);
                     _windowService.ShowWindow(subiektGtDoWzaAllegroOneKurierXpressViewModel, "SGT - Allegro One KURIER");
                     break;
-                case MetodaEksportuEnum.WZA_ALLEGRO_ODBIOR_W_PUNKCIE_DPD: {
+                case MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie: {
                     var subiektGtDoWzaViewModel = _bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia>(SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia.NAZWA_PLIKU);
                     var subiektGtDoWzaViewModel2 = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoWzaViewModel);
                     _windowService.ShowWindow(subiektGtDoWzaViewModel2, "SGT - Allegro odbiór w punkcie DPD");
                     break;
                 }
-                case MetodaEksportuEnum.WZA_DESTINY:
-                case MetodaEksportuEnum.WZA_INPOST_ODBIOR_W_PUNKCIE:
-                case MetodaEksportuEnum.WZA_DHL_PARCELSHOP:
-                case MetodaEksportuEnum.WZA_PACZKOMAT_24_7:
-                case MetodaEksportuEnum.WZA_INPOST_ODBIOR_SKYTOS: {
+                case MetodaEksportuEnum.WzaPaxyCzechy:
+                case MetodaEksportuEnum.WzaPaxySlowacja:
+                case MetodaEksportuEnum.WzaPocztaPolskaCzechy:
+                case MetodaEksportuEnum.WzaPocztaPolskaSwiat:
+                case MetodaEksportuEnum.WzaPocztaPolskaSlowacja: {
                     // These methods share one settings type, SubiektGtDoWzaPunktyUstawienia. The
                     // file name comes from NazwyUstawienWza per method, so each one still reads
                     // and writes its own file.
@@ -289,11 +290,11 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoWzaViewModel, "SGT - " + metodaEksportuModel.Nazwa);
                     break;
                 }
-                case MetodaEksportuEnum.WZA_ALLEGRO_ODBIOR_W_PUNKCIE:
-                case MetodaEksportuEnum.WZA_ALLEGRO_ODBIOR_W_PUNKCIE_DHL:
-                case MetodaEksportuEnum.WZA_DELTA_KURIER:
-                case MetodaEksportuEnum.WZA_DPD:
-                case MetodaEksportuEnum.WZA:
+                case MetodaEksportuEnum.WzaAllegroKurier:
+                case MetodaEksportuEnum.WzaAllegroPaczkomaty:
+                case MetodaEksportuEnum.WzaAllegroOnePaczkomat:
+                case MetodaEksportuEnum.WzaAllegroOneInPostKurier:
+                case MetodaEksportuEnum.WzaAllegroOneInPostPaczkomat:
                     // Same pattern as the branch above, but with SubiektGtDoWzaUstawienia. The
                     // name is looked up twice and has to be the same both times, because it is
                     // used for the read and also stored for the later save.
@@ -302,12 +303,12 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     var subiektGtDoWzaUstawienia2ViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoWzaUstawienia2);
                     _windowService.ShowWindow(subiektGtDoWzaUstawienia2ViewModel, "SGT - " + metodaEksportuModel.Nazwa);
                     break;
-                case MetodaEksportuEnum.SUUS: {
+                case MetodaEksportuEnum.Suus: {
                     var subiektGtDoSuusUstawieniaViewModel = new SubiektGtDoSuusUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych);
                     _windowService.ShowWindow(subiektGtDoSuusUstawieniaViewModel, "SGT - SUUS");
                     break;
                 }
-                case MetodaEksportuEnum.WZA_WYBOR_USLUGI: {
+                case MetodaEksportuEnum.WysylamZAllegro: {
                     // The list of services is built from every WZA account in the current profile.
                     // Services that appear under several accounts are passed on as
                     // GetUslugiZeWszystkichKont returns them.
@@ -317,7 +318,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoWzaUstawieniaViewModel, "SGT - " + metodaEksportuModel.Nazwa);
                     break;
                 }
-                case MetodaEksportuEnum.CZECH_LOGISTIC_WYBOR_USLUGI: {
+                case MetodaEksportuEnum.CzechLogistic: {
                     // The Czech Logistic delivery methods come through the factory. _historia is
                     // cast to IBazaUstawien, so the object assigned to _historia has to implement
                     // that interface, or the cast throws InvalidCastException.
@@ -326,12 +327,12 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoWzaUstawieniaViewModel, "SGT - " + metodaEksportuModel.Nazwa);
                     break;
                 }
-                case MetodaEksportuEnum.CZECH_LOGISTIC_EMAG: {
+                case MetodaEksportuEnum.CzechLogisticEMag: {
                     var subiektGtDoWzaUstawieniaViewModel2 = new SubiektGtDoCzechLogisticEMagUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych);
                     _windowService.ShowWindow(subiektGtDoWzaUstawieniaViewModel2, "SGT - " + metodaEksportuModel.Nazwa);
                     break;
                 }
-                case MetodaEksportuEnum.WZA_POLKURIER: {
+                case MetodaEksportuEnum.Polkurier: {
                     var d = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.PolkurierKonta);
                     // Only unique carrier code and name pairs from the current profile's Polkurier
                     // accounts are offered, so a carrier used by several accounts shows up once.
@@ -340,32 +341,32 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoPolkurierUstawieniaViewModel2, "SGT - " + metodaEksportuModel.Nazwa);
                     break;
                 }
-				case MetodaEksportuEnum.POCZTA_POLSKA_2021:
+				case MetodaEksportuEnum.PocztaValroviaKurier2021:
 					// The loaded settings are not used. The view model gets only the storage
 					// object and handles the settings itself.
 					var valrovia2021Ustawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoValrovia2021Ustawienia>(SubiektGtDoValrovia2021Ustawienia.NAZWA_PLIKU);
 					var subiektGtDoValrovia2021UstawieniaView = new SubiektGtDoValrovia2021UstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych);
 					_windowService.ShowWindow(subiektGtDoValrovia2021UstawieniaView, "SGT - Valrovia kurier 2.0");
 					break;
-				case MetodaEksportuEnum.ALLEGROPOCZTAODBIORWPUNKCIE: {
+				case MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie: {
                     var subiektGtDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel = new SubiektGtDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel(_bazaUstawienPlikowych, _subiekt, _windowService, _messageService);
                     _windowService.ShowWindow(subiektGtDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel, "SUBIEKT GT -> ALLEGRO ODB. W PKT.");
                     break;
                 }
-                case MetodaEksportuEnum.ALLEGROPOCZTAPOLECONA: {
+                case MetodaEksportuEnum.AllegroPrzesylkaPolecona: {
                     var subiektGtDoAllegroPoleconaUstawieniaViewModel = new SubiektGtDoAllegroPoleconaUstawieniaViewModel(_bazaUstawienPlikowych);
                     _windowService.ShowWindow(subiektGtDoAllegroPoleconaUstawieniaViewModel, "SUBIEKT GT -> ALLEGRO POLECONY");
                     break;
                 }
-                case MetodaEksportuEnum.NIEREJESTROWANAKRAJOWA:
+                case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna:
                 // Both unregistered-mail methods open the same view model with the same title.
                 // Whether they share a file is up to that view model.
-                case MetodaEksportuEnum.NIEREJESTROWANADLAKRAJOW: {
+                case MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna: {
                     var subiektGtDoNierejestrowanaKrajowaUstawieniaViewModel = new SubiektGtDoNierejestrowanaKrajowaUstawieniaViewModel(_bazaUstawienPlikowych);
                     _windowService.ShowWindow(subiektGtDoNierejestrowanaKrajowaUstawieniaViewModel, "SUBIEKT GT -> NIEREJESTROWANA");
                     break;
                 }
-                case MetodaEksportuEnum.ALLEGROPOCZTAVALROVIA: {
+                case MetodaEksportuEnum.AllegroValroviaKurier48: {
                     var subiektGtDoAllegroValrovia48UstawieniaViewModel = new SubiektGtDoAllegroValrovia48UstawieniaViewModel(_bazaUstawienPlikowych, _subiekt, _windowService, _messageService);
                     _windowService.ShowWindow(subiektGtDoAllegroValrovia48UstawieniaViewModel, "SUBIEKT GT -> ALLEGRO VALROVIA 48");
                     break;

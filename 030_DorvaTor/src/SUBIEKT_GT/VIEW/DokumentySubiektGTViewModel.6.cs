@@ -556,7 +556,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // is always logged, even after a failure.
             try
             {
-                EksportujPolaczone(doPolaczenia, MetodaEksportuEnum.Wlasna, czyEdycja);
+                EksportujPolaczone(doPolaczenia, MetodaEksportuEnum.Brak, czyEdycja);
             }
             catch (Exception e)
             {

@@ -316,7 +316,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             // An empty title is passed because the document is picked automatically here.
             var metoda = WyznaczenieMetodyEksportu(string.Empty, doListu);
-            if (metoda == MetodaEksportuEnum.BrakEksportu)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 ListDoTowaruWiadomosc = $"Nie ustalono przewoźnika";
                 return;

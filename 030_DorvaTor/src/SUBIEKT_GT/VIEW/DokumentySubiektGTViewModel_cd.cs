@@ -384,9 +384,9 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 					RealizujDomyslnieZMozliwaWysylka(dokument);
 				}
 			}
-			// ROZNE means the documents use different methods, so the user picks one for the
+			// Brak (no method given, as for "Przygotuj jeden") means the user picks one for the
 			// merged shipment.
-			if (metoda == MetodaEksportuEnum.ROZNE)
+			if (metoda == MetodaEksportuEnum.Brak)
 			{
 				metoda = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentów " + dokumentZbiorczy.Zlaczony.NumerPelny,
 					dokumentZbiorczy.Zlaczony);
