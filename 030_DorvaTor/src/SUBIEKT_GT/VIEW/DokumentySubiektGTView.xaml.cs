@@ -241,14 +241,14 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             #region RUCH
 
-            var skrotRUCH = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Ruch);
+            var skrotRUCH = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoRuch);
             if (skrotRUCH != null)
             {
 
                 InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotRUCH.Skrot.Klawisz, skrotRUCH.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.PaczkaWRuch.ToString() });
             }
 
-            var skrotRUCHEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Ruch_Edycja);
+            var skrotRUCHEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaRuch);
             if (skrotRUCHEdycja != null)
             {
 
@@ -277,14 +277,14 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             #region GEIS
 
-            var skrotGEIS = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Geis);
+            var skrotGEIS = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoGeis);
             if (skrotGEIS != null)
             {
 
                 InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotGEIS.Skrot.Klawisz, skrotGEIS.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Geis.ToString() });
             }
 
-            var skrotGEISEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Geis_Edycja);
+            var skrotGEISEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaGeis);
             if (skrotGEISEdycja != null)
             {
 
@@ -311,14 +311,14 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             #region FEDEX_Europe
 
-            var skrotFEDEX_Europe = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_FEDEX_Europe);
+            var skrotFEDEX_Europe = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoFedEx);
             if (skrotFEDEX_Europe != null)
             {
 
                 InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotFEDEX_Europe.Skrot.Klawisz, skrotFEDEX_Europe.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.FedEx.ToString() });
             }
 
-            var skrotFEDEX_EuropeEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_FEDEX_Europe_Edycja);
+            var skrotFEDEX_EuropeEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaFedEx);
             if (skrotFEDEX_EuropeEdycja != null)
             {
 

@@ -146,6 +146,18 @@ namespace DorvaTor.ModelSTD.COMON.ENUMS
         SubiektGtKompletacjaWybranego = 434,
         [Description("Przejście do pola skanowania numeru pełnego dokumentu do kompletacji")]
         SubiektGtFocusNumerDokumentuDoKompletacji = 435,
+        [Description("Przygotowanie listu przesyłki Paczka w RUCHu")]
+        SubiektGtEksportWybranegoRuch = 436,
+        [Description("Przygotowanie listu przesyłki Paczka w RUCHu z edycją")]
+        SubiektGtEksportWybranegoEdycjaRuch = 437,
+        [Description("Przygotowanie listu przesyłki GEIS")]
+        SubiektGtEksportWybranegoGeis = 438,
+        [Description("Przygotowanie listu przesyłki GEIS z edycją")]
+        SubiektGtEksportWybranegoEdycjaGeis = 439,
+        [Description("Przygotowanie listu przesyłki FedEx")]
+        SubiektGtEksportWybranegoFedEx = 440,
+        [Description("Przygotowanie listu przesyłki FedEx z edycją")]
+        SubiektGtEksportWybranegoEdycjaFedEx = 441,
 
         /// <summary>
         /// Subiekt nexo actions start at 501 and mirror the order of 401–405 and 433–435.
