@@ -198,11 +198,10 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         public void PrzygotujListy(List<DokumentSubiektGT> zaznaczone, bool zEdycja)
         {
             var metodaEksportu = MetodaEksportuEnum.Brak;
-            // In the bulk launch modes the export method is asked for once, using the first
+            // When the method is chosen at export, it is asked for once, using the first
             // document, and then reused for every document. The caller has already ensured the
             // list is not empty.
-            if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.EksportZbiorczy
-                || Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.KolejkowyZbiorczy)
+            if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborPrzyEksporcie)
             {
                 metodaEksportu = WyznaczenieMetodyEksportu($"Eksport zbiorczy. Ilość: {zaznaczone.Count}", zaznaczone[0]);
                 if (metodaEksportu == MetodaEksportuEnum.Brak)

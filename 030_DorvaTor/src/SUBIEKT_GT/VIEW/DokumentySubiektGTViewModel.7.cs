@@ -494,17 +494,17 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             var bechmark = new Benchmark();
             // Brak means the caller chose nothing, so the default action from the picking settings
             // applies. Any other action does nothing apart from the timing log.
-            if (akcja == AkcjaPoZakonczeniuKompletacji.Brak)
+            if (akcja == AkcjaPoZakonczeniuKompletacji.WykonajAkcjeDomyslna)
             {
                 akcja = _setKompletacja.DomyslnaAkcjaPoKompletacji;
             }
 
-            if (akcja == AkcjaPoZakonczeniuKompletacji.RealizacjaWszystkiego)
+            if (akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
             {
                 var metoda = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + dokument.NumerPelny, dokument);
                 Eksportuj(metoda, dokument, false, false);
             }
-            else if (akcja == AkcjaPoZakonczeniuKompletacji.RealizacjaZEdycja)
+            else if (akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja)
             {
                 MetodaEksportuEnum metoda = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + dokument.NumerPelny, dokument);
                 Eksportuj(metoda, dokument, true, false);

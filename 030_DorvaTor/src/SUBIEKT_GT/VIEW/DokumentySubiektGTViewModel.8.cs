@@ -91,13 +91,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             Benchmark bench = new Benchmark();
 
-            if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SubiektGt)
+            if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborZListy)
             {
                 // If no method is selected in the filters, Brak is returned instead of a null
                 // dereference.
                 return (Filtry.SubiektGTWybranaMetodaEksportu?.Metoda) ?? MetodaEksportuEnum.Brak;
             }
-            else if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.Zapytaj)
+            else if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborPrzyEksporcie)
             {
                 //wyświetlenie i zapytanie o metodę eksportu
                 WybierzMetodeEksportuViewModel vmMetody = new WybierzMetodeEksportuViewModel(DostepneMetodyEksportu.ToList(), wiadomosc);
@@ -110,7 +110,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 }else return vmMetody.WybranaMetodaEksportu.Metoda;
 
             }
-            else if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.EksportPlikiem)
+            else if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowaniePolamiWlasnymi)
             {
                 SterowanieEksportem sterowanie = new SterowanieEksportem(_ustawieniaSterowaniaPolami);
                 // Methods are assigned through the document's own fields, per document type.
@@ -135,7 +135,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                     return MetodaEksportuEnum.Brak;
                 }
             }
-            else if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.EksportPodtytulem)
+            else if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowaniePodtytulem)
             {
                 List<MetodaEksportuEnum> metody = new List<MetodaEksportuEnum>();
                 foreach (var w in _ustawieniaSterowaniaPodtytulem.Mapowania)
@@ -160,7 +160,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                         return vmMetodEksportu.WybranaMetodaEksportu.Metoda;
                 }
             }
-            else if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.EksportUwagami)
+            else if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowanieUwagami)
             {
                 List<MetodaEksportuEnum> metody = new List<MetodaEksportuEnum>();
                 foreach (var w in _ustawieniaSterowaniaUwagami.Mapowania)
@@ -186,7 +186,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                         return vmMetodEksportu.WybranaMetodaEksportu.Metoda;
                 }
             }
-            else if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.EksportKredytem)
+            else if (Filtry.SubiektGTWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowaniePozycjaKredytu)
             {
                 List<MetodaEksportuEnum> metody = new List<MetodaEksportuEnum>();
                 foreach (var w in _ustawieniaSterowaniaRodzajemKredytu.Mapowania)

@@ -298,27 +298,27 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			// code reading the selection must compare against the converter's output.
 			this.RodzajeUruchomienEksportu.Add(
 				(string) new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.Dokumentu, null, null, null));
+					RodzajUruchomieniaEksportu.WyborZListy, null, null, null));
 
 			this.RodzajeUruchomienEksportu.Add(
 				(string) new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.Wybrany, null, null, null));
+					RodzajUruchomieniaEksportu.WyborPrzyEksporcie, null, null, null));
 
 			this.RodzajeUruchomienEksportu.Add(
 				(string) new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.WybranyZEdycja, null, null, null));
+					RodzajUruchomieniaEksportu.SterowaniePolamiWlasnymi, null, null, null));
 
 			this.RodzajeUruchomienEksportu.Add(
 				(string) new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.PaczkaPoNumerzePelnym, null, null, null));
+					RodzajUruchomieniaEksportu.SterowaniePodtytulem, null, null, null));
 
 			this.RodzajeUruchomienEksportu.Add(
 				(string) new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.PaczkaPoNumerzeOrygianu, null, null, null));
+					RodzajUruchomieniaEksportu.SterowanieUwagami, null, null, null));
 
 			this.RodzajeUruchomienEksportu.Add((string)
 				new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.PaczkaPoPodtytule, null, null, null));
+					RodzajUruchomieniaEksportu.SterowaniePozycjaKredytu, null, null, null));
 
 			this.DostepneMagazyny = new ObservableCollection<MagazynSubiektGt>();
 			this.DostepneFlagi = new ObservableCollection<FlagaSubiektGt>();

@@ -71,19 +71,19 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 					if (uruchomKmpletacje)
 					{
 						AkcjaPoZakonczeniuKompletacji rDo = GetKompletacja().KompletujDokument(dokument);
-						if (rDo == AkcjaPoZakonczeniuKompletacji.Anuluj)
+						if (rDo == AkcjaPoZakonczeniuKompletacji.NieNieRob)
 						{
 							// Cancelling fulfilment skips only this document, and the loop goes on
 							// with the next one.
 							continue;
 						}
-						else if (rDo == AkcjaPoZakonczeniuKompletacji.UruchomZ)
+						else if (rDo == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
 						{
 							// The outcome of fulfilment overrides zEdycja for this document and
 							// for every later one in the loop.
 							zEdycja = false;
 						}
-						else if (rDo == AkcjaPoZakonczeniuKompletacji.UruchomZEdycja)
+						else if (rDo == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja)
 						{
 							zEdycja = true;
 						}
@@ -346,7 +346,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			{
 				if (_ustawieniaLaczeniaDokumentow.KompletujZbiorczo)
 				{
-					if (GetKompletacja().KompletujDokumenty(dokumentZbiorczy, glownePozycje) == AkcjaPoZakonczeniuKompletacji.Anuluj)
+					if (GetKompletacja().KompletujDokumenty(dokumentZbiorczy, glownePozycje) == AkcjaPoZakonczeniuKompletacji.NieNieRob)
 					{
 						// Cancelling fulfilment aborts the whole merged export with an exception
 						// shown to the user, not just one document.
@@ -356,13 +356,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 				else if (_ustawieniaLaczeniaDokumentow.KompletujOsobno)
 				{
 					KompletacjaSubiektGt m = GetKompletacja();
-					if (m.KompletujDokument(dokumentZbiorczy.Glowny) == AkcjaPoZakonczeniuKompletacji.Anuluj)
+					if (m.KompletujDokument(dokumentZbiorczy.Glowny) == AkcjaPoZakonczeniuKompletacji.NieNieRob)
 					{
 						throw new KomunikatException("Przerwano przygotowanie listu dla wielu dokumentów");
 					}
 					foreach (var dokument in dokumentZbiorczy.Dodatkowe)
 					{
-						if (m.KompletujDokument(dokument) == AkcjaPoZakonczeniuKompletacji.Anuluj)
+						if (m.KompletujDokument(dokument) == AkcjaPoZakonczeniuKompletacji.NieNieRob)
 						{
 							throw new KomunikatException("Przerwano przygotowanie listu dla wielu dokumentów");
 						}

@@ -45,9 +45,9 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             DomyslneAkcjePoKompletacji =
                 new ObservableCollection<AkcjaPoZakonczeniuKompletacji>()
                 {
-                    AkcjaPoZakonczeniuKompletacji.DoNastepnego,
-                    AkcjaPoZakonczeniuKompletacji.ListKurierski,
-                    AkcjaPoZakonczeniuKompletacji.DaneDoWaybill
+                    AkcjaPoZakonczeniuKompletacji.NieNieRob,
+                    AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy,
+                    AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja
                 };
 
             // Every value of the enum is offered, in declaration order, so a new enum member

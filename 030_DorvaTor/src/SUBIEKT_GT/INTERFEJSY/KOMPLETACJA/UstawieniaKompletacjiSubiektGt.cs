@@ -34,7 +34,7 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY.KOMPLETACJA
 
             // Without further settings, a new instance falls back to SprawdzStatus once completion
             // ends and matches scans on Ean.
-            this.DomyslnaAkcjaPoKompletacji = AkcjaPoZakonczeniuKompletacji.SprawdzStatus;
+            this.DomyslnaAkcjaPoKompletacji = AkcjaPoZakonczeniuKompletacji.NieNieRob;
             RodzajeTowarowDoKompletacji = new List<RodzajTowaruSubiektGt>();
             PoleKoduSkanowania = PoleKoduSkanowaniaSubiektGt.Ean;
 
