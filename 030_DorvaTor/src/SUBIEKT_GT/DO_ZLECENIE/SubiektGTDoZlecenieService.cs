@@ -44,7 +44,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
                 zlecenie.IdZrodla = dokPelny.Dokument.ID;
                 zlecenie.NumerZrodla = dokPelny.Dokument.NumerPelny;
                 zlecenie.ZrodloNazwaBazy = dokPelny.Dokument.NazwaBazyDanych;
-                zlecenie.Zrodlo = ModelSTD.COMMON.ENUMS.Zrodlo.EXE;
+                zlecenie.Zrodlo = ModelSTD.COMMON.ENUMS.Zrodlo.SubiektGT;
                 // This must match the NumerZewetrzny searched for above, otherwise the next run
                 // would not find this order and would create a duplicate.
                 zlecenie.NumerZewnetrzny = dokPelny.Dokument.NumerPelny;

@@ -634,7 +634,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             MetodaEksportu = Zlaczony.Nadanie.MetodaEksportu,
             KwotaPobrania = Zlaczony.Nadanie.KwotaPobrania,
             IdObiektu = Zlaczony.Nadanie.ID.ToString(),
-            Rodzaj = RodzajObiektu.HISTORIA,
+            Rodzaj = RodzajObiektu.List,
             Numer = Zlaczony.Nadanie.NumerListu,
             Pochodzenie = GetZrodlo(),
             KodKrajuOdbiorcy = Zlaczony.Nadanie.KodKrajuOdbiorcy

@@ -86,7 +86,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
             // The notification is queued only after every requested attachment has been printed
             // and read. A failure in either print step stops it from being added.
-            _powiadomienia.DodajNoweDlaDokumentu(AkcjaWywolaniaPowiadomienia.NieznanyAutomat, dokument.GetDaneZrodla(),
+            _powiadomienia.DodajNoweDlaDokumentu(AkcjaWywolaniaPowiadomienia.ZamowienieSpakowane, dokument.GetDaneZrodla(),
                 danePowiadomienia, powiadomienie,
                 zalaczniki,
                 AdminPrefs.Instance.GetIdZalogowanego());

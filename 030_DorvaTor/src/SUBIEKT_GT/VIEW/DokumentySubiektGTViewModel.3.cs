@@ -296,7 +296,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
         public void OtworzUstawieniaWyboruPowiadomienExecute()
         {
-            var panelePowiadomien = new PobieranieInfoOKonfiguracjach(_historia).Pobierz(RodzajObiektu.PozycjaZamowienia, AkcjaWywolaniaPowiadomienia.Reczna, Zrodlo.SubiektGT);
+            var panelePowiadomien = new PobieranieInfoOKonfiguracjach(_historia).Pobierz(RodzajObiektu.DokumentZrodlowy, AkcjaWywolaniaPowiadomienia.ZamowienieSpakowane, Zrodlo.SubiektGT);
             UstawieniaWyboruPowiadomienSubiektGtViewModel viewModel = new UstawieniaWyboruPowiadomienSubiektGtViewModel(_historia, panelePowiadomien, _windowService);
             _windowService.ShowWindow(viewModel, "Subiekt GT -> powiadomienia");
             if (viewModel.CzyZapisany)

@@ -519,9 +519,9 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
         private void UruchomUstawieniaPrzetwarzaniaCzechLogisticExecute()
         {
-            // Only methods of the SGT carrier interface that are marked as available for the
+            // Only methods of the Czech Logistic carrier interface that are marked as available for the
             // Subiekt GT source are offered.
-            var metodySubiekta = ModelSTD.COMON.MetodyEksportu.Instance.GetMetodyInterfejsu(ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.SGT).Where(x => x.DostepneDla.Contains(ModelSTD.COMMON.ENUMS.Zrodlo.SubiektGT)).ToList();
+            var metodySubiekta = ModelSTD.COMON.MetodyEksportu.Instance.GetMetodyInterfejsu(ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.CzechLogistic).Where(x => x.DostepneDla.Contains(ModelSTD.COMMON.ENUMS.Zrodlo.SubiektGT)).ToList();
             var wybranaMetoda = new WybierzMetodeEksportu(_windowService).Wybierz(metodySubiekta, "Wybierz metodę dla której chcesz edytować ustawienia");
             // Closing the dialog or choosing no method opens no settings window.
             if (wybranaMetoda == null || wybranaMetoda.Metoda == MetodaEksportuEnum.Brak)

@@ -422,7 +422,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         }
         public void WyswietlBledyPrzenoszeniaStatusowExecute()
         {
-            var viewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.PrzenoszenieStatusowSubiektGT, _messageService);
+            var viewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.SubiektGtPrzeniesienieStatusu, _messageService);
             // Opens the view filtered to errors only from the last 7 days.
             viewModel.TylkoBledy = true;
             viewModel.LiczbaDni = 7;
@@ -459,7 +459,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // Documents are passed as DokumentBase, and the matching uses the current database and
             // the Subiekt source.
             UzupelnianieNadan.UzupelnijNadaniamiHistorycznymi(dokumenty.Select(x => (DokumentBase)x).ToList(),
-                    _historia, Zrodlo.Subiekt, _subiekt.GetBazaDanych());
+                    _historia, Zrodlo.SubiektGT, _subiekt.GetBazaDanych());
             Loger.Instance.ZalogujWydajnoscMetody(bechmark.Stop());
 
         }

@@ -322,7 +322,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 				// The shipment status is always sent as SENT, together with the configured order
 				// status.
 				ObslugaZModulowRest.ZmienStatusZamowienia(idTransakcji, idSprzedajacego, _set.ZmienStatusAllegroNa,
-					StatusWysylkiEnum.SENT, _messageService, _historia);
+					StatusWysylkiEnum.Wszystkie, _messageService, _historia);
 			}
 			catch (Exception e)
 			{

@@ -156,7 +156,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 			this._ustawieniaRealizacjiZamowienia =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiZamowieniaSubiektGt>(RodzajUstawienia
-					.PP_SUBIEKT_GT_REALIZACJA_ZAMOWIENIA_USTAWIENIA);
+					.SubiektGtRealizacjaZamowienia);
 
 			this._ustawieniaWyboruPowiadomien =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruPowiadomienSubiektGt>(
@@ -164,11 +164,11 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 			this._setListDoTowaru =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaListDoTowaruSubiektGt>(RodzajUstawienia
-					.PP_SUBIEKT_GT_LIST_DO_TOWARU_USTAWIENIA);
+					.SubiektGtListDoTowaru);
 
 			this._definicjePaczek =
 				this._historia.PobierzUstawienieAktualnegoProfilu<DefinicjePaczekSubiektGtUstawienia>(RodzajUstawienia
-					.PP_SUBIEKT_GT_PACZKI_DEFINICJE);
+					.SubiektGtDefinicjePaczek);
 			
 			// Order matters: the connection test must run before the later block that reads
 			// CzyJestPolaczenieZSubiektem and uses _subiekt. OdswiezenieMetod must run before the
@@ -334,17 +334,17 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			// the injected KonfiguracjaMetod and the default set in Inicjalizacja.
 			this._konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
 			var metodyEksportu =
-				this._konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SubiektGt);
+				this._konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SubiektGT);
 
 			var wlaczoneMetodyEksportu =
-				MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.SubiektGt, metodyEksportu);
+				MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.SubiektGT, metodyEksportu);
 
 			// A new collection is assigned, not the old one refilled, so the setter fires and
 			// every export and packing command re-checks whether it can run.
 			this.DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(wlaczoneMetodyEksportu);
 
 			this.MetodyMenuKontekstowego =
-				this._konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.SubiektGt);
+				this._konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.SubiektGT);
 		}
 
 		private void OdswiezPolaczenieDoSubiekta()

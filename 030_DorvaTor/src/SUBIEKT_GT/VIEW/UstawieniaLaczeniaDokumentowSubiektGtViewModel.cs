@@ -24,7 +24,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             Baza = bazaUstawien;
             Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(RodzajUstawienia
-                .UstawieniaLaczeniaDokumentowSubiektGt);
+                .SubiektGtLaczenieDokumentow);
         }
 
         private UstawieniaLaczeniaDokumentowSubiektGt _mUstawienia;
