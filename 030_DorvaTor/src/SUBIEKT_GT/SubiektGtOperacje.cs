@@ -63,7 +63,7 @@ namespace DorvaTor.SUBIEKT_GT
 
                 IBazaUstawienPlikowych bazaUstawien = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
                 var historiaBiblioteki = new HistoriaBiblioteki(historia);
-                var biblioteka = new Biblioteka(((HistoriaPp)historia).PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(), historiaBiblioteki);
+                var biblioteka = new Biblioteka(((HistoriaPp)historia).PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Biblioteka), historiaBiblioteki);
                 var zapisaniePliku = new ZapisywaniePliku();
 
                 IPowiadomieniaService powiadomieniaService =

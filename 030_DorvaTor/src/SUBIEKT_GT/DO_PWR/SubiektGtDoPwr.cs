@@ -47,7 +47,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PWR
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
             list.NumerListu = string.Empty;
             list.NumerZamkniecia = string.Empty;
-            list.Status = new RekordStatusu(DateTime.Now, "", "", "Utworzony list", StatusAplikacji.Utworzony.ToString(),
+            list.Status = new RekordStatusu(DateTime.Now, "", "", "Utworzony list", StatusAplikacji.PP_IMP.ToString(),
                 false);
             // This runs before GetOdbiorca on purpose, because GetKodPOPeR can replace
             // dokument.AdresDostawy.

@@ -303,7 +303,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             {
                 // Keeps only documents without a parcel yet. The result can be empty, and Wytypuj
                 // then returns null, which is handled below.
-                dokumenty = dokumenty.Where(x => x.Stan == StanPobranegoDokumentu.Nowy).ToList();
+                dokumenty = dokumenty.Where(x => x.Stan == Model.COMON.ENUMS.StanPobranegoDokumentu.BezLP).ToList();
             }
 
             var wyborDokumentu = new WyborDokumentuListDoTowaru();

@@ -283,8 +283,9 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			// be re-derived before checking that every document has a shipment.
 			UzupelnijNadaniamiHistorycznymi(WyswietloneDokumenty.ToList()); //Jeszcze raz rozpoznanie listów, bo wykonująca się mogą zmienić pojedyncze dokumenty, ale nie całą kolekcję
 			// The prompt to clear the carrier appears only when every displayed document is in
-			// state ZProgramu; if even one lacks a shipment, the carrier is kept.
-			if (!WyswietloneDokumenty.All(x => x.Stan == StanPobranegoDokumentu.ZProgramu))
+			// state WystawionyLP (list issued by the program); if even one lacks a shipment, the
+			// carrier is kept.
+			if (!WyswietloneDokumenty.All(x => x.Stan == Model.COMON.ENUMS.StanPobranegoDokumentu.WystawionyLP))
 			{
 				return;
 			}
