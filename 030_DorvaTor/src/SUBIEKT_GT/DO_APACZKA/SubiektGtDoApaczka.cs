@@ -257,7 +257,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_APACZKA
 
             // The type is forced to locker, and the locker-specific dimensions are used instead of
             // the general defaults.
-            wynik.Typ = TypPaczkiApaczka.PACZKOMAT;
+            wynik.Typ = TypPaczkiApaczka.Paczkomat_10;
             wynik.Dlugosc = ustawienia.DomyslnaDlugoscPaczkomaty;
             wynik.Szerokosc = ustawienia.DomyslnaSzerokoscPaczkomaty;
             wynik.Wysokosc = ustawienia.DomyslnaWysokoscPaczkomaty;

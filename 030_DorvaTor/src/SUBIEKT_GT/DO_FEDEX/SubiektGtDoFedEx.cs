@@ -9,6 +9,7 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
+using DorvaTor.SUBIEKT_GT.ENUMS;
 using TEMP = DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
 
 // ReSharper disable InconsistentNaming
@@ -220,7 +221,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             // The recipient is marked as a company only when the delivery address is the
             // contractor's own and the contractor is not a natural person; every other case leaves
             // the default.
-            if (adr.Typ == TypAdresuSubiektGt.Kontrahent && !dokument.CzyOsobaFizyczna)
+            if (adr.Typ == TypAdresuSubiektGT.Glowny && !dokument.CzyOsobaFizyczna)
             {
                 odb.CzyFirma = true;
             }

@@ -4,6 +4,7 @@ using DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SUBIEKT_GT.MODEL;
+using DorvaTor.SUBIEKT_GT.ENUMS;
 
 namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
 {
@@ -79,10 +80,10 @@ namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
         private static LokacjaPatron GetOdbiorca(DokumentSubiektGT dokument)
         {
             var rekord = new LokacjaPatron();
-            // Only a physical address carries a recipient surname and the address email; for any
-            // other address type the surname is a dot and the email comes from the document
-            // itself.
-            if (dokument.AdresDostawy.Typ == DokumentSubiektGT.NazwaPrzekladnia.RozpoznanyTypAdresu.ADRES_FIZYCZNY)
+            // Only the contractor's own (main) address carries a recipient surname and the
+            // address email; for any other address type the surname is a dot and the email comes
+            // from the document itself.
+            if (dokument.AdresDostawy.Typ == TypAdresuSubiektGT.Glowny)
             {
                 //osoba prawna znajduje sie zawsze w firma, nazwisko uzupelniam kropka
                 //jako osoby fizyczne pozwalam dodac imie i nazwisko

@@ -228,6 +228,14 @@ namespace DorvaTor.SUBIEKT_GT.DO_WZA
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// Raises PropertyChanged for the calling property; the derived settings call it from their setters.
+        /// </summary>
+        protected void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string nazwaWlasciwosci = null)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
+        }
+
         protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
         {
             // Reading the delegate once stops a handler removed on another thread from causing a

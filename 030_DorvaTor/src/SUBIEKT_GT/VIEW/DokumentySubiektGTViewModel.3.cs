@@ -418,7 +418,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 }
                 else if (towary.Count > 1)
                 {
-                    var viewModel = new TowarDoWyboruSubiektGtViewModel(_subiekt.PobierzTowary(towary));
+                    var viewModel = new TowarDoWyboruSubiektGtViewModel(_subiekt.PobierzTowary2(towary));
                     _windowService.ShowWindow(viewModel, "Wybór towaru");
                     if (viewModel.CzyZapisany)
                     {

@@ -246,7 +246,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // without saving stops the process and leaves the message empty.
             if (idTowaru.Count > 1)
             {
-                var towary = _subiekt.PobierzTowary(idTowaru);
+                var towary = _subiekt.PobierzTowary2(idTowaru);
                 var wybierz = new TowarDoWyboruSubiektGtViewModel(towary);
                 _windowService.ShowWindow(wybierz, "Wybór towaru");
                 if (wybierz.CzyZapisany)

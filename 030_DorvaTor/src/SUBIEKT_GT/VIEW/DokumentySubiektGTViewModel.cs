@@ -332,7 +332,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			// The method configuration is read again from its file each time. This replaces both
 			// the injected KonfiguracjaMetod and the default set in Inicjalizacja.
-			this._konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
+			this._konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
 			var metodyEksportu =
 				this._konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SubiektGT);
 

@@ -99,6 +99,17 @@ namespace DorvaTor.View.COMMON.BASE
             OnPropertyChanged(new PropertyChangedEventArgs(nazwaWlasciwosci));
         }
 
+        /// <summary>
+        /// Raises PropertyChanged for each named property, in the order given.
+        /// </summary>
+        protected void OnPropertyChanged(params string[] nazwyWlasciwosci)
+        {
+            foreach (var nazwa in nazwyWlasciwosci)
+            {
+                OnPropertyChanged(nazwa);
+            }
+        }
+
         protected void OnPropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> wlasciwosc) => OnPropertyChanged(((System.Linq.Expressions.MemberExpression)wlasciwosc.Body).Member.Name);
         protected void RaisePropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
         protected void RaisePropertyChanged<T>(System.Linq.Expressions.Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);
