@@ -2,6 +2,7 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC;
+using DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.VIEW;

@@ -1,5 +1,6 @@
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
+using DorvaTor.View.PRZEWOZNIK.POLKURIER;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
 using System.Collections.Generic;

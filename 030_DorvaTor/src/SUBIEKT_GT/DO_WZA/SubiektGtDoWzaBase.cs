@@ -54,9 +54,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_WZA
                 wiadomosc.Referencja = wiadomosc.Referencja.Standaryzuj(true, '-');
             }
 
-            // The automatic DPD method never asks for a service id; every other method may open a
-            // window to choose one.
-            if (metoda != MetodaEksportuEnum.ALLEGRO_DPD_AUTOMAT)
+            // A method without a service of its own (Brak) never asks for a service id; every
+            // method of the catalogue may open a window to choose one.
+            if (metoda != MetodaEksportuEnum.Brak)
             {
                 WyborUslugWzaService wyborUslugWzaService = new WyborUslugWzaService(_windowService);
                 // Cash on delivery and recipient country must be set first, because the service

@@ -35,6 +35,7 @@ using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC;
+using DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;

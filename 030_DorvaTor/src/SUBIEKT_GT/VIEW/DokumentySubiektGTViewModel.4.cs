@@ -119,7 +119,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                     // an extra filter that hides or adds documents is reported instead of silently
                     // preparing a partial set.
                     var listaIdEort = WyswietloneDokumenty.Select(x => x.ID).ToList();
-                    if (!_ograniczenieIdDokumentow.CzyTakieSame(listaIdEort))
+                    if (!IntUtils.CzyTakieSame(_ograniczenieIdDokumentow, listaIdEort))
                     {
                         _messageService.ShowError("Lista dokumentów z nośnika nie jest zgodna z listą pobranych dokumentów. Sprawdź czy nie zastosowano dodatkowego filtra ograniczającego pobieranie dokumentów.");
                     }

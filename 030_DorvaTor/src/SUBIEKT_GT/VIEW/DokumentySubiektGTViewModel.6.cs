@@ -17,6 +17,7 @@ using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.SUBIEKT_GT.DO_APACZKA;

@@ -25,5 +25,13 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
         {
             return sposoby.Select(x => new ObiektDoWyboru(x, x.Kod + " - " + x.Nazwa + " (" + x.Typ + ")")).ToList();
         }
+
+        /// <summary>
+        /// Each method as its code and name, for mapping a document's text onto a method.
+        /// </summary>
+        public static List<KodNazwa> JakoKodNazwa(this IEnumerable<SposobDostawyCzechLogistic> sposoby)
+        {
+            return sposoby.Select(x => new KodNazwa(x.Kod, x.Nazwa)).ToList();
+        }
     }
 }
