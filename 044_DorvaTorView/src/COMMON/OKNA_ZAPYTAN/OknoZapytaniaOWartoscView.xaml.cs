@@ -13,8 +13,9 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
         }
 
         /// <summary>
-        /// Enter works as a save shortcut. The cast assumes DataContext is an
-        /// OknoZapytaniaOWartoscViewModel and throws if it is anything else.
+        /// Enter works as a save shortcut unless the view model's AkceptujEnter is off. The cast
+        /// assumes DataContext is an OknoZapytaniaOWartoscViewModel and throws if it is anything
+        /// else.
         /// </summary>
         private void TxtWartosc_OnKeyUp(object sender, KeyEventArgs e)
         {
@@ -22,7 +23,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
             {
                 OknoZapytaniaOWartoscViewModel otx = (OknoZapytaniaOWartoscViewModel)DataContext;
 
-                if (otx.CanZapiszExecute(null))
+                if (otx.AkceptujEnter && otx.CanZapiszExecute(null))
                 {
                     otx.ZapiszExecute(null);
                 }

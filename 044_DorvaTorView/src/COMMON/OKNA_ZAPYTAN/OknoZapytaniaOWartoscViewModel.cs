@@ -42,6 +42,12 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
 
         #region Properties
 
+        /// <summary>
+        /// Whether Enter in the value box saves, as the save button does. True unless a caller turns
+        /// it off.
+        /// </summary>
+        public bool AkceptujEnter { get; set; } = true;
+
         private string _informacja;
 
         public string Informacja
