@@ -75,7 +75,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER
 
             odbiorca.CzyFirma = !dokument.CzyOsobaFizyczna;
             odbiorca.Nazwa = dokument.AdresDostawy.Nazwa;
-            if (dokument.AdresDostawy.Typ == ModelSTD.COMON.ENUMS.TypAdresu.Podstawowy && dokument.CzyOsobaFizyczna)
+            if (dokument.AdresDostawy.Typ == SUBIEKT_GT.ENUMS.TypAdresuSubiektGT.Glowny && dokument.CzyOsobaFizyczna)
             {
                 odbiorca.Nazwisko = dokument.NazwiskoOdbiorcy;
             }

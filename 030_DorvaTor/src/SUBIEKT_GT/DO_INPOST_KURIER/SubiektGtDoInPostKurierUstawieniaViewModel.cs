@@ -20,6 +20,20 @@ namespace DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER
         IBazaUstawienPlikowych _bazaUstawien;
         IDefinicjePolWlasnychSubiektGt _subiekt;
         SubiektGtDoInPostKurierUstawienia ustawienia;
+
+        /// <summary>
+        /// Loads the stored InPost courier settings and offers every parcel kind and the courier
+        /// services.
+        /// </summary>
+        public SubiektGtDoInPostKurierUstawieniaViewModel(IBazaUstawienPlikowych bazaUstawien, IDefinicjePolWlasnychSubiektGt subiekt,
+            Model.INTERFEJSY.IMessageBoxService messageService, Model.INTERFEJSY.IWindowService windowService) : base(subiekt, windowService, messageService)
+        {
+            _bazaUstawien = bazaUstawien;
+            _subiekt = subiekt;
+            Ustawienia = SubiektGtDoInPostKurierUstawienia.Odczytaj();
+            RodzajePaczki = new ObservableCollection<RodzajPaczkiInPost>(Enum.GetValues(typeof(RodzajPaczkiInPost)).Cast<RodzajPaczkiInPost>());
+            DostepneSerwisy = new ObservableCollection<SerwisInPost>(SerwisInPost.GetUslugiKurierskie());
+        }
         /// <summary>
         /// Replacing the settings object also raises change notifications for both command
         /// properties, so bindings pick up commands that act on the new object.

@@ -131,7 +131,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
                 // above, with no pickup point and no error.
                 if (dokument.Uwaga.Contains(ustawienia.IdentyfikatorPunktuOdbioru))
                 {
-                    PlacowkaOdbioruPrzesylkiPoczty placowkaPocztyDaneDoAdresu = new PunktyOdbioruZBazy(placowki).WybierzPlacowkeOdbioru(dokument.Uwaga,
+                    PlacowkaOdbioruPrzesylkiPoczty placowkaPocztyDaneDoAdresu = new PunktyOdbioruZBazy(placowki, null, null).WybierzPlacowkeOdbioru(dokument.Uwaga,
                           ustawienia.RegexNazwyPunktuOdbioruZUwag,
                           ustawienia.RegexAdresuPunktuOdbioruZUwag,
                           ustawienia.RegexKoduPlacowkiOdbioruZUwag,
@@ -181,7 +181,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
 
                     string address = adresDostawy.GetAddressString();
 
-                    PlacowkaOdbioruPrzesylkiPoczty placowkaPocztyDaneDoAdresu = new PunktyOdbioruZBazy(placowki).WybierzPlacowke(adresDostawy.Nazwa,
+                    PlacowkaOdbioruPrzesylkiPoczty placowkaPocztyDaneDoAdresu = new PunktyOdbioruZBazy(placowki, null, null).WybierzPlacowke(adresDostawy.Nazwa,
                     adresDostawy.KodPocztowy,
                     adresDostawy.Ulica,
                     address);
@@ -210,7 +210,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
 
                     if (string.IsNullOrWhiteSpace(wartoscPola) == false)
                     {
-                        PlacowkaOdbioruPrzesylkiPoczty placowkaPocztyDaneDoAdresu = new PunktyOdbioruZBazy(placowki).WybierzPlacowkeOdbioru
+                        PlacowkaOdbioruPrzesylkiPoczty placowkaPocztyDaneDoAdresu = new PunktyOdbioruZBazy(placowki, null, null).WybierzPlacowkeOdbioru
                                             (wartoscPola,
                                             ustawienia.RegexNazwyPunktuOdbioruZPolaWlasnego,
                                             ustawienia.RegexAdresuPunktuOdbioruZPolaWlasnego,
@@ -242,7 +242,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
 
                     if (string.IsNullOrWhiteSpace(wartoscPola) == false)
                     {
-                        PunktyOdbioruZBazy punktyOdbioruZBazy = new PunktyOdbioruZBazy(placowki);
+                        PunktyOdbioruZBazy punktyOdbioruZBazy = new PunktyOdbioruZBazy(placowki, null, null);
 
                         PlacowkaOdbioruPrzesylkiPoczty placowkaPocztyDaneDoAdresu = null;
 
@@ -296,7 +296,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
                         });
                 }
 
-                PunktyOdbioruZBazy punktyOdbioruZBazy = new PunktyOdbioruZBazy(placowki);
+                PunktyOdbioruZBazy punktyOdbioruZBazy = new PunktyOdbioruZBazy(placowki, null, null);
 
                 PlacowkaOdbioruPrzesylkiPoczty placowkaPocztyDaneDoAdresu = null;
 
@@ -310,7 +310,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
                             "1. Zaktualizuj listę placówek w POCZTA POLSKA -< POBIERZ PLACÓWKI",
                             "2. Sprawdź czy ta placówka nie została wyłączona przez Pocztę Polską",
                             "3. Zmień identyfikator punktu odbioru w Subiekcie GT"
-                        });
+                        }, null);
                 }
 
                 przesylkaBiznesowa.Items = new object[] { new UrzadWydaniaEPrzesylkiType(placowkaPocztyDaneDoAdresu.Placowka) };
