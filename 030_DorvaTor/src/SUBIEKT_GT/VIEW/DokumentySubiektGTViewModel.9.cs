@@ -232,7 +232,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 					{
 						var transakcjaSello = transakcje.FirstOrDefault(x => x.IdTransakcji == unikalneIdZamowienia);
 
-						ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(transakcjaSello.IdTransakcji, transakcjaSello.IdUzytkownikaAllegro, new ListDoWstawienia(nadanie), _messageService, _historia);
+						ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(transakcjaSello.IdTransakcji, transakcjaSello.IdUzytkownikaAllegro, nadanie, _messageService, _historia);
 					}
 				}
 				else if (szukajTezPoZamowieniu)
@@ -253,7 +253,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 								var transakcjaSello = transakcjeSelloZamowienie.FirstOrDefault(x => x.IdTransakcji == unikalneIdZamowienia);
 
 								ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(transakcjaSello.IdTransakcji,
-									transakcjaSello.IdUzytkownikaAllegro, new ListDoWstawienia(nadanie), _messageService, _historia);
+									transakcjaSello.IdUzytkownikaAllegro, nadanie, _messageService, _historia);
 							}
 						}
 					}
@@ -289,7 +289,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 					return;
 				}
 
-				ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(idTransakcji, idSprzedajacego, new ListDoWstawienia(nadanie), _messageService, _historia);
+				ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(idTransakcji, idSprzedajacego, nadanie, _messageService, _historia);
 			}
 			catch (Exception e)
 			{
