@@ -66,7 +66,7 @@ namespace DorvaTor.WFMAG
                 if (odp == MessageBoxResult.Cancel)
                 {
                     czyAnulowanoProces = true;
-                    return AkcjaPoZakonczeniuKompletacji.Brak;
+                    return AkcjaPoZakonczeniuKompletacji.NieNieRob;
                 }
 
                 if (odp == MessageBoxResult.No)
@@ -95,12 +95,12 @@ namespace DorvaTor.WFMAG
                 return;
             // Each source is handled in its own pass because historical shipments are looked up
             // per source.
-            if (dokumenty.Any(x => x.Zrodlo == Zrodlo.Wfmag) )
-                WfMagPobierzNadania(dokumenty, Zrodlo.Wfmag, wfMag.GetNazwaBazyDanych(), historia);
-            if (dokumenty.Any(X => X.Zrodlo == Zrodlo.WMSasist) )
-                WfMagPobierzNadania(dokumenty, Zrodlo.WMSasist, wfMag.GetNazwaBazyDanych(), historia);
-            if (dokumenty.Any(X => X.Zrodlo == Zrodlo.WaproWysylka) )
-                WfMagPobierzNadania(dokumenty, Zrodlo.WaproWysylka, wfMag.GetNazwaBazyDanych(), historia);
+            if (dokumenty.Any(x => x.Zrodlo == Zrodlo.WfMagHand) )
+                WfMagPobierzNadania(dokumenty, Zrodlo.WfMagHand, wfMag.GetNazwaBazyDanych(), historia);
+            if (dokumenty.Any(X => X.Zrodlo == Zrodlo.WfMagMag) )
+                WfMagPobierzNadania(dokumenty, Zrodlo.WfMagMag, wfMag.GetNazwaBazyDanych(), historia);
+            if (dokumenty.Any(X => X.Zrodlo == Zrodlo.WfMagZam) )
+                WfMagPobierzNadania(dokumenty, Zrodlo.WfMagZam, wfMag.GetNazwaBazyDanych(), historia);
         }
         public static void WfMagPobierzNadania(List<DokumentWfMag> dokumenty, Zrodlo pms, string nazwaBazyDanych, IHistoriaStanyHistoryczne historia)
         {
@@ -121,13 +121,13 @@ namespace DorvaTor.WFMAG
             // among them, and no match falls to the default value at the end.
             switch (filtry.WfMagWybranyRodzajUruchomienia)
             {
-                case RodzajUruchomieniaEksportu.AutomatycznieZWybranejWAppPP:
+                case RodzajUruchomieniaEksportu.WyborZListy:
                     return filtry.WfMagWybranaMetodaEksportu?.Metoda ?? default;
-                case RodzajUruchomieniaEksportu.PytajGdyNiejednoznaczne:
+                case RodzajUruchomieniaEksportu.WyborPrzyEksporcie:
                     return WyborMetodyPrzezUzytkownika(metodyDoWyboruRecznego, wiadomosc);
                 // The guard makes this mode apply only to documents from this source that have an
                 // operator name. Any other document skips the switch and gets the default value.
-                case RodzajUruchomieniaEksportu.AutomatycznieZUstawienFormyDostawy when dokument.Zrodlo == Zrodlo.WaproWysylka && !string.IsNullOrWhiteSpace(dokument.NazwaOperatoraPrzesylki):
+                case RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki when dokument.Zrodlo == Zrodlo.WfMagZam && !string.IsNullOrWhiteSpace(dokument.NazwaOperatoraPrzesylki):
                     List<MetodaEksportuEnum> metodyDlaOperatora = 
                         ustSterowaniaOperatorem.Mapowania.Where(x => x.Wartosc == dokument.NazwaOperatoraPrzesylki).ToList().Select(x => x.Metoda).ToList();
                     if (metodyDlaOperatora.Count == 1) return metodyDlaOperatora[0];
@@ -136,7 +136,7 @@ namespace DorvaTor.WFMAG
                     break;
                 // Documents without a delivery form id (zero or less) skip this mode and get the
                 // default value.
-                case RodzajUruchomieniaEksportu.AutomatycznieZMapowaniaFormyDostawyWapro when dokument.IdFormyDostawy > 0:
+                case RodzajUruchomieniaEksportu.Mapowanie when dokument.IdFormyDostawy > 0:
                     List<MetodaEksportuEnum> metodyDlaFormy =
                         ustSterowaniaFormaDostawy.Mapowania.Where(x => x.IdFormyDostawy == dokument.IdFormyDostawy).ToList().Select(x => x.Metoda).ToList();
                     if (metodyDlaFormy.Count == 1) return metodyDlaFormy[0];
@@ -146,7 +146,7 @@ namespace DorvaTor.WFMAG
                 // Unlike the other modes, this one throws rather than returning the default when
                 // settings are missing or nothing matches, so the user sees why no method was
                 // chosen.
-                case RodzajUruchomieniaEksportu.AutomatycznieZTekstu:
+                case RodzajUruchomieniaEksportu.SterowanieUwagami:
 
                     //walidacja
                     if (!ustawieniaMapowaniaTekstu.SposobDostawy.CzyUzupelnione())
@@ -212,20 +212,20 @@ namespace DorvaTor.WFMAG
 
                 switch (akcjaPoKompletacji)
                 {
-                    case AkcjaPoZakonczeniuKompletacji.Brak:
+                    case AkcjaPoZakonczeniuKompletacji.NieNieRob:
                         return false;
-                    case AkcjaPoZakonczeniuKompletacji.Eksport:
+                    case AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy:
                         // When the default action is plain export, the edit flag passed in by the
                         // caller stays as it is. Only a non-default choice of plain export forces
                         // export without editing.
-                        if (ustawieniaKompletacji.DomyslnaAkcjaPoKompletacji == AkcjaPoZakonczeniuKompletacji.Eksport)
+                        if (ustawieniaKompletacji.DomyslnaAkcjaPoKompletacji == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
                             break;
                         // Editing is switched off only when the user picked plain export over a
                         // different default. An explicit export-with-edit choice always switches
                         // it on.
                         czyEdycjaPrzedEksportem = false;
                         break;
-                    case AkcjaPoZakonczeniuKompletacji.EksportZEdycja:
+                    case AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja:
                         czyEdycjaPrzedEksportem = true;
                         break;
                 }
@@ -280,12 +280,12 @@ namespace DorvaTor.WFMAG
             try
             {
                 //zapisywanie do zamówienia
-                if (poEksporcie.ZapisujNrListuWNrPrzesylkiZamowienia && dokument.Zrodlo == Zrodlo.WaproWysylka)
+                if (poEksporcie.ZapisujNrListuWNrPrzesylkiZamowienia && dokument.Zrodlo == Zrodlo.WfMagZam)
                 {
                     ZapiszNumerListuWZamowieniu(baza, dokument.GetReferencja(), nadanie.NumerListu);
                 }
 
-                if (poEksporcie.ZamowienieNadpiszOperatora && dokument.Zrodlo == Zrodlo.WaproWysylka)
+                if (poEksporcie.ZamowienieNadpiszOperatora && dokument.Zrodlo == Zrodlo.WfMagZam)
                 {
                     NadpiszOperatoraWZamowieniu(baza, dokument.GetReferencja(), nadanie, mapowaniaOperatora, messageService);
                 }
@@ -396,7 +396,7 @@ namespace DorvaTor.WFMAG
                 try
                 {
                     DaneDoPowiadomienWapro daneDoPowiadomien = new DaneDoPowiadomienWapro(dokument, nadanie);
-                    powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.ListNadany, daneDoPowiadomien,
+                    powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.PrzygotowanieListu, daneDoPowiadomien,
                         AdminPrefs.Instance.GetIdZalogowanego());
                 }
                 catch (Exception e)

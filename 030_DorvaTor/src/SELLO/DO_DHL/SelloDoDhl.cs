@@ -5,7 +5,6 @@ using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.PRZEWOZNIK.DHL;
-using DorvaTor.ModelSTD.SERVICES;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SELLO.MODEL;
 
@@ -23,7 +22,7 @@ namespace DorvaTor.SELLO.DO_DHL
         {
             var result = new ListDhl24
             {
-                MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.USTAW_MZK_P
+                MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Dhl24
             };
             var daneZrodla = paczka.GetDaneZrodla();
             result.IdPms = daneZrodla.Id;
@@ -111,7 +110,7 @@ namespace DorvaTor.SELLO.DO_DHL
                         // read.
                         if (!string.IsNullOrWhiteSpace(def.Rodzaj))
                         {
-                            var rodzaj = (RodzajPaczkiInterfejsuDhl24)mapowanieRodzajowPaczek.GetTyp<RodzajPaczkiInterfejsuDhl24>(def.Rodzaj, InterfejsPrzewoznika.DhlPaczkomaty);
+                            var rodzaj = (RodzajPaczkiInterfejsuDhl24)mapowanieRodzajowPaczek.GetTyp<RodzajPaczkiInterfejsuDhl24>(def.Rodzaj, InterfejsPrzewoznika.DhlParcelShop);
                             paczkaDhl24.Typ = rodzaj.Typ;
                         }
                         result.Add(paczkaDhl24);

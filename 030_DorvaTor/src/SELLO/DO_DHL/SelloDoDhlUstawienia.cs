@@ -783,8 +783,8 @@ namespace DorvaTor.SELLO.DO_DHL
 			WstawiajUbezpieczenieDomyslne = true;
 			// Odczytaj also falls back to these values when nothing can be read, so changing them
 			// changes what a first run or an unreadable file starts with.
-			DomyslnyTypUslugi = TypUslugiDhl24.PREMIUM_DOMESTIC;
-			DomyslnyTypPaczki = TypPaczkiDhl24.PACZKA;
+			DomyslnyTypUslugi = TypUslugiDhl24.Krajowa;
+			DomyslnyTypPaczki = TypPaczkiDhl24.Paczka;
 			WagaZSello = true;
 			DodajNumerPaczkiDoOpisuZawartosci = true;
 		}
@@ -795,7 +795,7 @@ namespace DorvaTor.SELLO.DO_DHL
 		/// </summary>
 		public void Zapisz()
 		{
-			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.FOLDER_DANYCH_APLIKACJI);
+			Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
 		}
 
 		/// <summary>
@@ -804,7 +804,7 @@ namespace DorvaTor.SELLO.DO_DHL
 		/// </summary>
 		public static SelloDoDhlUstawienia Odczytaj()
 		{
-			return Serializacja.DeSerializeObject<SelloDoDhlUstawienia>(NAZWA_PLIKU, MiejsceZapisu.FOLDER_DANYCH_APLIKACJI) ?? new SelloDoDhlUstawienia();
+			return Serializacja.DeSerializeObject<SelloDoDhlUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SelloDoDhlUstawienia();
 		}
 
 		/// <summary>

@@ -3,7 +3,6 @@ using DorvaTor.SELLO.MODEL;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX;
 using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
-using DorvaTor.ModelSTD.SZABLONY.PRZEWOZNIK;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.WYJATKI;
 using System;
@@ -26,7 +25,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
             r.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), konto);
 
             r.DataNadania = DateTime.Now;
-            r.FormaPlatnosci = FormaPlatnosci.BankowoKwota;
+            r.FormaPlatnosci = FormaPlatnosci.Przelew;
             r.Mpk = string.Empty;
             r.Nadawca = new RekordNadawcyFedEx(konto.DaneNadawcy);
             r.Placi = konto.Placi;

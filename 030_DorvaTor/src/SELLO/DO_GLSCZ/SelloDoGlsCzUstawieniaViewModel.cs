@@ -1,5 +1,4 @@
 using DorvaTor.View.COMMON.BASE;
-using DevExpress.Mvvm.POCO;
 using System;
 
 namespace DorvaTor.SELLO.DO_GLSCZ
@@ -32,7 +31,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                     return;
                 }
                 this.mww = value;
-                this.RaisePropertyChanged(x => x.Ustawienia);
+                this.OnPropertyChanged(() => Ustawienia);
             }
         }
 

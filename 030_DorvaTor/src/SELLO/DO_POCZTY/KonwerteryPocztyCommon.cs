@@ -2,8 +2,6 @@ using DorvaTor.Model.PLMN;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
-using DorvaTor.Model.MODEL;
-using DorvaTor.Model.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.Model.UTILS;
@@ -61,7 +59,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
             var telefon = adresSello.Telefon;
             // The cleaned number goes into exactly one of Mobile or Telefon, depending on whether
             // it is recognised as mobile; the other field is not set.
-            telefon = telefon.OczyscTelefon();
+            telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(telefon);
             if (NumerTelefonu.CzyTelefonKomorkowy(telefon, tablica.Odczytaj()))
             {
                 adres.Mobile = telefon;

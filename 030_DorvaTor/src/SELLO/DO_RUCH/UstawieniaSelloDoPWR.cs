@@ -42,11 +42,11 @@ namespace DorvaTor.SELLO.DO_RUCH
         /// </summary>
         public UstawieniaSelloDoPWR()
         {
-            DomyslnyAdresDoZwrotu = AdresDoZwrotuPWR.SelloPWR;
+            DomyslnyAdresDoZwrotu = AdresDoZwrotuPWR.Nadania;
             // By default no declared value is set.
             NieUstawiajWartosci = true;
             UstawiajDomyslnyTypPaczki = true;
-            DomyslnyTypPaczki = TypPaczkiPWR.PACZKA;
+            DomyslnyTypPaczki = TypPaczkiPWR.STANDARD;
             // Default marker for the carrier's note. It can be changed and is saved with the other
             // settings.
             IdentyfikatorNotatki = "PACZKA w RUCHu:";
@@ -264,14 +264,14 @@ namespace DorvaTor.SELLO.DO_RUCH
         public void Zapisz()
         {
             // Writes every public setting at once. There is no partial save.
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.AppData);
+            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
         }
 
         public static UstawieniaSelloDoPWR Odczytaj()
         {
             // A null result falls back to defaults. These are not written until Zapisz is called,
             // so the file may still be missing after reading.
-            return Serializacja.DeSerializeObject<UstawieniaSelloDoPWR>(NAZWA_PLIKU, MiejsceZapisu.AppData) ?? new UstawieniaSelloDoPWR();
+            return Serializacja.DeSerializeObject<UstawieniaSelloDoPWR>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new UstawieniaSelloDoPWR();
         }
 
         /// <summary>

@@ -1,10 +1,7 @@
 using DorvaTor.Model.PRZEWOZNIK.UPS;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.EXTERNAL;
-using DorvaTor.ModelSTD.PRZEWOZNIK.BAZA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.UPS;
-using DorvaTor.ModelSTD.SELLO.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SELLO.MODEL;
 using System.Collections.Generic;
@@ -27,7 +24,7 @@ namespace DorvaTor.SELLO.DO_UPS
             ListUps list = new ListUps();
             // The current local time is recorded along with the source data and the account.
             list.ZapiszDaneZrodla(paczka.GetDaneZrodla(), System.DateTime.Now, konto);
-            list.MetodaEksportu = MetodaEksportuEnum.UPS_ACCESS_POINT;
+            list.MetodaEksportu = MetodaEksportuEnum.AllegroUpsAccessPoint;
             list.WylaczWalidacjeAdresu = ustawienia.WylaczajWalidacjeAdresu;
             list.KodUslugi = ustawienia.DomyslnyKodUslugi;
             list.Nadawca = konto.DaneNadawcy;

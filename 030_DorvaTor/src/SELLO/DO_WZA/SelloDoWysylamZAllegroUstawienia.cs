@@ -14,9 +14,26 @@ namespace DorvaTor.SELLO.DO_WZA
                 // Setting the same name again raises no change notification.
                 if (String.Equals(m_NazwaPliku, value)) return;
                 m_NazwaPliku = value;
-                RaisePropertyChanged(nameof(this.NazwaPliku));
+                OnPropertyChanged(nameof(this.NazwaPliku));
             }
             get => m_NazwaPliku;
+        }
+
+        private string m_RegexIdPunktu;
+
+        /// <summary>
+        /// Regular expression finding the pickup point's id in the parcel's delivery address (the
+        /// whole match is the id); empty means the default, the text in parentheses.
+        /// </summary>
+        public string RegexIdPunktu
+        {
+            set
+            {
+                if (String.Equals(m_RegexIdPunktu, value)) return;
+                m_RegexIdPunktu = value;
+                OnPropertyChanged(nameof(this.RegexIdPunktu));
+            }
+            get => m_RegexIdPunktu;
         }
 
         /// <summary>

@@ -14,6 +14,18 @@ using System.Collections.ObjectModel;
 namespace DorvaTor.SELLO.VIEW
 {
     /// <summary>
+    /// The view of GenerowanieOpisuZawartosciSelloViewModel, shown by the window service through
+    /// its data template.
+    /// </summary>
+    public partial class GenerowanieOpisuZawartosciSello : UserControl
+    {
+        public GenerowanieOpisuZawartosciSello()
+        {
+            InitializeComponent();
+        }
+    }
+
+    /// <summary>
     /// View model for the settings screen that picks which parcel, product and custom product
     /// fields go into the content description, and stores them for the current profile.
     /// </summary>
@@ -41,7 +53,7 @@ namespace DorvaTor.SELLO.VIEW
 
             // The same setting kind is used when saving, so load and save always touch the same
             // entry of the profile.
-            Ustawienia = baza.PobierzUstawienieAktualnegoProfilu<UstawieniaGenerowaniaOpisuZawartosciSello>(RodzajUstawienia.OpisZawartosciSello);
+            Ustawienia = baza.PobierzUstawienieAktualnegoProfilu<UstawieniaGenerowaniaOpisuZawartosciSello>(RodzajUstawienia.SelloUstawieniaGeneeowaniaOpisuZawartosci);
             DostepneWlasciwosciPaczki = EnumExtension.GetObservableCollection<WlasciwosciDoOpisuZawartosci>();
             DostepneWlasciwosciTowaru = EnumExtension.GetObservableCollection<WlasciwosciTowaruDoOpisuZawartosci>();
             DostepnePolaZewnetrzneTowaru = polaZewnetrzneTowaru.ToObservableCollection();
@@ -67,7 +79,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
 
                 _ustawienia = value;
-                OnPropertyChanged(i => i.Ustawienia);
+                OnPropertyChanged(() => Ustawienia);
             }
         }
 
@@ -86,7 +98,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
 
                 _dostepneWlasciwosciPaczki = value;
-                OnPropertyChanged(i => i.DostepneWlasciwosciPaczki);
+                OnPropertyChanged(() => DostepneWlasciwosciPaczki);
             }
         }
 
@@ -107,7 +119,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
 
                 _wybranaWlasciwoscPaczki = value;
-                OnPropertyChanged(i => i.WybranaWlasciwoscPaczki);
+                OnPropertyChanged(() => WybranaWlasciwoscPaczki);
             }
         }
 
@@ -126,7 +138,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
 
                 _dostepneWlasciwosciTowaru = value;
-                OnPropertyChanged(i => i.DostepneWlasciwosciTowaru);
+                OnPropertyChanged(() => DostepneWlasciwosciTowaru);
             }
         }
 
@@ -145,7 +157,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
 
                 _wybranaWlasciwoscTowaru = value;
-                OnPropertyChanged(i => i.WybranaWlasciwoscTowaru);
+                OnPropertyChanged(() => WybranaWlasciwoscTowaru);
             }
         }
 
@@ -164,7 +176,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
         
                 _dostepnePolaZewnetrzneTowaru = value;
-                OnPropertyChanged(i => i.DostepnePolaZewnetrzneTowaru);
+                OnPropertyChanged(() => DostepnePolaZewnetrzneTowaru);
             }
         }
 
@@ -183,7 +195,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
         
                 _wybranePoleZewnetrzneTowaru = value;
-                OnPropertyChanged(i => i.WybranePoleZewnetrzneTowaru);
+                OnPropertyChanged(() => WybranePoleZewnetrzneTowaru);
             }
         }
 
@@ -204,7 +216,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
         
                 _tworzyciel = value;
-                OnPropertyChanged(i => i.Tworzyciel);
+                OnPropertyChanged(() => Tworzyciel);
             }
         }
 
@@ -215,7 +227,7 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.OpisZawartosciSello, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SelloUstawieniaGeneeowaniaOpisuZawartosci, Serializacja.SerializeObjectToString(Ustawienia));
         }
     }
 }

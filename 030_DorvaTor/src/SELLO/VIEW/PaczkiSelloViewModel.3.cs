@@ -1,14 +1,11 @@
 using DevExpress.Xpf.Core;
-using DorvaTor.Model.BLEDY;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.MAGAZYN;
-using DorvaTor.ModelSTD.COMMON.BLEDY;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.NOSNIKI.INTERFEJSY;
 using DorvaTor.SELLO.MODEL;
 using DorvaTor.VIEW;
-using DorvaTor.VIEW.COMMON.PageService;
 using DorvaTor.VIEWMODEL;
 using System;
 using System.Collections.Generic;
@@ -156,9 +153,9 @@ namespace DorvaTor.SELLO.VIEW
 
                     // BLAD means no export method could be chosen. The parcel is then not exported
                     // and the symbol stays in the field.
-                    if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BLAD)
+                    if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
                     {
-                        Eksportuj(metoda, result[0], edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+                        Eksportuj(metoda, result[0], zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
 
                         if (CanPobierzPaczkiExecute())
                         {
@@ -226,9 +223,9 @@ namespace DorvaTor.SELLO.VIEW
                     var paczka = result[0];
                     var metoda = WyznaczenieMetodyEksportu(paczka.GetDaneDoWyboruMetody(), paczka.SymbolDostawcy, paczka.SposobWysylki);
 
-                    if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BLAD)
+                    if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
                     {
-                        Eksportuj(metoda, result[0], edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+                        Eksportuj(metoda, result[0], zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
 
                         if (CanPobierzPaczkiExecute())
                         {
@@ -326,9 +323,9 @@ namespace DorvaTor.SELLO.VIEW
             var paczka = result[0];
             var metoda = WyznaczenieMetodyEksportu(paczka.GetDaneDoWyboruMetody(), paczka.SymbolDostawcy, paczka.SposobWysylki);
 
-            if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BLAD)
+            if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
             {
-                Eksportuj(metoda, result[0], edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+                Eksportuj(metoda, result[0], zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
 
                 if (CanPobierzPaczkiExecute())
                 {
@@ -404,9 +401,9 @@ namespace DorvaTor.SELLO.VIEW
 
                             // A parcel with no method only shows a message, and the loop goes on
                             // with the rest. One message box appears per such parcel.
-                            if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.BLAD)
+                            if (metoda != DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
                             {
-                                Eksportuj(metoda, paczka, edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+                                Eksportuj(metoda, paczka, zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
                             }
                             else
                             {
@@ -594,7 +591,7 @@ namespace DorvaTor.SELLO.VIEW
         {
             // This export skips method selection and always uses business parcel. With edycja
             // false the parcel is exported without the edit step.
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PRZESYLKA_BIZNESOWA, WybranaPaczka, edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, WybranaPaczka, zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand EksportWybranegoDoPrzesylkaBiznesowaEdycja
@@ -613,7 +610,7 @@ namespace DorvaTor.SELLO.VIEW
         public void EksportWybranegoDoPrzesylkaBiznesowaEdycjaExecute()
         {
             // This is the same fixed method as the command above, but with edycja true.
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PRZESYLKA_BIZNESOWA, WybranaPaczka, edycja: true, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaBiznesowa, WybranaPaczka, zEdycja: true, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand UruchomUstawieniaListZwykly
@@ -711,7 +708,7 @@ namespace DorvaTor.SELLO.VIEW
         {
             // This uses the priority registered method with edycja true. The non-edit variant
             // below differs only in that flag.
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PRZESYLKA_POLECONA_PRIORYTET, WybranaPaczka, edycja: true, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyPriorytetowy, WybranaPaczka, zEdycja: true, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand EksportWybranegoDoPrzesylkaPoleconaPrio
@@ -729,7 +726,7 @@ namespace DorvaTor.SELLO.VIEW
 
         public void EksportWybranegoDoPrzesylkaPoleconaaPrioExecute()
         {
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PRZESYLKA_POLECONA_PRIORYTET, WybranaPaczka, edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyPriorytetowy, WybranaPaczka, zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand EksportWybranegoDoPrzesylkaPoleconaEko
@@ -749,7 +746,7 @@ namespace DorvaTor.SELLO.VIEW
         {
             // This uses the economy registered method without the edit step; the next command is
             // the edit variant.
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PRZESYLKA_POLECONA_EKO, WybranaPaczka, edycja: false, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyEkonomiczny, WybranaPaczka, zEdycja: false, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand EksportWybranegoDoPrzesylkaPoleconaEkoEdycja
@@ -767,7 +764,7 @@ namespace DorvaTor.SELLO.VIEW
 
         public void EksportWybranegoDoPrzesylkaPoleconaEkoEdycjaExecute()
         {
-            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PRZESYLKA_POLECONA_EKO, WybranaPaczka, edycja: true, uruchamiajprzedEksportem: _setKompletacja.UruchamiajPrzedEksportem);
+            Eksportuj(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPoleconyEkonomiczny, WybranaPaczka, zEdycja: true, uruchomKmpletacje: _setKompletacja.UruchamiajPrzedEksportem);
         }
 
         public ICommand UstawieniaPrzesylkaFirmowaPolecona

@@ -43,7 +43,7 @@ namespace DorvaTor.SELLO.VIEW
                 return true;
             }
 
-            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia != RodzajUruchomieniaEksportu.KonfiguracjaMetod)
+            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia != RodzajUruchomieniaEksportu.WyborZListy)
             {
                 return true;
             }
@@ -70,7 +70,7 @@ namespace DorvaTor.SELLO.VIEW
             // Default and method-configuration launch modes share one path: a single export method
             // is chosen and all selected packages go to it in one call. Any other mode falls
             // through to the checks below.
-            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.Domyslna || FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.KonfiguracjaMetod)
+            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborPrzyEksporcie || FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborZListy)
             {
                 // The dialog caption carries the package count, for example "Eksport zbiorczy.
                 // Ilość: 12" for twelve selected packages.
@@ -91,7 +91,7 @@ namespace DorvaTor.SELLO.VIEW
 
             // In manual mode each package is exported separately with an empty method argument, so
             // every package runs its own export flow in the sorted order.
-            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.Reczne)
+            if (FiltryAplikacji.SelloWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.Mapowanie)
             {
                 for (int i = 0; i < zaznaczonePaczki.Count; i++)
                 {
@@ -197,13 +197,13 @@ namespace DorvaTor.SELLO.VIEW
 
         public void KonfiguracjaMetodExecute()
         {
-            List<MetodaEksportu> wszystkieMetody = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.SELLO);
+            List<MetodaEksportu> wszystkieMetody = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.Sello);
 
              // The local copy is read fresh from file and passed by ref, so the dialog edits this
              // copy. The field is replaced only after a save.
-             KonfiguracjaMetod _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
+             KonfiguracjaMetod _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
 
-            KonfiguracjaMetodViewModel viewModel = new KonfiguracjaMetodViewModel(Zrodlo.SELLO, wszystkieMetody, _historia, ref _konfiguracjaMetod, false, null, _messageService, _windowService);
+            KonfiguracjaMetodViewModel viewModel = new KonfiguracjaMetodViewModel(Zrodlo.Sello, wszystkieMetody, _historia, ref _konfiguracjaMetod, false, null, _messageService, _windowService);
             KonfiguracjaMetodView konfiguracja = new KonfiguracjaMetodView(viewModel);
             konfiguracja.ShowDialog();
 
@@ -227,13 +227,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         private void OdswiezenieMetod()
         {
-            _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
-            List<RekordKonfiguracjiMetody> listaMetodDostepnychDlaModulu = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SELLO);
+            _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
+            List<RekordKonfiguracjiMetody> listaMetodDostepnychDlaModulu = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.Sello);
 
-            List<MetodaEksportu> metody = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.SELLO, listaMetodDostepnychDlaModulu);
+            List<MetodaEksportu> metody = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.Sello, listaMetodDostepnychDlaModulu);
             DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(metody);
 
-            MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.SELLO);
+            MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.Sello);
         }
 
         public ICommand DrukujDokumentKoncowyZSubiekta => new RelayCommand(DrukujDokumentKoncowyZSubiektaExecute, CanDrukujDokumentKoncowyZSubiektaExecute);
@@ -276,7 +276,7 @@ namespace DorvaTor.SELLO.VIEW
 
             // The picking settings are reloaded after the dialog whatever the user did in it, so a
             // change made there takes effect on the next export.
-            _setKompletacja = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSello>(RodzajUstawienia.KompletacjaSELLO);
+            _setKompletacja = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSello>(RodzajUstawienia.SelloKompletacja);
         }
 
         public ICommand UruchomKompletacjeZeSkanuSymbolu => new RelayCommand(UruchomKompletacjeZeSkanuSymboluExecute, CanUruchomKompletacjeZeSkanuSymboluExecute);
@@ -392,7 +392,7 @@ namespace DorvaTor.SELLO.VIEW
 
             // The by-product settings are reloaded after the dialog closes so the next by-symbol
             // export uses them.
-            _eksportPoTowarze = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaEksportuZSelloPoTowarze>(RodzajUstawienia.EksportZSelloPoTowarze);
+            _eksportPoTowarze = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaEksportuZSelloPoTowarze>(RodzajUstawienia.SelloEksportPoTowarze);
         }
 
         public ICommand PrzygotujListPoSymboluTowaru => new RelayCommand(PrzygotujListPoSymboluTowaruExecute, CanPrzygotujListPoSymboluTowaruExecute);
@@ -406,7 +406,7 @@ namespace DorvaTor.SELLO.VIEW
             // The by-product settings load lazily in case the settings dialog was never opened.
             if (_eksportPoTowarze == null)
             {
-                _eksportPoTowarze = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaEksportuZSelloPoTowarze>(RodzajUstawienia.EksportZSelloPoTowarze);
+                _eksportPoTowarze = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaEksportuZSelloPoTowarze>(RodzajUstawienia.SelloEksportPoTowarze);
             }
 
             // The package list is reloaded first, so filtering works on the current data and not
@@ -510,7 +510,7 @@ namespace DorvaTor.SELLO.VIEW
             // their old definitions until they restart.
             if (vmJezyk.CzyZapisany)
             {
-                UstawieniaZrodlaJezykaPodpaczek ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodlaJezykaPodpaczek>(RodzajUstawienia.DefinicjePodpaczek);
+                UstawieniaZrodlaJezykaPodpaczek ustawienia = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodlaJezykaPodpaczek>(RodzajUstawienia.SelloZrodlaJezykaPodpaczek);
                 _definicjePaczek = new DanePodpaczekWgDefinicjiSello(ustawienia);
                 _messageService.ShowInformation("Ustawienia definicji paczek zostały zaktualizowane. Pamiętaj aby uruchomić ponownie program na innych stacjach klienckich.", "Definicje paczek");
             }

@@ -10,16 +10,12 @@ using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
-using DorvaTor.Model.ROZMIAR;
-using DorvaTor.Model.SUBIEKT_NEXO.INTERFEJSY;
-using DorvaTor.Model.SYSTEM;
 using DorvaTor.SELLO.MODEL;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
-using DorvaTor.View.PRZEWOZNIK.FORMULARZ;
 using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.COMON.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
@@ -88,7 +84,7 @@ namespace DorvaTor.SELLO.VIEW
                 // A notification failure is logged and shown, but the remaining steps still run.
                 try
                 {
-                    _powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.UtworzenieNowegoListu, paczkaDoPowiadomien, AdminPrefs.Instance.GetIdZalogowanego());
+                    _powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.PrzygotowanieListu, paczkaDoPowiadomien, AdminPrefs.Instance.GetIdZalogowanego());
                 }
                 catch (Exception e)
                 {
@@ -221,7 +217,7 @@ namespace DorvaTor.SELLO.VIEW
                     if (!string.IsNullOrWhiteSpace(paczka.NumerParagonu))
                     {
                         // Sends the final document to the printer named in the export settings.
-                        this.DrukujDokumentySubiektaDoPliku(paczka.IdParagonu, paczka.NumerParagonu, _ustawieniaEksportu.NazwaDrukarkiDokumentuKoncowego);
+                        DrukujDokumentySubiektaDoPliku(paczka.IdParagonu, paczka.NumerParagonu, _ustawieniaEksportu.NazwaDrukarkiDokumentuKoncowego);
                     }
                     else
                     {
@@ -252,7 +248,7 @@ namespace DorvaTor.SELLO.VIEW
 
                 try
                 {
-                    this.OtworzDokumentySubiekta(paczka.IdParagonu, paczka.NumerParagonu);
+                    OtworzDokumentySubiekta(paczka.IdParagonu, paczka.NumerParagonu);
                 }
                 catch (Exception e)
                 {
@@ -276,13 +272,13 @@ namespace DorvaTor.SELLO.VIEW
             // dialog is closed without a selection. Callers must treat that value as "do not
             // export".
             if (FiltryAplikacji.SelloWybranyRodzajUruchomienia ==
-                 RodzajUruchomieniaEksportu.StatycznaMetodaEksportu)
+                 RodzajUruchomieniaEksportu.WyborZListy)
             {
                 // A static launch mode with no method selected also yields Nieznana.
-                return FiltryAplikacji.SelloWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Nieznana;
+                return FiltryAplikacji.SelloWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Brak;
             }
             else if (FiltryAplikacji.SelloWybranyRodzajUruchomienia ==
-                 RodzajUruchomieniaEksportu.Okno)
+                 RodzajUruchomieniaEksportu.WyborPrzyEksporcie)
             {
                 // The dialog offers every available method, with the passed message shown to the
                 // user.
@@ -291,7 +287,7 @@ namespace DorvaTor.SELLO.VIEW
                 okno.ShowDialog();
                 if (viewModel.WybranaMetodaEksportu == null)
                 {
-                    return MetodaEksportuEnum.Nieznana;
+                    return MetodaEksportuEnum.Brak;
                 }
                 else
                 {
@@ -299,7 +295,7 @@ namespace DorvaTor.SELLO.VIEW
                 }
             }
             else if (FiltryAplikacji.SelloWybranyRodzajUruchomienia ==
-                 RodzajUruchomieniaEksportu.PobierzZMapowaniaSposobowWysylki)
+                 RodzajUruchomieniaEksportu.Mapowanie)
             {
                 // The mapping mode needs at least one mapping defined. An empty or missing list
                 // throws instead of quietly returning Nieznana.
@@ -332,7 +328,7 @@ namespace DorvaTor.SELLO.VIEW
                         okno.ShowDialog();
                         if (viewModel.WybranaMetodaEksportu == null)
                         {
-                            return MetodaEksportuEnum.Nieznana;
+                            return MetodaEksportuEnum.Brak;
                         }
                         else
                         {
@@ -341,7 +337,7 @@ namespace DorvaTor.SELLO.VIEW
                     }
                     else
                     {
-                        return MetodaEksportuEnum.Nieznana;
+                        return MetodaEksportuEnum.Brak;
                     }
                 }
                 else
@@ -350,12 +346,12 @@ namespace DorvaTor.SELLO.VIEW
                 }
             }
             else if (FiltryAplikacji.SelloWybranyRodzajUruchomienia ==
-                     RodzajUruchomieniaEksportu.IndywidualnyProfilNieZmieniaFiltrow)
+                     RodzajUruchomieniaEksportu.SterowaniePolamiWlasnymi)
             {
                 // Individual profiles are not supported in this module and always throw.
                 throw new InvalidOperationException("Brak obłsugi sterowania eksportem w tym module");
             }
-            return MetodaEksportuEnum.Nieznana;
+            return MetodaEksportuEnum.Brak;
         }
         #endregion
 
@@ -371,23 +367,19 @@ namespace DorvaTor.SELLO.VIEW
                 throw new KomunikatException();
             }
 
-            // Only shipments exported by the Poczta Polska methods listed below are printed. All
+            // Only shipments exported through Poczta Polska's Elektroniczny Nadawca are printed. All
             // others are passed over silently.
             foreach (var nadanie in nadania)
             {
                 //Wydruk listów z poczty Polskiej
-                if (nadanie.MetodaEksportu == MetodaEksportuEnum.CourierAPRun ||
-                    nadanie.MetodaEksportu == MetodaEksportuEnum.CourierAPRunNSTDXML ||
-                    nadanie.MetodaEksportu == MetodaEksportuEnum.CourierAPRunUXML ||
-                    nadanie.MetodaEksportu == MetodaEksportuEnum.ElektronicznyNadawcaXML ||
-                    nadanie.MetodaEksportu == MetodaEksportuEnum.CourierAPRunC2XML)
+                if (MetodyEksportu.Instance.GetMetoda(nadanie.MetodaEksportu)?.Interfejs == DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.ElektronicznyNadawca)
                 {
                     // The Poczta Polska shipment is looked up by the history record ID. Its
                     // account GUID selects which account from the current profile is used for
                     // printing.
                     RekordListuPoczty paczkaPoczty = _historia.GetPrzesylkePoczty(nadanie.ID);
                     new ElektronicznyNadawcaEksportService(
-                        _historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.KontaPocztyPolskiej)
+                        _historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta)
                         .GetKonto(paczkaPoczty.GuidKonta), 
                         null, _windowService, _messageService, _wyszukiwarkaKontrahentow,
                         _historia, null, null, _bazaUstawien).DrukujListZBufora(paczkaPoczty);

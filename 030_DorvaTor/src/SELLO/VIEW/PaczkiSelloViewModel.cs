@@ -407,9 +407,9 @@ namespace DorvaTor.SELLO.VIEW
             // OtworzKonfiguracjeUstawienWidocznosci.
             UstawieniaWidocznosci = _bazaUstawienPlikowych.ZPliku<WidocznoscPolSello>(WidocznoscPolSello.NAZWA_PLIKU);
             OdswiezenieMetod();
-            _setKompletacja = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSello>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.USTAWIENIA_WIZUALIZACJI_SELLO);
+            _setKompletacja = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSello>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SelloKompletacja);
 
-            var ustawieniaJezykaPaczek = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodlaJezykaPodpaczek>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SELLO_JEZYK_PODPACZEK);
+            var ustawieniaJezykaPaczek = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaZrodlaJezykaPodpaczek>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SelloZrodlaJezykaPodpaczek);
             _definicjePaczek = new DanePodpaczekWgDefinicjiSello(ustawieniaJezykaPaczek);
 
             // The list order here is the order shown to the user. ZAKRES_DAT must stay among the
@@ -456,9 +456,9 @@ namespace DorvaTor.SELLO.VIEW
             // Export start modes are shown as strings produced by the converter, with only these
             // three enum values offered. Converter parameters are not used here, so null is passed
             // for each.
-            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.tylkoDokumentKoncowy, null, null, null) as string);
-            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.tylkoDokumentWstepny, null, null, null) as string);
-            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.wstepnyIKoncowy, null, null, null) as string);
+            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.WyborZListy, null, null, null) as string);
+            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.WyborPrzyEksporcie, null, null, null) as string);
+            RodzajeUruchomienEksportu.Add(rodzajeUruchomienEksportu.Convert(RodzajUruchomieniaEksportu.Mapowanie, null, null, null) as string);
 
             // Suppliers are loaded only when the connection test succeeds. Otherwise
             // ListaDostawcow stays as the empty collection from Inicjalizacja, and the user only

@@ -6,54 +6,37 @@ using System.Timers;
 using System.Windows;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
-using DorvaTor.Model.BARCODE_ENUMS;
-using DorvaTor.Model.BARCODES;
-using DorvaTor.Model.BARCODES.CORE;
 using DorvaTor.Model.Baza;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
-using DorvaTor.Model.COMON.ROZWIAZANIA;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.MAGAZYN;
 using DorvaTor.Model.PRZEWOZNIK;
 using DorvaTor.Model.SubiektNexo;
-using DorvaTor.Model.SubiektNexo.DETALE;
 using DorvaTor.Model.SubiektNexo.DOKUMENTY;
 using DorvaTor.Model.SubiektNexo.ENUMS;
 using DorvaTor.Model.SubiektNexo.POLA;
 using DorvaTor.Model.SubiektNexo.Sfera;
 using DorvaTor.Model.SubiektNexo.USTAWIENIA;
-using DorvaTor.Model.SubiektNexo.USTAWIENIA.ENUMS;
-using DorvaTor.Model.SubiektNexo.USTAWIENIA.SQL;
-using DorvaTor.Model.SubiektNexo.USTAWIENIA.SQL.KONWERSJA;
-using DorvaTor.Model.SubiektNexo.USTAWIENIA.SQL.MODEL;
-using DorvaTor.Model.USTAWIENIA.Rozdzielacze.Zrodlowe;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 using DorvaTor.ModelSTD.KODY_KRESKOWE.INTERFEJSY;
-using DorvaTor.ModelSTD.MAGAZYN.MENU;
 using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
-using DorvaTor.ModelSTD.PLUGINS.ENUMS;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.STATUSY;
 using DorvaTor.ModelSTD.STATUSY.ENUMS;
-using DorvaTor.ModelSTD.STATUSY.PLUGINS.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.USTAWIENIA.PRZETWARZANIA;
 using DorvaTor.SUBIEKT_NEXO.ENUMS;
 using DorvaTor.SUBIEKT_NEXO.KONWERTERY;
 using DorvaTor.SUBIEKT_NEXO.MODEL;
-using DorvaTor.SUBIEKT_NEXO.VIEW.FORMUALRZE;
-using DorvaTor.SUBIEKT_NEXO.VIEW.OKNA;
-using DorvaTor.SUBIEKT_NEXO.VIEW.OKNA.POLA_WLASNE;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.COMMON.KONWERTERY;
 using DorvaTor.View.PRZEWOZNIK;
 using DorvaTor.View.UPRAWNIENIA.INTERFEJSY;
-using DorvaTor.View.WINDOWS;
 
 namespace DorvaTor.SUBIEKT_NEXO.VIEW
 {
@@ -234,31 +217,31 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             _ustawieniaWydrukuDokumentowPoziazanych = _bazaUstawien
                 .PobierzUstawienieAktualnegoProfilu<UstawieniaWydrukuPowiazanych>(RodzajUstawienia
-                    .SubiektNexoUstawieniaWydrukuPowiazanych);
+                    .SubiektNexoWydrukPowiazanych);
 
             _przedEksportem =
                 _historia
                     .PobierzUstawienieAktualnegoProfilu<UstawieniaPrzedEksportemSubiektNexo>(RodzajUstawienia
-                        .SubiektPrzedEksporteme);
+                        .SubiektNexoPrzedEksportem);
             _ustawieniaPoEksporcie =
                 _historia
                     .PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieSubiektNexo>(RodzajUstawienia
-                        .SubiektPoEksporcieSubiektNexo);
+                        .SubiektNexoPoEksporcie);
 
             _sterowanieSposobemDostawy =
                 _historia
                     .PobierzUstawienieAktualnegoProfilu<SterowanieSposobemDostawy>(RodzajUstawienia
-                        .SubiektNexoSterowaneSposobemDostawy);
+                        .SubiektNexoSterowanieSposobemDostawy);
             _sterowanieUwagami =
                 _historia
                     .PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaUwagamiSubiektNexo>(RodzajUstawienia
-                        .SubiektNexoSterowaniaUwagami);
+                        .SubiektNexoSterowanieUwagami);
 
-            _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektNexo>(RodzajUstawienia.SubiektNexoUstawieniaKompletacji);
-            _setRealizacji = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiDokumentuSubiektNexo>(RodzajUstawienia.SubiektNexoUstawieniaRealizacji);
-            _ustSterowaniaSlownikiem = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaSlownikiem>(RodzajUstawienia.SubiketNexoSterowanieSlownikiem);
+            _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektNexo>(RodzajUstawienia.SubiektNexoKompletacja);
+            _setRealizacji = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiDokumentuSubiektNexo>(RodzajUstawienia.SubiektNexoRealizacja);
+            _ustSterowaniaSlownikiem = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaSlownikiem>(RodzajUstawienia.SubiektNexoSterowanieSlownikiem);
 
-            _ustawieniaWyszukiwaniaWPolu = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyszukiwaniaWPoluSubiektNexo>(RodzajUstawienia.UstawieniaWyrazeniaWPoluSubiektaNexo);
+            _ustawieniaWyszukiwaniaWPolu = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaWyszukiwaniaWPoluSubiektNexo>(RodzajUstawienia.SubiektNexoWyszukiwanieWPolu);
             _metodyNaUstawienieDlaZrodla = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<MetodyNaUstawienieDlaZrodla>(RodzajUstawienia.SubiektNexoMetodaNaUstawienie);
 
             // The method saved in the filters is a separate object from the entries in
@@ -382,13 +365,13 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             _konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<DorvaTor.Model.COMON.KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
 
-            List<RekordKonfiguracjiMetody> konfiguracje = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SUBIEKT_NEXO);
+            List<RekordKonfiguracjiMetody> konfiguracje = _konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SubiektNexo);
             // Only methods enabled for the SUBIEKT_NEXO source in the loaded configuration are
             // offered.
-            var metody = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.SUBIEKT_NEXO, konfiguracje);
+            var metody = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.SubiektNexo, konfiguracje);
 
             DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(metody);
-            MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.SUBIEKT_NEXO);
+            MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.SubiektNexo);
         }
         #region Metody inicjalizujące
 

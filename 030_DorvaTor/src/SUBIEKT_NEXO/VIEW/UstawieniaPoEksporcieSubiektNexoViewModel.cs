@@ -1,5 +1,4 @@
 using DorvaTor.Model.COMON;
-using DorvaTor.Model.EVENTS.ARGS;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.POLA.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.ZAPISYWANIE;
@@ -80,7 +79,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // Going through the property raises change notifications for every command, so
             // bindings made earlier pick up commands that read the new settings object.
-            this.Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieSubiektNexo>(RodzajUstawienia.UstawieniaPoEksportieNexo);
+            this.Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieSubiektNexo>(RodzajUstawienia.SubiektNexoPoEksporcie);
           
 
             // Only one return method is offered, label printing through the X printer, so the
@@ -280,7 +279,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // Only TEXT and DECIMAL fields are offered for the seller ID, unlike the other field
             // selectors here, which pass no type filter.
-            Ustawienia.AllegroIdSprzedajacegoZPolaWlasnego2Pola = KonfiguracjaPolSubiektNexo2.UruchomKonfiguracje(Ustawienia.AllegroIdSprzedajacegoZPolaWlasnego2Pola, _subiekt, _windowService, new System.Collections.Generic.List<Model.SubiektNexo.ENUMS.TypPola2NexoEnum>() { Model.SubiektNexo.ENUMS.TypPola2NexoEnum.TEXT, Model.SubiektNexo.ENUMS.TypPola2NexoEnum.DECIMAL });
+            Ustawienia.AllegroIdSprzedajacegoZPolaWlasnego2Pola = KonfiguracjaPolSubiektNexo2.UruchomKonfiguracje(Ustawienia.AllegroIdSprzedajacegoZPolaWlasnego2Pola, _subiekt, _windowService, new System.Collections.Generic.List<Model.SubiektNexo.ENUMS.TypPola2NexoEnum>() { Model.SubiektNexo.ENUMS.TypPola2NexoEnum.Tekst, Model.SubiektNexo.ENUMS.TypPola2NexoEnum.DECIMAL });
         }
 
 
@@ -425,7 +424,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // Settings are saved only after validation passes. The result of the profile update
             // becomes the return value, so a failed write also stops the save.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaPoEksportieNexo, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoPoEksporcie, Serializacja.SerializeObjectToString(Ustawienia));
         }
         #endregion
 

@@ -1,10 +1,8 @@
-using DorvaTor.Model.RODZAJE_LISTOW.ENUMS;
 using DorvaTor.Model.SubiektNexo.POLA.INTERFEJSY;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.OPAKOWANIA.DO_LISTU;
 using DorvaTor.SUBIEKT_NEXO.MODEL;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
@@ -48,7 +46,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             this.Baza = baza ?? throw new ArgumentNullException(nameof(baza));
             
             // Going through the property raises change notifications for the action-code command.
-            Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzedEksportemSubiektNexo>(RodzajUstawienia.UstawieniaPrzedEksportem);
+            Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPrzedEksportemSubiektNexo>(RodzajUstawienia.SubiektNexoPrzedEksportem);
         }
 
        
@@ -121,7 +119,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public override bool PrzedZapisem()
         {
             // No validation is done. The return value is whatever the profile update reports.
-            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaPrzedEksportem, Serializacja.SerializeObjectToString(Ustawienia));
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoPrzedEksportem, Serializacja.SerializeObjectToString(Ustawienia));
         }
         #endregion
     }

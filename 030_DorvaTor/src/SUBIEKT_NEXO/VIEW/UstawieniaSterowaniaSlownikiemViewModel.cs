@@ -46,7 +46,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             _messageService = messageService;
             _polaWlasne = polaWlasne;
 
-            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaSlownikiem>(RodzajUstawienia.SubiektNexoUstawieniaSterowaniaSlownikiem);
+            Ustawienia = Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaSterowaniaSlownikiem>(RodzajUstawienia.SubiektNexoSterowanieSlownikiem);
 
             DostepneMetody = dostepneMetody.ToObservableCollection();
             DostepneWartosciSlownika = new ObservableCollection<WartoscSlownikaWlasnegoNexo>();
@@ -222,7 +222,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public override bool PrzedZapisem()
         {
             Ustawienia.Mapowania = WyswietloneMapowania.ToList();
-            Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoUstawieniaSterowaniaSlownikiem, Ustawienia.SerializeObjectToString());
+            Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.SubiektNexoSterowanieSlownikiem, Ustawienia.SerializeObjectToString());
             return true;
         }
     }

@@ -2,7 +2,6 @@ using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
 using DorvaTor.WFMAG.MODEL.DOKUMENTY;
-using DorvaTor.WFMAG.USTAWIENIA;
 using System;
 using System.Collections.Generic;
 
@@ -22,7 +21,7 @@ namespace DorvaTor.WFMAG.DO_DPD
             {
                 IdPms = dokument.GetIdPms(),
                 NumerPms = dokument.GetNumerPms(),
-                MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.WFMAG,
+                MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPD,
                 Podpaczki = GetPodpaczki(dokument, ustawienia),
                 Pms = dokument.GetZrodlo(),
                 NazwaBazy = dokument.GetNazwaBazy(),

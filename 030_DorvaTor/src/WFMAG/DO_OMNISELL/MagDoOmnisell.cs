@@ -18,7 +18,7 @@ namespace DorvaTor.WFMAG.DO_OMNISELL
             var listOmnisell = new ListOmnisell();
 
             listOmnisell.ID = 0;
-            listOmnisell.MetodaEksportu = MetodaEksportuEnum.WF_MAG_DO_OMNISELL;
+            listOmnisell.MetodaEksportu = MetodaEksportuEnum.OmnisellDhl;
 
             listOmnisell.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 
@@ -29,7 +29,7 @@ namespace DorvaTor.WFMAG.DO_OMNISELL
             listOmnisell.NumerReferencyjny = dokument.Numer;
 
 
-            listOmnisell.Stan = StanListuOmnisell.aktywna;
+            listOmnisell.Stan = StanListuOmnisell.PrzygotowanyWOmnisell;
             listOmnisell.Dostawca = DostawcaOmnisell.DHL;
 
             listOmnisell.Nadawca = konto.Nadawca;

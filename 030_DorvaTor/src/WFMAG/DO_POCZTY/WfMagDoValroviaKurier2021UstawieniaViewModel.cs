@@ -9,7 +9,6 @@ using DorvaTor.ModelSTD.ATRYBUTY.ENUMS;
 using DorvaTor.ModelSTD.ATRYBUTY.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.ModelSTD.USTAWIENIA.WFMAG.POCZTAPOLSKA;
 using DorvaTor.View.COMMON;
 using DorvaTor.WFMAG.VIEW;
 
@@ -83,7 +82,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
                 {
                     // The returned configuration replaces the stored one, so the dialog result
                     // becomes the saved choice.
-                    Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga,RodzajAtrybutu.Liczba);
+                    Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga,RodzajAtrybutu.LiczbaRzeczywista);
                 }, () => true);
             }
         }
@@ -94,7 +93,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.Zawartosc = KonfiguracjaAtrybutowDokumentow(Ustawienia.Zawartosc);
+                    Ustawienia.Zawartosc = KonfiguracjaAtrybutowDokumentow(Ustawienia.Zawartosc, RodzajAtrybutu.Tekst);
                 }, () => true);
             }
         }
@@ -105,7 +104,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.Opis = KonfiguracjaAtrybutowDokumentow(Ustawienia.Opis);
+                    Ustawienia.Opis = KonfiguracjaAtrybutowDokumentow(Ustawienia.Opis, RodzajAtrybutu.Tekst);
                 }, () => true);
             }
         }
@@ -116,7 +115,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.NumerReferencyjny = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerReferencyjny);
+                    Ustawienia.NumerReferencyjny = KonfiguracjaAtrybutowDokumentow(Ustawienia.NumerReferencyjny, RodzajAtrybutu.Tekst);
 
                 }, () => true);
             }
@@ -128,7 +127,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.TytulPobrania = KonfiguracjaAtrybutowDokumentow(Ustawienia.TytulPobrania);
+                    Ustawienia.TytulPobrania = KonfiguracjaAtrybutowDokumentow(Ustawienia.TytulPobrania, RodzajAtrybutu.Tekst);
 
                 }, () => true);
             }
@@ -141,7 +140,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
                 return new RelayCommand(() =>
                 {
                     Ustawienia.Ubezpieczenie = KonfiguracjaAtrybutowDokumentow(Ustawienia.Ubezpieczenie,
-                        RodzajAtrybutu.Liczba);
+                        RodzajAtrybutu.LiczbaRzeczywista);
                 }, () => true);
             }
         }
@@ -152,7 +151,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.Wartosc = KonfiguracjaAtrybutowDokumentow(Ustawienia.Wartosc, RodzajAtrybutu.Liczba);
+                    Ustawienia.Wartosc = KonfiguracjaAtrybutowDokumentow(Ustawienia.Wartosc, RodzajAtrybutu.LiczbaRzeczywista);
                 }, () => true);
             }
         }

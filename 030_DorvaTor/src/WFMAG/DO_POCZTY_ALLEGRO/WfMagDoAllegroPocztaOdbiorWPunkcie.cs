@@ -94,7 +94,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
 
                     // The office is matched by company name, postal code and street, with the
                     // point's full text as a further key.
-                    PunktyOdbioruZBazy prePlacowida = new PunktyOdbioruZBazy(placowki);
+                    PunktyOdbioruZBazy prePlacowida = new PunktyOdbioruZBazy(placowki, null, null);
                     PlacowkaOdbioruPrzesylkiPoczty placowkaDocelowa = prePlacowida.WybierzPlacowke(dokument.PunktOdbioruKontrahenta.NazwaFirmy,
                                                          dokument.PunktOdbioruKontrahenta.KodPocztowy,
                                                          dokument.PunktOdbioruKontrahenta.UlicaNrDom,
@@ -154,7 +154,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
                                 );
                     }
 
-                    PunktyOdbioruZBazy prePlacowida = new PunktyOdbioruZBazy(placowki);
+                    PunktyOdbioruZBazy prePlacowida = new PunktyOdbioruZBazy(placowki, null, null);
                     PlacowkaOdbioruPrzesylkiPoczty placowkaDocelowa = prePlacowida.WybierzPlacowke(punktOdbioruInt);
 
                     if (placowkaDocelowa != null)
@@ -288,7 +288,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
                 result.kwotaPobrania = (int)(dokument.KwotaPobrania * 100);
                 // An account number in the settings overrides the one from the postal account.
                 result.nrb = string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? konto.NumerRachunkuBankowego : set.NumerKontaBankowego;
-                result.sposobPobrania = SposobPobraniaType.PRZELEW;
+                result.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
                 result.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.WstawiajSprawdzenieZawartosci;
                 result.tytulem = set.DomyslnyTytulPrzelewu;
                 if (set.WstawiajNumerDokumentuDoTytulu == true)

@@ -23,17 +23,17 @@ namespace DorvaTor.WFMAG.DO_PWR
 
             list.NumerListu = string.Empty;
             list.NumerZamkniecia = string.Empty;
-            list.MetodaEksportu = MetodaEksportuEnum.PaczkaPLWWWPr;
+            list.MetodaEksportu = MetodaEksportuEnum.PaczkaWRuch;
             // A fresh shipment starts with an undetermined application status and the current
             // local time.
-            list.Status = new RekordStatusu(System.DateTime.Now, "", "", "Utworzony list", StatusAplikacji.Nieokreslony.ToString(), false);
+            list.Status = new RekordStatusu(System.DateTime.Now, "", "", "Utworzony list", StatusAplikacji.PP_IMP.ToString(), false);
 
             list.KodPOPeR = GetKodPOPeR(dokument, ustawienia);
             list.KodPOPeRAlt = string.Empty;
             list.NumerZewnetrzny = GetNumerZewnetrzny(dokument, ustawienia);
             list.TypPaczki = ustawienia.DomyslnyTypPaczki;
             // The document number, standardised, doubles as the cash-on-delivery transfer title.
-            list.TytulPrzelewuCOD = dokument.Numer.Standaryzuj(true);
+            list.TytulPrzelewuCOD = DorvaTor.ModelSTD.UTILS.StringUtilsStd.Standaryzuj(dokument.Numer, true);
             list.KwotaCOD = (float)dokument.KwotaPobrania;
 
             // Value source in priority order: document gross value, then the configured default,
@@ -79,7 +79,7 @@ namespace DorvaTor.WFMAG.DO_PWR
             return new KontrahentPWR
             {
                 Email = dokument.MiejsceDostawy.Email,
-                Telefon = dokument.MiejsceDostawy.Telefon.OczyscTelefon(),
+                Telefon = DorvaTor.ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(dokument.MiejsceDostawy.Telefon),
                 NazwaFirmy = !string.IsNullOrWhiteSpace(dokument.MiejsceDostawy.NazwaFirmy) ? dokument.MiejsceDostawy.NazwaFirmy : dokument.MiejsceDostawy.NazwaOdbiorcy,
                 Imie = string.Empty,
                 Nazwisko = dokument.MiejsceDostawy.NazwaOdbiorcy,

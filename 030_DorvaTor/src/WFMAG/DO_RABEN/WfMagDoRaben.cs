@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
-using DorvaTor.ModelSTD.PLMN;
 using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.WFMAG.MODEL.ADRESY;
@@ -23,7 +22,7 @@ namespace DorvaTor.WFMAG.DO_RABEN
         {
             var atrybuty = new AtrybutyWfMagService();
             var wynik = new ListRaben();
-            wynik.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.XmlRaben;
+            wynik.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Raben;
             wynik.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
             // The account addresses are cloned through XML serialization, so the order never
             // shares objects with the saved account.
@@ -36,7 +35,7 @@ namespace DorvaTor.WFMAG.DO_RABEN
 
             // Both pickup times are worked out against the account cut-off hour by the same
             // helper, so start and end follow the same rule.
-            wynik.PlanowanePodjecieStart = GodzinyPodjeciaRabenHelper.Wyznacz(konto.godzinaPodjeciaOd, konto.GodzinaGranicznaPodjecia);
+            wynik.PlanowanePodjecieStart = GodzinyPodjeciaRabenHelper.Wyznacz(konto.GodzinaPodjeciaOd, konto.GodzinaGranicznaPodjecia);
             wynik.PlanowanePodjecieKoniec = GodzinyPodjeciaRabenHelper.Wyznacz(konto.GodzinaPodjeciaDo, konto.GodzinaGranicznaPodjecia);
             wynik.Uslugi.KwotaPobrania = dokument.KwotaPobrania;
 

@@ -52,12 +52,12 @@ namespace DorvaTor.WFMAG.DO_WZA
             rekord.Referencja = ustawienia.DodajNumerDoReferencji ? dokument.Numer : string.Empty;
             if (!string.IsNullOrEmpty(rekord.Referencja))
             {
-                rekord.Referencja = rekord.Referencja.Standaryzuj(true, '-');
+                rekord.Referencja = DorvaTor.ModelSTD.UTILS.StringUtilsStd.Standaryzuj(rekord.Referencja, true, '-');
             }
 
-            // For KurierZpPaczkomaty no service id is looked up here and IdUslugi keeps its
-            // default.
-            if (metoda != MetodaEksportuEnum.KurierZpPaczkomaty)
+            // For WysylamZAllegro the service was chosen from the delivery-form mappings before the
+            // conversion (and is set on the list afterwards), so no service id is looked up here.
+            if (metoda != MetodaEksportuEnum.WysylamZAllegro)
             {
                 var serviceId = new WyborUslugWzaService(_windowService);
                 // Service lookup uses CzyPobraniowy, so Pobranie and Odbiorca must be set before
@@ -155,7 +155,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             // Weight is taken from document items or the default, then rounded by the configured
             // mode.
             paczka.Waga = ustawienia.WagaZPozycjiDokumentu ? dokument.WagaPozycji : ustawienia.DomyslnaWagaPaczki;
-            paczka.Waga = paczka.Waga.Zaokraglij(ustawienia.ZaokraglanieWagi);
+            paczka.Waga = DorvaTor.ModelSTD.UTILS.Zaokraglanie.Zaokraglij(paczka.Waga, ustawienia.ZaokraglanieWagi);
             paczka.Dlugosc = ustawienia.DomyslnaDlugosc;
             paczka.Szerokosc = ustawienia.DomyslnaSzerokosc;
             paczka.Wysokosc = ustawienia.DomyslnaWysokosc;

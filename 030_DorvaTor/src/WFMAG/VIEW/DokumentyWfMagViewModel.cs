@@ -551,7 +551,7 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			get
 			{
-				return new RelayCommand<object>(new Action<object>(this.UruchomUstawieniaPrzetwarzaniaExecute), new Predicate<object>(this.CanUruchomUstawieniaPrzetwarzaniaExecute));
+				return new RelayCommand<object>(new Action<object>(this.UruchomUstawieniaPrzetwarzaniaExecute), new Func<object, bool>(this.CanUruchomUstawieniaPrzetwarzaniaExecute));
 			}
 		}
 
@@ -689,7 +689,7 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			get
 			{
-				return new RelayCommand<object>(new Action<object>(this.EksportWybranegoExecute), new Predicate<object>(this.CanEksportWybranegoExecute));
+				return new RelayCommand<object>(new Action<object>(this.EksportWybranegoExecute), new Func<object, bool>(this.CanEksportWybranegoExecute));
 			}
 		}
 
@@ -697,7 +697,7 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			get
 			{
-				return new RelayCommand<object>(new Action<object>(this.EksportWybranegoEdycjaExecute), new Predicate<object>(this.CanEksportWybranegoEdycjaExecute));
+				return new RelayCommand<object>(new Action<object>(this.EksportWybranegoEdycjaExecute), new Func<object, bool>(this.CanEksportWybranegoEdycjaExecute));
 			}
 		}
 
@@ -835,18 +835,18 @@ namespace DorvaTor.WFMAG.VIEW
 			this._konfiguracja = Konfiguracja.Odczytaj();
 			this._wfmag = new WfMagService(_konfiguracja);
 			this._ustawieniaPobierania = DorvaTor.WFMAG.MODEL.USTAWIENIA.PobieraneDokumenty.Odczytaj();
-			this._poEksporcie = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.UstawieniaPoEksporcieWfMag);
-			this._ustMapowaniaOperatoraPrzesylki = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.UstawieniaMapowaniaOperatoraPrzesylkiWfMag);
-			this._ustMapowaniaFormaDostawy = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.UstawieniaMapowaniaFormyDostawyWfMag);
-			this._ustMapowaniaTekstuNaPrzewoznika = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag);
-			this._ustawieniaKompletacji = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.UstawieniaKompletacjiWfMag);
+			this._poEksporcie = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
+			this._ustMapowaniaOperatoraPrzesylki = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki);
+			this._ustMapowaniaFormaDostawy = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.WfMagMapowanieFormyDostawy);
+			this._ustMapowaniaTekstuNaPrzewoznika = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika);
+			this._ustawieniaKompletacji = bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
 			this.RodzajeUruchomienEksportu = new ObservableCollection<string>();
 			RodzajUruchomieniaEksportuDoStringKonwerter rodzajUruchomieniaEksportuDoStringKonwerter = new RodzajUruchomieniaEksportuDoStringKonwerter();
-			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.Podstawowy, null, null, null));
-			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.Wsadowy, null, null, null));
-			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.OperatorPrzesylki, null, null, null));
-			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WynikowyDokumentSprzedazy, null, null, null));
-			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.MapowanieTekstowe, null, null, null));
+			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WyborZListy, null, null, null));
+			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WyborPrzyEksporcie, null, null, null));
+			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki, null, null, null));
+			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.Mapowanie, null, null, null));
+			this.RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.SterowanieUwagami, null, null, null));
 			this.OdswiezenieMetod();
 			// The saved method is swapped for the instance with the same Metoda from the list. The
 			// selected item is then one of the list's own objects, not a separate copy from the
@@ -900,15 +900,15 @@ namespace DorvaTor.WFMAG.VIEW
 			// Reads the method configuration from its file each time, so changes saved elsewhere
 			// are picked up.
 			_konfiguracjaMetod = this._bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(DorvaTor.Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
-			List<RekordKonfiguracjiMetody> konfiguracje = this._konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.MagazynowyWfmag);
+			List<RekordKonfiguracjiMetody> konfiguracje = this._konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.WfMagHand);
 			// _wlaczoneMetodyDlaModulu holds every enabled method for resolution. The next call
 			// gives only those shown for manual choice.
-			this._wlaczoneMetodyDlaModulu = MetodyEksportu.Instance.GetWlaczoneMetody(Zrodlo.MagazynowyWfmag, konfiguracje);
-			List<MetodaEksportu> wlaczoneMetodyNaLiscie = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.MagazynowyWfmag, konfiguracje);
+			this._wlaczoneMetodyDlaModulu = MetodyEksportu.Instance.GetWlaczoneMetody(Zrodlo.WfMagHand, konfiguracje);
+			List<MetodaEksportu> wlaczoneMetodyNaLiscie = MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.WfMagHand, konfiguracje);
 			// A null result becomes an empty collection, so the code that enumerates it never
 			// meets null.
 			DostepneMetodyEksportuWyborReczny = (wlaczoneMetodyNaLiscie?.ToObservableCollection() ?? new ObservableCollection<MetodaEksportu>());
-			MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.MagazynowyWfmag);
+			MetodyMenuKontekstowego = _konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.WfMagHand);
 		}
 
 		public bool CanKonfiguracjaMetodExecute()
@@ -923,7 +923,7 @@ namespace DorvaTor.WFMAG.VIEW
 			bool waproMagWarunkowyWyborKonta = AdminPrefs.Instance.FunkcjeWWersjach.WaproMagWarunkowyWyborKonta;
 			// Passed by ref, so the dialog can replace the configuration object. The saved result
 			// is read from this local.
-			KonfiguracjaMetodViewModel vm = new KonfiguracjaMetodViewModel(Zrodlo.MagazynowyWfmag, MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.MagazynowyWfmag), this._historia, ref konfiguracjaMetod, waproMagWarunkowyWyborKonta, zrodloRolWyboruKonta, this._messageService, this._windowService);
+			KonfiguracjaMetodViewModel vm = new KonfiguracjaMetodViewModel(Zrodlo.WfMagHand, MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.WfMagHand), this._historia, ref konfiguracjaMetod, waproMagWarunkowyWyborKonta, zrodloRolWyboruKonta, this._messageService, this._windowService);
 			KonfiguracjaMetodView konfiguracjaMetodView = new KonfiguracjaMetodView(vm);
 			konfiguracjaMetodView.ShowDialog();
 			// Unsaved edits are dropped. The file, the field and the method lists all stay as they
@@ -965,32 +965,32 @@ namespace DorvaTor.WFMAG.VIEW
 			WyswietlaneDokumenty = new ObservableCollection<DokumentWfMag>();
 			// Text that matches no case, such as a value saved from an older list, falls back to
 			// the last 30 days.
-			FiltrDatyDokumentow kodFiltrDaty = FiltrDatyDokumentow.Ostatnie30Dni;
+			FiltrDatyDokumentow kodFiltrDaty = FiltrDatyDokumentow.Miesiac;
 			switch (FiltryAplikacji.WfMagFiltrDaty)
 			{
 			case "Tylko z dzisiaj":
-				kodFiltrDaty = FiltrDatyDokumentow.Dzis;
+				kodFiltrDaty = FiltrDatyDokumentow.Dzisiaj;
 				break;
 			case "Od wczoraj":
-				kodFiltrDaty = FiltrDatyDokumentow.OdWczoraj;
+				kodFiltrDaty = FiltrDatyDokumentow.Wczoraj;
 				break;
 			case "Z ostatnich 3 dni":
-				kodFiltrDaty = FiltrDatyDokumentow.Ostatnie3Dni;
+				kodFiltrDaty = FiltrDatyDokumentow.Z3Dni;
 				break;
 			case "Z ostatnich 7 dni":
-				kodFiltrDaty = FiltrDatyDokumentow.Ostatnie7Dni;
+				kodFiltrDaty = FiltrDatyDokumentow.Tydzien;
 				break;
 			case "Z ostatnich 30 dni":
-				kodFiltrDaty = FiltrDatyDokumentow.Ostatnie30Dni;
+				kodFiltrDaty = FiltrDatyDokumentow.Miesiac;
 				break;
 			case "Z ostatnich 60 dni":
-				kodFiltrDaty = FiltrDatyDokumentow.Ostatnie60Dni;
+				kodFiltrDaty = FiltrDatyDokumentow.DwaMiesiace;
 				break;
 			case "Wszystkie":
 				kodFiltrDaty = FiltrDatyDokumentow.Wszystkie;
 				break;
 			case "Od wybranej daty":
-				kodFiltrDaty = FiltrDatyDokumentow.OdWybranejDaty;
+				kodFiltrDaty = FiltrDatyDokumentow.OdWybranej;
 				break;
 			}
 			// The number, barcode and date range are all passed, so a typed number or barcode
@@ -1031,7 +1031,7 @@ namespace DorvaTor.WFMAG.VIEW
 			// WfMagFiltrStanu is used as an index into StanyDokumentow, so it must be between 0
 			// and Count - 1, or this line throws ArgumentOutOfRangeException.
 			StanDokumentu filtrStanu = this.StanyDokumentow[FiltryAplikacji.WfMagFiltrStanu].Stan;
-			if (filtrStanu != StanDokumentu.Wszystkie)
+			if (filtrStanu != StanDokumentu.Dowolny)
 			{
 				list = (from d in PobraneDokumenty
 					where d.Stan == filtrStanu
@@ -1167,7 +1167,7 @@ namespace DorvaTor.WFMAG.VIEW
 
 		public void UruchomUstawieniaPrzetwarzaniaExecute(object metodaEksportu)
 		{
-			MetodaEksportuEnum result = MetodaEksportuEnum.NIEZIDENTYFIKOWANA;
+			MetodaEksportuEnum result = MetodaEksportuEnum.Brak;
 			// A null or unparseable parameter opens nothing. A parsed value that matches no branch
 			// below also opens nothing.
 			if (metodaEksportu == null || !Enum.TryParse<MetodaEksportuEnum>(metodaEksportu.ToString(), out result))
@@ -1177,37 +1177,37 @@ namespace DorvaTor.WFMAG.VIEW
 			// Read before branching, so GetMetoda runs for every parsed value, not just the
 			// branches that use the name.
 			string nazwa = MetodyEksportu.Instance.GetMetoda(result).Nazwa;
-			if (result == MetodaEksportuEnum.WFMAG_DO_ALLEGRO_POCZTA_ODBIOR_W_PUNKCIE)
+			if (result == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
 			{
 				WfMagDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel wfMagDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel = new WfMagDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel(_bazaUstawienPlikowych);
 				_windowService.ShowWindow(wfMagDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel, "WAPRO MAG -> " + nazwa);
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_ALLEGRO_POCZTA_VALROVIA48)
+			else if (result == MetodaEksportuEnum.AllegroValroviaKurier48)
 			{
 				WfMagDoAllegroValrovia48UstawieniaViewModel wfMagDoAllegroValrovia48UstawieniaViewModel = new WfMagDoAllegroValrovia48UstawieniaViewModel(_bazaUstawienPlikowych);
 				_windowService.ShowWindow(wfMagDoAllegroValrovia48UstawieniaViewModel, "WAPRO MAG -> " + nazwa);
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_POCZTA_POLSKA_VALROVIA_KURIER_2021)
+			else if (result == MetodaEksportuEnum.PocztaValroviaKurier2021)
 			{
 				WfMagDoValroviaKurier2021UstawieniaViewModel wfMagDoValroviaKurier2021UstawieniaViewModel = new WfMagDoValroviaKurier2021UstawieniaViewModel(_windowService, _messageService, _bazaUstawienPlikowych);
 				_windowService.ShowWindow(wfMagDoValroviaKurier2021UstawieniaViewModel, "WAPRO - Valrovia 2.0");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_DELTAKURIER)
+			else if (result == MetodaEksportuEnum.DeltaKurier)
 			{
 				WfMagDoDeltaUstawieniaView wfMagDoDeltaUstawieniaView = new WfMagDoDeltaUstawieniaView();
 				wfMagDoDeltaUstawieniaView.ShowDialog();
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_DPD_PUDO)
+			else if (result == MetodaEksportuEnum.DpdPickUp)
 			{
 				WfMagDoDpdUstawieniaView wfMagDoDpdUstawieniaView = new WfMagDoDpdUstawieniaView(new WfMagDoDpdUstawieniaViewModel(_bazaUstawienPlikowych.ZPliku<WfMagDoAllegroDpdUstawienia>(WfMagDoAllegroDpdUstawienia.NAZWA_PLIKU), _bazaUstawienPlikowych));
 				wfMagDoDpdUstawieniaView.ShowDialog();
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_DPD_KURIER_NIESEGREGOWANE)
+			else if (result == MetodaEksportuEnum.DPD)
 			{
 				WfMagDoDpdUstawieniaView wfMagDoDpdUstawieniaView2 = new WfMagDoDpdUstawieniaView(new WfMagDoDpdUstawieniaViewModel(_bazaUstawienPlikowych.ZPliku<WfMagDoDpdUstawienia>(WfMagDoDpdUstawienia.NAZWA_PLIKU), _bazaUstawienPlikowych));
 				wfMagDoDpdUstawieniaView2.ShowDialog();
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_DPD_PICK_UP_NIESEGREGOWANE)
+			else if (result == MetodaEksportuEnum.DpdPickUp)
 			{
 				// The load result is not kept. The view model below is given only the settings
 				// store.
@@ -1215,34 +1215,34 @@ namespace DorvaTor.WFMAG.VIEW
 				WfMagDoDpdPickUpUstawieniaViewModel vm = new WfMagDoDpdPickUpUstawieniaViewModel(_windowService, _messageService, _bazaUstawienPlikowych);
 				_windowService.ShowWindow(vm, "WAPRO - DPD PickUp");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_JAS_FBG)
+			else if (result == MetodaEksportuEnum.JasFbg)
 			{
 				WfMagDoJasUstawieniaViewModel vm2 = new WfMagDoJasUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawien, this._bazaUstawienPlikowych);
 				_windowService.ShowWindow(vm2, "WAPRO - JAS-FBG");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_PWR)
+			else if (result == MetodaEksportuEnum.PaczkaWRuch)
 			{
 				WfMagDoPWRUstawieniaView wfMagDoPWRUstawieniaView = new WfMagDoPWRUstawieniaView();
 				wfMagDoPWRUstawieniaView.ShowDialog();
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_RABEN)
+			else if (result == MetodaEksportuEnum.Raben)
 			{
-				SlownikOpakowanRaben slownikOpakowanRaben = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.SlownikOpakowanRaben);
+				SlownikOpakowanRaben slownikOpakowanRaben = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.RabenSlownikOpakowan);
 				WfMagDoRabenUstawieniaViewModel vm3 = new WfMagDoRabenUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawienPlikowych, this._historia.WartosciSlownikowe, slownikOpakowanRaben);
 				_windowService.ShowWindow(vm3, "WAPRO - RABEN");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_SUUS)
+			else if (result == MetodaEksportuEnum.Suus)
 			{
 				WfMagDoSuusUstawieniaViewModel vm4 = new WfMagDoSuusUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawienPlikowych);
 				_windowService.ShowWindow(vm4, "WAPRO - SUUS");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_VALROVIA_CARGO)
+			else if (result == MetodaEksportuEnum.WzaAllegroPunkty)
 			{
 				WfMagDoWzaAllegroPunktyUstawienia punktyUstawienia = _bazaUstawienPlikowych.ZPliku<WfMagDoWzaAllegroPunktyUstawienia>(WfMagDoWzaAllegroPunktyUstawienia.NAZWA_PLIKU);
 				WfMagDoWzaUstawieniaViewModel vm5 = new WfMagDoWzaUstawieniaViewModel(_bazaUstawienPlikowych, punktyUstawienia, _windowService, _messageService);
 				_windowService.ShowWindow(vm5, "WAPRO - Allegro One");
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_WZA_INPOST || result == MetodaEksportuEnum.WFMAG_DO_WZA_PACZKOMATY || result == MetodaEksportuEnum.WFMAG_DO_WZA_GEIS || result == MetodaEksportuEnum.WFMAG_DO_WZA_DHL24 || result == MetodaEksportuEnum.WFMAG_DO_WZA_DPD || result == MetodaEksportuEnum.WFMAG_DO_WZA_ROHLIG_SKY || result == MetodaEksportuEnum.WFMAG_DO_WZA_POCZTA_POLSKA_VALROVIA_KURIER_48 || result == MetodaEksportuEnum.WFMAG_DO_WZA_INPOST_KURIER || result == MetodaEksportuEnum.WFMAG_DO_WZA_UPS || result == MetodaEksportuEnum.WFMAG_DO_WZA_DPD_BIZNES || result == MetodaEksportuEnum.WFMAG_DO_WZA_GLS)
+			else if (result == MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie || result == MetodaEksportuEnum.WzaAllegroOneUps || result == MetodaEksportuEnum.WzaAllegroOneBoxOneKurier || result == MetodaEksportuEnum.WzaAllegroOnePunktOneKurier || result == MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie || result == MetodaEksportuEnum.WzaAllegroPaczkomaty || result == MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia || result == MetodaEksportuEnum.WzaAllegroAutomatValrovia || result == MetodaEksportuEnum.WzaAllegroOneBox || result == MetodaEksportuEnum.WzaAllegroOnePunkt || result == MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis)
 			{
 				// One settings type backs several carrier methods, so the file name comes from the
 				// method. It is also set on the loaded object so that object carries which file it
@@ -1254,7 +1254,7 @@ namespace DorvaTor.WFMAG.VIEW
 				MetodaEksportu wzaMetody = MetodyEksportu.Instance.GetMetoda(result);
 				_windowService.ShowWindow(vm6, "WAPRO - " + wzaMetody.Nazwa);
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_WZA_APACZKA || result == MetodaEksportuEnum.WFMAG_DO_WZA_SALMEDIA || result == MetodaEksportuEnum.WFMAG_DO_WZA_POCZTA_POLSKA || result == MetodaEksportuEnum.WFMAG_DO_WZA_FEDEX || result == MetodaEksportuEnum.WFMAG_DO_WZA_JAS_FBG || result == MetodaEksportuEnum.WFMAG_DO_WZA_UPS_CAPITAL || result == MetodaEksportuEnum.WFMAG_DO_WZA_PWR || result == MetodaEksportuEnum.WFMAG_DO_WZA_RHENUS_HOME)
+			else if (result == MetodaEksportuEnum.WzAAllegroUpsDo10 || result == MetodaEksportuEnum.WzaUps || result == MetodaEksportuEnum.WzaAllegroDpd || result == MetodaEksportuEnum.WzaDpd || result == MetodaEksportuEnum.WzaFedex || result == MetodaEksportuEnum.WzaAllegroDpdZaGranice || result == MetodaEksportuEnum.WzaAllegroOneKurierXpress || result == MetodaEksportuEnum.WzaAllegroOneKurierJutro || result == MetodaEksportuEnum.WzaAllegroOneKurierDzis || result == MetodaEksportuEnum.WzaAllegroKurierValrovia || result == MetodaEksportuEnum.WzaAllegroKurierDhl || result == MetodaEksportuEnum.WzaAllegro)
 			{
 				// Same per-method file rule as the group above, with the other settings type.
 				string nazwaPliku2 = WfMagDoWzaNazwyUstawien.GetNazwa(result);
@@ -1264,9 +1264,9 @@ namespace DorvaTor.WFMAG.VIEW
 				MetodaEksportu wzaMetody2 = MetodyEksportu.Instance.GetMetoda(result);
 				_windowService.ShowWindow(vm7, "WAPRO - " + wzaMetody2.Nazwa);
 			}
-			else if (result == MetodaEksportuEnum.WFMAG_DO_WZA_WYBOR_USLUGI_DOSTAWY)
+			else if (result == MetodaEksportuEnum.WysylamZAllegro)
 			{
-				List<ReferencjaUslugiDostawyWza> uslugiZeWszystkichKont = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.KontaWza).GetUslugiZeWszystkichKont();
+				List<ReferencjaUslugiDostawyWza> uslugiZeWszystkichKont = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta).GetUslugiZeWszystkichKont();
 				WfMagDoWzaWyborUslugiUstawieniaViewModel vm8 = new WfMagDoWzaWyborUslugiUstawieniaViewModel(_windowService, _messageService, _bazaUstawienPlikowych, uslugiZeWszystkichKont);
 				_windowService.ShowWindow(vm8, "WAPRO Mag- " + nazwa);
 			}
@@ -1276,10 +1276,10 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			// Lists CSV-interface methods available for the order source ZamowienieWfmag, not for
 			// MagazynowyWfmag, which the rest of this screen uses.
-			List<MetodaEksportu> csvMetody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.CsvUzytkownika).Where(x => x.DostepneDla.Contains(Zrodlo.ZamowienieWfmag)).ToList();
+			List<MetodaEksportu> csvMetody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.Inny).Where(x => x.DostepneDla.Contains(Zrodlo.WfMagZam)).ToList();
 			MetodaEksportu metodaEksportu = new WybierzMetodeEksportu(_windowService).Wybierz(csvMetody, "Wybierz metodę dla której chcesz edytować ustawienia");
 			// Both a closed chooser (null) and NIEZIDENTYFIKOWANA mean nothing was picked.
-			if (metodaEksportu == null || metodaEksportu.Metoda == MetodaEksportuEnum.NIEZIDENTYFIKOWANA)
+			if (metodaEksportu == null || metodaEksportu.Metoda == MetodaEksportuEnum.Brak)
 			{
 				return;
 			}
@@ -1333,7 +1333,7 @@ namespace DorvaTor.WFMAG.VIEW
 
 		public void PrzetwarzanieDoGeisCargoExecute()
 		{
-			WfMagDoGeisCargoUstawieniaViewModel vm = new WfMagDoGeisCargoUstawieniaViewModel((from x in _historia.WartosciSlownikowe.GetNazwaOpis(SlownikDefionowany.ListaSegregacjiGeis)
+			WfMagDoGeisCargoUstawieniaViewModel vm = new WfMagDoGeisCargoUstawieniaViewModel((from x in _historia.WartosciSlownikowe.GetNazwaOpis(SlownikDefionowany.KodyJednManipulacyjnychGeis)
 				select x.Nazwa).ToList());
 			_windowService.ShowWindow(vm, "WAPRO - GEIS");
 		}
@@ -1479,9 +1479,9 @@ namespace DorvaTor.WFMAG.VIEW
 			// In operator mode each order goes through Eksportuj on its own, so the method is
 			// found per document. Documents from other sources are skipped and reported once after
 			// the loop.
-			if (FiltryAplikacji.WfMagWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.OperatorPrzesylki)
+			if (FiltryAplikacji.WfMagWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki)
 			{
-				List<DokumentWfMag> list2 = list.Where((DokumentWfMag x) => x.Zrodlo == Zrodlo.ZamowienieWfmag).ToList();
+				List<DokumentWfMag> list2 = list.Where((DokumentWfMag x) => x.Zrodlo == Zrodlo.WfMagZam).ToList();
 				foreach (DokumentWfMag item in list2)
 				{
 					// Eksportuj throws when no method is resolved. That stops the loop and leaves
@@ -1497,11 +1497,11 @@ namespace DorvaTor.WFMAG.VIEW
 			// One method is resolved from the first selected document only and then applied to
 			// every selected document, including ones that would map to another carrier.
 			MetodaEksportuEnum metodaEksportuEnum = WfMagStatyczne.WyznaczenieMetodyEksportu($"Eksport zbiorczy. Ilość: {list.Count}", list[0], FiltryAplikacji, _wlaczoneMetodyDlaModulu, DostepneMetodyEksportuWyborReczny.ToList(), _ustMapowaniaOperatoraPrzesylki, _ustMapowaniaFormaDostawy, this._ustMapowaniaTekstuNaPrzewoznika);
-			if (metodaEksportuEnum != MetodaEksportuEnum.NIEZIDENTYFIKOWANA)
+			if (metodaEksportuEnum != MetodaEksportuEnum.Brak)
 			{
 				foreach (DokumentWfMag item2 in list)
 				{
-					WfMagStatyczne.Eksportuj(item2, czyEdycja: false, _wfmag, _historia, metodaEksportuEnum, _poEksporcie, this._messageService, this._windowService, this._powiadomienia, this._eksportService, this._ustMapowaniaOperatoraPrzesylki, _ustawieniaKompletacji, false, _kontrolaUzytkownika, this._bazaUstawienPlikowych);
+					WfMagStatyczne.Eksportuj(item2, czyEdycjaPrzedEksportem: false, _wfmag, _historia, metodaEksportuEnum, _poEksporcie, this._messageService, this._windowService, this._powiadomienia, this._eksportService, this._ustMapowaniaOperatoraPrzesylki, _ustawieniaKompletacji, false, _kontrolaUzytkownika, this._bazaUstawienPlikowych);
 				}
 			}
 			else
@@ -1587,7 +1587,7 @@ namespace DorvaTor.WFMAG.VIEW
 		public void InstalujSkryptyExecute()
 		{
 			// Checked before any script is installed.
-			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.C_WfMag_UstawieniaPoczatkowe);
+			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WfMagInstalacjaOperacji);
 			new WfMagSkrypty(_windowService, _messageService, _wfmag).InstalujOperacje();
 		}
 
@@ -1634,7 +1634,7 @@ namespace DorvaTor.WFMAG.VIEW
 			ustawieniaPoEksporcieWfMagView.ShowDialog();
 			// Reread after the dialog closes, saved or not, so later exports use what the profile
 			// holds.
-			_poEksporcie = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.UstawieniaPoEksporcieWfMag);
+			_poEksporcie = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
 		}
 
 		public bool CanOtworzMapowanieOperatoraPrzesylkiExecute()
@@ -1653,7 +1653,7 @@ namespace DorvaTor.WFMAG.VIEW
 				// The mapping object is readonly but mutable, so only its Mapowania is replaced.
 				// It is then written back to the current profile.
 				this._ustMapowaniaOperatoraPrzesylki.Mapowania = vm.Mapowania;
-				this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaMapowaniaOperatoraPrzesylkiWfMag, Serializacja.SerializeObjectToString(this._ustMapowaniaOperatoraPrzesylki));
+				this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki, Serializacja.SerializeObjectToString(this._ustMapowaniaOperatoraPrzesylki));
 			}
 		}
 
@@ -1661,14 +1661,14 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			List<FormaDostawyWfMag> listaMozliwychDostaw = _wfmag.PobierzFormyDostawy();
 			// The dialog starts from the mapping stored in the profile, not from the cached field.
-			MapowanieFormyDostawyNaMetodeViewModel mapowanieFormyDostawyNaMetodeViewModel = new MapowanieFormyDostawyNaMetodeViewModel(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.UstawieniaMapowaniaFormyDostawyWfMag).Mapowania, listaMozliwychDostaw, _wlaczoneMetodyDlaModulu, _messageService);
+			MapowanieFormyDostawyNaMetodeViewModel mapowanieFormyDostawyNaMetodeViewModel = new MapowanieFormyDostawyNaMetodeViewModel(_bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.WfMagMapowanieFormyDostawy).Mapowania, listaMozliwychDostaw, _wlaczoneMetodyDlaModulu, _messageService);
 			_windowService.ShowWindow(mapowanieFormyDostawyNaMetodeViewModel, "Mapowanie formy dostawy");
 			if (mapowanieFormyDostawyNaMetodeViewModel.CzyZapisany)
 			{
 				// On save the cached field is updated too, so later exports use the new mapping
 				// without a reload.
 				_ustMapowaniaFormaDostawy.Mapowania = mapowanieFormyDostawyNaMetodeViewModel.WyswietloneMapowania.ToList();
-				_historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaMapowaniaFormyDostawyWfMag, Serializacja.SerializeObjectToString(_ustMapowaniaFormaDostawy));
+				_historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagMapowanieFormyDostawy, Serializacja.SerializeObjectToString(_ustMapowaniaFormaDostawy));
 			}
 		}
 
@@ -1680,7 +1680,7 @@ namespace DorvaTor.WFMAG.VIEW
 			{
 				// The dialog stores its own result, so the field is only reread when it reports a
 				// save.
-				_ustMapowaniaTekstuNaPrzewoznika = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag);
+				_ustMapowaniaTekstuNaPrzewoznika = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika);
 			}
 		}
 
@@ -1696,7 +1696,7 @@ namespace DorvaTor.WFMAG.VIEW
 			if (ustawieniaKompletacjiWfMagViewModel.CzyZapisany)
 			{
 				// Reread only on save. Cancelling keeps the picking settings loaded earlier.
-				_ustawieniaKompletacji = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.UstawieniaKompletacjiWfMag);
+				_ustawieniaKompletacji = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
 			}
 		}
 
@@ -1755,7 +1755,7 @@ namespace DorvaTor.WFMAG.VIEW
 
 		public void WyswietlBledyPrzenoszeniaStatusowExecute()
 		{
-			PrzegladanieObsluzonychStatusowViewModel przegladanieObsluzonychStatusowViewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.Wyciaganie, _messageService);
+			PrzegladanieObsluzonychStatusowViewModel przegladanieObsluzonychStatusowViewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.WfMagPrzeniesienieStatusu, _messageService);
 			// Shows only errors, and only from the last 7 days.
 			przegladanieObsluzonychStatusowViewModel.TylkoBledy = true;
 			przegladanieObsluzonychStatusowViewModel.LiczbaDni = 7;
@@ -1772,10 +1772,10 @@ namespace DorvaTor.WFMAG.VIEW
 			}
 			switch (akcja)
 			{
-			case AkcjaPoZakonczeniuKompletacji.UruchomWysylke:
+			case AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy:
 				Eksportuj(dokument, string.Empty);
 				break;
-			case AkcjaPoZakonczeniuKompletacji.UruchomWysylkeWTrybieEdycji:
+			case AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja:
 				Eksportuj(dokument, string.Empty, czyEdycja: true);
 				break;
 			}
@@ -1788,7 +1788,7 @@ namespace DorvaTor.WFMAG.VIEW
 			{
 				throw new ArgumentNullException("wybranyDokument");
 			}
-			MetodaEksportuEnum result = MetodaEksportuEnum.NIEZIDENTYFIKOWANA;
+			MetodaEksportuEnum result = MetodaEksportuEnum.Brak;
 			// A parametr that names a MetodaEksportuEnum member, or holds its numeric value,
 			// exports straight away with that method. An empty or other text goes to method
 			// resolution through the mappings or a prompt.
@@ -1798,7 +1798,7 @@ namespace DorvaTor.WFMAG.VIEW
 				return;
 			}
 			result = WfMagStatyczne.WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + wybranyDokument.Numer, wybranyDokument, FiltryAplikacji, _wlaczoneMetodyDlaModulu, DostepneMetodyEksportuWyborReczny.ToList(), _ustMapowaniaOperatoraPrzesylki, _ustMapowaniaFormaDostawy, this._ustMapowaniaTekstuNaPrzewoznika);
-			if (result != MetodaEksportuEnum.NIEZIDENTYFIKOWANA)
+			if (result != MetodaEksportuEnum.Brak)
 			{
 				WfMagStatyczne.Eksportuj(wybranyDokument, czyEdycja, _wfmag, _historia, result, _poEksporcie, this._messageService, this._windowService, this._powiadomienia, this._eksportService, this._ustMapowaniaOperatoraPrzesylki, _ustawieniaKompletacji, false, _kontrolaUzytkownika, this._bazaUstawienPlikowych);
 			}

@@ -14,7 +14,6 @@ using DorvaTor.View.COMMON;
 using DorvaTor.WFMAG.MODEL.POLA;
 using DorvaTor.WFMAG.MODEL.USTAWIENIA;
 using static DorvaTor.WFMAG.MODEL.POLA.DefinicjaPolaWfMag;
-using DoZapisuListuEnum = DorvaTor.Model.COMON.DoZapisuListuEnum;
 
 namespace DorvaTor.WFMAG.VIEW
 {
@@ -43,7 +42,7 @@ namespace DorvaTor.WFMAG.VIEW
             this.Baza = bazaUstawien;
             _dostepneMetody = dostepneMetodyEksportu;
             _definicjePolDodatkowych = definicjePolDodatkowych;
-            Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.UstawieniaPoEksporcie);
+            Ustawienia = this.Baza.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
         }
 
 
@@ -127,7 +126,7 @@ namespace DorvaTor.WFMAG.VIEW
         /// </summary>
         public override bool PrzedZapisem()
         {
-            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.UstawieniaPoEksporcie, Ustawienia.SerializeObjectToString());
+            return this.Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.WfMagPoEksporcie, Ustawienia.SerializeObjectToString());
         }
 
         #endregion

@@ -541,7 +541,7 @@ namespace DorvaTor.WFMAG.MODEL.DOKUMENTY
         {
             switch (metoda)
             {
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.WAPRO_TBA_EKSPORT_MIEJSCE_DOSTAWY_DO_TBA:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.TBA:
                     {
                         var ustawienia = UstawieniaWfMagDoTba.Odczytaj();
                         var lista = DokumentDoListTba.Konwertruj(this, ustawienia, DorvaTor.Model.PRZEWOZNIK.TBA.UstawieniaTba.Odczytaj());
@@ -579,7 +579,7 @@ namespace DorvaTor.WFMAG.MODEL.DOKUMENTY
                 {
                     // For example, with WartoscBrutto 250.00 and KwotaPozostala 100.00, Brutto
                     // collects 250.00 and Pozostala collects 100.00.
-                    case PoleKwotyPobraniaWfMag.Brutto:
+                    case PoleKwotyPobraniaWfMag.WartoscBrutto:
                         {
                             var wartoscCalkowita = this.WartoscBrutto;
                             this.CzyPobraniowy = true;

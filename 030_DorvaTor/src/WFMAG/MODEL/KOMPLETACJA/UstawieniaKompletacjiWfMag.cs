@@ -6,14 +6,9 @@ using DorvaTor.Model.COMON;
 using DorvaTor.Model.COMON.ENUMS;
 
 using DorvaTor.WFMAG.MODEL.POLA;
-using DorvaTor.WFMAG.MODEL.KOMPLETACJA.ENUMS;
 using DorvaTor.WFMAG.ENUMS;
 
-using DorvaTor.WFMAG.MODEL.KOMPLETACJA.STANOWISKA;
 
-using DorvaTor.Model.KOMPLETACJA.STANOWISKA.KONWEJER;
-using DorvaTor.Model.KOMPLETACJA.STANOWISKA.SKANER;
-using DorvaTor.Model.KOMPLETACJA.STANOWISKA.DEFINIOWANE;
 
 
 
@@ -66,7 +61,7 @@ namespace DorvaTor.WFMAG.MODEL.KOMPLETACJA
 		/// </summary>
 		public UstawieniaKompletacjiWfMag()
 		{
-			this.DomyslnaAkcjaPoKompletacji = AkcjaPoZakonczeniuKompletacji.Zapakuj;
+			this.DomyslnaAkcjaPoKompletacji = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 			this.RodzajeTowarowDoKompletacji = new List<RodzajTowaruWfMag>();
 
 			this.WidocznoscDanychDokumentu = new WidocznoscDanychKompletowanegoDokumentu();
