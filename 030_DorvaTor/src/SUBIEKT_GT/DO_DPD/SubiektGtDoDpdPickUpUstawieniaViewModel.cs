@@ -40,11 +40,11 @@ namespace DorvaTor.SUBIEKT_GT.DO_DPD
 
                 _ustawienia = value;
 
-                RaisePropertyChanged(p => p.KonfiguracjaPolWlasnychDoOpisu);
-                RaisePropertyChanged(p => p.UstawieniaReferencja);
-                RaisePropertyChanged(p => p.UstawieniaOpis);
-                RaisePropertyChanged(p => p.UstawieniaPunktZAtrybutow);
-                RaisePropertyChanged(p => p.Ustawienia);
+                RaisePropertyChanged(() => KonfiguracjaPolWlasnychDoOpisu);
+                RaisePropertyChanged(() => UstawieniaReferencja);
+                RaisePropertyChanged(() => UstawieniaOpis);
+                RaisePropertyChanged(() => UstawieniaPunktZAtrybutow);
+                RaisePropertyChanged(() => Ustawienia);
             }
         }
 

@@ -40,16 +40,16 @@ namespace DorvaTor.SUBIEKT_GT.DO_GLS_DE
                 // Every command property below is rebuilt on each get, so these notifications make
                 // bound controls fetch fresh command instances after the settings object is
                 // replaced.
-                NotifyPropertyChanged(x => x.UstawieniaReferencjaPaczki);
-                NotifyPropertyChanged(x => x.UstawieniaReferencjaList);
-                NotifyPropertyChanged(x => x.UstawieniaReferencjaPobrania);
-                NotifyPropertyChanged(x => x.UstawieniaUwagiPaczka);
-                NotifyPropertyChanged(x => x.UstawieniaLiczbaPaczek);
-                NotifyPropertyChanged(x => x.UstawieniaWaga);
-                NotifyPropertyChanged(x => x.UstawieniaUbezpieczenie);
+                NotifyPropertyChanged(() => UstawieniaReferencjaPaczki);
+                NotifyPropertyChanged(() => UstawieniaReferencjaList);
+                NotifyPropertyChanged(() => UstawieniaReferencjaPobrania);
+                NotifyPropertyChanged(() => UstawieniaUwagiPaczka);
+                NotifyPropertyChanged(() => UstawieniaLiczbaPaczek);
+                NotifyPropertyChanged(() => UstawieniaWaga);
+                NotifyPropertyChanged(() => UstawieniaUbezpieczenie);
                 // The settings object itself is announced last, after all the dependent command
                 // properties.
-                NotifyPropertyChanged(x => x.Ustawienia);
+                NotifyPropertyChanged(() => Ustawienia);
             }
         }
 
@@ -62,7 +62,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_GLS_DE
                 if (Equals(_dostepneKodyIncoterm, value))
                     return;
                 _dostepneKodyIncoterm = value;
-                NotifyPropertyChanged(x => x.DostepneKodyIncoterm);
+                NotifyPropertyChanged(() => DostepneKodyIncoterm);
             }
         }
 

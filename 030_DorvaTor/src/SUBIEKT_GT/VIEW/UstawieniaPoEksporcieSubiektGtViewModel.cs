@@ -62,23 +62,23 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 // Every command getter builds a new RelayCommand, and several CanExecute checks
                 // read Ustawienia. Raising change for each command makes bindings fetch fresh
                 // instances that check the new settings object.
-                OnPropertyChanged(p => OtworzKonfiguracjeZapisuDoPolaWlasnego);
-                OnPropertyChanged(p => OtworzKonfiguracjeZapisuLinkuTrackinguDoPolaWlasnego);
-                OnPropertyChanged(p => OtworzKonfiguracjePolDoZmianyStanu);
-                OnPropertyChanged(p => WyswietlWartosciSlownikaDoZmianyStanu);
-                OnPropertyChanged(p => OtworzMapowanieFlag);
-                OnPropertyChanged(p => OtworzMapowanieFlagBaza);
-                OnPropertyChanged(p => OtworzUstawieniaPolZIdSprzedajacego);
-                OnPropertyChanged(p => OtworzUstawieniaPolZIdSprzedajacegoRest);
-                OnPropertyChanged(p => OtworzUstawieniaPolZLoginemSprzedajacego);
-                OnPropertyChanged(p => OtworzUstawieniaPolZLoginemSprzedajacegoRest);
-                OnPropertyChanged(p => OtworzUstawieniaPolZIdTransakcji);
-                OnPropertyChanged(p => OtworzUstawieniaPolZIdTransakcjiRest);
-                OnPropertyChanged(p => ZapisEtykietWybierzKatalog);
-                OnPropertyChanged(p => ZapisEtykietWyczyscKatalog);
+                OnPropertyChanged(() => OtworzKonfiguracjeZapisuDoPolaWlasnego);
+                OnPropertyChanged(() => OtworzKonfiguracjeZapisuLinkuTrackinguDoPolaWlasnego);
+                OnPropertyChanged(() => OtworzKonfiguracjePolDoZmianyStanu);
+                OnPropertyChanged(() => WyswietlWartosciSlownikaDoZmianyStanu);
+                OnPropertyChanged(() => OtworzMapowanieFlag);
+                OnPropertyChanged(() => OtworzMapowanieFlagBaza);
+                OnPropertyChanged(() => OtworzUstawieniaPolZIdSprzedajacego);
+                OnPropertyChanged(() => OtworzUstawieniaPolZIdSprzedajacegoRest);
+                OnPropertyChanged(() => OtworzUstawieniaPolZLoginemSprzedajacego);
+                OnPropertyChanged(() => OtworzUstawieniaPolZLoginemSprzedajacegoRest);
+                OnPropertyChanged(() => OtworzUstawieniaPolZIdTransakcji);
+                OnPropertyChanged(() => OtworzUstawieniaPolZIdTransakcjiRest);
+                OnPropertyChanged(() => ZapisEtykietWybierzKatalog);
+                OnPropertyChanged(() => ZapisEtykietWyczyscKatalog);
                 // Raised last, after the commands, as the final notice that the settings object
                 // was swapped.
-                OnPropertyChanged(p => Ustawienia);
+                OnPropertyChanged(() => Ustawienia);
             }
         }
 
@@ -97,7 +97,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 }
 
                 _rekordySlownik = value;
-                OnPropertyChanged(p => RekordySlownikaDoZmianyStanu);
+                OnPropertyChanged(() => RekordySlownikaDoZmianyStanu);
             }
         }
 
@@ -116,7 +116,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 }
 
                 _dostepneKategorie = value;
-                OnPropertyChanged(p => DostepneKategorie);
+                OnPropertyChanged(() => DostepneKategorie);
             }
         }
 
@@ -135,7 +135,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 }
 
                 _dostepneStatusyZamowieniaAllegro = value;
-                OnPropertyChanged(p => DostepneStatusyZamowieniaAllegro);
+                OnPropertyChanged(() => DostepneStatusyZamowieniaAllegro);
             }
         }
 
@@ -154,7 +154,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 }
 
                 _dostepniUzytkownicy = value;
-                OnPropertyChanged(p => DostepniUzytkownicy);
+                OnPropertyChanged(() => DostepniUzytkownicy);
             }
         }
 

@@ -221,6 +221,10 @@ namespace DorvaTor.View.COMMON.BASE
         protected void RaisePropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         protected void RaisePropertyChanged([CallerMemberName] string nazwaWlasciwosci = null) => OnPropertyChanged(nazwaWlasciwosci);
         protected void RaisePropertyChanged<T>(Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);
+        protected void Notify<T>(Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);
+        protected void NotifyOfPropertyChange<T>(Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);
+        protected void Notify(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
+        protected void NotifyPropertyChanged<T>(Expression<Func<T>> wlasciwosc) => OnPropertyChanged(wlasciwosc);
         protected void RaisePropertyChanged(params string[] nazwyWlasciwosci) { foreach (var nazwa in nazwyWlasciwosci) OnPropertyChanged(nazwa); }
         protected void NotifyPropertyChanged(PropertyChangedEventArgs eventArgs) => OnPropertyChanged(eventArgs);
         protected void NotifyPropertyChanged(string nazwaWlasciwosci) => OnPropertyChanged(nazwaWlasciwosci);
