@@ -79,9 +79,9 @@ namespace DorvaTor.SUBIEKT_GT
                 // The third argument is passed as null here; the export works without it in this
                 // command-line path.
                 var eksportServ = new EksportService(historia, WyszukiwarkaKontrahentowWZrodlachFactory.Get(historia),
-                    null, window, mesBoxSer, mapowanieOPakowan);
+                    null, window, mesBoxSer);
 
-                var kontrolaUp = new KontrolaUprawnieniaUzytkownikaView(historia, window, mesBoxSer);
+                var kontrolaUp = new KontrolaUprawnieniaUzytkownikaView(historia, window, mesBoxSer, AdminPrefs.Instance.ZalogowanyUzytkownik);
 
                 var konfigProcesow = bazaUstawien.ZPliku<DorvaTor.Model.COMON.KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
 

@@ -56,12 +56,12 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
                 // Assigning the same instance again raises no notifications.
                 if (object.Equals(kdh, value)) return;
                 this.kdh = value;
-                this.Call(nameof(UstawieniaTekst));
-                this.Call(nameof(KonfiguracjaMapowania));
-                this.Call(nameof(KonfigurujUstawieniaPrzetwarzania));
+                this.OnPropertyChanged(nameof(UstawieniaTekst));
+                this.OnPropertyChanged(nameof(KonfiguracjaMapowania));
+                this.OnPropertyChanged(nameof(KonfigurujUstawieniaPrzetwarzania));
                 // Ustawienia is raised after the commands so that bindings see the new commands
                 // when they re-read the settings object.
-                this.Call(nameof(Ustawienia));//musi być wywołane jako ostatnie!
+                this.OnPropertyChanged(nameof(Ustawienia));//musi być wywołane jako ostatnie!
             }
         }
 

@@ -162,7 +162,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // The Pekaes window gets only the dictionary values of the Pekaes service-type
             // dictionary. The cast assumes every value in WartosciSlownikowe is a
             // WartoscSlownikaNazwaOpisId, otherwise it throws.
-            new SubiektGtDoPekaesUstawieniaView( _historia.WartosciSlownikowe.Where( x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikiId.SgtDoPekaesRodzajeUslug ).ToList() ).ShowDialog( );
+            new SubiektGtDoPekaesUstawieniaView( _historia.WartosciSlownikowe.Where( x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajOpakowaniaPekaes ).ToList() ).ShowDialog( );
         }
 
 
@@ -349,7 +349,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         public void DrukujDokumentZeSferyExecute( )
         {
             // A new Sfera connection is opened for each print, using the stored user and password.
-            SferaGtService przekaziciel = new SferaGtService( new Model.SubiektNexo.Sfera.SferaGT.BazaSybiektGT( _konfiguracjaPolaczenia ) , _set.Sfera.Uzytkownik , _set.Sfera.Haslo2 );
+            SferaGtService przekaziciel = new SferaGtService( new BazaSybiektGT( _konfiguracjaPolaczenia ) , _set.Sfera.Uzytkownik , _set.Sfera.Haslo2 );
             przekaziciel.UruchomWydrukDokumentu( WybranyDokument.ID , true );
         }
 
