@@ -338,6 +338,51 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		/// input is tried, even if it yields nothing. Returns 0 when no id is found, and callers
 		/// treat 0 as "skip".
 		/// </summary>
+		/// <summary>
+		/// The document's Allegro order (transaction) id, from the source the settings name: the
+		/// original number, the remarks or the document type's custom field, each read with its regex
+		/// when one is set (first match). Empty when no source is on or nothing is found.
+		/// </summary>
+		private string GetIdTransakcjiAllegroRest(DokumentSubiektGT dokument)
+		{
+			if (_set.IdTransakcjiAllegroRestWNrOryginalnym)
+			{
+				return WartoscWgWyrazenia(dokument.NumerOryginalu, _set.IdTransakcjiAllegroRestWNrOryginalnymRegex);
+			}
+			if (_set.IdTransakcjiAllegroRestWUwagach)
+			{
+				return WartoscWgWyrazenia(dokument.Uwaga, _set.IdTransakcjiAllegroRestWUwagachRegex);
+			}
+			if (_set.IdTransakcjiAllegroRestZPolaWlasnego)
+			{
+				SUBIEKT_GT.INTERFEJSY.PoleWlasneSubiektGT pole = _set.IdTransakcjiAllegroRestZPolaWlasnegoPola?.FirstOrDefault(x => x.TypDokumentu == dokument.TypDokumentu);
+				if (pole == null)
+				{
+					Loger.Instance.ZalogujInformacje("Brak pola własnego z id transakcji allegro dla typu dokumentu " + dokument.TypDokumentu);
+					return string.Empty;
+				}
+				return WartoscWgWyrazenia(dokument.PolaWlasne.PobierzZawartoscPolaPoNazwie(pole.NazwaKolumny), _set.IdTransakcjiAllegroZPolaWlasnegoRestRegex);
+			}
+			return string.Empty;
+		}
+
+		/// <summary>
+		/// The whole text without a regex, otherwise its first match (empty when none).
+		/// </summary>
+		private static string WartoscWgWyrazenia(string tekst, string wyrazenie)
+		{
+			if (string.IsNullOrWhiteSpace(tekst))
+			{
+				return string.Empty;
+			}
+			if (string.IsNullOrWhiteSpace(wyrazenie))
+			{
+				return tekst.Trim();
+			}
+			var match = Regex.Match(tekst, wyrazenie);
+			return match.Success ? match.Value : string.Empty;
+		}
+
 		private long GetIdSprzedajacegoAllegroRest(DokumentSubiektGT dokument)
 		{
 			// Only the category text is used as a login here; it is not validated first.
