@@ -7,6 +7,7 @@ using DorvaTor.SUBIEKT_GT.DO_DHL24;
 using DorvaTor.SUBIEKT_GT.DO_DHL_PARCELSHOP;
 using DorvaTor.SUBIEKT_GT.DO_DPD;
 using DorvaTor.SUBIEKT_GT.DO_DSV;
+using DorvaTor.SUBIEKT_GT.DO_EUROHERMES;
 using DorvaTor.SUBIEKT_GT.DO_FEDEX;
 using DorvaTor.SUBIEKT_GT.DO_GEIS;
 using DorvaTor.SUBIEKT_GT.DO_GLS;
