@@ -185,11 +185,6 @@ namespace DorvaTor.ModelSTD.COMON
             Dodaj(MetodaEksportuEnum.CzechLogisticEMag, "Czech Logistic - eMag", SpedytorEnum.CzechLogistic, InterfejsPrzewoznika.CzechLogistic);
             Dodaj(MetodaEksportuEnum.OlzaLogistic, "Olza Logistic", SpedytorEnum.OlzaLogistic, InterfejsPrzewoznika.OlzaLogistic);
             Dodaj(MetodaEksportuEnum.GlsPlShopDelivery, "GLS - ShopDelivery", SpedytorEnum.Gls, InterfejsPrzewoznika.Gls);
-            Dodaj(MetodaEksportuEnum.PocztaListPolecony, "Poczta Polska - List polecony", PP, EN);
-            Dodaj(MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna, "Poczta Polska - Nierejestrowana zagraniczna", PP, EN, czyNieZwracaNumeru: true);
-            Dodaj(MetodaEksportuEnum.PocztaZagranicznaEPaczka, "Poczta Polska - Zagraniczna ePaczka priorytetowa", PP, EN);
-            Dodaj(MetodaEksportuEnum.PocztaZagranicznaEPaczkaFirmowa, "Poczta Polska - Zagraniczna ePaczka priorytetowa firmowa", PP, EN);
-            Dodaj(MetodaEksportuEnum.PocztaPaczkaPocztowaFirmowa, "Poczta Polska - Paczka pocztowa firmowa", PP, EN);
             Dodaj(MetodaEksportuEnum.WzaPaxyCzechy, "Wysyłam z Allegro - Paxy Czechy", SpedytorEnum.Allegro, WZA);
             Dodaj(MetodaEksportuEnum.WzaPaxySlowacja, "Wysyłam z Allegro - Paxy Słowacja", SpedytorEnum.Allegro, WZA);
             Dodaj(MetodaEksportuEnum.WzaPocztaPolskaCzechy, "Wysyłam z Allegro - Poczta Polska Czechy", SpedytorEnum.Allegro, WZA);

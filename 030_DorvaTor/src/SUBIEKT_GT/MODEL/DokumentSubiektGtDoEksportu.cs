@@ -314,25 +314,25 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 return przesylka;
             }
 
-            // Plain and registered letters share one converter and one settings file; the last
-            // argument selects registered (true) or plain (false).
+            // Economy and priority ordinary letters share one converter and one settings file; the
+            // last argument selects priority (true) or economy (false).
             if (metoda == MetodaEksportuEnum.PocztaZwyklyEkonomiczny)
             {
                 var ustawienia = SubiektGtDoListZwyklyUstawienia.Odczytaj();
                 var list = SubiektGtDoListZwykly.Konwertuj(_dokument, ustawienia, false);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.PocztaListPolecony)
+            if (metoda == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)
             {
                 var ustawienia = SubiektGtDoListZwyklyUstawienia.Odczytaj();
                 var list = SubiektGtDoListZwykly.Konwertuj(_dokument, ustawienia, true);
                 return list;
             }
 
-            // Domestic and foreign unregistered mail share one settings file, and the bool
-            // argument selects foreign. The two inner ifs cover every value the outer condition
+            // Economy and priority unregistered domestic mail share one settings file, and the bool
+            // argument selects priority. The two inner ifs cover every value the outer condition
             // admits, so control never falls through.
-            if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna || metoda == MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna)
+            if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna || metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<SubiektGtDoNierejestrowanaKrajowaUstawienia>(SubiektGtDoNierejestrowanaKrajowaUstawienia.NAZWA_PLIKU);
 
@@ -340,7 +340,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 {
                     var list = SubiektGtDoNierejestrowanaKrajowa.Konwertuj(_dokument, ustawienia, false); return list;
                 }
-                if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna)
+                if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
                 {
                     var list = SubiektGtDoNierejestrowanaKrajowa.Konwertuj(_dokument, ustawienia, true); return list;
                 }
@@ -402,28 +402,27 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 var list = SubiektGtDoZagranicznaPolecona.Go(_dokument, ustawienia);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.PocztaZagranicznaEPaczka)
+            if (metoda == MetodaEksportuEnum.PocztaPaczka24)
             {
                 var ustawienia = SubiektGtDoUslugaPaczkowaUstawienia.Odczytaj();
-                // Here the flag is true for the plain variant and false for the company variant,
-                // the reverse of the parcel-post branches below.
+                // The flag selects Paczka24 (true) or Paczka48 (false).
                 var list = SubiektGtDoUslugaPaczkowa.Go(_dokument, ustawienia, true, konto);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.PocztaZagranicznaEPaczkaFirmowa)
+            if (metoda == MetodaEksportuEnum.PocztaPaczka48)
             {
                 var ustawienia = SubiektGtDoUslugaPaczkowaUstawienia.Odczytaj();
                 var list = SubiektGtDoUslugaPaczkowa.Go(_dokument, ustawienia, false, konto);
                 return list;
             }
-            if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowa)
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna)
             {
                 var ustawienia = SubiektGtDoPaczkaPocztowaUstawienia.Odczytaj();
                 var list = SubiektGtDoPaczkaPocztowa.Konwertuj(_dokument, ustawienia, false);
                 return list;
             }
 
-            if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaFirmowa)
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa)
             {
                 var ustawienia = SubiektGtDoPaczkaPocztowaUstawienia.Odczytaj();
                 var list = SubiektGtDoPaczkaPocztowa.Konwertuj(_dokument, ustawienia, true);

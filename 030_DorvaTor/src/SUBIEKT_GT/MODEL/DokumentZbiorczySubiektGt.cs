@@ -328,11 +328,11 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
          {
             return SubiektGtDoListZwykly.Konwertuj( Zlaczony, SubiektGtDoListZwyklyUstawienia.Odczytaj(), false );
          }
-         if ( metoda == MetodaEksportuEnum.PocztaListPolecony )
+         if ( metoda == MetodaEksportuEnum.PocztaZwyklyPriorytetowy )
          {
             return SubiektGtDoListZwykly.Konwertuj( Zlaczony, SubiektGtDoListZwyklyUstawienia.Odczytaj(), true );
          }
-         if ( metoda == MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna ||
+         if ( metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa ||
               metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna )
          {
             var ustawienia =
@@ -344,7 +344,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             {
                case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna:
                   return SubiektGtDoNierejestrowanaKrajowa.Konwertuj( Zlaczony, ustawienia, false );
-               case MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna:
+               case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa:
                   return SubiektGtDoNierejestrowanaKrajowa.Konwertuj( Zlaczony, ustawienia, true );
             }
          }
@@ -382,19 +382,19 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             var konwerter = new SubiektGtDoValrovia2021Konwerter( punktyPoczty );
             return konwerter.Konwertuj( Zlaczony, ustawienia, konto );
          }
-         if ( metoda == MetodaEksportuEnum.PocztaZagranicznaEPaczka )
+         if ( metoda == MetodaEksportuEnum.PocztaPaczka24 )
          {
             return SubiektGtDoUslugaPaczkowa.Go( Zlaczony, SubiektGtDoUslugaPaczkowaUstawienia.Odczytaj(), true, konto );
          }
-         if ( metoda == MetodaEksportuEnum.PocztaZagranicznaEPaczkaFirmowa )
+         if ( metoda == MetodaEksportuEnum.PocztaPaczka48 )
          {
             return SubiektGtDoUslugaPaczkowa.Go( Zlaczony, SubiektGtDoUslugaPaczkowaUstawienia.Odczytaj(), false, konto );
          }
-         if ( metoda == MetodaEksportuEnum.PocztaPaczkaPocztowa )
+         if ( metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna )
          {
             return SubiektGtDoPaczkaPocztowa.Konwertuj( Zlaczony, SubiektGtDoPaczkaPocztowaUstawienia.Odczytaj(), false );
          }
-         if ( metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaFirmowa )
+         if ( metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa )
          {
             return SubiektGtDoPaczkaPocztowa.Konwertuj( Zlaczony, SubiektGtDoPaczkaPocztowaUstawienia.Odczytaj(), true );
          }

@@ -141,11 +141,6 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa:
                 case MetodaEksportuEnum.PocztaValroviaKurier2021:
                 case MetodaEksportuEnum.PocztaValroviaKurierNaDzis:
-                case MetodaEksportuEnum.PocztaListPolecony:
-                case MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna:
-                case MetodaEksportuEnum.PocztaZagranicznaEPaczka:
-                case MetodaEksportuEnum.PocztaZagranicznaEPaczkaFirmowa:
-                case MetodaEksportuEnum.PocztaPaczkaPocztowaFirmowa:
                     // Every postal service variant, including the ones where payment falls on the
                     // sender or the recipient, uses the same postal address format.
                     return KontrahentSubiektGtDoAdresPoczty.Konwertuj(_wybranyKontrahent);

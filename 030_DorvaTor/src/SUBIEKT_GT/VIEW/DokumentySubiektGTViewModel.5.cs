@@ -361,7 +361,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                 case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna:
                 // Both unregistered-mail methods open the same view model with the same title.
                 // Whether they share a file is up to that view model.
-                case MetodaEksportuEnum.PocztaNierejestrowanaZagraniczna: {
+                case MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa: {
                     var subiektGtDoNierejestrowanaKrajowaUstawieniaViewModel = new SubiektGtDoNierejestrowanaKrajowaUstawieniaViewModel(_bazaUstawienPlikowych);
                     _windowService.ShowWindow(subiektGtDoNierejestrowanaKrajowaUstawieniaViewModel, "SUBIEKT GT -> NIEREJESTROWANA");
                     break;
