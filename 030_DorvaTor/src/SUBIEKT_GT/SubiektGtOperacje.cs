@@ -63,7 +63,7 @@ namespace DorvaTor.SUBIEKT_GT
 
                 IBazaUstawienPlikowych bazaUstawien = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
                 var historiaBiblioteki = new HistoriaBiblioteki(historia);
-                var biblioteka = new Biblioteka(((HistoriaPp)historia).PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(), historiaBiblioteki);
+                var biblioteka = new Biblioteka(((HistoriaPp)historia).PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Biblioteka), historiaBiblioteki);
                 var zapisaniePliku = new ZapisywaniePliku();
 
                 IPowiadomieniaService powiadomieniaService =
@@ -79,9 +79,9 @@ namespace DorvaTor.SUBIEKT_GT
                 // The third argument is passed as null here; the export works without it in this
                 // command-line path.
                 var eksportServ = new EksportService(historia, WyszukiwarkaKontrahentowWZrodlachFactory.Get(historia),
-                    null, window, mesBoxSer, mapowanieOPakowan);
+                    null, window, mesBoxSer);
 
-                var kontrolaUp = new KontrolaUprawnieniaUzytkownikaView(historia, window, mesBoxSer);
+                var kontrolaUp = new KontrolaUprawnieniaUzytkownikaView(historia, window, mesBoxSer, AdminPrefs.Instance.ZalogowanyUzytkownik);
 
                 var konfigProcesow = bazaUstawien.ZPliku<DorvaTor.Model.COMON.KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
 

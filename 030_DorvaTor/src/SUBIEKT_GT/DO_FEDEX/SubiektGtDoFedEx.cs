@@ -9,6 +9,7 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
+using DorvaTor.SUBIEKT_GT.ENUMS;
 using TEMP = DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
 
 // ReSharper disable InconsistentNaming
@@ -37,7 +38,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             // definitions matched to the document's items.
             rekord.Paczki = set.PaczkiZDefinicji == false ? GetPaczki(dokument, set) : GetPaczkiZDefinicji(dokument, set, pozycje, ustawieniaDefinicji, mapowanieService);
             rekord.PodpisNadawcy = konto.DaneNadawcy?.PodpisNadawcy ?? string.Empty;
-            rekord.RodzajPrzesylki = RodzajPrzesylki.Paczkowa;
+            rekord.RodzajPrzesylki = RodzajPrzesylki.Krajowa;
             rekord.Uslugi = GetUslugi(dokument, set, konto);
             rekord.Uwagi = GetUwagi(dokument, set);
 
@@ -220,7 +221,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             // The recipient is marked as a company only when the delivery address is the
             // contractor's own and the contractor is not a natural person; every other case leaves
             // the default.
-            if (adr.Typ == TypAdresuSubiektGt.Kontrahent && !dokument.CzyOsobaFizyczna)
+            if (adr.Typ == TypAdresuSubiektGT.Glowny && !dokument.CzyOsobaFizyczna)
             {
                 odb.CzyFirma = true;
             }

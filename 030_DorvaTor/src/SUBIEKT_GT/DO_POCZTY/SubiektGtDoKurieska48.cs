@@ -8,7 +8,6 @@ using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
 using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA;
-using DorvaTor.View.SUBIEKT_GT;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,7 +58,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
                 // whitespace-only counts as empty.
                 przesylka.pobranie.nrb = !string.IsNullOrWhiteSpace(ustawienia.NumerKontaBankowego) ? ustawienia.NumerKontaBankowego : konto.NumerRachunkuBankowego;
 
-                przesylka.pobranie.sposobPobrania = SposobPobraniaType.pobranieJednorazowe;
+                przesylka.pobranie.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
                 przesylka.pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = ustawienia.SprawdzanieZawartosciPrzezOdbiorce;
                 przesylka.pobranie.tytulem = GetTytulPobrania(dokument, ustawienia);
             }

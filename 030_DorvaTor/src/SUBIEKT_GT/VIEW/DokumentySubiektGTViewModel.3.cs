@@ -23,7 +23,6 @@ using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.FLAGI;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.COON;
 using DorvaTor.View.KONFIGURACJA;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.COMON.VIEW;
@@ -297,7 +296,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
         public void OtworzUstawieniaWyboruPowiadomienExecute()
         {
-            var panelePowiadomien = new PobieranieInfoOKonfiguracjach(_historia).Pobierz(RodzajObiektu.PozycjaZamowienia, AkcjaWywolaniaPowiadomienia.Reczna, Zrodlo.SubiektGT);
+            var panelePowiadomien = new PobieranieInfoOKonfiguracjach(_historia).Pobierz(RodzajObiektu.DokumentZrodlowy, AkcjaWywolaniaPowiadomienia.ZamowienieSpakowane, Zrodlo.SubiektGT);
             UstawieniaWyboruPowiadomienSubiektGtViewModel viewModel = new UstawieniaWyboruPowiadomienSubiektGtViewModel(_historia, panelePowiadomien, _windowService);
             _windowService.ShowWindow(viewModel, "Subiekt GT -> powiadomienia");
             if (viewModel.CzyZapisany)
@@ -419,7 +418,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 }
                 else if (towary.Count > 1)
                 {
-                    var viewModel = new TowarDoWyboruSubiektGtViewModel(_subiekt.PobierzTowary(towary));
+                    var viewModel = new TowarDoWyboruSubiektGtViewModel(_subiekt.PobierzTowary2(towary));
                     _windowService.ShowWindow(viewModel, "Wybór towaru");
                     if (viewModel.CzyZapisany)
                     {

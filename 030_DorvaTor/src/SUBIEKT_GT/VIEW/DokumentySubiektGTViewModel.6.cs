@@ -16,6 +16,8 @@ using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.SUBIEKT_GT.DO_APACZKA;
@@ -37,11 +39,6 @@ using DorvaTor.SUBIEKT_GT.SFERA;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.COMMON.BLEDY;
-using DorvaTor.View.COMMON.SZABLONY;
-using DorvaTor.View.COMMON.USTAWIENIA;
-using DorvaTor.View.COMMON.USTAWIENIA.INTERFEJSY;
-using DorvaTor.View.COMON.WIADOMOSCI;
-using DorvaTor.View.PANEL.SZABLONY;
 using DorvaTor.View.POWIADOMIENIA;
 using DorvaTor.View.UPRAWNIENIA.INTERFEJSY;
 using System;
@@ -165,7 +162,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // The Pekaes window gets only the dictionary values of the Pekaes service-type
             // dictionary. The cast assumes every value in WartosciSlownikowe is a
             // WartoscSlownikaNazwaOpisId, otherwise it throws.
-            new SubiektGtDoPekaesUstawieniaView( _historia.WartosciSlownikowe.Where( x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikiId.SgtDoPekaesRodzajeUslug ).ToList() ).ShowDialog( );
+            new SubiektGtDoPekaesUstawieniaView( _historia.WartosciSlownikowe.Where( x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajOpakowaniaPekaes ).ToList() ).ShowDialog( );
         }
 
 
@@ -352,7 +349,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         public void DrukujDokumentZeSferyExecute( )
         {
             // A new Sfera connection is opened for each print, using the stored user and password.
-            SferaGtService przekaziciel = new SferaGtService( new Model.SubiektNexo.Sfera.SferaGT.BazaSybiektGT( _konfiguracjaPolaczenia ) , _set.Sfera.Uzytkownik , _set.Sfera.Haslo2 );
+            SferaGtService przekaziciel = new SferaGtService( new BazaSybiektGT( _konfiguracjaPolaczenia ) , _set.Sfera.Uzytkownik , _set.Sfera.Haslo2 );
             przekaziciel.UruchomWydrukDokumentu( WybranyDokument.ID , true );
         }
 
@@ -561,7 +558,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // is always logged, even after a failure.
             try
             {
-                EksportujPolaczone(doPolaczenia, MetodaEksportuEnum.Wlasna, czyEdycja);
+                EksportujPolaczone(doPolaczenia, MetodaEksportuEnum.Brak, czyEdycja);
             }
             catch (Exception e)
             {

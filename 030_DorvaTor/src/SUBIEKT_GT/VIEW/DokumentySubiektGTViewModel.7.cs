@@ -62,7 +62,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         {
             var benchmark = new Benchmark();
             FunkcjeWWersjachProduktu.Kontroluj(AdminPrefs.Instance.FunkcjeWWersjach.SubiektGtRealizacjaZbiorczaZamowien, "SubiektGtRealizacjaZbiorczaZamowien");
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektRealizacjaZbiorcza);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektGtRealizacjaZbiorcza);
             var zaznaczone = GetZaznaczoneDokumenty();
             if (!zaznaczone.Any())
             {
@@ -246,7 +246,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // without saving stops the process and leaves the message empty.
             if (idTowaru.Count > 1)
             {
-                var towary = _subiekt.PobierzTowary(idTowaru);
+                var towary = _subiekt.PobierzTowary2(idTowaru);
                 var wybierz = new TowarDoWyboruSubiektGtViewModel(towary);
                 _windowService.ShowWindow(wybierz, "Wybór towaru");
                 if (wybierz.CzyZapisany)
@@ -303,7 +303,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             {
                 // Keeps only documents without a parcel yet. The result can be empty, and Wytypuj
                 // then returns null, which is handled below.
-                dokumenty = dokumenty.Where(x => x.Stan == StanPobranegoDokumentu.Nowy).ToList();
+                dokumenty = dokumenty.Where(x => x.Stan == Model.COMON.ENUMS.StanPobranegoDokumentu.BezLP).ToList();
             }
 
             var wyborDokumentu = new WyborDokumentuListDoTowaru();
@@ -316,7 +316,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             // An empty title is passed because the document is picked automatically here.
             var metoda = WyznaczenieMetodyEksportu(string.Empty, doListu);
-            if (metoda == MetodaEksportuEnum.BrakEksportu)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 ListDoTowaruWiadomosc = $"Nie ustalono przewoźnika";
                 return;
@@ -422,7 +422,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         }
         public void WyswietlBledyPrzenoszeniaStatusowExecute()
         {
-            var viewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.PrzenoszenieStatusowSubiektGT, _messageService);
+            var viewModel = new PrzegladanieObsluzonychStatusowViewModel(_historiaCore, MechanizmObslugiStatusu.SubiektGtPrzeniesienieStatusu, _messageService);
             // Opens the view filtered to errors only from the last 7 days.
             viewModel.TylkoBledy = true;
             viewModel.LiczbaDni = 7;
@@ -459,7 +459,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // Documents are passed as DokumentBase, and the matching uses the current database and
             // the Subiekt source.
             UzupelnianieNadan.UzupelnijNadaniamiHistorycznymi(dokumenty.Select(x => (DokumentBase)x).ToList(),
-                    _historia, Zrodlo.Subiekt, _subiekt.GetBazaDanych());
+                    _historia, Zrodlo.SubiektGT, _subiekt.GetBazaDanych());
             Loger.Instance.ZalogujWydajnoscMetody(bechmark.Stop());
 
         }
@@ -494,17 +494,17 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             var bechmark = new Benchmark();
             // Brak means the caller chose nothing, so the default action from the picking settings
             // applies. Any other action does nothing apart from the timing log.
-            if (akcja == AkcjaPoZakonczeniuKompletacji.Brak)
+            if (akcja == AkcjaPoZakonczeniuKompletacji.WykonajAkcjeDomyslna)
             {
                 akcja = _setKompletacja.DomyslnaAkcjaPoKompletacji;
             }
 
-            if (akcja == AkcjaPoZakonczeniuKompletacji.RealizacjaWszystkiego)
+            if (akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
             {
                 var metoda = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + dokument.NumerPelny, dokument);
                 Eksportuj(metoda, dokument, false, false);
             }
-            else if (akcja == AkcjaPoZakonczeniuKompletacji.RealizacjaZEdycja)
+            else if (akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja)
             {
                 MetodaEksportuEnum metoda = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + dokument.NumerPelny, dokument);
                 Eksportuj(metoda, dokument, true, false);

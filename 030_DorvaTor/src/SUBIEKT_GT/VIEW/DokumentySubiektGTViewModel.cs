@@ -12,13 +12,8 @@ using DorvaTor.SUBIEKT_GT.MODEL.FLAGI;
 using DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
 using DorvaTor.SUBIEKT_GT.SFERA;
 using DorvaTor.View.COMMON.BASE;
-using DorvaTor.View.LOGI_PP;
-using DorvaTor.View.OPAKOWAN;
-using DorvaTor.View.OPIS;
 using DorvaTor.View.PRZEWOZNIK;
 using DorvaTor.View.UPRAWNIENIA.INTERFEJSY;
-using DorvaTor.View.WIADOMOSCI.WIADOMOSC;
-using DorvaTor.View.WPROWADZ;
 using DorvaTor.View.COMMON.KONWERTERY;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY.KOMPLETACJA;
 using System;
@@ -37,10 +32,6 @@ using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
-using DorvaTor.View.OPAKOWAN.FORMULARZ;
-using DorvaTor.View.USTAWIENIA.OKIENKO.DOSTAWCY;
-using DorvaTor.View.USTAWIENIA.OKIENKO.DOSTAWCY.VIEW;
-using DorvaTor.View.USTAWIENIA.OKIENKO.USTAWIENIA;
 
 namespace DorvaTor.SUBIEKT_GT.VIEW
 {
@@ -165,7 +156,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 			this._ustawieniaRealizacjiZamowienia =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiZamowieniaSubiektGt>(RodzajUstawienia
-					.PP_SUBIEKT_GT_REALIZACJA_ZAMOWIENIA_USTAWIENIA);
+					.SubiektGtRealizacjaZamowienia);
 
 			this._ustawieniaWyboruPowiadomien =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaWyboruPowiadomienSubiektGt>(
@@ -173,11 +164,11 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 			this._setListDoTowaru =
 				this._historia.PobierzUstawienieAktualnegoProfilu<UstawieniaListDoTowaruSubiektGt>(RodzajUstawienia
-					.PP_SUBIEKT_GT_LIST_DO_TOWARU_USTAWIENIA);
+					.SubiektGtListDoTowaru);
 
 			this._definicjePaczek =
 				this._historia.PobierzUstawienieAktualnegoProfilu<DefinicjePaczekSubiektGtUstawienia>(RodzajUstawienia
-					.PP_SUBIEKT_GT_PACZKI_DEFINICJE);
+					.SubiektGtDefinicjePaczek);
 			
 			// Order matters: the connection test must run before the later block that reads
 			// CzyJestPolaczenieZSubiektem and uses _subiekt. OdswiezenieMetod must run before the
@@ -307,27 +298,27 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			// code reading the selection must compare against the converter's output.
 			this.RodzajeUruchomienEksportu.Add(
 				(string) new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.Dokumentu, null, null, null));
+					RodzajUruchomieniaEksportu.WyborZListy, null, null, null));
 
 			this.RodzajeUruchomienEksportu.Add(
 				(string) new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.Wybrany, null, null, null));
+					RodzajUruchomieniaEksportu.WyborPrzyEksporcie, null, null, null));
 
 			this.RodzajeUruchomienEksportu.Add(
 				(string) new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.WybranyZEdycja, null, null, null));
+					RodzajUruchomieniaEksportu.SterowaniePolamiWlasnymi, null, null, null));
 
 			this.RodzajeUruchomienEksportu.Add(
 				(string) new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.PaczkaPoNumerzePelnym, null, null, null));
+					RodzajUruchomieniaEksportu.SterowaniePodtytulem, null, null, null));
 
 			this.RodzajeUruchomienEksportu.Add(
 				(string) new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.PaczkaPoNumerzeOrygianu, null, null, null));
+					RodzajUruchomieniaEksportu.SterowanieUwagami, null, null, null));
 
 			this.RodzajeUruchomienEksportu.Add((string)
 				new RodzajUruchomieniaEksportuDoStringKonwerter().Convert(
-					RodzajUruchomieniaEksportu.PaczkaPoPodtytule, null, null, null));
+					RodzajUruchomieniaEksportu.SterowaniePozycjaKredytu, null, null, null));
 
 			this.DostepneMagazyny = new ObservableCollection<MagazynSubiektGt>();
 			this.DostepneFlagi = new ObservableCollection<FlagaSubiektGt>();
@@ -341,19 +332,19 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			// The method configuration is read again from its file each time. This replaces both
 			// the injected KonfiguracjaMetod and the default set in Inicjalizacja.
-			this._konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
+			this._konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(Model.COMON.KonfiguracjaMetod.NAZWA_PLIKU);
 			var metodyEksportu =
-				this._konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SubiektGt);
+				this._konfiguracjaMetod.GetKonfiguracjeDlaModulu(Zrodlo.SubiektGT);
 
 			var wlaczoneMetodyEksportu =
-				MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.SubiektGt, metodyEksportu);
+				MetodyEksportu.Instance.GetWlaczoneMetodyNaLiscie(Zrodlo.SubiektGT, metodyEksportu);
 
 			// A new collection is assigned, not the old one refilled, so the setter fires and
 			// every export and packing command re-checks whether it can run.
 			this.DostepneMetodyEksportu = new ObservableCollection<MetodaEksportu>(wlaczoneMetodyEksportu);
 
 			this.MetodyMenuKontekstowego =
-				this._konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.SubiektGt);
+				this._konfiguracjaMetod.GetKonfiguracjaMetodKontekstowych(Zrodlo.SubiektGT);
 		}
 
 		private void OdswiezPolaczenieDoSubiekta()

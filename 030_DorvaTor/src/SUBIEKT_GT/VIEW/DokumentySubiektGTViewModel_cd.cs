@@ -71,19 +71,19 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 					if (uruchomKmpletacje)
 					{
 						AkcjaPoZakonczeniuKompletacji rDo = GetKompletacja().KompletujDokument(dokument);
-						if (rDo == AkcjaPoZakonczeniuKompletacji.Anuluj)
+						if (rDo == AkcjaPoZakonczeniuKompletacji.NieNieRob)
 						{
 							// Cancelling fulfilment skips only this document, and the loop goes on
 							// with the next one.
 							continue;
 						}
-						else if (rDo == AkcjaPoZakonczeniuKompletacji.UruchomZ)
+						else if (rDo == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
 						{
 							// The outcome of fulfilment overrides zEdycja for this document and
 							// for every later one in the loop.
 							zEdycja = false;
 						}
-						else if (rDo == AkcjaPoZakonczeniuKompletacji.UruchomZEdycja)
+						else if (rDo == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja)
 						{
 							zEdycja = true;
 						}
@@ -283,8 +283,9 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			// be re-derived before checking that every document has a shipment.
 			UzupelnijNadaniamiHistorycznymi(WyswietloneDokumenty.ToList()); //Jeszcze raz rozpoznanie listów, bo wykonująca się mogą zmienić pojedyncze dokumenty, ale nie całą kolekcję
 			// The prompt to clear the carrier appears only when every displayed document is in
-			// state ZProgramu; if even one lacks a shipment, the carrier is kept.
-			if (!WyswietloneDokumenty.All(x => x.Stan == StanPobranegoDokumentu.ZProgramu))
+			// state WystawionyLP (list issued by the program); if even one lacks a shipment, the
+			// carrier is kept.
+			if (!WyswietloneDokumenty.All(x => x.Stan == Model.COMON.ENUMS.StanPobranegoDokumentu.WystawionyLP))
 			{
 				return;
 			}
@@ -346,7 +347,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			{
 				if (_ustawieniaLaczeniaDokumentow.KompletujZbiorczo)
 				{
-					if (GetKompletacja().KompletujDokumenty(dokumentZbiorczy, glownePozycje) == AkcjaPoZakonczeniuKompletacji.Anuluj)
+					if (GetKompletacja().KompletujDokumenty(dokumentZbiorczy, glownePozycje) == AkcjaPoZakonczeniuKompletacji.NieNieRob)
 					{
 						// Cancelling fulfilment aborts the whole merged export with an exception
 						// shown to the user, not just one document.
@@ -356,13 +357,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 				else if (_ustawieniaLaczeniaDokumentow.KompletujOsobno)
 				{
 					KompletacjaSubiektGt m = GetKompletacja();
-					if (m.KompletujDokument(dokumentZbiorczy.Glowny) == AkcjaPoZakonczeniuKompletacji.Anuluj)
+					if (m.KompletujDokument(dokumentZbiorczy.Glowny) == AkcjaPoZakonczeniuKompletacji.NieNieRob)
 					{
 						throw new KomunikatException("Przerwano przygotowanie listu dla wielu dokumentów");
 					}
 					foreach (var dokument in dokumentZbiorczy.Dodatkowe)
 					{
-						if (m.KompletujDokument(dokument) == AkcjaPoZakonczeniuKompletacji.Anuluj)
+						if (m.KompletujDokument(dokument) == AkcjaPoZakonczeniuKompletacji.NieNieRob)
 						{
 							throw new KomunikatException("Przerwano przygotowanie listu dla wielu dokumentów");
 						}
@@ -384,9 +385,9 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 					RealizujDomyslnieZMozliwaWysylka(dokument);
 				}
 			}
-			// ROZNE means the documents use different methods, so the user picks one for the
+			// Brak (no method given, as for "Przygotuj jeden") means the user picks one for the
 			// merged shipment.
-			if (metoda == MetodaEksportuEnum.ROZNE)
+			if (metoda == MetodaEksportuEnum.Brak)
 			{
 				metoda = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentów " + dokumentZbiorczy.Zlaczony.NumerPelny,
 					dokumentZbiorczy.Zlaczony);
