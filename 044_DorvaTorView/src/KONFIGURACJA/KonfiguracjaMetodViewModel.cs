@@ -15,6 +15,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Input;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.MODULY;
+using DorvaTor.View.USTAWIENIA;
 
 namespace DorvaTor.View.KONFIGURACJA
 {
@@ -44,6 +47,27 @@ namespace DorvaTor.View.KONFIGURACJA
         private List<IKontoDostepowe> _dostepneKontaGlsDe;
         private List<IKontoDostepowe> _dostepneKontaGls;
         #endregion
+
+        private readonly IBazaUstawien _bazaUstawien;
+        private readonly bool _warunkowyWyborKonta;
+        private readonly IZrodloWarunkowWyboruKonta _zrodloWarunkowWyboruKonta;
+        private readonly IMessageBoxService _messageService;
+        private readonly IWindowService _windowService;
+
+        /// <summary>
+        /// The source modules' form: accounts of the current profile; with warunkowyWyborKonta the
+        /// conditional account choice of the source (zrodloWarunkowWyboruKonta) can be set up from here.
+        /// </summary>
+        public KonfiguracjaMetodViewModel(Zrodlo modul, List<MetodaEksportu> dostepneMetody, IBazaUstawien ustawienia, ref KonfiguracjaMetod konfiguracjaMetod,
+            bool warunkowyWyborKonta, IZrodloWarunkowWyboruKonta zrodloWarunkowWyboruKonta, IMessageBoxService messageService, IWindowService windowService)
+            : this(modul, dostepneMetody, ustawienia, AdminPrefs.Instance.GetIdProfilu(), ref konfiguracjaMetod)
+        {
+            _bazaUstawien = ustawienia;
+            _warunkowyWyborKonta = warunkowyWyborKonta;
+            _zrodloWarunkowWyboruKonta = zrodloWarunkowWyboruKonta;
+            _messageService = messageService;
+            _windowService = windowService;
+        }
 
         public KonfiguracjaMetodViewModel(Zrodlo modul, List<MetodaEksportu> dostepneMetody, IBazaUstawien ustawienia, int profilUstawien, ref KonfiguracjaMetod konfiguracjaMetod)
         {
@@ -352,6 +376,22 @@ namespace DorvaTor.View.KONFIGURACJA
         public bool CanZapiszKonfiguracjeExecute() { return true; }
         public void ZapiszKonfiguracjeExecute()
         {
+        }
+
+        /// <summary>
+        /// Opens the source's conditional account choice (condition groups mapped to accounts); the
+        /// source saves it only when the window was saved.
+        /// </summary>
+        public ICommand WarunkowyWyborKonta => new RelayCommand(WarunkowyWyborKontaExecute, () => _warunkowyWyborKonta && _zrodloWarunkowWyboruKonta != null);
+        public void WarunkowyWyborKontaExecute()
+        {
+            var viewModel = new WarunkowyWyborKontaViewModel(_zrodloWarunkowWyboruKonta, _messageService, _windowService,
+                new KontaPrzewoznikaService(_bazaUstawien, MetodyEksportu.Instance), DostepneMetody.Select(x => x.Metoda).ToList());
+            _windowService.ShowWindow(viewModel, "Warunkowy wybór konta");
+            if (viewModel.CzyZapisany)
+            {
+                _zrodloWarunkowWyboruKonta.Zapisz();
+            }
         }
 
         public ICommand WylaczWszystkie => new RelayCommand(() => WylaczWszystkieExecute(), () => this.CanWylaczWszystkieExecute());
