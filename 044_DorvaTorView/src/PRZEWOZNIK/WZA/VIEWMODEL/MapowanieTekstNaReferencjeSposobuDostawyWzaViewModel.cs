@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
+using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.UTILS;
@@ -33,6 +34,21 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
             DostepneReferencje = wszystkieDostepneUslugi.ToObservableCollection();
         }
 
+
+        private readonly IMessageBoxService _messageService;
+        private readonly IKonfiguracjaUslugiWza _konfiguracja;
+
+        /// <summary>
+        /// The form the sources' settings use: the service of the chosen mapping can be set up from here
+        /// through the source's own service configuration.
+        /// </summary>
+        public MapowanieTekstNaReferencjeSposobuDostawyWzaViewModel(List<TekstNaReferencjeSposobuDostawyWza> aktualne, List<ReferencjaUslugiDostawyWza> wszystkieDostepneUslugi,
+            IMessageBoxService messageService, IKonfiguracjaUslugiWza konfiguracja)
+            : this(aktualne, wszystkieDostepneUslugi)
+        {
+            _messageService = messageService;
+            _konfiguracja = konfiguracja;
+        }
 
         public string NowyTekst
         {
@@ -134,6 +150,27 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                     () => WybraneMapowanie != null
                 );
             }
+        }
+
+        /// <summary>
+        /// Sets up the service of the chosen mapping (its settings window of the source).
+        /// </summary>
+        public ICommand KonfigurujUsluge
+        {
+            get
+            {
+                return new RelayCommand(KonfigurujUslugeExecute, () => _konfiguracja != null);
+            }
+        }
+
+        private void KonfigurujUslugeExecute()
+        {
+            if (WybraneMapowanie?.Referencja == null)
+            {
+                _messageService.ShowError("Nie wybrano mapowania z usługą WZA.");
+                return;
+            }
+            _konfiguracja.Konfiguruj(WybraneMapowanie.Referencja.IdUslugi, WybraneMapowanie.Referencja.GetNazwaMarket());
         }
 
         #endregion
