@@ -99,7 +99,7 @@ namespace DorvaTor.WFMAG
 
             MapowanieRodzajuOpakowaniaService mapowanieRodzajuOpakowaniaService = MapowanieRodzajuOpakowaniaFactory.Get(historia, historia);
 
-            EksportService eksportService = new EksportService(historia, DorvaTor.COMMON.WyszukiwarkaKontrahentowWZrodlachFactory.Get(historia), bazaDanychOrm, windowService, messageBoxService, mapowanieRodzajuOpakowaniaService);
+            EksportService eksportService = new EksportService(historia, DorvaTor.COMMON.WyszukiwarkaKontrahentowWZrodlachFactory.Get(historia), bazaDanychOrm, windowService, messageBoxService);
             IKontrolaUprawnieniaUzytkownikaView uzytkownik = new KontrolaUprawnieniaUzytkownikaView(historia, windowService, messageBoxService, DorvaTor.Model.COMON.AdminPrefs.Instance.ZalogowanyUzytkownik);
 
 

@@ -382,7 +382,7 @@ namespace DorvaTor.SELLO.VIEW
                         _historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta)
                         .GetKonto(paczkaPoczty.GuidKonta), 
                         null, _windowService, _messageService, _wyszukiwarkaKontrahentow,
-                        _historia, null, null, _bazaUstawien).DrukujListZBufora(paczkaPoczty);
+                        _historia, null).DrukujListZBufora(paczkaPoczty);
                 }
             }
         }

@@ -81,7 +81,7 @@ namespace DorvaTor.SELLO.VIEW
         public ICommand OtworzUstawieniaParsowania { get { return new RelayCommand(OtworzUstawieniaParsowaniaExecute, () => true); } }
         public void OtworzUstawieniaParsowaniaExecute()
         {
-            var nowyModel = new UstawieniaParsowaniaJezykaPodpaczekViewModel(Ustawienia.UstawieniaParsowania, _windowService);
+            var nowyModel = new UstawieniaParsowaniaJezykaPodpaczekViewModel(Ustawienia.UstawieniaParsowania);
             _windowService.ShowWindow(nowyModel, "Sello - parsowanie podpaczek");
             // The edited parsing settings replace the current ones only when the dialog reports
             // they were saved; cancelling leaves them untouched.

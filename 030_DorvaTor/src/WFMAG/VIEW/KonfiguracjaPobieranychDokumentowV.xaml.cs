@@ -33,7 +33,7 @@ namespace DorvaTor.WFMAG.VIEW
             _wczytywanie = true;
             try
             {
-                PoleKwotyPobrania.SelectedIndex = _pola.IndexOf(_vm.Ustawienia.PoleKwotyPobrania);
+                PoleKwotyPobrania.SelectedItem = _vm.DostepnePolaKwotyPobrania.ElementAtOrDefault(_pola.IndexOf(_vm.Ustawienia.PoleKwotyPobrania));
                 List<string> wybrane = _vm.Ustawienia.FormyPlatnosciDoPobrania ?? new List<string>();
                 foreach (string forma in _vm.DostepneFormyPlatnosci.Where(f => wybrane.Contains(f)))
                 {
@@ -46,9 +46,9 @@ namespace DorvaTor.WFMAG.VIEW
             }
         }
 
-        private void PoleKwotyPobrania_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void PoleKwotyPobrania_EditValueChanged(object sender, DevExpress.Xpf.Editors.EditValueChangedEventArgs e)
         {
-            int i = PoleKwotyPobrania.SelectedIndex;
+            int i = _vm.DostepnePolaKwotyPobrania.IndexOf(PoleKwotyPobrania.SelectedItem as string);
             if (!_wczytywanie && i >= 0 && i < _pola.Count)
             {
                 _vm.Ustawienia.PoleKwotyPobrania = _pola[i];
