@@ -90,7 +90,7 @@ namespace DorvaTor.SELLO.MODEL
 
                     string info = "Wybierz notatkę z której ma być pobrany punkt odbioru paczki";
                     WybierzWartoscViewModel vm = new WybierzWartoscViewModel(info, zasoby);
-                    _windowService.ShowWindow(vm, "Wybierz notatkę");
+                    new WybierzWartoscView(vm) { Title = "Wybierz notatkę" }.ShowDialog();
 
                     if (vm.CzyWybrana)
                     {
@@ -198,7 +198,7 @@ namespace DorvaTor.SELLO.MODEL
 
                 string info = "Wybierz adres z którego ma być pobrany punkt odbioru paczki";
                 WybierzWartoscViewModel vm = new WybierzWartoscViewModel(info, zasoby);
-                _windowService.ShowWindow(vm, "Wybierz punkt");
+                new WybierzWartoscView(vm) { Title = "Wybierz punkt" }.ShowDialog();
 
                 if (vm.CzyWybrana)
                 {
