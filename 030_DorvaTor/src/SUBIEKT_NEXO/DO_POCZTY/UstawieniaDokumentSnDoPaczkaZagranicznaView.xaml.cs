@@ -1,4 +1,3 @@
-using DevExpress.Data.Extensions;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;

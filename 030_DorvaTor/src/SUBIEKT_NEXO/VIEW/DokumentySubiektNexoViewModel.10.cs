@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Grid;
 using DorvaTor.COMMON;

@@ -1,4 +1,3 @@
-using DevExpress.Data.Extensions;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;

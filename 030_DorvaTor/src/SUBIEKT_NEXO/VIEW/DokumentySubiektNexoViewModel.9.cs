@@ -1,5 +1,4 @@
 using DorvaTor.ModelSTD.HISTORIA;
-using DevExpress.Xpf.Grid.HitInfo;
 using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;

@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.POCO;
 using Microsoft.Win32;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.INTERFEJSY;

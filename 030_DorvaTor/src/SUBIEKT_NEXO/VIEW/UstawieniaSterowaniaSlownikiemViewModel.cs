@@ -1,5 +1,3 @@
-using DevExpress.Data.Filtering;
-using DevExpress.Mvvm.POCO;
 using Microsoft.Win32;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.ENUMS;
