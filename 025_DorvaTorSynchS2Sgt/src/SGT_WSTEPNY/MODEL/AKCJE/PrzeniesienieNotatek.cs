@@ -1,7 +1,6 @@
 using DorvaTor.SELLO.MODEL;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.ENUMS;
-using DorvaTor.Synch.S2Sgt.CONST;
 using DorvaTor.Synch.S2Sgt.INTERFEJSY;
 using System;
 using System.Collections.Generic;
@@ -110,7 +109,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
             {
                 try
                 {
-                    _zapisDoPola.AktualizujPoleWlasne(_ustawienia.PoleTekstoweDoZapisuUwag.NazwaKolumny, _ustawienia.PoleTekstoweDoZapisuUwag.Typ, TypDokumentuSubiektGT.Uwolnione, transakcja.IdDokumentukWstepnego, doZapisania);
+                    _zapisDoPola.AktualizujPoleWlasne(_ustawienia.PoleTekstoweDoZapisuUwag.NazwaKolumny, _ustawienia.PoleTekstoweDoZapisuUwag.Typ, TypDokumentuSubiektGT.ZK, transakcja.IdDokumentukWstepnego, doZapisania);
                 }
                 catch (Exception err)
                 {
