@@ -209,7 +209,7 @@ namespace DorvaTor
             _wyborOpakowan = new ModelSTD.OPAKOWANIA.WyborOpakowanService(_historiaCore, _historiaCore);
             _mapowanieRodzajowPaczek = MapowanieRodzajuOpakowaniaFactory.Get(_bazaUstawien, historia);
             
-            _eksportService = new View.PRZEWOZNIK.EksportService(this._historia, this._wyszukiwarkaKontrahentow, this._historiaCore, this._windowService, this._messageService, _mapowanieRodzajowPaczek);
+            _eksportService = new View.PRZEWOZNIK.EksportService(this._historia, this._wyszukiwarkaKontrahentow, this._historiaCore, this._windowService, this._messageService);
             this._kontrolaUzytkownika = new KontrolaUprawnieniaUzytkownikaView(historia, this._windowService, this._messageService, AdminPrefs.Instance.ZalogowanyUzytkownik);
             // If the filter file cannot be read, the window still starts with empty default
             // filters. Closing the window then saves those defaults over the file.
@@ -403,7 +403,7 @@ namespace DorvaTor
                     else
                     {
                         View.ADMINISTRACJA.VIEW.AdministracjaView administracjaWidok = new View.ADMINISTRACJA.VIEW.AdministracjaView(_historia, _filtry, this.Title, this._windowService, this._messageService, _konfiguracjeMetod,
-                            _bazaUstawienPlikowych, _historiaCore);
+                            _bazaUstawienPlikowych);
                         this.stcAdministracja.Children.Add(administracjaWidok);
                     }
 
@@ -608,7 +608,7 @@ namespace DorvaTor
                         // to Subiekt Nexo.
                         var viewKompletacja = new KompletacjaZMagazynuView(new KompletacjaZMagazynuViewModel(this._windowService, this._messageService, _filtry,
                             sourceDataAccess, modelMagazyn, this._historia,
-                            _bazaUstawienPlikowych, model, this._historia, ModelSTD.COMMON.ENUMS.Zrodlo.NexoMagazyn, bazaDanych, bazaDanych, ustawieniaModulSubiektNexo, AdminPrefs.Instance.LicencjaSubiektNexoMagazyn, bazaDanych
+                            _bazaUstawienPlikowych, model, this._historia, ModelSTD.COMMON.ENUMS.Zrodlo.NexoMagazyn, bazaDanych, bazaDanych, ustawieniaModulSubiektNexo, AdminPrefs.Instance.LicencjaSubiektNexoMagazyn
                             ), this._bazaUstawienPlikowych, ustawieniaModulSubiektNexo);
                         this.stcSubiektNexoMagazyn.Children.Add(viewKompletacja);
                     }
@@ -755,7 +755,7 @@ namespace DorvaTor
 
                         var viewKompletacja = new KompletacjaZMagazynuView(new KompletacjaZMagazynuViewModel(this._windowService, this._messageService, _filtry,
                             sourceDataAccess, modelMagazyn, this._historia,
-                            _bazaUstawienPlikowych, model, this._historia, ModelSTD.COMMON.ENUMS.Zrodlo.Magazyn, bazaDanych,bazaDanych, settingsSource, AdminPrefs.Instance.LicencjaSubiektGtMagazyn, bazaDanych
+                            _bazaUstawienPlikowych, model, this._historia, ModelSTD.COMMON.ENUMS.Zrodlo.Magazyn, bazaDanych,bazaDanych, settingsSource, AdminPrefs.Instance.LicencjaSubiektGtMagazyn
                         ) , this._bazaUstawienPlikowych, settingsSource);
                         this.stcMagazynSubiektGt.Children.Add(viewKompletacja);
                     }
@@ -1059,7 +1059,7 @@ namespace DorvaTor
                     else
                     {
                         ZbioryView listyAktualne = new ZbioryView(new ZbioryViewModel(this._historia, this._filtry, this._windowService, this._messageService,
-                            this._wyszukiwarkaKontrahentow, this._powiadomienia, this._wyborOpakowan));
+                            this._wyszukiwarkaKontrahentow, this._powiadomienia));
                         this.stcZbiory.Children.Add(listyAktualne);
                     }
                     ModelSTD.LOGER.Loger.Instance.ZalogujInformacje("Koniec Ładowanie Poczty Polskiej");
@@ -1115,8 +1115,7 @@ namespace DorvaTor
                     else
                     {
                         ListyInPostView listyAktualne = new ListyInPostView(new ListyInPostViewModel(this._historia, this._filtry, this._windowService, this._messageService,
-                            this._wyszukiwarkaKontrahentow, this._zapisywarkaDanychListu, this._powiadomienia,
-                            this._bazaUstawienPlikowych,_mapowanieRodzajowPaczek));
+                            this._wyszukiwarkaKontrahentow, this._zapisywarkaDanychListu, this._powiadomienia));
                         this.stcInPostKurier.Children.Add(listyAktualne);
                     }
                     
@@ -1144,7 +1143,7 @@ namespace DorvaTor
                     else
                     {
                         ListyInPostShipXView listyAktualne = new ListyInPostShipXView(
-                            new ListyInPostShipXViewModel(this._historia, this._historiaCore, this._filtry, this._windowService, this._messageService, this._bazaUstawienPlikowych, 
+                            new ListyInPostShipXViewModel(this._historia, this._filtry, this._windowService, this._messageService, this._bazaUstawienPlikowych, 
                             this._bazaUstawien, Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Wydruki), this._wyszukiwarkaKontrahentow, this._powiadomienia, _wyborOpakowan));
                         this.stcInPostShipX.Children.Add(listyAktualne);
                     }
@@ -1455,10 +1454,8 @@ namespace DorvaTor
                             SlownikDefionowany.RodzajOpakowaniaRaben);
                         var typyOpakowan = SlownikiHelpers.GetNazwaOpis(_historia.WartosciSlownikowe,
                             SlownikDefionowany.TypTowaruRaben);
-                        var odczytListyRaben = new ListyRabenView(new ListyRabenViewModel(this._windowService, this._messageService,
-                            this._zapisywarkaDanychListu, this._bazaUstawien, this._bazaUstawienPlikowych, this._filtry, this._wyszukiwarkaKontrahentow,
-                            this._powiadomienia, this._wyborOpakowan, _historia, _historia, _historia, _historia, _slownikKrajow, _historiaCore, ustawieniaOpakowan,
-                            _mapowanieRodzajowPaczek,rodzajeOpakowan, typyOpakowan));
+                        var odczytListyRaben = new ListyRabenView(new ListyRabenViewModel(new ModelSTD.PRZEWOZNIK.RABEN.HistoriaRaben(_historia), this._filtry,
+                            _historia, _historia, _historia));
 
                         this.StcRaben.Children.Add(odczytListyRaben);
                     }
@@ -1485,7 +1482,7 @@ namespace DorvaTor
                     else
                     {
                         ListyGeisView listyAktualne = new ListyGeisView(new ListyGeisViewModel(this._historia, this._filtry, this._windowService, this._messageService,
-                            this._wyszukiwarkaKontrahentow, this._zapisywarkaDanychListu, this._powiadomienia, this._wyborOpakowan, this._mapowanieRodzajowPaczek, _bazaUstawienPlikowych));
+                            this._wyszukiwarkaKontrahentow, this._zapisywarkaDanychListu, this._powiadomienia));
                         this.stcGeis.Children.Add(listyAktualne);
                     }
                     
@@ -1682,8 +1679,7 @@ namespace DorvaTor
                     else
                     {
                         ListyDhlView listyAktualne = new ListyDhlView(new ListyDhlViewModel(this._historia, this._filtry, this._windowService, this._messageService,
-                            this._wyszukiwarkaKontrahentow, this._powiadomienia, this._wyborOpakowan,
-                            this._bazaUstawienPlikowych, _mapowanieRodzajowPaczek));
+                            this._wyszukiwarkaKontrahentow, this._powiadomienia, this._wyborOpakowan));
                         this.stcDhl24.Children.Add(listyAktualne);
                     }
                 }
@@ -1766,7 +1762,7 @@ namespace DorvaTor
                     else
                     {
                         ListyPekaesView listyAktualne = new ListyPekaesView(new ListyPekaesViewModel(this._historia, this._filtry, this._windowService, this._messageService,
-                            this._wyszukiwarkaKontrahentow, this._zapisywarkaDanychListu, this._powiadomienia, this._wyborOpakowan, this._bazaUstawien));
+                            this._wyszukiwarkaKontrahentow, this._zapisywarkaDanychListu, this._powiadomienia));
                         this.stcPekaes.Children.Add(listyAktualne);
                     }
                 }
@@ -1889,8 +1885,7 @@ namespace DorvaTor
                     else
                     {
                         ListyUpsView listyAktualne = new ListyUpsView(new ListyUpsViewModel(this._historia, this._filtry, this._wyszukiwarkaKontrahentow,
-                            this._messageService, this._windowService, this._zapisywarkaDanychListu, this._powiadomienia, this._slownikKrajowAktualizowany,
-                            this._wyborOpakowan, this._bazaUstawien, _historiaCore, _mapowanieRodzajowPaczek));
+                            this._messageService, this._windowService, this._zapisywarkaDanychListu, this._powiadomienia, this._slownikKrajowAktualizowany));
                         this.stcUps.Children.Add(listyAktualne);
                     }
                     
@@ -1976,8 +1971,7 @@ namespace DorvaTor
                         // parameter slots.
                         ListaPowiadomienView listaPowiadomienView =
                             new ListaPowiadomienView(new ListaPowiadomienViewModel(new HistoriaPowiadomien(this._historia), this._filtry, this._bazaUstawien,
-                                this._historia.WartosciSlownikowe, Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikAktualizowany(_historia), this._powiadomienia
-                                , this._messageService, this._windowService, this._zapisywaniePlikowBiblioteki, this._biblioteka, this._biblioteka));
+                                this._historia.WartosciSlownikowe, Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikAktualizowany(_historia), this._powiadomienia));
                         this.stcPowiadomienia.Children.Add(listaPowiadomienView);
                     }
                     ModelSTD.LOGER.Loger.Instance.ZalogujInformacje("Koniec Ładowanei Powiadomienia");
@@ -2109,7 +2103,7 @@ namespace DorvaTor
                     }
                     else
                     {
-                        BibliotekaViewModel biblioteka = new BibliotekaViewModel(this._historia, this._filtry, this._bazaUstawien, this._biblioteka, this._messageService, this._windowService);
+                        BibliotekaViewModel biblioteka = new BibliotekaViewModel(this._historia, this._filtry, this._bazaUstawien);
                         var biblView = new BibliotekaView(biblioteka);
 
                         this.stcBiblioteka.Children.Add(biblView);
@@ -2137,7 +2131,7 @@ namespace DorvaTor
                     }
                     else
                     {
-                        RaportyViewModel vm = new RaportyViewModel(this._historia, this._historia, this._messageService);
+                        RaportyViewModel vm = new RaportyViewModel(this._historia, this._historia);
                         var raporty = new RaportyView(vm);
 
                         this.stcRaporty.Children.Add(raporty);

@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
             listPaczkomat.IdPlatnosciAllegro = GetKartaPlatnosci(paczka, ustawienia);
             listPaczkomat.NumerZewnetrzny = GetNumerZewnetrzny(paczka, ustawienia);
             listPaczkomat.PlacowkaOdbioru = string.Empty;
-            if (metoda == MetodaEksportuEnum.Przesylka_Inpost_Paczkomat)
+            if (metoda == MetodaEksportuEnum.InPostAllegroPaczkomaty)
             {
                 listPaczkomat.Paczkomat = GetSymbolPaczkomatu(paczka, ustawienia);
                 listPaczkomat.AdresPaczkomatu = GetAdresPaczkomatu(paczka, ustawienia);
@@ -63,7 +63,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                     listPaczkomat.KwotaUbezpieczenia = ustawienia.PaczkomatyDomyslneUbezpieczenie;
                 }
             }
-            else if (metoda == MetodaEksportuEnum.Przesylka_Inpost_Deklaracja)
+            else if (metoda == MetodaEksportuEnum.InPostAllegro)
             {
                 // The full company name goes to NazwaFirmy while first and last name stay empty,
                 // so the recipient is sent as a company.
@@ -83,7 +83,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 };
                 listPaczkomat.KwotaPobrania = paczka.KwotaPobrania;
             }
-            else if (metoda == MetodaEksportuEnum.Przesylka_Inpost_MiniPaczka)
+            else if (metoda == MetodaEksportuEnum.InPostAllegroMiniPaczka)
             {
                 listPaczkomat.Odbiorca = new OdbiorcaPaczkomat
                 {

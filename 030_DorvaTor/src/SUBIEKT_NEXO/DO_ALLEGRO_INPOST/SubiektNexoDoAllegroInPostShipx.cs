@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
         /// </summary>
         public static ListInPostShipX Konwertuj(DokumentSubiektNexo dokument, KontoInPostShipX konto, SubiektNexoDoAllegroInPostUstawienia ustawienia, MetodaEksportuEnum metoda)
         {
-            if (metoda == MetodaEksportuEnum.ImportListuDoPaczkiInPostAllegroBiznesGabarytA)
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroPolecony)
             {
                 ListInPostMiniPaczkaAllegro rekord = new ListInPostMiniPaczkaAllegro();
                 rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
@@ -68,7 +68,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
 
                 return rekord;
             }
-            else if (metoda == MetodaEksportuEnum.ImportListuDoPaczkiInPostAllegroBiznesGabarytB)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 ListInPostPaczkomatyAllegro rekord = new ListInPostPaczkomatyAllegro();
                 rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
@@ -122,7 +122,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
 
                 return rekord;
             }
-            else if (metoda == MetodaEksportuEnum.ImportListuDoPaczkiInPostAllegroBiznesGabarytC)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 ListInPostShipXKurierAllegro rekord = new ListInPostShipXKurierAllegro();
                 rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);

@@ -34,7 +34,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_APACZKA
             paczka.Odbiorca = GetOdbiorca(dokument, ustawienia);
             paczka.Uslugi = GetUslugi(ustawienia);
 
-            if (metoda == MetodaEksportuEnum.METODA_5_PACZKOMAT)
+            if (metoda == MetodaEksportuEnum.APaczkaInPostPaczkomaty)
             {
                 paczka.Punkty.Nadania = ustawienia.DomyslnyPaczkomatNadawczy;
                 // When both SymbolPaczkomatuZUwag and SymbolPaczkomatuZNazwy are set, only the

@@ -16,7 +16,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL
         {
             ListDhl24 raport = new ListDhl24();
             raport.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            raport.MetodaEksportu = MetodaEksportuEnum.DHL;
+            raport.MetodaEksportu = MetodaEksportuEnum.Dhl24;
             raport.NumerPlatnika = konto.NumerKlienta;
             // The sender is cloned so that later edits to this shipment do not change the
             // account's stored sender.

@@ -17,7 +17,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL_PARCELSHOP
         {          
             var przesylka = new ListDhlParcelShop();
             przesylka.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.DataImportu, konto);
-            przesylka.MetodaEksportu = MetodaEksportuEnum.DHL_PARCELSHOP_API;
+            przesylka.MetodaEksportu = MetodaEksportuEnum.DhlParcelShop;
             przesylka.Nadawca = konto.Nadawca;
             przesylka.Odbiorca = Getodbiorca(dokument, ustawienia);
             przesylka.Podpaczki = GetPodpaczki(dokument, ustawienia);

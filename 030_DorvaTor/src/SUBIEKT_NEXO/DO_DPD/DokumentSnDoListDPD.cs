@@ -27,7 +27,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
 
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), kontoDPD);
 
-            list.MetodaEksportu = MetodaEksportuEnum.SubiektNexoDpd;
+            list.MetodaEksportu = MetodaEksportuEnum.DPD;
 
             // Parcels are built first; their count can be zero, which gives an empty list.
             list.Podpaczki = GetPodpaczki(dokument, ustawienia);

@@ -21,7 +21,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
         {
             ListDPD list = DokumentSnDoListDPD.Konwertuj(dokument, ustawienia, kontoDPD);
 
-            list.MetodaEksportu = MetodaEksportuEnum.SubiektNexoDpdPickup;
+            list.MetodaEksportu = MetodaEksportuEnum.DpdPickUp;
 
             // When only a company name is set, it moves to the surname field and the company field
             // is cleared. A filled surname is left as is.

@@ -23,10 +23,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
             // before any field of the shipment is filled.
             switch (metoda)
             {
-                case MetodaEksportuEnum.GEIS_MOJ_KURIER:
+                case MetodaEksportuEnum.Geis:
                     nadanie.KanalDystrybucji = KanalDystrybucjiGeis.KD;
                     break;
-                case MetodaEksportuEnum.GEIS_MOJ_KURIER_MOB:
+                case MetodaEksportuEnum.GeisCargo:
                     nadanie.KanalDystrybucji = KanalDystrybucjiGeis.MK;
                     break;               
                 default:

@@ -23,11 +23,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                       
             // Only the Cargo and eCommerce methods map to a distribution channel; any other method
             // throws before anything else is filled in.
-            if (metoda == MetodaEksportuEnum.GEIS_CARGO)
+            if (metoda == MetodaEksportuEnum.GeisCargo)
             {
                 wynik.KanalDystrybucji = KanalDystrybucjiGeis.KS;
             }
-            else if (metoda == MetodaEksportuEnum.GEIS_ECOMMERCE)
+            else if (metoda == MetodaEksportuEnum.Geis)
             {
                 wynik.KanalDystrybucji = KanalDystrybucjiGeis.EK;
             }

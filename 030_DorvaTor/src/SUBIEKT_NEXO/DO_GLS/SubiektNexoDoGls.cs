@@ -44,7 +44,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
       UslugiGls uslugi = SubiektNexoDoGls.GetUslugi(dokument, ustawienia);
       externalModel.Uslugi = uslugi;
       // Must run after Uslugi is assigned, because it sets flags on that same object.
-      if (metoda == MetodaEksportuEnum.ShopDelivery)
+      if (metoda == MetodaEksportuEnum.GlsPlShopDelivery)
       {
         externalModel.Uslugi.ShopDelivery = true;
         // The pickup-point code is read from the document attribute chosen in settings.

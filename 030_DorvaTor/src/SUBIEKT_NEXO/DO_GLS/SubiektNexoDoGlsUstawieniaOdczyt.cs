@@ -17,13 +17,13 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
 		{
 			switch(metoda)
 			{
-				case MetodaEksportuEnum.KURIER_GLS:
+				case MetodaEksportuEnum.Gls:
 					var ustawieniaKurier = baza.ZPliku<SubiektNexoDoGlsUstawienia>(NAZWA_PLIKU_KURIER);
 					// The file name is stored on the loaded object so that a later save writes
 					// back to the same file.
 					ustawieniaKurier.NazwaPliku = NAZWA_PLIKU_KURIER;
 					return ustawieniaKurier;
-				case MetodaEksportuEnum.PUNKT_ODBIORU_GLS:
+				case MetodaEksportuEnum.GlsPlShopDelivery:
 					var ustawieniaPunkt = baza.ZPliku<SubiektNexoDoGlsUstawienia>(NAZWA_PLIKU_PUNKT);
 					ustawieniaPunkt.NazwaPliku = NAZWA_PLIKU_PUNKT;
 					return ustawieniaPunkt;

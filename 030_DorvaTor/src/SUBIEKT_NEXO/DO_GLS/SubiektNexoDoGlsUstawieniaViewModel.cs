@@ -62,7 +62,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
       }
       // The pickup-point code is used only for ShopDelivery, so its setting is shown only for that
       // method.
-      this.CzyWlaczonyPunkt = metoda == MetodaEksportuEnum.ShopDelivery;
+      this.CzyWlaczonyPunkt = metoda == MetodaEksportuEnum.GlsPlShopDelivery;
     }
 
     private bool _czyWlaczonyPunkt;

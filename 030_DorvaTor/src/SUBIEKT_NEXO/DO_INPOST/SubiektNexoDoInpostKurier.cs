@@ -62,7 +62,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_INPOST
             listInPost.Pms = dokument.GetZrodlo();
             // Identifiers of the source document and database travel with the shipment so it can
             // be traced back.
-            listInPost.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EKSPORT_XML_LISTU_PRZEWOZOWEGO;
+            listInPost.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostKurier;
             return listInPost;
         }
 

@@ -75,7 +75,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_INPOST_KURIER
             dane.UslugiDodatkowe.ZwrotDokumentow = ustawienia.ZaznaczZwrotDokumentow;
 
             dane.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            dane.MetodaEksportu = MetodaEksportuEnum.SubiektNexo4_ConOco;
+            dane.MetodaEksportu = MetodaEksportuEnum.InPostShipXKurier;
 
             // Each known ID selects its own service. For any other ID, Usluga keeps its default
             // from construction.

@@ -19,7 +19,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PACZKOMATY
         {
             ListPaczkomat p = new ListPaczkomat();
             p.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            p.MetodaEksportu = MetodaEksportuEnum.PACZKOMATY;
+            p.MetodaEksportu = MetodaEksportuEnum.Paczkomaty;
 
             if (konto.InnyNadawca)
             {

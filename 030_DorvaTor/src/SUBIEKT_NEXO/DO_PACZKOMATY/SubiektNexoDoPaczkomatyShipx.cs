@@ -68,7 +68,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PACZKOMATY
                 list.Ubezpieczenie.Waluta = ustawienia.DomyslnaWaluta;
             }
 
-            list.MetodaEksportu = MetodaEksportuEnum.INPOST_SHIPX;
+            list.MetodaEksportu = MetodaEksportuEnum.InPostShipXPaczkomaty;
             list.Usluga = UslugaInPostShipX.INPOST_CONNECT;
 
             return list;

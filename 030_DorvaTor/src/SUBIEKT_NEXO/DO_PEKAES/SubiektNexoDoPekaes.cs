@@ -17,7 +17,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PEKAES
         {
             ListPekaes list = new ListPekaes();
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SubiektNexoDoPekaes;
+            list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Pekaes;
             // Sender contact and sender data are cloned through XML serialization, so edits to the
             // order do not change the account's stored objects.
             list.KontaktNadawcy = SerializacjaXml.KlonujSerializujac(konto.KontaktNadawcy);

@@ -20,9 +20,9 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             przesylka.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
            
             // Any other export method leaves the category unset.
-            if (metoda == MetodaEksportuEnum.PrzesylkaPriorytetowa)
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio)
                 przesylka.Kategoria = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.priorytetowa;
-            else if (metoda == MetodaEksportuEnum.PrzesylkaNieEkonomiczna)
+            else if (metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon)
                 przesylka.Kategoria = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.nieekonomiczna;
 
             // Weight goes out in grams, truncated: 1.2345 kg becomes 1234. Document weight takes

@@ -25,7 +25,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_UPS
             // Keeps the source document data and import date on the shipment together with the
             // sender account.
             listDhl.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), adresNadawcy);
-            listDhl.MetodaEksportu = MetodaEksportuEnum.DORVATOR;
+            listDhl.MetodaEksportu = MetodaEksportuEnum.Ups;
             listDhl.WylaczWalidacjeAdresu = ustawienia.WylaczajWalidacjeAdresu;
             listDhl.KodUslugi = ustawienia.DomyslnyKodUslugi;
             listDhl.Nadawca = adresNadawcy.DaneNadawcy;

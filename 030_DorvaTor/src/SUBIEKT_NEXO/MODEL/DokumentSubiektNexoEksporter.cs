@@ -197,27 +197,27 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             // InvalidCastException.
             switch (metoda)
             {
-                case MetodaEksportuEnum.ListSubiektNexoDoListAllegroDpdPrecel: //DPD dla aliegro
+                case MetodaEksportuEnum.AllegroDpd: //DPD dla aliegro
                     UstawieniaDokumentSnDoListAllegroDpd ustawienieAllegroDpd = bazaUstawien.ZPliku<UstawieniaDokumentSnDoListAllegroDpd>(UstawieniaDokumentSnDoListAllegroDpd.NAZWA_PLIKU);
                     ListDPD doDodania = DokumentSnDoListDPD.Konwertuj(_dokument, ustawienieAllegroDpd, (KontoDPD)konto);
-                    ((DaneNadania)doDodania).MetodaEksportu = MetodaEksportuEnum.ListSubiektNexoDoListAllegroDpdPrecel;
+                    ((DaneNadania)doDodania).MetodaEksportu = MetodaEksportuEnum.AllegroDpd;
                     return doDodania;
-                case MetodaEksportuEnum.ListSubiektNexoDoListDPD:
+                case MetodaEksportuEnum.DPD:
                     UstawieniaDokumentSnDoListDPD ustawienieDpd = bazaUstawien.ZPliku<UstawieniaDokumentSnDoListDPD>(UstawieniaDokumentSnDoListDPD.NAZWA_PLIKU);
                     return DokumentSnDoListDPD.Konwertuj(_dokument, ustawienieDpd, (KontoDPD)konto);
-                case MetodaEksportuEnum.ListSubiektNexoDoListOrlenPaczkaPokrycie:
+                case MetodaEksportuEnum.PaczkaWRuch:
                     SubiektNexoDoPwrUstawienia ustawieniaPwr = bazaUstawien.ZPliku<SubiektNexoDoPwrUstawienia>(SubiektNexoDoPwrUstawienia.NAZWA_PLIKU);
                     return SubiektNexoDoPwr.Konwertuj(_dokument, (SubiektNexoDoPwrUstawieniaBase)ustawieniaPwr, (KontoPWR)konto, metoda);
-                case MetodaEksportuEnum.ListSubiektNexoDoListPekaesPokrycie:
+                case MetodaEksportuEnum.Pekaes:
                     SubiektNexoDoPekaesUstawienia pekaesUstawienie = bazaUstawien.ZPliku<SubiektNexoDoPekaesUstawienia>("subiekt_nexo_pekaes_ustawienia.xml");
                     return SubiektNexoDoPekaes.Konwertuj(_dokument, pekaesUstawienie, (KontoPekaes)konto);
 
-                case MetodaEksportuEnum.ListSubiektNexoDoListAllegroDpdPickup:
+                case MetodaEksportuEnum.DpdPickUp:
                     UstawieniaDokumentSnDoListDpdPickup ustawieniaDokumentSnDoListDpdPickup = bazaUstawien.ZPliku<UstawieniaDokumentSnDoListDpdPickup>(UstawieniaDokumentSnDoListDpdPickup.NAZWA_PLIKU);
                     
                     return DokumentSnDoListDpdPickup.Konwertuj(dokument:_dokument, ustawienia: ustawieniaDokumentSnDoListDpdPickup, konto: (KontoDPD)konto);
 
-                case MetodaEksportuEnum.ListSubiektNexoDoListDsv:
+                case MetodaEksportuEnum.Dsv:
                     // DSV, GLS DE, JAS, Swiat Przesylek and Suus read their settings from the
                     // settings store held by this exporter, keyed by workstation, and not from the
                     // file store passed in. When nothing is stored, or it decodes to null,
@@ -226,17 +226,17 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                                                ?? new SubiektNexoDoDsvUstawienia();
                     return SubiektNexoDoDsv.Konwertuj(_dokument, ustawieniaDsv, (KontoDsv)konto);
                     
-                case MetodaEksportuEnum.ListSubiektNexoDoListZwrotnyDhl:
+                case MetodaEksportuEnum.Dhl24Zwrot:
                     SubiektNexoDoListZwrotnyDhlUstawienia ustawieniaZwrotu = bazaUstawien.ZPliku<SubiektNexoDoListZwrotnyDhlUstawienia>("subiekt_nexo_dhl_zwrot_ustawienia.xml");
                     KontoDhl24 kontoZwrotu = (KontoDhl24)konto;                    
                     return SubiektNexoDoListZwrotnyDhl.Konwertuj(_dokument, ustawieniaZwrotu, kontoZwrotu);
-                case MetodaEksportuEnum.ToListSubiektNexoDoGls:
-                case MetodaEksportuEnum.ToListSubiektNexoDoiPlusGls:
+                case MetodaEksportuEnum.Gls:
+                case MetodaEksportuEnum.GlsPlShopDelivery:
                     // Both GLS methods share one converter. The method is passed in so the right
                     // settings and label variant are picked.
                     SubiektNexoDoGlsUstawienia ustawienia = SubiektNexoDoGlsUstawieniaOdczyt.Get(bazaUstawien,metoda);
                     return SubiektNexoDoGls.Konwertuj(_dokument, ustawienia, (KontoGls)konto, metoda);
-                case MetodaEksportuEnum.ToListSubiektNexoDoGlsDe:
+                case MetodaEksportuEnum.GlsDe:
                     SubiektNexoDoGlsDeUstawienia ustawieniaListu =
                         _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoGlsDe)?.Dekoduj<SubiektNexoDoGlsDeUstawienia>()
                         ?? new SubiektNexoDoGlsDeUstawienia();
@@ -246,15 +246,15 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                         bazaUstawien.ZPliku<UstawieniaWydrukuGlsDe>(UstawieniaWydrukuGlsDe.NAZWA_PLIKU);
                     return SubiektNexoDoGlsDe.Get(_dokument, ustawieniaListu, (KontoGlsDe)konto, ustawieniaWydruku);
                     
-                case MetodaEksportuEnum.ListSubiektNexoDoJasSendit:
+                case MetodaEksportuEnum.JasFbg:
                     var ustawieniaJas = _bazaUstawien
                             .PobierzUstawienie(0,0,StanowiskoDoustawien.Get(),RodzajUstawienia.SubiektNexoDoJasFbg)?
                             .Dekoduj<DorvaTor.SUBIEKT_NEXO.DO_LISTU.JAS.SubiektNexoDoJasUstawienia>()
                         ?? new SubiektNexoDoJasUstawienia();                        
                     return SubiektNexoDoJasKonwerter.Konwertuj(_dokument, ustawieniaJas, (KontoJas)konto);
 
-                case MetodaEksportuEnum.ListSubiektNexoDoSwiatPrzesylekSprintPaczka:
-                case MetodaEksportuEnum.ListSubiektNexoDoSwiatPrzesylekSprintPaleta:
+                case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
+                case MetodaEksportuEnum.SwiatPrzesylekPreRouting:
                     // The parcel and pallet variants share one settings record. The method tells
                     // the converter which one to build.
                     var ustawieniaSwiatPrzesylek =
@@ -263,16 +263,20 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                                         ?? new SubiektNexoDoSwiatPrzesylekUstawienia();
                     return SubiektNexoDoSwiatPrzesylek.Konwertuj(_dokument, ustawieniaSwiatPrzesylek, metoda, (KontoSwiatPrzesylek)konto);
 
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandard:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardExpress:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardExpressSaver:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardExpedited:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardSaturdayDelivery:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardTodayExpress:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsExpressPacerel:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardTodayStandart:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardTomorrowExpressSaver:
-                    // Each of these UPS services maps to its own settings file, so the services in
+                case MetodaEksportuEnum.WzAAllegroUpsDo10:
+                case MetodaEksportuEnum.WzaUps:
+                case MetodaEksportuEnum.WzaAllegroDpd:
+                case MetodaEksportuEnum.WzaDpd:
+                case MetodaEksportuEnum.WzaFedex:
+                case MetodaEksportuEnum.WzaAllegroDpdZaGranice:
+                case MetodaEksportuEnum.WzaAllegroOneUps:
+                case MetodaEksportuEnum.WzaAllegroOneKurierXpress:
+                case MetodaEksportuEnum.WzaAllegro:
+                case MetodaEksportuEnum.WzaAllegroOneKurierJutro:
+                case MetodaEksportuEnum.WzaAllegroOneKurierDzis:
+                case MetodaEksportuEnum.WzaAllegroKurierValrovia:
+                case MetodaEksportuEnum.WzaAllegroKurierDhl:
+                    // Each of these Allegro courier services maps to its own settings file, so the services in
                     // this group do not share settings.
                     var nazwaPlikuWza = SubiektNexoDoWzaNazwyPlikow.Get(metoda);
                     SubiektNexoDoWzaUstawienia ustawieniaWza = bazaUstawien.ZPliku<SubiektNexoDoWzaUstawienia>(nazwaPlikuWza);
@@ -283,25 +287,25 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     SubiektNexoDoWzaKonwerter konwerterBezPunktu = new SubiektNexoDoWzaKonwerter(_windowService,_messageService);
                     return konwerterBezPunktu.GetListBezPunktu(_dokument, metoda, ustawieniaWza, (KontoWza)konto);
 
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsExpressSaverPoint:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardPoint:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardStandardPoint:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardExpressPoint:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardExpressSaverPoint:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardExpeditedPoint:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsExpressPaceprelPoint:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardTodayStandardPoint:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardTomorrowExpressSaverPoint:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardTodayExpressPoint:
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsStandardSaturdayDeliveryPoint:
+                case MetodaEksportuEnum.WzaAllegroPunkty:
+                case MetodaEksportuEnum.WzaAllegroOnePunkt:
+                case MetodaEksportuEnum.WzaAllegroPaczkomaty:
+                case MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia:
+                case MetodaEksportuEnum.WzaAllegroAutomatValrovia:
+                case MetodaEksportuEnum.WzaAllegroOneBox:
+                case MetodaEksportuEnum.WzaAllegroOnePunktOneKurier:
+                case MetodaEksportuEnum.WzaAllegroOneBoxOneKurier:
+                case MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis:
+                case MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie:
+                case MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie:
                     var nazwaPlikuWzaPunkt = SubiektNexoDoWzaNazwyPlikow.Get(metoda);
                     SubiektNexoDoWzaPunktyUstawienia ustawieniaWzaPunkt = bazaUstawien.ZPliku<SubiektNexoDoWzaPunktyUstawienia>(nazwaPlikuWzaPunkt);
-                    // This is the same as the non-point UPS branch: the settings record the file
+                    // This is the same as the non-point branch: the settings record the file
                     // they were read from.
                     ustawieniaWzaPunkt.NazwaPliku = nazwaPlikuWzaPunkt;
                     SubiektNexoDoWzaKonwerter konwerterZPunktem = new SubiektNexoDoWzaKonwerter(_windowService,_messageService);
                     return konwerterZPunktem.GetListZPunktem(_dokument, metoda, ustawieniaWzaPunkt, (KontoWza)konto);
-                case MetodaEksportuEnum.ListSubiektNexoDoListUpsAlegro:
+                case MetodaEksportuEnum.WysylamZAllegro:
                     // The check is "!= true" so that a null list and an empty list both fail. On
                     // an empty account no service could ever be matched.
                     if (((KontoWza)konto).DostepneUslugi?.Any() != true)
@@ -347,7 +351,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     // file would have set.
                     listWza.UstawUsluge2(wybranaUsluga);
                     return listWza;
-                case MetodaEksportuEnum.ListNexoDo_Polkurier:
+                case MetodaEksportuEnum.Polkurier:
                 
                     var konto1 = (KontoPolkurier)konto;
                     // As with WzA, a null or empty carrier list stops the label with a message
@@ -405,7 +409,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         {
             // Every Allegro postal method loads two files: its own converter settings and the
             // shared Allegro postal settings.
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoAllegroPismoPolecone)
+            if (metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
             {
                 SubiektNexoDoAllegroPoleconaUstawienia ustawieniaLitera = 
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroPoleconaUstawienia>(SubiektNexoDoAllegroPoleconaUstawienia.NAZWA_PLIKU);
@@ -413,7 +417,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroPocztaUstawienia>(SubiektNexoDoAllegroPocztaUstawienia.NAZWA_PLIKU);
                 return SubiektNexoDoAllegroPolecona.Go(_dokument,ustawieniaConwertera: ustawieniaLitera, ustawieniaPoczty: ustawieniaPoczta);
             }
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoAllegroOdbiorWPunkcie)
+            if (metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 SubiektNexoDoAllegroPocztaOdbiorWPunkcieUstawienia ustawieniaOdbiorWPunkcie =
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroPocztaOdbiorWPunkcieUstawienia>(SubiektNexoDoAllegroPocztaOdbiorWPunkcieUstawienia.NAZWA_PLIKU);
@@ -423,7 +427,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                         ustawieniaPoczty: ustawieniaPoczta, punktyOdbioru: punktyOdbioru, konto: konto);
             }
 
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoAllegroValrovia48)
+            if (metoda == MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 SubiektNexoDoAllegroValrovia48Ustawienia ustawieniaValrovia48 =
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroValrovia48Ustawienia>(SubiektNexoDoAllegroValrovia48Ustawienia.NAZWA_PLIKU);
@@ -432,7 +436,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 return SubiektNexoDoAllegroValrovia48.Go(_dokument, ustawieniaConwertera: ustawieniaValrovia48,
                         ustawieniaPoczty: ustawieniaPoczta, punktyOdbioru: punktyOdbioru, konto: konto);
             }
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoAllegroValrovia24)
+            if (metoda == MetodaEksportuEnum.AllegroValroviaKurier24)
             {
                 SubiektNexoDoAllegroValrovia24Ustawienia ustawieniaValrovia24 =
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroValrovia24Ustawienia>("subiekt_nexo_allegroValrovia24_ustawienia.xml");
@@ -441,33 +445,33 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 return SubiektNexoDoAllegroValrovia24.Go(_dokument, ustawieniaConwertera: ustawieniaValrovia24,
                         ustawieniaPoczty: ustawieniaPoczta, punktyOdbioru: punktyOdbioru, konto: konto);
             }
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejPocztaBiznesowa)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 return DokumentDoPrzesylkaBiznesowaKonwerter.Go(_dokument,
                     ustawienia: UstawieniaDokumentSnDoBiznesowa.Odczytaj(), punktyOdbioru: punktyOdbioru,
                     konto: konto);
             }
            
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejPrzesylkaPolecona)
+            if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 return DokumentSnDoPrzesylkaPoleconaKonwerter.Go(_dokument,ustawienia: UstawieniaDokumentSnDoPolecona.Odczytaj());
             }
             // This is the same converter and settings as registered letters, with the
             // domestic-only flag set.
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejPrzesylkaPoleconeKrajowe)
+            if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
             {
                 return DokumentSnDoPrzesylkaPoleconaKonwerter.Go(_dokument,
                     ustawienia: UstawieniaDokumentSnDoPolecona.Odczytaj(), poleconeKrajowe: true);
             }
             
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejUslugaKurierska)
+            if (metoda == MetodaEksportuEnum.PocztaValrovia)
             {
                 UstawieniaDokumentSnDoUslugaKurierska ustawienia =
                     bazaUstawienPlikowych.ZPliku<UstawieniaDokumentSnDoUslugaKurierska>("subiekt_nexo_poczta_usl_kurierska_ustawienia.xml");
                 return DokumentSnDoUslugaKurierska.Go(_dokument,ustawieniaDoUslugaKurierska: ustawienia, punktyOdbioru: punktyOdbioru, konto: konto);
             }
 
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejValrovia2021)
+            if (metoda == MetodaEksportuEnum.PocztaValroviaKurier2021)
             {
                 DokumentSnDoValroviaKurier2021Ustawienia ustawienia =
                     bazaUstawienPlikowych.ZPliku<DokumentSnDoValroviaKurier2021Ustawienia>(DokumentSnDoValroviaKurier2021Ustawienia.NAZWA_PLIKU);
@@ -475,7 +479,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                         punktyOdbioru: punktyOdbioru,konto: konto);
 
             }
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejPrzesylkaPaletowa)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaPaletowa)
             {
                 DokumentSnDoPrzesylkaPaletowaUstawienia ustawienia =
                     bazaUstawienPlikowych.ZPliku<DokumentSnDoPrzesylkaPaletowaUstawienia>(
@@ -483,32 +487,32 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 return DokumentSnDoPrzesylkaPaletowa.Konwertuj(dokument: _dokument,ustawienia: ustawienia, konto: konto);
             }
 
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejPrzesylkaNierejestrowanaKrajowa
-                || metoda == MetodaEksportuEnum.ListSubiektNexoDoAllegroPrzesylkaNierejestrowanaKrajowa)
+            if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna
+                || metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
             {
                 // Both unregistered domestic methods share one converter and settings file. The
                 // flag is true only for the Poczta Polska method and false for the Allegro one.
-                var pickpack = (metoda== MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejPrzesylkaNierejestrowanaKrajowa);
+                var pickpack = (metoda== MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna);
                 DokumentSnDoNierejestrowanaKrajowaUstawienia ustawienia =
                     bazaUstawienPlikowych.ZPliku<DokumentSnDoNierejestrowanaKrajowaUstawienia>(
                         DokumentSnDoNierejestrowanaKrajowaUstawienia.NAZWA_PLIKU);
                 return DokumentSnDoNierejestrowanaKrajowaKonwerter.Go(dokument: _dokument, ustawienia: ustawienia,
                     pickPack: pickpack);
             }
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejPismoFirmowePolecone)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona)
             {
                 return DokumentSnDoFirmowaPolecona.Go(dokument: _dokument, ustawienia: UstawieniaDokumentSnDoFirmowaPolecona.Odczytaj());
 
             }
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejPaczkaMiniProsta)
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaMini)
             {
                 return DokumentDoPaczkaMini.Konwertuj(dokument: _dokument);
             }
 
             // The NetExpress courier method and the foreign registered parcel share one converter
             // and settings file. The method decides the variant.
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoNetExpressUslugKurierskich 
-                || metoda == MetodaEksportuEnum.ListSubiektNexoDoPocztyPolskiejPaczkaZagranicznaPolecona)
+            if (metoda == MetodaEksportuEnum.PocztaGlobalExpres 
+                || metoda == MetodaEksportuEnum.PocztaZagranicznaPolecona)
             {
                 UstawieniaDokumentSnDoPaczkaZagraniczna ustawienia =
                     bazaUstawienPlikowych.ZPliku<UstawieniaDokumentSnDoPaczkaZagraniczna>(UstawieniaDokumentSnDoPaczkaZagraniczna.NAZWA_PLIKU);
@@ -523,7 +527,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public RekordListuFedEx GetListFedEx(MetodaEksportuEnum metoda, KontoFedEx konto, IBazaUstawienPlikowych bazaUstawienPlikowych)
         {
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoListFedEx)
+            if (metoda == MetodaEksportuEnum.FedEx)
             {
                 return DokumentDoListFedExKonwerter.Konwertruj(dokument: _dokument, ustawienia: UstawieniaDokumentSnDoFedEx.Odczytaj(), konto: konto);
             }
@@ -546,15 +550,15 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public ListInPostShipX GetListInPostShipX(MetodaEksportuEnum metoda, KontoInPostShipX konto, IBazaUstawienPlikowych bazaUstawien, IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro, IWyborGabarytuPaczkomatu wyborOperatora)
         {
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoListInPostShipx)
+            if (metoda == MetodaEksportuEnum.InPostShipXKurier)
             {
                 return SubiektNexoDoInPostKurierShipx.Konwertuj(_dokument, SubiektNexoDoInpostKurierUstawienia.Odczytaj(), konto);
             }
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoListPaczkomatyShipX)
+            if (metoda == MetodaEksportuEnum.InPostShipXPaczkomaty)
             {
                 return SubiektNexoDoPaczkomatyShipx.Konwertuj(_dokument, SubiektNexoDoPaczkomatyUstawienia.Odczytaj(), konto);
             }
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoListAllegroInPostShipX || metoda == MetodaEksportuEnum.ListSubiektNexoDoListAllegroInPostKurierShipX || metoda == MetodaEksportuEnum.ListSubiektNexoDoListAllegroInPostDwm)
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty || metoda == MetodaEksportuEnum.InPostShipXAllegroKurier || metoda == MetodaEksportuEnum.InPostShipXAllegroPolecony)
             {
                 SubiektNexoDoAllegroInPostUstawienia ustawienia = bazaUstawien.ZPliku<SubiektNexoDoAllegroInPostUstawienia>(SubiektNexoDoAllegroInPostUstawienia.NAZWA_PLIKU);
                 return SubiektNexoDoAllegroInPostShipx.Konwertuj(_dokument, konto, ustawienia, metoda);
@@ -573,11 +577,11 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public ListPaczkomat GetListPaczkomat(MetodaEksportuEnum metoda, KontoPaczkomaty daneNadawcy, IBazaUstawienPlikowych bazaUstawienPlikowych, IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro)
         {
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoListPaczkomaty)
+            if (metoda == MetodaEksportuEnum.Paczkomaty)
             {
                 return SubiektNexoDoPaczkomaty.Konwertuj(_dokument, SubiektNexoDoPaczkomatyUstawienia.Odczytaj(), daneNadawcy);
             }
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoListAllegroInPostShipXAufEuro || metoda == MetodaEksportuEnum.ListSubiektNexoDoListAllegroInPostKurierShipXAufEuro || metoda == MetodaEksportuEnum.ListSubiektNexoDoListAllegroInPostDwmAufEuro)
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty || metoda == MetodaEksportuEnum.InPostShipXAllegroKurier || metoda == MetodaEksportuEnum.InPostShipXAllegroPolecony)
             {
                 SubiektNexoDoAllegroInPostUstawienia ustawienia = bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroInPostUstawienia>(SubiektNexoDoAllegroInPostUstawienia.NAZWA_PLIKU);
                 return SubiektNexoDoAllegroInPost.Konwertuj(_dokument, daneNadawcy, ustawienia, metoda);
@@ -631,7 +635,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public ListUps GetListUps(KontoUps konto, MetodaEksportuEnum metoda, IBazaUstawienPlikowych baza)
         {
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoListUpsDcp)
+            if (metoda == MetodaEksportuEnum.Ups)
             {
                 return SubiektNexoDoUps.Konwertuj(_dokument, SubiektNexoDoUpsUstawienia.Odczytaj(), konto);
             }
@@ -652,12 +656,12 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public ListGeis GetListGeis(MetodaEksportuEnum metoda, KontoGeis konto)
         {
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoGeisPolKurierAllegro)
+            if (metoda == MetodaEksportuEnum.Geis)
             {
                 return SubiektNexoDoGeis.Konwetuj(dokument: _dokument, ustawienia: SubiektNexoDoGeisUstawienia.Odczytaj(), konto: konto, metoda: metoda);
             }
 
-            if (metoda == MetodaEksportuEnum.ListSubiektNexoDoGeisCargoUsKlient)
+            if (metoda == MetodaEksportuEnum.GeisCargo)
             {
                 return SubiektNexoDoGeisCargo.Konwetuj(dokument: _dokument, ustawienia: SubiektNexoDoGeisCargoUstawienia.Odczytaj(), konto: konto, metoda: metoda);
             }

@@ -176,7 +176,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 				}
 				#endregion
 				#region DSV
-				case MetodaEksportuEnum.DSV:
+				case MetodaEksportuEnum.Dsv:
 				{
 					var ustawienia = _ustawienie.Dekoduj<SubiektNexoDoDsvUstawienia>();
 					var list = SubiektNexoDoDsv.Konwertuj(_dokument, ustawienia, (KontoDsv)konto);
@@ -198,7 +198,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 				}
 				#endregion
 				#region GLS DE
-				case MetodaEksportuEnum.GLS_DE:
+				case MetodaEksportuEnum.GlsDe:
 				{
 					var ustawienia = _ustawienie.Dekoduj<SubiektNexoDoGlsDeUstawienia>();
 					// Print settings come from the settings file passed in, not from the decoded
@@ -222,10 +222,10 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 				}
 				#endregion
 				#region SWIAT PRZESYLEK
-				case MetodaEksportuEnum.SWIAT_PRZESYLEK:
+				case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
 				// Both variants share one converter. The method is passed on so the converter can
 				// tell them apart.
-				case MetodaEksportuEnum.SWIAT_PRZESYLEK_WYDAJ:
+				case MetodaEksportuEnum.SwiatPrzesylekPreRouting:
 				{
 					var ustawienia = _ustawienie.Dekoduj<SubiektNexoDoSwiatPrzesylekUstawienia>();
 					var list = SubiektNexoDoSwiatPrzesylek.Konwertuj(_dokument, ustawienia, metoda, (KontoSwiatPrzesylek)konto);
@@ -330,14 +330,14 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 		{
 			switch (metoda)
 			{
-				case MetodaEksportuEnum.GEIS:
+				case MetodaEksportuEnum.Geis:
 				{
 					var ustawienia = _ustawienie.Dekoduj<SubiektNexoDoGeisUstawienia>();
 					var lista = SubiektNexoDoGeis.Konwetuj(_dokument, ustawienia, konto, metoda);
 					lista.NadpiszPaczkiOpakowaniami(_opakowania, _mapowania);
 					return lista;
 				}
-				case MetodaEksportuEnum.GEIS_CARGO:
+				case MetodaEksportuEnum.GeisCargo:
 				{
 					var ustawienia = _ustawienie.Dekoduj<SubiektNexoDoGeisCargoUstawienia>();
 					var lista = SubiektNexoDoGeisCargo.Konwetuj(_dokument, ustawienia, konto, metoda);

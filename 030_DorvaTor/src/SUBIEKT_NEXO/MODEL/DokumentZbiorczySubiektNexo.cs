@@ -298,46 +298,46 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public PrzesylkaType GetListPoczty(MetodaEksportuEnum metoda, IBazaUstawienPlikowych bazaUstawienPlikowych, IPocztaWyszukiwaniePlacowek punktyPoczty, KontoPocztyPolskiej konto)
         {
-            if (metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_POLSKA_BIZNESOWA)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 return DokumentDoPrzesylkaBiznesowaKonwerter.Go(Zlaczony, UstawieniaDokumentSnDoBiznesowa.Odczytaj(), punktyPoczty, konto);
             }
-            if (metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_POLSKA_POLECONA)
+            if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 return DokumentSnDoPrzesylkaPoleconaKonwerter.Go(Zlaczony, UstawieniaDokumentSnDoPolecona.Odczytaj(), false);
             }
-            if (metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_POLSKA_POLECONA_ZAGRANIECZNA)
+            if (metoda == MetodaEksportuEnum.PocztaZagranicznaPolecona)
             {
                 return DokumentSnDoPrzesylkaPoleconaKonwerter.Go(Zlaczony, UstawieniaDokumentSnDoPolecona.Odczytaj(), true);
             }
             // Both unregistered methods share one settings file. Only the OPTIMUM method sets the
             // premium flag.
-            if (metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_PRZESYLKA_NIEREJESTROWANA || metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_PRZESYLKA_NIEREJESTROWANA_OPTIMUM)
+            if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna || metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
             {
-                var premium = metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_PRZESYLKA_NIEREJESTROWANA_OPTIMUM;
+                var premium = metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa;
                 var ustawienia = bazaUstawienPlikowych.ZPliku<DokumentSnDoNierejestrowanaKrajowaUstawienia>(DokumentSnDoNierejestrowanaKrajowaUstawienia.NAZWA_PLIKU);
                 return DokumentSnDoNierejestrowanaKrajowaKonwerter.Go(Zlaczony, ustawienia, premium);
             }
-            if (metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_PRZESYLKA_USLUGA_KURIERSKA)
+            if (metoda == MetodaEksportuEnum.PocztaValrovia)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<UstawieniaDokumentSnDoUslugaKurierska>("subiekt_nexo_poczta_usl_kurierska_ustawienia.xml");
                 return DokumentSnDoUslugaKurierska.Go(Zlaczony, ustawienia, punktyPoczty, konto);
             }
-            if (metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_VALROVIA_KURIER_2021)
+            if (metoda == MetodaEksportuEnum.PocztaValroviaKurier2021)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<DokumentSnDoValroviaKurier2021Ustawienia>(DokumentSnDoValroviaKurier2021Ustawienia.NAZWA_PLIKU);
                 return DokumentSnDoValroviaKurier2021.Go(Zlaczony, ustawienia, punktyPoczty, konto);
             }
-            if (metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_POLSKA_PPN)
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowa)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<DokumentSnDoPrzesylkaPaletowaUstawienia>(DokumentSnDoPrzesylkaPaletowaUstawienia.NAZWA_PLIKU);
                 return DokumentSnDoPrzesylkaPaletowa.Konwertuj(Zlaczony, ustawienia, konto);
             }
-            if (metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_POLSKA_FIRMOWA_POLECONA)
+            if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona)
             {
                 return DokumentSnDoFirmowaPolecona.Go(Zlaczony, UstawieniaDokumentSnDoFirmowaPolecona.Odczytaj());
             }
-            if (metoda == MetodaEksportuEnum.SUBIEKT_NEXO_DO_POCZTA_POLSKA_PACZKA_MINI)
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaMini)
             {
                 return DokumentDoPaczkaMini.Konwertuj(Zlaczony);
             }
@@ -410,7 +410,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public ListUps GetListUps(KontoUps konto, MetodaEksportuEnum metoda, IBazaUstawienPlikowych baza)
         {
-            if (metoda == MetodaEksportuEnum.UPS_WEB_2021)
+            if (metoda == MetodaEksportuEnum.Ups)
             {
                 var dokument = SubiektNexoDoUps.Konwertuj(Zlaczony, SubiektNexoDoUpsUstawienia.Odczytaj(), konto);
                 dokument.ZapiszDaneZrodla(Glowny.GetDaneZrodla(), Glowny.GetDataImportu(), konto);
@@ -584,7 +584,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public ListInPostShipX GetListInPostShipX(MetodaEksportuEnum metoda, KontoInPostShipX konto, IBazaUstawienPlikowych bazaUstawien, IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro, IWyborGabarytuPaczkomatu wyborOperatora)
         {
-            if (metoda == MetodaEksportuEnum.INPOST_SHIPX_KURIER)
+            if (metoda == MetodaEksportuEnum.InPostShipXKurier)
             {
                 var dokument = SubiektNexoDoInPostKurierShipx.Konwertuj(Zlaczony, SubiektNexoDoInpostKurierUstawienia.Odczytaj(), konto);
                 dokument.ZapiszDaneZrodla(Glowny.GetDaneZrodla(), Glowny.GetDataImportu(), konto);
@@ -592,7 +592,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 return dokument;
             }
 
-            if (metoda == MetodaEksportuEnum.INPOST_SHIPX_PACZKOMAT)
+            if (metoda == MetodaEksportuEnum.InPostShipXPaczkomaty)
             {
                 var dokument = SubiektNexoDoPaczkomatyShipx.Konwertuj(Zlaczony, SubiektNexoDoPaczkomatyUstawienia.Odczytaj(), konto);
                 dokument.ZapiszDaneZrodla(Glowny.GetDaneZrodla(), Glowny.GetDataImportu(), konto);
@@ -604,9 +604,9 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 // The Allegro variants share one settings file and one converter. The method is
                 // passed on to the converter.
-                case MetodaEksportuEnum.INPOST_SHIPX_PACZKOMAT_ALLEGRO_CHOICE:
-                case MetodaEksportuEnum.INPOST_SHIPX_PACZKOMAT_ALLEGRO_SMART:
-                case MetodaEksportuEnum.INPOST_SHIPX_PACZKOMAT_ALLEGRO_ONE_BOX:
+                case MetodaEksportuEnum.InPostShipXAllegroPaczkomaty:
+                case MetodaEksportuEnum.InPostShipXAllegroPolecony:
+                case MetodaEksportuEnum.InPostShipXAllegroKurier:
                 {
                     var ustawienia = bazaUstawien.ZPliku<SubiektNexoDoAllegroInPostUstawienia>(SubiektNexoDoAllegroInPostUstawienia.NAZWA_PLIKU);
                     var dokument = SubiektNexoDoAllegroInPostShipx.Konwertuj(Zlaczony, konto, ustawienia, metoda);
@@ -632,18 +632,18 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 // Same converter as DPD_KRAJOWY_POBRANIOWY but with the Allegro DPD settings file.
                 // MetodaEksportu is then set explicitly on the result.
-                case MetodaEksportuEnum.DPD_ODBIOR_OD_NADAWCY:
+                case MetodaEksportuEnum.DPD:
                     {
                         var ustawienia = bazaUstawien.ZPliku<UstawieniaDokumentSnDoListAllegroDpd>(UstawieniaDokumentSnDoListAllegroDpd.NAZWA_PLIKU);
                         // The account is cast to the carrier's own type, so an account of another
                         // carrier throws InvalidCastException.
                         var dok = DokumentSnDoListDPD.Konwertuj(Zlaczony, ustawienia, (KontoDPD)konto);
                         dok.ZapiszDaneZrodla(Glowny.GetDaneZrodla(), GetDataImportu(), konto);
-                        dok.MetodaEksportu = MetodaEksportuEnum.DPD_ODBIOR_OD_NADAWCY;
+                        dok.MetodaEksportu = MetodaEksportuEnum.DPD;
                         dok.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                         return dok;
                     }
-                case MetodaEksportuEnum.DPD_KRAJOWY_POBRANIOWY:
+                case MetodaEksportuEnum.AllegroDpd:
                     {
                         var ustawienia = bazaUstawien.ZPliku<UstawieniaDokumentSnDoListDPD>(UstawieniaDokumentSnDoListDPD.NAZWA_PLIKU);
                         var dok = DokumentSnDoListDPD.Konwertuj(Zlaczony, ustawienia, (KontoDPD)konto);
@@ -651,7 +651,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                         dok.DodatkowoPowiazaneRekordyZrodla = GetZrodlaDodatkowychDokumentow();
                         return dok;
                     }
-                case MetodaEksportuEnum.PEKAES_KRAJOWA_DOKUMENT:
+                case MetodaEksportuEnum.Pekaes:
                 {
                     var ustawienia = bazaUstawien.ZPliku<SubiektNexoDoPekaesUstawienia>("subiekt_nexo_pekaes_ustawienia.xml");
                     var dok = SubiektNexoDoPekaes.Konwertuj(Zlaczony, ustawienia, (KontoPekaes)konto);
@@ -660,7 +660,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     return dok;
                 }
                     
-                case MetodaEksportuEnum.DPD_PICKUP_ODBIOR_OD_NADAWCY:
+                case MetodaEksportuEnum.DpdPickUp:
                     {
                         var ustawienia = bazaUstawien.ZPliku<UstawieniaDokumentSnDoListDpdPickup>(UstawieniaDokumentSnDoListDpdPickup.NAZWA_PLIKU);
                         var dok = DokumentSnDoListDpdPickup.Konwertuj(Zlaczony, ustawienia, (KontoDPD)konto);
@@ -671,7 +671,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     
                 // These settings come from the settings database for this workstation, not from a
                 // file. When no stored setting is found, default settings are used.
-                case MetodaEksportuEnum.DSV_ODBIOR_W_PUNKCIE_KRAJOWY:
+                case MetodaEksportuEnum.Dsv:
                     {
                         var ustawienia = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoDsv)?.Dekoduj<SubiektNexoDoDsvUstawienia>() ?? new SubiektNexoDoDsvUstawienia();
                         var dok = SubiektNexoDoDsv.Konwertuj(Zlaczony, ustawienia, (KontoDsv)konto);
@@ -681,8 +681,8 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     }
                     
                 // Both GLS methods use one converter, and the settings are chosen by method.
-                case MetodaEksportuEnum.GLS_KURIER_KRAJOWY:
-                case MetodaEksportuEnum.GLS_ODBIOR_W_PUNKCIE_KRAJOWY:
+                case MetodaEksportuEnum.Gls:
+                case MetodaEksportuEnum.GlsPlShopDelivery:
                 {
                     var ustawienia = SubiektNexoDoGlsUstawieniaOdczyt.Get(bazaUstawien, metoda);
                     var dok = SubiektNexoDoGls.Konwertuj(Zlaczony, ustawienia, (KontoGls)konto, metoda);
@@ -693,7 +693,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     
                 // Two settings sources are used: conversion settings from the settings database
                 // for this workstation, and print settings from a file.
-                case MetodaEksportuEnum.GLS_DE_API13_V1_7:
+                case MetodaEksportuEnum.GlsDe:
                 {
                     var ustawienia = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoGlsDe)?.Dekoduj<SubiektNexoDoGlsDeUstawienia>() ?? new SubiektNexoDoGlsDeUstawienia();
                     var ustDruku = bazaUstawien.ZPliku<UstawieniaWydrukuGlsDe>(UstawieniaWydrukuGlsDe.NAZWA_PLIKU);
@@ -703,8 +703,8 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     return dok;
                 }
                     
-                case MetodaEksportuEnum.ODBIOR_W_PUNKCIE_KURIER2000:
-                case MetodaEksportuEnum.KURIER2000_GLS_KURIER_KRAJOWY:
+                case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
+                case MetodaEksportuEnum.SwiatPrzesylekPreRouting:
                 {
                     var ustawienia = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoSwiatPrzesylek)?.Dekoduj<SubiektNexoDoSwiatPrzesylekUstawienia>() ?? new SubiektNexoDoSwiatPrzesylekUstawienia();
                     var dok = SubiektNexoDoSwiatPrzesylek.Konwertuj(Zlaczony, ustawienia, metoda, (KontoSwiatPrzesylek)konto);
@@ -715,7 +715,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 // The checks run before any window opens. The account must list at least one
                 // carrier, and the carrier-choice settings must hold at least one mapping.
                 // Otherwise a KomunikatException stops the export with a message for the user.
-                case MetodaEksportuEnum.POLKURIER_SL653:
+                case MetodaEksportuEnum.Polkurier:
                 {
                     var kontoTyp = (KontoPolkurier)konto;
                     if ((kontoTyp.DostepniPrzewoznicy == null) || (!kontoTyp.DostepniPrzewoznicy.Any()))

@@ -77,144 +77,89 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 
             switch (metoda)
             {
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ShipXInpost:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ShipXInpostPaletyWewnetrzne:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ShipXOneDayOneServicePlus:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ShipXOneDayOneServiceWie:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ShipXOneDayOneServicePlusNotRO:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXKurier:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXAllegroKurier:
                     // All ShipX courier variants listed here share one recipient shape. The parcel
                     // locker variants are handled separately further down.
                     return DO_INPOST.WyszukanyKontrahentSubiektNexoDoOdbiorcaShipX.Konwertuj(_wybranyKontrahent);
 
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPDKuriverAPI:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPDKuriverAPIKurierPaleta:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPDKuriverAPIOdbiorOsobisty:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPD:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroDpd:
                     return DO_DPD.WyszukanyKontrahentSubiektNexoDoOdbiorcaDPD.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DSVListPrzewozowyCSV:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Dsv:
                     return DO_LISTU.DSV.WyszukanyKontrahentSubiektNexoDoOdbiorcaDsv.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.JASListPrzewozowyCSV:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.JasFbg:
                     return DO_JAS.WyszukanyKontrahentSubiektNexoDoOdbiorcaJas.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.UPS8Plus:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.UPS8PlusPaczkaWDniuDoSilnejWojna:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.UPS8PlusPaczkaWDniuPrzedSilna:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Ups:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.UpsAccessPoint:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroUpsAccessPoint:
                     return DO_UPS.WyszukanyKontrahentSubiektNexoDoOdbiorcaUPS.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.FedexWWAPI:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.FedEx:
                     return DO_FEDEX.WyszukanyKontrahentSubiektNexoDoOdbiorcaFedex.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaXML:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaPobranie:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EMSPocztyPolskieg:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EMSPocztyPolskiePobranie:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EMSWysylkaMiedzynarodowaXML:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaKurierKrajowyNaListyPrzewozoweXML:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaKurierNaListyPrzewozoweXML:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EkonomicznyCsv:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EkonomicznyCsvCenaZMarzaKurjer:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EkonomicznyCsvCenaZMarzaOdbior:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaPaczkaPocztowaCSV:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaPaczkaWOdbiorzeCSV:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaPaczkaPocztowaGabaryt:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaElektroniczneNadaniePrzesylekPobraniowychLabelsCZRKRJ:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaElektroniczneNadaniePrzesylekPobraniowychLabels:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaElektroniczneNadaniePrzesylekLabelsCZRKRJ:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaElektroniczneNadaniePrzesylekLabels:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaXMLLabelsKRAJ:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaPobranieLabelsKRAJ:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EMSPocztyPolskiePobranieLabelsKRAJ:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EMSPocztyPolskieLabelsKRAJ:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaListPolecony:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPolskaListPoleconyPobranie:
+                case var m when ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(m)?.Interfejs == ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.ElektronicznyNadawca:
                     // Every postal method in this group, whether XML, CSV, label or registered
                     // letter, produces the same postal address type.
                     return DO_POCZTY.KontrahentSubiektNexoDoAdresPoczty.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ZasilekPocztowy:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ZasilekPocztowyBankowy:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DuzyFormatPocztowy:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DuzyFormatPocztowyBankowy:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ListPriorytetowy:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ListPriorytetowyPobranie:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ListPriorytetowyPobranieBankowy:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ListPolecony:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ApaczkaXMLPaczkomatPaczka:
-                    // These postal method names are routed to the Apaczka converter, not the
-                    // postal address converter above. Moving one of them changes the type that
-                    // comes back.
+                case var m when ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(m)?.Interfejs == ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Apaczka:
+                    // The aPaczka methods are routed to the Apaczka converter, not the postal
+                    // address converter above.
                     return DO_APACZKA.WyszukanyKontrahentSubiektNexoDoOdbiorcaApaczka.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GeisXML:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GeisPRT:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Geis:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GeisCargo:
                     // The Geis converter is in the DO_APACZKA namespace, and both Geis methods use
                     // it.
                     return DO_APACZKA.WyszukanyKontrahentSubiektNexoDoOdbiorcaGeis.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ŚwiatPrzesylekPobranieXLS:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ŚwiatPrzesylekEUROXLS:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SwiatPrzesylekNonRouting:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SwiatPrzesylekPreRouting:
                     return DO_LISTU.SWIAT_PRZESYLEK.WyszukanyKontrahentSubiektNexoDoOdbiorcaSwiatPrzesylek.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.OrlenPaczkaXML:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.OrlenPaczkaPrgaZagranica:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PaczkaWRuch:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PaczkaWRuchAllegro:
                     return DO_LISTU.ORLEN_PACZKA.WyszukanyKontrahentSubiektNexoDoOdbiorcaPWR.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DHLExpressService:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DHLExpressServiceEmailNotification:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DHLExpressServiceGround:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Dhl24:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Dhl24AllegroWieczor:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Dhl24Zwrot:
                     return DO_DHL.WyszukanyKontrahentSubiektNexoDoOdbiorcaDHL.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PatronServiceXml:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PatronService:
                     return DO_PATRON.WyszukanyKontrahentSubiektNexoDoOdbiorcaPatronService.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Schenker:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SchenkerEmail:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SchenkerParcel:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SchenkerSystem:
                     return DO_LISTU.SCHENKER.WyszukanyKontrahentSubiektNexoDoOdbiorcaSchenker.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SUUSXMLysk:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Suus:
                     return DO_SUUS.WyszukanyKontrahentSubiektNexoDoOdbiorcaSuus.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.OmnisellJSON:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.OmnisellDhl:
                     return DO_ONISELL.WyszukanyKontrahentSubiektNexoDoOdbiorcaOmnisell.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SkyLogisticXML:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.SkyLogistic:
                     return DO_SKYLOGISTIC.WyszukanyKontrahentSubiektNexoDoOdbiorcaSkyLogistic.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GLS:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Gls:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsPlShopDelivery:
                     return DO_GLS.WyszukanyKontrahentSubiektNexoDoAdresZKontaktemGls.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsDeCSV:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsDe:
                     // GLS DE CSV uses a converter in the DO_LISTU.DSV namespace, unlike the GLS,
                     // GLS CZ and GLS HU cases.
                     return DO_LISTU.DSV.WyszukanyKontrahentSubiektNexoDoAdresGlsDe.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsCzCSV:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsCz:
                     return DO_GLSCZ.WyszukanyKontrahentSubiektNexoDoKontrahentGlsCz.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PekaesCSV:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Pekaes:
                     return DO_PEKAES.WyszukanyKontrahentSubiektNexoDoKontrahentPekaes.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPDPickupCSV:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ShipXInpostLockers:
-                    // A DPD pickup method and the InPost lockers method share one location type
-                    // from DO_INPOST, so a change there affects both carriers.
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DpdPickUp:
+                    // The DPD pickup method takes the location type from DO_INPOST.
                     return DO_INPOST.WyszukanyKontrahentSubiektNexoDoLokacja.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ShipXInpostPaczkomat:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ShipXInpostPaczkomatPaleta:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ShipXInpostPaczkomatZwrotny:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXPaczkomaty:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXAllegroPaczkomaty:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.InPostShipXAllegroPolecony:
                     // Locker based ShipX methods produce a locker recipient, not the courier
                     // recipient used by the other ShipX cases.
                     return DO_PACZKOMATY.WyszukanyKontrahentSubiektNexoDoOdbiorcaPaczkomat.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EurohermesXML:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EurohermesXMLBrexit:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EurohermesXMLBrexitCard:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EurohermesXMLBrexitCardB2BMultipack:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EurohermesXMLCard:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EurohermesXMLCardB2B:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.EurohermesXMLCardB2BMultipack:
+                case var m when ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(m)?.Interfejs == ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Eurohermes:
                     return DO_EUROHERMES.WyszukanyKontrahentSubiektNexoDoOdbiorcaEurohermes.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PostIntCreateParcel:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PostIntCreateParcelCollectPackCompanycode:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PostIntDLDataExportedCreateParcel:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PostIntDLDataExportedCreateParcelCollectPackCompanycode:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PostIntDLnvoiceRef:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PostIntFulfillmentParcel:
+                case var m when ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(m)?.Interfejs == ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.PostInternational:
                     return DO_POST_INT.WyszukanyKontrahentSubiektNexoDoOdbiorcaPostInt.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsHuRctCSV:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsHuCSV:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.GlsHuSK:
+                case var m when ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(m)?.Interfejs == ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.GlsHuMyGls:
                     return DO_GLS_HU.WyszukanyKontrahentSubiektNexoDoOdbiorcaGlsHu.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogisticCsv:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogisticCsvPaleta:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogisticCsvPaczkomat:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogisticCsvPack:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CzechLogisticCsvPaletaKonsolidacja:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CleanCargoCompactBusinessCsv:
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.CleanCargoCompactHomeCsv:
+                case var m when ModelSTD.COMON.MetodyEksportu.Instance.GetMetoda(m)?.Interfejs == ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.CzechLogistic:
                     // The two CleanCargo methods reuse the Czech Logistic converter.
                     return DO_CZECH_LOGISTIC.WyszukanyKontrahentSubiektNexoDoOdbiorcaCzechLogistic.Konwertuj(_wybranyKontrahent);
-                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PolkurierXML:
+                case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Polkurier:
                     return DO_LISTU.POLKURIER.KontrahentSubiektNexoDoOdbiorcaPolkurier.Konwertuj(_wybranyKontrahent);
                 // Methods with no explicit case are resolved through the carrier interface in
                 // their method definition. Adding a method whose interface is CzechLogistic or

@@ -70,11 +70,11 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			// other resolved action performs no export, and only the timing is logged.
 			if (akcja == DorvaTor.Model.COMON.ENUMS.AkcjaPoZakonczeniuKompletacji.EksportDoChin)
 			{
-				Eksportuj(dokument, false, _historia, metodaEksportu, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem, false, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Wlasna));
+				Eksportuj(dokument, false, _historia, metodaEksportu, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem, false, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak));
 			}
 			else if (akcja == DorvaTor.Model.COMON.ENUMS.AkcjaPoZakonczeniuKompletacji.EksportOtwarcie)
 			{
-				Eksportuj(dokument, true, _historia, metodaEksportu, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem, false, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Wlasna));
+				Eksportuj(dokument, true, _historia, metodaEksportu, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem, false, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak));
 			}
 			DorvaTor.ModelSTD.LOGER.Loger.Instance.ZalogujWydajnoscMetody(ben.Stop());
 		}

@@ -181,7 +181,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // The courier method is fixed here. GetPrzygotowanielistu receives the same value, so
             // the letter preparation always matches the method passed to Eksportuj.
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.kurier48;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.PocztaPaczka48;
             // Eksportuj reads _setKompletacja and _przedEksportem here, so both must be loaded
             // before any export command runs. The second argument false means the export runs
             // without the editing step.
@@ -205,7 +205,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
         public void EksportWybranegoDoFenritraEdycjaExecute()
         {
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.kurier48;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.PocztaPaczka48;
             // This is the same call as the plain courier export except for true, which sends the
             // document through editing before export.
             Eksportuj(WybranyDokument, true, _historia, metoda, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem,
@@ -256,7 +256,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // The economy registered-letter export. This differs from the edit variant below only
             // in the false flag.
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.polecona_ekonomiczna_file;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.PocztaPoleconyEkonomiczny;
             Eksportuj(WybranyDokument, false, _historia, metoda, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem,
             _setKompletacja.UruchamiajPrzedEksportem, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(metoda));
         }
@@ -279,7 +279,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void EksportWybranegoDoPoleconaEkoEdycjaEkoExecute()
         {
             // The same method as the economy export, with editing enabled.
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.polecona_ekonomiczna_file;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.PocztaPoleconyEkonomiczny;
             Eksportuj(WybranyDokument, true, _historia, metoda, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem,
            _setKompletacja.UruchamiajPrzedEksportem, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(metoda));
 
@@ -302,7 +302,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void EksportWybranegoDoPoleconaPrioExecute()
         {
             // The priority registered-letter export, without editing.
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.polecona_priorytetowa_file;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.PocztaPoleconyPriorytetowy;
             Eksportuj(WybranyDokument, false, _historia, metoda, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem,
             _setKompletacja.UruchamiajPrzedEksportem, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(metoda));
         }
@@ -325,7 +325,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void EksportWybranegoDoPoleconaPrioEdycjaExecute()
         {
             // The priority registered-letter export, with editing.
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.polecona_priorytetowa_file;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.PocztaPoleconyPriorytetowy;
             Eksportuj(WybranyDokument, true, _historia, metoda, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem,
            _setKompletacja.UruchamiajPrzedEksportem, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(metoda));
 
@@ -372,7 +372,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void EksportWybranegoDoFirmowaPoleconaExecute()
         {
             // The business registered-letter export, without editing.
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.polecona_firmowa_file;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona;
             Eksportuj(WybranyDokument, false, _historia, metoda, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem,
          _setKompletacja.UruchamiajPrzedEksportem, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(metoda));
         }
@@ -395,7 +395,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void EksportWybranegoDoFirmowaPoleconaEdycjaExecute()
         {
             // The business registered-letter export, with editing.
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.polecona_firmowa_file;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona;
             Eksportuj(WybranyDokument, true, _historia, metoda, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem,
         _setKompletacja.UruchamiajPrzedEksportem, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(metoda));
         }
@@ -418,7 +418,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void EksportWybranegoDoValroviaExecute()
         {
             // The express post export, without editing.
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.valrovia_polska_file;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.PocztaValrovia;
             Eksportuj(WybranyDokument, false, _historia, metoda, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem,
          _setKompletacja.UruchamiajPrzedEksportem, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(metoda));
         }
@@ -441,7 +441,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void EksportWybranegoDoValroviaEdycjaExecute()
         {
             // The express post export, with editing.
-            MetodaEksportuEnum metoda = MetodaEksportuEnum.valrovia_polska_file;
+            MetodaEksportuEnum metoda = MetodaEksportuEnum.PocztaValrovia;
             Eksportuj(WybranyDokument, true, _historia, metoda, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem,
         _setKompletacja.UruchamiajPrzedEksportem, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(metoda));
         }

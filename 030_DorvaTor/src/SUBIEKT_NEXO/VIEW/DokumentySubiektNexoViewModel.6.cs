@@ -81,42 +81,42 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // It runs even for branches that set a fixed title.
             var metoda = MetodyEksportu.Instance.GetMetoda(metodaEnum);
 
-            if (metodaEnum == MetodaEksportuEnum.ALLEGRO_WYSYLKA_POLECONA_OPLACZONA_PRIORYTETEM)
+            if (metodaEnum == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
             {
                 var vm = new SubiektNexoDoAllegroPoleconaUstawieniaViewModel(_bazaUstawienPlikowych);
                 _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.ALLEGRO_VALROVIA_ODBIOR_W_PUNKCIE)
+            if (metodaEnum == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 var vm = new SubiektNexoDoAllegroPocztaOdbiorWPunkcieUstawieniaViewModel(_bazaUstawienPlikowych, _subiekt.PobierzSposobyDostawy(), _subiekt, _windowService);
                 _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.ALLEGRO_VALROVIA_KURIER48)
+            if (metodaEnum == MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 var vm = new SubiektNexoDoAllegroValrovia48UstawieniaViewModel(_bazaUstawienPlikowych, _subiekt.PobierzSposobyDostawy());
                 _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.ALLEGRO_VALROVIA_KURIER24)
+            if (metodaEnum == MetodaEksportuEnum.AllegroValroviaKurier24)
             {
                 var vm = new SubiektNexoDoAllegroValrovia24UstawieniaViewModel(_bazaUstawienPlikowych, _subiekt.PobierzSposobyDostawy());
                 _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.VALROVIA_KURIER_2021)
+            if (metodaEnum == MetodaEksportuEnum.PocztaValroviaKurier2021)
             {
                 var vm = new DokumentSnDoValroviaKurier2021UstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawienPlikowych, _subiekt.PobierzSposobyDostawy());
                 _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_BIZNESOWA)
+            if (metodaEnum == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 // This branch and the other Show/ShowDialog branches create the view directly and
                 // open it modally instead of going through _windowService. That means the call
@@ -126,35 +126,35 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_USLUGA_KURIERSKA)
+            if (metodaEnum == MetodaEksportuEnum.PocztaValrovia)
             {
                 var window = new UstawieniaDokumentSnDoUslugaKurierskaView(new UstawieniaDokumentSnDoUslugaKurierskaViewModel(_subiekt.PobierzSposobyDostawy(), _bazaUstawienPlikowych));
                 window.ShowDialog();
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_PRZESYLKA_PALETOWA)
+            if (metodaEnum == MetodaEksportuEnum.PocztaPrzesylkaPaletowa)
             {
                 var vm = new DokumentSnDoPrzesylkaPaletowaUstawieniaViewModel(_bazaUstawienPlikowych, _windowService, _messageService, _subiekt);
                 _windowService.ShowWindow(vm, $"SUBIEKT NEXO -> {metoda.Nazwa}");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_NIEREJESTROWANE_POBRANIE || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_NIEREJESTROWANA_KRAJOWA)
+            if (metodaEnum == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa || metodaEnum == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna)
             {
                 var vm = new DokumentSnDoNierejestrowanaKrajowaUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawienPlikowych);
                 _windowService.ShowWindow(vm, "Subiekt nexo - nierejestrowana");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_PACZKA_ZAGRANICZNA || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_PALETOWAYD)
+            if (metodaEnum == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon || metodaEnum == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio)
             {
                 var vm = new UstawieniaDokumentSnDoPaczkaZagranicznaViewModel(_bazaUstawienPlikowych);
                 _windowService.ShowWindow(vm, "Subiekt nexo -> zagr. do Unii");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_DPD)
+            if (metodaEnum == MetodaEksportuEnum.AllegroDpd)
             {
                 // All three DPD variants share one view and view model. Only the settings class
                 // and the file read here differ, so each variant keeps its own stored header.
@@ -164,7 +164,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_DPD)
+            if (metodaEnum == MetodaEksportuEnum.DPD)
             {
                 var staryNaglowek = _bazaUstawienPlikowych.ZPliku<UstawieniaDokumentSnDoListDPD>(UstawieniaDokumentSnDoListDPD.NAZWA_PLIKU);
                 var window = new UstawieniaDokumentSnDoListDPDView(new UstawieniaDokumentSnDoListDPDViewModel(_windowService, _subiekt, _bazaUstawienPlikowych, staryNaglowek, _messageService));
@@ -172,7 +172,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_DPD_PICKUP)
+            if (metodaEnum == MetodaEksportuEnum.DpdPickUp)
             {
                 var staryNaglowek = _bazaUstawienPlikowych.ZPliku<UstawieniaDokumentSnDoListDpdPickup>(UstawieniaDokumentSnDoListDpdPickup.NAZWA_PLIKU);
                 var window = new UstawieniaDokumentSnDoListDPDView(new UstawieniaDokumentSnDoListDPDViewModel(_windowService, _subiekt, _bazaUstawienPlikowych, staryNaglowek, _messageService));
@@ -180,7 +180,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_DSV)
+            if (metodaEnum == MetodaEksportuEnum.Dsv)
             {
                 // These are per-workstation settings from the settings store. The two leading
                 // zeros are passed as they stand. When no record exists yet, a new unsaved
@@ -197,33 +197,33 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // All six Allegro InPost variants open the same settings window. The window gets no
             // method value, so these variants share their settings.
-            if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO
-                || metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO_KURIER
-                || metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO_KURIER_PACZKOMAT
-                || metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO_POBRANIE
-                || metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO_KURIER_PACZKOMAT_POBRANIE
-                || metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_INPOST_ALLEGRO_KURIER_POBRANIE)
+            if (metodaEnum == MetodaEksportuEnum.InPostAllegro
+                || metodaEnum == MetodaEksportuEnum.InPostAllegroKurier
+                || metodaEnum == MetodaEksportuEnum.InPostAllegroPaczkomaty
+                || metodaEnum == MetodaEksportuEnum.InPostAllegroMiniPaczka
+                || metodaEnum == MetodaEksportuEnum.InPostAllegroPaczkomaty
+                || metodaEnum == MetodaEksportuEnum.InPostAllegroKurier)
             {
                 var vm = new SubiektNexoDoAllegroInPostUstawieniaViewModel(_subiekt, _bazaUstawienPlikowych, _windowService);
                 _windowService.ShowWindow(vm, "Subiekt nexo -> Allegro InPost");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_APACZKA)
+            if (MetodyEksportu.Instance.GetMetoda(metodaEnum)?.Interfejs == DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Apaczka)
             {
                 var window = new SubiektNexoDoApaczkaUstawieniaView();
                 window.ShowDialog();
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.DHL_ZWROT_PICH_PRZESYLKA)
+            if (metodaEnum == MetodaEksportuEnum.Dhl24Zwrot)
             {
                 var vm = new SubiektNexoDoListZwrotnyDhlUstawieniaViewModel(_bazaUstawienPlikowych);
                 _windowService.ShowWindow(vm, "Subiekt nexo -> DHL Zwrot");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_GEIS_CARGO)
+            if (metodaEnum == MetodaEksportuEnum.GeisCargo)
             {
                 var vm = SubiektNexoDoGeisCargoUstawieniaViewModel.DlaUstawienPlikowych();
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> GEIS CARGO");
@@ -232,14 +232,14 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // Both GLS methods share one view. The view model receives metodaEnum, so it can still
             // tell the two methods apart.
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_GLS_PR_RODZICS || metodaEnum == MetodaEksportuEnum.ALLEGRO_GLS_PR_RODZICS_POBRANIE)
+            if (metodaEnum == MetodaEksportuEnum.Gls || metodaEnum == MetodaEksportuEnum.GlsPlShopDelivery)
             {
                 var window = new SubiektNexoDoGlsUstawieniaView(new SubiektNexoDoGlsUstawieniaViewModel(_windowService, _subiekt, _messageService, _bazaUstawienPlikowych, metodaEnum));
                 window.ShowDialog();
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_GLS_DE)
+            if (metodaEnum == MetodaEksportuEnum.GlsDe)
             {
                 var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoGlsDe);
                 if (ustawienie == null)
@@ -251,14 +251,14 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
 
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_GEIS_KURIER)
+            if (metodaEnum == MetodaEksportuEnum.Geis)
             {
                 var vm = SubiektNexoDoGeisUstawieniaViewModel.DlaUstawienPlikowych();
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO - GEIS");
                 return;
             }
 
-            if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_DHL_PARCELSHOP_GDANSK)
+            if (metodaEnum == MetodaEksportuEnum.DhlParcelShop)
             {
                 // The settings are read here and written back only when the view model reports
                 // that it saved them. The write-back relies on ShowWindow returning only after the
@@ -274,13 +274,13 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
 
 
-            else if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_GEODIS_PL)
+            else if (metodaEnum == MetodaEksportuEnum.Pekaes)
             {
                 var vm = new SubiektNexoDoPwrUstawieniaViewModel(_windowService, _messageService, _subiekt, _bazaUstawienPlikowych, metodaEnum);
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> OPREN PACZKA");
 
             }
-            else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_WYGODNE_KURIERY_EKO)
+            else if (metodaEnum == MetodaEksportuEnum.Pekaes)
             {
                 // Only dictionary values with IdSlownika 117 are passed to this view. The cast
                 // assumes every item in WartosciSlownikowe is a WartoscSlownikaNazwaOpisId. Any
@@ -289,7 +289,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> GEODIS");
             }
 
-            else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_JAS)
+            else if (metodaEnum == MetodaEksportuEnum.JasFbg)
             {
                 var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoJasFbg);
                 if (ustawienie == null)
@@ -299,7 +299,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> JAS FBG");
 
             }
-            else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_POLKURIER)
+            else if (metodaEnum == MetodaEksportuEnum.Polkurier)
             {
 
                 // The carrier list is built from the Polkurier accounts of the current profile,
@@ -311,7 +311,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 _windowService.ShowWindow(vm, $"NEXO - {metoda.Nazwa}");
             }
 
-            else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_SUUS)
+            else if (metodaEnum == MetodaEksportuEnum.Suus)
             {
                 var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoSuus);
                 if (ustawienie == null)
@@ -322,7 +322,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             }
 
-            else if (metodaEnum == MetodaEksportuEnum.ŚWIAT_PRZESYŁEK_PACZKA_KURIERSKA || metodaEnum == MetodaEksportuEnum.ŚWIAT_PRZESYŁEK_ALLEGRO_KURER_48H)
+            else if (metodaEnum == MetodaEksportuEnum.SwiatPrzesylekNonRouting || metodaEnum == MetodaEksportuEnum.SwiatPrzesylekPreRouting)
             {
                 var ustawienie = _bazaUstawien.PobierzUstawienie(0, 0, StanowiskoDoustawien.Get(), RodzajUstawienia.SubiektNexoDoSwiatPrzesylek);
                 if (ustawienie == null)
@@ -331,9 +331,11 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 var vm = new SubiektNexoDoSwiatPrzesylekUstawieniaViewModel(_windowService, _messageService, _subiekt, ustawienie, _bazaUstawien, AdminPrefs.Instance.GetIdZalogowanego());
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> ŚWIAT PRZESYŁEK");
             }
-            else if (metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_KURIER3W1_EKONOMICZNA || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_KURIER3W1_PRIORYTETOWA
-                || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_KURIERUNIWERSALNA_EKONOMICZNA || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_KURIERUNIWERSALNA_PRIORYTETOWA
-                || metodaEnum == MetodaEksportuEnum.SUBIEKT_NEXO_ALLEGRO_KURIERUNIWERSALNADOBIERAJACPLATNOSC_EKONOMICZNA || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_ODBIOR_W_PUNKCIE_EKONOMICZNA || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_ODBIOR_W_PUNKCIE_PRIORYTETOWA || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_SMART_EKONOMICZNA || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_SMART_PRIORYTETOWA)
+            else if (metodaEnum == MetodaEksportuEnum.WzAAllegroUpsDo10 || metodaEnum == MetodaEksportuEnum.WzaUps || metodaEnum == MetodaEksportuEnum.WzaAllegroDpd
+                || metodaEnum == MetodaEksportuEnum.WzaDpd || metodaEnum == MetodaEksportuEnum.WzaFedex || metodaEnum == MetodaEksportuEnum.WzaAllegroDpdZaGranice
+                || metodaEnum == MetodaEksportuEnum.WzaAllegroOneUps || metodaEnum == MetodaEksportuEnum.WzaAllegroOneKurierXpress || metodaEnum == MetodaEksportuEnum.WzaAllegro
+                || metodaEnum == MetodaEksportuEnum.WzaAllegroOneKurierJutro || metodaEnum == MetodaEksportuEnum.WzaAllegroOneKurierDzis || metodaEnum == MetodaEksportuEnum.WzaAllegroKurierValrovia
+                || metodaEnum == MetodaEksportuEnum.WzaAllegroKurierDhl)
             {
                 // Each WZA method has its own settings file, named by SubiektNexoDoWzaNazwyPlikow.
                 // The name is copied onto the loaded object so that a later save goes back to the
@@ -349,12 +351,10 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             }
 
-            else if (metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_SMART_ECO || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_SMART_PRIORYTET
-                                                                            || metodaEnum == MetodaEksportuEnum.WZA_ALLEGRO_SMART_TAXI_ECO
-                                                                            || metodaEnum == MetodaEksportuEnum.WZA_NIEKURIERSKA_48_PRI || metodaEnum == MetodaEksportuEnum.WZA_NIEKURIERSKA_48_ECO
-                                                                            || metodaEnum == MetodaEksportuEnum.WZA_NIEKURIERSKA_48_POBRANIE_PRI || metodaEnum == MetodaEksportuEnum.WZA_NIEKURIERSKA_48_POBRANIE_ECO ||
-                                                                            metodaEnum == MetodaEksportuEnum.WZA_GROMADA_EKO || metodaEnum == MetodaEksportuEnum.WZA_GROMADA_PRIORYTET ||
-                                                                            metodaEnum == MetodaEksportuEnum.WZA_GROMADA_POBRANIE_PRIORYTET || metodaEnum == MetodaEksportuEnum.WZA_GROMADA_POBRANIE_EKONOMICZNA)
+            else if (metodaEnum == MetodaEksportuEnum.WzaAllegroPunkty || metodaEnum == MetodaEksportuEnum.WzaAllegroOnePunkt || metodaEnum == MetodaEksportuEnum.WzaAllegroPaczkomaty
+                || metodaEnum == MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia || metodaEnum == MetodaEksportuEnum.WzaAllegroAutomatValrovia || metodaEnum == MetodaEksportuEnum.WzaAllegroOneBox
+                || metodaEnum == MetodaEksportuEnum.WzaAllegroOnePunktOneKurier || metodaEnum == MetodaEksportuEnum.WzaAllegroOneBoxOneKurier || metodaEnum == MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis
+                || metodaEnum == MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie || metodaEnum == MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie)
             {
                 string nazwaPliku = SubiektNexoDoWzaNazwyPlikow.Get(metodaEnum);
                 // These methods use the point-delivery settings type,
@@ -366,7 +366,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> " + metoda.Nazwa);
 
             }
-            else if (metodaEnum == MetodaEksportuEnum.BEZPOSREDNIO_DO_WZA)
+            else if (metodaEnum == MetodaEksportuEnum.WysylamZAllegro)
             {
 
                 // The services come from every WZA account of the current profile, stored under

@@ -303,7 +303,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.CoDokument)
 			{
 				// A missing preselected method means no export.
-				return FiltryAplikacji.SubiektNexoWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.BrakEksportu;
+				return FiltryAplikacji.SubiektNexoWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Brak;
 			}
 			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.Pytanie)
 			{
@@ -311,7 +311,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 				new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel).ShowDialog();
 				if (wybierzMetodeEksportuViewModel.WybranaMetodaEksportu == null)
 				{
-					return MetodaEksportuEnum.BrakEksportu;
+					return MetodaEksportuEnum.Brak;
 				}
 				return wybierzMetodeEksportuViewModel.WybranaMetodaEksportu.Metoda;
 			}
@@ -332,7 +332,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel2).ShowDialog();
 					if (wybierzMetodeEksportuViewModel2.WybranaMetodaEksportu == null)
 					{
-						return MetodaEksportuEnum.BrakEksportu;
+						return MetodaEksportuEnum.Brak;
 					}
 					return wybierzMetodeEksportuViewModel2.WybranaMetodaEksportu.Metoda;
 				}
@@ -363,7 +363,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel3).ShowDialog();
 					if (wybierzMetodeEksportuViewModel3.WybranaMetodaEksportu == null)
 					{
-						return MetodaEksportuEnum.BrakEksportu;
+						return MetodaEksportuEnum.Brak;
 					}
 					return wybierzMetodeEksportuViewModel3.WybranaMetodaEksportu.Metoda;
 				}
@@ -392,14 +392,14 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel4).ShowDialog();
 					if (wybierzMetodeEksportuViewModel4.WybranaMetodaEksportu == null)
 					{
-						return MetodaEksportuEnum.BrakEksportu;
+						return MetodaEksportuEnum.Brak;
 					}
 					return wybierzMetodeEksportuViewModel4.WybranaMetodaEksportu.Metoda;
 				}
 			}
 			// Reached when the remarks or dictionary rules find no method, or the launch mode is
 			// unhandled.
-			return MetodaEksportuEnum.BrakEksportu;
+			return MetodaEksportuEnum.Brak;
 		}
 	}
 }

@@ -102,7 +102,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // and that is reported as an error instead of being passed to Eksportuj, which would
             // throw on it.
             var metoda = WyznaczenieMetodyEksportu(dokumenty[0].GetDaneDoWyboruMetody(), dokumenty[0]);
-            if (metoda == MetodaEksportuEnum.Wybor)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 _messageService.ShowError("Brak wyznaczonej metody eksportu", "Eksport po skanie");
                 return;
@@ -235,7 +235,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public bool Eksportuj(DokumentSubiektNexo dokument, bool czyEdycjaPrzedEksportem, Historia historia, MetodaEksportuEnum metoda, SubiektNexoService subiekt, UstawieniaPoEksporcieSubiektNexo poEksporcie, IMessageBoxService messageService, UstawieniaPrzedEksportemSubiektNexo ustawieniaPrzedEksportem, bool uruchomKompletacjePrzedEksportem, bool stosujPrzygotowanieListu, PrzygotowanieListu przygotowanieListu)
         {
             DaneUzytkownika uzytkownik = AdminPrefs.Instance.GetUzytkownikaZalogowanego();
-            if (metoda == MetodaEksportuEnum.Wybor)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 throw KomunikatZOpisemExceptionFactory.SubiektNexoNieWyznaczonoMetodyEksportu();
             }
@@ -404,7 +404,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public bool EksportujPolaczony(DokumentZbiorczySubiektNexo dokument, bool czyEdycjaPrzedEksportem, Historia historia, MetodaEksportuEnum metoda, SubiektNexoService subiekt, UstawieniaPoEksporcieSubiektNexo poEksporcie, IMessageBoxService messageService, IWindowService windowService, KonfiguracjaPolaczeniaDoSubiektNexo setPolaczenia)
         {
             DaneUzytkownika uzytkownik = AdminPrefs.Instance.GetUzytkownikaZalogowanego();
-            if (metoda == MetodaEksportuEnum.Wybor)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 throw KomunikatZOpisemExceptionFactory.SubiektNexoNieWyznaczonoMetodyEksportu();
             }

@@ -84,7 +84,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // Only one return method is offered, label printing through the X printer, so the
             // return-method selector has a single entry.
-            DostepneMetodyZwrotne = new ObservableCollection<MetodaEksportu>() { MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.DrukujEtykieteXPrinter) };
+            DostepneMetodyZwrotne = new ObservableCollection<MetodaEksportu>() { MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Brak) };
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // The save-state object is built from fixed sample values, a made-up user, the current
             // time, the label print method and a constant number, so the configuration dialog has
             // data to show. It is not the state of a real parcel.
-            StanPrzygotowaniaListuDoZapisu jkp= new StanPrzygotowaniaListuDoZapisu(new DaneUzytkownika() { Login = "jkowalski", Imie = "Jan", Nazwisko = "Kowalski" }, DateTime.Now, MetodaEksportuEnum.DrukujEtykiete, "123123123123");
+            StanPrzygotowaniaListuDoZapisu jkp= new StanPrzygotowaniaListuDoZapisu(new DaneUzytkownika() { Login = "jkowalski", Imie = "Jan", Nazwisko = "Kowalski" }, DateTime.Now, MetodaEksportuEnum.Brak, "123123123123");
             Ustawienia.ZaawansowanyzapisWPolach = UstawieniaZapisywania(Ustawienia.ZaawansowanyzapisWPolach,_subiekt, jkp);
         }
 
@@ -383,7 +383,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void KonfiguracjaZaawansowanegoZapisu2Execute()
         {
             // Uses the same sample preparation state as the first advanced-save configuration.
-            StanPrzygotowaniaListuDoZapisu jkp = new StanPrzygotowaniaListuDoZapisu(new DaneUzytkownika() { Login = "jkowalski", Imie = "Jan", Nazwisko = "Kowalski" }, DateTime.Now, MetodaEksportuEnum.DrukujEtykiete, "123123123123");
+            StanPrzygotowaniaListuDoZapisu jkp = new StanPrzygotowaniaListuDoZapisu(new DaneUzytkownika() { Login = "jkowalski", Imie = "Jan", Nazwisko = "Kowalski" }, DateTime.Now, MetodaEksportuEnum.Brak, "123123123123");
             Ustawienia.ZaawansowanyzapisWPolach2 = UstawieniaZapisywania2(Ustawienia.ZaawansowanyzapisWPolach2, _subiekt, jkp);
         }
 

@@ -19,5 +19,14 @@ namespace DorvaTor.View.HISTORIA.VIEW
             InitializeComponent();
             DataContext = new KonfiguracjaPolaczeniaDoHistoriiViewModel();
         }
+
+        /// <summary>
+        /// The window over the given view model.
+        /// </summary>
+        public KonfiguracjaPolaczeniaDoHistoriiView(KonfiguracjaPolaczeniaDoHistoriiViewModel viewModel)
+        {
+            InitializeComponent();
+            DataContext = viewModel;
+        }
     }
 }

@@ -14,9 +14,21 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
         private Konfiguracja _ustawienia;
         private string _wynikTestuPolaczenia;
 
+        private readonly DorvaTor.Model.USTAWIENIA.UstawieniaZPliku _bazaUstawien;
+
         public KonfiguracjaPolaczeniaDoHistoriiViewModel()
+            : this(new DorvaTor.Model.USTAWIENIA.UstawieniaZPliku(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia)))
         {
-            Ustawienia = new DorvaTor.Model.USTAWIENIA.UstawieniaZPliku(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia)).ZPliku<Konfiguracja>(Konfiguracja.NAZWA_PLIKU);
+        }
+
+        /// <summary>
+        /// Reads and saves the connection settings in the given settings store (the program's start
+        /// hands it the one it reads the configuration from).
+        /// </summary>
+        public KonfiguracjaPolaczeniaDoHistoriiViewModel(DorvaTor.Model.USTAWIENIA.UstawieniaZPliku bazaUstawien)
+        {
+            _bazaUstawien = bazaUstawien;
+            Ustawienia = _bazaUstawien.ZPliku<Konfiguracja>(Konfiguracja.NAZWA_PLIKU);
         }
 
         /// <summary>
@@ -137,7 +149,7 @@ namespace DorvaTor.View.HISTORIA.VIEWMODEL
         /// </summary>
         public override bool PrzedZapisem()
         {
-            new DorvaTor.Model.USTAWIENIA.UstawieniaZPliku(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Ustawienia)).DoPliku(Ustawienia);
+            _bazaUstawien.DoPliku(Ustawienia);
 
             return true;
         }

@@ -183,6 +183,11 @@ namespace DorvaTor.View.UPRAWNIENIA.VIEWMODEL
         /// <summary>
         /// Konstruktor
         /// </summary>
+        /// <summary>
+        /// True once the entered login and password matched an active user.
+        /// </summary>
+        public bool CzyUzytkownikUwiezytelniony { get; private set; }
+
         public LoginViewModel()
         {
             Inicjalizacja();
@@ -242,7 +247,7 @@ namespace DorvaTor.View.UPRAWNIENIA.VIEWMODEL
                 {
                     string hasloWpisane = ModelSTD.UTILS.StringUtilsStd.KonwertujNaMD5(WpisaneHaslo);
                     if (IstniejacyUzytkownik.Haslo == hasloWpisane)
-                        return true;
+                        return CzyUzytkownikUwiezytelniony = true;
                     else
                         Komunikat = "Hasło jest nieprawidłowe";
                 }

@@ -21,7 +21,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DHL
         {
             var list = new ListDhl24();
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            list.MetodaEksportu = MetodaEksportuEnum.SpofyDhl24;
+            list.MetodaEksportu = MetodaEksportuEnum.Dhl24;
 
             list.NumerPlatnika = konto.NumerKlienta;
             // The account sender is cloned through XML serialization so edits to this shipment's

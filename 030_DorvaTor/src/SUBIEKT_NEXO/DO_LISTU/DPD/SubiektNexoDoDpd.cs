@@ -15,7 +15,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DPD
       // Source data and import date are recorded first so the shipment can be traced back to the
       // document and account.
       list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-      list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.ERP;
+      list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.DPD;
       list.Podpaczki = GetPodpaczki(dokument, ustawienia);
       // Zero marks a shipment not yet stored; the real identifier is assigned later.
       list.IdDPD = 0;

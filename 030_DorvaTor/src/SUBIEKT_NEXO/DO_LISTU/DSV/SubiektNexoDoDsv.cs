@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
             var r = new ListDsv();
 
             r.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto as IKontoDostepowe);
-            r.MetodaEksportu = MetodaEksportuEnum.NexoApi;
+            r.MetodaEksportu = MetodaEksportuEnum.Dsv;
             r.Paczki = GetPaczki(dokument, ustawienia);
             r.PodmiotyUczestniczace = GetPodmioty(dokument, ustawienia.DomyslnyKodKraju, konto);
             r.Incoterm = GetPlatnosc(dokument, ustawienia);

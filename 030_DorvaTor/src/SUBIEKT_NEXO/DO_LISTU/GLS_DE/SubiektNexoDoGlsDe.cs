@@ -23,7 +23,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.GLS_DE
             // The source data is stored before the other fields are set. The export method is
             // fixed to this carrier whatever the account says.
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            list.MetodaEksportu = MetodaEksportuEnum.GLS_DE;
+            list.MetodaEksportu = MetodaEksportuEnum.GlsDe;
 
             list.DataNadania = DateTime.Today;
 

@@ -31,7 +31,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.JAS
 
             // Export method and freight payer are fixed here; the settings screen offers no choice
             // for them.
-            listJas.MetodaEksportu = MetodaEksportuEnum.UP_OST;
+            listJas.MetodaEksportu = MetodaEksportuEnum.JasFbg;
             listJas.FrachtOplaca = PlatnikJasEnum.ODBIORCA;
 
             // The cash-on-delivery amount comes from the document, while the bank name and account

@@ -21,17 +21,17 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.ORLEN_PACZKA
         /// </summary>
         public static ListPWR Konwertuj(DokumentSubiektNexo dokument, SubiektNexoDoPwrUstawieniaBase ustawienia, KontoPWR konto, MetodaEksportuEnum metoda)
         {
-            if (metoda == MetodaEksportuEnum.EtykietaSamoprzyklejacaOrlenPaczkawRuchu)
+            if (metoda == MetodaEksportuEnum.PaczkaWRuch)
             {
-                var result = new ListPWR() {MetodaEksportu = MetodaEksportuEnum.EtykietaSamoprzyklejacaOrlenPaczkawRuchu};
+                var result = new ListPWR() {MetodaEksportu = MetodaEksportuEnum.PaczkaWRuch};
                 return Konwertuj(dokument, ustawienia, konto, result);
             }
 
-            if (metoda == MetodaEksportuEnum.EtykietyWspolneOrlenPaczkawRuchuzAllegro)
+            if (metoda == MetodaEksportuEnum.PaczkaWRuchAllegro)
             {
                 // The shared-label method needs the ListPWRAllegro subtype, but both go through
                 // the same field mapping.
-                var result = new ListPWRAllegro() {MetodaEksportu = MetodaEksportuEnum.EtykietyWspolneOrlenPaczkawRuchuzAllegro};
+                var result = new ListPWRAllegro() {MetodaEksportu = MetodaEksportuEnum.PaczkaWRuchAllegro};
                 return Konwertuj(dokument, ustawienia, konto, result);
             }
 

@@ -40,7 +40,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.ORLEN_PACZKA
             _metoda = metoda;
             // Only the self-adhesive label method has a settings file, so any other method fails
             // at construction instead of showing empty settings.
-            if (_metoda == MetodaEksportuEnum.EtykietaSamoprzyklejacaOrlenPaczkawRuchu)
+            if (_metoda == MetodaEksportuEnum.PaczkaWRuch)
             {
                 Ustawienia = _bazaPlikowa.ZPliku<SubiektNexoDoPwrUstawienia>(SubiektNexoDoPwrUstawienia.NAZWA_PLIKU);
             }
@@ -123,7 +123,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.ORLEN_PACZKA
         {
             // The cast holds because the constructor only ever loads SubiektNexoDoPwrUstawienia
             // for this method.
-            if (_metoda == MetodaEksportuEnum.EtykietaSamoprzyklejacaOrlenPaczkawRuchu)
+            if (_metoda == MetodaEksportuEnum.PaczkaWRuch)
             {
                 _bazaPlikowa.DoPliku((SubiektNexoDoPwrUstawienia)_Ustawienia);
             }

@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.SUUS
             // Source data is recorded first; the fields set after this line are then assigned over
             // whatever it put on the list.
             list.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            list.MetodaEksportu = MetodaEksportuEnum.SUBIEKT_NEXO;
+            list.MetodaEksportu = MetodaEksportuEnum.Suus;
 
             // The forwarder and the loading address always come from the account, never from the
             // document.

@@ -23,9 +23,9 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.SWIAT_PRZESYLEK
 
             // Only the two listed export methods are supported; any other value stops the
             // conversion rather than guessing whether the operator is assigned.
-            if (metoda == MetodaEksportuEnum.Fast8200_SP)
+            if (metoda == MetodaEksportuEnum.SwiatPrzesylekNonRouting)
                 result.CzyWyznaczanyOperator = true;
-            else if (metoda == MetodaEksportuEnum.Fast8510_SP)
+            else if (metoda == MetodaEksportuEnum.SwiatPrzesylekPreRouting)
                 result.CzyWyznaczanyOperator = false;
             else
                 throw new NotImplementedException($"Nie ma możliwości ustalenia wyznaczania operatora na podstawie metody: {metoda}");

@@ -58,7 +58,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
 			}			
 
 			//To jest do wyboru usługi dostawy
-			if (metoda != MetodaEksportuEnum.KURIEREXPRESS24)
+			if (metoda != MetodaEksportuEnum.WzaAllegroOneKurierXpress)
 			{
 				var wyborUslugWzaService = new WyborUslugWzaService(_windowService);
 				// Service choice depends on cash on delivery and recipient country, so Pobranie
