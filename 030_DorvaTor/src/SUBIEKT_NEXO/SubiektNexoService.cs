@@ -929,13 +929,13 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
 						pole.TypSlownika = RodzajSlownika2Nexo.Brak;
 						break;
 					case "Slownik wlasny":
-						pole.TypSlownika = RodzajSlownika2Nexo.SlownikiWlasny;
+						pole.TypSlownika = RodzajSlownika2Nexo.Wlasny;
 						break;
 					case "Slownik systemowy":
-						pole.TypSlownika = RodzajSlownika2Nexo.SlownikiSystemowy;
+						pole.TypSlownika = RodzajSlownika2Nexo.Systemowy;
 						break;
 					case "Slownik wlasny SQL":
-						pole.TypSlownika = RodzajSlownika2Nexo.SlownikWlasnySql;
+						pole.TypSlownika = RodzajSlownika2Nexo.Sql;
 						break;
 					default:
 						throw new Exception("Próba odczytania nieznanego typu słownika: " + rodzajSlownika + " dla pola: " +
@@ -1169,7 +1169,7 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
 			var zapytanie = @"SELECT Id 
 FROM  " + pole.NazwaTabeli + " ";
 
-			if (porownanie == SposobWyszukiwaniaWPoluSubiektNexo.Dokladnie)
+			if (porownanie == SposobWyszukiwaniaWPoluSubiektNexo.RownaSie)
 			{
 				zapytanie += " WHERE " + pole.NazwaKolumny + "= '" + ZabezpieczTekst(wartoscDoWyszukania) + "'";
 			}
@@ -1779,7 +1779,7 @@ WHERE Id = {6}", odpowiedniaTabela.ToString(), pole.NazwaKolumny, pole.NazwaKolu
 			{
 				var zapytanie = string.Empty;
 
-				if (pole.Typ == TypPolaNexo.String.ToString())
+				if (pole.Typ == TypPolaNexo.nvarchar.ToString())
 				{
 					zapytanie =
 						string.Format(@"UPDATE ModelDanychContainer.{0} SET {1} =
@@ -1789,13 +1789,13 @@ WHERE Id = {6}", odpowiedniaTabela.ToString(), pole.NazwaKolumny, pole.NazwaKolu
     WHERE Id = {6}", odpowiedniaTabela.ToString(), pole.NazwaKolumny, pole.NazwaKolumny, pole.NazwaKolumny,
 							ZabezpieczTekst(wartoscDoZapisania), ZabezpieczTekst(wartoscDoZapisania), dokumentId);
 				}
-				else if (pole.Typ == TypPolaNexo.Integer.ToString())
+				else if (pole.Typ == TypPolaNexo.@int.ToString())
 				{
 					zapytanie = string.Format(@"UPDATE ModelDanychContainer.{0} SET 
     {1} = {2}
     WHERE Id = {3}", odpowiedniaTabela.ToString(), pole.NazwaKolumny, wartoscDoZapisania, dokumentId);
 				}
-				else if (pole.Typ == TypPolaNexo.DateTime.ToString())
+				else if (pole.Typ == TypPolaNexo.datetime2.ToString())
 				{
 					zapytanie = string.Format(@"UPDATE ModelDanychContainer.{0} SET 
     {1} = {2}
@@ -2017,7 +2017,7 @@ where Ukryty = 0 ";
 					var urzadzenie = new UrzadzenieNexo();
 					urzadzenie.Id = Convert.ToInt32(wiersz["Id"]); 
 					urzadzenie.Model = wiersz["Model"].ToString();
-					urzadzenie.Typ = wiersz["Typ"] != DBNull.Value ? (TypUrzadzeniaNexoEnum) Convert.ToInt16(wiersz["Typ"]) : TypUrzadzeniaNexoEnum.Inne;
+					urzadzenie.Typ = wiersz["Typ"] != DBNull.Value ? (TypUrzadzeniaNexoEnum) Convert.ToInt16(wiersz["Typ"]) : TypUrzadzeniaNexoEnum.Nieznane;
 					urzadzenie.Nazwa = wiersz["Nazwa"].ToString();
 					zwrot.Add(urzadzenie);
 				}

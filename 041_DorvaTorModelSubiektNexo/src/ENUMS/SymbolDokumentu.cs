@@ -14,5 +14,19 @@ namespace DorvaTor.Model.SubiektNexo.ENUMS
         PI,
         PA,
         RW,
+        // Further nexo document symbols that the document lists and filters name (corrections,
+        // fiscal receipts, receipts, returns and the rest); their names are the symbols' texts.
+        FSK,
+        PAK,
+        DS,
+        FSF,
+        PAF,
+        RO,
+        PR,
+        PZ,
+        ZW,
+        ZWM,
+        WKZ,
+        PAR,
     }
 }

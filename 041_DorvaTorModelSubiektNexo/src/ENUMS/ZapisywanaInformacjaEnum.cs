@@ -4,8 +4,9 @@ namespace DorvaTor.Model.SubiektNexo.ENUMS
     public enum ZapisywanaInformacjaEnum
     {
         /// <summary>
-        /// Numbers are explicit from 1, so zero is no valid kind of information.
+        /// Nothing chosen; numbers of the kinds are explicit from 1.
         /// </summary>
+        Brak = 0,
         LoginOperatora = 1,
         ImieNazwiskoOperatora = 2,
         Data = 3,
@@ -18,5 +19,9 @@ namespace DorvaTor.Model.SubiektNexo.ENUMS
         GodzinaZakonczenia = 10,
         NumerListu = 11,
         RodzajPrzesylki = 12,
+        /// <summary>
+        /// The state of the warehouse issue (its description).
+        /// </summary>
+        StanWydania = 13,
     }
 }

@@ -37,7 +37,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 // Posting from a locker overrides the configured default posting method.
                 if (konto.NadanieWPaczkomacie)
                 {
-                    rekord.SposobNadania = SposobNadaniaPrzesylki.DoPaczkomatu;
+                    rekord.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -64,7 +64,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 }
                 rekord.Ubezpieczenie.Waluta = dokument.Waluta;
                 if (string.IsNullOrEmpty(rekord.Ubezpieczenie.Waluta)) rekord.Ubezpieczenie.Waluta = ustawienia.DomyslnaWaluta;
-                rekord.Usluga = UslugaInPostShipX.MiniPaczka;
+                rekord.Usluga = UslugaInPostShipX.PoleconyAllegro;
 
                 return rekord;
             }
@@ -82,7 +82,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia);
                 if (konto.NadanieWPaczkomacie)
                 {
-                    rekord.SposobNadania = SposobNadaniaPrzesylki.DoPaczkomatu;
+                    rekord.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -118,7 +118,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 }
                 rekord.Ubezpieczenie.Waluta = dokument.Waluta;
                 if (string.IsNullOrEmpty(rekord.Ubezpieczenie.Waluta)) rekord.Ubezpieczenie.Waluta = ustawienia.DomyslnaWaluta;
-                rekord.Usluga = UslugaInPostShipX.Paczkomaty;
+                rekord.Usluga = UslugaInPostShipX.PaczkomatyAllegro;
 
                 return rekord;
             }
@@ -136,7 +136,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia);
                 if (konto.NadanieWPaczkomacie)
                 {
-                    rekord.SposobNadania = SposobNadaniaPrzesylki.DoPaczkomatu;
+                    rekord.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {

@@ -45,10 +45,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
 
             // Locker parcels start as size A, and the flag below makes this size the one inserted
             // by default.
-            TypPaczki = TypPaczkiPaczkomat.Gabaryt_A;
+            TypPaczki = TypPaczkiPaczkomat.A;
             WstawiajDomyslnyTypPaczkiPaczkomat = true;
 
-            DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.Dropoff;
+            DomyslnySposobNadaniaPrzesylki = SposobNadaniaPrzesylki.NadanieWPop;
 
             // Three-letter currency code. The setter checks neither length nor case, so any string
             // is stored as given.

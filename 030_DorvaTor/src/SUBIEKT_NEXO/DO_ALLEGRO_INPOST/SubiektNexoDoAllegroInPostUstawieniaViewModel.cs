@@ -129,7 +129,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 Ustawienia.SymbolPaczkomatuZPolaWlasnego2Pola, 
                 _subiekt, 
                 _windowService, 
-                new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Kontrahent });
+                new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekst });
         }
 
         #endregion
@@ -163,7 +163,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 Ustawienia.IdUzytkownikaZPolaWlasnego2Pola,
                 _subiekt,
                 _windowService,
-                new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Kontrahent, TypPola2NexoEnum.Dokument });
+                new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekst, TypPola2NexoEnum.Tekst });
         }
 
         #endregion
@@ -196,7 +196,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 Ustawienia.NumerKartyPlatnosciZPolaWlasnego2Pola,
                 _subiekt,
                 _windowService,
-                new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Kontrahent });
+                new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekst });
         }
 
         #endregion

@@ -197,7 +197,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_APACZKA
                 paczka.Waga = ustawienia.DomyslnaWaga;
             }
 
-            paczka.Typ = TypPaczkiApaczka.KARTON;
+            paczka.Typ = TypPaczkiApaczka.Paczka;
 
             paczka.Dlugosc = ustawienia.DomyslnaDlugoscPaczkomaty;
             paczka.Szerokosc = ustawienia.DomyslnaSzerokoscPaczkomaty;

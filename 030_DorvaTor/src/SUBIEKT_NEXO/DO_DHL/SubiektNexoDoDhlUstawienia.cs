@@ -227,7 +227,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL
         /// The constructor never sets this property, so this initializer is the only place the
         /// foreign default of DHL_CONNECT comes from.
         /// </summary>
-        private TypUslugiDhl24 domyslnyTypUslugiDlaZagranicznych = TypUslugiDhl24.DHL_CONNECT;
+        private TypUslugiDhl24 domyslnyTypUslugiDlaZagranicznych = TypUslugiDhl24.Connect;
         private bool potwierdzeniePrzyDoreczeniu;
         private bool informacjaPrzedDoreczeniem;
         private bool preawizacja;
@@ -262,8 +262,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL
         {
             UbezpieczenieDomyslne = true;
 
-            DomyslnyTypUslugi = TypUslugiDhl24.DHL_24;
-            DomyslnyTypPaczki = TypPaczkiDhl24.PACZKA;
+            DomyslnyTypUslugi = TypUslugiDhl24.Krajowa;
+            DomyslnyTypPaczki = TypPaczkiDhl24.Paczka;
 
             LiczbaPaczek = new LiczbaPaczekNexoUstawienia();
             WagaZDokumentu = true;

@@ -37,7 +37,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL_PARCELSHOP
             przesylka.NumerParcelShop = GetParcelShop(dokument, ustawienia);
 
             //podstawowe ustawienia domeślne
-            przesylka.RodzajUslugi = RodzajUslugiDhlParcelShop.LOKALNY;
+            przesylka.RodzajUslugi = RodzajUslugiDhlParcelShop.StaleOdbiory;
             przesylka.Uslugi = new UslugiDhlParcelShop();
             przesylka.Uslugi.Preawizacja = ustawienia.Preawizacja;
 

@@ -534,7 +534,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL_PARCELSHOP
         /// </summary>
         public SubiektNexoDoDhlParcelShopUstawienia()
         {
-            DomyslnyTypPaczki = TypPaczkiDhlParcelShop.Custom;
+            DomyslnyTypPaczki = TypPaczkiDhlParcelShop.Paczka;
 
             WagaZDokumentu = true;
             StalaKwotaUbezpieczenia = true;

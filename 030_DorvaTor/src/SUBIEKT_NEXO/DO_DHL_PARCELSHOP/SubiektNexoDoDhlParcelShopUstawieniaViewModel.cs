@@ -96,7 +96,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL_PARCELSHOP
             // Only INT custom fields are offered for the second pickup-point number field.
             Ustawienia.NumerParcelShopZPolaWlasnego2Pola = KonfiguracjaPolSubiektNexo2.UruchomKonfiguracje(
                 Ustawienia.NumerParcelShopZPolaWlasnego2Pola,
-                _subiekt, _windowService, new List<TypPola2NexoEnum> { TypPola2NexoEnum.INT });
+                _subiekt, _windowService, new List<TypPola2NexoEnum> { TypPola2NexoEnum.LiczbaCalkowita });
         }
 
         public override bool PrzedZapisem()

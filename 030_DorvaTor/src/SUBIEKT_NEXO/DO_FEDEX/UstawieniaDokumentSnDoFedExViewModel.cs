@@ -33,9 +33,9 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_FEDEX
             // stored values from the start.
             Ustawienia = UstawieniaDokumentSnDoFedEx.Odczytaj();
             RodzajePaczek = new ObservableCollection<string>();
-            RodzajePaczek.Add(RodzajPaczki.KOPERTA.ToString());
-            RodzajePaczek.Add(RodzajPaczki.OPAKOWANIE_FEDEX.ToString());
-            RodzajePaczek.Add(RodzajPaczki.WLASNE_OPAKOWANIE_KLIENTA.ToString());
+            RodzajePaczek.Add(RodzajPaczki.Koperta.ToString());
+            RodzajePaczek.Add(RodzajPaczki.Paczka.ToString());
+            RodzajePaczek.Add(RodzajPaczki.Paleta.ToString());
             // Each notification type is listed by its description, or by its value when it has no
             // description, so the bound value is that text, not the enum member.
             DostepneRodzajePowiadomien =

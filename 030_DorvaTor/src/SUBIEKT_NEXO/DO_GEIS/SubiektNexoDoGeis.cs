@@ -24,10 +24,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
             switch (metoda)
             {
                 case MetodaEksportuEnum.Geis:
-                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.KD;
+                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.Parcel;
                     break;
                 case MetodaEksportuEnum.GeisCargo:
-                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.MK;
+                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.Cargo;
                     break;               
                 default:
                     throw new NotImplementedException($"Nie da sie skonwertować metody {metoda} na {nameof(ListGeis.KanalDystrybucji)}");

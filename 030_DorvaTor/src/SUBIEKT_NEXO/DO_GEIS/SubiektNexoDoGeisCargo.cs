@@ -25,11 +25,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
             // throws before anything else is filled in.
             if (metoda == MetodaEksportuEnum.GeisCargo)
             {
-                wynik.KanalDystrybucji = KanalDystrybucjiGeis.KS;
+                wynik.KanalDystrybucji = KanalDystrybucjiGeis.Cargo;
             }
             else if (metoda == MetodaEksportuEnum.Geis)
             {
-                wynik.KanalDystrybucji = KanalDystrybucjiGeis.EK;
+                wynik.KanalDystrybucji = KanalDystrybucjiGeis.Parcel;
             }
             else
             {

@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_INPOST
         public SubiektNexoDoInpostKurierUstawienia()
         {
             DomyslnySerwis = SerwisInPost.GetUslugiKurierskie().FirstOrDefault();
-            DomyslnyRodzajPaczki = RodzajPaczkiInPost.A;
+            DomyslnyRodzajPaczki = RodzajPaczkiInPost.Paczka;
             DomyslnaWaluta = "PLN";
             WstawiajDomyslneWymiary = true;
             DodajNumerDokumentuDoOpisu = true;

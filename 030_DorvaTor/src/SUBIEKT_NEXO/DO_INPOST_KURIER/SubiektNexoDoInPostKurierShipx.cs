@@ -81,19 +81,19 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_INPOST_KURIER
             // from construction.
             if (ustawienia.DomyslnySerwis.ID == 38)
             {
-                dane.Usluga = UslugaInPostShipX.InPostPaczkaWRuchu;
+                dane.Usluga = UslugaInPostShipX.KurierStandard;
             }
             if (ustawienia.DomyslnySerwis.ID == 100)
             {
-                dane.Usluga = UslugaInPostShipX.InPostPremiumWRuchu;
+                dane.Usluga = UslugaInPostShipX.KurierStandard;
             }
             if (ustawienia.DomyslnySerwis.ID == 41)
             {
-                dane.Usluga = UslugaInPostShipX.InPostPaczka48PWRuchu;
+                dane.Usluga = UslugaInPostShipX.KurierStandard;
             }
             if (ustawienia.DomyslnySerwis.ID == 50)
             {
-                dane.Usluga = UslugaInPostShipX.InPostEkoWRuchu;
+                dane.Usluga = UslugaInPostShipX.KurierStandard;
             }
 
             return dane;

@@ -30,7 +30,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PACZKOMATY
             // otherwise the configured method applies and the posting locker is cleared.
             if (konto.NadanieWPaczkomacie)
             {
-                list.SposobNadania = SposobNadaniaPrzesylki.Paczkomat;
+                list.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 list.PaczkomatNadawczy = konto.PaczkomatNadawczy;
             }
             else
@@ -69,7 +69,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PACZKOMATY
             }
 
             list.MetodaEksportu = MetodaEksportuEnum.InPostShipXPaczkomaty;
-            list.Usluga = UslugaInPostShipX.INPOST_CONNECT;
+            list.Usluga = UslugaInPostShipX.PaczkomatyStandard;
 
             return list;
         }

@@ -383,7 +383,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PACZKOMATY
 		public SubiektNexoDoPaczkomatyUstawienia()
 		{
 			AutoLabels = false;
-			TypPaczki = TypPaczkiPaczkomat.Paczka;
+			TypPaczki = TypPaczkiPaczkomat.A;
 			DodajNumerDokumentuDoOpisu = true;
 			DomyslnaWaluta = "PLN";
 			SymbolPaczkomatuZPolaWlasnegoPola = new List<PoleWlasneSubiektNexo>();

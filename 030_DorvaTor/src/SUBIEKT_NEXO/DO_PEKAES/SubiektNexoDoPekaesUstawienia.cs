@@ -61,7 +61,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PEKAES
         /// </summary>
         public SubiektNexoDoPekaesUstawienia()
         {
-            DomyslnaKategoria = KategoriaPekaes.DOKUMENT;
+            DomyslnaKategoria = KategoriaPekaes.Paczkowa;
             // "DOK." is the reference type used until the user picks another one.
             DomyslnyTypReferencji = "DOK.";
             NumerReferencji = new OpisNexoUstawienia();

@@ -17,7 +17,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
                 NumerNadawczy = string.Empty,
                 DeklarowanaWartosc = 100,
                 OplaconeUbezpieczenie = false,
-                RodzajZawartosci = Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.PaczkaMiniZawartosc.PaczkaMinimalna,
+                RodzajZawartosci = Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.PaczkaMiniZawartosc.Pozostale,
                 Ubezpieczenie = false
             };
 

@@ -188,7 +188,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
                 else
                     ptkk.nrb = konto.NumerRachunkuBankowego;
 
-                ptkk.sposobPobrania = SposobPobraniaType.PRZELEW;
+                ptkk.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
                 ptkk.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.WstawiajSprawdzenieZawartosci; // czy odbiorca przed wypłatą może sprawdzić zawartość paczki
                 ptkk.tytulem = set.DomyslnyTytulPrzelewu;
 

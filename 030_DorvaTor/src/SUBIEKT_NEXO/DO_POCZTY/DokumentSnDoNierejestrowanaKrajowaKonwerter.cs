@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             var waga = WagaNexoService.Get(dokument, ustawienia.Waga);
             // Weight in kilograms becomes whole grams, truncated: 1.2345 kg gives 1234.
             paczkaPocztowa.masa = (int) (waga*1000);
-            paczkaPocztowa.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTET : KategoriaType.ZWYKLA;
+            paczkaPocztowa.kategoria = czyPriorytetowa ? KategoriaType.PRIORYTETOWA : KategoriaType.EKONOMICZNA;
             paczkaPocztowa.format = ustawienia.DomyslnyFormat;
             paczkaPocztowa.opis = OpisNexoService.Get(dokument, ustawienia.Opis);
             return paczkaPocztowa;

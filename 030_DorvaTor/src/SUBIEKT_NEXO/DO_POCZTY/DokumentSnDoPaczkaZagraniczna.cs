@@ -21,9 +21,9 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
            
             // Any other export method leaves the category unset.
             if (metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio)
-                przesylka.Kategoria = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.priorytetowa;
+                przesylka.Kategoria = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.PRIORYTETOWA;
             else if (metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon)
-                przesylka.Kategoria = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.nieekonomiczna;
+                przesylka.Kategoria = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.PRIORYTETOWA;
 
             // Weight goes out in grams, truncated: 1.2345 kg becomes 1234. Document weight takes
             // precedence over the default; with neither chosen, MasaSpecified stays false.

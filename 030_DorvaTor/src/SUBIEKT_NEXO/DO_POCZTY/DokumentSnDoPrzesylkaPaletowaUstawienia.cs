@@ -53,7 +53,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             // Wartosc still exists while this flag is on, because the flag and the object are
             // independent.
             NieUstawiajWartosci = true;
-            DomyslnyRodzajPalety = RodzajPaletyType.Inna;
+            DomyslnyRodzajPalety = RodzajPaletyType.INNA;
             UstawiajDateZaladunkuDzisiaj = true;
             Wymiary = new WymiaryNexoUstawienia();
             TytulPobrania = new OpisNexoUstawienia();

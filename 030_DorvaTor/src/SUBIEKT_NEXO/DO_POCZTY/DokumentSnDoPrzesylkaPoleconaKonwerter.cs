@@ -21,11 +21,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             pp.Format = set.DomyslnyFormat;
             if (czyPriorytetowa)
             {
-                pp.kategoria = KategoriaType.KAT_ESSENTIAL_PRIORITY;
+                pp.kategoria = KategoriaType.PRIORYTETOWA;
             }
             else
             {
-                pp.kategoria = KategoriaType.KAT_NON_PRIORITY;
+                pp.kategoria = KategoriaType.EKONOMICZNA;
             }
             // As with parcels, masa stays specified unless the "no weight" option is set.
             pp.masaSpecified = true;

@@ -181,7 +181,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
                 // An account number in the settings takes priority over the one on the postal
                 // account.
                 pobranie.nrb = string.IsNullOrWhiteSpace( set.NumerKontaBankowego)==false ? set.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                pobranie.sposobPobrania = SposobPobraniaType.pobranie_pobranie_gotowka;
+                pobranie.sposobPobrania = SposobPobraniaType.PRZEKAZ;
                 pobranie.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.WstawiajSprawdzenieZawartosci;
                 pobranie.tytulem = set.DomyslnyTytulPrzelewu;
                 if (set.WstawiajNumerDokumentuDoTytulu == true)

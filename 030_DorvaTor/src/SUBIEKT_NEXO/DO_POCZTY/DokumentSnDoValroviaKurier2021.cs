@@ -30,7 +30,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             przesylka.Masa = (Int32)(WagaNexoService.Get(dokument, ustawienia.Waga) * 1000);
             przesylka.Format = ustawienia.Format;
             przesylka.Ubezpieczenie.kwota = UbezpieczenieNexoService.Get(dokument, ustawienia.Ubezpieczenie);
-            przesylka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.PRZESYLKA;
+            przesylka.Ubezpieczenie.rodzaj = RodzajUbezpieczeniaType.STANDARD;
             przesylka.Wartosc = (Int32)(UbezpieczenieNexoService.Get(dokument, ustawienia.Wartosc) * 100);
             przesylka.Pobranie = GetPobranie(dokument, ustawienia, konto);
 
@@ -72,7 +72,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             pobranie.kwotaPobrania = (Int32)(dokument.KwotaPobrania* 100);
             pobranie.nrb = !String.IsNullOrWhiteSpace(ustawienia.NumerKonta) ? ustawienia.NumerKonta : konto.NumerRachunkuBankowego;
             pobranie.tytulem = OpisNexoService.Get(dokument, ustawienia.TytulPobrania);
-            pobranie.sposobPobrania = SposobPobraniaType.BEZPOSREDNIO_NA_RACHUNEK_BANKOWY;
+            pobranie.sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY;
             return pobranie;
         }
     }

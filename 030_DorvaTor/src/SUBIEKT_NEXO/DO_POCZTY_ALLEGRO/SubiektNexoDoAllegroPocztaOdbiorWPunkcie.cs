@@ -257,7 +257,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             {
                 wynik.kwotaPobrania = (int)(dokument.KwotaPobrania * 100);
                 wynik.nrb = !string.IsNullOrWhiteSpace(set.NumerKontaBankowego) ? set.NumerKontaBankowego : konto.NumerRachunkuBankowego;
-                wynik.sposobPobrania = SposobPobraniaType._1;
+                wynik.sposobPobrania = SposobPobraniaType.PRZEKAZ;
                 wynik.sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = set.WstawiajSprawdzenieZawartosci;
                 wynik.tytulem = set.DomyslnyTytulPrzelewu;
                 // The document number is appended after a space, even when the default title is

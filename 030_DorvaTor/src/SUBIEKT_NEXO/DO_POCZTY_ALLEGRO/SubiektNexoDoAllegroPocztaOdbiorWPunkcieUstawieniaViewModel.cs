@@ -161,8 +161,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                                                                 _windowService,
                                 new List<TypPola2NexoEnum>
                                 {
-                                    TypPola2NexoEnum.Dokument_TekstWielolinijkowy,
-                                    TypPola2NexoEnum.Dokument_CiagZnakow
+                                    TypPola2NexoEnum.Tekst,
+                                    TypPola2NexoEnum.Tekst
                                 });
         }
 

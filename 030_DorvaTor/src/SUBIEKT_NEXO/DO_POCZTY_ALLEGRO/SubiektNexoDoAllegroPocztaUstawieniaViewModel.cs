@@ -126,7 +126,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
         {
             Ustawienia.IdSprzedajacegoZPolaWlasnego2Pola = KonfiguracjaPolSubiektNexo2.UruchomKonfiguracje(Ustawienia.IdSprzedajacegoZPolaWlasnego2Pola, _subiekt, _windowService, new List<TypPola2NexoEnum>
                     {
-                        TypPola2NexoEnum.Tekst, TypPola2NexoEnum.LICZBA_CALKOWITA
+                        TypPola2NexoEnum.Tekst, TypPola2NexoEnum.LiczbaCalkowita
                     });
         }
 

@@ -532,7 +532,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
         /// </summary>
         public SubiektNexoDoAllegroValrovia24Ustawienia()
         {
-            DomyslnyTermin = TerminKurierskaType._90_08_12_16_20;
+            DomyslnyTermin = TerminKurierskaType.KRAJOWY;
             SposobyDostawyZPunktemOdbioru = new List<string>();
             NieUstawiajPunktuOdbioru = true;
         }

@@ -25,8 +25,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             // Only these two delivery time options are offered, in this order, rather than every
             // TerminKurierskaType value as done for the insurance kinds.
             DostepneTerminy = new ObservableCollection<TerminKurierskaType>();
-            DostepneTerminy.Add(TerminKurierskaType.BEZ_TERMINU);
-            DostepneTerminy.Add(TerminKurierskaType.DROGA_PRZSYLKA);
+            DostepneTerminy.Add(TerminKurierskaType.KRAJOWY);
+            DostepneTerminy.Add(TerminKurierskaType.EKSPRES24);
             // Copies the passed list into a bindable collection; a null list is not guarded
             // against here.
             DostepneSposobyDostawy = dostepneSposobyDostawy.ToObservableCollection();

@@ -42,7 +42,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_UPS
             DomyslnyKodUslugi = "11";
             DomyslnyKodOpakowania = "02";
             
-            DomyslnaFormaZwrotuPobrania = FormaZwrotuPobraniaUps.P24;
+            DomyslnaFormaZwrotuPobrania = FormaZwrotuPobraniaUps.Cash;
 
             // Only the content description starts with the document-number option on. The two
             // references start from the nested type's own defaults.

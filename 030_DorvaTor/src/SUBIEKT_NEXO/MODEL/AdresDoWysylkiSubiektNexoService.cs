@@ -16,7 +16,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public static AdresSubiektNexo Wyznacz(DokumentSubiektNexo dokument, List<RegexKodu> regexyKodu = null)
         {
-            if (dokument.MiejsceDostawyTyp == TypMiejscaDostawy.doNiestandardowe)
+            if (dokument.MiejsceDostawyTyp == TypMiejscaDostawy.WpisanyNaDokumencie)
             {
                 var adres = new AdresSubiektNexo();
                 adres.Nazwa = dokument.MiejsceDostawy.Linia1;
@@ -46,7 +46,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 }
                 return adres;
             }
-            if (dokument.MiejsceDostawyTyp == TypMiejscaDostawy.doOdbiorcy)
+            if (dokument.MiejsceDostawyTyp == TypMiejscaDostawy.Odbiorcy)
             {
                 // Either a recipient delivery address or a recipient with an Id above zero is
                 // enough to use the recipient's contact details. Otherwise the main party's
@@ -60,7 +60,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     return GetAdresPodmiotu(dokument);
                 }
             }
-            if (dokument.MiejsceDostawyTyp == TypMiejscaDostawy.doKontrahenta)
+            if (dokument.MiejsceDostawyTyp == TypMiejscaDostawy.Nabywca)
             {
                 // For RW documents, "to contractor" means the buyer/seller party. For every other
                 // symbol it means the main party.
@@ -80,7 +80,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     return GetAdresPodmiotu(dokument);
                 }
             }
-            if (dokument.MiejsceDostawyTyp == TypMiejscaDostawy.doKonsygnatariusza)
+            if (dokument.MiejsceDostawyTyp == TypMiejscaDostawy.Zamawiajacego)
             {
                 // For RW documents the consignee address falls back to the main party. For other
                 // documents it is the recipient.
@@ -93,7 +93,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     return GetAdresOdbiorcy(dokument);
                 }
             }
-            if (dokument.MiejsceDostawyTyp == TypMiejscaDostawy.doWskazanego)
+            if (dokument.MiejsceDostawyTyp == TypMiejscaDostawy.Domyslne)
             {
                 return GetAdresPodmiotu(dokument);
             }

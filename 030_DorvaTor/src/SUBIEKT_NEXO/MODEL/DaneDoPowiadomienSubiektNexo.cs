@@ -71,7 +71,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 MetodaEksportu = _nadanie.MetodaEksportu,
                 KwotaPobrania = _nadanie.KwotaPobrania,
                 IdObiektu = _nadanie.ID.ToString(),
-                Rodzaj = RodzajObiektu.Dokument,
+                Rodzaj = RodzajObiektu.DokumentZrodlowy,
                 Numer = _nadanie.NumerListu,
                 Pochodzenie = _dokument.GetZrodlo(),
                 AdresPunktuOdbioru = _nadanie.AdresPunktuOdbioru,

@@ -489,7 +489,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 MetodaEksportu = Zlaczony.Nadanie.MetodaEksportu,
                 KwotaPobrania = Zlaczony.Nadanie.KwotaPobrania,
                 IdObiektu = Zlaczony.Nadanie.ID.ToString(),
-                Rodzaj = RodzajObiektu.ListPrzewozowy,
+                Rodzaj = RodzajObiektu.List,
                 Numer = Zlaczony.Nadanie.NumerListu,
                 Pochodzenie = GetZrodlo(),
                 KodKrajuOdbiorcy = Zlaczony.Nadanie.KodKrajuOdbiorcy

@@ -171,7 +171,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     {
                         case ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.CzechLogistic:
                             return DO_CZECH_LOGISTIC.WyszukanyKontrahentSubiektNexoDoOdbiorcaCzechLogistic.Konwertuj(_wybranyKontrahent);
-                        case ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Packeta:
+                        case ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Packetery:
                             return DO_PACKETA.WyszukanyKontrahentSubiektNexoDoKontrahentPacketa.Konwertuj(_wybranyKontrahent);
                         default:
                             // Unsupported method. The message includes the enum value so the

@@ -119,28 +119,28 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // Each shortcut is bound only when the current profile assigns a key to that function.
             // Unassigned functions get no binding.
-            var pobierz = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.DokumentySubiektNexo_WyswietlDokumenty);
+            var pobierz = skroty.Skróty.FirstOrDefault(x => x.Funkcja == ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoPobranieDokumentow);
             if (pobierz != null)
                 InputBindings.Add(new KeyBinding(_vm.PobierzDokumenty, new KeyGesture(pobierz.Skrot.Klawisz, pobierz.Skrot.Modyfikatory)));
-            var drukuj = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.DokumentySubiektNexo_DrukujWybrany);
+            var drukuj = skroty.Skróty.FirstOrDefault(x => x.Funkcja == ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoDrukujDokument);
             if (drukuj != null)
                 InputBindings.Add(new KeyBinding(_vm.DrukujWybranyDokument, new KeyGesture(drukuj.Skrot.Klawisz, drukuj.Skrot.Modyfikatory)));
-            var focusNumer = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.DokumentySubiektNexo_FousNumerDokumentu);
+            var focusNumer = skroty.Skróty.FirstOrDefault(x => x.Funkcja == ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoFocusNumerDokumentu);
             if (focusNumer != null)
                 InputBindings.Add(new KeyBinding(NumerFocus, new KeyGesture(focusNumer.Skrot.Klawisz, focusNumer.Skrot.Modyfikatory)));
-            var focusKompletacja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.DokumentySubiektNexo_FousKompletacja);
+            var focusKompletacja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoFocusNumerDokumentuDoKompletacji);
             if (focusKompletacja != null)
                 InputBindings.Add(new KeyBinding(KompletacjaFocus, new KeyGesture(focusKompletacja.Skrot.Klawisz, focusKompletacja.Skrot.Modyfikatory)));
-            var focusDodajDoBufora = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.DokumentySubiektNexo_DodajDoBufora);
+            var focusDodajDoBufora = skroty.Skróty.FirstOrDefault(x => x.Funkcja == ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoKompletacjaWybranego);
             if (focusDodajDoBufora != null)
                 InputBindings.Add(new KeyBinding(_vm.KompletujWybranyDokument, new KeyGesture(focusDodajDoBufora.Skrot.Klawisz, focusDodajDoBufora.Skrot.Modyfikatory)));
-            var focusPrzygoronLV = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.DokumentySubiektNexo_PrzygotujLVZbiorczo);
+            var focusPrzygoronLV = skroty.Skróty.FirstOrDefault(x => x.Funkcja == ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoPrzygotujZbiorczo);
             if (focusPrzygoronLV != null)
                 InputBindings.Add(new KeyBinding(_vm.PrzygotujListyZbiorczo, new KeyGesture(focusPrzygoronLV.Skrot.Klawisz, focusPrzygoronLV.Skrot.Modyfikatory)));
-            var focuseksportujWybrany = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.DokumentySubiektNexo_EksportujWybrany);
+            var focuseksportujWybrany = skroty.Skróty.FirstOrDefault(x => x.Funkcja == ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoEksportWybranego);
             if (focuseksportujWybrany != null)
                 InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(focuseksportujWybrany.Skrot.Klawisz, focuseksportujWybrany.Skrot.Modyfikatory)));
-            var focuseksportujWybranyEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.DokumentySubiektNexo_EksportujWybranyEdycja);
+            var focuseksportujWybranyEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == ModelSTD.COMON.ENUMS.FunkcjaSkrotu.SubiektNexoEksportWybranegoEdycja);
             if (focuseksportujWybranyEdycja != null)
                 InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(focuseksportujWybranyEdycja.Skrot.Klawisz, focuseksportujWybranyEdycja.Skrot.Modyfikatory)));
             // Every F5 binding collected above is also added to the table view, so the shortcut
@@ -184,7 +184,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DokumentySubiektNexo_ZapiszLayoutWszystkoMozliwe);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektNexoZapisywanieWygladuTabeli);
             // The layout is saved only after the permission check for saving all layout options.
             GridControllHelpers.SaveLayout(dgDokumentySubiektNexo, LAYOUT);
         }
@@ -272,7 +272,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // Saving under a name needs its own permission, and the user list is passed so the
             // layout can be assigned to chosen users.
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DokumentySubiektNexo_ZapiszLayoutWszystkoMozliwe_ZapiszJako);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektNexoZapisywanieWygladuTabeliDoBazy);
             List<DaneUzytkownika> daneUzytkowników = _uzytkownicy.PobierzDaneUzytkownikow();
             GridControllHelpers.SaveLayout(dgDokumentySubiektNexo, LAYOUT, RodzajUstawienia.SubiektNexoDokumentyLayout, _bazaUstawien, _windowService, _messageService, daneUzytkowników);
         }
@@ -280,7 +280,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         private void DgDokumentySubiektNexoTableView_OnShowGridMenu(object sender, GridMenuEventArgs e)
         {
             // The column chooser entry depends on the user's rights to the table menu functions.
-            GridControllHelpers.SprawdzUkryjColumnChooser(e, FunkcjaAplikacji.DokumentySubiektNexo_Menu_Tabeli_Wszystkie_Funkcje);
+            GridControllHelpers.SprawdzUkryjColumnChooser(e, FunkcjaAplikacji.SubiektNexoUkrywaniePokazywanieKolumnWTabeli);
             if (e.MenuType == GridMenuType.RowCell)
             {
                 var info = (GridCellMenuInfo)e.MenuInfo;
@@ -295,7 +295,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             try
             {
-                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.DokumentySubiektNexo_WidocznoscUstawien);
+                KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektNexoUstawienia);
             }
             catch (Exception)
             {

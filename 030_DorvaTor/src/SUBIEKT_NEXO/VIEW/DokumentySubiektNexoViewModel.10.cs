@@ -402,7 +402,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 // The notification is only queued here, for the logged-in user, and is not sent. A
                 // failure is shown but does not block the following steps.
                 var daneDoPowiadomien = new DaneDoPowiadomienSubiektNexo(wyeksportowanyDokument, nadanie);
-                _powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.NADANU_LIST_PRZEWOZOWY,
+                _powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.PrzygotowanieListu,
                     daneDoPowiadomien, AdminPrefs.Instance.GetIdZalogowanego());
             }
             catch (Exception e)

@@ -62,17 +62,17 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			var metodaEksportu = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + dokument.NumerWewnetrznyPelny, dokument);
 			// Domyslna is a placeholder that means "use the configured default". It is replaced by
 			// the setting from _setKompletacja before the export branches are tested.
-			if (akcja == DorvaTor.Model.COMON.ENUMS.AkcjaPoZakonczeniuKompletacji.Domyslna)
+			if (akcja == DorvaTor.Model.COMON.ENUMS.AkcjaPoZakonczeniuKompletacji.WykonajAkcjeDomyslna)
 			{
 				akcja = _setKompletacja.DomyslnaAkcjaPoKompletacji;
 			}
 			// The two export branches differ only in the second argument passed to Eksportuj. Any
 			// other resolved action performs no export, and only the timing is logged.
-			if (akcja == DorvaTor.Model.COMON.ENUMS.AkcjaPoZakonczeniuKompletacji.EksportDoChin)
+			if (akcja == DorvaTor.Model.COMON.ENUMS.AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
 			{
 				Eksportuj(dokument, false, _historia, metodaEksportu, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem, false, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak));
 			}
-			else if (akcja == DorvaTor.Model.COMON.ENUMS.AkcjaPoZakonczeniuKompletacji.EksportOtwarcie)
+			else if (akcja == DorvaTor.Model.COMON.ENUMS.AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja)
 			{
 				Eksportuj(dokument, true, _historia, metodaEksportu, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem, false, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak));
 			}
@@ -318,7 +318,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // The licence check and the bulk-send permission check run before any document is
             // read. A failure in either stops the method before any dialog appears.
             DorvaTor.Model.LICENCJA.FunkcjeWWersjachProduktu.Kontroluj(DorvaTor.Model.COMON.AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoPowiadomieniaZDokumentem, nameof(DorvaTor.Model.COMON.FunkcjeWWersjach.SubiektNexoPowiadomieniaZDokumentem));
-            DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.HISTORIA_POWIADOMIENIA_MASOWO_WYSLIJ);
+            DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoPowiadomienieDoDokumentuZbiorcze);
 
             var dokumenty = GetZaznaczoneDokumenty();
             // The null check guards the list returned by GetZaznaczoneDokumenty. An empty
@@ -358,7 +358,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 return;
             }
 
-            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentZrodlowy, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.DOKUMENTY_NEXO_WYSLIJ_POWIADOMIENIE, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DORVATOR);
+            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentZrodlowy, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.Brak, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.SubiektNexo);
             // Templates are loaded only after the document list is final, so cancelling an earlier
             // prompt never queries the configuration.
             if (szablony == null || szablony.Any() == false)
@@ -420,7 +420,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         private void WyslijPowiadomienieDoDokumentu(DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo dokument, bool zalaczDokument, bool zalaczDokumentKoncowy)
         {
             DorvaTor.Model.LICENCJA.FunkcjeWWersjachProduktu.Kontroluj(DorvaTor.Model.COMON.AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoPowiadomieniaZDokumentem, nameof(DorvaTor.Model.COMON.FunkcjeWWersjach.SubiektNexoPowiadomieniaZDokumentem));
-            DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.HISTORIA_POWIADOMIENIA_POJEDYNCZO_WYSLIJ);
+            DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoPowiadomienieDoDokumentu);
 
             // For a single document, the repeat prompt uses Yes/No with no explicit default. Any
             // answer other than Yes cancels.
@@ -429,7 +429,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 return;
             }
 
-            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentZrodlowy, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.DOKUMENTY_NEXO_WYSLIJ_POWIADOMIENIE, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.DORVATOR);
+            var szablony = new DorvaTor.Model.POWIADOMIENIA.PobieranieInfoOKonfiguracjach(_historia).Pobierz(DorvaTor.ModelSTD.COMMON.ENUMS.RodzajObiektu.DokumentZrodlowy, DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS.AkcjaWywolaniaPowiadomienia.Brak, DorvaTor.ModelSTD.COMMON.ENUMS.Zrodlo.SubiektNexo);
             if (szablony == null || szablony.Any() == false)
             {
                 _messageService.Show("Brak szablonów powiadomienia, które można wysłać", "Wysyłanie", MessageBoxButton.OK, MessageBoxImage.Hand);

@@ -36,7 +36,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             DaneDoPowiadomienDokumentubiektNexo dane = new DaneDoPowiadomienDokumentubiektNexo(dokument, aktualneListy, pozycjeWDokumnetcie);
             // PDFs are written to the user's application folder and read back into memory before
             // being attached.
-            string katalogPlikuTymczasowego = Serializacja.GetKatalogAplikacji(MiejsceZapisu.Uzytkownika); ;
+            string katalogPlikuTymczasowego = Serializacja.GetKatalogAplikacji(MiejsceZapisu.TylkoMojeDokumentyUzytkownika); ;
             List<PlikZZawartoscia> zalaczniki = new List<PlikZZawartoscia>();
             if (zalaczDokument)
             {
@@ -74,7 +74,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // Attachments are passed as loaded content, so the notification does not depend on the
             // temporary files afterwards.
-            _powiadomienia.DodajNoweDlaDokumentu(AkcjaWywolaniaPowiadomienia.DokumentSubiektNexoOtrzymanoKonczacyDokument, dokument.GetDaneZrodla(), dane, powiadomienie, zalaczniki, AdminPrefs.Instance.GetIdZalogowanego()); ;
+            _powiadomienia.DodajNoweDlaDokumentu(AkcjaWywolaniaPowiadomienia.OperacjaMagazynowa, dokument.GetDaneZrodla(), dane, powiadomienie, zalaczniki, AdminPrefs.Instance.GetIdZalogowanego()); ;
         }
 
         private void SprawdzZapisEtykiety(RekordHistorii nadanie, DokumentSubiektNexo dokument, UstawieniaZapisuEtykietSubiektNexo ustawieniaZapisu)

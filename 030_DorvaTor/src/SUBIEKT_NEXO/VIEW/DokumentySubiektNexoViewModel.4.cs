@@ -188,7 +188,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // In the sequential mode each document gets its own method resolution, so one
             // selection may use several carriers; the other mode resolves one method for the whole
             // batch.
-            if (this.FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == ModelEnums.RodzajUruchomieniaEksportu.WstepneKolejneDokumenty)
+            if (this.FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == ModelEnums.RodzajUruchomieniaEksportu.WyborPrzyEksporcie)
             {
                 for (int offset = 0; offset < dokumenty.Count; offset++)
                 {

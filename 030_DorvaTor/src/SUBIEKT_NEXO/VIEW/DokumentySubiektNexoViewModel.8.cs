@@ -300,12 +300,12 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 		/// </summary>
 		private MetodaEksportuEnum WyznaczenieMetodyEksportu(string wiadomosc, DokumentSubiektNexo dokument)
 		{
-			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.CoDokument)
+			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborZListy)
 			{
 				// A missing preselected method means no export.
 				return FiltryAplikacji.SubiektNexoWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Brak;
 			}
-			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.Pytanie)
+			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborPrzyEksporcie)
 			{
 				WybierzMetodeEksportuViewModel wybierzMetodeEksportuViewModel = new WybierzMetodeEksportuViewModel(DostepneMetodyEksportu.ToList(), wiadomosc);
 				new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel).ShowDialog();
@@ -315,7 +315,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 				}
 				return wybierzMetodeEksportuViewModel.WybranaMetodaEksportu.Metoda;
 			}
-			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.PoSposobieDostawy)
+			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowanieFormaDostawy)
 			{
 				// Delivery method must match the mapping text exactly, including case.
 				List<MapowanieTekstuNaMetodeEnum> list = _sterowanieSposobemDostawy.Mapowania.Where((MapowanieTekstuNaMetodeEnum x) => x.Wartosc == dokument.SposobDostawy).ToList();
@@ -338,7 +338,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 				}
 				throw KomunikatZOpisemExceptionFactory.SubiektNexoBrakMetodySterowaniaSposobemDostawy(dokument.SposobDostawy);
 			}
-			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.PoUwagach)
+			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowanieUwagami)
 			{
 				List<MetodaEksportuEnum> list2 = new List<MetodaEksportuEnum>();
 				foreach (MapowanieTekstuNaMetodeEnum mapowanie in _sterowanieUwagami.Mapowania)
@@ -368,7 +368,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 					return wybierzMetodeEksportuViewModel3.WybranaMetodaEksportu.Metoda;
 				}
 			}
-			else if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.PoPoluStowarzyszonym)
+			else if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowaniePolamiWlasnymi)
 			{
 				if (!AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoSterowanieSlownikiem)
 				{

@@ -278,17 +278,17 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     // The picking result can override the caller's edit flag. Eksport forces no
                     // editing, Edycja forces editing, and Nic cancels the export.
                     AkcjaPoZakonczeniuKompletacji akcjaPoZakonczeniuKompletacji = Getkompletacja().Kompletuj(dokument, uzytkownik);
-                    if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.Nic)
+                    if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.NieNieRob)
                     {
                         return false;
                     }
-                    if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.Eksport)
+                    if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
                     {
                         czyEdycjaPrzedEksportem = false;
                     }
                     else
                     {
-                        if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.Edycja)
+                        if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja)
                         {
                             czyEdycjaPrzedEksportem = true;
                         }

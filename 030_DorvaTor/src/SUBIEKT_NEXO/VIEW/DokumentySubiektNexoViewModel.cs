@@ -300,20 +300,20 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             var konwerter = new RodzajUruchomieniaEksportuDoStringKonwerter();
             RodzajeUruchomienEksportu.Add(
-                (string)konwerter.Convert(RodzajUruchomieniaEksportu.WymuszeniePorzadkuPoNazwie, null, null, null));
+                (string)konwerter.Convert(RodzajUruchomieniaEksportu.WyborZListy, null, null, null));
             RodzajeUruchomienEksportu.Add(
-                (string)konwerter.Convert(RodzajUruchomieniaEksportu.WymuszenieWyboru, null, null, null));
+                (string)konwerter.Convert(RodzajUruchomieniaEksportu.WyborPrzyEksporcie, null, null, null));
             RodzajeUruchomienEksportu.Add(
-                (string)konwerter.Convert(RodzajUruchomieniaEksportu.Automatyczne, null, null, null));
+                (string)konwerter.Convert(RodzajUruchomieniaEksportu.SterowanieFormaDostawy, null, null, null));
             RodzajeUruchomienEksportu.Add(
-                (string)konwerter.Convert(RodzajUruchomieniaEksportu.Zwykle, null, null, null));
+                (string)konwerter.Convert(RodzajUruchomieniaEksportu.SterowanieUwagami, null, null, null));
 
             // Manual dictionary update is offered as a launch mode only when the dictionary
             // control feature is enabled.
             if (AdminPrefs.Instance.FunkcjeWWersjach
                 .SubiektNexoSterowanieSlownikiem) // JEŻELI mamy definicje sterujące słownikiem do dodania też opcję ręcznego ręcznej aktualizacji słownika
                 RodzajeUruchomienEksportu.Add(
-                    (string)konwerter.Convert(RodzajUruchomieniaEksportu.RecznaAktualizacjaSlownika, null, null, null));
+                    (string)konwerter.Convert(RodzajUruchomieniaEksportu.SterowanieSlownikiem, null, null, null));
 
             #endregion
 

@@ -262,7 +262,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public void KonfiguracjaPolDoKwotyPobraniaExecute()
         {
             // The cash-on-delivery amount may come only from a Numeryczne field.
-            Ustawienia.PobranieZPolaWlasnegoPola = UstawieniaPolWlasnych2(Ustawienia.PobranieZPolaWlasnegoPola, _subiekt, new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Numeryczne });
+            Ustawienia.PobranieZPolaWlasnegoPola = UstawieniaPolWlasnych2(Ustawienia.PobranieZPolaWlasnegoPola, _subiekt, new List<TypPola2NexoEnum>() { TypPola2NexoEnum.LiczbaRzeczywista });
         }
 
         public ICommand KonfiguracjaRegexowKoduPocztowego

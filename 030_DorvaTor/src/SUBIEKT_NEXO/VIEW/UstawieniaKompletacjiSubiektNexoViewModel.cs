@@ -226,8 +226,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // does not come from the saved settings.
             DomyslneAkcjePoKompletacji = new ObservableCollection<AkcjaPoZakonczeniuKompletacji>
             {
-                AkcjaPoZakonczeniuKompletacji.DoGotowych, AkcjaPoZakonczeniuKompletacji.DoWyslania,
-                AkcjaPoZakonczeniuKompletacji.Skancenuj
+                AkcjaPoZakonczeniuKompletacji.NieNieRob, AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy,
+                AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja
             };
         }
 
@@ -265,7 +265,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // with this list depends on KonfiguracjaPolSubiektNexo2.
             Ustawienia.PolaWlasne2DoZapisuStanu = KonfiguracjaPolSubiektNexo2.UruchomKonfiguracje(
                 Ustawienia.PolaWlasne2DoZapisuStanu, _subiekt, _windowService,
-                new List<TypPola2NexoEnum>() { TypPola2NexoEnum.EANZAPAKOWANIA });
+                new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekst });
         }
 
         public ICommand KonfiguracjaZaawansowanegoZapisu

@@ -279,7 +279,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // Only TEXT and DECIMAL fields are offered for the seller ID, unlike the other field
             // selectors here, which pass no type filter.
-            Ustawienia.AllegroIdSprzedajacegoZPolaWlasnego2Pola = KonfiguracjaPolSubiektNexo2.UruchomKonfiguracje(Ustawienia.AllegroIdSprzedajacegoZPolaWlasnego2Pola, _subiekt, _windowService, new System.Collections.Generic.List<Model.SubiektNexo.ENUMS.TypPola2NexoEnum>() { Model.SubiektNexo.ENUMS.TypPola2NexoEnum.Tekst, Model.SubiektNexo.ENUMS.TypPola2NexoEnum.DECIMAL });
+            Ustawienia.AllegroIdSprzedajacegoZPolaWlasnego2Pola = KonfiguracjaPolSubiektNexo2.UruchomKonfiguracje(Ustawienia.AllegroIdSprzedajacegoZPolaWlasnego2Pola, _subiekt, _windowService, new System.Collections.Generic.List<Model.SubiektNexo.ENUMS.TypPola2NexoEnum>() { Model.SubiektNexo.ENUMS.TypPola2NexoEnum.Tekst, Model.SubiektNexo.ENUMS.TypPola2NexoEnum.LiczbaRzeczywista });
         }
 
 

@@ -171,7 +171,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // replaces the field list of the settings.
             Ustawienia.Pola = UstawieniaPolWlasnych(Ustawienia.Pola, _polaWlasne, new List<TypPolaNexo>
             {
-                TypPolaNexo.Slownik
+                TypPolaNexo.@int
             });
         }
 

@@ -77,7 +77,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // Only text-type V2 custom fields are offered, so PoleDoWyszukiwania can only be set
             // to a text field.
-            WyborPolaWlasnego2SubiektNexoViewModel vm = new WyborPolaWlasnego2SubiektNexoViewModel(_polaWlasne.PobierzDefinicjePolWlasnychV2().Where(x => x.Typ == TypPola2NexoEnum.Tekstowe).ToList());
+            WyborPolaWlasnego2SubiektNexoViewModel vm = new WyborPolaWlasnego2SubiektNexoViewModel(_polaWlasne.PobierzDefinicjePolWlasnychV2().Where(x => x.Typ == TypPola2NexoEnum.Tekst).ToList());
             WindowService.ShowWindow(vm, "Wybór pola V2");
 
             if (vm.CzyZapisany)

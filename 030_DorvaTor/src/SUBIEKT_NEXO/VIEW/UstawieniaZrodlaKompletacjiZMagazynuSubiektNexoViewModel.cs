@@ -68,7 +68,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
         public void WyswietlUstawieniaPolaczeniaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_NEXO_USTAWIENIA_POLACZENIA);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektNexoMagazynUstawieniaPolaczenia);
             var viewModel = new UstawieniaBazyVIEWModel(new Baza(KonfiguracjaPolaczeniaDoSubiektNexo.Odczytaj()));
             viewModel.UstawIdPomocy("subiekt-nexo-ust-polaczenia");
             var window = new DorvaTor.VIEW.UstawieniaBazyVIEW(viewModel);
@@ -89,7 +89,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
         public void OtworzUstawieniaSferyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_NEXO_USTAWIENIA_SFEKA);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektNexoMagazynUstawieniaSfery);
             // User list is fetched before the window opens, so the dialog offers a snapshot taken
             // at that moment.
             List<string> list = _subiekt.PobierzUzytkownikow();
@@ -118,7 +118,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
         public void PobieraneDokumentyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_NEXO_MAGAZYN_USTAWIENIA_POBIERANIA_DOKUMENTOW);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektNexoMagazynUstawieniaPobieranychDokumentow);
             // Warehouses, document types and statuses are read from Subiekt nexo before the dialog
             // opens; the dialog works on these lists and does not see later changes.
             List<MagazynSubiektNexo> magazyny = _subiekt.PobierzMagazyny2();
@@ -136,7 +136,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
         public void PobieraneDokumentyDoPodjeciaExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_NEXO_MAGAZYN_PodejmowanieZMagazynu_PobieraneDokumentyDoPodjecia);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektNexoMagazynUstawieniaPodejmowaniaDokumentow);
             List<string> dokumenty = _subiekt.PobierzTypyDokumentow();
             List<StatusDokumentuSubiektNexo> statusyDokumentu = _subiekt.PobierzStatusyDokumentow();
             var viewModel = new ParametryPodejmowaniaZSubiektaNexoMagazynViewModel(dokumenty, statusyDokumentu, _windowService, _bazaUstawienPlikowych);
@@ -151,7 +151,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
         public void PobieraneProduktyExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_NEXO_MAGAZYN_USTAWIENIA_POBIERANIA_PRODUKTOW);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektNexoMagazynUstawieniaPobieranychTowarow);
             List<RodzajAsortymentuSubiektNexo> rodzajeAsortymentu = _subiekt.PobierzRodzajeAsortymentu();
             var viewModel = new ParametryTowaruSubiektNexoMagazynViewModel(_bazaUstawienPlikowych, rodzajeAsortymentu);
             _windowService.ShowWindow(viewModel, "Magazyn NEXO - produkty");
@@ -169,7 +169,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
         public void KonfigurujPriorytetyzacjeExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_NEXO_MAGAZYN_USTAWIENIA_PROSTY_POBIERANIE_PORIORYTETYZACJA);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektNexoMagazynUstawieniaPriorytetyzacji);
             List<FlagaSubiektNexo> flagi= _subiekt.PobierzFlagi();
             var viewModel = new UstawieniaPunktacjiSubiektNexoViewModel(_bazaUstawien, _messageService, _windowService, flagi);
             _windowService.ShowWindow(viewModel, "Magazyn NEXO - priorytetyzacja");
@@ -187,7 +187,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
         public void KonfigurujAkcjePoStatusieDokumentuExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SUBIEKT_NEXO_MAGAZYN_USTAWIENIA_PROSTY_POBIERANIE_AKCJA_PO_STATUSIE);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.SubiektNexoMagazynUstawieniaAkcjiPoZmianieStanu);
             // This dialog receives the service itself rather than pre-fetched lists, so it queries
             // Subiekt nexo on its own.
             var viewModel = new UstawieniaAkcjiSubiektNexoDlaStatusowMagazynowychViewModel(_bazaUstawien, _messageService, _subiekt);

@@ -64,7 +64,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
 
             // Missing items are settled only for the finished-printing state, and before the flag
             // and field writes, so a failure here stops those writes.
-            if (stan == StanDokumentu.WydrukZakonczony && ustawienia.RealizujBraki)
+            if (stan == StanDokumentu.Skompletowane && ustawienia.RealizujBraki)
             {
                 RealizujBraki(wydanie, ustawienia.RealizujBrakiJako, ustawienia.RealizujJakoParametr);
             }

@@ -39,8 +39,8 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
             // RealizujBrakiJako value.
             DostepneSposobyRealizacjiBraku = new ObservableCollection<RealizujBrakiJako>()
             {
-                RealizujBrakiJako.None,
-                RealizujBrakiJako.Rezerwacja,
+                RealizujBrakiJako.RW,
+                RealizujBrakiJako.MM,
             };
         }
 
@@ -154,7 +154,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
         /// <summary>
         /// Missing-stock options apply only when the chosen status is Zrealizowany.
         /// </summary>
-        public bool CzyUstawieniaRealizacjiBrakow => WybranyStatus == StanDokumentu.Zrealizowany;
+        public bool CzyUstawieniaRealizacjiBrakow => WybranyStatus == StanDokumentu.Skompletowane;
 
         ObservableCollection<RealizujBrakiJako> dostepneSposobyRealizacjiBraku;
         public ObservableCollection<RealizujBrakiJako> DostepneSposobyRealizacjiBraku

@@ -16,7 +16,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
 		public WydanieZapisywaneDoNexo(DaneDokumentu wydanie)
 		{
 			_wydanie = wydanie ?? throw new ArgumentNullException(nameof(wydanie));
-			_obslugiwane = new List<ZapisywanaInformacjaEnum>() { ZapisywanaInformacjaEnum.WZ_STAN };
+			_obslugiwane = new List<ZapisywanaInformacjaEnum>() { ZapisywanaInformacjaEnum.StanWydania };
 		}
 		public List<ZapisywanaInformacjaEnum> GetObslugiwane()
 		{
@@ -27,7 +27,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
 
 		public List<TypPola2NexoEnum> GetObslugiwaneTypy2(ZapisywanaInformacjaEnum rodzajInformacji)
 		{
-			if (rodzajInformacji == ZapisywanaInformacjaEnum.WZ_STAN)
+			if (rodzajInformacji == ZapisywanaInformacjaEnum.StanWydania)
 				return new List<TypPola2NexoEnum>() { TypPola2NexoEnum.Tekst };
 			return new List<TypPola2NexoEnum>();
 		}
@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
 		{
 			// The field type is not checked; any type asked for WZ_STAN gets the status
 			// description text, and any other information gives null.
-			if (rodzajInformacji == ZapisywanaInformacjaEnum.WZ_STAN)
+			if (rodzajInformacji == ZapisywanaInformacjaEnum.StanWydania)
 				return _wydanie.Stan.GetOpis();
 
 			return null;

@@ -70,6 +70,22 @@ namespace DorvaTor.ModelSTD.MAGAZYN.KONWERTERY
             return pozycja;
         }
 
+        /// <summary>
+        /// Identyfikatory towarów z tabeli pozycji (kolumna ID_TOWARU), bez pustych, zerowych i
+        /// powtórzeń; pusta lista, gdy tabeli lub kolumny nie ma.
+        /// </summary>
+        public static List<long> GetIdTowarow(DataSet dane)
+        {
+            var pozycje = dane?.Tables[TabMag.POZYCJE];
+            if (pozycje == null || !pozycje.Columns.Contains(KolPozMag.ID_TOWARU))
+            {
+                return new List<long>();
+            }
+            return pozycje.Rows.Cast<DataRow>()
+                .Select(x => Convert.ToInt64(Wartosc(x, KolPozMag.ID_TOWARU) ?? 0L))
+                .Where(x => x > 0).Distinct().ToList();
+        }
+
         static object Wartosc(DataRow wiersz, string kolumna)
         {
             if (!wiersz.Table.Columns.Contains(kolumna) || wiersz[kolumna] == DBNull.Value)

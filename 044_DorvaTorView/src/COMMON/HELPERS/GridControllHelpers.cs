@@ -155,9 +155,14 @@ namespace DorvaTor.View.COMMON.HELPERS
         /// Fills GridRowNo with a 1-based number taken from the row handle; for example, handle 0
         /// shows 1.
         /// </summary>
+        /// <summary>
+        /// Field name of the grids' ordinal-number column.
+        /// </summary>
+        public const string NAZWA_KOLUMNY_LP = "GridRowNo";
+
         public static void OdswiezLiczbePorzadkowa(GridControl dgPodpaczki, GridColumnDataEventArgs e)
         {
-            if (e.Column.FieldName == "GridRowNo")
+            if (e.Column.FieldName == NAZWA_KOLUMNY_LP)
             {
                 int rowHandle = dgPodpaczki.GetRowHandleByListIndex(e.ListSourceRowIndex);
                 e.Value = rowHandle + 1;

@@ -21,7 +21,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
             NumerWewnetrznyPelny = "NumerWewnetrznyPelny";
             NumerZewnetrzny = "NumerZewnetrzny";
             PolaWlasne2 = new PolaWlasne2Nexo();
-            Symbol = SymbolDokumentu.WZA;
+            Symbol = SymbolDokumentu.WZ;
         }
         public SymbolDokumentu Symbol { get; set; }
         public string NumerWewnetrznyPelny { get; set; }

@@ -90,7 +90,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
             this.Ustawienia.CzyZPolaLiczbowegoPola = KonfiguracjaPolSubiektNexo2.UruchomKonfiguracje(wejscioweKopiaSerializacja, this._subiekt,
                 this._windowService, new System.Collections.Generic.List<Model.SubiektNexo.ENUMS.TypPola2NexoEnum>()
                 {
-                    Model.SubiektNexo.ENUMS.TypPola2NexoEnum.Int
+                    Model.SubiektNexo.ENUMS.TypPola2NexoEnum.LiczbaCalkowita
                 });
         }
 

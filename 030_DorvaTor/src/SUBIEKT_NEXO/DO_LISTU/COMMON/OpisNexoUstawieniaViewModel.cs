@@ -86,7 +86,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
         /// <summary>
         /// Attribute configuration is always enabled and works with text attributes only.
         /// </summary>
-        public ICommand KonfigurujAtrybuty => new RelayCommand(() => { this.Ustawienia.Atrybuty = KonfiguracjaAtrybutowDokumentut(this.Ustawienia.Atrybuty, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Text); }, () => { return true; });
+        public ICommand KonfigurujAtrybuty => new RelayCommand(() => { this.Ustawienia.Atrybuty = KonfiguracjaAtrybutowDokumentut(this.Ustawienia.Atrybuty, ModelSTD.ATRYBUTY.ENUMS.RodzajAtrybutu.Tekst); }, () => { return true; });
 
 
         /// <summary>

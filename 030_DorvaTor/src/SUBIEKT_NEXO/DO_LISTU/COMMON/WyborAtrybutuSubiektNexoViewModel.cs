@@ -45,7 +45,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
                 {
                     // Opens attribute configuration for base-document attributes and replaces the
                     // stored list with the result.
-                    Ustawienia.Atrybuty = KonfiguracjaAtrybutowDokumentut(Ustawienia.Atrybuty, RodzajAtrybutu.DokumentBazowy);
+                    Ustawienia.Atrybuty = KonfiguracjaAtrybutowDokumentut(Ustawienia.Atrybuty, RodzajAtrybutu.Tekst);
                 }, () => { return true; }
                 );
             }

@@ -63,14 +63,14 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
             var referencjaFaktury = s.Get(dokument);
             if (!string.IsNullOrWhiteSpace(referencjaFaktury))
             {
-                r.Add(new ReferencjaDsv() { Numer = referencjaFaktury, Typ = TypReferencjiDsvEnum.genshipper_ref });
+                r.Add(new ReferencjaDsv() { Numer = referencjaFaktury, Typ = TypReferencjiDsvEnum.SHIPPER_REFERENCE });
             }
 
             s = new OpisNexoService(ustawienia.ReferencjaZamowienia);
             var referencjaZamowienia = s.Get(dokument);
             if (!string.IsNullOrWhiteSpace(referencjaZamowienia))
             {
-                r.Add(new ReferencjaDsv() { Numer = referencjaZamowienia, Typ = TypReferencjiDsvEnum.consignee_ref });
+                r.Add(new ReferencjaDsv() { Numer = referencjaZamowienia, Typ = TypReferencjiDsvEnum.CONSIGNEE_REFERENCE });
             }
 
             return r;
@@ -111,7 +111,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
 
             var podmiot = new PodmiotDsv();
             var adresDoWysylki = dokument.AdresDoWysylki;
-            podmiot.Typ = TypPodmiotuDsvEnum.receiver;
+            podmiot.Typ = TypPodmiotuDsvEnum.RECEIVER;
             podmiot.Nazwa = adresDoWysylki.Nazwa;
             podmiot.OsobaKontaktowa = dokument.OdbiorcaNazwa;
             // A blank country code on the shipping address falls back to the default from

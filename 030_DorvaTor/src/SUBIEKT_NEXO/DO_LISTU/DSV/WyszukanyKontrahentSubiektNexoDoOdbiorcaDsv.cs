@@ -16,7 +16,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
       // null.
       return new PodmiotDsv()
       {
-        Typ = TypPodmiotuDsvEnum.Odbiorca,
+        Typ = TypPodmiotuDsvEnum.RECEIVER,
         Nazwa = wybrany.Nazwa,
         Adres1 = StringUtils.GetUlicaZNumerem(wybrany.Ulica, wybrany.NumerDomu, wybrany.NumerLokalu),
         KodPocztowy = wybrany.KodPocztowy,

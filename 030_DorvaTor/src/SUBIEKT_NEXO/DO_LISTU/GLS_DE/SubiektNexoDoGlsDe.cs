@@ -28,7 +28,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.GLS_DE
             list.DataNadania = DateTime.Today;
 
             list.WielkoscEtykiety = ustawieniaWydruku.WielkoscEtykiety;
-            list.FormatEtykiety = Model.PRZEWOZNIK.GLS_DE.ENUMS.FormatEtykietyGlsDe.PDF_QR_Zebra;
+            list.FormatEtykiety = Model.PRZEWOZNIK.GLS_DE.ENUMS.FormatEtykietyGlsDe.PDF;
 
             list.NumerKlienta = konto.NumerKlienta;
             if (konto.CzyAlternatywnyAdresNadawcy)

@@ -32,7 +32,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.JAS
             // Export method and freight payer are fixed here; the settings screen offers no choice
             // for them.
             listJas.MetodaEksportu = MetodaEksportuEnum.JasFbg;
-            listJas.FrachtOplaca = PlatnikJasEnum.ODBIORCA;
+            listJas.FrachtOplaca = PlatnikJasEnum.Odbiorca;
 
             // The cash-on-delivery amount comes from the document, while the bank name and account
             // number come from the settings.

@@ -140,7 +140,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
             {
                 return new RelayCommand(() =>
                 {
-                    Ustawienia.LiczbaPaczek = KonfiguracjaAtrybutowDokumentut(Ustawienia.LiczbaPaczek, RodzajAtrybutu.Komorki);
+                    Ustawienia.LiczbaPaczek = KonfiguracjaAtrybutowDokumentut(Ustawienia.LiczbaPaczek, RodzajAtrybutu.LiczbaCalkowita);
                 }, () => true);
             }
         }

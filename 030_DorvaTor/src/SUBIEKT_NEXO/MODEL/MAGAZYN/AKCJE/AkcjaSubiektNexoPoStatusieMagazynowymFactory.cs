@@ -13,13 +13,13 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.MAGAZYN.AKCJE
         /// </summary>
         public static AkcjaSubiektNexoPoStatusieMagazynowymBase Get(UstawienieAkcjiSubiektNexoPoStatusieMagazynowymBase ustawienie, SubiektNexoService subiekt, SferaNexoService sfera)
         {
-            if (ustawienie.Typ == TypAkcjiSubiektNexoPoStatusieMagazynowym.ZMIANA_FLAGI_DOKUMENTU_SZABLON_1)
+            if (ustawienie.Typ == TypAkcjiSubiektNexoPoStatusieMagazynowym.ZmianaFlagi)
             {
                 return new AkcjaZmianyFlagiDokumentuSubiektNexo(subiekt, sfera, (UstawieniaAkcjiZmianyFlagiSubiektNexo)ustawienie);
             }
             // Action types without a branch here throw instead of doing nothing, so adding a new
             // type also needs a new branch here.
-            if(ustawienie.Typ == TypAkcjiSubiektNexoPoStatusieMagazynowym.WYDRUK)
+            if(ustawienie.Typ == TypAkcjiSubiektNexoPoStatusieMagazynowym.WydrukDokumentu)
             {
                 return new AkcjaWydrukuDokumentuSubiektNexo(sfera, (UstawieniaAkcjiWydrukuSubiektNexo)ustawienie);
             }
