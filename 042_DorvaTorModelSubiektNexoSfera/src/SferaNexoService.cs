@@ -836,13 +836,21 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
         /// </summary>
         public Boolean ZmienFlage(Int64 idDokumentu, FLAGI.FlagaSubiektNexo flaga)
         {
+            return ZmienFlage(idDokumentu, flaga, (string)null);
+        }
+
+        /// <summary>
+        /// As above, with the flag's comment (none when empty).
+        /// </summary>
+        public Boolean ZmienFlage(Int64 idDokumentu, FLAGI.FlagaSubiektNexo flaga, string komentarz)
+        {
             try
             {
                 if (!_trzymajSfere || !CzyJestSfera())
                 {
                     _sfera = PolaczBezOkna(_konfiguracja, _uzytkownik);
                 }
-                return ZmienFlage(idDokumentu, flaga, _sfera);
+                return ZmienFlage(idDokumentu, flaga, komentarz, _sfera);
 
 
             }
@@ -861,7 +869,7 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
         }
 
 
-        private Boolean ZmienFlage(Int64 idDokumentu, FLAGI.FlagaSubiektNexo flaga, Uchwyt sfera)
+        private Boolean ZmienFlage(Int64 idDokumentu, FLAGI.FlagaSubiektNexo flaga, string komentarz, Uchwyt sfera)
         {
             // The runtime type of the document entity tells the flag service which document kind
             // the id belongs to; an unknown id gives null and GetType throws.
@@ -869,7 +877,9 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
 
             var flagi = sfera.PodajObiektTypu<InsERT.Moria.Flagi.IFlagiWlasne>();
 
-            var x = (Boolean)flagi.NadajFlage(flaga.Id, typDokumentu, idDokumentu);
+            var x = string.IsNullOrEmpty(komentarz)
+                ? (Boolean)flagi.NadajFlage(flaga.Id, typDokumentu, idDokumentu)
+                : (Boolean)flagi.NadajFlage(flaga.Id, typDokumentu, idDokumentu, komentarz);
 
             return x;
         }

@@ -25,6 +25,7 @@ namespace InsERT.Moria.Flagi
     public interface IFlagiWlasne
     {
         bool NadajFlage(int idFlagi, Type typObiektu, long idObiektu);
+        bool NadajFlage(int idFlagi, Type typObiektu, long idObiektu, string komentarz);
     }
 }
 

@@ -242,7 +242,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
             {
                 lista.Add(dokument.NumerZewnetrzny);
             }
-            return ZlaczStringi(lista, "; ");
+            return DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczStringi(lista, "; ");
         }
     }
 }

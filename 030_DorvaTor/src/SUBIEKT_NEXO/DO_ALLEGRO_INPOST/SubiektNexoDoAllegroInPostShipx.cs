@@ -33,7 +33,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 rekord.NumerListu = string.Empty;
                 rekord.Referencja = SubiektNexoDoAllegroInPost.GetNumerZewnetrzny(dokument, ustawienia);
                 rekord.IdTransakcjiAllegro = SubiektNexoDoAllegroInPost.GetKartaPlatnosci(dokument, ustawienia);
-                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia);
+                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia, string.Empty);
                 // Posting from a locker overrides the configured default posting method.
                 if (konto.NadanieWPaczkomacie)
                 {
@@ -79,7 +79,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 rekord.NumerListu = string.Empty;
                 rekord.Referencja = SubiektNexoDoAllegroInPost.GetNumerZewnetrzny(dokument, ustawienia);
                 rekord.IdTransakcjiAllegro = SubiektNexoDoAllegroInPost.GetKartaPlatnosci(dokument, ustawienia);
-                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia);
+                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia, string.Empty);
                 if (konto.NadanieWPaczkomacie)
                 {
                     rekord.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
@@ -133,7 +133,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 rekord.NumerListu = string.Empty;
                 rekord.Referencja = SubiektNexoDoAllegroInPost.GetNumerZewnetrzny(dokument, ustawienia);
                 rekord.IdTransakcjiAllegro = SubiektNexoDoAllegroInPost.GetKartaPlatnosci(dokument, ustawienia);
-                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia);
+                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia, string.Empty);
                 if (konto.NadanieWPaczkomacie)
                 {
                     rekord.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;

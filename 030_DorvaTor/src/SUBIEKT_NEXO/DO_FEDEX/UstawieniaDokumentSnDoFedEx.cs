@@ -51,7 +51,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_FEDEX
         {
             // This goes through the property setter, so PropertyChanged fires, but no handler can
             // be attached yet.
-            this.RodzajPaczki = RodzajPaczki.RP_701;
+            this.RodzajPaczki = RodzajPaczki.Paczka;
             // This keeps LiczbaPaczek non-null for new instances.
             this.LiczbaPaczek = new LiczbaPaczekNexoUstawienia();
         }

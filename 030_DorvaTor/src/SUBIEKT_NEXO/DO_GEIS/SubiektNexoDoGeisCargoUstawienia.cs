@@ -642,7 +642,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
         /// </summary>
         public void Zapisz()
         {
-            Serializacja.SerializeObject<SubiektNexoDoGeisCargoUstawienia>(this, NAZWA_PLIKU, ENUMS.MiejsceZapisu.DokumentyUzytkownika);
+            Serializacja.SerializeObject<SubiektNexoDoGeisCargoUstawienia>(this, NAZWA_PLIKU, ModelSTD.COMMON.ENUMS.MiejsceZapisu.TylkoMojeDokumentyUzytkownika);
         }
 
         /// <summary>
@@ -651,7 +651,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
         /// </summary>
         public static SubiektNexoDoGeisCargoUstawienia Odczytaj()
         {
-            return Serializacja.DeSerializeObject<SubiektNexoDoGeisCargoUstawienia>(NAZWA_PLIKU, ENUMS.MiejsceZapisu.DokumentyUzytkownika) ?? new SubiektNexoDoGeisCargoUstawienia();
+            return Serializacja.DeSerializeObject<SubiektNexoDoGeisCargoUstawienia>(NAZWA_PLIKU, ModelSTD.COMMON.ENUMS.MiejsceZapisu.TylkoMojeDokumentyUzytkownika) ?? new SubiektNexoDoGeisCargoUstawienia();
         }
 
         /// <summary>

@@ -79,7 +79,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
       if (ustawienia.DodajNumerOryginaluDoUwag)
         lista.Add(dokument.NumerZewnetrzny);
       // Parts are joined with "; " in a fixed order: fixed text, document number, external number.
-      return Laczenie.ZlaczStringi((IEnumerable<string>) lista, "; ");
+      return Laczenie.ZlaczStringi(lista, "; ");
     }
 
     private static string GetRef(DokumentSubiektNexo dokument, SubiektNexoDoGlsUstawienia ustawienia)
@@ -89,7 +89,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
         lista.Add(dokument.NumerWewnetrznyPelny);
       if (ustawienia.DodajNumerOryginaluDoRef)
         lista.Add(dokument.NumerZewnetrzny);
-      return Laczenie.ZlaczStringi((IEnumerable<string>) lista, "; ");
+      return Laczenie.ZlaczStringi(lista, "; ");
     }
 
     /// <summary>

@@ -12,7 +12,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PWR
             return new Model.PRZEWOZNIK.RUCH.KontrahentPWR()
             {
                 Email = kontrahent.Email,
-                Telefon = Utils.StringUtils.OczyscTelefon(kontrahent.Telefon),
+                Telefon = ModelSTD.UTILS.StringUtilsStd.OczyscTelefon(kontrahent.Telefon),
                 NazwaFirmy = kontrahent.Nazwa,
                 Imie = kontrahent.Imie,
                 Nazwisko = kontrahent.Nazwisko,

@@ -215,7 +215,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 case MetodaEksportuEnum.DpdPickUp:
                     UstawieniaDokumentSnDoListDpdPickup ustawieniaDokumentSnDoListDpdPickup = bazaUstawien.ZPliku<UstawieniaDokumentSnDoListDpdPickup>(UstawieniaDokumentSnDoListDpdPickup.NAZWA_PLIKU);
                     
-                    return DokumentSnDoListDpdPickup.Konwertuj(dokument:_dokument, ustawienia: ustawieniaDokumentSnDoListDpdPickup, konto: (KontoDPD)konto);
+                    return DokumentSnDoListDpdPickup.Konwertuj(dokument:_dokument, ustawienia: ustawieniaDokumentSnDoListDpdPickup, kontoDPD: (KontoDPD)konto);
 
                 case MetodaEksportuEnum.Dsv:
                     // DSV, GLS DE, JAS, Swiat Przesylek and Suus read their settings from the
@@ -415,7 +415,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroPoleconaUstawienia>(SubiektNexoDoAllegroPoleconaUstawienia.NAZWA_PLIKU);
                 SubiektNexoDoAllegroPocztaUstawienia ustawieniaPoczta =
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroPocztaUstawienia>(SubiektNexoDoAllegroPocztaUstawienia.NAZWA_PLIKU);
-                return SubiektNexoDoAllegroPolecona.Go(_dokument,ustawieniaConwertera: ustawieniaLitera, ustawieniaPoczty: ustawieniaPoczta);
+                return SubiektNexoDoAllegroPolecona.Go(_dokument,set: ustawieniaLitera, setAllegro: ustawieniaPoczta);
             }
             if (metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
@@ -423,8 +423,8 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroPocztaOdbiorWPunkcieUstawienia>(SubiektNexoDoAllegroPocztaOdbiorWPunkcieUstawienia.NAZWA_PLIKU);
                 SubiektNexoDoAllegroPocztaUstawienia ustawieniaPoczta =
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroPocztaUstawienia>(SubiektNexoDoAllegroPocztaUstawienia.NAZWA_PLIKU);
-                return SubiektNexoDoAllegroPocztaOdbiorWPunkcie.Go(_dokument,ustawieniaConwertera: ustawieniaOdbiorWPunkcie,
-                        ustawieniaPoczty: ustawieniaPoczta, punktyOdbioru: punktyOdbioru, konto: konto);
+                return SubiektNexoDoAllegroPocztaOdbiorWPunkcie.Go(_dokument,set: ustawieniaOdbiorWPunkcie,
+                        setAllegro: ustawieniaPoczta, placowki: punktyOdbioru, konto: konto);
             }
 
             if (metoda == MetodaEksportuEnum.AllegroValroviaKurier48)
@@ -433,8 +433,8 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroValrovia48Ustawienia>(SubiektNexoDoAllegroValrovia48Ustawienia.NAZWA_PLIKU);
                 SubiektNexoDoAllegroPocztaUstawienia ustawieniaPoczta =
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroPocztaUstawienia>(SubiektNexoDoAllegroPocztaUstawienia.NAZWA_PLIKU);
-                return SubiektNexoDoAllegroValrovia48.Go(_dokument, ustawieniaConwertera: ustawieniaValrovia48,
-                        ustawieniaPoczty: ustawieniaPoczta, punktyOdbioru: punktyOdbioru, konto: konto);
+                return SubiektNexoDoAllegroValrovia48.Go(_dokument, set: ustawieniaValrovia48,
+                        setAllegro: ustawieniaPoczta, placowki: punktyOdbioru, konto: konto);
             }
             if (metoda == MetodaEksportuEnum.AllegroValroviaKurier24)
             {
@@ -442,33 +442,33 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroValrovia24Ustawienia>("subiekt_nexo_allegroValrovia24_ustawienia.xml");
                 SubiektNexoDoAllegroPocztaUstawienia ustawieniaPoczta =
                     bazaUstawienPlikowych.ZPliku<SubiektNexoDoAllegroPocztaUstawienia>(SubiektNexoDoAllegroPocztaUstawienia.NAZWA_PLIKU);
-                return SubiektNexoDoAllegroValrovia24.Go(_dokument, ustawieniaConwertera: ustawieniaValrovia24,
-                        ustawieniaPoczty: ustawieniaPoczta, punktyOdbioru: punktyOdbioru, konto: konto);
+                return SubiektNexoDoAllegroValrovia24.Go(_dokument, set: ustawieniaValrovia24,
+                        ustAllegro: ustawieniaPoczta, placowki: punktyOdbioru, konto: konto);
             }
             if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 return DokumentDoPrzesylkaBiznesowaKonwerter.Go(_dokument,
-                    ustawienia: UstawieniaDokumentSnDoBiznesowa.Odczytaj(), punktyOdbioru: punktyOdbioru,
+                    set: UstawieniaDokumentSnDoBiznesowa.Odczytaj(), placowki: punktyOdbioru,
                     konto: konto);
             }
            
             if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
-                return DokumentSnDoPrzesylkaPoleconaKonwerter.Go(_dokument,ustawienia: UstawieniaDokumentSnDoPolecona.Odczytaj());
+                return DokumentSnDoPrzesylkaPoleconaKonwerter.Go(_dokument,set: UstawieniaDokumentSnDoPolecona.Odczytaj(), czyPriorytetowa: true);
             }
-            // This is the same converter and settings as registered letters, with the
-            // domestic-only flag set.
+            // This is the same converter and settings as registered letters, sent as economic
+            // (not priority).
             if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
             {
                 return DokumentSnDoPrzesylkaPoleconaKonwerter.Go(_dokument,
-                    ustawienia: UstawieniaDokumentSnDoPolecona.Odczytaj(), poleconeKrajowe: true);
+                    set: UstawieniaDokumentSnDoPolecona.Odczytaj(), czyPriorytetowa: false);
             }
             
             if (metoda == MetodaEksportuEnum.PocztaValrovia)
             {
                 UstawieniaDokumentSnDoUslugaKurierska ustawienia =
                     bazaUstawienPlikowych.ZPliku<UstawieniaDokumentSnDoUslugaKurierska>("subiekt_nexo_poczta_usl_kurierska_ustawienia.xml");
-                return DokumentSnDoUslugaKurierska.Go(_dokument,ustawieniaDoUslugaKurierska: ustawienia, punktyOdbioru: punktyOdbioru, konto: konto);
+                return DokumentSnDoUslugaKurierska.Go(_dokument,set: ustawienia, placowki: punktyOdbioru, konto: konto);
             }
 
             if (metoda == MetodaEksportuEnum.PocztaValroviaKurier2021)
@@ -476,7 +476,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 DokumentSnDoValroviaKurier2021Ustawienia ustawienia =
                     bazaUstawienPlikowych.ZPliku<DokumentSnDoValroviaKurier2021Ustawienia>(DokumentSnDoValroviaKurier2021Ustawienia.NAZWA_PLIKU);
                 return DokumentSnDoValroviaKurier2021.Go(dokument: _dokument, ustawienia: ustawienia,
-                        punktyOdbioru: punktyOdbioru,konto: konto);
+                        placowki: punktyOdbioru,konto: konto);
 
             }
             if (metoda == MetodaEksportuEnum.PocztaPrzesylkaPaletowa)
@@ -490,23 +490,23 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna
                 || metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
             {
-                // Both unregistered domestic methods share one converter and settings file. The
-                // flag is true only for the Poczta Polska method and false for the Allegro one.
+                // Both unregistered domestic methods share one converter and settings file; the
+                // priority method is sent as priority, the economic one as economic.
                 var pickpack = (metoda== MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna);
                 DokumentSnDoNierejestrowanaKrajowaUstawienia ustawienia =
                     bazaUstawienPlikowych.ZPliku<DokumentSnDoNierejestrowanaKrajowaUstawienia>(
                         DokumentSnDoNierejestrowanaKrajowaUstawienia.NAZWA_PLIKU);
                 return DokumentSnDoNierejestrowanaKrajowaKonwerter.Go(dokument: _dokument, ustawienia: ustawienia,
-                    pickPack: pickpack);
+                    czyPriorytetowa: !pickpack);
             }
             if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona)
             {
-                return DokumentSnDoFirmowaPolecona.Go(dokument: _dokument, ustawienia: UstawieniaDokumentSnDoFirmowaPolecona.Odczytaj());
+                return DokumentSnDoFirmowaPolecona.Go(dokument: _dokument, set: UstawieniaDokumentSnDoFirmowaPolecona.Odczytaj());
 
             }
             if (metoda == MetodaEksportuEnum.PocztaPaczkaMini)
             {
-                return DokumentDoPaczkaMini.Konwertuj(dokument: _dokument);
+                return DokumentDoPaczkaMini.Konwertuj(paczka: _dokument);
             }
 
             // The NetExpress courier method and the foreign registered parcel share one converter
@@ -647,7 +647,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public ListApaczka GetListApaczka(MetodaEksportuEnum metoda, KontoApaczka konto)
         {
-            return SubiektNexoDoApaczka.Go(dokument: _dokument, ustawienie: SubiektNexoDoApaczkaUstawienia.Odczytaj(),
+            return SubiektNexoDoApaczka.Go(dokument: _dokument, ustawienia: SubiektNexoDoApaczkaUstawienia.Odczytaj(),
                 konto: konto, metoda: metoda);
         }
 

@@ -19,6 +19,14 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         private IMessageBoxService _messageService;
         private IWindowService _windowService;
 
+        /// <summary>
+        /// Without a window service: several matching offices end in an exception instead of a
+        /// choice (the converters that run without windows).
+        /// </summary>
+        public PunktyOdbioruZBazy(IPocztaWyszukiwaniePlacowek punkty) : this(punkty, null, null)
+        {
+        }
+
         public PunktyOdbioruZBazy(IPocztaWyszukiwaniePlacowek punkty, IWindowService windowService, IMessageBoxService messageService)
         {
             _punkty = punkty;

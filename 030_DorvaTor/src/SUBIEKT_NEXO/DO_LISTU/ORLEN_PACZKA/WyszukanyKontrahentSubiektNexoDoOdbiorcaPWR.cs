@@ -1,5 +1,6 @@
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
 using DorvaTor.Model.UTILS;
+using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SUBIEKT_NEXO.MODEL;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.ORLEN_PACZKA
