@@ -32,7 +32,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     return;
                 }
                 _dokumentPole = value;
-                OnPropertyChanged(PropertyChangedArgs._dokument);
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(_dokument)));
             }
         }
 

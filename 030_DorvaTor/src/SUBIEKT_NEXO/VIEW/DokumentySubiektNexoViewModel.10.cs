@@ -164,7 +164,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // State is derived from shipment history, so history is filled in before Stan is
             // tested. Without this, documents labelled in this session could still look unsent.
             UzupelnijNadaniamiHistorycznymi(WyswietloneDokumenty.ToList());
-            if (!WyswietloneDokumenty.All(x => x.Stan == StanPobranegoDokumentu.NADANO))
+            if (!WyswietloneDokumenty.All(x => x.Stan == DorvaTor.Model.COMON.ENUMS.StanPobranegoDokumentu.WystawionyLP))
             {
                 return;
             }

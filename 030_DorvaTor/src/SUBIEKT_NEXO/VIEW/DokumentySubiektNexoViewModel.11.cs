@@ -317,7 +317,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // The licence check and the bulk-send permission check run before any document is
             // read. A failure in either stops the method before any dialog appears.
-            DorvaTor.Model.LICENCJA.FunkcjeWWersjachProduktu.Kontroluj(DorvaTor.Model.COMON.AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoPowiadomieniaZDokumentem, nameof(DorvaTor.Model.COMON.FunkcjeWWersjach.SubiektNexoPowiadomieniaZDokumentem));
+            DorvaTor.Model.LICENCJA.FunkcjeWWersjachProduktu.Kontroluj(DorvaTor.Model.COMON.AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoPowiadomieniaZDokumentem, nameof(DorvaTor.Model.LICENCJA.FunkcjeWWersjachProduktu.SubiektNexoPowiadomieniaZDokumentem));
             DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoPowiadomienieDoDokumentuZbiorcze);
 
             var dokumenty = GetZaznaczoneDokumenty();
@@ -419,7 +419,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
         private void WyslijPowiadomienieDoDokumentu(DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo dokument, bool zalaczDokument, bool zalaczDokumentKoncowy)
         {
-            DorvaTor.Model.LICENCJA.FunkcjeWWersjachProduktu.Kontroluj(DorvaTor.Model.COMON.AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoPowiadomieniaZDokumentem, nameof(DorvaTor.Model.COMON.FunkcjeWWersjach.SubiektNexoPowiadomieniaZDokumentem));
+            DorvaTor.Model.LICENCJA.FunkcjeWWersjachProduktu.Kontroluj(DorvaTor.Model.COMON.AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoPowiadomieniaZDokumentem, nameof(DorvaTor.Model.LICENCJA.FunkcjeWWersjachProduktu.SubiektNexoPowiadomieniaZDokumentem));
             DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektNexoPowiadomienieDoDokumentu);
 
             // For a single document, the repeat prompt uses Yes/No with no explicit default. Any

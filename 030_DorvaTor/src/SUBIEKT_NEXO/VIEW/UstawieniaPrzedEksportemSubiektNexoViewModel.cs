@@ -104,7 +104,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // The property grid returns object, so the cast assumes it gives back a
             // KodyAkcjiSkanowaniaOpakowan. Any other type throws InvalidCastException.
-            Ustawienia.SkanowanieOpakowanKodyAkcji =(KodyAkcjiSkanowaniaOpakowan) base.KonfiguracjaPropertyGrid(Ustawienia.SkanowanieOpakowanKodyAkcji, "Kody akcuji",_messageService);
+            Ustawienia.SkanowanieOpakowanKodyAkcji =(KodyAkcjiSkanowaniaOpakowan) KonfiguracjaPropertyGrid(Ustawienia.SkanowanieOpakowanKodyAkcji, "Kody akcuji",_messageService);
         }
 
       

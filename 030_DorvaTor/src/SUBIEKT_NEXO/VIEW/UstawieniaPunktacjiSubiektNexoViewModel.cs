@@ -128,7 +128,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // the stored list unchanged. The items themselves are shared.
             var terminy = Ustawienia.TerminRealizacji.GetRange(0, Ustawienia.TerminRealizacji.Count);
 
-            View.MAGAZYN.PODJECIE.PunktacjaTerminuRealizacjiViewModel konfig = new View.MAGAZYN.PODJECIE.PunktacjaTerminuRealizacjiViewModel(_messageService, terminy);
+            View.MAGAZYN.PunktacjaTerminuRealizacjiViewModel konfig = new View.MAGAZYN.PunktacjaTerminuRealizacjiViewModel(_messageService, terminy);
             _windowService.ShowWindow(konfig, "Subiekt GT - punktacja terminów");
 
             //jeżeli zapis zmian został wykonany to aktualizuj pola

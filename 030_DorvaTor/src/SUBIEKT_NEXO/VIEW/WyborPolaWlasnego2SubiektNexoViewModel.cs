@@ -100,9 +100,9 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             PolaDlaDokumentu.Clear();
             WybranePole = null;
 
-            // The string is converted via TabelaPolWlasnychSubiektNexo and stored as
-            // TabelaPolWlasnych2SubiektNexo, the enum the type list was built from.
-            TabelaPolWlasnych2SubiektNexo tabela = WybranyTypDokumentu.GetWartosc<TabelaPolWlasnychSubiektNexo>();
+            // The string is read as TabelaPolWlasnych2SubiektNexo, the enum the type list was
+            // built from.
+            TabelaPolWlasnych2SubiektNexo tabela = WybranyTypDokumentu.GetWartosc<TabelaPolWlasnych2SubiektNexo>();
 
             // Matching is a substring test on the table name, so one field can match several
             // document types; no match leaves the list empty.

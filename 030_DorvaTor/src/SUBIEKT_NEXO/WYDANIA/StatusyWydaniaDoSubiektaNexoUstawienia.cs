@@ -85,9 +85,9 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
         public StatusyWydaniaDoSubiektaNexoUstawienia()
         {
             this.Statusy = new List<StatusWydaniaDoSubiektaNexoUstawienia>();
-            // New instances default to RozchodWZ with an empty status list, so ToString works
-            // before anything is loaded.
-            this.RodzajDokumentu = RodzajDokumentu.RozchodWZ;
+            // New instances default to an issue (Wydanie) with an empty status list, so ToString
+            // works before anything is loaded.
+            this.RodzajDokumentu = RodzajDokumentu.Wydanie;
         }
 
         /// <summary>

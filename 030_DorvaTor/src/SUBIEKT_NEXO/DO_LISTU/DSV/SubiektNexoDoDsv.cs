@@ -25,7 +25,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
             r.MetodaEksportu = MetodaEksportuEnum.Dsv;
             r.Paczki = GetPaczki(dokument, ustawienia);
             r.PodmiotyUczestniczace = GetPodmioty(dokument, ustawienia.DomyslnyKodKraju, konto);
-            r.Incoterm = GetPlatnosc(dokument, ustawienia);
+            r.Platnosc = GetPlatnosc(dokument, ustawienia);
             r.Produkt = new ProduktDsv();
             r.Produkt.Nazwa = ustawienia.DomyslnyProdukt;
             r.Szablon = GetSzablon(ustawienia, konto);
@@ -41,11 +41,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
             r.GodzinaDoreczeniaOd = "00:00";
             r.GodzinaDoreczeniaDo = "00:00";
             r.Referencje = GetReferencje(dokument, ustawienia);
-            r.Jednostki = JednostkiDsv.GetDomyslne();
+            r.Ustawienia = UstawieniaDsv.GetDomyslne();
 
-            // WyznaczLokacjeIncoterm reads Jednostki, so it must run after Jednostki is set;
-            // moving it earlier computes incoterm locations without units.
-            r.WyznaczLokacjeIncoterm(); // musi być po ustawieniach Jednostki
+            // WyznaczLokacjePlatnosci reads the payment and the parties, so it runs after both
+            // are set.
+            r.WyznaczLokacjePlatnosci();
 
             return r;
         }
@@ -88,11 +88,14 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
             return konto.Szablon;
         }
 
-        private static IncotermsDsv GetPlatnosc(DokumentSubiektNexo dokument, SubiektNexoDoDsvUstawienia ustawienia)
+        /// <summary>
+        /// The trade term is sent as the list's payment (Platnosc): both enums number the terms alike.
+        /// </summary>
+        private static PlatnoscDsv GetPlatnosc(DokumentSubiektNexo dokument, SubiektNexoDoDsvUstawienia ustawienia)
         {
-            var r = new IncotermsDsv();
+            var r = new PlatnoscDsv();
 
-            r.Kod = ustawienia.DomyslnyKodPlatnosci;
+            r.Kod = (TypPlatnosciDsvEnum)ustawienia.DomyslnyKodPlatnosci;
 
             return r;
         }
