@@ -18,6 +18,7 @@ using DorvaTor.ModelSTD.WYDANIA.LOKALIZACJE;
 using System.Data;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.WYDANIA.ZRODLO;
+using DorvaTor.ModelSTD.WYDANIA.KONWERTERY;
 using DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA;
 using DorvaTor.ModelSTD.MAGAZYN;
 using DorvaTor.Model.UTILS;
@@ -393,7 +394,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
 
             // The codes are joined with the configured separator, which must be the same one the
             // reading code splits on.
-            string wynikowy = DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczStringi(lokalizacje, _ustawienia.MiejsceMagazynowe.SeparatorWKolumnach);
+            string wynikowy = DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczStringi(lokalizacje, _ustawienia.MiejsceMagazynowe.ZnakRozdzielenia);
             _subiekt.NadpiszPoleTowaru(ID, pole, wynikowy);
         }
         /// <summary>
@@ -422,9 +423,9 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
             List<string> lokalizacje = new List<string>();
             // A value without the separator is one location. Blank text gives an empty list.
             // Splitting keeps empty entries (StringSplitOptions.None).
-            if (wartoscPola.Contains(_ustawienia.MiejsceMagazynowe.SeparatorWKolumnach))
+            if (wartoscPola.Contains(_ustawienia.MiejsceMagazynowe.ZnakRozdzielenia))
             {
-                var tablica = wartoscPola.Split(new string[] { _ustawienia.MiejsceMagazynowe.SeparatorWKolumnach }, StringSplitOptions.None);
+                var tablica = wartoscPola.Split(new string[] { _ustawienia.MiejsceMagazynowe.ZnakRozdzielenia }, StringSplitOptions.None);
                 lokalizacje.AddRange(tablica);
             }
             else if (!String.IsNullOrWhiteSpace(wartoscPola))
@@ -455,7 +456,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
             }
             lokalizacje.Remove(lokalizacja.Kod);
 
-            string wynikowy = DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczStringi(lokalizacje, _ustawienia.MiejsceMagazynowe.SeparatorWKolumnach);
+            string wynikowy = DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczStringi(lokalizacje, _ustawienia.MiejsceMagazynowe.ZnakRozdzielenia);
             // The field is overwritten with the remaining codes. Removing the last one writes an
             // empty value.
             _subiekt.NadpiszPoleTowaru(ID, pole, wynikowy);
