@@ -19,7 +19,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN
         /// adds nothing. Measures are narrowed to the current component by comparing ID_TOWARU as
         /// text.
         /// </summary>
-        public void RozbijNaSkladniki(DataRow drPozycja, List<SkladnikSubiektNexo> skladnikiPozycji, DataTable dtZdekompletowane, List<DataRow> skladnikiAsortymenty, List<PrzelicznikSkladnikaSubiektNexo> przeliczniki)
+        public void RozbijNaSkladniki(DataRow drPozycja, List<SkladnikSubiektNexo> skladnikiPozycji, DataTable dtZdekompletowane, List<DataRow> skladnikiAsortymenty, List<PrzelicznikMiarySubiektNexo> przeliczniki)
         {
             foreach (var skladnik in skladnikiPozycji)
             {
@@ -34,7 +34,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN
         /// Fills the given new row from the kit row and one component definition. The row is
         /// returned but not added to any table here.
         /// </summary>
-        public DataRow DodajPojedynczySkladnik(DataRow nowyDrSkladnika, DataRow drRozbijanaPozycja, SkladnikSubiektNexo definicjaSkladnika, List<DataRow> miarySkladnika, List<PrzelicznikSkladnikaSubiektNexo> przeliczniki)
+        public DataRow DodajPojedynczySkladnik(DataRow nowyDrSkladnika, DataRow drRozbijanaPozycja, SkladnikSubiektNexo definicjaSkladnika, List<DataRow> miarySkladnika, List<PrzelicznikMiarySubiektNexo> przeliczniki)
         {
             nowyDrSkladnika[KOLUMNY.KolPozMag.ID] = drRozbijanaPozycja[KOLUMNY.KolPozMag.ID];
             nowyDrSkladnika[KOLUMNY.KolPozMag.ID_POZYCJI] = drRozbijanaPozycja[KOLUMNY.KolPozMag.ID_POZYCJI];
@@ -115,7 +115,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN
             return miarySkladnika.FirstOrDefault(x => x[KOLUMNY.KolPozMag.ID_TOWARU].ToString() == definicjaSkladnika.SkladnikId.ToString() && x[KolPozMagNexo.CZY_JM_MAG].ToString() == "T");
         }
 
-        private PrzelicznikSkladnikaSubiektNexo WyszukajPrzelicznik(string jmZ, string jmDo, List<DataRow> miary, List<PrzelicznikSkladnikaSubiektNexo> przeliczniiki)
+        private PrzelicznikMiarySubiektNexo WyszukajPrzelicznik(string jmZ, string jmDo, List<DataRow> miary, List<PrzelicznikMiarySubiektNexo> przeliczniiki)
         {
             // Equal units throw, so callers only ask when the unit names differ.
             if (jmZ == jmDo) throw new System.InvalidOperationException($"Nie można wyszukiwać przeliczników dla tych samych jednostek: z {jmZ} do {jmDo}}}");

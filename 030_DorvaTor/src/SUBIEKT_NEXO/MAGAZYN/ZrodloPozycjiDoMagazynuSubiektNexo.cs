@@ -687,7 +687,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MAGAZYN
             // Only ids above zero are kept, so the negative placeholder ids drop out here. If
             // every line has a placeholder, this list is empty and PobierzStanyMagazynowe below
             // throws ArgumentException.
-            var idTowarow = pozycje.Utworzone.Tables[TabMag.POZYCJE].AsEnumerable().Where(x => x[KolPozMag.ID_TOWARU] != DBNull.Value).Select(x => Convert.ToInt64(x[KolPozMag.ID_TOWARU])).Where(x => x > 0).Distinct().ToList();
+            var idTowarow = pozycje.Utworzone.Tables[TabMag.POZYCJE].JakoEnumerable().Where(x => x[KolPozMag.ID_TOWARU] != DBNull.Value).Select(x => Convert.ToInt64(x[KolPozMag.ID_TOWARU])).Where(x => x > 0).Distinct().ToList();
 
             var skladnikiWszystkich = _subiekt.PobierzSkladniki(idTowarow);
 

@@ -160,7 +160,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 _setRealizacji = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaRealizacjiDokumentuSubiektNexo>(RodzajUstawienia.SubiektNexoRealizacja);
             }
         }
-        public ICommand EksportWybranegoDoFenritra
+        public ICommand EksportWybranegoDoKurierska48
         {
             get
             {
@@ -188,7 +188,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             Eksportuj(WybranyDokument, false, _historia, metoda, _subiekt, _ustawieniaPoEksporcie, _messageService, _przedEksportem, _setKompletacja.UruchamiajPrzedEksportem, _przedEksportem.WstepnePrzygotowanieListu, GetPrzygotowanielistu(metoda));
         }
 
-        public ICommand EksportWybranegoDoFenritraEdycja
+        public ICommand EksportWybranegoDoKurierska48Edycja
         {
             get
             {
