@@ -101,6 +101,15 @@ namespace DorvaTor.Model.SubiektNexo.POLA
         }
 
         /// <summary>
+        /// True when the table named as the database names it holds the custom fields of a mapped
+        /// document kind.
+        /// </summary>
+        public bool CzyObslugiwana(string nazwaTabeliZBazy)
+        {
+            return CzyTabelaDokumentu(GetPoNazwieZBazy(nazwaTabeliZBazy));
+        }
+
+        /// <summary>
         /// The kind of object whose fields the table holds, as its display name.
         /// </summary>
         public string GetTypObiektu(TabelaPolWlasnych2SubiektNexo tabela)

@@ -68,5 +68,15 @@ namespace DorvaTor.Model.SubiektNexo.TOWARY
 		/// <summary>Symbol jednostki miary składnika</summary>
 		/// </doc>
 		public string SkladnikJm { get; set; }
+
+		/// <doc>
+		/// <summary>Id rodzaju asortymentu składnika (0, gdy brak)</summary>
+		/// </doc>
+		public int SkladnikIdrodzaju { get; set; }
+
+		/// <doc>
+		/// <summary>Nazwa rodzaju asortymentu składnika</summary>
+		/// </doc>
+		public string SkladnikRodzaj { get; set; }
 	}
 }
