@@ -215,8 +215,9 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
         /// Creates the document configured as the order's fulfilling document (receipt PA, delivery
         /// note WZ or internal issue RW), issued by the person linked to the Sfera login, saves it,
         /// optionally prints it and returns its data. Any other type throws KomunikatException.
+        /// wymusPrzepisywaniePlatnosci copies the order's payments also when it has a financial aspect.
         /// </summary>
-        public DaneDokumentuNexo RealizujZamowienie(int idZamowienia, Boolean czyWydrukRealizujacego)
+        public DaneDokumentuNexo RealizujZamowienie(int idZamowienia, Boolean czyWydrukRealizujacego, Boolean wymusPrzepisywaniePlatnosci = false)
         {
             // A new handle is opened unless one is being kept and already exists.
             if (!_trzymajSfere || !CzyJestSfera())
@@ -256,10 +257,11 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
                         dokument.Dane.Magazyn = dokumentZK.Magazyn;
                         dokument.WypelnijNaPodstawieZK(dokumentZK.Pozycje, dokumentZK, parametrySprzedazy);
 
-                        // Payments are copied by hand only when the order has no financial aspect.
-                        // Kind 1 is a prepayment, 2 an immediate payment and 3 a deferred payment,
-                        // which needs TerminDni to have a value; any other kind is skipped.
-                        if (dokumentZK.PosiadaAspektFinansowy != true)
+                        // Payments are copied by hand when the order has no financial aspect, or
+                        // when forced. Kind 1 is a prepayment, 2 an immediate payment and 3 a
+                        // deferred payment, which needs TerminDni to have a value; any other kind
+                        // is skipped.
+                        if (wymusPrzepisywaniePlatnosci || dokumentZK.PosiadaAspektFinansowy != true)
                         {
                             foreach (var platnosc in dokumentZK.PlatnosciDokumentow)
                             {
@@ -503,11 +505,46 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
         }
 
         /// <summary>
+        /// Saves a document as a PDF file in the given folder, through the same print template as
+        /// DrukujDokument; a name without an extension gets ".pdf".
+        /// </summary>
+        public void EksportujDoPdf(long idDokumentu, string katalog, string nazwaPliku)
+        {
+            var sciezkaPliku = System.IO.Path.Combine(katalog ?? string.Empty,
+                System.IO.Path.HasExtension(nazwaPliku) ? nazwaPliku : nazwaPliku + ".pdf");
+            try
+            {
+                if (!_trzymajSfere || !CzyJestSfera())
+                {
+                    _sfera = PolaczBezOkna(_konfiguracja, _uzytkownik);
+                }
+                DrukujDokument(_sfera, (Int32)idDokumentu, sciezkaPliku);
+                if (!_trzymajSfere)
+                {
+                    _sfera.Dispose();
+                    _sfera = null;
+                }
+            }
+            catch (Exception ex)
+            {
+                Loger.Instance.ZalogujBlad(ex);
+                if (!_trzymajSfere && _sfera != null)
+                {
+                    _sfera.Dispose();
+                    _sfera = null;
+                }
+                PrzechwycBledy(ex);
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Picks the print template from the document symbol; unknown symbols fall back to the
         /// generic trade document template. The lookup uses FirstOrDefault, so an unknown id leaves
-        /// obiektDoWydruku null.
+        /// obiektDoWydruku null. With a file path the document is saved there as PDF instead of
+        /// printed.
         /// </summary>
-        private void DrukujDokument(Uchwyt sfera, Int32 daneId)
+        private void DrukujDokument(Uchwyt sfera, Int32 daneId, string sciezkaPdf = null)
         {
             var obiektDoWydruku = sfera.PodajObiektTypu<InsERT.Moria.Dokumenty.Logistyka.IDokumenty>().Dane.Wszystkie().FirstOrDefault(x => x.Id == daneId);
             var wydrukiEngine = sfera.PodajObiektTypu<InsERT.Moria.Wydruki.IWydruki>();
@@ -546,7 +583,10 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
                 // The result is read from OstatniaOperacjaZakonczonaSukcesem rather than from an
                 // exception, so a failed print is turned into KomunikatZOpisemException here with
                 // the printer errors joined one per line.
-                wydrukEngine.Drukuj(true);
+                if (sciezkaPdf == null)
+                    wydrukEngine.Drukuj(true);
+                else
+                    wydrukEngine.DrukujDoPdf(sciezkaPdf);
                 Loger.Instance.ZalogujInformacje($"Wydruk {daneId} {obiektDoWydruku.Symbol} z sukcesem: {wydrukEngine.OstatniaOperacjaZakonczonaSukcesem}");
                 if (!wydrukEngine.OstatniaOperacjaZakonczonaSukcesem)
                 {

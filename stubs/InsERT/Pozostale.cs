@@ -41,6 +41,7 @@ namespace InsERT.Moria.Wydruki
         object ObiektDoWydruku { get; set; }
         bool OstatniaOperacjaZakonczonaSukcesem { get; }
         void Drukuj(bool bezPodgladu);
+        void DrukujDoPdf(string sciezkaPliku);
         IEnumerable<string> PobierzListeBledow();
     }
 }

@@ -44,8 +44,9 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                 lista.Nadawca.KodPunktu = ustawienia.PunktNadawczy;
 
             lista.Odbiorca = GetOdbiorca(dokument);
-            // Set after GetOdbiorca because that method leaves the point code unset.
-            lista.Odbiorca.KodPunktu = atrybuty.GetTekst(dokument, ustawienia.PunktOdbioru);
+            // Set after GetOdbiorca because that method leaves the point code unset; "do not
+            // choose" leaves it empty.
+            lista.Odbiorca.KodPunktu = ustawienia.PunktOdbioru.NieWybieraj ? string.Empty : atrybuty.GetTekst(dokument, ustawienia.PunktOdbioru.Atrybuty);
 
             // The cash on delivery amount comes from the document and is paid to the account's
             // bank number.

@@ -153,7 +153,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                 {
                     // Dimensions use the generic configuration window rather than a document
                     // attribute picker.
-                    Ustawienia.DomyslneWymiary = KonfiguracjaOknoGeneryczne(Ustawienia.DomyslneWymiary, "Wymiary", WindowService);
+                    Ustawienia.DomyslneWymiary = (ModelSTD.COMMON.WymiaryCalkowitae)KonfiguracjaOknoGeneryczne(Ustawienia.DomyslneWymiary, "Wymiary", WindowService);
                 }, () => true);
             }
         }

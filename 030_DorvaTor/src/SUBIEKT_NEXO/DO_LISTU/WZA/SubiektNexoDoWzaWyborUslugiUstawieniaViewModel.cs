@@ -87,7 +87,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
 		private void KonfiguracjaMapowaniaExecute()
 		{
 			var wyswietlanieMapowan = new MapowanieTekstNaReferencjeSposobuDostawyWzaViewModel(Ustawienia.Mapowania,
-				_dostepneUslugiWza, MessageService, _konfiguracja);
+				_dostepneUslugiWza);
 			WindowService.ShowWindow(wyswietlanieMapowan, "Subiekt nexo - usługa WZA");
 
 			// Mappings are replaced only when the window was saved; cancelling keeps the previous
