@@ -222,7 +222,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                             // insertion is enabled in the post-export settings.
                             if (ustawieniaPoEksporcie.WstawiajNrDoAllegroRest)
                             {
-                                DorvaTor.View.ALLEGRO.ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(idTransakcji, idSprzedajacegoLong, new DorvaTor.Model.ALLEGRO.MODEL.ListDoWstawienia(nadanie), messageService, historia);
+                                DorvaTor.View.ALLEGRO.ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(idTransakcji, idSprzedajacegoLong, nadanie, messageService, historia);
                             }
                         }
                         else
@@ -251,7 +251,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     }
                     if (ustawieniaPoEksporcie.WstawiajNrDoAllegroRest)
                     {
-                        DorvaTor.View.ALLEGRO.ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(idTransakcji, idSprzedajacegoLong, new DorvaTor.Model.ALLEGRO.MODEL.ListDoWstawienia(nadanie), messageService, historia);
+                        DorvaTor.View.ALLEGRO.ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(idTransakcji, idSprzedajacegoLong, nadanie, messageService, historia);
                     }
                 }
                 else if (ustawieniaPoEksporcie.AllegroIdSprzedajacegoZUwag && !string.IsNullOrWhiteSpace(dokument.Uwagi))
@@ -284,7 +284,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     }
                     if (ustawieniaPoEksporcie.WstawiajNrDoAllegroRest)
                     {
-                        DorvaTor.View.ALLEGRO.ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(idTransakcji, idSprzedajacegoLong, new DorvaTor.Model.ALLEGRO.MODEL.ListDoWstawienia(nadanie), messageService, historia);
+                        DorvaTor.View.ALLEGRO.ObslugaZModulowRest.WstawNumerListuDoTransakcjiAllegro(idTransakcji, idSprzedajacegoLong, nadanie, messageService, historia);
                     }
                 }
             }
