@@ -24,7 +24,7 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
     /// when true, the handle opened first is kept in _sfera and reused by later calls until Zakoncz
     /// is called.
     /// </summary>
-    public class SferaNexoService
+    public partial class SferaNexoService
     {
         KonfiguracjaPolaczeniaDoSubiektNexo _konfiguracja;
         UzytkownikSferyNexo _uzytkownik;

@@ -13,7 +13,8 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         Wychodzacy,
         PA,
         WZ,
-        RW
+        RW,
+        MM
     }
 
     public enum StatusFiskalizacji
@@ -128,6 +129,21 @@ namespace InsERT.Moria.Dokumenty.Logistyka
         IDane<Dokument> Dane { get; }
         IRozchodWewnetrzny Znajdz(Dokument dane);
         IRozchodWewnetrzny Utworz(KonfiguracjaDokumentu konfiguracja);
+    }
+
+    public interface IPrzesuniecieMiedzymagazynowe : IObiektBiznesowy, IDisposable
+    {
+        Dokument Dane { get; }
+        IPozycjeDokumentu Pozycje { get; }
+        Magazyn MagazynDocelowy { get; set; }
+        void Przelicz();
+        bool Zapisz();
+    }
+
+    public interface IPrzesunieciaMiedzymagazynowe
+    {
+        IDane<Dokument> Dane { get; }
+        IPrzesuniecieMiedzymagazynowe Utworz(KonfiguracjaDokumentu konfiguracja);
     }
 
     public interface IZamowienieOdKlienta : IObiektBiznesowy, IDisposable

@@ -46,6 +46,7 @@ namespace InsERT.Moria.ModelDanych
     public class Magazyn
     {
         public int Id { get; set; }
+        public string Symbol { get; set; }
     }
 
     public class KonfiguracjaDokumentu

@@ -18,6 +18,11 @@ namespace InsERT.Moria.Asortymenty
     {
         IDane<Asortyment> Dane { get; }
     }
+
+    public interface IMagazyny
+    {
+        IDane<InsERT.Moria.ModelDanych.Magazyn> Dane { get; }
+    }
 }
 
 namespace InsERT.Moria.Flagi

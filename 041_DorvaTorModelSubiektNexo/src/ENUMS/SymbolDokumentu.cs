@@ -28,5 +28,6 @@ namespace DorvaTor.Model.SubiektNexo.ENUMS
         ZWM,
         WKZ,
         PAR,
+        MM,
     }
 }
