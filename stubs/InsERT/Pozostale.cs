@@ -18,6 +18,11 @@ namespace InsERT.Moria.Asortymenty
     {
         IDane<Asortyment> Dane { get; }
     }
+
+    public interface IMagazyny
+    {
+        IDane<InsERT.Moria.ModelDanych.Magazyn> Dane { get; }
+    }
 }
 
 namespace InsERT.Moria.Flagi
@@ -25,6 +30,7 @@ namespace InsERT.Moria.Flagi
     public interface IFlagiWlasne
     {
         bool NadajFlage(int idFlagi, Type typObiektu, long idObiektu);
+        bool NadajFlage(int idFlagi, Type typObiektu, long idObiektu, string komentarz);
     }
 }
 
@@ -40,6 +46,7 @@ namespace InsERT.Moria.Wydruki
         object ObiektDoWydruku { get; set; }
         bool OstatniaOperacjaZakonczonaSukcesem { get; }
         void Drukuj(bool bezPodgladu);
+        void DrukujDoPdf(string sciezkaPliku);
         IEnumerable<string> PobierzListeBledow();
     }
 }

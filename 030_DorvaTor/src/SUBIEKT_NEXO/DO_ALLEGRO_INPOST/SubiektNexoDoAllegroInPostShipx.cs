@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
         /// </summary>
         public static ListInPostShipX Konwertuj(DokumentSubiektNexo dokument, KontoInPostShipX konto, SubiektNexoDoAllegroInPostUstawienia ustawienia, MetodaEksportuEnum metoda)
         {
-            if (metoda == MetodaEksportuEnum.ImportListuDoPaczkiInPostAllegroBiznesGabarytA)
+            if (metoda == MetodaEksportuEnum.InPostShipXAllegroPolecony)
             {
                 ListInPostMiniPaczkaAllegro rekord = new ListInPostMiniPaczkaAllegro();
                 rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
@@ -33,11 +33,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 rekord.NumerListu = string.Empty;
                 rekord.Referencja = SubiektNexoDoAllegroInPost.GetNumerZewnetrzny(dokument, ustawienia);
                 rekord.IdTransakcjiAllegro = SubiektNexoDoAllegroInPost.GetKartaPlatnosci(dokument, ustawienia);
-                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia);
+                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia, string.Empty);
                 // Posting from a locker overrides the configured default posting method.
                 if (konto.NadanieWPaczkomacie)
                 {
-                    rekord.SposobNadania = SposobNadaniaPrzesylki.DoPaczkomatu;
+                    rekord.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -64,11 +64,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 }
                 rekord.Ubezpieczenie.Waluta = dokument.Waluta;
                 if (string.IsNullOrEmpty(rekord.Ubezpieczenie.Waluta)) rekord.Ubezpieczenie.Waluta = ustawienia.DomyslnaWaluta;
-                rekord.Usluga = UslugaInPostShipX.MiniPaczka;
+                rekord.Usluga = UslugaInPostShipX.PoleconyAllegro;
 
                 return rekord;
             }
-            else if (metoda == MetodaEksportuEnum.ImportListuDoPaczkiInPostAllegroBiznesGabarytB)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 ListInPostPaczkomatyAllegro rekord = new ListInPostPaczkomatyAllegro();
                 rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
@@ -79,10 +79,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 rekord.NumerListu = string.Empty;
                 rekord.Referencja = SubiektNexoDoAllegroInPost.GetNumerZewnetrzny(dokument, ustawienia);
                 rekord.IdTransakcjiAllegro = SubiektNexoDoAllegroInPost.GetKartaPlatnosci(dokument, ustawienia);
-                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia);
+                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia, string.Empty);
                 if (konto.NadanieWPaczkomacie)
                 {
-                    rekord.SposobNadania = SposobNadaniaPrzesylki.DoPaczkomatu;
+                    rekord.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {
@@ -118,11 +118,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 }
                 rekord.Ubezpieczenie.Waluta = dokument.Waluta;
                 if (string.IsNullOrEmpty(rekord.Ubezpieczenie.Waluta)) rekord.Ubezpieczenie.Waluta = ustawienia.DomyslnaWaluta;
-                rekord.Usluga = UslugaInPostShipX.Paczkomaty;
+                rekord.Usluga = UslugaInPostShipX.PaczkomatyAllegro;
 
                 return rekord;
             }
-            else if (metoda == MetodaEksportuEnum.ImportListuDoPaczkiInPostAllegroBiznesGabarytC)
+            else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 ListInPostShipXKurierAllegro rekord = new ListInPostShipXKurierAllegro();
                 rekord.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
@@ -133,10 +133,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
                 rekord.NumerListu = string.Empty;
                 rekord.Referencja = SubiektNexoDoAllegroInPost.GetNumerZewnetrzny(dokument, ustawienia);
                 rekord.IdTransakcjiAllegro = SubiektNexoDoAllegroInPost.GetKartaPlatnosci(dokument, ustawienia);
-                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia);
+                rekord.IdUzytkownikaAllegro = SubiektNexoDoAllegroInPost.GetIdUzytkownika(dokument, ustawienia, string.Empty);
                 if (konto.NadanieWPaczkomacie)
                 {
-                    rekord.SposobNadania = SposobNadaniaPrzesylki.DoPaczkomatu;
+                    rekord.SposobNadania = SposobNadaniaPrzesylki.NadanieWPaczkomacie;
                 }
                 else
                 {

@@ -23,11 +23,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
             // before any field of the shipment is filled.
             switch (metoda)
             {
-                case MetodaEksportuEnum.GEIS_MOJ_KURIER:
-                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.KD;
+                case MetodaEksportuEnum.Geis:
+                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.Parcel;
                     break;
-                case MetodaEksportuEnum.GEIS_MOJ_KURIER_MOB:
-                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.MK;
+                case MetodaEksportuEnum.GeisCargo:
+                    nadanie.KanalDystrybucji = KanalDystrybucjiGeis.Cargo;
                     break;               
                 default:
                     throw new NotImplementedException($"Nie da sie skonwertować metody {metoda} na {nameof(ListGeis.KanalDystrybucji)}");

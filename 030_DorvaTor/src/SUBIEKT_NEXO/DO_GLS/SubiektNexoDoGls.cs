@@ -44,7 +44,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
       UslugiGls uslugi = SubiektNexoDoGls.GetUslugi(dokument, ustawienia);
       externalModel.Uslugi = uslugi;
       // Must run after Uslugi is assigned, because it sets flags on that same object.
-      if (metoda == MetodaEksportuEnum.ShopDelivery)
+      if (metoda == MetodaEksportuEnum.GlsPlShopDelivery)
       {
         externalModel.Uslugi.ShopDelivery = true;
         // The pickup-point code is read from the document attribute chosen in settings.
@@ -79,7 +79,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
       if (ustawienia.DodajNumerOryginaluDoUwag)
         lista.Add(dokument.NumerZewnetrzny);
       // Parts are joined with "; " in a fixed order: fixed text, document number, external number.
-      return Laczenie.ZlaczStringi((IEnumerable<string>) lista, "; ");
+      return Laczenie.ZlaczStringi(lista, "; ");
     }
 
     private static string GetRef(DokumentSubiektNexo dokument, SubiektNexoDoGlsUstawienia ustawienia)
@@ -89,7 +89,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
         lista.Add(dokument.NumerWewnetrznyPelny);
       if (ustawienia.DodajNumerOryginaluDoRef)
         lista.Add(dokument.NumerZewnetrzny);
-      return Laczenie.ZlaczStringi((IEnumerable<string>) lista, "; ");
+      return Laczenie.ZlaczStringi(lista, "; ");
     }
 
     /// <summary>

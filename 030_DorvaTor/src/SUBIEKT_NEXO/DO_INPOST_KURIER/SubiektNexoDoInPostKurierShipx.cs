@@ -75,25 +75,25 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_INPOST_KURIER
             dane.UslugiDodatkowe.ZwrotDokumentow = ustawienia.ZaznaczZwrotDokumentow;
 
             dane.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
-            dane.MetodaEksportu = MetodaEksportuEnum.SubiektNexo4_ConOco;
+            dane.MetodaEksportu = MetodaEksportuEnum.InPostShipXKurier;
 
             // Each known ID selects its own service. For any other ID, Usluga keeps its default
             // from construction.
             if (ustawienia.DomyslnySerwis.ID == 38)
             {
-                dane.Usluga = UslugaInPostShipX.InPostPaczkaWRuchu;
+                dane.Usluga = UslugaInPostShipX.KurierStandard;
             }
             if (ustawienia.DomyslnySerwis.ID == 100)
             {
-                dane.Usluga = UslugaInPostShipX.InPostPremiumWRuchu;
+                dane.Usluga = UslugaInPostShipX.KurierStandard;
             }
             if (ustawienia.DomyslnySerwis.ID == 41)
             {
-                dane.Usluga = UslugaInPostShipX.InPostPaczka48PWRuchu;
+                dane.Usluga = UslugaInPostShipX.KurierStandard;
             }
             if (ustawienia.DomyslnySerwis.ID == 50)
             {
-                dane.Usluga = UslugaInPostShipX.InPostEkoWRuchu;
+                dane.Usluga = UslugaInPostShipX.KurierStandard;
             }
 
             return dane;

@@ -20,10 +20,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             przesylka.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
            
             // Any other export method leaves the category unset.
-            if (metoda == MetodaEksportuEnum.PrzesylkaPriorytetowa)
-                przesylka.Kategoria = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.priorytetowa;
-            else if (metoda == MetodaEksportuEnum.PrzesylkaNieEkonomiczna)
-                przesylka.Kategoria = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.nieekonomiczna;
+            if (metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio)
+                przesylka.Kategoria = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.PRIORYTETOWA;
+            else if (metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon)
+                przesylka.Kategoria = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.KategoriaType.PRIORYTETOWA;
 
             // Weight goes out in grams, truncated: 1.2345 kg becomes 1234. Document weight takes
             // precedence over the default; with neither chosen, MasaSpecified stays false.

@@ -32,7 +32,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     return;
                 }
                 _dokumentPole = value;
-                OnPropertyChanged(PropertyChangedArgs._dokument);
+                OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(nameof(_dokument)));
             }
         }
 
@@ -137,7 +137,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 MetodaEksportu = MetodaEksportuEnum.Brak,
                 KwotaPobrania = _dokument.KwotaPobrania,
                 IdObiektu = ((DokumentBase)_dokument).ID.ToString(),
-                Rodzaj = RodzajObiektu.DokumentHandlowy,
+                Rodzaj = RodzajObiektu.DokumentZrodlowy,
                 Numer = _dokument.NumerWewnetrznyPelny,
                 Pochodzenie = _dokument.GetZrodlo(),
                 AdresPunktuOdbioru = string.Empty,

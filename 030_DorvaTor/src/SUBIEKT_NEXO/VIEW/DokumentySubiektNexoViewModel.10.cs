@@ -1,4 +1,3 @@
-using DevExpress.Mvvm.POCO;
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Grid;
 using DorvaTor.COMMON;
@@ -165,7 +164,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // State is derived from shipment history, so history is filled in before Stan is
             // tested. Without this, documents labelled in this session could still look unsent.
             UzupelnijNadaniamiHistorycznymi(WyswietloneDokumenty.ToList());
-            if (!WyswietloneDokumenty.All(x => x.Stan == StanPobranegoDokumentu.NADANO))
+            if (!WyswietloneDokumenty.All(x => x.Stan == DorvaTor.Model.COMON.ENUMS.StanPobranegoDokumentu.WystawionyLP))
             {
                 return;
             }
@@ -403,7 +402,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 // The notification is only queued here, for the logged-in user, and is not sent. A
                 // failure is shown but does not block the following steps.
                 var daneDoPowiadomien = new DaneDoPowiadomienSubiektNexo(wyeksportowanyDokument, nadanie);
-                _powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.NADANU_LIST_PRZEWOZOWY,
+                _powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.PrzygotowanieListu,
                     daneDoPowiadomien, AdminPrefs.Instance.GetIdZalogowanego());
             }
             catch (Exception e)

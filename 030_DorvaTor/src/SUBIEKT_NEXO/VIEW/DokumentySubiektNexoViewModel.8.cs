@@ -300,22 +300,22 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 		/// </summary>
 		private MetodaEksportuEnum WyznaczenieMetodyEksportu(string wiadomosc, DokumentSubiektNexo dokument)
 		{
-			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.CoDokument)
+			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborZListy)
 			{
 				// A missing preselected method means no export.
-				return FiltryAplikacji.SubiektNexoWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.BrakEksportu;
+				return FiltryAplikacji.SubiektNexoWybranaMetodaEksportu?.Metoda ?? MetodaEksportuEnum.Brak;
 			}
-			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.Pytanie)
+			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.WyborPrzyEksporcie)
 			{
 				WybierzMetodeEksportuViewModel wybierzMetodeEksportuViewModel = new WybierzMetodeEksportuViewModel(DostepneMetodyEksportu.ToList(), wiadomosc);
 				new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel).ShowDialog();
 				if (wybierzMetodeEksportuViewModel.WybranaMetodaEksportu == null)
 				{
-					return MetodaEksportuEnum.BrakEksportu;
+					return MetodaEksportuEnum.Brak;
 				}
 				return wybierzMetodeEksportuViewModel.WybranaMetodaEksportu.Metoda;
 			}
-			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.PoSposobieDostawy)
+			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowanieFormaDostawy)
 			{
 				// Delivery method must match the mapping text exactly, including case.
 				List<MapowanieTekstuNaMetodeEnum> list = _sterowanieSposobemDostawy.Mapowania.Where((MapowanieTekstuNaMetodeEnum x) => x.Wartosc == dokument.SposobDostawy).ToList();
@@ -332,13 +332,13 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel2).ShowDialog();
 					if (wybierzMetodeEksportuViewModel2.WybranaMetodaEksportu == null)
 					{
-						return MetodaEksportuEnum.BrakEksportu;
+						return MetodaEksportuEnum.Brak;
 					}
 					return wybierzMetodeEksportuViewModel2.WybranaMetodaEksportu.Metoda;
 				}
 				throw KomunikatZOpisemExceptionFactory.SubiektNexoBrakMetodySterowaniaSposobemDostawy(dokument.SposobDostawy);
 			}
-			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.PoUwagach)
+			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowanieUwagami)
 			{
 				List<MetodaEksportuEnum> list2 = new List<MetodaEksportuEnum>();
 				foreach (MapowanieTekstuNaMetodeEnum mapowanie in _sterowanieUwagami.Mapowania)
@@ -363,12 +363,12 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel3).ShowDialog();
 					if (wybierzMetodeEksportuViewModel3.WybranaMetodaEksportu == null)
 					{
-						return MetodaEksportuEnum.BrakEksportu;
+						return MetodaEksportuEnum.Brak;
 					}
 					return wybierzMetodeEksportuViewModel3.WybranaMetodaEksportu.Metoda;
 				}
 			}
-			else if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.PoPoluStowarzyszonym)
+			else if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowaniePolamiWlasnymi)
 			{
 				if (!AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoSterowanieSlownikiem)
 				{
@@ -392,14 +392,14 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel4).ShowDialog();
 					if (wybierzMetodeEksportuViewModel4.WybranaMetodaEksportu == null)
 					{
-						return MetodaEksportuEnum.BrakEksportu;
+						return MetodaEksportuEnum.Brak;
 					}
 					return wybierzMetodeEksportuViewModel4.WybranaMetodaEksportu.Metoda;
 				}
 			}
 			// Reached when the remarks or dictionary rules find no method, or the launch mode is
 			// unhandled.
-			return MetodaEksportuEnum.BrakEksportu;
+			return MetodaEksportuEnum.Brak;
 		}
 	}
 }

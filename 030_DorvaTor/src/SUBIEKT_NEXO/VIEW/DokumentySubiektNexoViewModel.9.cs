@@ -1,5 +1,4 @@
 using DorvaTor.ModelSTD.HISTORIA;
-using DevExpress.Xpf.Grid.HitInfo;
 using DevExpress.Xpf.CodeView;
 using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
@@ -103,7 +102,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // and that is reported as an error instead of being passed to Eksportuj, which would
             // throw on it.
             var metoda = WyznaczenieMetodyEksportu(dokumenty[0].GetDaneDoWyboruMetody(), dokumenty[0]);
-            if (metoda == MetodaEksportuEnum.Wybor)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 _messageService.ShowError("Brak wyznaczonej metody eksportu", "Eksport po skanie");
                 return;
@@ -236,7 +235,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public bool Eksportuj(DokumentSubiektNexo dokument, bool czyEdycjaPrzedEksportem, Historia historia, MetodaEksportuEnum metoda, SubiektNexoService subiekt, UstawieniaPoEksporcieSubiektNexo poEksporcie, IMessageBoxService messageService, UstawieniaPrzedEksportemSubiektNexo ustawieniaPrzedEksportem, bool uruchomKompletacjePrzedEksportem, bool stosujPrzygotowanieListu, PrzygotowanieListu przygotowanieListu)
         {
             DaneUzytkownika uzytkownik = AdminPrefs.Instance.GetUzytkownikaZalogowanego();
-            if (metoda == MetodaEksportuEnum.Wybor)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 throw KomunikatZOpisemExceptionFactory.SubiektNexoNieWyznaczonoMetodyEksportu();
             }
@@ -279,17 +278,17 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     // The picking result can override the caller's edit flag. Eksport forces no
                     // editing, Edycja forces editing, and Nic cancels the export.
                     AkcjaPoZakonczeniuKompletacji akcjaPoZakonczeniuKompletacji = Getkompletacja().Kompletuj(dokument, uzytkownik);
-                    if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.Nic)
+                    if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.NieNieRob)
                     {
                         return false;
                     }
-                    if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.Eksport)
+                    if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy)
                     {
                         czyEdycjaPrzedEksportem = false;
                     }
                     else
                     {
-                        if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.Edycja)
+                        if (akcjaPoZakonczeniuKompletacji == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja)
                         {
                             czyEdycjaPrzedEksportem = true;
                         }
@@ -405,7 +404,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         public bool EksportujPolaczony(DokumentZbiorczySubiektNexo dokument, bool czyEdycjaPrzedEksportem, Historia historia, MetodaEksportuEnum metoda, SubiektNexoService subiekt, UstawieniaPoEksporcieSubiektNexo poEksporcie, IMessageBoxService messageService, IWindowService windowService, KonfiguracjaPolaczeniaDoSubiektNexo setPolaczenia)
         {
             DaneUzytkownika uzytkownik = AdminPrefs.Instance.GetUzytkownikaZalogowanego();
-            if (metoda == MetodaEksportuEnum.Wybor)
+            if (metoda == MetodaEksportuEnum.Brak)
             {
                 throw KomunikatZOpisemExceptionFactory.SubiektNexoNieWyznaczonoMetodyEksportu();
             }

@@ -1,5 +1,3 @@
-using DevExpress.Data.Filtering;
-using DevExpress.Mvvm.POCO;
 using Microsoft.Win32;
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.SubiektNexo.ENUMS;
@@ -173,7 +171,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // replaces the field list of the settings.
             Ustawienia.Pola = UstawieniaPolWlasnych(Ustawienia.Pola, _polaWlasne, new List<TypPolaNexo>
             {
-                TypPolaNexo.Slownik
+                TypPolaNexo.@int
             });
         }
 

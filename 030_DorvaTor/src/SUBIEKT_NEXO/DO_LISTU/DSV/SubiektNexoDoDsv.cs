@@ -22,10 +22,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
             var r = new ListDsv();
 
             r.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto as IKontoDostepowe);
-            r.MetodaEksportu = MetodaEksportuEnum.NexoApi;
+            r.MetodaEksportu = MetodaEksportuEnum.Dsv;
             r.Paczki = GetPaczki(dokument, ustawienia);
             r.PodmiotyUczestniczace = GetPodmioty(dokument, ustawienia.DomyslnyKodKraju, konto);
-            r.Incoterm = GetPlatnosc(dokument, ustawienia);
+            r.Platnosc = GetPlatnosc(dokument, ustawienia);
             r.Produkt = new ProduktDsv();
             r.Produkt.Nazwa = ustawienia.DomyslnyProdukt;
             r.Szablon = GetSzablon(ustawienia, konto);
@@ -41,11 +41,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
             r.GodzinaDoreczeniaOd = "00:00";
             r.GodzinaDoreczeniaDo = "00:00";
             r.Referencje = GetReferencje(dokument, ustawienia);
-            r.Jednostki = JednostkiDsv.GetDomyslne();
+            r.Ustawienia = UstawieniaDsv.GetDomyslne();
 
-            // WyznaczLokacjeIncoterm reads Jednostki, so it must run after Jednostki is set;
-            // moving it earlier computes incoterm locations without units.
-            r.WyznaczLokacjeIncoterm(); // musi być po ustawieniach Jednostki
+            // WyznaczLokacjePlatnosci reads the payment and the parties, so it runs after both
+            // are set.
+            r.WyznaczLokacjePlatnosci();
 
             return r;
         }
@@ -63,14 +63,14 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
             var referencjaFaktury = s.Get(dokument);
             if (!string.IsNullOrWhiteSpace(referencjaFaktury))
             {
-                r.Add(new ReferencjaDsv() { Numer = referencjaFaktury, Typ = TypReferencjiDsvEnum.genshipper_ref });
+                r.Add(new ReferencjaDsv() { Numer = referencjaFaktury, Typ = TypReferencjiDsvEnum.SHIPPER_REFERENCE });
             }
 
             s = new OpisNexoService(ustawienia.ReferencjaZamowienia);
             var referencjaZamowienia = s.Get(dokument);
             if (!string.IsNullOrWhiteSpace(referencjaZamowienia))
             {
-                r.Add(new ReferencjaDsv() { Numer = referencjaZamowienia, Typ = TypReferencjiDsvEnum.consignee_ref });
+                r.Add(new ReferencjaDsv() { Numer = referencjaZamowienia, Typ = TypReferencjiDsvEnum.CONSIGNEE_REFERENCE });
             }
 
             return r;
@@ -88,11 +88,14 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
             return konto.Szablon;
         }
 
-        private static IncotermsDsv GetPlatnosc(DokumentSubiektNexo dokument, SubiektNexoDoDsvUstawienia ustawienia)
+        /// <summary>
+        /// The trade term is sent as the list's payment (Platnosc): both enums number the terms alike.
+        /// </summary>
+        private static PlatnoscDsv GetPlatnosc(DokumentSubiektNexo dokument, SubiektNexoDoDsvUstawienia ustawienia)
         {
-            var r = new IncotermsDsv();
+            var r = new PlatnoscDsv();
 
-            r.Kod = ustawienia.DomyslnyKodPlatnosci;
+            r.Kod = (TypPlatnosciDsvEnum)ustawienia.DomyslnyKodPlatnosci;
 
             return r;
         }
@@ -111,7 +114,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
 
             var podmiot = new PodmiotDsv();
             var adresDoWysylki = dokument.AdresDoWysylki;
-            podmiot.Typ = TypPodmiotuDsvEnum.receiver;
+            podmiot.Typ = TypPodmiotuDsvEnum.RECEIVER;
             podmiot.Nazwa = adresDoWysylki.Nazwa;
             podmiot.OsobaKontaktowa = dokument.OdbiorcaNazwa;
             // A blank country code on the shipping address falls back to the default from

@@ -31,8 +31,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.JAS
 
             // Export method and freight payer are fixed here; the settings screen offers no choice
             // for them.
-            listJas.MetodaEksportu = MetodaEksportuEnum.UP_OST;
-            listJas.FrachtOplaca = PlatnikJasEnum.ODBIORCA;
+            listJas.MetodaEksportu = MetodaEksportuEnum.JasFbg;
+            listJas.FrachtOplaca = PlatnikJasEnum.Odbiorca;
 
             // The cash-on-delivery amount comes from the document, while the bank name and account
             // number come from the settings.
