@@ -36,9 +36,10 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
         #region Pola
 
         /// <summary>
-        /// TERMIN_REALIZACJI is read as text in style 120, so scoring parses it with this format.
+        /// TERMIN_REALIZACJI is read as text in style 120, so scoring parses it with this format
+        /// (separators quoted, so the culture's separators do not matter).
         /// </summary>
-        private const string FORMAT_DATY = "yyyy-MM-dd HH:mm:ss";
+        private const string FORMAT_DATY = "yyyy'-'MM'-'dd HH':'mm':'ss";
 
         /// <summary>
         /// Ids go into the queries as parameters; one query holds at most this many of them.
