@@ -153,6 +153,23 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 return;
             }
         }
+        /// <summary>
+        /// Writes the document's newest shipment number from the history into the document again,
+        /// the same way as after an export (remarks, subtitle or custom field, as set).
+        /// </summary>
+        private void ZapiszPonownieNumerListu(DokumentSubiektGT dokument)
+        {
+            var nadanie = _historia.GetRekordyHistoryczne(new List<long>() { dokument.ID }, Zrodlo.SubiektGT, _subiekt.GetBazaDanych())
+                .Where(x => !string.IsNullOrWhiteSpace(x.NumerListu))
+                .OrderByDescending(x => x.DataEksportu)
+                .FirstOrDefault();
+            if (nadanie == null)
+            {
+                Loger.Instance.ZalogujInformacje(string.Format("Brak listu z numerem dla dokumentu {0} - {1}", dokument.NumerPelny, dokument.ID));
+                return;
+            }
+            SprawdzWsawNumerNadawczy(dokument, nadanie);
+        }
         #endregion
         #region RÓŻNE KROKI
 

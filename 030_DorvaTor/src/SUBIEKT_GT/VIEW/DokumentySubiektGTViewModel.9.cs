@@ -267,6 +267,39 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 			Loger.Instance.ZalogujWydajnoscMetody(benchmark.Stop());
 		}
+
+		/// <summary>
+		/// Writes the shipment number into the newest Sello parcel of the transactions whose final
+		/// document is this Subiekt GT document (appended to numbers already there).
+		/// </summary>
+		private void SprawdzWstawNumerDoOstatniejPaczkiSello(DokumentSubiektGT dokument, ModelSTD.HISTORIA.RekordHistorii nadanie)
+		{
+			var benchmark = new Benchmark();
+			try
+			{
+				var sello = new SELLO.SelloService(SELLO.MODEL.KonfiguracjaPolaczeniaDoSello.Odczytaj());
+				var paczki = sello.PobierzPaczki(true, SELLO.ENUMS.RodzajDatyDlaPaczki.Utworzenia, DateTime.MinValue, DateTime.MaxValue,
+					string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, false, string.Empty, string.Empty, string.Empty, false, string.Empty, false,
+					SELLO.MODEL.PoleDostepneKolejnosciWybieraniaTelefonu.NajpierwTelefonKontaktowyZKartyKlienta, 0, 0, 0, 0, 0, 0, null, null, new System.Collections.Generic.List<int> { dokument.ID });
+				var ostatniaPaczka = paczki.OrderByDescending(x => x.ID).FirstOrDefault();
+				if (ostatniaPaczka == null)
+				{
+					Loger.Instance.ZalogujInformacje(string.Format("Nie znaleziono paczki Sello dla dokumentu {0} - {1}", dokument.NumerPelny, dokument.ID));
+					return;
+				}
+				if (sello.WstawNumerPaczki(ostatniaPaczka.ID, ostatniaPaczka.SymbolPaczki, nadanie.NumerListu, false) == 0)
+				{
+					Loger.Instance.ZalogujWaznaInformacje(string.Format("Nie zapisano numeru listu {0} w paczce Sello {1}", nadanie.NumerListu, ostatniaPaczka.SymbolPaczki));
+				}
+			}
+			catch (Exception e)
+			{
+				Loger.Instance.ZalogujBlad(e);
+				WyswietlenieBleduService.Wyswietl(e);
+			}
+
+			Loger.Instance.ZalogujWydajnoscMetody(benchmark.Stop());
+		}
 		
 		private void WstawNumerListuDoAllegroRestNaPodstawieDokumentu(DokumentSubiektGT dokument, RekordHistoriiSkrocony nadanie)
 		{
