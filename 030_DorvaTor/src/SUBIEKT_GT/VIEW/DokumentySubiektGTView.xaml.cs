@@ -259,18 +259,21 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             #region SIODEMKA
 
-            var skrotSIODEMKA = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Siodemka);
+            // Siódemka, EPAKA, CDEK, Out list and the test list have no export method in the catalogue:
+            // their names do not parse as a MetodaEksportuEnum, so these shortcuts open the method choice.
+
+            var skrotSIODEMKA = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoSiodemka);
             if (skrotSIODEMKA != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotSIODEMKA.Skrot.Klawisz, skrotSIODEMKA.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Siodemka_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotSIODEMKA.Skrot.Klawisz, skrotSIODEMKA.Skrot.Modyfikatory)) { CommandParameter = "Siodemka_ListPrzewozowy" });
             }
 
-            var skrotSIODEMKAEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Siodemka_Edycja);
+            var skrotSIODEMKAEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaSiodemka);
             if (skrotSIODEMKAEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotSIODEMKAEdycja.Skrot.Klawisz, skrotSIODEMKAEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Siodemka_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotSIODEMKAEdycja.Skrot.Klawisz, skrotSIODEMKAEdycja.Skrot.Modyfikatory)) { CommandParameter = "Siodemka_ListPrzewozowy" });
             }
 
             #endregion
@@ -294,18 +297,19 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             #endregion
 
             #region Orlen
-            var skrotOrlen = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Orlen);
+            // Orlen Paczka is Paczka w RUCHu under its new name: the RUCH shortcuts and method.
+            var skrotOrlen = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoRuch);
             if (skrotOrlen != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotOrlen.Skrot.Klawisz, skrotOrlen.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Orlen_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotOrlen.Skrot.Klawisz, skrotOrlen.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.PaczkaWRuch.ToString() });
             }
 
-            var skrotOrlenEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Orlen_Edycja);
+            var skrotOrlenEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaRuch);
             if (skrotOrlenEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotOrlenEdycja.Skrot.Klawisz, skrotOrlenEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Orlen_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotOrlenEdycja.Skrot.Klawisz, skrotOrlenEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.PaczkaWRuch.ToString() });
             }
             #endregion
 
@@ -329,54 +333,54 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             #region EPAKA
 
-            var skrotEPAKA = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_EPAKA);
+            var skrotEPAKA = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEpaka);
             if (skrotEPAKA != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotEPAKA.Skrot.Klawisz, skrotEPAKA.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.EPAKA_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotEPAKA.Skrot.Klawisz, skrotEPAKA.Skrot.Modyfikatory)) { CommandParameter = "EPAKA_ListPrzewozowy" });
             }
 
-            var skrotEPAKAEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_EPAKA_Edycja);
+            var skrotEPAKAEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaEpaka);
             if (skrotEPAKAEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotEPAKAEdycja.Skrot.Klawisz, skrotEPAKAEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.EPAKA_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotEPAKAEdycja.Skrot.Klawisz, skrotEPAKAEdycja.Skrot.Modyfikatory)) { CommandParameter = "EPAKA_ListPrzewozowy" });
             }
 
             #endregion
 
             #region CdekKurier
 
-            var skrotCdekKurier = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_CdekKurier);
+            var skrotCdekKurier = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoCdekKurier);
             if (skrotCdekKurier != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotCdekKurier.Skrot.Klawisz, skrotCdekKurier.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Cdek_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotCdekKurier.Skrot.Klawisz, skrotCdekKurier.Skrot.Modyfikatory)) { CommandParameter = "Cdek_ListPrzewozowy" });
             }
 
-            var skrotCdekKurierEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_CdekKurier_Edycja);
+            var skrotCdekKurierEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaCdekKurier);
             if (skrotCdekKurierEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotCdekKurierEdycja.Skrot.Klawisz, skrotCdekKurierEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Cdek_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotCdekKurierEdycja.Skrot.Klawisz, skrotCdekKurierEdycja.Skrot.Modyfikatory)) { CommandParameter = "Cdek_ListPrzewozowy" });
             }
 
             #endregion
 
             #region Out_list
 
-            var skrotOut_list = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Out_list);
+            var skrotOut_list = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoOutList);
             if (skrotOut_list != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotOut_list.Skrot.Klawisz, skrotOut_list.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Out_list_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotOut_list.Skrot.Klawisz, skrotOut_list.Skrot.Modyfikatory)) { CommandParameter = "Out_list_ListPrzewozowy" });
             }
 
-            var skrotOut_listEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Out_list_Edycja);
+            var skrotOut_listEdycja = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoEdycjaOutList);
             if (skrotOut_listEdycja != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotOut_listEdycja.Skrot.Klawisz, skrotOut_listEdycja.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.Out_list_ListPrzewozowy.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranegoEdycja, new KeyGesture(skrotOut_listEdycja.Skrot.Klawisz, skrotOut_listEdycja.Skrot.Modyfikatory)) { CommandParameter = "Out_list_ListPrzewozowy" });
             }
 
             #endregion
@@ -385,11 +389,11 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             // Test has only the plain export binding; there is no Edycja variant, unlike the
             // couriers.
-            var skrotTest = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaAplikacji.SubiektGT_Test);
+            var skrotTest = skroty.Skróty.FirstOrDefault(x => x.Funkcja == FunkcjaSkrotu.SubiektGtEksportWybranegoTest);
             if (skrotTest != null)
             {
 
-                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotTest.Skrot.Klawisz, skrotTest.Skrot.Modyfikatory)) { CommandParameter = MetodaEksportuEnum.TestIntegracji.ToString() });
+                InputBindings.Add(new KeyBinding(_vm.EksportWybranego, new KeyGesture(skrotTest.Skrot.Klawisz, skrotTest.Skrot.Modyfikatory)) { CommandParameter = "TestIntegracji" });
             }
 
 

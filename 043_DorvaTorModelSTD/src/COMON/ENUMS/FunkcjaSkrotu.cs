@@ -158,6 +158,26 @@ namespace DorvaTor.ModelSTD.COMON.ENUMS
         SubiektGtEksportWybranegoFedEx = 440,
         [Description("Przygotowanie listu przesyłki FedEx z edycją")]
         SubiektGtEksportWybranegoEdycjaFedEx = 441,
+        // The Subiekt GT screen's shortcut blocks for carriers that have no export method in the
+        // catalogue: pressed, they open the choice of the export method.
+        [Description("Przygotowanie listu przesyłki Siódemka")]
+        SubiektGtEksportWybranegoSiodemka = 442,
+        [Description("Przygotowanie listu przesyłki Siódemka z edycją")]
+        SubiektGtEksportWybranegoEdycjaSiodemka = 443,
+        [Description("Przygotowanie listu przesyłki EPAKA")]
+        SubiektGtEksportWybranegoEpaka = 444,
+        [Description("Przygotowanie listu przesyłki EPAKA z edycją")]
+        SubiektGtEksportWybranegoEdycjaEpaka = 445,
+        [Description("Przygotowanie listu przesyłki CDEK")]
+        SubiektGtEksportWybranegoCdekKurier = 446,
+        [Description("Przygotowanie listu przesyłki CDEK z edycją")]
+        SubiektGtEksportWybranegoEdycjaCdekKurier = 447,
+        [Description("Przygotowanie listu przesyłki Out list")]
+        SubiektGtEksportWybranegoOutList = 448,
+        [Description("Przygotowanie listu przesyłki Out list z edycją")]
+        SubiektGtEksportWybranegoEdycjaOutList = 449,
+        [Description("Przygotowanie listu testowego")]
+        SubiektGtEksportWybranegoTest = 450,
 
         /// <summary>
         /// Subiekt nexo actions start at 501 and mirror the order of 401–405 and 433–435.
