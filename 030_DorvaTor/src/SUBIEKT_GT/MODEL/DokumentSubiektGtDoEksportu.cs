@@ -355,27 +355,27 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 var ustawienia = SubiektGtDoPoleconaUstawienia.Odczytaj();
-                // False selects the priority variant and true the economy one; the company
-                // variants below use the same flag meaning with their own settings.
-                var list = SubiektGtDoPolecona.Go(_dokument, ustawienia, false);
+                // The flag selects priority (true) or economy (false), as the converter's
+                // czyPriorytetowa; the company variants below do the same with their own settings.
+                var list = SubiektGtDoPolecona.Go(_dokument, ustawienia, true);
                 return list;
             }
             if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
             {
                 var ustawienia = SubiektGtDoPoleconaUstawienia.Odczytaj();
-                var list = SubiektGtDoPolecona.Go(_dokument, ustawienia, true);
+                var list = SubiektGtDoPolecona.Go(_dokument, ustawienia, false);
                 return list;
             }
             if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa)
             {
                 var ustawienia = SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj();
-                var list = SubiektGtDoFirmowaPolecona.Go(_dokument, ustawienia, false);
+                var list = SubiektGtDoFirmowaPolecona.Go(_dokument, ustawienia, true);
                 return list;
             }
             if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna)
             {
                 var ustawienia = SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj();
-                var list = SubiektGtDoFirmowaPolecona.Go(_dokument, ustawienia, true);
+                var list = SubiektGtDoFirmowaPolecona.Go(_dokument, ustawienia, false);
                 return list;
             }
 

@@ -355,19 +355,19 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
          }
          if ( metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy )
          {
-            return SubiektGtDoPolecona.Go( Zlaczony, SubiektGtDoPoleconaUstawienia.Odczytaj(), false );
+            return SubiektGtDoPolecona.Go( Zlaczony, SubiektGtDoPoleconaUstawienia.Odczytaj(), true );
          }
          if ( metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny )
          {
-            return SubiektGtDoPolecona.Go( Zlaczony, SubiektGtDoPoleconaUstawienia.Odczytaj(), true );
+            return SubiektGtDoPolecona.Go( Zlaczony, SubiektGtDoPoleconaUstawienia.Odczytaj(), false );
          }
          if ( metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa )
          {
-            return SubiektGtDoFirmowaPolecona.Go( Zlaczony, SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj(), false );
+            return SubiektGtDoFirmowaPolecona.Go( Zlaczony, SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj(), true );
          }
          if ( metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna )
          {
-            return SubiektGtDoFirmowaPolecona.Go( Zlaczony, SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj(), true );
+            return SubiektGtDoFirmowaPolecona.Go( Zlaczony, SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj(), false );
          }
          if ( metoda == MetodaEksportuEnum.PocztaValrovia )
          {
