@@ -33,6 +33,7 @@ using DorvaTor.SUBIEKT_GT.DO_POLKURIER;
 using DorvaTor.SUBIEKT_GT.DO_PWR;
 using DorvaTor.SUBIEKT_GT.DO_SCHENKER;
 using DorvaTor.SUBIEKT_GT.DO_SUUS;
+using DorvaTor.SUBIEKT_GT.DO_SWIAT_PRZESYLEK;
 using DorvaTor.SUBIEKT_GT.DO_UPS;
 using DorvaTor.SUBIEKT_GT.DO_WZA;
 using DorvaTor.Model.Annotations;
