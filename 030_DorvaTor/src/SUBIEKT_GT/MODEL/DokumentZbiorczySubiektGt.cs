@@ -51,6 +51,7 @@ using DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO;
 using DorvaTor.SUBIEKT_GT.DO_PWR;
 using DorvaTor.SUBIEKT_GT.DO_SCHENKER;
 using DorvaTor.SUBIEKT_GT.DO_SUUS;
+using DorvaTor.SUBIEKT_GT.DO_SWIAT_PRZESYLEK;
 using DorvaTor.SUBIEKT_GT.DO_UPS;
 using DorvaTor.SUBIEKT_GT.DO_WZA;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
@@ -355,19 +356,19 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
          }
          if ( metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy )
          {
-            return SubiektGtDoPolecona.Go( Zlaczony, SubiektGtDoPoleconaUstawienia.Odczytaj(), false );
+            return SubiektGtDoPolecona.Go( Zlaczony, SubiektGtDoPoleconaUstawienia.Odczytaj(), true );
          }
          if ( metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny )
          {
-            return SubiektGtDoPolecona.Go( Zlaczony, SubiektGtDoPoleconaUstawienia.Odczytaj(), true );
+            return SubiektGtDoPolecona.Go( Zlaczony, SubiektGtDoPoleconaUstawienia.Odczytaj(), false );
          }
          if ( metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa )
          {
-            return SubiektGtDoFirmowaPolecona.Go( Zlaczony, SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj(), false );
+            return SubiektGtDoFirmowaPolecona.Go( Zlaczony, SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj(), true );
          }
          if ( metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna )
          {
-            return SubiektGtDoFirmowaPolecona.Go( Zlaczony, SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj(), true );
+            return SubiektGtDoFirmowaPolecona.Go( Zlaczony, SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj(), false );
          }
          if ( metoda == MetodaEksportuEnum.PocztaValrovia )
          {
