@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DorvaTor.SELLO.MODEL;
 
-namespace DorvaTor.SELLO.INTERFEJSY
+namespace DorvaTor.SELLO
 {
     /// <summary>
     /// Reads Sello transactions that match the search parameters, from the given date on.

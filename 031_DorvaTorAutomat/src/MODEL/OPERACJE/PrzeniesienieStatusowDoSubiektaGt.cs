@@ -49,7 +49,7 @@ namespace DorvaTor.Automat.MODEL.OPERACJE
         {
             Loger.Instance.ZalogujInformacje(guidWykonania + " rozpoczęcie zadania");
             var zlecenie = new PrzetwarzanieStatusowService(_historia, _przetwarzarka,
-                MechanizmObslugiStatusu.SubiektGtPrzeniesienieStatusu, _subiekt.GetBazaDanych(), Zrodlo.SubiektGenerator);
+                MechanizmObslugiStatusu.SubiektGtPrzeniesienieStatusu, _subiekt.GetBazaDanych(), Zrodlo.SubiektGT);
 
             // The processor decides the start point for changes; only statuses from that point
             // onward are fetched.
