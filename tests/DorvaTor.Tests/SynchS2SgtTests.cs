@@ -145,6 +145,30 @@ namespace DorvaTor.Tests
             Assert.Equal("20", Assert.Single(subiekt.Pola).Item5);
         }
 
+        // ---------- transfer of the transaction's notes into the order's remarks ----------
+
+        [Fact]
+        public void PrzeniesienieNotatek_NotatkiPozaWykluczonymiPrzeniesioneDoUwagZamowienia()
+        {
+            var ustawienia = new UstawieniaSynchronizacji();
+            var notatki = ustawienia.Get<PrzeniesienieNotatekUstawienia>(ustawienia.DodajAkcje(TypAkcjiSynchronizacji.SkopiowanieNotatek));
+            notatki.WykluczSpelniajaceWarunek = true;
+            notatki.WykluczSpelniajaceWarunekRegex = "^Allegro:";
+            notatki.DodajZnakiNaKoncu = true;
+            notatki.DodajZnakiNaKoncuZnaki = ";";
+            notatki.ZapiszWUwagach = true;
+            var transakcja = Transakcja();
+            transakcja.Notatki.Add(new NotatkaSello { Zawartosc = "wiadomość od klienta: proszę o fakturę" });
+            transakcja.Notatki.Add(new NotatkaSello { Zawartosc = "Allegro: wpłata zaksięgowana" });
+            transakcja.Notatki.Add(new NotatkaSello { Zawartosc = "dzwonić przed dostawą" });
+            var subiekt = new SubiektGtFake();
+
+            var historia = Synchronizuj(ustawienia, transakcja, subiekt);
+
+            Assert.Equal(("wiadomość od klienta: proszę o fakturę; dzwonić przed dostawą;", IdZamowienia), Assert.Single(subiekt.Uwagi));
+            Assert.Equal("Przeniesiono 2 notatek", Assert.Single(historia.Akcje).Stan.Komunikat);
+        }
+
         // ---------- category on error: after the others, the names of the failed ones ----------
 
         [Fact]
