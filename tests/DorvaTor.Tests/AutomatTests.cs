@@ -1,0 +1,72 @@
+using DorvaTor.Automat;
+using DorvaTor.Automat.MODEL;
+using DorvaTor.Model.Baza;
+using DorvaTor.Model.HISTORIA;
+using DorvaTor.Model.USTAWIENIA;
+using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.ModelSTD.UTILS;
+using System;
+using System.Collections.Generic;
+using Xunit;
+
+namespace DorvaTor.Tests
+{
+    /// <summary>
+    /// AutoTask (031) run from its command line: ObslugaWywolania reads the task groups saved under the program's
+    /// settings (AutomatGrupyZadan, saved as its window saves them), finds the group by the GUID passed and logs each
+    /// task's result to AUTOMAT_LOG of the program's database. The licence check that comes before it sits in the WPF
+    /// App, so it cannot run here; no task runs that the licence would guard: the group's task has no settings, so the
+    /// factory refuses it and only its failure is logged.
+    /// </summary>
+    public class AutomatTests : IDisposable
+    {
+        readonly BazaFirebird _baza = new BazaFirebird();
+
+        public void Dispose()
+        {
+            _baza.Dispose();
+        }
+
+        ObslugaWywolania ZapiszGrupeIObsluge(Historia historia, DefinicjaGrupyZadan grupa)
+        {
+            var definicje = new DefinicjeGrup { Grupy = new List<DefinicjaGrupyZadan> { grupa } };
+            Assert.True(historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.AutomatGrupyZadan, SerializacjaXml.SerializeObjectToString(definicje)));
+            return new ObslugaWywolania(new UstawieniaZPliku(System.IO.Path.GetTempPath()), historia, new BazaDanychPP(historia.Baza.ConnectionString));
+        }
+
+        [Fact]
+        public void GrupaZParametru_ZapisujeWynikZadaniaWLogu()
+        {
+            var historia = new Historia(_baza.Konfiguracja);
+            var zadanie = new DefinicjaZadania(DorvaTor.Automat.MODEL.ENUMS.RodzajZadania.CzyszczenieBazy);
+            var grupa = new DefinicjaGrupyZadan { Nazwa = "Nocna", Guid = Guid.NewGuid().ToString("N") };
+            grupa.Zadania.Add(zadanie);
+            var obsluga = ZapiszGrupeIObsluge(historia, grupa);
+
+            obsluga.UruchomZparametrow(new[] { grupa.Guid });
+
+            var log = new HistoriaAutomat(_baza.ConnectionString).PobierzDlaGrupy(grupa.Guid);
+            var wpis = Assert.Single(log);
+            Assert.Equal("Nocna", wpis.NazwaGrupy);
+            Assert.Equal(zadanie.GuidZadania, wpis.GuidZadania);
+            Assert.Equal(DorvaTor.Automat.MODEL.ENUMS.RodzajZadania.CzyszczenieBazy, wpis.RodzajZadania);
+            Assert.False(wpis.CzySukces);
+            Assert.Contains("ustawienia", wpis.Wiadomosc);
+        }
+
+        [Fact]
+        public void NieznanyGuidGrupy_NieUruchamiaNicINicNieLoguje()
+        {
+            var historia = new Historia(_baza.Konfiguracja);
+            var grupa = new DefinicjaGrupyZadan { Nazwa = "Nocna", Guid = Guid.NewGuid().ToString("N") };
+            grupa.Zadania.Add(new DefinicjaZadania(DorvaTor.Automat.MODEL.ENUMS.RodzajZadania.CzyszczenieBazy));
+            var obsluga = ZapiszGrupeIObsluge(historia, grupa);
+
+            var blad = Assert.Throws<InvalidOperationException>(() => obsluga.UruchomZparametrow(new[] { grupa.Guid.ToUpperInvariant() }));
+
+            Assert.Equal("Nie znaleziono definicji grupy zadań o guid: " + grupa.Guid.ToUpperInvariant(), blad.Message);
+            Assert.Empty(new HistoriaAutomat(_baza.ConnectionString).PobierzDlaGrupy(grupa.Guid));
+            Assert.Empty(new HistoriaAutomat(_baza.ConnectionString).PobierzDlaGrupy(grupa.Guid.ToUpperInvariant()));
+        }
+    }
+}
