@@ -1,6 +1,7 @@
 using DorvaTor.Automat;
 using DorvaTor.Automat.MODEL;
 using DorvaTor.Model.Baza;
+using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
@@ -52,6 +53,29 @@ namespace DorvaTor.Tests
             Assert.Equal(DorvaTor.Automat.MODEL.ENUMS.RodzajZadania.CzyszczenieBazy, wpis.RodzajZadania);
             Assert.False(wpis.CzySukces);
             Assert.Contains("ustawienia", wpis.Wiadomosc);
+        }
+
+        /// <summary>
+        /// The condition on which App refuses a command-line run ('Brak odpowiedniej licencji', exit before
+        /// ObslugaWywolania): after the licences AutoTask sets up at its start, with no AutoTask key there is no AutoTask.
+        /// </summary>
+        [Fact]
+        public void BezKluczaAutoTask_WywolanieZParametrowOdmowione()
+        {
+            var a = AdminPrefs.Instance;
+            var klucz = a.KluczLicencyjnyAutoTask;
+            try
+            {
+                a.KluczLicencyjnyAutoTask = null;
+                a.UtworzLicencje("PP AutoTask", "1.0.0.0", new DateTime(2024, 1, 1));
+                a.OdswiezDostepneFunkcjonalnosci();
+
+                Assert.False(a.FunkcjeWWersjach.AutoTask);
+            }
+            finally
+            {
+                a.KluczLicencyjnyAutoTask = klucz;
+            }
         }
 
         [Fact]

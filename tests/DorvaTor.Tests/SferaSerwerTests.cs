@@ -1,3 +1,4 @@
+using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.SubiektGt.SferaSerwer;
 using DorvaTor.SUBIEKT_GT;
@@ -20,7 +21,8 @@ namespace DorvaTor.Tests
     /// main program's client (SocketSubiektGtService) always calls. The listening loop sits in the WPF window, so the
     /// test listens as that loop does: read up to &lt;EOF&gt;, hand the rest to the service, send its answer back and
     /// close. The window starts Sfera before it listens; the host's stand-in cannot start, so the service is built on a
-    /// Sfera not yet started, and the Subiekt GT database is an address where no SQL Server answers.
+    /// Sfera not yet started, and the Subiekt GT database is an address where no SQL Server answers, so the order's
+    /// realisation stops there, before Sfera.
     /// </summary>
     public class SferaSerwerTests : IDisposable
     {
@@ -36,8 +38,11 @@ namespace DorvaTor.Tests
             _baza.Dispose();
         }
 
+        /// <summary>As the window's Włącz button builds it, after the licences the window sets up when it opens (no key).</summary>
         SferaSerwerService UtworzSerwis()
         {
+            AdminPrefs.Instance.UtworzLicencje("PP Sfera GT Server", "1.0.0.0", new DateTime(2024, 1, 1));
+            AdminPrefs.Instance.OdswiezDostepneFunkcjonalnosci();
             var konfiguracja = new KonfiguracjaBazySubiektGT
             {
                 Serwer = "127.0.0.1,1", NazwaBazyDanych = "Firma", Uzytkownik = "sa", Haslo2 = "x", Timeout = 2
@@ -84,7 +89,10 @@ namespace DorvaTor.Tests
             var odpowiedz = JsonConvert.DeserializeObject<OdpowiedzSocketa>(_odpowiedzSerwera);
             Assert.False(odpowiedz.CzySukces);
             Assert.Equal(RodzajZadania.RealizujZamowienie, odpowiedz.Rodzaj);
+            // the order's realisation failed on the Subiekt GT database (nothing answers there): the service's own error
+            // answer, with no documents saved, not the catch-all of a request it could not read
             Assert.False(string.IsNullOrEmpty(odpowiedz.Wiadomosc));
+            Assert.Equal("null", odpowiedz.ZwracanyObiekt);
             Assert.Equal("Problem przy realizacji zamówienia : " + odpowiedz.Wiadomosc, blad.Message);
         }
 
