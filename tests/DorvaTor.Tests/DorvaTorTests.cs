@@ -1,0 +1,117 @@
+using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.DPD;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
+using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.USTAWIENIA;
+using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using DorvaTor.SUBIEKT_GT;
+using DorvaTor.SUBIEKT_GT.DO_DPD;
+using DorvaTor.SUBIEKT_GT.INTERFEJSY;
+using DorvaTor.SUBIEKT_GT.MODEL;
+using DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
+using System;
+using System.Collections.Generic;
+using Xunit;
+
+namespace DorvaTor.Tests
+{
+    /// <summary>
+    /// The main program (030): how a Subiekt GT or Subiekt nexo document becomes a carrier's list,
+    /// through the program's own export wrappers and converters, with documents built in memory
+    /// (their real sources, SQL Server and the Sfera host, are not here).
+    /// </summary>
+    public class DorvaTorTests
+    {
+        /// <summary>The settings files the program reads, held in memory by name.</summary>
+        class UstawieniaWPamieci : IBazaUstawienPlikowych, IBazaUstawien
+        {
+            readonly Dictionary<string, object> _pliki = new Dictionary<string, object>();
+            public UstawieniaWPamieci Z(string nazwa, object ustawienia) { _pliki[nazwa] = ustawienia; return this; }
+            public bool CzyIstnieje(string nazwaPlikuUstawien) => _pliki.ContainsKey(nazwaPlikuUstawien);
+            public T ZPliku<T>(string nazwaPliku) where T : new() => _pliki.TryGetValue(nazwaPliku, out var u) ? (T)u : new T();
+            public void DoPliku(IUstawienieZapisywalneDoPliku ustawienia) => _pliki[ustawienia.GetNazwaPliku()] = ustawienia;
+            public List<Ustawienie> PobierzUstawienia() => new List<Ustawienie>();
+            public bool AktualizujUstawienia(Ustawienie ustawienie) => false;
+            public bool AktualizujUstawienia(Ustawienie ustawienie, int idUzytkownika) => false;
+            public bool AktualizujUstawienia(List<Ustawienie> ustawienia) => false;
+            public bool AktualizujUstawienia(List<Ustawienie> ustawienia, int IdUzytkownika) => false;
+            public List<Ustawienie> PobierzUstawienia(RodzajUstawienia rodzaj) => new List<Ustawienie>();
+            public Ustawienie PobierzUstawienie(int idProfilu, int idUzytkownika, string stanowisko, RodzajUstawienia rodzaj) => null;
+            public Ustawienie PobierzUstawienie(int idUstawienia) => null;
+            public List<Ustawienie> PobierzUstawienia(int idProfilu) => new List<Ustawienie>();
+            public Ustawienie PobierzUstawienie(int idProfilu, RodzajUstawienia rodzaj) => null;
+            public bool AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia rodzaj, string zserializowaneUstawienia) => false;
+            public T PobierzUstawienieAktualnegoProfilu<T>(RodzajUstawienia rodzaj) where T : new() => new T();
+            public bool UsunUstawienie(int idRekordu, int idUzytkownika) => false;
+        }
+
+        class BezOkien : IWindowService
+        {
+            public void ShowWindow(object viewModel, string nazwa) => throw new InvalidOperationException("okno " + nazwa);
+            public double ShowWindowResize(object viewModel, string nazwa, double szerokosc) => throw new InvalidOperationException("okno " + nazwa);
+        }
+
+        static DokumentSubiektGT DokumentGt()
+        {
+            return new DokumentSubiektGT
+            {
+                ID = 42,
+                NumerPelny = "FS 7/2024",
+                NumerOryginalu = "ZK 3/2024",
+                Wartosc = 500m,
+                KwotaPobrania = 800m,
+                WagaPozycji = 12.5m,
+                AdresDostawy = new AdresSubiektGt
+                {
+                    Nazwa = "Jan Kowalski",
+                    Ulica = "Polna",
+                    NumerDomu = "5",
+                    NumerLokalu = "2",
+                    KodPocztowy = "00-950",
+                    Miasto = "Warszawa",
+                    KodKraju = "",
+                    Telefon = "600100200",
+                    Email = "jan@example.com",
+                },
+            };
+        }
+
+        static DokumentSubiektGtDoEksportu DoEksportu(DokumentSubiektGT dokument, UstawieniaWPamieci baza)
+        {
+            return new DokumentSubiektGtDoEksportu(dokument, new SubiektGTService(new KonfiguracjaBazySubiektGT()),
+                new DefinicjePaczekSubiektGtUstawienia(), null, new List<WartoscSlownika>(), new BezOkien(), baza);
+        }
+
+        [Fact]
+        public void DokumentSubiektGtStajeSieListemDpdWedlugUstawien()
+        {
+            var ustawienia = new SubiektGTDoDPDUstawienia
+            {
+                DomyslnyKodKrajuOdbiorcy = "PL",
+                WagaZDokumentu = true,
+                DomyslnaKwotaUbezpieczenia = 500m,
+                ZwiekszajUbezpieczenieDoKwotyPobrania = true,
+                DodajNrDokumentuDoRef = true,
+                DodajStalyTekstDoRef = "Sklep",
+                DoreczenieWSobote = true,
+            };
+            var baza = new UstawieniaWPamieci().Z(SubiektGTDoDPDUstawienia.NAZWA_PLIKU, ustawienia);
+            var konto = new KontoDPD { Fid = 1495 };
+
+            var list = (ListDPD)DoEksportu(DokumentGt(), baza).GetList(MetodaEksportuEnum.DPD, konto, baza);
+
+            Assert.Equal(MetodaEksportuEnum.DPD, list.MetodaEksportu);
+            Assert.Equal(1495, list.NadawcaFid);
+            Assert.Equal("Polna 5/2", list.OdbiorcaAdres);
+            Assert.Equal("PL", list.OdbiorcaKodKraju);
+            Assert.Equal(800m, list.KwotaPobrania);
+            Assert.Equal(800m, list.KwotaUbezpieczenia);
+            Assert.Equal("FS 7/2024; Sklep", list.NumerReferencyjny1);
+            Assert.True(list.DoreczenieWSobote);
+            var paczka = Assert.Single(list.Podpaczki);
+            Assert.Equal(12.5m, paczka.Waga);
+        }
+    }
+}
