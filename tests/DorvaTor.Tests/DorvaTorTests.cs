@@ -8,6 +8,11 @@ using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SUBIEKT_GT.DO_DPD;
+using DorvaTor.SUBIEKT_GT.DO_POLKURIER;
+using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
+using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY.ENUMS;
+using DorvaTor.ModelSTD.COMMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
@@ -112,6 +117,81 @@ namespace DorvaTor.Tests
             Assert.True(list.DoreczenieWSobote);
             var paczka = Assert.Single(list.Podpaczki);
             Assert.Equal(12.5m, paczka.Waga);
+        }
+            static (DokumentSubiektGtDoEksportu, KontoPolkurier, UstawieniaWPamieci) PolkurierZeSposobemDostawy(string sposobDostawy)
+        {
+            var dokument = DokumentGt();
+            dokument.NazwaFlagi = sposobDostawy;
+            dokument.LiczbaPozycji = 2;
+            var wybor = new SubiektGtDoPolkurierWyborUslugiUstawienia
+            {
+                SposobDostawy = new List<AtrybutSubiektGtBase> { new ProstyAtrybutSubiektGt(RodzajAtrybutuSubiektGt.Flaga) },
+                Mapowania = new List<TekstNaKodNazwa>
+                {
+                    new TekstNaKodNazwa("Paczkomat", new KodNazwa("INPOST", "InPost")),
+                    new TekstNaKodNazwa("Kurier", new KodNazwa("DPD", "DPD")),
+                    new TekstNaKodNazwa("Kurier", new KodNazwa("DPD", "DPD drugi raz")),
+                },
+            };
+            var dpd = new SubiektGtDoPolkurierUstawienia
+            {
+                CzyNadanieWlasne = false,
+                LiczbaPaczek = new List<AtrybutSubiektGtBase> { new CalkowityAtrybutSubiektGt(RodzajAtrybutuSubiektGt.LiczbaPozycji) },
+                Waga = new List<AtrybutSubiektGtBase> { new RzeczywistyAtrybutSubiektGt(RodzajAtrybutuSubiektGt.WagaWszystkichTowarow) },
+            };
+            var baza = new UstawieniaWPamieci()
+                .Z(SubiektGtDoPolkurierWyborUslugiUstawienia.NAZWA_PLIKU, wybor)
+                .Z(NazwaPlikuUstawienPolkurierSubiektGt.Get("DPD"), dpd)
+                .Z(NazwaPlikuUstawienPolkurierSubiektGt.Get("INPOST"), new SubiektGtDoPolkurierUstawienia());
+            var konto = new KontoPolkurier
+            {
+                Nazwa = "Sklep",
+                NumerKontaBankowego = "PL61109010140000071219812874",
+                DostepniPrzewoznicy = new List<PrzewoznikPolKurier>
+                {
+                    new PrzewoznikPolKurier { Kod = "INPOST", Nazwa = "InPost" },
+                    new PrzewoznikPolKurier { Kod = "DPD", Nazwa = "DPD" },
+                },
+            };
+            return (DoEksportu(dokument, baza), konto, baza);
+        }
+
+        [Fact]
+        public void SposobDostawyDokumentuSubiektGtWybieraPrzewoznikaPolkurierIJegoUstawienia()
+        {
+            var (eksport, konto, baza) = PolkurierZeSposobemDostawy("Kurier");
+
+            var list = (ListPolkurier)eksport.GetList(MetodaEksportuEnum.Polkurier, konto, baza);
+
+            Assert.Equal("DPD", list.Przewoznik.Kod);
+            Assert.False(list.CzyNadanieWlasne);
+            Assert.Equal(800m, list.Pobranie.Kwota);
+            Assert.Equal("PL61109010140000071219812874", list.Pobranie.NumerKonta);
+            Assert.Equal(2, list.Paczki.Count);
+            Assert.All(list.Paczki, p => Assert.Equal(12.5m, p.Waga));
+            Assert.Equal("Polna", list.Odbiorca.Ulica);
+            Assert.Equal("2", list.Odbiorca.NumerLokalu);
+        }
+
+        [Fact]
+        public void SposobDostawyBezMapowaniaPolkurierZatrzymujeListZNazwaWartosci()
+        {
+            var (eksport, konto, baza) = PolkurierZeSposobemDostawy("Odbior osobisty");
+
+            var blad = Assert.ThrowsAny<Exception>(() => eksport.GetList(MetodaEksportuEnum.Polkurier, konto, baza));
+
+            Assert.Contains("'Odbior osobisty'", blad.Message);
+        }
+
+        [Fact]
+        public void PrzewoznikZmapowanyAleNiedostepnyNaKoncieNieDajeListu()
+        {
+            var (eksport, konto, baza) = PolkurierZeSposobemDostawy("Paczkomat");
+            konto.DostepniPrzewoznicy.RemoveAll(p => p.Kod == "INPOST");
+
+            var blad = Assert.ThrowsAny<Exception>(() => eksport.GetList(MetodaEksportuEnum.Polkurier, konto, baza));
+
+            Assert.Contains("Sklep", blad.Message);
         }
     }
 }
