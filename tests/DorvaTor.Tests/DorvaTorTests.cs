@@ -1,11 +1,16 @@
 using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
+using DorvaTor.Model.PRZEWOZNIK.DPD.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using DorvaTor.Model.SubiektNexo.DOKUMENTY;
+using DorvaTor.SUBIEKT_NEXO.DO_DPD;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON;
+using DorvaTor.SUBIEKT_NEXO.MODEL;
 using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SUBIEKT_GT.DO_DPD;
 using DorvaTor.SUBIEKT_GT.DO_POLKURIER;
@@ -192,6 +197,67 @@ namespace DorvaTor.Tests
             var blad = Assert.ThrowsAny<Exception>(() => eksport.GetList(MetodaEksportuEnum.Polkurier, konto, baza));
 
             Assert.Contains("Sklep", blad.Message);
+        }
+            static DokumentSubiektNexo DokumentNexo()
+        {
+            return new DokumentSubiektNexo
+            {
+                NumerWewnetrznyPelny = "FS 11/MAG/2024",
+                KwotaPobrania = 320m,
+                Waluta = "pln",
+                MasaTowarow = 24.2m,
+                AdresDoWysylki = new AdresSubiektNexo
+                {
+                    Nazwa = "Anna Nowak",
+                    Ulica = "Lipowa",
+                    NumerDomu = "7",
+                    NumerLokalu = "3",
+                    KodPocztowy = "30-001",
+                    Miejscowosc = "Kraków",
+                    KodKraju = "PL",
+                    Telefon = "601200300",
+                },
+            };
+        }
+
+        static ListDPD ListDpdZNexo(UstawieniaDokumentSnDoListDPD ustawienia)
+        {
+            var baza = new UstawieniaWPamieci().Z(UstawieniaDokumentSnDoListDPD.NAZWA_PLIKU, ustawienia);
+            var eksporter = new DokumentSubiektNexoEksporter(DokumentNexo(), MetodaEksportuEnum.DPD, null, null, baza, null, new BezOkien(), null);
+            return (ListDPD)eksporter.GetList(MetodaEksportuEnum.DPD, new KontoDPD { Fid = 1495 }, baza);
+        }
+
+        [Fact]
+        public void DokumentSubiektNexoStajeSieListemDpdWedlugUstawien()
+        {
+            var list = ListDpdZNexo(new UstawieniaDokumentSnDoListDPD
+            {
+                LiczbaPaczek = new LiczbaPaczekNexoUstawienia { CzyStala = false, DzielonaZWagi = true, DzielonaZWagiDzielnik = 10m },
+                WagaZDokumentu = true,
+                Ubezpieczenie = new UbezpieczenieNexoUstawienia { CzyDomyslne = true, Domyslne = 200m, CzyZwiekszajDoPobrania = true },
+                DoRakWlasnych = true,
+            });
+
+            Assert.Equal(MetodaEksportuEnum.DPD, list.MetodaEksportu);
+            Assert.Equal(1495, list.NadawcaFid);
+            Assert.Equal("Anna Nowak", list.OdbiorcaNazwaFirmy);
+            Assert.Equal("Lipowa 7 m. 3", list.OdbiorcaAdres);
+            Assert.Equal("Kraków", list.OdbiorcaMiasto);
+            Assert.Equal(320m, list.KwotaPobrania);
+            Assert.Equal(WalutaDpd.PLN, list.PobranieWaluta);
+            Assert.Equal(320m, list.KwotaUbezpieczenia);
+            Assert.Equal("FS 11/MAG/2024", list.NumerReferencyjny3);
+            Assert.True(list.DoRakWlasnych);
+            Assert.Equal(3, list.Podpaczki.Count);
+            Assert.All(list.Podpaczki, p => Assert.Equal(25m, p.Waga));
+        }
+
+        [Fact]
+        public void PorzuconeUstawieniaUbezpieczeniaDpdNexoZatrzymujaList()
+        {
+            var blad = Assert.ThrowsAny<Exception>(() => ListDpdZNexo(new UstawieniaDokumentSnDoListDPD { DomyslnaKwotaUbezpieczenia = 100m }));
+
+            Assert.Contains(UstawieniaDokumentSnDoListDPD.NAZWA_PLIKU, blad.Message);
         }
     }
 }
