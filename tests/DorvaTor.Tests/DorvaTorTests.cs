@@ -13,6 +13,8 @@ using DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON;
 using DorvaTor.SUBIEKT_NEXO.MODEL;
 using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SUBIEKT_GT.DO_DPD;
+using DorvaTor.SUBIEKT_GT.DO_GLS;
+using DorvaTor.Model.PRZEWOZNIK.GLS;
 using DorvaTor.SUBIEKT_GT.DO_POLKURIER;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY.ENUMS;
@@ -258,6 +260,32 @@ namespace DorvaTor.Tests
             var blad = Assert.ThrowsAny<Exception>(() => ListDpdZNexo(new UstawieniaDokumentSnDoListDPD { DomyslnaKwotaUbezpieczenia = 100m }));
 
             Assert.Contains(UstawieniaDokumentSnDoListDPD.NAZWA_PLIKU, blad.Message);
+        }
+            [Fact]
+        public void DokumentSubiektGtZPickAndReturnStajeSieListemGlsOdOdbiorcyDoNadawcy()
+        {
+            var dokument = DokumentGt();
+            dokument.DokumentTytul = "Zamówienie ZAM-7 ze sklepu";
+            var ustawienia = new SubiektGtDoGlsUstawienia
+            {
+                ZaznaczajPickAndReturn = true,
+                DodajTytulDokumentuDoNrRef = true,
+                DodajTytulDokumentuDoNrRefRegex = @"ZAM-\d+",
+                DomyslnyKodKraju = "PL",
+            };
+            var konto = new KontoGls();
+            konto.AdresNadawcy.Nazwa1 = "Magazyn Sklepu";
+
+            var list = SubiektGtDoGls.Konwertuj(dokument, ustawienia, konto);
+
+            Assert.Equal(MetodaEksportuEnum.Gls, list.MetodaEksportu);
+            Assert.Equal("Magazyn Sklepu", list.AdresOdbiorcy.Nazwa1);
+            Assert.Equal("Jan Kowalski", list.AdresNadawcy.Nazwa1);
+            Assert.Equal("Polna 5/2", list.AdresNadawcy.Ulica);
+            Assert.Equal("PL", list.AdresNadawcy.KodKraju);
+            Assert.Equal("FS 7/2024; ZAM-7", list.NumerReferencyjny);
+            Assert.Equal(800m, list.Uslugi.KwotaPobrania);
+            Assert.Equal(12.5m, Assert.Single(list.Podpaczki).Waga);
         }
     }
 }
