@@ -11,6 +11,9 @@ using DorvaTor.Model.SubiektNexo.DOKUMENTY;
 using DorvaTor.SUBIEKT_NEXO.DO_DPD;
 using DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON;
 using DorvaTor.SUBIEKT_NEXO.MODEL;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER;
+using DorvaTor.Model.SubiektNexo.ATRYBUTY;
+using DorvaTor.Model.SubiektNexo.ATRYBUTY.ENUMS;
 using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SUBIEKT_GT.DO_DPD;
 using DorvaTor.SUBIEKT_GT.DO_GLS;
@@ -286,6 +289,44 @@ namespace DorvaTor.Tests
             Assert.Equal("FS 7/2024; ZAM-7", list.NumerReferencyjny);
             Assert.Equal(800m, list.Uslugi.KwotaPobrania);
             Assert.Equal(12.5m, Assert.Single(list.Podpaczki).Waga);
+        }
+            [Fact]
+        public void SposobDostawyDokumentuSubiektNexoWybieraPrzewoznikaPolkurierIJegoUstawienia()
+        {
+            var dokument = DokumentNexo();
+            dokument.SposobDostawy = "Kurier GLS";
+            var wybor = new SubiektNexoDoPolkurierWyborUslugiUstawienia
+            {
+                SposobDostawy = new List<AtrybutSubiektNexoBase> { new ProstyAtrybutSubiektNexo(RodzajAtrybutuSubiektNexo.SposobDostawy) },
+                Mapowania = new List<TekstNaKodNazwa>
+                {
+                    new TekstNaKodNazwa("Kurier DPD", new KodNazwa("DPD", "DPD")),
+                    new TekstNaKodNazwa("Kurier GLS", new KodNazwa("GLS", "GLS")),
+                },
+            };
+            var gls = new SubiektNexoDoPolkurierUstawienia { CzyNadanieWlasne = false };
+            gls.PunktOdbioru.NieWybieraj = true;
+            var baza = new UstawieniaWPamieci()
+                .Z(SubiektNexoDoPolkurierWyborUslugiUstawienia.NAZWA_PLIKU, wybor)
+                .Z(NazwaPlikuUstawienPolkurierSubiektNexo.Get("GLS"), gls);
+            var konto = new KontoPolkurier
+            {
+                Nazwa = "Sklep",
+                DostepniPrzewoznicy = new List<PrzewoznikPolKurier>
+                {
+                    new PrzewoznikPolKurier { Kod = "DPD", Nazwa = "DPD" },
+                    new PrzewoznikPolKurier { Kod = "GLS", Nazwa = "GLS" },
+                },
+            };
+            var eksporter = new DokumentSubiektNexoEksporter(dokument, MetodaEksportuEnum.Polkurier, null, null, baza, null, new BezOkien(), null);
+
+            var list = (ListPolkurier)eksporter.GetList(MetodaEksportuEnum.Polkurier, konto, baza);
+
+            Assert.Equal("GLS", list.Przewoznik.Kod);
+            Assert.False(list.CzyNadanieWlasne);
+            Assert.Equal(320m, list.Pobranie.Kwota);
+            Assert.Equal("Kraków", list.Odbiorca.Miasto);
+            Assert.Equal("3", list.Odbiorca.NumerLokalu);
         }
     }
 }
