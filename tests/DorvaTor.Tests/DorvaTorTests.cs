@@ -18,6 +18,8 @@ using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SUBIEKT_GT.DO_DPD;
 using DorvaTor.SUBIEKT_GT.DO_GLS;
 using DorvaTor.Model.PRZEWOZNIK.GLS;
+using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using DorvaTor.SUBIEKT_GT.DO_POLKURIER;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
 using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY.ENUMS;
@@ -327,6 +329,21 @@ namespace DorvaTor.Tests
             Assert.Equal(320m, list.Pobranie.Kwota);
             Assert.Equal("Kraków", list.Odbiorca.Miasto);
             Assert.Equal("3", list.Odbiorca.NumerLokalu);
+        }
+            [Fact]
+        public void DokumentSubiektGtStajeSiePriorytetowymListemPoleconymZWagaWGramach()
+        {
+            var baza = new UstawieniaWPamieci();
+
+            var list = (PrzesylkaPoleconaKrajowaType)DoEksportu(DokumentGt(), baza).GetListPoczty(MetodaEksportuEnum.PocztaPoleconyPriorytetowy, baza, null, null);
+
+            Assert.Equal(KategoriaType.PRIORYTETOWA, list.kategoria);
+            Assert.True(list.masaSpecified);
+            Assert.Equal(12500, list.masa);
+            Assert.Equal("Polna", list.GetAdres().Ulica);
+            Assert.Equal("5", list.GetAdres().NumerDomu);
+            Assert.Equal("2", list.GetAdres().NumerLokalu);
+            Assert.Contains("FS 7/2024", list.opis);
         }
     }
 }
