@@ -1,0 +1,349 @@
+using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.DPD;
+using DorvaTor.Model.PRZEWOZNIK.DPD.ENUMS;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
+using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.USTAWIENIA;
+using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using DorvaTor.Model.SubiektNexo.DOKUMENTY;
+using DorvaTor.SUBIEKT_NEXO.DO_DPD;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON;
+using DorvaTor.SUBIEKT_NEXO.MODEL;
+using DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER;
+using DorvaTor.Model.SubiektNexo.ATRYBUTY;
+using DorvaTor.Model.SubiektNexo.ATRYBUTY.ENUMS;
+using DorvaTor.SUBIEKT_GT;
+using DorvaTor.SUBIEKT_GT.DO_DPD;
+using DorvaTor.SUBIEKT_GT.DO_GLS;
+using DorvaTor.Model.PRZEWOZNIK.GLS;
+using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
+using DorvaTor.SUBIEKT_GT.DO_POLKURIER;
+using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY;
+using DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY.ENUMS;
+using DorvaTor.ModelSTD.COMMON;
+using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
+using DorvaTor.SUBIEKT_GT.INTERFEJSY;
+using DorvaTor.SUBIEKT_GT.MODEL;
+using DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
+using System;
+using System.Collections.Generic;
+using Xunit;
+
+namespace DorvaTor.Tests
+{
+    /// <summary>
+    /// The main program (030): how a Subiekt GT or Subiekt nexo document becomes a carrier's list,
+    /// through the program's own export wrappers and converters, with documents built in memory
+    /// (their real sources, SQL Server and the Sfera host, are not here).
+    /// </summary>
+    public class DorvaTorTests
+    {
+        /// <summary>The settings files the program reads, held in memory by name.</summary>
+        class UstawieniaWPamieci : IBazaUstawienPlikowych, IBazaUstawien
+        {
+            readonly Dictionary<string, object> _pliki = new Dictionary<string, object>();
+            public UstawieniaWPamieci Z(string nazwa, object ustawienia) { _pliki[nazwa] = ustawienia; return this; }
+            public bool CzyIstnieje(string nazwaPlikuUstawien) => _pliki.ContainsKey(nazwaPlikuUstawien);
+            public T ZPliku<T>(string nazwaPliku) where T : new() => _pliki.TryGetValue(nazwaPliku, out var u) ? (T)u : new T();
+            public void DoPliku(IUstawienieZapisywalneDoPliku ustawienia) => _pliki[ustawienia.GetNazwaPliku()] = ustawienia;
+            public List<Ustawienie> PobierzUstawienia() => new List<Ustawienie>();
+            public bool AktualizujUstawienia(Ustawienie ustawienie) => false;
+            public bool AktualizujUstawienia(Ustawienie ustawienie, int idUzytkownika) => false;
+            public bool AktualizujUstawienia(List<Ustawienie> ustawienia) => false;
+            public bool AktualizujUstawienia(List<Ustawienie> ustawienia, int IdUzytkownika) => false;
+            public List<Ustawienie> PobierzUstawienia(RodzajUstawienia rodzaj) => new List<Ustawienie>();
+            public Ustawienie PobierzUstawienie(int idProfilu, int idUzytkownika, string stanowisko, RodzajUstawienia rodzaj) => null;
+            public Ustawienie PobierzUstawienie(int idUstawienia) => null;
+            public List<Ustawienie> PobierzUstawienia(int idProfilu) => new List<Ustawienie>();
+            public Ustawienie PobierzUstawienie(int idProfilu, RodzajUstawienia rodzaj) => null;
+            public bool AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia rodzaj, string zserializowaneUstawienia) => false;
+            public T PobierzUstawienieAktualnegoProfilu<T>(RodzajUstawienia rodzaj) where T : new() => new T();
+            public bool UsunUstawienie(int idRekordu, int idUzytkownika) => false;
+        }
+
+        class BezOkien : IWindowService
+        {
+            public void ShowWindow(object viewModel, string nazwa) => throw new InvalidOperationException("okno " + nazwa);
+            public double ShowWindowResize(object viewModel, string nazwa, double szerokosc) => throw new InvalidOperationException("okno " + nazwa);
+        }
+
+        static DokumentSubiektGT DokumentGt()
+        {
+            return new DokumentSubiektGT
+            {
+                ID = 42,
+                NumerPelny = "FS 7/2024",
+                NumerOryginalu = "ZK 3/2024",
+                Wartosc = 500m,
+                KwotaPobrania = 800m,
+                WagaPozycji = 12.5m,
+                AdresDostawy = new AdresSubiektGt
+                {
+                    Nazwa = "Jan Kowalski",
+                    Ulica = "Polna",
+                    NumerDomu = "5",
+                    NumerLokalu = "2",
+                    KodPocztowy = "00-950",
+                    Miasto = "Warszawa",
+                    KodKraju = "",
+                    Telefon = "600100200",
+                    Email = "jan@example.com",
+                },
+            };
+        }
+
+        static DokumentSubiektGtDoEksportu DoEksportu(DokumentSubiektGT dokument, UstawieniaWPamieci baza)
+        {
+            return new DokumentSubiektGtDoEksportu(dokument, new SubiektGTService(new KonfiguracjaBazySubiektGT()),
+                new DefinicjePaczekSubiektGtUstawienia(), null, new List<WartoscSlownika>(), new BezOkien(), baza);
+        }
+
+        [Fact]
+        public void DokumentSubiektGtStajeSieListemDpdWedlugUstawien()
+        {
+            var ustawienia = new SubiektGTDoDPDUstawienia
+            {
+                DomyslnyKodKrajuOdbiorcy = "PL",
+                WagaZDokumentu = true,
+                DomyslnaKwotaUbezpieczenia = 500m,
+                ZwiekszajUbezpieczenieDoKwotyPobrania = true,
+                DodajNrDokumentuDoRef = true,
+                DodajStalyTekstDoRef = "Sklep",
+                DoreczenieWSobote = true,
+            };
+            var baza = new UstawieniaWPamieci().Z(SubiektGTDoDPDUstawienia.NAZWA_PLIKU, ustawienia);
+            var konto = new KontoDPD { Fid = 1495 };
+
+            var list = (ListDPD)DoEksportu(DokumentGt(), baza).GetList(MetodaEksportuEnum.DPD, konto, baza);
+
+            Assert.Equal(MetodaEksportuEnum.DPD, list.MetodaEksportu);
+            Assert.Equal(1495, list.NadawcaFid);
+            Assert.Equal("Polna 5/2", list.OdbiorcaAdres);
+            Assert.Equal("PL", list.OdbiorcaKodKraju);
+            Assert.Equal(800m, list.KwotaPobrania);
+            Assert.Equal(800m, list.KwotaUbezpieczenia);
+            Assert.Equal("FS 7/2024; Sklep", list.NumerReferencyjny1);
+            Assert.True(list.DoreczenieWSobote);
+            var paczka = Assert.Single(list.Podpaczki);
+            Assert.Equal(12.5m, paczka.Waga);
+        }
+            static (DokumentSubiektGtDoEksportu, KontoPolkurier, UstawieniaWPamieci) PolkurierZeSposobemDostawy(string sposobDostawy)
+        {
+            var dokument = DokumentGt();
+            dokument.NazwaFlagi = sposobDostawy;
+            dokument.LiczbaPozycji = 2;
+            var wybor = new SubiektGtDoPolkurierWyborUslugiUstawienia
+            {
+                SposobDostawy = new List<AtrybutSubiektGtBase> { new ProstyAtrybutSubiektGt(RodzajAtrybutuSubiektGt.Flaga) },
+                Mapowania = new List<TekstNaKodNazwa>
+                {
+                    new TekstNaKodNazwa("Paczkomat", new KodNazwa("INPOST", "InPost")),
+                    new TekstNaKodNazwa("Kurier", new KodNazwa("DPD", "DPD")),
+                    new TekstNaKodNazwa("Kurier", new KodNazwa("DPD", "DPD drugi raz")),
+                },
+            };
+            var dpd = new SubiektGtDoPolkurierUstawienia
+            {
+                CzyNadanieWlasne = false,
+                LiczbaPaczek = new List<AtrybutSubiektGtBase> { new CalkowityAtrybutSubiektGt(RodzajAtrybutuSubiektGt.LiczbaPozycji) },
+                Waga = new List<AtrybutSubiektGtBase> { new RzeczywistyAtrybutSubiektGt(RodzajAtrybutuSubiektGt.WagaWszystkichTowarow) },
+            };
+            var baza = new UstawieniaWPamieci()
+                .Z(SubiektGtDoPolkurierWyborUslugiUstawienia.NAZWA_PLIKU, wybor)
+                .Z(NazwaPlikuUstawienPolkurierSubiektGt.Get("DPD"), dpd)
+                .Z(NazwaPlikuUstawienPolkurierSubiektGt.Get("INPOST"), new SubiektGtDoPolkurierUstawienia());
+            var konto = new KontoPolkurier
+            {
+                Nazwa = "Sklep",
+                NumerKontaBankowego = "PL61109010140000071219812874",
+                DostepniPrzewoznicy = new List<PrzewoznikPolKurier>
+                {
+                    new PrzewoznikPolKurier { Kod = "INPOST", Nazwa = "InPost" },
+                    new PrzewoznikPolKurier { Kod = "DPD", Nazwa = "DPD" },
+                },
+            };
+            return (DoEksportu(dokument, baza), konto, baza);
+        }
+
+        [Fact]
+        public void SposobDostawyDokumentuSubiektGtWybieraPrzewoznikaPolkurierIJegoUstawienia()
+        {
+            var (eksport, konto, baza) = PolkurierZeSposobemDostawy("Kurier");
+
+            var list = (ListPolkurier)eksport.GetList(MetodaEksportuEnum.Polkurier, konto, baza);
+
+            Assert.Equal("DPD", list.Przewoznik.Kod);
+            Assert.False(list.CzyNadanieWlasne);
+            Assert.Equal(800m, list.Pobranie.Kwota);
+            Assert.Equal("PL61109010140000071219812874", list.Pobranie.NumerKonta);
+            Assert.Equal(2, list.Paczki.Count);
+            Assert.All(list.Paczki, p => Assert.Equal(12.5m, p.Waga));
+            Assert.Equal("Polna", list.Odbiorca.Ulica);
+            Assert.Equal("2", list.Odbiorca.NumerLokalu);
+        }
+
+        [Fact]
+        public void SposobDostawyBezMapowaniaPolkurierZatrzymujeListZNazwaWartosci()
+        {
+            var (eksport, konto, baza) = PolkurierZeSposobemDostawy("Odbior osobisty");
+
+            var blad = Assert.ThrowsAny<Exception>(() => eksport.GetList(MetodaEksportuEnum.Polkurier, konto, baza));
+
+            Assert.Contains("'Odbior osobisty'", blad.Message);
+        }
+
+        [Fact]
+        public void PrzewoznikZmapowanyAleNiedostepnyNaKoncieNieDajeListu()
+        {
+            var (eksport, konto, baza) = PolkurierZeSposobemDostawy("Paczkomat");
+            konto.DostepniPrzewoznicy.RemoveAll(p => p.Kod == "INPOST");
+
+            var blad = Assert.ThrowsAny<Exception>(() => eksport.GetList(MetodaEksportuEnum.Polkurier, konto, baza));
+
+            Assert.Contains("Sklep", blad.Message);
+        }
+            static DokumentSubiektNexo DokumentNexo()
+        {
+            return new DokumentSubiektNexo
+            {
+                NumerWewnetrznyPelny = "FS 11/MAG/2024",
+                KwotaPobrania = 320m,
+                Waluta = "pln",
+                MasaTowarow = 24.2m,
+                AdresDoWysylki = new AdresSubiektNexo
+                {
+                    Nazwa = "Anna Nowak",
+                    Ulica = "Lipowa",
+                    NumerDomu = "7",
+                    NumerLokalu = "3",
+                    KodPocztowy = "30-001",
+                    Miejscowosc = "Kraków",
+                    KodKraju = "PL",
+                    Telefon = "601200300",
+                },
+            };
+        }
+
+        static ListDPD ListDpdZNexo(UstawieniaDokumentSnDoListDPD ustawienia)
+        {
+            var baza = new UstawieniaWPamieci().Z(UstawieniaDokumentSnDoListDPD.NAZWA_PLIKU, ustawienia);
+            var eksporter = new DokumentSubiektNexoEksporter(DokumentNexo(), MetodaEksportuEnum.DPD, null, null, baza, null, new BezOkien(), null);
+            return (ListDPD)eksporter.GetList(MetodaEksportuEnum.DPD, new KontoDPD { Fid = 1495 }, baza);
+        }
+
+        [Fact]
+        public void DokumentSubiektNexoStajeSieListemDpdWedlugUstawien()
+        {
+            var list = ListDpdZNexo(new UstawieniaDokumentSnDoListDPD
+            {
+                LiczbaPaczek = new LiczbaPaczekNexoUstawienia { CzyStala = false, DzielonaZWagi = true, DzielonaZWagiDzielnik = 10m },
+                WagaZDokumentu = true,
+                Ubezpieczenie = new UbezpieczenieNexoUstawienia { CzyDomyslne = true, Domyslne = 200m, CzyZwiekszajDoPobrania = true },
+                DoRakWlasnych = true,
+            });
+
+            Assert.Equal(MetodaEksportuEnum.DPD, list.MetodaEksportu);
+            Assert.Equal(1495, list.NadawcaFid);
+            Assert.Equal("Anna Nowak", list.OdbiorcaNazwaFirmy);
+            Assert.Equal("Lipowa 7 m. 3", list.OdbiorcaAdres);
+            Assert.Equal("Kraków", list.OdbiorcaMiasto);
+            Assert.Equal(320m, list.KwotaPobrania);
+            Assert.Equal(WalutaDpd.PLN, list.PobranieWaluta);
+            Assert.Equal(320m, list.KwotaUbezpieczenia);
+            Assert.Equal("FS 11/MAG/2024", list.NumerReferencyjny3);
+            Assert.True(list.DoRakWlasnych);
+            Assert.Equal(3, list.Podpaczki.Count);
+            Assert.All(list.Podpaczki, p => Assert.Equal(25m, p.Waga));
+        }
+
+        [Fact]
+        public void PorzuconeUstawieniaUbezpieczeniaDpdNexoZatrzymujaList()
+        {
+            var blad = Assert.ThrowsAny<Exception>(() => ListDpdZNexo(new UstawieniaDokumentSnDoListDPD { DomyslnaKwotaUbezpieczenia = 100m }));
+
+            Assert.Contains(UstawieniaDokumentSnDoListDPD.NAZWA_PLIKU, blad.Message);
+        }
+            [Fact]
+        public void DokumentSubiektGtZPickAndReturnStajeSieListemGlsOdOdbiorcyDoNadawcy()
+        {
+            var dokument = DokumentGt();
+            dokument.DokumentTytul = "Zamówienie ZAM-7 ze sklepu";
+            var ustawienia = new SubiektGtDoGlsUstawienia
+            {
+                ZaznaczajPickAndReturn = true,
+                DodajTytulDokumentuDoNrRef = true,
+                DodajTytulDokumentuDoNrRefRegex = @"ZAM-\d+",
+                DomyslnyKodKraju = "PL",
+            };
+            var konto = new KontoGls();
+            konto.AdresNadawcy.Nazwa1 = "Magazyn Sklepu";
+
+            var list = SubiektGtDoGls.Konwertuj(dokument, ustawienia, konto);
+
+            Assert.Equal(MetodaEksportuEnum.Gls, list.MetodaEksportu);
+            Assert.Equal("Magazyn Sklepu", list.AdresOdbiorcy.Nazwa1);
+            Assert.Equal("Jan Kowalski", list.AdresNadawcy.Nazwa1);
+            Assert.Equal("Polna 5/2", list.AdresNadawcy.Ulica);
+            Assert.Equal("PL", list.AdresNadawcy.KodKraju);
+            Assert.Equal("FS 7/2024; ZAM-7", list.NumerReferencyjny);
+            Assert.Equal(800m, list.Uslugi.KwotaPobrania);
+            Assert.Equal(12.5m, Assert.Single(list.Podpaczki).Waga);
+        }
+            [Fact]
+        public void SposobDostawyDokumentuSubiektNexoWybieraPrzewoznikaPolkurierIJegoUstawienia()
+        {
+            var dokument = DokumentNexo();
+            dokument.SposobDostawy = "Kurier GLS";
+            var wybor = new SubiektNexoDoPolkurierWyborUslugiUstawienia
+            {
+                SposobDostawy = new List<AtrybutSubiektNexoBase> { new ProstyAtrybutSubiektNexo(RodzajAtrybutuSubiektNexo.SposobDostawy) },
+                Mapowania = new List<TekstNaKodNazwa>
+                {
+                    new TekstNaKodNazwa("Kurier DPD", new KodNazwa("DPD", "DPD")),
+                    new TekstNaKodNazwa("Kurier GLS", new KodNazwa("GLS", "GLS")),
+                },
+            };
+            var gls = new SubiektNexoDoPolkurierUstawienia { CzyNadanieWlasne = false };
+            gls.PunktOdbioru.NieWybieraj = true;
+            var baza = new UstawieniaWPamieci()
+                .Z(SubiektNexoDoPolkurierWyborUslugiUstawienia.NAZWA_PLIKU, wybor)
+                .Z(NazwaPlikuUstawienPolkurierSubiektNexo.Get("GLS"), gls);
+            var konto = new KontoPolkurier
+            {
+                Nazwa = "Sklep",
+                DostepniPrzewoznicy = new List<PrzewoznikPolKurier>
+                {
+                    new PrzewoznikPolKurier { Kod = "DPD", Nazwa = "DPD" },
+                    new PrzewoznikPolKurier { Kod = "GLS", Nazwa = "GLS" },
+                },
+            };
+            var eksporter = new DokumentSubiektNexoEksporter(dokument, MetodaEksportuEnum.Polkurier, null, null, baza, null, new BezOkien(), null);
+
+            var list = (ListPolkurier)eksporter.GetList(MetodaEksportuEnum.Polkurier, konto, baza);
+
+            Assert.Equal("GLS", list.Przewoznik.Kod);
+            Assert.False(list.CzyNadanieWlasne);
+            Assert.Equal(320m, list.Pobranie.Kwota);
+            Assert.Equal("Kraków", list.Odbiorca.Miasto);
+            Assert.Equal("3", list.Odbiorca.NumerLokalu);
+        }
+            [Fact]
+        public void DokumentSubiektGtStajeSiePriorytetowymListemPoleconymZWagaWGramach()
+        {
+            var baza = new UstawieniaWPamieci();
+
+            var list = (PrzesylkaPoleconaKrajowaType)DoEksportu(DokumentGt(), baza).GetListPoczty(MetodaEksportuEnum.PocztaPoleconyPriorytetowy, baza, null, null);
+
+            Assert.Equal(KategoriaType.PRIORYTETOWA, list.kategoria);
+            Assert.True(list.masaSpecified);
+            Assert.Equal(12500, list.masa);
+            Assert.Equal("Polna", list.GetAdres().Ulica);
+            Assert.Equal("5", list.GetAdres().NumerDomu);
+            Assert.Equal("2", list.GetAdres().NumerLokalu);
+            Assert.Contains("FS 7/2024", list.opis);
+        }
+    }
+}
