@@ -172,12 +172,12 @@ namespace DorvaTor.WFMAG.MODEL
         {
             // This branch reads the Allegro DPD settings file, not the DPD web service file. It is
             // the only DPD branch that sets MetodaEksportu on the result.
-            if (metoda == MetodaEksportuEnum.DPD)
+            if (metoda == MetodaEksportuEnum.AllegroDpd)
             {
                 WfMagDoAllegroDpdUstawienia ustawienia = bazaUstawien.ZPliku<WfMagDoAllegroDpdUstawienia>(WfMagDoAllegroDpdUstawienia.NAZWA_PLIKU);
                 ListDPD lista = WfMagDoDpd.Konwertuj(_dokument, ustawienia, (KontoDPD)konto);
 
-                lista.MetodaEksportu = MetodaEksportuEnum.DPD;
+                lista.MetodaEksportu = MetodaEksportuEnum.AllegroDpd;
                 return lista;
             }
             else if (metoda == MetodaEksportuEnum.DPD)

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DorvaTor.Model.COMON;
+using DorvaTor.Model.COMON.ENUMS;
+using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.DPD;
+using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA;
+using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
+using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using DorvaTor.WFMAG;
+using DorvaTor.WFMAG.DO_DPD;
+using DorvaTor.WFMAG.MODEL;
+using DorvaTor.WFMAG.MODEL.ADRESY;
+using DorvaTor.WFMAG.MODEL.DOKUMENTY;
+using DorvaTor.WFMAG.MODEL.USTAWIENIA;
+using Xunit;
+
+namespace DorvaTor.Tests
+{
+    /// <summary>
+    /// Sello and WF-Mag documents built in memory (their real sources are SQL Server/MySQL databases)
+    /// and turned into carriers' lists, and the WF-Mag document's delivery data choosing the method.
+    /// </summary>
+    public class DorvaTorSelloWfMagTests
+    {
+        /// <summary>The file store the export asks for each converter's settings, by file name.</summary>
+        private sealed class UstawieniaWPamieci : IBazaUstawienPlikowych
+        {
+            public readonly Dictionary<string, object> Pliki = new Dictionary<string, object>();
+            public bool CzyIstnieje(string nazwaPlikuUstawien) => Pliki.ContainsKey(nazwaPlikuUstawien);
+            public T ZPliku<T>(string nazwaPliku) where T : new() => Pliki.TryGetValue(nazwaPliku, out object u) ? (T)u : new T();
+            public void DoPliku(IUstawienieZapisywalneDoPliku ustawienia) => Pliki[ustawienia.GetNazwaPliku()] = ustawienia;
+        }
+
+        private sealed class BezOkien : IWindowService
+        {
+            public void ShowWindow(object viewModel, string nazwa) => throw new InvalidOperationException("okno: " + nazwa);
+            public double ShowWindowResize(object viewModel, string nazwa, double szerokosc) => throw new InvalidOperationException("okno: " + nazwa);
+        }
+
+#pragma warning disable CS0618
+        private sealed class BezBazyUstawien : IBazaUstawien
+        {
+            public List<Ustawienie> PobierzUstawienia() => new List<Ustawienie>();
+            public bool AktualizujUstawienia(Ustawienie ustawienie) => false;
+            public bool AktualizujUstawienia(Ustawienie ustawienie, int idUzytkownika) => false;
+            public bool AktualizujUstawienia(List<Ustawienie> ustawienia) => false;
+            public bool AktualizujUstawienia(List<Ustawienie> ustawienia, int IdUzytkownika) => false;
+            public List<Ustawienie> PobierzUstawienia(RodzajUstawienia rodzaj) => new List<Ustawienie>();
+            public Ustawienie PobierzUstawienie(int idProfilu, int idUzytkownika, string stanowisko, RodzajUstawienia rodzaj) => null;
+            public Ustawienie PobierzUstawienie(int idUstawienia) => null;
+            public List<Ustawienie> PobierzUstawienia(int idProfilu) => new List<Ustawienie>();
+            public Ustawienie PobierzUstawienie(int idProfilu, RodzajUstawienia rodzaj) => null;
+            public bool AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia rodzaj, string zserializowaneUstawienia) => false;
+            public T PobierzUstawienieAktualnegoProfilu<T>(RodzajUstawienia rodzaj) where T : new() => new T();
+            public bool UsunUstawienie(int idRekordu, int idUzytkownika) => false;
+        }
+#pragma warning restore CS0618
+
+        private static DokumentWfMag DokumentWfMag(Zrodlo zrodlo = Zrodlo.WfMagHand)
+        {
+            return new DokumentWfMag
+            {
+                Zrodlo = zrodlo,
+                Numer = "FV 12/2026",
+                WartoscBrutto = 100m,
+                KwotaPobrania = 250m,
+                CzyPobraniowy = true,
+                WagaPozycji = 3.5m,
+                MiejsceDostawy = new WyznaczonyAdresDostawyWfMag
+                {
+                    NazwaFirmy = "Hurtownia Zbyszko",
+                    NazwaOdbiorcy = "Jan Kowalski",
+                    KodKraju = "",
+                    KodPocztowy = "00-950",
+                    Miejscowosc = "Warszawa",
+                    UlicaNrDom = "Prosta 5/2",
+                    Email = "jan@example.com",
+                    Telefon = "600100200"
+                }
+            };
+        }
+
+        private static ListDPD DoListuDpd(MetodaEksportuEnum metoda, UstawieniaWPamieci pliki)
+        {
+            var doEksportu = new DokumentWfMagDoEksportu(DokumentWfMag(), new BezOkien(), new BezBazyUstawien(), pliki);
+            return (ListDPD)doEksportu.GetList(metoda, new KontoDPD { Fid = 1495 }, pliki);
+        }
+
+        [Fact]
+        public void WfMag_dokument_staje_sie_listem_DPD_wedlug_ustawien_DPD()
+        {
+            var pliki = new UstawieniaWPamieci();
+            pliki.DoPliku(new WfMagDoDpdUstawienia
+            {
+                DomyslnyKodKrajuOdbiorcy = "PL", UbezpieczneieZDokumentu = true, ZwiekszajUbezpieczenieDoKwotyPobrania = true,
+                WagaZDokumentu = true, DodajNrDokumentuDoRef = true, StalyOpis = "Czesci", DodajNrDokumentuDoOpisu = true,
+                DomyslnaDlugosc = 40, DoRakWlasnych = true
+            });
+            pliki.DoPliku(new WfMagDoAllegroDpdUstawienia { DomyslnyKodKrajuOdbiorcy = "CZ" });
+
+            ListDPD list = DoListuDpd(MetodaEksportuEnum.DPD, pliki);
+
+            Assert.Equal(MetodaEksportuEnum.DPD, list.MetodaEksportu);
+            Assert.Equal(1495, list.NadawcaFid);
+            Assert.Equal("PL", list.OdbiorcaKodKraju);
+            Assert.Equal("Prosta 5/2", list.OdbiorcaAdres);
+            Assert.Equal("Jan Kowalski", list.OdbiorcaNazwisko);
+            Assert.Equal(250m, list.KwotaPobrania);
+            Assert.Equal(250m, list.KwotaUbezpieczenia);
+            Assert.True(list.DoRakWlasnych);
+            Assert.Equal("FV 12/2026", list.NumerReferencyjny1);
+            PodpaczkaDPD paczka = Assert.Single(list.Podpaczki);
+            Assert.Equal(3.5m, paczka.Waga);
+            Assert.Equal(40, paczka.Dlugosc);
+            Assert.Equal("Czesci; FV 12/2026", paczka.OpisZawartosci);
+        }
+
+        [Fact]
+        public void WfMag_Allegro_DPD_bierze_swoje_ustawienia_i_zapisuje_swoja_metode()
+        {
+            var pliki = new UstawieniaWPamieci();
+            pliki.DoPliku(new WfMagDoDpdUstawienia { DomyslnyKodKrajuOdbiorcy = "PL" });
+            pliki.DoPliku(new WfMagDoAllegroDpdUstawienia { DomyslnyKodKrajuOdbiorcy = "CZ", WstawiajUbezpieczenieDomyslne = true, DomyslnaKwotaUbezpieczenia = 500m });
+
+            ListDPD list = DoListuDpd(MetodaEksportuEnum.AllegroDpd, pliki);
+
+            Assert.Equal(MetodaEksportuEnum.AllegroDpd, list.MetodaEksportu);
+            Assert.Equal("CZ", list.OdbiorcaKodKraju);
+            Assert.Equal(500m, list.KwotaUbezpieczenia);
+        }
+
+        private static MetodaEksportuEnum Wyznacz(RodzajUruchomieniaEksportu rodzaj, DokumentWfMag dokument,
+            UstawieniaMapowaniaOperatoraPrzesylkiWfMag operatorzy = null, UstawieniaMapowaniaFormyDostawyWfMag formy = null,
+            UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag teksty = null)
+        {
+            var filtry = new FiltryAplikacji { WfMagWybranyRodzajUruchomienia = rodzaj };
+            return WfMagStatyczne.WyznaczenieMetodyEksportu("Wybierz metodę", dokument, filtry, new List<DorvaTor.ModelSTD.COMON.MetodaEksportu>(),
+                new List<DorvaTor.ModelSTD.COMON.MetodaEksportu>(), operatorzy ?? new UstawieniaMapowaniaOperatoraPrzesylkiWfMag(),
+                formy ?? new UstawieniaMapowaniaFormyDostawyWfMag(), teksty ?? new UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag());
+        }
+
+        private static UstawieniaMapowaniaOperatoraPrzesylkiWfMag Operatorzy()
+        {
+            return new UstawieniaMapowaniaOperatoraPrzesylkiWfMag
+            {
+                Mapowania = new List<MapowanieTekstuNaMetodeEnum>
+                {
+                    new MapowanieTekstuNaMetodeEnum("DPD Kurier", MetodaEksportuEnum.DPD),
+                    new MapowanieTekstuNaMetodeEnum("Paczkomat", MetodaEksportuEnum.InPostShipXPaczkomaty)
+                }
+            };
+        }
+
+        [Fact]
+        public void WfMag_operator_przesylki_zamowienia_wybiera_metode()
+        {
+            DokumentWfMag zamowienie = DokumentWfMag(Zrodlo.WfMagZam);
+            zamowienie.NazwaOperatoraPrzesylki = "Paczkomat";
+
+            Assert.Equal(MetodaEksportuEnum.InPostShipXPaczkomaty,
+                Wyznacz(RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki, zamowienie, Operatorzy()));
+        }
+
+        [Fact]
+        public void WfMag_operator_przesylki_steruje_tylko_zamowieniami()
+        {
+            DokumentWfMag faktura = DokumentWfMag(Zrodlo.WfMagHand);
+            faktura.NazwaOperatoraPrzesylki = "Paczkomat";
+
+            Assert.Equal(MetodaEksportuEnum.Brak, Wyznacz(RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki, faktura, Operatorzy()));
+        }
+
+        [Fact]
+        public void WfMag_forma_dostawy_dokumentu_wybiera_metode()
+        {
+            DokumentWfMag dokument = DokumentWfMag();
+            dokument.IdFormyDostawy = 7;
+            var formy = new UstawieniaMapowaniaFormyDostawyWfMag
+            {
+                Mapowania = new List<MapowanieFormyDostawyNaMetodeWfMag>
+                {
+                    new MapowanieFormyDostawyNaMetodeWfMag { IdFormyDostawy = 3, Metoda = MetodaEksportuEnum.Gls },
+                    new MapowanieFormyDostawyNaMetodeWfMag { IdFormyDostawy = 7, Metoda = MetodaEksportuEnum.PaczkaWRuch }
+                }
+            };
+
+            Assert.Equal(MetodaEksportuEnum.PaczkaWRuch, Wyznacz(RodzajUruchomieniaEksportu.Mapowanie, dokument, formy: formy));
+        }
+    }
+}
