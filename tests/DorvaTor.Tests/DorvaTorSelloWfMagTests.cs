@@ -9,6 +9,11 @@ using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
+using DorvaTor.Model.PRZEWOZNIK.RUCH;
+using DorvaTor.Model.PRZEWOZNIK.RUCH.ENUMS;
+using DorvaTor.SELLO.DO_DPD;
+using DorvaTor.SELLO.DO_LISTU_COMMON;
+using DorvaTor.SELLO.MODEL;
 using DorvaTor.WFMAG;
 using DorvaTor.WFMAG.DO_DPD;
 using DorvaTor.WFMAG.MODEL;
@@ -188,6 +193,70 @@ namespace DorvaTor.Tests
             };
 
             Assert.Equal(MetodaEksportuEnum.PaczkaWRuch, Wyznacz(RodzajUruchomieniaEksportu.Mapowanie, dokument, formy: formy));
+        }
+
+        private static RekordPaczkiSelloDoEksportu PaczkaSello(params string[] notatki)
+        {
+            var paczka = new RekordPaczkiSello
+            {
+                SymbolPaczki = "PA/77/2026",
+                KwotaPobrania = 300m,
+                KwotaUbezpieczenia = 100m,
+                WagaTowaru = 7.5m,
+                TelefonWstawianyDoListu = "600 100 200",
+                PaczkaOdbiorca = new AdresSello
+                {
+                    NazwiskoImie = "Anna Nowak", Firma = "", Adres1 = "Długa 1", Adres2 = "m. 4",
+                    KodPocztowy = "31-147", Miasto = "Kraków", Panstwo = "Polska", Email = "anna@example.com"
+                },
+                Notatki = notatki.Select(n => new NotatkaSello { Zawartosc = n }).ToList()
+            };
+            paczka.SetObslugaAdresu(new UstalenieAdresu(new BezOkien(), null, null));
+            return new RekordPaczkiSelloDoEksportu(paczka, null, null, new BezOkien(), new BezBazyUstawien());
+        }
+
+        [Fact]
+        public void Sello_paczka_staje_sie_listem_DPD_z_podzialem_wagi_na_paczki()
+        {
+            var pliki = new UstawieniaWPamieci();
+            pliki.Pliki["sello_dpd_ustawienia.xml"] = new SelloDoDpdUstawienia
+            {
+                DomyslnyKodKrajuOdbiorcy = "DE",
+                LiczbaPaczek = new LiczbaPaczekSelloUstawienia { CzyZPodzialuWagi = true, LimitWagi = 3m },
+                UstawieniaWagiV1 = false,
+                Waga = new WagaSelloUstawienia { CzyZPaczkiNaLiczbePaczek = true },
+                UbezpieczenieZSello = true,
+                ZwiekszajUbezpieczenieDoKwotyPobrania = true,
+                DodajSymbolPaczkiDoNrRef = true,
+                DoRakWlasnych = true
+            };
+
+            var list = (ListDPD)PaczkaSello().GetList(MetodaEksportuEnum.DPD, new KontoDPD { Fid = 1495 }, pliki);
+
+            Assert.Equal(MetodaEksportuEnum.DPD, list.MetodaEksportu);
+            Assert.Equal("Długa 1 m. 4", list.OdbiorcaAdres);
+            Assert.Equal("PL", list.OdbiorcaKodKraju);
+            Assert.Equal("Anna Nowak", list.OdbiorcaNazwisko);
+            Assert.Equal("600 100 200", list.OdbiorcaTelefon);
+            Assert.Equal(300m, list.KwotaPobrania);
+            Assert.Equal(300m, list.KwotaUbezpieczenia);
+            Assert.Equal("PA/77/2026", list.NumerReferencyjny1);
+            Assert.True(list.DoRakWlasnych);
+            Assert.Equal(3, list.Podpaczki.Count);
+            Assert.All(list.Podpaczki, p => Assert.Equal(2.5m, p.Waga));
+        }
+
+        [Fact]
+        public void Sello_paczka_do_Paczki_w_RUCHu_bierze_punkt_z_notatki()
+        {
+            var list = (ListPWR)PaczkaSello("Zamówienie z Allegro", "PACZKA w RUCHu: WA-1234\r\nul. Marszałkowska 10, Warszawa")
+                .GetList(MetodaEksportuEnum.PaczkaWRuch, new KontoPWR(), new UstawieniaWPamieci());
+
+            Assert.Equal(MetodaEksportuEnum.PaczkaWRuch, list.MetodaEksportu);
+            Assert.Equal("WA-1234", list.KodPOPeR);
+            Assert.Equal(300f, list.KwotaCOD);
+            Assert.Equal("Długa 1 m. 4", list.Odbiorca.Ulica);
+            Assert.Equal(TypPaczkiPWR.STANDARD, list.TypPaczki);
         }
     }
 }
