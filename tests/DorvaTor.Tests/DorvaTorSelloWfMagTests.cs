@@ -11,7 +11,9 @@ using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.RUCH;
 using DorvaTor.Model.PRZEWOZNIK.RUCH.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.INPOST;
 using DorvaTor.SELLO.DO_DPD;
+using DorvaTor.SELLO.DO_INPOST;
 using DorvaTor.SELLO.DO_LISTU_COMMON;
 using DorvaTor.SELLO.MODEL;
 using DorvaTor.WFMAG;
@@ -257,6 +259,42 @@ namespace DorvaTor.Tests
             Assert.Equal(300f, list.KwotaCOD);
             Assert.Equal("Długa 1 m. 4", list.Odbiorca.Ulica);
             Assert.Equal(TypPaczkiPWR.STANDARD, list.TypPaczki);
+        }
+        private static ListInPost DoKurieraInPost(decimal kwotaPobrania)
+        {
+            var paczka = PaczkaSello().GetPaczka();
+            paczka.KwotaPobrania = kwotaPobrania;
+            var ust = new UstawieniaSelloInPost
+            {
+                NumerRachunkuBankowego = "PL 61 1090 1014 0000 0712 1981 2874",
+                UbezpieczenieZSello = true,
+                ZwiekszajUbezpieczenieDoWartosciPobrania = true,
+                WartoscOdKtorejUbezpieczaneBedaPrzesylkiNiepobraniowe = 500m,
+                PobierajWageZSello = true,
+                DodajNumerPaczkiDoNumeruZewnetrznego = true,
+                ZaznaczSerwisSMSValrelioJestTelefon = true
+            };
+            return SelloDoInPostKonwerter.DoKurier(paczka, ust, new Lokacja(), null, null, new BezBazyUstawien());
+        }
+
+        [Fact]
+        public void Sello_paczka_do_kuriera_InPost_niesie_pobranie_na_rachunek_z_ustawien()
+        {
+            ListInPost list = DoKurieraInPost(300m);
+
+            Assert.Equal(300m, list.Pobranie.Kwota);
+            Assert.Equal(61109010140000071219812874m, list.Pobranie.NumerKonta);
+            Assert.Equal(300m, list.KwotaUbezpieczenia);
+            Assert.Equal("PA/77/2026", list.NumerZewnetrzny);
+            Assert.Equal(7.5m, Assert.Single(list.Paczki).Waga);
+            Assert.Equal("PL", ((OdbiorcaInPost)list.Odbiorca).KodKraju);
+            Assert.True(list.Uslugi.SerwisSms);
+        }
+
+        [Fact]
+        public void Sello_paczka_bez_pobrania_do_InPost_nie_ubezpiecza_ponizej_progu()
+        {
+            Assert.Equal(0m, DoKurieraInPost(0m).KwotaUbezpieczenia);
         }
     }
 }
