@@ -20,6 +20,9 @@ using DorvaTor.WFMAG;
 using DorvaTor.WFMAG.DO_DPD;
 using DorvaTor.WFMAG.MODEL;
 using DorvaTor.WFMAG.MODEL.ADRESY;
+using DorvaTor.WFMAG.MODEL.ATRYBUTY;
+using DorvaTor.WFMAG.MODEL.ATRYBUTY.ENUMS;
+using DorvaTor.ModelSTD.WYJATKI;
 using DorvaTor.WFMAG.MODEL.DOKUMENTY;
 using DorvaTor.WFMAG.MODEL.USTAWIENIA;
 using Xunit;
@@ -195,6 +198,34 @@ namespace DorvaTor.Tests
             };
 
             Assert.Equal(MetodaEksportuEnum.PaczkaWRuch, Wyznacz(RodzajUruchomieniaEksportu.Mapowanie, dokument, formy: formy));
+        }
+
+        private static UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag UwagiNaMetode()
+        {
+            return new UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag
+            {
+                SposobDostawy = new List<AtrybutWfMagBase> { new ProstyAtrybutWfMag(RodzajAtrybutuWfMag.Uwagi) },
+                Mapowania = new List<MapowanieTekstuNaMetodeEnum> { new MapowanieTekstuNaMetodeEnum("Kurier GLS", MetodaEksportuEnum.Gls) }
+            };
+        }
+
+        [Fact]
+        public void WfMag_uwagi_dokumentu_wybieraja_metode()
+        {
+            DokumentWfMag dokument = DokumentWfMag();
+            dokument.Uwagi = "Kurier GLS";
+
+            Assert.Equal(MetodaEksportuEnum.Gls, Wyznacz(RodzajUruchomieniaEksportu.SterowanieUwagami, dokument, teksty: UwagiNaMetode()));
+        }
+
+        [Fact]
+        public void WfMag_uwagi_bez_mapowania_przerywaja_wybor_metody_z_opisem()
+        {
+            DokumentWfMag dokument = DokumentWfMag();
+            dokument.Uwagi = "Odbiór osobisty";
+
+            var blad = Assert.Throws<KomunikatZOpisemException>(() => Wyznacz(RodzajUruchomieniaEksportu.SterowanieUwagami, dokument, teksty: UwagiNaMetode()));
+            Assert.Contains("'Odbiór osobisty'", blad.Message);
         }
 
         private static RekordPaczkiSelloDoEksportu PaczkaSello(params string[] notatki)
