@@ -12,6 +12,7 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL;
+using DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEW;
 using System.Collections.Generic;
 using System.Windows;
 
@@ -90,9 +91,11 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     = NazwaFormularza.Get(
                         list.Metoda, konto);
                 if (szerokoscWindow == 0) szerokoscWindow = minimalnaSzerokosc;
-                // ShowWindowResize returns the width the window was closed at. That value is fed
+                // The width the window was closed at is read back and fed
                 // into the next form, so for example 880 becomes 1020 if the user widened it.
-                szerokoscWindow = _windowService.ShowWindowResize(okienkoEdytora, title, szerokoscWindow);
+                var okno = new FormularzListuPocztyView(okienkoEdytora) { Title = title, Width = szerokoscWindow };
+                okno.ShowDialog();
+                szerokoscWindow = okno.Width;
 
                 // A skip returns before the buffer is contacted; otherwise the edited shipment is
                 // what gets sent.
@@ -128,7 +131,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         = NazwaFormularza.Get(
                             list.Metoda, konto);
                     if (szerokoscWindow == 0) szerokoscWindow = minimalnaSzerokosc;
-                    szerokoscWindow = _windowService.ShowWindowResize(okienkoEdytora, tytul, szerokoscWindow);
+                    var okno = new FormularzListuPocztyView(okienkoEdytora) { Title = tytul, Width = szerokoscWindow };
+                    okno.ShowDialog();
+                    szerokoscWindow = okno.Width;
 
                     if (!okienkoEdytora.CzyPominiety)
                         list = okienkoEdytora.Przesylka;

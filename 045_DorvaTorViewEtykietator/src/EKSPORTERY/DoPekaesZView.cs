@@ -19,6 +19,7 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL;
+using DorvaTor.View.PRZEWOZNIK.PEKAES.VIEW;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {
@@ -89,7 +90,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 {
                     szerokoscFormularza = 880;
                 }
-                szerokoscFormularza = _windowService.ShowWindowResize(viewModel, nazwaFormularza, szerokoscFormularza);
+                var okno = new FormularzListuPekaesView(viewModel) { Title = nazwaFormularza, Width = szerokoscFormularza };
+                okno.ShowDialog();
+                szerokoscFormularza = okno.Width;
 
                 if (!viewModel.CzyPominiety)
                 {
@@ -122,7 +125,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     {
                         szerokoscFormularza = 880;
                     }
-                    szerokoscFormularza = _windowService.ShowWindowResize(viewModel, nazwaFormularza, szerokoscFormularza);
+                    var okno = new FormularzListuPekaesView(viewModel) { Title = nazwaFormularza, Width = szerokoscFormularza };
+                    okno.ShowDialog();
+                    szerokoscFormularza = okno.Width;
 
                     if (!viewModel.CzyPominiety)
                     {

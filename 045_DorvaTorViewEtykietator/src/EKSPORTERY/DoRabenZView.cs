@@ -23,6 +23,7 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL;
+using DorvaTor.View.PRZEWOZNIK.RABEN.VIEW;
 
 namespace DorvaTor.View.Etykietator.EKSPORTERY
 {
@@ -141,7 +142,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     _mapowanieRodzajuPaczek);
                 string nazwa = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 // Opens 800 high; the returned height is kept for the next window.
-                wysokoscOkna = this._windowService.ShowWindowResize(formularz, nazwa, wysokoscOkna);
+                var okno = new FormularzListuRabenView(formularz) { Title = nazwa, Width = wysokoscOkna };
+                okno.ShowDialog();
+                wysokoscOkna = okno.Width;
 
                 // Skipping returns a cancelled state without contacting the carrier.
                 if (formularz.CzyPominiety)
@@ -181,7 +184,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     _mapowanieRodzajuPaczek);
                 string nazwa = NazwaFormularza.Get(list.MetodaEksportu, konto);
                 // Reuses the height the user last set, so repeated windows keep their size.
-                wysokoscOkna = this._windowService.ShowWindowResize(formularz, nazwa, wysokoscOkna);
+                var okno = new FormularzListuRabenView(formularz) { Title = nazwa, Width = wysokoscOkna };
+                okno.ShowDialog();
+                wysokoscOkna = okno.Width;
 
                 if (formularz.CzyPominiety)
                 {

@@ -12,6 +12,7 @@ using DorvaTor.Model.Etykietator.INTERFEJSY;
 using DorvaTor.ModelSTD.OPAKOWANIA.RODZAJ;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL;
+using DorvaTor.View.PRZEWOZNIK.UPS.VIEW;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.INTERFEJSY;
@@ -99,7 +100,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 // the height the user left.
                 if (height == 0)
                     height = 880;
-                height = _windowService.ShowWindowResize(vm, title, height);
+                var okno = new FormularzListuUpsView(vm) { Title = title, Width = height };
+                okno.ShowDialog();
+                height = okno.Width;
                 if ( vm.CzyPominiety == false )
                     list = vm.WyswietlonyList;
                 else
@@ -126,7 +129,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     var title = NazwaFormularza.Get(list.MetodaEksportu, konto);
                     if (height == 0)
                         height = 880;
-                    height = _windowService.ShowWindowResize(vm, title, height);
+                    var okno = new FormularzListuUpsView(vm) { Title = title, Width = height };
+                    okno.ShowDialog();
+                    height = okno.Width;
                     if (vm.CzyPominiety == false)
                         list = vm.WyswietlonyList;
                     else
