@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+
+namespace DorvaTor.SUBIEKT_NEXO.VIEW
+{
+    /// <summary>
+    /// View of UstawieniaPrzedEksportemSubiektNexoViewModel, shown by the window service through the template in
+    /// SzablonyWidokowSubiektNexo.xaml; the view model comes as the DataContext.
+    /// </summary>
+    public partial class UstawieniaPrzedEksportemSubiektNexoView : UserControl
+    {
+        public UstawieniaPrzedEksportemSubiektNexoView()
+        {
+            InitializeComponent();
+        }
+    }
+}
