@@ -401,8 +401,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_PEKAES
     public partial class SubiektNexoDoPekaesUstawieniaView : UserControl
     {
         /// <summary>
-        /// InitializeComponent loads the markup of SubiektNexoDoPekaesUstawieniaView.xaml, which so
-        /// far holds only the LbName label.
+        /// InitializeComponent loads the markup of SubiektNexoDoPekaesUstawieniaView.xaml.
         /// </summary>
         public SubiektNexoDoPekaesUstawieniaView()
         {
