@@ -98,7 +98,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             FiltrPobierania = new ObservableCollection<string>(new[] { Wszystkie, BezManifestu });
 
             PrzypiszWszystkieFiltryDat();
-            ZmienUstawienieDatyExecute(Filtry.Dhl24WybranyFiltrDaty);
+            ZmienUstawienieDatyExecute(Filtry.DsvWybranyFiltrDaty);
 
         }
 

@@ -113,7 +113,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             PrzypiszWszystkieFiltryDat();
             // The saved date filter is read from the Gls setting, not an Eurohermes one, so both
             // screens share the same date choice.
-            ZmienUstawienieDatyExecute(Filtry.GlsWybranyFiltrDaty);
+            ZmienUstawienieDatyExecute(Filtry.EurohermesWybranyFiltrDaty);
 
             DostepneMetody = MetodyEksportuEurohermes.Get().ToObservableCollection();
         }

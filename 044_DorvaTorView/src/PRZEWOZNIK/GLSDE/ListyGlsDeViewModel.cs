@@ -90,7 +90,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
             };
 
             PrzypiszWszystkieFiltryDat();
-            ZmienUstawienieDatyExecute(Filtry.GlsWybranyFiltrDaty);
+            ZmienUstawienieDatyExecute(Filtry.GlsDeWybranyFiltrDaty);
 
             WyswietloneListy = new ObservableCollection<Model.PRZEWOZNIK.GLS_DE.WyswietlanyListGlsDe>();
         }

@@ -90,7 +90,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PHARMALINK
 
             PrzypiszWszystkieFiltryDat();
 
-            ZmienUstawienieDatyExecute(Filtry.RabenFiltrDaty);
+            ZmienUstawienieDatyExecute(Filtry.PharmalinkFiltrDaty);
         }
         private ObservableCollection<WyswietlanyListPharmalink> _WyswietloneListy;
         public ObservableCollection<WyswietlanyListPharmalink> WyswietloneListy

@@ -131,7 +131,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
             this.PrzypiszWszystkieFiltryDat();
             // The date filter is applied last, after the filter lists exist. It uses the stored
             // GLS date filter choice.
-            this.ZmienUstawienieDatyExecute(this.Filtry.GlsWybranyFiltrDaty);
+            this.ZmienUstawienieDatyExecute(this.Filtry.PostIntWybranyFiltrDaty);
         }
 
         #endregion Constructor

@@ -262,8 +262,8 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ.VIEWMODEL
             WyswietloneListy = new ObservableCollection<ListGlsCz>();
             // The first flag selects shipments without a manifest, the second ignores the manifest
             // filter.
-            var listy = _historia.GetListy(0, Filtry.GlsWybranyFiltrPobierania == BezManifestu,
-                Filtry.GlsWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
+            var listy = _historia.GetListy(0, Filtry.GlsCzWybranyFiltrPobierania == BezManifestu,
+                Filtry.GlsCzWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
             WyswietloneListy = new ObservableCollection<ListGlsCz>(listy.ToArray());
         }
 

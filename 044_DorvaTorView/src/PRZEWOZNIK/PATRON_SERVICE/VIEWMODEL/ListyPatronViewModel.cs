@@ -258,7 +258,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
 
             // The first argument is passed as 0 here. The two flags come from one stored filter
             // value, so at most one of them is true.
-            List<ListPatron> nowe = _historia.GetListyPatron(0, Filtry.InPostWybranyFiltrPobierania == BezManifestu, Filtry.InPostWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
+            List<ListPatron> nowe = _historia.GetListyPatron(0, Filtry.PatronServiceWybranyFiltrPobierania == BezManifestu, Filtry.PatronServiceWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
 
             WyswietloneListy = new ObservableCollection<ListPatron>(nowe.ToArray());
         }

@@ -238,8 +238,8 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                 // BezManifestu asks for unclosed shipments only, Wszystkie for all of them. The
                 // range comes from DataOd and DataDo, restricted to the selected account.
                 var aListy = _historia.GetListyPekaes(0,
-                  Filtry.InPostWybranyFiltrPobierania == BezManifestu,
-                  Filtry.InPostWybranyFiltrPobierania == Wszystkie,
+                  Filtry.PekaesWybranyFiltrPobierania == BezManifestu,
+                  Filtry.PekaesWybranyFiltrPobierania == Wszystkie,
                   DataOd,
                   DataDo,
                   WybraneKonto.Id);

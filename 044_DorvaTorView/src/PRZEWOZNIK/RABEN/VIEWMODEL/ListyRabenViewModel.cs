@@ -320,7 +320,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL
             WyswietloneListy = new ObservableCollection<ListRaben>();
             // The two flags come from the selected filter name. "Bez manifestu" sets only the
             // first, "Wszystkie" sets only the second, and any other text leaves both false.
-            var listypobrane = _historia.GetListy(0, Filtry.SuustWybranyFiltrPobierania == BezManifestu, Filtry.SuustWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
+            var listypobrane = _historia.GetListy(0, Filtry.RabenWybranyFiltrPobierania == BezManifestu, Filtry.RabenWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
             WyswietloneListy = new ObservableCollection<ListRaben>(listypobrane.ToArray());
         }
         #endregion

@@ -107,7 +107,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
             this.PrzypiszWszystkieFiltryDat();
             // The date filter is applied after the accounts, so the initial dates follow the saved
             // filter choice and do not depend on the account.
-            this.ZmienUstawienieDatyExecute(this.Filtry.GlsWybranyFiltrDaty);
+            this.ZmienUstawienieDatyExecute(this.Filtry.SkyLogisticWybranyFiltrDaty);
         }
 
         ObservableCollection<ListSkyLogistic> _wyswietloneListy;
@@ -257,7 +257,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
 
             // The two flags come from the same filter value, so at most one of them is true. A
             // value that matches neither string sends both as false.
-            var listy = _historia.GetListy(0, Filtry.GlsWybranyFiltrPobierania == BezManifestu, Filtry.GlsWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
+            var listy = _historia.GetListy(0, Filtry.SkyLogisticWybranyFiltrPobierania == BezManifestu, Filtry.SkyLogisticWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
             WyswietloneListy = listy.ToObservableCollection();
 
         }
