@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Input;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.SUBIEKT_NEXO.VIEW;
+using DorvaTor.SUBIEKT_NEXO.KONWERTERY;
 using DorvaTor.View.COMMON;
 using DorvaTor.Model.SubiektNexo.DOKUMENTY;
 using DorvaTor.SUBIEKT_NEXO.MODEL;
@@ -147,10 +148,11 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     break;
             }
 
-            // TryParse sets od to default on failure, so the Utworzenia assigned above is not a
-            // guaranteed fallback; the result is whatever the enum's zero value is.
+            // The chosen date kind is stored as its label ("Sprzedaży" has no enum name), so it is read
+            // back through the label converter; an unknown label means Utworzenia.
             var od = RodzajDatySubiektNexo.Utworzenia;
-            Enum.TryParse<RodzajDatySubiektNexo>(FiltryAplikacji.SubiektNexoWybranyRodzajDaty, out od);
+            var wybranyRodzajDaty = new RodzajDatySubiektNexoDoStringKonwerter().ConvertBack(FiltryAplikacji.SubiektNexoWybranyRodzajDaty, typeof(RodzajDatySubiektNexo), null, null);
+            if (wybranyRodzajDaty is RodzajDatySubiektNexo rodzajDaty) od = rodzajDaty;
 
             var filtr = new ParametryWyszukiwaniaSubiektNexo();
             filtr.TypyDokumentow = _parametryImportu.PobieraneDokumenty;
