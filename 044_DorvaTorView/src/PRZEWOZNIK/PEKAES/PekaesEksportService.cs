@@ -18,6 +18,7 @@ using DorvaTor.ModelSTD.SLOWNIKI;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL;
+using DorvaTor.View.PRZEWOZNIK.PEKAES.VIEW;
 using System;
 using System.Linq;
 
@@ -63,7 +64,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
         /// </summary>
         internal bool ZapiszList(ListPekaes listPekaes, MetodaEksportuEnum metoda, Model.HISTORIA.Historia historia, bool czyEdycjaPrzedEksportem, UstawieniaWydrukuPekaes ustWydruku, IWindowService windowService, IMessageBoxService messageService, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow)
         {
-            // Width passed to the form window; each call returns the width the user left it at, so
+            // Width passed to the form window; each window is read back for the width the user left it at, so
             // the next form after a rejection opens at that size. The 880 fallback applies only if
             // the window reports zero.
             double szOkna = 800;
@@ -82,7 +83,9 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
                 string tytul = NazwaFormularza.Get(listPekaes.MetodaEksportu, _konto);
                 if (szOkna == 0)
                     szOkna = 880;
-                szOkna = windowService.ShowWindowResize(vm, tytul, szOkna);
+                var oknoFormularza = new FormularzListuPekaesView(vm) { Title = tytul, Width = szOkna };
+                oknoFormularza.ShowDialog();
+                szOkna = oknoFormularza.Width;
                 // Skipping the pre-export form returns at once, so the service is never called.
                 if (vm.CzyPominiety == true)
                     return false;
@@ -108,7 +111,9 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
                     string tytul = NazwaFormularza.Get(listPekaes.MetodaEksportu, _konto);
                     if (szOkna == 0)
                         szOkna = 880;
-                    szOkna = windowService.ShowWindowResize(vm, tytul, szOkna);
+                    var oknoFormularza = new FormularzListuPekaesView(vm) { Title = tytul, Width = szOkna };
+                    oknoFormularza.ShowDialog();
+                    szOkna = oknoFormularza.Width;
                     if (vm.CzyPominiety == true)
                     {
                         pominieto = true;

@@ -20,6 +20,7 @@ using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL;
+using DorvaTor.View.PRZEWOZNIK.RABEN.VIEW;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -115,9 +116,11 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
                 {
                     wysokoscOkna = 880;
                 }
-                // The returned height is kept and passed to the next form window, so each reopened
-                // form keeps the size the user set.
-                wysokoscOkna = _windowService.ShowWindowResize(vm, tytul, wysokoscOkna);
+                // The width read back after the window closes is kept and passed to the next form
+                // window, so each reopened form keeps the size the user set.
+                var oknoFormularza = new FormularzListuRabenView(vm) { Title = tytul, Width = wysokoscOkna };
+                oknoFormularza.ShowDialog();
+                wysokoscOkna = oknoFormularza.Width;
                 if (vm.CzyPominiety)
                 {
                     return false;
@@ -180,7 +183,9 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN
                     {
                         wysokoscOkna = 880;
                     }
-                    wysokoscOkna = _windowService.ShowWindowResize(panelInformacjiZwrotnej, tytul, wysokoscOkna);
+                    var oknoFormularza = new FormularzListuRabenView(panelInformacjiZwrotnej) { Title = tytul, Width = wysokoscOkna };
+                    oknoFormularza.ShowDialog();
+                    wysokoscOkna = oknoFormularza.Width;
                     if (panelInformacjiZwrotnej.CzyPominiety)
                     {
                         return false;

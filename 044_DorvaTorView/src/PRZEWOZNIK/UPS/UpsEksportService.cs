@@ -17,6 +17,7 @@ using DorvaTor.Model.WYDRUKI;
 using DorvaTor.View.COMMON.BLEDY;
 using DorvaTor.View.COMMON.HELPERS;
 using DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL;
+using DorvaTor.View.PRZEWOZNIK.UPS.VIEW;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON;
@@ -93,7 +94,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
         internal bool ZapiszList(ListUps listUps, MetodaEksportuEnum metoda, Historia historia, bool czyEdycjaPrzedEksportem, UstawieniaWydrukuUps ustWydruku,
             KontoUps konto, IWindowService windowService, IMessageBoxService messageService, IHistoriaSlownikPaczek slownikPaczek, IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IWyborOpakowan wyborOpakowan, IBazaUstawien bazaUstawien)
         {
-            // The width returned by each window is fed into the next one, so repeated corrections
+            // The width each window is closed at is fed into the next one, so repeated corrections
             // keep the size the user left; the zero check only applies if a window hands back 0.
             double szerokoscOkna = 800.0;
             bool zapisano = false;
@@ -115,7 +116,9 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
                 {
                     szerokoscOkna = 880;
                 }
-                szerokoscOkna = windowService.ShowWindowResize(okno, naglowek, szerokoscOkna);
+                var oknoFormularza = new FormularzListuUpsView(okno) { Title = naglowek, Width = szerokoscOkna };
+                oknoFormularza.ShowDialog();
+                szerokoscOkna = oknoFormularza.Width;
 
                 // Skipping the pre-export form abandons the export before any validation or
                 // service call.
@@ -172,7 +175,9 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
                         szerokoscOkna = 880;
                     }
 
-                    szerokoscOkna = windowService.ShowWindowResize(okno, naglowek, szerokoscOkna);
+                    var oknoFormularza = new FormularzListuUpsView(okno) { Title = naglowek, Width = szerokoscOkna };
+                    oknoFormularza.ShowDialog();
+                    szerokoscOkna = oknoFormularza.Width;
 
                     if (!okno.CzyPominiety)
                     {
