@@ -297,7 +297,7 @@ namespace DorvaTor.View.BIBLIOTEKA.VIEW
 
         public void DodajDokumentExecute()
         {
-            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BibliotekaUsuniecieWzorca);
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.BibliotekaDodanieDokumentu);
             DokumentBibliotekiViewModel vm = new DokumentBibliotekiViewModel(new DokumentBiblioteki() { Audyt = new ModelSTD.COMMON.DaneAudytowe(AdminPrefs.Instance.GetIdZalogowanego()), Rodzaj = _biblioteka.PobierzDomyslnyRodzajDokumentu(), DataOtrzymania = DateTime.Today }, null, false, _biblioteka);
             DokumentBibliotekiView view = new DokumentBibliotekiView(vm);
             view.ShowDialog();
