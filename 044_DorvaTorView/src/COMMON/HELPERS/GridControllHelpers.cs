@@ -152,17 +152,17 @@ namespace DorvaTor.View.COMMON.HELPERS
         }
 
         /// <summary>
-        /// Fills GridRowNo with a 1-based number taken from the row handle; for example, handle 0
-        /// shows 1.
-        /// </summary>
-        /// <summary>
         /// Field name of the grids' ordinal-number column.
         /// </summary>
         public const string NAZWA_KOLUMNY_LP = "GridRowNo";
 
+        /// <summary>
+        /// Fills the ordinal-number column (GridRowNo, or Lp as the views' unbound columns name it) with
+        /// a 1-based number taken from the row handle; for example, handle 0 shows 1.
+        /// </summary>
         public static void OdswiezLiczbePorzadkowa(GridControl dgPodpaczki, GridColumnDataEventArgs e)
         {
-            if (e.Column.FieldName == NAZWA_KOLUMNY_LP)
+            if (e.Column.FieldName == NAZWA_KOLUMNY_LP || e.Column.FieldName == "Lp")
             {
                 int rowHandle = dgPodpaczki.GetRowHandleByListIndex(e.ListSourceRowIndex);
                 e.Value = rowHandle + 1;
