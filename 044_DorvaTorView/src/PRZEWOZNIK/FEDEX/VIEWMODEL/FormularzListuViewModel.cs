@@ -65,7 +65,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         public FormularzListuViewModel(RekordListuFedEx list, string komunikaty,
                     bool czyTrybPodgladu, StanPrzygotowaniaListu stan, IWindowService windowService,
                     IMessageBoxService messageService, IHistoriaSlownikPaczek sloPaczek,IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow) : 
-            base(stan, czyTrybPodgladu, komunikaty, sloPaczek, windowService, messageService, wyszukiwarkaKontrahentow)
+            base(stan, !czyTrybPodgladu, komunikaty, sloPaczek, windowService, messageService, wyszukiwarkaKontrahentow)
         {
             _stan = stan;
             _slownikPaczek = sloPaczek;
