@@ -1142,8 +1142,8 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
         }
         /// <summary>
         /// CanExecute is always true, so the licence is checked here and the user sees an info
-        /// message instead of a disabled command. The mappings are reread only when vm.CzyIdPomocy
-        /// is true after the window returns.
+        /// message instead of a disabled command. The mappings are reread only when the window was
+        /// closed with Zapisz (vm.CzyZapisany).
         /// </summary>
         public void UstawieniaMapowaniaOpakowanExecute()
         {
@@ -1154,7 +1154,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
             }
             var vm = new AukcjeDoOpakowaniaViewModel(_historia, _bazaOpakowan, _messageService);
             _windowService.ShowWindow(vm, "Mapowanie");
-            if (vm.CzyIdPomocy)
+            if (vm.CzyZapisany)
             {
                 _ustAukcjaDoOpakowania = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<AukcjaDoOpakowaniaZapisUstawienia>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.AllegroAukcjaDoOpakowania);
             }
