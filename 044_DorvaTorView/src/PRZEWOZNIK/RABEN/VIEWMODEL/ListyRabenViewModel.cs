@@ -45,7 +45,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL
         {
             Inicjalizacja();
 
-            Filtry = new FiltryAplikacji();
+            Filtry = fitlry;
             _historia = historiaRaben;
             _slownikPaczek = slownikPaczek;
             // Settings are read here and read again after each settings dialog closes. Printing
