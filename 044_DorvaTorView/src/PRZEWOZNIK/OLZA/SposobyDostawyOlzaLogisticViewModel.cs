@@ -90,7 +90,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
         private void UsunExecute()
         {
             var komunikat =
-                $"Usuniecie sposobu dostawy ze słownika zablokuje możliwość jego użycia w programie, ale nie usunie referencji do słownika wskazanych w ustawieniach (np.: mapowaniach) - należy je ręcznie zmienić na inne lub usunąć. Czy na pewno chcesz usunąć rekord słownika dla kodu {Wybrany.Kod}?";
+                $"Usunięcie sposobu dostawy ze słownika zablokuje możliwość jego użycia w programie, ale nie usunie referencji do słownika wskazanych w ustawieniach (np.: mapowaniach) - należy je ręcznie zmienić na inne lub usunąć. Czy na pewno chcesz usunąć rekord słownika dla kodu {Wybrany.Kod}?";
 
             var wybor = _messageService.ShowQuestion(komunikat);
             if (wybor != MessageBoxResult.Yes)
