@@ -42,11 +42,11 @@ namespace Oracle.ManagedDataAccess.Client
         }
 
         protected override DbParameterCollection DbParameterCollection =>
-            throw new NotSupportedException("The Oracle client stand-in takes no parameters.");
+            throw new NotSupportedException("Zastępnik klienta Oracle nie przyjmuje parametrów.");
 
         protected override DbParameter CreateDbParameter()
         {
-            throw new NotSupportedException("The Oracle client stand-in takes no parameters.");
+            throw new NotSupportedException("Zastępnik klienta Oracle nie przyjmuje parametrów.");
         }
 
         public override int ExecuteNonQuery()

@@ -10,7 +10,7 @@ namespace Oracle.ManagedDataAccess.Client
     /// </summary>
     public sealed class OracleConnection : DbConnection
     {
-        internal const string BrakSerwera = "The Oracle client is a stand-in here with no Oracle server: the connection cannot be opened.";
+        internal const string BrakSerwera = "Klient Oracle jest tu zastępnikiem bez serwera Oracle: połączenia nie można otworzyć.";
 
         public OracleConnection(string connectionString)
         {
