@@ -154,7 +154,7 @@ namespace DorvaTor.External.Dhl
                 else
                 {
                     result.Status = StatusPobraniaEtykiety.Blad;
-                    result.Bledy.Add("Serwer DHL ParcelShop nie zwrocił pliku");
+                    result.Bledy.Add("Serwer DHL ParcelShop nie zwrócił pliku");
                 }
             }
             catch (Exception exc)
