@@ -1,4 +1,4 @@
-// Stand-in for Subiekt nexo Sfera (InsERT), a host program that is not present here: only the types and members DorvaTor uses; nothing here talks to a host.
+// Stand-in for Subiekt nexo Sfera (InsERT), a host program that is not present here: only the types and members DorvaTor uses, as plain data classes held in memory.
 using System;
 using System.Collections.Generic;
 using InsERT.Moria.Dokumenty.Logistyka;
@@ -26,11 +26,31 @@ namespace InsERT.Moria.ModelDanych
         public int StatusFiskalizacji { get; set; }
 
         /// <summary>
-        /// The kind of the document, which the host works out.
+        /// The kind of the document, from its symbol: an order from a customer (ZK) is incoming,
+        /// invoices and receipts are sales, WZ is outgoing; RW and MM are their own kinds.
         /// </summary>
         public TypDokumentu PodajTypDokumentu()
         {
-            throw new InvalidOperationException("Subiekt nexo (Sfera) nie jest dostępny: program-gospodarz nie jest zainstalowany.");
+            switch (Symbol)
+            {
+                case "ZK":
+                    return TypDokumentu.Przychodzacy;
+                case "FS":
+                case "FU":
+                case "FL":
+                case "FM":
+                case "PA":
+                case "PI":
+                    return TypDokumentu.Sprzedazy;
+                case "WZ":
+                    return TypDokumentu.Wychodzacy;
+                case "RW":
+                    return TypDokumentu.RW;
+                case "MM":
+                    return TypDokumentu.MM;
+                default:
+                    throw new InvalidOperationException($"Nieznany symbol dokumentu: '{Symbol}'.");
+            }
         }
     }
 

@@ -1,17 +1,24 @@
 using DorvaTor.Model.SubiektNexo.ENUMS;
 using DorvaTor.Model.SubiektNexo.KOPIOWANIE;
 using DorvaTor.Model.SubiektNexo.POLA;
+using DorvaTor.Model.SubiektNexo.Sfera;
+using DorvaTor.Model.SubiektNexo.USTAWIENIA;
 using DorvaTor.ModelSTD.WYJATKI;
+using InsERT.Moria.Dokumenty.Logistyka;
+using InsERT.Moria.ModelDanych;
+using InsERT.Moria.Sfera;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace DorvaTor.Tests
 {
     /// <summary>
     /// Rules of DorvaTor.Model.SubiektNexo (041): copying the accounting system's libraries (the job of
-    /// DorvaTor.Kopiowanie) and the tables of documents' custom fields.
+    /// DorvaTor.Kopiowanie) and the tables of documents' custom fields; and the jobs of 042's
+    /// SferaNexoService on the Sfera stand-in.
     /// </summary>
     public class ModelSubiektNexoTests
     {
@@ -66,6 +73,62 @@ namespace DorvaTor.Tests
             finally
             {
                 Directory.Delete(cel, true);
+            }
+        }
+
+        // ---------- SFERA (042): SferaNexoService on the Sfera stand-in's in-memory database ----------
+
+        static KonfiguracjaPolaczeniaDoSubiektNexo BazaZZamowieniem(out BazaNexo baza)
+        {
+            var konfiguracja = new KonfiguracjaPolaczeniaDoSubiektNexo { Serwer = @"127.0.0.1\NEXO", BazaDanych = "Nexo_" + Guid.NewGuid().ToString("N"), AutoryzacjaWindows = true,
+                UzytkownikSfery = new UzytkownikSferyNexo { Login = "Szef", Haslo = "tajne" } };
+            baza = BazaNexo.Utworz(konfiguracja.Serwer, konfiguracja.BazaDanych);
+            baza.Operatorzy["Szef"] = "tajne";
+            baza.Podmioty.Add(new Podmiot { Osoba = new Osoba { Uzytkownik = new Uzytkownik { Login = "Szef" } } });
+            var szt = new JednostkaMiaryAsortymentu { JednostkaMiary = new JednostkaMiary { Symbol = "szt." } };
+            var kubek = new Asortyment { Id = 7, Symbol = "KUBEK", JednostkaSprzedazy = szt };
+            baza.Dokumenty.Add(new Dokument
+            {
+                Id = 10, Symbol = "ZK", NumerWewnetrzny = new NumerDokumentu { PelnaSygnatura = "ZK 3/2024" }, Magazyn = new Magazyn { Id = 1, Symbol = "MAG" },
+                KonfiguracjaRealizujacego = new KonfiguracjaDokumentu { TypDokumentu = (int)TypDokumentu.PA },
+                Pozycje = new List<PozycjaDokumentu> { new PozycjaDokumentu { AsortymentAktualny = kubek, Ilosc = 2, IloscWJednostceBazowej = 2, JednostkaMiaryAs = szt } },
+                PlatnosciDokumentow = new List<PlatnoscDokumentu> { new PlatnoscDokumentu { RodzajPlatnosci = 2, KwotaDokumentu = 49.90m } }
+            });
+            return konfiguracja;
+        }
+
+        [Fact]
+        public void RealizujZamowienie_IssuesTheReceiptWithTheOrdersPositionsAndPayments()
+        {
+            var konfiguracja = BazaZZamowieniem(out var baza);
+
+            var wynik = new SferaNexoService(konfiguracja, konfiguracja.UzytkownikSfery).RealizujZamowienie(10, false);
+
+            Assert.Equal((SymbolDokumentu.PA, "PA 1/" + DateTime.Today.Year, 1), (wynik.Symbol, wynik.Numer, wynik.IdMagazynu));
+            var paragon = baza.Dokumenty.Single(d => d.Id == wynik.Id);
+            Assert.Equal(2m, paragon.Pozycje.Single(p => p.AsortymentAktualny.Symbol == "KUBEK").Ilosc);
+            Assert.Equal(49.90m, paragon.PlatnosciDokumentow.Single(p => p.RodzajPlatnosci == 2).KwotaDokumentu);
+            Assert.Equal("Szef", paragon.WystawilaOsoba.Uzytkownik.Login);
+        }
+
+        [Fact]
+        public void EksportujDoPdf_WritesTheDocumentsNumberAndPositions()
+        {
+            var konfiguracja = BazaZZamowieniem(out _);
+            var katalog = NowyKatalog();
+            try
+            {
+                new SferaNexoService(konfiguracja, konfiguracja.UzytkownikSfery).EksportujDoPdf(10, katalog, "zamowienie");
+
+                var pdf = File.ReadAllText(Path.Combine(katalog, "zamowienie.pdf"));
+                Assert.StartsWith("%PDF-1.4", pdf);
+                Assert.Contains("(ZK 3/2024)", pdf);
+                Assert.Contains("(Wzorzec: DrukZamowieniaOdKlienta)", pdf);
+                Assert.Contains("(1. KUBEK   2 szt.)", pdf);
+            }
+            finally
+            {
+                Directory.Delete(katalog, true);
             }
         }
 
