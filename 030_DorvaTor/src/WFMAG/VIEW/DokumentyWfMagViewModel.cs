@@ -1525,9 +1525,8 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			try
 			{
-				// parametr carries the method name from the menu item. A null parametr makes
-				// ToString throw, and the catch below logs and shows that like any other export
-				// error.
+				// parametr carries the export method chosen on the screen (the view passes
+				// FiltryAplikacji.WfMagWybranaMetodaEksportu.Metoda).
 				Eksportuj(WybranyDokument, parametr.ToString(), czyEdycja: false);
 			}
 			catch (Exception ex)
