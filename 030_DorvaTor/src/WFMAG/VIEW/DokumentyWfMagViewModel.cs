@@ -1197,7 +1197,7 @@ namespace DorvaTor.WFMAG.VIEW
 				WfMagDoDeltaUstawieniaView wfMagDoDeltaUstawieniaView = new WfMagDoDeltaUstawieniaView();
 				wfMagDoDeltaUstawieniaView.ShowDialog();
 			}
-			else if (result == MetodaEksportuEnum.DpdPickUp)
+			else if (result == MetodaEksportuEnum.AllegroDpd)
 			{
 				WfMagDoDpdUstawieniaView wfMagDoDpdUstawieniaView = new WfMagDoDpdUstawieniaView(new WfMagDoDpdUstawieniaViewModel(_bazaUstawienPlikowych.ZPliku<WfMagDoAllegroDpdUstawienia>(WfMagDoAllegroDpdUstawienia.NAZWA_PLIKU), _bazaUstawienPlikowych));
 				wfMagDoDpdUstawieniaView.ShowDialog();
