@@ -44,7 +44,7 @@ namespace DevExpress.Xpf.Grid
             DependencyProperty.Register(nameof(View), typeof(TableView), typeof(GridControl), new FrameworkPropertyMetadata(null, OnViewChanged));
 
         public static readonly DependencyProperty AutoGenerateColumnsProperty =
-            DependencyProperty.Register(nameof(AutoGenerateColumns), typeof(AutoGenerateColumnsMode), typeof(GridControl), new FrameworkPropertyMetadata(AutoGenerateColumnsMode.AddNew));
+            DependencyProperty.Register(nameof(AutoGenerateColumns), typeof(AutoGenerateColumnsMode), typeof(GridControl), new FrameworkPropertyMetadata(AutoGenerateColumnsMode.None));
 
         public static readonly DependencyProperty EnableSmartColumnsGenerationProperty =
             DependencyProperty.Register(nameof(EnableSmartColumnsGeneration), typeof(bool), typeof(GridControl), new FrameworkPropertyMetadata(false));
