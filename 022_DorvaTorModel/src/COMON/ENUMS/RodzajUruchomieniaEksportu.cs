@@ -1,7 +1,7 @@
 namespace DorvaTor.Model.COMON.ENUMS
 {
     /// <summary>
-    /// Export trigger mode. WyborZListy (0) is the unset default; the rest are explicit values 1–9.
+    /// Export trigger mode. WyborZListy (0) is the unset default; the rest are explicit values 1–10.
     /// </summary>
     public enum RodzajUruchomieniaEksportu
     {
@@ -14,6 +14,7 @@ namespace DorvaTor.Model.COMON.ENUMS
         SterowanieOperatoremPrzesylki = 6,
         SterowanieUwagami = 7,
         SterowanieSlownikiem = 8,
-        SterowanieFormaDostawy = 9
+        SterowanieFormaDostawy = 9,
+        ZewnetrznePrzezWS = 10
     }
 }

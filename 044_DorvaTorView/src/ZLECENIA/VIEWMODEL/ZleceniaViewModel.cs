@@ -1008,6 +1008,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				}
 				return MetodaEksportuEnum.Brak;
 			}
+			case RodzajUruchomieniaEksportu.ZewnetrznePrzezWS:
+				throw new InvalidOperationException("Brak obłsugi sterowania eksportem w tym module");
 			}
 		}
 
