@@ -148,6 +148,24 @@ namespace DorvaTor.Tests
             });
         }
 
+        // ---------- PRZEWOZNIK / MODULY: a carrier's accounts read by its export method ----------
+
+        [Fact]
+        public void KontaPrzewoznika_UpsExpressCzytaKontaGlsHuZapisanePodKluczemUpsExpress()
+        {
+            using (var baza = new BazaFirebird())
+            {
+                var historia = new Historia(baza.Konfiguracja);
+                var konta = new DorvaTor.Model.PRZEWOZNIK.GLS_HU.KontaGlsHu();
+                konta.Konta.Add(new DorvaTor.Model.PRZEWOZNIK.GLS_HU.KontoGlsHu { Id = Guid.NewGuid().ToString(), Nazwa = "Ekspres" });
+                Assert.True(historia.AktualizujUstawieniaAktualnegoProfilu(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.UPSExpress, DorvaTor.ModelSTD.UTILS.SerializacjaXml.SerializeObjectToString(konta)));
+
+                var konto = new DorvaTor.Model.PRZEWOZNIK.MODULY.KontaPrzewoznikaService(historia, MetodyEksportu.Instance).PobierzKonto(konta.Konta[0].Id, MetodaEksportuEnum.UPSEXPRESS);
+
+                Assert.Equal("Ekspres", konto.Nazwa);
+            }
+        }
+
         // ---------- PRZEWOZNIK: a carrier list is validated before it is sent ----------
 
         static ListDPD ListDpd()

@@ -306,6 +306,11 @@ namespace DorvaTor.Model.PRZEWOZNIK.MODULY
                 case MetodaEksportuEnum.GlsSlovakia:
                     return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_HU.KontaGlsHu>(RodzajUstawienia.GlsSkKonta);
 
+                // UPSEXPRESS reads KontaGlsHu under the UPSExpress key, not the UPS.KontaUps type
+                // used by the UPS methods above.
+                case MetodaEksportuEnum.UPSEXPRESS:
+                    return _bazaustawien.PobierzUstawienieAktualnegoProfilu<GLS_HU.KontaGlsHu>(RodzajUstawienia.UPSExpress);
+
                 case MetodaEksportuEnum.CzechLogistic:
                 case MetodaEksportuEnum.CzechLogisticEMag:
                 case MetodaEksportuEnum.CzechLogisticCp:

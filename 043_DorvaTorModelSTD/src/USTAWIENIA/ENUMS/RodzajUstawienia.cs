@@ -155,5 +155,6 @@ namespace DorvaTor.ModelSTD.USTAWIENIA.ENUMS
         /// WF-Mag: texts in a document's remarks mapped to carriers (UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag).
         /// </summary>
         WfMagMapowanieTekstuNaPrzewoznika = 145,
+        UPSExpress = 146,
     }
 }
