@@ -668,10 +668,10 @@ namespace DorvaTor
                     {
                         this.stcSubiektGTPobrania.Children.Add(this.GetAltKomunikat());
                     }
-                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGtDostepnosc) ==
+                    else if (Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Sprawdz(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGtPobraniaDostepneosc) ==
                              false)
                     {
-                        this.stcSubiektGTPobrania.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGtDostepnosc));
+                        this.stcSubiektGTPobrania.Children.Add(this.GetKomunikatBrakuUprawnien(ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.SubiektGtPobraniaDostepneosc));
                     }
                     else
                     {
