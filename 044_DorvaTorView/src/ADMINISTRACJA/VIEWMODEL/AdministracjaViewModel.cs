@@ -1636,7 +1636,7 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
             // Preferences are saved before the logger reloads its configuration, so the reload
             // reads the new values.
             AdminPrefs.Instance.Zapisz();
-            Loger.Instance.OdsiezKonfiguracje(_bazaUstawienPlikowych, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Glowny), new Model.COMON.OdczytywanieWyjatkuService());
+            Loger.Instance.OdsiezKonfiguracje(_bazaUstawienPlikowych, Serializacja.GetKatalogAplikacji(MiejsceZapisu.Logi), new Model.COMON.OdczytywanieWyjatkuService());
         }
 
         public ICommand KonfiguracjaProgramuWydruku => new RelayCommand(KonfiguracjaProgramuWydrukuExecute, CanKonfiguracjaProgramuWydrukuExecute);
