@@ -19,7 +19,7 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 		/// from the account; the recipient, parcels, amounts and services come from the record and
 		/// the module settings.
 		/// </summary>
-		public static ListInPostKurier Konwertuj(RekordPaczkiSello dokument, UstawieniaSelloInPost ustawienia, Model.PRZEWOZNIK.INPOST_SHIPX.KontoInPostShipX konto, DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien bazaUstawien = null)
+		public static ListInPostKurier Konwertuj(RekordPaczkiSello dokument, UstawieniaSelloInPost ustawienia, Model.PRZEWOZNIK.INPOST_SHIPX.KontoInPostShipX konto)
 		{
 			ListInPostKurier doaWyslania = new ListInPostKurier();
 			doaWyslania.Nadawca = konto.Nadawca;
@@ -30,7 +30,7 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 			// otherwise it is an empty string, not null.
 			doaWyslania.Referencja = ustawienia.DodajNumerPaczkiDoNumeruZewnetrznego ? dokument.SymbolPaczki : string.Empty;
 
-			doaWyslania.Uwagi = GetOpisZawartosci(dokument, ustawienia, bazaUstawien);
+			doaWyslania.Uwagi = GetOpisZawartosci(dokument, ustawienia);
 			
 
 
@@ -109,22 +109,24 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 
 			doaWyslania.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
 			doaWyslania.MetodaEksportu = Model.SELLO.ENUMS.MetodaEksportuSelloInPost.IMPORT_SHIPX_KURIER;
-			// The default service is one of SerwisInPost.GetUslugiKurierskie (by ID: 38 standard,
-			// 100 express by 10:00, 41 by 12:00, 50 by 17:00); any other ID falls back to standard.
-			switch (ustawienia.DomyslnySerwis?.ID)
+			// KURIER48 is the fallback when the default service matches none of the four checked
+			// IDs.
+			doaWyslania.Usluga = UslugaInPostShipX.KURIER48;
+			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIER48)
 			{
-				case 100:
-					doaWyslania.Usluga = UslugaInPostShipX.KurierExpres10;
-					break;
-				case 41:
-					doaWyslania.Usluga = UslugaInPostShipX.KurierExpres12;
-					break;
-				case 50:
-					doaWyslania.Usluga = UslugaInPostShipX.kurierExpres17;
-					break;
-				default:
-					doaWyslania.Usluga = UslugaInPostShipX.KurierStandard;
-					break;
+				doaWyslania.Usluga = UslugaInPostShipX.KURIER48;
+			}
+			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIERPRIORYTET)
+			{
+				doaWyslania.Usluga = UslugaInPostShipX.KURIERPRIORYTET;
+			}
+			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIERGWARANTOWANYODBIORDOCELOWY)
+			{
+				doaWyslania.Usluga = UslugaInPostShipX.KURIERGWARANTOWANYODBIORDOCELOWY;
+			}
+			if (ustawienia.DomyslnySerwis.ID == (int)SerwisInPost.KURIERDOZWOLONEGOGABARYTU)
+			{
+				doaWyslania.Usluga = UslugaInPostShipX.KURIERDOZWOLONEGOGABARYTU;
 			}
 
 			return doaWyslania;
@@ -209,13 +211,11 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 		}
 
 
-		private static string GetOpisZawartosci(RekordPaczkiSello dokument, UstawieniaSelloInPost set, DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien bazaUstawien)
+		private static string GetOpisZawartosci(RekordPaczkiSello dokument, UstawieniaSelloInPost set)
 		{
-			// The module's description template is read from the settings store, so it is used only
-			// when a store is given; otherwise the parts below make the description.
-			if (bazaUstawien != null && set.OpisZawartosciZOpisuDlaModulu && AdminPrefs.Instance.FunkcjeWWersjach.SelloGenerowanieOpisuZawartosci)
+			if (set.OpisZawartosciZOpisuDlaModulu && AdminPrefs.Instance.FunkcjeWWersjach.SelloGenerowanieOpisuZawartosci)
 			{
-				return GenerowanieOpisuZawartosciFactory.Get(bazaUstawien).Konwertuj(dokument);
+				return GenerowanieOpisuZawartosciFactory.Get().Konwertuj(dokument);
 			}
 			else
 			{
@@ -238,7 +238,7 @@ namespace DorvaTor.SELLO.DO_INPOST_KURIER
 				if (set.DodajSymboleTowarowDoOpisuZawartosci)
 					skladoweOpisu.Add(SymboleTowarowSello.ListaSymboli(dokument.Towary, ";"));
 
-				return DorvaTor.ModelSTD.UTILS.Laczenie.ZlaczStringi(skladoweOpisu, "; ");
+				return UtilsSTD.Laczenie.ZlaczStringi(skladoweOpisu, "; ");
 			}
 		}
 

@@ -1,3 +1,4 @@
+using DorvaTor.Model.STANDARD;
 
 namespace DorvaTor.SUBIEKT_NEXO.ENUMS
 {

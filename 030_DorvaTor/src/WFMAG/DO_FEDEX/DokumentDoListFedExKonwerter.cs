@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using DorvaTor.Model.PRZEWOZNIK.COMMON;
 using DorvaTor.Model.PRZEWOZNIK.FEDEX;
-using DorvaTor.ModelSTD.PRZEWOZNIK.FEDEX.ENUMS;
+using DorvaTor.Model.PRZEWOZNIK.FEDEX.ENUMS;
 using DorvaTor.WFMAG.MODEL;
+using DorvaTor.WFMAG.MODEL.AKCJE;
 using DorvaTor.ModelSTD.COMON.ENUMS;
 using DorvaTor.ModelSTD.COMON;
 

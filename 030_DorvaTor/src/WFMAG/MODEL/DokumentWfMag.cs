@@ -633,7 +633,7 @@ namespace DorvaTor.WFMAG.MODEL
             return info.ToString();
         }
 
-        public DorvaTor.ModelSTD.PRZEWOZNIK.DHL.ListDhl24 GetListDhl24(MetodaEksportuEnum metoda, DorvaTor.ModelSTD.PRZEWOZNIK.DHL.KontoDhl24 konto,
+        public DorvaTor.Model.PRZEWOZNIK.DHL.ListDhl24 GetListDhl24(MetodaEksportuEnum metoda, DorvaTor.Model.PRZEWOZNIK.DHL.KontoDhl24 konto,
             DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych baza)
         {
             // Every method passed in is converted by the DHL converter, with settings read by the
@@ -717,7 +717,7 @@ namespace DorvaTor.WFMAG.MODEL
         {
             throw new NotImplementedException();
         }
-        public DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.ListGeis GetListGeis(MetodaEksportuEnum metoda, DorvaTor.ModelSTD.PRZEWOZNIK.GEIS.KontoGeis konto)
+        public DorvaTor.Model.PRZEWOZNIK.GEIS.ListGeis GetListGeis(MetodaEksportuEnum metoda, DorvaTor.Model.PRZEWOZNIK.GEIS.KontoGeis konto)
         {
             throw new NotImplementedException();
         }
