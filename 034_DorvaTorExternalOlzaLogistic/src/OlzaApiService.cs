@@ -19,7 +19,7 @@ namespace DorvaTor.External.OlzaLogistic
     public class OlzaApiService
     {
         private readonly KontoOlza _konto;
-        public static string Endpoint = "https://panel.olzalogistic.com/api/v1/";
+        private string Endpoint = "https://panel.olzalogistic.com/api/v1/";
 
         public OlzaApiService(KontoOlza konto)
         {

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using Xunit;
@@ -73,8 +74,8 @@ namespace DorvaTor.Tests
         }
 
         /// <summary>
-        /// The service's address is a field of the service, not a setting, so it is pointed at a listener on this
-        /// machine that answers every call with the given reply.
+        /// The service's address is a private field of each service, not a setting, so the service made here has it
+        /// pointed at a listener on this machine that answers every call with the given reply.
         /// </summary>
         static StanPrzygotowaniaListu ZapiszListZOdpowiedzia(ListOlza list, string odpowiedz, List<string> wywolania)
         {
@@ -102,16 +103,15 @@ namespace DorvaTor.Tests
             });
             // a proxy named by the environment is left out: the listener is on this machine
             var proxy = WebRequest.DefaultWebProxy;
-            var adres = OlzaApiService.Endpoint;
             WebRequest.DefaultWebProxy = new WebProxy();
-            OlzaApiService.Endpoint = "http://127.0.0.1:" + port + "/api/v1/";
+            var serwis = new OlzaApiService(new KontoOlza { Login = "jan", Haslo = "tajne" });
+            typeof(OlzaApiService).GetField("Endpoint", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(serwis, "http://127.0.0.1:" + port + "/api/v1/");
             try
             {
-                return new OlzaApiService(new KontoOlza { Login = "jan", Haslo = "tajne" }).ZapiszList(list);
+                return serwis.ZapiszList(list);
             }
             finally
             {
-                OlzaApiService.Endpoint = adres;
                 WebRequest.DefaultWebProxy = proxy;
                 serwer.Close();
                 obsluga.Wait(5000);
