@@ -96,6 +96,8 @@ namespace DorvaTor.External.PocztaPolska
             if (_konto.CzyWeryfikacjaEmailAllegro)
             {
                 if (przesylka.Metoda == MetodaEksportuEnum.AllegroValroviaKurier48       ||  
+                    przesylka.Metoda == MetodaEksportuEnum.POCZTAPOLSKA_kurier48gabaryt ||
+                    przesylka.Metoda == MetodaEksportuEnum.POCZTAPOLSKA_kurier48paleta  ||
                     przesylka.Metoda == MetodaEksportuEnum.AllegroValroviaKurier24)
                 {
                     // A missing address or e-mail is passed on as an empty string rather than

@@ -124,9 +124,12 @@ namespace DorvaTor.External.Allegro
         /// </summary>
         private StanPrzygotowaniaListu ZapiszList(ListWza list)
         {
-            // Every current method is validated locally (the one method that skipped it, INPOST_LOCKERGO, no longer exists).
-            var bledy = WalidacjaListuWza.Waliduj(list);
-            if (bledy.Any()) return StanPrzygotowaniaListu.DlaBledowWeryfikacji(bledy);
+            // INPOST_LOCKERGO shipments skip local validation and go straight to the API.
+            if (list.MetodaEksportu != ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.INPOST_LOCKERGO)
+            {
+                var bledy = WalidacjaListuWza.Waliduj(list);
+                if (bledy.Any()) return StanPrzygotowaniaListu.DlaBledowWeryfikacji(bledy);
+            }
             UstawTls();
             var request = string.Empty;
             var response = string.Empty;

@@ -149,11 +149,14 @@ namespace DorvaTor.External.Allegro
 
         private StanPrzygotowaniaListu ZapiszList(ListWza list)
         {
-            //walidacje przed wywołaniem (every current method; POBRANIE_PACZKI, which skipped them, no longer exists)
-            var bledyWalidacji = WalidacjaListuWza.Waliduj(list);
-            if (bledyWalidacji.Any())
+            //walidacje przed wywołaniem
+            if (list.MetodaEksportu != ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POBRANIE_PACZKI)
             {
-                return StanPrzygotowaniaListu.DlaBledowWeryfikacji(bledyWalidacji);
+                var bledy = WalidacjaListuWza.Waliduj(list);
+                if (bledy.Any())
+                {
+                    return StanPrzygotowaniaListu.DlaBledowWeryfikacji(bledy);
+                }
             }
 
             //klucze API

@@ -38,6 +38,10 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
                     return oczekiwanaGodzinaDoreczeniaUslugiType.NA2000;
                 case OczekiwanaGodzinaDoreczeniaUslugiType.PO1700:
                     return oczekiwanaGodzinaDoreczeniaUslugiType.PO1700;
+                // Both this value and DO1200 send DO1200, so the service cannot tell them apart
+                // and the reverse mapping is not one-to-one.
+                case OczekiwanaGodzinaDoreczeniaUslugiType.DO_1200LUB_STREFA_KULTURALNA:
+                    return oczekiwanaGodzinaDoreczeniaUslugiType.DO1200;
                 // Any value not listed above, including one added to the application enum later,
                 // throws instead of guessing a slot.
                 default:

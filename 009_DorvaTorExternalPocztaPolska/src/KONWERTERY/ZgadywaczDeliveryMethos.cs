@@ -37,6 +37,9 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
             } else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna) {
                 if (pobr > 0) return "41";
                 else return "40";
+            } else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_MIEDZYNARODOWA) {
+                // International parcels use one code whether or not cash on delivery is set.
+                return "28";
             }
 
 
@@ -60,6 +63,10 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
                 // Economy parcels get an empty string on this channel, just as unmatched methods
                 // do.
                 return ""; //ekonomiczny Krajowy
+            }
+            else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.POCZTA_POLSKA_PACZKA_MIEDZYNARODOWA) {
+                // International parcels return one identifier regardless of cash on delivery.
+                return "aa1d05e0-943b-47cb-a759-9d8c16707129";
             }
 
             return string.Empty;

@@ -27,10 +27,11 @@ namespace DorvaTor.External.InPost.Manager.KONWERTERY
             request.insuranceAmount = list.KwotaUbezpieczenia.ToString(CultureInfo.InvariantCulture);
             request.onDeliveryAmount = list.KwotaPobrania.ToString(CultureInfo.InvariantCulture);
 
-            // Only the locker method sends a pack type (the B2B locker methods of the old enum no
-            // longer exist). For all others packType is an
+            // Only these three export methods send a pack type. For all others packType is an
             // empty string, which the XML writes as an empty element.
-            if (list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Paczkomaty)
+            if (list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Paczkomaty ||
+                list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Paczkomaty_B2B_B ||
+                list.MetodaEksportu == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Paczkomaty_B2B_C)
             {
                 request.packType = list.TypPaczki.ToString();
             }

@@ -17,6 +17,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS
         NA1800,
         NA1900,
         NA2000,
-        PO1700
+        PO1700,
+        DO_1200LUB_STREFA_KULTURALNA
     }
 }
