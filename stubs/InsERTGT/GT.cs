@@ -1,5 +1,7 @@
-// Stand-in for Subiekt GT's Sfera (COM, Interop.InsERT), a host program that is not present here: only the types and members DorvaTor uses; nothing here talks to a host.
+// Stand-in for Subiekt GT's Sfera (COM, Interop.InsERT), a host program that is not present here: only the types and members DorvaTor uses, working in memory on what the caller put in; nothing here talks to a host.
 using System;
+using System.Runtime.InteropServices;
+using System.Text;
 
 namespace InsERT
 {
@@ -24,7 +26,9 @@ namespace InsERT
     }
 
     /// <summary>
-    /// The entry object of the host. The host is not present, so Uruchom always throws.
+    /// The entry object. Uruchom opens a session on the in-memory database named by Serwer and Baza (the same pair
+    /// always reaches the same documents and goods); the passwords must be as Dodatki.Szyfruj gives them. Without
+    /// an operator it attaches to a session still open on that database.
     /// </summary>
     public class GT : _GT
     {
@@ -39,24 +43,61 @@ namespace InsERT
 
         public object Uruchom(int dopasuj, int tryb)
         {
-            throw new InvalidOperationException(BrakGospodarza.Komunikat);
+            if (string.IsNullOrWhiteSpace(Serwer) || string.IsNullOrWhiteSpace(Baza))
+                throw Bledy.Blad("Nie podano serwera lub bazy danych podmiotu.");
+            if (!Dodatki.CzyZaszyfrowane(UzytkownikHaslo))
+                throw Bledy.Blad("Hasło użytkownika serwera nie jest zaszyfrowane (Dodatki.Szyfruj).");
+
+            BazaWPamieci baza = BazaWPamieci.Podaj(Serwer, Baza);
+            if (string.IsNullOrWhiteSpace(Operator))
+            {
+                return baza.OtwartaSesja() ?? throw Bledy.Blad($"Brak uruchomionego Subiekta GT na bazie {Baza}, do którego można się dopasować.");
+            }
+            if (!Dodatki.CzyZaszyfrowane(OperatorHaslo))
+                throw Bledy.Blad("Hasło operatora nie jest zaszyfrowane (Dodatki.Szyfruj).");
+
+            return baza.OtworzSesje(Operator);
         }
     }
 
     /// <summary>
-    /// The host's helper functions; its password encoding is the host's own, so it is not available here.
+    /// Helper functions. Szyfruj gives the stand-in's own reversible form of a password (a marker and the text in
+    /// Base64), which GT.Uruchom checks; it is not the host's encoding.
     /// </summary>
     public class Dodatki
     {
+        const string Znacznik = "gt-haslo:";
+
         public string Szyfruj(string tekst)
         {
-            throw new InvalidOperationException(BrakGospodarza.Komunikat);
+            return Znacznik + Convert.ToBase64String(Encoding.UTF8.GetBytes(tekst ?? string.Empty));
+        }
+
+        internal static bool CzyZaszyfrowane(string haslo)
+        {
+            if (haslo == null || !haslo.StartsWith(Znacznik, StringComparison.Ordinal))
+                return false;
+            try
+            {
+                Convert.FromBase64String(haslo.Substring(Znacznik.Length));
+                return true;
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
         }
     }
 
-    internal static class BrakGospodarza
+    /// <summary>
+    /// Errors come back as the COM server's do, as COMException (E_FAIL) with the reason.
+    /// </summary>
+    internal static class Bledy
     {
-        internal const string Komunikat = "Subiekt GT (Sfera) nie jest dostępny: program-gospodarz nie jest zainstalowany.";
+        internal static COMException Blad(string komunikat)
+        {
+            return new COMException(komunikat, unchecked((int)0x80004005));
+        }
     }
 
     public enum ProduktEnum

@@ -1,4 +1,4 @@
-// Stand-in for Subiekt GT's Sfera (COM, Interop.InsERT), a host program that is not present here: only the types and members DorvaTor uses; nothing here talks to a host.
+// Stand-in for Subiekt GT's Sfera (COM, Interop.InsERT), a host program that is not present here: only the types and members DorvaTor uses, working in memory on what the caller put in; nothing here talks to a host.
 using System.Collections;
 
 namespace InsERT
@@ -69,6 +69,7 @@ namespace InsERT
         dynamic Jm { get; set; }
         dynamic Opis { get; set; }
         dynamic CenaNettoPrzedRabatem { get; set; }
+        dynamic CenaBruttoPrzedRabatem { get; set; }
     }
 
     /// <summary>
@@ -86,13 +87,17 @@ namespace InsERT
         dynamic Brak { get; }
     }
 
+    /// <summary>
+    /// A product; a new one (TowaryManager.DodajTowar) gets its Identyfikator when saved.
+    /// </summary>
     public interface Towar
     {
         dynamic Identyfikator { get; }
-        dynamic Rodzaj { get; }
-        string Symbol { get; }
-        string Nazwa { get; }
+        dynamic Rodzaj { get; set; }
+        string Symbol { get; set; }
+        string Nazwa { get; set; }
         TwSkladniki Skladniki { get; }
+        void Zapisz();
     }
 
     /// <summary>
@@ -102,17 +107,20 @@ namespace InsERT
     {
         int Liczba { get; }
         object this[int indeks] { get; }
+        TwSkladnik Dodaj(object towarId);
     }
 
     public interface TwSkladnik
     {
         dynamic TowarId { get; }
-        dynamic Ilosc { get; }
+        dynamic Ilosc { get; set; }
     }
 
     public interface Kontrahent
     {
         dynamic Identyfikator { get; }
+        string Nazwa { get; set; }
+        void Zapisz();
     }
 
     /// <summary>

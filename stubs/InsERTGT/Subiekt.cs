@@ -1,8 +1,9 @@
-// Stand-in for Subiekt GT's Sfera (COM, Interop.InsERT), a host program that is not present here: only the types and members DorvaTor uses; nothing here talks to a host.
+// Stand-in for Subiekt GT's Sfera (COM, Interop.InsERT), a host program that is not present here: only the types and members DorvaTor uses, working in memory on what the caller put in; nothing here talks to a host.
 namespace InsERT
 {
     /// <summary>
-    /// A running Subiekt GT. Only GT.Uruchom would give one, and it cannot here.
+    /// A running Subiekt GT, as GT.Uruchom gives it (SesjaSubiekta). MagazynId is the warehouse new documents are
+    /// issued in; after Zakoncz the session and its managers refuse further calls.
     /// </summary>
     public interface Subiekt
     {
@@ -31,11 +32,12 @@ namespace InsERT
     }
 
     /// <summary>
-    /// Adds new sales and warehouse documents and reads existing ones.
+    /// Adds new sales and warehouse documents and reads existing ones (DodajZK: an order, as a caller puts one in).
     /// </summary>
     public interface SuDokumentyManager
     {
         object Wczytaj(object identyfikator);
+        SuDokument DodajZK();
         SuDokument DodajFS();
         SuDokument DodajFSd();
         SuDokument DodajFSzalkonc();
@@ -50,11 +52,13 @@ namespace InsERT
     public interface TowaryManager
     {
         Towar WczytajTowar(object identyfikator);
+        Towar DodajTowar();
     }
 
     public interface KontrahenciManager
     {
         Kontrahent WczytajKontrahenta(object identyfikator);
+        Kontrahent DodajKontrahenta();
     }
 
     public interface FinManager
