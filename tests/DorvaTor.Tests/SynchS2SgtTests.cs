@@ -3,12 +3,15 @@ using DorvaTor.SELLO;
 using DorvaTor.SELLO.ENUMS;
 using DorvaTor.SELLO.MODEL;
 using DorvaTor.SUBIEKT_GT.ENUMS;
+using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
+using DorvaTor.SUBIEKT_GT.SFERA;
 using DorvaTor.Synch.S2Sgt.ENUMS;
 using DorvaTor.Synch.S2Sgt.INTERFEJSY;
 using DorvaTor.Synch.S2Sgt.MODEL;
 using DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL;
 using DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE;
+using InsERT;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,9 +22,9 @@ namespace DorvaTor.Tests
 {
     /// <summary>
     /// The Sello to Subiekt GT synchroniser (025): the actions configured in its settings, run by Synchronizator on a
-    /// Sello transaction as the background loop runs them, with the Subiekt GT / Sfera side as the interfaces the actions
-    /// take (small recording fakes here: the real ones talk to a SQL Server and the Sfera host), and its history and
-    /// choice of the next transactions on the program's Firebird database.
+    /// Sello transaction as the background loop runs them, with the Subiekt GT side as the interfaces the actions take (a
+    /// small recording fake here: the real one talks to a SQL Server), Sfera as the loop's own SferaGtService on the host's
+    /// in-memory stand-in, and its history and choice of the next transactions on the program's Firebird database.
     /// </summary>
     public class SynchS2SgtTests
     {
@@ -65,11 +68,15 @@ namespace DorvaTor.Tests
         {
             var ustawienia = new UstawieniaSynchronizacji();
             UstawPlatnosc(ustawienia);
-            var subiekt = new SubiektGtFake();
+            var sfera = Sfera();
+            var transakcja = Transakcja(idDostawcy: 3);
+            transakcja.IdDokumentukWstepnego = Zamowienie(sfera);
 
-            var historia = Synchronizuj(ustawienia, Transakcja(idDostawcy: 3), subiekt);
+            var historia = Synchronizuj(ustawienia, transakcja, new SubiektGtFake(), sfera);
 
-            Assert.Equal($"kredyt {IdZamowienia} 12", Assert.Single(subiekt.Platnosci));
+            var zamowienie = Wczytaj(sfera, transakcja.IdDokumentukWstepnego);
+            Assert.Equal(12, (int)zamowienie.PlatnoscRatyId);
+            Assert.Equal(24.60m, (decimal)zamowienie.PlatnoscRatyKwota);
             Assert.Equal(StanSynchronizacji.Wykonana, historia.Transakcja.Stan);
             Assert.Contains("Płatność PayPo", Assert.Single(historia.Akcje).Stan.Komunikat);
         }
@@ -79,13 +86,14 @@ namespace DorvaTor.Tests
         {
             var ustawienia = new UstawieniaSynchronizacji();
             UstawPlatnosc(ustawienia);
-            var subiekt = new SubiektGtFake();
+            var sfera = Sfera();
             var transakcja = Transakcja(idDostawcy: 3);
+            transakcja.IdDokumentukWstepnego = Zamowienie(sfera);
             transakcja.FormaPlatnosci = TypTransakcjiSello.Za_pobraniem;
 
-            var historia = Synchronizuj(ustawienia, transakcja, subiekt);
+            var historia = Synchronizuj(ustawienia, transakcja, new SubiektGtFake(), sfera);
 
-            Assert.Empty(subiekt.Platnosci);
+            Assert.IsType<DBNull>(Wczytaj(sfera, transakcja.IdDokumentukWstepnego).PlatnoscRatyId);
             Assert.Equal(StanSynchronizacji.Wykonana, historia.Transakcja.Stan);
         }
 
@@ -94,11 +102,13 @@ namespace DorvaTor.Tests
         {
             var ustawienia = new UstawieniaSynchronizacji();
             UstawPlatnosc(ustawienia);
-            var subiekt = new SubiektGtFake();
+            var sfera = Sfera();
+            var transakcja = Transakcja(idDostawcy: 4);
+            transakcja.IdDokumentukWstepnego = Zamowienie(sfera);
 
-            var historia = Synchronizuj(ustawienia, Transakcja(idDostawcy: 4), subiekt);
+            var historia = Synchronizuj(ustawienia, transakcja, new SubiektGtFake(), sfera);
 
-            Assert.Empty(subiekt.Platnosci);
+            Assert.IsType<DBNull>(Wczytaj(sfera, transakcja.IdDokumentukWstepnego).PlatnoscRatyId);
             Assert.Equal(StanSynchronizacji.Blad, historia.Transakcja.Stan);
             Assert.StartsWith("Brak mapowania dla dostawcy: 4", Assert.Single(historia.Akcje).Stan.Komunikat);
         }
@@ -108,14 +118,14 @@ namespace DorvaTor.Tests
         {
             var ustawienia = new UstawieniaSynchronizacji();
             UstawPlatnosc(ustawienia);
-            var subiekt = new SubiektGtFake { BladSfery = new InvalidOperationException("Sfera odrzuciła dokument", new Exception("dokument zablokowany")) };
+            var sfera = Sfera();
+            var transakcja = Transakcja(idDostawcy: 3);
+            transakcja.IdDokumentukWstepnego = Zamowienie(sfera) + 1000;
 
-            var historia = Synchronizuj(ustawienia, Transakcja(idDostawcy: 3), subiekt);
+            var historia = Synchronizuj(ustawienia, transakcja, new SubiektGtFake(), sfera);
 
             Assert.Equal(StanSynchronizacji.Blad, historia.Transakcja.Stan);
-            var komunikat = Assert.Single(historia.Akcje).Stan.Komunikat;
-            Assert.Contains("Sfera odrzuciła dokument", komunikat);
-            Assert.Contains("dokument zablokowany", komunikat);
+            Assert.EndsWith($"Płatność PayPo: Nie znaleziono dokumentu o identyfikatorze {transakcja.IdDokumentukWstepnego}. ", Assert.Single(historia.Akcje).Stan.Komunikat);
         }
 
         // ---------- type of the final document (transaction type + NIP -> dictionary record) ----------
@@ -179,11 +189,14 @@ namespace DorvaTor.Tests
             UstawPlatnosc(ustawienia);
             UstawKategorieBledu(ustawienia);
             var subiekt = new SubiektGtFake();
+            var sfera = Sfera();
+            var transakcja = Transakcja(dostawca: "Allegro", sposob: "Allegro One Box", idDostawcy: 3);
+            transakcja.IdDokumentukWstepnego = Zamowienie(sfera);
 
-            var historia = Synchronizuj(ustawienia, Transakcja(dostawca: "Allegro", sposob: "Allegro One Box", idDostawcy: 3), subiekt);
+            var historia = Synchronizuj(ustawienia, transakcja, subiekt, sfera);
 
-            Assert.Equal((IdZamowienia, 9), Assert.Single(subiekt.Kategorie));
-            Assert.Equal(("S2SGT:Dostawa;", IdZamowienia), Assert.Single(subiekt.Uwagi));
+            Assert.Equal((transakcja.IdDokumentukWstepnego, 9), Assert.Single(subiekt.Kategorie));
+            Assert.Equal(("S2SGT:Dostawa;", transakcja.IdDokumentukWstepnego), Assert.Single(subiekt.Uwagi));
             Assert.Equal(StanSynchronizacji.WykonanaCzesciowo, historia.Transakcja.Stan);
             Assert.Equal(new[] { false, true, true }, historia.Akcje.Select(x => x.Stan.CzySukces).ToArray());
         }
@@ -333,12 +346,45 @@ namespace DorvaTor.Tests
         }
 
         /// <summary>One transaction through Synchronizator, as the loop passes it Subiekt GT and Sfera for every role.</summary>
-        static HistoriaFake Synchronizuj(UstawieniaSynchronizacji ustawienia, TransakcjaSello transakcja, SubiektGtFake subiekt)
+        static HistoriaFake Synchronizuj(UstawieniaSynchronizacji ustawienia, TransakcjaSello transakcja, SubiektGtFake subiekt, SferaGtService sfera = null)
         {
             var historia = new HistoriaFake();
-            new Synchronizator(ustawienia).Synchronizuj(transakcja, subiekt, subiekt, historia, historia, subiekt, subiekt,
-                null, null, null, null, null, null, null, null);
+            new Synchronizator(ustawienia).Synchronizuj(transakcja, subiekt, subiekt, historia, historia, subiekt, sfera,
+                null, null, null, null, sfera, null, null, sfera);
             return historia;
+        }
+
+        /// <summary>Sfera as the synchroniser's window builds it (not held: each payment starts and ends its own Subiekt).</summary>
+        static SferaGtService Sfera()
+        {
+            var konfiguracja = new KonfiguracjaBazySubiektGT { Serwer = "127.0.0.1,1", NazwaBazyDanych = "S2Sgt", Uzytkownik = "sa", Haslo2 = "x" };
+            return new SferaGtService(new BazaSybiektGT(konfiguracja), "Szef", "hasło");
+        }
+
+        /// <summary>An order in Subiekt GT (the transaction's draft document): 2 pieces at 10,00 net, 12,30 gross.</summary>
+        static long Zamowienie(SferaGtService sfera)
+        {
+            var subiekt = sfera.UruchonNowaWTle();
+            var towar = subiekt.TowaryManager.DodajTowar();
+            towar.Symbol = "KUB-1";
+            towar.Nazwa = "Kubek";
+            towar.Zapisz();
+            var zamowienie = subiekt.SuDokumentyManager.DodajZK();
+            var pozycja = (SuPozycja)zamowienie.Pozycje.Dodaj(towar.Identyfikator);
+            pozycja.IloscJm = 2;
+            pozycja.CenaNettoPrzedRabatem = 10m;
+            pozycja.CenaBruttoPrzedRabatem = 12.30m;
+            zamowienie.Zapisz();
+            subiekt.Zakoncz();
+            return zamowienie.Identyfikator;
+        }
+
+        static SuDokument Wczytaj(SferaGtService sfera, long id)
+        {
+            var subiekt = sfera.UruchonNowaWTle();
+            var dokument = subiekt.Dokumenty.Wczytaj(id);
+            subiekt.Zakoncz();
+            return dokument;
         }
 
         /// <summary>The history on a fresh program database; Historia reads dates back in the culture of the Polish Windows the program runs on.</summary>
@@ -359,14 +405,12 @@ namespace DorvaTor.Tests
             }
         }
 
-        /// <summary>Subiekt GT and its Sfera, recording what the actions write.</summary>
-        sealed class SubiektGtFake : ISubiektGtAktualizacjaWartosciPolaWlasnego, ISferaAktualizacjaFormyPlatnosci, ISubiektGtAktualizacjaKategorii, ISubiektGtZapisWUwagach
+        /// <summary>Subiekt GT's database, recording what the actions write.</summary>
+        sealed class SubiektGtFake : ISubiektGtAktualizacjaWartosciPolaWlasnego, ISubiektGtAktualizacjaKategorii, ISubiektGtZapisWUwagach
         {
             public readonly List<(string, TypPolaWlasnegoSubiektGT, TypDokumentuSubiektGT, long, string)> Pola = new List<(string, TypPolaWlasnegoSubiektGT, TypDokumentuSubiektGT, long, string)>();
-            public readonly List<string> Platnosci = new List<string>();
             public readonly List<(long, int)> Kategorie = new List<(long, int)>();
             public readonly List<(string, long)> Uwagi = new List<(string, long)>();
-            public Exception BladSfery;
 
             public int AktualizujPoleWlasne(string nazwaKolumny, TypPolaWlasnegoSubiektGT typPola, TypDokumentuSubiektGT typDokumentu, long idDokumentu, string wartoscDoZapisania)
             {
@@ -377,21 +421,6 @@ namespace DorvaTor.Tests
             public int AktualizujPoleWlasne(string nazwaKolumny, TypPolaWlasnegoSubiektGT typPola, TypDokumentuSubiektGT typDokumentu, long idDokumentu, string wartoscDoZapisania, bool czyNadpisac)
             {
                 return AktualizujPoleWlasne(nazwaKolumny, typPola, typDokumentu, idDokumentu, wartoscDoZapisania);
-            }
-
-            public bool UstawPlatnoscPrzelewem(long idDokumentu) => Platnosc($"przelew {idDokumentu}");
-            public bool UstawPlatnoscKredytem(long idDokumentu, RekordSlownikaSubiektGT pozycjaKredytu) => Platnosc($"kredyt {idDokumentu} {pozycjaKredytu.ID}");
-            public bool UstawPlatnoscKredytemKupieckim(long idDokumentu, int termin) => Platnosc($"kupiecki {idDokumentu} {termin}");
-            public bool UstawPlatnoscKarta(long idDokumentu, RekordSlownikaSubiektGT pozycjaKarty) => Platnosc($"karta {idDokumentu} {pozycjaKarty.ID}");
-
-            bool Platnosc(string zapis)
-            {
-                if (BladSfery != null)
-                {
-                    throw BladSfery;
-                }
-                Platnosci.Add(zapis);
-                return true;
             }
 
             public bool AktualizujKategorie(long idDokumentu, int idKategorii)
