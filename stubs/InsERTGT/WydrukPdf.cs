@@ -109,7 +109,7 @@ namespace InsERT
             return pdf.ToArray();
         }
 
-        /// <summary>A line as a PDF string: ASCII as is (with \, ( and ) escaped), the Polish letters at their codes, others as '?'.</summary>
+        /// <summary>A line as a PDF string: ASCII as is (with \, ( and ) escaped), the Polish letters at their codes, other spaces (the thousands' separator) as a space, others as '?'.</summary>
         static byte[] Tekst(string wiersz)
         {
             var bajty = new List<byte>();
@@ -124,6 +124,8 @@ namespace InsERT
                     bajty.Add((byte)z);
                 else if (Polskie.TryGetValue(z, out var polska))
                     bajty.Add(polska.Kod);
+                else if (char.IsWhiteSpace(z))
+                    bajty.Add((byte)' ');
                 else
                     bajty.Add((byte)'?');
             }
