@@ -53,6 +53,7 @@ namespace DorvaTor.ModelSTD.COMON
             Dodaj(MetodaEksportuEnum.InPostPolecony, "InPost Polecony", SpedytorEnum.InPost, InterfejsPrzewoznika.InPostPaczkomaty);
             Dodaj(MetodaEksportuEnum.InPostAllegroPaczkomaty, "InPost Allegro Paczkomaty", SpedytorEnum.InPost, InterfejsPrzewoznika.InPostPaczkomaty);
             Dodaj(MetodaEksportuEnum.InPostAllegroMiniPaczka, "InPost Allegro MiniPaczka", SpedytorEnum.InPost, InterfejsPrzewoznika.InPostPaczkomaty);
+            Dodaj(MetodaEksportuEnum.NEO_LONGONE_KOMPATYBILNY, "InPost Paczkomaty - zgodny z NEO LongOne", SpedytorEnum.InPost, InterfejsPrzewoznika.InPostPaczkomaty);
             Dodaj(MetodaEksportuEnum.InPostAllegroKurier, "InPost Allegro Kurier", SpedytorEnum.InPost, InterfejsPrzewoznika.InPostWebTrucker);
             Dodaj(MetodaEksportuEnum.PocztaZwyklyEkonomiczny, "Poczta Polska - Zwykły ekonomiczny", PP, EN, czyNieZwracaNumeru: true);
             Dodaj(MetodaEksportuEnum.PocztaZwyklyPriorytetowy, "Poczta Polska - Zwykły priorytetowy", PP, EN, czyNieZwracaNumeru: true);
@@ -90,6 +91,7 @@ namespace DorvaTor.ModelSTD.COMON
             Dodaj(MetodaEksportuEnum.InPostShipXAllegroPaczkomaty, "InPost ShipX - Allegro Paczkomaty", SpedytorEnum.InPost, InterfejsPrzewoznika.InPostShipX);
             Dodaj(MetodaEksportuEnum.InPostShipXAllegroPolecony, "InPost ShipX - Allegro Polecony", SpedytorEnum.InPost, InterfejsPrzewoznika.InPostShipX);
             Dodaj(MetodaEksportuEnum.InPostShipXAllegroKurier, "InPost ShipX - Allegro Kurier", SpedytorEnum.InPost, InterfejsPrzewoznika.InPostShipX);
+            Dodaj(MetodaEksportuEnum.InPostShipXPaczkaZwrotnaNaPaczkomat, "InPost ShipX - Paczka zwrotna na paczkomat", SpedytorEnum.InPost, InterfejsPrzewoznika.InPostShipX);
             Dodaj(MetodaEksportuEnum.Dhl24Zwrot, "DHL24 - Zwrot", SpedytorEnum.Dhl, InterfejsPrzewoznika.Dhl);
             Dodaj(MetodaEksportuEnum.PaczkaWRuchAllegro, "Paczka w RUCHu - Allegro", SpedytorEnum.RUCH, InterfejsPrzewoznika.Ruch);
             Dodaj(MetodaEksportuEnum.SkyLogistic, "SkyLogistic", SpedytorEnum.SkyLogistic, InterfejsPrzewoznika.SkyLogistic);
@@ -143,6 +145,8 @@ namespace DorvaTor.ModelSTD.COMON
             Dodaj(MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie, "Wysyłam z Allegro - Allegro DPD odbiór w punkcie", SpedytorEnum.Allegro, WZA);
             Dodaj(MetodaEksportuEnum.PocztaValroviaKurier2021, "Poczta Polska - Valrovia Kurier 2021", PP, EN);
             Dodaj(MetodaEksportuEnum.PocztaValroviaKurierNaDzis, "Poczta Polska - Valrovia Kurier na dziś", PP, EN);
+            Dodaj(MetodaEksportuEnum.Doreczenie, "Poczta Polska - Doręczenie", PP, EN);
+            Dodaj(MetodaEksportuEnum.DoreczenieLPAN, "Poczta Polska - Doręczenie LPAN", PP, EN);
             Dodaj(MetodaEksportuEnum.CzechLogisticFofr, "Czech Logistic - FOFR", SpedytorEnum.CzechLogistic, InterfejsPrzewoznika.CzechLogistic);
             Dodaj(MetodaEksportuEnum.CzechLogisticGeis, "Czech Logistic - GEIS", SpedytorEnum.CzechLogistic, InterfejsPrzewoznika.CzechLogistic);
             Dodaj(MetodaEksportuEnum.PacketaChpost, "Packeta - CH Post", SpedytorEnum.Packeta, InterfejsPrzewoznika.Packetery);

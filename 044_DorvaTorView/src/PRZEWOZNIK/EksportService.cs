@@ -218,7 +218,8 @@ namespace DorvaTor.View.PRZEWOZNIK
             }
 
             // Every Poczta Polska product, including its single-label variants, goes through one
-            // branch.
+            // branch. The two Doreczenie methods are split off inside it because they take a
+            // manually entered dispatch number instead of the electronic sender service.
             if (interfejs == InterfejsPrzewoznika.ElektronicznyNadawca)
             {
                 KontaPocztyPolskiej kontaPoczty = _historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PocztaPolskaKonta);
@@ -226,8 +227,44 @@ namespace DorvaTor.View.PRZEWOZNIK
 
                 ModelSTD.INTERFEJSY.IKontoDostepowe kp = WybierzKonto(metoda, kd, paczka);
                 Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaType przesylka = paczka.GetListPoczty(metoda, _bazaUstawienPlikowych, _historia, kontaPoczty.GetKonto(kp.Id));
+                // The service is created before the Doreczenie split, so it is also built on the
+                // manual path, where it is never used. GetKonto takes the Id of the account picked
+                // above.
                 ElektronicznyNadawcaEksportService elektronicznyNadawcaService = new ElektronicznyNadawcaEksportService(kontaPoczty.GetKonto(kp.Id), null, _windowService, _messageService, _wyszukiwarkaKontrahentow, _historia, _zapisywarkaDanychListu);
-                if (elektronicznyNadawcaService.PrzygotujListWElektronicznymNadawcy(paczka, przesylka, zEdycja, metoda, _historia))
+                if (metoda == MetodaEksportuEnum.Doreczenie || metoda == MetodaEksportuEnum.DoreczenieLPAN)
+                {
+                    // The form needs the method on the shipment so that it shows the Doreczenie
+                    // variant. It must be set before the view model copies the shipment.
+                    przesylka.Metoda = metoda;
+                    FormularzListuPocztyViewModel vm = new FormularzListuPocztyViewModel(przesylka, "Wprowadź numer nadawczy", _historia, new StanPrzygotowaniaListu(), _windowService, _messageService, _wyszukiwarkaKontrahentow, (KontoPocztyPolskiej)kp, _historia);
+                    (new FormularzListuPocztyView(vm)).ShowDialog();
+
+                    // If the dialog was skipped, nothing is written to history and wyeksportowana
+                    // stays null.
+                    if (!vm.CzyPominiety)
+                    {
+                        przesylka = vm.Przesylka;
+
+                        RekordListuPoczty r = RekordListuPocztyKonwerter.KonwertujBezNumerowPaczek(przesylka);
+                        // A fresh GUID, formatted with "N" as 32 hex digits without hyphens and
+                        // then upper-cased, gives each manual record its own key even when the
+                        // same parcel is shipped twice.
+                        r.NumerGuid = System.Guid.NewGuid().ToString("N").ToUpper();
+                        r.ZapiszDaneZrodla(paczka.GetDaneZrodla(), paczka.GetDataImportu(), kp);
+                        r.SetNadanie(vm.NumerNadawczy, System.DateTime.Now);
+                        // The database ID must be assigned before GetRekordHistorii builds the
+                        // history entry that the parcel keeps as its shipment.
+                        r.ID = _historia.DodajList(r);
+                        ModelSTD.INTERFEJSY.IHistoriaSlownikKrajow _slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(_historia);
+                        // The shipment is attached to the parcel in memory. This is what the
+                        // closing log line reads as NumerListu, and what the reship check later
+                        // sees through GetSkroconeNadanie.
+                        paczka.SetNadanie(r.GetRekordHistorii(_slownikKrajow));
+
+                        wyeksportowana = paczka;
+                    }
+                }
+                else if (elektronicznyNadawcaService.PrzygotujListWElektronicznymNadawcy(paczka, przesylka, zEdycja, metoda, _historia))
                 {
                     wyeksportowana = paczka;
                 }

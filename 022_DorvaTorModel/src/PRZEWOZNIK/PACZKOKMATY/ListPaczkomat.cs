@@ -399,9 +399,32 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
             rekordHistorii.LiczbaPaczek = 1;
             rekordHistorii.WagaPaczek = 0.0M;
             rekordHistorii.AdresPunktuOdbioru = this.AdresPaczkomatu;
+            // In this export mode the recipient is recorded as the locker itself. The name is the
+            // locker code, the address is blank, the country is fixed to PL, and contact details
+            // come from the top-level recipient email and phone. sloKraje is used only in this
+            // branch, so it must be non-null only when this mode is set.
+            if (this.MetodaEksportu == MetodaEksportuEnum.NEO_LONGONE_KOMPATYBILNY)
             {
-                // Here Odbiorca is dereferenced without a null check, so it must be set. The
-                // constructor and Konwertuj both guarantee that, but the setter accepts null.
+                rekordHistorii.NazwaOdbiorcy = this.Paczkomat;
+                rekordHistorii.NumerNIPOdbiorcy = string.Empty;
+                rekordHistorii.ImieOdbiorcy = string.Empty;
+                rekordHistorii.NazwiskoOdbiorcy = string.Empty;
+                rekordHistorii.KodKrajuOdbiorcy = "PL";
+                rekordHistorii.NazwakrajuOdbiorcy = sloKraje.GetNazwaKraju("PL");
+                rekordHistorii.KodPocztowyOdbiorcy = string.Empty;
+                rekordHistorii.MiastoOdbiorcy = string.Empty;
+                rekordHistorii.UlicaOdbiorcy = string.Empty;
+                rekordHistorii.NumerDomuOdbiorcy = string.Empty;
+                rekordHistorii.NumerLokaluOdbiorcy = string.Empty;
+                rekordHistorii.EmailOdbiorcy = this.EmailOdbiorcy;
+                rekordHistorii.TelefonOdbiorcy = this.NumerTelefonuOdbiorcy;
+                rekordHistorii.CzyFirma = false;
+            }
+            else
+            {
+                // Here Odbiorca is dereferenced without a null check, so it must be set whenever
+                // the export mode is not the one above. The constructor and Konwertuj both
+                // guarantee that, but the setter accepts null.
                 rekordHistorii.NazwaOdbiorcy = this.Odbiorca.NazwaFirmy;
                 rekordHistorii.NumerNIPOdbiorcy = string.Empty;
                 rekordHistorii.ImieOdbiorcy = this.Odbiorca.Imie;

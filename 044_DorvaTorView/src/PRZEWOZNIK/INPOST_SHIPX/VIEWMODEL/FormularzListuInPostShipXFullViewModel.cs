@@ -342,6 +342,36 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     Podpaczki = list.Podpaczki.ToObservableCollection();
                     break;
                 }
+                case MetodaEksportuEnum.InPostShipXAllegroPolecony:
+                {
+                    CzyWlaczonePobranie = true;
+                    CzyWlaczoneUbezpieczenie = true;
+                    CzyWlaczoneSposobyNadania = true;
+                    CzyWlaczoneDaneAllegro = true;
+                    CzyWlaczonePodpaczki = true;
+                    Podpaczki = list.Podpaczki.ToObservableCollection();
+                    break;
+                }
+                case MetodaEksportuEnum.InPostShipXAllegroKurier:
+                {
+                    CzyWlaczonePobranie = true;
+                    CzyWlaczoneUbezpieczenie = true;
+                    CzyWlaczoneSposobyNadania = true;
+                    CzyWlaczoneDaneAllegro = true;
+                    CzyWlaczonePodpaczki = true;
+                    Podpaczki = list.Podpaczki.ToObservableCollection();
+                    break;
+                }
+                case MetodaEksportuEnum.InPostShipXPaczkaZwrotnaNaPaczkomat:
+                {
+                    CzyWlaczonePobranie = true;
+                    CzyWlaczoneUbezpieczenie = true;
+                    CzyWlaczoneSposobyNadania = true;
+                    CzyWlaczoneDaneAllegro = true;
+                    CzyWlaczonePodpaczki = true;
+                    Podpaczki = list.Podpaczki.ToObservableCollection();
+                    break;
+                }
             }
         }
 
