@@ -155,9 +155,42 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY.VIEWMODEL
                 WlaczPobranie = true;
                 WlaczTypPaczki = true;
             }
+            else if (list.MetodaEksportu == MetodaEksportuEnum.InPostAllegroKurier)
+            {
+                WstawDaneOdbiorcy = true;
+                WlaczDanePaczkomatow = false;
+                WlaczDaneAllegro = true;
+                WlaczPobranie = true;
+                WlaczTypPaczki = false;
+            }
+            else if (list.MetodaEksportu == MetodaEksportuEnum.InPostAllegroMiniPaczka)
+            {
+                WstawDaneOdbiorcy = true;
+                WlaczDanePaczkomatow = false;
+                WlaczNadanieWPaczkomacie = true;
+                WlaczDaneAllegro = true;
+                WlaczPobranie = true;
+                WlaczTypPaczki = true;
+
+                // For this method the type list is narrowed from every enum name to types A and B.
+                TypyPaczek = new ObservableCollection<string>
+                {
+                    TypPaczkiPaczkomat.A.ToString(),
+                    TypPaczkiPaczkomat.B.ToString()
+                };
+            }
             else if (list.MetodaEksportu == MetodaEksportuEnum.InPostAllegro)
             {
                 WstawDaneOdbiorcy = false;
+                WlaczDanePaczkomatow = true;
+                WlaczNadanieWPaczkomacie = true;
+                WlaczDaneAllegro = true;
+                WlaczPobranie = true;
+                WlaczTypPaczki = true;
+            }
+            else if (list.MetodaEksportu == MetodaEksportuEnum.InPostAllegroPaczkomaty)
+            {
+                WstawDaneOdbiorcy = true;
                 WlaczDanePaczkomatow = true;
                 WlaczNadanieWPaczkomacie = true;
                 WlaczDaneAllegro = true;
