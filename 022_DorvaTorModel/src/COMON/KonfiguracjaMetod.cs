@@ -10,7 +10,8 @@ using System.Linq;
 namespace DorvaTor.Model.COMON
 {
     /// <summary>
-    /// Holds one record per module and export method.
+    /// Holds one record per module and export method. The module folding in the getters decides
+    /// which stored records a given module actually sees.
     /// </summary>
     [Serializable]
     public class KonfiguracjaMetod : IUstawienieZapisywalneDoPliku, IKonfiguracjaMetodDlaModulu
@@ -40,6 +41,11 @@ namespace DorvaTor.Model.COMON
         /// </summary>
         public List<RekordKonfiguracjiMetody> GetKonfiguracjeDlaModulu(Zrodlo modul)
         {
+            // MojaPaczka, AllegroOneShipment and OneShipment share one set of records, stored
+            // under MojaPaczka. Asking for any of the three returns the same records. A record
+            // whose Modul is AllegroOneShipment or OneShipment is never returned here.
+            if (modul == Zrodlo.MojaPaczka || modul == Zrodlo.AllegroOneShipment || modul == Zrodlo.OneShipment)
+                modul = Zrodlo.MojaPaczka;
             // A linear scan over all records on every call. The result always reflects Rekordy as
             // it is at call time, with nothing cached.
             return Rekordy.Where(k => k.Modul == modul).ToList();
@@ -50,8 +56,8 @@ namespace DorvaTor.Model.COMON
         /// Turns the module's records into one flag pair per carrier service: whether it appears in
         /// the right-click menu and whether it appears in the menu's edit variant. Each block
         /// writes its own distinct properties, so the blocks can be reordered, and a new block can
-        /// be added anywhere without affecting the others. Example: Rekordy holds (Allegro,
-        /// FedEx, Wlaczona=true, menu=true, edit=false). A call with Allegro gives Fedex=true
+        /// be added anywhere without affecting the others. Example: Rekordy holds (MojaPaczka,
+        /// FedEx, Wlaczona=true, menu=true, edit=false). A call with OneShipment gives Fedex=true
         /// and FedexEdycja=false.
         /// </summary>
         public MetodyMenuKontekstowego GetKonfiguracjaMetodKontekstowych(Zrodlo modul)
@@ -61,7 +67,7 @@ namespace DorvaTor.Model.COMON
             // and properties with no matching block at all.
             var result = new MetodyMenuKontekstowego();
             // Fetched once and reused by every block, so all lookups below see the same snapshot
-            // of the module's records.
+            // of the module's records, with the shipment-module folding already applied.
             var konfiguracja = this.GetKonfiguracjeDlaModulu(modul);
             // Each block takes only the first record for its method. Where(...).FirstOrDefault()
             // and FirstOrDefault(...) are interchangeable here and give the same result.
@@ -940,6 +946,11 @@ namespace DorvaTor.Model.COMON
 
         public RekordKonfiguracjiMetody GetKonfiguracjeDlaModulu(Zrodlo modul, MetodaEksportuEnum metoda)
         {
+            // Same folding as in the list overload. MojaPaczka is left as it is and already
+            // matches itself, so all three modules resolve to the MojaPaczka records in both
+            // lookups.
+            if (modul == Zrodlo.AllegroOneShipment || modul == Zrodlo.OneShipment)
+                modul = Zrodlo.MojaPaczka;
             // Returns null when the module has no record for this method. If Rekordy holds several
             // records with the same key, for example because the list was assigned directly
             // through the property, the first in list order wins and the rest are shadowed.
@@ -949,7 +960,9 @@ namespace DorvaTor.Model.COMON
         /// <summary>
         /// Replaces records by their (Modul, Metoda) key. For each incoming record, every existing
         /// record with the same key is removed and the incoming one is appended. Keys are compared
-        /// exactly as given. An empty list changes nothing. A null
+        /// exactly as given, with no module remapping, while both getters look only under
+        /// MojaPaczka for AllegroOneShipment and OneShipment. A record stored under one of those
+        /// two modules is therefore never returned by them. An empty list changes nothing. A null
         /// list throws from the foreach before Rekordy is touched.
         /// </summary>
         public void SetKonfiguracjeDlaModulu(List<RekordKonfiguracjiMetody> rekordy)
