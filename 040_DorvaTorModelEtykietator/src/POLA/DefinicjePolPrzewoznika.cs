@@ -161,9 +161,9 @@ namespace DorvaTor.Model.Etykietator.POLA
         private static List<DefinicjaPolaPrzewoznika> GetPacketa()
         {
             var listaDefinicji = new List<DefinicjaPolaPrzewoznika>();
-            // Every method of this interface gets fields; the catalogue offers each method to every
-            // source.
-            foreach (var metoda in MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.Packetery))
+            // Only methods of this interface that are available to the Etykietator source get fields,
+            // so a method registered for other sources alone produces nothing here.
+            foreach (var metoda in MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.Packetery).Where(x => x.DostepneDla.Contains(Zrodlo.Etykietator)))
             {
                 var defieincja = GetPacketa(metoda.Metoda);
                 listaDefinicji.AddRange(defieincja);
@@ -185,9 +185,9 @@ namespace DorvaTor.Model.Etykietator.POLA
         {
             List<DefinicjaPolaPrzewoznika> definicje = new List<DefinicjaPolaPrzewoznika>();
             // The eMAG method has its own field set, and the generic Czech Logistic fields are not
-            // added for it. Every other method of the interface gets the generic set, so
+            // added for it. Every other Etykietator method of the interface gets the generic set, so
             // one call can add the same field IDs several times, once per method.
-            foreach (var metoda in MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.CzechLogistic))
+            foreach (var metoda in MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.CzechLogistic).Where(x => x.DostepneDla.Contains(Zrodlo.Etykietator)))
             {
                 // An equality test on the enum value, so only this exact method takes the eMAG
                 // branch. A new eMAG-like method would fall into the generic branch unless it is
@@ -264,10 +264,10 @@ namespace DorvaTor.Model.Etykietator.POLA
         {
             // Materialised with ToList because it is enumerated twice, once by Any and once by the
             // loop.
-            List<MetodaEksportu> metody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.GlsHuMyGls).ToList();
+            List<MetodaEksportu> metody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.GlsHuMyGls).Where(x => x.DostepneDla.Contains(Zrodlo.Etykietator)).ToList();
 
-            // An empty list, never null, is returned when the catalogue has no GLS HU method.
-            // Callers can AddRange the result directly.
+            // An empty list, never null, is returned when no GLS HU method is available for
+            // Etykietator. Callers can AddRange the result directly.
             if (!metody.Any())
             {
                 return new List<DefinicjaPolaPrzewoznika>();
@@ -582,7 +582,7 @@ namespace DorvaTor.Model.Etykietator.POLA
             // The list is materialised once, so the singleton's methods are enumerated a single
             // time even though the loop below builds a full field set per method. With no matching
             // methods the result is an empty list, not null.
-            var metody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.PostInternational).ToList();
+            var metody = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.PostInternational).Where(x => x.DostepneDla.Contains(Zrodlo.Etykietator)).ToList();
             var polaNowe = new List<DefinicjaPolaPrzewoznika>();
 
             foreach (var metoda in metody)
