@@ -17,6 +17,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
         private bool obszarMiastoField;
         private KategoriaType kategoriaField;
         private GabarytType gabarytField;
+        private bool egzemplarzBibliotecznyField;
+        private bool dlaOciemnialychField;
 
         /// <summary>
         /// Lower-case name here, while ListZwyklyType names the same property Adres; bindings and
@@ -128,6 +130,32 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 }
                 this.gabarytField = value;
                 this.OnPropertyChanged("gabaryt");
+            }
+        }
+
+        public bool egzemplarzBiblioteczny {
+            get {
+                return this.egzemplarzBibliotecznyField;
+            }
+            set {
+                if (this.egzemplarzBibliotecznyField == value) {
+                    return;
+                }
+                this.egzemplarzBibliotecznyField = value;
+                this.OnPropertyChanged("egzemplarzBiblioteczny");
+            }
+        }
+
+        public bool dlaOciemnialych {
+            get {
+                return this.dlaOciemnialychField;
+            }
+            set {
+                if (this.dlaOciemnialychField == value) {
+                    return;
+                }
+                this.dlaOciemnialychField = value;
+                this.OnPropertyChanged("dlaOciemnialych");
             }
         }
 

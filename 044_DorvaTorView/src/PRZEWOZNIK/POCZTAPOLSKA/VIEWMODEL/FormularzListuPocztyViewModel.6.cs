@@ -421,6 +421,10 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             CzyAdresOdbiorcyWlaczony = true;
             Adres = paczka.adres;
+            CzyDlaOciemnialychWlaczone = true;
+            DlaOciemnialych = paczka.dlaOciemnialych;
+            CzyEgzemplarzBibliotecznyWlaczony = true;
+            EgzemplarzBiblioteczny = paczka.egzemplarzBiblioteczny;
             CzyPosteRestanteWlaczone = true;
             PosteRestante = paczka.posteRestante;
             CzyGabarytWlaczony = true;
@@ -453,6 +457,8 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             paczka.adres = Adres;
             paczka.guid = Guid.NewGuid().ToString().ToUpper().Replace("-", "");
             paczka.ilosc = 1;
+            paczka.dlaOciemnialych = DlaOciemnialych;
+            paczka.egzemplarzBiblioteczny = EgzemplarzBiblioteczny;
             paczka.posteRestante = PosteRestante;
             paczka.gabaryt = Gabaryt;
             paczka.masa = Masa;
