@@ -63,8 +63,9 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             var konwerter = new ListWzaEtykietaKonwerter(metoda, wybraneKonto, _pola, bledyPrzetwarzania, _mapowanieRodzajuOpakowania, _bazaUstawien);
             var list = konwerter.GetList(parametry);
             var resultStan = _api.ZapiszList(list, wybraneKonto, bledyPrzetwarzania);
-            // A prepared list is written to history before its label is downloaded.
-            if (resultStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
+            // A thermal-label-only result also counts as dispatched and is written to history, but
+            // it skips the separate label download.
+            if (resultStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList || resultStan.Status == StatusPrzygotowaniaListu.TylkoEtykietaTermiczna)
             {
                 list.SetNadanie(resultStan.NumerListu, DateTime.Now);
                 list.ID = _historiaListow.DodajList(list);
@@ -75,6 +76,11 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 // Messages are saved before the label is fetched, so they are kept even if the
                 // download fails.
                 _zapisywarka.ZapiszKomunikaty(list.ID, resultStan.GetStanKomunikacji());
+
+                if (resultStan.Status == StatusPrzygotowaniaListu.TylkoEtykietaTermiczna)
+                {
+                    return new StanPrzygotowaniaListuZEtykietami(resultStan);
+                }
 
                 // When the format field is not set, the A4 page size is requested.
                 var formatEtykiet = sprawdz.CzyUstawione(IdPolaPrzewoznika.WzaFormatEtykiety) ? 

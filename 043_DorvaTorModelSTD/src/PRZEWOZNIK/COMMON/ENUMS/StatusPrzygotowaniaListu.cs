@@ -27,7 +27,13 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS
         /// be stored.
         /// </summary>
         WeryfikacjaWewnetrzna = 6,
-        ZarejestrowanoListBrakNumeru = 7
+        ZarejestrowanoListBrakNumeru = 7,
+
+        /// <summary>
+        /// The list was registered and its thermal label came with it, so no separate label
+        /// download follows.
+        /// </summary>
+        TylkoEtykietaTermiczna = 8
 
     }
 }
