@@ -24,6 +24,14 @@ namespace DorvaTor.Model.PRZEWOZNIK.NUMERY
 
 
 
+            // 12 digits; keeps the first 11.
+            wynik.Add(new WarunekRozpoznaniaNumeru()
+            {
+                MetodaPrzewoznika = MetodaEksportuEnum.Pekaes,
+                WyrazeniaSprawdzajace = new List<string>() { @"^[0-9]{12,12}$" },
+                WyrazenieWyciagajace = @"(?<=^).{11,11}"
+            });
+
             // 16 digits; keeps the first 13. The three rules differ in length, so one scan matches
             // at most one rule.
             wynik.Add(new WarunekRozpoznaniaNumeru()
