@@ -74,8 +74,9 @@ namespace DorvaTor.Model.KOMPLETACJA
             fbc.Parameters["STAN_TMP"].Value = Encoding.UTF8.GetBytes(stanTmp);
 
 
-            // The documents of a session get the picking state, as UpdateKompletacja keeps it.
-            var stan = TypStanuRekorduZrodlowego.StatusKompletacji;
+            // A session that is already finished marks its documents as finished; otherwise their
+            // state starts as not finished.
+            var stan = nowa.CzyZakonczona ? TypStanuRekorduZrodlowego.WeryfikacjaKompletnosciZakonczona : TypStanuRekorduZrodlowego.WeryfikacjaKompletnosciNieZakonczona;
             var stanParser = new ZrodloStany(HistoriaOgolna.FORMAT_DATY, HistoriaOgolna.Kultura);
             string strStan = stanParser.PrzygotujInsert(nowa.Zrodlo, nowa.Audyt.DataUtworzenia, nowa.Audyt.IdUzytkownikaWprowadzajacego, 
                 stan, 0, 0, idKompletacji);
