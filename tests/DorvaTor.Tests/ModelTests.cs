@@ -58,6 +58,34 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
+        public void KonfiguracjaMetod_ModulyPrzesylekCzytajaRekordyMojaPaczka()
+        {
+            var konfiguracja = new KonfiguracjaMetod();
+            konfiguracja.Rekordy.Add(new RekordKonfiguracjiMetody { Modul = Zrodlo.MojaPaczka, Metoda = MetodaEksportuEnum.FedEx, Wlaczona = true, WlaczonaWMenuKontekstowym = true });
+            konfiguracja.Rekordy.Add(new RekordKonfiguracjiMetody { Modul = Zrodlo.OneShipment, Metoda = MetodaEksportuEnum.TBA, Wlaczona = true, WlaczonaWMenuKontekstowym = true });
+
+            Assert.True(konfiguracja.GetKonfiguracjaMetodKontekstowych(Zrodlo.OneShipment).Fedex);
+            Assert.False(konfiguracja.GetKonfiguracjaMetodKontekstowych(Zrodlo.OneShipment).Tba);
+            Assert.Equal(MetodaEksportuEnum.FedEx, konfiguracja.GetKonfiguracjeDlaModulu(Zrodlo.AllegroOneShipment, MetodaEksportuEnum.FedEx).Metoda);
+            Assert.Empty(konfiguracja.GetKonfiguracjeDlaModulu(Zrodlo.Allegro));
+        }
+
+        [Fact]
+        public void Paczkomat_WTrybieZgodnymZNeoOdbiorcaWHistoriiJestPaczkomat()
+        {
+            var list = new Model.PRZEWOZNIK.PACZKOKMATY.ListPaczkomat
+            {
+                MetodaEksportu = MetodaEksportuEnum.NEO_LONGONE_KOMPATYBILNY, Paczkomat = "KRA01M", EmailOdbiorcy = "jan@example.com", NumerTelefonuOdbiorcy = "600100200"
+            };
+            var kraje = new Model.SLOWNIKI.LokalnySlownikKrajow(new List<DorvaTor.ModelSTD.SLOWNIKI.Kraj> { new DorvaTor.ModelSTD.SLOWNIKI.Kraj { Kod = "PL", Nazwa = "Polska" } });
+
+            var wpis = list.GetRekordHistorii(kraje);
+
+            Assert.Equal(("KRA01M", "PL", "Polska", "", "jan@example.com", "600100200", false),
+                (wpis.NazwaOdbiorcy, wpis.KodKrajuOdbiorcy, wpis.NazwakrajuOdbiorcy, wpis.MiastoOdbiorcy, wpis.EmailOdbiorcy, wpis.TelefonOdbiorcy, wpis.CzyFirma));
+        }
+
+        [Fact]
         public void Ustawienia_BrakPlikuDajeUstawieniaDomyslne()
         {
             var baza = new UstawieniaZPliku(NowyKatalog());

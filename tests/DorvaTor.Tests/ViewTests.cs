@@ -5,6 +5,7 @@ using DorvaTor.Model.PRZEWOZNIK.DPD;
 using DorvaTor.Model.PRZEWOZNIK.MODULY;
 using DorvaTor.Model.PRZEWOZNIK.RHENUS;
 using DorvaTor.Model.PRZEWOZNIK.RHENUS.ENUMS;
+using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.ATRYBUTY;
 using DorvaTor.ModelSTD.ATRYBUTY.ENUMS;
 using DorvaTor.ModelSTD.COMMON;
@@ -231,6 +232,36 @@ namespace DorvaTor.Tests
             Assert.Equal(new[] { "Allegro Kurier DPD - DPD (" + DpdBezPobrania + "#A)", "Allegro Kurier DPD - DPD-2 (" + DpdBezPobrania + "#B)" }, okno.Pokazane);
 
             Assert.Throws<InvalidOperationException>(() => new WyborUslugWzaService(new OknoWyboruUmowy()).GetIdUslugi(konto, MetodaEksportuEnum.WzaAllegroDpd, false, "PL"));
+        }
+
+        // ---------- POCZTA POLSKA: a Doreczenie letter is recorded with the dispatch number typed in by hand ----------
+
+        /// <summary>
+        /// What EksportService does on the Doreczenie path once its form is confirmed (the form itself is WPF): the
+        /// method routes into the Poczta Polska branch, the record gets a fresh GUID and the typed number, goes to
+        /// history, and its history entry is what the parcel keeps.
+        /// </summary>
+        [Fact]
+        public void PocztaDoreczenie_RekordZNumeremRecznymZapisanyWHistorii()
+        {
+            var historia = NowaHistoria();
+            Assert.Equal(InterfejsPrzewoznika.ElektronicznyNadawca, MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.DoreczenieLPAN).Interfejs);
+            var przesylka = new Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaPoleconaKrajowaType
+            {
+                Metoda = MetodaEksportuEnum.DoreczenieLPAN,
+                adres = new Model.PRZEWOZNIK.POCZTAPOLSKA.AdresPoczty { Nazwa = "Jan Nowak", Ulica = "Długa", NumerDomu = "5", KodPocztowy = "00-950", Miejscowosc = "Warszawa", Kraj = "Polska" }
+            };
+
+            var r = Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY.RekordListuPocztyKonwerter.KonwertujBezNumerowPaczek(przesylka);
+            r.NumerGuid = Guid.NewGuid().ToString("N").ToUpper();
+            r.ZapiszDaneZrodla(new DaneZrodla { Id = "9", Rodzaj = Zrodlo.SubiektGT, Numer = "FS 9/2024", NazwaBazy = "FIRMA" }, DateTime.Now, null);
+            r.SetNadanie("00659007734000012345", DateTime.Now);
+            r.ID = historia.DodajList(r);
+            var wpis = r.GetRekordHistorii(IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia));
+
+            Assert.True(r.ID > 0);
+            Assert.Equal(32, r.NumerGuid.Length);
+            Assert.Equal(("00659007734000012345", MetodaEksportuEnum.DoreczenieLPAN, "FS 9/2024"), (wpis.NumerListu, wpis.MetodaEksportu, wpis.NumerPms));
         }
 
         // ---------- ADMINISTRACJA: switching on a carrier's module offers its methods in every module they serve ----------
