@@ -67,7 +67,7 @@ namespace DorvaTor.SELLO.DO_PACZKOMAT
         public ICommand PokazOknoUstawienMaksymalnychWymiarowPaczki => new RelayCommand(() =>
         {
             var vm = new UstawieniaDefinicjeMaksymalnychWymiarowPaczkiPaczkomatViewModel(Ustawienia.MaksymalnyWymiarowPaczkiPaczkomat);
-            _windowService.ShowWindow(vm, "Definicja maksymalnych wymiarów paczki paczkomat");
+            _windowService.ShowWindow(vm, "Definicja maksymalnych wymiarów paczki (paczkomat)");
             if (vm.CzyZapisany)
             {
                 Ustawienia.MaksymalnyWymiarowPaczkiPaczkomat = vm.Ustawienia;

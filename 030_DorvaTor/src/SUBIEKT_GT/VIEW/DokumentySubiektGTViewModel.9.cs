@@ -391,7 +391,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 				SUBIEKT_GT.INTERFEJSY.PoleWlasneSubiektGT pole = _set.IdTransakcjiAllegroRestZPolaWlasnegoPola?.FirstOrDefault(x => x.TypDokumentu == dokument.TypDokumentu);
 				if (pole == null)
 				{
-					Loger.Instance.ZalogujInformacje("Brak pola własnego z id transakcji allegro dla typu dokumentu " + dokument.TypDokumentu);
+					Loger.Instance.ZalogujInformacje("Brak pola własnego z id transakcji Allegro dla typu dokumentu " + dokument.TypDokumentu);
 					return string.Empty;
 				}
 				return WartoscWgWyrazenia(dokument.PolaWlasne.PobierzZawartoscPolaPoNazwie(pole.NazwaKolumny), _set.IdTransakcjiAllegroZPolaWlasnegoRestRegex);
