@@ -21,7 +21,7 @@ namespace DevExpress.Xpf.Grid
         }
 
         public static readonly DependencyProperty HeaderProperty =
-            DependencyProperty.Register(nameof(Header), typeof(object), typeof(GridColumn), new FrameworkPropertyMetadata(default(object), FrameworkPropertyMetadataOptions.None));
+            DependencyProperty.Register(nameof(Header), typeof(object), typeof(GridColumn), new FrameworkPropertyMetadata(default(object), OnWidokZmieniony));
 
         public object Header
         {
@@ -30,7 +30,7 @@ namespace DevExpress.Xpf.Grid
         }
 
         public static readonly DependencyProperty VisibleProperty =
-            DependencyProperty.Register(nameof(Visible), typeof(bool), typeof(GridColumn), new FrameworkPropertyMetadata(true, FrameworkPropertyMetadataOptions.None));
+            DependencyProperty.Register(nameof(Visible), typeof(bool), typeof(GridColumn), new FrameworkPropertyMetadata(true, OnWidokZmieniony));
 
         public bool Visible
         {
@@ -240,6 +240,14 @@ namespace DevExpress.Xpf.Grid
 
         /// <summary>Type of the bound field, taken from the data source when columns are generated.</summary>
         public Type FieldType { get; internal set; } = typeof(object);
+
+        /// <summary>Set by the grid that holds the column: rebuilds its table when the column's header or visibility changes.</summary>
+        internal Action WidokZmieniony;
+
+        private static void OnWidokZmieniony(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((GridColumn)d).WidokZmieniony?.Invoke();
+        }
 
         /// <summary>True when the column's values come from CustomUnboundColumnData instead of a field of the row.</summary>
         internal bool Niezwiazana

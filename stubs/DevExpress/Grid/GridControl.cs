@@ -90,7 +90,12 @@ namespace DevExpress.Xpf.Grid
 
         public GridControl()
         {
-            Columns.CollectionChanged += (s, e) => UstawKolumnyTabeli();
+            Columns.CollectionChanged += (s, e) =>
+            {
+                foreach (GridColumn kolumna in Columns)
+                    kolumna.WidokZmieniony = UstawKolumnyTabeli;
+                UstawKolumnyTabeli();
+            };
         }
 
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
