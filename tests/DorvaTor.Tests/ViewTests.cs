@@ -1,10 +1,14 @@
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.INTERFEJSY;
+using DorvaTor.Model.Baza;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
+using DorvaTor.Model.PRZEWOZNIK.GLS_HU;
+using DorvaTor.Model.PRZEWOZNIK.GLS_HU.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.MODULY;
 using DorvaTor.Model.PRZEWOZNIK.RHENUS;
 using DorvaTor.Model.PRZEWOZNIK.RHENUS.ENUMS;
+using DorvaTor.Model.USTAWIENIA;
 using DorvaTor.ModelSTD.ATRYBUTY;
 using DorvaTor.ModelSTD.ATRYBUTY.ENUMS;
 using DorvaTor.ModelSTD.COMMON;
@@ -25,6 +29,7 @@ using DorvaTor.View.ADMINISTRACJA.MODEL;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
 using DorvaTor.View.HISTORIA;
+using DorvaTor.View.PRZEWOZNIK.GLS_HU;
 using DorvaTor.View.PRZEWOZNIK.RHENUS;
 using DorvaTor.View.PRZEWOZNIK.WZA;
 using System;
@@ -231,6 +236,54 @@ namespace DorvaTor.Tests
             Assert.Equal(new[] { "Allegro Kurier DPD - DPD (" + DpdBezPobrania + "#A)", "Allegro Kurier DPD - DPD-2 (" + DpdBezPobrania + "#B)" }, okno.Pokazane);
 
             Assert.Throws<InvalidOperationException>(() => new WyborUslugWzaService(new OknoWyboruUmowy()).GetIdUslugi(konto, MetodaEksportuEnum.WzaAllegroDpd, false, "PL"));
+        }
+
+        // ---------- GLS HU/RO/SK: the list screen's settings panel, column names and saving a list ----------
+
+        /// <summary>Names each column asked about "Kod klienta" (the GLS list form holds WPF types, so no form opens here).</summary>
+        class OknaGls : IWindowService
+        {
+
+            public void ShowWindow(object viewModel, string nazwa)
+            {
+                var vm = (OknoZapytaniaOWartoscViewModel)viewModel;
+                vm.Wartosc = "Kod klienta";
+                typeof(UstawieniaViewModelBase).GetProperty(nameof(UstawieniaViewModelBase.CzyZapisany)).SetValue(vm, vm.PrzedZapisem());
+            }
+
+            public double ShowWindowResize(object viewModel, string nazwa, double szerokosc) { throw new InvalidOperationException(nazwa); }
+        }
+
+        [Fact]
+        public void GlsHu_PanelUstawienNazwyKolumnIPrzyciskiZapisu()
+        {
+            var historia = NowaHistoria();
+            var konta = new KontaGlsHu();
+            // the list screen looks lists up by the account's id as the history writes it (upper case)
+            konta.Konta.Add(new KontoGlsHu { Nazwa = "Budapeszt", Id = Guid.NewGuid().ToString("N").ToUpper() });
+            historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.GlsHuKonta, Serializacja.SerializeObjectToString(konta));
+            var zapisany = new ListGlsHu { MetodaEksportu = MetodaEksportuEnum.GlsHungary, LiczbaPaczek = 1 };
+            zapisany.ZapiszDaneRecznego(konta.Konta[0]);
+            zapisany.SetNadanie("GLS-1", DateTime.Now);
+            historia.DodajList(zapisany);
+            var vm = new ListyGlsHuViewModel(new BazaDanychPP(historia.Baza.ConnectionString), new FiltryAplikacji(), new OknaGls(), null, null, null, null, null,
+                new UstawieniaZPliku(Path.GetTempPath()), historia, historia, historia, historia, KrajGlsHu.Wegry, historia, null, historia);
+
+            vm.PokazUstawieniaCommand.Execute(null);
+            Assert.True(vm.PokazUstawienia);
+            vm.PokazUstawieniaCommand.Execute(null);
+            Assert.False(vm.PokazUstawienia);
+
+            // the view puts the grid's hideable columns here; only the shown one is named
+            vm.Atrybuty.Add(new AtrybutKolumnyGlsHu { Header = "Atrybut 1", Widzialny = true });
+            vm.Atrybuty.Add(new AtrybutKolumnyGlsHu { Header = "Atrybut 2" });
+            vm.NazwijCommand.Execute(null);
+            Assert.Equal(new[] { "Kod klienta", "Atrybut 2" }, vm.Atrybuty.Select(x => x.Header));
+
+            // a list of the program is on the screen, so the save buttons offer saving it again
+            Assert.True(vm.Generator.HasPP2Export);
+            Assert.Equal("Zapisz list ręczny", vm.SaveCommandDefault.ToString());
+            Assert.Equal(new[] { "Zapisz list ręczny", "Zapisz ponownie" }, vm.SaveCommandForPP2.Select(x => x.ToString()));
         }
 
         // ---------- ADMINISTRACJA: switching on a carrier's module offers its methods in every module they serve ----------

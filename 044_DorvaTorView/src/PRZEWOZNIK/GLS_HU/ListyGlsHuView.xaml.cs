@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using DorvaTor.Model.PRZEWOZNIK.GLS_HU;
@@ -20,6 +21,15 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
             // Restores the saved column layout once the grid exists, so this must come after
             // InitializeComponent.
             GridControllHelpers.RestoreLayout(DgGlsHuListy, vm.LayoutZestawienia);
+            // The column-visibility list: each column the user may hide, tied both ways to its item.
+            foreach (GridColumn kolumna in DgGlsHuListy.Columns)
+            {
+                if (!kolumna.AllowChangingVisibility) continue;
+                var atrybut = new AtrybutKolumnyGlsHu { Header = kolumna.Header?.ToString(), Widzialny = kolumna.Visible };
+                kolumna.SetBinding(GridColumn.VisibleProperty, new Binding(nameof(atrybut.Widzialny)) { Source = atrybut, Mode = BindingMode.TwoWay });
+                kolumna.SetBinding(GridColumn.HeaderProperty, new Binding(nameof(atrybut.Header)) { Source = atrybut, Mode = BindingMode.TwoWay });
+                _vm.Atrybuty.Add(atrybut);
+            }
         }
 
         private void BZapiszLayout_OnClick(object sender, RoutedEventArgs e)

@@ -10,6 +10,7 @@ using DorvaTor.ModelSTD.OPAKOWANIA.INTERFEJSY;
 using DorvaTor.ModelSTD.POWIADOMIENIA;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.View.COMMON;
+using DorvaTor.View.COMMON.OKNA_ZAPYTAN;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using System;
 using System.Collections.Generic;
@@ -33,6 +34,9 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
         private readonly KrajGlsHu _kraj;
         private readonly KrajeGlsHuRoznice _roznice;
         private readonly FiltryGlsHu _filtryKraju;
+        private readonly IWyborOpakowan _wyborOpakowan;
+        private readonly ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawienPlikowych _bazaUstawienPlikowych;
+        private readonly IHistoriaDodajList _dodanieListu;
         private UstawieniaWydrukuGlsHuBase _ustWydruku;
         private KontoGlsHu _konto;
 
@@ -59,6 +63,9 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
             _zapisaneEtykiety = zapisaneEtykiety;
             _generowanieManifestu = generowanieManifestu;
             _zmianaStatusu = zmianaStatusu;
+            _wyborOpakowan = wyborOpakowan;
+            _bazaUstawienPlikowych = bazaUstawienPlikowych;
+            _dodanieListu = dodanieListu;
             _kraj = kraj;
             _roznice = new KrajeGlsHuRoznice(kraj, bazaUstawienPlikowych);
             Filtry = filtry;
@@ -82,6 +89,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
                 if (Equals(_wyswietloneListy, value)) return;
                 _wyswietloneListy = value;
                 RaisePropertyChanged(() => WyswietloneListy);
+                Generator = new GeneratorListowGlsHu(value.Any());
             }
         }
 
@@ -106,12 +114,103 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
                 if (_pokazUstawienia == value) return;
                 _pokazUstawienia = value;
                 RaisePropertyChanged(() => PokazUstawienia);
-                RaisePropertyChanged(() => PokazUstawieniaVisibility);
-                RaisePropertyChanged(() => StretchOrLeft);
+                RaisePropertyChanged(nameof(PokazUstawieniaVisibility));
+                RaisePropertyChanged(nameof(StretchOrLeft));
             }
         }
+        /// <summary>
+        /// Shows or hides the settings panel.
+        /// </summary>
+        public ICommand PokazUstawieniaCommand => new RelayCommand(() => PokazUstawienia = !PokazUstawienia);
+
         public Visibility PokazUstawieniaVisibility => PokazUstawienia ? Visibility.Visible : Visibility.Collapsed;
         public HorizontalAlignment StretchOrLeft => PokazUstawienia ? HorizontalAlignment.Stretch : HorizontalAlignment.Left;
+
+        /// <summary>
+        /// The grid's columns that the user may show or hide ("Widoczność kolumn"), filled by the view from its grid.
+        /// </summary>
+        public ObservableCollection<AtrybutKolumnyGlsHu> Atrybuty { get; } = new ObservableCollection<AtrybutKolumnyGlsHu>();
+
+        /// <summary>
+        /// Names the shown columns: asks for each its header, offering the current one; a prompt closed without saving
+        /// keeps it.
+        /// </summary>
+        public ICommand NazwijCommand => new RelayCommand(NazwijCommandExecute);
+        private void NazwijCommandExecute()
+        {
+            var widoczne = Atrybuty.Where(x => x.Widzialny).ToList();
+            if (!widoczne.Any())
+            {
+                MessageService.ShowInformation("Zaznacz w widoczności kolumn te, którym chcesz nadać nazwy.", "Nazwy kolumn");
+                return;
+            }
+            foreach (var atrybut in widoczne)
+            {
+                var okno = new OknoZapytaniaOWartoscViewModel($"Nazwa kolumny „{atrybut.Header}”", atrybut.Header, string.Empty);
+                WindowService.ShowWindow(okno, "Nazwa kolumny");
+                if (okno.CzyZapisany)
+                    atrybut.Header = okno.Wartosc;
+            }
+        }
+
+        private GeneratorListowGlsHu _generator;
+        public GeneratorListowGlsHu Generator
+        {
+            get { return _generator; }
+            private set
+            {
+                _generator = value;
+                RaisePropertyChanged(() => Generator);
+            }
+        }
+
+        /// <summary>
+        /// Saves a list entered by hand: the GLS form opens for a new list of the screen's country.
+        /// </summary>
+        public ICommand SaveCommandDefault => new RelayCommandZOpisem("Zapisz list ręczny", ZapiszListRecznyExecute);
+
+        /// <summary>
+        /// Offered while lists of the program are on the screen: the list entered by hand, or the selected list saved
+        /// again for its document.
+        /// </summary>
+        public List<ICommand> SaveCommandForPP2 => new List<ICommand> { SaveCommandDefault, new RelayCommandZOpisem("Zapisz ponownie", ZapiszPonownieExecute) };
+
+        private void ZapiszListRecznyExecute()
+        {
+            KontrolaUprawnieniaUzytkownika.Kontroluj(_roznice.UprawnieniaListReczny);
+            var list = new ListGlsHu { MetodaEksportu = _roznice.MetodaEksportu, WalutaPobrania = _roznice.GetWaluta(), LiczbaPaczek = 1 };
+            list.Odbiorca.KodKraju = _roznice.GetKodKraju();
+            list.ZapiszDaneRecznego(_konto);
+            ZapiszList(list);
+        }
+
+        private void ZapiszPonownieExecute()
+        {
+            var wybrany = WybraneDoOperacji().FirstOrDefault();
+            if (wybrany == null)
+            {
+                MessageService.ShowError("Zaznacz list, który ma zostać zapisany ponownie.", "Zapis listu");
+                return;
+            }
+            ZapiszList(_historiaGls.GetListGlsHu(wybrany.ID));
+        }
+
+        /// <summary>
+        /// Opens the list in the GLS form and saves what the user saves there as the export service does (sent, stored
+        /// with its label), then reloads the lists.
+        /// </summary>
+        private void ZapiszList(ListGlsHu list)
+        {
+            if (_konto == null)
+            {
+                MessageService.ShowError("Brak konta GLS - dodaj konto w ustawieniach.", "Zapis listu");
+                return;
+            }
+            var eksport = new GlsHuEksportService(_konto, ZapisywarkaDanychListu, _wyborOpakowan, BazaUstawien, _bazaUstawienPlikowych,
+                MessageService, WindowService, _dodanieListu, SlownikPaczek, WyszukiwarkaKontrahentow, SlownikKrajow, _ustWydruku);
+            if (eksport.ZapiszList(list, true))
+                RefreshCommandExecute();
+        }
 
         private bool _czyZaznaczoneWszystkie;
         public bool CzyZaznaczoneWszystkie
