@@ -7,10 +7,10 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using Xunit;
@@ -19,7 +19,7 @@ namespace DorvaTor.Tests
 {
     /// <summary>
     /// Olza Logistic (034): a list turned into the createShipments request as the service serialises it,
-    /// and a reply read by the service (ZapiszList) from a listener on this machine.
+    /// and the request the service (ZapiszList) sends with the account and the reference it fills.
     /// </summary>
     public class ExternalOlzaLogisticTests
     {
@@ -74,61 +74,67 @@ namespace DorvaTor.Tests
         }
 
         /// <summary>
-        /// The service's address is a private field of each service, not a setting, so the service made here has it
-        /// pointed at a listener on this machine that answers every call with the given reply.
+        /// The service calls its own https address through a proxy on this machine, as the other carriers' tests have
+        /// it; the proxy notes each CONNECT and refuses it, so nothing leaves the machine, and the request is read from
+        /// the state the service records with its failed answer. Mono's HttpClient takes its proxy from the environment
+        /// (https_proxy) rather than from WebRequest.DefaultWebProxy, so both name the proxy.
         /// </summary>
-        static StanPrzygotowaniaListu ZapiszListZOdpowiedzia(ListOlza list, string odpowiedz, List<string> wywolania)
+        static StanPrzygotowaniaListu ZapiszList(ListOlza list, List<string> polaczenia)
         {
             var nasluch = new TcpListener(IPAddress.Loopback, 0);
             nasluch.Start();
-            int port = ((IPEndPoint)nasluch.LocalEndpoint).Port;
-            nasluch.Stop();
-
-            var serwer = new HttpListener();
-            serwer.Prefixes.Add("http://127.0.0.1:" + port + "/api/v1/");
-            serwer.Start();
             var obsluga = Task.Run(() =>
             {
                 while (true)
                 {
-                    HttpListenerContext kontekst;
-                    try { kontekst = serwer.GetContext(); }
+                    TcpClient klient;
+                    try { klient = nasluch.AcceptTcpClient(); }
                     catch (Exception) { return; }
-                    wywolania.Add(kontekst.Request.Url.AbsolutePath);
-                    var tresc = Encoding.UTF8.GetBytes(odpowiedz);
-                    kontekst.Response.ContentType = "application/json";
-                    kontekst.Response.OutputStream.Write(tresc, 0, tresc.Length);
-                    kontekst.Response.Close();
+                    using (klient)
+                    {
+                        var czytnik = new StreamReader(klient.GetStream(), Encoding.ASCII);
+                        polaczenia.Add(czytnik.ReadLine());
+                        while (!string.IsNullOrEmpty(czytnik.ReadLine())) { }
+                        var odmowa = Encoding.ASCII.GetBytes("HTTP/1.1 403 Forbidden\r\nContent-Length: 0\r\n\r\n");
+                        klient.GetStream().Write(odmowa, 0, odmowa.Length);
+                    }
                 }
             });
-            // a proxy named by the environment is left out: the listener is on this machine
+            var adres = "http://127.0.0.1:" + ((IPEndPoint)nasluch.LocalEndpoint).Port;
             var proxy = WebRequest.DefaultWebProxy;
-            WebRequest.DefaultWebProxy = new WebProxy();
-            var serwis = new OlzaApiService(new KontoOlza { Login = "jan", Haslo = "tajne" });
-            typeof(OlzaApiService).GetField("Endpoint", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(serwis, "http://127.0.0.1:" + port + "/api/v1/");
+            var proxySrodowiska = Environment.GetEnvironmentVariable("https_proxy");
+            WebRequest.DefaultWebProxy = new WebProxy(adres);
+            Environment.SetEnvironmentVariable("https_proxy", adres);
             try
             {
-                return serwis.ZapiszList(list);
+                return new OlzaApiService(new KontoOlza { Login = "jan", Haslo = "tajne" }).ZapiszList(list);
             }
             finally
             {
                 WebRequest.DefaultWebProxy = proxy;
-                serwer.Close();
+                Environment.SetEnvironmentVariable("https_proxy", proxySrodowiska);
+                nasluch.Stop();
                 obsluga.Wait(5000);
             }
         }
 
         [Fact]
-        public void ZapiszList_BledyPrzesylkiZOdpowiedziJakoKodIOpis()
+        public void ZapiszList_CreateShipmentsZKontemINadanaReferencja()
         {
-            var wywolania = new List<string>();
+            var polaczenia = new List<string>();
             var list = List();
+            list.NumerReferencyjny = "";
 
-            var stan = ZapiszListZOdpowiedzia(list, "{\"status\":{\"responseCode\":0,\"responseDescription\":\"OK\"},\"response\":{\"list_error\":{\"1\":{\"shipmentId\":\"1\",\"responseCode\":401,\"responseDescription\":\"Zly kod pocztowy\"}}}}", wywolania);
+            var stan = ZapiszList(list, polaczenia);
 
-            Assert.Equal(new[] { "/api/v1/createShipments" }, wywolania);
+            Assert.Equal(new[] { "CONNECT panel.olzalogistic.com:443 HTTP/1.1" }, polaczenia);
             Assert.Equal(StatusPrzygotowaniaListu.Blad, stan.Status);
-            Assert.Equal(new[] { "401: Zly kod pocztowy" }, stan.Bledy);
+            var linie = stan.Request.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Equal("https://panel.olzalogistic.com/api/v1/createShipments", linie[1]);
+            var json = JObject.Parse(linie[2]);
+            Assert.Equal(("jan", "tajne"), ((string)json["header"]["apiUser"], (string)json["header"]["apiPassword"]));
+            Assert.True(Guid.TryParse(list.NumerReferencyjny, out _));
+            Assert.Equal(list.NumerReferencyjny, (string)json["payload"][0]["apiCustomRef"]);
             Assert.Null(list.NumerListu);
         }
     }
