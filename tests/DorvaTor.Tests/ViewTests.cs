@@ -290,8 +290,7 @@ namespace DorvaTor.Tests
         {
             var historia = NowaHistoria();
             var konta = new KontaGlsHu();
-            // the list screen looks lists up by the account's id as the history writes it (upper case)
-            konta.Konta.Add(new KontoGlsHu { Nazwa = "Budapeszt", Id = Guid.NewGuid().ToString("N").ToUpper() });
+            konta.Konta.Add(new KontoGlsHu { Nazwa = "Budapeszt" });
             historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.GlsHuKonta, Serializacja.SerializeObjectToString(konta));
             var zapisany = new ListGlsHu { MetodaEksportu = MetodaEksportuEnum.GlsHungary, LiczbaPaczek = 1 };
             zapisany.ZapiszDaneRecznego(konta.Konta[0]);

@@ -259,7 +259,8 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
                 WyswietloneListy = new ObservableCollection<WyswietlanyListGlsHu>();
                 return;
             }
-            WyswietloneListy = _historiaGls.GetListyGlsHu(_kraj, _filtryKraju.FiltrPobierania == BezManifestu, DataOd, DataDo, _konto.Id).ToObservableCollection();
+            // the history writes the account's id as an upper-case GUID without dashes
+            WyswietloneListy = _historiaGls.GetListyGlsHu(_kraj, _filtryKraju.FiltrPobierania == BezManifestu, DataOd, DataDo, new Guid(_konto.Id).ToString("N").ToUpper()).ToObservableCollection();
         }
 
         /// <summary>
