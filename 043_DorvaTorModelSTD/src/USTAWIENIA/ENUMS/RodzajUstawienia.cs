@@ -156,5 +156,12 @@ namespace DorvaTor.ModelSTD.USTAWIENIA.ENUMS
         /// </summary>
         WfMagMapowanieTekstuNaPrzewoznika = 145,
         UPSExpress = 146,
+        KalkulacjaDhl = 147,
+        KalkulacjaCenyPocztaPolskaPaleta = 148,
+        KalkulacjaDpd = 149,
+        KalkulacjaGeis = 150,
+        KalkulacjaGls = 151,
+        KalkulacjaInPost = 152,
+        KalkulacjaUps = 153,
     }
 }

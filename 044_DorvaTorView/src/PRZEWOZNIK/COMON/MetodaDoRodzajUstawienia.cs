@@ -42,11 +42,18 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON
 
 		private List<MapowanieMetodyDoRodzajUstawienia> GetWszystkie()
 		{
-			// Two methods may share one settings kind; that is allowed because only the source and
-			// method pair must be unique. The price-calculation methods once listed here are not
-			// export methods of the catalogue any more, so no pair is left.
+			// Two methods may share one settings kind, as both InPost entries here do; that is
+			// allowed because only the source and method pair must be unique.
 			return new List<MapowanieMetodyDoRodzajUstawienia>()
 			{
+				new MapowanieMetodyDoRodzajUstawienia(Zrodlo.PRZEWOZNIK, MetodaEksportuEnum.KALKULACJA_CENY_DHL, RodzajUstawienia.KalkulacjaDhl),
+				new MapowanieMetodyDoRodzajUstawienia(Zrodlo.PRZEWOZNIK, MetodaEksportuEnum.KALKULACJA_CENY_PP_PALETA, RodzajUstawienia.KalkulacjaCenyPocztaPolskaPaleta),
+				new MapowanieMetodyDoRodzajUstawienia(Zrodlo.PRZEWOZNIK, MetodaEksportuEnum.KALKULACJA_CENY_DPDPL, RodzajUstawienia.KalkulacjaDpd),
+				new MapowanieMetodyDoRodzajUstawienia(Zrodlo.PRZEWOZNIK, MetodaEksportuEnum.KALKULACJA_CENY_GEIS, RodzajUstawienia.KalkulacjaGeis),
+				new MapowanieMetodyDoRodzajUstawienia(Zrodlo.PRZEWOZNIK, MetodaEksportuEnum.KALKULACJA_CENY_GLS, RodzajUstawienia.KalkulacjaGls),
+				new MapowanieMetodyDoRodzajUstawienia(Zrodlo.PRZEWOZNIK, MetodaEksportuEnum.KALKULACJA_CENY_INPOST, RodzajUstawienia.KalkulacjaInPost),
+				new MapowanieMetodyDoRodzajUstawienia(Zrodlo.PRZEWOZNIK, MetodaEksportuEnum.WYSLIJ_DO_INPOST, RodzajUstawienia.KalkulacjaInPost),
+				new MapowanieMetodyDoRodzajUstawienia(Zrodlo.PRZEWOZNIK, MetodaEksportuEnum.KALKULACJA_CENY_UPS, RodzajUstawienia.KalkulacjaUps)
 			};
 		}
 	}
