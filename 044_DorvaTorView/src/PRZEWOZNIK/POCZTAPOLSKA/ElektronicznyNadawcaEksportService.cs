@@ -693,9 +693,17 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                 {
                     listyPoczteks.Add(list.NumerGuid);
                 }
+                else if (list.MetodaEksportu == MetodaEksportuEnum.ListZwyklyZiPD2 || list.MetodaEksportu == MetodaEksportuEnum.ListPriorytetowyZiPD)
+                {
+                    listyPE.Add(list.NumerGuid);
+                }
                 else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaPocztowa || list.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna || list.MetodaEksportu == MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa)
                 {
                     listyPP.Add(list.NumerGuid);
+                }
+                else if (list.MetodaEksportu == MetodaEksportuEnum.ListPriorytetowy)
+                {
+                    listyUniwersalne.Add(list.NumerGuid);
                 }
                 else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny || list.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy)
                 {
@@ -704,6 +712,10 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
                 else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || list.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)
                 {
                     listyListyWZwyklyeFzfg.Add(list.NumerGuid);
+                }
+                else if (list.MetodaEksportu == MetodaEksportuEnum.ListZwyklyPrzemyslowyQuality || list.MetodaEksportu == MetodaEksportuEnum.ListZwyklyPrzemyslowy)
+                {
+                    listyListyWZwyklyeFirmowe.Add(list.NumerGuid);
                 }
                 else if (list.MetodaEksportu == MetodaEksportuEnum.PocztaGlobalExpres)
                 {
