@@ -210,6 +210,11 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
                         DostepneZrodla = new ObservableCollection<Zrodlo>
                                          {
                                              Zrodlo.List,
+                                             Zrodlo.Manifest,
+                                             Zrodlo.WydrukListu,
+                                             Zrodlo.WydrukMasowy,
+                                             Zrodlo.WydrukManifestu,
+                                             Zrodlo.EtykietaZewnetrzna,
                                              Zrodlo.Inne
                                          };
                         CzyWyborMetodyEksportu = true;
