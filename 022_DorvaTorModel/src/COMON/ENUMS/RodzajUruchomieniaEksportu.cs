@@ -1,7 +1,7 @@
 namespace DorvaTor.Model.COMON.ENUMS
 {
     /// <summary>
-    /// Export trigger mode. WyborZListy (0) is the unset default; the rest are explicit values 1–10.
+    /// Export trigger mode. WyborZListy (0) is the unset default; the rest are explicit values 1–11.
     /// </summary>
     public enum RodzajUruchomieniaEksportu
     {
@@ -15,6 +15,7 @@ namespace DorvaTor.Model.COMON.ENUMS
         SterowanieUwagami = 7,
         SterowanieSlownikiem = 8,
         SterowanieFormaDostawy = 9,
-        ZewnetrznePrzezWS = 10
+        ZewnetrznePrzezWS = 10,
+        SERIA = 11
     }
 }

@@ -311,6 +311,9 @@ namespace DorvaTor.View.INNE_ZRODLO.VIEW
                     // A null selection after the dialog closes means the user made no choice.
                     if (vm.WybranaMetodaEksportu == null) return MetodaEksportuEnum.Brak;
                     return vm.WybranaMetodaEksportu.Metoda;
+                case RodzajUruchomieniaEksportu.SERIA:
+                    // None of the callers in this class catch this exception.
+                    throw new InvalidOperationException(@"Brak obłsugi sterowania eksportem w tym module");
                 default:
                     return MetodaEksportuEnum.Brak;
             }
