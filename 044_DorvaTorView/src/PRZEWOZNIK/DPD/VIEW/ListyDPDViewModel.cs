@@ -115,10 +115,11 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
             DostepneMetodyListuRecznego = new ObservableCollection<MetodaEksportu>
             {
+                MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.Reczny),
                 MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.DPD),
                 MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.DpdPickUp),
             };
-            WybranametodaListuRecznego = MetodaEksportuEnum.DPD;
+            WybranametodaListuRecznego = MetodaEksportuEnum.Reczny;
         }
 
         #region Właściwości
@@ -564,7 +565,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
             // The shipment carries the method chosen by the user, while this save call always
             // passes the manual export method.
-            dpdService.ZapiszList(lp, MetodaEksportuEnum.DPD, _historia, true, _ustawieniaWydruku, _windowService, _messageService, _wyborOpakowan, _bazaustawien);
+            dpdService.ZapiszList(lp, MetodaEksportuEnum.Reczny, _historia, true, _ustawieniaWydruku, _windowService, _messageService, _wyborOpakowan, _bazaustawien);
         }
 
         public ICommand UsunList
