@@ -114,8 +114,8 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
                     // A queued shipment is not treated as success here: the form reopens with the
                     // messages, yet after a skip it is still saved below because its status stays
                     // queued.
-                    if (przygotowanieStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
-                        list.Stan = StanListuOmnisell.PrzygotowanyWOmnisell;
+                    if (przygotowanieStan.Status == StatusPrzygotowaniaListu.OczekujaceNaPodjecie)
+                        list.Stan = StanListuOmnisell.WKolejceDoPrzetworzenia;
 
                     komunikaty = przygotowanieStan.Bledy.ZlaczStringi(Environment.NewLine);
 
@@ -129,7 +129,8 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
 
             // The status checked is from the last service call, so a skip after an earlier failure
             // saves nothing.
-            if (przygotowanieStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
+            if (przygotowanieStan.Status == StatusPrzygotowaniaListu.PrzygotowanoList ||
+                przygotowanieStan.Status == StatusPrzygotowaniaListu.OczekujaceNaPodjecie)
             {
                 list.IdentyfikatorOmnisell = przygotowanieStan.IdListuOperator;
 

@@ -9,6 +9,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.OMNISELL.ENUMS
         PrzygotowanyWOmnisell = 0,
         ZamowionaEtykieta = 1,
         AnulowanyUKuriera = 2,
-        UsunietyZOmnisell = 3
+        UsunietyZOmnisell = 3,
+        WKolejceDoPrzetworzenia = 4
     }
 }

@@ -33,7 +33,12 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS
         /// The list was registered and its thermal label came with it, so no separate label
         /// download follows.
         /// </summary>
-        TylkoEtykietaTermiczna = 8
+        TylkoEtykietaTermiczna = 8,
+
+        /// <summary>
+        /// The service took the shipment into its queue; it is saved as the prepared one is.
+        /// </summary>
+        OczekujaceNaPodjecie = 9
 
     }
 }
