@@ -7,6 +7,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.ENUMS
     {
         Koperta = 1,
         Paczka,
-        Paleta
+        Paleta,
+        Kontener = 4,
+        DokumentSpecjalny = 5
     }
 }

@@ -7,6 +7,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.TBA.ENUMS
     {
         Koperta = 1,
         Paczka = 2,
-        Paleta = 3
+        Paleta = 3,
+        Karton = 4,
+        Inne = 5
     }
 }

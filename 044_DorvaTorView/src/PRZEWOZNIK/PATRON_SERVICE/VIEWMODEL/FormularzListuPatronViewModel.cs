@@ -59,7 +59,9 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.VIEWMODEL
 
             RodzajePaczek = new ObservableCollection<RodzajPaczkiPatron>()
             {
-                RodzajPaczkiPatron.Paleta
+                RodzajPaczkiPatron.Paleta,
+                RodzajPaczkiPatron.Kontener,
+                RodzajPaczkiPatron.DokumentSpecjalny
             };
 
             DostepneSerwisy = new ObservableCollection<SerwisPatron>(SerwisPatron.GetWszystkieUslugi());

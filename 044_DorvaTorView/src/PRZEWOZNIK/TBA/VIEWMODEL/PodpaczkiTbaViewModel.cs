@@ -38,7 +38,8 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL
             // Items are enum names, so bound values must match RodzajPaczkiTba names exactly.
             RodzajePaczki = new System.Collections.ObjectModel.ObservableCollection<string>();
             RodzajePaczki.Add(RodzajPaczkiTba.Paleta.ToString());
-            RodzajePaczki.Add(RodzajPaczkiTba.Paczka.ToString());
+            RodzajePaczki.Add(RodzajPaczkiTba.Karton.ToString());
+            RodzajePaczki.Add(RodzajPaczkiTba.Inne.ToString());
 
             // A serializer round trip gives WczytanePaczki objects separate from the ones the grid
             // edits, so cancel can hand back the state before editing. PaczkaTba must stay
