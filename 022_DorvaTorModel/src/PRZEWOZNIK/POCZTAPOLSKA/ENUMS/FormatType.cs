@@ -8,6 +8,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS
         Brak = 0,
         S = 1,
         M = 2,
-        L = 3
+        L = 3,
+        B4 = 4
     }
 }

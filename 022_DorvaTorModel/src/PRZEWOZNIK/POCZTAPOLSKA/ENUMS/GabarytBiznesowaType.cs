@@ -10,6 +10,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS
         M,
         L,
         XL,
-        XXL
+        XXL,
+        GABARYT_A
     }
 }

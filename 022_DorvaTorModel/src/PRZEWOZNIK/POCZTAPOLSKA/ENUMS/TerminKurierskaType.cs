@@ -19,6 +19,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS
         BEZPOSREDNI_DO_20KG,
         BEZPOSREDNI_OD_20KG_DO_30KG,
         BEZPOSREDNI_OD_30KG_DO_100KG,
-        EKSPRES24
+        EKSPRES24,
+        PON_PT,
+        PON_SO,
+        ekonomiczny,
+        priorytetowy
     }
 }

@@ -306,6 +306,8 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // be one of them for the selection to show.
             RodzajeTerminow = new ObservableCollection<ENUMS.TerminKurierskaType>
             {
+                ENUMS.TerminKurierskaType.ekonomiczny,
+                ENUMS.TerminKurierskaType.priorytetowy
             };
 
             Termin = przesylka.termin;

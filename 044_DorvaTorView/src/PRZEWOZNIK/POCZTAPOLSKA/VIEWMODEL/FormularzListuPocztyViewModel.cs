@@ -216,6 +216,8 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // Only these two delivery terms are offered, not every member of TerminKurierskaType.
             // A new enum member will not appear unless it is added here.
             RodzajeTerminow = new ObservableCollection<TerminKurierskaType>();
+            RodzajeTerminow.Add(TerminKurierskaType.PON_PT);
+            RodzajeTerminow.Add(TerminKurierskaType.PON_SO);
             #endregion
             #region Rodzaje palet
             // The enum values are read once and reused, so the typed pallet list and the string

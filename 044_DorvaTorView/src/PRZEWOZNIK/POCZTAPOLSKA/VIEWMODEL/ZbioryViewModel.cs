@@ -926,6 +926,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             Kraj = "PL"
           },
           gabaryt = GabarytType.GABARYT_A,
+          Format = FormatType.B4,
           kategoria = KategoriaType.EKONOMICZNA
         };
       if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
@@ -936,6 +937,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             Kraj = "PL"
           },
           gabaryt = GabarytType.GABARYT_A,
+          Format = FormatType.B4,
           kategoria = KategoriaType.PRIORYTETOWA
         };
       if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
@@ -945,6 +947,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           {
             Kraj = "PL"
           },
+          gabaryt = GabarytBiznesowaType.GABARYT_A
         };
       if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona || metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna)
         return (PocztaPrzesylki) new PrzesylkaFirmowaPoleconaType()
@@ -1063,6 +1066,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
           Kraj = "Polska"
         };
+        przesylkaBiznesowaType.gabaryt = GabarytBiznesowaType.GABARYT_A;
         przesylkaBiznesowaType.relatedToAllegro = new RelatedToAllegroType();
         // A business shipment linked to Allegro carries one handover office item by default.
         przesylkaBiznesowaType.Items = new object[1]
@@ -1079,6 +1083,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           {
             Kraj = "Polska"
           },
+          gabaryt = GabarytBiznesowaType.GABARYT_A,
           relatedToAllegro = new RelatedToAllegroType(),
           Metoda = metoda
         };
