@@ -13,5 +13,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ENUMS
         LP,
         [Description("Etykieta + list przewozowy")]
         EtykietaList,
+        [Description("Nie dotyczy")]
+        NieDotyczy,
     }
 }

@@ -38,6 +38,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
             // for it, while the system label offers every enum value.
             this.DostepneFormatyWydrukuParcel = new ObservableCollection<FormatWydrukuSchenker>
             {
+                FormatWydrukuSchenker.NieDotyczy,
             };
             this.DostepneFormatyWydrukuSystem = EnumExtension.GetObservableCollection<FormatWydrukuSchenker>();
         }
