@@ -100,23 +100,26 @@ namespace DorvaTor.SELLO.DO_INPOST
 
             dokumentWynikowy.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), konto);
             dokumentWynikowy.MetodaEksportu = MetodaEksportuEnum.InPostShipXKurier;
-            // The default courier service is one of SerwisInPost.GetUslugiKurierskie (by ID: 38
-            // standard, 100 express by 10:00, 41 by 12:00, 50 by 17:00); any other ID falls back to
-            // the standard courier service.
-            switch (ustawienia.DomyslnySerwis?.ID)
+            // Locker standard is the fallback for any service ID not matched below.
+            dokumentWynikowy.Usluga = UslugaInPostShipX.PaczkomatyStandard;
+
+            // These checks run separately, so when IDs are added only one may match or the last
+            // matching one wins.
+            if (ustawienia.DomyslnySerwis.ID == 38)
             {
-                case 100:
-                    dokumentWynikowy.Usluga = UslugaInPostShipX.KurierExpres10;
-                    break;
-                case 41:
-                    dokumentWynikowy.Usluga = UslugaInPostShipX.KurierExpres12;
-                    break;
-                case 50:
-                    dokumentWynikowy.Usluga = UslugaInPostShipX.kurierExpres17;
-                    break;
-                default:
-                    dokumentWynikowy.Usluga = UslugaInPostShipX.KurierStandard;
-                    break;
+                dokumentWynikowy.Usluga = UslugaInPostShipX.PaczkomatyStandard;
+            }
+            if (ustawienia.DomyslnySerwis.ID == 100)
+            {
+                dokumentWynikowy.Usluga = UslugaInPostShipX.PaczkomatyAllegro;
+            }
+            if (ustawienia.DomyslnySerwis.ID == 41)
+            {
+                dokumentWynikowy.Usluga = UslugaInPostShipX.ecommerce;
+            }
+            if (ustawienia.DomyslnySerwis.ID == 50)
+            {
+                dokumentWynikowy.Usluga = UslugaInPostShipX.globkurier;
             }
 
             return dokumentWynikowy;

@@ -25,6 +25,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS
         [Description("Kurierska do 17")] kurierExpres17,
         [Description("Kurierska lokalna")] KurierLokalnyStandard,
         [Description("Kurierska lokalna ekspresowa")] KurierLokalnyExpres,
-        [Description("Kurierska lokalna super expres")] KurierLokalnySuperExpres
+        [Description("Kurierska lokalna super expres")] KurierLokalnySuperExpres,
+        [Description("E-commerce")] ecommerce,
+        [Description("GlobKurier")] globkurier
     }
 }
