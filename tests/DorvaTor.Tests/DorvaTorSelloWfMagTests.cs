@@ -336,6 +336,15 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
+        public void Sello_paczka_do_InPost_ShipX_bierze_usluge_wedlug_ID_serwisu()
+        {
+            var ust = new UstawieniaSelloInPost { DomyslnySerwis = new SerwisInPost(100, "Express do 10:00") };
+            var list = SelloDoInPostKonwerterShipx.Konwertuj(PaczkaSello().GetPaczka(), ust, new Model.PRZEWOZNIK.INPOST_SHIPX.KontoInPostShipX(), null, new BezBazyUstawien());
+
+            Assert.Equal(Model.PRZEWOZNIK.INPOST_SHIPX.ENUMS.UslugaInPostShipX.PaczkomatyAllegro, list.Usluga);
+        }
+
+        [Fact]
         public void Sello_paczka_bez_pobrania_do_InPost_nie_ubezpiecza_ponizej_progu()
         {
             Assert.Equal(0m, DoKurieraInPost(0m).KwotaUbezpieczenia);
