@@ -145,6 +145,7 @@ namespace DorvaTor.ModelSTD.COMON
             Dodaj(MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie, "Wysyłam z Allegro - Allegro DPD odbiór w punkcie", SpedytorEnum.Allegro, WZA);
             Dodaj(MetodaEksportuEnum.PocztaValroviaKurier2021, "Poczta Polska - Valrovia Kurier 2021", PP, EN);
             Dodaj(MetodaEksportuEnum.PocztaValroviaKurierNaDzis, "Poczta Polska - Valrovia Kurier na dziś", PP, EN);
+            Dodaj(MetodaEksportuEnum.Reczny, "List ręczny", SpedytorEnum.Nieznany, InterfejsPrzewoznika.Inny);
             Dodaj(MetodaEksportuEnum.Doreczenie, "Poczta Polska - Doręczenie", PP, EN);
             Dodaj(MetodaEksportuEnum.DoreczenieLPAN, "Poczta Polska - Doręczenie LPAN", PP, EN);
             Dodaj(MetodaEksportuEnum.CzechLogisticFofr, "Czech Logistic - FOFR", SpedytorEnum.CzechLogistic, InterfejsPrzewoznika.CzechLogistic);
