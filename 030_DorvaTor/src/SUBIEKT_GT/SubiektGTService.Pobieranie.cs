@@ -96,8 +96,9 @@ namespace DorvaTor.SUBIEKT_GT
             {
                 return new List<DodatkowyKodSubiektGt>();
             }
+            SqlParameter[] parametry = idTowarow.Distinct().Select((id, i) => new SqlParameter("@tow" + i, id)).ToArray();
             DataTable dt = _baza.UruchomQuery("SELECT kk_Id, kk_IdTowar, kk_Kod FROM dbo.tw_KodKreskowy WITH (NOLOCK) WHERE kk_IdTowar IN ("
-                + Laczenie.ZlaczKlauzuleIN(idTowarow.Distinct().ToList()) + ")");
+                + string.Join(", ", parametry.Select(x => x.ParameterName)) + ")", parametry);
             return dt.Rows.Cast<DataRow>().Select(DodatkowyKodSubiektGt.Konwertuj).ToList();
         }
 
@@ -126,6 +127,7 @@ namespace DorvaTor.SUBIEKT_GT
             {
                 return new List<SkladnikKommpletuSubiektGt>();
             }
+            SqlParameter[] parametry = idKompletow.Distinct().Select((id, i) => new SqlParameter("@kpl" + i, id)).ToArray();
             string sql = @"SELECT
     kpl.kpl_Id AS KOM_ID,
     kpl.kpl_IdKomplet AS KOM_ID_KOMPLETU,
@@ -144,8 +146,8 @@ namespace DorvaTor.SUBIEKT_GT
     tw.tw_Glebokosc AS TOW_GLEBOKOSC
 FROM dbo.tw_Komplet kpl WITH (NOLOCK)
     INNER JOIN dbo.tw__Towar tw WITH (NOLOCK) ON tw.tw_Id = kpl.kpl_IdSkladnik
-WHERE kpl.kpl_IdKomplet IN (" + Laczenie.ZlaczKlauzuleIN(idKompletow.Distinct().ToList()) + ")";
-            DataTable dt = _baza.UruchomQuery(sql);
+WHERE kpl.kpl_IdKomplet IN (" + string.Join(", ", parametry.Select(x => x.ParameterName)) + ")";
+            DataTable dt = _baza.UruchomQuery(sql, parametry);
             return dt.Rows.Cast<DataRow>().Select(SkladnikKommpletuSubiektGt.Konwertuj).ToList();
         }
 
