@@ -2,7 +2,9 @@ using DorvaTor.Model.Baza;
 using DorvaTor.Model.Baza.DbModels;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.SLOWNIKI;
+using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
@@ -181,6 +183,33 @@ namespace DorvaTor.Tests
             Assert.Equal("a2", token.Token);
             Assert.Equal(waznyDo, token.WaznyDo);
             Assert.Null(baza.PobierzTokenUps("konto-c"));
+        }
+
+        // Polkurier: the history block takes the list's values as its parameters (quotes and Polish letters as given).
+        // No parcels: the shipped schema has no GEN_POLKURIER_PACZKA_ID, which the parcel insert draws from.
+        [Fact]
+        public void ListPolkurier_ZapisanyPrzezHistorieZParametramiOdczytujeBazaDanychPP()
+        {
+            var historia = new Historia(_baza.Konfiguracja);
+            var list = new ListPolkurier
+            {
+                Przewoznik = new KodNazwa("DPD", "DPD Classic"), NumerZamowienia = "Z/1 O'Reilly",
+                Pobranie = new PobraniePolkurier { Kwota = 99.5m, NumerKonta = "61 1090" }, Ubezpieczenie = 10m,
+                Podjecie = new PodjeciePolkurier { Data = new DateTime(2024, 3, 5), GodzinaOd = "09:00" }
+            };
+            list.Odbiorca = new AdresPolkurier { Osoba = "Jan D'Arc", Miasto = "Łódź", KodKraju = "PL" };
+            list.GuidKonta = Guid.NewGuid().ToString();
+            list.DataEksportu = DateTime.Now;
+            list.MetodaEksportu = MetodaEksportuEnum.Polkurier;
+
+            var idListu = historia.DodajList(list, 3, 0, IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia));
+
+            var odczytany = new BazaDanychPP(historia.Baza.ConnectionString).GetListPolkurier(idListu);
+            Assert.Equal("Z/1 O'Reilly", odczytany.NumerZamowienia);
+            Assert.Equal("Jan D'Arc", odczytany.Odbiorca.Osoba);
+            Assert.Equal("Łódź", odczytany.Odbiorca.Miasto);
+            Assert.Equal(99.5m, odczytany.Pobranie.Kwota);
+            Assert.Equal(new DateTime(2024, 3, 5), odczytany.Podjecie.Data);
         }
 
         static ListWza NowyListWza(string konto)

@@ -198,7 +198,9 @@ namespace DorvaTor.Model.HISTORIA
 
             // Everything up to "end" runs as one Firebird execute block, so the shipment, parcel,
             // history, state and status inserts travel to the server in a single statement.
-            h.AppendLine("execute block AS begin");
+            // A list that takes its values as parameters declares them as the block's input.
+            var parametry = (nowyList as IZapytanieHistoriiZParametrami)?.GetParametryZapytania(idListu) ?? new List<KeyValuePair<FbParameter, string>>();
+            h.AppendLine("execute block" + (parametry.Any() ? " (" + string.Join(", ", parametry.Select(x => x.Key.ParameterName + " " + x.Value + " = @" + x.Key.ParameterName)) + ")" : string.Empty) + " AS begin");
             var slownikKrajowMem = slownikKrajow;
             // The history record is built before the inserts because its Status value is also used
             // for the status insert below.
@@ -225,7 +227,9 @@ namespace DorvaTor.Model.HISTORIA
             // The return value is 0 when the block reports no affected rows. Otherwise it is the
             // generated shipment id. FirebirdClient reports an execute block's rows as -1 (not
             // counted); a failed block throws.
-            if (Baza.UruchomNonQuery(h.ToString()) != 0)
+            var polecenie = new FbCommand(h.ToString());
+            polecenie.Parameters.AddRange(parametry.Select(x => x.Key).ToArray());
+            if (Baza.UruchomNonQuery(polecenie) != 0)
             {
                 return idListu;
             }

@@ -11,6 +11,7 @@ using DorvaTor.ModelSTD.HISTORIA;
 using DorvaTor.ModelSTD.HISTORIA.ENUMS;
 using DorvaTor.ModelSTD.INTERFEJSY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
 {
@@ -19,7 +20,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
     /// Nowy list ma puste adresy, pobranie, podjęcie i listę paczek (nie null).
     /// </summary>
     [Serializable]
-    public class ListPolkurier : RekordNadaniaBase, IZapytanieHistorii, IWspolneDanePolkurier
+    public class ListPolkurier : RekordNadaniaBase, IZapytanieHistorii, IZapytanieHistoriiZParametrami, IWspolneDanePolkurier
     {
         private KodNazwa _typPrzesylki;
         private KodNazwa _przewoznik;
@@ -252,54 +253,109 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
 
         /// <summary>
         /// One INSERT for POLKURIER_LIST, the columns the history reader (ListPolkurierKonwerter)
-        /// maps back onto the list. Unquoted values are numbers or NULL.
+        /// maps back onto the list. The values are the block's parameters :L_column (GetParametryZapytania).
         /// </summary>
         public string GetInsertQueryList(int id, CultureInfo kultura, string formatDaty)
         {
-            var sb = new StringBuilder();
-            sb.AppendLine("INSERT INTO POLKURIER_LIST (ID, TYP_KOD, TYP_NAZWA, PRZEWOZNIK_KOD, PRZEWOZNIK_NAZWA, USLUGA_KOD, USLUGA_NAZWA, OPIS, " +
-                          "NAD_FIRMA, NAD_OSOBA, NAD_TELEFON, NAD_EMAIL, NAD_KRAJ, NAD_KOD_POCZTOWY, NAD_MIASTO, NAD_ULICA, NAD_DOM, NAD_LOKAL, NAD_PUNKT, " +
-                          "ODB_FIRMA, ODB_OSOBA, ODB_TELEFON, ODB_EMAIL, ODB_KRAJ, ODB_KOD_POCZTOWY, ODB_MIASTO, ODB_ULICA, ODB_DOM, ODB_LOKAL, ODB_PUNKT, " +
-                          "POBRANIE, POBRANIE_TYP, POBRANIE_KONTO, POBRANIE_ZWROT, UBEZPIECZENIE, ROD, COURIER_LABEL, WEEKEND, NADANIE_WLASNE, " +
-                          "PODJECIE_DATA, PODJECIE_GODZ_OD, PODJECIE_GODZ_DO, CENA_NETTO, CENA_BRUTTO, URL_TRACKING, NR_ZAMOWIENIA)");
-            sb.AppendLine(" VALUES (");
-            sb.AppendLine($"{id},");
-            sb.AppendLine($"'{Escape(TypPrzesylki?.Kod)}', '{Escape(TypPrzesylki?.Nazwa)}',");
-            sb.AppendLine($"'{Escape(Przewoznik?.Kod)}', '{Escape(Przewoznik?.Nazwa)}',");
-            sb.AppendLine($"'{Escape(Usluga?.Kod)}', '{Escape(Usluga?.Nazwa)}',");
-            sb.AppendLine($"'{Escape(Opis)}',");
-            sb.AppendLine(AdresDoZapytania(Nadawca) + ",");
-            sb.AppendLine(AdresDoZapytania(Odbiorca) + ",");
-            sb.AppendLine($"{FormatujLiczba(Pobranie?.Kwota ?? 0, kultura)}, {(short)(Pobranie?.Typ ?? 0)}, '{Escape(Pobranie?.NumerKonta)}', {(short)(Pobranie?.TypZwrotu ?? 0)},");
-            sb.AppendLine($"{FormatujLiczba(Ubezpieczenie, kultura)},");
-            sb.AppendLine($"'{FormatujBool(DokumentyZwrotne)}', '{FormatujBool(PodjazdKurieraZEtykieta)}', '{FormatujBool(DostawaWeekendowa)}', '{FormatujBool(CzyNadanieWlasne)}',");
-            // A pickup without a date is stored as NULL, which the reader turns back into MinValue.
-            sb.AppendLine((Podjecie == null || Podjecie.Data == DateTime.MinValue ? "NULL" : $"'{FormatujData(Podjecie.Data, formatDaty, kultura)}'") + ",");
-            sb.AppendLine($"'{Escape(Podjecie?.GodzinaOd)}', '{Escape(Podjecie?.GodzinaDo)}',");
-            sb.AppendLine($"{FormatujLiczba(CenaNetto, kultura)}, {FormatujLiczba(CenaBrutto, kultura)},");
-            sb.AppendLine($"'{Escape(UrlTrackingu)}', '{Escape(NumerZamowienia)}');");
-            return sb.ToString();
-        }
-
-        private string AdresDoZapytania(AdresPolkurier adres)
-        {
-            adres = adres ?? new AdresPolkurier();
-            return $"'{Escape(adres.NazwaFirmy)}', '{Escape(adres.Osoba)}', '{Escape(adres.Telefon)}', '{Escape(adres.Email)}', '{Escape(adres.KodKraju)}', " +
-                   $"'{Escape(adres.KodPocztowy)}', '{Escape(adres.Miasto)}', '{Escape(adres.Ulica)}', '{Escape(adres.NumerDomu)}', '{Escape(adres.NumerLokalu)}', '{Escape(adres.KodPunktu)}'";
+            var kolumny = WartosciListu(id).Select(x => x.Item1).ToList();
+            return "INSERT INTO POLKURIER_LIST (" + string.Join(", ", kolumny) + ")" + Environment.NewLine +
+                   " VALUES (" + string.Join(", ", kolumny.Select(x => ":L_" + x)) + ");" + Environment.NewLine;
         }
 
         /// <summary>
-        /// One INSERT per parcel into POLKURIER_PACZKA, each row keyed by GEN_POLKURIER_PACZKA_ID.
+        /// One INSERT per parcel into POLKURIER_PACZKA, each row keyed by GEN_POLKURIER_PACZKA_ID; the
+        /// values are the block's parameters :P{n}_column and the list's :L_ID.
         /// </summary>
         public string GetInsertQueryPodpaczki(int id, CultureInfo kultura, string formatDaty)
         {
             var sb = new StringBuilder();
-            foreach (var paczka in Paczki ?? new List<PaczkaPolkurier>())
+            var paczki = Paczki ?? new List<PaczkaPolkurier>();
+            for (var i = 0; i < paczki.Count; i++)
             {
-                sb.AppendLine("INSERT INTO POLKURIER_PACZKA (ID, ID_LIST, WAGA, DLUGOSC, SZEROKOSC, WYSOKOSC, LICZBA, TYP) VALUES (" +
-                              $"GEN_ID(GEN_POLKURIER_PACZKA_ID, 1), {id}, {FormatujLiczba(paczka.Waga, kultura)}, {paczka.Dlugosc}, {paczka.Szerokosc}, {paczka.Wysokosc}, {paczka.Liczba}, {(int)paczka.Typ});");
+                var kolumny = WartosciPaczki(paczki[i]).Select(x => x.Item1).ToList();
+                sb.AppendLine("INSERT INTO POLKURIER_PACZKA (ID, ID_LIST, " + string.Join(", ", kolumny) + ") VALUES (" +
+                              "GEN_ID(GEN_POLKURIER_PACZKA_ID, 1), :L_ID, " + string.Join(", ", kolumny.Select(x => ":P" + i + "_" + x)) + ");");
             }
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// The values of both inserts: text as given (null as empty), amounts to two decimals, a
+        /// pickup without a date as NULL (read back as MinValue).
+        /// </summary>
+        public List<KeyValuePair<FbParameter, string>> GetParametryZapytania(int id)
+        {
+            var parametry = WartosciListu(id).Select(x => Parametr("L_" + x.Item1, x.Item2, x.Item3)).ToList();
+            var paczki = Paczki ?? new List<PaczkaPolkurier>();
+            for (var i = 0; i < paczki.Count; i++)
+            {
+                parametry.AddRange(WartosciPaczki(paczki[i]).Select(x => Parametr("P" + i + "_" + x.Item1, x.Item2, x.Item3)));
+            }
+            return parametry;
+        }
+
+        private List<Tuple<string, string, object>> WartosciListu(int id)
+        {
+            var wartosci = new List<Tuple<string, string, object>>
+            {
+                Tuple.Create("ID", "BIGINT", (object)id),
+                Tekst("TYP_KOD", TypPrzesylki?.Kod), Tekst("TYP_NAZWA", TypPrzesylki?.Nazwa),
+                Tekst("PRZEWOZNIK_KOD", Przewoznik?.Kod), Tekst("PRZEWOZNIK_NAZWA", Przewoznik?.Nazwa),
+                Tekst("USLUGA_KOD", Usluga?.Kod), Tekst("USLUGA_NAZWA", Usluga?.Nazwa),
+                Tekst("OPIS", Opis)
+            };
+            wartosci.AddRange(WartosciAdresu("NAD_", Nadawca));
+            wartosci.AddRange(WartosciAdresu("ODB_", Odbiorca));
+            wartosci.AddRange(new[]
+            {
+                Kwota("POBRANIE", Pobranie?.Kwota ?? 0), Tuple.Create("POBRANIE_TYP", "SMALLINT", (object)(short)(Pobranie?.Typ ?? 0)),
+                Tekst("POBRANIE_KONTO", Pobranie?.NumerKonta), Tuple.Create("POBRANIE_ZWROT", "SMALLINT", (object)(short)(Pobranie?.TypZwrotu ?? 0)),
+                Kwota("UBEZPIECZENIE", Ubezpieczenie),
+                Tekst("ROD", FormatujBool(DokumentyZwrotne)), Tekst("COURIER_LABEL", FormatujBool(PodjazdKurieraZEtykieta)),
+                Tekst("WEEKEND", FormatujBool(DostawaWeekendowa)), Tekst("NADANIE_WLASNE", FormatujBool(CzyNadanieWlasne)),
+                Tuple.Create("PODJECIE_DATA", "TIMESTAMP", Podjecie == null || Podjecie.Data == DateTime.MinValue ? (object)DBNull.Value : Podjecie.Data),
+                Tekst("PODJECIE_GODZ_OD", Podjecie?.GodzinaOd), Tekst("PODJECIE_GODZ_DO", Podjecie?.GodzinaDo),
+                Kwota("CENA_NETTO", CenaNetto), Kwota("CENA_BRUTTO", CenaBrutto),
+                Tekst("URL_TRACKING", UrlTrackingu), Tekst("NR_ZAMOWIENIA", NumerZamowienia)
+            });
+            return wartosci;
+        }
+
+        private static IEnumerable<Tuple<string, string, object>> WartosciAdresu(string prefiks, AdresPolkurier adres)
+        {
+            adres = adres ?? new AdresPolkurier();
+            return new[]
+            {
+                Tekst(prefiks + "FIRMA", adres.NazwaFirmy), Tekst(prefiks + "OSOBA", adres.Osoba), Tekst(prefiks + "TELEFON", adres.Telefon),
+                Tekst(prefiks + "EMAIL", adres.Email), Tekst(prefiks + "KRAJ", adres.KodKraju), Tekst(prefiks + "KOD_POCZTOWY", adres.KodPocztowy),
+                Tekst(prefiks + "MIASTO", adres.Miasto), Tekst(prefiks + "ULICA", adres.Ulica), Tekst(prefiks + "DOM", adres.NumerDomu),
+                Tekst(prefiks + "LOKAL", adres.NumerLokalu), Tekst(prefiks + "PUNKT", adres.KodPunktu)
+            };
+        }
+
+        private static List<Tuple<string, string, object>> WartosciPaczki(PaczkaPolkurier paczka)
+        {
+            return new List<Tuple<string, string, object>>
+            {
+                Kwota("WAGA", paczka.Waga), Tuple.Create("DLUGOSC", "INTEGER", (object)paczka.Dlugosc),
+                Tuple.Create("SZEROKOSC", "INTEGER", (object)paczka.Szerokosc), Tuple.Create("WYSOKOSC", "INTEGER", (object)paczka.Wysokosc),
+                Tuple.Create("LICZBA", "SMALLINT", (object)paczka.Liczba), Tuple.Create("TYP", "SMALLINT", (object)(int)paczka.Typ)
+            };
+        }
+
+        private static Tuple<string, string, object> Tekst(string kolumna, string wartosc)
+        {
+            return Tuple.Create(kolumna, "VARCHAR(255)", (object)(wartosc ?? string.Empty));
+        }
+
+        private static Tuple<string, string, object> Kwota(string kolumna, decimal wartosc)
+        {
+            return Tuple.Create(kolumna, "DECIMAL(18,4)", (object)Math.Round(wartosc, 2, MidpointRounding.AwayFromZero));
+        }
+
+        private static KeyValuePair<FbParameter, string> Parametr(string nazwa, string typ, object wartosc)
+        {
+            return new KeyValuePair<FbParameter, string>(new FbParameter(nazwa, wartosc), typ);
         }
 
         /// <summary>
