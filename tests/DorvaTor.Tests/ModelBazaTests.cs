@@ -186,7 +186,6 @@ namespace DorvaTor.Tests
         }
 
         // Polkurier: the history block takes the list's values as its parameters (quotes and Polish letters as given).
-        // No parcels: the shipped schema has no GEN_POLKURIER_PACZKA_ID, which the parcel insert draws from.
         [Fact]
         public void ListPolkurier_ZapisanyPrzezHistorieZParametramiOdczytujeBazaDanychPP()
         {
@@ -201,6 +200,7 @@ namespace DorvaTor.Tests
             list.GuidKonta = Guid.NewGuid().ToString();
             list.DataEksportu = DateTime.Now;
             list.MetodaEksportu = MetodaEksportuEnum.Polkurier;
+            list.Paczki.Add(new PaczkaPolkurier { Waga = 2.5m, Dlugosc = 30 });
 
             var idListu = historia.DodajList(list, 3, 0, IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia));
 
@@ -210,6 +210,7 @@ namespace DorvaTor.Tests
             Assert.Equal("Łódź", odczytany.Odbiorca.Miasto);
             Assert.Equal(99.5m, odczytany.Pobranie.Kwota);
             Assert.Equal(new DateTime(2024, 3, 5), odczytany.Podjecie.Data);
+            Assert.Equal((2.5m, 30), (odczytany.Paczki.Single().Waga, odczytany.Paczki.Single().Dlugosc));
         }
 
         static ListWza NowyListWza(string konto)
