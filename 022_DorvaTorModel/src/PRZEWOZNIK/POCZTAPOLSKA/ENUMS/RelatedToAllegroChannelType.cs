@@ -8,6 +8,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS
         Nieznany = 0,
         WebApi,
         Ms,
-        RestApi
+        RestApi,
+        ALLEGROLOKALNIE = 4,
+        ALLEGROMAJKELETEMPOST = 5
     }
 }

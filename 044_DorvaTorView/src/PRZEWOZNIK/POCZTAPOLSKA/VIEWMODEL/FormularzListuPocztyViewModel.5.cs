@@ -127,7 +127,9 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             return new ObservableCollection<Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType>
             {
-                Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType.Nieznany
+                Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType.Nieznany,
+                Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType.ALLEGROLOKALNIE,
+                Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType.ALLEGROMAJKELETEMPOST
             };
         }
 
