@@ -23,6 +23,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS
         PON_PT,
         PON_SO,
         ekonomiczny,
-        priorytetowy
+        priorytetowy,
+        KURIERSKA48 = 18,
+        przesylkaDoreczonaBezZwlokiNadejsciuDoOddzialuDocelowego = 19
     }
 }

@@ -53,7 +53,8 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             CzyPonadGabarytWlaczony = true;
             //RODZAJ TERMINU
             RodzajeTerminow = new ObservableCollection<TerminKurierskaType> {
-                TerminKurierskaType.KRAJOWY
+                TerminKurierskaType.KRAJOWY,
+                TerminKurierskaType.przesylkaDoreczonaBezZwlokiNadejsciuDoOddzialuDocelowego
             };
             Termin = przesylka.termin;
             CzyTerminWlaczony = true;

@@ -917,6 +917,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           {
             Kraj = "PL"
           },
+          termin = TerminKurierskaType.KURIERSKA48
         };
       if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
         return (PocztaPrzesylki) new PrzesylkaPoleconaKrajowaType()
