@@ -546,7 +546,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
                 // Express hour is forced to "00:00" for the SMS, EXPORT and NON_EXPRESS services,
                 // so any hour entered earlier is dropped on save. Every other Express value keeps
                 // the hour that was entered.
-                if (paczka.Uslugi.Express == UlsugaExpressGlsDe.Brak)
+                if (paczka.Uslugi.Express == UlsugaExpressGlsDe.SMS || paczka.Uslugi.Express == UlsugaExpressGlsDe.EXPORT || paczka.Uslugi.Express == UlsugaExpressGlsDe.Brak)
                 {
                     paczka.Uslugi.ExpressHour = "00:00";
                 }

@@ -9,6 +9,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_DE.ENUMS
         Express,
         Saturday = 3,
         OnHour,
-        SaturdayOnHour
+        SaturdayOnHour,
+        SMS = 6,
+        EXPORT = 7
     }
 }
