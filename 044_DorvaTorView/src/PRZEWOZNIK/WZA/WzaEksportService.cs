@@ -91,7 +91,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 			var list = (ListWza)doEksportu.GetList(metoda, wybraneKonto, _bazaUstawienPlikowych);
 			list.ZapiszDaneZrodla(doEksportu.GetDaneObiektuEksportowalnego(), wybraneKonto);
 			var stan = ZapiszList(list, czyEdycja, doEksportu.CzyDokumentZbiorczy(), wybraneKonto);
-			if (stan?.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
+			if (stan?.Status == StatusPrzygotowaniaListu.PrzygotowanoList || stan?.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
 			{
 				var slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(_historia);
 				list.SetNadanie(stan.NumerListu, DateTime.Now);
@@ -215,7 +215,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 				}
 				// Errors are shown once in the dialog and then cleared, so the next step reports
 				// only its own messages.
-				if (stan?.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
+				if (stan?.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru)
 				{
 					var mozliweKroki = WybierzMozliweKroki(list);
 
@@ -289,7 +289,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 					}
 					else if (stanListuWAllegro.Status == StatusListuWza.Utworzony)
 					{
-						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
+						stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
 						stan.IdListuOperator = stanListuWAllegro.IdListuAllegro;
 						list.ZaktualizujStan(stanListuWAllegro);
 						if (list.ID > 0)
@@ -301,7 +301,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 					else if (stanListuWAllegro.Status == StatusListuWza.Tworzony)
 					{
 						stan.Bledy.Add($"List nie został jeszcze przygotowany. Sugerowany czas do ponownej weryfikacji: {stanListuWAllegro.SprobujZa} s");
-						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
+						stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
 					}
 					else
 					{
@@ -322,7 +322,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 					if (stanAllegro.Bledy?.Any() == true)
 					{
 						stan.Bledy.AddRange(stanAllegro.Bledy);
-						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
+						stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
 					}
 					else
 					{
@@ -344,7 +344,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 				// Saves the list to history without a label, so it can be finished later; the loop
 				// ends with status UstawionoWAllegro, so no label is printed.
 				case BrakListuCoDalejWza.ZapiszPrzerwij:
-					stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
+					stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
 					if (list.ID == 0)
 					{
 						ZapiszListWBazie(list, stan);
@@ -364,11 +364,11 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 					if (stanAnulowania.CzyPrzyjete)
 					{
 						stan.Bledy.Add("Zgłoszono anulowanie listu o id " + list.IdAllegro);
-						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
+						stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
 					}
 					else
 					{
-						stan.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
+						stan.Status = StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru;
 						stan.Bledy.Add("Nie udało się zgłosić usunięcia listu o identyfikatorze: " + stan.IdListuOperator);
 						stan.Bledy.AddRange(stanAnulowania.Bledy);
 					}
