@@ -17,9 +17,9 @@ namespace DorvaTor.Model.Etykietator.POLA
    {
       public static IEnumerable<DefinicjaPolaPrzewoznika> GetPola()
       {
-         // Every method of the WysylamZAllegro interface is included; if there is none, the
+         // Only methods available for the Etykietator source are included; if none match, the
          // result is an empty list.
-         var operacjuEkspotu = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.WysylamZAllegro);
+         var operacjuEkspotu = MetodyEksportu.Instance.GetMetodyInterfejsu(InterfejsPrzewoznika.WysylamZAllegro).Where(x => x.DostepneDla.Contains(Zrodlo.Etykietator));
          var listaWynikowa = new List<DefinicjaPolaPrzewoznika>();
          foreach (var operacja in operacjuEkspotu)
          {
