@@ -4,6 +4,8 @@ using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.SLOWNIKI;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
+using DorvaTor.ModelSTD.POWIADOMIENIA;
+using DorvaTor.ModelSTD.POWIADOMIENIA.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA.ENUMS;
@@ -211,6 +213,20 @@ namespace DorvaTor.Tests
             Assert.Equal(99.5m, odczytany.Pobranie.Kwota);
             Assert.Equal(new DateTime(2024, 3, 5), odczytany.Podjecie.Data);
             Assert.Equal((2.5m, 30), (odczytany.Paczki.Single().Waga, odczytany.Paczki.Single().Dlugosc));
+        }
+
+        // The notification addresses of a list are saved with it (their rows take their key in the database) and read back.
+        [Fact]
+        public void List_ZAdresatamiPowiadomienZapisanyIOdczytanyZHistorii()
+        {
+            var historia = new Historia(_baza.Konfiguracja);
+            var list = NowyListWza(Guid.NewGuid().ToString());
+            list.EmailDoPowiadomien = new List<AdresatEmail> { new AdresatEmail(TypAdresata.Do, "a@example.com"), new AdresatEmail(TypAdresata.Dw, "b@example.com") };
+
+            var idListu = historia.DodajList(list, 3, 0, IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia));
+
+            var adresaci = Assert.Single(historia.GetRekordyHistoryczne(new List<int> { idListu })).EmailDoPowiadomien;
+            Assert.Equal(new[] { "Do a@example.com", "Dw b@example.com" }, adresaci.Select(x => x.Typ + " " + x.Email).OrderBy(x => x).ToArray());
         }
 
         static ListWza NowyListWza(string konto)
