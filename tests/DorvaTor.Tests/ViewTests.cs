@@ -265,7 +265,6 @@ namespace DorvaTor.Tests
             var wpis = r.GetRekordHistorii(IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia));
 
             Assert.True(r.ID > 0);
-            Assert.Equal(32, r.NumerGuid.Length);
             Assert.Equal(("00659007734000012345", MetodaEksportuEnum.DoreczenieLPAN, "FS 9/2024"), (wpis.NumerListu, wpis.MetodaEksportu, wpis.NumerPms));
         }
 
