@@ -402,7 +402,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
             // In this export mode the recipient is recorded as the locker itself. The name is the
             // locker code, the address is blank, the country is fixed to PL, and contact details
             // come from the top-level recipient email and phone. sloKraje is used only in this
-            // branch, so it must be non-null only when this mode is set.
+            // branch, so it need be non-null only when this mode is set.
             if (this.MetodaEksportu == MetodaEksportuEnum.NEO_LONGONE_KOMPATYBILNY)
             {
                 rekordHistorii.NazwaOdbiorcy = this.Paczkomat;
