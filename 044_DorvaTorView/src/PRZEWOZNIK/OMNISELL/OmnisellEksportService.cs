@@ -113,8 +113,8 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
                 {
                     // An advised shipment is set back to the NOWY state but still counts as a
                     // failure, so the form opens again.
-                    if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
-                        list.Stan = StanListuOmnisell.PrzygotowanyWOmnisell;
+                    if (stan.Status == StatusPrzygotowaniaListu.OczekujaceNaPodjecie)
+                        list.Stan = StanListuOmnisell.WKolejceDoPrzetworzenia;
 
                     lacztext = stan.Bledy.ZlaczStringi(Environment.NewLine);
 
@@ -128,7 +128,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
 
             // A skipped shipment can still be saved here if the last reply before the skip was
             // Awizowano; a skip before any send saves nothing.
-            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
+            if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList || stan.Status == StatusPrzygotowaniaListu.OczekujaceNaPodjecie)
             {
                 list.IdentyfikatorOmnisell = stan.IdListuOperator;
                 list.SetNadanie(stan.NumerListu, DateTime.Now);
