@@ -110,7 +110,7 @@ namespace DorvaTor.Model.SubiektNexo.Sfera.OPAKOWANIA
     {
         public static IDokumentDoUzupelnieniaOpakowan Get(SymbolDokumentu symbol, Uchwyt sfera)
         {
-            if (symbol == SymbolDokumentu.RW)
+            if (symbol == SymbolDokumentu.PZ)
             {
                 return new DokumentDoUzupelnieniaOpakowanRW(sfera);
             }
