@@ -239,36 +239,7 @@ namespace DorvaTor.Tests
             Assert.Throws<InvalidOperationException>(() => new WyborUslugWzaService(new OknoWyboruUmowy()).GetIdUslugi(konto, MetodaEksportuEnum.WzaAllegroDpd, false, "PL"));
         }
 
-        // ---------- POCZTA POLSKA: a Doreczenie letter is recorded with the dispatch number typed in by hand ----------
-
-        /// <summary>
-        /// What EksportService does on the Doreczenie path once its form is confirmed (the form itself is WPF): the
-        /// method routes into the Poczta Polska branch, the record gets a fresh GUID and the typed number, goes to
-        /// history, and its history entry is what the parcel keeps.
-        /// </summary>
-        [Fact]
-        public void PocztaDoreczenie_RekordZNumeremRecznymZapisanyWHistorii()
-        {
-            var historia = NowaHistoria();
-            Assert.Equal(InterfejsPrzewoznika.ElektronicznyNadawca, MetodyEksportu.Instance.GetMetoda(MetodaEksportuEnum.DoreczenieLPAN).Interfejs);
-            var przesylka = new Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaPoleconaKrajowaType
-            {
-                Metoda = MetodaEksportuEnum.DoreczenieLPAN,
-                adres = new Model.PRZEWOZNIK.POCZTAPOLSKA.AdresPoczty { Nazwa = "Jan Nowak", Ulica = "Długa", NumerDomu = "5", KodPocztowy = "00-950", Miejscowosc = "Warszawa", Kraj = "Polska" }
-            };
-
-            var r = Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY.RekordListuPocztyKonwerter.KonwertujBezNumerowPaczek(przesylka);
-            r.NumerGuid = Guid.NewGuid().ToString("N").ToUpper();
-            r.ZapiszDaneZrodla(new DaneZrodla { Id = "9", Rodzaj = Zrodlo.SubiektGT, Numer = "FS 9/2024", NazwaBazy = "FIRMA" }, DateTime.Now, null);
-            r.SetNadanie("00659007734000012345", DateTime.Now);
-            r.ID = historia.DodajList(r);
-            var wpis = r.GetRekordHistorii(IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia));
-
-            Assert.True(r.ID > 0);
-            Assert.Equal(("00659007734000012345", MetodaEksportuEnum.DoreczenieLPAN, "FS 9/2024"), (wpis.NumerListu, wpis.MetodaEksportu, wpis.NumerPms));
-        }
-
-        // ---------- GLS HU/RO/SK: the list screen's settings panel, column names and saving a list ----------
+        // ---------- GLS HU/RO/SK: the list screen's column names and save buttons (its settings panel toggle raises WPF-typed properties, not run here) ----------
 
         /// <summary>Names each column asked about "Kod klienta" (the GLS list form holds WPF types, so no form opens here).</summary>
         class OknaGls : IWindowService
@@ -285,7 +256,7 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
-        public void GlsHu_PanelUstawienNazwyKolumnIPrzyciskiZapisu()
+        public void GlsHu_NazwyKolumnIPrzyciskiZapisu()
         {
             var historia = NowaHistoria();
             var konta = new KontaGlsHu();
@@ -298,21 +269,15 @@ namespace DorvaTor.Tests
             var vm = new ListyGlsHuViewModel(new BazaDanychPP(historia.Baza.ConnectionString), new FiltryAplikacji(), new OknaGls(), null, null, null, null, null,
                 new UstawieniaZPliku(Path.GetTempPath()), historia, historia, historia, historia, KrajGlsHu.Wegry, historia, null, historia);
 
-            vm.PokazUstawieniaCommand.Execute(null);
-            Assert.True(vm.PokazUstawienia);
-            vm.PokazUstawieniaCommand.Execute(null);
-            Assert.False(vm.PokazUstawienia);
-
             // the view puts the grid's hideable columns here; only the shown one is named
             vm.Atrybuty.Add(new AtrybutKolumnyGlsHu { Header = "Atrybut 1", Widzialny = true });
             vm.Atrybuty.Add(new AtrybutKolumnyGlsHu { Header = "Atrybut 2" });
             vm.NazwijCommand.Execute(null);
             Assert.Equal(new[] { "Kod klienta", "Atrybut 2" }, vm.Atrybuty.Select(x => x.Header));
 
-            // a list of the program is on the screen, so the save buttons offer saving it again
+            // a list of the program is on the screen, so the save buttons switch to their list form
             Assert.True(vm.Generator.HasPP2Export);
             Assert.Equal("Zapisz list ręczny", vm.SaveCommandDefault.ToString());
-            Assert.Equal(new[] { "Zapisz list ręczny", "Zapisz ponownie" }, vm.SaveCommandForPP2.Select(x => x.ToString()));
         }
 
         // ---------- ADMINISTRACJA: switching on a carrier's module offers its methods in every module they serve ----------

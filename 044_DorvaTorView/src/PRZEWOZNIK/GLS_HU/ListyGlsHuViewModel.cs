@@ -114,8 +114,8 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
                 if (_pokazUstawienia == value) return;
                 _pokazUstawienia = value;
                 RaisePropertyChanged(() => PokazUstawienia);
-                RaisePropertyChanged(nameof(PokazUstawieniaVisibility));
-                RaisePropertyChanged(nameof(StretchOrLeft));
+                RaisePropertyChanged(() => PokazUstawieniaVisibility);
+                RaisePropertyChanged(() => StretchOrLeft);
             }
         }
         /// <summary>
@@ -170,10 +170,9 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
         public ICommand SaveCommandDefault => new RelayCommandZOpisem("Zapisz list ręczny", ZapiszListRecznyExecute);
 
         /// <summary>
-        /// Offered while lists of the program are on the screen: the list entered by hand, or the selected list saved
-        /// again for its document.
+        /// Offered while lists of the program are on the screen: the list entered by hand.
         /// </summary>
-        public List<ICommand> SaveCommandForPP2 => new List<ICommand> { SaveCommandDefault, new RelayCommandZOpisem("Zapisz ponownie", ZapiszPonownieExecute) };
+        public List<ICommand> SaveCommandForPP2 => new List<ICommand> { SaveCommandDefault };
 
         private void ZapiszListRecznyExecute()
         {
@@ -182,17 +181,6 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
             list.Odbiorca.KodKraju = _roznice.GetKodKraju();
             list.ZapiszDaneRecznego(_konto);
             ZapiszList(list);
-        }
-
-        private void ZapiszPonownieExecute()
-        {
-            var wybrany = WybraneDoOperacji().FirstOrDefault();
-            if (wybrany == null)
-            {
-                MessageService.ShowError("Zaznacz list, który ma zostać zapisany ponownie.", "Zapis listu");
-                return;
-            }
-            ZapiszList(_historiaGls.GetListGlsHu(wybrany.ID));
         }
 
         /// <summary>
