@@ -1525,8 +1525,9 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			try
 			{
-				// parametr carries the export method chosen on the screen (the view passes
-				// FiltryAplikacji.WfMagWybranaMetodaEksportu.Metoda).
+				// parametr carries the method name from the menu item. A null parametr makes
+				// ToString throw, and the catch below logs and shows that like any other export
+				// error.
 				Eksportuj(WybranyDokument, parametr.ToString(), czyEdycja: false);
 			}
 			catch (Exception ex)
