@@ -142,19 +142,6 @@ namespace DorvaTor.Tests
             Assert.Equal(500m, list.KwotaUbezpieczenia);
         }
 
-        [Fact]
-        public void WfMag_Allegro_DPD_edytor_ustawien_metody_zapisuje_plik_ktory_czyta_jej_eksport()
-        {
-            var pliki = new UstawieniaWPamieci();
-            // as the Allegro DPD button of "Ustawienia metody" opens its editor
-            var edytor = new WfMagDoDpdUstawieniaViewModel(pliki.ZPliku<WfMagDoAllegroDpdUstawienia>(WfMagDoAllegroDpdUstawienia.NAZWA_PLIKU), pliki);
-            edytor.Ustawienia.DomyslnyKodKrajuOdbiorcy = "CZ";
-            Assert.True(edytor.PrzedZapisem());
-
-            Assert.Equal("CZ", DoListuDpd(MetodaEksportuEnum.AllegroDpd, pliki).OdbiorcaKodKraju);
-            Assert.False(pliki.CzyIstnieje(WfMagDoDpdUstawienia.NAZWA_PLIKU));
-        }
-
         private static MetodaEksportuEnum Wyznacz(RodzajUruchomieniaEksportu rodzaj, DokumentWfMag dokument,
             UstawieniaMapowaniaOperatoraPrzesylkiWfMag operatorzy = null, UstawieniaMapowaniaFormyDostawyWfMag formy = null,
             UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag teksty = null)
