@@ -14,7 +14,9 @@ namespace DorvaTor.SubiektGt.SferaSerwer
 
         public static void RemoveClient(int id)
         {
-            Clients.RemoveAt(Clients.FindIndex(x => x.Id == id));
+            int index = Clients.FindIndex(x => x.Id == id);
+            if (index >= 0)
+                Clients.RemoveAt(index);
         }
     }
 }
