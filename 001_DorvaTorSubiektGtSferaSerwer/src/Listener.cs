@@ -48,11 +48,25 @@ namespace DorvaTor.SubiektGt.SferaSerwer
             try
             {
                 ClientController.AddClient(_listenerSocket.EndAccept(ar), _przetwarzarka);
-                _listenerSocket.BeginAccept(new AsyncCallback(AcceptCallback), _listenerSocket);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
             }
             catch (Exception ex)
             {
-                throw new Exception("Base Accept error" + ex);
+                System.Diagnostics.Trace.WriteLine("Base Accept error" + ex);
+            }
+            try
+            {
+                _listenerSocket.BeginAccept(new AsyncCallback(AcceptCallback), _listenerSocket);
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.WriteLine("Base Accept error" + ex);
             }
         }
 
