@@ -74,7 +74,8 @@ namespace DorvaTor.SubiektGt.SferaSerwer
             {
                 if (!_receiveSocket.Connected)
                 {
-                    Disconnect();
+                    _receiveSocket.Close();
+                    ClientController.RemoveClient(_clientId);
                 }
                 else
                 {
