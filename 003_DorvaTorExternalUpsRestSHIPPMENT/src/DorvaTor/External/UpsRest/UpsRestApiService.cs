@@ -75,12 +75,12 @@ namespace DorvaTor.External.UpsRest
             {
                 bool czyBlad;
 
-                // These are process-wide settings. They are written only while Expect100Continue
-                // is false, so after the first call this block is skipped.
-                if (!ServicePointManager.Expect100Continue)
+                // These are process-wide settings. They are written only while TLS 1.2 is not yet
+                // enabled, so after the first call this block is skipped.
+                if ((ServicePointManager.SecurityProtocol & SecurityProtocolType.Tls12) == 0)
                 {
                     ServicePointManager.Expect100Continue = true;
-                    ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                    ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12;
                 }
 
                 Loger.Instance.ZalogujKomunikat(url, request);
