@@ -181,15 +181,15 @@ namespace DorvaTor.External.UpsRest.SHIPPMENT
             }
 
             result.Address = new ShipToAddress(
-                addressLine: odbiorca.Adres.GetLinieAdresu(),
+                addressLine: odbiorca.Adres?.GetLinieAdresu(),
                 city: (odbiorca.Adres?.Miasto ?? String.Empty).UsunPolskieZnaki(),
                 stateProvinceCode: null,
                 postalCode: null,
                 countryCode: odbiorca.Adres?.KodKraju ?? String.Empty);
 
             // Postal code and state are set after construction. City and country fall back to
-            // empty when Adres is null, but postal code reads Adres directly.
-            result.Address.PostalCode = odbiorca.Adres.KodPocztowy;
+            // empty when Adres is null, and postal code is then left null.
+            result.Address.PostalCode = odbiorca.Adres?.KodPocztowy;
             result.Address.StateProvinceCode = (odbiorca.Adres?.Stan ?? String.Empty).UsunPolskieZnaki();
 
             return result;
