@@ -139,7 +139,8 @@ namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
                 if (this.ResponseStatus != null)
                     hashCode = hashCode * 59 + this.ResponseStatus.GetHashCode();
                 if (this.Alert != null)
-                    hashCode = hashCode * 59 + this.Alert.GetHashCode();
+                    foreach (var alert in this.Alert)
+                        hashCode = hashCode * 59 + (alert != null ? alert.GetHashCode() : 0);
                 if (this.TransactionReference != null)
                     hashCode = hashCode * 59 + this.TransactionReference.GetHashCode();
                 return hashCode;
