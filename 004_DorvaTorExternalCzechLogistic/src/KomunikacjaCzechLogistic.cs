@@ -65,6 +65,12 @@ namespace DorvaTor.External.CzechLogistic
             {
                 // The error body is returned instead of an exception. Callers must check
                 // czyWiadomoscBledu before deserializing the result.
+                if (ex.Response == null)
+                {
+                    czyWiadomoscBledu = true;
+                    Loger.Instance.ZalogujBlad(url + ": " + ex.Message);
+                    return ex.Message;
+                }
                 using (Stream stream = ex.Response.GetResponseStream())
                 {
                     string error = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -116,6 +122,13 @@ namespace DorvaTor.External.CzechLogistic
 			}
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    czyBlad = true;
+                    error = ex.Message;
+                    Loger.Instance.ZalogujBlad(url + ": " + ex.Message);
+                    return null;
+                }
                 using (Stream stream = ex.Response.GetResponseStream())
                 {
                      string er = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -167,6 +180,10 @@ namespace DorvaTor.External.CzechLogistic
             catch (WebException ex)
             {
                 Loger.Instance.ZalogujBlad("Błąd komunikacji z InPostShipX dla wywołania: " + url, ex);
+                if (ex.Response == null)
+                {
+                    throw new KomunikatZOpisemException("Wystąpił błąd przy komunikacji z INpost ShipX", url, string.Empty, ex);
+                }
                 using (Stream stream = ex.Response.GetResponseStream())
                 {
                     string error = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
