@@ -67,6 +67,11 @@ namespace DorvaTor.External.Gls
                 komunikat.AppendLine(ex.Message);
                 throw new Exception(komunikat.ToString(), ex);
             }
+            finally
+            {
+                // The login exchange carries credentials and is never kept for logs or results.
+                _inspector.WyczyscKomunikaty();
+            }
         }
 
         public StanPrzygotowaniaListuZEtykieta ZapiszList(ListGls list, FormatEtykietyGls formatEtykiety)
