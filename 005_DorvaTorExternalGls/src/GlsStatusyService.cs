@@ -93,7 +93,7 @@ namespace DorvaTor.External.Gls
 
         public List<RekordStatusu> PobierzWszystkie(string numerListu) 
         {
-            var binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport) {MaxReceivedMessageSize = 2147483647};
+            var binding = new BasicHttpBinding {MaxReceivedMessageSize = 2147483647};
             var endpointAddress = new EndpointAddress(EndpointWszystkie);
 
             var client = new STATUSY.WSZYSTKIE.s_statusyPortTypeClient(binding, endpointAddress);
