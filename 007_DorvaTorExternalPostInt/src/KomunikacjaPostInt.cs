@@ -37,8 +37,14 @@ namespace DorvaTor.External.PostInt
             catch (WebException wex)
             {
                 // Only errors that carry an HTTP response can be read here. When there is no
-                // response, such as a DNS failure or a timeout, wex.Response is null and this line
-                // throws a NullReferenceException out of the method.
+                // response, such as a DNS failure or a timeout, wex.Response is null and the
+                // exception message is returned as the error text instead.
+                if (wex.Response == null)
+                {
+                    czyWiadomoscBledu = true;
+                    Loger.Instance.ZalogujBlad(url + ": " + wex.Message);
+                    return wex.Message;
+                }
                 using (Stream webStream = wex.Response.GetResponseStream())
                 using (StreamReader responseReader = new StreamReader(webStream, Encoding.GetEncoding("utf-8")))
                 {
@@ -91,6 +97,13 @@ namespace DorvaTor.External.PostInt
             }
             catch(WebException wex)
             {
+                if (wex.Response == null)
+                {
+                    czyBlad = true;
+                    error = wex.Message;
+                    Loger.Instance.ZalogujBlad(url + ": " + wex.Message);
+                    return null;
+                }
                 using (Stream webStream = wex.Response.GetResponseStream())
                 using (StreamReader responseReader = new StreamReader(webStream, Encoding.GetEncoding("utf-8")))
                 {
@@ -140,6 +153,11 @@ namespace DorvaTor.External.PostInt
                 // The exception is logged first, so the failure is still recorded if reading the
                 // error body below throws.
                 Loger.Instance.ZalogujBlad("Błąd komunikacji z InPostShipX dla wywołania: " + url, wex);
+                if (wex.Response == null)
+                {
+                    czyWiadomoscBledu = true;
+                    return wex.Message;
+                }
                 using (Stream webStream = wex.Response.GetResponseStream())
                 using (StreamReader responseReader = new StreamReader(webStream, Encoding.GetEncoding("utf-8")))
                 {
@@ -206,6 +224,12 @@ namespace DorvaTor.External.PostInt
             }
             catch (WebException wex)
             {
+                if (wex.Response == null)
+                {
+                    Loger.Instance.ZalogujBlad(url + " : " + wex.Message);
+                    error = wex.Message;
+                    return null;
+                }
                 using (Stream webStream = wex.Response.GetResponseStream())
                 using (StreamReader responseReader = new StreamReader(webStream, Encoding.GetEncoding("utf-8")))
                 {
@@ -238,6 +262,12 @@ namespace DorvaTor.External.PostInt
             }
             catch (WebException wex)
             {
+                if (wex.Response == null)
+                {
+                    czyWiadomoscBledu = true;
+                    Loger.Instance.ZalogujBlad(url + ": " + wex.Message);
+                    return wex.Message;
+                }
                 using (Stream webStream = wex.Response.GetResponseStream())
                 using (StreamReader responseReader = new StreamReader(webStream, Encoding.GetEncoding("utf-8")))
                 {
