@@ -509,8 +509,13 @@ namespace DorvaTor.External.PocztaPolska
                 buforType[] odpowiedzieBufora = odpowiedz.createdBufor;
                 errorType[] error = odpowiedz.error;
 
-                // Only the first created buffer is converted; errors in the response are not
-                // checked here.
+                if (error != null && error.Length != 0) // W przypadku gdy coś się nie udało to przekaż błąd do zewnątrz
+                {
+                    PrzekazBlad(error, "Przy tworzeniu zbioru w buforze wystąpiły błędy.");
+                }
+
+                // Only the first created buffer is converted; errors in the response are raised
+                // above.
                 return BuforTypeKonwerter.Konwertuj(odpowiedzieBufora.FirstOrDefault());
             }
             catch (WebException wex)
