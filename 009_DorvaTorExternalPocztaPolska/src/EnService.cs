@@ -600,11 +600,14 @@ namespace DorvaTor.External.PocztaPolska
 
             try
             {
-                // Errors in the response are not checked; an empty createdBufor gives
-                // FirstOrDefault null, which is passed to the converter.
+                // Errors in the response are thrown when no buffer was created.
                 var odpowiedz = _client.createEnvelopeBufor(new buforType[] { noweUrzedy });
                 var zwroceneBufory = odpowiedz.createdBufor;
                 var bledyOperacji = odpowiedz.error;
+                if (bledyOperacji != null && bledyOperacji.Length > 0 && (zwroceneBufory == null || zwroceneBufory.Length == 0))
+                {
+                    PrzekazBlad(bledyOperacji, "Przy tworzeniu zbioru w buforze wystąpiły błędy.");
+                }
 
                 return BuforTypeKonwerter.Konwertuj(zwroceneBufory.FirstOrDefault());
 
