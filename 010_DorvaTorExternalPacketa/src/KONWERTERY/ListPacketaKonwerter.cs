@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA;
 using DorvaTor.External.Packeta.ApiSoap;
@@ -11,7 +12,7 @@ namespace DorvaTor.External.Packeta.KONWERTERY
     {
         private static Attribute Atrybut(String klucz, Decimal wartosc)
         {
-            return Atrybut(klucz, wartosc.ToString());
+            return Atrybut(klucz, wartosc.ToString(CultureInfo.InvariantCulture));
         }
 
         private static Attribute Atrybut(String klucz, Int32 wartosc)
@@ -77,7 +78,7 @@ namespace DorvaTor.External.Packeta.KONWERTERY
             if (list.MetodaEksportu.CzyAtrybutyPaczki())
             {
                 var atrybuty = new List<Attribute>();
-                atrybuty.Add(Atrybut("Attribute", list.AtrybutKosztDostawy));
+                atrybuty.Add(Atrybut("deliveryCost", list.AtrybutKosztDostawy));
                 atrybuty.Add(Atrybut("deliveryCostEur", list.AtrybutKoszDostawyEUR));
                 if (atrybuty.Any()) e.attributes = atrybuty.ToArray();                
             }
