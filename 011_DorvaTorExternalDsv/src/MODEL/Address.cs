@@ -16,7 +16,7 @@ namespace DorvaTor.External.Dsv.MODEL
 
         public string addressLine2 { get; set; }
 
-        public string addressLine33 { get; set; }
+        public string addressLine3 { get; set; }
 
         public string city { get; set; }
 
