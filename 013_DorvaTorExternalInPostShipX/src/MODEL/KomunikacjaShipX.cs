@@ -100,6 +100,14 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    czyBlad = true;
+                    error = ex.Message;
+                    Loger.Instance.ZalogujBlad(url + ": " + ex.Message);
+                    return null;
+                }
+
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var errorMsg = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -149,6 +157,11 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
                 // The exception is logged first, so it is recorded even if reading ex.Response
                 // below fails.
                 Loger.Instance.ZalogujBlad("Błąd komunikacji z InPostShipX dla wywołania: " + url, ex);
+
+                if (ex.Response == null)
+                {
+                    throw new KomunikatZOpisemException("Wystąpił błąd przy komunikacji z INpost ShipX", url, string.Empty, ex);
+                }
 
                 using (var stream = ex.Response.GetResponseStream())
                 {
