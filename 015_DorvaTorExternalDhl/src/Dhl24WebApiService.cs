@@ -178,10 +178,10 @@ namespace DorvaTor.External.Dhl
         private void PrzypiszNumeryPaczek(ListDhl24 przygotowanyList, List<Piece> paczki)
         {
             // Pairs prepared packages with returned pieces by position, so it relies on the
-            // service returning pieces in the order the packages were sent. When PobierzDanePaczek
-            // failed and returned an empty list, indexing paczki throws and ZapiszList reports an
-            // application error even though the shipment was already created.
-            for (int i = 0; i < przygotowanyList.Podpaczki.Count; i++)
+            // service returning pieces in the order the packages were sent. When fewer pieces are
+            // returned (for example an empty list after a failed lookup), the remaining packages
+            // keep their numbers unassigned.
+            for (int i = 0; i < przygotowanyList.Podpaczki.Count && i < paczki.Count; i++)
             {
                 przygotowanyList.Podpaczki[i].Numer = paczki[i].packageNumber;
             }
