@@ -64,6 +64,12 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    Loger.Instance.ZalogujBlad(url + " : " + ex.Message);
+                    czyWiadomoscBledu = true;
+                    return ex.Message;
+                }
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var odpowiedzblad = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -95,6 +101,12 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    czyWiadomoscBledu = true;
+                    Loger.Instance.ZalogujBlad(url + ": " + ex.Message);
+                    return ex.Message;
+                }
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var odpowiedzblad = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -125,6 +137,12 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    czyWiadomoscBledu = true;
+                    Loger.Instance.ZalogujBlad(url + ": " + ex.Message);
+                    return ex.Message;
+                }
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var odpowiedzblad = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -175,6 +193,13 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    czyBlad = true;
+                    error = ex.Message;
+                    Loger.Instance.ZalogujBlad(url + ": " + ex.Message);
+                    return null;
+                }
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var odpowiedzblad = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -223,6 +248,12 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    Loger.Instance.ZalogujBlad(url + " : " + ex.Message);
+                    czyWiadomoscBledu = true;
+                    return ex.Message;
+                }
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var odpowiedzblad = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -282,6 +313,12 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    Loger.Instance.ZalogujBlad(url + " : " + ex.Message);
+                    error = ex.Message;
+                    return null;
+                }
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var odpowiedzblad = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -312,6 +349,11 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    czyWiadomoscBledu = true; Loger.Instance.ZalogujBlad(url + ": " + ex.Message);
+                    return ex.Message;
+                }
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var odpowiedzblad = new System.IO.StreamReader(stream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
