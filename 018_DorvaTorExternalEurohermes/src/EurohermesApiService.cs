@@ -119,10 +119,10 @@ namespace DorvaTor.External.Eurohermes
 				// branch must cancel it.
 				ShipmentResponse kurwa = przetworzonaOdpowiedz.data.shipments[0].shipment;
 				// Skoro wszystko jest ok to sprawdzam czy adres nie jest nieprawidłowy
-				if (kurwa.isIncorrectAddress == "1" && list.OdrzucajNieprawidloweAdresy == true)
+				// Skoro Eurohermes odrzucił adres jako nieprawidłowy to muszę odwołać cały list
+				if (kurwa.isIncorrectAddress == "1" && list.OdrzucajNieprawidloweAdresy == true
+					&& UsunList(kurwa.id))
 				{
-					// Skoro Eurohermes odrzucił adres jako nieprawidłowy to muszę odwołać cały list
-					UsunList(kurwa.id);
 					// If the cancellation fails, UsunList throws and this status is never set.
 					wynik.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
 					wynik.Bledy.Add("Adres oznaczony jako nieprawidłowy przez Eurohermes");
