@@ -429,7 +429,8 @@ namespace DorvaTor.Model.ALLEGRO.OPERACJE
                 "AND TRANSACTION_ID <> 0 UNION " +
                 //znajdz te dla ktorych formularz jest starszy od dołączonére zdarzenia
                 "SELECT DISTINCT j.TRANSACTION_ID FROM ALLEGRO_SITE_JOURNAL_DEALS j LEFT OUTER JOIN ALLEGRO_POST_BUY_FORM_DATA f " +
-                 " ON (j.TRANSACTION_ID = f.FORM_ID) WHERE j.DATA_ZAPISU > f.DATA_ZAPISU AND f.AKTYWNY = '" + (int)UstawienieTak.Tak + "';";
+                 " ON (j.TRANSACTION_ID = f.FORM_ID) WHERE j.DATA_ZAPISU > f.DATA_ZAPISU AND f.AKTYWNY = '" + (int)UstawienieTak.Tak + "' " +
+                 $"AND j.ID_KONTA = {idKontaAllegro};";
 
             DataTable tabWynik = _ogolna.Baza.UruchomQuery(tekstQuery);
             if (tabWynik != null && tabWynik.Rows.Count > 0)
