@@ -539,10 +539,10 @@ CENA_NETTO) ");
             uslugiZamowieniaApaczka.DostarczenieWlasne = dr["DOSTARCZ_WLASNE"].ToString() == "1";
             this.Uslugi = uslugiZamowieniaApaczka;
             OdbiorApaczka odbior = new OdbiorApaczka();
-            // The pickup date is parsed from its text form with the same culture that wrote it, so
-            // changing the culture or format between writing and reading can fail or change the
-            // date.
-            odbior.Data = dr["ODBIOR_DATA"] != DBNull.Value ? DateTime.Parse(dr["ODBIOR_DATA"].ToString(), kultura) : DateTime.MinValue;
+            // The pickup date is parsed from its text form with the same culture and format that
+            // wrote it, so changing the culture or format between writing and reading can fail or
+            // change the date.
+            odbior.Data = dr["ODBIOR_DATA"] == DBNull.Value ? DateTime.MinValue : dr["ODBIOR_DATA"] is DateTime dataOdbioru ? dataOdbioru : DateTime.ParseExact(dr["ODBIOR_DATA"].ToString(), formatDaty, kultura);
             odbior.GodzinaOd = dr["ODBIOR_GODZ_OD"].ToString();
             odbior.GodzinaDo = dr["ODBIOR_GODZ_DO"].ToString();
             this.Odbior = odbior;
