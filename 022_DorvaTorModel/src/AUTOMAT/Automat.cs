@@ -65,6 +65,8 @@ namespace DorvaTor.Model.AUTOMAT
 
         private void WorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                ModelLOGER.Loger.Instance.ZalogujBlad("Automat zatrzymał się z powodu błędu.", e.Error);
             CzyWlaczony = false;
         }
 
@@ -78,15 +80,16 @@ namespace DorvaTor.Model.AUTOMAT
 
         private void WorkerDoWork(object sender, DoWorkEventArgs e)
         {
-            while (!_worker.CancellationPending)
+            BackgroundWorker worker = (BackgroundWorker)sender;
+            while (!worker.CancellationPending)
             {
                 List<PretendentDoOperacji> pretendenci = _zrodlo.PobierzPretendentow();
                 // Each pass first reports how many candidates were found, even when there are
                 // none.
                 var args = new AutomatEventArgs(DateTime.Now,new StatusOperacji() {  Komentarz = string.Format("Znaleziono {0} rekordów",pretendenci.Count),CzyWykonana=false });
                 // Raised directly on the worker thread, so handlers that touch the UI must marshal
-                // to it. With no subscriber this throws, and the loop stops.
-                PrzetworzonoRekord(this, args);
+                // to it. With no subscriber nothing is raised.
+                OnPrzetworzonoRekord(args);
 
                 if (pretendenci.Any())
                 {
@@ -120,7 +123,7 @@ namespace DorvaTor.Model.AUTOMAT
                         }
                         args = new AutomatEventArgs(DateTime.Now, status);
                     }
-                    PrzetworzonoRekord(this, args);
+                    OnPrzetworzonoRekord(args);
                 }
 
                 System.Threading.Thread.Sleep(Interwal);
