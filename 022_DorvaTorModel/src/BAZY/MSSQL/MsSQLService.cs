@@ -232,23 +232,29 @@ namespace DorvaTor.Model.BAZY.MSSQL
             var queries = Regex.Split(skrypt, @"^\s*GO\s*$", OPTIONS);
 
             var connection = new SqlConnection(connStr);
-            connection.Open();
-            foreach (var query in queries)
+            try
             {
-                if (query.Trim() != "")
+                connection.Open();
+                foreach (var query in queries)
                 {
-                    using (var command = new SqlCommand(query, connection))
+                    if (query.Trim() != "")
                     {
-                        var res = command.ExecuteNonQuery();
-                        if (res > -1)
+                        using (var command = new SqlCommand(query, connection))
                         {
-                            result += res;
+                            var res = command.ExecuteNonQuery();
+                            if (res > -1)
+                            {
+                                result += res;
+                            }
                         }
                     }
                 }
             }
+            finally
+            {
+                connection.Close();
+            }
 
-            connection.Close();
             if (Loger.Instance.CzyWydajnoscMetody)
             {
                 Loger.Instance.ZalogujWydajnoscMetody(b.Stop(), result);
