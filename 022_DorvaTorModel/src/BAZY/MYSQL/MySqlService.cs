@@ -178,22 +178,28 @@ namespace DorvaTor.Model.BAZY.MYSQL
 
             var connection = new MySqlConnection(connStr);
             connection.Open();
-            foreach (var query in queries)
+            try
             {
-                if (query.Trim() != "")
+                foreach (var query in queries)
                 {
-                    using (var command = new MySqlCommand(query, connection))
+                    if (query.Trim() != "")
                     {
-                        var res = command.ExecuteNonQuery();
-                        if (res > -1)
+                        using (var command = new MySqlCommand(query, connection))
                         {
-                            result += res;
+                            var res = command.ExecuteNonQuery();
+                            if (res > -1)
+                            {
+                                result += res;
+                            }
                         }
                     }
                 }
             }
+            finally
+            {
+                connection.Close();
+            }
 
-            connection.Close();
             Loger.Instance.ZalogujSqlZewnetrzny($"nadpisano: {result}");
             return result;
         }
