@@ -32,22 +32,28 @@ namespace DorvaTor.Model.BAZY.SQLITE
         /// </summary>
         public static DataTable UruchomQuery(String query, String connStr)
         {
-            SQLiteConnection conn = new SQLiteConnection(connStr);
-            var command = new SQLiteCommand(query, conn);
-            conn.Open();
-            SQLiteDataReader dr = command.ExecuteReader();
-            DataTable dt = new DataTable();
-            dt.Load(dr);
-            return dt;
+            using (SQLiteConnection conn = new SQLiteConnection(connStr))
+            using (var command = new SQLiteCommand(query, conn))
+            {
+                conn.Open();
+                using (SQLiteDataReader dr = command.ExecuteReader())
+                {
+                    DataTable dt = new DataTable();
+                    dt.Load(dr);
+                    return dt;
+                }
+            }
         }
 
         public static int UruchomNonQuery(String query, String connStr)
         {
-            SQLiteConnection conn = new SQLiteConnection(connStr);
-            var command = new SQLiteCommand(query, conn);
-            conn.Open();
-            // Returns the number of rows SQLite reports as changed by the statement.
-            return command.ExecuteNonQuery();
+            using (SQLiteConnection conn = new SQLiteConnection(connStr))
+            using (var command = new SQLiteCommand(query, conn))
+            {
+                conn.Open();
+                // Returns the number of rows SQLite reports as changed by the statement.
+                return command.ExecuteNonQuery();
+            }
         }
 
         public static int UruchomSkrypt(String skrypt, String connStr)
