@@ -2238,12 +2238,11 @@ namespace DorvaTor.Model.COMON
 			return new DaneUzytkownika();
 		}
 		/// <summary>
-		/// Unlike the other getters, this checks only KontrolaUzytkownikow. It expects
-		/// UstawTrybPracy to have set a user whenever control is on.
+		/// An empty string means no logged-in user: control is off or no user has been set.
 		/// </summary>
 		public string GetLoginZalogowanego()
 		{
-			if (!KontrolaUzytkownikow)
+			if (!KontrolaUzytkownikow || ZalogowanyUzytkownik == null)
 				return string.Empty;
 			return ZalogowanyUzytkownik.DaneUzytkownika.Login;
 		}
