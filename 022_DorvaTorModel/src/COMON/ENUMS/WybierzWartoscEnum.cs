@@ -14,6 +14,6 @@ namespace DorvaTor.Model.COMON.ENUMS
         [Description("Ponow")]
         Ponow = 2,
         [Description("Przerwij")]
-        Przerwij = 2
+        Przerwij = 3
     }
 }
