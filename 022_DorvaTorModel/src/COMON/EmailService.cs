@@ -47,6 +47,11 @@ namespace DorvaTor.Model.COMON
 
                 songMail.From = new System.Net.Mail.MailAddress(msgOd);
 
+                if (!string.IsNullOrWhiteSpace(replyTo))
+                {
+                    songMail.ReplyToList.Add(replyTo);
+                }
+
                 System.Net.Mail.SmtpClient client = null;
 
                 if (msgDo?.Contains(";") == true)
@@ -103,8 +108,8 @@ namespace DorvaTor.Model.COMON
                 }
 
                 client = new System.Net.Mail.SmtpClient(srvServer, srvPort);
-                // uzyjSsl is always false here, because the true case returned above.
-                client.EnableSsl = uzyjSsl;
+                // EnableSsl makes SmtpClient use STARTTLS when uzyjTls is set.
+                client.EnableSsl = uzyjTls;
 
                 // Default Windows credentials are switched off so that the NetworkCredential below
                 // is the one sent.
@@ -122,6 +127,11 @@ namespace DorvaTor.Model.COMON
                 catch (Exception ex)
                 {
                     error = ex.Message;
+                }
+                finally
+                {
+                    client.Dispose();
+                    songMail.Dispose();
                 }
             }
 
