@@ -22,6 +22,10 @@ namespace DorvaTor.Model.COMON
             NumerListu = stanListu.NumerListu;
             NadanyList = stanListu.NadanyList;
             RekordHistoiiNadanegoListu = stanListu.RekordHistoiiNadanegoListu;
+            Podpaczki = stanListu.Podpaczki;
+            Request = stanListu.Request;
+            Response = stanListu.Response;
+            LiczbaZadan = stanListu.LiczbaZadan;
         }
 
         public ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta Plik { get; set; }
