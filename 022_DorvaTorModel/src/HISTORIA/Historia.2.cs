@@ -89,14 +89,16 @@ namespace DorvaTor.Model.HISTORIA
         public List<Funkcja> PobierzFunkcjeUzytkownika(int idUzytkownika)
         {
             // DISTINCT merges a function that several of the user's groups grant into one id.
-            // Group activity is not checked here, unlike when groups are read.
+            // Only active groups are taken into account, the same as when groups are read.
             string query = @"SELECT DISTINCT
     g2f.ID_FUNKCJI 
 FROM GRUPA_2_FUNKCJA g2f 
 WHERE g2f.ID_GRUPY IN
     (SELECT u2g.ID_GRUPY 
     FROM UZYTKOWNIK_2_GRUPA u2g
-    WHERE u2g.ID_UZYTKOWNIKA = " + idUzytkownika + " )";
+    INNER JOIN GRUPA gr ON (u2g.ID_GRUPY = gr.ID)
+    WHERE gr.CZY_AKTYWNY = '1'
+    AND u2g.ID_UZYTKOWNIKA = " + idUzytkownika + " )";
 
             var wynik = Baza.UruchomQuery(query);
             var lista = new List<Funkcja>();
