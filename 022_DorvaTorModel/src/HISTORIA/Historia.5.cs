@@ -268,9 +268,9 @@ namespace DorvaTor.Model.HISTORIA
                         PodpaczkaInnegoPrzewoznika paczka = PodpaczkaInnegoPrzewoznika.Konwertuj(paczki);
                         // The dictionary entry is looked up only for a positive id. FirstOrDefault
                         // leaves Rodzaj null when no dictionary value matches.
-                        if (paczka.Id > 0)
+                        if (paczka.Rodzaj != null && paczka.Rodzaj.ID > 0)
                         {
-                            paczka.Rodzaj = WartosciSlownikowe.FirstOrDefault(x => x.ID == paczka.Id);
+                            paczka.Rodzaj = WartosciSlownikowe.FirstOrDefault(x => x.ID == paczka.Rodzaj.ID);
                         }
                         podpaczkiInnegoPrzewoznika.Add(paczka);
                     }
