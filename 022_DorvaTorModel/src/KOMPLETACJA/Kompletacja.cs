@@ -604,8 +604,8 @@ namespace DorvaTor.Model.KOMPLETACJA
                     return false;
                 }
 
-                // Surplus is drained before picked quantities, and only the first matching surplus
-                // group counts. With 2 in surplus and 5 picked, removing 4 drops the surplus group
+                // Surplus is drained before picked quantities, matching surplus groups in list
+                // order. With 2 in surplus and 5 picked, removing 4 drops the surplus group
                 // and takes 2 from the picked ones.
                 var nadmiarowaPozycja = this.NadmiaroweGrupa.FirstOrDefault(x => x.IdAsortymentu == towarDoUsuniecia.IdAsortymentu && x.Nazwa == towarDoUsuniecia.Nazwa && x.JednostkaMiary == towarDoUsuniecia.JednostkaMiary);
                 if (nadmiarowaPozycja != null)
@@ -630,11 +630,33 @@ namespace DorvaTor.Model.KOMPLETACJA
                         this.NadmiaroweGrupa.Remove(nadmiarowaPozycja);
                         zmienioneGrupyNadmiarowe.Add(new ModyfikacjaGrupy(nadmiarowaPozycja.Id, -nadmiarowaPozycja.IloscTowarow));
 
-                        List<ModyfikacjaGrupy> zmienioneGrupyDoKomp;
-                        UsunZKompletowanych(towarDoUsuniecia, resztaDoUsuniecia, out zmienioneGrupyDoKomp);
-                        if (zmienioneGrupyDoKomp != null && zmienioneGrupyDoKomp.Any())
+                        foreach (var kolejna in this.NadmiaroweGrupa.Where(x => x.IdAsortymentu == towarDoUsuniecia.IdAsortymentu && x.Nazwa == towarDoUsuniecia.Nazwa && x.JednostkaMiary == towarDoUsuniecia.JednostkaMiary).ToList())
                         {
-                            zmienioneGrupyDoKompletacji.AddRange(zmienioneGrupyDoKomp);
+                            if (resztaDoUsuniecia <= Decimal.Zero)
+                            {
+                                break;
+                            }
+                            var zKolejnej = Math.Min(kolejna.IloscTowarow, resztaDoUsuniecia);
+                            if (zKolejnej == kolejna.IloscTowarow)
+                            {
+                                this.NadmiaroweGrupa.Remove(kolejna);
+                            }
+                            else
+                            {
+                                kolejna.IloscTowarow -= zKolejnej;
+                            }
+                            zmienioneGrupyNadmiarowe.Add(new ModyfikacjaGrupy(kolejna.Id, -zKolejnej));
+                            resztaDoUsuniecia -= zKolejnej;
+                        }
+
+                        if (resztaDoUsuniecia > Decimal.Zero)
+                        {
+                            List<ModyfikacjaGrupy> zmienioneGrupyDoKomp;
+                            UsunZKompletowanych(towarDoUsuniecia, resztaDoUsuniecia, out zmienioneGrupyDoKomp);
+                            if (zmienioneGrupyDoKomp != null && zmienioneGrupyDoKomp.Any())
+                            {
+                                zmienioneGrupyDoKompletacji.AddRange(zmienioneGrupyDoKomp);
+                            }
                         }
                     }
                 }
@@ -972,6 +994,12 @@ namespace DorvaTor.Model.KOMPLETACJA
                         doDodania.Symbol = tmp.Symbol;
                         doDodania.Kod = tmp.Kod;
                         doDodania.JednostkaMiary = tmp.JednostkaMiary;
+                        // Nazwa is not saved with the state, but removal matches surplus on it, so it
+                        // is taken again from the source's item of the same asortment and unit.
+                        doDodania.Nazwa = String.IsNullOrEmpty(tmp.IdAsortymentu) || String.IsNullOrEmpty(tmp.Kod)
+                            ? String.Empty
+                            : this._zrodlo.PobierzPozycje(tmp.Kod)?.FirstOrDefault(x => x.IdAsortymentu == tmp.IdAsortymentu && x.JednostkaMiary == tmp.JednostkaMiary)?.Nazwa ?? String.Empty;
+                        doDodania.IloscTowarow = tmp.IloscSkompletowanychTowarow;
                         this.NadmiaroweGrupa.Add(doDodania);
                     }
                 }
