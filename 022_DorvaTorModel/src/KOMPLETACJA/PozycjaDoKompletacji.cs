@@ -258,15 +258,18 @@ namespace DorvaTor.Model.KOMPLETACJA
             return new PozycjaDoKompletacji()
             {
                 Miniatura = Miniatura?.Clone(),
+                IdPozycji = IdPozycji,
                 IdAsortymentu = IdAsortymentu,
                 Symbol = Symbol,
                 Nazwa = Nazwa,
+                OpisPozycji = OpisPozycji,
                 OpisTowaru = OpisTowaru,
                 Kod = Kod,
                 DodatkoweKody = DodatkoweKody.GetRange(0, DodatkoweKody.Count),
                 JednostkaMiary = JednostkaMiary,
                 CzyDrobnica = CzyDrobnica,
                 CzyWymaganyDodatkowySkan = CzyWymaganyDodatkowySkan,
+                Lokalizacja = Lokalizacja,
                 CzySkompletowana = CzySkompletowana,
                 DataKompletacji = DataKompletacji,
                 Ilosc = Ilosc,
