@@ -403,7 +403,7 @@ namespace DorvaTor.Model.KOMPLETACJA
                 return;
             }
 
-            if (IloscSkompletowanychTowarow == IloscTowarowDoKompletacji)
+            if (IloscSkompletowanychTowarow >= IloscTowarowDoKompletacji)
             {
                 Stan = StanZgrupowanejPozycjiKompletacji.TowarSkompletowany;
                 Kolor = Brushes.Green;
