@@ -63,9 +63,8 @@ namespace DorvaTor.Model.MAGAZYN
         public bool UruchomCzyszczenie(string kodKreskowyNosnika, int idUzytkownika)
         {
             var nosniki = _bazaNosnikow.ZnajdzNosnikPoKodzie(kodKreskowyNosnika);
-            // This check only catches an empty result. A null result falls through to
-            // nosniki.Count and throws.
-            if (nosniki != null && nosniki.Any() == false)
+            // This check catches both a null and an empty result.
+            if (nosniki == null || nosniki.Any() == false)
             {
                 _messageService.Show($"Nie znaleziono nośnika o podanym kodzie kreskowym: '{kodKreskowyNosnika}'", "Czyszczenie", MessageBoxButton.OK, MessageBoxImage.Hand);
                 return false;
