@@ -323,9 +323,6 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
                 sb.AppendLine($"{id},");
                 sb.AppendLine($"{p.Liczba},");
                 sb.AppendLine($"'" + Escape(p.Numer ?? string.Empty) + "',");
-                // Numeric values are interpolated with the current thread culture, not the kultura
-                // argument, so a culture with a comma decimal separator would change how
-                // fractional weights and sizes appear in the statement.
                 sb.AppendLine($"{p.Waga},");
                 sb.AppendLine($"{p.Dlugosc},");
                 sb.AppendLine($"{p.Szerokosc},");
@@ -444,9 +441,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
         }
 
         /// <summary>
-        /// Reads the record back from a row of DHL_LIST; kultura and formatDaty are accepted but
-        /// not used here, so the expiry date, return service type, original list number and parcels
-        /// are not restored.
+        /// Reads the record back from a row of DHL_LIST; kultura is used to read a textual expiry
+        /// date, formatDaty is not used here, and parcels are not restored.
         /// </summary>
         public void Konwertuj(System.Data.DataRow dr, CultureInfo kultura, string formatDaty)
         {
@@ -484,6 +480,17 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
             NumerReferencyjny = dr["REFERENCJA"].ToString();
             Komentarz = dr["KOMENTARZ"].ToString();
             Mpk = dr["MPK"].ToString();
+            NumerListuPierwotnego = dr["ZWROT_NR_LP_PIER"].ToString();
+            var dataWyg = dr["ZWROT_DATA_WYG"];
+            if (!(dataWyg is DBNull))
+            {
+                DataWygasniecia = Convert.ToDateTime(dataWyg, kultura);
+            }
+            var typUslugi = dr["ZWROT_TYP_USLUGI"];
+            if (!(typUslugi is DBNull))
+            {
+                TypUslugi = (TypUslugiZwrotuDhl)Convert.ToInt32(typUslugi);
+            }
         }
 
 
