@@ -480,10 +480,9 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
         /// </summary>
         public ListDhlParcelShop GetList(int idListu)
         {
-            // Passing MinValue as dataOd adds no lower date bound. MaxValue as dataDo is above
-            // MinValue, so an upper bound on the last day of year 9999 is still appended, and rows
-            // whose DATA_EKSPORTU is NULL do not satisfy it.
-            List<ListDhlParcelShop> listy = this.GetListy(idListu, false, true, DateTime.MinValue, DateTime.MaxValue,
+            // Passing MinValue as dataOd and dataDo adds no date bounds, so rows whose
+            // DATA_EKSPORTU is NULL are found as well.
+            List<ListDhlParcelShop> listy = this.GetListy(idListu, false, true, DateTime.MinValue, DateTime.MinValue,
                 String.Empty);
 
             // Null when no active list matched; otherwise the first row in the result order.
