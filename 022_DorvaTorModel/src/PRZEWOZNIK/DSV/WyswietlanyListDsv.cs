@@ -391,12 +391,12 @@ namespace DorvaTor.Model.PRZEWOZNIK.DSV
 
         public string GetAdresOdbiorcy()
         {
-            // A PICKUP party takes precedence over the RECEIVER, and an empty string is returned
+            // A DELIVERY party takes precedence over the RECEIVER, and an empty string is returned
             // when neither exists. The type pattern also rejects the null from FirstOrDefault, so
             // it doubles as the null check. Podmioty itself must be non-null.
-            if (Podmioty.FirstOrDefault(x => x.Typ == TypPodmiotuDsvEnum.PICKUP) is PodmiotDsv pickup)
+            if (Podmioty.FirstOrDefault(x => x.Typ == TypPodmiotuDsvEnum.DELIVERY) is PodmiotDsv doreczenie)
             {
-                return pickup.GetAdresNaZestawienie();
+                return doreczenie.GetAdresNaZestawienie();
             }
             else if (Podmioty.FirstOrDefault(x => x.Typ == TypPodmiotuDsvEnum.RECEIVER) is PodmiotDsv odbiorca)
             {
