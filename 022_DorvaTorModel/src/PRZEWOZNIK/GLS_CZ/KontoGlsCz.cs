@@ -110,27 +110,28 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_CZ
          {
             // Retries until CompareExchange confirms no other thread changed the delegate
             // meanwhile, so concurrent subscribe calls are not lost.
-            PropertyChangedEventHandler currentHandler = PropertyChangedField, newHandler;
+            PropertyChangedEventHandler currentHandler = PropertyChangedField, newHandler, previousHandler;
             do
             {
+               previousHandler = currentHandler;
                newHandler = currentHandler;
 #pragma warning disable 3002
                newHandler = (PropertyChangedEventHandler)Delegate.Combine(newHandler, value);
 #pragma warning restore 3002
                currentHandler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedField, newHandler, currentHandler);
             }
-            while ((object)currentHandler != (object)newHandler);
+            while ((object)currentHandler != (object)previousHandler);
          }
          remove
          {
-            PropertyChangedEventHandler currentHandler = PropertyChangedField, newHandler;
+            PropertyChangedEventHandler currentHandler = PropertyChangedField, newHandler, previousHandler;
             do
             {
-               newHandler = currentHandler;
-               newHandler = (PropertyChangedEventHandler)Delegate.Remove(newHandler, value);
-               currentHandler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedField, newHandler, currentHandler);
+               previousHandler = currentHandler;
+               newHandler = (PropertyChangedEventHandler)Delegate.Remove(previousHandler, value);
+               currentHandler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedField, newHandler, previousHandler);
             }
-            while ((object)currentHandler != (object)newHandler);
+            while ((object)currentHandler != (object)previousHandler);
          }
       }
 
