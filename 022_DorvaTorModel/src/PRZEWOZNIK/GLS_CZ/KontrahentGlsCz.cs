@@ -178,16 +178,16 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_CZ
             // Retries the combine until CompareExchange confirms no other thread replaced the
             // delegate in between. Without the loop, one of two concurrent subscriptions could be
             // lost.
-            PropertyChangedEventHandler currentHandler = PropertyChangedField, newHandler;
+            PropertyChangedEventHandler currentHandler = PropertyChangedField, newHandler, previousHandler;
             do
             {
-               newHandler = currentHandler;
+               previousHandler = currentHandler;
 #pragma warning disable 3002
-               newHandler = (PropertyChangedEventHandler)Delegate.Combine(newHandler, value);
+               newHandler = (PropertyChangedEventHandler)Delegate.Combine(previousHandler, value);
 #pragma warning restore 3002
-               currentHandler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedField, newHandler, currentHandler);
+               currentHandler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedField, newHandler, previousHandler);
             }
-            while ((object)currentHandler != (object)newHandler);
+            while ((object)currentHandler != (object)previousHandler);
          }
          remove
          {
