@@ -166,7 +166,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
 				}
 				case KrajGlsHu.Slowacja:
 				{
-					return "SKK";
+					return "EUR";
 				}
 			}
 			// Unlike the layout and print settings, currency and country code give an empty string
