@@ -394,8 +394,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK
             rekord.NumerLokaluOdbiorcy = this.Odbiorca?.NumerLokalu ?? string.Empty;
             rekord.EmailOdbiorcy = this.Odbiorca?.Email ?? string.Empty;
             rekord.TelefonOdbiorcy = this.Odbiorca?.Telefon ?? string.Empty;
-            // Always false here, whatever the recipient's CzyFirma holds.
-            rekord.CzyFirma = false;
+            // Taken from the recipient's CzyFirma; false when there is no recipient.
+            rekord.CzyFirma = this.Odbiorca?.CzyFirma ?? false;
             return rekord;
         }
 
