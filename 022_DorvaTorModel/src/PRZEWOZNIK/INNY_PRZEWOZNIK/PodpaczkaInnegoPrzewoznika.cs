@@ -252,27 +252,29 @@ namespace DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK
          {
             // Retries the combine until CompareExchange confirms no other thread replaced the
             // delegate in between, so concurrent subscriptions are not lost.
-            PropertyChangedEventHandler currentHandler = this.PropertyChangedField, newHandler;
+            PropertyChangedEventHandler currentHandler = this.PropertyChangedField, previousHandler, newHandler;
             do
             {
+               previousHandler = currentHandler;
                newHandler = currentHandler;
 #pragma warning disable 3002
                newHandler = (PropertyChangedEventHandler)System.Delegate.Combine(newHandler, value);
 #pragma warning restore 3002
-               currentHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, newHandler, currentHandler);
+               currentHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, newHandler, previousHandler);
             }
-            while ((object)currentHandler != (object)newHandler);
+            while ((object)currentHandler != (object)previousHandler);
          }
          remove
          {
-            PropertyChangedEventHandler currentHandler = this.PropertyChangedField, newHandler;
+            PropertyChangedEventHandler currentHandler = this.PropertyChangedField, previousHandler, newHandler;
             do
             {
+               previousHandler = currentHandler;
                newHandler = currentHandler;
                newHandler = (PropertyChangedEventHandler)System.Delegate.Remove(newHandler, value);
-               currentHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, newHandler, currentHandler);
+               currentHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, newHandler, previousHandler);
             }
-            while ((object)currentHandler != (object)newHandler);
+            while ((object)currentHandler != (object)previousHandler);
          }
       }
 
