@@ -66,7 +66,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
                 whereList.Add(String.Format(" l.DATA_EKSPORTU <= '{0}/{1}/{2} 23:59:59'", dataDo.Month, dataDo.Day, dataDo.Year));
             }
             string where = Laczenie.ZlaczStringi(whereList, "\r\nAND ");
-            sb.AppendLine("WHERE " + where);
+            if (whereList.Count > 0)
+            {
+                sb.AppendLine("WHERE " + where);
+            }
 
             DataTable dt = _ogolna.Baza.UruchomQuery(sb.ToString());
             if ((dt != null) && (dt.Rows.Count > 0))
