@@ -450,7 +450,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
 
         public int GetLiczbaPodpaczek()
         {
-            return 9;
+            return 0;
         }
 
         /// <summary>
@@ -503,6 +503,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
             this.Nadawca.Ulica = wierszBazy[PList.NADAWCA_ULICA].ToString();
             this.Nadawca.NumerDomu = wierszBazy[PList.NADAWCA_NR_DOM].ToString();
             this.Nadawca.NumerLokalu = wierszBazy[PList.NADAWCA_NR_LOKAL].ToString();
+            this.Nadawca.Email = wierszBazy[PList.NADAWCA_EMAIL].ToString();
+            this.Nadawca.Telefon = wierszBazy[PList.NADAWCA_TELEFON].ToString();
             // The package type is stored as the enum's integer value, as GetInsertQueryList writes
             // it. A number with no matching enum member is still accepted by the cast.
             TypPaczki = (TypPaczkiPaczkomat)Convert.ToInt16(wierszBazy[PList.TYP_PACZKI].ToString());
