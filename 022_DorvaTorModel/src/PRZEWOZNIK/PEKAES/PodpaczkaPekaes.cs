@@ -262,15 +262,15 @@ namespace DorvaTor.Model.PRZEWOZNIK.PEKAES
         }
 
         /// <summary>
-        /// Recomputes both totals from the per-unit values times LiczbaOpakowanZwrotnych. For
+        /// Recomputes both totals from the per-unit values times LiczbaOpakowan. For
         /// example, Waga 12.5 with a count of 4 gives WagaCalkowita 50.0, and a count of 0 gives
         /// totals of 0. Each total notifies only if it changed. A product beyond the decimal range
         /// throws OverflowException.
         /// </summary>
         public void PrzeliczWartosciCalkowite()
         {
-            this.WagaCalkowita = this.Waga * (Decimal)this.LiczbaOpakowanZwrotnych;
-            this.ObjetoscCalkowita = this.Objetosc * (Decimal)this.LiczbaOpakowanZwrotnych;
+            this.WagaCalkowita = this.Waga * (Decimal)this.LiczbaOpakowan;
+            this.ObjetoscCalkowita = this.Objetosc * (Decimal)this.LiczbaOpakowan;
         }
 
         /// <summary>
