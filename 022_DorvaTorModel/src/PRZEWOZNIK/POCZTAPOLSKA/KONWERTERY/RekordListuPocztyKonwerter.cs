@@ -231,7 +231,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY
 
             // Items holds either one pickup office or a run of sub-parcels; only the first
             // element's type decides which.
-            if (przesylka.Items != null && przesylka.Items[0] != null && przesylka.Items[0].GetType() == typeof(UrzadWydaniaEPrzesylkiType))
+            if (przesylka.Items != null && przesylka.Items.Any() && przesylka.Items[0] != null && przesylka.Items[0].GetType() == typeof(UrzadWydaniaEPrzesylkiType))
             {
                 UrzadWydaniaEPrzesylkiType UrzadWydania = (UrzadWydaniaEPrzesylkiType)przesylka.Items[0];
                 rekord.IdPunktuOdbioru = UrzadWydania.id;
