@@ -687,9 +687,9 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             sb.AppendLine("'" + Escape(Zawartosc, 300) + "', ");
 
             sb.AppendLine($"{KwotaPobrania}, ");
-            // Every "0 " pair is removed wherever it stands, so "0 12 34" is written as "12 34". A
+            // Every space is removed wherever it stands, so "0 12 34" is written as "01234". A
             // null account number reaches Escape as null.
-            sb.AppendLine("'" + Escape(NumerKonta?.Replace("0 ", "")) + "', ");
+            sb.AppendLine("'" + Escape(NumerKonta?.Replace(" ", "")) + "', ");
             sb.AppendLine("'" + Escape(TytulPobrania, 200) + "', ");
             sb.AppendLine($"{KwotaUbezpieczenia}, ");
             sb.AppendLine("'" + Escape(Gabaryt) + "', ");
