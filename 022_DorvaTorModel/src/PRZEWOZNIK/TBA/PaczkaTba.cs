@@ -194,10 +194,9 @@ namespace DorvaTor.Model.PRZEWOZNIK.TBA
                 // has no volumetric weight.
                 if (Dlugosc > 0 && Szerokosc > 0 && Wysokosc > 0)
                 {
-                    // Product and division are int arithmetic, so the result is truncated before
-                    // it becomes decimal: 30 x 40 x 50 = 60000 gives 10, 20 x 30 x 45 = 27000
-                    // gives 4 rather than 4.5, and 10 x 10 x 10 gives 0.
-                    return (Dlugosc * Szerokosc * Wysokosc) / 6000;
+                    // Product and division are decimal arithmetic, so the fraction is kept:
+                    // 30 x 40 x 50 = 60000 gives 10, 20 x 30 x 45 = 27000 gives 4.5.
+                    return ((decimal)Dlugosc * Szerokosc * Wysokosc) / 6000m;
                 }
                 else
                 {
