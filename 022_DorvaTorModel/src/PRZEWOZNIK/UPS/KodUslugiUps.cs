@@ -163,8 +163,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
         public static bool Weryfikuj(MetodaEksportuEnum metoda, string kodKraju, string wybranaUsluga,
             List<UslugaNaKraj> dozwoloneUslugiKurierskie, List<UslugaNaKraj> dozwoloneUslugiAccessPoint)
         {
-            // Every service passes only when both lists are non-null and empty. If just the chosen
-            // method's list is empty, nothing matches below and false is returned.
+            // Every service passes when both lists are non-null and empty. If just the chosen
+            // method's list is null or empty, every service passes below as well.
             if (dozwoloneUslugiKurierskie != null && !dozwoloneUslugiKurierskie.Any() && dozwoloneUslugiAccessPoint != null && !dozwoloneUslugiAccessPoint.Any())
             {
                 return true;
@@ -190,6 +190,11 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
         private static bool WeryfikujCzyDozwolona(string wybranaUsluga, string kodKraju,
             List<UslugaNaKraj> dozwoloneUslugi)
         {
+            if (dozwoloneUslugi == null || !dozwoloneUslugi.Any())
+            {
+                return true;
+            }
+
             //wyłuskaj te które są przypisane dla kraju
             var uslugiDlaKraju = dozwoloneUslugi.Where(x => x.KodKraju == kodKraju).Select(x => x.KodUslugi).Distinct().ToList();
 
