@@ -248,7 +248,8 @@ namespace DorvaTor.Model.PRZYGOTOWANIE_LISTU
                     Ustawienie zeskanowane = ZeskanowaneUstawienia[0];
                     UstawienieWyznaczone = zeskanowane;
 
-                    List<MetodaEksportuEnum> wyznaczoneMetody = _mapowaniaMetodDlaZrodla.GetMetodaPoId(zeskanowane.IdUstawienia);
+                    List<MetodaEksportuEnum> wyznaczoneMetody = _mapowaniaMetodDlaZrodla.GetMetodaPoId(zeskanowane.IdUstawienia)
+                        .Where(x => _dostepneMetody.Any(m => m.Metoda == x)).ToList();
 
                     // A single mapped method is taken outright. An empty mapping leaves the "none"
                     // method.
