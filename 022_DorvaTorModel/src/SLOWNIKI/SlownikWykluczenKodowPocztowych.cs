@@ -78,6 +78,8 @@ namespace DorvaTor.Model.SLOWNIKI
             if (pasujacePocz.Any()) throw new InvalidOperationException($"W słowniku znajduja się zakresy ({pasujacePocz.Count}) zawierające podany kod {nowaWartosc.KodOd}");
             var pasujaceKonc = wartosciAktywneDlaKraju.Where(x => string.Compare(nowaWartosc.KodDo, x.KodOd) >= 0 && !(string.Compare(nowaWartosc.KodDo, x.KodDo) > 0)).ToList();
             if (pasujaceKonc.Any()) throw new InvalidOperationException($"W słowniku znajduja się zakresy ({pasujaceKonc.Count}) zawierające podany kod {nowaWartosc.KodDo}");
+            var pasujaceWewn = wartosciAktywneDlaKraju.Where(x => string.Compare(nowaWartosc.KodOd, x.KodOd) < 0 && string.Compare(nowaWartosc.KodDo, x.KodDo) > 0).ToList();
+            if (pasujaceWewn.Any()) throw new InvalidOperationException($"W słowniku znajdują się zakresy ({pasujaceWewn.Count}) zawarte w podanym zakresie {nowaWartosc.KodOd} - {nowaWartosc.KodDo}");
 
         }
 
