@@ -27,10 +27,9 @@ namespace DorvaTor.Model.WYDRUKI
 
         public PlikObrazka(byte[] obraz, ImageFormat format)
         {
-            using (MemoryStream ms = new MemoryStream(obraz))
-            {
-                _obraz = Image.FromStream(ms);
-            }
+            // The image reads from this stream for its whole life, so the stream stays open.
+            MemoryStream ms = new MemoryStream(obraz);
+            _obraz = Image.FromStream(ms);
             Format = format;
         }
 
