@@ -44,7 +44,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_RABEN
             result.NumerFaktury = GetNumerFaktury(zlecenie, ustawienia);
             result.Nadawca = KonwertujAdres(zlecenie.Zleceniodawca);
             result.Odbiorca = KonwertujAdres(zlecenie.Odbiorca);
-            result.AdresRozladunku = KonwertujAdres(zlecenie.MiejsceZaladunku);
+            result.AdresZaladunku = KonwertujAdres(zlecenie.MiejsceZaladunku);
             result.AdresRozladunku = KonwertujAdres(zlecenie.MiejsceDostawy);
             result.Uslugi = new UslugiRaben();
             result.Podpaczki = GetPodpaczki(zlecenie.Pozycje);
