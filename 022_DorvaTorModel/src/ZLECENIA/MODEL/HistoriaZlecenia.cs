@@ -1010,6 +1010,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
         public List<Kontrahent> WyszukajKontrahentow(ParametryWyszukaniaKontrahenta parametry, List<Kraj> kraje, List<WartoscSlownika> wartosci, int limit)
         {
             var tekstZapytania = new StringBuilder();
+            var parametrySql = new List<FbParameter>();
             tekstZapytania.AppendLine("SELECT ");
             if (limit > 0)
             {
@@ -1082,6 +1083,11 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
                 // contractor columns.
                 tekstZapytania.AppendLine(" FROM ADRES a LEFT OUTER JOIN KONTRAHENT k ON (a.ID_KONTRAHENTA = k.ID)");
                 tekstZapytania.AppendLine("WHERE a.CZY_AKTYWNY = '1'");
+                if (!string.IsNullOrWhiteSpace(parametry.Symbol))
+                {
+                    tekstZapytania.AppendLine("AND k.SYMBOL like @SYMBOL");
+                    parametrySql.Add(new FbParameter("@SYMBOL", parametry.Symbol));
+                }
                 if (!string.IsNullOrWhiteSpace(parametry.Nazwa))
                 {
                     tekstZapytania.AppendLine("AND (a.NAZWA_FIRMY like '" + ZabezpieczTekst(parametry.Nazwa) + "' OR a.NAZWISKO like'" + ZabezpieczTekst(parametry.Nazwa) + "')");
@@ -1115,7 +1121,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
             }
 
             // Each row, from either part, is converted with the same Kontrahent.Konwertuj mapping.
-            var resultList = _ogolna.Baza.UruchomQuery(tekstZapytania.ToString());
+            var resultList = _ogolna.Baza.UruchomQuery(tekstZapytania.ToString(), parametrySql.ToArray());
             var kontrahenciList = new List<Kontrahent>();
             foreach (DataRow fields in resultList.Rows)
             {
@@ -1770,10 +1776,10 @@ DATA_REALIZACJI, ID_ZLECENIODAWCY, ID_ADRESU_ZALADUNKU, ID_ODBIORCY, ID_ADRESU_D
             foreach (DataRow fields in resultList.Rows)
             {
                 int idZleceniaLocal = Convert.ToInt32(fields["ID"]);
-                // Each hit is reloaded by ID with an empty payment-type list, so KWOTA_POBRANIA on
-                // these results is always the '0' branch. Each row costs several further queries:
+                // Each hit is reloaded by ID with the caller's payment-type list, so KWOTA_POBRANIA
+                // on these results uses the same payment types. Each row costs several further queries:
                 // the order and its contractors and addresses.
-                var newUwaga = PobierzZlecenie(idZleceniaLocal, wartosci, stawki, kraje, new List<int>());
+                var newUwaga = PobierzZlecenie(idZleceniaLocal, wartosci, stawki, kraje, idPozycjiPobraniowych);
                 newUwaga.LP = lp;
                 lp++;
                 // DataImportu is set to the time of this search, not read from the database.
