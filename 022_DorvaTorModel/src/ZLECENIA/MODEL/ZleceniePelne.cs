@@ -565,7 +565,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
                 case "[$#LIST_EMAIL_ODBIORCY#$]":
                     return this.Nadanie?.EmailOdbiorcy ?? String.Empty;
                 case "[$#LIST_LINK_SLEDZENIA#$]":
-                    return (this.Nadanie as ModelSTD.COMON.ABSTRAKTY.DaneNadania).GetLinkTrackingu();
+                    return (this.Nadanie as ModelSTD.COMON.ABSTRAKTY.DaneNadania)?.GetLinkTrackingu() ?? String.Empty;
                 case "[$#LIST_LICZBA_PODPACZEK#$]":
                     // Parcel count and cash on delivery amount are available only when Nadanie is
                     // a RekordHistorii. Otherwise the result is empty.
