@@ -47,6 +47,10 @@ namespace DorvaTor.External.Ups
                 // Only a WebException that carries a response body (an HTTP error status) is read
                 // here; the service's error text is returned as the result instead of being
                 // thrown.
+                if (we.Response == null)
+                {
+                    throw;
+                }
                 using (Stream responseStream = we.Response.GetResponseStream())
                 {
 
