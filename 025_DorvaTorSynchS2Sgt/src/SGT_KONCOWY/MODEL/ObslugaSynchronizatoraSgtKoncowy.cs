@@ -74,11 +74,13 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCOWY.MODEL
         }
 
         /// <summary>
-        /// DoWork returns only after it sees cancellation at the top of the loop, so this event
-        /// marks a completed stop.
+        /// DoWork returns after it sees cancellation at the top of the loop or when a pass throws;
+        /// an error is logged before Zatrzymano fires.
         /// </summary>
         private void WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                Loger.Instance.ZalogujBlad("Synchronizacja przerwana błędem", e.Error);
             if (Zatrzymano != null)
                 Zatrzymano(this, new EventArgs());
         }
