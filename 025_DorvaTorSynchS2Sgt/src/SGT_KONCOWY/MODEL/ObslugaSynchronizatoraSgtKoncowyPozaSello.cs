@@ -63,10 +63,12 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCOWY.MODEL
 
         /// <summary>
         /// BackgroundWorker raises this after DoWork returns, whether it was cancelled or threw. So
-        /// Zatrzymano also fires when a pass fails, and the exception is only in e.Error.
+        /// Zatrzymano also fires when a pass fails; the exception in e.Error is logged first.
         /// </summary>
         private void WorkCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                DorvaTor.ModelSTD.LOGER.Loger.Instance.ZalogujBlad("Synchronizacja przerwana błędem", e.Error);
             if (Zatrzymano != null)
                 Zatrzymano(this, new EventArgs());
         }
