@@ -279,7 +279,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                 {
                     var brakUWyniuRezerwacji = stanRezerwacji - stanFizyczny;
                     // Example: stock 2, reserved 5 gives a deficit of 3; a need of 3 or less
-                    // reports the whole need, a need of 7 reports 7 - 3 = 4.
+                    // reports the whole need, a need of 7 reports the deficit of 3.
                     if (iloscWymagana <= brakUWyniuRezerwacji)
                     {
                         infoBrakow.Add(new InfoOBrakuStanu()
@@ -292,7 +292,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL.AKCJE
                     }
                     else
                     {
-                        var ileBrakuje_aktualne = iloscWymagana - brakUWyniuRezerwacji;
+                        var ileBrakuje_aktualne = brakUWyniuRezerwacji;
 
                         infoBrakow.Add(new InfoOBrakuStanu()
                         {
