@@ -305,7 +305,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                             // The explicit cast throws InvalidCastException when ustawienia is not
                             // the class for this kind, so typ and the runtime type of ustawienia
                             // must agree.
-                            var x = (PrzeniesienieNotatekUstawienia)ustawienia;
+                            Notatki[i] = (PrzeniesienieNotatekUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -314,7 +314,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (DaneTransakcji[i].Guid == ustawienia.Guid)
                         {
-                            var x = (PrzeniesienieDanychTransakcjiUstawienia)ustawienia;
+                            DaneTransakcji[i] = (PrzeniesienieDanychTransakcjiUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -323,7 +323,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (UstalanieSposobuDostawy[i].Guid == ustawienia.Guid)
                         {
-                            var x = (UstalenieSposobuDostawyUstawienia)ustawienia;
+                            UstalanieSposobuDostawy[i] = (UstalenieSposobuDostawyUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -332,7 +332,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (ZmianyKategorii[i].Guid == ustawienia.Guid)
                         {
-                            var x = (ZmianaKategoriiUstawienia)ustawienia;
+                            ZmianyKategorii[i] = (ZmianaKategoriiUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -341,7 +341,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (ZmianaKategoriiDlaWiadomosci[i].Guid == ustawienia.Guid)
                         {
-                            var x = (ZmianaKategoriiDlaWiadomosciUstawienia)ustawienia;
+                            ZmianaKategoriiDlaWiadomosci[i] = (ZmianaKategoriiDlaWiadomosciUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -350,7 +350,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (ZmianaKategoriiValrelioBlad[i].Guid == ustawienia.Guid)
                         {
-                            var x = (ZmianaKategoriiValrelioBladUstawienia)ustawienia;
+                            ZmianaKategoriiValrelioBlad[i] = (ZmianaKategoriiValrelioBladUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -359,7 +359,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (WyznaczanieDokKoncowego[i].Guid == ustawienia.Guid)
                         {
-                            var x = (WyznaczenieTypuDokumentuKoncowegoUstawienia)ustawienia;
+                            WyznaczanieDokKoncowego[i] = (WyznaczenieTypuDokumentuKoncowegoUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -368,7 +368,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (WyznaczanieDokKoncowegoTekst[i].Guid == ustawienia.Guid)
                         {
-                            var x = (WyznaczenieTypuDokumentuKoncowegoTekstUstawienia)ustawienia;
+                            WyznaczanieDokKoncowegoTekst[i] = (WyznaczenieTypuDokumentuKoncowegoTekstUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -377,7 +377,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (PrzenoszeniePlatnosci[i].Guid == ustawienia.Guid)
                         {
-                            var x = (PrzeniesieniePlatnosciUstawienia)ustawienia;
+                            PrzenoszeniePlatnosci[i] = (PrzeniesieniePlatnosciUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -386,7 +386,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (TerminRealizacji[i].Guid == ustawienia.Guid)
                         {
-                            var x = (UstawienieTerminuRealizacjUstawienia)ustawienia;
+                            TerminRealizacji[i] = (UstawienieTerminuRealizacjUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -395,7 +395,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (SprawdzStanMontuj[i].Guid == ustawienia.Guid)
                         {
-                            var x = (SprawdzStanMontujUstawienia)ustawienia;
+                            SprawdzStanMontuj[i] = (SprawdzStanMontujUstawienia)ustawienia;
                         }
                     }
                     break;
@@ -404,7 +404,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
                     {
                         if (WydrukDokumentu[i].Guid == ustawienia.Guid)
                         {
-                            var x = (WydrukDokumentuUstawienia)ustawienia;
+                            WydrukDokumentu[i] = (WydrukDokumentuUstawienia)ustawienia;
                         }
                     }
                     break;
