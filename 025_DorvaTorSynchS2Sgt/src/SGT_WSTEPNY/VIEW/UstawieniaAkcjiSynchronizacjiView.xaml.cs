@@ -28,8 +28,9 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEW
 
             if (wid != null)
             {
-                // A non-null view is appended without clearing first. This assumes any previous
-                // view was already removed by the refresh handler.
+                // The panel is cleared before a non-null view is added, so it holds only the
+                // view for the current selection.
+                stcPanelUstawien.Children.Clear();
                 stcPanelUstawien.Children.Add(wid);
             }
             else
