@@ -247,6 +247,7 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
                 _czyUruchomione = value;
                 OnPropertyChanged(new PropertyChangedEventArgs(nameof(WlaczSynchonizacje)));
                 OnPropertyChanged(new PropertyChangedEventArgs(nameof(WylaczSynchronizacje)));
+                OnPropertyChanged(new PropertyChangedEventArgs(nameof(WykonajPonownieWybranaAkcje)));
                 OnPropertyChanged(new PropertyChangedEventArgs(nameof(WyswietlUstawieniaImportu)));
                 OnPropertyChanged(new PropertyChangedEventArgs(nameof(WyswietlUstawieniaAkcji)));
                 OnPropertyChanged(new PropertyChangedEventArgs(nameof(CzyUruchomione)));
@@ -298,6 +299,8 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
                 }
 
                 _wybranaTransakcja = value;
+                WybranaAkcja = null;
+                WyswietloneAkcje = null;
                 OnPropertyChanged(new PropertyChangedEventArgs(nameof(WyswietlAkcjeDoTransakcji)));
                 OnPropertyChanged(new PropertyChangedEventArgs(nameof(WykonajPonownieWybranaAkcje)));
                 OnPropertyChanged(new PropertyChangedEventArgs(nameof(WybranaTransakcja)));
@@ -435,14 +438,14 @@ namespace DorvaTor.Synch.S2Sgt.VIEWMODEL
         public ICommand WykonajPonownieWybranaAkcje =>
             new RelayCommand(
                 WykonajPonownieWybranaAkcjeExecute,
-                () => WybranaAkcja != null
+                () => WybranaAkcja != null && WybranaTransakcja != null && !CzyUruchomione
             );
 
         public void WykonajPonownieWybranaAkcjeExecute()
         {
             // The check repeats CanExecute because the method is public and can also be called
             // directly.
-            if (WybranaAkcja != null)
+            if (WybranaAkcja != null && WybranaTransakcja != null && !CzyUruchomione)
             {
                 var czy = _messageService.Show(String.Format("Czy na pewno chcesez ponownie wykonać akcję {0} - {1}?", WybranaAkcja.Typ, WybranaAkcja.Nazwa),"Ponowienie akcji", MessageBoxButton.YesNo, MessageBoxImage.Question);
                 if (czy == MessageBoxResult.Yes)
