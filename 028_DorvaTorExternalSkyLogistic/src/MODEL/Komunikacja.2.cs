@@ -78,6 +78,8 @@ namespace DorvaTor.External.SkyLogistic.MODEL
             {
                 // ex.Response is null when no reply arrived at all (for example a timeout or a
                 // name lookup failure), and that case throws from here.
+                if (ex.Response == null)
+                    throw;
                 using (Stream stream = ex.Response.GetResponseStream())
                 {
 
@@ -162,6 +164,8 @@ namespace DorvaTor.External.SkyLogistic.MODEL
                 // On an HTTP error LastResponse stays empty; the reply text is only available
                 // through errors.
                 var localResponse = ex.Response;
+                if (localResponse == null)
+                    throw;
 
                 contentType = localResponse.ContentType;
 
