@@ -17,6 +17,22 @@ namespace DorvaTor.External.SkyLogistic.MODEL
     /// </summary>
     public partial class Komunikacja
     {
+        /// <summary>
+        /// Tells whether the body looks like a JSON document (first non-blank character is "{").
+        /// </summary>
+        private static bool WygladaNaJson(byte[] dane)
+        {
+            foreach (var b in dane)
+            {
+                if (b == ' ' || b == '\t' || b == '\r' || b == '\n' || b == 0xEF || b == 0xBB || b == 0xBF)
+                {
+                    continue;
+                }
+                return b == '{';
+            }
+            return false;
+        }
+    
         // LastRequest, LastResponse, UkryjKlucz and the two POST overloads below stand also in
         // Komunikacja.2.cs, whose overloads are fuller (the error reply read from the exception's
         // response, a PDF told by its content type, the request length in UTF-8 bytes); they are
@@ -86,32 +102,22 @@ namespace DorvaTor.External.SkyLogistic.MODEL
                 var contenttype = httpResponse.ContentType;
                 var contentLenght = httpResponse.ContentLength;
     
-                // The file/error decision rests only on these Content-Length values; an error body
-                // of any other length is returned as bytes and treated as a PDF.
-                if (contentLenght == 617 || contentLenght == 686) //plik nie jest zwrócony, a status jest błędny, iść dalej
-                {
-                    contentType = null;
-                    respString = null;
-                    using (var ms = new MemoryStream())
-                    {
-                        streamReader.CopyTo(ms);
-                        respString = Encoding.UTF8.GetString(ms.ToArray());
-                        LastRequest = UkryjKlucz(req);
-                        LastResponse = respString;
-                        Loger.Instance.ZalogujVerbose("REQUEST: " + LastRequest + Environment.NewLine + "RESPONSE: " + respString);
-                    }
-                    // Returning null tells PobierzEtykiete to parse respString as a JSON error.
-                    return null;
-                }
-    
+                // The file/error decision rests on these Content-Length values or on a JSON body.
                 using (var ms = new MemoryStream())
                 {
                     streamReader.CopyTo(ms);
                     var bytes = ms.ToArray();
-                    contentType = contenttype;
                     respString = Encoding.UTF8.GetString(bytes);
                     LastRequest = UkryjKlucz(req);
                     LastResponse = respString;
+                    if (contentLenght == 617 || contentLenght == 686 || WygladaNaJson(bytes)) //plik nie jest zwrócony, a status jest błędny, iść dalej
+                    {
+                        contentType = null;
+                        Loger.Instance.ZalogujVerbose("REQUEST: " + LastRequest + Environment.NewLine + "RESPONSE: " + respString);
+                        // Returning null tells PobierzEtykiete to parse respString as a JSON error.
+                        return null;
+                    }
+                    contentType = contenttype;
                     return bytes;
                 }
             }
@@ -154,21 +160,16 @@ namespace DorvaTor.External.SkyLogistic.MODEL
             using (var readStream = httpResponse.GetResponseStream())
             {
                 var contentLenght = httpResponse.ContentLength;
-                // Same length-based check as the other overload, with its own set of lengths.
-                if (contentLenght == 211 || contentLenght == 217 || contentLenght == 191 || contentLenght == 245 || contentLenght == 199) //plik nie jest zwrócony, a status jest błędny, iść dalej
-                {
-                    using (var ms = new MemoryStream())
-                    {
-                        readStream.CopyTo(ms);
-                    }
-                    LastResponse = "<<<< PLIK NIE ZWRÓCONY";
-                    return null;
-                }
-    
+                // Same check as the other overload, with its own set of lengths.
                 using (var ms = new MemoryStream())
                 {
                     readStream.CopyTo(ms);
                     var bytes = ms.ToArray();
+                    if (contentLenght == 211 || contentLenght == 217 || contentLenght == 191 || contentLenght == 245 || contentLenght == 199 || WygladaNaJson(bytes)) //plik nie jest zwrócony, a status jest błędny, iść dalej
+                    {
+                        LastResponse = "<<<< PLIK NIE ZWRÓCONY";
+                        return null;
+                    }
                     LastResponse = "<<<< PLIK ZWRÓCONY";
                     return bytes;
                 }
