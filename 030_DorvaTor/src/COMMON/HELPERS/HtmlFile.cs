@@ -40,8 +40,8 @@ namespace DorvaTor.COMMON.HELPERS
 
         public void PrintHtml(string fullFilePath)
         {
-            // Each call replaces the field, so a document from an earlier call that has not
-            // finished loading will print through the newer control.
+            // Each call replaces the field; the completion handler prints through the control
+            // that raised the event, so each document prints through its own control.
             wb = new WebBrowser();
             wb.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(wb_DocumentCompleted);
 
@@ -54,13 +54,14 @@ namespace DorvaTor.COMMON.HELPERS
 
         void wb_DocumentCompleted (object sender, WebBrowserDocumentCompletedEventArgs e)
         {
+            WebBrowser browser = (WebBrowser)sender;
             if (this.ShowPrinterDialog)
             {
-                wb.ShowPrintDialog();
+                browser.ShowPrintDialog();
             }
             else
             {
-                wb.Print();
+                browser.Print();
             }
 
             // Set even when the dialog is shown, whether or not the user cancels.
