@@ -144,6 +144,7 @@ namespace DorvaTor
         private readonly Model.HISTORIA.Historia _historia;
         private readonly Model.Baza.BazaDanychPP _historiaCore;
         private readonly FiltryAplikacji _filtry;
+        private bool _filtryNieWczytane;
         private readonly KonfiguracjaMetod _konfiguracjeMetod;
         private ListaKrajow _kraje;
         private readonly ModelSTD.INTERFEJSY.IHistoriaSlownikKrajow _slownikKrajowAktualizowany;
@@ -212,7 +213,8 @@ namespace DorvaTor
             _eksportService = new View.PRZEWOZNIK.EksportService(this._historia, this._wyszukiwarkaKontrahentow, this._historiaCore, this._windowService, this._messageService);
             this._kontrolaUzytkownika = new KontrolaUprawnieniaUzytkownikaView(historia, this._windowService, this._messageService, AdminPrefs.Instance.ZalogowanyUzytkownik);
             // If the filter file cannot be read, the window still starts with empty default
-            // filters. Closing the window then saves those defaults over the file.
+            // filters. Closing the window then leaves the file as it is, unless the user sets
+            // filters anew.
             try
             {
                 this._filtry = FiltryAplikacji.Odczytaj();
@@ -225,6 +227,8 @@ namespace DorvaTor
                                                                 "Sprawdź plik w ustawieniach i uruchom program ponownie, LUB ustaw filtry od nowa.", "Ładowanie ustawień",
                     MessageBoxButton.OK, MessageBoxImage.Information);
                 this._filtry = new FiltryAplikacji();
+                this._filtryNieWczytane = true;
+                this._filtry.PropertyChanged += (s, a) => this._filtryNieWczytane = false;
             }
 
 
@@ -364,12 +368,13 @@ namespace DorvaTor
         }
 
         /// <summary>
-        /// Filters are written back on every close. That includes the defaults used when the file
-        /// failed to load at start.
+        /// Filters are written back on close. When the file failed to load at start, they are
+        /// written only once the user has set a filter anew, so otherwise the file stays as it was.
         /// </summary>
         private void DXWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            this._filtry.Zapisz();
+            if (!this._filtryNieWczytane)
+                this._filtry.Zapisz();
         }
 
         /// <summary>
