@@ -102,7 +102,7 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
                 {
                     NazwaFirmy = adresSello.Firma,
                     Nazwisko = adresSello.NazwiskoImie,
-                    Imie = String.IsNullOrWhiteSpace(adresSello.NazwiskoImie) ? "." : "",
+                    Imie = String.IsNullOrWhiteSpace(adresSello.Firma) ? "." : "",
                     Wojewodztwo = "",
                     Miejscowosc = adresSello.Miasto,
                     KodPocztowy = adresSello.KodPocztowy,
