@@ -199,9 +199,9 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 }
 
                 // Package count is the goods weight divided by the per-package weight, rounded up;
-                // for example 7.5 / 2 = 3.75 gives 4 packages. A zero goods weight yields no
-                // packages at all.
-                var ilosc = Zaokraglanie.WGoreDoCalkowitej(paczka.WagaTowaru / set.WyliczajPodpaczkiZWagiWagaPojedynczej);
+                // for example 7.5 / 2 = 3.75 gives 4 packages. A zero goods weight still yields
+                // one package.
+                var ilosc = Math.Max(1, Zaokraglanie.WGoreDoCalkowitej(paczka.WagaTowaru / set.WyliczajPodpaczkiZWagiWagaPojedynczej));
                 var r = new List<RekordPaczkiFedEx>();
 
                 for (int i = 0; i < ilosc; i++)
