@@ -114,7 +114,7 @@ namespace DorvaTor.SELLO.DO_PACZKOMAT {
 
             // Only "POLSKA" is matched, in any letter case. Any code still empty after that check
             // falls back to PL.
-            if (adres.Panstwo.ToUpper() == "POLSKA") {
+            if (adres.Panstwo?.ToUpper() == "POLSKA") {
                 wynik.Adres.KodKraju = "PL";
             }
             if (string.IsNullOrEmpty(wynik.Adres.KodKraju)) {
