@@ -106,9 +106,9 @@ namespace DorvaTor.SELLO.MODEL
             pozycjaPaczki.Nazwa = wiersz["NAZWA_TOWARU"].ToString();
             pozycjaPaczki.Opis = wiersz["OPIS_TOWARU"].ToString();
             pozycjaPaczki.Ean = wiersz["EAN_TOWARU"].ToString();
-            // Quantity goes through Convert.ToInt32, so a fractional PC_ILOSC is rounded to an
-            // integer (2.5 becomes 2, 3.5 becomes 4), and a null becomes 0.
-            pozycjaPaczki.Liczba = (wiersz["PC_ILOSC"] != DBNull.Value) ? (decimal)Convert.ToInt32(wiersz["PC_ILOSC"]) : (decimal)0;
+            // Quantity goes through Convert.ToDecimal, so a fractional PC_ILOSC keeps its
+            // fraction, and a null becomes 0.
+            pozycjaPaczki.Liczba = (wiersz["PC_ILOSC"] != DBNull.Value) ? Convert.ToDecimal(wiersz["PC_ILOSC"]) : (decimal)0;
             pozycjaPaczki.CenaTowaru = (wiersz["CENA_TOWARU"] != DBNull.Value) ? Convert.ToDecimal(wiersz["CENA_TOWARU"]) : decimal.Zero;
             // This runs after Liczba and CenaTowaru are set and is computed only once, e.g. 3 ×
             // 12.50 = 37.50. Later changes to either input do not update WartoscPozycji.
