@@ -102,10 +102,9 @@ namespace DorvaTor.SELLO.MODEL
                     posortowanaLista.AddRange(tymczasoweGrupowanie);
                 }
 
-                // Parcels whose IdSposobuWysylki is an empty string come after every configured
-                // method. A parcel whose method id is non-empty but not in the settings list is
-                // not added here, so it drops out of the result.
-                tymczasoweGrupowanie = paczki.Where(x => x.IdSposobuWysylki == string.Empty).OrderBy(x => x.NickKupujacego).ToList();
+                // Parcels whose IdSposobuWysylki is empty, missing or not in the settings list
+                // come after every configured method.
+                tymczasoweGrupowanie = paczki.Where(x => !PosortowanaListaSposobowDostawy.Any(s => s.Id.ToString() == x.IdSposobuWysylki)).OrderBy(x => x.NickKupujacego).ToList();
                 posortowanaLista.AddRange(tymczasoweGrupowanie);
                 // Clear empties the caller's original list object before the ref parameter is
                 // pointed at the new list. Any other reference to that original list sees it
@@ -127,7 +126,7 @@ namespace DorvaTor.SELLO.MODEL
                     posortowanaLista.AddRange(tymczasoweGrupowanie);
                 }
 
-                tymczasoweGrupowanie = paczki.Where(x => x.IdSposobuWysylki == string.Empty).OrderByDescending(x => x.NickKupujacego).ToList();
+                tymczasoweGrupowanie = paczki.Where(x => !PosortowanaListaSposobowDostawy.Any(s => s.Id.ToString() == x.IdSposobuWysylki)).OrderByDescending(x => x.NickKupujacego).ToList();
                 posortowanaLista.AddRange(tymczasoweGrupowanie);
                 paczki.Clear();
                 paczki = posortowanaLista;
