@@ -41,7 +41,7 @@ namespace DorvaTor.SELLO.MODEL
                 lista_symboli.Add(symbol_do_lancucha);
             }
 
-            return ModelSTD.UTILS.Laczenie.ZlaczStringi(lista_symboli, ";");
+            return ModelSTD.UTILS.Laczenie.ZlaczStringi(lista_symboli, separator);
         }
 
         
