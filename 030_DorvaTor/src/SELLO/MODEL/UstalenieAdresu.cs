@@ -162,7 +162,7 @@ namespace DorvaTor.SELLO.MODEL
             List<AdresPunktuSello> listaPunktow = new List<AdresPunktuSello>();
 
 
-            var punktyWNotatkach = GetPunktyZNotatek(paczkaZNotatkami.Notatki);
+            var punktyWNotatkach = paczkaZNotatkami.Notatki == null ? new List<AdresPunktuSello>() : GetPunktyZNotatek(paczkaZNotatkami.Notatki);
 
 
             if (punktyWNotatkach.Any())
