@@ -320,6 +320,13 @@ namespace DorvaTor.SELLO.VIEW
             // left empty.
             var result = _sello.PobierzPaczki(_set.PobierajZablokowane, true, System.DateTime.MinValue, System.DateTime.Now, false, System.DateTime.MinValue, System.DateTime.Now, false, System.DateTime.MinValue, System.DateTime.Now, "", "", "", "", "", _set.PomijajWyslane, "", "", "", false, "", _set.CzyDopasowanieNrKoncowy, _set.WybranaKolejnoscWybieraniaTelefonu, 0, 0, 0, 0, idPaczki, 0, null, _idDokumentowWstepnych, _idDokumentowKoncowych);
 
+            if ((result == null) || (result.Count == 0))
+            {
+                _messageService.Show("Brak paczki o numerze końcowym: " + NumerKoncowy + ".", "Eksport po numerze końcowym",
+                    MessageBoxButton.OK, MessageBoxImage.Hand);
+                return;
+            }
+
             var paczka = result[0];
             var metoda = WyznaczenieMetodyEksportu(paczka.GetDaneDoWyboruMetody(), paczka.SymbolDostawcy, paczka.SposobWysylki);
 
