@@ -340,6 +340,7 @@ namespace DorvaTor.SELLO.VIEW
                 
                 if (AdminPrefs.Instance.FunkcjeWWersjach.SelloKompletacja && uruchomKmpletacje)
                 {
+                    bool kompletujPaczke = true;
                     var ostatniCzyZakonczonaKompletacja = paczka.WeryfikacjaKompletnosci?.OstatniPozytywny;
 
                     if (ostatniCzyZakonczonaKompletacja?.CzyZakonczona == true)
@@ -352,14 +353,13 @@ namespace DorvaTor.SELLO.VIEW
 
                         if (wynikPonowneKompletacji == MessageBoxResult.Yes)
                         {
-                            // The answer overwrites the method parameter, so a No on one parcel
-                            // also switches completion off for every later parcel in the same
-                            // batch.
-                            uruchomKmpletacje = true;
+                            // The answer applies only to this parcel; later parcels in the same
+                            // batch are asked on their own.
+                            kompletujPaczke = true;
                         }
                         else if (wynikPonowneKompletacji == MessageBoxResult.No)
                         {
-                            uruchomKmpletacje = false;
+                            kompletujPaczke = false;
                         }
                         else if (wynikPonowneKompletacji == MessageBoxResult.Cancel)
                         {
@@ -370,7 +370,7 @@ namespace DorvaTor.SELLO.VIEW
                         }
                     }
 
-                    if (uruchomKmpletacje)
+                    if (kompletujPaczke)
                     {
                         AkcjaPoZakonczeniuKompletacji wynikKompletacji = KompletujDokument(paczka);
 
