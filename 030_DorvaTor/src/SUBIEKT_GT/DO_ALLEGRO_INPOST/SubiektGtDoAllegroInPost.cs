@@ -21,8 +21,8 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
     public class SubiektGtDoAllegroInPost
     {
         /// <summary>
-        /// Recipient email and phone are read from AdresDostawy without a null check, so a document
-        /// with no delivery address throws here.
+        /// Recipient email and phone are read from AdresDostawy with null-conditional access, so a
+        /// document with no delivery address leaves them unset.
         /// </summary>
         public static ListPaczkomat Konwertuj(DokumentSubiektGT paczka, KontoPaczkomaty konto, SubiektGtDoAllegroInPostUstawienia ustawienia, MetodaEksportuEnum metoda, IHistoriaAllegroWyszukiwanieDanychKonta kontaAllegro)
         {
@@ -36,8 +36,8 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
             paczkaNowa.AutoLabels = ustawienia.AutoLabels;
             paczkaNowa.EmailNadawcy = konto.Email;
 
-            paczkaNowa.EmailOdbiorcy = paczka.AdresDostawy.Email;
-            paczkaNowa.NumerTelefonuOdbiorcy = paczka.AdresDostawy.Telefon;
+            paczkaNowa.EmailOdbiorcy = paczka.AdresDostawy?.Email;
+            paczkaNowa.NumerTelefonuOdbiorcy = paczka.AdresDostawy?.Telefon;
 
             // Account id, payment id and external number are filled for every method, before the
             // method-specific branches.
@@ -178,7 +178,10 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
 
             if (ustawienia.SymbolPaczkomatuZNazwy)
             {
-                return paczka.AdresDostawy.Nazwa?.Replace(ustawienia.SymbolPaczkomatuZNazwyDoUsuniecia, "") ?? string.Empty;
+                var nazwa = paczka.AdresDostawy.Nazwa;
+                return (string.IsNullOrEmpty(ustawienia.SymbolPaczkomatuZNazwyDoUsuniecia)
+                           ? nazwa
+                           : nazwa?.Replace(ustawienia.SymbolPaczkomatuZNazwyDoUsuniecia, "")) ?? string.Empty;
             }
 
             if (ustawienia.SymbolPaczkomatuZPolaWlasnego)
