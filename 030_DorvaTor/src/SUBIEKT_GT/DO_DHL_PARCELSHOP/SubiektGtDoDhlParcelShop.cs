@@ -59,7 +59,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL_PARCELSHOP
                 // that matched text. For example, a name "ABC 12 / 12" with a match of "12"
                 // becomes "ABC  / ".
                 Match match = Regex.Match(odbiorca.Nazwa, ustawienia.WartoscDoUsunieciaZNazwyRegex);
-                if (match.Success)
+                if (match.Success && match.Length > 0)
                 {
                     odbiorca.Nazwa = odbiorca.Nazwa.Replace(match.Value, "");
                 }
