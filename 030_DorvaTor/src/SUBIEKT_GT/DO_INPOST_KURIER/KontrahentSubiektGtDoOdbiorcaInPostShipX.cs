@@ -88,12 +88,13 @@ namespace DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER
 
         /// <summary>
         /// Same mapping as GetOdbiorca, but it takes the first address of main type from the
-        /// document's address list.
+        /// document's address list, or the delivery address when the list has none.
         /// </summary>
         public static KontrahentInPostShipX GetAdresGlowny(DokumentSubiektGT dokument)
         {
             // FirstOrDefault returns the first main-type address when several exist.
-            var adres = dokument.Adresy.FirstOrDefault(x => x.Typ == ENUMS.TypAdresuSubiektGT.Glowny);
+            var adres = dokument.Adresy.FirstOrDefault(x => x.Typ == ENUMS.TypAdresuSubiektGT.Glowny)
+                ?? dokument.AdresDostawy;
             var odbiorca = new KontrahentInPostShipX();
 
             odbiorca.NazwaFirmy = adres.Nazwa;
