@@ -166,13 +166,18 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
                 }
 
 
-                // Unlike the remarks branch, Uwaga is not checked for null or whitespace here
-                // before Contains is called on it.
-                if (dokument.Uwaga.Contains(ustawienia.IdentyfikatorPunktuOdbioruZAdresuDostawyPobranyZUwag))
+                // Unlike the remarks branch, Uwaga is only checked for null here, not for
+                // whitespace, before Contains is called on it.
+                if (dokument.Uwaga != null && dokument.Uwaga.Contains(ustawienia.IdentyfikatorPunktuOdbioruZAdresuDostawyPobranyZUwag))
                 {
                     // FirstOrDefault gives null when the document has no delivery-type address,
-                    // and adresDostawy is dereferenced below without a check.
+                    // and the point cannot be looked up then.
                     AdresSubiektGt adresDostawy = dokument.Adresy.Where(o => o.Typ == SUBIEKT_GT.ENUMS.TypAdresuSubiektGT.Dostawy).FirstOrDefault();
+
+                    if (adresDostawy == null)
+                    {
+                        throw new KomunikatException("Nie udało się wyszukać punktu odbioru na podstawie adresu dostawy");
+                    }
 
                     // The customer's main address is taken as the base here, not the delivery
                     // address. The delivery address in this mode describes the point, and
