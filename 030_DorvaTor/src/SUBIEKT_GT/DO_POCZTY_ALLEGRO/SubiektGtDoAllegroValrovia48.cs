@@ -106,7 +106,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
             else if (ustawienia.SzukajPunktuOdbioruWAdresieDostawy && !String.IsNullOrWhiteSpace(dokument.Uwaga) && dokument.Uwaga.Contains(ustawienia.IdentyfikatorPunktuOdbioruZAdresuDostawyPobranyZUwag))
             {
                 // Takes the first delivery-type address; FirstOrDefault gives null when there is
-                // none, and the next lines dereference it.
+                // none, and then no pickup office is searched.
                 INTERFEJSY.AdresSubiektGt adresDostawy = dokument.Adresy.Where(a => a.Typ == ENUMS.TypAdresuSubiektGT.Dostawy).FirstOrDefault();
 
                 //Zamieniam na adres, nie na punkt odbioru
@@ -114,12 +114,15 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY_ALLEGRO
 
                 // The main contractor address was already put on the parcel, so the delivery
                 // address serves only as search text for a pickup office.
-                String adresTekst = adresDostawy.GetAddressString();
+                if (adresDostawy != null)
+                {
+                    String adresTekst = adresDostawy.GetAddressString();
 
-                PunktyOdbioruZBazy punktyOdbioru = new PunktyOdbioruZBazy(placowki, null, null);
-                PlacowkaOdbioruPrzesylkiPoczty placowkaOdbioru = punktyOdbioru.WybierzPlacowke(adresDostawy.Nazwa, adresDostawy.KodPocztowy, adresDostawy.Ulica, adresTekst);
+                    PunktyOdbioruZBazy punktyOdbioru = new PunktyOdbioruZBazy(placowki, null, null);
+                    PlacowkaOdbioruPrzesylkiPoczty placowkaOdbioru = punktyOdbioru.WybierzPlacowke(adresDostawy.Nazwa, adresDostawy.KodPocztowy, adresDostawy.Ulica, adresTekst);
 
-                przesylka.Items = new Object[] { new UrzadWydaniaEPrzesylkiType(placowkaOdbioru.Placowka) };
+                    przesylka.Items = new Object[] { new UrzadWydaniaEPrzesylkiType(placowkaOdbioru.Placowka) };
+                }
             }
             else if (ustawienia.SzukajPunktuOdbioruWPoluWlasnym)
             {
