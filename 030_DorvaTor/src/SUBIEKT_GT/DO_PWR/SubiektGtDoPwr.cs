@@ -196,10 +196,10 @@ namespace DorvaTor.SUBIEKT_GT.DO_PWR
                 if (match.Success)
                 {
                     // When the code is found in the delivery address name, the delivery address is
-                    // replaced by the document's main address, or null if there is none. This runs
+                    // replaced by the document's main address, if there is one. This runs
                     // before GetOdbiorca, so the recipient comes from the main address.
                     dokument.AdresDostawy =
-                        dokument.Adresy.FirstOrDefault(x => x.Typ == TypAdresuSubiektGT.Glowny);
+                        dokument.Adresy.FirstOrDefault(x => x.Typ == TypAdresuSubiektGT.Glowny) ?? dokument.AdresDostawy;
                     return match.Value;
                 }
 
