@@ -51,9 +51,10 @@ namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
             if (dokument.Adresy != null)
             {
                 // Only the first main-type address becomes the head office; when none exists the
-                // converter receives null.
+                // head office is left unset.
                 var adr = dokument.Adresy.Where(a => a.Typ == TypAdresuSubiektGT.Glowny).FirstOrDefault();
-                k.AdresSiedziby = AdresSubiektGTDoAdres.Konwertuj(adr, wartosci, kraje, mapowanieRodzajuAdresow);
+                if (adr != null)
+                    k.AdresSiedziby = AdresSubiektGTDoAdres.Konwertuj(adr, wartosci, kraje, mapowanieRodzajuAdresow);
             
             
             }

@@ -79,6 +79,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
                 // holds the head-office address.
                 k.Adresy = ktr.Adresy;
                 k.OsobyKontaktowe = ktr.OsobyKontaktowe;
+                // A document without a main address keeps the stored head office.
+                if (k.AdresSiedziby.Kraj == null)
+                    k.AdresSiedziby = ktr.AdresSiedziby;
                 if (dokument.Adresy != null)
                 {
                     foreach (var adres in dokument.Adresy)
@@ -119,6 +122,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
                 // addresses.
                 return historia.PobierzKontrahenta(dokument.SymbolOdbiorcy, kraje, wartosci);
             }
+
+            if (k.AdresSiedziby.Kraj == null)
+                throw new System.Exception($"Dokument {dokument.NumerPelny} nie ma adresu głównego odbiorcy {dokument.SymbolOdbiorcy}, więc nie można dodać kontrahenta.");
 
             // The new customer is read back by symbol so the result has the same shape as the
             // update branch.
