@@ -60,9 +60,8 @@ namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
             ListaPriorytetow = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == 107).ToList());
             // Rebinds the default priority to the matching instance from ListaPriorytetow, so a
             // selector bound to that list finds it by reference. If no ID matches, the default
-            // becomes null. If the stored default is null while any priority exists, the lambda
-            // throws.
-            Ustawienia.DomyslnyPriorytet = ListaPriorytetow.Where(p => p.ID == Ustawienia.DomyslnyPriorytet.ID).FirstOrDefault();
+            // becomes null. If the stored default is null, it stays null.
+            Ustawienia.DomyslnyPriorytet = ListaPriorytetow.Where(p => p.ID == Ustawienia.DomyslnyPriorytet?.ID).FirstOrDefault();
             StawkiVATSubiektGT = new ObservableCollection<string>(stawkiVATSubiektGT);
             StawkiVAT = new ObservableCollection<StawkaPodatku>(stawkiVAT);
             // The ObservableCollection constructor copies the list, so edits stay off Ustawienia
