@@ -158,8 +158,22 @@ namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
                     adrDostawy = null;
                 else
                 {
-                    kontrahentZHistorii.DodajAdres(adrDostawy);
-                    adrDostawy.ID = historia.DodajAdres(adrDostawy);
+                    bool znaleziony = false;
+                    foreach (var adr in kontrahentZHistorii.Adresy)
+                    {
+                        if (adr.JestTakiSamValrelio(adrDostawy))
+                        {
+                            // The stored address is returned so it keeps its database ID.
+                            adrDostawy = adr;
+                            znaleziony = true;
+                            break;
+                        }
+                    }
+                    if (!znaleziony)
+                    {
+                        kontrahentZHistorii.DodajAdres(adrDostawy);
+                        adrDostawy.ID = historia.DodajAdres(adrDostawy);
+                    }
                 }
             }
             else
