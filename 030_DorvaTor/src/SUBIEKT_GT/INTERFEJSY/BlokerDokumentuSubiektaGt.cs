@@ -33,11 +33,11 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
             var stoper = new Benchmark();
             _idMagazynu = idMagazynu;
             _idDokumentu = idDokumentu;
+            CzyZablokowano = false;
             // Status 8 is the value written while the document is locked.
             ZmienStan(8);
-            // Set even when ZmienStan fails and only logs the error, so a later unlock will still
-            // try to restore the status.
-            CzyZablokowano = true;
+            // CzyZablokowano is set by ZmienStan only after the locking status has been saved, so a
+            // later unlock restores the status only when the lock took effect.
             Loger.Instance.ZalogujWydajnoscMetody(stoper.Stop());
         }
 
@@ -84,8 +84,8 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
 
             if (CzyZablokowano)
             {
-                // Restores the status saved by the lock; if the lock failed before reading the
-                // document, _ostatniStatus is still 0.
+                // Restores the status saved by the lock; the flag is set only after the lock saved,
+                // so _ostatniStatus holds the status read at lock time.
                 ZmienStan(_ostatniStatus);
             }
 
