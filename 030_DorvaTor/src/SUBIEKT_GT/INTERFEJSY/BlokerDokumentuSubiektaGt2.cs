@@ -30,15 +30,31 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
             _idDokumentu = idDokumentu;
 
             _subiekt = _sfera.GetTrzymanaLubNowaWtle();
-            _subiekt.Okno.Widoczne = false;
-            _subiekt.MagazynId = _idMagazynu;
-            _dokument = _subiekt.Dokumenty.Wczytaj(_idDokumentu);
+            _dokument = null;
+            try
+            {
+                _subiekt.Okno.Widoczne = false;
+                _subiekt.MagazynId = _idMagazynu;
+                _dokument = _subiekt.Dokumenty.Wczytaj(_idDokumentu);
 
 
-            _ostatniStatus = _dokument.StatusDokumentu;
-            // Appending an empty string to the remarks changes nothing, yet the document is
-            // touched as being edited, which keeps it held while it stays open.
-            _dokument.Uwagi += "";
+                _ostatniStatus = _dokument.StatusDokumentu;
+                // Appending an empty string to the remarks changes nothing, yet the document is
+                // touched as being edited, which keeps it held while it stays open.
+                _dokument.Uwagi += "";
+            }
+            catch
+            {
+                if (_dokument != null)
+                {
+                    _dokument.Zamknij();
+                }
+                if (!_sfera.CzyTrzymana())
+                {
+                    _subiekt.Zakoncz();
+                }
+                throw;
+            }
 
             CzyZablokowano = true;
         }
