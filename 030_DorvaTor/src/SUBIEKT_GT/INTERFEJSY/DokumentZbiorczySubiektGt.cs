@@ -215,7 +215,7 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
                 this.Zlaczony.NumerKoncowy += ";" + Laczenie.ZlaczStringi(this.Dodatkowe.Select(x => x.NumerKoncowy).ToList(), ";");
                 this.Zlaczony.NumerZrodlowy += ";" + Laczenie.ZlaczStringi(this.Dodatkowe.Select(x => x.NumerZrodlowy).ToList(), ";");
                 this.Zlaczony.NumerOryginalu += ";" + Laczenie.ZlaczStringi(this.Dodatkowe.Select(x => x.NumerOryginalu).ToList(), ";");
-                this.Zlaczony.Uwaga = Laczenie.ZlaczStringi(this.Dodatkowe.Select(x => x.Uwaga).ToList(), ";");
+                this.Zlaczony.Uwaga += ";" + Laczenie.ZlaczStringi(this.Dodatkowe.Select(x => x.Uwaga).ToList(), ";");
                 // Item weights are summed the same way as amounts, so carriers see the weight of
                 // the whole combined shipment.
                 this.Zlaczony.WagaPozycji += this.Dodatkowe.Sum(x => x.WagaPozycji);
