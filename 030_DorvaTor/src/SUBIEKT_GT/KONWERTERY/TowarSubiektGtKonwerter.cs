@@ -48,9 +48,9 @@ namespace DorvaTor.SUBIEKT_GT.KONWERTERY
                 {
                     result.NazwaTowaru = opisArr[0];
                     // Everything after the first line becomes the description, e.g. "Box\nred"
-                    // gives name "Box" and description "\nred"; Replace drops every copy of the
-                    // first line, not only the leading one.
-                    result.OpisTowaru += opis.Replace(opisArr[0], "");
+                    // gives name "Box" and description "\nred"; only the leading first line is
+                    // dropped.
+                    result.OpisTowaru += opis.Substring(opisArr[0].Length);
                 }
                 
                
