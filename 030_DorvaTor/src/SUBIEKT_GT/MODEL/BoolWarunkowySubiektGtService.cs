@@ -84,9 +84,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                         return false;
                     }
 
-                    // If GdyWUwagachWartosc is null, string.Contains throws ArgumentNullException.
+                    // If GdyWUwagachWartosc is null, the order is not ticked.
                     // If it is empty, every non-empty text matches.
-                    if (tekstWyjsciowy.Contains(_ustawienia.GdyWUwagachWartosc))
+                    if (_ustawienia.GdyWUwagachWartosc != null && tekstWyjsciowy.Contains(_ustawienia.GdyWUwagachWartosc))
                     {
                         return true;
                     }
@@ -139,7 +139,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                         return false;
                     }
 
-                    if(pobraneZPole.Contains(_ustawienia.GdyWPoluWlasnymWartosc))
+                    if(_ustawienia.GdyWPoluWlasnymWartosc != null && pobraneZPole.Contains(_ustawienia.GdyWPoluWlasnymWartosc))
                     {
                         return true;
                     }
@@ -232,7 +232,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                         return false;
                     }
 
-                    if (tekstWyjsciowy.Contains(_ustawienia.GdyWNazwieOdbiorcyWartosc))
+                    if (tekstWyjsciowy.Contains(_ustawienia.GdyWNazwieOdbiorcyWartosc ?? string.Empty))
                     {
                         return true;
                     }
