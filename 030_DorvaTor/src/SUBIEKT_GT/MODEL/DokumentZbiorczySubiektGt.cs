@@ -223,7 +223,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             Zlaczony.NumerKoncowy += ";" + Laczenie.ZlaczStringi( Dodatkowe.Select( x => x.NumerKoncowy ).ToList(), ";" );
             Zlaczony.NumerZrodlowy += ";" + Laczenie.ZlaczStringi( Dodatkowe.Select( x => x.NumerZrodlowy ).ToList(), ";" );
             Zlaczony.NumerOryginalu += ";" + Laczenie.ZlaczStringi( Dodatkowe.Select( x => x.NumerOryginalu ).ToList(), ";" );
-            Zlaczony.Uwaga = Laczenie.ZlaczStringi( Dodatkowe.Select( x => x.Uwaga ).ToList(), ";" );
+            Zlaczony.Uwaga += ";" + Laczenie.ZlaczStringi( Dodatkowe.Select( x => x.Uwaga ).ToList(), ";" );
             Zlaczony.WagaPozycji += Dodatkowe.Sum( x => x.WagaPozycji );
          }
       }
