@@ -41,8 +41,8 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.KOMPLETACJA
                     continue;
                 }
 
-                // Only the whole entry is trimmed, so spaces around '=' stay in the barcode or
-                // quantity; "590111 = 12" keeps "590111 " and then misses the barcode list.
+                // The whole entry and the barcode are trimmed, and the quantity parse allows
+                // surrounding spaces, so "590111 = 12" gives barcode "590111".
                 var przelicznikPodzielony = przelicznik.Trim().Split('=');
 
                 // An entry without '=' or with more than one '=' stops the whole read instead of
@@ -63,7 +63,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.KOMPLETACJA
 
                 var dane = new PrzelicznikOpakowaniaZbiorczego()
                 {
-                    KodKreskowy = przelicznikPodzielony[0],
+                    KodKreskowy = przelicznikPodzielony[0].Trim(),
                     IloscPodstawowejJm = rezultatPrzelicznika,
                     IdTowaru = idTowaru,
                     JmPodstawowa = JmPodstawowa
