@@ -177,8 +177,8 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
             var wspolczynnikPrzejscia = iloscBrakujaca * (ilosc / iloscPodst);
 
             // Example: missing 4, ilosc 2, iloscPodst 8 gives factor 1. The result is 1 ×
-            // PrzelicznikJmPorownawcze, so it is 0 when the comparative multiplier is 0.
-            nowyDrSkladnika[KolPozMag.ILOSC_BRAKUJACA] = wspolczynnikPrzejscia * definicjaSkladnika.PrzelicznikJmPorownawcze;
+            // Przelicznik, the component multiplier.
+            nowyDrSkladnika[KolPozMag.ILOSC_BRAKUJACA] = wspolczynnikPrzejscia * definicjaSkladnika.Przelicznik;
 
             nowyDrSkladnika[KolPozMag.ID_OPERATORA] = drRozbijanaPozycja[KolPozMag.ID_OPERATORA];
             nowyDrSkladnika[KolPozMag.OPERATOR] = drRozbijanaPozycja[KolPozMag.OPERATOR];
