@@ -65,11 +65,13 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
 
         public void DodajPozycje(List<DataRow> pozycje)
         {
-            // With no items at all, every document counts as one without items and is moved to
-            // DokumentyBezPozycji.
+            // With no new items, every document without earlier items counts as one without
+            // items and is moved to DokumentyBezPozycji.
             if (!pozycje.Any())
             {
-                UsunDokumentyBezPozycji(new List<string>());
+                UsunDokumentyBezPozycji(Utworzone.Tables.Contains(TabMag.POZYCJE)
+                    ? Utworzone.Tables[TabMag.POZYCJE].JakoEnumerable().Select(x => x[KolPozMag.DOK_ID].ToString()).ToList()
+                    : new List<string>());
                 return;
             }
 
@@ -108,6 +110,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     Utworzone.Tables[TabMag.POZYCJE].ImportRow(pozycja);
                 }
             }
+
+            foreach (DataRow zapisana in Utworzone.Tables[TabMag.POZYCJE].Rows)
+                idDokumentowZPozycjami.Add(zapisana[KolPozMag.DOK_ID].ToString());
 
             UsunDokumentyBezPozycji(idDokumentowZPozycjami);
 
@@ -166,8 +171,18 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
         private void PolaczPozycje()
         {
             LaczeniePozycjiSubiektGt laczeniePozycjiSubiektGt = new LaczeniePozycjiSubiektGt();
-            // Adding a table with the same name a second time throws, so this runs only once per
-            // instance.
+            // Adding a table with the same name a second time throws, so the earlier merged table
+            // and its relation are removed first.
+            if (Utworzone.Relations.Contains("towarPolaczonyDoPozycje"))
+            {
+                DataRelation staraRelacja = Utworzone.Relations["towarPolaczonyDoPozycje"];
+                ForeignKeyConstraint staryKlucz = staraRelacja.ChildKeyConstraint;
+                Utworzone.Relations.Remove(staraRelacja);
+                if (staryKlucz != null && Utworzone.Tables[TabMag.POZYCJE].Constraints.Contains(staryKlucz.ConstraintName))
+                    Utworzone.Tables[TabMag.POZYCJE].Constraints.Remove(staryKlucz);
+            }
+            if (Utworzone.Tables.Contains(TabMag.POZYCJE_POLACZONE))
+                Utworzone.Tables.Remove(TabMag.POZYCJE_POLACZONE);
             DataTable laczoneOstatnie = laczeniePozycjiSubiektGt.PolaczTakieSame(Utworzone.Tables[TabMag.POZYCJE], TabMag.POZYCJE_POLACZONE);
             Utworzone.Tables.Add(laczoneOstatnie);
 
