@@ -73,9 +73,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.POZYCJE
                 else
                 {
                     wynik.NazwaTowaru = wartosci[0];
-                    // Replace removes every occurrence of the first line, not only the leading
-                    // one, so a name repeated later in the text is also cut out.
-                    wynik.OpisTowaru += opis.Replace(wartosci[0], "");
+                    // Only the leading first line is cut off; a name repeated later in the text
+                    // stays in the description.
+                    wynik.OpisTowaru += opis.Substring(wartosci[0].Length);
                     wynik.opisPozycji = wynik.OpisTowaru;
                 }
                 wynik.JednostkaMiaryTowaru = dr["POZ_JM"].ToString();
