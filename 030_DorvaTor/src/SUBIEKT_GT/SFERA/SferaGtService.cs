@@ -335,9 +335,16 @@ namespace DorvaTor.SUBIEKT_GT.SFERA
 				throw new InvalidOperationException( "Do wydruku dokumentu bez uruchamiania Subiekta koniecznej est podanie nazwy użytkownika Subiekta" );
 
 			Subiekt subiekt = UtworzBezUruchamiania();
-			SuDokument xDokument = subiekt.Dokumenty.Wczytaj( idDokumentu );
-			xDokument.Drukuj( czyPokazacOkno );
-			xDokument.Zamknij();
+			try
+			{
+				SuDokument xDokument = subiekt.Dokumenty.Wczytaj( idDokumentu );
+				xDokument.Drukuj( czyPokazacOkno );
+				xDokument.Zamknij();
+			}
+			finally
+			{
+				subiekt.Zakoncz();
+			}
 		}
 
 		public void UruchomWydrukDokumentuWNowejInstancji( long idDokumentu, bool czyPokazacOkno )
@@ -1265,8 +1272,8 @@ namespace DorvaTor.SUBIEKT_GT.SFERA
 		}
 
 		/// <summary>
-		/// Public entry point that takes its own session and, when it is not held, closes it only
-		/// on failure; on success a non-held session is not closed here.
+		/// Public entry point that takes its own session and, when it is not held, closes it
+		/// after the operation, on success and on failure.
 		/// </summary>
 		public bool ZmontujKomplet( long idTowaruDoZmontowania, int liczbaJmDoZmontowania, string uzytkownikWystawiajacy, bool czyCenaPwJakoWartoscRw, out List<string> zapisaneDokumenty )
 		{
@@ -1276,7 +1283,12 @@ namespace DorvaTor.SUBIEKT_GT.SFERA
 
 			try
 			{
-				return ZmontujKomplet( subiekt, idTowaruDoZmontowania, liczbaJmDoZmontowania, uzytkownikWystawiajacy, czyCenaPwJakoWartoscRw, out zapisaneDokumenty );
+				bool wynik = ZmontujKomplet( subiekt, idTowaruDoZmontowania, liczbaJmDoZmontowania, uzytkownikWystawiajacy, czyCenaPwJakoWartoscRw, out zapisaneDokumenty );
+				if ( !_trzymajSfere )
+				{
+					subiekt.Zakoncz();
+				}
+				return wynik;
 			}
 			catch ( Exception ex )
 			{
