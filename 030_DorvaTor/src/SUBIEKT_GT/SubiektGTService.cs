@@ -203,7 +203,7 @@ flw.flw_idFlagi AS FLAGA_ID,
 
             if (!String.IsNullOrWhiteSpace(ustawienia.NazwaKolumnyZDataUtworzenia))
             {
-                query.AppendLine(ustawienia.NazwaKolumnyZDataUtworzenia + " AS DOK_DATA_UTWORZENIA,");
+                query.Insert(query.ToString().IndexOf(" FROM dbo.dok__Dokument dok", StringComparison.Ordinal), ", " + ustawienia.NazwaKolumnyZDataUtworzenia + " AS DOK_DATA_UTWORZENIA" + Environment.NewLine);
             }
 
             if (ustawienia.ImportFs ||
@@ -362,7 +362,7 @@ flw.flw_idFlagi AS FLAGA_ID,
                     opcjeWhere.AppendLine(" (dok.dok_Typ = 5) ");
                 }
 
-                query.AppendLine(string.Format("( {0} )", opcjeWhere));
+                query.AppendLine(opcjeWhere.Length > 0 ? string.Format("( {0} )", opcjeWhere) : "( 1=1 )");
 
                 if (dataOd > DateTime.MinValue)
                 {
@@ -375,6 +375,10 @@ flw.flw_idFlagi AS FLAGA_ID,
                     query.AppendLine(string.Format(@" AND dok.dok_DataWyst <= CONVERT(datetime, '{0}/{1}/{2} 23:59:59', 120)",
                     dataDo.Year, dataDo.Month, dataDo.Day));
                 }
+            }
+            else
+            {
+                query.AppendLine(" WHERE 1=1 ");
             }
 
             if (AdminPrefs.Instance.FunkcjeWWersjach.SubiektGtFiltrowanieStatusuDokumentu == true && (ustawienia.AktywneStatusyDokumentu?.Any() == true))
