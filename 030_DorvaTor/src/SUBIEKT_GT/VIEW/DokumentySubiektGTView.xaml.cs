@@ -413,12 +413,11 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         }
 
         /// <summary>
-        /// Despite the name of its binding (SubiektGT_Numer_Pelny_Focus), this focuses the "Numer
-        /// kolejny" box, not txtNumerPelnyDokumentu.
+        /// Bound to SubiektGT_Numer_Pelny_Focus; focuses txtNumerPelnyDokumentu.
         /// </summary>
         public void NumerFocusExecute()
         {
-            txtNumerDokumentu.Focus();
+            txtNumerPelnyDokumentu.Focus();
 
         }
 
