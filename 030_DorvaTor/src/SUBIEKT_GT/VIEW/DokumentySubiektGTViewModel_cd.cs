@@ -49,6 +49,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 				if (AdminPrefs.Instance.FunkcjeWWersjach.SubiektGtKompletacja && uruchomKmpletacje)
 				{
+					bool kompletujDokument = true;
 					var koniecKompletacji = dokument.WeryfikacjaKompletnosci?.OstatniPozytywny;
 					if (koniecKompletacji?.CzyZakonczona == true)
 					{
@@ -56,19 +57,18 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 						  MessageBoxButton.YesNoCancel, MessageBoxImage.Question, MessageBoxResult.Cancel);
 						if (r1 == MessageBoxResult.No)
 						{
-							// The flag is a parameter shared by the whole loop, so answering No
-							// turns fulfilment off for every later document as well.
-							uruchomKmpletacje = false;
+							// Answering No turns fulfilment off for this document only.
+							kompletujDokument = false;
 						}
 						else if (r1 == MessageBoxResult.Cancel)
 						{
 							// Cancel stops the whole batch, so documents after this one are not
 							// processed and the closing summary log is not written either; No only
-							// skips fulfilment for this and the later documents.
+							// skips fulfilment for this document.
 							return;
 						}
 					}
-					if (uruchomKmpletacje)
+					if (kompletujDokument)
 					{
 						AkcjaPoZakonczeniuKompletacji rDo = GetKompletacja().KompletujDokument(dokument);
 						if (rDo == AkcjaPoZakonczeniuKompletacji.NieNieRob)
