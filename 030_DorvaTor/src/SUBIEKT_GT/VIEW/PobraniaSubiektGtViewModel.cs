@@ -413,6 +413,9 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // state throws partway, the earlier items stay settled.
             foreach (var roz in WybraneRozrachunki)
             {
+                if (roz.Status == StatusRozliczeniaPobraniaSubiektGt.Rozliczone)
+                    continue;
+
                 Rozlicz(roz);
             }
         }
