@@ -247,7 +247,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         }
 
         public ICommand WyswietlDostepnePolaDlaTypuDokumentu =>
-            new RelayCommand((WyswietlDostepnePolaDlaTypuDokumentuExecute), () => true);
+            new RelayCommand((WyswietlDostepnePolaDlaTypuDokumentuExecute), () => WybraneZapisanePoleZrodlowe != null);
 
         public void WyswietlDostepnePolaDlaTypuDokumentuExecute()
         {
@@ -282,11 +282,11 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         }
 
         public ICommand DodajPoleDocelowe =>
-            new RelayCommand((DodajPoleDoceloweExecute), () => WybranePoleTypuDocelowego != null);
+            new RelayCommand((DodajPoleDoceloweExecute), () => WybranePoleTypuDocelowego != null && WybraneZapisanePoleZrodlowe != null);
 
         public void DodajPoleDoceloweExecute()
         {
-            if (WybranePoleTypuDocelowego == null)
+            if (WybranePoleTypuDocelowego == null || WybraneZapisanePoleZrodlowe == null)
             {
                 _messageService.Show("Najpierw wybierz docelowe pole, które ma zostać dodane do listy mapowań.", "Dodawanie", MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
@@ -300,12 +300,12 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         }
 
         public ICommand UsunPoleDocelowe =>
-            new RelayCommand((UsunPoleDoceloweExecute), () => WybraneZapisanePoleDocelowe != null);
+            new RelayCommand((UsunPoleDoceloweExecute), () => WybraneZapisanePoleDocelowe != null && WybraneZapisanePoleZrodlowe != null);
 
 
         public void UsunPoleDoceloweExecute()
         {
-            if (WybraneZapisanePoleDocelowe == null)
+            if (WybraneZapisanePoleDocelowe == null || WybraneZapisanePoleZrodlowe == null)
             {
                 _messageService.Show("Nie wybrano pola docelowego do usunięcia.", "Usuwanie", MessageBoxButton.OK, MessageBoxImage.Hand);
                 return;
