@@ -97,6 +97,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 
         private StanKompletacjiDokumentu _wybranyStatusMagazynowy;
+        private StanKompletacjiDokumentu _statusWyswietlonychAkcji;
         public StanKompletacjiDokumentu WybranyStatusMagazynowy
         {
             get
@@ -222,6 +223,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             // Several entries may share one status; their action lists are concatenated in stored
             // order into one displayed list.
             var akcje = Ustawienia.UstawieniaDlaStatusow.Where(x => x.StatusMagazynowy == WybranyStatusMagazynowy).ToList();
+            _statusWyswietlonychAkcji = WybranyStatusMagazynowy;
             // A fresh collection is assigned rather than cleared, so the setter fires and the list
             // and commands rebind.
             WyswietloneUstawieniaDlaStatusu = new ObservableCollection<UstawienieAkcjiPoStatusieMagazynowymBase>();
@@ -280,7 +282,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 // stored actions for this status.
                 WyswietloneUstawieniaDlaStatusu.Move(index, index - 1);
 
-                Ustawienia.Nadpisz(WybranyStatusMagazynowy, WyswietloneUstawieniaDlaStatusu.ToList());
+                Ustawienia.Nadpisz(_statusWyswietlonychAkcji, WyswietloneUstawieniaDlaStatusu.ToList());
             }
         }
 
@@ -293,20 +295,22 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         }
         public Boolean CanPrzesunAkcjeWDolExecute()
         {
-            // For an action absent from the list IndexOf gives -1, which passes this test, so down
-            // is enabled; with 3 actions, indices 0 and 1 can move down.
-            return WybranaAkcja != null && WyswietloneUstawieniaDlaStatusu.IndexOf(WybranaAkcja) < WyswietloneUstawieniaDlaStatusu.Count - 1;
+            // For an action absent from the list IndexOf gives -1, which fails this test, so down
+            // is disabled; with 3 actions, indices 0 and 1 can move down.
+            if (WybranaAkcja == null) return false;
+            int index = WyswietloneUstawieniaDlaStatusu.IndexOf(WybranaAkcja);
+            return index >= 0 && index < WyswietloneUstawieniaDlaStatusu.Count - 1;
         }
         public void PrzesunAkcjeWDolExecute()
         {
             int index = WyswietloneUstawieniaDlaStatusu.IndexOf(WybranaAkcja);
 
             // Mirrors the CanExecute test because the command may run without it being re-queried.
-            if (index < WyswietloneUstawieniaDlaStatusu.Count - 1)
+            if (index >= 0 && index < WyswietloneUstawieniaDlaStatusu.Count - 1)
             {
                 WyswietloneUstawieniaDlaStatusu.Move(index, index + 1);
 
-                Ustawienia.Nadpisz(WybranyStatusMagazynowy, WyswietloneUstawieniaDlaStatusu.ToList());
+                Ustawienia.Nadpisz(_statusWyswietlonychAkcji, WyswietloneUstawieniaDlaStatusu.ToList());
             }
         }
 
