@@ -88,14 +88,13 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
             dokumentSubiektGt.SymbolMagazynu = dr["MAGAZYN_SYMBOL"].ToString();
             dokumentSubiektGt.Podtytul = dr["DOK_PODTYTUL"].ToString();
             dokumentSubiektGt.NumerOryginalu = dr["DOK_NR_PELNY_ORYG"].ToString();
-            // The value is turned into text with the current culture and then parsed with kultura.
-            // If the two cultures use different date formats, parsing can fail or swap day and
-            // month. A missing date becomes DateTime.MinValue rather than null.
+            // The value is turned into text and then parsed, both with kultura.
+            // A missing date becomes DateTime.MinValue rather than null.
             dokumentSubiektGt.DataWystawienia = dr["DOK_DATA_WYST"] != DBNull.Value
-                ? DateTime.Parse(dr["DOK_DATA_WYST"].ToString(), kultura)
+                ? DateTime.Parse(Convert.ToString(dr["DOK_DATA_WYST"], kultura), kultura)
                 : DateTime.MinValue;
             dokumentSubiektGt.DataRealizacji = dr["DOK_DATA_REALIZACJI"] != DBNull.Value
-                ? DateTime.Parse(dr["DOK_DATA_REALIZACJI"].ToString(), kultura)
+                ? DateTime.Parse(Convert.ToString(dr["DOK_DATA_REALIZACJI"], kultura), kultura)
                 : (DateTime?)null;
             dokumentSubiektGt.Kontrahent = dr["KOH_NAZWA_GLOWNA"].ToString();
             dokumentSubiektGt.Kategoria = dr["DOK_KATEGORIA"].ToString();
