@@ -110,10 +110,13 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
             }
             else
                 adres = new ModelSTD.WYDANIA.DOKUMENTY.Adres();
-            // These overwrite whatever KonwertujAdres copied, including a phone from the document
-            // delivery address, even when the contractor's values are empty.
+            // The email is always taken from the contractor. The contractor phone is used only
+            // when the chosen address has no phone of its own.
             adres.Email = dokument.EmailKontrahenta;
-            adres.Telefon = dokument.TelefonKontrahenta;
+            if (string.IsNullOrEmpty(adres.Telefon))
+            {
+                adres.Telefon = dokument.TelefonKontrahenta;
+            }
             return adres;
         }
 
