@@ -9,6 +9,7 @@ using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.VIEW;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -104,8 +105,8 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA.SOCKET
         /// <returns>JSON z informacją czy się udało czy nie</returns>
         private string PrzeslijZadanieNaSocket(string wiadomosc)
         {
-            IPAddress ipAddress = IPAddress.Parse("127.0.0.1");
-            IPEndPoint remoteEP = new IPEndPoint(ipAddress, 4561);
+            IPAddress ipAddress = IPAddress.Parse(_adresIp);
+            IPEndPoint remoteEP = new IPEndPoint(ipAddress, _port);
 
             // Create a TCP/IP socket.  
             Socket socket = new Socket(ipAddress.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
@@ -124,10 +125,15 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA.SOCKET
 
             // Receive the response from the remote device.  
             var bytes = new byte[1024];
-            int bytesRec = socket.Receive(bytes);
-            // Only the bytesRec bytes actually received are decoded, not the whole 1024-byte
+            var bufor = new MemoryStream();
+            int bytesRec;
+            while ((bytesRec = socket.Receive(bytes)) > 0)
+            {
+                bufor.Write(bytes, 0, bytesRec);
+            }
+            // Only the bytes actually received are decoded, not the whole 1024-byte
             // buffer.
-            string odpowiedzString = Encoding.UTF8.GetString(bytes, 0, bytesRec);
+            string odpowiedzString = Encoding.UTF8.GetString(bufor.ToArray());
 
             // Release the socket.  
             socket.Shutdown(SocketShutdown.Both);
