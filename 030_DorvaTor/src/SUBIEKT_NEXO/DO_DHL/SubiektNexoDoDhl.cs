@@ -176,7 +176,6 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL
             odbiorca.Ulica = dokument.AdresDoWysylki.Ulica;
             odbiorca.NumerDomu = dokument.AdresDoWysylki.NumerDomu;
             odbiorca.NumerLokalu = dokument.AdresDoWysylki.NumerLokalu;
-            odbiorca.Nazwisko = String.Empty;
             odbiorca.Email = dokument.AdresDoWysylki.Email;
             odbiorca.Telefon = dokument.AdresDoWysylki.Telefon;
 
