@@ -93,9 +93,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DHL
             odbiorca.Ulica = dokument.AdresDoWysylki.Ulica;
             odbiorca.NumerDomu = dokument.AdresDoWysylki.NumerDomu;
             odbiorca.NumerLokalu = dokument.AdresDoWysylki.NumerLokalu;
-            // This overwrites the OdbiorcaNazwa value set in the initializer, so the recipient
-            // ends up with an empty Nazwisko.
-            odbiorca.Nazwisko = string.Empty;
+            // Nazwisko keeps the OdbiorcaNazwa value set in the initializer.
+            odbiorca.Nazwisko = dokument.OdbiorcaNazwa;
             odbiorca.Email = dokument.AdresDoWysylki.Email;
             odbiorca.Telefon = dokument.AdresDoWysylki.Telefon;
             return odbiorca;
