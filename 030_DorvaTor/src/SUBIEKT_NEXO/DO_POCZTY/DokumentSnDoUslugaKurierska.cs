@@ -259,9 +259,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             {
                 return true;
             }
-            // Uwagi is read without a null check here, unlike the remarks check in the pickup
-            // branch.
-            if (set.UstawPunktOdbioruDlaZawartosciUwag && dokument.Uwagi.Contains(set.ZawartoscUwagDoUstawianiaPunktuOdbioru))
+            // Uwagi may be null here; a document without remarks does not match this option.
+            if (set.UstawPunktOdbioruDlaZawartosciUwag && dokument.Uwagi != null && dokument.Uwagi.Contains(set.ZawartoscUwagDoUstawianiaPunktuOdbioru))
             { 
                 return true;
             }
