@@ -29,7 +29,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             {
                 // Only the first match is used, and match.Value is the whole match, not a capture
                 // group, so the pattern must match just the identifier itself.
-                Match match = Regex.Match(dokument.Uwagi, ustawienia.IdSprzedawcyZUwagRegex);
+                Match match = Regex.Match(dokument.Uwagi ?? string.Empty, ustawienia.IdSprzedawcyZUwagRegex);
 
                 if (match.Success)
                 {
@@ -58,7 +58,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             // match gives an empty purchase identifier, and the custom fields are never consulted.
             if (ustawienia.IdAktuZakupowegoZUwag)
             {
-                Match match = Regex.Match(dokument.Uwagi, ustawienia.IdAktuZakupowegoZUwagRegex);
+                Match match = Regex.Match(dokument.Uwagi ?? string.Empty, ustawienia.IdAktuZakupowegoZUwagRegex);
 
                 if (match.Success)
                 {
