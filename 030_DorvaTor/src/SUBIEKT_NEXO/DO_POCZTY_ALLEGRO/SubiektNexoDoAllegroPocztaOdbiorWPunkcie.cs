@@ -32,7 +32,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             if (set.UstawiajGabaryt)
                 wynik.gabaryt = set.DomyslnyGabaryt;
             // The weight options are checked in order, and the first one enabled wins.
-            wynik.masaSpecified = false;
+            wynik.masaSpecified = set.WstawiajMaseZDokumentu || set.WstawiajWageDomyslna;
 
             if (set.WstawiajMaseZDokumentu)
                 wynik.masa = (int)(dokument.MasaCalkowita * 1000);
