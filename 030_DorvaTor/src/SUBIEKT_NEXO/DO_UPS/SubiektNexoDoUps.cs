@@ -133,11 +133,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_UPS
             {
                 PodpaczkaUps paczka = new PodpaczkaUps();
                 // Document weight takes precedence over the default weight; with both off, Waga
-                // keeps its default value. The full document mass is set on every parcel, so three
-                // parcels each carry the whole mass.
+                // keeps its default value. The document mass is split evenly across the parcels.
                 if (ustawienia.WagaZDokumentu)
                 {
-                    paczka.Waga = dokument.MasaCalkowita;
+                    paczka.Waga = dokument.MasaCalkowita / liczbaPaczek;
                 }
                 else if (ustawienia.WstawiajDomyslnaWage)
                 {
@@ -149,7 +148,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_UPS
                 paczka.Wysokosc = ustawienia.DomyslnaWysokosc;
 
                 // Declared value follows the same order: gross value after discount from the
-                // document, else the default value, else unset. It too is repeated on each parcel.
+                // document, else the default value, else unset. It is repeated on each parcel.
                 if (ustawienia.DeklarowanaWartoscZWartosciDokumentu)
                 {
                     paczka.DeklarowanaWartosc = dokument.WartoscBruttoPoRabacie;
