@@ -43,7 +43,7 @@ namespace DorvaTor.SUBIEKT_NEXO.KONWERTERY
                 Ilosc = Convert.ToDecimal(dr["ILOSC"]),
                 Jm = dr["JM"].ToString(),
                 IdMiary = dr["MIARA_ID"] == DBNull.Value ? 0 : Convert.ToInt64(dr["MIARA_ID"]),
-                IloscPodstawowa = dr["ILOSC_PODST"] == DBNull.Value ? 0 : Convert.ToInt64(dr["ILOSC_PODST"]),
+                IloscPodstawowa = dr["ILOSC_PODST"] == DBNull.Value ? 0 : Convert.ToDecimal(dr["ILOSC_PODST"]),
                 JmPodstawowa = dr["JM_PODST"].ToString(),
                 IdAsortymentu = dr["ASORTYMENT_ID"] == DBNull.Value ? 0 : Convert.ToInt64(dr["ASORTYMENT_ID"]),
                 Symbol = dr["ASORTYMENT_SYMBOL"].ToString(),
