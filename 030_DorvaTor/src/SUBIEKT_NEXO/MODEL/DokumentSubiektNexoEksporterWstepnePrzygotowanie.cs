@@ -183,9 +183,9 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 					// Same capture-before-overwrite rule as DPD, applied to the description.
 					var opisZawartosci = list.Paczki != null ? list.Paczki.FirstOrDefault()?.Opis : string.Empty;
 					// The parcel type is taken from the first converted parcel, or from the
-					// default in the settings when there are no parcels. Indexing [0] throws when
-					// Paczki exists but is empty, unlike the FirstOrDefault above.
-					TypPaczkiDsvEnum typwZalacznika = list.Paczki != null ? list.Paczki[0].TypPaczki : ustawienia.DomyslnyTypPaczki;
+					// default in the settings when there are no parcels. An existing but empty
+					// Paczki also falls back to the default.
+					TypPaczkiDsvEnum typwZalacznika = list.Paczki != null && list.Paczki.Any() ? list.Paczki[0].TypPaczki : ustawienia.DomyslnyTypPaczki;
 					list.NadpiszPaczkiOpakowaniami(_opakowania, _mapowania);
 					// Each package-based parcel inherits the captured description and type, so all
 					// parcels share one content description and one type.
