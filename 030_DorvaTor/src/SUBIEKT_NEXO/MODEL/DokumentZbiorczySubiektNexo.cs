@@ -198,7 +198,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 // Main number first, then the extra numbers joined with ";", so GetNumerPms
                 // (Glowny only) and DOKUMENT_NR_DOKUMENTU (Zlaczony) can differ.
                 Zlaczony.NumerWewnetrznyPelny += ";" + Laczenie.ZlaczStringi(Dodatkowe.Select(x => x.NumerWewnetrznyPelny).ToList(), ";");
-                Zlaczony.Uwagi = Laczenie.ZlaczStringi(Dodatkowe.Select(x => x.Uwagi).ToList(), ";");
+                Zlaczony.Uwagi = Laczenie.ZlaczStringi(new[] { Zlaczony.Uwagi }.Concat(Dodatkowe.Select(x => x.Uwagi)).ToList(), ";");
                 Zlaczony.MasaOpakowan += Dodatkowe.Sum(x => x.MasaOpakowan);
                 Zlaczony.MasaTowarow += Dodatkowe.Sum(x => x.MasaTowarow);
             }
@@ -209,8 +209,8 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// <summary>
         /// Builds one payment entry per idFormyPlatnosci. Documents are visited with Glowny first
         /// and then Dodatkowe in the order they were added, so entries appear in order of first
-        /// appearance. The first entry for each form is the document's own payment object, not a
-        /// copy.
+        /// appearance. The first entry for each form is a copy of the document's payment object,
+        /// so the source documents keep their own amounts.
         /// </summary>
         private void ZlaczPlatnosci()
         {
@@ -225,12 +225,12 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 
                     if (platnoscSumy != null)
                     {
-                        platnoscSumy.KwotaDokumentu = platnoscDokumentu.KwotaDokumentu; 
-                        platnoscSumy.KwotaPlatnosci = platnoscDokumentu.KwotaPlatnosci;
+                        platnoscSumy.KwotaDokumentu += platnoscDokumentu.KwotaDokumentu; 
+                        platnoscSumy.KwotaPlatnosci += platnoscDokumentu.KwotaPlatnosci;
                     }
                     else
                     {
-                        suma.Add(platnoscDokumentu);
+                        suma.Add(Serializacja.KlonujSerializujac(platnoscDokumentu));
                     }
                 }
             }
