@@ -92,7 +92,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     }
                 }
 
-                SprawdzWystawListZwrotny(dokument, poEksporcie, messageService, historia, subiekt, historia,
+                SprawdzWystawListZwrotny(dokument, poEksporcie, messageService, historia, subiekt, bazaUstawien,
                     windowService);
             }
             catch (Exception e)
