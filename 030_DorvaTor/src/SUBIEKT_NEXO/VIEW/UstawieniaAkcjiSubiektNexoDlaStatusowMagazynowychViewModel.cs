@@ -155,6 +155,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
         }
 
+        private StanKompletacjiDokumentu _statusWyswietlonychUstawien;
+
         public ICommand PokazAkcjeDlaStatusu => new RelayCommand(PokazAkcjeDlaStatusuExecute, CanPokazAkcjeDlaStatusuExecute);
 
         public bool CanPokazAkcjeDlaStatusuExecute()
@@ -168,6 +170,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // Several entries may match one state; their actions are joined in list order into one
             // displayed list.
             List<UstawieniaAkcjiSubiektNexoPoStatusieMagazynowym> ustawienia = Ustawienia.UstawieniaDlaStatusow.Where(x => x.StatusMagazynowy == WybranyStatusMagazynowy).ToList();
+            _statusWyswietlonychUstawien = WybranyStatusMagazynowy;
             // A new collection is built, not cleared, so the setter notifies the view and rechecks
             // the move and delete commands.
             WyswietloneUstawieniaDlaStatusu = new ObservableCollection<UstawienieAkcjiSubiektNexoPoStatusieMagazynowymBase>();
@@ -209,7 +212,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 WyswietloneUstawieniaDlaStatusu.Move(index, index - 1);
                 // The order shown is the order saved: after each move the whole displayed list is
                 // written back for this state through Nadpisz.
-                Ustawienia.Nadpisz(WybranyStatusMagazynowy, WyswietloneUstawieniaDlaStatusu.ToList());
+                Ustawienia.Nadpisz(_statusWyswietlonychUstawien, WyswietloneUstawieniaDlaStatusu.ToList());
             }
         }
 
@@ -230,7 +233,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             if (index < WyswietloneUstawieniaDlaStatusu.Count - 1)
             {
                 WyswietloneUstawieniaDlaStatusu.Move(index, index + 1);
-                Ustawienia.Nadpisz(WybranyStatusMagazynowy, WyswietloneUstawieniaDlaStatusu.ToList());
+                Ustawienia.Nadpisz(_statusWyswietlonychUstawien, WyswietloneUstawieniaDlaStatusu.ToList());
             }
         }
 
