@@ -153,7 +153,14 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 
             // The copy runs in a separate process. The prompt tells the user the program will shut
             // down, so the libraries in its folder can be replaced.
-            Process.Start(psi);
+            try
+            {
+                Process.Start(psi);
+            }
+            catch (System.ComponentModel.Win32Exception ex)
+            {
+                Loger.Instance.ZalogujInformacje("Nie uruchomiono procesu kopiowania plików nexo", ex.Message);
+            }
         }
 
         #region Przed zapisem
