@@ -194,7 +194,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             // Enabled only while an item follows the selection, e.g. index 1 of 3 gives 2 < 3; the
             // last item, index 2, gives 3 < 3 and is blocked.
-            return WybranaInformacja != null && WyswietloneInformacje.IndexOf(WybranaInformacja) + 1 < WyswietloneInformacje.Count();
+            return WybranaInformacja != null && WyswietloneInformacje.IndexOf(WybranaInformacja) >= 0 && WyswietloneInformacje.IndexOf(WybranaInformacja) + 1 < WyswietloneInformacje.Count();
         }
         public void PrzeniesNizejExecute()
         {
