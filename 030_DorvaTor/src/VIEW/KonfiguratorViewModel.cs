@@ -434,7 +434,12 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 		// Application.Current.Windows, so AnulujExecute does not close it.
 		Thread thread = new Thread((ThreadStart)delegate
 		{
-			new ListaKontrolnaView("Poniżej przedstawiamy listę czynności które należy wykonać aby w pełni korzystać z programu" + Environment.NewLine + "Nie zamykaj tego okna - nie wyświetli się ona po ponownym uruchomieniu programu.", listaKontrolna).Show();
+			ListaKontrolnaView okno = new ListaKontrolnaView("Poniżej przedstawiamy listę czynności które należy wykonać aby w pełni korzystać z programu" + Environment.NewLine + "Nie zamykaj tego okna - nie wyświetli się ona po ponownym uruchomieniu programu.", listaKontrolna);
+			okno.Closed += delegate
+			{
+				Dispatcher.CurrentDispatcher.BeginInvokeShutdown(DispatcherPriority.Background);
+			};
+			okno.Show();
 			Dispatcher.Run();
 		});
 		thread.SetApartmentState(ApartmentState.STA);
