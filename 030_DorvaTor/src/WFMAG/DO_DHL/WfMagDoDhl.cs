@@ -134,9 +134,6 @@ namespace DorvaTor.WFMAG.DO_DHL
             odbiorca.Ulica = adres.UlicaNrDom;
             odbiorca.NumerDomu = string.Empty;
             odbiorca.NumerLokalu = string.Empty;
-            // This overwrites the recipient name set above, so only the company name stays in
-            // Nazwa.
-            odbiorca.Nazwisko = string.Empty;
 
             odbiorca.Email = adres.Email;
             odbiorca.Telefon = adres.Telefon;
