@@ -41,18 +41,19 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
                 result.gabaryt = set.DomyslnyGabaryt;
             }
 
-            // Mass stays unspecified even when a value is set below, because masaSpecified is
-            // never switched to true here.
+            // Mass stays unspecified unless a value is set below.
             result.masaSpecified = false;
             if (set.WstawiajMaseZDokumentu == true)
             {
                 // Item weight is taken as kilograms and sent in grams, truncated: 1.2345 kg gives
                 // 1234.
                 result.masa = (int)(dokument.WagaPozycji * 1000);
+                result.masaSpecified = true;
             }
             else if (set.WstawiajWageDomyslna == true)
             {
                 result.masa = set.DomyslnaWaga;
+                result.masaSpecified = true;
             }
             else if (set.NieWstawiajWagi == true)
             {
