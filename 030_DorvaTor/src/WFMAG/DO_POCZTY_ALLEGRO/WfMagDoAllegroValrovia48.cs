@@ -23,17 +23,18 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
                 result.gabaryt = set.DomyslnyGabaryt;
             }
 
-            // Mass stays unspecified even when a value is set below, because masaSpecified is
-            // never switched to true here.
+            // Mass stays unspecified unless one of the weight options below sets a value.
             result.masaSpecified = false;
             if (set.WstawiajMaseZDokumentu == true)
             {
                 // Item weight in kilograms is sent in grams, truncated: 2.5 kg gives 2500.
                 result.masa = (int)(dokument.WagaPozycji * 1000);
+                result.masaSpecified = true;
             }
             else if (set.WstawiajWageDomyslna == true)
             {
                 result.masa = set.DomyslnaWaga;
+                result.masaSpecified = true;
             }
             else if (set.NieWstawiajWagi == true)
             {
