@@ -71,8 +71,8 @@ namespace DorvaTor.WFMAG.DO_RABEN
             paczka.Dlugosc = ustawienia.Wymiary.Dlugosc;
             paczka.Szerokosc = ustawienia.Wymiary.Szerokosc;
             paczka.Wysokosc = ustawienia.Wymiary.Wysokosc;
-            // Throws if no goods type is set, since the name is read without a null check.
-            paczka.TypTowaru = ustawienia.TypTowaru.Nazwa;
+            // With no goods type set, the name is left null.
+            paczka.TypTowaru = ustawienia.TypTowaru?.Nazwa;
             paczka.MiejscPaletowych = ustawienia.IloscMiejscaPaletowego;
             paczka.Opis = atrybuty.GetTekst(dokument, ustawienia.OpisTowaru);
             paczka.KodOpakowania = ustawienia.TypOpakowania;
