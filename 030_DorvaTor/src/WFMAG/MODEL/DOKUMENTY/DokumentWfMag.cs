@@ -566,7 +566,7 @@ namespace DorvaTor.WFMAG.MODEL.DOKUMENTY
             {
                 if (!string.IsNullOrWhiteSpace(idZUwag))
                 {
-                    if (this.Uwagi.Contains(idZUwag))
+                    if (this.Uwagi != null && this.Uwagi.Contains(idZUwag))
                     {
                         czyPobraniowy = true;
                     }
