@@ -423,6 +423,7 @@ namespace DorvaTor.WFMAG.MODEL.USTAWIENIA
             PobierajFR = false;
             PobierajFN = false;
             PobierajFM = false;
+            PobierajFUE = false;
             PobierajZo = false;
             PobierajZd = false; 
         }
@@ -438,6 +439,7 @@ namespace DorvaTor.WFMAG.MODEL.USTAWIENIA
             PobierajFR = false;
             PobierajFN = false;
             PobierajFM = false;
+            PobierajFUE = false;
             PobierajWZ = false;
             PobierajPZ = false;
             PobierajSU = false;
