@@ -84,7 +84,7 @@ namespace DorvaTor.WFMAG.VIEW
 
 		private PobieraneDokumenty _ustawieniaPobierania;
 
-		private readonly WfMagService _wfmag;
+		private WfMagService _wfmag;
 
 		private readonly bool _czyJestPolaczenieZHistoria;
 
@@ -870,6 +870,7 @@ namespace DorvaTor.WFMAG.VIEW
 			this.FiltrDaty.Add("Z ostatnich 30 dni");
 			this.FiltrDaty.Add("Z ostatnich 60 dni");
 			this.FiltrDaty.Add("Wszystkie");
+			this.FiltrDaty.Add("Od wybranej daty");
 			// A blank saved filter defaults to seven days. The text must be one of the entries
 			// above.
 			if (string.IsNullOrWhiteSpace(FiltryAplikacji.WfMagFiltrDaty))
@@ -960,9 +961,10 @@ namespace DorvaTor.WFMAG.VIEW
 				_messageService.Show("Wybierz przynajmniej jeden rodzaj dokumentu do pobrania!", "Pobieranie dokumentów", MessageBoxButton.OK, MessageBoxImage.Asterisk);
 				return;
 			}
-			// The grid is emptied before the query. If the query returns nothing, the grid stays
-			// empty while PobraneDokumenty keeps the previous download.
+			// The grid and PobraneDokumenty are emptied before the query. If the query returns
+			// nothing, both stay empty.
 			WyswietlaneDokumenty = new ObservableCollection<DokumentWfMag>();
+			this.PobraneDokumenty = new List<DokumentWfMag>();
 			// Text that matches no case, such as a value saved from an older list, falls back to
 			// the last 30 days.
 			FiltrDatyDokumentow kodFiltrDaty = FiltrDatyDokumentow.Miesiac;
@@ -1058,6 +1060,7 @@ namespace DorvaTor.WFMAG.VIEW
 			// The dialog writes the settings to storage, so they are reread before the connection
 			// is tested again.
 			_konfiguracja = Konfiguracja.Odczytaj();
+			_wfmag = new WfMagService(_konfiguracja);
 			CzyJestPolaczenieDoWfMaga = WerfikacjaPolaczenia(_konfiguracja);
 		}
 
