@@ -128,10 +128,9 @@ namespace DorvaTor.WFMAG
             // earlier value.
             DorvaTor.Model.COMON.AdminPrefs.Instance.Zapisz();
 
-            // Source files are resolved against the current working directory, not the
-            // executable's folder. Starting the program from another directory breaks both the
-            // reads and the path written to PP2_app_path.txt.
-            string katalogZrodlowy = Path.Combine(Environment.CurrentDirectory, "WFMAG", "SKRYPTY");
+            // Source files are resolved against the executable's folder, not the current working
+            // directory, so both the reads and the path written to PP2_app_path.txt use it.
+            string katalogZrodlowy = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WFMAG", "SKRYPTY");
 
             // The check comes after the save on purpose, so a path that was just found is kept
             // even though the path itself is never used if it is missing. With no path, nothing
@@ -278,7 +277,7 @@ namespace DorvaTor.WFMAG
                 // This file tells the installed scripts where the executable is. It is rewritten
                 // on every install, even if no SQL script changed.
                 StreamWriter sw = File.CreateText(Path.Combine(scieżkaWfMag, "PP2_app_path.txt"));
-                sw.Write(Path.Combine(Environment.CurrentDirectory, "dorvator.exe"));
+                sw.Write(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dorvator.exe"));
                 sw.Flush();
                 sw.Close();
             }
