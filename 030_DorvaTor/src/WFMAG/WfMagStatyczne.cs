@@ -382,7 +382,11 @@ namespace DorvaTor.WFMAG
                 if (poEksporcie.WstawiajNrLpDoAllegro && AdminPrefs.Instance.FunkcjeWWersjach.WaproMagWstawianieNrLpDoAllegro)
                 {
                     if (rekord.CzyMoznaWstawiacDoAllegro())
-                        throw new Exception(AllegroHelpers.GetKomunikatBrakuWebApiDoWstawianiaListow());
+                    {
+                        Exception brakWebApi = new Exception(AllegroHelpers.GetKomunikatBrakuWebApiDoWstawianiaListow());
+                        Loger.Instance.ZalogujBlad(brakWebApi);
+                        WyswietlenieBleduService.Wyswietl(brakWebApi);
+                    }
                 }
 
                 if (poEksporcie.WstawiajNrLpDoAllegroRest && AdminPrefs.Instance.FunkcjeWWersjach.WaproMagWstawianieNrLpDoAllegro)
