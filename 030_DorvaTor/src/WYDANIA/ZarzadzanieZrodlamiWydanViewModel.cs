@@ -139,8 +139,8 @@ namespace DorvaTor.WYDANIA
         {
             get
             {
-                // Runs with any selection; WybraneUstawienie is dereferenced without a null check.
-                return new RelayCommand(ResetujNaDomyslneExecute, () => true);
+                // Runs only when an entry is selected, because WybraneUstawienie is dereferenced.
+                return new RelayCommand(ResetujNaDomyslneExecute, () => WybraneUstawienie != null);
             }
         }
 
@@ -162,7 +162,7 @@ namespace DorvaTor.WYDANIA
         {
             get
             {
-                return new RelayCommand(()=> KonfigurujWybraneZrodlo(), () => true);
+                return new RelayCommand(()=> KonfigurujWybraneZrodlo(), () => WybraneUstawienie != null);
             }
         }
 
@@ -170,7 +170,7 @@ namespace DorvaTor.WYDANIA
         {
             get
             {
-                return new RelayCommand(KonfigurujPriorytetExecute, () => true);
+                return new RelayCommand(KonfigurujPriorytetExecute, () => WybraneUstawienie != null);
             }
         }
 
