@@ -79,11 +79,22 @@ namespace DorvaTor.Automat
             _historiaCore = new BazaDanychPP(_historia.Baza.ConnectionString);
 
             int wersjaBazy = _historia.GetWersjeBazy();
-            // A version mismatch only shows an error, and startup continues with the same
-            // database.
+            // A version mismatch is logged and shown only outside parameter mode. An older database,
+            // which this program cannot upgrade, ends startup; a newer one (updated by a newer
+            // program elsewhere) is only reported, as in the main program.
             if (wersjaBazy != _historia.WERSJA_DB)
             {
-                _messageService.ShowError($"Nieprawidłowa wersja bazy {wersjaBazy}, wymagana wersja: {_historia.WERSJA_DB}.", "Uruchomienie bazy");
+                var komunikatWersji = $"Nieprawidłowa wersja bazy {wersjaBazy}, wymagana wersja: {_historia.WERSJA_DB}.";
+                Loger.Instance.ZalogujWaznaInformacje(komunikatWersji);
+                if (!e.Args.Any())
+                {
+                    _messageService.ShowError(komunikatWersji, "Uruchomienie bazy");
+                }
+
+                if (wersjaBazy < _historia.WERSJA_DB)
+                {
+                    Environment.Exit(0);
+                }
             }
 
             // Parameter mode never opens a window and skips the single-instance check, so tasks
