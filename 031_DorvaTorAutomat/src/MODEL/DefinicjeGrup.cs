@@ -31,6 +31,7 @@ namespace DorvaTor.Automat.MODEL
     public class GrupaZadan : INotifyPropertyChanged
     {
         private System.Timers.Timer _timer;
+        private bool _czyOdliczanieCzesciowe;
         private ZadanieFactory _zadaniaFactory;
         private IZapisZdarzenia _zapisZdarzenia;
 
@@ -138,7 +139,7 @@ namespace DorvaTor.Automat.MODEL
         public void UruchomWedlugHarmonogramu()
         {
             _timer = new System.Timers.Timer();
-            _timer.Interval = Definicja.Harmonogram.Interwal*1000;
+            _timer.Interval = Math.Min(Definicja.Harmonogram.Interwal*1000d, int.MaxValue);
             _timer.AutoReset = false;
             _timer.Elapsed += CzasWykonaniaZadania;
             CzyUruchomionyHarmonogram = true;
@@ -166,6 +167,17 @@ namespace DorvaTor.Automat.MODEL
         {
             _timer.Stop();
             _timer.Enabled = false;
+            if (_czyOdliczanieCzesciowe)
+            {
+                var pozostalo = (NastepneWykonanie - DateTime.Now).TotalMilliseconds;
+                _czyOdliczanieCzesciowe = pozostalo > int.MaxValue;
+                if (pozostalo >= 1)
+                {
+                    _timer.Interval = Math.Min(pozostalo, int.MaxValue);
+                    _timer.Start();
+                    return;
+                }
+            }
             CzyPrzetwarzanie = true;
             try
             {
@@ -177,7 +189,8 @@ namespace DorvaTor.Automat.MODEL
             }
 
             CzyPrzetwarzanie = false;
-            WyznaczNastepneIOdliczaj();
+            if (CzyUruchomionyHarmonogram)
+                WyznaczNastepneIOdliczaj();
         }
 
         /// <summary>
@@ -192,7 +205,8 @@ namespace DorvaTor.Automat.MODEL
                 // Example: next run at 10:05:00 and now 10:04:30 give an interval of 30000 ms.
                 var roznica = (NastepneWykonanie - DateTime.Now);
                 var interval = roznica.TotalMilliseconds;
-                _timer.Interval = interval;
+                _czyOdliczanieCzesciowe = interval > int.MaxValue;
+                _timer.Interval = Math.Min(interval, int.MaxValue);
                 _timer.Start();
             }
         }
