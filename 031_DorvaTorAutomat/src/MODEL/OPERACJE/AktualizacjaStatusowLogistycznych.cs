@@ -79,6 +79,11 @@ namespace DorvaTor.Automat.MODEL.OPERACJE
 
             Loger.Instance.ZalogujInformacje($"{guidWykonania}: Znaleziono {listyBezStatusuKonczacego.Count} listów bez statusu kkończącego");
 
+            if (!listyBezStatusuKonczacego.Any())
+            {
+                return WynikZadania.Sukces("Brak listów do aktualizacji");
+            }
+
             _aktualizacja = new AktualizacjaStatusow(_historiaNadan, _historiaNadan, _bazaDanychPp);
 
             for (int i = 0; i < listyBezStatusuKonczacego.Count; i++)
