@@ -57,7 +57,8 @@ namespace DorvaTor.Automat.MODEL.OPERACJE
             var liczbaPrzetworzonych = 0;
             var liczbaBledow = 0;
 
-
+            try
+            {
             // Without a source id nothing is read and the run ends as an error.
             if (string.IsNullOrWhiteSpace(_ustawienia.Ustawienia.IdZrodla))
             {
@@ -108,16 +109,19 @@ namespace DorvaTor.Automat.MODEL.OPERACJE
                 }
             }
             
-            // Sfera is closed after the loop; an exception escaping before this leaves it open.
-            if(_sfera != null)
-                _sfera.Zakoncz();
-             
             Loger.Instance.ZalogujInformacje($"{guidWykonania}: zakończono operację. Przetworzonych: {liczbaPrzetworzonych}. Błędów: {liczbaBledow}");
             return new WynikZadania()
             {
                 CzySukces = liczbaBledow == 0,
                 Informacja = $"Wyznaczonych statusów: {wydaniaDoSynchronizacji.Count}. Przetworzono: {liczbaPrzetworzonych}. Błędów: {liczbaBledow}"
             };
+            }
+            finally
+            {
+                // Sfera is closed when the run ends, however it ends.
+                if(_sfera != null)
+                    _sfera.Zakoncz();
+            }
         }
     }
 }
