@@ -56,9 +56,9 @@ namespace DorvaTor.Automat
             // the window and restores its normal state.
             var ni = new NotifyIcon();
             ni.Text = "Auto Task";
-            // Takes the icon from the entry assembly's module name, which is a file name only and
-            // is therefore looked up relative to the current directory.
-            ni.Icon = System.Drawing.Icon.ExtractAssociatedIcon(Assembly.GetEntryAssembly().ManifestModule.Name);
+            // Takes the icon from the entry assembly's full file path, so it does not depend on the
+            // current directory.
+            ni.Icon = System.Drawing.Icon.ExtractAssociatedIcon(Assembly.GetEntryAssembly().Location);
             ni.DoubleClick += (sender, args) =>
             {
                 this.Show();
