@@ -68,9 +68,14 @@ namespace DorvaTor.External.Allegro
             KomunikacjaAllegro klient = new KomunikacjaAllegro(String.Empty, ClientIdClientSecret);
             string url = $"{EndpointAuth}token?grant_type=authorization_code&code={kod}&redirect_uri={RedirectUrl}";
             bool bladAuth;
-            // The error flag is not checked here, so an error body is deserialized as if it were a
-            // token.
-            var tokenrest = JsonConvert.DeserializeObject<Token>(klient.AutoryzujKod(url, out bladAuth));
+            // An error body is reported as an exception instead of being read as a token.
+            string odpowiedz = klient.AutoryzujKod(url, out bladAuth);
+            if (bladAuth)
+            {
+                ErrorResponse bladOpis = JsonConvert.DeserializeObject<ErrorResponse>(odpowiedz);
+                throw new KomunikatZOpisemException($"Przy autoryzacji aplikacji wystąpiły błędy: {bladOpis?.error}{Environment.NewLine}{bladOpis?.error_description}", url, odpowiedz);
+            }
+            var tokenrest = JsonConvert.DeserializeObject<Token>(odpowiedz);
             return TokenAllegroKonwerter.Konwertuj(tokenrest);
         }
 
@@ -179,13 +184,14 @@ namespace DorvaTor.External.Allegro
         public List<SposobDostawyAllegroRest> PobierzSposobyDostawyRest()
         {
             List<SposobDostawyAllegroRest> sposobyDostawy = new List<SposobDostawyAllegroRest>();
-            // This client is built from the token before the expiry check runs, so a token
-            // refreshed by that check is not used for this request.
+            // This client is rebuilt after the expiry check runs, so a token refreshed by that
+            // check is used for this request.
             KomunikacjaAllegro klientRest = new KomunikacjaAllegro(_konto.Token.Token, ClientIdClientSecret);
             try
             {
                 this.UstawTls();
                 this.SprawdzWaznoscTokenu();
+                klientRest = new KomunikacjaAllegro(_konto.Token.Token, ClientIdClientSecret);
                 string url = StringUtils.CombineUrl(EndPointRest, "sale/delivery-methods");
                 Loger.Instance.ZalogujKomunikat(url, String.Empty);
                 bool bladAuth;
@@ -220,12 +226,13 @@ namespace DorvaTor.External.Allegro
         public List<PrzewoznikAllegroRest> PobierzPrzewoznikow()
         {
             List<PrzewoznikAllegroRest> sposobyDostawy = new List<PrzewoznikAllegroRest>();
-            // As with delivery methods, this client keeps the token read before any refresh.
+            // As with delivery methods, this client is rebuilt with the token read after any refresh.
             KomunikacjaAllegro klientRest = new KomunikacjaAllegro(_konto.Token.Token, ClientIdClientSecret);
             try
             {
                 this.UstawTls();
                 this.SprawdzWaznoscTokenu();
+                klientRest = new KomunikacjaAllegro(_konto.Token.Token, ClientIdClientSecret);
                 string url = StringUtils.CombineUrl(EndPointRest, "order/carriers");
                 Loger.Instance.ZalogujKomunikat(url, String.Empty);
                 bool bladAuth;
