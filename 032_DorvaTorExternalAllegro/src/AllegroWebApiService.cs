@@ -95,8 +95,15 @@ namespace DorvaTor.External.Allegro
             // safe for a query string.
             string autoryzacja = EndpointAuth + $"token?grant_type=authorization_code&code={kod}&redirect_uri={RedirectUrl}";
 
-            // The error flag is ignored here, so an error response is deserialized as a Token.
-            return REST.KONWERTERY.TokenAllegroKonwerter.Konwertuj(Model.COMON.Serializacja.DeSerializeObjectFromJsonString<REST.MODEL.Token>(km.AutoryzujKod(autoryzacja, out czyBlad)));
+            // An error response is thrown as an exception; otherwise it is deserialized as a Token.
+            string odp = km.AutoryzujKod(autoryzacja, out czyBlad);
+            if (czyBlad)
+            {
+                var informacjaBlad = Model.COMON.Serializacja.DeSerializeObjectFromJsonString<REST.MODEL.Error>(odp);
+                string komunikat = "Przy autoryzacji aplikacji wystąpiły błędy: " + informacjaBlad.error + System.Environment.NewLine + informacjaBlad.error_description;
+                throw new KomunikatZOpisemException(komunikat, autoryzacja, odp);
+            }
+            return REST.KONWERTERY.TokenAllegroKonwerter.Konwertuj(Model.COMON.Serializacja.DeSerializeObjectFromJsonString<REST.MODEL.Token>(odp));
         }
 
 
@@ -275,14 +282,15 @@ namespace DorvaTor.External.Allegro
         {
             List<SposobDostawyAllegroRest> sposDStaw = new List<SposobDostawyAllegroRest>();
 
-            // This client is built before SprawdzWaznoscTokenu runs, so after a renewal it still
-            // sends the old token.
+            // This client is rebuilt after SprawdzWaznoscTokenu runs, so after a renewal it
+            // sends the new token.
             KomunikacjaAllegro km = new KomunikacjaAllegro(_konto.Token.Token, ClientIdClientSecret);
 
             try
             {
                 UstawTls();
                 SprawdzWaznoscTokenu();
+                km = new KomunikacjaAllegro(_konto.Token.Token, ClientIdClientSecret);
 
                 string url = StringUtils.CombineUrl(EndPointRest, "sale/delivery-methods");
 
@@ -331,7 +339,7 @@ namespace DorvaTor.External.Allegro
         {
             List<PrzewoznikAllegroRest> przewozicielAllegro = new List<PrzewoznikAllegroRest>();
 
-            // Same as above: created before the token check, so a renewal does not reach this
+            // Same as above: rebuilt after the token check, so a renewal reaches this
             // client.
             KomunikacjaAllegro km = new KomunikacjaAllegro(_konto.Token.Token, ClientIdClientSecret);
 
@@ -339,6 +347,7 @@ namespace DorvaTor.External.Allegro
             {
                 UstawTls();
                 SprawdzWaznoscTokenu();
+                km = new KomunikacjaAllegro(_konto.Token.Token, ClientIdClientSecret);
 
                 string url = StringUtils.CombineUrl(EndPointRest, "order/carriers");
 
