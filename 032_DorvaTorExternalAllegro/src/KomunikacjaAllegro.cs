@@ -57,9 +57,9 @@ namespace DorvaTor.External.Allegro
             }
             catch (WebException ex)
             {
-                // The server's error body is read from the failed response, logged together with
-                // the url and handed back to the caller.
-                using (var stream2 = ex.Response.GetResponseStream())
+                // The server's error body (or the exception message when no response arrived) is
+                // read, logged together with the url and handed back to the caller.
+                using (var stream2 = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
                 {
                     var response = new System.IO.StreamReader(stream2, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
                     Loger.Instance.ZalogujBlad(url + " : " + response);
@@ -93,7 +93,7 @@ namespace DorvaTor.External.Allegro
             }
             catch (WebException ex)
             {
-                using (var stream2 = ex.Response.GetResponseStream())
+                using (var stream2 = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
                 {
                     var response = new System.IO.StreamReader(stream2, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
                     czyWiadomoscBledu = true;
@@ -136,7 +136,7 @@ namespace DorvaTor.External.Allegro
             }
             catch (WebException ex)
             {
-                using (var stream2 = ex.Response.GetResponseStream())
+                using (var stream2 = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
                 {
                     var response = new System.IO.StreamReader(stream2, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
                     Loger.Instance.ZalogujBlad(url + " : " + response);
@@ -176,7 +176,7 @@ namespace DorvaTor.External.Allegro
             }
             catch (WebException ex)
             {
-                using (var stream2 = ex.Response.GetResponseStream())
+                using (var stream2 = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
                 {
                     var response = new System.IO.StreamReader(stream2, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
                     Loger.Instance.ZalogujBlad(url + " : " + response);
@@ -242,7 +242,7 @@ namespace DorvaTor.External.Allegro
             }
             catch (WebException ex)
             {
-                using (var stream2 = ex.Response.GetResponseStream())
+                using (var stream2 = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
                 {
                     var response = new System.IO.StreamReader(stream2, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
                     Loger.Instance.ZalogujBlad(url + " : " + response);
