@@ -87,7 +87,7 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
 
         /// <summary>
         /// Weight is sent as text in kilograms with three decimals, e.g. 2.5 becomes "2.500"; the
-        /// N3 format also adds thousands separators, so 1234.5 becomes "1,234.500".
+        /// F3 format adds no thousands separators, so 1234.5 becomes "1234.500".
         /// </summary>
         private static ParcelItem KonwertujPaczke(PaczkaWza paczka)
         {
@@ -100,7 +100,7 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
             {
                 weight = new Weight
                 {
-                    value = paczka.Waga.ToString("N3", CultureInfo.InvariantCulture),
+                    value = paczka.Waga.ToString("F3", CultureInfo.InvariantCulture),
                     unit = "KILOGRAM"
                 },
 
