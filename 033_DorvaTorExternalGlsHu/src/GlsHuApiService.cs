@@ -100,6 +100,7 @@ namespace DorvaTor.External.GlsHu
                     return stan;
                 }
                 //sprawdzenie błędów twardych z listy
+                if (response.PrintLabelsErrorList != null)
                 foreach (var err in response.PrintLabelsErrorList)
                 {
                     stan.Bledy.Add($"{err.ErrorCode}: {err.ErrorDescription}");
