@@ -147,8 +147,8 @@ namespace DorvaTor.External.Polkurier.MODEL
     {
         public CancelOrderRequest()
         {
-            // This value is sent exactly as written, including the trailing space.
-            this.apimethod = "cancel_order ";
+            // This value is sent exactly as written.
+            this.apimethod = "cancel_order";
         }
 
         public CancelOrderData data { get; set; }
@@ -274,9 +274,9 @@ namespace DorvaTor.External.Polkurier.MODEL
     {
         public CreateOrderRequest()
         {
-            // Sent exactly as written, including the trailing space, like the other create, cancel
+            // Sent exactly as written, like the other create, cancel
             // and protocol method names.
-            this.apimethod = "create_order ";
+            this.apimethod = "create_order";
         }
 
         public CreateOrderData data { get; set; }
@@ -323,8 +323,8 @@ namespace DorvaTor.External.Polkurier.MODEL
     {
         public GetProtocolRequest()
         {
-            // Sent exactly as written, including the trailing space.
-            this.apimethod = "get_protocol ";
+            // Sent exactly as written.
+            this.apimethod = "get_protocol";
         }
 
         public GetProtocolRequestData data { get; set; }
