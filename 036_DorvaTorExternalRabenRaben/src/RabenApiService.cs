@@ -291,8 +291,8 @@ namespace DorvaTor.External.Raben.Raben
     public List<TransportStatusType> PobierzStatus(string numerListu)
     {
       _inspector.WyczyscKomunikaty();
-      // No TLS 1.2 switch is made here, so this call relies on it having been set earlier in the
-      // process, for example by ZapiszList or PobierzWydruk.
+      // Sets the protocol before the call, as ZapiszList and PobierzWydruk do.
+      UstawwProtokol.Tls12();
       try
       {
         var zapytanie = new transportStatusRequestRequest();
