@@ -6,6 +6,7 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
+using System.ServiceModel.Security;
 using DorvaTor.Model.COMON;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER;
@@ -46,6 +47,14 @@ namespace DorvaTor.External.Schenker
             _client = new TransportOrdersClient(bindingost, address);
             _client.ClientCredentials.UserName.UserName = _konto.Login;
             _client.ClientCredentials.UserName.Password = _konto.Haslo;
+            if (_ustawTrustAllCertificate)
+            {
+                _client.ClientCredentials.ServiceCertificate.SslCertificateAuthentication = new X509ServiceCertificateAuthentication
+                {
+                    CertificateValidationMode = X509CertificateValidationMode.None,
+                    RevocationMode = X509RevocationMode.NoCheck
+                };
+            }
 
             _inspector = new InspectorBehavior();
             _client.Endpoint.Behaviors.Add(_inspector);
@@ -60,10 +69,6 @@ namespace DorvaTor.External.Schenker
 
             _inspector.UsuwajTagiNilTrue = true;
             UstawwProtokol.WszystkieTls();
-            if (_ustawTrustAllCertificate)
-            {
-                UstawwProtokol.TrustAllCertificate();
-            }
             if (list.CzyUslugaPaczkowa())
             {
                 return StanPrzygotowaniaListu.DlaBledowWeryfikacji("Usługa paczkowa " + list.TypProduktu + " nie jest już obsługiwana.");
@@ -219,10 +224,6 @@ namespace DorvaTor.External.Schenker
         {
             _inspector.WyczyscKomunikaty();
             UstawwProtokol.WszystkieTls();
-            if (_ustawTrustAllCertificate)
-            {
-                UstawwProtokol.TrustAllCertificate();
-            }
 
             try
             {
@@ -256,10 +257,6 @@ namespace DorvaTor.External.Schenker
         {
             _inspector.WyczyscKomunikaty();
             UstawwProtokol.WszystkieTls();
-            if (_ustawTrustAllCertificate)
-            {
-                UstawwProtokol.TrustAllCertificate();
-            }
 
             try
             {
@@ -317,10 +314,6 @@ namespace DorvaTor.External.Schenker
         {
             _inspector.WyczyscKomunikaty();
             UstawwProtokol.WszystkieTls();
-            if (_ustawTrustAllCertificate)
-            {
-                UstawwProtokol.TrustAllCertificate();
-            }
 
             try
             {
@@ -367,10 +360,6 @@ namespace DorvaTor.External.Schenker
         {
             _inspector.WyczyscKomunikaty();
             UstawwProtokol.WszystkieTls();
-            if (_ustawTrustAllCertificate)
-            {
-                UstawwProtokol.TrustAllCertificate();
-            }
 
             try
             {
@@ -408,10 +397,6 @@ namespace DorvaTor.External.Schenker
         {
             _inspector.WyczyscKomunikaty();
             UstawwProtokol.WszystkieTls();
-            if (_ustawTrustAllCertificate)
-            {
-                UstawwProtokol.TrustAllCertificate();
-            }
 
             try
             {
