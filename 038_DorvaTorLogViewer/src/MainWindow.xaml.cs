@@ -38,8 +38,10 @@ namespace DorvaTor.LogViewer
         {
             var vM = (MainWindowViewModel)DataContext;
             vM.SzukajMetodyExecute();
-            // Only the first selected row is used; with no selection, index zero throws.
-            var nrWiersza = DgLogEvents.GetSelectedRowHandles()[0];
+            // Only the first selected row is used; with no selection, nothing is scrolled.
+            var zaznaczone = DgLogEvents.GetSelectedRowHandles();
+            if (zaznaczone.Length == 0) return;
+            var nrWiersza = zaznaczone[0];
             // Scrolls the found row to the top of the table, so the search must update the
             // selection first.
             DgWierszeLoguTable.TopRowIndex = nrWiersza;
