@@ -146,9 +146,13 @@ namespace DorvaTor.Model.Baza
 
                 // Matching rows are loaded and removed one by one, then deleted in a single
                 // SaveChanges. Ids that are not found are skipped without error.
-                foreach (var zmiana in db.ListStatusPrzekaz.Where(x=> idObsluzen.Contains(x.Id)).ToList())
+                for (int i = 0; i < idObsluzen.Count; i += 1500)
                 {
-                    db.ListStatusPrzekaz.Remove(zmiana);
+                    var grupa = idObsluzen.Skip(i).Take(1500).ToList();
+                    foreach (var zmiana in db.ListStatusPrzekaz.Where(x=> grupa.Contains(x.Id)).ToList())
+                    {
+                        db.ListStatusPrzekaz.Remove(zmiana);
+                    }
                 }
 
                  db.SaveChanges();
