@@ -238,6 +238,10 @@ namespace DorvaTor.External.CzechLogistic
 			catch (WebException ex)
 			{
 				Loger.Instance.ZalogujBlad("Błąd komunikacji z InPostShipX dla wywołania: " + url, ex);
+				if (ex.Response == null)
+				{
+					throw new KomunikatZOpisemException("Wystąpił błąd przy komunikacji z INpost ShipX", url, string.Empty, ex);
+				}
 				using (Stream stream = ex.Response.GetResponseStream())
 				{
 					string error = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -305,6 +309,12 @@ namespace DorvaTor.External.CzechLogistic
 			}
 			catch (WebException ex)
 			{
+				if (ex.Response == null)
+				{
+					Loger.Instance.ZalogujBlad(url + " : " + ex.Message);
+					error = ex.Message;
+					return null;
+				}
 				using (Stream stream = ex.Response.GetResponseStream())
 				{
 					string err = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -341,6 +351,12 @@ namespace DorvaTor.External.CzechLogistic
 			}
 			catch (WebException ex)
 			{
+				if (ex.Response == null)
+				{
+					czyWiadomoscBledu = true;
+					Loger.Instance.ZalogujBlad(url + ": " + ex.Message);
+					return ex.Message;
+				}
 				using (Stream stream = ex.Response.GetResponseStream())
 				{
 					string error = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -388,6 +404,10 @@ namespace DorvaTor.External.CzechLogistic
 			catch (WebException ex)
 			{
 				Loger.Instance.ZalogujBlad("Błąd komunikacji z InPostShipX dla wywołania: " + url, ex);
+				if (ex.Response == null)
+				{
+					throw new KomunikatZOpisemException("Wystąpił błąd przy komunikacji z INpost ShipX", url, string.Empty, ex);
+				}
 				using (Stream stream = ex.Response.GetResponseStream())
 				{
 					string error = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
