@@ -414,6 +414,11 @@ namespace DorvaTor.External.Gls
                 b.AppendLine(ex.Message);
                 throw new Exception(b.ToString(), ex);
             }
+            finally
+            {
+                // The login exchange carries credentials and is never kept for logs or results.
+                _inspector.WyczyscKomunikaty();
+            }
         }
 
         /// <summary>
