@@ -41,8 +41,15 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
-                // ex.Response is null when no reply arrived, such as on DNS or timeout failures,
-                // so those cases throw here instead of returning an error body.
+                // ex.Response is null when no reply arrived, such as on DNS or timeout failures;
+                // the exception message is then returned as the error text.
+                if (ex.Response == null)
+                {
+                    czyWiadomoscBledu = true;
+                    Loger.Instance.ZalogujBlad(url + ": " + ex.Message);
+                    return ex.Message;
+                }
+
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var error = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -229,6 +236,13 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    Loger.Instance.ZalogujBlad(url + " : " + ex.Message);
+                    error = ex.Message;
+                    return null;
+                }
+
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var errorMsg = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
@@ -259,6 +273,13 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
             }
             catch (WebException ex)
             {
+                if (ex.Response == null)
+                {
+                    czyWiadomoscBledu = true;
+                    Loger.Instance.ZalogujBlad(url + ": " + ex.Message);
+                    return ex.Message;
+                }
+
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     var error = new StreamReader(stream, Encoding.GetEncoding("utf-8")).ReadToEnd();
