@@ -74,7 +74,7 @@ namespace DorvaTor.Tests
 
             var e = ListPacketaKonwerter.Get(list);
 
-            Assert.Equal(new[] { "10", "4" }, new[] { Atrybuty(e.attributes)["Attribute"], Atrybuty(e.attributes)["deliveryCostEur"] });
+            Assert.Equal(new[] { "10", "4" }, new[] { Atrybuty(e.attributes)["deliveryCost"], Atrybuty(e.attributes)["deliveryCostEur"] });
             var towar = Atrybuty(Assert.Single(e.items).attributes);
             Assert.Equal(new[] { "Buty", "3", "1234", "2020-03-05", "1", "0", "CN", "25" },
                 new[] { towar["productName"], towar["unitsCount"], towar["weight"], towar["invoiceIssueDate"], towar["isFoodBook"], towar["isVoc"], towar["countryOfOrigin"], towar["value"] });
