@@ -81,6 +81,23 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
+        public void Get_KosztDostawyZKropkaDziesietnaTakzeWPolskiejKulturze()
+        {
+            var list = List(MetodaEksportuEnum.PacketaChpost);
+            list.AtrybutKosztDostawy = 10.5m;
+            var kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            try
+            {
+                Assert.Equal("10.5", Atrybuty(ListPacketaKonwerter.Get(list).attributes)["deliveryCost"]);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = kultura;
+            }
+        }
+
+        [Fact]
         public void DaneZewnetrznegoKuriera_NumeryIAdresyLiniamiANumerListuZaTrackingiem()
         {
             var dane = DaneZewnetrznegoKurieraKonwerter.Konwertuj(new CourierInfoItem
