@@ -13,6 +13,7 @@ namespace DorvaTor.Tests
     /// <summary>
     /// Eurohermes (018): a list turned into the broker's shipment request, and the broker's answer read back.
     /// </summary>
+    [Collection(LogujacePrzewoznicy.Nazwa)]
     public class ExternalEurohermesTests
     {
         static ListEurohermes List(MetodaEksportuEnum metoda = MetodaEksportuEnum.EurohermesDhl, TypPaczkiEurohermes typ = TypPaczkiEurohermes.Paczka)
@@ -30,6 +31,20 @@ namespace DorvaTor.Tests
                 Paczka = new PaczkaEurohermes { Typ = typ, Waga = 1.25m, Dlugosc = 30, Szerokosc = 20, Wysokosc = 5 },
                 KwotaPobrania = 15.5m, WalutaPobrania = "EUR", KwotaUbezpieczenia = 0, WalutaUbezpieczenia = "EUR"
             };
+        }
+
+        [Fact]
+        public void Get_SerwerNieosiagalnyToBladZFlaga()
+        {
+            var nasluch = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            nasluch.Start();
+            int port = ((System.Net.IPEndPoint)nasluch.LocalEndpoint).Port;
+            nasluch.Stop();
+
+            string odpowiedz = new DorvaTor.External.InPost.ShipX.MODEL.KomunikacjaEurohermes("t").GET($"http://127.0.0.1:{port}/shipments", out bool czyBlad);
+
+            Assert.True(czyBlad);
+            Assert.False(string.IsNullOrEmpty(odpowiedz));
         }
 
         [Fact]
