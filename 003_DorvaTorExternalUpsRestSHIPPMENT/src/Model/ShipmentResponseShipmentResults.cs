@@ -350,7 +350,8 @@ namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
                 // collide.
                 int hashCode = 41;
                 if (this.Disclaimer != null)
-                    hashCode = hashCode * 59 + this.Disclaimer.GetHashCode();
+                    foreach (var x in this.Disclaimer)
+                        hashCode = hashCode * 59 + (x != null ? x.GetHashCode() : 0);
                 if (this.ShipmentCharges != null)
                     hashCode = hashCode * 59 + this.ShipmentCharges.GetHashCode();
                 if (this.NegotiatedRateCharges != null)
@@ -369,13 +370,12 @@ namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
                     hashCode = hashCode * 59 + this.MIDualReturnShipmentKey.GetHashCode();
                 if (this.BarCodeImage != null)
                     hashCode = hashCode * 59 + this.BarCodeImage.GetHashCode();
-                // As with the other lists, these hashes depend on the list reference, so equal
-                // results made from separate lists can hash differently. Do not use these objects
-                // as dictionary keys on the basis of list content.
                 if (this.PackageResults != null)
-                    hashCode = hashCode * 59 + this.PackageResults.GetHashCode();
+                    foreach (var x in this.PackageResults)
+                        hashCode = hashCode * 59 + (x != null ? x.GetHashCode() : 0);
                 if (this.ControlLogReceipt != null)
-                    hashCode = hashCode * 59 + this.ControlLogReceipt.GetHashCode();
+                    foreach (var x in this.ControlLogReceipt)
+                        hashCode = hashCode * 59 + (x != null ? x.GetHashCode() : 0);
                 if (this.Form != null)
                     hashCode = hashCode * 59 + this.Form.GetHashCode();
                 if (this.CODTurnInPage != null)
@@ -391,7 +391,8 @@ namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
                 if (this.LocalLanguageReceiptURL != null)
                     hashCode = hashCode * 59 + this.LocalLanguageReceiptURL.GetHashCode();
                 if (this.DGPaperImage != null)
-                    hashCode = hashCode * 59 + this.DGPaperImage.GetHashCode();
+                    foreach (var x in this.DGPaperImage)
+                        hashCode = hashCode * 59 + (x != null ? x.GetHashCode() : 0);
                 if (this.MasterCartonID != null)
                     hashCode = hashCode * 59 + this.MasterCartonID.GetHashCode();
                 if (this.RoarRatedIndicator != null)

@@ -138,11 +138,9 @@ namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
                     hashCode = hashCode * 59 + this.TransportationCharges.GetHashCode();
                 if (this.FreightDensityRate != null)
                     hashCode = hashCode * 59 + this.FreightDensityRate.GetHashCode();
-                // The list adds its reference hash, not a hash of its items, so two instances that
-                // Equals calls equal can hash differently when their HandlingUnits are separate
-                // lists.
                 if (this.HandlingUnits != null)
-                    hashCode = hashCode * 59 + this.HandlingUnits.GetHashCode();
+                    foreach (var x in this.HandlingUnits)
+                        hashCode = hashCode * 59 + (x != null ? x.GetHashCode() : 0);
                 return hashCode;
             }
         }

@@ -137,13 +137,12 @@ namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
             unchecked // Overflow is fine, just wrap
             {
                 int hashCode = 41;
-                // The lists add their reference hash, so equal-content lists from different
-                // instances give different hashes and break the Equals/GetHashCode agreement for
-                // hashed collections.
                 if (this.ItemizedCharges != null)
-                    hashCode = hashCode * 59 + this.ItemizedCharges.GetHashCode();
+                    foreach (var x in this.ItemizedCharges)
+                        hashCode = hashCode * 59 + (x != null ? x.GetHashCode() : 0);
                 if (this.TaxCharges != null)
-                    hashCode = hashCode * 59 + this.TaxCharges.GetHashCode();
+                    foreach (var x in this.TaxCharges)
+                        hashCode = hashCode * 59 + (x != null ? x.GetHashCode() : 0);
                 if (this.TotalCharge != null)
                     hashCode = hashCode * 59 + this.TotalCharge.GetHashCode();
                 if (this.TotalChargesWithTaxes != null)

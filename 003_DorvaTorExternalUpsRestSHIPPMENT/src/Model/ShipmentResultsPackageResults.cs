@@ -288,16 +288,16 @@ namespace DorvaTor.External.UpsRest.SHIPPMENT.Model
                     hashCode = hashCode * 59 + this.USPSPICNumber.GetHashCode();
                 if (this.CN22Number != null)
                     hashCode = hashCode * 59 + this.CN22Number.GetHashCode();
-                // The list hashes are reference hashes, so two instances that Equals calls equal
-                // can still hash differently.
                 if (this.Accessorial != null)
-                    hashCode = hashCode * 59 + this.Accessorial.GetHashCode();
+                    foreach (var x in this.Accessorial)
+                        hashCode = hashCode * 59 + (x != null ? x.GetHashCode() : 0);
                 if (this.SimpleRate != null)
                     hashCode = hashCode * 59 + this.SimpleRate.GetHashCode();
                 if (this.Form != null)
                     hashCode = hashCode * 59 + this.Form.GetHashCode();
                 if (this.ItemizedCharges != null)
-                    hashCode = hashCode * 59 + this.ItemizedCharges.GetHashCode();
+                    foreach (var x in this.ItemizedCharges)
+                        hashCode = hashCode * 59 + (x != null ? x.GetHashCode() : 0);
                 if (this.NegotiatedCharges != null)
                     hashCode = hashCode * 59 + this.NegotiatedCharges.GetHashCode();
                 return hashCode;
