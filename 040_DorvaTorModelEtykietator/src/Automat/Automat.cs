@@ -52,8 +52,8 @@ namespace DorvaTor.Model.Etykietator.Automat
         /// </summary>
         private void WorkerDoWork(object sender, DoWorkEventArgs e)
         {
-
-            while (!_worker.CancellationPending)
+            BackgroundWorker worker = (BackgroundWorker)sender;
+            while (!worker.CancellationPending)
             {
                 // Licence is checked every cycle, so expiry stops the automat even in the middle
                 // of a run.
