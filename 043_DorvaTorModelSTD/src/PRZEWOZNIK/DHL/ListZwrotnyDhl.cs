@@ -514,6 +514,17 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
             NumerReferencyjny = dr["REFERENCJA"].ToString();
             Komentarz = dr["KOMENTARZ"].ToString();
             Mpk = dr["MPK"].ToString();
+            NumerListuPierwotnego = dr["ZWROT_NR_LP_PIER"].ToString();
+            var dataWyg = dr["ZWROT_DATA_WYG"];
+            if (!(dataWyg is DBNull))
+            {
+                DataWygasniecia = Convert.ToDateTime(dataWyg, kultura);
+            }
+            var typUslugi = dr["ZWROT_TYP_USLUGI"];
+            if (!(typUslugi is DBNull))
+            {
+                TypUslugi = (TypUslugiZwrotuDhl)Convert.ToInt32(typUslugi);
+            }
         }
 
         #endregion
