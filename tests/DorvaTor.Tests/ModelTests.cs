@@ -304,5 +304,25 @@ namespace DorvaTor.Tests
 
             Assert.Equal(liczbaWarunkow, Wiersze(sql).Count(x => x != "OR"));
         }
+
+        // ---------- GLS CZ: account change notifications ----------
+
+        [Fact]
+        public void KontoGlsCz_DrugiSubskrybentJestDodanyIPowiadamiany()
+        {
+            var konto = new DorvaTor.Model.PRZEWOZNIK.GLS_CZ.KontoGlsCz();
+            bool pierwszy = false, drugi = false;
+
+            var dodano = System.Threading.Tasks.Task.Run(() =>
+            {
+                konto.PropertyChanged += (s, e) => pierwszy = true;
+                konto.PropertyChanged += (s, e) => drugi = true;
+            }).Wait(5000);
+            Assert.True(dodano);
+
+            konto.Login = "nowy";
+            Assert.True(pierwszy);
+            Assert.True(drugi);
+        }
     }
 }
