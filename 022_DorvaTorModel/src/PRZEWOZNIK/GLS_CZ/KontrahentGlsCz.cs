@@ -193,14 +193,14 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_CZ
          {
             // Same retry for removal. Removing a handler that was never added leaves the list
             // unchanged.
-            PropertyChangedEventHandler currentHandler = PropertyChangedField, newHandler;
+            PropertyChangedEventHandler currentHandler = PropertyChangedField, newHandler, previousHandler;
             do
             {
-               newHandler = currentHandler;
-               newHandler = (PropertyChangedEventHandler)Delegate.Remove(newHandler, value);
-               currentHandler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedField, newHandler, currentHandler);
+               previousHandler = currentHandler;
+               newHandler = (PropertyChangedEventHandler)Delegate.Remove(previousHandler, value);
+               currentHandler = System.Threading.Interlocked.CompareExchange(ref PropertyChangedField, newHandler, previousHandler);
             }
-            while ((object)currentHandler != (object)newHandler);
+            while ((object)currentHandler != (object)previousHandler);
          }
       }
 
