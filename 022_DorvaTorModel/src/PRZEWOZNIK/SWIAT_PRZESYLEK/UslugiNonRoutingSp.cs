@@ -55,24 +55,26 @@ namespace DorvaTor.Model.PRZEWOZNIK.SWIAT_PRZESYLEK
             {
                 PropertyChangedEventHandler handler = this.propertyChanged;
                 PropertyChangedEventHandler newHandler;
+                PropertyChangedEventHandler comparand;
                 do
                 {
-                    newHandler = handler;
-                    newHandler = (PropertyChangedEventHandler)Delegate.Combine(newHandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newHandler, handler);
-                } while (handler != newHandler);
+                    comparand = handler;
+                    newHandler = (PropertyChangedEventHandler)Delegate.Combine(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newHandler, comparand);
+                } while (handler != comparand);
             }
 
             remove
             {
                 PropertyChangedEventHandler handler = this.propertyChanged;
                 PropertyChangedEventHandler newHandler;
+                PropertyChangedEventHandler comparand;
                 do
                 {
-                    newHandler = handler;
-                    newHandler = (PropertyChangedEventHandler)Delegate.Remove(newHandler, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newHandler, handler);
-                } while (handler != newHandler);
+                    comparand = handler;
+                    newHandler = (PropertyChangedEventHandler)Delegate.Remove(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newHandler, comparand);
+                } while (handler != comparand);
             }
         }
 
