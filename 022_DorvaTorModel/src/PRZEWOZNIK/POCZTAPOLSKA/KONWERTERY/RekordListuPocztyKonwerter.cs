@@ -283,15 +283,13 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY
                 Opis = przesylka.opis,
             };
 
-            // Unlike the courier case, this check assumes Items has at least one element when it
-            // is not null.
-            if (przesylka.Items != null && przesylka.Items[0] != null && przesylka.Items[0].GetType() == typeof(UrzadWydaniaEPrzesylkiType))
+            if (przesylka.Items != null && przesylka.Items.Any() && przesylka.Items[0] != null && przesylka.Items[0].GetType() == typeof(UrzadWydaniaEPrzesylkiType))
             {
                 UrzadWydaniaEPrzesylkiType UrzadWydania = (UrzadWydaniaEPrzesylkiType)przesylka.Items[0];
                 rekord.IdPunktuOdbioru = UrzadWydania.id;
                 rekord.AdresPunktuOdbioru = AdresPunktuOdbioru.KonwertujZ(UrzadWydania);
             }
-            else if (przesylka.Items != null && przesylka.Items[0] != null && przesylka.Items[0].GetType() == typeof(SubPrzesylkaBiznesowaType))
+            else if (przesylka.Items != null && przesylka.Items.Any() && przesylka.Items[0] != null && przesylka.Items[0].GetType() == typeof(SubPrzesylkaBiznesowaType))
             {
                 rekord.Podpaczki = new List<PodpaczkaPoczty>();
                 foreach (SubPrzesylkaBiznesowaType subPrzesylkaBiznesowaType in przesylka.Items)
@@ -413,7 +411,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY
 
             // A pickup office, when present, must be the first item; the sub-parcel items of this
             // type are not converted.
-            if (przesylka.Items != null && przesylka.Items[0] != null && przesylka.Items[0].GetType() == typeof(UrzadWydaniaEPrzesylkiType))
+            if (przesylka.Items != null && przesylka.Items.Any() && przesylka.Items[0] != null && przesylka.Items[0].GetType() == typeof(UrzadWydaniaEPrzesylkiType))
             {
                 UrzadWydaniaEPrzesylkiType UrzadWydania = (UrzadWydaniaEPrzesylkiType)przesylka.Items[0];
                 rekord.IdPunktuOdbioru = UrzadWydania.id;
