@@ -305,24 +305,60 @@ namespace DorvaTor.Tests
             Assert.Equal(liczbaWarunkow, Wiersze(sql).Count(x => x != "OR"));
         }
 
-        // ---------- GLS CZ: account change notifications ----------
+        // ---------- PRZEWOZNIK: carriers' model classes ----------
 
         [Fact]
-        public void KontoGlsCz_DrugiSubskrybentJestDodanyIPowiadamiany()
+        public void PropertyChanged_SubskrypcjaKonczySieIPowiadamia()
         {
-            var konto = new DorvaTor.Model.PRZEWOZNIK.GLS_CZ.KontoGlsCz();
-            bool pierwszy = false, drugi = false;
+            var kontrahent = new Model.PRZEWOZNIK.GLS_CZ.KontrahentGlsCz();
+            var podpaczka = new Model.PRZEWOZNIK.INNY_PRZEWOZNIK.PodpaczkaInnegoPrzewoznika();
+            var konto = new Model.PRZEWOZNIK.GLS_CZ.KontoGlsCz();
+            var zmiany = new List<string>();
+            System.ComponentModel.PropertyChangedEventHandler widok = (s, e) => { }, handler = (s, e) => zmiany.Add(e.PropertyName);
+            kontrahent.PropertyChanged += widok;
+            podpaczka.PropertyChanged += widok;
+            konto.PropertyChanged += widok;
 
-            var dodano = System.Threading.Tasks.Task.Run(() =>
-            {
-                konto.PropertyChanged += (s, e) => pierwszy = true;
-                konto.PropertyChanged += (s, e) => drugi = true;
-            }).Wait(5000);
-            Assert.True(dodano);
-
+            // A second subscriber joins one already there.
+            Assert.True(System.Threading.Tasks.Task.Run(() => { kontrahent.PropertyChanged += handler; podpaczka.PropertyChanged += handler; konto.PropertyChanged += handler; }).Wait(5000));
+            kontrahent.Nazwa = "Firma";
+            podpaczka.NumerPodpaczki = "1";
             konto.Login = "nowy";
-            Assert.True(pierwszy);
-            Assert.True(drugi);
+
+            Assert.Equal(new[] { "Nazwa", "NumerPodpaczki", "Login" }, zmiany.Distinct());
+        }
+
+        [Fact]
+        public void Pekaes_WartosciCalkowiteZLiczbyOpakowan()
+        {
+            var podpaczka = new Model.PRZEWOZNIK.PEKAES.PodpaczkaPekaes { Waga = 12.5m, Objetosc = 0.2m, LiczbaOpakowan = 4, LiczbaOpakowanZwrotnych = 0 };
+
+            podpaczka.PrzeliczWartosciCalkowite();
+
+            Assert.Equal((50m, 0.8m), (podpaczka.WagaCalkowita, podpaczka.ObjetoscCalkowita));
+        }
+
+        [Fact]
+        public void Ups_BezMapowaniaKurierskiegoKazdaOferowanaUslugaPrzechodziWeryfikacje()
+        {
+            var kurierskie = new List<DorvaTor.ModelSTD.USTAWIENIA.UslugaNaKraj>();
+            var accessPoint = new List<DorvaTor.ModelSTD.USTAWIENIA.UslugaNaKraj> { new DorvaTor.ModelSTD.USTAWIENIA.UslugaNaKraj { KodKraju = "PL", KodUslugi = "11" } };
+
+            var oferowane = Model.PRZEWOZNIK.UPS.KodUslugiUps.WyznaczDozwoloneUsugi(MetodaEksportuEnum.Ups, "PL", kurierskie, accessPoint);
+
+            Assert.NotEmpty(oferowane);
+            Assert.All(oferowane, x => Assert.True(Model.PRZEWOZNIK.UPS.KodUslugiUps.Weryfikuj(MetodaEksportuEnum.Ups, "PL", x.Kod, kurierskie, accessPoint)));
+        }
+
+        [Fact]
+        public void Poczta_PustaListaItemsNieZatrzymujeKonwersji()
+        {
+            var kurierska = Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY.RekordListuPocztyKonwerter.Konwertuj(new Model.PRZEWOZNIK.POCZTAPOLSKA.UslugaKurierskaType { Items = new object[0] });
+            var biznesowa = Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY.RekordListuPocztyKonwerter.DoPrzesylkaBiznesowa(
+                new Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaBiznesowaType { Items = new object[0] }, new List<DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.PrzygotowaniaPodpaczka>());
+
+            Assert.Empty(kurierska.Podpaczki);
+            Assert.Equal(0, biznesowa.IdPunktuOdbioru);
         }
     }
 }
