@@ -62,6 +62,8 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
 
         private void WorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                ModelSTD.LOGER.Loger.Instance.ZalogujBlad("Synchronizacja przerwana błędem", e.Error);
             Zatrzymano?.Invoke(this, new EventArgs());
         }
 
@@ -76,7 +78,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
 
         /// <summary>
         /// An exception thrown here ends the worker; BackgroundWorker passes it to WorkCompleted,
-        /// so Zatrzymano fires and the loop does not restart.
+        /// which logs it; Zatrzymano fires and the loop does not restart.
         /// </summary>
         private void DoWork(object sender, DoWorkEventArgs e)
         {
