@@ -132,7 +132,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCOWY.MODEL
                 {
                     if (DaneTransakcji[i].Guid == ustawienia.Guid)
                     {
-                        var nowy = (PrzeniesienieDanychTransakcjiSgtKoncowyUstawienia)ustawienia;
+                        DaneTransakcji[i] = (PrzeniesienieDanychTransakcjiSgtKoncowyUstawienia)ustawienia;
                     }
                 }
             }
