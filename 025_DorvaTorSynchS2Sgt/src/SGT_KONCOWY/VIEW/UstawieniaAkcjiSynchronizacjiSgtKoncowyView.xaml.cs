@@ -24,8 +24,8 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCOWY.VIEW
             var widokUstawien = ((UstawieniaAkcjiSynchronizacjiSgtKoncowyViewModel)DataContext).GetWidokUstawien();
             if (widokUstawien != null)
             {
-                // Adds without clearing; the earlier panel is expected to have been removed in the
-                // layout refresh handler.
+                // The panel is cleared first, so it holds only the view for the current selection.
+                stcPanelUstawien.Children.Clear();
                 stcPanelUstawien.Children.Add(widokUstawien);
             }
             else
