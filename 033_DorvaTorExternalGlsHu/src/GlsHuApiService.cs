@@ -254,6 +254,7 @@ namespace DorvaTor.External.GlsHu
                     stan.Bledy.Add($"Api GLS nie zwrociło informacji o statusie usunięcia paczki");
                     return stan;
                 }
+                if (response.DeleteLabelsErrorList != null)
                 foreach (var error in response.DeleteLabelsErrorList)
                 {
                     stan.Bledy.Add($"{error.ErrorCode} - {error.ErrorDescription}");
