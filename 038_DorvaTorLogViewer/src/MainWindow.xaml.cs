@@ -53,7 +53,9 @@ namespace DorvaTor.LogViewer
         {
             var vM = (MainWindowViewModel)DataContext;
             vM.SzukajNastepnejWartosciExecute();
-            var nrWiersza = DgLogEvents.GetSelectedRowHandles()[0];
+            var zaznaczone = DgLogEvents.GetSelectedRowHandles();
+            if (zaznaczone.Length == 0) return;
+            var nrWiersza = zaznaczone[0];
             DgWierszeLoguTable.TopRowIndex = nrWiersza;
         }
 
