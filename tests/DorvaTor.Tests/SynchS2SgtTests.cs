@@ -405,6 +405,49 @@ namespace DorvaTor.Tests
             }
         }
 
+        [Fact]
+        public void SprawdzStanMontuj_KompletZBrakiemRezerwacjiMontowanyWIlosciBraku()
+        {
+            // stock 2, reserved 5 (with this order's 4): 3 kits are missing and 3 are assembled
+            var subiekt = new MagazynFake();
+            subiekt.Pozycje.Add(new DorvaTor.SUBIEKT_GT.MODEL.POZYCJE.PozycjaDokumentuSubiektGt { IdPozycji = 1, IdTowaru = 10, SymbolTowaru = "KPL", IloscMagazynowa = 4, IdRodzajuTowaru = (int)RodzajTowaruSubiektGt.Komplet });
+            subiekt.Stany.Add(new DorvaTor.SUBIEKT_GT.MODEL.TOWAR.StanTowaruSubiektGt { IdTowaru = 10, IdMagazynu = 1, Stan = 2, Rezerwacja = 5 });
+            subiekt.Stany.Add(new DorvaTor.SUBIEKT_GT.MODEL.TOWAR.StanTowaruSubiektGt { IdTowaru = 20, IdMagazynu = 1, Stan = 100, Rezerwacja = 0 });
+            subiekt.Skladniki.Add(new DorvaTor.SUBIEKT_GT.MODEL.TOWAR.SkladnikKommpletuSubiektGt { IdKompletu = 10, IdSkladnika = 20, Ilosc = 1, SymbolTowaru = "SKL" });
+            var ustawienia = new SprawdzStanMontujUstawienia { SprawdzStanSkladnikow = true, SprobojZmontowacKomplet = true };
+            var akcja = new SprawdzStanMontuj(subiekt, ustawienia, subiekt, subiekt, subiekt, subiekt, subiekt);
+
+            var wynik = akcja.Wykonaj(new TransakcjaSello { IdDokumentukWstepnego = IdZamowienia });
+
+            Assert.Equal((10L, 3), Assert.Single(subiekt.Zmontowane));
+            Assert.Equal((true, "Zmontowano 3 kompletów"), (wynik.CzySukces, wynik.Komunikat));
+        }
+
+        /// <summary>Subiekt GT's stock and kits for one order in warehouse 1; Sfera's kit assembly recorded.</summary>
+        sealed class MagazynFake : ISubiektGtPobierzDaneDokumentu, ISubiektGtPobieraniePozycji, ISubiektGtPobieranieSkladnikow, ISubiektGtZapisWUwagach, ISubiektGtPobieranieStanow, ISferaGtMontazKompletow
+        {
+            public readonly List<DorvaTor.SUBIEKT_GT.MODEL.POZYCJE.PozycjaDokumentuSubiektGt> Pozycje = new List<DorvaTor.SUBIEKT_GT.MODEL.POZYCJE.PozycjaDokumentuSubiektGt>();
+            public readonly List<DorvaTor.SUBIEKT_GT.MODEL.TOWAR.StanTowaruSubiektGt> Stany = new List<DorvaTor.SUBIEKT_GT.MODEL.TOWAR.StanTowaruSubiektGt>();
+            public readonly List<DorvaTor.SUBIEKT_GT.MODEL.TOWAR.SkladnikKommpletuSubiektGt> Skladniki = new List<DorvaTor.SUBIEKT_GT.MODEL.TOWAR.SkladnikKommpletuSubiektGt>();
+            public readonly List<(long, int)> Zmontowane = new List<(long, int)>();
+
+            public DorvaTor.SUBIEKT_GT.MODEL.InfoODokumencieSubiektGt PobierzDaneDokumentu(long idDokumentu) => new DorvaTor.SUBIEKT_GT.MODEL.InfoODokumencieSubiektGt { IdMagazynu = 1 };
+            public DorvaTor.SUBIEKT_GT.MODEL.DokumentSubiektGT PobierzDokument(long idDokumentu, DorvaTor.Model.COMON.ListaKrajow kraje) => throw new NotSupportedException();
+            public List<DorvaTor.SUBIEKT_GT.MODEL.POZYCJE.PozycjaDokumentuSubiektGt> PobierzPozycjeDokumentu(long idDokumentu, bool czyDokHandlowy) => Pozycje;
+            public List<DorvaTor.SUBIEKT_GT.MODEL.ZDJECIA.ZdjecieTowaruSubiektGt> PobierzZdjeciaTowarow(List<int> idTowarow) => throw new NotSupportedException();
+            public List<DorvaTor.SUBIEKT_GT.MODEL.TOWAR.TowarSubiektGt> PobierzTowary2(List<int> idTowarow) => throw new NotSupportedException();
+            public List<DorvaTor.SUBIEKT_GT.MODEL.TOWAR.SkladnikKommpletuSubiektGt> PobierzSkladnikiKompletu(List<int> idKompletow) => Skladniki.Where(x => idKompletow.Contains(x.IdKompletu)).ToList();
+            public List<DorvaTor.SUBIEKT_GT.MODEL.TOWAR.StanTowaruSubiektGt> PobierzStanyMagazynowe(List<int> idTowarow, int idMagazynu) => Stany.Where(x => idTowarow.Contains(x.IdTowaru) && x.IdMagazynu == idMagazynu).ToList();
+            public bool ZapiszWartoscWUwagac(string wpis, long idDokumentu) => true;
+
+            public bool ZmontujKomplet(long idTowaruDoZmontowania, int liczbaJmDoZmontowania, string uzytkownikWystawiajacy, bool czyCenaPwJakoWartoscRw, out List<string> zapisaneDokumenty)
+            {
+                Zmontowane.Add((idTowaruDoZmontowania, liczbaJmDoZmontowania));
+                zapisaneDokumenty = new List<string> { "PW 1/2024" };
+                return true;
+            }
+        }
+
         /// <summary>Subiekt GT's database, recording what the actions write.</summary>
         sealed class SubiektGtFake : ISubiektGtAktualizacjaWartosciPolaWlasnego, ISubiektGtAktualizacjaKategorii, ISubiektGtZapisWUwagach
         {
