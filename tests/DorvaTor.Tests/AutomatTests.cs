@@ -92,5 +92,24 @@ namespace DorvaTor.Tests
             Assert.Empty(new HistoriaAutomat(_baza.ConnectionString).PobierzDlaGrupy(grupa.Guid));
             Assert.Empty(new HistoriaAutomat(_baza.ConnectionString).PobierzDlaGrupy(grupa.Guid.ToUpperInvariant()));
         }
+
+        [Fact]
+        public void Harmonogram_StartZaPonadMiesiacOdliczaDoPierwszegoWykonania()
+        {
+            var definicja = new DefinicjaGrupyZadan { Nazwa = "Miesięczna", Guid = Guid.NewGuid().ToString("N") };
+            definicja.Harmonogram.DataOd = DateTime.Today.AddDays(40);
+            var grupa = new GrupaZadan(definicja, null, null);
+
+            grupa.UruchomWedlugHarmonogramu();
+            try
+            {
+                Assert.Equal(definicja.Harmonogram.GetDataPoczatkowa(), grupa.NastepneWykonanie);
+                Assert.True(grupa.CzyOczekiwanie);
+            }
+            finally
+            {
+                grupa.ZatrzymajHarmonogram();
+            }
+        }
     }
 }
