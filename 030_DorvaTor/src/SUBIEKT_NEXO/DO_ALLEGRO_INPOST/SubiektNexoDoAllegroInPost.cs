@@ -162,7 +162,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_ALLEGRO_INPOST
             {
                 // Removes every occurrence of the configured fragment from the name; a null name
                 // gives an empty string.
-                return paczka.AdresDoWysylki.Nazwa?.Replace(ustawienia.SymbolPaczkomatuZNazwyDoUsuniecia, "") ?? string.Empty;
+                var nazwa = paczka.AdresDoWysylki.Nazwa;
+                return (string.IsNullOrEmpty(ustawienia.SymbolPaczkomatuZNazwyDoUsuniecia)
+                           ? nazwa
+                           : nazwa?.Replace(ustawienia.SymbolPaczkomatuZNazwyDoUsuniecia, "")) ?? string.Empty;
             }
             else if (ustawienia.SymbolPaczkomatuZPolaWlasnego)
             {
