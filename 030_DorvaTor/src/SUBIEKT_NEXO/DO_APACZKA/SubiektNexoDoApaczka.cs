@@ -256,7 +256,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_APACZKA
             {
                 // Removes every occurrence of the configured text from the name, wherever it
                 // appears; a null name yields an empty code.
-                return paczka.AdresDoWysylki.Nazwa?.Replace(ustawienia.SymbolPaczkomatuZNazwyDoUsuniecia, "") ?? string.Empty;
+                var nazwa = paczka.AdresDoWysylki.Nazwa;
+                return (string.IsNullOrEmpty(ustawienia.SymbolPaczkomatuZNazwyDoUsuniecia)
+                           ? nazwa
+                           : nazwa?.Replace(ustawienia.SymbolPaczkomatuZNazwyDoUsuniecia, "")) ?? string.Empty;
             }
 
             return string.Empty;
