@@ -291,6 +291,24 @@ namespace DorvaTor.Tests
             Assert.Equal("Długa 1 m. 4", list.Odbiorca.Ulica);
             Assert.Equal(TypPaczkiPWR.STANDARD, list.TypPaczki);
         }
+
+        [Fact]
+        public void Sello_pozycja_paczki_zachowuje_ulamkowa_ilosc()
+        {
+            var tabela = new System.Data.DataTable();
+            foreach (var kolumna in new[] { "ID_POZYCJI", "ID_TOWARU", "PC_ILOSC", "CENA_TOWARU", "WAGA_JEDNOSTKOWA" })
+                tabela.Columns.Add(kolumna, typeof(decimal));
+            foreach (var kolumna in new[] { "SYMBOL_TOWARU", "NAZWA_TOWARU", "OPIS_TOWARU", "EAN_TOWARU" })
+                tabela.Columns.Add(kolumna, typeof(string));
+            tabela.Rows.Add(1m, 2m, 2.5m, 10m, 0.4m, "KAB-1", "Kabel", "", "");
+
+            var pozycja = PozycjaPaczkiSello.Konwertuj(tabela.Rows[0]);
+
+            Assert.Equal(2.5m, pozycja.Liczba);
+            Assert.Equal(25m, pozycja.WartoscPozycji);
+            Assert.Equal(1m, pozycja.WagaPozycji);
+        }
+
         private static ListInPost DoKurieraInPost(decimal kwotaPobrania)
         {
             var paczka = PaczkaSello().GetPaczka();
