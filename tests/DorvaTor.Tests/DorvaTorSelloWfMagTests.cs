@@ -309,6 +309,20 @@ namespace DorvaTor.Tests
             Assert.Equal(1m, pozycja.WagaPozycji);
         }
 
+        [Fact]
+        public void Sello_sortowanie_z_grupowaniem_nie_gubi_paczek_spoza_listy_sposobow_dostawy()
+        {
+            var paczki = new List<RekordPaczkiSello>
+            {
+                new RekordPaczkiSello { NickKupujacego = "beta", IdSposobuWysylki = "987654" },
+                new RekordPaczkiSello { NickKupujacego = "alfa", IdSposobuWysylki = "" }
+            };
+
+            SortowaniePaczekSello.Sortuj(ref paczki, DorvaTor.SELLO.ENUMS.RodzajSortowaniaPaczkiSello.PoNickuRosnacoZGrupowaniemPoSposobieDostawy);
+
+            Assert.Equal(new[] { "alfa", "beta" }, paczki.Select(p => p.NickKupujacego));
+        }
+
         private static ListInPost DoKurieraInPost(decimal kwotaPobrania)
         {
             var paczka = PaczkaSello().GetPaczka();
