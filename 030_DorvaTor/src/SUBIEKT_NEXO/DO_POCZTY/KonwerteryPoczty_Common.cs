@@ -86,7 +86,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             {
                 return true;
             }
-            if (set.UstawPunktOdbioruDlaZawartosciUwag && dokument.Uwagi.Contains(set.ZawartoscUwagDoUstawianiaPunktuOdbioru))
+            if (set.UstawPunktOdbioruDlaZawartosciUwag && dokument.Uwagi != null && dokument.Uwagi.Contains(set.ZawartoscUwagDoUstawianiaPunktuOdbioru))
             {
                 return true;
             }
