@@ -217,7 +217,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DHL_PARCELSHOP
                 {
                     throw new Exception("Brak w ustawieniach wyrażenia regularnego do pobrania numeru punktu Parcel Shop z uwag dokumentu");
                 }
-                var match = Regex.Match(dokument.Uwagi, ustawienia.NumerParcelShopZUwagRegex);
+                var match = Regex.Match(dokument.Uwagi ?? string.Empty, ustawienia.NumerParcelShopZUwagRegex);
                 if (match.Success)
                 {
                     return match.Value;
