@@ -30,6 +30,8 @@ using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using DorvaTor.ModelSTD.MAGAZYN.KOLUMNY;
 using Xunit;
 
 namespace DorvaTor.Tests
@@ -129,6 +131,90 @@ namespace DorvaTor.Tests
             Assert.True(list.DoreczenieWSobote);
             var paczka = Assert.Single(list.Podpaczki);
             Assert.Equal(12.5m, paczka.Waga);
+        }
+
+        [Fact]
+        public void DokumentZbiorczySubiektGtLaczyUwagiWszystkichDokumentow()
+        {
+            var zbiorczy = new DokumentZbiorczySubiektGt(new SubiektGTService(new KonfiguracjaBazySubiektGT()), new DefinicjePaczekSubiektGtUstawienia(), null, new BezOkien());
+            var pierwszy = DokumentGt();
+            pierwszy.Uwaga = "Dzwonić przed";
+            var drugi = DokumentGt();
+            drugi.NumerPelny = "FS 8/2024";
+            drugi.Uwaga = "Kod do bramy 12";
+
+            zbiorczy.DodajDokument(pierwszy);
+            zbiorczy.DodajDokument(drugi);
+
+            Assert.Equal("FS 7/2024;FS 8/2024", zbiorczy.Zlaczony.NumerPelny);
+            Assert.Equal("Dzwonić przed;Kod do bramy 12", zbiorczy.Zlaczony.Uwaga);
+        }
+
+        [Fact]
+        public void DekompletacjaSubiektGtPrzenosiBrakKompletuNaSkladnikWJegoPrzeliczniku()
+        {
+            var tabela = new System.Data.DataTable();
+            foreach (var kolumna in new[] { KolPozMag.ID, KolPozMag.ID_POZYCJI, KolPozMag.DOK_ID, KolPozMag.DOK_NUMER, KolPozMag.DOK_ZRODLO, KolPozMag.DOK_NAZWA_BAZY,
+                KolPozMag.ID_TOWARU, KolPozMag.ILOSC, KolPozMag.ILOSC_PODST, KolPozMag.JM, KolPozMag.JM_PODS, KolPozMag.SKL_PRZEL, KolPozMag.ILOSC_POR,
+                KolPozMag.JM_POR, KolPozMag.ILOSC_BRAKUJACA, KolPozMag.ID_OPERATORA, KolPozMag.OPERATOR, KolPozMag.STAN, KolPozMag.UWAGI_STAN })
+            {
+                tabela.Columns.Add(kolumna, typeof(object));
+            }
+            var komplet = tabela.NewRow();
+            komplet[KolPozMag.ILOSC] = 2m;
+            komplet[KolPozMag.ILOSC_PODST] = 2m;
+            komplet[KolPozMag.ILOSC_BRAKUJACA] = 1m;
+            var zdekompletowane = tabela.Clone();
+
+            new SUBIEKT_GT.MODEL.MAGAZYN.DekompletacjaPozycjiSubiektGt().RozbijNaSkladniki(komplet,
+                new List<SUBIEKT_GT.MODEL.MAGAZYN.SkladnikSubiektGt> { new SUBIEKT_GT.MODEL.MAGAZYN.SkladnikSubiektGt { IdSkladnika = 9, Przelicznik = 3m, Jm = "szt." } }, zdekompletowane);
+
+            var skladnik = Assert.Single(zdekompletowane.Rows.Cast<System.Data.DataRow>());
+            Assert.Equal(6m, skladnik[KolPozMag.ILOSC]);
+            Assert.Equal(3m, skladnik[KolPozMag.ILOSC_BRAKUJACA]);
+        }
+
+        [Fact]
+        public void KlientSerweraSferyLaczySieZUstawionymAdresemICzytaCalaOdpowiedz()
+        {
+            short port = 24600;
+            System.Net.Sockets.TcpListener nasluch = null;
+            while (nasluch == null)
+            {
+                var proba = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, ++port);
+                try { proba.Start(); nasluch = proba; } catch (System.Net.Sockets.SocketException) { }
+            }
+            string sciezka = "C:\\Wydruki\\" + new string('x', 3000) + ".pdf";
+            byte[] odpowiedz = System.Text.Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(new SUBIEKT_GT.WYDANIA.SOCKET.OdpowiedzSocketa { CzySukces = true, ZwracanyObiekt = sciezka }));
+            var watek = new System.Threading.Thread(() =>
+            {
+                using (var klient = nasluch.AcceptSocket())
+                {
+                    var bufor = new byte[1024];
+                    string dane = string.Empty;
+                    int odebrane;
+                    do
+                    {
+                        odebrane = klient.Receive(bufor);
+                        dane += System.Text.Encoding.UTF8.GetString(bufor, 0, odebrane);
+                    }
+                    while (odebrane > 0 && dane.IndexOf("<EOF>") < 0);
+                    // the answer comes in two parts, as a long one may over the network
+                    klient.Send(odpowiedz, 0, 1000, System.Net.Sockets.SocketFlags.None);
+                    System.Threading.Thread.Sleep(300);
+                    klient.Send(odpowiedz, 1000, odpowiedz.Length - 1000, System.Net.Sockets.SocketFlags.None);
+                    klient.Shutdown(System.Net.Sockets.SocketShutdown.Both);
+                }
+            }) { IsBackground = true };
+            watek.Start();
+            try
+            {
+                Assert.Equal(sciezka, new SUBIEKT_GT.WYDANIA.SOCKET.SocketSubiektGtService("127.0.0.1", port).DrukujDokumentDoPliku(7));
+            }
+            finally
+            {
+                nasluch.Stop();
+            }
         }
             static (DokumentSubiektGtDoEksportu, KontoPolkurier, UstawieniaWPamieci) PolkurierZeSposobemDostawy(string sposobDostawy)
         {
