@@ -27,9 +27,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             if (set.UstawiajGabaryt)
                 p.gabaryt = set.DomyslnyGabaryt;
 
-            // masaSpecified stays false on every branch, so a weight set below is carried only as
-            // far as the type uses it without the flag.
-            p.masaSpecified = false;
+            p.masaSpecified = set.WstawiajMaseZDokumentu || set.WstawiajWageDomyslna;
             if (set.WstawiajMaseZDokumentu)
             {
                 // The document mass is multiplied by 1000 and truncated toward zero, so 2.3456
