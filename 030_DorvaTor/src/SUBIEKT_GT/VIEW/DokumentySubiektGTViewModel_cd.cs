@@ -219,10 +219,8 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 					if (AdminPrefs.Instance.FunkcjeWWersjach.SubiektGtWstawienieNumeruListuDoAllegro && _set.WstawNrLpDoAllegroNaPodstawieDokumentu && nadaniePobrane.CzyMoznaWstawiacDoAllegro())
 					{
-						// This throws on purpose and lands in the outer catch, where it is only
-						// logged, so every step after this point (REST insertion, Allegro status,
-						// flags, printing, labels, notification) is skipped for this document.
-						throw new Exception(ModelSTD.PRZEWOZNIK.WZA.AllegroHelpers.GetKomunikatBrakuWebApiDoWstawianiaListow());
+						// Only logged, so the later steps still run for this document.
+						Loger.Instance.ZalogujBlad(new Exception(ModelSTD.PRZEWOZNIK.WZA.AllegroHelpers.GetKomunikatBrakuWebApiDoWstawianiaListow()));
 					}
 
 					if (AdminPrefs.Instance.FunkcjeWWersjach.SubiektGtWstawienieNumeruListuDoAllegro && _set.WstawNrLpDoAllegroRestNaPodstawieDokumentu && nadaniePobrane.CzyMoznaWstawiacDoAllegro())
