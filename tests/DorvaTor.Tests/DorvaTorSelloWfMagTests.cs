@@ -129,6 +129,30 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
+        public void WfMag_dokument_staje_sie_listem_DHL_z_firma_i_osoba_odbiorcy()
+        {
+            var list = DorvaTor.WFMAG.DO_DHL.WfMagDoDhl.Konwertuj(DokumentWfMag(), new DorvaTor.WFMAG.DO_DHL.WfMagDoDhlUstawienia(),
+                new DorvaTor.ModelSTD.PRZEWOZNIK.DHL.KontoDhl24 { Nadawca = new DorvaTor.ModelSTD.PRZEWOZNIK.DHL.KontrahentDhl24() });
+
+            Assert.Equal("Hurtownia Zbyszko", list.Odbiorca.Nazwa);
+            Assert.Equal("Jan Kowalski", list.Odbiorca.Nazwisko);
+        }
+
+        [Fact]
+        public void WfMag_Allegro_Kurier48_niesie_mase_z_dokumentu()
+        {
+            var pliki = new UstawieniaWPamieci();
+            pliki.DoPliku(new DorvaTor.WFMAG.DO_POCZTY_ALLEGRO.WfMagDoAllegroValrovia48Ustawienia { WstawiajMaseZDokumentu = true });
+            var doEksportu = new DokumentWfMagDoEksportu(DokumentWfMag(), new BezOkien(), new BezBazyUstawien(), pliki);
+
+            var przesylka = (DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.PrzesylkaBiznesowaType)doEksportu.GetListPoczty(
+                MetodaEksportuEnum.AllegroValroviaKurier48, pliki, null, new DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KontoPocztyPolskiej());
+
+            Assert.True(przesylka.masaSpecified);
+            Assert.Equal(3500, przesylka.masa);
+        }
+
+        [Fact]
         public void WfMag_Allegro_DPD_bierze_swoje_ustawienia_i_zapisuje_swoja_metode()
         {
             var pliki = new UstawieniaWPamieci();
