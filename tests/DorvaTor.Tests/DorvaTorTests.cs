@@ -346,6 +346,42 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
+        public void DokumentSubiektNexoStajeSieListemUpsZMasaDokumentuPodzielonaNaPaczki()
+        {
+            var ustawienia = new DorvaTor.SUBIEKT_NEXO.DO_UPS.SubiektNexoDoUpsUstawienia
+            {
+                LiczbaPaczek = new LiczbaPaczekNexoUstawienia { CzyStala = true, CzyStalaLiczba = 2 },
+                WagaZDokumentu = true,
+            };
+
+            var list = DorvaTor.SUBIEKT_NEXO.DO_UPS.SubiektNexoDoUps.Konwertuj(DokumentNexo(), ustawienia, new DorvaTor.Model.PRZEWOZNIK.UPS.KontoUps());
+
+            Assert.Equal(2, list.Podpaczki.Count);
+            Assert.All(list.Podpaczki, p => Assert.Equal(12.1m, p.Waga));
+        }
+
+        [Fact]
+        public void DokumentZbiorczySubiektNexoSumujePlatnosciIZachowujeUwagiGlownego()
+        {
+            var glowny = DokumentNexo();
+            glowny.Uwagi = "Paczkomat KRA01";
+            glowny.Platnosci = new List<PlatnoscSubiektNexo> { new PlatnoscSubiektNexo { idFormyPlatnosci = 3, KwotaDokumentu = 100m, KwotaPlatnosci = 100m } };
+            var dodatkowy = DokumentNexo();
+            dodatkowy.Uwagi = "Pilne";
+            dodatkowy.Platnosci = new List<PlatnoscSubiektNexo> { new PlatnoscSubiektNexo { idFormyPlatnosci = 3, KwotaDokumentu = 50m, KwotaPlatnosci = 50m } };
+            var zbiorczy = new DokumentZbiorczySubiektNexo(null);
+
+            zbiorczy.DodajDokument(glowny);
+            zbiorczy.DodajDokument(dodatkowy);
+
+            var platnosc = Assert.Single(zbiorczy.Zlaczony.Platnosci);
+            Assert.Equal(150m, platnosc.KwotaDokumentu);
+            Assert.Equal(150m, platnosc.KwotaPlatnosci);
+            Assert.Equal(100m, glowny.Platnosci[0].KwotaDokumentu);
+            Assert.Equal("Paczkomat KRA01;Pilne", zbiorczy.Zlaczony.Uwagi);
+        }
+
+        [Fact]
         public void PorzuconeUstawieniaUbezpieczeniaDpdNexoZatrzymujaList()
         {
             var blad = Assert.ThrowsAny<Exception>(() => ListDpdZNexo(new UstawieniaDokumentSnDoListDPD { DomyslnaKwotaUbezpieczenia = 100m }));
