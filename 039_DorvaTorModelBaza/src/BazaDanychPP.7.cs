@@ -191,7 +191,7 @@ namespace DorvaTor.Model.Baza
                 list.GodzinaDoreczenia = jaslista.GodzDoreczenia;
                 list.RodzajTowarow = jaslista.RodzajTowaru;
                 list.Pobranie = new PobranieJas();
-                list.Pobranie.Kwota = jaslista.PobrKwota.Value;
+                list.Pobranie.Kwota = jaslista.PobrKwota.GetValueOrDefault();
                 list.Pobranie.NazwaBanku = jaslista.PobrBank;
                 list.Pobranie.NumerKonta = jaslista.PobrKonto;
                 list.DeklarowanaWartosc = jaslista.Wartosc.Value;
@@ -276,12 +276,12 @@ namespace DorvaTor.Model.Baza
                     paczkaJas.LiczbaOpakowan = paczka.LiOpak.Value;
                     paczkaJas.Uwagi = paczka.Uwagi;
                     paczkaJas.CzyAdr = paczka.CzyAdr == "1";
-                    paczkaJas.AdrId = paczka.AdrId.Value;
+                    paczkaJas.AdrId = paczka.AdrId.GetValueOrDefault();
                     paczkaJas.AdrUn = paczka.AdrUn;
                     paczkaJas.AdrKlasa = paczka.AdrKlasa;
-                    paczkaJas.AdrIlosc = paczka.AdrLi.Value;
+                    paczkaJas.AdrIlosc = paczka.AdrLi.GetValueOrDefault();
                     paczkaJas.CzyTemperatura = paczka.CzyTemp == "1";
-                    paczkaJas.TemperaturaId = paczka.TempId.Value;
+                    paczkaJas.TemperaturaId = paczka.TempId.GetValueOrDefault();
 
                     list.Paczki.Add(paczkaJas);
                 }
