@@ -190,11 +190,11 @@ namespace DorvaTor.Model.Baza
                     list.IdOperatora = item.dsv.IdOperatora;
                     list.NumerListu = item.Lp.NumerLp;
                     // DataEksportu is not null for every row here, because the range filter above
-                    // excludes null export dates. DataZamkniecia, MetodaEksportu, Pms, PlatnoscKod
-                    // and ProduktNazwa are read with .Value, so a null in any of them throws and
-                    // aborts the whole load.
+                    // excludes null export dates. A missing closing date comes back as
+                    // DateTime.MinValue. MetodaEksportu, Pms, PlatnoscKod and ProduktNazwa are read
+                    // with .Value, so a null in any of them throws and aborts the whole load.
                     list.DataEksportu = item.Lp.DataEksportu.Value;
-                    list.DataZamkniecia = item.Lp.DataZamkniecia.Value;
+                    list.DataZamkniecia = item.Lp.DataZamkniecia.HasValue ? item.Lp.DataZamkniecia.Value : DateTime.MinValue;
                     list.NumerZamkniecia = item.Lp.NumerDwp;
                     list.MetodaEksportu = (MetodaEksportuEnum)item.Lp.MetodaEksportu.Value;
                     list.IdPms = item.Lp.IdExt;
