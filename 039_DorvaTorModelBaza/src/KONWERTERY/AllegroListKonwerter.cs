@@ -11,9 +11,9 @@ namespace DorvaTor.Model.Baza.KONWERTERY
     public static class AllegroListKonwerter
     {
         /// <summary>
-        /// Builds the display model from the shared list record and its Allegro row. DataEksportu,
-        /// DataZamkniecia and PobranieKwota are read with .Value, so a null in any of them throws
-        /// InvalidOperationException. A null insurance amount becomes 0. The Id is narrowed to int,
+        /// Builds the display model from the shared list record and its Allegro row. DataEksportu
+        /// and DataZamkniecia are read with .Value, so a null in either of them throws
+        /// InvalidOperationException. A null cash-on-delivery or insurance amount becomes 0. The Id is narrowed to int,
         /// and the enum casts go through int with no range check, so an unknown stored number
         /// becomes an undefined enum value. Pickup place, sender and recipient are always created,
         /// even when all their columns are null.
@@ -49,7 +49,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                     WlasicielKonta = wza.PobranieWlasciciel,
                     Kwota = new KwotaWza()
                     {
-                        Wartosc = wza.PobranieKwota.Value,
+                        Wartosc = wza.PobranieKwota.GetValueOrDefault(),
                         Waluta = wza.PobranieWaluta,
                     }
                 },
