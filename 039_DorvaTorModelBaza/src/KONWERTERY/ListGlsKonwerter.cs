@@ -29,9 +29,9 @@ namespace DorvaTor.Model.Baza.KONWERTERY
         }
 
         /// <summary>
-        /// Requires both rows. DataEksportu, DataZamkniecia, MetodaEksportu, Pms, EtykietaWielkosc
+        /// Requires both rows. MetodaEksportu, Pms, EtykietaWielkosc
         /// and EtykietaFormat are read with .Value, so a null in any of them throws
-        /// InvalidOperationException.
+        /// InvalidOperationException. Missing DataEksportu or DataZamkniecia become DateTime.MinValue.
         /// </summary>
         private static WyswietlanyListGlsDe Pojedynczy(GlsDeList gls, List list)
         {
@@ -40,8 +40,8 @@ namespace DorvaTor.Model.Baza.KONWERTERY
             // Overwritten below by the GLS record's own number; the value from the general record
             // never survives.
             result.NumerListu = list.NumerLp;
-            result.DataEksportu = list.DataEksportu.Value;
-            result.DataZamkniecia = list.DataZamkniecia.Value;
+            result.DataEksportu = list.DataEksportu ?? System.DateTime.MinValue;
+            result.DataZamkniecia = list.DataZamkniecia ?? System.DateTime.MinValue;
             result.NumerZamkniecia = list.NumerDwp;
             // dane eksortu
             result.MetodaEksportu = (DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum)list.MetodaEksportu.Value;
