@@ -33,9 +33,9 @@ namespace DorvaTor.Model.Baza.KONWERTERY
         {
             SkanDoPodsumowania db = new SkanDoPodsumowania();
             db.Id = skan.Id;
-            // A missing initial quantity becomes 9, not zero, while a missing remaining quantity
-            // becomes 0; for example a null Ilosc with a null IloscPozostala gives 9 and 0.
-            db.IloscPoczatkowa = skan.Ilosc ?? 9M;
+            // A missing initial quantity becomes zero, as does a missing remaining quantity;
+            // for example a null Ilosc with a null IloscPozostala gives 0 and 0.
+            db.IloscPoczatkowa = skan.Ilosc ?? 0M;
             db.IloscPozostala = skan.IloscPozostala.GetValueOrDefault();
             db.IdKontenera = skan.IdKontenera.GetValueOrDefault();
             db.Kontener = skan.Kontener;
