@@ -95,7 +95,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Imie = rekord.Imie,
                 Nazwisko = rekord.Nazwisko,
                 Pin = rekord.Pin ?? 0,
-                Ean = rekord.Imie,
+                Ean = rekord.Kod,
             };
         }
     }
