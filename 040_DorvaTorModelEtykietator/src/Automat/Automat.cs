@@ -181,14 +181,15 @@ namespace DorvaTor.Model.Etykietator.Automat
                 StatusOperacji wynik = _zrodloAutomatu.PrzygotujList(rekordDoWykonania);
                 ZaraportujLog(wynik);
                 blad = !wynik.CzyWynikPozytywny;
-                // Only reached on a returned status; exceptions are not counted toward the
-                // per-record limits.
+                // Only reached on a returned status; exceptions are counted toward the
+                // per-record limits in the catch below.
                 DodajDoKolekcjiPrzetworzonych(wynik.CzyWynikPozytywny, rekordDoWykonania);
             }
             catch (Exception exe)
             {
                 Loger.Instance.ZalogujBlad($"Przy operacji dla {rekordDoWykonania} wystąpił błąd.", exe);
                 blad = true;
+                DodajDoKolekcjiPrzetworzonych(false, rekordDoWykonania);
                 ZaraportujBlad($"Przy tworzeniu listu wystąpił błąd.", rekordDoWykonania, exe);
                 // Without substitute labels, an exception ends the run so that a failing record is
                 // not retried without limit.
