@@ -322,13 +322,13 @@ namespace DorvaTor.Model.Etykietator.Automat
             if (_pracaWSobote == false && data.DayOfWeek == DayOfWeek.Saturday)
             {
                 // JESTEŚMY W SOBOTĘ, ALE NIE PRACUJEMY W SOBOTĘ, TO SKACZEMY DO NIEDZIELI I TAM SPRAWDZAMY
-                data = data.AddDays(1);
+                data = _pracaWOkreslonychGodzinach ? data.Date.AddDays(1).AddHours(_godzinaPracyOd) : data.AddDays(1);
             }
 
             if (_pracaWNiedziele == false && data.DayOfWeek == DayOfWeek.Sunday)
             {
                 // JESTEŚMY W NIEDZIELĘ, ALE NIE PRACUJEMY W NIEDZIELĘ, TO SKACZEMY DO PONIEDZIAŁKU I TAM SPRAWDZAMY
-                data = data.AddDays(1);
+                data = _pracaWOkreslonychGodzinach ? data.Date.AddDays(1).AddHours(_godzinaPracyOd) : data.AddDays(1);
             }
 
             return data;
