@@ -69,8 +69,8 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
         }
 
         /// <summary>
-        /// Throws for any label that is not Jpg, so a single unsupported label aborts the export
-        /// after the history record has already been written.
+        /// Saves the original copy of Gif labels; labels in other formats are skipped so the export
+        /// still returns its state after the history record has been written.
         /// </summary>
         private static void ZapiszOryginalnaEtykiete(List<ZwroconaEtykieta> doPrzerobienia)
         {
@@ -84,7 +84,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 }
                 else
                 {
-                    throw new NotImplementedException($"Nie obsługiwanie zapisywanie oryginalnej etykiety w formacie: {etykieta.Rodzaj}");
+                    continue;
                 }
             }
         }
