@@ -68,11 +68,11 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
         /// </summary>
         private static PaczkaEurohermes GetPaczka(List<OdczytaneParametryPaczki> paczki, IBledyPrzetwarzaniaKontener bledyPrzetwarzania)
         {
-            if (paczki.Count > 1)
+            if (paczki.Count > 1 || paczki[0].Liczba > 1)
             {
-                // An error is recorded only when there are several entries and the first has
+                // An error is recorded when there are several entries or the first has
                 // Liczba above 1; the returned parcel is the same either way.
-                if (paczki[0].Liczba > 1)
+                if (paczki.Count > 1 || paczki[0].Liczba > 1)
                 {
                     bledyPrzetwarzania.Add($"Nieprawidłowa liczba paczek: {paczki.Count} lub liczba paczek w pierwszej podpaczce: {paczki[0].Liczba}");
 
