@@ -66,10 +66,10 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
             ret.Nazwa = parametry.Nazwa;
             ret.Nazwisko = parametry.Nazwisko;
-            // A non-blank first name is appended after the name with one space, for example
+            // A non-blank first name is appended after the surname with one space, for example
             // "Kowalska" and "Anna" give "Kowalska Anna".
             if (string.IsNullOrWhiteSpace(parametry.Imie) == false)
-                ret.Nazwa += " " + parametry.Imie; 
+                ret.Nazwisko += " " + parametry.Imie; 
             ret.CzyFirma = sprawdz.WezBool(IdPolaPrzewoznika.FedExOdbiorcaCzyFirma);
             ret.Email = parametry.Email;
             ret.Telefon = parametry.Telefon;
