@@ -84,9 +84,9 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             daneObj.relatedToAllegro.deliveryMethod = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroValroviaKurier48IdSposobuDostawy);
             daneObj.relatedToAllegro.channel = sprawdz.WezEnum<RelatedToAllegroChannelType>(IdPolaPrzewoznika.AllegroValroviaKurier48KanalAllegro, 0);
             daneObj.adres = _adresPocztyKonwerter.Get(parametry.Odbiorca);
-            // Only the first parcel's weight is used, truncated to whole units with no scaling;
+            // Only the first parcel's weight is used, converted from kilograms to grams;
             // Paczki must hold at least one entry or indexing throws.
-            daneObj.masa = (int)parametry.Paczki[0].Waga;
+            daneObj.masa = GetMasa(parametry.Paczki[0].Waga);
             daneObj.gabaryt = sprawdz.WezEnum<GabarytBiznesowaType>(IdPolaPrzewoznika.AllegroValroviaKurier48Gabaryt, 0);
             daneObj.ostroznie = sprawdz.WezBool(IdPolaPrzewoznika.AllegroValroviaKurier48Ostroznie, 0);
             daneObj.pobranie = GetPobranieType(parametry.Parametry, konto);
@@ -173,9 +173,9 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             daneObj.relatedToAllegro.deliveryMethod = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroOdbiorWPunkcieIdSposobuDostawy);
             daneObj.relatedToAllegro.channel = sprawdz.WezEnum<RelatedToAllegroChannelType>(IdPolaPrzewoznika.AllegroOdbiorWPunkcieKanalAllegro, 0);
             daneObj.adres = _adresPocztyKonwerter.Get(parametry.Odbiorca);
-            // Only the first parcel's weight is used, truncated to whole units with no scaling; an
+            // Only the first parcel's weight is used, converted from kilograms to grams; an
             // empty Paczki list throws here.
-            daneObj.masa = (int)parametry.Paczki[0].Waga;
+            daneObj.masa = GetMasa(parametry.Paczki[0].Waga);
             daneObj.gabaryt = sprawdz.WezEnum<GabarytBiznesowaType>(IdPolaPrzewoznika.AllegroOdbiorWPunkcieGabaryt, 0);
             daneObj.ostroznie = sprawdz.WezBool(IdPolaPrzewoznika.AllegroOdbiorWPunkcieOstroznie, 0);
             daneObj.pobranie = GetPobranieType(parametry.Parametry, konto);
@@ -251,8 +251,8 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             daneObj.relatedToAllegro.deliveryMethod = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroPoleconaIdSposobuDostawy);
             daneObj.relatedToAllegro.channel = sprawdz.WezEnum<RelatedToAllegroChannelType>(IdPolaPrzewoznika.AllegroPoleconaKanalAllegro, 0);
             daneObj.adres = _adresPocztyKonwerter.Get(parametry.Odbiorca);
-            // The first parcel's weight is truncated and not scaled; Paczki must be non-empty.
-            daneObj.masa = (int)parametry.Paczki[0].Waga;
+            // The first parcel's weight is converted to grams; Paczki must be non-empty.
+            daneObj.masa = GetMasa(parametry.Paczki[0].Waga);
             daneObj.opis = parametry.Parametry.OpisZawartosci;
             daneObj.posteRestante = sprawdz.WezBool(IdPolaPrzewoznika.AllegroPoleconaPosteRestante,0);
             return daneObj;
