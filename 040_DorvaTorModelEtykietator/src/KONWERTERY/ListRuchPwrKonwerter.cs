@@ -44,9 +44,8 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             list.KodPOPeRAlt = string.Empty;
             list.NumerZewnetrzny = sprawdz.GetTekst(IdPolaPrzewoznika.PaczkaWRuchNumerZewnetrzny);
 
-            // Only a single entry with a count above one is reported; several package entries pass
-            // this check unreported.
-            if (parametry.Paczki != null && parametry.Paczki.Count == 1 && parametry.Paczki[0].Liczba > 1)
+            // Several package entries, or a single entry with a count above one, are reported.
+            if (parametry.Paczki != null && (parametry.Paczki.Count > 1 || (parametry.Paczki.Count == 1 && parametry.Paczki[0].Liczba > 1)))
             {
                 bledyPrzetwarzania.Add("Paczka w RUCHu nie obsługuje wielopaczkowości");
             }
