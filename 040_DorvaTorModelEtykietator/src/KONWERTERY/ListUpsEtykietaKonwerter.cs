@@ -113,9 +113,8 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                     {
                         var nowa = new PodpaczkaUps();
 
-                        // The package type uses the entry index i, while the declared value and
-                        // currency below use the unit index j, so units of later entries read the
-                        // same indexes as the first.
+                        // The package type, declared value and currency all use the entry index i,
+                        // so every unit of an entry reads that entry's fields.
                         nowa.KodOpakowania = GetTypPaczki(paczka, i, sprawdzService, bledyPrzetwarzaniaKontener, mapowanieRodzajuOpakowania);
                         nowa.Waga = paczka.Waga;
 
@@ -123,8 +122,8 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         nowa.Szerokosc = Zaokraglanie.WGoreDoCalkowitej(paczka.Szerokosc);
                         nowa.Wysokosc = Zaokraglanie.WGoreDoCalkowitej(paczka.Wysokosc);
 
-                        nowa.DeklarowanaWartosc = sprawdzService.WezDecimal(IdPolaPrzewoznika.UpsPaczkaDeklarowanaWartosc, j);
-                        nowa.WalutaDeklarowanejWartosci = sprawdzService.GetTekst(IdPolaPrzewoznika.UpsPaczkaWalutaWartosci, j);
+                        nowa.DeklarowanaWartosc = sprawdzService.WezDecimal(IdPolaPrzewoznika.UpsPaczkaDeklarowanaWartosc, i);
+                        nowa.WalutaDeklarowanejWartosci = sprawdzService.GetTekst(IdPolaPrzewoznika.UpsPaczkaWalutaWartosci, i);
 
                         result.Add(nowa);
                     }
