@@ -96,10 +96,10 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN
             nowyDrSkladnika[KOLUMNY.KolPozMag.ILOSC_POR] = 0;
             nowyDrSkladnika[KOLUMNY.KolPozMag.JM_POR] = "";
 
-            // The kit's missing quantity is scaled by ILOSC / ILOSC_PODST, then by the component
-            // amount. Example: missing 3, ILOSC 2, ILOSC_PODST 4 gives 1.5, times Ilosc 2.5 gives
-            // 3.75.
-            var brakujacePodstDekompletowanego = (drRozbijanaPozycja[KOLUMNY.KolPozMag.ILOSC_BRAKUJACA] != DBNull.Value ? Convert.ToDecimal(drRozbijanaPozycja[KOLUMNY.KolPozMag.ILOSC_BRAKUJACA]) : decimal.Zero) * (iloscMagazynowaDekompletowanego / iloscPodstDekompletowanego);
+            // The kit's missing quantity is scaled by ILOSC_PODST / ILOSC, then by the component
+            // amount. Example: missing 3, ILOSC 2, ILOSC_PODST 4 gives 6, times Ilosc 2.5 gives
+            // 15.
+            var brakujacePodstDekompletowanego = (drRozbijanaPozycja[KOLUMNY.KolPozMag.ILOSC_BRAKUJACA] != DBNull.Value ? Convert.ToDecimal(drRozbijanaPozycja[KOLUMNY.KolPozMag.ILOSC_BRAKUJACA]) : decimal.Zero) * (iloscMagazynowaDekompletowanego != decimal.Zero ? iloscPodstDekompletowanego / iloscMagazynowaDekompletowanego : decimal.Zero);
             nowyDrSkladnika[KOLUMNY.KolPozMag.ILOSC_BRAKUJACA] = brakujacePodstDekompletowanego * definicjaSkladnika.Ilosc;
 
             nowyDrSkladnika[KOLUMNY.KolPozMag.ID_OPERATORA] = drRozbijanaPozycja[KOLUMNY.KolPozMag.ID_OPERATORA];
