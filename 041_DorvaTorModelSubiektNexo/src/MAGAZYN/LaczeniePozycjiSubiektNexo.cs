@@ -77,7 +77,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN
                     // This also changes the row in pozycje itself before the copy is imported.
                     pozycja[KolPozMag.ILOSC] = pozycja[KolPozMag.ILOSC_PODST];
                     pozycja[KolPozMag.ID_MIARY] = pozycja["ID_MIARY_PODST"];
-                    pozycja[KolPozMag.JM_PODS] = pozycja[KolPozMag.JM_PODS];
+                    pozycja[KolPozMag.JM] = pozycja[KolPozMag.JM_PODS];
                     rozwiazanieLacznikowe.ImportRow(pozycja);
                 }
             }
