@@ -163,8 +163,7 @@ namespace DorvaTor.Model.SubiektNexo.POLA
 		/// </doc>
 		/// <param name="fieldName">The field name.</param>
 		public string GetWartoscPoNazwieKolumny(string fieldName){
-			// Routes by prefix like Dodaj but has no "G" case, so a Guid column yields an empty
-			// string here. A null or empty fieldName throws on Substring.
+			// Routes by prefix like Dodaj. A null or empty fieldName throws on Substring.
 			var typ = fieldName.Substring(0, 1);
 			switch (typ){
 				case "S":
@@ -182,6 +181,9 @@ namespace DorvaTor.Model.SubiektNexo.POLA
 				case "D":
 					if(!this.LiczbaRzeczywista.Keys.Contains(fieldName)) return string.Empty;
 					return this.LiczbaRzeczywista[fieldName].ToString();
+				case "G":
+					if(!this.Guid.Keys.Contains(fieldName)) return string.Empty;
+					return this.Guid[fieldName];
 			}
 			return string.Empty;
 		}
