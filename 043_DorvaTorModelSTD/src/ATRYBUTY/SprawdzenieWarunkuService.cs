@@ -41,9 +41,9 @@ namespace DorvaTor.ModelSTD.ATRYBUTY
       {
         case ZnakPorownaniaAtrybutu.Zawiera:
           // string.Contains is ordinal and case-sensitive.
-          return wartosc.Contains(warunek.Wartosc);
+          return (wartosc ?? string.Empty).Contains(warunek.Wartosc ?? string.Empty);
         case ZnakPorownaniaAtrybutu.NieZawiera:
-          return !wartosc.Contains(warunek.Wartosc);
+          return !(wartosc ?? string.Empty).Contains(warunek.Wartosc ?? string.Empty);
         case ZnakPorownaniaAtrybutu.RownaSie:
           return wartosc == warunek.Wartosc;
         case ZnakPorownaniaAtrybutu.NieRownaSie:
