@@ -4,6 +4,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN.LISTA_MAGAZYNOWA
     /// This is the saved list plus its database Id; Id changes are reported through the base
     /// class's OnPropertyChanged.
     /// </summary>
+    [System.Serializable]
     public class ListaMagazynowa : ListaMagazynowaZapis
     {
         long _Id;
