@@ -277,9 +277,9 @@ namespace DorvaTor.ModelSTD.MAGAZYN.POZYCJE
             //Jeżeli w pobranych brakuje pozycji, która istnieje w zapisanych tworzymy nowy obiekt z rozbieżnościami i dodajemy go do pozycji pobranych
             foreach (PozycjaKompletacji zapisana in zapisanePozycje)
             {
-                // This pass matches on IdPozycji alone, not on document. A saved line therefore
-                // counts as present if any document has a loaded line with the same id.
-                PozycjaKompletacji pobrana = pobranePozycje.FirstOrDefault(x => x.IdPozycji == zapisana.IdPozycji);
+                // This pass matches on IdPozycji and document. A saved line counts as present only
+                // if its own document has a loaded line with the same id.
+                PozycjaKompletacji pobrana = pobranePozycje.FirstOrDefault(x => x.IdPozycji == zapisana.IdPozycji && x.Dokument.Id == zapisana.Dokument.Id);
                 if (pobrana == null)
                 {
                     znalezione.Add(new RozbieznoscPorownaniaPozycji
