@@ -144,7 +144,7 @@ WHERE tw_JednMiary .jm_IdTowar = {{ID}}";
 
             ZapytanieZMagazynu sekcjaPozycjeWiersze = new ZapytanieZMagazynu();
             sekcjaPozycjeWiersze.NazwaTabeli = "POZYCJE";
-            sekcjaPozycjeWiersze.TypTabeli = TypTabeliDodatkowej.Jednowierszowa;
+            sekcjaPozycjeWiersze.TypTabeli = TypTabeliDodatkowej.Wielowierszowa;
             sekcjaPozycjeWiersze.NazwaSzablonu = "SUBIEKT_GT_DOK_SZCZEGOLY_POZYCJE";
             sekcjaPozycjeWiersze.NazwaSzablonuWiersza = "SUBIEKT_GT_DOK_SZCZEGOLY_POZYCJE_WIERSZ";
             sekcjaPozycjeWiersze.Zapytanie = @"SELECT 
