@@ -35,7 +35,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.COMMON
         private bool CzyWymiaryZaDuze(decimal dlugosc, decimal szerokosc, decimal wysokosc)
         {
             // Skipped only when all three limits are non-positive. A zero limit among set ones
-            // sorts first and is compared with the smallest side.
+            // counts as no limit and sorts last.
             if (_ustawienia.Dlugosc <= 0 && _ustawienia.Szerokosc <= 0 && _ustawienia.Wysokosc <= 0) {
                 return false;
             }
@@ -43,6 +43,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.COMMON
             // Both sides are sorted ascending, so the parcel may be turned. For example, parcel
             // 60x30x40 becomes 30,40,60 against limits 38,41,64 and fits.
             var listaDozwolonych = new List<decimal>() {_ustawienia.Dlugosc, _ustawienia.Szerokosc, _ustawienia.Wysokosc}
+                .Select(x => x <= 0 ? decimal.MaxValue : x)
                 .OrderBy(x => x).ToList();
 
             var listaPaczki = new List<decimal>() {dlugosc, szerokosc, wysokosc}
