@@ -478,6 +478,8 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
         public void Konwertuj(DataRow dr, CultureInfo kultura, string formatDaty)
         {
             ID = Convert.ToInt32(dr["ID"]);
+            NumerListu = dr["NUMER_LP"].ToString();
+            NumerPrzesylki = dr["NUMER_PRZESYLKI"].ToString();
 
             Nadawca = new KontrahentDhl24();
             Nadawca.Nazwa = dr["NAD_NAZWA"].ToString();
