@@ -275,6 +275,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                 MetodaEksportuEnum.WzaAllegroPunkty,
                 MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie,
                 MetodaEksportuEnum.WzaAllegroOneBoxOneKurier,
+                MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis,
             };
         }
 
