@@ -59,7 +59,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
 
         public string GetNazwaUslugi()
         {
-            return Referencja?.GetNazwaMarket() ?? "N/A (" + GetIdUslugi() + ")";
+            return Referencja?.GetNazwaMarket() ?? "N/A (" + Referencja?.IdUslugi + ")";
         }
         private string _tekst;
         private ReferencjaUslugiDostawyWza _referencja;
