@@ -138,6 +138,8 @@ namespace DorvaTor.ModelSTD.STATUSY
         public void WlaczOdliczanieDoUruchomienia()
         {
             var interwal = _przetwarzarka.GetInterwalMs();
+            if (interwal == -1)
+                interwal = 5000;
 
             _timer = new Timer(interwal);
             _timer.Elapsed += OdliczanieZakonczone;
