@@ -43,12 +43,13 @@ namespace DorvaTor.ModelSTD.UTILS
         {
             HashSet<DateTime> dniUstawoweWolneOdPracy = new HashSet<DateTime>();
             dniUstawoweWolneOdPracy.Add(new DateTime(DateTime.Now.Year, 1, 1));
+            dniUstawoweWolneOdPracy.Add(new DateTime(data.Year + 1, 1, 1));
 
             do
             {
                 data = data.AddDays(1);
             }
-            while (dniUstawoweWolneOdPracy.Contains(data) || data.DayOfWeek == DayOfWeek.Saturday || data.DayOfWeek == DayOfWeek.Sunday);
+            while (dniUstawoweWolneOdPracy.Contains(data.Date) || data.DayOfWeek == DayOfWeek.Saturday || data.DayOfWeek == DayOfWeek.Sunday);
             return data;
         }
 
