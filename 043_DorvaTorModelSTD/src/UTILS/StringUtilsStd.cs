@@ -648,10 +648,10 @@ namespace DorvaTor.ModelSTD.UTILS
             var miejsceZnaku = tekstZrodlowy.IndexOf(znakPoczatkowy, StringComparison.InvariantCulture);
             if (miejsceZnaku > 0 && miejsceZnaku < tekstZrodlowy.Length) // jeżeli znak jest na początku tekstu to nie ma nic do zwrócenia, valrelio jest na końcu to po prostu cały tekst
             {
-                var tekstOdZnaku = tekstZrodlowy.Substring(miejsceZnaku, tekstZrodlowy.Length - miejsceZnaku);
+                var tekstOdZnaku = tekstZrodlowy.Substring(miejsceZnaku + znakPoczatkowy.Length);
 
                 var miejsceKoncaWyrazu = tekstOdZnaku.IndexOf(znakKoncowy, StringComparison.InvariantCulture);
-                if (miejsceKoncaWyrazu > 0 && miejsceKoncaWyrazu < tekstOdZnaku.Length)
+                if (miejsceKoncaWyrazu >= 0 && miejsceKoncaWyrazu < tekstOdZnaku.Length)
                 {
                     return tekstOdZnaku.Substring(0, miejsceKoncaWyrazu).Trim();
                 }
