@@ -646,7 +646,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsDeDodanieRecznego, "GLS DE", "List ręczny", "Uprawnienie pozwalające na przygotowanie listu ręcznego dla GLS DE"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsDeUsuniecieListu, "GLS DE", "Usunięcie listu", "Uprawnienie pozwalające na usunięcie listu z poziomu modułu przewoźnika GLS DE"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsDeUstawieniaKonta, "GLS DE", "Ustawienia konta", "Uprawnienie pozwalające na dostęp do konfiguracji kont dostępowych przewoźnika GLS DE"));
-            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsDeUstawieniaKonta, "GLS DE", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika GLS DE"));
+            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsDeUstawieniaWydruku, "GLS DE", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika GLS DE"));
 
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.WzaDostepnosc, "WzA", "Dostępność", "Uprawnienie pozwalające na dostęp do modułu listów Wysyłam z Allegro"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.WzaDodanieRecznego, "WzA", "List ręczny", "Uprawnienie pozwalające na przygotowanie listu ręcznego dla Wysyłam z Allegro"));
@@ -658,38 +658,38 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.SchenkerDodanieRecznego, "DB Schenker", "List ręczny", "Uprawnienie pozwalające na przygotowanie listu ręcznego dla DB Schenker"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.SchenkerUsuniecieListu, "DB Schenker", "Usunięcie listu", "Uprawnienie pozwalające na usunięcie listu z poziomu modułu przewoźnika DB Schenker"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.SchenkerUstawieniaKonta, "DB Schenker", "Ustawienia konta", "Uprawnienie pozwalające na dostęp do konfiguracji kont dostępowych przewoźnika DB Schenker"));
-            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.SchenkerUstawieniaKonta, "DB Schenker", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika DB Schenker"));
+            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.SchenkerUstawieniaWydruku, "DB Schenker", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika DB Schenker"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.SchenkerPobranieSlownikaOpakowan, "DB Schenker", "Pobranie słownika opakowań", "Uprawnienie pozwalające na pobranie słownika opakowań z serwera DB Schenker"));
 
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsHuDostepnosc, "GLS Hungary", "Dostępność", "Uprawnienie pozwalające na dostęp do modułu listów GLS Hungary"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsHuDodanieRecznego, "GLS Hungary", "List ręczny", "Uprawnienie pozwalające na przygotowanie listu ręcznego dla GLS Hungary"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsHuUsuniecieListu, "GLS Hungary", "Usunięcie listu", "Uprawnienie pozwalające na usunięcie listu z poziomu modułu przewoźnika GLS Hungary"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsHuUstawieniaKonta, "GLS Hungary", "Ustawienia konta", "Uprawnienie pozwalające na dostęp do konfiguracji kont dostępowych przewoźnika GLS Hungary"));
-            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsHuUstawieniaKonta, "GLS Hungary", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika GLS Hungary"));
+            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsHuUstawieniaWydruku, "GLS Hungary", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika GLS Hungary"));
 
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsRoDostepnosc, "GLS Romania", "Dostępność", "Uprawnienie pozwalające na dostęp do modułu listów GLS Romania"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsRoDodanieRecznego, "GLS Romania", "List ręczny", "Uprawnienie pozwalające na przygotowanie listu ręcznego dla GLS Romania "));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsRoUsuniecieListu, "GLS Romania", "Usunięcie listu", "Uprawnienie pozwalające na usunięcie listu z poziomu modułu przewoźnika GLS Romania"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsRoUstawieniaKonta, "GLS Romania", "Ustawienia konta", "Uprawnienie pozwalające na dostęp do konfiguracji kont dostępowych przewoźnika GLS Romania"));
-            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsRoUstawieniaKonta, "GLS Romania", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika GLS Romania "));
+            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsRoUstawieniaWydruku, "GLS Romania", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika GLS Romania "));
 
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsSkDostepnosc, "GLS Slovakia", "Dostępność", "Uprawnienie pozwalające na dostęp do modułu listów GLS Slovakia"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsSkDodanieRecznego, "GLS Slovakia", "List ręczny", "Uprawnienie pozwalające na przygotowanie listu ręcznego dla GLS Slovakia "));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsSkUsuniecieListu, "GLS Slovakia", "Usunięcie listu", "Uprawnienie pozwalające na usunięcie listu z poziomu modułu przewoźnika GLS Slovakia"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsSkUstawieniaKonta, "GLS Slovakia", "Ustawienia konta", "Uprawnienie pozwalające na dostęp do konfiguracji kont dostępowych przewoźnika GLS Slovakia"));
-            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsSkUstawieniaKonta, "GLS Slovakia", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika GLS Slovakia"));
+            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.GlsSkUstawieniaWydruku, "GLS Slovakia", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika GLS Slovakia"));
 
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.PostIntDostepnosc, "Post International", "Dostępność", "Uprawnienie pozwalające na dostęp do modułu listów Post International"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.PostIntDodanieRecznego, "Post International", "List ręczny", "Uprawnienie pozwalające na przygotowanie listu ręcznego dla Post International"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.PostIntUsuniecieListu, "Post Internationa", "Usunięcie listu", "Uprawnienie pozwalające na usunięcie listu z poziomu modułu przewoźnika Post International"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.PostIntUstawieniaKonta, "Post International", "Ustawienia konta", "Uprawnienie pozwalające na dostęp do konfiguracji kont dostępowych przewoźnika Post International"));
-            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.PostIntUstawieniaKonta, "Post International", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika Post International"));
+            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.PostIntUstawieniaWydruku, "Post International", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika Post International"));
 
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.CzechLogisticDostepnosc, "PAXY", "Dostępność", "Uprawnienie pozwalające na dostęp do modułu listów"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.CzechLogisticDodanieRecznego, "PAXY", "List ręczny", "Uprawnienie pozwalające na przygotowanie listu ręcznego dla"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.CzechLogisticUsuniecieListu, "PAXY", "Usunięcie listu", "Uprawnienie pozwalające na usunięcie listu z poziomu modułu przewoźnika"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.CzechLogisticUstawieniaKonta, "PAXY", "Ustawienia konta", "Uprawnienie pozwalające na dostęp do konfiguracji kont dostępowych przewoźnika"));
-            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.CzechLogisticUstawieniaKonta, "PAXY", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika"));
+            _wszystkie.Add(new Funkcja(FunkcjaAplikacji.CzechLogisticUstawieniaWydruku, "PAXY", "Ustawienia wydruku", "Uprawnienie pozwalające na dostęp do ustawień wydruku przewoźnika"));
             _wszystkie.Add(new Funkcja(FunkcjaAplikacji.CzechLogisticUstawieniaSposobowDostawy, "PAXY", "Ustawienia sposobów dostawy", "Uprawnienie pozwalające na dostęp do ustawień sposobów dostawy"));
 
             // Packeta follows the carrier pattern.
