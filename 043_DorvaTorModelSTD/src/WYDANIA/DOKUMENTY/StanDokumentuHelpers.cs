@@ -79,7 +79,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                 case StanDokumentu.WydaneNaOperatora:
                     return new List<StanDokumentu>() { StanDokumentu.Brak, StanDokumentu.GotoweDoRozlozenia, StanDokumentu.Anulowane };
                 case StanDokumentu.Rozbieznosc:
-                    return new List<StanDokumentu>() { StanDokumentu.Brak, StanDokumentu.GotoweDoWydania, StanDokumentu.Anulowane };
+                    return new List<StanDokumentu>() { StanDokumentu.Brak, StanDokumentu.GotoweDoRozlozenia, StanDokumentu.Anulowane };
                 default:
                     return new List<StanDokumentu>();
             }
