@@ -465,9 +465,8 @@ namespace DorvaTor.ModelSTD.WYDANIA
 
             var stanNosnika = _bazaNosniki.PobierzStanNosnika(nosnik.IdNosnika);
 
-            // No null check here: a carrier without a saved state fails with a null reference
-            // rather than a readable message.
-            if(stanNosnika.IdUzytkownika != 0)
+            // A carrier without a saved state is treated as unassigned.
+            if(stanNosnika != null && stanNosnika.IdUzytkownika != 0)
                 throw new Exception($"Nośnik {nosnik.Nazwa} jest przypisany do użytkownika {GetImieNazwiskoUzytkownika(stanNosnika.IdUzytkownika)}");
 
             var zawartoscNosnika = _bazaNosniki.PobierzNosnikZZawartoscia(nosnik.IdNosnika);
