@@ -58,6 +58,10 @@ namespace DorvaTor.ModelSTD.WYDANIA
             RodzajDokumentu rodzaj = wszystkieRodzaje.First();
 
             List<StanDokumentu> mozliweStany = StanDokumentuHelpers.GetMozliweStany(obecnyStan, rodzaj);
+            if (!mozliweStany.Contains(nowyStan))
+            {
+                throw new Exception($"Nie można zmienić stanu dokumentów z {obecnyStan.GetOpisAlboWartosc()} na {nowyStan.GetOpisAlboWartosc()}");
+            }
         }
     }
 
