@@ -1276,8 +1276,10 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
             }
 
             // The backup goes next to the database file: X.FDB becomes X_yyyyMMddHHmmss.GBK.
-            // Replace is case-sensitive, so only an upper-case ".FDB" is swapped.
-            string nazwa = _historia.Baza.GetSciezkaPliku().Replace(".FDB", "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".GBK");
+            // The file's extension is swapped whatever its case or form.
+            string sciezkaBazy = _historia.Baza.GetSciezkaPliku();
+            string rozszerzenieBazy = Path.GetExtension(sciezkaBazy) ?? string.Empty;
+            string nazwa = sciezkaBazy.Substring(0, sciezkaBazy.Length - rozszerzenieBazy.Length) + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".GBK";
             _historia.ZapiszKopieZapasowa(nazwa);
         }
 
