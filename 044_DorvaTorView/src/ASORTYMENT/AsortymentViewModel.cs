@@ -28,8 +28,8 @@ namespace DorvaTor.View.ASORTYMENT
         }
 
         /// <summary>
-        /// The item, its Rodzaj and its StawkaVAT must be non-null, because their IDs are read
-        /// below.
+        /// The item must be non-null. A null Rodzaj or StawkaVAT, as when no active entry exists,
+        /// stays null.
         /// </summary>
         public AsortymentViewModel(Asortyment asortyment, List<StawkaPodatku> stawkiVAT, List<WartoscSlownika> wartosci, bool czyPodglad)
         {
@@ -44,8 +44,8 @@ namespace DorvaTor.View.ASORTYMENT
             // instances, so list-bound selectors find them by reference. If no entry has the same
             // ID, for example because the caller passed only active entries, the property becomes
             // null.
-            WyswietlanyAsortyment.Rodzaj = RodzajeAsortymentu.Where(r => r.ID == asortyment.Rodzaj.ID).FirstOrDefault();
-            WyswietlanyAsortyment.StawkaVAT = StawkiVAT.Where(s => s.ID == asortyment.StawkaVAT.ID).FirstOrDefault();
+            WyswietlanyAsortyment.Rodzaj = RodzajeAsortymentu.Where(r => r.ID == asortyment.Rodzaj?.ID).FirstOrDefault();
+            WyswietlanyAsortyment.StawkaVAT = StawkiVAT.Where(s => s.ID == asortyment.StawkaVAT?.ID).FirstOrDefault();
         }
 
         private void Inicjalizacja()
