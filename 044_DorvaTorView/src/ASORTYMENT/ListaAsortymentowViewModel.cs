@@ -222,17 +222,20 @@ namespace DorvaTor.View.ASORTYMENT
             nowyAsortyment.Rodzaj = RodzajeAsortymentu.FirstOrDefault(x => x.Audyt.CzyAktywny);
             nowyAsortyment.StawkaVAT = _historia.StawkiVAT.FirstOrDefault(x => x.Audyt.CzyAktywny);
 
-            // The dialog reopens after any exception, with the same nowyAsortyment, so the user's
-            // entries survive. The loop ends only on a successful save or a cancel.
+            // The dialog reopens after an exception once it has been shown, with the same
+            // nowyAsortyment, so the user's entries survive. The loop ends on a successful save,
+            // a cancel, or an exception raised before the dialog could be shown.
             bool flaga = false;
             do
             {
+                bool czyPokazano = false;
                 try
                 {
                     // Only active rates and dictionary values are offered when adding.
                     AsortymentViewModel avm = new AsortymentViewModel(nowyAsortyment, _historia.StawkiVAT.Where(x => x.Audyt.CzyAktywny).ToList(), _historia.WartosciSlownikowe.Where(x => x.Audyt.CzyAktywny).ToList(), false);
                     var asortimentwindow = new AsortymentView(avm);
 
+                    czyPokazano = true;
                     asortimentwindow.ShowDialog();
 
                     if (avm.CzyZapisane)
@@ -254,6 +257,7 @@ namespace DorvaTor.View.ASORTYMENT
                 {
                     var bladWindow = new BladViev(new BladVievModel(e, "Przy próbie dodawania asrotymentu wystąpiły błędy"));
                     bladWindow.ShowDialog();
+                    flaga = !czyPokazano;
                 }
             } while (!flaga);
 
