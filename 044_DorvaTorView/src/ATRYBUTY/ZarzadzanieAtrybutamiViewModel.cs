@@ -343,7 +343,7 @@ namespace DorvaTor.View.ATRYBUTY
 
         #region DodajOperacje
 
-        public ICommand DodajOperacje => new RelayCommand(DodajOperacjeExecute, () => OperacjaDoDodania != null);
+        public ICommand DodajOperacje => new RelayCommand(DodajOperacjeExecute, () => OperacjaDoDodania != null && WybranyWybranyAtrybut != null);
 
         public void DodajOperacjeExecute()
         {
@@ -516,12 +516,12 @@ namespace DorvaTor.View.ATRYBUTY
 
                     // The pattern accepts only digits, with no sign or separator, so only
                     // non-negative integers can be entered. A digit string beyond the Int32 range,
-                    // such as "3000000000", makes Convert.ToInt32 throw OverflowException.
+                    // such as "3000000000", is not accepted and nothing is returned.
                     var liczba = ZapytajOWartosc("Dodaj liczbę całkowitą", "Podaj liczbę, która będzie dodawana do pola", dodajCalkowita.Liczba.ToString(), @"^\d+$");
 
-                    if (liczba != null)
+                    if (liczba != null && int.TryParse(liczba, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out var wartoscCalkowita))
                     {
-                        dodajCalkowita.Liczba = Convert.ToInt32(liczba);
+                        dodajCalkowita.Liczba = wartoscCalkowita;
                         return dodajCalkowita;
                     }
                     break;
@@ -529,14 +529,13 @@ namespace DorvaTor.View.ATRYBUTY
                     var dodajRzeczywista =
                         ((OperacjaNaAtrybucieDodajRzeczywista) operacja.Operacja).KlonujSerializujac();
 
-                    // The current value is shown in the current culture, and it is parsed back in
-                    // that same culture. The pattern lets either "." or "," act as the decimal
-                    // mark.
+                    // The current value is shown in the current culture. The pattern lets either
+                    // "." or "," act as the decimal mark, so both are read as the decimal mark.
                     var liczbar = ZapytajOWartosc("Dodaj liczbę rzeczywistą", "Podaj liczbę, która będzie dodawana do pola", dodajRzeczywista.Liczba.ToString(System.Globalization.CultureInfo.CurrentCulture), @"^\d+([.,]\d+)?$");
 
                     if (liczbar != null)
                     {
-                        dodajRzeczywista.Liczba = Convert.ToDecimal(liczbar, System.Globalization.CultureInfo.CurrentCulture);
+                        dodajRzeczywista.Liczba = Convert.ToDecimal(liczbar.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                         return dodajRzeczywista;
                     }
                     break;
