@@ -72,7 +72,7 @@ namespace DorvaTor.View.COMMON.BASE
 
             var skroty = vm.PobierzPrzypisaneSkroty();
             // An empty shortcut list adds no bindings.
-            if (skroty != null && !skroty.Any())
+            if (skroty == null || !skroty.Any())
             {
                 return;
             }
