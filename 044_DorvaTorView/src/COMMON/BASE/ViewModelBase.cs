@@ -59,7 +59,7 @@ namespace DorvaTor.View.COMMON.BASE
         {
             czyZapisane = false;
             T stare = bazaUstawien.PobierzUstawienieAktualnegoProfilu<T>(rodzajUstawienia);
-            UstawieniaWlasciwosciViewModel vm = new UstawieniaWlasciwosciViewModel(bazaUstawien, stare, rodzajUstawienia, messageService);
+            UstawieniaWlasciwosciViewModel vm = new UstawieniaWlasciwosciViewModel(bazaUstawien, SerializacjaXml.KlonujSerializujac(stare), rodzajUstawienia, messageService);
             System.Windows.Window win = new UstawieniaWlasciwosciView(vm);
             win.Title = tytulOkna;
             win.ShowDialog();
