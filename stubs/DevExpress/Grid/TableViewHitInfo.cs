@@ -23,5 +23,10 @@ namespace DevExpress.Xpf.Grid
         {
             get { return RowHandle >= 0; }
         }
+
+        public bool InRowCell
+        {
+            get { return HitTest == TableViewHitTest.RowCell; }
+        }
     }
 }

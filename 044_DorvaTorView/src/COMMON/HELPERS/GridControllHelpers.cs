@@ -23,14 +23,15 @@ namespace DorvaTor.View.COMMON.HELPERS
     public class GridControllHelpers
     {
         /// <summary>
-        /// Copies the display text of the clicked cell. A click outside the data area, such as on a
-        /// header, copies nothing. The view must be a TableView, otherwise the cast throws.
+        /// Copies the display text of the clicked cell. A click outside a row cell, such as on a
+        /// header or the empty data area, copies nothing. The view must be a TableView, otherwise the
+        /// cast throws.
         /// </summary>
         public static void KopiujWartscKomorki(GridControl gc, MouseButtonEventArgs e)
         {
             var gridHitInfo = ((TableView) gc.View).CalcHitInfo(e.OriginalSource as DependencyObject);
 
-            if (gridHitInfo.HitTest == TableViewHitTest.DataArea)
+            if (gridHitInfo.InRowCell)
             {
                 Schowek.Zapisz(gc.GetCellDisplayText(gridHitInfo.RowHandle, gridHitInfo.Column));
             }
