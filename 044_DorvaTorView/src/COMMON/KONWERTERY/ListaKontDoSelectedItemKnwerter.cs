@@ -16,7 +16,7 @@ namespace DorvaTor.View.COMMON.KONWERTERY
         {
             List<object> res = new List<object>();
             List<IKontoDostepowe> konta = (List<IKontoDostepowe>)value;
-            foreach (var item in konta)
+            foreach (var item in konta ?? new List<IKontoDostepowe>())
             {
                 res.Add(item);
             }
