@@ -27,8 +27,11 @@ namespace DorvaTor.View.COMMON.KONWERTERY
                 }
 
 
-            // Trim(';') removes only semicolons at the ends. Line breaks are left in place.
-            return builder.ToString().Trim(';');
+            // Trim(';') removes only semicolons at the ends. The final line break is then dropped.
+            string tekst = builder.ToString().Trim(';');
+            if (tekst.EndsWith(Environment.NewLine))
+                tekst = tekst.Substring(0, tekst.Length - Environment.NewLine.Length);
+            return tekst;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
