@@ -471,10 +471,18 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
 
                 if (viewModel.CzyZapisane)
                 {
-                    // Both branches set the flag, so the dialog opens once. An exception from
-                    // DodajStatus is not caught here and leaves the method.
-                    nowyStatus.ID = _historia.DodajStatus(nowyStatus);
-                    czyZapisane = true;
+                    // A successful save ends the loop. An exception from DodajStatus shows an
+                    // error and reopens the dialog.
+                    try
+                    {
+                        nowyStatus.ID = _historia.DodajStatus(nowyStatus);
+                        czyZapisane = true;
+                    }
+                    catch (Exception exc)
+                    {
+                        var error = new BladViev(new BladVievModel(exc, "Wystąpił błąd podczas dodawania statusu dostawy"));
+                        error.ShowDialog();
+                    }
                     
                 }
                 else
