@@ -292,12 +292,14 @@ namespace DorvaTor.View.KONTRAHENCI
 
         public void UsunOsobeExecute()
         {
-            // A person with a positive ID stays in the list and is only marked deleted in its
+            // A person with a positive ID is replaced in the list by a clone marked deleted in its
             // audit data, so it still reaches UstawOsoby on save. One with no stored ID is simply
             // dropped.
             if (WybranaOsobaKontaktowa.ID > 0)
             {
-                WybranaOsobaKontaktowa.Audyt.Usuniete();
+                var osoba = (OsobaKontaktowa)WybranaOsobaKontaktowa.Clone();
+                osoba.Audyt.Usuniete();
+                ListaOsobKontaktowych[ListaOsobKontaktowych.IndexOf(WybranaOsobaKontaktowa)] = osoba;
             }
             else
                 ListaOsobKontaktowych.Remove(WybranaOsobaKontaktowa);
