@@ -179,7 +179,7 @@ namespace DorvaTor.View.KONTRAHENCI
 
         public bool CanDodajAdresExecute()
         {
-            return !CzyPodglad;
+            return !CzyPodglad && RodzajeAdresow?.Count > 0 && ListaKrajow?.Count > 0;
         }
 
         /// <summary>
