@@ -48,7 +48,7 @@ namespace DorvaTor.View.KONTRAHENCI
         #region Properties
 
         /// <summary>
-        /// This starts true and is never set false here. After a cancel, WyranyAdres stays null.
+        /// This starts true and is set false by Anuluj. After a cancel, WyranyAdres stays null.
         /// </summary>
         public bool CzyWybrano = true;
 
@@ -121,6 +121,7 @@ namespace DorvaTor.View.KONTRAHENCI
         }
         private void AnulujExecute()
         {
+            CzyWybrano = false;
             var windowCollection = System.Windows.Application.Current.Windows;
             foreach (var window in windowCollection)
             {
