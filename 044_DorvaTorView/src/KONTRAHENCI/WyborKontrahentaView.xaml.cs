@@ -54,7 +54,7 @@ namespace DorvaTor.View.KONTRAHENCI
         #region Properties
 
         /// <summary>
-        /// This starts true and is never set false here. After a cancel, WybranyKontrahent keeps
+        /// This starts true and is set false by Anuluj. After a cancel, WybranyKontrahent keeps
         /// its previous value, which is null unless it was set.
         /// </summary>
         public bool CzyWybrano = true;
@@ -137,6 +137,7 @@ namespace DorvaTor.View.KONTRAHENCI
         }
         private void AnulujExecute()
         {
+            CzyWybrano = false;
             var windowCollection = System.Windows.Application.Current.Windows;
             foreach (var window in windowCollection)
             {
