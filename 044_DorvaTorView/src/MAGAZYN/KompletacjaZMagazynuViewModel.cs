@@ -966,7 +966,7 @@ namespace DorvaTor.View.MAGAZYN
         {
             // A state can be changed only on the plain items table; split and combined views are
             // rebuilt from the source, so their rows are not edited.
-            return WybranaPozycja != null && WyswietlonePozycje.TableName == TabMag.POZYCJE;
+            return WybranaPozycja != null && WyswietlonePozycje != null && WyswietlonePozycje.TableName == TabMag.POZYCJE;
         }
 
         public void ZmienStanPozycjiExecute()
@@ -1097,9 +1097,9 @@ namespace DorvaTor.View.MAGAZYN
         }
 
         /// <summary>
-        /// Enabled by the report choice alone; PobranePozycje may still be empty when it runs.
+        /// Enabled once a report is chosen and PobranePozycje has been loaded.
         /// </summary>
-        public ICommand ZapiszRaportJakoXml => new RelayCommand(ZapiszRaportJakoXmlExecute, () => WybranaReferencjaWydruku != null);
+        public ICommand ZapiszRaportJakoXml => new RelayCommand(ZapiszRaportJakoXmlExecute, () => WybranaReferencjaWydruku != null && PobranePozycje != null);
 
         public void ZapiszRaportJakoXmlExecute()
         {
