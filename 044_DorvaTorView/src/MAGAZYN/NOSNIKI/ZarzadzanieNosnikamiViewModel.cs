@@ -152,11 +152,13 @@ namespace DorvaTor.View.MAGAZYN.NOSNIKI
             // window is open.
             if (model.CzyZapisany && WybranyNosnik != null)
             {
-                // All carriers are reloaded only to find the refreshed row; the grid list itself
-                // is not replaced.
+                // All carriers are reloaded and the grid list is replaced, so the refreshed row
+                // is selected from the new list.
+                var idNosnika = WybranyNosnik.IdNosnika;
                 var noiniki = _baza.PobierzNosniki();
+                WyswietloneNosniki = noiniki.ToObservableCollection();
                 // If the carrier no longer exists, FirstOrDefault leaves the selection null.
-                WybranyNosnik = noiniki.FirstOrDefault(x => x.IdNosnika == WybranyNosnik.IdNosnika);
+                WybranyNosnik = WyswietloneNosniki.FirstOrDefault(x => x.IdNosnika == idNosnika);
             }
         }
 
