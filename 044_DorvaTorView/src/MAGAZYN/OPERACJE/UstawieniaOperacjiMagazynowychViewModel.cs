@@ -225,7 +225,7 @@ namespace DorvaTor.View.MAGAZYN.OPERACJE
         {
             get
             {
-                return new RelayCommand(() => DodajOperacjePrzedZmianaExecute(), () => true);
+                return new RelayCommand(() => DodajOperacjePrzedZmianaExecute(), () => UstawieniaDlaWybranegoStanu != null);
             }
         }
 
@@ -333,7 +333,7 @@ namespace DorvaTor.View.MAGAZYN.OPERACJE
         {
             get
             {
-                return new RelayCommand(() => DodajOperacjePoZmianieExecute(), () => true);
+                return new RelayCommand(() => DodajOperacjePoZmianieExecute(), () => UstawieniaDlaWybranegoStanu != null);
             }
         }
 
