@@ -120,10 +120,11 @@ namespace DorvaTor.View.MAGAZYN
         /// </summary>
         public void DodajPunktacjeExecute()
         {
-            // Only the two endpoints are tested, so a new range that fully encloses an existing
-            // one passes both checks (3-20 around 5-10).
+            // The start check also catches a new range that fully encloses an existing one
+            // (3-20 around 5-10).
             var czyPelnyZakresOd = WyswietlonePunktacje.Where(x =>
-                 WprowadzoneDniOd >= x.DniOd && WprowadzoneDniOd <= x.DniDo).ToList();
+                 (WprowadzoneDniOd >= x.DniOd && WprowadzoneDniOd <= x.DniDo) ||
+                 (WprowadzoneDniOd < x.DniOd && WprowadzoneDniDo > x.DniDo)).ToList();
 
             var czyPelnyZakresDo = WyswietlonePunktacje.Where(x =>
                 WprowadzoneDniDo >= x.DniOd && WprowadzoneDniDo <= x.DniDo).ToList();
