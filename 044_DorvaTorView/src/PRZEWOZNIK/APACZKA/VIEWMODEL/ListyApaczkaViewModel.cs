@@ -319,8 +319,8 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
                     .ToList();
                 StanOdpowiedziPobraniaPliku manifest =
                     _usluga.DrukujManifest(pobraneIdentyfikatory);
-                // Any status other than POBRANO ends silently: no closing number is written and
-                // nothing is printed.
+                // Any status other than POBRANO shows the returned errors: no closing number is
+                // written and nothing is printed.
                 if (manifest.Status == StatusPobraniaEtykiety.Pobrano)
                 {
                     DateTime terazXZ = DateTime.Now;
@@ -342,6 +342,12 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA.VIEWMODEL
                     Drukowanie.WydrukujDpp(manifest.Plik.Zawartosc, numerZamkniecia,
                         _ustWydruku.WysylajDppDoDrukarki, _ustWydruku.NazwaDrukarkiDpp,
                         _ustWydruku.LiczbaKopiiDpp, AdminPrefs.Instance.ProgramDoWydruku);
+                }
+                else
+                {
+                    _messageService.Show(
+                        "Przy generowaniu manifestu wystąpiły błędy:" + Environment.NewLine + manifest.Bledy.ZlaczStringi(Environment.NewLine),
+                        "Przygotowanie manifestu", MessageBoxButton.OK, MessageBoxImage.Error);
                 }
                 
             }
