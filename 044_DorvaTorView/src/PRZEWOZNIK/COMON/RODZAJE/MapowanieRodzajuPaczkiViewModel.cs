@@ -42,6 +42,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.RODZAJE
         private WartoscEnumZOpisem _wybranyInterfejs;
         private ObservableCollection<RodzajPaczkiInterfejsuBase> _wyswietloneMapowania;
         private RodzajPaczkiInterfejsuBase _wybraneMapowanie;
+        private WartoscSlownikaNazwa _rodzajWyswietlonychMapowan;
 
         #endregion
 
@@ -222,6 +223,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.RODZAJE
         {
             // Reloads the mappings of the selected package type and selects the first one, or null
             // when there are none.
+            _rodzajWyswietlonychMapowan = WybranyRodzajOpakowania;
             WyswietloneMapowania = Ustawienia.GetDlaSlownika(WybranyRodzajOpakowania.ID).ToObservableCollection();
             WybraneMapowanie = WyswietloneMapowania.FirstOrDefault();
         }
@@ -237,9 +239,8 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.RODZAJE
         /// </summary>
         public void DodajMapowanieExecute()
         {
-            // Duplicate check against the displayed list. It relies on WyswietloneMapowania having
-            // been loaded for the current package type.
-            if (WyswietloneMapowania.FirstOrDefault(x => x.Api == (InterfejsPrzewoznika)WybranyInterfejs.EnumValue) != null)
+            // Duplicate check against the stored mappings of the current package type.
+            if (Ustawienia.GetDlaSlownika(WybranyRodzajOpakowania.ID).FirstOrDefault(x => x.Api == (InterfejsPrzewoznika)WybranyInterfejs.EnumValue) != null)
             {
                 _messageService.ShowError($"Istnieje już mapowanie dla api: {WybranyInterfejs.Opis}", "Dodawanie");
                 return;
@@ -265,6 +266,8 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.RODZAJE
                 var rodzajKonwerter = generator.Konwertuj(windowModel.WybranyObiekt);
                 Ustawienia.Dodaj(WybranyRodzajOpakowania, rodzajKonwerter);
 
+                _rodzajWyswietlonychMapowan = WybranyRodzajOpakowania;
+
                 WyswietloneMapowania = Ustawienia.GetDlaSlownika(WybranyRodzajOpakowania.ID).ToObservableCollection();
                 // Selects the mapping just added, found by its interface.
                 WybraneMapowanie = WyswietloneMapowania.FirstOrDefault(x => x.Api == api);
@@ -284,13 +287,13 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.RODZAJE
         public void UsunMapowanieExecute()
         {
             // Removal needs explicit Yes; any other answer leaves the mapping in place.
-            if (_messageService.ShowQuestion($"Czy na pewno chcesz usunąć mapowanie : '{WybranyRodzajOpakowania.Nazwa}' - {WybraneMapowanie.Api} - {WybraneMapowanie.ToString()}?", "Usuwanie") != MessageBoxResult.Yes)
+            if (_messageService.ShowQuestion($"Czy na pewno chcesz usunąć mapowanie : '{_rodzajWyswietlonychMapowan.Nazwa}' - {WybraneMapowanie.Api} - {WybraneMapowanie.ToString()}?", "Usuwanie") != MessageBoxResult.Yes)
                 return;
             
             // Mappings are keyed by package type ID and interface, so this removes exactly the
             // selected entry.
-            Ustawienia.Usun(WybranyRodzajOpakowania.ID, WybraneMapowanie.Api);
-            WyswietloneMapowania = Ustawienia.GetDlaSlownika(WybranyRodzajOpakowania.ID).ToObservableCollection();
+            Ustawienia.Usun(_rodzajWyswietlonychMapowan.ID, WybraneMapowanie.Api);
+            WyswietloneMapowania = Ustawienia.GetDlaSlownika(_rodzajWyswietlonychMapowan.ID).ToObservableCollection();
             WybraneMapowanie = WyswietloneMapowania.FirstOrDefault();
         }
         #endregion
