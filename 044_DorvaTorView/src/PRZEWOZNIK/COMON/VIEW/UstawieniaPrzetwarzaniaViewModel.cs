@@ -327,7 +327,9 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
 
         public bool CanAktywujustawienieExecute()
         {
-            return (WybraneUstawienie != null) && (!WybraneUstawienie.CzyWybrane);
+            return (WybraneUstawienie != null) && (!WybraneUstawienie.CzyWybrane)
+                   && WybranaMetoda != null
+                   && _mapowania.Pometodzie(WybranaMetoda.Metoda) == WybraneUstawienie.Ustawienie.Rodzaj;
         }
 
         public void AktywujustawienieExecute()
