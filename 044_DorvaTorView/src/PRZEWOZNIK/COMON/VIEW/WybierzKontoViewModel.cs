@@ -8,8 +8,8 @@ using System.Windows.Input;
 namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
 {
    /// <summary>
-   /// The caller reads WybraneKonto after the window closes; after Anuluj it holds whatever row was
-   /// last selected, so a cancel is not told apart from a selection.
+   /// The caller reads WybraneKonto after the window closes; after Anuluj it is null, so a cancel
+   /// is told apart from a selection.
    /// </summary>
    public class WybierzKontoViewModel
     {
@@ -61,10 +61,11 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.VIEW
         }
 
         /// <summary>
-        /// Closes the same way as WybierzKonto and does not clear WybraneKonto.
+        /// Closes the same way as WybierzKonto after clearing WybraneKonto.
         /// </summary>
         public void AnulujExecute()
         {
+            WybraneKonto = null;
             WindowCollection windows = Application.Current.Windows;
             for (int i = 0; i < windows.Count; i++)
             {
