@@ -68,7 +68,9 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
 
         public void WyszukajOdbiorceExecute()
         {
-            WyswietlonyList.Odbiorca = WyszukajOdbiorceWZrodle();
+            var odbiorca = WyszukajOdbiorceWZrodle();
+            if (odbiorca != null)
+                WyswietlonyList.Odbiorca = odbiorca;
         }
 
         /// <summary>Właściwość kojarząca metodę WybierzSposobDostawy z guzikiem przy polu SposobDostawy</summary>
@@ -141,7 +143,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
 
         private OdbiorcaCzechLogistic WyszukajOdbiorceWZrodle()
         {
-            // Null means no recipient was picked. The caller still assigns it, which clears
+            // Null means no recipient was picked. The caller then keeps the current
             // Odbiorca. A non-null result must be an OdbiorcaCzechLogistic.
             var wyszukiwarka = WyszukajKontrahenta(WyswietlonyList.MetodaEksportu);
             if (wyszukiwarka == null)
