@@ -312,7 +312,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
         {
             // Only ticked rows are printed; with none ticked the user is told and nothing is sent
             // to the printer.
-            var zaznaczoneListy = WyswietloneListy.Where(x => x.Zaznaczony).ToList();
+            var zaznaczoneListy = WyswietloneListy?.Where(x => x.Zaznaczony).ToList() ?? new List<ListZeZbioruCzechLogistic>();
             if (!zaznaczoneListy.Any())
             {
                 _messageService.ShowError("Najpierw zaznacz pozycje do wydruku.", "Drukowanie LP");
