@@ -42,7 +42,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
             Komunikaty = komunikaty;
             // Works on a copy of the parcels so edits reach the shipment only through
             // Zatwierdzone.
-            WyswietlonePodpaczki = list.Podpaczki.ToObservableCollection();
+            WyswietlonePodpaczki = list.Podpaczki.Select(p => KopiaPodpaczki(p)).ToList().ToObservableCollection();
             DostepneFormyZwrotuPobrania = Enum.GetValues(typeof(FormaZwrotuPobraniaDelta)).Cast<FormaZwrotuPobraniaDelta>().ToList()
                 .ToObservableCollection();
             DostepneZastrzezeniaNaDzien = Enum.GetValues(typeof(ZastrzezenieDoreczeniaNaDzienDelta)).Cast<ZastrzezenieDoreczeniaNaDzienDelta>().ToList()
@@ -60,6 +60,24 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
             WyswietlonePodpaczki = new ObservableCollection<PodpaczkaDelta>();
             DostepneFormyZwrotuPobrania = new ObservableCollection<FormaZwrotuPobraniaDelta>();
             DostepneZastrzezeniaNaDzien = new ObservableCollection<ZastrzezenieDoreczeniaNaDzienDelta>();
+        }
+
+        private static PodpaczkaDelta KopiaPodpaczki(PodpaczkaDelta p)
+        {
+            return new PodpaczkaDelta()
+            {
+                Id = p.Id,
+                IdListu = p.IdListu,
+                NumerPodpaczki = p.NumerPodpaczki,
+                WagaGabarytowa = p.WagaGabarytowa,
+                Waga = p.Waga,
+                Dlugosc = p.Dlugosc,
+                Szerokosc = p.Szerokosc,
+                Wysokosc = p.Wysokosc,
+                CzyKsztalt = p.CzyKsztalt,
+                Rodzaj = p.Rodzaj,
+                NumerZewnetrzny = p.NumerZewnetrzny,
+            };
         }
 
         #region Właściwości formularza przesyłki paczki kurierskiej
