@@ -511,7 +511,11 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER.VIEWMODEL
             // After the account list is reloaded, the same account is kept by Id because the
             // objects are new instances. If it was removed, or none was chosen, the default
             // account is used instead. This can leave the selection null.
+            KontoDelta poprzednieKonto = WybraneKonto;
             WybraneKonto = WybraneKonto != null ? DostepneKonta.FirstOrDefault(x => x.Id == WybraneKonto.Id) : DostepneKonta.FirstOrDefault(x => x.CzyDomyslne);
+            // Shipments of an account that is no longer selected are cleared.
+            if (WybraneKonto == null || poprzednieKonto == null || !object.Equals(WybraneKonto.Id, poprzednieKonto.Id))
+                WyswietloneListy = new ObservableCollection<ListDelta>();
             
             // The service is bound to one API key, so it is rebuilt whenever the selected account
             // may have changed.
