@@ -78,7 +78,20 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
             this.WyswietlonyList = list;
             // The grid edits a copy of the list's packages. The list itself is updated only in
             // Zatwierdzone, so closing without approval leaves it unchanged.
-            this.WyswietlonePodpaczki = new ObservableCollection<PodpaczkaDhlParcelShop>(list.Podpaczki);
+            this.WyswietlonePodpaczki = new ObservableCollection<PodpaczkaDhlParcelShop>(list.Podpaczki.Select(p => new PodpaczkaDhlParcelShop()
+            {
+                Id = p.Id,
+                IdListu = p.IdListu,
+                IdHistorii = p.IdHistorii,
+                Typ = p.Typ,
+                Numer = p.Numer,
+                Waga = p.Waga,
+                Dlugosc = p.Dlugosc,
+                Szerokosc = p.Szerokosc,
+                Wysokosc = p.Wysokosc,
+                CzyNiestandard = p.CzyNiestandard,
+                Liczba = p.Liczba
+            }));
         }
 
         /// <summary>
