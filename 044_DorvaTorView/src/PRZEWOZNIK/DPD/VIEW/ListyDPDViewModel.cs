@@ -111,6 +111,8 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD.VIEW
 
             FiltryDaty = new ObservableCollection<string>();
 
+            WyswietloneListy = new ObservableCollection<ListDPD>();
+
             Filtry = new FiltryAplikacji();
 
             DostepneMetodyListuRecznego = new ObservableCollection<MetodaEksportu>
