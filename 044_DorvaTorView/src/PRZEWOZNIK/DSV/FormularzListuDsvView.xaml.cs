@@ -79,6 +79,11 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
                         vm.WyswietloneAdr.Clear();
                         vm.WybranyAdr = null;
                     }
+                    else
+                    {
+                        // Entries are kept, so the flag is set back on the edited row.
+                        DhPaczkiDsv.SetCellValue(e.RowHandle, e.Column, true);
+                    }
                 }
             }
         }
