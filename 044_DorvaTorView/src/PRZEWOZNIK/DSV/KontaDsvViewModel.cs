@@ -134,12 +134,12 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
         public System.Windows.Input.ICommand WybranoKonto => new RelayCommand(WybranoKontoExecute, () => true);
 
         /// <summary>
-        /// Loads the selected account's parties into the grid and clears the row selection; this
-        /// throws if no account is selected.
+        /// Loads the selected account's parties into the grid and clears the row selection; with
+        /// no account selected the grid is emptied.
         /// </summary>
         public void WybranoKontoExecute()
         {
-            PodmiotyDlaKonta = WybraneKonto.Podmioty.ToObservableCollection();
+            PodmiotyDlaKonta = WybraneKonto?.Podmioty.ToObservableCollection() ?? new ObservableCollection<PodmiotDsv>();
             WybranyPodmiotKonta = null;
         }
 
