@@ -21,7 +21,15 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
         /// </summary>
         public static readonly DependencyProperty WyswietloneProperty = DependencyProperty.Register(nameof(Wyswietlone), typeof(ObservableCollection<PodmiotDsv>), typeof(PodmiotyDsvView), new FrameworkPropertyMetadata());
 
-        public static readonly DependencyProperty WyswietloneListProperty = DependencyProperty.Register(nameof(WyswietloneList), typeof(List<PodmiotDsv>), typeof(PodmiotyDsvView), new FrameworkPropertyMetadata());
+        public static readonly DependencyProperty WyswietloneListProperty = DependencyProperty.Register(nameof(WyswietloneList), typeof(List<PodmiotDsv>), typeof(PodmiotyDsvView), new FrameworkPropertyMetadata(OnWyswietloneListPropertyChanged));
+
+        private static void OnWyswietloneListPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            if (e.NewValue is List<PodmiotDsv> lista)
+            {
+                ((PodmiotyDsvView)d)._wyswietlone = lista.ToObservableCollection();
+            }
+        }
 
         public static readonly DependencyProperty WybranyProperty = DependencyProperty.Register(nameof(Wybrany), typeof(PodmiotDsv), typeof(PodmiotyDsvView), new FrameworkPropertyMetadata());
 
