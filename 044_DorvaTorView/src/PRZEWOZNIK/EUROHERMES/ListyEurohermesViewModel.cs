@@ -130,7 +130,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                 OnPropertyChanged(nazwa);
         }
 
-        private ObservableCollection<ListEurohermes> _wyswietloneListy;
+        private ObservableCollection<ListEurohermes> _wyswietloneListy = new ObservableCollection<ListEurohermes>();
         /// <summary>
         /// Powinny abyć pobrane przez <see cref="PobierzListyExecute()"/>
         /// </summary>
