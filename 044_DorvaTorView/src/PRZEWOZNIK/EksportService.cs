@@ -435,6 +435,8 @@ namespace DorvaTor.View.PRZEWOZNIK
                 KontaPaczkomaty kontaPaczkomat = _historia.PobierzUstawienieAktualnegoProfilu<KontaPaczkomaty>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.InPostPaczkomaty);
                 IKontaDostepowe kd = kontaPaczkomat;
                 ModelSTD.INTERFEJSY.IKontoDostepowe kontoIdKlasa = WybierzKonto(metoda, kd, paczka);
+                if (kontoIdKlasa == null)
+                    throw new KomunikatException("Brak wprowadzonego konta dla serwisu InPost");
                 KontoPaczkomaty konfiguracjaPaczkomat = kontaPaczkomat.GetKonto(kontoIdKlasa.Id);
                 if (!PACZKOMATY.EksportService.ZapiszList(paczka, _historia, zEdycja, konfiguracjaPaczkomat, UstawieniaWydrukuPaczkomaty.Odczytaj(), metoda, _windowService, _messageService, _bazaUstawienPlikowych, _wyszukiwarkaKontrahentow, _kontaAllegro, _zapisywarkaDanychListu))
                 {
@@ -757,6 +759,10 @@ namespace DorvaTor.View.PRZEWOZNIK
                     {
                         wynik = false;
                     }
+                }
+                else
+                {
+                    wynik = true;
                 }
 
             }
