@@ -42,9 +42,13 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.KONWERTERY_VIEW
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // The checked state is not used: every call, unchecking included, returns the enum for
+            // Unchecking writes nothing back; checking returns the enum for
             // the parameter.
             var bool1 = (bool)value;
+            if (!bool1)
+            {
+                return Binding.DoNothing;
+            }
             if (parameter as string == "1")
             {
                 return UslugaDoreczenia.Domowe;
