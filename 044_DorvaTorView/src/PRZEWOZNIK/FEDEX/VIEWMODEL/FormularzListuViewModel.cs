@@ -1184,7 +1184,8 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         {
             // When no single parcels exist yet, the table counts are turned into records so the
             // sub-window has something to edit.
-            if (!List.Paczki.Any())
+            bool czyWygenerowane = !List.Paczki.Any();
+            if (czyWygenerowane)
             {
                 List<RekordPaczkiFedEx> pacziki = ZliczPaczki();
                 List.SetPaczki(pacziki);
@@ -1201,6 +1202,11 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
                 //Zastąpienie paczek w liście
                 List.SetPaczki(podpaczki.ZapisanePaczki);
                 PokazPaczkiNaTabeli(List.Paczki);
+            }
+            else if (czyWygenerowane)
+            {
+                //Records generated from the table are dropped, so the table counts apply again
+                List.SetPaczki(new List<RekordPaczkiFedEx>());
             }
         }
 
