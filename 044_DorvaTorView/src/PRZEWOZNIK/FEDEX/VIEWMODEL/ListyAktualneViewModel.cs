@@ -338,6 +338,11 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
         }
         public void PobierzNumeryDppExecute()
         {
+            if (this.WybraneKonto is null)
+            {
+                throw new KomunikatException("Należy najpierw wybrać konto");
+            }
+
             var zaznaczone = this.WyswietloneListy.Where(z => z.Zaznaczony).ToList();
             if (zaznaczone != null && zaznaczone.Any())
             {
