@@ -683,13 +683,13 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS.VIEWMODEL
 			bool zamowiono = false;
 			bool zakoncz = false;
 			string informacja = string.Empty;
-			var domyslneDane = WybraneKonto.DaneZamawianiaKuriera;
+			var domyslneDane = WybraneKonto.DaneZamawianiaKuriera ?? new ZamowienieKurieraGeis();
 			var zamowienie = new ZamowienieKurieraGeis
 			{
 				Kanal = domyslneDane.Kanal,
 				DaneKontaktowe = domyslneDane?.DaneKontaktowe ?? new KontaktGeis(),
 				PodjecieOd = DateTime.Today.AddHours(domyslneDane.PodjecieOd.Hour).AddMinutes(domyslneDane.PodjecieOd.Minute),
-				PodjecieDo = DateTime.Today.AddHours(domyslneDane.PodjecieDo.Value.Hour).AddMinutes(domyslneDane.PodjecieDo.Value.Minute),
+				PodjecieDo = domyslneDane.PodjecieDo.HasValue ? DateTime.Today.AddHours(domyslneDane.PodjecieDo.Value.Hour).AddMinutes(domyslneDane.PodjecieDo.Value.Minute) : (DateTime?)null,
 				LiczbaOpakowan = domyslneDane.LiczbaOpakowan,
 				CalkowitaWaga = domyslneDane.CalkowitaWaga,
 				Uwagi = domyslneDane.Uwagi
