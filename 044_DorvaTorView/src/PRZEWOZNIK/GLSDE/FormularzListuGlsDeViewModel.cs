@@ -392,9 +392,13 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
 
         public void WyszukajOdbiorceExecute()
         {
-           // The recipient is replaced even when the search yields null, which clears the current
-           // recipient.
-           WyswietlonyList.Odbiorca =  WyszukajOdbiorceWZrodle();
+           // The recipient is replaced only when the search yields a result, so a cancelled or
+           // empty search keeps the current recipient.
+           var odbiorca = WyszukajOdbiorceWZrodle();
+           if (odbiorca != null)
+           {
+               WyswietlonyList.Odbiorca = odbiorca;
+           }
         }
         public ICommand WybranoPaczke =>
             new RelayCommand(WybranoPaczkeExecute, CanWybranoPaczkeExecute);
