@@ -151,11 +151,14 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
                 response.IdListuHistoria = list.ID;
                 response.NadanyList = list;
                 _zapisywarka.ZapiszKomunikaty(list.ID, response.GetStanKomunikacji());
-                // Labels are stored and printed only when printing on export is enabled and at
-                // least one file came back. With printing off, no label is saved here.
-                if (ustawieniaWydruku.DrukujEtykietePrzyEksporcie && response.Pliki.Any())
+                // Labels are stored whenever at least one file came back, and printed only when
+                // printing on export is enabled.
+                if (response.Pliki.Any())
                 {
                     _zapisywarka.ZapiszEtykiete(list.ID, response.Pliki);
+                }
+                if (ustawieniaWydruku.DrukujEtykietePrzyEksporcie && response.Pliki.Any())
+                {
                     for (int x = 0; x < response.Pliki.Count; x++)
                     {
                         // Each file gets its own name with an index suffix, so a list with several
