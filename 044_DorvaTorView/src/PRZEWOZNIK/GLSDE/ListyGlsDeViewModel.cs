@@ -219,7 +219,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
 
         private bool CanPobierzListyExecute()
         {
-            return true;
+            return WybraneKonto != null;
         }
 
         private void PobierzListyExecute()
