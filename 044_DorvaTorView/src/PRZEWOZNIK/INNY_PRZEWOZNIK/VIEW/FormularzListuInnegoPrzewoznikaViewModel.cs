@@ -31,9 +31,17 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
             this.CzyTrybEdycji = true;
             this.CzyPominiety = true;
             WyswietlonyList = list;
-            // Copies the parcels into a new collection, so removing rows does not change
+            // Copies each parcel into a new collection, so editing or removing rows does not change
             // list.Podpaczki until the form is confirmed.
-            WyswietlonePodpaczki = list.Podpaczki.ToObservableCollection();
+            WyswietlonePodpaczki = new ObservableCollection<PodpaczkaInnegoPrzewoznika>(list.Podpaczki.Select(p => new PodpaczkaInnegoPrzewoznika()
+            {
+                Waga = p.Waga,
+                Rodzaj = p.Rodzaj,
+                Dlugosc = p.Dlugosc,
+                Szerokosc = p.Szerokosc,
+                Wysokosc = p.Wysokosc,
+                CzyKsztalt = p.CzyKsztalt,
+            }));
             DostepniPrzewoznicy = przewoznicy.ToObservableCollection();
             DostepneRodzajePrzesylki = rodzajePrzesylki.ToObservableCollection();
             DostepneRodzajePodpaczki = rodzajePodpaczki.ToObservableCollection();
