@@ -53,7 +53,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
 
             ListInPostShipX list = doEksportu.GetListInPostShipX(metoda, wybraneKonto, bazaUstawienPlikowych, kontaAllegro, wybGabaryt);
             list.ZapiszDaneZrodla(doEksportu.GetDaneObiektuEksportowalnego(), wybraneKonto);
-            var stan = ZapiszList(list, historia, czyEdycja, doEksportu.CzyDokumentZbiorczy(), ustawienia, wybraneKonto, ustWydruku,
+            var stan = ZapiszList(ref list, historia, czyEdycja, doEksportu.CzyDokumentZbiorczy(), ustawienia, wybraneKonto, ustWydruku,
                 windowService, katalogZapisuEtykiet, messageService, wyszukiwarkaKontrahentow, zapisywarka, wyborOpakowan, bazaUstawien);
 
             if ((stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList) ||
@@ -81,6 +81,17 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
         /// label.
         /// </summary>
         public static StanPrzygotowaniaListu ZapiszList(ListInPostShipX list, Historia historia, bool czyEdycja,
+            bool czyDoZbioruDokumentow, KontaInPostShipX ustawienia, KontoInPostShipX wybraneKonto,
+            UstawieniaWydrukuInPostShipX ustWydruku, IWindowService windowService, string katalogZapisuEtykiet,
+            IMessageBoxService messageService,
+            IWyszukiwarkaKontrahentowWZrodlach wyszukiwarkaKontrahentow, IZapisywanieDanychListu zapisywarka,
+            IWyborOpakowan wyborOpakowan, IBazaUstawien bazaUstawien)
+        {
+            return ZapiszList(ref list, historia, czyEdycja, czyDoZbioruDokumentow, ustawienia, wybraneKonto, ustWydruku,
+                windowService, katalogZapisuEtykiet, messageService, wyszukiwarkaKontrahentow, zapisywarka, wyborOpakowan, bazaUstawien);
+        }
+
+        private static StanPrzygotowaniaListu ZapiszList(ref ListInPostShipX list, Historia historia, bool czyEdycja,
             bool czyDoZbioruDokumentow, KontaInPostShipX ustawienia, KontoInPostShipX wybraneKonto,
             UstawieniaWydrukuInPostShipX ustWydruku, IWindowService windowService, string katalogZapisuEtykiet,
             IMessageBoxService messageService,
