@@ -315,11 +315,11 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
         public ICommand GenerujDokumentPrzekazaniaPaczek
             => new RelayCommand(GenerujDokumentPrzekazaniaPaczekExecute, CanGenerujDokumentPrzekazaniaPaczekExecute);
         /// <summary>
-        /// Enabled whenever the grid has rows. The execute method itself checks that at least one
-        /// row is ticked.
+        /// Enabled whenever an account is chosen and the grid has rows. The execute method itself
+        /// checks that at least one row is ticked.
         /// </summary>
         private bool CanGenerujDokumentPrzekazaniaPaczekExecute()
-            => WyswietloneListy?.Any() == true;
+            => WybraneKonto != null && WyswietloneListy?.Any() == true;
         private void GenerujDokumentPrzekazaniaPaczekExecute()
         {
             var zaznaczone = WyswietloneListy.Where(x => x.Zaznaczony).ToList();
