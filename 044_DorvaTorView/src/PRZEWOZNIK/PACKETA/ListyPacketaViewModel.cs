@@ -325,7 +325,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
 
         public ICommand WydrukZaznaczonych => new RelayCommand(WydrukZaznaczonychExecute, CanWydrukZaznaczonychExecute);
 
-        private bool CanWydrukZaznaczonychExecute() => true;
+        private bool CanWydrukZaznaczonychExecute() => WyswietloneListy != null;
 
         private void WydrukZaznaczonychExecute()
         {
