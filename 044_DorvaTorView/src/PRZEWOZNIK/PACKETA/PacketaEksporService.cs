@@ -163,6 +163,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
                                 {
                                     czyZapisac = true;
                                     wykonujZapis = true;
+                                    czyOdswiezycList = false;
                                 }
                                 break;
                             case BrakListuPacketaCoDalej.ZapiszPrzerwij:
