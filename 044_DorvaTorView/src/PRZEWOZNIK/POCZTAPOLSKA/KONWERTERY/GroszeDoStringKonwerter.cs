@@ -19,7 +19,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY
             decimal wartoscGosze = int.Parse(value.ToString());
             decimal wartoscPlnie = wartoscGosze / 100;
 
-            return string.Format("{0:0.00}", wartoscPlnie);
+            return string.Format(culture, "{0:0.00}", wartoscPlnie);
         }
 
         /// <summary>
