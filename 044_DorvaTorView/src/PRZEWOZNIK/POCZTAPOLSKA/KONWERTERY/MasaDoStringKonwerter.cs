@@ -19,7 +19,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY
             decimal wartoscGram = (int)value;
             decimal wartoscKg = wartoscGram / 1000;
 
-            return $"{wartoscKg:0.00}";
+            return wartoscKg.ToString("0.00", culture);
         }
 
         /// <summary>
