@@ -150,6 +150,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this._powiadomienia = powiadomienia;
       this._zapisywarka = ZapisywanieDanychListuFactory.GetDlaPP(this._historia, this._historia);
       this.WybraneKonto = this._set.GetDomyslne();
+      this.CzyTrybIwd = this.Filtry.PocztaCzyTrybIwdWlaczony;
       if (this.WybraneKonto != null)
       {
         // An account error is shown rather than thrown, so the screen still opens with empty
@@ -449,7 +450,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
                     "1. Wybierz urząd nadania z listy rozwijanej.",
                     "2. Jeżeli na liście nie ma urzędów nadania to przeładuj konto (przełącz) aby ponownie pobrały się urzędy z konta EN."
         });
-      this.WybranyZbior.urzadNadania = this.WybranyUrzadNadania.Id;
+      this.WybranyZbior.urzadNadania = this.WybranyUrzadNadania?.Id ?? this.WybranyZbior.urzadNadania;
       // The set list is reloaded only when the service accepts the update.
       if (!this._usluga.AktualizujDaneBuforu(this.WybranyZbior))
         return;
