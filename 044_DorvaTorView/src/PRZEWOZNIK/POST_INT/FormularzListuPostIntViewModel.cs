@@ -129,9 +129,10 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
 
         public void WyszukajOdbiorceExecute()
         {
-            // Overwrites the recipient even when the search returns null, so a cancelled or empty
-            // search clears the current recipient.
-            WyswietlonyList.Odbiorca = WyszukajOdbiorceWZrodle();
+            // A cancelled or empty search returns null and leaves the current recipient in place.
+            var odbiorca = WyszukajOdbiorceWZrodle();
+            if (odbiorca != null)
+                WyswietlonyList.Odbiorca = odbiorca;
         }
 
         private OdbiorcaPostInt WyszukajOdbiorceWZrodle()
