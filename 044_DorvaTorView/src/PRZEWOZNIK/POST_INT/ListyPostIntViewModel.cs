@@ -113,6 +113,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POST_INT
             this._ustWydruku = this._bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuPostInt>("post_int_ustawienia_wydruku.xml");
 
             this.DostepneKonta = this._ustawienia.Konta.ToObservableCollection();
+            this.WyswietloneListy = new ObservableCollection<WyswietlanyListPostInt>();
             // The account marked as default is preselected and its API client is built right away.
             // When no account is marked default, _api stays unset until the user picks one.
             this.WybraneKonto = this.DostepneKonta.FirstOrDefault(x => x.CzyDomyslne);
