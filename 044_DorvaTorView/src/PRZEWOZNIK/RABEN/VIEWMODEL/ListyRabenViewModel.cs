@@ -334,7 +334,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL
         }
         bool CanWydrukWybranegoExecute()
         {
-            return WybranyList != null;
+            return WybranyList != null && WybraneKonto != null;
         }
         void WydrukWybranegoExecute()
         {
