@@ -181,9 +181,9 @@ namespace DorvaTor.View.PRZEWOZNIK.RHENUS.VIEWMODEL
                     var listaStatusowWPliku = ImportStatusuService.OdczytajPlik(plik);
                     var wynikAktualizacji = ImportStatusuService.ZapiszStatusy(_historia, listaStatusowWPliku);
                     listaStatusow.AddRange(wynikAktualizacji);
-                    // Only the first result of each file decides whether the source XML is
-                    // deleted, and an empty result list throws here.
-                    if (wynikAktualizacji[0].CzyZaktualizowano)
+                    // The source XML is deleted only when it yielded statuses and every one of
+                    // them was updated.
+                    if (wynikAktualizacji.Any() && wynikAktualizacji.All(x => x.CzyZaktualizowano))
                     {
                         File.Delete(plik);
                     }
