@@ -188,10 +188,10 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
             {
                 for (int i = 0; i < this.Konta.Count; i++)
                 {
-                    if (this.Konta[i].Id == this.WybraneKonto.Id)
+                    if (ReferenceEquals(this.Konta[i], this.WybraneKonto))
                     {
                         this.Konta.RemoveAt(i);
-                        // Only the first entry with the selected Id is removed; later duplicates
+                        // Only the selected entry is removed; other entries with the same Id
                         // stay.
                         break;
                     }
