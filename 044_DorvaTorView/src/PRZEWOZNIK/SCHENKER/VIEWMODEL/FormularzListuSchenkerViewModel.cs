@@ -117,7 +117,9 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
 		public ICommand WyszukajOdbiorce => new RelayCommand(WyszukajOdbiorceExecute, () => true);
 		public void WyszukajOdbiorceExecute()
 		{
-			WyswietlonyList.Odbiorca = WyszukajOdbiorceWZrodle();
+			KontrahentSchenker? odbiorca = WyszukajOdbiorceWZrodle();
+			if (odbiorca != null)
+				WyswietlonyList.Odbiorca = odbiorca;
 		}
 
 		private KontrahentSchenker? WyszukajOdbiorceWZrodle()
