@@ -350,10 +350,18 @@ namespace DorvaTor.View.PRZEWOZNIK.SCHENKER.VIEWMODEL
 			// formatting, so a reprint passes it back to the server exactly as received.
 			string numerZamkniecia = wynik.NumerZdn.ToString(CultureInfo.InvariantCulture);
 
-			// The document is printed before the closure is saved. A print that fails without
-			// throwing still lets the records be marked as closed, and the reprint command can
+			// The document is printed before the closure is saved. A print that fails still lets
+			// the records be marked as closed, and the reprint command can
 			// fetch it again later.
-			DrukujManifest(numerZamkniecia);
+			try
+			{
+				DrukujManifest(numerZamkniecia);
+			}
+			catch (Exception ex)
+			{
+				Loger.Instance.ZalogujBlad(ex);
+				WyswietlenieBleduService.Wyswietl(ex);
+			}
 
 			List<int> idRekordow = listy.Select(x => x.ID).ToList();
 			_historia.SetStatusZamkniecia(idRekordow, dataZamkniecia, numerZamkniecia);
