@@ -80,7 +80,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
 
             // The form edits a separate collection of goods lines; the list itself keeps its old
             // lines until the edit is confirmed.
-            WyswietloneTowary = list.ListaTowarowa.ToObservableCollection();
+            WyswietloneTowary = new ObservableCollection<TowarSkyLogictic>(list.ListaTowarowa.Select(t => KopiujTowar(t)));
             DostepneTypyDostawy = EnumExtension.GetObservableCollection<TypDostawySkyLogistic>();
         }
         #endregion
@@ -162,6 +162,22 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC.VIEWMODEL
             towar.Uwagi = WybranyTowar.Uwagi;
             towar.Codcn = WybranyTowar.Codcn;
             WyswietloneTowary.Add(towar);
+        }
+
+        private static TowarSkyLogictic KopiujTowar(TowarSkyLogictic zrodlo)
+        {
+            TowarSkyLogictic towar = new TowarSkyLogictic();
+            towar.DeklarowanaWartosc = zrodlo.DeklarowanaWartosc == null ? null : new WartoscSkyLogistic { Waluta = zrodlo.DeklarowanaWartosc.Waluta, Kwota = zrodlo.DeklarowanaWartosc.Kwota };
+            towar.Pobranie = zrodlo.Pobranie == null ? null : new WartoscSkyLogistic { Waluta = zrodlo.Pobranie.Waluta, Kwota = zrodlo.Pobranie.Kwota };
+            towar.KursDeklarowanejWartosci = zrodlo.KursDeklarowanejWartosci;
+            towar.KursEUR = zrodlo.KursEUR;
+            towar.KursPobrania = zrodlo.KursPobrania;
+            towar.Nazwa = zrodlo.Nazwa;
+            towar.Waga = zrodlo.Waga;
+            towar.Liczba = zrodlo.Liczba;
+            towar.Uwagi = zrodlo.Uwagi;
+            towar.Codcn = zrodlo.Codcn;
+            return towar;
         }
         #endregion
         #region Commands
