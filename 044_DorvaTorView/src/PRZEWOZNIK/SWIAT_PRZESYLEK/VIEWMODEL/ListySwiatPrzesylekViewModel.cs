@@ -142,6 +142,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SWIAT_PRZESYLEK.VIEWMODEL
             DataDo = DateTime.Today;
             FiltrPobierania = new ObservableCollection<string>();
             DostepneKonta = new ObservableCollection<KontoSwiatPrzesylek>();
+            WyswietloneListy = new ObservableCollection<ListSwiatPrzesylek>();
         }
 
         #endregion Konstruktory
