@@ -50,6 +50,11 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.KONWERTERY_VIEW
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
+            if (!(value is bool && (bool)value))
+            {
+                return Binding.DoNothing;
+            }
+
             if ((parameter as string) == "1")
             {
                 return UslugaDoreczenia.Retail;
