@@ -28,7 +28,7 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA
             String numerWygenerowany = String.Empty;
             Boolean koniec = false;
 
-            ListTba przygotowanyList = null;
+            ListTba przygotowanyList = new ListTba();
             przygotowanyList.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), null);
 
             do
