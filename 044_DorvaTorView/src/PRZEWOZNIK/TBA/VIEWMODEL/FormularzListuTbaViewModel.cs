@@ -854,12 +854,13 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL
         private void WyswietlPodpaczkiExecute()
         {
             // The sub-dialog edits List.Paczki, so an empty list is first filled from the
-            // counters. These packages stay in List even if the sub-dialog is closed without
-            // saving.
+            // counters. If the sub-dialog is closed without saving, the list is emptied again.
+            var czyWypelnionoZLicznikow = false;
             if (!List.Paczki.Any())
             {
                 var paczkiDoDodania = ZliczPaczki();
                 List.SetPaczki(paczkiDoDodania);
+                czyWypelnionoZLicznikow = true;
             }
 
             // Passing !CzyMozliwaEdycja opens the sub-dialog read-only in preview mode.
@@ -876,6 +877,10 @@ namespace DorvaTor.View.PRZEWOZNIK.TBA.VIEWMODEL
                 // CzyTabelaWagTylkoDoOdczytu. The flag becomes read-only now that the list has
                 // packages.
                 PokazPaczkiNaTabeli(List.Paczki);
+            }
+            else if (czyWypelnionoZLicznikow)
+            {
+                List.SetPaczki(new List<PaczkaTba>());
             }
         }
 
