@@ -23,10 +23,11 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.AUTORYZACJA
     {
         readonly string _redirectUrl;
         readonly string _baseUrl;
+        readonly Task _inicjalizacjaPrzegladarki;
         private const string WYLOGUJ = "https://www.ups.com/lasso/logout?returnto=https%3A%2F%2Fwww.ups.com%2Fus%2Fen%2FHome.page";  // adres spod ktorego nastepuje wylogowanie
         private const string WYLOGOWANO = "https://www.ups.com/us/en/Home.page"; // adres po wylogowaniu
         /// <summary>
-        /// Waits synchronously for the WebView2 environment so the browser uses the application's
+        /// Creates the WebView2 environment asynchronously so the browser uses the application's
         /// cache folder; failures are only logged, and navigation then falls back to setting
         /// Source.
         /// </summary>
@@ -40,17 +41,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.AUTORYZACJA
                 katalogCacheDir.Create();
             }
 
-            try
-            {
-                Task<CoreWebView2Environment> task = CoreWebView2Environment.CreateAsync(null, katalogCache, null);
-                task.Wait();
-                CoreWebView2Environment cwv2Environment = task.Result;
-                Przegladarka.EnsureCoreWebView2Async(cwv2Environment);
-            }
-            catch (Exception ex)
-            {
-                Loger.Instance.ZalogujBlad(ex);
-            }
+            _inicjalizacjaPrzegladarki = InicjujPrzegladarkeAsync(katalogCache);
 
             _redirectUrl = redirectUrl;
             Przegladarka.NavigationStarting += WebBrowserOnNavigationStarting;
@@ -74,12 +65,16 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.AUTORYZACJA
             TxtUrl.Text = e.Uri;
                 var navigacjaDo = e.Uri;
                 // The sign-in succeeded once the browser heads to the redirect address with a
-                // code; the code is that address with the prefix and the "&scope=" marker removed.
+                // code; the code is that address with the prefix and everything from "&scope=" removed.
                 string czescUdanejAutoryzacji = _redirectUrl + "?code=";
                 if (navigacjaDo.Contains(czescUdanejAutoryzacji))
                 {
                     KodAutoryzacji = navigacjaDo.Replace(czescUdanejAutoryzacji, "");
-                    KodAutoryzacji = KodAutoryzacji.Replace("&scope=", "");
+                    int indeksScope = KodAutoryzacji.IndexOf("&scope=", StringComparison.Ordinal);
+                    if (indeksScope >= 0)
+                    {
+                        KodAutoryzacji = KodAutoryzacji.Substring(0, indeksScope);
+                    }
                     if (!string.IsNullOrWhiteSpace(KodAutoryzacji))
                     {
                         // After the code is captured the courier session is logged out, and
@@ -98,9 +93,23 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.AUTORYZACJA
         /// <summary>
         /// The first page opens on Loaded, after the control is in the visual tree.
         /// </summary>
-        private void WvLoaded(object sender, RoutedEventArgs e)
+        private async void WvLoaded(object sender, RoutedEventArgs e)
         {
+            await _inicjalizacjaPrzegladarki;
             NawigujDo(_baseUrl);
+        }
+
+        private async Task InicjujPrzegladarkeAsync(string katalogCache)
+        {
+            try
+            {
+                CoreWebView2Environment cwv2Environment = await CoreWebView2Environment.CreateAsync(null, katalogCache, null);
+                Przegladarka.EnsureCoreWebView2Async(cwv2Environment);
+            }
+            catch (Exception ex)
+            {
+                Loger.Instance.ZalogujBlad(ex);
+            }
         }
 
         public string KodAutoryzacji { get; private set; }
