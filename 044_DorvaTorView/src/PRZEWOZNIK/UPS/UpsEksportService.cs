@@ -56,11 +56,10 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
             }
             else
             {
-                // Without an account a blank KontoUps and a directly built client are used, and
-                // _zapisywarka stays null, so a successful save would fail when messages and
-                // labels are stored.
+                // Without an account a blank KontoUps and a directly built client are used.
                 _konto = new KontoUps();
                 _client = new UpsApiService(_konto);
+                _zapisywarka = zapisywarka;
             }
         }
 
