@@ -39,8 +39,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
         
         public UpsService(KontoUps konto, IZapisywanieDanychListu zapisywarka)
         {
-            // With a null account a blank KontoUps is used and no saver is set, so any successful
-            // send later dereferences a null _zapisywarka.
+            // With a null account a blank KontoUps is used.
             if (konto != null)
             {
                 this._konto = konto;
@@ -51,6 +50,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
             {
                 this._konto = new KontoUps();
                 this._client = new UpsApiService(this._konto);
+                this._zapisywarka = zapisywarka;
             }
         }
 
