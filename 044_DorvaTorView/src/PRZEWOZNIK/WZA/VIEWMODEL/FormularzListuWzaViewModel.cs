@@ -277,6 +277,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
 			// same Nazwa; names it no longer offers are silently dropped here, without the warning
 			// ZmianaUslugiExecute gives.
 			WybraneUslugiDodatkowe = DostepneUslugiDodatkowe.Where((DostepnaUslugaDodatkowaWza x) => list.UslugiDodatkowe.Contains(x.Nazwa)).ToList().ToObservableCollection();
+			CzyPokazacUslugiDodatkowe = DostepneUslugiDodatkowe.Any();
 			CzyNoweAPI = czyNoweAPI;
 		}
 
