@@ -632,7 +632,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                     execute: DodajUsugeDodatkowaExecute,
                     canExecute: () =>
                     {
-                        return WybranaUslugaDodatkowaDlaDostawy != null;
+                        return WybranaUslugaDodatkowaDlaDostawy != null && WybranaZapisanaUslugaDostawy != null;
                     });
             }
         }
@@ -665,15 +665,15 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                     execute: UsunUslugeDodatkowaExecute,
                     canExecute: () =>
                     {
-                        return WybranaZapisanaUslugaDodatkowaDlaDostawy != null;
+                        return WybranaZapisanaUslugaDodatkowaDlaDostawy != null && WybranaZapisanaUslugaDostawy != null;
                     });
             }
         }
 
         public void UsunUslugeDodatkowaExecute()
         {
-            // The message also reads WybranaZapisanaUslugaDostawy, which the canExecute check does
-            // not test.
+            // The message also reads WybranaZapisanaUslugaDostawy, which the canExecute check also
+            // tests.
             var result = _messageService.Show("Czy na pewno chcesz usunąć usługę " + WybranaZapisanaUslugaDodatkowaDlaDostawy.Nazwa + " dla umowy " + WybranaZapisanaUslugaDostawy.NazwaUslugi + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question);
             if (result != MessageBoxResult.Yes)
             {
