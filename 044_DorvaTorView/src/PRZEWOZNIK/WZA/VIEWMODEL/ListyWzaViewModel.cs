@@ -180,7 +180,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
                 OnPropertyChanged(nameof(WybraneKonto));
             }
         }
-        private ObservableCollection<WyswietlanyListWza> _wyswietloneListy;
+        private ObservableCollection<WyswietlanyListWza> _wyswietloneListy = new ObservableCollection<WyswietlanyListWza>();
         public ObservableCollection<WyswietlanyListWza> WyswietloneListy
         {
             get => _wyswietloneListy;
@@ -509,6 +509,11 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
             if (listy == null || !listy.Any())
             {
                 MessageService.ShowInformation($"Brak listów do przygotowania manifestu.", "Manifest");
+                return;
+            }
+            if (_uslugaApi == null)
+            {
+                MessageService.ShowError($"Wybrane konto nie zostało poprawnie połączone z kontem Allegro. Przejdź do ustawień kont dostępowych i zweryfikuj konfigurację.", "Manifest");
                 return;
             }
             // One timestamp is taken before the loop so every group in this run records the same
