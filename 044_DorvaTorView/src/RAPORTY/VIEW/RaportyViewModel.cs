@@ -9,6 +9,7 @@ using DorvaTor.View.COMMON;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 
@@ -235,10 +236,11 @@ namespace DorvaTor.View.RAPORTY.VIEW
                     );
                 new RaportView(noweOkno).ShowDialog();
 
-                // Only a saved edit replaces the selection, with the instance the dialog holds.
+                // Only a saved edit reloads the list and replaces the selection with the matching item from it.
                 if (noweOkno.CzyZapisany)
                 {
-                    WybranyRaport = noweOkno.WyswietlonyRaport;
+                    OdswiezRaportyExecute();
+                    WybranyRaport = DostepneRaporty.FirstOrDefault(r => r.ID == noweOkno.WyswietlonyRaport.ID);
                 }
             }
             else
