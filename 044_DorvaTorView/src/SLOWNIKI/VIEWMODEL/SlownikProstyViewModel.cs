@@ -182,7 +182,7 @@ namespace DorvaTor.View.SLOWNIKI.VIEWMODEL
 
                 for (int i = 0; i < WyswietloneWartosci.Count; i++)
                 {
-                    if (WyswietloneWartosci[i].ID == tempWartoscSlownika.ID)
+                    if (ReferenceEquals(WyswietloneWartosci[i], WybranaWartosc))
                     {
 
                         WyswietloneWartosci[i] = tempWartoscSlownika;
