@@ -92,8 +92,16 @@
                     }
 
                     wybraneMapowanie = value;
-                    // The assigned-accounts list is not rebuilt here; it keeps the previous
-                    // entries until WyswietlPrzypisaneKonta runs.
+                    // The assigned-accounts list is rebuilt here for the newly selected mapping.
+                    if (wybraneMapowanie != null)
+                    {
+                        WyswietlPrzypisaneKontaExecute();
+                    }
+                    else
+                    {
+                        WyswietlonePrzypisaneKonta.Clear();
+                        WybranePrzypisaneKonto = null;
+                    }
                     OnPropertyChanged(() => WyswietlPrzypisaneKonta);
                     OnPropertyChanged(() => DodajPrzypisanieKonta);
                     OnPropertyChanged(() => UsunPrzypisaneKonto);
@@ -204,6 +212,8 @@
                     }
 
                     dodanieWybranaMetoda = value;
+                    DostepneKontaDlaMetody.Clear();
+                    DodanieWybraneKonto = null;
                     // Picking a method does not load its accounts by itself; it only enables
                     // OdswiezKontaDlaMetody.
                     OnPropertyChanged(() => OdswiezKontaDlaMetody);
