@@ -494,8 +494,8 @@ namespace DorvaTor.View.WYDANIA
 
         /// <summary>
         /// The changed documents are reloaded from the database and removed from the current list.
-        /// UzupelnijIWyswietlWydania then replaces the whole list with only the reloaded documents,
-        /// so any other documents that were showing are dropped.
+        /// The reloaded documents are then added to the existing list, so any other documents that
+        /// were showing stay on it.
         /// </summary>
         private void OdswiezWydaniaNaZestawieniu(List<long> idWydan)
         {
@@ -505,7 +505,8 @@ namespace DorvaTor.View.WYDANIA
             {
                 this.WyswietloneDokumenty.Remove(wydanie);
             }
-            UzupelnijIWyswietlWydania(pobranieWydan);
+            if (pobranieWydan?.Any() == true)
+                this.WyswietloneDokumenty.AddRange(this.UzupelnijWyswietlaneDokumenty(pobranieWydan, null));
         }
         #endregion Helpers
     }
