@@ -378,13 +378,14 @@ namespace DorvaTor.View.WYDANIA
             }
 
             // The merged check is always marked finished. Its object id, number and type come from
-            // the verified object, not from the selected headers.
+            // the verified object, or from the first selected header when no object was set.
+            var pierwszyNaglowek = WybraneNaglowki.First();
             var naglowek = new NaglowekWeryfikacji
             {
                 Status = StatusWeryfikacjiObiektu.Zakonczona,
-                IdObiektu = _weryfikowanyObiekt.IdObiektu,
-                NumerObiektu = _weryfikowanyObiekt.NumerObiektu,
-                RodzajObiektu = _weryfikowanyObiekt.Rodzaj,
+                IdObiektu = _weryfikowanyObiekt?.IdObiektu ?? pierwszyNaglowek.IdObiektu,
+                NumerObiektu = _weryfikowanyObiekt?.NumerObiektu ?? pierwszyNaglowek.NumerObiektu,
+                RodzajObiektu = _weryfikowanyObiekt?.Rodzaj ?? pierwszyNaglowek.RodzajObiektu,
             };
             var skany = new List<SkanWeryfikacji>();
             // Scans are appended in selection order with no removal of duplicates. A barcode
