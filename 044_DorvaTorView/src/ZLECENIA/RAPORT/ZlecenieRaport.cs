@@ -67,6 +67,10 @@ namespace DorvaTor.View.ZLECENIA.RAPORT {
             {
                 nrZewnetrzny.Text = zlecenie.NumerZewnetrzny;
             }
+            else
+            {
+                nrZewnetrzny.Text = string.Empty;
+            }
             // Podtytul is appended in parentheses after whatever text the label already holds.
             if (!string.IsNullOrWhiteSpace(zlecenie.Podtytul))
             {
