@@ -177,6 +177,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			StawkiVATDoWyszukiwania = new ObservableCollection<StawkaPodatku>();
 			Zlecenia = new ObservableCollection<Zlecenie>();
 			RodzajeZleceniaDoWyszukiwania = new ObservableCollection<WartoscSlownika>();
+			RodzajePlatnosciDoWyszukiwania = new ObservableCollection<WartoscSlownika>();
 			RodzajePriorytetowDoWyszukiwania = new DevExpress.Xpf.Core.LockableCollection<WartoscSlownika>();
 			RodzajeUruchomienEksportu = new ObservableCollection<string>();
 			RodzajUruchomieniaEksportuDoStringKonwerter rodzajUruchomieniaEksportuDoStringKonwerter = new RodzajUruchomieniaEksportuDoStringKonwerter();
@@ -701,7 +702,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public bool CanDrukujZlecenieExecute()
 		{
-			return true;
+			return WybraneZlecenie != null;
 		}
 
 		public void DrukujZlecenieExecute()
@@ -753,7 +754,9 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				{
 					foreach (ZlecenieRaport item3 in list2)
 					{
-						new ReportPrintTool((IReport)(object)item3, false).Print();
+						ReportPrintTool val3 = new ReportPrintTool((IReport)(object)item3, false);
+						val3.PrintingSystem.StartPrint += new PrintDocumentEventHandler(reportsStartPrintEventHandler);
+						val3.Print();
 					}
 				}
 			}
@@ -867,7 +870,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public bool CanEksportWybranegoExecute(object parametr)
 		{
-			return CzyJestPolaczenieZHistoria;
+			return CzyJestPolaczenieZHistoria && WybraneZlecenie != null;
 		}
 
 		public void EksportWybranegoExecute(object parametr)
@@ -879,7 +882,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public bool CanEksportWybranegoEdycjaExecute(object parametr)
 		{
-			return CzyJestPolaczenieZHistoria;
+			return CzyJestPolaczenieZHistoria && WybraneZlecenie != null;
 		}
 
 		public void EksportWybranegoEdycjaExecute(object parametr)
