@@ -74,7 +74,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 else
                 {
                     var tresc = sp.Bledy.ZlaczStringi(System.Environment.NewLine);
-                    var vm = new FormularzListuSwiatPrzesylekViewModel(list,false, "", _sloPaczek, _api, sp,_windowService,_messageService,null);
+                    var vm = new FormularzListuSwiatPrzesylekViewModel(list,false, tresc, _sloPaczek, _api, sp,_windowService,_messageService,null);
                     FormularzListuSwiatPrzesylekView fl = new FormularzListuSwiatPrzesylekView(vm);
                     fl.ShowDialog();
                     // When the form is not skipped, its displayed waybill replaces the rejected
