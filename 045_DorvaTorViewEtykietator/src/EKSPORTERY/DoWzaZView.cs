@@ -37,8 +37,8 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
     public class DoWzaZView : IWzaZEtykietatora
     {
         /// <summary>
-        /// This field changes during ZapiszList. Conversion errors and dialog steps set it, so it
-        /// does not stay at the constructor value for later calls on the same instance.
+        /// This field keeps the constructor value. ZapiszList works on a local copy of it, so
+        /// conversion errors and dialog steps in one call do not carry over to later calls.
         /// </summary>
         bool _czyWyswietlicOknoEdycji;
         private readonly IHistoriaSlownikPaczek _sloPaczek;
@@ -79,6 +79,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         /// </summary>
         public StanPrzygotowaniaListu ZapiszList(ListWza list, KontoWza konto, IBledyPrzetwarzaniaKontener bledyPrzetwarzania)
         {
+            bool _czyWyswietlicOknoEdycji = this._czyWyswietlicOknoEdycji;
             // Without a matching marketplace account nothing can be sent, so the method returns an
             // error state instead of throwing.
             KontoAllegro kontoAllegro = GetKonto(konto);
@@ -161,7 +162,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     // messages on the next pass.
                     stan.Bledy.Clear();
 
-                    // This call overwrites the edit flag field. WykonajKrok always resets both
+                    // This call overwrites the edit flag. WykonajKrok always resets both
                     // outputs to false before the switch, so the form opens only when the chosen
                     // step asks for it.
                     WykonajKrok(list, wybranaAkcja, ref stan, nadawcaWza, out czyKoniecEksportu, out _czyWyswietlicOknoEdycji);
