@@ -25,6 +25,7 @@ namespace DorvaTor.View.Etykietator.POLA
         private readonly TrybOtwarciaOkna _tryb;
         private readonly KolumnyTabeliEtykietatora _dostepneKolumny;
         private readonly IMessageBoxService _messageService;
+        private readonly Func<WartoscPolaPrzewoznika, bool> _modyfikujPierwotnePole;
 
         private WartoscPolaPrzewoznika _wyswietlonePole;
         private bool _czyJestDefinicja;
@@ -47,6 +48,13 @@ namespace DorvaTor.View.Etykietator.POLA
             // account guid as the key of the row to modify.
             if (_tryb == TrybOtwarciaOkna.Edycja && pole == null)
                 throw new ArgumentException("W trybie otwarcia pola do edycji należy podać obiekt pola");
+            if (_tryb == TrybOtwarciaOkna.Edycja)
+            {
+                var pierwotnaMetoda = pole.Metoda;
+                var pierwotnePole = pole.Pole;
+                var pierwotnyGuidKonta = pole.GuidKonta;
+                _modyfikujPierwotnePole = p => _konfiguracja.ModyfikujPole(pierwotnaMetoda, pierwotnePole, pierwotnyGuidKonta, p);
+            }
 
             WyswietlonePole = pole;
 
@@ -266,10 +274,10 @@ namespace DorvaTor.View.Etykietator.POLA
             if (_tryb == TrybOtwarciaOkna.Dodanie)
                 return _konfiguracja.DodajNowePole(WyswietlonePole);
 
-            // The field's current method, field and account guid serve as the key of the row to
-            // modify.
+            // The field's method, field and account guid as they were when the window opened serve
+            // as the key of the row to modify.
             if (_tryb == TrybOtwarciaOkna.Edycja)
-                return _konfiguracja.ModyfikujPole(WyswietlonePole.Metoda, WyswietlonePole.Pole, WyswietlonePole.GuidKonta, WyswietlonePole);
+                return _modyfikujPierwotnePole(WyswietlonePole);
 
             // Any other opening mode never saves.
             return false;
