@@ -8,14 +8,14 @@ namespace DorvaTor.Model.Baza.KONWERTERY
     {
         /// <summary>
         /// Overwrites fields on the caller's existing object. A null DataEksportu or DataZamkniecia
-        /// throws, and a null net price becomes 0.
+        /// becomes DateTime.MinValue, and a null net price becomes 0.
         /// </summary>
         public static void Uzupelnij(ref ModelSTD.COMON.ABSTRAKTY.DaneNadania list, List rekord)
         {
             list.ID = rekord.Id;
             list.NumerListu = rekord.NumerLp;
-            list.DataEksportu = rekord.DataEksportu.Value;
-            list.DataZamkniecia = rekord.DataZamkniecia.Value;
+            list.DataEksportu = rekord.DataEksportu ?? System.DateTime.MinValue;
+            list.DataZamkniecia = rekord.DataZamkniecia ?? System.DateTime.MinValue;
             list.NumerZamkniecia = rekord.NumerDwp;
             list.MetodaEksportu = (ModelSTD.COMMON.ENUMS.MetodaEksportuEnum)(int)rekord.MetodaEksportu;
             list.IdPms = rekord.IdExt;
