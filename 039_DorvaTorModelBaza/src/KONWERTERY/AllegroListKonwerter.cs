@@ -11,9 +11,8 @@ namespace DorvaTor.Model.Baza.KONWERTERY
     public static class AllegroListKonwerter
     {
         /// <summary>
-        /// Builds the display model from the shared list record and its Allegro row. DataEksportu
-        /// and DataZamkniecia are read with .Value, so a null in either of them throws
-        /// InvalidOperationException. A null cash-on-delivery or insurance amount becomes 0. The Id is narrowed to int,
+        /// Builds the display model from the shared list record and its Allegro row. A null
+        /// DataEksportu or DataZamkniecia becomes DateTime.MinValue. A null cash-on-delivery or insurance amount becomes 0. The Id is narrowed to int,
         /// and the enum casts go through int with no range check, so an unknown stored number
         /// becomes an undefined enum value. Pickup place, sender and recipient are always created,
         /// even when all their columns are null.
@@ -25,8 +24,8 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 ID = (int)wza.Id,
 
                 NumerListu = lp.NumerLp,
-                DataEksportu = lp.DataEksportu.Value,
-                DataZamkniecia = lp.DataZamkniecia.Value,
+                DataEksportu = lp.DataEksportu ?? DateTime.MinValue,
+                DataZamkniecia = lp.DataZamkniecia ?? DateTime.MinValue,
                 NumerZamkniecia = lp.NumerDwp,
                 MetodaEksportu = (MetodaEksportuEnum)(int)lp.MetodaEksportu,
                 IdPms = lp.IdExt,
