@@ -102,6 +102,24 @@ namespace DorvaTor.Tests
                 list.Podpaczki.Select(p => string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", p.OpisZawartosci, p.Waga, p.Dlugosc)));
         }
 
+        [Fact]
+        public void Konwersja_KazdaPaczkaUpsNiesieDeklarowanaWartoscIWaluteSwojegoWiersza()
+        {
+            var konto = new Model.PRZEWOZNIK.UPS.KontoUps();
+            var paczki = Tabela(new[] { "WART", "WALUTA" }, new object[] { "100", "PLN" }, new object[] { "250", "EUR" });
+            var pola = new ZawartoscPola(new List<WartoscPolaPrzewoznika>
+            {
+                new WartoscPolaPrzewoznika { Metoda = MetodaEksportuEnum.Ups, Pole = Pola.UpsPaczkaDeklarowanaWartosc, Wartosc = "[kolPodpaczki::WART]" },
+                new WartoscPolaPrzewoznika { Metoda = MetodaEksportuEnum.Ups, Pole = Pola.UpsPaczkaWalutaWartosci, Wartosc = "[kolPodpaczki::WALUTA]" }
+            }, new OdczytywanieWartosciKolumny(null, paczki, null));
+            var bledy = new BledyPrzetwarzaniaKontener();
+            var wpisy = new List<OdczytaneParametryPaczki> { new OdczytaneParametryPaczki { Liczba = 2, Waga = 1m }, new OdczytaneParametryPaczki { Liczba = 1, Waga = 2m } };
+
+            var podpaczki = ListUpsEtykietaKonwerter.GetPodpaczki(wpisy, new SprawdzService(pola, konto, bledy, MetodaEksportuEnum.Ups), bledy, null);
+
+            Assert.Equal(new[] { "100 PLN", "100 PLN", "250 EUR" }, podpaczki.Select(p => $"{p.DeklarowanaWartosc} {p.WalutaDeklarowanejWartosci}"));
+        }
+
         // ---------- EtykietatorCmd + EksportZEtykietatora: the whole request against an in-memory source ----------
 
         /// <summary>
