@@ -120,6 +120,21 @@ namespace DorvaTor.Tests
             Assert.Equal(new[] { "100 PLN", "100 PLN", "250 EUR" }, podpaczki.Select(p => $"{p.DeklarowanaWartosc} {p.WalutaDeklarowanejWartosci}"));
         }
 
+        [Fact]
+        public void Konwersja_DwiePaczkiDlaEurohermesSaZglaszaneZamiastGubic()
+        {
+            var konto = new Model.PRZEWOZNIK.EUROHERMES.KontoEurohermes { Id = Guid.NewGuid().ToString() };
+            var zamowienie = Zamowienie(konto.Id);
+            var paczki = Tabela(new[] { "LICZBA", "WAGA", "DL" }, new object[] { 1, 1.5m, 30m }, new object[] { 1, 3m, 40m });
+            var parametry = new OdczytywanieParametrowService().Odczytaj(zamowienie.Rows[0], paczki, null, Konfiguracja().GetMapowania());
+            var pola = new ZawartoscPola(new List<WartoscPolaPrzewoznika>(), new OdczytywanieWartosciKolumny(zamowienie.Rows[0], paczki, null));
+            var bledy = new BledyPrzetwarzaniaKontener();
+
+            ListEurohermesKonwerter.GetList(MetodaEksportuEnum.EurohermesDhl, parametry, konto, pola, null, bledy);
+
+            Assert.Contains("Nieprawidłowa liczba paczek: 2 lub liczba paczek w pierwszej podpaczce: 1", bledy.GetList());
+        }
+
         // ---------- EtykietatorCmd + EksportZEtykietatora: the whole request against an in-memory source ----------
 
         /// <summary>
