@@ -135,6 +135,22 @@ namespace DorvaTor.Tests
             Assert.Contains("Nieprawidłowa liczba paczek: 2 lub liczba paczek w pierwszej podpaczce: 1", bledy.GetList());
         }
 
+        [Fact]
+        public void Konwersja_PoleconaAllegroPocztyNiesieMaseWGramach()
+        {
+            var konto = new KontoPocztyPolskiej();
+            var zamowienie = Zamowienie(konto.Id);
+            var paczki = Paczki();
+            var parametry = new OdczytywanieParametrowService().Odczytaj(zamowienie.Rows[0], paczki, null, Konfiguracja().GetMapowania());
+            var pola = new ZawartoscPola(new List<WartoscPolaPrzewoznika>(), new OdczytywanieWartosciKolumny(zamowienie.Rows[0], paczki, null));
+            var konwerter = new ListPocztaKonwerter(new BledyPrzetwarzaniaKontener(), new PunktyOdbioruBezView(null), new LokalnySlownikKrajow(new List<Kraj>()),
+                pola, new UstawieniaZPliku(Path.GetTempPath()));
+
+            var przesylka = (PrzesylkaFirmowaPoleconaType)konwerter.GetList(parametry, konto, MetodaEksportuEnum.AllegroPrzesylkaPolecona);
+
+            Assert.Equal(1500, przesylka.masa);
+        }
+
         // ---------- EtykietatorCmd + EksportZEtykietatora: the whole request against an in-memory source ----------
 
         /// <summary>
