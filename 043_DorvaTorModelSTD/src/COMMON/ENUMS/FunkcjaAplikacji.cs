@@ -404,7 +404,7 @@ namespace DorvaTor.ModelSTD.COMMON.ENUMS
 		SchenkerDodanieRecznego = 5401,
 		SchenkerUsuniecieListu = 5402,
 		SchenkerUstawieniaKonta = 5403,
-		SchenkerUstawieniaWydruku = 5403,
+		SchenkerUstawieniaWydruku = 5405,
 		SchenkerPobranieSlownikaOpakowan = 5404,
 		GlsHuDostepnosc = 5500,
 		GlsHuDodanieRecznego = 5501,
@@ -430,7 +430,7 @@ namespace DorvaTor.ModelSTD.COMMON.ENUMS
 		CzechLogisticDodanieRecznego = 5901,
 		CzechLogisticUsuniecieListu = 5902,
 		CzechLogisticUstawieniaKonta = 5903,
-		CzechLogisticUstawieniaWydruku = 5903,
+		CzechLogisticUstawieniaWydruku = 5905,
 		CzechLogisticUstawieniaSposobowDostawy = 5904,
 
 		/// <summary>
