@@ -91,9 +91,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                 nowyDrSkladnika[KolPozMag.ILOSC_POR] = iloscPodst * przelicznik;
                 nowyDrSkladnika[KolPozMag.JM_POR] = drDefinicjiSkladnika[KolPozMag.JM_PODS];
             }
-            // ILOSC_BRAKUJACA is rescaled by ilosc / iloscPodst and then by KOM_ILOSC_PODST.
-            // iloscPodst must be nonzero here, because this overload does not check it first.
-            decimal wspolczynnikPrzejcia = Convert.ToDecimal(drRozbijanaPozycja[KolPozMag.ILOSC_BRAKUJACA]) * (ilosc / iloscPodst);
+            // ILOSC_BRAKUJACA is rescaled by iloscPodst / ilosc and then by KOM_ILOSC_PODST.
+            // A zero ilosc gives a missing quantity of 0.
+            decimal wspolczynnikPrzejcia = Convert.ToDecimal(drRozbijanaPozycja[KolPozMag.ILOSC_BRAKUJACA]) * (ilosc != 0 ? iloscPodst / ilosc : 0);
             nowyDrSkladnika[KolPozMag.ILOSC_BRAKUJACA] = wspolczynnikPrzejcia  * przelicznik;
             nowyDrSkladnika[KolPozMag.ID_OPERATORA] = drRozbijanaPozycja[KolPozMag.ID_OPERATORA];
             nowyDrSkladnika[KolPozMag.OPERATOR] = drRozbijanaPozycja[KolPozMag.OPERATOR];
@@ -134,7 +134,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
             }
             var iloscPodst = Convert.ToDecimal(drRozbijanaPozycja[KolPozMag.ILOSC_PODST]);
             // A zero or negative base quantity is rejected before it can be multiplied into
-            // components or used as a divisor at the missing-quantity step.
+            // components.
             if (iloscPodst <= 0)
             {
                 PozycjaKompletacji pozycja = WyciagnijDanePozycji.Wyciagnij(drRozbijanaPozycja);
@@ -174,9 +174,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
             // A null missing quantity counts as 0, which makes the component's missing quantity 0.
             decimal iloscBrakujaca = drRozbijanaPozycja[KolPozMag.ILOSC_BRAKUJACA] != DBNull.Value ? Convert.ToDecimal(drRozbijanaPozycja[KolPozMag.ILOSC_BRAKUJACA]) : 0;
             //Wyznaczanie wspolczynnika przejecia na wypadek rozliczania w jednostkach porownawczych
-            var wspolczynnikPrzejscia = iloscBrakujaca * (ilosc / iloscPodst);
+            var wspolczynnikPrzejscia = iloscBrakujaca * (ilosc != 0 ? iloscPodst / ilosc : 0);
 
-            // Example: missing 4, ilosc 2, iloscPodst 8 gives factor 1. The result is 1 ×
+            // Example: missing 1, ilosc 2, iloscPodst 8 gives factor 4. The result is 4 ×
             // Przelicznik, the component multiplier.
             nowyDrSkladnika[KolPozMag.ILOSC_BRAKUJACA] = wspolczynnikPrzejscia * definicjaSkladnika.Przelicznik;
 
