@@ -132,6 +132,38 @@ namespace DorvaTor.Tests
             }
         }
 
+        // ---------- MAGAZYN: a kit line split into its components ----------
+
+        [Fact]
+        public void Dekompletacja_BrakKompletuPrzeliczonyNaIloscSkladnika()
+        {
+            var pozycje = new System.Data.DataTable();
+            foreach (var kolumna in new[] { "ID", "ID_POZYCJI", "DOK_ID", "DOK_NUMER", "DOK_ZRODLO", "DOK_NAZWA_BAZY", "ID_TOWARU", "ID_MIARY", "ILOSC", "ILOSC_PODST", "NAZWA", "SYMBOL",
+                "JM", "JM_PODS", "SKL_PRZEL", "ILOSC_POR", "JM_POR", "ILOSC_BRAKUJACA", "ID_OPERATORA", "OPERATOR", "STAN", "UWAGI_STAN" })
+            {
+                pozycje.Columns.Add(kolumna, typeof(object));
+            }
+            // 2 boxes of 2 pieces each, one box missing.
+            var komplet = pozycje.NewRow();
+            komplet["ILOSC"] = 2m;
+            komplet["ILOSC_PODST"] = 4m;
+            komplet["ILOSC_BRAKUJACA"] = 1m;
+            var miary = new System.Data.DataTable();
+            miary.Columns.Add("ID_TOWARU");
+            miary.Columns.Add("JM");
+            miary.Columns.Add(DorvaTor.Model.SubiektNexo.MAGAZYN.KolPozMagNexo.CZY_JM_MAG);
+            miary.Rows.Add("9", "szt.", "T");
+            var zdekompletowane = pozycje.Clone();
+
+            new DorvaTor.Model.SubiektNexo.MAGAZYN.DekompletacjaPozycjiNexo().RozbijNaSkladniki(komplet,
+                new List<DorvaTor.Model.SubiektNexo.TOWARY.SkladnikSubiektNexo> { new DorvaTor.Model.SubiektNexo.TOWARY.SkladnikSubiektNexo { SkladnikId = 9, Ilosc = 3m, SkladnikJm = "szt." } },
+                zdekompletowane, miary.Rows.Cast<System.Data.DataRow>().ToList(), new List<DorvaTor.Model.SubiektNexo.TOWARY.PrzelicznikMiarySubiektNexo>());
+
+            var skladnik = Assert.Single(zdekompletowane.Rows.Cast<System.Data.DataRow>());
+            Assert.Equal(12m, skladnik["ILOSC"]);
+            Assert.Equal(6m, skladnik["ILOSC_BRAKUJACA"]);
+        }
+
         // ---------- POLA: tables of documents' custom fields ----------
 
         [Fact]
