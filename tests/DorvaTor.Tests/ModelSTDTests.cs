@@ -227,6 +227,21 @@ namespace DorvaTor.Tests
             Assert.Equal(oczekiwany, StanyPozycjiKompletacjiZMagazynu.WyznaczStan(pozycja));
         }
 
+        [Fact]
+        public void Stany_ZapisanaPozycjaBrakujacaWSwoimDokumencieToRozbieznosc()
+        {
+            var zapisana = Pozycja("7", StanKompletacjiPozycji.Skompletowano);
+            zapisana.IdPozycji = 5;
+            var innegoDokumentu = Pozycja("8", StanKompletacjiPozycji.Brak);
+            innegoDokumentu.IdPozycji = 5;
+            var pobrane = new List<PozycjaKompletacji> { innegoDokumentu };
+
+            var rozbieznosci = ZarzadzaniePozycjami.SprawdzRozbieznosci(pobrane, new List<PozycjaKompletacji> { zapisana }, true);
+
+            Assert.Equal(5L, Assert.Single(rozbieznosci).IdPozycji);
+            Assert.Contains(pobrane, x => x.Dokument.Id == "7" && x.Stan == StanKompletacjiPozycji.Rozbieznosc);
+        }
+
         // ---------- LOGER: entries written as lines the log viewer reads ----------
 
         class UstawieniaLogowania : IBazaUstawienPlikowych
@@ -259,6 +274,23 @@ namespace DorvaTor.Tests
             Assert.Matches(new Regex(@"^\d\d-\d\d \d\d:\d\d:\d\d\.\d{3} E/ ModelSTDTests: blad \| polecenia$"), wiersze[0]);
             Assert.Matches(new Regex(@"^\d\d-\d\d \d\d:\d\d:\d\d\.\d{3} W/ ModelSTDTests: wazna$"), wiersze[1]);
             Assert.False(Loger.Instance.CzyInformacja);
+        }
+
+        // ---------- UTILS / PRZEWOZNIK: next working day, parcel limits ----------
+
+        [Fact]
+        public void NastepnyDzienRoboczy_PomijaNowyRokIWeekendPrzyPodanejGodzinie()
+        {
+            // 1 January 2027 is a Friday, then a weekend.
+            Assert.Equal(new DateTime(2027, 1, 4, 10, 0, 0), DorvaTor.ModelSTD.UTILS.DateTimeUtilsStd.NastepnyDzienRoboczy(new DateTime(2026, 12, 31, 10, 0, 0)));
+        }
+
+        [Fact]
+        public void MaksymalneParametryPaczki_NieustawionyWymiarNieOgranicza()
+        {
+            var limity = new DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.MaksymalneParametryPaczki { Dlugosc = 0, Szerokosc = 40, Wysokosc = 60 };
+
+            Assert.True(new DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.MaksymalneParametryPaczkiService(limity).CzySieMiesci(1, 30, 20, 10));
         }
     }
 }
