@@ -401,5 +401,60 @@ namespace DorvaTor.Tests
 
             Assert.Equal(new[] { "11:7:3", "13:4:3" }, zapisane);
         }
+
+        // ---------- ASORTYMENT, ATRYBUTY: an item without a kind or rate opened for editing; a real number added to an attribute ----------
+
+        [Fact]
+        public void Asortyment_BezRodzajuIStawkiOtwieraSieDoEdycjiZPustymWyborem()
+        {
+            // Asortyment.Konwertuj leaves the kind and the rate null when the stored ID matches no entry
+            var zapisany = new DorvaTor.Model.ZLECENIA.MODEL.Asortyment { ID = 5, Symbol = "A1", Rodzaj = null, StawkaVAT = null };
+            var stawki = new List<StawkaPodatku> { new StawkaPodatku { ID = 1 } };
+            var wartosci = new List<WartoscSlownika> { new WartoscSlownika { ID = 3, IdSlownika = 104 } };
+
+            var vm = new DorvaTor.View.ASORTYMENT.AsortymentViewModel(zapisany, stawki, wartosci, false);
+
+            Assert.Null(vm.WyswietlanyAsortyment.Rodzaj);
+            Assert.Null(vm.WyswietlanyAsortyment.StawkaVAT);
+            Assert.Single(vm.RodzajeAsortymentu);
+            Assert.Single(vm.StawkiVAT);
+        }
+
+        /// <summary>Answers the number dialog with the given text and saves it as its Save button does.</summary>
+        class OknoLiczby : IWindowService
+        {
+            readonly string _wpis;
+            public OknoLiczby(string wpis) { _wpis = wpis; }
+
+            public void ShowWindow(object viewModel, string nazwa)
+            {
+                var vm = (OknoZapytaniaOWartoscViewModel)viewModel;
+                vm.Wartosc = _wpis;
+                typeof(UstawieniaViewModelBase).GetProperty(nameof(UstawieniaViewModelBase.CzyZapisany)).SetValue(vm, vm.PrzedZapisem());
+            }
+
+            public double ShowWindowResize(object viewModel, string nazwa, double szerokosc) { throw new InvalidOperationException(nazwa); }
+        }
+
+        [Theory]
+        [InlineData("pl-PL", "1,5")]
+        [InlineData("pl-PL", "1.5")]
+        [InlineData("en-US", "1,5")]
+        [InlineData("en-US", "1.5")]
+        public void Atrybuty_DodanaLiczbaRzeczywistaZPrzecinkiemLubKropkaZapisanaJakoPoltora(string kultura, string wpis)
+        {
+            CultureInfo.CurrentCulture = new CultureInfo(kultura);
+            // the attribute and its operation are put in place as the screen shows them (its constructor's and Add's clones
+            // of the abstract types are not run here)
+            var vm = new DorvaTor.View.ATRYBUTY.ZarzadzanieAtrybutamiViewModel(null, null, new OknoLiczby(wpis), null, RodzajAtrybutu.LiczbaRzeczywista);
+            vm.WybraneAtrybuty.Add(new AtrybutDoWyswietlenia(new RzeczywistyAtrybutMagazyn(RodzajAtrybutuMagazyn.WagaWszystkichPozycji)));
+            vm.WybranyWybranyAtrybut = vm.WybraneAtrybuty[0];
+            vm.OperacjeAtrybutu = new System.Collections.ObjectModel.ObservableCollection<OperacjaNaAtrybucieDoWyswietlenia> { new OperacjaNaAtrybucieDoWyswietlenia(new OperacjaNaAtrybucieDodajRzeczywista()) };
+            vm.WybranaOperacjaAtrybutu = vm.OperacjeAtrybutu[0];
+
+            vm.EdytujOperacjeExecute();
+
+            Assert.Equal(1.5m, ((OperacjaNaAtrybucieDodajRzeczywista)vm.WybraneAtrybuty[0].Atrybut.Operacje.Single()).Liczba);
+        }
     }
 }
