@@ -103,9 +103,10 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
         /// </summary>
         public void WyszukajOdbiorceExecute()
         {
-            // Whatever the search returns replaces the recipient, including null if the base
-            // search yields nothing.
-            WyswietlonyList.Odbiorca = WyszukajOdbiorceWZrodle();
+            // A search that finds nothing keeps the current recipient.
+            var odbiorca = WyszukajOdbiorceWZrodle();
+            if (odbiorca != null)
+                WyswietlonyList.Odbiorca = odbiorca;
         }
 
         /// <summary>
