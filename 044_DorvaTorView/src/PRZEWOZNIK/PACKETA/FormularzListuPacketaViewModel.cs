@@ -405,9 +405,10 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
         /// </summary>
         public void WyszukajOdbiorceExecute()
         {
-            // The recipient is always overwritten, so a lookup that finds nothing clears the
-            // current recipient to null.
-            WyswietlonyList.Odbiorca = WyszukajOdbiorceWZrodle();
+            // A search that finds nothing keeps the current recipient.
+            var odbiorca = WyszukajOdbiorceWZrodle();
+            if (odbiorca != null)
+                WyswietlonyList.Odbiorca = odbiorca;
         }
 
         private KontrahentPacketa WyszukajOdbiorceWZrodle()
