@@ -456,5 +456,27 @@ namespace DorvaTor.Tests
 
             Assert.Equal(1.5m, ((OperacjaNaAtrybucieDodajRzeczywista)vm.WybraneAtrybuty[0].Atrybut.Operacje.Single()).Liczba);
         }
+
+        // ---------- package types mapped to a carrier's parcel types ----------
+
+        [Fact]
+        public void MapowanieRodzajuPaczki_DodanieBezPokazanejListyIDlaInnegoRodzajuTrafiaDoUstawien()
+        {
+            var karton = new WartoscSlownikaNazwa { ID = 1, Nazwa = "Karton" };
+            var paleta = new WartoscSlownikaNazwa { ID = 2, Nazwa = "Paleta" };
+            var ustawienia = new ModelSTD.OPAKOWANIA.RODZAJ.MapowanieRodzajuPaczkiUstawienia();
+            var baza = new Atrapa<IBazaUstawien>((metoda, argumenty) => ustawienia).Obiekt;
+            var vm = new View.PRZEWOZNIK.COMON.RODZAJE.MapowanieRodzajuPaczkiViewModel(baza, new List<WartoscSlownikaNazwa> { karton, paleta }, null, new OknoWyboruUmowy(0), null, false);
+            vm.WybranyInterfejs = vm.DostepneInterfejsy.Single(x => (InterfejsPrzewoznika)x.EnumValue == InterfejsPrzewoznika.Dhl);
+
+            // no mappings shown yet: the first package type gets its DHL parcel type
+            vm.DodajMapowanieExecute();
+            // the other package type is chosen without showing its mappings, and gets its own
+            vm.WybranyRodzajOpakowania = paleta;
+            vm.DodajMapowanieExecute();
+
+            Assert.Equal(InterfejsPrzewoznika.Dhl, Assert.Single(ustawienia.GetDlaSlownika(1)).Api);
+            Assert.Equal(InterfejsPrzewoznika.Dhl, Assert.Single(ustawienia.GetDlaSlownika(2)).Api);
+        }
     }
 }
