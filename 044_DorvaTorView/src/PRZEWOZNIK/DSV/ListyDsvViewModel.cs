@@ -113,7 +113,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
         /// Replacing the collection re-raises the commands that read it; in-place changes such as
         /// Remove do not.
         /// </summary>
-        private ObservableCollection<WyswietlanyListDsv> _wyswietloneListy; public ObservableCollection<WyswietlanyListDsv> WyswietloneListy { get { return _wyswietloneListy; } set { if (Equals(_wyswietloneListy, value)) { return; } _wyswietloneListy = value; OnPropertyChanged(nameof(WydrukujListy)); OnPropertyChanged(nameof(UsunWybrany)); OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek)); OnPropertyChanged(nameof(WyswietloneListy)); } }
+        private ObservableCollection<WyswietlanyListDsv> _wyswietloneListy = new ObservableCollection<WyswietlanyListDsv>(); public ObservableCollection<WyswietlanyListDsv> WyswietloneListy { get { return _wyswietloneListy; } set { if (Equals(_wyswietloneListy, value)) { return; } _wyswietloneListy = value; OnPropertyChanged(nameof(WydrukujListy)); OnPropertyChanged(nameof(UsunWybrany)); OnPropertyChanged(nameof(GenerujDokumentPrzekazaniaPaczek)); OnPropertyChanged(nameof(WyswietloneListy)); } }
         private WyswietlanyListDsv _wybranyList; public WyswietlanyListDsv WybranyList { get { return _wybranyList; } set { if (Equals(_wybranyList, value)) { return; } _wybranyList = value; OnPropertyChanged(nameof(WydrukWybranego)); OnPropertyChanged(nameof(UsunWybrany)); OnPropertyChanged(nameof(WybranyList)); } }
 
         public ICommand WybranoKonto => new RelayCommand(WybranoKontoExecute, CanWybranoKontoExecute);
