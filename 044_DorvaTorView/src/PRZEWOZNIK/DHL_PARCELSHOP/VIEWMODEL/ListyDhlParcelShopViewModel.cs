@@ -174,7 +174,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
             }
         }
 
-        private ObservableCollection<ListDhlParcelShop> _wyswietloneListy;
+        private ObservableCollection<ListDhlParcelShop> _wyswietloneListy = new ObservableCollection<ListDhlParcelShop>();
         public ObservableCollection<ListDhlParcelShop> WyswietloneListy
         {
             get => _wyswietloneListy;
