@@ -69,7 +69,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         private bool _czyJestPolaczenieZHistoria;
         private ObservableCollection<KontoDhl24> _dostepneKonta;
         private KontoDhl24 _wybraneKonto;
-        private ObservableCollection<WyswietlanyListDhl> _wyswietloneListy;
+        private ObservableCollection<WyswietlanyListDhl> _wyswietloneListy = new ObservableCollection<WyswietlanyListDhl>();
         private WyswietlanyListDhl _wybranyList;
         private DateTime _dataManifestu;
         private ObservableCollection<string> _typyManifestu;
