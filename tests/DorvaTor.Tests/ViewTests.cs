@@ -478,5 +478,27 @@ namespace DorvaTor.Tests
             Assert.Equal(InterfejsPrzewoznika.Dhl, Assert.Single(ustawienia.GetDlaSlownika(1)).Api);
             Assert.Equal(InterfejsPrzewoznika.Dhl, Assert.Single(ustawienia.GetDlaSlownika(2)).Api);
         }
+
+        // ---------- GLS DE: the list screen fetches a chosen account's lists ----------
+
+        [Fact]
+        public void GlsDe_PobieranieListDopieroPoWyborzeKonta()
+        {
+            var historia = NowaHistoria();
+            var konta = new DorvaTor.Model.PRZEWOZNIK.GLS_DE.KontaGlsDe();
+            konta.Konta.Add(new DorvaTor.Model.PRZEWOZNIK.GLS_DE.KontoGlsDe { Nazwa = "Berlin" });
+            historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.GlsDeKonta, Serializacja.SerializeObjectToString(konta));
+            var vm = new DorvaTor.View.PRZEWOZNIK.GLSDE.ListyGlsDeViewModel(new BazaDanychPP(historia.Baza.ConnectionString), null, null, null, null, historia,
+                new UstawieniaZPliku(Path.GetTempPath()), new FiltryAplikacji(), historia, historia, historia, historia, null, historia, historia, null);
+
+            // no account is marked default, so none is chosen and there is nothing to fetch for
+            Assert.Null(vm.WybraneKonto);
+            Assert.False(vm.PobierzListy.CanExecute(null));
+
+            vm.WybraneKonto = vm.DostepneKonta.Single();
+            Assert.True(vm.PobierzListy.CanExecute(null));
+            vm.PobierzListy.Execute(null);
+            Assert.Empty(vm.WyswietloneListy);
+        }
     }
 }
