@@ -500,5 +500,17 @@ namespace DorvaTor.Tests
             vm.PobierzListy.Execute(null);
             Assert.Empty(vm.WyswietloneListy);
         }
+
+        // ---------- RABEN: the list screen prints a label only with an account to fetch it through ----------
+
+        [Fact]
+        public void Raben_WydrukEtykietyTylkoZWybranymKontem()
+        {
+            var vm = new DorvaTor.View.PRZEWOZNIK.RABEN.VIEWMODEL.ListyRabenViewModel { WybranyList = new DorvaTor.ModelSTD.PRZEWOZNIK.RABEN.ListRaben { NumerListu = "RAB-1" } };
+            Assert.False(vm.WydrukWybranego.CanExecute(null));
+
+            vm.WybraneKonto = new DorvaTor.ModelSTD.PRZEWOZNIK.RABEN.KontoRaben();
+            Assert.True(vm.WydrukWybranego.CanExecute(null));
+        }
     }
 }
