@@ -280,6 +280,35 @@ namespace DorvaTor.Tests
                 new PolePrzewoznikaViewModel(new ZarzadzaniePolamiPrzewoznikow(new List<DefinicjaPolaPrzewoznika>(), new List<WartoscPolaPrzewoznika>()), null, TrybOtwarciaOkna.Dodanie, Kolumny(), null)).Message);
         }
 
+        /// <summary>
+        /// Editing a saved field changes the very row that was opened, even when the edit changes its account or the
+        /// window fills in a method the stored row lacked (the case the field list asks the user to correct).
+        /// </summary>
+        [Fact]
+        public void PolePrzewoznika_EdycjaZmienionegoKontaIUzupelnionejMetodyZapisanaWOtwartymWierszu()
+        {
+            var kontoA = Guid.NewGuid().ToString();
+            var kontoB = Guid.NewGuid().ToString();
+            var bezMetody = new WartoscPolaPrzewoznika { Pole = Pola.DpdNumerReferencyjny2, Wartosc = "stara", GuidKonta = string.Empty };
+            var zarzadzanie = new ZarzadzaniePolamiPrzewoznikow(DefinicjePolPrzewoznika.Get(), new List<WartoscPolaPrzewoznika> { bezMetody });
+            zarzadzanie.DodajNowePole(ModelEtykietatorTests.Pole(Pola.DpdPaczkaOpisZawartosci, "Książki", kontoA));
+            var zapisane = zarzadzanie.GetPolaDoWyswietlenia().Select(x => x.Wartosc).ToList();
+
+            var edycjaKonta = new PolePrzewoznikaViewModel(zarzadzanie, SerializacjaXml.KlonujSerializujac(zapisane[1]), TrybOtwarciaOkna.Edycja, Kolumny(), null);
+            edycjaKonta.WyswietlonePole.GuidKonta = kontoB;
+            Assert.True(edycjaKonta.PrzedZapisem());
+
+            var edycjaMetody = new PolePrzewoznikaViewModel(zarzadzanie, SerializacjaXml.KlonujSerializujac(zapisane[0]), TrybOtwarciaOkna.Edycja, Kolumny(), null);
+            Assert.Equal(MetodaEksportuEnum.DPD, edycjaMetody.WyswietlonePole.Metoda);
+            edycjaMetody.WyswietlonePole.Wartosc = "nowa";
+            Assert.True(edycjaMetody.PrzedZapisem());
+
+            var pola = zarzadzanie.GetPolaDoWyswietlenia().Select(x => x.Wartosc).ToList();
+            Assert.Equal(2, pola.Count);
+            Assert.Equal((MetodaEksportuEnum.DPD, "nowa", ""), (pola[0].Metoda, pola[0].Wartosc, pola[0].GuidKonta));
+            Assert.Equal(("Książki", Guid.Parse(kontoB)), (pola[1].Wartosc, Guid.Parse(pola[1].GuidKonta)));
+        }
+
         // ---------- USTAWIENIA: the InPost locker screens, their largest parcel sizes edited in a dialog ----------
 
         /// <summary>The size dialog: changes the weight on its copy and saves or cancels as told.</summary>
