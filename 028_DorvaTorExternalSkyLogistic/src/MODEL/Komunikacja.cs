@@ -34,7 +34,7 @@ namespace DorvaTor.External.SkyLogistic.MODEL
         }
     
         // LastRequest, LastResponse, UkryjKlucz and the two POST overloads below stand also in
-        // Komunikacja.2.cs, whose overloads are fuller (the error reply read from the exception's
+        // Komunikacja.PostFormularza.cs, whose overloads are fuller (the error reply read from the exception's
         // response, a PDF told by its content type, the request length in UTF-8 bytes); they are
         // built once, from there, and these copies are kept here whole but not compiled.
 #if false
