@@ -24,7 +24,7 @@ namespace DorvaTor.External.PatronService
             if (list.Pobranie != null && list.Pobranie.Kwota > Decimal.Zero)
                 shipmentRequest.COD = ListPatronKonwerter.GetPobrania(list.Pobranie);
             else
-                shipmentRequest.COD = (DorvaTor.External.PatronService.API.COD)null;
+                shipmentRequest.COD = null;
             shipmentRequest.ContentDescription = list.OpisZawartosci;
             shipmentRequest.InsuranceAmount = list.KwotaUbezpieczenia;
             // Only PDF labels are supported, and the check runs after services and COD are already

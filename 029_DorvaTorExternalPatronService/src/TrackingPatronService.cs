@@ -12,10 +12,10 @@ namespace DorvaTor.External.PatronService
     /// </summary>
     public class TrackingPatronService : DorvaTor.Model.INTERFEJSY.ISerwisStatusowV2
     {
-        private DorvaTor.Model.INTERFEJSY.IHistoriaPatronService _historia = (DorvaTor.Model.INTERFEJSY.IHistoriaPatronService)null;
-        private List<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron> _konta = (List<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron>)null;
-        private DorvaTor.External.PatronService.API.ServiceObjectSoapClient _client = (DorvaTor.External.PatronService.API.ServiceObjectSoapClient)null;
-        private DorvaTor.Model.COMON.InspectorBehavior _inspector = (DorvaTor.Model.COMON.InspectorBehavior)null;
+        private DorvaTor.Model.INTERFEJSY.IHistoriaPatronService _historia = null;
+        private List<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron> _konta = null;
+        private DorvaTor.External.PatronService.API.ServiceObjectSoapClient _client = null;
+        private DorvaTor.Model.COMON.InspectorBehavior _inspector = null;
 
         public TrackingPatronService(
           DorvaTor.Model.INTERFEJSY.IHistoriaPatronService historia,
@@ -29,7 +29,7 @@ namespace DorvaTor.External.PatronService
             BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
             binding.MaxReceivedMessageSize = int.MaxValue;
             EndpointAddress endpointAddress = new EndpointAddress(PatronApiService.Endpoint);
-            this._client = new DorvaTor.External.PatronService.API.ServiceObjectSoapClient((System.ServiceModel.Channels.Binding)binding, endpointAddress);
+            this._client = new DorvaTor.External.PatronService.API.ServiceObjectSoapClient(binding, endpointAddress);
             this._inspector = new DorvaTor.Model.COMON.InspectorBehavior();
             // The inspector is added before any call, so every request and reply goes through it.
             this._client.Endpoint.Behaviors.Add((IEndpointBehavior)this._inspector);
@@ -52,7 +52,7 @@ namespace DorvaTor.External.PatronService
                     {
                         foreach (DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron konto in kontaPatron.Konta)
                         {
-                            if (kontoPatronList.FirstOrDefault<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron>((Func<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron, bool>)(x => x.Id == konto.Id)) == null)
+                            if (kontoPatronList.FirstOrDefault<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron>(x => x.Id == konto.Id) == null)
                                 kontoPatronList.Add(konto);
                         }
                     }
@@ -67,13 +67,13 @@ namespace DorvaTor.External.PatronService
             // With no consignment or no linked account there is nothing to ask the service, so
             // null is returned.
             if (string.IsNullOrWhiteSpace(listPatron?.GuidKonta))
-                return (DorvaTor.ModelSTD.COMON.RekordStatusu)null;
+                return null;
             // The account Id is matched ignoring case here, unlike the exact match in
             // PobierzWszystkie.
             var variableClient =
                 this._konta.FirstOrDefault<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron>(
-                    (Func<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron, bool>)(x =>
-                        x.Id.ToUpper() == listPatron.GuidKonta.ToUpper()));
+                    x =>
+                        x.Id.ToUpper() == listPatron.GuidKonta.ToUpper());
 
             if (variableClient != null)
             {
@@ -88,10 +88,10 @@ namespace DorvaTor.External.PatronService
                 try
                 {
                     DorvaTor.External.PatronService.API.GetTrackingResponse r = this._client.GetTracking(patronTocken, listPatron.NumerListu);
-                    List<DorvaTor.External.PatronService.API.OrderStatus> statusy = r.Status != null ? r.Status.ToList<DorvaTor.External.PatronService.API.OrderStatus>() : (List<DorvaTor.External.PatronService.API.OrderStatus>)null;
+                    List<DorvaTor.External.PatronService.API.OrderStatus> statusy = r.Status != null ? r.Status.ToList<DorvaTor.External.PatronService.API.OrderStatus>() : null;
                     // A reply with no status list gives null even when CurrentStatus is set.
                     if (statusy == null)
-                        return (DorvaTor.ModelSTD.COMON.RekordStatusu)null;
+                        return null;
                     var currentStatus1 = r.CurrentStatus;
                     DorvaTor.External.PatronService.API.OrderStatus order;
                     if (currentStatus1 != null)
@@ -122,7 +122,7 @@ namespace DorvaTor.External.PatronService
                     DorvaTor.ModelSTD.LOGER.Loger.Instance.ZalogujBlad(ex);
                 }
             }
-            return (DorvaTor.ModelSTD.COMON.RekordStatusu)null;
+            return null;
         }
 
         /// <summary>
@@ -150,8 +150,8 @@ namespace DorvaTor.External.PatronService
             // The account Id is matched exactly, including case.
             var variableClient =
                 this._konta.FirstOrDefault<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron>(
-                    (Func<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron, bool>)(x =>
-                        x.Id == listPatron.GuidKonta));
+                    x =>
+                        x.Id == listPatron.GuidKonta);
 
             if (variableClient != null)
             {
