@@ -53,7 +53,7 @@ namespace DorvaTor.External.PatronService
             var binding = new System.ServiceModel.BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.Transport);
             // Int32.MaxValue lets large label and manifest payloads through; the binding default
             // of 65536 bytes would reject them.
-            binding.MaxReceivedMessageSize = 2147483647;
+            binding.MaxReceivedMessageSize = int.MaxValue;
             var address = new System.ServiceModel.EndpointAddress(Endpoint);
             var client = new API.ServiceObjectSoapClient(binding, address);
             // The inspector is kept in a field so each call can read the last request and response
