@@ -36,12 +36,12 @@ namespace DorvaTor.External.PatronService
             shipmentRequest.MPK = list.Mpk;
             shipmentRequest.Parcels = ListPatronKonwerter.GetPaczki(list.Paczki);
             shipmentRequest.ReferenceNumber = list.NumerZewnetrzny;
-            int? nullable;
+            int? idSerwisu;
             if (list.SerwisKurierski == null)
             {
                 // A missing courier service gives a null here, which becomes ServiceId 0 below
                 // rather than an error.
-                nullable = new int?();
+                idSerwisu = new int?();
             }
             else
             {
@@ -49,10 +49,10 @@ namespace DorvaTor.External.PatronService
                 // The long ID is narrowed to int with an unchecked cast, so an ID above
                 // int.MaxValue would wrap to a different number; for example 2147483648 becomes
                 // -2147483648.
-                nullable = new int?((int)id);
+                idSerwisu = new int?((int)id);
             }
-            int? id1 = nullable;
-            shipmentRequest.ServiceId = id1.GetValueOrDefault();
+            int? serviceId = idSerwisu;
+            shipmentRequest.ServiceId = serviceId.GetValueOrDefault();
             shipmentRequest.ShipFrom = ListPatronKonwerter.GetNadawca(list.Nadawca);
             shipmentRequest.ShipTo = ListPatronKonwerter.GetOdbiorca(list.Odbiorca);
             return shipmentRequest;

@@ -22,8 +22,8 @@ namespace DorvaTor.External.PatronService
           DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY.IBazaUstawien ustawienia)
         {
             this._historia = historia;
-            List<DorvaTor.ModelSTD.USTAWIENIA.Ustawienie> ustawienia1 = ustawienia.PobierzUstawienia(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PatronServiceKonta);
-            this._konta = TrackingPatronService.PobierzKontaZUstawien(ustawienia1);
+            List<DorvaTor.ModelSTD.USTAWIENIA.Ustawienie> ustawieniaKont = ustawienia.PobierzUstawienia(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.PatronServiceKonta);
+            this._konta = TrackingPatronService.PobierzKontaZUstawien(ustawieniaKont);
             // Transport security means the endpoint must be HTTPS; the message size limit is
             // raised to the maximum so long status histories are not rejected.
             BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
@@ -45,9 +45,9 @@ namespace DorvaTor.External.PatronService
             List<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron> kontoPatronList = new List<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron>();
             if (ustawienia != null)
             {
-                foreach (DorvaTor.ModelSTD.USTAWIENIA.Ustawienie ustawienia1 in ustawienia)
+                foreach (DorvaTor.ModelSTD.USTAWIENIA.Ustawienie ustawienie in ustawienia)
                 {
-                    DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontaPatron kontaPatron = ustawienia1.Dekoduj<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontaPatron>();
+                    DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontaPatron kontaPatron = ustawienie.Dekoduj<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontaPatron>();
                     if (kontaPatron != null && kontaPatron.Konta != null && kontaPatron.Konta.Any<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron>())
                     {
                         foreach (DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron konto in kontaPatron.Konta)
@@ -70,18 +70,18 @@ namespace DorvaTor.External.PatronService
                 return null;
             // The account Id is matched ignoring case here, unlike the exact match in
             // PobierzWszystkie.
-            var variableClient =
+            var konto =
                 this._konta.FirstOrDefault<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron>(
                     x =>
                         x.Id.ToUpper() == listPatron.GuidKonta.ToUpper());
 
-            if (variableClient != null)
+            if (konto != null)
             {
                 DorvaTor.External.PatronService.API.AuthToken patronTocken =
                     new DorvaTor.External.PatronService.API.AuthToken()
                     {
-                        UserName = variableClient.Login,
-                        Password = variableClient.Haslo
+                        UserName = konto.Login,
+                        Password = konto.Haslo
                     };
                 // Service and mapping errors are logged and turn into a null result instead of
                 // reaching the caller.
@@ -92,11 +92,11 @@ namespace DorvaTor.External.PatronService
                     // A reply with no status list gives null even when CurrentStatus is set.
                     if (statusy == null)
                         return null;
-                    var currentStatus1 = r.CurrentStatus;
+                    var currentStatus = r.CurrentStatus;
                     DorvaTor.External.PatronService.API.OrderStatus order;
-                    if (currentStatus1 != null)
+                    if (currentStatus != null)
                     {
-                        order = currentStatus1;
+                        order = currentStatus;
                     }
                     else
                     {
@@ -148,18 +148,18 @@ namespace DorvaTor.External.PatronService
             List<DorvaTor.ModelSTD.COMON.RekordStatusu> rekordStatusuList = new List<DorvaTor.ModelSTD.COMON.RekordStatusu>();
             DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.ListPatron listPatron = this._historia.GetListPatron(idListu);
             // The account Id is matched exactly, including case.
-            var variableClient =
+            var konto =
                 this._konta.FirstOrDefault<DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.KontoPatron>(
                     x =>
                         x.Id == listPatron.GuidKonta);
 
-            if (variableClient != null)
+            if (konto != null)
             {
                 DorvaTor.External.PatronService.API.AuthToken patronTocken =
                     new DorvaTor.External.PatronService.API.AuthToken()
                     {
-                        UserName = variableClient.Login,
-                        Password = variableClient.Haslo
+                        UserName = konto.Login,
+                        Password = konto.Haslo
                     };
 
                 DorvaTor.External.PatronService.API.GetTrackingResponse r = this._client.GetTracking(patronTocken, listPatron.NumerListu);
