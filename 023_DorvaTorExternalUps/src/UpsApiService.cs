@@ -148,13 +148,13 @@ namespace DorvaTor.External.Ups
                     {
                         if (res.ShipmentResults.NegotiatedRateCharges.TotalCharge != null)
                         {
-                            decimal res2 = 0.00M;
+                            decimal cenaNetto = 0.00M;
                             // AllowDecimalPoint with the invariant culture takes "12.50" as 12.50.
                             // "-3.00" or "1,234.00" fail, which leaves the price unchanged, while
                             // the currency below is still overwritten.
-                            if (Decimal.TryParse(res.ShipmentResults.NegotiatedRateCharges.TotalCharge.MonetaryValue, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out res2))
+                            if (Decimal.TryParse(res.ShipmentResults.NegotiatedRateCharges.TotalCharge.MonetaryValue, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out cenaNetto))
                             {
-                                list.CenaNetto = res2;
+                                list.CenaNetto = cenaNetto;
                             }
                             list.CenaNettoWaluta = res.ShipmentResults.NegotiatedRateCharges.TotalCharge.CurrencyCode;
                         }
@@ -162,12 +162,12 @@ namespace DorvaTor.External.Ups
                         {
                             foreach (ApiShip.TaxChargeType item in res.ShipmentResults.NegotiatedRateCharges.TaxCharges)
                             {
-                                decimal ress = 0.00M;
-                                if (Decimal.TryParse(item.MonetaryValue, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out ress))
+                                decimal kwotaPodatku = 0.00M;
+                                if (Decimal.TryParse(item.MonetaryValue, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out kwotaPodatku))
                                 {
                                     // Adds to the value the list already holds, so two tax lines
                                     // of 2.30 and 0.70 on a zero start give 3.00.
-                                    list.CenaPodatek += ress;
+                                    list.CenaPodatek += kwotaPodatku;
                                 }
                             }
 
@@ -175,10 +175,10 @@ namespace DorvaTor.External.Ups
                             // them CenaBrutto stays as it was.
                             if (res.ShipmentResults.NegotiatedRateCharges.TotalChargesWithTaxes != null)
                             {
-                                decimal res2 = 0.00M;
-                                if (Decimal.TryParse(res.ShipmentResults.NegotiatedRateCharges.TotalChargesWithTaxes.MonetaryValue, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out res2))
+                                decimal cenaBrutto = 0.00M;
+                                if (Decimal.TryParse(res.ShipmentResults.NegotiatedRateCharges.TotalChargesWithTaxes.MonetaryValue, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out cenaBrutto))
                                 {
-                                    list.CenaBrutto = res2;
+                                    list.CenaBrutto = cenaBrutto;
                                 }
                                 list.CenaBruttoWaluta = res.ShipmentResults.NegotiatedRateCharges.TotalChargesWithTaxes.CurrencyCode;
                             }
@@ -256,24 +256,24 @@ namespace DorvaTor.External.Ups
                     }
                 }
             }
-            catch (System.ServiceModel.FaultException<ApiShip.ErrorDetailType[]> fault2)
+            catch (System.ServiceModel.FaultException<ApiShip.ErrorDetailType[]> fault)
             {
                 stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
-                stan.Bledy.Add($"{fault2.Code.Name}: {fault2.Message}");
+                stan.Bledy.Add($"{fault.Code.Name}: {fault.Message}");
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                if (fault2.Detail != null)
+                if (fault.Detail != null)
                 {
-                    foreach (var d in fault2.Detail)
+                    foreach (var d in fault.Detail)
                     {
                         var msg = $"{d.Severity}{d.PrimaryErrorCode.Code}: {d.PrimaryErrorCode.Description}";
                         stan.Bledy.Add(msg);
                     }
                 }
             }
-            catch (System.ServiceModel.FaultException fault3)
+            catch (System.ServiceModel.FaultException fault)
             {
                 stan.Status = StatusPrzygotowaniaListu.BladKomunikacyjny;
-                stan.Bledy.Add($"{fault3.Code.Name}: {fault3.Message}");
+                stan.Bledy.Add($"{fault.Code.Name}: {fault.Message}");
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
             }
             catch (Exception ex)
@@ -360,24 +360,24 @@ namespace DorvaTor.External.Ups
                     stan.Bledy.Add($"{labelRecoveryResponse.Response.ResponseStatus.Code}: {labelRecoveryResponse.Response.ResponseStatus.Description}");
                 }
             }
-            catch (System.ServiceModel.FaultException<ApiLabelRecovery.ErrorDetailType[]> fault2)
+            catch (System.ServiceModel.FaultException<ApiLabelRecovery.ErrorDetailType[]> fault)
             {
                 stan.Status = StatusPobraniaEtykiety.Blad;
-                stan.Bledy.Add($"{fault2.Code.Name}: {fault2.Message}");
+                stan.Bledy.Add($"{fault.Code.Name}: {fault.Message}");
                 stan.ZapiszRequestResponse(this._inspector.LastRequestXml, this._inspector.LastResponseXml);
-                if (fault2.Detail != null)
+                if (fault.Detail != null)
                 {
-                    foreach (ApiLabelRecovery.ErrorDetailType d in fault2.Detail)
+                    foreach (ApiLabelRecovery.ErrorDetailType d in fault.Detail)
                     {
                         var err = $"{d.Severity}{d.PrimaryErrorCode.Code}: {d.PrimaryErrorCode.Description}";
                         stan.Bledy.Add(err);
                     }
                 }
             }
-            catch (System.ServiceModel.FaultException fault3)
+            catch (System.ServiceModel.FaultException fault)
             {
                 stan.Status = StatusPobraniaEtykiety.Blad;
-                stan.Bledy.Add($"{fault3.Code.Name}: {fault3.Message}");
+                stan.Bledy.Add($"{fault.Code.Name}: {fault.Message}");
                 stan.ZapiszRequestResponse(this._inspector.LastRequestXml, this._inspector.LastResponseXml);
             }
             catch (Exception ex)
@@ -416,8 +416,8 @@ namespace DorvaTor.External.Ups
 
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
 
-                ApiVoid.VoidShipmentResponse Void = _clientVoid.ProcessVoid(_upsVoidSecurity, request);
-                if (Void.Response.ResponseStatus.Code == "1")
+                ApiVoid.VoidShipmentResponse voidResponse = _clientVoid.ProcessVoid(_upsVoidSecurity, request);
+                if (voidResponse.Response.ResponseStatus.Code == "1")
                 {
                     res.CzyUsunieto = true;
                 }
@@ -425,7 +425,7 @@ namespace DorvaTor.External.Ups
                 {
                     res.CzyUsunieto = false;
                     // The failure text comes from SummaryResult, not from ResponseStatus.
-                    res.Bledy.Add($"{Void.SummaryResult.Status.Code}: {Void.SummaryResult.Status.Description}");
+                    res.Bledy.Add($"{voidResponse.SummaryResult.Status.Code}: {voidResponse.SummaryResult.Status.Description}");
                 }
             }
             catch (System.ServiceModel.FaultException<ApiVoid.ErrorDetailType[]> fault)
@@ -441,10 +441,10 @@ namespace DorvaTor.External.Ups
                     }
                 }
             }
-            catch (System.ServiceModel.FaultException fault2)
+            catch (System.ServiceModel.FaultException fault)
             {
                 res.CzyUsunieto = false;
-                res.Bledy.Add($"{fault2.Code.Name}: {fault2.Message}");
+                res.Bledy.Add($"{fault.Code.Name}: {fault.Message}");
             }
             catch (Exception e)
             {
