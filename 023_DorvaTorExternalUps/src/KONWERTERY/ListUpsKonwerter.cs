@@ -118,7 +118,7 @@ namespace DorvaTor.External.Ups.KONWERTERY
         /// </summary>
         private static PaymentInfoType GetPaymentInfo(ListUps listUps)
         {
-            var result = new PaymentInfoType()
+            return new PaymentInfoType()
             {
                 ShipmentCharge = new[]
                 {
@@ -129,7 +129,6 @@ namespace DorvaTor.External.Ups.KONWERTERY
                     }
                 }
             };
-            return result;
         }
 
         private static ShipToType GetShipTo(OdbiorcaUps odbiorca)
