@@ -184,10 +184,10 @@ namespace DorvaTor.External.GlsDe
                 // dlatego lecimy po ilości na wejściu i zakładamy że wszystko się mieści
                 for (int i = 0; i < newShipment.parcels.Length; i++)
                 {
-                    ParcelResponse response1 = newShipment.parcels[i];
-                    list.Paczki[i].Numer = response1.parcelNumber;
-                    list.Paczki[i].IdTrackingu = response1.trackId;
-                    list.Paczki[i].Location = response1.location;
+                    ParcelResponse parcelResponse = newShipment.parcels[i];
+                    list.Paczki[i].Numer = parcelResponse.parcelNumber;
+                    list.Paczki[i].IdTrackingu = parcelResponse.trackId;
+                    list.Paczki[i].Location = parcelResponse.location;
                 }
 
                 // Return parcels are matched to PaczkiZwrotne by position in the same way; a
