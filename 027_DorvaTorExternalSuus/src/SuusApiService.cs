@@ -185,16 +185,16 @@ namespace DorvaTor.External.Suus
             var auth = new Auth { login = _konto.Login, password = _konto.Haslo };
             try
             {
-                string cn = null;
-                string cs = numerListu;
-                string format1 = numerListu;
+                string reference = null;
+                string masterNo = numerListu;
+                string shipmentNo = numerListu;
                 // The enum member name is sent as the format.
-                string s = format.ToString();
+                string document = format.ToString();
                 Colli[] colli = null;
 
-                // getDocument takes these by ref. s goes in as the format and comes back holding
-                // the base64 document.
-                var response = _client.getDocument(auth, ref s, ref format1, ref cn, ref cs, colli);
+                // getDocument takes these by ref. document goes in as the format and comes back
+                // holding the base64 document.
+                var response = _client.getDocument(auth, ref document, ref shipmentNo, ref reference, ref masterNo, colli);
 
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
 
@@ -203,7 +203,7 @@ namespace DorvaTor.External.Suus
                     stan.Status = StatusPobraniaEtykiety.Pobrano;
                     stan.Plik = new ZwroconaEtykieta
                     {
-                        Zawartosc = Convert.FromBase64String(s),
+                        Zawartosc = Convert.FromBase64String(document),
                         Rodzaj = RodzajPlikuEtykiety.Pdf,
                         NumerPaczki = numerListu
                     };
