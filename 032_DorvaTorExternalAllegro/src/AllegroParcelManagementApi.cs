@@ -635,8 +635,7 @@ namespace DorvaTor.External.Allegro
                 // events share the same time, the one that comes first in the response wins,
                 // because the sort is stable.
                 TrackingStatus ostatniStatus = przesylka.trackingDetails.statuses.OrderByDescending(x => x.occurredAt).First();
-                var status = new StatusPrzesylkiAllegro() { Kod = ostatniStatus.code, Opis = ostatniStatus.description, Data = ostatniStatus.occurredAt };
-                return status;
+                return new StatusPrzesylkiAllegro() { Kod = ostatniStatus.code, Opis = ostatniStatus.description, Data = ostatniStatus.occurredAt };
             }
             catch (Exception ex)
             {

@@ -779,14 +779,12 @@ namespace DorvaTor.External.Allegro
 
                 //bierzemy najnowszy status przesyłki:
                 var najnowszyStatus = paczka.trackingDetails.statuses.OrderByDescending(x => x.occurredAt).First();
-                var skonwertowany = new StatusPrzesylkiAllegro()
+                return new StatusPrzesylkiAllegro()
                 {
                     Kod = najnowszyStatus.code,
                     Opis = najnowszyStatus.description,
                     Data = najnowszyStatus.occurredAt
                 };
-
-                return skonwertowany;
             }
             catch (Exception ex)
             {

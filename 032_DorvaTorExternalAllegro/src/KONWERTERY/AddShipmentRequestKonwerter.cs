@@ -13,14 +13,13 @@ namespace DorvaTor.External.Allegro.KONWERTERY
         /// <param name="infoOprzesylce">Obiekt zawierający informacje o nowej paczce.</param>
         public static DorvaTor.External.Allegro.REST.MODEL.AddShipmentRequest Konwertuj(InfoOPrzesylceAllegroRest infoOprzesylce)
         {
-            AddShipmentRequest wynik = new AddShipmentRequest
+            return new AddShipmentRequest
             {
                 carrierId = infoOprzesylce.Operator.GetOpisAlboWartosc(),
                 carrierName = infoOprzesylce.NazwaInnegoOperatora,
                 waybill = infoOprzesylce.Numer,
                 lineItems = infoOprzesylce.IdentyfikatoryZamowien.Select(x => new OrderIdentifier(x)).ToArray()
             };
-            return wynik;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace DorvaTor.External.Allegro.KONWERTERY
         /// </summary>
         public static InfoODodanejPrzesylceAllegroRest Konwertuj(REST.MODEL.AddShipmentResponse res)
         {
-            InfoODodanejPrzesylceAllegroRest wynik = new InfoODodanejPrzesylceAllegroRest
+            return new InfoODodanejPrzesylceAllegroRest
             {
                 Id = res.id,
                 DataUtworzenia = Convert.ToDateTime(res.createdAt),
@@ -23,7 +23,6 @@ namespace DorvaTor.External.Allegro.KONWERTERY
                 Operator = res.carrierId.GetWartosc<DorvaTor.ModelSTD.ALLEGRO.ENUMS.OperatorPrzesylkiAllegroRest>(),
                 IdentyfikatoryZamowien = res.lineItems.Select(x => x.id).ToList()
             };
-            return wynik;
         }
     }
 }

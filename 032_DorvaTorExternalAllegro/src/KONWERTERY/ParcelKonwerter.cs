@@ -88,15 +88,13 @@ namespace DorvaTor.External.Allegro.KONWERTERY
                 return null;
             }
 
-            var pob = new CashOnDelivery()
+            return new CashOnDelivery()
             {
                 express = pobranie.Ekspres,
                 name = pobranie.WlasicielKonta,
                 accountNumber = pobranie.NumerKonta,
                 value = MonetaryValueKonwerter.Konwertuj(pobranie.Kwota)
             };
-
-            return pob;
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
 
             // Depth maps to Dlugosc. Dimensions are rounded to whole numbers by Convert.ToInt32,
             // which uses banker's rounding, so 12.5 becomes 12 and 13.5 becomes 14.
-            var paczka = new PaczkaWzaZwracana
+            return new PaczkaWzaZwracana
             {
                 Waga = Convert.ToDecimal(item.weight.value, CultureInfo.InvariantCulture),
                 Dlugosc = Convert.ToInt32(item.dimensions.depth.value),
@@ -59,8 +59,6 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
                 Typ = KonwertujTypPaczki(item.type),
                 NumerPaczki = item.waybill
             };
-
-            return paczka;
         }
 
         /// <summary>
@@ -96,7 +94,7 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
                 return null;
             }
 
-            var allegroPaczka = new ParcelItem()
+            return new ParcelItem()
             {
                 weight = new Weight
                 {
@@ -129,8 +127,6 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
                 description = paczka.Opis,
                 value = MonetaryValueKonwerter.Konwertuj(paczka.Wartosc)
             };
-
-            return allegroPaczka;
         }
 
         /// <summary>

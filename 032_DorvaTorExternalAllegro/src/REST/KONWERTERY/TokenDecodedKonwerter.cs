@@ -14,8 +14,7 @@ namespace DorvaTor.External.Allegro.REST.KONWERTERY
         public TokenDecoded Konwertuj(string token)
         {
             string dane = token.StringBase64ToTextString();
-            TokenDecoded wynik = Serializacja.DeSerializeObjectFromJsonString<TokenDecoded>(dane);
-            return wynik;
+            return Serializacja.DeSerializeObjectFromJsonString<TokenDecoded>(dane);
         }
     }
 }
