@@ -181,15 +181,13 @@ namespace DorvaTor.External.Polkurier
             if (result == null || !result.Any())
                 throw new Exception("Nie otrzymano listy przewoźników z API Polkurier: " + responseString);
 
-            List<PrzewoznikPolKurier> przewoznicy = result
+            return result
                 .Select(x => new PrzewoznikPolKurier
                 {
                     Kod = x.servicecode,
                     Nazwa = x.name,
                 })
                 .ToList();
-
-            return przewoznicy;
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace DorvaTor.External.Polkurier.KONWERTERY
     {
         public static CreateOrderData NaRequest(ListPolkurier list)
         {
-            CreateOrderData orderData = new CreateOrderData()
+            return new CreateOrderData()
             {
                 shipmenttype = list.TypPrzesylki?.Kod ?? string.Empty,
                 courier = list.Przewoznik?.Kod ?? string.Empty,
@@ -24,8 +24,6 @@ namespace DorvaTor.External.Polkurier.KONWERTERY
                 pickup = KonwertujPickup(list.CzyNadanieWlasne, list.Podjecie),
                 packs = KonwertujPaczki(list.Paczki),
             };
-
-            return orderData;
 
         }
 
@@ -69,15 +67,13 @@ namespace DorvaTor.External.Polkurier.KONWERTERY
 
         private static Pickup KonwertujPickup(bool listCzyNadanieWlasne, PodjeciePolkurier podjecie)
         {
-            Pickup odpowiedz = new Pickup()
+            return new Pickup()
             {
                 nocourierorder = listCzyNadanieWlasne,
                 pickupdate = podjecie.Data.ToString("yyyy-MM-dd"),
                 pickuptimefrom = podjecie.GodzinaOd,
                 pickuptimeto = podjecie.GodzinaDo
             };
-
-            return odpowiedz;
         }
 
         private static CodData KonwertujPobranie(PobraniePolkurier pobranie)
@@ -93,15 +89,13 @@ namespace DorvaTor.External.Polkurier.KONWERTERY
             // large values.
             if (!float.TryParse(accountNumber, out float numerKontaKonwertowanyNaLiczbe)) throw new Exception($"Wprowadzony numer konta: '{pobranie.NumerKonta}' nie może być skonwertowany na liczbę wymaganą przez API Polkurier.");
 
-            CodData odpowiedz = new CodData()
+            return new CodData()
             {
                 codamount = pobranie.Kwota,
                 codbankaccount = accountNumber,
                 codtype = pobranie.GetTypPobrania(pobranie.Typ),
                 return_cod = pobranie.TypZwrotu.ToString()
             };
-
-            return odpowiedz;
         }
 
 
@@ -112,7 +106,7 @@ namespace DorvaTor.External.Polkurier.KONWERTERY
             if(!int.TryParse(adres.Telefon, out int telefonLiczba)) throw new Exception($"Nie udało się skonwertować telefonu '{adres.Telefon}' na postać liczbową wymaganą przez API przewoźnika.");
 
 
-            Address result = new Address()
+            return new Address()
             {
                 company = adres.NazwaFirmy,
                 person = adres.Osoba,
@@ -126,8 +120,6 @@ namespace DorvaTor.External.Polkurier.KONWERTERY
                 phone = telefonLiczba,
                 point_id = adres.KodPunktu
             };
-
-            return result;
         }
     }
 }
