@@ -375,14 +375,12 @@ namespace DorvaTor.External.Schenker
                                                                         numerListu, response.piError, response.pcError),
                                                         _inspector.LastRequestXml, _inspector.LastResponseXml, null);
                 }
-                var stanZlecenia = new StatusSchenker
+                return new StatusSchenker
                 {
                     Status = response.pcStatus,
                     Opis = response.pcOpis,
                     komentarz = response.result
                 };
-
-                return stanZlecenia;
             }
             catch (Exception ex)
             {

@@ -33,7 +33,7 @@ namespace DorvaTor.External.Schenker
             {
                 return null;
             }
-            var rekord = new RekordStatusu
+            return new RekordStatusu
             {
                 DataAktualizacji = DateTime.Now,
                 DataStatusu = DateTime.MinValue,
@@ -41,7 +41,6 @@ namespace DorvaTor.External.Schenker
                 OpisStatusu = odpowiedz.Opis +" "+odpowiedz.komentarz,
                 SymbolStatusu = odpowiedz.Status
             };
-            return rekord;
         }
 
         public List<RekordStatusu> PobierzWszystkie(string numerListu)
