@@ -40,7 +40,7 @@ namespace DorvaTor.External.Schenker
             BasicHttpBinding bindingost = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
             bindingost.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
             bindingost.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
-            bindingost.MaxReceivedMessageSize = 2147483647;
+            bindingost.MaxReceivedMessageSize = int.MaxValue;
 
             EndpointAddress address = new EndpointAddress(Endpoint);
 
