@@ -37,14 +37,14 @@ namespace DorvaTor.External.Schenker
             _ustawTrustAllCertificate = konto.WymuszajUfanieCertyfikatom;
             _slownikOpakowan = slownikOpakowan;
 
-            BasicHttpBinding bindingost = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
-            bindingost.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
-            bindingost.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
-            bindingost.MaxReceivedMessageSize = int.MaxValue;
+            BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
+            binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
+            binding.Security.Message.ClientCredentialType = BasicHttpMessageCredentialType.UserName;
+            binding.MaxReceivedMessageSize = int.MaxValue;
 
             EndpointAddress address = new EndpointAddress(Endpoint);
 
-            _client = new TransportOrdersClient(bindingost, address);
+            _client = new TransportOrdersClient(binding, address);
             _client.ClientCredentials.UserName.UserName = _konto.Login;
             _client.ClientCredentials.UserName.Password = _konto.Haslo;
             if (_ustawTrustAllCertificate)
