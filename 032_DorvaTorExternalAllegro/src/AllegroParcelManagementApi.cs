@@ -360,8 +360,8 @@ namespace DorvaTor.External.Allegro
                 if (ex.GetType() == typeof(KomunikatZOpisemException)) throw;
                 // The wrapped exception carries the bytes' type name if any bytes arrived, and the
                 // text body otherwise.
-                var o = (response != null && response.Length != 0) ? response.ToString() : odpowiedz;
-                throw new KomunikatZOpisemException("Podczas pobierania etykiety do utworzonej paczki w serwisieAllegro wystąpiły błędy: " + ex.Message, request, o, ex);
+                var odpowiedzDlaWyjatku = (response != null && response.Length != 0) ? response.ToString() : odpowiedz;
+                throw new KomunikatZOpisemException("Podczas pobierania etykiety do utworzonej paczki w serwisieAllegro wystąpiły błędy: " + ex.Message, request, odpowiedzDlaWyjatku, ex);
             }
         }
 
@@ -428,8 +428,8 @@ namespace DorvaTor.External.Allegro
             {
                 Loger.Instance.ZalogujBlad(ex);
                 if (ex.GetType() == typeof(KomunikatZOpisemException)) throw;
-                var o = (response != null && response.Length != 0) ? response.ToString() : odpowiedz;
-                throw new KomunikatZOpisemException("Podczas pobierania protokołu do paczek z serwisu Allegro wystąpiły błędy: " + ex.Message, request, o, ex);
+                var odpowiedzDlaWyjatku = (response != null && response.Length != 0) ? response.ToString() : odpowiedz;
+                throw new KomunikatZOpisemException("Podczas pobierania protokołu do paczek z serwisu Allegro wystąpiły błędy: " + ex.Message, request, odpowiedzDlaWyjatku, ex);
             }
         }
 

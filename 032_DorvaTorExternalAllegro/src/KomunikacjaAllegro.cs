@@ -59,9 +59,9 @@ namespace DorvaTor.External.Allegro
             {
                 // The server's error body (or the exception message when no response arrived) is
                 // read, logged together with the url and handed back to the caller.
-                using (var stream2 = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
+                using (var errorStream = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
                 {
-                    var response = new System.IO.StreamReader(stream2, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
+                    var response = new System.IO.StreamReader(errorStream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
                     Loger.Instance.ZalogujBlad(url + " : " + response);
                     czyWiadomoscBledu = true;
                     return response;
@@ -93,9 +93,9 @@ namespace DorvaTor.External.Allegro
             }
             catch (WebException ex)
             {
-                using (var stream2 = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
+                using (var errorStream = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
                 {
-                    var response = new System.IO.StreamReader(stream2, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
+                    var response = new System.IO.StreamReader(errorStream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
                     czyWiadomoscBledu = true;
                     Loger.Instance.ZalogujBlad(url +": " + response);
                     return response;
@@ -136,9 +136,9 @@ namespace DorvaTor.External.Allegro
             }
             catch (WebException ex)
             {
-                using (var stream2 = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
+                using (var errorStream = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
                 {
-                    var response = new System.IO.StreamReader(stream2, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
+                    var response = new System.IO.StreamReader(errorStream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
                     Loger.Instance.ZalogujBlad(url + " : " + response);
                     czyWiadomoscBledu = true;
                     return response;
@@ -176,9 +176,9 @@ namespace DorvaTor.External.Allegro
             }
             catch (WebException ex)
             {
-                using (var stream2 = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
+                using (var errorStream = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
                 {
-                    var response = new System.IO.StreamReader(stream2, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
+                    var response = new System.IO.StreamReader(errorStream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
                     Loger.Instance.ZalogujBlad(url + " : " + response);
                     czyWiadomoscBledu = true;
                     return response;
@@ -242,9 +242,9 @@ namespace DorvaTor.External.Allegro
             }
             catch (WebException ex)
             {
-                using (var stream2 = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
+                using (var errorStream = ex.Response?.GetResponseStream() ?? new MemoryStream(Encoding.UTF8.GetBytes(ex.Message)))
                 {
-                    var response = new System.IO.StreamReader(stream2, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
+                    var response = new System.IO.StreamReader(errorStream, System.Text.Encoding.GetEncoding("utf-8")).ReadToEnd();
                     Loger.Instance.ZalogujBlad(url + " : " + response);
                     error = response;
                     return null;
