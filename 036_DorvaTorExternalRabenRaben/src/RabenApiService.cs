@@ -96,11 +96,11 @@ namespace DorvaTor.External.Raben.Raben
       var result = new StanPrzygotowaniaListu();
       // Local validation runs before any network call; any message returned stops submission with
       // BlednePrzygotowanieDanych and nothing is sent.
-      var slownikb = WalidacjeListuRabenApi.Sprawdz(list, _konto);
-      if (slownikb.Any())
+      var bledyWalidacji = WalidacjeListuRabenApi.Sprawdz(list, _konto);
+      if (bledyWalidacji.Any())
       {
         result.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
-        result.Bledy.AddRange(slownikb);
+        result.Bledy.AddRange(bledyWalidacji);
         return result;
       }
 
