@@ -296,15 +296,15 @@ namespace DorvaTor.External.Ups
         public StanOdpowiedziPobraniaPlikow WydrukujPonownieEtykiety(string numerListu)
         {
             StanOdpowiedziPobraniaPlikow stan = new StanOdpowiedziPobraniaPlikow();
-            var _sciezkaPelna = EtykietaUps.GetScieskaOryginalnegoPliku(numerListu);
+            var sciezkaPelna = EtykietaUps.GetScieskaOryginalnegoPliku(numerListu);
             // A missing file is reported as a failed download, not thrown.
-            if (!File.Exists(_sciezkaPelna))
+            if (!File.Exists(sciezkaPelna))
             {
                 stan.Status = StatusPobraniaEtykiety.Blad;
-                stan.Bledy.Add($"Plik z oryginalną etykietą nie istnieje: {_sciezkaPelna}");
+                stan.Bledy.Add($"Plik z oryginalną etykietą nie istnieje: {sciezkaPelna}");
                 return stan;
             }
-            PlikObrazka plik = new PlikObrazka(_sciezkaPelna, ImageFormat.Gif);
+            PlikObrazka plik = new PlikObrazka(sciezkaPelna, ImageFormat.Gif);
 
             stan.Status = StatusPobraniaEtykiety.Pobrano;
             ZwroconaEtykieta etykieta = new ZwroconaEtykieta();
