@@ -39,8 +39,8 @@ namespace DorvaTor.External.SkyLogistic
             Komunikacja komuni = new Komunikacja();
             try
             {
-                var reqJson = ListKonwerter.Konwertuj(list, _konto).GetQueryString();
-                var respJson = komuni.POST(Endpoint, reqJson);
+                var queryString = ListKonwerter.Konwertuj(list, _konto).GetQueryString();
+                var respJson = komuni.POST(Endpoint, queryString);
                 // The request and response are recorded before parsing, so they stay on the state
                 // even if deserialization throws below.
                 stan.ZapiszRequestResponse(komuni.LastRequest, komuni.LastResponse);
@@ -135,12 +135,12 @@ namespace DorvaTor.External.SkyLogistic
             request.ParcelNumber = numerListu;
             try
             {
-                var jsonReq = request.GetQueryString();
+                var queryString = request.GetQueryString();
                 string contenType;
                 string respString;
                 // This overload returns null for the specific response lengths it recognises as
                 // error bodies, with the text in respString.
-                var bytes = komuni.POST(url, jsonReq, out contenType, out respString);
+                var bytes = komuni.POST(url, queryString, out contenType, out respString);
                 if (bytes != null && bytes.Length > 0)
                 {
                     stan.Status = StatusPobraniaEtykiety.Pobrano;
@@ -209,8 +209,8 @@ namespace DorvaTor.External.SkyLogistic
             request.ParcelId = idListuOperatora;
             try
             {
-                var json = request.GetQueryString();
-                var respJson = komuni.POST(Endpoint, json);
+                var queryString = request.GetQueryString();
+                var respJson = komuni.POST(Endpoint, queryString);
                 var resp = respJson.DeSerializeObjectFromJsonString<DeleteParcelResponse>();
                 if (resp.body != null && !string.IsNullOrWhiteSpace(resp.body.result))
                 {
@@ -264,8 +264,8 @@ namespace DorvaTor.External.SkyLogistic
             request.ParcelIds = idListowOperatora.ZlaczStringi(",");
             try
             {
-                var json = request.GetQueryString();
-                var respJson = komuni.POST(Endpoint, json);
+                var queryString = request.GetQueryString();
+                var respJson = komuni.POST(Endpoint, queryString);
                 var resp = respJson.DeSerializeObjectFromJsonString<RegisterDispatchResponse>();
                 if (resp != null && resp.body != null && resp.body.result != null)
                 {
@@ -335,8 +335,8 @@ namespace DorvaTor.External.SkyLogistic
             request.ParcelNumber = numerListu;
             try
             {
-                var json = request.GetQueryString();
-                var respJson = komuni.POST(Endpoint, json);
+                var queryString = request.GetQueryString();
+                var respJson = komuni.POST(Endpoint, queryString);
                 var resp = respJson.DeSerializeObjectFromJsonString<GetOrderStatusResponse>();
                 if (resp != null && resp.body != null && resp.body.result != null && resp.body.result.Any())
                 {
