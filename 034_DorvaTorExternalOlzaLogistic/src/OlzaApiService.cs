@@ -34,7 +34,7 @@ namespace DorvaTor.External.OlzaLogistic
         /// </summary>
         public StanPrzygotowaniaListu ZapiszList(ListOlza list)
         {
-            var StanPrzygotowaniaListu = new StanPrzygotowaniaListu();
+            var stan = new StanPrzygotowaniaListu();
             string stringifyRequest = string.Empty;
             string streingifyResponse = string.Empty;
             string endpoint = StringUtilsStd.CombineUrl(Endpoint, "createShipments");
@@ -43,8 +43,8 @@ namespace DorvaTor.External.OlzaLogistic
                 // Runs before the request is built, so the factory already sees the filled
                 // reference.
                 list.NadajReferencjeValrelioPusta();
-                var CreateShipmentRequest = CreateShipmentRequestFactory.Utworz(list, _konto, GetHeader());
-                stringifyRequest = JsonConvert.SerializeObject(CreateShipmentRequest);
+                var shipmentRequest = CreateShipmentRequestFactory.Utworz(list, _konto, GetHeader());
+                stringifyRequest = JsonConvert.SerializeObject(shipmentRequest);
                 // The request carries the password in its header, so it is masked before logging.
                 Loger.Instance.ZalogujKomunikat(endpoint, UkryjHaslo(stringifyRequest));
                 var httpClient = new HttpClient();
@@ -56,28 +56,28 @@ namespace DorvaTor.External.OlzaLogistic
                 Loger.Instance.ZalogujKomunikat(endpoint, streingifyResponse);
                 // Request and response are stored before any parsing, so they are kept even when
                 // the checks below return an error.
-                StanPrzygotowaniaListu.ZapiszRequestResponse(stringifyRequest, streingifyResponse, endpoint);
+                stan.ZapiszRequestResponse(stringifyRequest, streingifyResponse, endpoint);
 
 
                 //2. odebranie odpowiedzi
                 var szczegoly = JsonConvert.DeserializeObject<CreateShipmentResponse>(streingifyResponse);
                 if (szczegoly == null)
                 {
-                    return StanPrzygotowaniaListu.ZwrocJakoBlad("Nie udało się odczytać wiadomości z API przewoźnika");
+                    return stan.ZwrocJakoBlad("Nie udało się odczytać wiadomości z API przewoźnika");
                 }
                 if (szczegoly.status == null)
                 {
-                    return StanPrzygotowaniaListu.ZwrocJakoBlad("Nie odczytano stanu wykonania żądania z odpoweidzi serwera");
+                    return stan.ZwrocJakoBlad("Nie odczytano stanu wykonania żądania z odpoweidzi serwera");
                 }
                 // A non-zero response code counts as a failure of the whole call, even if the
                 // response part is present.
                 if (szczegoly.status.responseCode != 0)
                 {
-                    return StanPrzygotowaniaListu.ZwrocJakoBlad(szczegoly.status.ToString() ?? "");
+                    return stan.ZwrocJakoBlad(szczegoly.status.ToString() ?? "");
                 }
                 if (szczegoly.response == null)
                 {
-                    return StanPrzygotowaniaListu.ZwrocJakoBlad("Brak statusu przetworzenia listu w odpoweidzi serwera: " + szczegoly.status.ToString());
+                    return stan.ZwrocJakoBlad("Brak statusu przetworzenia listu w odpoweidzi serwera: " + szczegoly.status.ToString());
                 }
 
                 // Per-shipment errors are copied one by one into Bledy rather than joined into a
@@ -86,14 +86,14 @@ namespace DorvaTor.External.OlzaLogistic
                 {
                     foreach(var key in szczegoly.response.list_error.Keys)
                     {
-                        StanPrzygotowaniaListu.Bledy.Add(szczegoly.response.list_error[key].ToString() ?? "");
+                        stan.Bledy.Add(szczegoly.response.list_error[key].ToString() ?? "");
                     }
-                    StanPrzygotowaniaListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
-                    return StanPrzygotowaniaListu;
+                    stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.Blad;
+                    return stan;
                 }
                 if (szczegoly.response.list_processed == null)
                 {
-                    return StanPrzygotowaniaListu.ZwrocJakoBlad("Nie udało się odczytać informacji o statusie procesowania listu w odpowiedzi API przewoźnika");
+                    return stan.ZwrocJakoBlad("Nie udało się odczytać informacji o statusie procesowania listu w odpowiedzi API przewoźnika");
                 }
 
                 // Only the first processed entry is used; a single list is sent, so one entry is
@@ -102,29 +102,29 @@ namespace DorvaTor.External.OlzaLogistic
                 var encja = szczegoly.response.list_processed.FirstOrDefault();
                 if (encja.Value == null)
                 {
-                    return StanPrzygotowaniaListu.ZwrocJakoBlad("Nie znaleziono danych o przetworzeniu listu w odpowiedzi API przewoźnika.");
+                    return stan.ZwrocJakoBlad("Nie znaleziono danych o przetworzeniu listu w odpowiedzi API przewoźnika.");
                 }
                 // PostShipment already writes its own error into the state before returning null;
                 // the message added below comes on top of it.
-                var model = PostShipment(StanPrzygotowaniaListu, encja.Value.shipmentId);
+                var model = PostShipment(stan, encja.Value.shipmentId);
                 if (model == null)
                 {
-                    return StanPrzygotowaniaListu.ZwrocJakoBlad("Nie udało się odczytać statusu zatwierdzenia paczki w API przewoźnika.");
+                    return stan.ZwrocJakoBlad("Nie udało się odczytać statusu zatwierdzenia paczki w API przewoźnika.");
                 }
 
                 var przesylki = model.packageList.Values.ToList();
                 if (!przesylki.Any())
-                    return StanPrzygotowaniaListu.ZwrocJakoBlad("Nie udało się odczytać z odpowiedzi API listy paczek.");
+                    return stan.ZwrocJakoBlad("Nie udało się odczytać z odpowiedzi API listy paczek.");
 
                 // Shipment-level fields are taken from the first package, since every package
                 // belongs to the same shipment.
                 var paczka = przesylki.First();
 
-                StanPrzygotowaniaListu.IdListuOperator = paczka.shipmentId;
-                StanPrzygotowaniaListu.NumerListu = paczka.speditionExternalBarcode;
+                stan.IdListuOperator = paczka.shipmentId;
+                stan.NumerListu = paczka.speditionExternalBarcode;
                 // One entry per returned package, so a multi-package shipment keeps all package
                 // numbers.
-                StanPrzygotowaniaListu.Podpaczki = przesylki.Select(x => new DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.PrzygotowaniaPodpaczka() { IdentyfikatorOperatora = x.packageId, NumerPodpaczki = x.speditionExternalBarcode}).ToList();
+                stan.Podpaczki = przesylki.Select(x => new DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.PrzygotowaniaPodpaczka() { IdentyfikatorOperatora = x.packageId, NumerPodpaczki = x.speditionExternalBarcode}).ToList();
 
                 list.IdOlza = paczka.shipmentId;
                 list.IdPrzewoznika = paczka.speditionExternalId;
@@ -134,18 +134,18 @@ namespace DorvaTor.External.OlzaLogistic
                 list.CenaNetto = encja.Value.billingData.netPrice;
                 list.CenaNettoWaluta = encja.Value.billingData.currency;
                 
-                StanPrzygotowaniaListu.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
+                stan.Status = ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList;
                 
-                return StanPrzygotowaniaListu;
+                return stan;
             }
             catch (Exception ex)
             {
                 Loger.Instance.ZalogujBlad(ex);
                 // Saved again because an exception may come before the first save; the values are
                 // whatever had been filled in by then.
-                StanPrzygotowaniaListu.ZapiszRequestResponse(stringifyRequest, streingifyResponse, endpoint);
-                StanPrzygotowaniaListu.UstawBlad(ex);
-                return StanPrzygotowaniaListu;
+                stan.ZapiszRequestResponse(stringifyRequest, streingifyResponse, endpoint);
+                stan.UstawBlad(ex);
+                return stan;
             }
         }
 
