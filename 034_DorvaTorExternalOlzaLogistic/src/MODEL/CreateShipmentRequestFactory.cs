@@ -127,19 +127,19 @@ namespace DorvaTor.External.OlzaLogistic.MODEL
         /// Copies each extra-service option across one to one; the service codes are kept as the
         /// service names them.
         /// </summary>
-        private static ServicesStructure GetServices(ListOlza List)
+        private static ServicesStructure GetServices(ListOlza list)
         {
             return new ServicesStructure
             {
-                T12 = List.ExpressT12,
-                XS = List.ExchangeXS,
-                S12 = List.Delivery12S12,
-                S10 = List.Delivery10S10,
-                SAT = List.SaturdaySat,
-                PALLET = List.PalletDelivery,
-                CSP = List.PaczkaGabarytowaCsp,
-                SM2 = List.AwizacjaSm2,
-                INS = List.Ubezpieczenie
+                T12 = list.ExpressT12,
+                XS = list.ExchangeXS,
+                S12 = list.Delivery12S12,
+                S10 = list.Delivery10S10,
+                SAT = list.SaturdaySat,
+                PALLET = list.PalletDelivery,
+                CSP = list.PaczkaGabarytowaCsp,
+                SM2 = list.AwizacjaSm2,
+                INS = list.Ubezpieczenie
             };
         }
     }
