@@ -15,19 +15,19 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 		/// </summary>
 		internal static StandardBusinessDocumentHeader UtworzHeaderListu(ListRaben list, KontoRaben konto)
 		{
-			StandardBusinessDocumentHeader h = new StandardBusinessDocumentHeader();
-			h.HeaderVersion = "1";
-			h.Sender = new[]
+			StandardBusinessDocumentHeader naglowek = new StandardBusinessDocumentHeader();
+			naglowek.HeaderVersion = "1";
+			naglowek.Sender = new[]
 			{
 				new Partner() {Identifier = new PartnerIdentification() {Value = konto.IdentyfikatorPlatnika} }
 			};
 
-			h.Receiver = new[]
+			naglowek.Receiver = new[]
 			{
 				new Partner() {Identifier = new PartnerIdentification() {Value = konto.PodmiotOdbierajacy} }
 			};
 
-			h.DocumentIdentification = new DocumentIdentification()
+			naglowek.DocumentIdentification = new DocumentIdentification()
 			{
 				Standard = "GS1",
 				TypeVersion = "3.2",
@@ -36,7 +36,7 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 				CreationDateAndTime = DateTime.Now
 			};
 
-			h.BusinessScope = new Scope[]
+			naglowek.BusinessScope = new Scope[]
 			{
 				new Scope() {InstanceIdentifier="90000050", Type="EDIcustomerNumber" },
 				new Scope() {InstanceIdentifier = list.RodzajPrzesylki.ToString(), Type = "fileType" },
@@ -44,7 +44,7 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 				new Scope() {Type="application", InstanceIdentifier="INT"}
 			};
 
-			return h;
+			return naglowek;
 		}
 
 		/// <summary>
@@ -53,19 +53,19 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 		/// </summary>
 		internal static StandardBusinessDocumentHeader UtworzHeaderWydruk(KontoRaben konto)
 		{
-			StandardBusinessDocumentHeader h = new StandardBusinessDocumentHeader();
-			h.HeaderVersion = "1";
-			h.Sender = new[]
+			StandardBusinessDocumentHeader naglowek = new StandardBusinessDocumentHeader();
+			naglowek.HeaderVersion = "1";
+			naglowek.Sender = new[]
 			{
 				new Partner() {Identifier = new PartnerIdentification() {Value = konto.IdentyfikatorPlatnika} }
 			};
 
-			h.Receiver = new[]
+			naglowek.Receiver = new[]
 			{
 				new Partner() {Identifier = new PartnerIdentification() {Value = konto.PodmiotOdbierajacy} }
 			};
 
-			h.DocumentIdentification = new DocumentIdentification()
+			naglowek.DocumentIdentification = new DocumentIdentification()
 			{
 				Standard = "GS1",
 				TypeVersion = "3.2",
@@ -74,7 +74,7 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 				CreationDateAndTime = DateTime.Now
 			};
 
-			return h;
+			return naglowek;
 		}
 
 		/// <summary>
@@ -83,65 +83,65 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 		/// </summary>
 		public static TransportInstructionType[] UtworzRequest(ListRaben list, KontoRaben konto, string idKomunikatu)
 		{
-			TransportInstructionType h = new TransportInstructionType();
-			h.creationDateTime = DateTime.Now;
-			h.documentStatusCode = DocumentStatusEnumerationType.ORIGINAL;
-			h.documentActionCode = DocumentActionEnumerationType.ADD_OR_REFRESH;
-			h.documentActionCodeSpecified = true;
-			h.transportInstructionFunction = TransportInstructionFunctionEnumerationType.SHIPMENT;
+			TransportInstructionType instrukcja = new TransportInstructionType();
+			instrukcja.creationDateTime = DateTime.Now;
+			instrukcja.documentStatusCode = DocumentStatusEnumerationType.ORIGINAL;
+			instrukcja.documentActionCode = DocumentActionEnumerationType.ADD_OR_REFRESH;
+			instrukcja.documentActionCodeSpecified = true;
+			instrukcja.transportInstructionFunction = TransportInstructionFunctionEnumerationType.SHIPMENT;
 
 
-			h.transportInstructionIdentification = new DocumentReferenceType() { entityIdentification = idKomunikatu };
-            h.logisticServicesBuyer = new TransactionalPartyType();
-            h.logisticServicesBuyer.additionalPartyIdentification = new[] {
+			instrukcja.transportInstructionIdentification = new DocumentReferenceType() { entityIdentification = idKomunikatu };
+            instrukcja.logisticServicesBuyer = new TransactionalPartyType();
+            instrukcja.logisticServicesBuyer.additionalPartyIdentification = new[] {
 				new AdditionalPartyIdentificationType() { additionalPartyIdentificationTypeCode = "searchname", Value = konto.IdentyfikatorPlatnika }
 			};
-            h.transportInstructionShipment = GetTransportInstructionShipmentType(list);
-            return new[] { h };
+            instrukcja.transportInstructionShipment = GetTransportInstructionShipmentType(list);
+            return new[] { instrukcja };
 		}
 
 		private static TransportInstructionShipmentType[] GetTransportInstructionShipmentType(ListRaben list)
 		{
-			TransportInstructionShipmentType h = new TransportInstructionShipmentType();
+			TransportInstructionShipmentType przesylka = new TransportInstructionShipmentType();
 
             // The shipment reference is sent under the "refopd" code.
-            h.additionalShipmentIdentification = new AdditionalShipmentIdentificationType[] {
+            przesylka.additionalShipmentIdentification = new AdditionalShipmentIdentificationType[] {
                 new AdditionalShipmentIdentificationType() { additionalShipmentIdentificationTypeCode ="refopd", Value = list.ReferencjaPrzesylkii }
             };
 
-			h.note = GetDescription500Type(list);
+			przesylka.note = GetDescription500Type(list);
 
 			// Parties that are null or empty are left out of the message rather than sent blank.
 			if(list.Nadawca != null && !list.Nadawca.CzyPusty())
-				h.shipper = PartnerRabenKonwerter.TransportIntstructionRole(list.Nadawca);
+				przesylka.shipper = PartnerRabenKonwerter.TransportIntstructionRole(list.Nadawca);
 
             if (list.AdresZaladunku != null && !list.AdresZaladunku.CzyPusty())
-				h.shipFrom = PartnerRabenKonwerter.TransportIntstructionRole(list.AdresZaladunku);
+				przesylka.shipFrom = PartnerRabenKonwerter.TransportIntstructionRole(list.AdresZaladunku);
 
             if (list.Odbiorca != null && !list.Odbiorca.CzyPusty())
-				h.receiver = PartnerRabenKonwerter.TransportIntstructionRole(list.Odbiorca);
+				przesylka.receiver = PartnerRabenKonwerter.TransportIntstructionRole(list.Odbiorca);
 
             if (list.AdresRozladunku != null && !list.AdresRozladunku.CzyPusty())
-				h.shipTo = PartnerRabenKonwerter.TransportIntstructionRole(list.AdresRozladunku);
+				przesylka.shipTo = PartnerRabenKonwerter.TransportIntstructionRole(list.AdresRozladunku);
 
 
 
-			h.transportInstructionTerms = GetWarunkiPrzewozu(list);
-            h.plannedDespatch = GetPlanowaneDaty(list.PlanowanePodjecieStart, list.PlanowanePodjecieKoniec);
-            h.plannedDelivery = GetPlanowaneDaty(list.PlanowaneDoreczenieStart, list.PlanowaneDoreczenieKoniec);
+			przesylka.transportInstructionTerms = GetWarunkiPrzewozu(list);
+            przesylka.plannedDespatch = GetPlanowaneDaty(list.PlanowanePodjecieStart, list.PlanowanePodjecieKoniec);
+            przesylka.plannedDelivery = GetPlanowaneDaty(list.PlanowaneDoreczenieStart, list.PlanowaneDoreczenieKoniec);
 
-			h.transportInstructionShipmentItem = GetLinieTowarowe(list);
+			przesylka.transportInstructionShipmentItem = GetLinieTowarowe(list);
 
 			// Delivery terms are sent only when an Incoterms code is given.
 			if (!string.IsNullOrWhiteSpace(list.Incoterms))
 			{ 
-				h.deliveryTerms = new DeliveryTermsType();
-				h.deliveryTerms.incotermsCode = new IncotermsCodeType() {  Value = list.Incoterms };
+				przesylka.deliveryTerms = new DeliveryTermsType();
+				przesylka.deliveryTerms.incotermsCode = new IncotermsCodeType() {  Value = list.Incoterms };
 			}
 
 
 
-			return new[] { h };
+			return new[] { przesylka };
 		}
 
 		private static LogisticEventType GetPlanowaneDaty(DateTime poczatek, DateTime koniec)
@@ -173,51 +173,51 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 		/// </summary>
 		private static Description500Type[] GetDescription500Type(ListRaben list)
 		{
-			List<Description500Type> h = new List<Description500Type>();
+			List<Description500Type> notatki = new List<Description500Type>();
 
             if (!string.IsNullOrWhiteSpace(list.InstrukcjaTransportu))
             {
-				h.AddRange(NoteFactory.Rozdziel("INF", list.InstrukcjaTransportu));
+				notatki.AddRange(NoteFactory.Rozdziel("INF", list.InstrukcjaTransportu));
 			}
 
 			if (!string.IsNullOrWhiteSpace(list.NumerFaktury))
 			{
-				h.AddRange(NoteFactory.Rozdziel("FAK", list.NumerFaktury));
+				notatki.AddRange(NoteFactory.Rozdziel("FAK", list.NumerFaktury));
 			}
 
 			if(!string.IsNullOrWhiteSpace(list.InstrukcjePodjecia))
 			{
-				h.AddRange(NoteFactory.Rozdziel("WVA", list.InstrukcjePodjecia));
+				notatki.AddRange(NoteFactory.Rozdziel("WVA", list.InstrukcjePodjecia));
 			}
 
 			if(!string.IsNullOrWhiteSpace(list.NumerWZ))
-				h.AddRange(NoteFactory.Rozdziel("NWZ", list.NumerWZ));
+				notatki.AddRange(NoteFactory.Rozdziel("NWZ", list.NumerWZ));
 
 			if(!string.IsNullOrWhiteSpace(list.NumerZamowieniaOdbiorcy))
-				h.AddRange(NoteFactory.Rozdziel("PHP", list.NumerZamowieniaOdbiorcy));
+				notatki.AddRange(NoteFactory.Rozdziel("PHP", list.NumerZamowieniaOdbiorcy));
 
 
 			if(!string.IsNullOrWhiteSpace(list.RodzajZabezpieczen))
-				h.AddRange(NoteFactory.Rozdziel("SEC", list.RodzajZabezpieczen));
+				notatki.AddRange(NoteFactory.Rozdziel("SEC", list.RodzajZabezpieczen));
 
 			// An HMD delivery is announced both here as a note and as a service in
 			// GetWarunkiPrzewozu, and both come from the same condition.
 			if( list.Uslugi.DoreczenieDoPrywatnejHmd != UslugaHmdRaben.Brak)
-				h.AddRange(NoteFactory.Rozdziel("HMD", "YES"));
+				notatki.AddRange(NoteFactory.Rozdziel("HMD", "YES"));
 
 			if(list.AdresRozladunku != null && !string.IsNullOrEmpty(list.AdresRozladunku.Telefon))
-				h.Add(NoteFactory.UtworzPojedynczy("CPU", list.AdresRozladunku.Telefon));
+				notatki.Add(NoteFactory.UtworzPojedynczy("CPU", list.AdresRozladunku.Telefon));
 
 			if (list.AdresZaladunku != null && !string.IsNullOrEmpty(list.AdresZaladunku.Telefon))
-				h.Add(NoteFactory.UtworzPojedynczy("CPL", list.AdresZaladunku.Telefon));
+				notatki.Add(NoteFactory.UtworzPojedynczy("CPL", list.AdresZaladunku.Telefon));
 
 
-			return h.ToArray();
+			return notatki.ToArray();
 		}
 
 		private static TransportInstructionShipmentItemType[] GetLinieTowarowe(ListRaben list)
 		{
-			List<TransportInstructionShipmentItemType> h = new List<TransportInstructionShipmentItemType>();
+			List<TransportInstructionShipmentItemType> linie = new List<TransportInstructionShipmentItemType>();
 
 			for(int i = 0; i < list.Podpaczki.Count; i++)
 			{
@@ -338,16 +338,16 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 				}
 				li.logisticUnit = units.ToArray();
 
-				h.Add(li);
+				linie.Add(li);
 			}
 
 
-			return h.ToArray();
+			return linie.ToArray();
 		}
 
 		private static TransportInstructionTermsType GetWarunkiPrzewozu(ListRaben list)
 		{
-			TransportInstructionTermsType h = new TransportInstructionTermsType();
+			TransportInstructionTermsType warunki = new TransportInstructionTermsType();
 			List<TransportInstructionTermsTypeLogisticService> services = new List<TransportInstructionTermsTypeLogisticService>();
 			// The ForPlanning parameter and the product type are always the first two services,
 			// and every optional service follows them.
@@ -449,8 +449,8 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 				}
 			}
 
-			h.logisticService = services.ToArray();
-			h.transportServiceCategoryType = new[]
+			warunki.logisticService = services.ToArray();
+			warunki.transportServiceCategoryType = new[]
 			{
 				new TransportServiceCategoryCodeType()
 				{
@@ -458,7 +458,7 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 				}
 			};
 
-			return h;
+			return warunki;
 		}
 
 		/// <summary>
@@ -485,12 +485,12 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 		/// </summary>
 		public static transportDocumentRequestType UtworzRequestWydruk(string numerListu, string identyfikatorPlatnika, FormatEtykietyRaben typDokumentu)
 		{
-			transportDocumentRequestType h = new transportDocumentRequestType();
-			h.creationDateTime = DateTime.Now;
-			h.documentStatusCode = DocumentStatusEnumerationType.ADDITIONAL_TRANSMISSION;
-			h.documentActionCode = DocumentActionEnumerationType.GET_DOC_PDF;
-			h.documentActionCodeSpecified = true;
-			h.transportDocumentRequestIdentification = new EntityIdentificationType()
+			transportDocumentRequestType zapytanie = new transportDocumentRequestType();
+			zapytanie.creationDateTime = DateTime.Now;
+			zapytanie.documentStatusCode = DocumentStatusEnumerationType.ADDITIONAL_TRANSMISSION;
+			zapytanie.documentActionCode = DocumentActionEnumerationType.GET_DOC_PDF;
+			zapytanie.documentActionCodeSpecified = true;
+			zapytanie.transportDocumentRequestIdentification = new EntityIdentificationType()
 			{
 				entityIdentification = numerListu,
 				contentOwner = new PartyIdentificationType()
@@ -501,10 +501,10 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 				}
 			};
 
-			h.transportDocumentInformationCode = GetFormatWydruku(typDokumentu);
-			h.transportDocumentObjectCode = TransportDocumentObjectEnumerationType.INLINE;
+			zapytanie.transportDocumentInformationCode = GetFormatWydruku(typDokumentu);
+			zapytanie.transportDocumentObjectCode = TransportDocumentObjectEnumerationType.INLINE;
 
-			h.transportDocumentRequestShipment = new TransportDocumentRequestShipmentType()
+			zapytanie.transportDocumentRequestShipment = new TransportDocumentRequestShipmentType()
 			{
 				additionalShipmentIdentification = new[] {
 					new AdditionalShipmentIdentificationType() { additionalShipmentIdentificationTypeCode = "dosvlg", Value = numerListu }
@@ -512,7 +512,7 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 
 			};
 
-			return h;
+			return zapytanie;
 		}
 
 		/// <summary>
@@ -540,19 +540,19 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 		/// </summary>
 		internal static StandardBusinessDocumentHeader UtworzHeaderStatus(KontoRaben konto)
 		{
-			StandardBusinessDocumentHeader h = new StandardBusinessDocumentHeader();
-			h.HeaderVersion = "1";
-			h.Sender = new[]
+			StandardBusinessDocumentHeader naglowek = new StandardBusinessDocumentHeader();
+			naglowek.HeaderVersion = "1";
+			naglowek.Sender = new[]
 			{
 				new Partner() {Identifier = new PartnerIdentification() {Value = konto.IdentyfikatorPlatnika} }
 			};
 
-			h.Receiver = new[]
+			naglowek.Receiver = new[]
 			{
 				new Partner() {Identifier = new PartnerIdentification() {Value = konto.PodmiotOdbierajacy} }
 			};
 
-			h.DocumentIdentification = new DocumentIdentification()
+			naglowek.DocumentIdentification = new DocumentIdentification()
 			{
 				Standard = "GS1",
 				TypeVersion = "3.2",
@@ -561,14 +561,14 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 				CreationDateAndTime = DateTime.Now
 			};
 
-			h.BusinessScope = new[]
+			naglowek.BusinessScope = new[]
 			{
 				new Scope() {Type="EDIcustomerNumber", InstanceIdentifier="90000050" }
 			};
 
 
 
-			return h;
+			return naglowek;
 		}
 
 		/// <summary>
@@ -577,20 +577,20 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 		/// </summary>
 		public static TransportStatusRequestType[] UtworzRequestStatus(KontoRaben konto, string numerListu)
 		{
-			TransportStatusRequestType h = new TransportStatusRequestType();
-			h.creationDateTime = DateTime.Now;
-			h.documentStatusCode = DocumentStatusEnumerationType.ADDITIONAL_TRANSMISSION;
-			h.transportStatusRequestIdentification = new DocumentReferenceType() { entityIdentification = Guid.NewGuid().ToString() };
-			h.transportStatusInformationCode = TransportStatusInformationEnumerationType.STATUS_ONLY;
-			h.transportStatusObjectCode = TransportStatusObjectEnumerationType.SHIPMENT;
-			h.transportStatusRequestor = new TransactionalPartyType()
+			TransportStatusRequestType zapytanie = new TransportStatusRequestType();
+			zapytanie.creationDateTime = DateTime.Now;
+			zapytanie.documentStatusCode = DocumentStatusEnumerationType.ADDITIONAL_TRANSMISSION;
+			zapytanie.transportStatusRequestIdentification = new DocumentReferenceType() { entityIdentification = Guid.NewGuid().ToString() };
+			zapytanie.transportStatusInformationCode = TransportStatusInformationEnumerationType.STATUS_ONLY;
+			zapytanie.transportStatusObjectCode = TransportStatusObjectEnumerationType.SHIPMENT;
+			zapytanie.transportStatusRequestor = new TransactionalPartyType()
 			{
 				additionalPartyIdentification = new[] {
 					new AdditionalPartyIdentificationType() { additionalPartyIdentificationTypeCode = "searchname", Value = konto.IdentyfikatorPlatnika }
 					}
 			};
 
-			h.transportStatusRequestShipment = new TransportStatusRequestShipmentType()
+			zapytanie.transportStatusRequestShipment = new TransportStatusRequestShipmentType()
 			{
 				additionalShipmentIdentification = new[] {
 					new AdditionalShipmentIdentificationType() { additionalShipmentIdentificationTypeCode = "dosvlg", Value = numerListu }
@@ -600,7 +600,7 @@ namespace DorvaTor.External.Raben.Raben.KONWERTERY
 
 
 
-			return new[] { h };
+			return new[] { zapytanie };
 		}
 	}
 }
