@@ -1020,7 +1020,7 @@ namespace DorvaTor.Model.KOMPLETACJA
             PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if (propertyChanged != null)
             {
-                propertyChanged((object)this, eventArgs);
+                propertyChanged(this, eventArgs);
             }
         }
     }

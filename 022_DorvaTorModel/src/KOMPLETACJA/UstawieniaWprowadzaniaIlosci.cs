@@ -170,7 +170,7 @@ namespace DorvaTor.Model.KOMPLETACJA
             PropertyChangedEventHandler propertyChangedEvent = this.PropertyChanged;
             if (propertyChangedEvent != null)
             {
-                propertyChangedEvent((object)this, eventArgs);
+                propertyChangedEvent(this, eventArgs);
             }
         }
     }

@@ -180,7 +180,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
             {
                 // Whether a new sender counts as a change depends on the type's Equals; without an
                 // override, assigning any other instance raises the notification.
-                if (object.Equals((object)this.nadawca, (object)value))
+                if (object.Equals(this.nadawca, value))
                     return;
                 this.nadawca = value;
                 this.OnPropertyChanged(ArgumentyZmian.Nadawca);
@@ -288,7 +288,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
             get => this.odbiorca;
             set
             {
-                if (object.Equals((object)this.odbiorca, (object)value))
+                if (object.Equals(this.odbiorca, value))
                     return;
                 this.odbiorca = value;
                 this.OnPropertyChanged(ArgumentyZmian.Odbiorca);
@@ -319,11 +319,11 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
             // here means moving the matching append line too; the recipient house and flat
             // numbers, the pickup point and the locker address sit at the end for that reason.
             stringBuilder.AppendLine("INSERT INTO PACZKOMATY_LIST(ID, \r\n        NUMER_LP, NUMER_ZEWNETRZNY, ID_KOMUNIKATU, TYP_PACZKI, \r\n        ODB_EMAIL, ODB_TEL, NAD_EMAIL, BOX_ODB, BOX_ODB_ALT, BOX_NAD, ODBIORCA_NAZWA, ODBIORCA_NAZWISKO, \r\n        ODBIORCA_IMIE, ODBIORCA_WOJ, ODBIORCA_MIASTO, ODBIORCA_KOD_POCZTOWY, ODBIORCA_ULICA, \r\n        ODBIORCA_TELEFON, ODBIORCA_EMAIL, POBRANIE_KWOTA, KWOTA_UBEZPIECZENIA, NADAWCA_NAZWISKO, \r\n        NADAWCA_IMIE, NADAWCA_EMAIL, NADAWCA_TELEFON, NADAWCA_KOD_POCZTOWY, NADAWCA_MIASTO, \r\n        NADAWCA_ULICA, NADAWCA_WOJ, NADAWCA_NR_DOM, NADAWCA_NR_LOKAL, ID_ALLEGRO, ID_PAYU, NAD_W_BOX, \r\n        AUTOLABEL, KOD_NADANIA, ODBIORCA_NR_DOM, ODBIORCA_NR_LOKAL, PLACOWKA_ODBIORU,\r\n        ADRES_PUNKTU_ODBIORU) VALUES( ");
-            stringBuilder.AppendLine(string.Format("{0},", (object)id));
+            stringBuilder.AppendLine(string.Format("{0},", id));
             stringBuilder.AppendLine("'" + this.Escape(this.NumerListu) + "',");
             stringBuilder.AppendLine("'" + this.Escape(this.NumerZewnetrzny) + "',");
             stringBuilder.AppendLine("'" + this.Escape(this.IdKomunikatu) + "',");
-            stringBuilder.AppendLine(string.Format("{0},", (object)(int)this.TypPaczki));
+            stringBuilder.AppendLine(string.Format("{0},", (int)this.TypPaczki));
             stringBuilder.AppendLine("'" + this.Escape(this.EmailOdbiorcy) + "',");
             stringBuilder.AppendLine("'" + this.Escape(this.NumerTelefonuOdbiorcy) + "',");
             stringBuilder.AppendLine("'" + this.Escape(this.EmailNadawcy) + "',");
@@ -345,8 +345,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
 
             // Amounts are written unquoted with exactly two decimal places, using the separator of
             // kultura, so 12.5 becomes 12.50 and 3 becomes 3.00.
-            stringBuilder.AppendLine(string.Format(kultura, "{0:0.00},", (object)this.KwotaPobrania));
-            stringBuilder.AppendLine(string.Format(kultura, "{0:0.00}", (object)this.KwotaUbezpieczenia) + ",");
+            stringBuilder.AppendLine(string.Format(kultura, "{0:0.00},", this.KwotaPobrania));
+            stringBuilder.AppendLine(string.Format(kultura, "{0:0.00}", this.KwotaUbezpieczenia) + ",");
 
             stringBuilder.AppendLine("'" + this.Escape(this.Nadawca?.Nazwisko ?? string.Empty) + "',");
             stringBuilder.AppendLine("'" + this.Escape(this.Nadawca?.Imie ?? string.Empty) + "',");
@@ -363,8 +363,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
 
             // Convert.ToInt16 turns a bool into 1 or 0. Konwertuj reads these two columns back by
             // comparing the text with "1", so the two sides must keep that encoding.
-            stringBuilder.AppendLine(string.Format("{0},", (object)Convert.ToInt16(NadanieWPaczkomacie)));
-            stringBuilder.AppendLine(string.Format("{0},", (object)Convert.ToInt16(AutoLabels)));
+            stringBuilder.AppendLine(string.Format("{0},", Convert.ToInt16(NadanieWPaczkomacie)));
+            stringBuilder.AppendLine(string.Format("{0},", Convert.ToInt16(AutoLabels)));
             stringBuilder.AppendLine("'" + Escape(KodNadania) + "',");
 
             stringBuilder.AppendLine("'" + this.Escape(this.Odbiorca?.NumerDomu ?? string.Empty) + "',");

@@ -205,7 +205,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PEKAES
             PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if (propertyChanged == null)
                 return;
-            propertyChanged((object)this, eventArgs);
+            propertyChanged(this, eventArgs);
         }
     }
 }

@@ -53,7 +53,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PEKAES
             if (propertyChanged == null)
                 return;
             // Handlers run synchronously on the thread that called the setter.
-            propertyChanged((object)this, eventArgs);
+            propertyChanged(this, eventArgs);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PEKAES
             PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if (propertyChanged == null)
                 return;
-            propertyChanged((object)this, eventArgs);
+            propertyChanged(this, eventArgs);
         }
     }
 }

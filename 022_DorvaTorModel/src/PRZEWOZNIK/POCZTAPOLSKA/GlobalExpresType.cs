@@ -95,7 +95,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             {
                 // object.Equals accepts null on either side. Two distinct instances count as equal
                 // only if the type overrides Equals.
-                if (object.Equals((object)this._potwierdzenieDoreczenia, (object)value))
+                if (object.Equals(this._potwierdzenieDoreczenia, value))
                     return;
                 this._potwierdzenieDoreczenia = value;
                 this.RaisePropertyChanged(nameof(PotwierdzenieDoreczenia));
@@ -110,7 +110,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             }
             set
             {
-                if (object.Equals((object)this._ubezpieczenie, (object)value))
+                if (object.Equals(this._ubezpieczenie, value))
                     return;
                 this._ubezpieczenie = value;
                 this.RaisePropertyChanged(nameof(Ubezpieczenie));

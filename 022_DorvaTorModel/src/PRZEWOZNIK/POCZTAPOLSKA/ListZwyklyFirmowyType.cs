@@ -31,7 +31,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             set {
                 // Compares through AdresPoczty's Equals; an equal copy does not replace the stored
                 // instance.
-                if (object.Equals((object) this.adresField, (object) value)) {
+                if (object.Equals(this.adresField, value)) {
                     return;
                 }
                 this.adresField = value;

@@ -42,7 +42,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             {
                 // object.Equals treats two nulls as equal and otherwise uses AdresPoczty's Equals,
                 // so assigning an equal address raises no notification.
-                if (object.Equals((object)this.adresField, (object)value))
+                if (object.Equals(this.adresField, value))
                 {
                     return;
                 }

@@ -29,7 +29,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             {
                 // AdresPoczty does not override Equals, so this compares references. Editing
                 // fields of the same address object raises no Adres change.
-                if (object.Equals((object)this._adres, (object)value))
+                if (object.Equals(this._adres, value))
                     return;
                 this._adres = value;
                 this.RaisePropertyChanged(nameof(Adres));

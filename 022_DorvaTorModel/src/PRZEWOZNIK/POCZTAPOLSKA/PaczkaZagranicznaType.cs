@@ -99,7 +99,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             {
                 // Zwrot may be null. A new ZwrotType starts with SposobZwrotu set to
                 // LADOWO_MORSKA.
-                if (object.Equals((object)this._zwrot, (object)value))
+                if (object.Equals(this._zwrot, value))
                     return;
                 this._zwrot = value;
                 this.RaisePropertyChanged(nameof (Zwrot));

@@ -61,7 +61,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             {
                 // object.Equals uses the type's own Equals, so an equal but distinct instance
                 // raises no notification; two nulls count as equal.
-                if (object.Equals((object)this.pobranieField, (object)value))
+                if (object.Equals(this.pobranieField, value))
                 {
                     return;
                 }
@@ -78,7 +78,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             }
             set
             {
-                if (object.Equals((object)this.potwierdzenieDoreczeniaField, (object)value))
+                if (object.Equals(this.potwierdzenieDoreczeniaField, value))
                 {
                     return;
                 }
@@ -97,7 +97,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             {
                 // For an array this is a reference comparison: a new array with the same elements
                 // still notifies, while changing elements in place never does.
-                if (object.Equals((object)this.itemsField, (object)value))
+                if (object.Equals(this.itemsField, value))
                 {
                     return;
                 }
@@ -114,7 +114,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             }
             set
             {
-                if (object.Equals((object)this.potwierdzenieOdbioruField, (object)value))
+                if (object.Equals(this.potwierdzenieOdbioruField, value))
                 {
                     return;
                 }
@@ -131,7 +131,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             }
             set
             {
-                if (object.Equals((object)this.ubezpieczenieField, (object)value))
+                if (object.Equals(this.ubezpieczenieField, value))
                 {
                     return;
                 }
@@ -167,7 +167,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             }
             set
             {
-                if (object.Equals((object)this.doreczenieField, (object)value))
+                if (object.Equals(this.doreczenieField, value))
                 {
                     return;
                 }

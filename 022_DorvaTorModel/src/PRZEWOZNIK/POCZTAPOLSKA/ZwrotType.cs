@@ -117,7 +117,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             PropertyChangedEventHandler propertyChanged = this._propertyChanged;
             if (propertyChanged == null)
                 return;
-            propertyChanged((object)this, eventArgs);
+            propertyChanged(this, eventArgs);
         }
     }
 }

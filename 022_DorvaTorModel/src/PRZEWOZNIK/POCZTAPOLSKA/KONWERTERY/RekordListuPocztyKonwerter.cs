@@ -26,65 +26,65 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY
             Type Przesylka = przesylka.GetType();
             if (Przesylka == typeof(PrzesylkaPoleconaKrajowaType))
             {
-                return Konwertuj((PrzesylkaPoleconaKrajowaType)(object)przesylka);
+                return Konwertuj((PrzesylkaPoleconaKrajowaType)przesylka);
             }
             else if (Przesylka == typeof(PrzesylkaBiznesowaType))
             {
                 // Only the business, pallet and courier 2021 branches take listaPaczek, because
                 // only their converters assign sub-parcel numbers.
-                return DoPrzesylkaBiznesowa((PrzesylkaBiznesowaType)(object)przesylka, listaPaczek);
+                return DoPrzesylkaBiznesowa((PrzesylkaBiznesowaType)przesylka, listaPaczek);
             }
             else if (Przesylka == typeof(PrzesylkaFirmowaPoleconaType))
             {
-                return Konwertuj((PrzesylkaFirmowaPoleconaType)(object)przesylka);
+                return Konwertuj((PrzesylkaFirmowaPoleconaType)przesylka);
             }
             else if (Przesylka == typeof(UslugaKurierskaType))
             {
-                return Konwertuj((UslugaKurierskaType)(object)przesylka);
+                return Konwertuj((UslugaKurierskaType)przesylka);
             }
             else if (Przesylka == typeof(PaczkaMiniType))
             {
-                return Konwertuj((PaczkaMiniType)(object)przesylka);
+                return Konwertuj((PaczkaMiniType)przesylka);
             }
             else if (Przesylka == typeof(PaczkaPocztowaType))
             {
-                return Konwertuj((PaczkaPocztowaType)(object)przesylka);
+                return Konwertuj((PaczkaPocztowaType)przesylka);
             }
             else if (Przesylka == typeof(PrzesylkaPoleconaZagranicznaType))
             {
-                return Konwertuj((PrzesylkaPoleconaZagranicznaType)(object)przesylka);
+                return Konwertuj((PrzesylkaPoleconaZagranicznaType)przesylka);
             }
             else if (Przesylka == typeof(ListZwyklyFirmowyType))
             {
-                return Konwertuj((ListZwyklyFirmowyType)(object)przesylka);
+                return Konwertuj((ListZwyklyFirmowyType)przesylka);
             }
             else if (Przesylka == typeof(ListZwyklyType))
             {
-                return Konwertuj((ListZwyklyType)(object)przesylka);
+                return Konwertuj((ListZwyklyType)przesylka);
             }
             else if (Przesylka == typeof(PrzesylkaNierejestrowanaKrajowaType))
             {
-                return Konwertuj((PrzesylkaNierejestrowanaKrajowaType)(object)przesylka);       
+                return Konwertuj((PrzesylkaNierejestrowanaKrajowaType)przesylka);       
             }
             else if (Przesylka == typeof(UslugaPaczkowaType))
             {
-                return Konwertuj((UslugaPaczkowaType)(object)przesylka);
+                return Konwertuj((UslugaPaczkowaType)przesylka);
             }
             else if (Przesylka == typeof(PrzesylkaPaletowaType))
             {
-                return DoPrzesylkaPaletowaType((PrzesylkaPaletowaType)(object)przesylka, listaPaczek);
+                return DoPrzesylkaPaletowaType((PrzesylkaPaletowaType)przesylka, listaPaczek);
             }
             else if (Przesylka == typeof(GlobalExpresType))
             {
-                return Konwertuj((GlobalExpresType)(object)przesylka);
+                return Konwertuj((GlobalExpresType)przesylka);
             }
             else if (Przesylka == typeof(PaczkaZagranicznaType))
             {
-                return Konwertuj((PaczkaZagranicznaType)(object)przesylka);
+                return Konwertuj((PaczkaZagranicznaType)przesylka);
             }
             else if (Przesylka == typeof(Valrovia2021KurierType))
             {
-                return DoValrovia2021KurierType((Valrovia2021KurierType)(object)przesylka, listaPaczek);
+                return DoValrovia2021KurierType((Valrovia2021KurierType)przesylka, listaPaczek);
             }
 
             // Reached for any type not matched above; the message names both the source and target
