@@ -235,7 +235,7 @@ namespace DorvaTor.Model.BIBLIOTEKA
             // Looks up the kind by its ID in the supplied dictionary list. Each entry must be a
             // WartoscSlownikaNazwa or the cast throws. If no entry matches, Rodzaj becomes null
             // and replaces the constructor's default.
-            e.Rodzaj = wartosci.FirstOrDefault(x => ((WartoscSlownikaNazwa)x).ID == idRodzaju);
+            e.Rodzaj = wartosci.FirstOrDefault(x => x.ID == idRodzaju);
             e.Audyt = DaneAudytowe.Konwertuj(dr);
             // This must come after the line above, because assigning Audyt replaces the whole
             // object. It overrides whatever Konwertuj set for CzyAktywny. Only the exact text "1"

@@ -37,7 +37,7 @@ namespace DorvaTor.Model.BIBLIOTEKA
         {
             // Keeps only values of dictionary 115. The cast throws InvalidCastException if any
             // dictionary value is not a WartoscSlownikaNazwaOpisId.
-            return HistoriaOgolna.PobierzWartosciSlownikowe().Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 115).ToList();
+            return HistoriaOgolna.PobierzWartosciSlownikowe().Where(x => x.IdSlownika == 115).ToList();
         }
 
         public List<DokumentBiblioteki> WyszukajDokumenty(ParametryWyszukiwaniaDokumentow parametry)

@@ -31,7 +31,7 @@ namespace DorvaTor.Model.COMON
 			get { return _wartoscZrodlowa; }
 		    set
 		    {
-		        if (value == (string) _wartoscZrodlowa) return;
+		        if (value == _wartoscZrodlowa) return;
 
 		        _wartoscZrodlowa = value;
 		        OnPropertyChanged(new PropertyChangedEventArgs(nameof(WartoscZrodlowa)));

@@ -29,7 +29,7 @@ namespace DorvaTor.Model.COMON
 		    set
 		    {
 		        // Setting the same text, including null to null, raises no event.
-		        if (value == (string) _wartosc) return;
+		        if (value == _wartosc) return;
 
 		        _wartosc = value;
 		        OnPropertyChanged(new PropertyChangedEventArgs(nameof(Wartosc)));

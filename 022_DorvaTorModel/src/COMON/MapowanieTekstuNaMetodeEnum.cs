@@ -35,7 +35,7 @@ namespace DorvaTor.Model.COMON
 			get { return _wartosc; }
 		    set
 		    {
-		        if (value == (string) _wartosc) return;
+		        if (value == _wartosc) return;
 
 		        _wartosc = value;
 		        OnPropertyChanged(new PropertyChangedEventArgs(nameof(Wartosc)));

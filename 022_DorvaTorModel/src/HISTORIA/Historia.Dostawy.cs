@@ -84,7 +84,7 @@ namespace DorvaTor.Model.HISTORIA
             skrypt.Parameters.AddWithValue("ID_UZYT_WPR", nowaDostawa.Audyt.IdUzytkownikaWprowadzajacego);
             skrypt.Parameters.AddWithValue("ID_UZYT_MOD", nowaDostawa.Audyt.IdUzytkownikaModyfikujacego);
             skrypt.Parameters.AddWithValue("CZY_AKTYWNY", nowaDostawa.Audyt.CzyAktywny ? "1" : "0");
-            skrypt.Parameters.AddWithValue("ID_RODZAJU", ((WartoscSlownikaNazwa)nowaDostawa.Rodzaj).ID);
+            skrypt.Parameters.AddWithValue("ID_RODZAJU", nowaDostawa.Rodzaj.ID);
             skrypt.Parameters.AddWithValue("NR_DOK_ZRODLOWEGO", nowaDostawa.NumerDokumentu);
             skrypt.Parameters.AddWithValue("DATA_DOSTAWY", nowaDostawa.PlanowanaDataPrzybycia);
             skrypt.Parameters.AddWithValue("NAZWA_NADAWCY", nowaDostawa.NazwaNadawcy);

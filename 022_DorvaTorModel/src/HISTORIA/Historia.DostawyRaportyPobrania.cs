@@ -60,7 +60,7 @@ namespace DorvaTor.Model.HISTORIA
             updateCmd.Parameters.AddWithValue("DATA_MODYFIKACJI", DateTime.Now);
             updateCmd.Parameters.AddWithValue("ID_UZYT_MOD", edytowana.Audyt.IdUzytkownikaModyfikujacego);
             updateCmd.Parameters.AddWithValue("CZY_AKTYWNY", edytowana.Audyt.CzyAktywny ? "1" : "0");
-            updateCmd.Parameters.AddWithValue("ID_RODZAJU", ((WartoscSlownikaNazwa)edytowana.Rodzaj).ID);
+            updateCmd.Parameters.AddWithValue("ID_RODZAJU", edytowana.Rodzaj.ID);
 
             updateCmd.Parameters.AddWithValue("NR_DOK_ZRODLOWEGO", edytowana.NumerDokumentu);
             updateCmd.Parameters.AddWithValue("DATA_DOSTAWY", edytowana.PlanowanaDataPrzybycia);

@@ -128,7 +128,7 @@ namespace DorvaTor.Model.HISTORIA
             skrypt.Parameters.AddWithValue("OPIS", wartosc?.Opis ?? string.Empty);
             skrypt.Parameters.AddWithValue("CZY_AKTYWNY", wartosc.Audyt.CzyAktywny ? "1" : "0");
             // The cast reads ID as declared on WartoscSlownikaNazwa.
-            skrypt.Parameters.AddWithValue("ID", ((WartoscSlownikaNazwa)wartosc).ID);
+            skrypt.Parameters.AddWithValue("ID", wartosc.ID);
 
             return skrypt;
         }
@@ -192,7 +192,7 @@ namespace DorvaTor.Model.HISTORIA
                 foreach(WartoscSlownika str in slownik.Wartosci)
                 {
                     // An ID of 0 marks a value that is not yet in the database.
-                    if (((WartoscSlownikaNazwa)str).ID == 0)
+                    if (str.ID == 0)
                         skrypty.Add(DodajWartoscSlownikaCmd(str));
                     else
                         skrypty.Add(AktualizujWartoscSlownikowaCmd(str));

@@ -53,7 +53,7 @@ namespace DorvaTor.Model.HISTORIA
 
             if (this.Baza.UruchomQueryProste(sqlUpdateIgnorowania) > 0)
             {
-                string sqlModfikacja = ("UPDATE ZRODLO_STAN SET CZY_IGNOROWANY = '1', " + string.Format("ID_UZYT_MOD = {0}, ", (int)AdminPrefs.Instance.GetIdZalogowanego())) +
+                string sqlModfikacja = ("UPDATE ZRODLO_STAN SET CZY_IGNOROWANY = '1', " + string.Format("ID_UZYT_MOD = {0}, ", AdminPrefs.Instance.GetIdZalogowanego())) +
                     "DATA_MODYFIKACJI = cast('Now' as date) WHERE ID_PMS = " + daneRekorduPms.Id + " AND NUMER_PMS = '" + ZabezpieczWartosc(daneRekorduPms.Numer) + "' AND NAZWA_BAZY_PMS = '" + ZabezpieczWartosc(daneRekorduPms.NazwaBazy) + "' " +
                     string.Format("AND TYP = {0}", (int)TypyZdarzenZrodlaStanu.Ignorowany);
 

@@ -216,7 +216,7 @@ namespace DorvaTor.Model.MAGAZYN
             ListyMagazynowe listy = new ListyMagazynowe(_historia, _historia, AdminPrefs.Instance.GetIdZalogowanego());
             // The list is saved before printing, so the printout can show the saved list's full
             // number. The cast assumes the saver returns ListaMagazynowaZapis.
-            ListaMagazynowaZapis listaDoWydruku = (ListaMagazynowaZapis)listy.ZapiszListeZpozycjami(pozycjeDoZapisania);
+            ListaMagazynowaZapis listaDoWydruku = listy.ZapiszListeZpozycjami(pozycjeDoZapisania);
 
             //wyciagniecie ilosci
             decimal sumaIlosci = pozycjeDoZapisania.AsEnumerable()
@@ -280,10 +280,10 @@ namespace DorvaTor.Model.MAGAZYN
             }
             else
             {
-                ((PozycjaKompletacjiZapis)pozycja).Stan = stanDocelowy.Stan;
-                ((PozycjaKompletacjiZapis)pozycja).IdPrzypisanegoUzytkownika = stanDocelowy.PrzypisanyOperator?.ID ?? 0;
-                ((PozycjaKompletacjiZapis)pozycja).Uwagi = stanDocelowy.Uwagi;
-                ((PozycjaKompletacjiZapis)pozycja).IloscBrakujaca = stanDocelowy.IloscBrakujaca;
+                pozycja.Stan = stanDocelowy.Stan;
+                pozycja.IdPrzypisanegoUzytkownika = stanDocelowy.PrzypisanyOperator?.ID ?? 0;
+                pozycja.Uwagi = stanDocelowy.Uwagi;
+                pozycja.IloscBrakujaca = stanDocelowy.IloscBrakujaca;
                 pozycja.Id = _historia.ZapiszPozycje(pozycja, AdminPrefs.Instance.GetIdZalogowanego());
             }
         }

@@ -68,7 +68,7 @@ namespace DorvaTor.Model.SLOWNIKI
         {
             // IDs that are not found are ignored. The result follows the order of the country
             // list, not of idWSlowniku. A null idWSlowniku throws.
-            return PobierzAktywne().Where(x => idWSlowniku.Contains(((KrajSkrocony)x).ID)).ToList();
+            return PobierzAktywne().Where(x => idWSlowniku.Contains(x.ID)).ToList();
         }
 
 

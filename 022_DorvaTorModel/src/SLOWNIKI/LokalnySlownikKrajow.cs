@@ -69,7 +69,7 @@ namespace DorvaTor.Model.SLOWNIKI
         {
             // IDs that are not found are ignored. The order follows the stored list. A null
             // idWSlowniku throws.
-            return _kraje.Where(x => idWSlowniku.Contains(((KrajSkrocony)x).ID)).ToList();
+            return _kraje.Where(x => idWSlowniku.Contains(x.ID)).ToList();
         }
 
 

@@ -14,14 +14,14 @@ namespace DorvaTor.Model.UZYTKOWNICY
         {
             Uzytkownik uzytkownik = new Uzytkownik();
 
-            ((DaneUzytkownika)uzytkownik).ID = Convert.ToInt32(dr["ID"]);
+            uzytkownik.ID = Convert.ToInt32(dr["ID"]);
             // Only the text "1" counts as true. Any other value, including DBNull, gives false.
             uzytkownik.CzyAdministrator = (dr["ADMINISTRATOR"].ToString() == "1" ? true : false);
             uzytkownik.Audyt = DaneAudytowe.Konwertuj(dr);
             uzytkownik.Audyt.CzyAktywny = (dr["CZY_AKTYWNY"].ToString() == "1" ? true : false);
-            ((DaneUzytkownika)uzytkownik).Login = dr["LOGIN"].ToString();
-            ((DaneUzytkownika)uzytkownik).Imie = dr["IMIE"].ToString();
-            ((DaneUzytkownika)uzytkownik).Nazwisko = dr["NAZWISKO"].ToString();
+            uzytkownik.Login = dr["LOGIN"].ToString();
+            uzytkownik.Imie = dr["IMIE"].ToString();
+            uzytkownik.Nazwisko = dr["NAZWISKO"].ToString();
             uzytkownik.Haslo = dr["HASLO"].ToString();
             // A DBNull PIN becomes 0, because Convert.ToInt32 would throw on DBNull.
             uzytkownik.Pin = dr["PIN"]!=DBNull.Value? Convert.ToInt32(dr["PIN"]): 0;

@@ -652,7 +652,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
         {
             // Each list's id is read through DaneNadania.ID, and parcels are later matched to
             // lists by this same value.
-            List<int> idListow = listyBezPaczek.Select(lp => ((DaneNadania)lp).ID).ToList();
+            List<int> idListow = listyBezPaczek.Select(lp => lp.ID).ToList();
             List<PodpaczkaDhlParcelShop> paczki = this.GetPaczki(idListow);
 
             PrzypiszPaczkiDoListow(listyBezPaczek, paczki);
@@ -713,7 +713,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL_PARCELSHOP
             {
                 // Scans all parcels once per list. A list without parcels gets an empty
                 // collection; parcels whose IdListu matches no list are left out.
-                var paczkiZListu = paczki.Where(pac => pac.IdListu == ((DaneNadania)list).ID).ToList();
+                var paczkiZListu = paczki.Where(pac => pac.IdListu == list.ID).ToList();
                 list.SetPaczki(paczkiZListu);
             }
         }

@@ -15,7 +15,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_DE
             // throw.
             return new PaczkaGlsDe()
             {
-                Waga = ((OpakowanieZapis)opakowanie).Waga
+                Waga = opakowanie.Waga
             };
         }
     }

@@ -228,7 +228,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK
             Rodzaj = new WartoscSlownika()
          };
 
-         ((WartoscSlownikaNazwa)PodpaczkaCl.Rodzaj).ID = dr["TYP"] != System.DBNull.Value ? Convert.ToInt32(dr["TYP"]) : 0;
+         PodpaczkaCl.Rodzaj.ID = dr["TYP"] != System.DBNull.Value ? Convert.ToInt32(dr["TYP"]) : 0;
          PodpaczkaCl.Waga = dr["WAGA"] != System.DBNull.Value ? Convert.ToDecimal(dr["WAGA"]) : 0;
          PodpaczkaCl.Dlugosc = dr["DLUGOSC"] != System.DBNull.Value ? Convert.ToDecimal(dr["DLUGOSC"]) : 0;
          PodpaczkaCl.Szerokosc = dr["SZEROKOSC"] != System.DBNull.Value ? Convert.ToDecimal(dr["SZEROKOSC"]) : 0;

@@ -388,7 +388,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PACZKOKMATY
           IHistoriaSlownikKrajow sloKraje)
         {
             RekordHistorii rekordHistorii = new RekordHistorii();
-            rekordHistorii.ZapiszDaneZrodla((RekordNadaniaBase)this);
+            rekordHistorii.ZapiszDaneZrodla(this);
             rekordHistorii.CzyIgnorowany = false;
             rekordHistorii.KwotaPobrania = this.KwotaPobrania;
             rekordHistorii.KwotaUbezpieczenia = this.KwotaUbezpieczenia;

@@ -822,7 +822,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
         public RekordHistorii GetRekordHistorii(IHistoriaSlownikKrajow sloKrajow)
         {
             var rekord = new RekordHistorii();
-            ((RekordNadaniaBase)rekord).ZapiszDaneZrodla((RekordNadaniaBase)this);
+            rekord.ZapiszDaneZrodla(this);
             
             rekord.CzyIgnorowany = false;
             // Amounts are stored as integers in hundredths, so 12550 becomes 125.50. Decimal
@@ -845,7 +845,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             // gives (int)(2.75 * 1000) = 2750, and WagaPaczek = (1500 + 2750) / 1000 = 4.25.
             var masaPodpaczek = Podpaczki != null ? (int) (Podpaczki.Select(p => p.Masa).Sum() * 1000) : 0;
             rekord.WagaPaczek = (decimal) (Masa + masaPodpaczek) / (decimal) 1000;
-            ((DaneNadania)rekord).Status = base.Status;
+            rekord.Status = base.Status;
             
             if (Adres != null) // mogła wyzerować wszystkie dane 
             {

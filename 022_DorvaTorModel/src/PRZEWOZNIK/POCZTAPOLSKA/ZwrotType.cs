@@ -86,7 +86,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 do
                 {
                     comparand = changedEventHandler;
-                    PropertyChangedEventHandler value1 = (PropertyChangedEventHandler)Delegate.Combine((Delegate)comparand, (Delegate)value);
+                    PropertyChangedEventHandler value1 = (PropertyChangedEventHandler)Delegate.Combine(comparand, value);
                     changedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, value1, comparand);
                 }
                 while (changedEventHandler != comparand);
@@ -98,7 +98,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 do
                 {
                     comparand = changedEventHandler;
-                    PropertyChangedEventHandler value1 = (PropertyChangedEventHandler)Delegate.Remove((Delegate)comparand, (Delegate)value);
+                    PropertyChangedEventHandler value1 = (PropertyChangedEventHandler)Delegate.Remove(comparand, value);
                     changedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, value1, comparand);
                 }
                 while (changedEventHandler != comparand);

@@ -86,7 +86,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC
                 {
                     // LP is the 1-based position in the query result.
                     ListSkyLogistic list = new ListSkyLogistic() { LP = i + 1 };
-                    list.Konwertuj((DataRow)tabelaListow.Rows[i], _ogolna.Kultura, _ogolna.FORMAT_DATY);
+                    list.Konwertuj(tabelaListow.Rows[i], _ogolna.Kultura, _ogolna.FORMAT_DATY);
                     // Null columns fall back to LOKALNIE, NIEOKREŚLONE or DateTime.MinValue. Null
                     // text columns become empty strings, and dates are parsed with
                     // _ogolna.Kultura.

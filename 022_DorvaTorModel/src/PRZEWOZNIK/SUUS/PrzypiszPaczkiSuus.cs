@@ -12,7 +12,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SUUS
             {
                 // Packages are matched by IdListu against the list's ID. A list with no match gets
                 // an empty list, and unmatched packages stay unassigned.
-                List<PodpaczkaSuus> lPaczki = paczki.Where(pac => pac.IdListu == ((DaneNadania)list).ID).ToList();
+                List<PodpaczkaSuus> lPaczki = paczki.Where(pac => pac.IdListu == list.ID).ToList();
 
                 list.SetPaczki(lPaczki);
             }

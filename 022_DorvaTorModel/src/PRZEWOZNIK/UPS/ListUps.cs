@@ -209,7 +209,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
 		public RekordHistorii GetRekordHistorii(IHistoriaSlownikKrajow sloKraje)
 		{
 			RekordHistorii rekordHistorii = new RekordHistorii();
-			((RekordNadaniaBase)rekordHistorii).ZapiszDaneZrodla(this);
+			rekordHistorii.ZapiszDaneZrodla(this);
 			rekordHistorii.CzyIgnorowany = false;
 			rekordHistorii.KwotaPobrania = Uslugi?.KwotaPobrania ?? 0m;
 			rekordHistorii.KwotaUbezpieczenia = 0m;
@@ -249,8 +249,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.UPS
 			{
 				rekordHistorii.AdresPunktuOdbioru = PunktOdbioru.Nazwa + ", " + PunktOdbioru.Adres1 + " " + PunktOdbioru.Adres2 + " " + PunktOdbioru.Adres3 + ", " + PunktOdbioru.Miasto + ", " + PunktOdbioru.KodKraju + " " + PunktOdbioru.KodPocztowy;
 			}
-			((DaneNadania)rekordHistorii).CenaNetto = CenaNetto;
-			((DaneNadania)rekordHistorii).CenaNettoWaluta = CenaNettoWaluta;
+			rekordHistorii.CenaNetto = CenaNetto;
+			rekordHistorii.CenaNettoWaluta = CenaNettoWaluta;
 			return rekordHistorii;
 		}
 

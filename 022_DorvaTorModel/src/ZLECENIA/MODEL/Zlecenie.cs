@@ -397,10 +397,10 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
 
             var idRodzaju = Convert.ToInt32(dr["ID_RODZAJU"]);
             // An ID that is not in wartosci leaves Rodzaj null instead of throwing.
-            zlecenie.Rodzaj = wartosci.Where(w => ((WartoscSlownikaNazwa)w).ID == idRodzaju).FirstOrDefault();
+            zlecenie.Rodzaj = wartosci.Where(w => w.ID == idRodzaju).FirstOrDefault();
 
             var idPriorytetu = Convert.ToInt32(dr["ID_PRIORYTETU"]);
-            zlecenie.Priorytet = wartosci.Where(w => ((WartoscSlownikaNazwa)w).ID == idPriorytetu).FirstOrDefault();
+            zlecenie.Priorytet = wartosci.Where(w => w.ID == idPriorytetu).FirstOrDefault();
 
             zlecenie.NumerZewnetrzny = dr["NR_ZEWNETRZNY"].ToString();
             zlecenie.Numer = Convert.ToInt32(dr["NR_KOLEJNY"]);

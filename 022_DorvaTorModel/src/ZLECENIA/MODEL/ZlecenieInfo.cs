@@ -147,10 +147,10 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
             };
 
             var idPriorytetu = Convert.ToInt32(dr["ID_PRIORYTETU"]);
-            z.Priorytet = wartosci.FirstOrDefault(x => ((WartoscSlownikaNazwa)x).ID == idPriorytetu);
+            z.Priorytet = wartosci.FirstOrDefault(x => x.ID == idPriorytetu);
 
             var idRodzaju = Convert.ToInt32(dr["ID_RODZAJU"]);
-            z.Rodzaj = wartosci.FirstOrDefault(x => ((WartoscSlownikaNazwa)x).ID == idRodzaju);
+            z.Rodzaj = wartosci.FirstOrDefault(x => x.ID == idRodzaju);
 
             z.NumerKolejny = Convert.ToInt32(dr["NR_KOLEJNY"]);
 

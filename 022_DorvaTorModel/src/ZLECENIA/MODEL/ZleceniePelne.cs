@@ -506,7 +506,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
                 case "[$#ZLECENIE_DOSTAWA_KOD_KRAJU#$]":
                     // Kraj is cast to KrajSkrocony. If it holds any other type, this throws
                     // InvalidCastException.
-                    return ((ModelSTD.SLOWNIKI.KrajSkrocony)miedsceDostawy.Kraj).Kod;
+                    return miedsceDostawy.Kraj.Kod;
                 case "[$#ZLECENIE_DOSTAWA_KOD_POCZTOWY#$]":
                     return miedsceDostawy.KodPocztowy;
                 case "[$#ZLECENIE_DOSTAWA_MIASTO#$]":
@@ -604,11 +604,11 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
                 // or the cast throws InvalidCastException.
                 return new ModelSTD.COMON.DaneObiektuZrodlowego()
                 {
-                    MetodaEksportu = ((ModelSTD.COMON.ABSTRAKTY.DaneNadania)this.Nadanie).MetodaEksportu,
+                    MetodaEksportu = this.Nadanie.MetodaEksportu,
                     KwotaPobrania = this.Nadanie.KwotaPobrania,
-                    IdObiektu = ((ModelSTD.COMON.ABSTRAKTY.DaneNadania)this.Nadanie).ID.ToString(),
+                    IdObiektu = this.Nadanie.ID.ToString(),
                     Rodzaj = RodzajObiektu.List,
-                    Numer = ((ModelSTD.COMON.ABSTRAKTY.DaneNadania)this.Nadanie).NumerListu,
+                    Numer = this.Nadanie.NumerListu,
                     Pochodzenie = Zrodlo.Zlecenie,
                     IdStatusu = 0
                 };

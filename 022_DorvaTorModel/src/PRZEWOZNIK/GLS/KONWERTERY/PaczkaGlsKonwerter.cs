@@ -13,7 +13,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS.KONWERTERY
         {
             return new PodpaczkaGls()
             {
-                Waga = (decimal)(Zaokraglanie.WGoreDoCalkowitej(((OpakowanieZapis)opakowanie).Waga))
+                Waga = (decimal)(Zaokraglanie.WGoreDoCalkowitej(opakowanie.Waga))
             };
         }
     }
