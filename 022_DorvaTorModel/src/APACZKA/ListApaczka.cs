@@ -421,8 +421,7 @@ CENA_NETTO) ");
         }
         public int GetLiczbaPodpaczek()
         {
-            int res = this.Podpaczki?.Count ?? 0;
-            return res;
+            return this.Podpaczki?.Count ?? 0;
         }
         /// <summary>
         /// Copies history identifiers onto parcels by position: identyfikatory[i] goes to

@@ -25,8 +25,7 @@ namespace DorvaTor.Model.COMON
             }
         }
         // The outer modulo turns a sum that is a multiple of 10 into 0 instead of 10.
-        int iCheckSum = (10 - (iSum % 10)) % 10;
-        return iCheckSum;
+        return (10 - (iSum % 10)) % 10;
     }
 
     public static bool Weryfikuj(string kod)

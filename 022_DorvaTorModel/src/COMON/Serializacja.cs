@@ -304,8 +304,7 @@ namespace DorvaTor.Model.COMON
             else
             {
                 var jsonSerializer = new JavaScriptSerializer();
-                var s = jsonSerializer.Serialize(toSerialize);
-                return s;
+                return jsonSerializer.Serialize(toSerialize);
             }
         }
 
@@ -316,8 +315,7 @@ namespace DorvaTor.Model.COMON
         {
             // Invalid JSON, or input longer than the serializer's default MaxJsonLength, throws.
             JavaScriptSerializer ser = new JavaScriptSerializer();
-            var result = (T)ser.Deserialize(jsonString, typeof(T));
-            return result;
+            return (T)ser.Deserialize(jsonString, typeof(T));
         }
 
         /// <summary>

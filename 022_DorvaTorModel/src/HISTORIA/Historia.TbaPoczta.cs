@@ -131,8 +131,7 @@ namespace DorvaTor.Model.HISTORIA
         {
             var klucze = new List<int>();
             klucze.Add(idListu);
-            var paczki = GetPaczkiTba(klucze);
-            return paczki;
+            return GetPaczkiTba(klucze);
         }
 
         /// <summary>

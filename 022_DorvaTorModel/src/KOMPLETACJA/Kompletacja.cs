@@ -952,14 +952,12 @@ namespace DorvaTor.Model.KOMPLETACJA
         /// </summary>
         public decimal PozostaloDlaKodu(string kod)
         {
-            var poz = this.DoKompletacjiGrupa.Where(x => x.Kod == kod || x.DodatkoweKody.Contains(kod)).Sum(x => x.IloscPozostalaTowarow);
-            return poz;
+            return this.DoKompletacjiGrupa.Where(x => x.Kod == kod || x.DodatkoweKody.Contains(kod)).Sum(x => x.IloscPozostalaTowarow);
         }
 
         public decimal NadmiaroweDlaKodu(string kod)
         {
-            var nadmS = this.NadmiaroweGrupa.Where(x => x.Kod == kod || x.DodatkoweKody.Contains(kod)).Sum(x => x.IloscTowarow);
-            return nadmS;
+            return this.NadmiaroweGrupa.Where(x => x.Kod == kod || x.DodatkoweKody.Contains(kod)).Sum(x => x.IloscTowarow);
         }
 
 

@@ -32,8 +32,7 @@ namespace DorvaTor.Model.SLOWNIKI
             {
                 // The range is inclusive at both ends. If ranges overlap, the first active one
                 // returned by PobierzWartosci wins. The result is null when nothing matches.
-                var pasujaceWykluczenie = wartosciAktywneDlaKraju.FirstOrDefault(x => string.Compare(kodPocztowy, x.KodOd) >= 0 && !(string.Compare(kodPocztowy, x.KodDo) > 0));
-                return pasujaceWykluczenie;
+                return wartosciAktywneDlaKraju.FirstOrDefault(x => string.Compare(kodPocztowy, x.KodOd) >= 0 && !(string.Compare(kodPocztowy, x.KodDo) > 0));
             }
             else return null;
         }

@@ -173,8 +173,7 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
             if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 AllegroDoBiznesowaUstawienia ustawienia = bazaUstawienPlikowych.ZPliku<AllegroDoBiznesowaUstawienia>("allegro_do_poczta_biznesowa.xml");
-                PrzesylkaType list = AllegroDoBiznesowa.Konwertuj(this, ustawienia, punktyOdbioru);
-                return list;
+                return AllegroDoBiznesowa.Konwertuj(this, ustawienia, punktyOdbioru);
             }
             else if (metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
@@ -318,32 +317,27 @@ namespace DorvaTor.Model.ALLEGRO.MODEL
             if (metoda == MetodaEksportuEnum.InPostShipXPaczkomaty)
             {
                 AllegroDoPaczkomatyUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoPaczkomatyUstawienia>(AllegroDoPaczkomatyUstawienia.NAZWA_PLIKU);
-                ListInPostShipX list = AllegroDoPaczkomaty.Konwertuj(this, ustawienia, konto, wyborOperatora);
-                return list;
+                return AllegroDoPaczkomaty.Konwertuj(this, ustawienia, konto, wyborOperatora);
             }
             else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPaczkomaty)
             {
                 AllegroDoAllegroPaczkomatyInPostUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoAllegroPaczkomatyInPostUstawienia>(AllegroDoAllegroPaczkomatyInPostUstawienia.NAZWA_PLIKU);
-                ListInPostShipX list = AllegroDoAllegroPaczkomatyInPost.Konwertuj(this, ustawienia, konto, wyborOperatora);
-                return list;
+                return AllegroDoAllegroPaczkomatyInPost.Konwertuj(this, ustawienia, konto, wyborOperatora);
             }
             else if (metoda == MetodaEksportuEnum.InPostShipXAllegroPolecony)
             {
                 AllegroDoAllegroMiniKurierInPostUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoAllegroMiniKurierInPostUstawienia>(AllegroDoAllegroMiniKurierInPostUstawienia.NAZWA_PLIKU);
-                ListInPostShipX list = AllegroDoAllegroMiniKurierInPost.Konwertuj(this, ustawienia, konto, wyborOperatora);
-                return list;
+                return AllegroDoAllegroMiniKurierInPost.Konwertuj(this, ustawienia, konto, wyborOperatora);
             }
             else if (metoda == MetodaEksportuEnum.InPostShipXAllegroKurier)
             {
                 AllegroDoAllegroKurierInPostUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoAllegroKurierInPostUstawienia>(AllegroDoAllegroKurierInPostUstawienia.NAZWA_PLIKU);
-                ListInPostShipX list = AllegroDoAllegroKurierInPost.Konwertuj(this, ustawienia, konto, wyborOperatora);
-                return list;
+                return AllegroDoAllegroKurierInPost.Konwertuj(this, ustawienia, konto, wyborOperatora);
             }
             else if (metoda == MetodaEksportuEnum.InPostShipXKurier)
             {
                 AllegroDoKurierInPostUstawienia ustawienia = bazaUstawien.ZPliku<AllegroDoKurierInPostUstawienia>(AllegroDoKurierInPostUstawienia.NAZWA_PLIKU);
-                ListInPostShipX list = AllegroDoKurierInPost.Konwertuj(this, ustawienia, konto);
-                return list;
+                return AllegroDoKurierInPost.Konwertuj(this, ustawienia, konto);
             }
 
             throw new NotImplementedException("Nie ma jeszcze możliwości przygotowania listu metodą: " + metoda.ToString());

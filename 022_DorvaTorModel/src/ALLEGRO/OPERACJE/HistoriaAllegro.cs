@@ -773,8 +773,7 @@ namespace DorvaTor.Model.ALLEGRO.OPERACJE
             string queryZaktualizujForm_itemy = "UPDATE ALLEGRO_POST_BUY_FORM_ITEM SET AKTYWNY = '" + (int)UstawienieNie.Nie + "' WHERE ID_POST_BUY_FORM = " + idRekordu.ToString();
             string queryZaktualizujPrzesylki = "UPDATE ALLEGRO_SHIPMENT SET AKTYWNY = '" + (int)UstawienieNie.Nie + "' WHERE ID_POST_BUY_FORM = " + idRekordu.ToString();
 
-            List<string> wynik = new List<string>() { queryZaktualizujFormularze, queryZaktualizujForm_itemy, queryZaktualizujPrzesylki };
-            return wynik; 
+            return new List<string>() { queryZaktualizujFormularze, queryZaktualizujForm_itemy, queryZaktualizujPrzesylki };
             #endregion
         }
 
@@ -1007,8 +1006,7 @@ namespace DorvaTor.Model.ALLEGRO.OPERACJE
                 }
                 else
                 {
-                    KontoAllegro konto = KontoAllegroKonwerter.Konwertuj(tabele.Rows[0], _ogolna.Kultura);
-                    return konto;
+                    return KontoAllegroKonwerter.Konwertuj(tabele.Rows[0], _ogolna.Kultura);
                 }
             }
             else

@@ -209,9 +209,7 @@ namespace DorvaTor.Model.BAZY.MYSQL
         /// </summary>
         public static List<string> SzukajSerwerow()
         {
-            var serwery = new List<string>();
-
-            return serwery;
+            return new List<string>();
         }
 
         public static string Escape(string tekst)

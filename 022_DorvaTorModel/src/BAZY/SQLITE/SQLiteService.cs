@@ -11,8 +11,7 @@ namespace DorvaTor.Model.BAZY.SQLITE
 
         public static List<String> SzukajBazDanych(String connStr)
         {
-            List<String> bazyDanychSQLite = new List<String>();
-            return bazyDanychSQLite;
+            return new List<String>();
         }
 
         /// <summary>

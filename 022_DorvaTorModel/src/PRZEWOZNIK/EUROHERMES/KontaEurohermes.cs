@@ -70,8 +70,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
         {
             // The returned list is a new list, so adding to it or removing from it leaves Konta
             // untouched. The account objects themselves are shared.
-            List<IKontoDostepowe> RetVal = new List<IKontoDostepowe>(this.Konta);
-            return RetVal;
+            return new List<IKontoDostepowe>(this.Konta);
         }
 
         /// <summary>

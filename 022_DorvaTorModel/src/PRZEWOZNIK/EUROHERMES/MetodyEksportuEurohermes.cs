@@ -18,8 +18,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
         /// </summary>
         public static List<MetodaEksportu> Get()
         {
-            var wynik = MetodyEksportu.Instance.Metody.Where(x => x.Interfejs == InterfejsPrzewoznika.Eurohermes).ToList();
-            return wynik;
+            return MetodyEksportu.Instance.Metody.Where(x => x.Interfejs == InterfejsPrzewoznika.Eurohermes).ToList();
         }
     }
 }

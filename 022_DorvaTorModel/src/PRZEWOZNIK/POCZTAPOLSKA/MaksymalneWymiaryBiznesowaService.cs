@@ -50,8 +50,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
             var ustawienia = _ustawienia.GetObecne(format);
             // A new checker is built for each class, so the current limits are read on every call
             // instead of being cached.
-            var miesci = new MaksymalneParametryPaczkiService(ustawienia).CzySieMiesci(waga, dlugosc, szerokosc, wysokosc);
-            return miesci;
+            return new MaksymalneParametryPaczkiService(ustawienia).CzySieMiesci(waga, dlugosc, szerokosc, wysokosc);
         }
     }
 }

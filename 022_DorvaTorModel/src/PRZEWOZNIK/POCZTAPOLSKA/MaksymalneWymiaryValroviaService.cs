@@ -48,8 +48,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
         {
             var ustawienia = _ustawienia.GetObecne(format);
             // The limits are fetched fresh for each format on every call.
-            var miesci = new MaksymalneParametryPaczkiService(ustawienia).CzySieMiesci(waga, dlugosc, szerokosc, wysokosc);
-            return miesci;
+            return new MaksymalneParametryPaczkiService(ustawienia).CzySieMiesci(waga, dlugosc, szerokosc, wysokosc);
         }
     }
 }

@@ -431,8 +431,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SUUS {
         }
 
         public int GetLiczbaPodpaczek() {
-            var result = Podpaczki?.Count ?? 0;
-            return result;
+            return Podpaczki?.Count ?? 0;
         }
 
         public void ZapiszIdPodpaczek(List<long> identyfikatory) {

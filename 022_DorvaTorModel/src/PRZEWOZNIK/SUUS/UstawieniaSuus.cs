@@ -58,9 +58,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SUUS
         {
             // References are copied into a new list, so changing its membership leaves Konta
             // untouched, but the account objects are shared.
-            List<IKontoDostepowe> lista = new List<IKontoDostepowe>(Konta);
-
-            return lista;
+            return new List<IKontoDostepowe>(Konta);
         }
 
 
@@ -89,8 +87,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SUUS
             // flagged. A single account is returned even when unflagged.
             if (Count() > 1)
             {
-                IKontoDostepowe dane = Konta.Where(k => k.CzyDomyslne).FirstOrDefault();
-                return dane;
+                return Konta.Where(k => k.CzyDomyslne).FirstOrDefault();
 
             }
             else if (Count() == 1)
@@ -122,8 +119,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.SUUS
 
         public KontoSuus GetKonto(string id)
         {
-            KontoSuus dane = Konta.Where(k => k.Id == id).FirstOrDefault();
-            return dane;
+            return Konta.Where(k => k.Id == id).FirstOrDefault();
         }
 
 

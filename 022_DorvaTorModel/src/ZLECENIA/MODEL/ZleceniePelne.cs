@@ -332,8 +332,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
         /// </summary>
         public List<DaneZrodla> GetDanePowiazanychZrodel()
         {
-            List<ModelSTD.COMMON.DaneZrodla> pom = new List<DaneZrodla>();
-            return pom;
+            return new List<DaneZrodla>();
         }
 
         public ModelSTD.COMON.DaneObiektuEksportowalnego GetDaneObiektuEksportowalnego()
