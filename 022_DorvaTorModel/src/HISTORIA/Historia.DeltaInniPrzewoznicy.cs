@@ -44,8 +44,8 @@ namespace DorvaTor.Model.HISTORIA
                 // Parcels come back from one batched query for all lists, so each list takes only
                 // the parcels whose list id matches its own. A list with no parcels gets an empty
                 // list, not null.
-                List<PodpaczkaDelta> podpaczkiDelta2 = podpaczkiDelta.Where(x => x.IdListu == list.ID).ToList();
-                list.SetPaczki(podpaczkiDelta2);
+                List<PodpaczkaDelta> podpaczkiListu = podpaczkiDelta.Where(x => x.IdListu == list.ID).ToList();
+                list.SetPaczki(podpaczkiListu);
             }
         }
 
@@ -239,8 +239,8 @@ namespace DorvaTor.Model.HISTORIA
             List<PodpaczkaInnegoPrzewoznika> podpaczkiInnegoPrzewoznika = GetPaczkiInnegoPrzewoznika(idListow);
             foreach (ListInnegoPrzewoznika list in listyBezPaczek)
             {
-                List<PodpaczkaInnegoPrzewoznika> podpaczkiInnegoPrzewoznika2 = podpaczkiInnegoPrzewoznika.Where(x => x.IdListu == list.ID).ToList();
-                list.SetPaczki(podpaczkiInnegoPrzewoznika2);
+                List<PodpaczkaInnegoPrzewoznika> podpaczkiListu = podpaczkiInnegoPrzewoznika.Where(x => x.IdListu == list.ID).ToList();
+                list.SetPaczki(podpaczkiListu);
             }
         }
 

@@ -769,17 +769,17 @@ gen_id(GEN_LIST_LOG_ID, 1),
                 return cmd;
             }
 
-            var cmd2 = new FbCommand(@"UPDATE USTAWIENIA SET
+            var cmdPoId = new FbCommand(@"UPDATE USTAWIENIA SET
                 CZY_AKTYWNY = '0',
                 ID_UZYT_MOD = @ID_UZYT_MOD,
                 DATA_MODYFIKACJI = @DATA_MODYFIKACJI
                 WHERE
                 ID = @ID;");
-            cmd2.Parameters.AddWithValue("ID_UZYT_MOD", IdUzytkownika);
-            cmd2.Parameters.AddWithValue("DATA_MODYFIKACJI", dataAudytu);
-            cmd2.Parameters.AddWithValue("ID", ustawienie.Id);
+            cmdPoId.Parameters.AddWithValue("ID_UZYT_MOD", IdUzytkownika);
+            cmdPoId.Parameters.AddWithValue("DATA_MODYFIKACJI", dataAudytu);
+            cmdPoId.Parameters.AddWithValue("ID", ustawienie.Id);
 
-            return cmd2;
+            return cmdPoId;
         }
 
         private FbCommand DodajUstawienie(Ustawienie ustawienie, int idUzytkownika)

@@ -145,9 +145,9 @@ namespace DorvaTor.Model.WYDRUKI
 
             // A new FileInfo reads the current state, because the first one cached Exists from
             // before the write.
-            var fileInfo2 = new FileInfo(fileInfo.FullName);
+            var fileInfoPoZapisie = new FileInfo(fileInfo.FullName);
 
-            if (!fileInfo2.Exists) throw new InvalidOperationException("Plik był zapisywany, ale nie istnieje: " + fileInfo.FullName);
+            if (!fileInfoPoZapisie.Exists) throw new InvalidOperationException("Plik był zapisywany, ale nie istnieje: " + fileInfo.FullName);
 
             return nazwaPelnaPliku;
         }

@@ -183,12 +183,12 @@ namespace DorvaTor.Model.WYDRUKI
             style.ParagraphFormat.PageBreakBefore = false;
             style.ParagraphFormat.SpaceBefore = 6;
             style.ParagraphFormat.SpaceAfter = 6;
-            var style0 = document.Styles["Heading3"];
-            style0.Font.Size = 10;
-            style0.Font.Bold = true;
-            style0.Font.Italic = true;
-            style0.ParagraphFormat.SpaceBefore = 6;
-            style0.ParagraphFormat.SpaceAfter = 3;
+            var heading3Style = document.Styles["Heading3"];
+            heading3Style.Font.Size = 10;
+            heading3Style.Font.Bold = true;
+            heading3Style.Font.Italic = true;
+            heading3Style.ParagraphFormat.SpaceBefore = 6;
+            heading3Style.ParagraphFormat.SpaceAfter = 3;
             document.Styles["Header"].ParagraphFormat.AddTabStop("16cm", TabAlignment.Right);
             document.Styles["Footer"].ParagraphFormat.AddTabStop("8cm", TabAlignment.Center);
         }
@@ -221,28 +221,28 @@ namespace DorvaTor.Model.WYDRUKI
             // Cloned so each header owns its own paragraph object.
             normalnaSekcja.Headers.EvenPage.Add(paragraph.Clone());
 
-            Paragraph paragraph0 = new Paragraph();
-            paragraph0.Format.Alignment = ParagraphAlignment.Center;
+            Paragraph footerParagraph = new Paragraph();
+            footerParagraph.Format.Alignment = ParagraphAlignment.Center;
             // Reads the clock separately, so this footer time can differ slightly from the
             // generation time in the body.
-            paragraph0.AddFormattedText(string.Format("Wydruk z programu {0} w dniu {1}", nazwaProgramu, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")), "Normal");
-            paragraph0.AddTab();
-            paragraph0.AddTab();
-            paragraph0.AddTab();
-            paragraph0.AddTab();
-            paragraph0.AddTab();
-            paragraph0.AddTab();
-            paragraph0.AddTab();
-            paragraph0.AddTab();
-            paragraph0.AddTab();
-            paragraph0.AddTab();
-            paragraph0.AddFormattedText("strona ", "Normal");
+            footerParagraph.AddFormattedText(string.Format("Wydruk z programu {0} w dniu {1}", nazwaProgramu, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")), "Normal");
+            footerParagraph.AddTab();
+            footerParagraph.AddTab();
+            footerParagraph.AddTab();
+            footerParagraph.AddTab();
+            footerParagraph.AddTab();
+            footerParagraph.AddTab();
+            footerParagraph.AddTab();
+            footerParagraph.AddTab();
+            footerParagraph.AddTab();
+            footerParagraph.AddTab();
+            footerParagraph.AddFormattedText("strona ", "Normal");
             // Both page fields are filled in at render time, e.g. "strona 2 z 3".
-            paragraph0.AddPageField();
-            paragraph0.AddFormattedText(" z ", "Normal");
-            paragraph0.AddNumPagesField();
-            normalnaSekcja.Footers.Primary.Add(paragraph0);
-            normalnaSekcja.Footers.EvenPage.Add(paragraph0.Clone());
+            footerParagraph.AddPageField();
+            footerParagraph.AddFormattedText(" z ", "Normal");
+            footerParagraph.AddNumPagesField();
+            normalnaSekcja.Footers.Primary.Add(footerParagraph);
+            normalnaSekcja.Footers.EvenPage.Add(footerParagraph.Clone());
         }
     }
 }

@@ -32,10 +32,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS
                 switch (r.Regula)
                 {
                     case RegulaWalidacji.NazwaOdbiorcyMaksymalnaDlugosc:
-                        if (!WalidacjeHelpers.CzyCiagNieDluzszyNiz(list.AdresOdbiorcy.Nazwa1, r.Parametr1, out string teresult)) retVal.Add(r.Regula.GetOpis() + ": " + teresult);
+                        if (!WalidacjeHelpers.CzyCiagNieDluzszyNiz(list.AdresOdbiorcy.Nazwa1, r.Parametr1, out string bladNazwy)) retVal.Add(r.Regula.GetOpis() + ": " + bladNazwy);
                         break;
                     case RegulaWalidacji.UlicaDomLokalOdbiorcyMaksymalnaDlugosc:
-                        if (!WalidacjeHelpers.CzyCiagNieDluzszyNiz(list.AdresOdbiorcy.Ulica, r.Parametr1, out string teresult1)) retVal.Add(r.Regula.GetOpis() + ": " + teresult1);
+                        if (!WalidacjeHelpers.CzyCiagNieDluzszyNiz(list.AdresOdbiorcy.Ulica, r.Parametr1, out string bladUlicy)) retVal.Add(r.Regula.GetOpis() + ": " + bladUlicy);
                         break;
                     default:
                         break;

@@ -254,34 +254,34 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
         {
             add
             {
-                System.ComponentModel.PropertyChangedEventHandler handler2;
+                System.ComponentModel.PropertyChangedEventHandler comparand;
                 System.ComponentModel.PropertyChangedEventHandler handler = this._handPropertyChanged;
                 do
                 {
-                    handler2 = handler;
+                    comparand = handler;
                     // Combine returns a new delegate and never alters the stored one, which is
                     // what lets the swap below compare by reference.
-                    System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(handler2, value);
-                    // Stores value2 only if the field still holds handler2, and returns what the
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(comparand, value);
+                    // Stores newHandler only if the field still holds comparand, and returns what the
                     // field held. A different result means another thread won, and the loop
                     // retries from that value.
-                    handler = System.Threading.Interlocked.CompareExchange(ref this._handPropertyChanged, value2, handler2);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this._handPropertyChanged, newHandler, comparand);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)handler != (object)comparand);
             }
             remove
             {
-                System.ComponentModel.PropertyChangedEventHandler handler2;
+                System.ComponentModel.PropertyChangedEventHandler comparand;
                 System.ComponentModel.PropertyChangedEventHandler handler = this._handPropertyChanged;
                 do
                 {
-                    handler2 = handler;
+                    comparand = handler;
                     // Removing a handler that was never added leaves the list unchanged. Removing
                     // the last one leaves null.
-                    System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this._handPropertyChanged, value2, handler2);
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this._handPropertyChanged, newHandler, comparand);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)handler != (object)comparand);
             }
         }
 

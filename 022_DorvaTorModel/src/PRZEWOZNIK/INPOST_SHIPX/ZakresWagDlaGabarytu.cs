@@ -96,27 +96,27 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX
         {
             add
             {
-                System.ComponentModel.PropertyChangedEventHandler handler2;
+                System.ComponentModel.PropertyChangedEventHandler comparand;
                 System.ComponentModel.PropertyChangedEventHandler handler = this._handPropertyChanged;
                 do
                 {
-                    handler2 = handler;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this._handPropertyChanged, value2, handler2);
+                    comparand = handler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this._handPropertyChanged, newHandler, comparand);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)handler != (object)comparand);
             }
             remove
             {
-                System.ComponentModel.PropertyChangedEventHandler handler2;
+                System.ComponentModel.PropertyChangedEventHandler comparand;
                 System.ComponentModel.PropertyChangedEventHandler handler = this._handPropertyChanged;
                 do
                 {
-                    handler2 = handler;
-                    System.ComponentModel.PropertyChangedEventHandler value2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this._handPropertyChanged, value2, handler2);
+                    comparand = handler;
+                    System.ComponentModel.PropertyChangedEventHandler newHandler = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this._handPropertyChanged, newHandler, comparand);
                 }
-                while ((object)handler != (object)handler2);
+                while ((object)handler != (object)comparand);
             }
         }
 

@@ -11,18 +11,18 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
         /// </summary>
         public static AdresPoczty ZastapDanymiPunktu(AdresPoczty adres, PlacowkaOdbioruPrzesylkiPoczty placowka)
         {
-            AdresPoczty adres2 = COMON.Serializacja.KlonujSerializujac(adres);
+            AdresPoczty kopiaAdresu = COMON.Serializacja.KlonujSerializujac(adres);
 
-            adres2.Ulica = placowka.Placowka.ulica;
+            kopiaAdresu.Ulica = placowka.Placowka.ulica;
             // A pickup point with no street, as in a village address, gets its town name as the
             // street so that field is never blank.
-            if (String.IsNullOrWhiteSpace(placowka.Placowka.ulica)) adres2.Ulica = placowka.Placowka.miejscowosc;
-            adres2.NumerDomu = placowka.Placowka.numerDomu;
-            adres2.NumerLokalu = placowka.Placowka.numerLokalu;
-            adres2.KodPocztowy = placowka.Placowka.kodPocztowy;
-            adres2.Miejscowosc = placowka.Placowka.miejscowosc;
+            if (String.IsNullOrWhiteSpace(placowka.Placowka.ulica)) kopiaAdresu.Ulica = placowka.Placowka.miejscowosc;
+            kopiaAdresu.NumerDomu = placowka.Placowka.numerDomu;
+            kopiaAdresu.NumerLokalu = placowka.Placowka.numerLokalu;
+            kopiaAdresu.KodPocztowy = placowka.Placowka.kodPocztowy;
+            kopiaAdresu.Miejscowosc = placowka.Placowka.miejscowosc;
             
-            return adres2;
+            return kopiaAdresu;
         }
 
         /// <summary>
@@ -31,13 +31,13 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
         /// </summary>
         public static AdresPoczty ZastapDanymiZamawiajacego(AdresPoczty adresDostawy, AdresPoczty adresZamawiajacego)
         {
-            AdresPoczty adres2 = COMON.Serializacja.KlonujSerializujac(adresDostawy);
+            AdresPoczty kopiaAdresu = COMON.Serializacja.KlonujSerializujac(adresDostawy);
 
-            adres2.Nazwa = adresZamawiajacego.Nazwa;
-            adres2.Nazwa2 = adresZamawiajacego.Nazwa2;
-            adres2.OsobaKontaktowa = adresZamawiajacego.OsobaKontaktowa;
+            kopiaAdresu.Nazwa = adresZamawiajacego.Nazwa;
+            kopiaAdresu.Nazwa2 = adresZamawiajacego.Nazwa2;
+            kopiaAdresu.OsobaKontaktowa = adresZamawiajacego.OsobaKontaktowa;
 
-            return adres2;
+            return kopiaAdresu;
         }
     }
 

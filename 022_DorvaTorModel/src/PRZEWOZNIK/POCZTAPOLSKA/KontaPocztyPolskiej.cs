@@ -152,8 +152,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 do
                 {
                     comparand = propertyChangedEventHandler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Combine(comparand, value);
-                    propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, value2, comparand);
+                    PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)Delegate.Combine(comparand, value);
+                    propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, newHandler, comparand);
                 }
                 while ((object)propertyChangedEventHandler != (object)comparand);
             }
@@ -164,8 +164,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 do
                 {
                     comparand = propertyChangedEventHandler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Remove(comparand, value);
-                    propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, value2, comparand);
+                    PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)Delegate.Remove(comparand, value);
+                    propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, newHandler, comparand);
                 }
                 while ((object)propertyChangedEventHandler != (object)comparand);
             }

@@ -131,8 +131,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 do
                 {
                     comparand = propertyChangedEventHandler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Combine(comparand, value);
-                    propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, value2, comparand);
+                    PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)Delegate.Combine(comparand, value);
+                    propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, newHandler, comparand);
                 }
                 while ((object)propertyChangedEventHandler != (object)comparand);
             }
@@ -143,8 +143,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 do
                 {
                     comparand = propertyChangedEventHandler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Remove(comparand, value);
-                    propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, value2, comparand);
+                    PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)Delegate.Remove(comparand, value);
+                    propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this.propertyChanged, newHandler, comparand);
                 }
                 while ((object)propertyChangedEventHandler != (object)comparand);
             }

@@ -86,8 +86,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 do
                 {
                     comparand = changedEventHandler;
-                    PropertyChangedEventHandler value1 = (PropertyChangedEventHandler)Delegate.Combine(comparand, value);
-                    changedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, value1, comparand);
+                    PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)Delegate.Combine(comparand, value);
+                    changedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, newHandler, comparand);
                 }
                 while (changedEventHandler != comparand);
             }
@@ -98,8 +98,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA
                 do
                 {
                     comparand = changedEventHandler;
-                    PropertyChangedEventHandler value1 = (PropertyChangedEventHandler)Delegate.Remove(comparand, value);
-                    changedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, value1, comparand);
+                    PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)Delegate.Remove(comparand, value);
+                    changedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, newHandler, comparand);
                 }
                 while (changedEventHandler != comparand);
             }

@@ -163,24 +163,24 @@ namespace DorvaTor.Model.PRZEWOZNIK.RHENUS
             add
             {
                 PropertyChangedEventHandler handler = this.propertyChanged;
-                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler comparand;
                 do
                 {
-                    handler2 = handler;
-                    PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newValue, handler2);
-                } while (handler != handler2);
+                    comparand = handler;
+                    PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Combine(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newValue, comparand);
+                } while (handler != comparand);
             }
             remove
             {
                 PropertyChangedEventHandler handler = this.propertyChanged;
-                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler comparand;
                 do
                 {
-                    handler2 = handler;
-                    PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newValue, handler2);
-                } while (handler != handler2);
+                    comparand = handler;
+                    PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Remove(comparand, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newValue, comparand);
+                } while (handler != comparand);
             }
         }
 
