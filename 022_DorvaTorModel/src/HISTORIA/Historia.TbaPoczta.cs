@@ -150,12 +150,12 @@ namespace DorvaTor.Model.HISTORIA
         /// ceil(1201/500) = 3 queries of 500, 500 and 201 ids. An empty list gives 0 batches, no
         /// query, and an empty result.
         /// </summary>
-        public List<PaczkaTba> GetPaczkiTba(List<int> idListowFedEx)
+        public List<PaczkaTba> GetPaczkiTba(List<int> idListowTba)
         {
             var paczki = new List<PaczkaTba>();
 
             int batchSize = 500;
-            int numberOfBatches = Zaokraglanie.WGoreDoCalkowitej((float)idListowFedEx.Count / (float)batchSize);
+            int numberOfBatches = Zaokraglanie.WGoreDoCalkowitej((float)idListowTba.Count / (float)batchSize);
             for (int i = 0; i < numberOfBatches; i++)
             {
                 var lsiteBatchID = new List<int>();
@@ -164,8 +164,8 @@ namespace DorvaTor.Model.HISTORIA
                     int x = i * batchSize + j;
                     // The last batch is usually shorter; this stops at the end of the list. A
                     // later batch never re-reads earlier ids.
-                    if (x == idListowFedEx.Count) { break; }
-                    lsiteBatchID.Add(idListowFedEx[x]);
+                    if (x == idListowTba.Count) { break; }
+                    lsiteBatchID.Add(idListowTba[x]);
                 }
 
                 var sbq = new StringBuilder();

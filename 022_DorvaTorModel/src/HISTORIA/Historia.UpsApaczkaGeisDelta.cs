@@ -158,7 +158,7 @@ namespace DorvaTor.Model.HISTORIA
         /// Pobiera paczki UPS dla wskazanych Id list
         /// Funkcja sprawnie poradzi sobie z wieloma tysiącami Id
         /// </summary>
-        public List<PodpaczkaUps> GetPaczkiUps(List<int> idListowFedEx)
+        public List<PodpaczkaUps> GetPaczkiUps(List<int> idListowUps)
         {
             List<PodpaczkaUps> wynik = new List<PodpaczkaUps>();
             // Each query puts at most this many ids into its IN list, so the number of values in
@@ -167,7 +167,7 @@ namespace DorvaTor.Model.HISTORIA
             // The number of batches is the count divided by the batch size, rounded up. Example:
             // 1,234 / 500 = 2.468, which gives 3. With an empty list the result is 0 and no query
             // runs, so the method returns an empty list.
-            int ilePaczek = Zaokraglanie.WGoreDoCalkowitej((float)idListowFedEx.Count / (float)rozmiarPaczki);
+            int ilePaczek = Zaokraglanie.WGoreDoCalkowitej((float)idListowUps.Count / (float)rozmiarPaczki);
             for (int i = 0; i < ilePaczek; i++)
             {
                 List<int> idListow = new List<int>();
@@ -177,11 +177,11 @@ namespace DorvaTor.Model.HISTORIA
                     // In the last batch the index reaches Count before j reaches the batch size,
                     // which is where that batch ends. Example: with 1,234 ids the third batch
                     // stops at index 1,234, after 234 ids.
-                    if (indeks == idListowFedEx.Count)
+                    if (indeks == idListowUps.Count)
                     {
                         break;
                     }
-                    idListow.Add(idListowFedEx[indeks]);
+                    idListow.Add(idListowUps[indeks]);
                 }
                 StringBuilder sql = new StringBuilder();
                 sql.AppendLine("SELECT * FROM UPS_PACZKA WHERE ID_LIST IN(" + Laczenie.ZlaczKlauzuleIN(idListow) + ")");
@@ -344,22 +344,22 @@ namespace DorvaTor.Model.HISTORIA
         /// Pobiera paczki Apaczka dla wskazanych Id list
         /// Funkcja sprawnie poradzi sobie z wieloma tysiącami Id
         /// </summary>
-        public List<PodpaczkaApaczka> GetPaczkiApaczka(List<int> idListowFedEx)
+        public List<PodpaczkaApaczka> GetPaczkiApaczka(List<int> idListowApaczka)
         {
             List<PodpaczkaApaczka> wynik = new List<PodpaczkaApaczka>();
             var rozmiarPaczki = 500; // FireBird wywala się przy wiekszej ilości zmiennych w klauzuli IN lub innej operacji
-            int ilePaczek = Zaokraglanie.WGoreDoCalkowitej((float)idListowFedEx.Count / (float)rozmiarPaczki);
+            int ilePaczek = Zaokraglanie.WGoreDoCalkowitej((float)idListowApaczka.Count / (float)rozmiarPaczki);
             for (int i = 0; i < ilePaczek; i++)
             {
                 List<int> idListow = new List<int>();
                 for (int j = 0; j < rozmiarPaczki; j++)
                 {
                     var indeks = i * rozmiarPaczki + j;
-                    if (indeks == idListowFedEx.Count)
+                    if (indeks == idListowApaczka.Count)
                     {
                         break;
                     }
-                    idListow.Add(idListowFedEx[indeks]);
+                    idListow.Add(idListowApaczka[indeks]);
                 }
                 StringBuilder sql = new StringBuilder();
                 sql.AppendLine("SELECT * FROM APACZKA_PACZKA WHERE ID_LIST IN(" + Laczenie.ZlaczKlauzuleIN(idListow) + ")");
@@ -502,22 +502,22 @@ namespace DorvaTor.Model.HISTORIA
         /// Pobiera paczki GEIS dla wskazanych Id list
         /// Funkcja sprawnie poradzi sobie z wieloma tysiącami Id
         /// </summary>
-        public List<PodpaczkaGeis> GetPaczkiGeis(List<int> idListowFedEx)
+        public List<PodpaczkaGeis> GetPaczkiGeis(List<int> idListowGeis)
         {
             List<PodpaczkaGeis> wynik = new List<PodpaczkaGeis>();
             var rozmiarPaczki = 500; // FireBird wywala się przy wiekszej ilości zmiennych w klauzuli IN lub innej operacji
-            int ilePaczek = Zaokraglanie.WGoreDoCalkowitej((float)idListowFedEx.Count / (float)rozmiarPaczki);
+            int ilePaczek = Zaokraglanie.WGoreDoCalkowitej((float)idListowGeis.Count / (float)rozmiarPaczki);
             for (int i = 0; i < ilePaczek; i++)
             {
                 List<int> idListow = new List<int>();
                 for (int j = 0; j < rozmiarPaczki; j++)
                 {
                     var indeks = i * rozmiarPaczki + j;
-                    if (indeks == idListowFedEx.Count)
+                    if (indeks == idListowGeis.Count)
                     {
                         break;
                     }
-                    idListow.Add(idListowFedEx[indeks]);
+                    idListow.Add(idListowGeis[indeks]);
                 }
                 StringBuilder sql = new StringBuilder();
                 sql.AppendLine("SELECT * FROM GEIS_PACZKA WHERE ID_LIST IN(" + Laczenie.ZlaczKlauzuleIN(idListow) + ")");
