@@ -13,15 +13,15 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST_SHIPX.KONWERTERY
         /// </summary>
         public static ListInPostShipXFull Konwertuj(ListInPostShipX list)
         {
-            var ttt = list.GetType();
+            var typListu = list.GetType();
             
-            if (ttt == typeof(ListInPostKurier))  return KonwertujKurier((ListInPostKurier)list);
-            if (ttt == typeof(ListInPostPaczkomaty)) return KonwertujPaczkomaty((ListInPostPaczkomaty)list);
-            if (ttt == typeof(ListInPostPaczkomatyAllegro)) return KonwertujPaczkomatyAllegro((ListInPostPaczkomatyAllegro)list);
-            if (ttt == typeof(ListInPostMiniPaczkaAllegro)) return KonwertujMiniPaczkeAllegro((ListInPostMiniPaczkaAllegro)list);
-            if (ttt == typeof(ListInPostShipXKurierAllegro)) return KonwertujKurierAllegro((ListInPostShipXKurierAllegro)list);
+            if (typListu == typeof(ListInPostKurier))  return KonwertujKurier((ListInPostKurier)list);
+            if (typListu == typeof(ListInPostPaczkomaty)) return KonwertujPaczkomaty((ListInPostPaczkomaty)list);
+            if (typListu == typeof(ListInPostPaczkomatyAllegro)) return KonwertujPaczkomatyAllegro((ListInPostPaczkomatyAllegro)list);
+            if (typListu == typeof(ListInPostMiniPaczkaAllegro)) return KonwertujMiniPaczkeAllegro((ListInPostMiniPaczkaAllegro)list);
+            if (typListu == typeof(ListInPostShipXKurierAllegro)) return KonwertujKurierAllegro((ListInPostShipXKurierAllegro)list);
 
-            throw new NotImplementedException($"Nie ma metody konwersji listu typu: {ttt}");
+            throw new NotImplementedException($"Nie ma metody konwersji listu typu: {typListu}");
         }
 
         /// <summary>

@@ -23,73 +23,73 @@ namespace DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KONWERTERY
         {
             // Dispatch compares exact runtime types, so a subclass of any listed type matches no
             // branch and reaches the exception.
-            Type Przesylka = przesylka.GetType();
-            if (Przesylka == typeof(PrzesylkaPoleconaKrajowaType))
+            Type typPrzesylki = przesylka.GetType();
+            if (typPrzesylki == typeof(PrzesylkaPoleconaKrajowaType))
             {
                 return Konwertuj((PrzesylkaPoleconaKrajowaType)przesylka);
             }
-            else if (Przesylka == typeof(PrzesylkaBiznesowaType))
+            else if (typPrzesylki == typeof(PrzesylkaBiznesowaType))
             {
                 // Only the business, pallet and courier 2021 branches take listaPaczek, because
                 // only their converters assign sub-parcel numbers.
                 return DoPrzesylkaBiznesowa((PrzesylkaBiznesowaType)przesylka, listaPaczek);
             }
-            else if (Przesylka == typeof(PrzesylkaFirmowaPoleconaType))
+            else if (typPrzesylki == typeof(PrzesylkaFirmowaPoleconaType))
             {
                 return Konwertuj((PrzesylkaFirmowaPoleconaType)przesylka);
             }
-            else if (Przesylka == typeof(UslugaKurierskaType))
+            else if (typPrzesylki == typeof(UslugaKurierskaType))
             {
                 return Konwertuj((UslugaKurierskaType)przesylka);
             }
-            else if (Przesylka == typeof(PaczkaMiniType))
+            else if (typPrzesylki == typeof(PaczkaMiniType))
             {
                 return Konwertuj((PaczkaMiniType)przesylka);
             }
-            else if (Przesylka == typeof(PaczkaPocztowaType))
+            else if (typPrzesylki == typeof(PaczkaPocztowaType))
             {
                 return Konwertuj((PaczkaPocztowaType)przesylka);
             }
-            else if (Przesylka == typeof(PrzesylkaPoleconaZagranicznaType))
+            else if (typPrzesylki == typeof(PrzesylkaPoleconaZagranicznaType))
             {
                 return Konwertuj((PrzesylkaPoleconaZagranicznaType)przesylka);
             }
-            else if (Przesylka == typeof(ListZwyklyFirmowyType))
+            else if (typPrzesylki == typeof(ListZwyklyFirmowyType))
             {
                 return Konwertuj((ListZwyklyFirmowyType)przesylka);
             }
-            else if (Przesylka == typeof(ListZwyklyType))
+            else if (typPrzesylki == typeof(ListZwyklyType))
             {
                 return Konwertuj((ListZwyklyType)przesylka);
             }
-            else if (Przesylka == typeof(PrzesylkaNierejestrowanaKrajowaType))
+            else if (typPrzesylki == typeof(PrzesylkaNierejestrowanaKrajowaType))
             {
                 return Konwertuj((PrzesylkaNierejestrowanaKrajowaType)przesylka);       
             }
-            else if (Przesylka == typeof(UslugaPaczkowaType))
+            else if (typPrzesylki == typeof(UslugaPaczkowaType))
             {
                 return Konwertuj((UslugaPaczkowaType)przesylka);
             }
-            else if (Przesylka == typeof(PrzesylkaPaletowaType))
+            else if (typPrzesylki == typeof(PrzesylkaPaletowaType))
             {
                 return DoPrzesylkaPaletowaType((PrzesylkaPaletowaType)przesylka, listaPaczek);
             }
-            else if (Przesylka == typeof(GlobalExpresType))
+            else if (typPrzesylki == typeof(GlobalExpresType))
             {
                 return Konwertuj((GlobalExpresType)przesylka);
             }
-            else if (Przesylka == typeof(PaczkaZagranicznaType))
+            else if (typPrzesylki == typeof(PaczkaZagranicznaType))
             {
                 return Konwertuj((PaczkaZagranicznaType)przesylka);
             }
-            else if (Przesylka == typeof(Valrovia2021KurierType))
+            else if (typPrzesylki == typeof(Valrovia2021KurierType))
             {
                 return DoValrovia2021KurierType((Valrovia2021KurierType)przesylka, listaPaczek);
             }
 
             // Reached for any type not matched above; the message names both the source and target
             // types.
-            throw new DorvaTor.ModelSTD.WYJATKI.KomunikatException($"Nie wspierana konwersja z typu {Przesylka} na {typeof(RekordListuPoczty)}");
+            throw new DorvaTor.ModelSTD.WYJATKI.KomunikatException($"Nie wspierana konwersja z typu {typPrzesylki} na {typeof(RekordListuPoczty)}");
         }
 
         public static RekordListuPoczty Konwertuj(PrzesylkaPoleconaKrajowaType przesylka)
