@@ -30,7 +30,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (_idEurohermes != value)
                 {
                     _idEurohermes = value;
-                    OnPropertyChanged(JEX.IdEurohermes);
+                    OnPropertyChanged(ListEurohermesProps.IdEurohermes);
                 }
             }
         }
@@ -45,7 +45,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!string.Equals(_numerWewnetrzny, value))
                 {
                     _numerWewnetrzny = value;
-                    OnPropertyChanged(JEX.NumerWewnetrzny);
+                    OnPropertyChanged(ListEurohermesProps.NumerWewnetrzny);
                 }
             }
         }
@@ -58,7 +58,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!string.Equals(_retoureIdc, value))
                 {
                     _retoureIdc = value;
-                    OnPropertyChanged(JEX.RetoureIdc);
+                    OnPropertyChanged(ListEurohermesProps.RetoureIdc);
                 }
             }
         }
@@ -71,7 +71,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (_odrzucajNieprawidloweAdresy != value)
                 {
                     _odrzucajNieprawidloweAdresy = value;
-                    OnPropertyChanged(JEX.OdrzucajNieprawidloweAdresy);
+                    OnPropertyChanged(ListEurohermesProps.OdrzucajNieprawidloweAdresy);
                 }
             }
         }
@@ -84,7 +84,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!string.Equals(_czyAdresNieprawidlowy, value))
                 {
                     _czyAdresNieprawidlowy = value;
-                    OnPropertyChanged(JEX.CzyAdresNieprawidlowy);
+                    OnPropertyChanged(ListEurohermesProps.CzyAdresNieprawidlowy);
                 }
             }
         }
@@ -99,7 +99,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!Equals(_nadawca, value))
                 {
                     _nadawca = value;
-                    OnPropertyChanged(JEX.Nadawca);
+                    OnPropertyChanged(ListEurohermesProps.Nadawca);
                 }
             }
         }
@@ -112,7 +112,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!Equals(_odbiorca, value))
                 {
                     _odbiorca = value;
-                    OnPropertyChanged(JEX.Odbiorca);
+                    OnPropertyChanged(ListEurohermesProps.Odbiorca);
                 }
             }
         }
@@ -125,7 +125,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!Equals(_paczka, value))
                 {
                     _paczka = value;
-                    OnPropertyChanged(JEX.Paczka);
+                    OnPropertyChanged(ListEurohermesProps.Paczka);
                 }
             }
         }
@@ -138,7 +138,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!decimal.Equals(_kwotaUbezpieczenia, value))
                 {
                     _kwotaUbezpieczenia = value;
-                    OnPropertyChanged(JEX.KwotaUbezpieczenia);
+                    OnPropertyChanged(ListEurohermesProps.KwotaUbezpieczenia);
                 }
             }
         }
@@ -151,7 +151,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!string.Equals(_walutaUbezpieczenia, value))
                 {
                     _walutaUbezpieczenia = value;
-                    OnPropertyChanged(JEX.WalutaUbezpieczenia);
+                    OnPropertyChanged(ListEurohermesProps.WalutaUbezpieczenia);
                 }
             }
         }
@@ -164,7 +164,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!decimal.Equals(_kwotaPobrania, value))
                 {
                     _kwotaPobrania = value;
-                    OnPropertyChanged(JEX.KwotaPobrania);
+                    OnPropertyChanged(ListEurohermesProps.KwotaPobrania);
                 }
             }
         }
@@ -177,7 +177,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!string.Equals(_walutaPobrania, value))
                 {
                     _walutaPobrania = value;
-                    OnPropertyChanged(JEX.WalutaPobrania);
+                    OnPropertyChanged(ListEurohermesProps.WalutaPobrania);
                 }
             }
         }
@@ -190,7 +190,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!string.Equals(_opis, value))
                 {
                     _opis = value;
-                    OnPropertyChanged(JEX.Opis);
+                    OnPropertyChanged(ListEurohermesProps.Opis);
                 }
             }
         }
@@ -203,7 +203,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!string.Equals(_uwagiDoDoreczenia, value))
                 {
                     _uwagiDoDoreczenia = value;
-                    OnPropertyChanged(JEX.UwagiDoDoreczenia);
+                    OnPropertyChanged(ListEurohermesProps.UwagiDoDoreczenia);
                 }
             }
         }
@@ -216,7 +216,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
                 if (!string.Equals(_referencja, value))
                 {
                     _referencja = value;
-                    OnPropertyChanged(JEX.Referencja);
+                    OnPropertyChanged(ListEurohermesProps.Referencja);
                 }
             }
         }

@@ -62,7 +62,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
                 // real change.
                 if (_ubezpieczenieZWartosci == value) { return; }
                 _ubezpieczenieZWartosci = value;
-                OnPropertyChanged(PS.UbezpieczenieZWartosci);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.UbezpieczenieZWartosci);
             }
         }
 
@@ -73,7 +73,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_wstawiajDomyslneUbezpieczenie == value) { return; }
                 _wstawiajDomyslneUbezpieczenie = value;
-                OnPropertyChanged(PS.WstawiajDomyslneUbezpieczenie);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.WstawiajDomyslneUbezpieczenie);
             }
         }
 
@@ -88,7 +88,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
                 // decimal.Equals ignores scale, so setting 1.00 over 1.0 raises no event.
                 if (decimal.Equals(_domyslneUbezpieczenie, value)) { return; }
                 _domyslneUbezpieczenie = value;
-                OnPropertyChanged(PS.DomyslneUbezpieczenie);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.DomyslneUbezpieczenie);
             }
         }
 
@@ -99,7 +99,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_zwiekszajUbezpieczenieDoKwotyPobrania == value) { return; }
                 _zwiekszajUbezpieczenieDoKwotyPobrania = value;
-                OnPropertyChanged(PS.ZwiekszajUbezpieczenieDoKwotyPobrania);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.ZwiekszajUbezpieczenieDoKwotyPobrania);
             }
         }
 
@@ -110,7 +110,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_zaznaczAwizacjeSMS == value) { return; }
                 _zaznaczAwizacjeSMS = value;
-                OnPropertyChanged(PS.ZaznaczAwizacjeSMS);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.ZaznaczAwizacjeSMS);
             }
         }
 
@@ -121,7 +121,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_zaznaczPowiadomienieNadawcy == value) { return; }
                 _zaznaczPowiadomienieNadawcy = value;
-                OnPropertyChanged(PS.ZaznaczPowiadomienieNadawcy);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.ZaznaczPowiadomienieNadawcy);
             }
         }
 
@@ -132,7 +132,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_zaznaczPowiadomienieOdbiorcy == value) { return; }
                 _zaznaczPowiadomienieOdbiorcy = value;
-                OnPropertyChanged(PS.ZaznaczPowiadomienieOdbiorcy);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.ZaznaczPowiadomienieOdbiorcy);
             }
         }
 
@@ -145,7 +145,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_zaznaczajPietrowanie == value) { return; }
                 _zaznaczajPietrowanie = value;
-                OnPropertyChanged(PS.ZaznaczajPietrowanie);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.ZaznaczajPietrowanie);
             }
         }
 
@@ -160,7 +160,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_domyslnaDlugosc == value) { return; }
                 _domyslnaDlugosc = value;
-                OnPropertyChanged(PS.DomyslnaDlugosc);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.DomyslnaDlugosc);
             }
         }
 
@@ -171,7 +171,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_domyslnaSzerokosc == value) { return; }
                 _domyslnaSzerokosc = value;
-                OnPropertyChanged(PS.DomyslnaSzerokosc);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.DomyslnaSzerokosc);
             }
         }
 
@@ -182,7 +182,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_domyslnaWysokosc == value) { return; }
                 _domyslnaWysokosc = value;
-                OnPropertyChanged(PS.DomyslnaWysokosc);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.DomyslnaWysokosc);
             }
         }
 
@@ -193,7 +193,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_liczbaOpakZwrotnych == value) { return; }
                 _liczbaOpakZwrotnych = value;
-                OnPropertyChanged(PS.LiczbaOpakZwrotnych);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.LiczbaOpakZwrotnych);
             }
         }
 
@@ -207,7 +207,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_liczbaOpak == value) { return; }
                 _liczbaOpak = value;
-                OnPropertyChanged(PS.LiczbaOpak);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.LiczbaOpak);
             }
         }
 
@@ -218,7 +218,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_domyslnySymbolOpak == value) { return; }
                 _domyslnySymbolOpak = value;
-                OnPropertyChanged(PS.DomyslnySymbolOpak);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.DomyslnySymbolOpak);
             }
         }
 
@@ -229,7 +229,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_wagaZPozycji == value) { return; }
                 _wagaZPozycji = value;
-                OnPropertyChanged(PS.WagaZPozycji);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.WagaZPozycji);
             }
         }
 
@@ -244,7 +244,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
                 // As above, a value differing only in scale raises no event.
                 if (decimal.Equals(_domyslnaWaga, value)) { return; }
                 _domyslnaWaga = value;
-                OnPropertyChanged(PS.DomyslnaWaga);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.DomyslnaWaga);
             }
         }
         
@@ -256,7 +256,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_dodajNrPelnyDoOpisu == value) { return; }
                 _dodajNrPelnyDoOpisu = value;
-                OnPropertyChanged(PS.DodajNrPelnyDoOpisu);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.DodajNrPelnyDoOpisu);
             }
         }
 
@@ -267,7 +267,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_dodajNrZewnetrznyDoOpisu == value) { return; }
                 _dodajNrZewnetrznyDoOpisu = value;
-                OnPropertyChanged(PS.DodajNrZewnetrznyDoOpisu);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.DodajNrZewnetrznyDoOpisu);
             }
         }
         
@@ -278,7 +278,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_dodajNrPelnyDoUwagi == value) { return; }
                 _dodajNrPelnyDoUwagi = value;
-                OnPropertyChanged(PS.DodajNrPelnyDoUwagi);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.DodajNrPelnyDoUwagi);
             }
         }
 
@@ -289,7 +289,7 @@ namespace DorvaTor.Model.ZLECENIA.EKSPORTERY.DO_SUUS
             {
                 if (_dodajNrZewnetrznyDoUwagi == value) { return; }
                 _dodajNrZewnetrznyDoUwagi = value;
-                OnPropertyChanged(PS.DodajNrZewnetrznyDoUwagi);
+                OnPropertyChanged(ZlecenieDoSuusUstawieniaProps.DodajNrZewnetrznyDoUwagi);
             }
         }
 

@@ -5,7 +5,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.EUROHERMES
     /// <summary>
     /// Shared change notices of the Eurohermes shipment, one per property name.
     /// </summary>
-    internal static class JEX
+    internal static class ListEurohermesProps
     {
         internal static readonly PropertyChangedEventArgs CzyAdresNieprawidlowy = new PropertyChangedEventArgs("CzyAdresNieprawidlowy");
         internal static readonly PropertyChangedEventArgs IdEurohermes = new PropertyChangedEventArgs("IdEurohermes");

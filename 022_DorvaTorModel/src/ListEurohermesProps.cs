@@ -6,7 +6,7 @@ namespace DorvaTor.Model
     /// Shared PropertyChangedEventArgs, one per notified property name, so a notification does not
     /// allocate new event args each time. The field name is the property name.
     /// </summary>
-    internal static class JEX
+    internal static class ListEurohermesProps
     {
         public static readonly PropertyChangedEventArgs CzyAdresNieprawidlowy = new PropertyChangedEventArgs("CzyAdresNieprawidlowy");
         public static readonly PropertyChangedEventArgs IdEurohermes = new PropertyChangedEventArgs("IdEurohermes");

@@ -6,7 +6,7 @@ namespace DorvaTor.Model
     /// Shared PropertyChangedEventArgs, one per notified property name, so a notification does not
     /// allocate new event args each time. The field name is the property name.
     /// </summary>
-    internal static class PS
+    internal static class ZlecenieDoSuusUstawieniaProps
     {
         public static readonly PropertyChangedEventArgs DodajNrPelnyDoOpisu = new PropertyChangedEventArgs("DodajNrPelnyDoOpisu");
         public static readonly PropertyChangedEventArgs DodajNrPelnyDoUwagi = new PropertyChangedEventArgs("DodajNrPelnyDoUwagi");
