@@ -7,6 +7,7 @@ using IBiblioteka = DorvaTor.Model.BIBLIOTEKA.INTERFEJSY.IBiblioteka;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.COMMON.INTERFEJSY;
 using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using System;
 using System.Collections.Generic;
@@ -37,7 +38,7 @@ namespace DorvaTor.Model.BIBLIOTEKA
         {
             // Keeps only values of dictionary 115. The cast throws InvalidCastException if any
             // dictionary value is not a WartoscSlownikaNazwaOpisId.
-            return HistoriaOgolna.PobierzWartosciSlownikowe().Where(x => x.IdSlownika == 115).ToList();
+            return HistoriaOgolna.PobierzWartosciSlownikowe().Where(x => x.IdSlownika == (int)SlownikDefionowany.RodzajDokumentuBiblioteki).ToList();
         }
 
         public List<DokumentBiblioteki> WyszukajDokumenty(ParametryWyszukiwaniaDokumentow parametry)

@@ -7,6 +7,7 @@ using DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER;
 using DorvaTor.ModelSTD.PRZEWOZNIK.RABEN;
 using DorvaTor.ModelSTD.PRZEWOZNIK.WZA;
 using DorvaTor.ModelSTD.SLOWNIKI;
+using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.USTAWIENIA.INTERFEJSY;
 using System;
@@ -71,7 +72,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.COMMON.RODZAJ
                         // 119. They are read once here, so later dictionary changes need a new
                         // generator.
                         List<WartoscSlownika> opakowania = _slownikiProste.PobierzWartosciSlownikowe()
-                            .Where(x => x.IdSlownika == 119 && x.Audyt.CzyAktywny)
+                            .Where(x => x.IdSlownika == (int)SlownikDefionowany.KodyJednManipulacyjnychGeis && x.Audyt.CzyAktywny)
                             .ToList();
                         // Each entry is passed through an explicit cast to WartoscSlownikaNazwa.
                         return new GeneratorRodzajowPaczekGeis(opakowania.Select(x => (WartoscSlownikaNazwa)x).ToList());
