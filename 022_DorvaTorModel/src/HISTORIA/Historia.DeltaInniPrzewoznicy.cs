@@ -59,18 +59,18 @@ namespace DorvaTor.Model.HISTORIA
             int ileIllteracji = Zaokraglanie.WGoreDoCalkowitej((float)idListow.Count / (float)maxJednaIteracja);
             for (int k = 0; k < ileIllteracji; k++)
             {
-                List<int> idListowUSunieciaLista = new List<int>();
+                List<int> idListowPartii = new List<int>();
                 for (int j = 0; j < maxJednaIteracja; j++)
                 {
                     int idx = (k * maxJednaIteracja) + j;
                     // The last batch stops as soon as the index reaches the end of the id list, so
                     // it may hold fewer than 500 ids.
                     if (idx == idListow.Count) break;
-                    idListowUSunieciaLista.Add(idListow[idx]);
+                    idListowPartii.Add(idListow[idx]);
                 }
 
                 StringBuilder sb = new StringBuilder();
-                sb.AppendLine("SELECT * FROM DELTA_PACZKA WHERE LIST_ID IN(" + Laczenie.ZlaczKlauzuleIN(idListowUSunieciaLista) + ")");
+                sb.AppendLine("SELECT * FROM DELTA_PACZKA WHERE LIST_ID IN(" + Laczenie.ZlaczKlauzuleIN(idListowPartii) + ")");
                 DataTable paczkiDb = Baza.UruchomQuery(sb.ToString());
                 // A batch that returns no rows is skipped; the other batches are still queried and
                 // their parcels kept.
@@ -251,16 +251,16 @@ namespace DorvaTor.Model.HISTORIA
             int ileIllteracji = Zaokraglanie.WGoreDoCalkowitej((float)idListow.Count / (float)maxJednaIteracja);
             for (int k = 0; k < ileIllteracji; k++)
             {
-                List<int> idListowUSunieciaLista = new List<int>();
+                List<int> idListowPartii = new List<int>();
                 for (int j = 0; j < maxJednaIteracja; j++)
                 {
                     int idx = (k * maxJednaIteracja) + j;
                     if (idx == idListow.Count) break;
-                    idListowUSunieciaLista.Add(idListow[idx]);
+                    idListowPartii.Add(idListow[idx]);
                 }
 
                 StringBuilder sb = new StringBuilder();
-                sb.AppendLine("SELECT * FROM INNY_PRZEWOZNIK_PACZKA WHERE LIST_ID IN(" + Laczenie.ZlaczKlauzuleIN(idListowUSunieciaLista) + ")");
+                sb.AppendLine("SELECT * FROM INNY_PRZEWOZNIK_PACZKA WHERE LIST_ID IN(" + Laczenie.ZlaczKlauzuleIN(idListowPartii) + ")");
                 DataTable paczkiDb = Baza.UruchomQuery(sb.ToString());
                 if (paczkiDb == null || paczkiDb.Rows.Count == 0) continue;
                 else foreach (DataRow paczki in paczkiDb.Rows)

@@ -158,18 +158,18 @@ namespace DorvaTor.Model.HISTORIA
             int numberOfBatches = Zaokraglanie.WGoreDoCalkowitej((float)idListowTba.Count / (float)batchSize);
             for (int i = 0; i < numberOfBatches; i++)
             {
-                var lsiteBatchID = new List<int>();
+                var idListowPartii = new List<int>();
                 for (int j = 0; j < batchSize; j++)
                 {
                     int x = i * batchSize + j;
                     // The last batch is usually shorter; this stops at the end of the list. A
                     // later batch never re-reads earlier ids.
                     if (x == idListowTba.Count) { break; }
-                    lsiteBatchID.Add(idListowTba[x]);
+                    idListowPartii.Add(idListowTba[x]);
                 }
 
                 var sbq = new StringBuilder();
-                sbq.AppendLine($"SELECT * FROM TBA_PACZKA WHERE { KPPTba.LIST_ID } IN({Laczenie.ZlaczKlauzuleIN(lsiteBatchID)})");
+                sbq.AppendLine($"SELECT * FROM TBA_PACZKA WHERE { KPPTba.LIST_ID } IN({Laczenie.ZlaczKlauzuleIN(idListowPartii)})");
 
                 DataTable dt = Baza.UruchomQuery(sbq.ToString());
                 if (dt != null && dt.Rows.Count > 0)
