@@ -187,7 +187,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
                 var tempIdList = new List<int>();
                 // This bound has to equal skok, or ids between batches would be skipped or fetched
                 // twice.
-                for (var j = 0; j < 500; j++)
+                for (var j = 0; j < skok; j++)
                 {
                     var id = i * skok + j;
                     // Ends the last, partial batch at the end of the id list.
