@@ -176,7 +176,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
 
         private List<PodpaczkaDhl24> GetPaczki(List<int> idListow)
         {
-            var pacszki = new List<PodpaczkaDhl24>();
+            var paczki = new List<PodpaczkaDhl24>();
 
             const int skok = 500;
             // Batch count is the id count divided by skok, rounded up: 1201 ids give 2.402, so 3
@@ -215,12 +215,12 @@ namespace DorvaTor.Model.PRZEWOZNIK.DHL
                     foreach (DataRow dataRow in dbPaczki.Rows)
                     {
                         var paczka = PodpaczkaDhl24.Konwertuj(dataRow);
-                        pacszki.Add(paczka);
+                        paczki.Add(paczka);
                     }
                 }
             }
 
-            return pacszki;
+            return paczki;
         }
 
         private static void PrzypiszPaczkiDoListow(List<WyswietlanyListDhl> listy, List<PodpaczkaDhl24> paczki)

@@ -72,8 +72,8 @@ namespace DorvaTor.Model.PRZEWOZNIK.INPOST
         /// </summary>
         public IObiektDoWyboru Wybierz(RodzajPaczkiInterfejsuBase rodzajPaczki, List<IObiektDoWyboru> dostepne)
         {
-            var tymczasem = (RodzajPaczkiInterfejsuInPostWebTrucker) rodzajPaczki;
-            var szukany = tymczasem.Typ.GetOpisAlboWartosc();
+            var rodzajWebTrucker = (RodzajPaczkiInterfejsuInPostWebTrucker) rodzajPaczki;
+            var szukany = rodzajWebTrucker.Typ.GetOpisAlboWartosc();
             return dostepne.FirstOrDefault(x => x.NazwaWyswietlana == szukany);
         }
 
