@@ -232,9 +232,8 @@ namespace DorvaTor.Model.BIBLIOTEKA
                 {
             DokumentBiblioteki e = new DokumentBiblioteki { ID = Convert.ToInt32(dr["ID"]) };
             var idRodzaju = Convert.ToInt32(dr["RODZAJ"]);
-            // Looks up the kind by its ID in the supplied dictionary list. Each entry must be a
-            // WartoscSlownikaNazwa or the cast throws. If no entry matches, Rodzaj becomes null
-            // and replaces the constructor's default.
+            // Looks up the kind by its ID in the supplied dictionary list. If no entry matches,
+            // Rodzaj becomes null and replaces the constructor's default.
             e.Rodzaj = wartosci.FirstOrDefault(x => x.ID == idRodzaju);
             e.Audyt = DaneAudytowe.Konwertuj(dr);
             // This must come after the line above, because assigning Audyt replaces the whole

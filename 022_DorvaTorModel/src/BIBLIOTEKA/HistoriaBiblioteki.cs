@@ -36,8 +36,7 @@ namespace DorvaTor.Model.BIBLIOTEKA
 
         public List<WartoscSlownika> GetRodzaje()
         {
-            // Keeps only values of dictionary 115. The cast throws InvalidCastException if any
-            // dictionary value is not a WartoscSlownikaNazwaOpisId.
+            // Keeps only values of the dictionary of library document kinds.
             return HistoriaOgolna.PobierzWartosciSlownikowe().Where(x => x.IdSlownika == (int)SlownikDefionowany.RodzajDokumentuBiblioteki).ToList();
         }
 

@@ -127,7 +127,6 @@ namespace DorvaTor.Model.HISTORIA
             skrypt.Parameters.AddWithValue("NAZWA", wartosc?.Nazwa ?? string.Empty);
             skrypt.Parameters.AddWithValue("OPIS", wartosc?.Opis ?? string.Empty);
             skrypt.Parameters.AddWithValue("CZY_AKTYWNY", wartosc.Audyt.CzyAktywny ? "1" : "0");
-            // The cast reads ID as declared on WartoscSlownikaNazwa.
             skrypt.Parameters.AddWithValue("ID", wartosc.ID);
 
             return skrypt;

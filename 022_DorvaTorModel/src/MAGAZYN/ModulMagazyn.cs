@@ -215,7 +215,7 @@ namespace DorvaTor.Model.MAGAZYN
             //zapisanie listy magazynowej
             ListyMagazynowe listy = new ListyMagazynowe(_historia, _historia, AdminPrefs.Instance.GetIdZalogowanego());
             // The list is saved before printing, so the printout can show the saved list's full
-            // number. The cast assumes the saver returns ListaMagazynowaZapis.
+            // number.
             ListaMagazynowaZapis listaDoWydruku = listy.ZapiszListeZpozycjami(pozycjeDoZapisania);
 
             //wyciagniecie ilosci

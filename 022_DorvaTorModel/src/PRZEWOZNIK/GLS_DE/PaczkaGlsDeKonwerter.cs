@@ -11,8 +11,6 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_DE
                 return null;
             }
 
-            // Only OpakowanieZapis packages convert; any other Opakowanie subtype makes this cast
-            // throw.
             return new PaczkaGlsDe()
             {
                 Waga = opakowanie.Waga

@@ -377,8 +377,7 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
 
         /// <summary>
         /// Builds an order from one row. Every column read through Convert.ToInt32 or ToDateTime
-        /// must be non-null, because DBNull makes them throw InvalidCastException. Each item in
-        /// wartosci must be a WartoscSlownikaNazwa, or the cast in the lookups throws.
+        /// must be non-null, because DBNull makes them throw InvalidCastException.
         /// </summary>
         public static Zlecenie Konwertuj(DataRow dr, List<WartoscSlownika> wartosci)
         {

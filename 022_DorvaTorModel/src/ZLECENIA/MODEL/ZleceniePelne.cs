@@ -503,8 +503,6 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
                     // empty parts are treated depends on Laczenie.ZlaczStringi.
                     return Laczenie.ZlaczStringi(new List<string>() { miedsceDostawy.NazwaFirmy, miedsceDostawy.Nazwisko, miedsceDostawy.Imie }, " ");
                 case "[$#ZLECENIE_DOSTAWA_KOD_KRAJU#$]":
-                    // Kraj is cast to KrajSkrocony. If it holds any other type, this throws
-                    // InvalidCastException.
                     return miedsceDostawy.Kraj.Kod;
                 case "[$#ZLECENIE_DOSTAWA_KOD_POCZTOWY#$]":
                     return miedsceDostawy.KodPocztowy;
@@ -599,8 +597,8 @@ namespace DorvaTor.Model.ZLECENIA.MODEL
             }
             else if (akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieListu && this.Nadanie != null)
             {
-                // Nadanie is cast straight to DaneNadania, so for this action it must be that type
-                // or the cast throws InvalidCastException.
+                // Nadanie is a RekordHistorii, a DaneNadania, so its shipment fields are read
+                // directly.
                 return new ModelSTD.COMON.DaneObiektuZrodlowego()
                 {
                     MetodaEksportu = this.Nadanie.MetodaEksportu,

@@ -7,7 +7,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS.KONWERTERY
     public class PaczkaGlsKonwerter
     {
         /// <summary>
-        /// opakowanie must be an OpakowanieZapis. Its weight is rounded up, so 2.1 becomes 3.
+        /// Its weight is rounded up, so 2.1 becomes 3.
         /// </summary>
         public static PodpaczkaGls Konwertuj(Opakowanie opakowanie)
         {
