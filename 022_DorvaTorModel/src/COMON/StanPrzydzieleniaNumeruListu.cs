@@ -58,12 +58,11 @@ return DlaBledowKonwersji(bledyPrzetwarzania.GetList());
         /// </summary>
         public static StanPrzygotowaniaListu DlaBledowKonwersji(List<string> bledyPrzetwarzania)
         {
-            var wynik = new StanPrzygotowaniaListu()
+            return new StanPrzygotowaniaListu()
             {
                 Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej,
                 Bledy = bledyPrzetwarzania
             };
-            return wynik;
         }
 
     }

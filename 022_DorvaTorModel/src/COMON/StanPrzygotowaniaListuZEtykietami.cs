@@ -192,14 +192,13 @@ namespace DorvaTor.Model.COMON
         /// </summary>
         public static StanPrzygotowaniaListuZEtykietami DlaSukcesu(StanPrzygotowaniaListu stanPrzygotowaniaListu, ModelSTD.PRZEWOZNIK.COMMON.StanOdpowiedziPobraniaPliku stanPobraniaetykiety)
         {
-            var stan = new StanPrzygotowaniaListuZEtykietami(stanPrzygotowaniaListu)
+            return new StanPrzygotowaniaListuZEtykietami(stanPrzygotowaniaListu)
             {
                 Pliki =
                 {
                     stanPobraniaetykiety.Plik
                 }
             };
-            return stan;
         }
 
         /// <summary>

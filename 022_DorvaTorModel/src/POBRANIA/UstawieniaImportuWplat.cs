@@ -255,13 +255,11 @@ namespace DorvaTor.Model.POBRANIA
         public static UstawieniaImportuWplat GetNowy()
         {
             // Format "N" gives 32 hex digits without hyphens.
-            UstawieniaImportuWplat nowy = new UstawieniaImportuWplat
+            return new UstawieniaImportuWplat
             {
                 NazwaSzablonu = "Nowy szablon ...",
                 IdSzablonu = Guid.NewGuid().ToString("N"),
             };
-
-            return nowy;
         }
 
         public static UstawieniaImportuWplat SkopiujJakoNowy(UstawieniaImportuWplat szablonDoSkopiowania)

@@ -162,11 +162,9 @@ namespace DorvaTor.Model.PRZEWOZNIK.GLS_HU
         /// </summary>
         public string GetAdres()
         {
-         string adres = this.Nazwa + " " + this.OsobaKontaktowa + Environment.NewLine +
+         return this.Nazwa + " " + this.OsobaKontaktowa + Environment.NewLine +
                     this.KodKraju + " " + this.KodPocztowy + " " + this.Miasto + Environment.NewLine +
                     this.Ulica + " " + this.NumerDomu;
-
-        return adres;
         }
 
         [field: NonSerialized]

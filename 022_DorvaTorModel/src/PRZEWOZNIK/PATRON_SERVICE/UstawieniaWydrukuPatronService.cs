@@ -50,11 +50,10 @@ namespace DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE
         /// </summary>
         public static UstawieniaWydrukuPatronService Odczytaj()
         {
-            var objekt =
+            return
                 Serializacja.DeSerializeObject<UstawieniaWydrukuPatronService>(NAZWA_PLIKU,
                     MiejsceZapisu.Ustawienia) ??
                 new UstawieniaWydrukuPatronService();
-            return objekt;
         }
 
         public void Zapisz()

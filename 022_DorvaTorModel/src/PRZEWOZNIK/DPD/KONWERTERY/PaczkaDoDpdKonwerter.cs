@@ -12,15 +12,13 @@ namespace DorvaTor.Model.PRZEWOZNIK.DPD.KONWERTERY
         {
             // Only weight and the three dimensions are filled in. Id, IdListu, Numer, description
             // and client data keep their defaults, so the result is not tied to any database row.
-            PodpaczkaDPD result = new PodpaczkaDPD()
+            return new PodpaczkaDPD()
             {
                 Waga = (decimal)opakowanie.Waga.WGoreDoCalkowitej(),
                 Dlugosc = opakowanie.Wymiary.Dlugosc.WGoreDoCalkowitej(),
                 Szerokosc = opakowanie.Wymiary.Szerokosc.WGoreDoCalkowitej(),
                 Wysokosc = opakowanie.Wymiary.Wysokosc.WGoreDoCalkowitej(),
             };
-
-            return result;
         }
     }
 }
