@@ -141,7 +141,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
             PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if (propertyChanged == null)
                 return;
-            propertyChanged((object)this, eventArgs);
+            propertyChanged(this, eventArgs);
         }
     }
 }

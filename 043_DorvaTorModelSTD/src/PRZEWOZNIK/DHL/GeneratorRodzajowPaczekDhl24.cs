@@ -63,7 +63,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
             // Precondition: rodzajPaczki must be a RodzajPaczkiInterfejsuDhl24, otherwise the cast
             // throws. Run SprawdzCzyPoprawny first.
             RodzajPaczkiInterfejsuDhl24 rodzajPaczkiInterfejsuDHL = (RodzajPaczkiInterfejsuDhl24)rodzajPaczki;
-            string wartoscDoWyszukania = EnumExtension.GetOpisAlboWartosc((Enum)rodzajPaczkiInterfejsuDHL.Typ);
+            string wartoscDoWyszukania = EnumExtension.GetOpisAlboWartosc(rodzajPaczkiInterfejsuDHL.Typ);
             // Matches on display text, so it relies on GetWszystkie producing the same text.
             // Returns the first match, or null if none.
             return dostepne.FirstOrDefault(x => x.NazwaWyswietlana == wartoscDoWyszukania);

@@ -106,7 +106,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
             {
                 // object.Equals tolerates null on either side; two nulls count as equal and raise
                 // nothing.
-                if (object.Equals((object)this.nadawca, (object)value))
+                if (object.Equals(this.nadawca, value))
                     return;
                 this.nadawca = value;
                 this.RaisePropertyChanged(DorvaTor.ModelSTD.PRZEWOZNIK.DHL.SasiadPropertyNames.Nadawca);
@@ -121,7 +121,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                 // List<T> compares by reference: assigning another list with the same items still
                 // raises the event, while adding to or removing from the current list raises
                 // nothing.
-                if (object.Equals((object)this.dodatkowiPlatnicy, (object)value))
+                if (object.Equals(this.dodatkowiPlatnicy, value))
                     return;
                 this.dodatkowiPlatnicy = value;
                 this.RaisePropertyChanged(
@@ -165,7 +165,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
             PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if (propertyChanged == null)
                 return;
-            propertyChanged((object)this, eventArgs);
+            propertyChanged(this, eventArgs);
         }
     }
 }

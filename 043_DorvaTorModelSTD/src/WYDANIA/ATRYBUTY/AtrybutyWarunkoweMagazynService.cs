@@ -64,14 +64,14 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
         {
             decimal wartoscDokumentu = this._atrybutyService.GetRzeczywista(dokument, atrybut.Atrybuty);
             SprawdzenieWarunkuService sprawdzenieWarunku = new SprawdzenieWarunkuService();
-            return sprawdzenieWarunku.CzySpelniony(atrybut.Warunek, (object)wartoscDokumentu);
+            return sprawdzenieWarunku.CzySpelniony(atrybut.Warunek, wartoscDokumentu);
         }
 
         private bool CzyWarunekSpelnionyCalkowite(AtrybutWarunkowyMagazyn atrybut, IZrodloAtrybutu dokument)
         {
             int wartoscDokumentu = this._atrybutyService.GetCalkowita(dokument, atrybut.Atrybuty);
             SprawdzenieWarunkuService sprawdzenieWarunku = new SprawdzenieWarunkuService();
-            return sprawdzenieWarunku.CzySpelniony(atrybut.Warunek, (object)wartoscDokumentu);
+            return sprawdzenieWarunku.CzySpelniony(atrybut.Warunek, wartoscDokumentu);
         }
 
         /// <summary>
