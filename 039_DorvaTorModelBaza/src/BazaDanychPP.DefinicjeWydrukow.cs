@@ -255,9 +255,7 @@ namespace DorvaTor.Model.Baza
                 stara.IdUzytMod = idUzytkownika;
                 db.WydrukDefinicja.Update(stara);
 
-                // The cast requires the passed object to actually be a DefinicjaWydrukuZapis at
-                // runtime; otherwise it throws InvalidCastException.
-                var nowa = DefinicjaWydrukuKonwerter.Get((DefinicjaWydrukuZapis)definicja, idUzytkownika);
+                var nowa = DefinicjaWydrukuKonwerter.Get(definicja, idUzytkownika);
                 db.WydrukDefinicja.Add(nowa);
                 db.SaveChanges();
             }

@@ -267,7 +267,7 @@ namespace DorvaTor.Model.Baza
                     IloscScenariusza pojedynczy = new IloscScenariusza
                     {
                         IdScenariusza = grupaPojedyncza.Key,
-                        Scenariusz = (WartoscSlownikaNazwa)scenariusze.FirstOrDefault(x=>x.ID == grupaPojedyncza.Key),
+                        Scenariusz = scenariusze.FirstOrDefault(x=>x.ID == grupaPojedyncza.Key),
                         Ilosc = grupaPojedyncza.Products
                     };
 

@@ -25,7 +25,7 @@ namespace DorvaTor.Model.Baza
                     return null;
 
                 var listG = new ListGlsDe();
-                ((DaneNadania)listG).NumerListu = list.NumerListu;
+                listG.NumerListu = list.NumerListu;
                 var sRef = list.Referencje;
                 // References are stored as one semicolon-joined string; "A;B" gives two entries,
                 // while null, empty or whitespace gives an empty list rather than one blank entry.

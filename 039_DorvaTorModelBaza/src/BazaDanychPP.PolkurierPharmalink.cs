@@ -105,7 +105,7 @@ namespace DorvaTor.Model.Baza
 
 				List<WyswietlanyListPolkurier> outListy = new List<WyswietlanyListPolkurier>();
 
-				List<long> idListow = listy.Select(x => (long)x.Polkurier.Id).ToList();
+				List<long> idListow = listy.Select(x => x.Polkurier.Id).ToList();
 
 				// All parcels for the selected shipments are loaded in a single query rather than
 				// one query per shipment. They are then grouped in memory by IdList.
@@ -113,7 +113,7 @@ namespace DorvaTor.Model.Baza
 
 				foreach (var rekord in listy)
 				{
-					var paczkiTemp = paczki.Where(pk => pk.IdList == (long)rekord.Polkurier.Id).ToList();
+					var paczkiTemp = paczki.Where(pk => pk.IdList == rekord.Polkurier.Id).ToList();
 
 					WyswietlanyListPolkurier list = new WyswietlanyListPolkurier() { ID = rekord.Lp.Id };
 
@@ -150,7 +150,7 @@ namespace DorvaTor.Model.Baza
 				var lp = kontekst.List.FirstOrDefault(x => x.Id == id);
 
 				// Parcels are sorted by Id so they always come back in the same order.
-				List<PharmalinkPaczka> paczki = kontekst.PharmalinkPaczka.Where(x => x.IdList == (long)id).ToList();
+				List<PharmalinkPaczka> paczki = kontekst.PharmalinkPaczka.Where(x => x.IdList == id).ToList();
 
 				ListPharmalink list = ListPharmalinkKonwerter.NaList(lppl, paczki.OrderBy(x => x.Id).ToList());
 
@@ -206,13 +206,13 @@ namespace DorvaTor.Model.Baza
 
 				// The Ids are collected so the parcels of every listed shipment can be loaded in
 				// one query.
-				List<long> idListow = listy.Select(x => (long)x.Polkurier.Id).ToList();
+				List<long> idListow = listy.Select(x => x.Polkurier.Id).ToList();
 
 				var paczki = kontekst.PharmalinkPaczka.Where(x => idListow.Contains(x.IdList)).ToList();
 
 				foreach (var rekord in listy)
 				{
-					var paczkiTemp = paczki.Where(pl => pl.IdList == (long)rekord.Polkurier.Id).ToList();
+					var paczkiTemp = paczki.Where(pl => pl.IdList == rekord.Polkurier.Id).ToList();
 
 					WyswietlanyListPharmalink list = new WyswietlanyListPharmalink() { ID = rekord.Lp.Id };
 

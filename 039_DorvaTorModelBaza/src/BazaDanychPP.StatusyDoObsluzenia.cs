@@ -244,7 +244,7 @@ namespace DorvaTor.Model.Baza
                 foreach (var fak in faktyczne)
                 {
                     var nowy = new WyswietlanyListCzechLogistic();
-                    ((DaneNadania)nowy).ID = fak.Lp.Id;
+                    nowy.ID = fak.Lp.Id;
                     DaneNadania podstawowe = nowy;
                     DaneNadaniaKonwerter.Uzupelnij(ref podstawowe, fak.Lp);
 

@@ -196,7 +196,7 @@ namespace DorvaTor.Model.Baza
 
                 // One carrier can have several matching barcode rows, so ids are made distinct.
                 // IdObiektu is narrowed to int to match the carrier key.
-                var nosnikiIds = kodyKreskowe.Select(x => (int)((KodKreskowyZapis)x).IdObiektu).Distinct().ToList();
+                var nosnikiIds = kodyKreskowe.Select(x => (int)x.IdObiektu).Distinct().ToList();
 
                 var parametry = new ParametryWyszukiwaniaNosnikowp();
                 parametry.IdNosnikow = nosnikiIds;
@@ -266,11 +266,11 @@ namespace DorvaTor.Model.Baza
 
                 // Each barcode row is checked against every carrier, so the cost grows with
                 // carriers times barcodes.
-                var kodyDlaNosnika = kodyKreskowe.Where(x => ((KodKreskowyZapis)x).IdObiektu == pobrany.Nosnik.Id).ToList();
+                var kodyDlaNosnika = kodyKreskowe.Where(x => x.IdObiektu == pobrany.Nosnik.Id).ToList();
 
                 if (kodyDlaNosnika.Any())
                 {
-                    var kodyDoWypisania = kodyDlaNosnika.Select(x => ((KodKreskowyZapis)x).Kod).ToList();
+                    var kodyDoWypisania = kodyDlaNosnika.Select(x => x.Kod).ToList();
 
                     // Several codes are shown as one string, for example "A1, B2". With no codes,
                     // KodKreskowy keeps its default value.
