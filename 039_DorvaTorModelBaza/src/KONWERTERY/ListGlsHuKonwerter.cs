@@ -14,9 +14,8 @@ namespace DorvaTor.Model.Baza.KONWERTERY
         /// </summary>
         public static void Uzupelnij(IListGlsHuWspolneDane model, GlsHuList rekord)
         {
-            // The nullable id is cast to int after defaulting, so a row without an id yields 0
-            // rather than throwing.
-            model.IdGls = (int)(rekord.IdGls ?? 0);
+            // A row without an id yields 0 rather than throwing.
+            model.IdGls = rekord.IdGls ?? 0;
             model.Zawartosc = rekord.Zawartosc;
             model.LiczbaPaczek = rekord.LiPaczek ?? 0;
             model.NumerReferencyjny = rekord.Referencja;
