@@ -876,7 +876,7 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
         /// </summary>
         public Boolean ZmienFlage(Int64 idDokumentu, FLAGI.FlagaSubiektNexo flaga)
         {
-            return ZmienFlage(idDokumentu, flaga, (string)null);
+            return ZmienFlage(idDokumentu, flaga, null);
         }
 
         /// <summary>
