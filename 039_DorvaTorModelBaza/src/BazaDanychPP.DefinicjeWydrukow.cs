@@ -188,8 +188,7 @@ namespace DorvaTor.Model.Baza
                 if (definicje == null)
                     return null;
 
-                var definicja = DefinicjaWydrukuKonwerter.Get(definicje);
-                return definicja;
+                return DefinicjaWydrukuKonwerter.Get(definicje);
             }
         }
 
@@ -204,8 +203,7 @@ namespace DorvaTor.Model.Baza
                 if (definicje == null)
                     return null;
 
-                var definicja = DefinicjaWydrukuKonwerter.Get(definicje);
-                return definicja;
+                return DefinicjaWydrukuKonwerter.Get(definicje);
             }
         }
 

@@ -42,7 +42,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
             // A null Typ throws InvalidOperationException. A null weight or value amount becomes
             // 0, so a missing value cannot be told apart from zero. Wartosc is filled through a
             // nested initializer, which sets properties on the object PaczkaWza already holds.
-            PaczkaWza wynik = new PaczkaWza()
+            return new PaczkaWza()
             {
                 Id = rekord.Id,
                 IdHistorii = rekord.IdListPaczka,
@@ -62,7 +62,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Opis = rekord.Opis,
                 Typ = (TypPaczkiWza)(int)rekord.Typ.Value
             };
-            return wynik;
         }
     }
 }

@@ -39,7 +39,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
         /// </summary>
         private static UslugiGlsHu GetUslugi(GlsHuList rekord)
         {
-            var Uslugi = new UslugiGlsHu
+            return new UslugiGlsHu
             {
                 FlexDeliveryFds = KonwertujFlageBool(rekord.UslFds),
                 FlexDeliveryFdsEmail = rekord.UslFdsEmail,
@@ -77,7 +77,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 ThinkGreenTgs = KonwertujFlageBool(rekord.UslTgs),
                 ExchangeXs = KonwertujFlageBool(rekord.UslXs)
             };
-            return Uslugi;
         }
 
         /// <summary>
