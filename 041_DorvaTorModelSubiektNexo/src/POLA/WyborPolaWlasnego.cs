@@ -11,8 +11,7 @@ namespace DorvaTor.Model.SubiektNexo.POLA
         {
             var tabela = GetTabela(symbol);
             // Exact enum comparison. Returns null when no setting targets this document's table.
-            var odczytane = ustawienia.FirstOrDefault(x => x.NazwaTabeli == tabela);
-            return odczytane;
+            return ustawienia.FirstOrDefault(x => x.NazwaTabeli == tabela);
         }
 
         public static List<PoleWlasneSubiektNexo> WszystkieDlaDokumentu(List<PoleWlasneSubiektNexo> ustawienia, SymbolDokumentu symbol)
@@ -61,8 +60,7 @@ namespace DorvaTor.Model.SubiektNexo.POLA
             var tabela = GetTabela(symbol);
             // Matched by the enum name being contained in NazwaTabeli, so stored names carrying a
             // prefix still match.
-            var odczytane = ustawienia.FirstOrDefault(x => x.NazwaTabeli.Contains(tabela.ToString()));
-            return odczytane;
+            return ustawienia.FirstOrDefault(x => x.NazwaTabeli.Contains(tabela.ToString()));
         }
 
         public static List<PoleWlasne2Nexo> WszystkieDlaDokumentu(List<PoleWlasne2Nexo> ustawienia, SymbolDokumentu symbol)
