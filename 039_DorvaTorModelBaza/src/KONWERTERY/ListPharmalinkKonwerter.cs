@@ -94,7 +94,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
         /// </summary>
         private static AdresPharmalink GetNadawca(PharmalinkList rekord)
         {
-            AdresPharmalink zwracany = new AdresPharmalink()
+            return new AdresPharmalink()
             {
                 Id = rekord.NadId,
                 KodObcy = rekord.NadKodObcy,
@@ -107,13 +107,11 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Ulica = rekord.NadUlica,
                 KodPocztowy = rekord.NadKodPocztowy
             };
-
-            return zwracany;
         }
 
         private static AdresPharmalink GetOdbiorca(PharmalinkList rekord)
         {
-            AdresPharmalink zwracany = new AdresPharmalink()
+            return new AdresPharmalink()
             {
                 Id = rekord.OdbId,
                 KodObcy = rekord.OdbKodObcy,
@@ -126,13 +124,11 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Ulica = rekord.OdbUlica,
                 KodPocztowy = rekord.OdbKodPocztowy
             };
-
-            return zwracany;
         }
 
         private static AdresPharmalink GetPlatnik(PharmalinkList rekord)
         {
-            AdresPharmalink zwracany = new AdresPharmalink()
+            return new AdresPharmalink()
             {
                 Id = rekord.PlaId,
                 KodObcy = rekord.PlaKodObcy,
@@ -145,8 +141,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Ulica = rekord.PlaUlica,
                 KodPocztowy = rekord.PlaKodPocztowy
             };
-
-            return zwracany;
         }
     }
 }

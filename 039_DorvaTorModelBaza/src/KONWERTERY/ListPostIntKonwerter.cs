@@ -131,7 +131,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
             // A null row yields null rather than an empty item.
             if (rekord == null)
                 return null;
-            PozycjaPostInt zwracane = new PozycjaPostInt()
+            return new PozycjaPostInt()
             {
                 Nazwa = rekord.Nazwa,
                 Marka = rekord.Marka,
@@ -141,8 +141,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Wartosc = rekord.Wartosc,
                 WartoscWaluta = rekord.WartoscWaluta,
             };
-
-            return zwracane;
         }
     }
 }

@@ -40,7 +40,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 return null;
             }
 
-            StanObslugiStatusu zwrot = new StanObslugiStatusu()
+            return new StanObslugiStatusu()
             {
                 Id = rekord.Id,
                 IdZmianyStatusu = rekord.IdZmiany,
@@ -51,8 +51,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Wiadomosc = rekord.Wiadomosc,
                 CzySukces = rekord.CzyPrzekazano == "1"
             };
-
-            return zwrot;
         }
     }
 }

@@ -36,7 +36,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 return null;
             }
 
-            StatusDoObsluzenia zwrot = new StatusDoObsluzenia()
+            return new StatusDoObsluzenia()
             {
                 Id = rekord.Id,
                 IdListu = rekord.IdList,
@@ -47,8 +47,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 DataWystapienia = rekord.DataStanu ?? System.DateTime.MinValue,
 
             };
-
-            return zwrot;
         }
     }
 }

@@ -37,7 +37,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 return null;
             }
 
-            TowarWNosniku z = new TowarWNosniku()
+            return new TowarWNosniku()
             {
                 Id = rekord.Id,
 
@@ -51,8 +51,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Ilosc = rekord.Ilosc ?? 0,
                 Jm = rekord.Jm
             };
-
-            return z;
         }
 
         /// <summary>

@@ -32,15 +32,13 @@ namespace DorvaTor.Model.Baza.KONWERTERY
         /// </summary>
         public static Nosnik NaNosnik(MagNosnik pobrany)
         {
-            Nosnik zwrot = new Nosnik()
+            return new Nosnik()
             {
                 Id = pobrany.Id,
                 IdTypu = pobrany.IdTypu,
                 Nazwa = pobrany.Nazwa,
                 CzyWidoczny = pobrany.CzyWidoczny == "1"
             };
-
-            return zwrot;
         }
     }
 }

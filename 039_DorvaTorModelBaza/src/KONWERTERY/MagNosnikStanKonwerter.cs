@@ -10,7 +10,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
     {
         public static StanNosnika Konwertuj(MagNosnikStan rekord)
         {
-            StanNosnika pojedynczy = new StanNosnika()
+            return new StanNosnika()
             {
                 Id = rekord.Id,
 
@@ -18,8 +18,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 IdLokalizacji = rekord.IdLokalizacji ?? 0,
                 IdUzytkownika = rekord.IdOperatora ?? 0
             };
-
-            return pojedynczy;
         }
     }
 }

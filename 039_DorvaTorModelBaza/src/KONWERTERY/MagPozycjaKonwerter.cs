@@ -41,7 +41,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 		public static PozycjaKompletacji Konwertuj(MagPozycje pozycja)
 		{
 
-			var pozycjaKompl = new PozycjaKompletacji
+			return new PozycjaKompletacji
 			{
 				Id = pozycja.Id,
 				IdPozycji = pozycja.IdPozycji ?? 0,
@@ -67,8 +67,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 				JednostkaMiary = pozycja.JednMiary,
 				PrzypisanyUzytkownik = null
 			};
-
-			return pozycjaKompl;
 		}
 
 
@@ -79,7 +77,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 		/// </summary>
 		public static MagPozycje KonwertujNaNowy(PozycjaKompletacji pozycja, int idUzytkownika)
 		{
-			var pozycjaKompl = new MagPozycje
+			return new MagPozycje
 			{
 				IdDok = long.TryParse(pozycja.IdDokumentu, out var idDok) ? idDok : (long?)null,
 				DataUtworzenia = DateTime.Now,
@@ -105,8 +103,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 				Opis = pozycja.Uwagi,
 				IloscBrakujaca = pozycja.IloscBrakujaca,
 			};
-
-			return pozycjaKompl;
 		}
 	}
 }

@@ -35,7 +35,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 		{
 			if (rekord == null) throw new ArgumentNullException(nameof(rekord));
 
-			var stanTowarWLokalizacji = new StanTowaruWLokalizacji
+			return new StanTowaruWLokalizacji
 			{
 				Id = rekord.Id,
 				IdZrodla = rekord.IdZrodla,
@@ -43,8 +43,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 				Lokalizacja = rekord.Miejsce,
 				Stan = rekord.Stan
 			};
-
-			return stanTowarWLokalizacji;
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 		{
 			if (rekord == null) throw new ArgumentNullException(nameof(rekord));
 
-			var scenariuszUzytkownika = new ScenariuszUzytkownika
+			return new ScenariuszUzytkownika
 			{
 				Id = rekord.Id,
 				IdUzytkownika = rekord.IdUzytkownika,
@@ -44,8 +44,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 				CzyAktywny = rekord.CzyAktywny == FirebirdBool.TRUE,
 				MaxWydanychDokumentow = rekord.MaxDok
 			};
-
-			return scenariuszUzytkownika;
 		}
 	}
 }

@@ -37,7 +37,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 		{
 			if (rekord == null) throw new ArgumentNullException(nameof(rekord));
 
-			var naglowek = new NaglowekWeryfikacji
+			return new NaglowekWeryfikacji
 			{
 				Id = rekord.Id,
 				RodzajObiektu = (RodzajWeryfikowanegoObiektu)rekord.RodzajObiektu,
@@ -46,8 +46,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 				IdOperatora = rekord.IdUzytkownika,
 				Status = (StatusWeryfikacjiObiektu)rekord.Status,
 			};
-
-			return naglowek;
 		}
 
 		/// <summary>
@@ -59,7 +57,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 		{
 			if (naglowek == null) throw new ArgumentNullException(nameof(naglowek));
 
-			var nowyNaglowek = new MagWeryfikacja
+			return new MagWeryfikacja
 			{
 				DataUtworzenia = DateTime.Now,
 				DataModyfikacji = DateTime.Now,
@@ -73,8 +71,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 				NumerObiektu = naglowek.NumerObiektu,
 				Status = (short)naglowek.Status
 			};
-
-			return nowyNaglowek;
 		}
 	}
 }

@@ -85,7 +85,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 			// record are identical.
 			var teraz = DateTime.Now;
 
-			var rekord = new MagWeryfikacjaSkan
+			return new MagWeryfikacjaSkan
 			{
 				IdWer = idWeryfikacji,
 				DataUtworzenia = teraz,
@@ -104,8 +104,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 				NazwaTowaru = skan.Towar.Nazwa,
 				JmTowaru = skan.Towar.Jm
 			};
-
-			return rekord;
 		}
 	}
 }

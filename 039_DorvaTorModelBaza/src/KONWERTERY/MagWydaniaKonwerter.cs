@@ -49,7 +49,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
             // Nullable columns fall back to zero or DateTime.MinValue, so a missing value can't be
             // told apart from a real zero after conversion. A null Rodzaj casts to enum value 0.
             // Stan is cast without a fallback.
-            DaneDokumentu zwracana = new DaneDokumentu
+            return new DaneDokumentu
             {
                 Id = rekord.Id,
                 Rodzaj = (RodzajDokumentu)(rekord.Rodzaj ?? 0),
@@ -80,8 +80,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 PolaDodatkowe = GetPolaDodatkowe(rekord),
                 Odbiorca = GetOdbiorca(rekord)
             };
-
-            return zwracana;
         }
 
         private static DorvaTor.ModelSTD.WYDANIA.DOKUMENTY.Adres GetOdbiorca(MagWydania rekord)

@@ -29,7 +29,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 
         private static ReferencjaListuWydania ZBazyPojedynczy(MagWydaniaList rekord)
         {
-            var zwracana = new ReferencjaListuWydania
+            return new ReferencjaListuWydania
             {
                 Status = rekord.Status,
                 SciezkiEtykiet = Laczenie.RozlaczSrednikUnikalne(rekord.SciezkiEtykiet),
@@ -37,9 +37,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 NumerListu = rekord.NumerListu,
                 OpisBledu = rekord.OpisBledu
             };
-
-
-            return zwracana;
         }
     }
 }

@@ -40,7 +40,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 
             // Missing quantities and unit weight become 0, so such lines add nothing to the
             // computed document weight.
-            var zwracana = new PozycjaDokumentuMagazynowego
+            return new PozycjaDokumentuMagazynowego
             {
                 Id = rekord.Id,
                 IdDokumentu = rekord.IdDok,
@@ -58,8 +58,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Lokalizacja = rekord.Lokalizacja,
                 Strefa = rekord.Strefa 
             };
-
-            return zwracana;
         }
 
         /// <summary>
@@ -95,7 +93,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 throw new ArgumentNullException(nameof(pozycjaDokumentu));
             }
 
-            var zwracana = new MagWydaniaPozycje
+            return new MagWydaniaPozycje
             {
                 IdDok = nowyDokumentId,
                  IdDokumentuExt = pozycjaDokumentu.IdDokumentu,
@@ -113,8 +111,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Strefa = pozycjaDokumentu.Strefa
                 
             };
-
-            return zwracana;
         }
     }
 }

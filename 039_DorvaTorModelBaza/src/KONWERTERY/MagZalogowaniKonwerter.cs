@@ -45,7 +45,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 
             // The Urzadzenie column maps to IdentyfikatorUrzadzenia. All other fields are copied
             // by the same name.
-            var zwracana = new DaneLogowania
+            return new DaneLogowania
             {
                 Id = rekord.Id,
                 IdUzytkownika = rekord.IdUzytkownika,
@@ -53,8 +53,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 Klucz = rekord.Klucz,
                 IdentyfikatorUrzadzenia = rekord.Urzadzenie
             };
-
-            return zwracana;
 
         }
     }

@@ -18,7 +18,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 return null;
             }
 
-            WyswietlaneUstawienie ustawienie = new WyswietlaneUstawienie()
+            return new WyswietlaneUstawienie()
             {
                 Id = rekord.Id,
                 IdUstawienia = rekord.IdUstawienia ?? -1,
@@ -33,8 +33,6 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 DataUtworzenia = rekord.DataUtworzenia ?? DateTime.MinValue,
                 IdUzytkownikaMod = rekord.IdUzytMod ?? -1,
             };
-
-            return ustawienie;
         }
 
         /// <summary>

@@ -38,15 +38,13 @@ namespace DorvaTor.Model.Baza.KONWERTERY
                 return null;
             }
 
-            DaneUzytkownika zwracany = new DaneUzytkownika()
+            return new DaneUzytkownika()
             {
                 ID = rekord.Id,
                 Login = rekord.Login,
                 Imie = rekord.Imie,
                 Nazwisko = rekord.Nazwisko,
             };
-
-            return zwracany;
         }
 
         /// <summary>
