@@ -125,9 +125,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN
 
             // A factor matches by unit names only, in one direction: from jmZ as subordinate to
             // jmDo as superior.
-            var przelicznik = przeliczniiki.FirstOrDefault(x => x.JednostkaMiaryNadrzedna == jmDo && x.JednostkaMiaryPodrzedna == jmZ);
-
-            return przelicznik;
+            return przeliczniiki.FirstOrDefault(x => x.JednostkaMiaryNadrzedna == jmDo && x.JednostkaMiaryPodrzedna == jmZ);
         }
     }
 }
