@@ -14,9 +14,7 @@ namespace DorvaTor.Model.SubiektNexo.Sfera {
 		public static ICollection<PozycjaDokumentu> GetPozycjeDoPrzeniesienia(ICollection<PozycjaDokumentu> danePozycje, List<BrakTowaru> braki) {
 			var symboleBrakow = braki.Select(x => x.Towar.Symbol).Distinct().ToList();
 			
-			var pozycjeBrakow =  danePozycje.Where(x => symboleBrakow.Contains(x.AsortymentAktualny.Symbol)).ToList();
-
-			return pozycjeBrakow;
+			return danePozycje.Where(x => symboleBrakow.Contains(x.AsortymentAktualny.Symbol)).ToList();
 		}
 
 		public static void EdytujPozycje(ICollection<PozycjaDokumentu> danePozycje, List<BrakTowaru> braki) {

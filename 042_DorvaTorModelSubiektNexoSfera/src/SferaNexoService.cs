@@ -917,11 +917,9 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
 
             var flagi = sfera.PodajObiektTypu<InsERT.Moria.Flagi.IFlagiWlasne>();
 
-            var x = string.IsNullOrEmpty(komentarz)
+            return string.IsNullOrEmpty(komentarz)
                 ? (Boolean)flagi.NadajFlage(flaga.Id, typDokumentu, idDokumentu)
                 : (Boolean)flagi.NadajFlage(flaga.Id, typDokumentu, idDokumentu, komentarz);
-
-            return x;
         }
     }
 }
