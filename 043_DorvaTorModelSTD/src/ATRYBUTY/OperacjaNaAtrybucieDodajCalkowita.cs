@@ -58,8 +58,7 @@ namespace DorvaTor.ModelSTD.ATRYBUTY
             // than converted.
             if (wartosc.GetType() != typeof(int)) throw new InvalidOperationException(string.Format("Nie można dodać liczby do wartości '{0}' typu {1}", wartosc, wartosc.GetType()));
 
-            int result = (int)wartosc + this.Liczba;
-            return result;
+            return (int)wartosc + this.Liczba;
 
         }
 

@@ -30,8 +30,7 @@ namespace DorvaTor.ModelSTD.ATRYBUTY
         throw new InvalidOperationException($"Wartosć {wartosc} ma inny typ {rodzajWartosci} niż oczekiwany 'decimal' w operacji {this.NazwaOperacji} ({this.Rodzaj})");
       }
       // Floor rounds toward negative infinity: 2.7 gives 2 and -2.3 gives -3.
-      var wynik = System.Math.Floor((decimal)wartosc);    
-      return wynik;
+      return System.Math.Floor((decimal)wartosc);    
     }
 
     [field: NonSerialized]

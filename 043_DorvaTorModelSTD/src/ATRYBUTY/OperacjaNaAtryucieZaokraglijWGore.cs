@@ -30,8 +30,7 @@ namespace DorvaTor.ModelSTD.ATRYBUTY
         throw new InvalidOperationException($"Wartosć {wartosc} ma inny typ {rodzajWartosci} niż oczekiwany 'decimal' w operacji {this.NazwaOperacji} ({this.Rodzaj})");
       }
       // Ceiling rounds toward positive infinity: 2.1 gives 3 and -2.7 gives -2.
-      var wynik = System.Math.Ceiling((decimal)wartosc);
-      return wynik;
+      return System.Math.Ceiling((decimal)wartosc);
     }
 
     [field: NonSerialized]

@@ -139,8 +139,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
         {
             // Only line ids reach the save; number and operator travel separately.
             var daneDoWsadowej = pozycjeZGrida.Select(x=>x.Id).ToList();
-            var wsadDoWsadowej = _historia.ZapiszListe(lista, daneDoWsadowej, idOperatoraGenerujacego);
-            return wsadDoWsadowej;
+            return _historia.ZapiszListe(lista, daneDoWsadowej, idOperatoraGenerujacego);
         }    
     }
 }

@@ -41,8 +41,7 @@ namespace DorvaTor.ModelSTD.ROZSZEZENIA
                 .GetCustomAttribute(value.GetType().GetField(value.ToString()), typeof(DescriptionAttribute)) as DescriptionAttribute;
 
             // Falls back to the member name, so the result is never empty for a named member.
-            var tak = descriptionAttribute?.Description ?? value.ToString();
-            return tak;
+            return descriptionAttribute?.Description ?? value.ToString();
         }
 
         /// <summary>

@@ -70,8 +70,7 @@ namespace DorvaTor.ModelSTD.SLOWNIKI
         [SuppressMessage("ReSharper", "SuspiciousTypeConversion.Global")]
         public object Clone()
         {
-            var obj = SerializacjaXml.KlonujSerializujac<WartoscSlownika>(this);
-            return obj;
+            return SerializacjaXml.KlonujSerializujac<WartoscSlownika>(this);
         }
 
         /// <summary>

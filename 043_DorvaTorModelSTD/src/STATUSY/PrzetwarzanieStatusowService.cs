@@ -32,9 +32,7 @@ namespace DorvaTor.ModelSTD.STATUSY
 
             var wyznaczanieStatusow = new WyznaczanieStatusowDoPrzekazaniaService(_mechanizm, _rodzajZrodla, _nazwaBazyZrodla);
             // Passed by ref, so Wyznacz may replace daneZrodlowe.
-            var lista = wyznaczanieStatusow.Wyznacz(ref daneZrodlowe);
-
-            return lista;
+            return wyznaczanieStatusow.Wyznacz(ref daneZrodlowe);
         }
 
         /// <summary>

@@ -94,9 +94,7 @@ namespace DorvaTor.ModelSTD.UTILS
         public static string RandomString(int length)
         {
             const string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
-            var result = new string(Enumerable.Repeat(chars, length).Select(s => s[StringUtilsStd.random.Next(s.Length)]).ToArray());
-
-            return result;
+            return new string(Enumerable.Repeat(chars, length).Select(s => s[StringUtilsStd.random.Next(s.Length)]).ToArray());
         }
 
         public static string KonwertujNaJednoliniowy(string wieloliniowy)

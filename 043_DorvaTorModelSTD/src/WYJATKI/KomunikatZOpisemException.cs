@@ -40,11 +40,10 @@ namespace DorvaTor.ModelSTD.WYJATKI
         /// </summary>
         private string GetOpisDodatkowy(string request, string response)
         {
-            var temp = "Request" + NewLine +
+            return "Request" + NewLine +
                 request + NewLine +
                 "------------------" + NewLine +
                 response;
-            return temp;
         }
 
         public KomunikatZOpisemException(string message, string helpLink, List<string> krokiPomocy, Exception inner) : base(message, inner)

@@ -28,14 +28,12 @@ namespace DorvaTor.ModelSTD.MAGAZYN.KONWERTERY
             if (wiersz == null) return null;
 
             // Each barcode counts as a quantity of 1; NULL columns become empty strings, not null.
-            KodKreskowyTowaru towar = new KodKreskowyTowaru() {
+            return new KodKreskowyTowaru() {
                 Ilosc = 1.0M,
                 Kod = wiersz[KolKodKreskowyMag.KOD_KRESKOWY].ToString(),
                 IdTowaru = wiersz[KolKodKreskowyMag.ID_TOWARU].ToString(),
                 JednostkaMiary = wiersz[KolKodKreskowyMag.JEDN_MIARY].ToString()
             };
-
-            return towar;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN.ZAPYTANIA
         /// </summary>
         public static System.Data.DataTable GetStrukturaTabeliDefinicji()
         {
-            DataTable tabelaDefinicji = new DataTable(TabMag.DEFINICJE_TABEL)
+            return new DataTable(TabMag.DEFINICJE_TABEL)
             {
                 Columns = {
                     {KolMagDod.NAZWA,typeof(string)}
@@ -19,7 +19,6 @@ namespace DorvaTor.ModelSTD.MAGAZYN.ZAPYTANIA
                     ,{KolMagDod.SZABLON_WIERSZA,typeof(string)}
                     }
             };
-            return tabelaDefinicji;
         }
 
         public static void DodajDefinicje(System.Data.DataTable dtDefinicje, ZapytanieZMagazynu zapytanie)

@@ -54,9 +54,8 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC
             // a "--" SQL comment that runs to the end of its line. The \r\n breaks are therefore
             // required, or the following values and the closing parenthesis would be commented
             // out. RODZAJ_PACZEK is the literal 99 instead of a TypPaczki value.
-            string insEMag =
+            return
                 $"INSERT INTO CZECH_LOGISTIC_LIST (ID, NUMER_ZBIORU, NUMER_REFERENCYJNY, DOKUMENT_WZ, NUMER_ZEWNETRZNY, ODB_NAZWA, ODB_TELEFON, ODB_EMAIL, ODB_KRAJ, ODB_REGION, ODB_KOD_POCZTOWY, ODB_MIASTO, ODB_ULICA, ODB_NUMER_DOMU, ID_PKT_NADANIA, ID_BIURO, ID_PKT_GEIS, WAGA, LICZBA_PACZEK, RODZAJ_PACZEK, UBEZPIECZENIE, COD, KOD_KURIERA, NAZWA_KURIERA, TYP)\r\n VALUES (\r\n{id},-- *ID, \r\n'', -- NUMER_ZBIORU, \r\n'{Escape(IdZamowieniaEMag, 255)}', -- NUMER_REFERENCYJNY, \r\n'', -- DOKUMENT_WZ, \r\n'', -- NUMER_ZEWNETRZNY, \r\n'', -- ODB_NAZWA, \r\n'', -- ODB_TELEFON, \r\n'', -- ODB_EMAIL, \r\n'', -- ODB_KRAJ, \r\n'', -- ODB_REGION, \r\n'', -- ODB_KOD_POCZTOWY, \r\n'', -- ODB_MIASTO, \r\n'', -- ODB_ULICA, \r\n'', -- ODB_NUMER_DOMU, \r\n'', -- ID_PKT_NADANIA, \r\n'', -- ID_BIURO, \r\n'', -- ID_PKT_GEIS, \r\n0,  -- *WAGA, \r\n0, -- *LICZBA_PACZEK, \r\n{99}, -- *RODZAJ_PACZEK, \r\n0, -- *UBEZPIECZENIE, \r\n0, -- *COD, \r\n'', -- KOD_KURIERA, \r\n'', -- NAZWA_KURIERA, \r\n'' -- TYP\r\n);";
-            return insEMag;
         }
 
         public string GetInsertQueryPodpaczki(int id, CultureInfo kultura, string formatDaty)

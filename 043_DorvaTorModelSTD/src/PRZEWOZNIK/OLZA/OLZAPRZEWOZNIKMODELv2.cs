@@ -430,7 +430,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
             // {1}, {31}, {32}, {40}, {42}) are inserted exactly as formatted, so the argument must
             // already read as a number. The figure after the dot in each trailing comment repeats
             // the length passed to Escape; change both together.
-            string zapytanie = string.Format(
+            return string.Format(
 @"INSERT INTO OLZA_LIST (ID, TYP, API_REF, NAD_ID, NAD_NAZWA, NAD_EMAIL, NAD_TELEFON, NAD_KRAJ, NAD_KOD_POCZTOWY, NAD_MIASTO, NAD_ADRES, NAD_OS_KONTAKT, NAD_REGION, NAD_ID_PUNKTU, ODB_IMIE, ODB_NAZWISKO, ODB_OS_KONTAKT, ODB_EMAIL,ODB_TELEFON, ODB_KRAJ, ODB_KOD_POCZTOWY, ODB_MIASTO, ODB_ADRES, ODB_REGION, ODB_ID_PUNKTU, ZWROT_DO_MAG, ID_PRZEW_PP, KOD_PRZEW_PP, NAZWA_PRZEW_PP, GABARYTOWA, PALETOWA, IL_PACZEK, WAGA_PACZEK, OPIS, AWIZACJA_SM2, SAT, EXPRESS_T12, EXCHANGE_XS, DELIVERY_S12, DELIVERY_S10, POBRANIE, POBRANIE_REF, UBEZPIECZENIE, ID_OLZA, ID_PRZEWOZNIKA)
  VALUES (
 {0}, -- *ID, 
@@ -525,7 +525,6 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
     Escape(IdOlza, 255),	/* 43.255 */
     Escape(IdPrzewoznika, 255)
 );
-            return zapytanie;
         }
         /// <summary>
         /// Parcels are stored only as a count and a total weight in OLZA_LIST. The result here is

@@ -89,8 +89,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.UPS
             // elsewhere. First would throw if the list had no such code.
             KOD_DOMYSLNEGO_OPAKOWANIA = "02";
             List<KodyOpakowaniaUps> dostepne = GetDostepneKody();
-            KodyOpakowaniaUps domyslny = dostepne.First(x => x.Kod == KOD_DOMYSLNEGO_OPAKOWANIA);
-            return domyslny;
+            return dostepne.First(x => x.Kod == KOD_DOMYSLNEGO_OPAKOWANIA);
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
         /// </summary>
         public List<AtrybutBase> GetDoDokumentu()
         {
-            List<AtrybutBase> atrybuty = new List<AtrybutBase>()
+            return new List<AtrybutBase>()
             {
                 new ProstyAtrybutMagazyn(RodzajAtrybutuMagazyn.NumerDokumentuExt),
                 new ProstyAtrybutMagazyn(RodzajAtrybutuMagazyn.NumerReferencyjny),
@@ -30,8 +30,6 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
                 new RzeczywistyAtrybutMagazyn(RodzajAtrybutuMagazyn.WagaWszystkichPozycji),
                 new RzeczywistyAtrybutMagazyn(RodzajAtrybutuMagazyn.IloscTowaru)
             };
-
-            return atrybuty;
         }
     }
 }

@@ -154,8 +154,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
                 {
                     if (WybierajZawsze)
                     {
-                        var atrybuty = ListaAtrybutowMagazynKonwerter.GetNazwy(Atrybuty);
-                        return atrybuty;
+                        return ListaAtrybutowMagazynKonwerter.GetNazwy(Atrybuty);
                     }
                     return "Nieznane";
                 }

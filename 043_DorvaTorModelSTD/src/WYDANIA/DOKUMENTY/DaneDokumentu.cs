@@ -436,7 +436,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
         /// </summary>
         public static DaneDokumentu GetBrakDanych(long idDokumentu)
         {
-            DaneDokumentu dok = new DaneDokumentu
+            return new DaneDokumentu
             {
                 Id = idDokumentu,
                 Magazyn = "---",
@@ -444,8 +444,6 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                 NumerDokumentuZrodla = "---",
                 IdDokumentuZrodla = "---"
             };
-
-            return dok;
         }
 
         /// <summary>

@@ -138,8 +138,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
         {
             var dozwolone = GetDozwoloneStanyWydaniaDoWydaniaNaOperatora();
 
-            var wszystkieStatusyDozwolone = statusyDokumentow.All(x => dozwolone.Contains(x));
-            return wszystkieStatusyDozwolone;
+            return statusyDokumentow.All(x => dozwolone.Contains(x));
             
         }
     }
