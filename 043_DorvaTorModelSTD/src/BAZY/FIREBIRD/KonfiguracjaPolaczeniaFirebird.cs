@@ -446,9 +446,9 @@ namespace DorvaTor.ModelSTD.BAZY.FIREBIRD
             konf.Rola = ust.Rola;
             konf.RozmiarPakietu = ust.RozmiarPakietu;
             konf.Timeout = ust.Timeout;
-            // The older format keeps the server type as text. Only "0" maps to enum value 0;
-            // anything else, including null or "2", maps to 1.
-            konf.TypSerwera = (RodzajSerweraFirebird)((ust.TypSerwera == "0") ? 0 : 1);
+            // The older format keeps the server type as text. Only "0" maps to Serwer; anything
+            // else, including null or "2", maps to Embedded.
+            konf.TypSerwera = (ust.TypSerwera == "0") ? RodzajSerweraFirebird.Serwer : RodzajSerweraFirebird.Embedded;
 
             return konf;
         }
@@ -478,9 +478,9 @@ namespace DorvaTor.ModelSTD.BAZY.FIREBIRD
             konf.Rola = ust.Rola;
             konf.RozmiarPakietu = ust.RozmiarPakietu;
             konf.Timeout = ust.Timeout;
-            // This is the inverse of the mapping above: enum value 0 becomes "0" and every other
-            // value becomes "1". A round trip therefore turns any value above 1 into 1.
-            konf.TypSerwera = ((int)ust.TypSerwera == 0) ? "0" : "1";
+            // This is the inverse of the mapping above: Serwer becomes "0" and every other value
+            // becomes "1". A round trip therefore turns any value above 1 into Embedded.
+            konf.TypSerwera = (ust.TypSerwera == RodzajSerweraFirebird.Serwer) ? "0" : "1";
 
             return konf;
         }
