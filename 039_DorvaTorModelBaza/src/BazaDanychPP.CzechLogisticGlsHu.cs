@@ -60,7 +60,7 @@ namespace DorvaTor.Model.Baza
                 // The inner join drops every List row that has no matching CzechLogistic row with
                 // the same id, and the reverse. Only active rows ("1") of this account in the
                 // given set are returned, highest id first.
-                var db2 = (from lista in con.List
+                var znalezione = (from lista in con.List
                           join czech in con.CzechLogisticList on lista.Id equals czech.Id
                           where lista.Aktywny == "1" && lista.GuidKonta == guidKonta && czech.NumerZbioru == numerZbioru
                           orderby lista.Id descending
@@ -71,11 +71,11 @@ namespace DorvaTor.Model.Baza
                           }).ToList();
 
                 // An empty result gives a new empty list, never null.
-                if (!db2.Any()) return new List<WyswietlanyListCzechLogistic>();
+                if (!znalezione.Any()) return new List<WyswietlanyListCzechLogistic>();
 
 
                 List<WyswietlanyListCzechLogistic> listy = new List<WyswietlanyListCzechLogistic>();
-                foreach (var item in db2)
+                foreach (var item in znalezione)
                 {
                     WyswietlanyListCzechLogistic lista = new WyswietlanyListCzechLogistic();
                     lista.ID = item.Lp.Id;
@@ -131,7 +131,7 @@ namespace DorvaTor.Model.Baza
             {
                 // Only active consignments whose export date lies within the widened day range are
                 // kept; rows with a null DataEksportu never match.
-                var dbl = from lista in dc.List join gls in dc.GlsHuList on lista.Id equals gls.Id
+                var zapytanie = from lista in dc.List join gls in dc.GlsHuList on lista.Id equals gls.Id
                            where lista.Aktywny == "1" && lista.GuidKonta == guidKonta
                            && lista.DataEksportu >= dataOdMin && lista.DataEksportu <= dataDoMax 
                            
@@ -143,17 +143,17 @@ namespace DorvaTor.Model.Baza
                     // Applied to the query before ToList, so the filter runs in the database
                     // together with the date and account conditions. It keeps only consignments
                     // without a NumerDwp value.
-                    dbl = from lp in dbl where string.IsNullOrWhiteSpace(lp.Lp.NumerDwp) select lp;
+                    zapytanie = from lp in zapytanie where string.IsNullOrWhiteSpace(lp.Lp.NumerDwp) select lp;
                 }
 
                 // Ordering comes after the optional filter so it applies to the final query;
                 // newest ids come first.
-                var dbl2 = dbl.OrderByDescending(x => x.Lp.Id).ToList();
+                var znalezione = zapytanie.OrderByDescending(x => x.Lp.Id).ToList();
 
-                if (!dbl2.Any()) return new List<WyswietlanyListGlsHu>();
+                if (!znalezione.Any()) return new List<WyswietlanyListGlsHu>();
 
                 List<WyswietlanyListGlsHu> listy = new List<WyswietlanyListGlsHu>();
-                foreach (var item in dbl2)
+                foreach (var item in znalezione)
                 {
                     WyswietlanyListGlsHu list = new WyswietlanyListGlsHu();
                     list.Id = item.Lp.Id;

@@ -75,7 +75,7 @@ namespace DorvaTor.Model.Baza
 				// Each courier row shares its Id with the general shipment row, so an inner join
 				// keeps only shipments that have a row in both tables. Only active rows of the
 				// given account whose export time falls in the widened range are kept.
-				var listy0 = lp.Join(lppol, listId => listId.Id, polkurierId => polkurierId.Id, (listId, polkurierId) => new { Polkurier = polkurierId, Lp = listId })
+				var zapytanie = lp.Join(lppol, listId => listId.Id, polkurierId => polkurierId.Id, (listId, polkurierId) => new { Polkurier = polkurierId, Lp = listId })
 					.Where(x => x.Lp.Aktywny == "1" && x.Lp.GuidKonta == guidKonta && x.Lp.DataEksportu >= dataOdMin && x.Lp.DataEksportu <= dataDoMax);
 
 				// The optional filters combine with AND. Passing both flags keeps only shipments
@@ -83,18 +83,18 @@ namespace DorvaTor.Model.Baza
 				// whitespace value counts as missing.
 				if (bezNumeruListu == true)
 				{
-					listy0 = listy0.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerLp));
+					zapytanie = zapytanie.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerLp));
 				}
 
 				if (bezmanifestu == true)
 				{
-					listy0 = listy0.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerDwp));
+					zapytanie = zapytanie.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerDwp));
 				}
 
 				// Ordering by descending Id puts the newest shipments first. ToList runs the query
 				// while the context is still open, because the context is disposed when the using
 				// block ends.
-				var listy = listy0.OrderByDescending(x => x.Lp.Id).ToList();
+				var listy = zapytanie.OrderByDescending(x => x.Lp.Id).ToList();
 
 				// Returning early avoids issuing the parcel query with an empty Id list. The
 				// caller always gets an empty list, never null.
@@ -178,24 +178,23 @@ namespace DorvaTor.Model.Baza
 			using (var kontekst = new FbDbContext(_connString))
 			{
 				var lp = kontekst.List;
-				var lppol = kontekst.PharmalinkList;
+				var lpPharmalink = kontekst.PharmalinkList;
 
-				// The join is on the shared Id, as in the Polkurier query. The lambda names are
-				// reused from that query, but the rows here are Pharmalink rows.
-				var listy0 = lp.Join(lppol, listId => listId.Id, polkurierId => polkurierId.Id, (listId, polkurierId) => new { Polkurier = polkurierId, Lp = listId })
+				// The join is on the shared Id, as in the Polkurier query.
+				var zapytanie = lp.Join(lpPharmalink, listId => listId.Id, pharmalinkId => pharmalinkId.Id, (listId, pharmalinkId) => new { Pharmalink = pharmalinkId, Lp = listId })
 					.Where(x => x.Lp.Aktywny == "1" && x.Lp.GuidKonta == guidKonta && x.Lp.DataEksportu >= dataOdMin && x.Lp.DataEksportu <= dataDoMax);
 
 				if (bezNumeruListu == true)
 				{
-					listy0 = listy0.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerLp));
+					zapytanie = zapytanie.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerLp));
 				}
 
 				if (bezmanifestu == true)
 				{
-					listy0 = listy0.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerDwp));
+					zapytanie = zapytanie.Where(x => String.IsNullOrWhiteSpace(x.Lp.NumerDwp));
 				}
 
-				var listy = listy0.OrderByDescending(x => x.Lp.Id).ToList();
+				var listy = zapytanie.OrderByDescending(x => x.Lp.Id).ToList();
 
 				if (listy.Any() == false)
 				{
@@ -206,19 +205,19 @@ namespace DorvaTor.Model.Baza
 
 				// The Ids are collected so the parcels of every listed shipment can be loaded in
 				// one query.
-				List<long> idListow = listy.Select(x => x.Polkurier.Id).ToList();
+				List<long> idListow = listy.Select(x => x.Pharmalink.Id).ToList();
 
 				var paczki = kontekst.PharmalinkPaczka.Where(x => idListow.Contains(x.IdList)).ToList();
 
 				foreach (var rekord in listy)
 				{
-					var paczkiTemp = paczki.Where(pl => pl.IdList == rekord.Polkurier.Id).ToList();
+					var paczkiTemp = paczki.Where(pl => pl.IdList == rekord.Pharmalink.Id).ToList();
 
 					WyswietlanyListPharmalink list = new WyswietlanyListPharmalink() { ID = rekord.Lp.Id };
 
 					DaneNadania standard = list;
 					DaneNadaniaKonwerter.Uzupelnij(ref standard, rekord.Lp);
-					ListPharmalinkKonwerter.UzupelnijWspolne(list, rekord.Polkurier);
+					ListPharmalinkKonwerter.UzupelnijWspolne(list, rekord.Pharmalink);
 
 					outListy.Add(list);
 				}

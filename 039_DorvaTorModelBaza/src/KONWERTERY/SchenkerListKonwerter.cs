@@ -91,22 +91,22 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 
             // The image and original return document sets are two separate objects, each filled
             // from its own columns, and are always created even when the matching flag is false.
-            DokumentyZwrotneSchenker dzo = new DokumentyZwrotneSchenker();
+            DokumentyZwrotneSchenker dokumentyObraz = new DokumentyZwrotneSchenker();
             // The cast to int is there because this column's stored type differs from the int the
             // model expects; values beyond int range would not fit.
-            dzo.LiczbaDokumentow = (int)pobranyList.UslDokZwrotneLi.GetValueOrDefault();
-            dzo.Typ = pobranyList.UslDokZwrotneTyp;
-            dzo.NumerReferencyjny = pobranyList.UslDokZwrotneRef;
+            dokumentyObraz.LiczbaDokumentow = (int)pobranyList.UslDokZwrotneLi.GetValueOrDefault();
+            dokumentyObraz.Typ = pobranyList.UslDokZwrotneTyp;
+            dokumentyObraz.NumerReferencyjny = pobranyList.UslDokZwrotneRef;
 
-            usl.DokumentyZwrotneObraz = dzo;
+            usl.DokumentyZwrotneObraz = dokumentyObraz;
             usl.CzyDokumentyZwrotneOryginal = BazaDanychPP.KonwertujFlageBool(pobranyList.UslDokZwrotOryg);
 
-            DokumentyZwrotneSchenker dzo1 = new DokumentyZwrotneSchenker();
-            dzo1.LiczbaDokumentow = pobranyList.UsDokZwrotOrygLi.GetValueOrDefault();
-            dzo1.Typ = pobranyList.UslDokZwrotOrygTyp;
-            dzo1.NumerReferencyjny = pobranyList.UslDokZwrotOrygRef;
+            DokumentyZwrotneSchenker dokumentyOryginal = new DokumentyZwrotneSchenker();
+            dokumentyOryginal.LiczbaDokumentow = pobranyList.UsDokZwrotOrygLi.GetValueOrDefault();
+            dokumentyOryginal.Typ = pobranyList.UslDokZwrotOrygTyp;
+            dokumentyOryginal.NumerReferencyjny = pobranyList.UslDokZwrotOrygRef;
 
-            usl.DokumentyZwrotneOryginal = dzo1;
+            usl.DokumentyZwrotneOryginal = dokumentyOryginal;
             usl.CzyDostawaDo10 = BazaDanychPP.KonwertujFlageBool(pobranyList.UslDost10);
             usl.CzyDostawaNadzien = BazaDanychPP.KonwertujFlageBool(pobranyList.UslDostDzien);
             usl.CzyDostawaDo13 = BazaDanychPP.KonwertujFlageBool(pobranyList.UslDost13);
