@@ -115,7 +115,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN
             return miarySkladnika.FirstOrDefault(x => x[KOLUMNY.KolPozMag.ID_TOWARU].ToString() == definicjaSkladnika.SkladnikId.ToString() && x[KolPozMagNexo.CZY_JM_MAG].ToString() == "T");
         }
 
-        private PrzelicznikMiarySubiektNexo WyszukajPrzelicznik(string jmZ, string jmDo, List<DataRow> miary, List<PrzelicznikMiarySubiektNexo> przeliczniiki)
+        private PrzelicznikMiarySubiektNexo WyszukajPrzelicznik(string jmZ, string jmDo, List<DataRow> miary, List<PrzelicznikMiarySubiektNexo> przeliczniki)
         {
             // Equal units throw, so callers only ask when the unit names differ.
             if (jmZ == jmDo) throw new System.InvalidOperationException($"Nie można wyszukiwać przeliczników dla tych samych jednostek: z {jmZ} do {jmDo}}}");
@@ -125,7 +125,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN
 
             // A factor matches by unit names only, in one direction: from jmZ as subordinate to
             // jmDo as superior.
-            return przeliczniiki.FirstOrDefault(x => x.JednostkaMiaryNadrzedna == jmDo && x.JednostkaMiaryPodrzedna == jmZ);
+            return przeliczniki.FirstOrDefault(x => x.JednostkaMiaryNadrzedna == jmDo && x.JednostkaMiaryPodrzedna == jmZ);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace DorvaTor.Model.SubiektNexo.TOWARY
 
             // Equal units return 1 only after the checks above pass.
             if (jmZ == jmDo) return 1;
-            List<PrzelicznikMiarySubiektNexo> przeliczniki2 = new List<PrzelicznikMiarySubiektNexo>();
+            List<PrzelicznikMiarySubiektNexo> uzytePrzeliczniki = new List<PrzelicznikMiarySubiektNexo>();
             string aktualnaJm = jmZ;
             decimal Przelicznik = 1;
             int liczbaPetli = 0;
@@ -42,7 +42,7 @@ namespace DorvaTor.Model.SubiektNexo.TOWARY
                 // Only upward links are followed: if jmDo lies below jmZ, First throws. With
                 // duplicates the first match wins.
                 PrzelicznikMiarySubiektNexo przelicznikMiarySubiektNexo = przeliczniki.First(x => x.JednostkaMiaryPodrzedna == aktualnaJm);
-                przeliczniki2.Add(przelicznikMiarySubiektNexo);
+                uzytePrzeliczniki.Add(przelicznikMiarySubiektNexo);
                 aktualnaJm = przelicznikMiarySubiektNexo.JednostkaMiaryNadrzedna;
                 Przelicznik *= przelicznikMiarySubiektNexo.IloscMiaryNadrzednej;
                 ++liczbaPetli;
