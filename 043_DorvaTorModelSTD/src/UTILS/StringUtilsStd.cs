@@ -505,9 +505,9 @@ namespace DorvaTor.ModelSTD.UTILS
         {
             foreach (var tekst in teksty)
             {
-                foreach (var tekst2 in teksty)
+                foreach (var innyTekst in teksty)
                 {
-                    if (tekst2 != tekst)
+                    if (innyTekst != tekst)
                     {
                         return false;
                     }

@@ -231,8 +231,8 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 
                 foreach (var dr in DodatkowoPowiazaneRekordyZrodla)
                 {
-                    var query2 = zrodloStany.PrzygotujInsert(dr, dateTime, idUzytkownika, TypStanuRekorduZrodlowego.NadanyList, idListu);
-                    buff.AppendLine(query2);
+                    var zapytaniePowiazanego = zrodloStany.PrzygotujInsert(dr, dateTime, idUzytkownika, TypStanuRekorduZrodlowego.NadanyList, idListu);
+                    buff.AppendLine(zapytaniePowiazanego);
                 }
             }
 

@@ -175,30 +175,30 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             add
             {
                 PropertyChangedEventHandler handler = _propertyChanged;
-                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler oldHandler;
 
                 do
                 {
-                    handler2 = handler;
+                    oldHandler = handler;
 
-                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Combine(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, handler3, handler2);
+                    PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)Delegate.Combine(oldHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, newHandler, oldHandler);
 
-                } while (handler != handler2);
+                } while (handler != oldHandler);
             }
             remove
             {
                 PropertyChangedEventHandler handler = _propertyChanged;
-                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler oldHandler;
 
                 do
                 {
-                    handler2 = handler;
+                    oldHandler = handler;
 
-                    PropertyChangedEventHandler handler3 = (PropertyChangedEventHandler)Delegate.Remove(handler2, value);
-                    handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, handler3, handler2);
+                    PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler)Delegate.Remove(oldHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, newHandler, oldHandler);
 
-                } while (handler != handler2);
+                } while (handler != oldHandler);
             }
         }
 
