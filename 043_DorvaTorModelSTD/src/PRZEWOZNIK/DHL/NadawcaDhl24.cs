@@ -173,29 +173,29 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
         {
             add
             {
-                var befOrg = this.propertyChanged;
-                PropertyChangedEventHandler objA;
+                var handler = this.propertyChanged;
+                PropertyChangedEventHandler oldHandler;
                 do
                 {
                     // If another thread changed the field between the read and the swap, the loop
                     // retries with the newer value, so no subscription is lost.
-                    objA = befOrg;
-                    PropertyChangedEventHandler finVl = (PropertyChangedEventHandler) Delegate.Combine(objA, value);
-                    befOrg = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, finVl, objA);
-                } while ((object) befOrg != (object) objA);
+                    oldHandler = handler;
+                    PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler) Delegate.Combine(oldHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newHandler, oldHandler);
+                } while ((object) handler != (object) oldHandler);
             }
             remove
             {
-                var objA = this.propertyChanged;
-                PropertyChangedEventHandler objB;
+                var handler = this.propertyChanged;
+                PropertyChangedEventHandler oldHandler;
                 do
                 {
                     // Same retry as in add. Removing a handler that was never added leaves the
                     // delegate unchanged and ends after one pass.
-                    objB = objA;
-                    PropertyChangedEventHandler finVl = (PropertyChangedEventHandler) Delegate.Remove(objB, value);
-                    objA = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, finVl, objB);
-                } while ((object) objA != (object) objB);
+                    oldHandler = handler;
+                    PropertyChangedEventHandler newHandler = (PropertyChangedEventHandler) Delegate.Remove(oldHandler, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref this.propertyChanged, newHandler, oldHandler);
+                } while ((object) handler != (object) oldHandler);
             }
         }
 

@@ -65,8 +65,8 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
         {
             // Any type other than RodzajPaczkiInterfejsuPolkurier throws InvalidCastException
             // here.
-            var tmp = (RodzajPaczkiInterfejsuPolkurier)rodzajPaczki;
-            string typ = tmp.Typ.GetOpisAlboWartosc();
+            var rodzajPaczkiPolkurier = (RodzajPaczkiInterfejsuPolkurier)rodzajPaczki;
+            string typ = rodzajPaczkiPolkurier.Typ.GetOpisAlboWartosc();
 
             // Matching is by display text, either the enum's description or its plain value. The
             // result is null when nothing matches, and the first entry when several share the
