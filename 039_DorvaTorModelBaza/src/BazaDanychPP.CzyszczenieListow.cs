@@ -61,17 +61,17 @@ namespace  DorvaTor.Model.Baza
 
                 // The bound is exclusive. For example, idGraniczne = 1000 removes lists with Id 0
                 // to 999 and keeps the list with Id 1000.
-                var al = db.ApaczkaList.Where(x => x.Id < idGraniczne).ToList();
+                var apaczkaList = db.ApaczkaList.Where(x => x.Id < idGraniczne).ToList();
                 // RemoveRange only marks the loaded rows for deletion, and nothing reaches the
                 // database until the following SaveChanges. The Any check skips the call when a
                 // query finds no rows.
-                if (al.Any())
-                    db.ApaczkaList.RemoveRange(al);
+                if (apaczkaList.Any())
+                    db.ApaczkaList.RemoveRange(apaczkaList);
                 // Child rows are matched by the list id they store, not through a join to the list
                 // table. They are removed even when their list row is already gone.
-                var ap = db.ApaczkaPaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (ap.Any())
-                    db.ApaczkaPaczka.RemoveRange(ap);
+                var apaczkaPaczka = db.ApaczkaPaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (apaczkaPaczka.Any())
+                    db.ApaczkaPaczka.RemoveRange(apaczkaPaczka);
                 // Each carrier is saved on its own, so a failure on a later carrier leaves the
                 // earlier ones deleted. The exception then leaves the method, and the running
                 // count is lost to the caller.
@@ -79,258 +79,258 @@ namespace  DorvaTor.Model.Baza
 
                 // Some carriers have only a list table here, so their save removes nothing but
                 // list rows.
-                var cl = db.CzechLogisticList.Where(x => x.Id < idGraniczne).ToList();
-                if (cl.Any())
-                    db.CzechLogisticList.RemoveRange(cl);
+                var czechLogisticList = db.CzechLogisticList.Where(x => x.Id < idGraniczne).ToList();
+                if (czechLogisticList.Any())
+                    db.CzechLogisticList.RemoveRange(czechLogisticList);
                 ret += db.SaveChanges();
 
-                var dl = db.DeltaList.Where(x => x.Id < idGraniczne).ToList();
-                if (dl.Any())
-                    db.DeltaList.RemoveRange(dl);
-                var dp = db.DeltaPaczka.Where(x => x.ListId < idGraniczne).ToList();
-                if (dp.Any())
-                    db.DeltaPaczka.RemoveRange(dp);
+                var deltaList = db.DeltaList.Where(x => x.Id < idGraniczne).ToList();
+                if (deltaList.Any())
+                    db.DeltaList.RemoveRange(deltaList);
+                var deltaPaczka = db.DeltaPaczka.Where(x => x.ListId < idGraniczne).ToList();
+                if (deltaPaczka.Any())
+                    db.DeltaPaczka.RemoveRange(deltaPaczka);
 
                 ret += db.SaveChanges();
 
-                var hl = db.DhlList.Where(x => x.Id < idGraniczne).ToList();
-                if (hl.Any())
-                    db.DhlList.RemoveRange(hl);
-                var hp = db.DhlPaczka.Where(x => x.ListId < idGraniczne).ToList();
-                if (hp.Any())
-                    db.DhlPaczka.RemoveRange(hp);
+                var dhlList = db.DhlList.Where(x => x.Id < idGraniczne).ToList();
+                if (dhlList.Any())
+                    db.DhlList.RemoveRange(dhlList);
+                var dhlPaczka = db.DhlPaczka.Where(x => x.ListId < idGraniczne).ToList();
+                if (dhlPaczka.Any())
+                    db.DhlPaczka.RemoveRange(dhlPaczka);
                 ret += db.SaveChanges();
 
-                var hpl = db.DhlPsList.Where(x => x.Id < idGraniczne).ToList();
-                if (hpl.Any())
-                    db.DhlPsList.RemoveRange(hpl);
-                var hpp = db.DhlPsPaczka.Where(x => x.ListId < idGraniczne).ToList();
-                if (hpp.Any())
-                    db.DhlPsPaczka.RemoveRange(hpp);
+                var dhlPsList = db.DhlPsList.Where(x => x.Id < idGraniczne).ToList();
+                if (dhlPsList.Any())
+                    db.DhlPsList.RemoveRange(dhlPsList);
+                var dhlPsPaczka = db.DhlPsPaczka.Where(x => x.ListId < idGraniczne).ToList();
+                if (dhlPsPaczka.Any())
+                    db.DhlPsPaczka.RemoveRange(dhlPsPaczka);
                 ret += db.SaveChanges();
 
-                var dll = db.DpdList.Where(x => x.Id < idGraniczne).ToList();
-                if (dll.Any())
-                    db.DpdList.RemoveRange(dll);
+                var dpdList = db.DpdList.Where(x => x.Id < idGraniczne).ToList();
+                if (dpdList.Any())
+                    db.DpdList.RemoveRange(dpdList);
                 // DPD rows are not saved here. They stay tracked and are written by the same
                 // SaveChanges as DSV below, so DPD and DSV commit together and their counts are
                 // added as one sum.
-                var dpp = db.DpdPodpaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (dpp.Any())
-                    db.DpdPodpaczka.RemoveRange(dpp);
+                var dpdPodpaczka = db.DpdPodpaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (dpdPodpaczka.Any())
+                    db.DpdPodpaczka.RemoveRange(dpdPodpaczka);
 
-                var dvp = db.DsvList.Where(x => x.Id < idGraniczne).ToList();
-                if (dvp.Any())
-                    db.DsvList.RemoveRange(dvp);
+                var dsvList = db.DsvList.Where(x => x.Id < idGraniczne).ToList();
+                if (dsvList.Any())
+                    db.DsvList.RemoveRange(dsvList);
                 // DSV keeps addresses, parcels, parties and references in separate tables. Each
                 // table is filtered by the same IdList bound so all of them are cleared together
                 // with the list.
-                var das = db.DsvAdr.Where(x => x.IdList < idGraniczne).ToList();
-                if (das.Any())
-                    db.DsvAdr.RemoveRange(das);
-                var dsp = db.DsvPaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (dsp.Any())
-                    db.DsvPaczka.RemoveRange(dsp);
-                var dpod = db.DsvPodmiot.Where(x => x.IdList < idGraniczne).ToList();
-                if (dpod.Any())
-                    db.DsvPodmiot.RemoveRange(dpod);
-                var dr = db.DsvRef.Where(x => x.IdList < idGraniczne).ToList();
-                if (dr.Any())
-                    db.DsvRef.RemoveRange(dr);
+                var dsvAdr = db.DsvAdr.Where(x => x.IdList < idGraniczne).ToList();
+                if (dsvAdr.Any())
+                    db.DsvAdr.RemoveRange(dsvAdr);
+                var dsvPaczka = db.DsvPaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (dsvPaczka.Any())
+                    db.DsvPaczka.RemoveRange(dsvPaczka);
+                var dsvPodmiot = db.DsvPodmiot.Where(x => x.IdList < idGraniczne).ToList();
+                if (dsvPodmiot.Any())
+                    db.DsvPodmiot.RemoveRange(dsvPodmiot);
+                var dsvRef = db.DsvRef.Where(x => x.IdList < idGraniczne).ToList();
+                if (dsvRef.Any())
+                    db.DsvRef.RemoveRange(dsvRef);
 
                 // This single save covers DPD and DSV together. If it throws, neither carrier's
                 // deletions are written, while every carrier saved earlier stays deleted.
                 ret += db.SaveChanges();
 
-                var el = db.EurohermesList.Where(x => x.Id < idGraniczne).ToList();
-                if (el.Any())
-                    db.EurohermesList.RemoveRange(el);
+                var eurohermesList = db.EurohermesList.Where(x => x.Id < idGraniczne).ToList();
+                if (eurohermesList.Any())
+                    db.EurohermesList.RemoveRange(eurohermesList);
                 ret += db.SaveChanges();
 
-                var fl = db.FedexList.Where(x => x.Id < idGraniczne).ToList();
-                if (fl.Any())
-                    db.FedexList.RemoveRange(fl);
-                var fp = db.FedexPaczka.Where(x => x.ListId < idGraniczne).ToList();
-                if (fp.Any())
-                    db.FedexPaczka.RemoveRange(fp);
+                var fedexList = db.FedexList.Where(x => x.Id < idGraniczne).ToList();
+                if (fedexList.Any())
+                    db.FedexList.RemoveRange(fedexList);
+                var fedexPaczka = db.FedexPaczka.Where(x => x.ListId < idGraniczne).ToList();
+                if (fedexPaczka.Any())
+                    db.FedexPaczka.RemoveRange(fedexPaczka);
                 ret += db.SaveChanges();
 
-                var gl = db.GeisList.Where(x => x.Id < idGraniczne).ToList();
-                if (gl.Any())
-                    db.GeisList.RemoveRange(gl);
-                var gp = db.GeisPaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (gp.Any())
-                    db.GeisPaczka.RemoveRange(gp);
+                var geisList = db.GeisList.Where(x => x.Id < idGraniczne).ToList();
+                if (geisList.Any())
+                    db.GeisList.RemoveRange(geisList);
+                var geisPaczka = db.GeisPaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (geisPaczka.Any())
+                    db.GeisPaczka.RemoveRange(geisPaczka);
                 ret += db.SaveChanges();
 
                 // GLS CZ, GLS DE, GLS HU and GLS are held in separate tables. Each is filtered and
                 // saved separately with the same bound.
-                var gcl = db.GlsczList.Where(x => x.Id < idGraniczne).ToList();
-                if (gcl.Any())
-                    db.GlsczList.RemoveRange(gcl);
+                var glsczList = db.GlsczList.Where(x => x.Id < idGraniczne).ToList();
+                if (glsczList.Any())
+                    db.GlsczList.RemoveRange(glsczList);
                 ret += db.SaveChanges();
 
-                var del = db.GlsDeList.Where(x => x.Id < idGraniczne).ToList();
-                if (del.Any())
-                    db.GlsDeList.RemoveRange(del);
-                var dep = db.GlsDePaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (dep.Any())
-                    db.GlsDePaczka.RemoveRange(dep);
+                var glsDeList = db.GlsDeList.Where(x => x.Id < idGraniczne).ToList();
+                if (glsDeList.Any())
+                    db.GlsDeList.RemoveRange(glsDeList);
+                var glsDePaczka = db.GlsDePaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (glsDePaczka.Any())
+                    db.GlsDePaczka.RemoveRange(glsDePaczka);
                 ret += db.SaveChanges();
 
-                var hll = db.GlsHuList.Where(x => x.Id < idGraniczne).ToList();
-                if (hll.Any())
-                    db.GlsHuList.RemoveRange(hll);
+                var glsHuList = db.GlsHuList.Where(x => x.Id < idGraniczne).ToList();
+                if (glsHuList.Any())
+                    db.GlsHuList.RemoveRange(glsHuList);
                 ret += db.SaveChanges();
 
-                var gll = db.GlsList.Where(x => x.Id < idGraniczne).ToList();
-                if (gll.Any())
-                    db.GlsList.RemoveRange(gll);
-                var gpp = db.GlsPaczka.Where(x => x.ListId < idGraniczne).ToList();
-                if (gpp.Any())
-                    db.GlsPaczka.RemoveRange(gpp);
+                var glsList = db.GlsList.Where(x => x.Id < idGraniczne).ToList();
+                if (glsList.Any())
+                    db.GlsList.RemoveRange(glsList);
+                var glsPaczka = db.GlsPaczka.Where(x => x.ListId < idGraniczne).ToList();
+                if (glsPaczka.Any())
+                    db.GlsPaczka.RemoveRange(glsPaczka);
                 ret += db.SaveChanges();
 
-                var inl = db.InpostList.Where(x => x.Id < idGraniczne).ToList();
-                if (inl.Any())
-                    db.InpostList.RemoveRange(inl);
-                var inp = db.InpostPaczka.Where(x => x.ListId < idGraniczne).ToList();
-                if (inp.Any())
-                    db.InpostPaczka.RemoveRange(inp);
+                var inpostList = db.InpostList.Where(x => x.Id < idGraniczne).ToList();
+                if (inpostList.Any())
+                    db.InpostList.RemoveRange(inpostList);
+                var inpostPaczka = db.InpostPaczka.Where(x => x.ListId < idGraniczne).ToList();
+                if (inpostPaczka.Any())
+                    db.InpostPaczka.RemoveRange(inpostPaczka);
                 ret += db.SaveChanges();
 
-                var shpx = db.InpostShipxList.Where(x => x.Id < idGraniczne).ToList();
-                if (shpx.Any())
-                    db.InpostShipxList.RemoveRange(shpx);
-                var shpxp = db.InpostShipxPaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (shpxp.Any())
-                    db.InpostShipxPaczka.RemoveRange(shpxp);
+                var inpostShipxList = db.InpostShipxList.Where(x => x.Id < idGraniczne).ToList();
+                if (inpostShipxList.Any())
+                    db.InpostShipxList.RemoveRange(inpostShipxList);
+                var inpostShipxPaczka = db.InpostShipxPaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (inpostShipxPaczka.Any())
+                    db.InpostShipxPaczka.RemoveRange(inpostShipxPaczka);
                 ret += db.SaveChanges();
 
-                var jl = db.JasList.Where(x => x.Id < idGraniczne).ToList();
-                if (jl.Any())
-                    db.JasList.RemoveRange(jl);
+                var jasList = db.JasList.Where(x => x.Id < idGraniczne).ToList();
+                if (jasList.Any())
+                    db.JasList.RemoveRange(jasList);
                 // JAS documents and parcels share the JAS list's save, so they are deleted in the
                 // same commit as their list.
-                var jd = db.JasDok.Where(x => x.IdList < idGraniczne).ToList();
-                if (jd.Any())
-                    db.JasDok.RemoveRange(jd);
-                var jp = db.JasPaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (jp.Any())
-                    db.JasPaczka.RemoveRange(jp);
+                var jasDok = db.JasDok.Where(x => x.IdList < idGraniczne).ToList();
+                if (jasDok.Any())
+                    db.JasDok.RemoveRange(jasDok);
+                var jasPaczka = db.JasPaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (jasPaczka.Any())
+                    db.JasPaczka.RemoveRange(jasPaczka);
                 ret += db.SaveChanges();
 
-                var ol = db.OmnisellList.Where(x => x.Id < idGraniczne).ToList();
-                if (ol.Any())
-                    db.OmnisellList.RemoveRange(ol);
+                var omnisellList = db.OmnisellList.Where(x => x.Id < idGraniczne).ToList();
+                if (omnisellList.Any())
+                    db.OmnisellList.RemoveRange(omnisellList);
                 ret += db.SaveChanges();
 
-                var pl = db.PaczkomatyList.Where(x => x.Id < idGraniczne).ToList();
-                if (pl.Any())
-                    db.PaczkomatyList.RemoveRange(pl);
+                var paczkomatyList = db.PaczkomatyList.Where(x => x.Id < idGraniczne).ToList();
+                if (paczkomatyList.Any())
+                    db.PaczkomatyList.RemoveRange(paczkomatyList);
                 ret += db.SaveChanges();
 
-                var pal = db.PatronList.Where(x => x.Id < idGraniczne).ToList();
-                if (pal.Any())
-                    db.PatronList.RemoveRange(pal);
-                var pap = db.PatronPaczka.Where(x => x.ListId < idGraniczne).ToList();
-                if (pap.Any())
-                    db.PatronPaczka.RemoveRange(pap);
+                var patronList = db.PatronList.Where(x => x.Id < idGraniczne).ToList();
+                if (patronList.Any())
+                    db.PatronList.RemoveRange(patronList);
+                var patronPaczka = db.PatronPaczka.Where(x => x.ListId < idGraniczne).ToList();
+                if (patronPaczka.Any())
+                    db.PatronPaczka.RemoveRange(patronPaczka);
                 ret += db.SaveChanges();
 
-                var ikl = db.PekaesList.Where(x => x.Id < idGraniczne).ToList();
-                if (ikl.Any())
-                    db.PekaesList.RemoveRange(ikl);
-                var ikp = db.PekaesPaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (ikp.Any())
-                    db.PekaesPaczka.RemoveRange(ikp);
+                var pekaesList = db.PekaesList.Where(x => x.Id < idGraniczne).ToList();
+                if (pekaesList.Any())
+                    db.PekaesList.RemoveRange(pekaesList);
+                var pekaesPaczka = db.PekaesPaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (pekaesPaczka.Any())
+                    db.PekaesPaczka.RemoveRange(pekaesPaczka);
                 // Pekaes notifications are keyed by IdList like its parcels. All three Pekaes
                 // tables are removed in one save.
-                var ikpw = db.PekaesPowiadomienia.Where(x => x.IdList < idGraniczne).ToList();
-                if (ikpw.Any())
-                    db.PekaesPowiadomienia.RemoveRange(ikpw);
+                var pekaesPowiadomienia = db.PekaesPowiadomienia.Where(x => x.IdList < idGraniczne).ToList();
+                if (pekaesPowiadomienia.Any())
+                    db.PekaesPowiadomienia.RemoveRange(pekaesPowiadomienia);
                 ret += db.SaveChanges();
 
-                var pol = db.PocztaList.Where(x => x.Id < idGraniczne).ToList();
-                if (pol.Any())
-                    db.PocztaList.RemoveRange(pol);
-                var pop = db.PocztaPodpaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (pop.Any())
-                    db.PocztaPodpaczka.RemoveRange(pop);
+                var pocztaList = db.PocztaList.Where(x => x.Id < idGraniczne).ToList();
+                if (pocztaList.Any())
+                    db.PocztaList.RemoveRange(pocztaList);
+                var pocztaPodpaczka = db.PocztaPodpaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (pocztaPodpaczka.Any())
+                    db.PocztaPodpaczka.RemoveRange(pocztaPodpaczka);
 
                 ret += db.SaveChanges();
 
-                var poil = db.PostIntList.Where(x => x.Id < idGraniczne).ToList();
-                if (poil.Any())
-                    db.PostIntList.RemoveRange(poil);
-                var pointp = db.PostIntTowar.Where(x => x.IdList < idGraniczne).ToList();
-                if (pointp.Any())
-                    db.PostIntTowar.RemoveRange(pointp);
+                var postIntList = db.PostIntList.Where(x => x.Id < idGraniczne).ToList();
+                if (postIntList.Any())
+                    db.PostIntList.RemoveRange(postIntList);
+                var postIntTowar = db.PostIntTowar.Where(x => x.IdList < idGraniczne).ToList();
+                if (postIntTowar.Any())
+                    db.PostIntTowar.RemoveRange(postIntTowar);
                 ret += db.SaveChanges();
 
-                var pwrl = db.RuchPwrList.Where(x => x.Id < idGraniczne).ToList();
-                if (pwrl.Any())
-                    db.RuchPwrList.RemoveRange(pwrl);
+                var ruchPwrList = db.RuchPwrList.Where(x => x.Id < idGraniczne).ToList();
+                if (ruchPwrList.Any())
+                    db.RuchPwrList.RemoveRange(ruchPwrList);
                 ret += db.SaveChanges();
 
-                var schl = db.SchenkerList.Where(x => x.Id < idGraniczne).ToList();
-                if (schl.Any())
-                    db.SchenkerList.RemoveRange(schl);
+                var schenkerList = db.SchenkerList.Where(x => x.Id < idGraniczne).ToList();
+                if (schenkerList.Any())
+                    db.SchenkerList.RemoveRange(schenkerList);
                 // Schenker addresses, references and parcels are removed together with their lists
                 // in a single save.
-                var scha = db.SchenkerListAdr.Where(x => x.IdList < idGraniczne).ToList();
-                if (scha.Any())
-                    db.SchenkerListAdr.RemoveRange(scha);
-                var schref = db.SchenkerListRef.Where(x => x.IdList < idGraniczne).ToList();
-                if (schref.Any())
-                    db.SchenkerListRef.RemoveRange(schref);
-                var schp = db.SchenkerPaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (schp.Any())
-                    db.SchenkerPaczka.RemoveRange(schp);
+                var schenkerListAdr = db.SchenkerListAdr.Where(x => x.IdList < idGraniczne).ToList();
+                if (schenkerListAdr.Any())
+                    db.SchenkerListAdr.RemoveRange(schenkerListAdr);
+                var schenkerListRef = db.SchenkerListRef.Where(x => x.IdList < idGraniczne).ToList();
+                if (schenkerListRef.Any())
+                    db.SchenkerListRef.RemoveRange(schenkerListRef);
+                var schenkerPaczka = db.SchenkerPaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (schenkerPaczka.Any())
+                    db.SchenkerPaczka.RemoveRange(schenkerPaczka);
                 ret += db.SaveChanges();
 
-                var spll = db.SkyLogisticList.Where(x => x.Id < idGraniczne).ToList();
-                if (spll.Any())
-                    db.SkyLogisticList.RemoveRange(spll);
+                var skyLogisticList = db.SkyLogisticList.Where(x => x.Id < idGraniczne).ToList();
+                if (skyLogisticList.Any())
+                    db.SkyLogisticList.RemoveRange(skyLogisticList);
                 // This child table names its key column IdListu rather than IdList. The bound
                 // applied to it is the same one used for the list table.
-                var sptow = db.SkyLogisticTowar.Where(x => x.IdListu < idGraniczne).ToList();
-                if (sptow.Any())
-                    db.SkyLogisticTowar.RemoveRange(sptow);
+                var skyLogisticTowar = db.SkyLogisticTowar.Where(x => x.IdListu < idGraniczne).ToList();
+                if (skyLogisticTowar.Any())
+                    db.SkyLogisticTowar.RemoveRange(skyLogisticTowar);
                 ret += db.SaveChanges();
 
-                var suusl = db.SuusList.Where(x => x.Id < idGraniczne).ToList();
-                if (suusl.Any())
-                    db.SuusList.RemoveRange(suusl);
-                var suusp = db.SuusPaczka.Where(x => x.ListId < idGraniczne).ToList();
-                if (suusp.Any())
-                    db.SuusPaczka.RemoveRange(suusp);
+                var suusList = db.SuusList.Where(x => x.Id < idGraniczne).ToList();
+                if (suusList.Any())
+                    db.SuusList.RemoveRange(suusList);
+                var suusPaczka = db.SuusPaczka.Where(x => x.ListId < idGraniczne).ToList();
+                if (suusPaczka.Any())
+                    db.SuusPaczka.RemoveRange(suusPaczka);
                 ret += db.SaveChanges();
 
-                var spsl = db.SwiatPrzesylekList.Where(x => x.Id < idGraniczne).ToList();
-                if (spsl.Any())
-                    db.SwiatPrzesylekList.RemoveRange(spsl);
+                var swiatPrzesylekList = db.SwiatPrzesylekList.Where(x => x.Id < idGraniczne).ToList();
+                if (swiatPrzesylekList.Any())
+                    db.SwiatPrzesylekList.RemoveRange(swiatPrzesylekList);
                 ret += db.SaveChanges();
 
-                var upsl = db.UpsList.Where(x => x.Id < idGraniczne).ToList();
-                if (upsl.Any())
-                    db.UpsList.RemoveRange(upsl);
-                var upsp = db.UpsPaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (upsp.Any())
-                    db.UpsPaczka.RemoveRange(upsp);
+                var upsList = db.UpsList.Where(x => x.Id < idGraniczne).ToList();
+                if (upsList.Any())
+                    db.UpsList.RemoveRange(upsList);
+                var upsPaczka = db.UpsPaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (upsPaczka.Any())
+                    db.UpsPaczka.RemoveRange(upsPaczka);
                 ret += db.SaveChanges();
 
-                var all = db.AllegroList.Where(x => x.Id < idGraniczne).ToList();
-                if (all.Any())
-                    db.AllegroList.RemoveRange(all);
-                var alp = db.AllegroPaczka.Where(x => x.IdList < idGraniczne).ToList();
-                if (alp.Any())
-                    db.AllegroPaczka.RemoveRange(alp);
+                var allegroList = db.AllegroList.Where(x => x.Id < idGraniczne).ToList();
+                if (allegroList.Any())
+                    db.AllegroList.RemoveRange(allegroList);
+                var allegroPaczka = db.AllegroPaczka.Where(x => x.IdList < idGraniczne).ToList();
+                if (allegroPaczka.Any())
+                    db.AllegroPaczka.RemoveRange(allegroPaczka);
                 // Allegro list services are removed in the same save as the Allegro lists and
                 // parcels they refer to.
-                var alu = db.AllegroListUlsuga.Where(x => x.IdList < idGraniczne).ToList();
-                if (alu.Any())
-                    db.AllegroListUlsuga.RemoveRange(alu);
+                var allegroListUlsuga = db.AllegroListUlsuga.Where(x => x.IdList < idGraniczne).ToList();
+                if (allegroListUlsuga.Any())
+                    db.AllegroListUlsuga.RemoveRange(allegroListUlsuga);
                 ret += db.SaveChanges();
 
                 // The result is the sum of all the saves above. It is zero when no table holds
