@@ -266,10 +266,10 @@ namespace DorvaTor.Model.Baza
                 // and still updates the shipment number.
                 if (stan.Podpaczki?.Any() == true)
                 {
-                    var paczskiList = dbContext.InpostShipxPaczka.Where(x=>x.IdList==idListu).ToList();
-                    for (var i = 0; i < paczskiList.Count; i++)
+                    var paczkiListu = dbContext.InpostShipxPaczka.Where(x=>x.IdList==idListu).ToList();
+                    for (var i = 0; i < paczkiListu.Count; i++)
                     {
-                        var paczkaDb = paczskiList[i];
+                        var paczkaDb = paczkiListu[i];
                         // Pairs packages with the sub-packages by position, with no check on count
                         // or order. The numbers from stan.Podpaczki land on the stored packages in
                         // the order the query returns them. If stan has fewer sub-packages than

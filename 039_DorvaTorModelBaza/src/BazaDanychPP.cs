@@ -68,15 +68,15 @@ namespace DorvaTor.Model.Baza
             {
                 // Only ids are read; type, barcode and display data are loaded by PobierzNosniki
                 // within the same context.
-                var noisnikiOperatora = db.MagNosnikStan.Where(x => x.IdOperatora == idOperatora).Select(x => x.Id).ToList();
+                var nosnikiOperatora = db.MagNosnikStan.Where(x => x.IdOperatora == idOperatora).Select(x => x.Id).ToList();
 
                 // Returning early here is required: an empty id list passed to PobierzNosniki adds
                 // no filter and would load every carrier.
-                if (!noisnikiOperatora.Any())
+                if (!nosnikiOperatora.Any())
                     return new List<NosnikDoWyswietlenia>();
 
                 var parametry = new ParametryWyszukiwaniaNosnikowp();
-                parametry.IdNosnikow = noisnikiOperatora;
+                parametry.IdNosnikow = nosnikiOperatora;
 
                 return PobierzNosniki(db, parametry);
             }
@@ -86,17 +86,17 @@ namespace DorvaTor.Model.Baza
         {
             using (var db = new FbDbContext(_connString))
             {
-                var noisnikiOperatora = db.MagNosnikStan
+                var nosnikiOperatora = db.MagNosnikStan
                     .Where(x => x.IdOperatora == idOperatora)
                     .Select(x => x.Id)
                     .ToList();
 
                 // Returns an empty list rather than calling the helper, because an empty id list
                 // would leave PobierzNosniki unfiltered.
-                if (!noisnikiOperatora.Any())
+                if (!nosnikiOperatora.Any())
                     return new List<NosnikZZawartoscia>();
 
-                return PobierzNosnikiZZawartoscia(db, noisnikiOperatora);
+                return PobierzNosnikiZZawartoscia(db, nosnikiOperatora);
             }
         }
 

@@ -234,8 +234,8 @@ namespace DorvaTor.Model.Baza
                 }
                 else
                 {
-                    var pozyskjaDoZapisu = MagPozycjaKonwerter.KonwertujNaNowy(pozycjaDoZapisu, idUzytkownika);
-                    db.MagPozycje.Add(pozyskjaDoZapisu);
+                    var rekordDoZapisu = MagPozycjaKonwerter.KonwertujNaNowy(pozycjaDoZapisu, idUzytkownika);
+                    db.MagPozycje.Add(rekordDoZapisu);
                 }
             }
         }

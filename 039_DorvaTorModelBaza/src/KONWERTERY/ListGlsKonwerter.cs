@@ -138,29 +138,29 @@ namespace DorvaTor.Model.Baza.KONWERTERY
             // Parcel counts default to 0 when the column is null before the cast to int.
             result.LiczbaPaczek = (int)(gls.LiPaczek ?? 0);
             result.LiczbaPaczekZwrotnych = (int)(gls.LiPaczekZwrot ?? 0);
-            var uslgi = new UslugiGlsDe();
+            var uslugi = new UslugiGlsDe();
             {
-                uslgi.KwotaPobrania = gls.Pobranie ?? 0;
-                uslgi.ReferencjaPobrania = gls.PobranieRef;
+                uslugi.KwotaPobrania = gls.Pobranie ?? 0;
+                uslugi.ReferencjaPobrania = gls.PobranieRef;
                 // Service flags here are stored as text; only the exact string "1" means on, so
                 // null, "0" or "T" all give false.
-                uslgi.DoreczenieDoSklepu = (gls.DorSklepDirect == "1");
-                uslgi.DoreczenieDoParcelShop = (gls.DorParcelshop == "1");
-                uslgi.ParcelShopId = gls.ParcelshopId;
-                uslgi.AddOnliability = gls.Ubezpieczenie ?? 0;
-                uslgi.Guaranteed24 = (gls.Guarante24 == "1");
-                uslgi.FlexDelivery = (gls.FlexDelivery == "1");
-                uslgi.ThinkGreen = (gls.ThinkGreen == "1");
-                uslgi.DocumentReturn = (gls.DocReturn == "1");
-                uslgi.Proof = (gls.Proof == "1");
-                uslgi.PrivateDelivery = (gls.PrivateDelivery == "1");
-                uslgi.ExWorks = (gls.ExWork == "1");
-                uslgi.Exchange = (gls.Exchange == "1");
+                uslugi.DoreczenieDoSklepu = (gls.DorSklepDirect == "1");
+                uslugi.DoreczenieDoParcelShop = (gls.DorParcelshop == "1");
+                uslugi.ParcelShopId = gls.ParcelshopId;
+                uslugi.AddOnliability = gls.Ubezpieczenie ?? 0;
+                uslugi.Guaranteed24 = (gls.Guarante24 == "1");
+                uslugi.FlexDelivery = (gls.FlexDelivery == "1");
+                uslugi.ThinkGreen = (gls.ThinkGreen == "1");
+                uslugi.DocumentReturn = (gls.DocReturn == "1");
+                uslugi.Proof = (gls.Proof == "1");
+                uslugi.PrivateDelivery = (gls.PrivateDelivery == "1");
+                uslugi.ExWorks = (gls.ExWork == "1");
+                uslugi.Exchange = (gls.Exchange == "1");
                 // A null Express column casts 0 to the enum, so 0 must stay a valid "no express"
                 // member.
-                uslgi.Express = (UlsugaExpressGlsDe)(gls.Express ?? 0);
+                uslugi.Express = (UlsugaExpressGlsDe)(gls.Express ?? 0);
             }
-            result.UslugiDodatkowe = uslgi;
+            result.UslugiDodatkowe = uslugi;
             return result;
         }
 

@@ -169,7 +169,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
 
             // Blank and whitespace zones are dropped before counting. The later Distinct calls
             // repeat this one and change nothing.
-            var ileDisctinctStref = pozycje.Select(x => x.Strefa).Where(x => String.IsNullOrWhiteSpace(x) == false).Distinct().ToList();
+            var unikalneStrefy = pozycje.Select(x => x.Strefa).Where(x => String.IsNullOrWhiteSpace(x) == false).Distinct().ToList();
 
             uzupelniany.NrDokExt = dokument.Numer;
             uzupelniany.IdMagazynu = dokument.IdMagazynu;
@@ -214,12 +214,12 @@ namespace DorvaTor.Model.Baza.KONWERTERY
             uzupelniany.IloscTowaru = sumaIlosciTowarow;
             // Counts distinct non-blank zones. For example, zones A, B, A and an empty one count
             // as 2.
-            uzupelniany.LiczbaStref = ileDisctinctStref?.Distinct()?.Count() ?? 0;
-            if (ileDisctinctStref?.Any() ?? false)
+            uzupelniany.LiczbaStref = unikalneStrefy?.Distinct()?.Count() ?? 0;
+            if (unikalneStrefy?.Any() ?? false)
             {
                 // Zones are sorted and joined with ";", so the lines A, C, A, B are stored as
                 // "A;B;C".
-                string strefy = ileDisctinctStref.Distinct().OrderBy(x => x).ToList().ZlaczStringi(";");
+                string strefy = unikalneStrefy.Distinct().OrderBy(x => x).ToList().ZlaczStringi(";");
                 uzupelniany.Strefy = strefy;
             }
             else
