@@ -34,8 +34,8 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN
                     // Missing base quantities count as zero. Example: 12 + 6 = 18, and ILOSC
                     // becomes 18 in JM_PODS.
                     var istniejacaIlosc = istniejacy[KolPozMag.ILOSC_PODST] != DBNull.Value ? Convert.ToDecimal(istniejacy[KolPozMag.ILOSC_PODST]) : 0;
-                    var dodawanaiIlosc = pozycja[KolPozMag.ILOSC_PODST] != DBNull.Value ? Convert.ToDecimal(pozycja[KolPozMag.ILOSC_PODST]) : 0;
-                    var iloscPodst = istniejacaIlosc + dodawanaiIlosc;
+                    var dodawanaIlosc = pozycja[KolPozMag.ILOSC_PODST] != DBNull.Value ? Convert.ToDecimal(pozycja[KolPozMag.ILOSC_PODST]) : 0;
+                    var iloscPodst = istniejacaIlosc + dodawanaIlosc;
                     istniejacy[KolPozMag.ILOSC_PODST] = iloscPodst;
                     istniejacy[KolPozMag.ILOSC] = istniejacy[KolPozMag.ILOSC_PODST];
                     istniejacy[KolPozMag.JM] = istniejacy[KolPozMag.JM_PODS];
