@@ -83,8 +83,8 @@ namespace DorvaTor.ModelSTD.OPAKOWANIA
                     {
                         throw new InvalidOperationException($"Dla podanej wartości: '{kodKreskowyOpakowania}' przypisany jest kod o id {kod.IdKodu} przypisany do zbioru opakowań, które nie istnieje: {kod.IdObiektu}");
                     }
-                    var skladnoki = zbiorOpakowan.Skladniki.Select(x => x.Opakowanie).ToList();
-                    znalezioneOpakowania.AddRange(skladnoki);
+                    var skladniki = zbiorOpakowan.Skladniki.Select(x => x.Opakowanie).ToList();
+                    znalezioneOpakowania.AddRange(skladniki);
                 }
             }
             // May contain duplicates when several codes match or sets share components.

@@ -188,11 +188,11 @@ namespace DorvaTor.ModelSTD.ROZSZEZENIA
                 if (wartosc is Enum)
                 {
                     var enumWartosc = wartosc as Enum;
-                    var odww = new ObiektDoWyboru
+                    var obiektDoWyboru = new ObiektDoWyboru
                                    {
                                        Obiekt = enumWartosc, NazwaWyswietlana = enumWartosc.GetOpisAlboWartosc()
                                    };
-                    iobiektyDoWyboru.Add(odww);
+                    iobiektyDoWyboru.Add(obiektDoWyboru);
                 }
             }
 

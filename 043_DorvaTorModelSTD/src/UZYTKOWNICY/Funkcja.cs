@@ -120,11 +120,11 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
         /// </summary>
         public static Funkcja Konwertuj(System.Data.DataRow dr)
         {
-            var funckjaId = Convert.ToInt32(dr["ID"]);
+            var funkcjaId = Convert.ToInt32(dr["ID"]);
             var nazwa = dr["NAZWA"].ToString();
             var opis = dr["OPIS"].ToString();
             var czyAktywana = dr["CZY_AKTYWNY"].ToString() == "1";
-            return new Funkcja((FunkcjaAplikacji)funckjaId, nazwa, opis, czyAktywana);
+            return new Funkcja((FunkcjaAplikacji)funkcjaId, nazwa, opis, czyAktywana);
         }
 
         [field: NonSerialized()]

@@ -257,7 +257,7 @@ namespace DorvaTor.ModelSTD.WYDANIA
             var uzytkownicy = GetUzytkownicyZeZmian(zmiany);
             // User details are fetched once for all changes; with no positive ids the lookup is
             // skipped and Przypisany/Modyfikujacy stay null.
-            var daneUzytkonikow = uzytkownicy.Any() ? _uzytkownicyPoid.PobierzDaneUzytkownikow(uzytkownicy) : new List<DaneUzytkownika>();
+            var daneUzytkownikow = uzytkownicy.Any() ? _uzytkownicyPoid.PobierzDaneUzytkownikow(uzytkownicy) : new List<DaneUzytkownika>();
 
             foreach(var zmianyZeZrodla in zmiany.GroupBy(x => x.IdZrodla))
             {
@@ -271,8 +271,8 @@ namespace DorvaTor.ModelSTD.WYDANIA
                         zrodloStatus.Log = zmiana;
                         // An id of 0 never matches because only positive ids were fetched, so an
                         // unassigned change is sent with a null user.
-                        zrodloStatus.Przypisany = daneUzytkonikow.FirstOrDefault(x => x.ID == zmiana.IdUzytkownikaPrzypisanego);
-                        zrodloStatus.Modyfikujacy = daneUzytkonikow.FirstOrDefault(x => x.ID == zmiana.IdUzytkownikaZmieniajacego);
+                        zrodloStatus.Przypisany = daneUzytkownikow.FirstOrDefault(x => x.ID == zmiana.IdUzytkownikaPrzypisanego);
+                        zrodloStatus.Modyfikujacy = daneUzytkownikow.FirstOrDefault(x => x.ID == zmiana.IdUzytkownikaZmieniajacego);
 
                         zrodlo.PowiadomOZmianieStatusu(zrodloStatus);
                     }
@@ -295,10 +295,10 @@ namespace DorvaTor.ModelSTD.WYDANIA
         private List<int> GetUzytkownicyZeZmian(List<LogZmianyStatusu> zmiany)
         {
             List<int> użytkownicy = new List<int>();
-            var zmienajacy = zmiany.Select(x => x.IdUzytkownikaZmieniajacego).Where(x => x > 0).ToList();
+            var zmieniajacy = zmiany.Select(x => x.IdUzytkownikaZmieniajacego).Where(x => x > 0).ToList();
 
-            if(zmienajacy.Any())
-                użytkownicy.AddRange(zmienajacy);
+            if(zmieniajacy.Any())
+                użytkownicy.AddRange(zmieniajacy);
 
             var przypisani = zmiany.Select(x => x.IdUzytkownikaPrzypisanego).Where(x => x > 0).ToList();
 

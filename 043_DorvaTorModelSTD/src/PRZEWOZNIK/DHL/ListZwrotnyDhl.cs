@@ -378,35 +378,35 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
         /// </summary>
         public RekordHistorii GetRekordHistorii(IHistoriaSlownikKrajow sloKraje)
         {
-            var znw = new RekordHistorii();
-            znw.ZapiszDaneZrodla(this);
-            znw.CzyIgnorowany = false;
-            znw.KwotaPobrania = 0;
-            znw.KwotaUbezpieczenia = 0;
-            znw.OpisZawartosci = this.Zawartosc;
-            znw.Uwagi = this.Komentarz;
+            var rekordHistorii = new RekordHistorii();
+            rekordHistorii.ZapiszDaneZrodla(this);
+            rekordHistorii.CzyIgnorowany = false;
+            rekordHistorii.KwotaPobrania = 0;
+            rekordHistorii.KwotaUbezpieczenia = 0;
+            rekordHistorii.OpisZawartosci = this.Zawartosc;
+            rekordHistorii.Uwagi = this.Komentarz;
             // Counts list entries, not packages. Two entries with Liczba 3 each give LiczbaPaczek
             // 2.
-            znw.LiczbaPaczek = this.Podpaczki?.Count ?? 0;
+            rekordHistorii.LiczbaPaczek = this.Podpaczki?.Count ?? 0;
             // Sums the weight of each entry without multiplying by Liczba. Entries weighing 3 and
             // 5 give 8.
-            znw.WagaPaczek = Podpaczki?.Sum(x => x.Waga) ?? 0;
-            znw.Status = this.Status;
-            znw.NazwaOdbiorcy = this.Odbiorca.Nazwa;
-            znw.NumerNIPOdbiorcy = string.Empty;
-            znw.ImieOdbiorcy = string.Empty;
-            znw.NazwiskoOdbiorcy = this.Odbiorca.Nazwisko;
-            znw.KodKrajuOdbiorcy = this.Odbiorca.KodKraju;
-            znw.NazwakrajuOdbiorcy = sloKraje.GetNazwaKraju(this.Odbiorca.KodKraju);
-            znw.KodPocztowyOdbiorcy = this.Odbiorca.KodPocztowy;
-            znw.MiastoOdbiorcy = this.Odbiorca.Miasto;
-            znw.UlicaOdbiorcy = this.Odbiorca.Ulica;
-            znw.NumerDomuOdbiorcy = this.Odbiorca.NumerDomu;
-            znw.NumerLokaluOdbiorcy = this.Odbiorca.NumerLokalu;
-            znw.EmailOdbiorcy = this.Odbiorca.Email;
-            znw.TelefonOdbiorcy = this.Odbiorca.Telefon;
-            znw.CzyFirma = true;
-            return znw;
+            rekordHistorii.WagaPaczek = Podpaczki?.Sum(x => x.Waga) ?? 0;
+            rekordHistorii.Status = this.Status;
+            rekordHistorii.NazwaOdbiorcy = this.Odbiorca.Nazwa;
+            rekordHistorii.NumerNIPOdbiorcy = string.Empty;
+            rekordHistorii.ImieOdbiorcy = string.Empty;
+            rekordHistorii.NazwiskoOdbiorcy = this.Odbiorca.Nazwisko;
+            rekordHistorii.KodKrajuOdbiorcy = this.Odbiorca.KodKraju;
+            rekordHistorii.NazwakrajuOdbiorcy = sloKraje.GetNazwaKraju(this.Odbiorca.KodKraju);
+            rekordHistorii.KodPocztowyOdbiorcy = this.Odbiorca.KodPocztowy;
+            rekordHistorii.MiastoOdbiorcy = this.Odbiorca.Miasto;
+            rekordHistorii.UlicaOdbiorcy = this.Odbiorca.Ulica;
+            rekordHistorii.NumerDomuOdbiorcy = this.Odbiorca.NumerDomu;
+            rekordHistorii.NumerLokaluOdbiorcy = this.Odbiorca.NumerLokalu;
+            rekordHistorii.EmailOdbiorcy = this.Odbiorca.Email;
+            rekordHistorii.TelefonOdbiorcy = this.Odbiorca.Telefon;
+            rekordHistorii.CzyFirma = true;
+            return rekordHistorii;
         }
 
         public int GetLiczbaPodpaczek()
@@ -445,25 +445,25 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
             {
                 foreach (var p in Podpaczki)
                 {
-                    var znw = new PodpaczkaHistorii();
-                    znw.IdListu = p.IdListu;
-                    znw.Id = p.IdHistorii;
-                    znw.Dlugosc = p.Dlugosc;
-                    znw.Szerokosc = p.Szerokosc;
-                    znw.Wysokosc = p.Wysokosc;
-                    znw.Waga = p.Waga;
+                    var podpaczkaHistorii = new PodpaczkaHistorii();
+                    podpaczkaHistorii.IdListu = p.IdListu;
+                    podpaczkaHistorii.Id = p.IdHistorii;
+                    podpaczkaHistorii.Dlugosc = p.Dlugosc;
+                    podpaczkaHistorii.Szerokosc = p.Szerokosc;
+                    podpaczkaHistorii.Wysokosc = p.Wysokosc;
+                    podpaczkaHistorii.Waga = p.Waga;
                     // Stores the enum name of the type as text.
-                    znw.Typ = p.Typ.ToString();
-                    znw.Numer = p.Numer;
+                    podpaczkaHistorii.Typ = p.Typ.ToString();
+                    podpaczkaHistorii.Numer = p.Numer;
                     // The Niestandard note is added only for flagged parcels and always before the
                     // package count. The count is always added, for example "LiczbaOpakowan=3" for
                     // Liczba 3.
                     if (p.CzyNiestandard)
                     {
-                        znw.DodajOpis(DodatkowePolaPodpaczki.Niestandard.ToString());
+                        podpaczkaHistorii.DodajOpis(DodatkowePolaPodpaczki.Niestandard.ToString());
                     }
-                    znw.DodajOpis(string.Format("{0}={1}",DodatkowePolaPodpaczki.LiczbaOpakowan,p.Liczba));
-                    wynik.Add(znw);
+                    podpaczkaHistorii.DodajOpis(string.Format("{0}={1}",DodatkowePolaPodpaczki.LiczbaOpakowan,p.Liczba));
+                    wynik.Add(podpaczkaHistorii);
                 }
             }
             return wynik;
