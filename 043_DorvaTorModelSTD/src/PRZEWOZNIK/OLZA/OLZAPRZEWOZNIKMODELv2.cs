@@ -20,52 +20,52 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
     [Serializable]
     public class ListOlza : RekordNadaniaBase, IZapytanieHistorii, IWspolneDaneOlza
     {
-        private TypPrzesylkiOlza bmg;
+        private TypPrzesylkiOlza _typPrzesylki;
         /// <summary>
         /// Sender and recipient start as empty objects, so a fresh shipment can be formatted and
         /// turned into history without null checks. Assigning null later makes those methods throw.
         /// </summary>
-        private NadawcaOlza bmh = new NadawcaOlza();
-        private OdbiorcaOlza bmi = new OdbiorcaOlza();
+        private NadawcaOlza _nadawca = new NadawcaOlza();
+        private OdbiorcaOlza _odbiorca = new OdbiorcaOlza();
         /// <summary>
         /// This stays null until a delivery method is assigned, for example through
         /// ZeSposobuDostawy.
         /// </summary>
-        private SposobDostawyOlzaLogistic bmj;
-        private bool bmk;
-        private string bml;
-        private bool bmm;
-        private bool bmn;
-        private bool bmo;
-        private bool bmp;
-        private decimal bmq;
-        private decimal bmr;
-        private string bms;
-        private decimal bmt;
-        private int bmu;
-        private bool bmv;
-        private bool bmw;
-        private string bmx;
-        private string bmy;
-        private string bmz;
-        private string bna;
+        private SposobDostawyOlzaLogistic _przewoznik;
+        private bool _saturdaySat;
+        private string _awizacjaSm2;
+        private bool _expressT12;
+        private bool _exchangeXS;
+        private bool _delivery12S12;
+        private bool _delivery10S10;
+        private decimal _ubezpieczenie;
+        private decimal _kwotaPobrania;
+        private string _referencjaPobrania;
+        private decimal _wagaPaczek;
+        private int _liczbaPaczek;
+        private bool _palletDelivery;
+        private bool _paczkaGabarytowaCsp;
+        private string _opisPrzesylki;
+        private string _numerReferencyjny;
+        private string _idOlza;
+        private string _idPrzewoznika;
 
         public TypPrzesylkiOlza TypPrzesylki
         {
             get
             {
-                return bmg;
+                return _typPrzesylki;
             }
             set
             {
                 // Enum members are stored in TYP through their integer value, so renumbering
                 // TypPrzesylkiOlza changes what existing and new rows mean.
-                if (bmg == value)
+                if (_typPrzesylki == value)
                 {
                     return;
                 }
 
-                bmg = value;
+                _typPrzesylki = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.TypPrzesylki);
             }
         }
@@ -73,18 +73,18 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmh;
+                return _nadawca;
             }
             set
             {
                 // The static Equals handles null on either side, so replacing null with null, or
                 // an object with itself, raises nothing.
-                if (Equals(bmh, value))
+                if (Equals(_nadawca, value))
                 {
                     return;
                 }
 
-                bmh = value;
+                _nadawca = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Nadawca);
             }
         }
@@ -92,16 +92,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmi;
+                return _odbiorca;
             }
             set
             {
-                if (Equals(bmi, value))
+                if (Equals(_odbiorca, value))
                 {
                     return;
                 }
 
-                bmi = value;
+                _odbiorca = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Odbiorca);
             }
         }
@@ -109,16 +109,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmj;
+                return _przewoznik;
             }
             set
             {
-                if (Equals(bmj, value))
+                if (Equals(_przewoznik, value))
                 {
                     return;
                 }
 
-                bmj = value;
+                _przewoznik = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Przewoznik);
             }
         }
@@ -126,16 +126,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmk;
+                return _saturdaySat;
             }
             set
             {
-                if (bmk == value)
+                if (_saturdaySat == value)
                 {
                     return;
                 }
 
-                bmk = value;
+                _saturdaySat = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.SaturdaySat);
             }
         }
@@ -143,18 +143,18 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bml;
+                return _awizacjaSm2;
             }
             set
             {
                 // Ordinal comparison is case-sensitive. Changing "abc" to "ABC" counts as a change
                 // and raises the notification.
-                if (string.Equals(bml, value, StringComparison.Ordinal))
+                if (string.Equals(_awizacjaSm2, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bml = value;
+                _awizacjaSm2 = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.AwizacjaSm2);
             }
         }
@@ -162,16 +162,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmm;
+                return _expressT12;
             }
             set
             {
-                if (bmm == value)
+                if (_expressT12 == value)
                 {
                     return;
                 }
 
-                bmm = value;
+                _expressT12 = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.ExpressT12);
             }
         }
@@ -179,16 +179,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmn;
+                return _exchangeXS;
             }
             set
             {
-                if (bmn == value)
+                if (_exchangeXS == value)
                 {
                     return;
                 }
 
-                bmn = value;
+                _exchangeXS = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.ExchangeXS);
             }
         }
@@ -196,16 +196,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmo;
+                return _delivery12S12;
             }
             set
             {
-                if (bmo == value)
+                if (_delivery12S12 == value)
                 {
                     return;
                 }
 
-                bmo = value;
+                _delivery12S12 = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Delivery12S12);
             }
         }
@@ -213,16 +213,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmp;
+                return _delivery10S10;
             }
             set
             {
-                if (bmp == value)
+                if (_delivery10S10 == value)
                 {
                     return;
                 }
 
-                bmp = value;
+                _delivery10S10 = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Delivery10S10);
             }
         }
@@ -230,19 +230,19 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmq;
+                return _ubezpieczenie;
             }
             set
             {
                 // decimal.Equals compares by value, so 1.0m and 1.00m count as equal. Assigning
                 // 1.00 over 1.0 raises no notification, and the field keeps 1.0 with its old
                 // scale.
-                if (decimal.Equals(bmq, value))
+                if (decimal.Equals(_ubezpieczenie, value))
                 {
                     return;
                 }
 
-                bmq = value;
+                _ubezpieczenie = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Ubezpieczenie);
             }
         }
@@ -250,16 +250,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmr;
+                return _kwotaPobrania;
             }
             set
             {
-                if (decimal.Equals(bmr, value))
+                if (decimal.Equals(_kwotaPobrania, value))
                 {
                     return;
                 }
 
-                bmr = value;
+                _kwotaPobrania = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.KwotaPobrania);
             }
         }
@@ -267,16 +267,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bms;
+                return _referencjaPobrania;
             }
             set
             {
-                if (string.Equals(bms, value, StringComparison.Ordinal))
+                if (string.Equals(_referencjaPobrania, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bms = value;
+                _referencjaPobrania = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.ReferencjaPobrania);
             }
         }
@@ -284,16 +284,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmt;
+                return _wagaPaczek;
             }
             set
             {
-                if (decimal.Equals(bmt, value))
+                if (decimal.Equals(_wagaPaczek, value))
                 {
                     return;
                 }
 
-                bmt = value;
+                _wagaPaczek = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.WagaPaczek);
             }
         }
@@ -301,16 +301,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmu;
+                return _liczbaPaczek;
             }
             set
             {
-                if (bmu == value)
+                if (_liczbaPaczek == value)
                 {
                     return;
                 }
 
-                bmu = value;
+                _liczbaPaczek = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.LiczbaPaczek);
             }
         }
@@ -318,16 +318,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmv;
+                return _palletDelivery;
             }
             set
             {
-                if (bmv == value)
+                if (_palletDelivery == value)
                 {
                     return;
                 }
 
-                bmv = value;
+                _palletDelivery = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.PalletDelivery);
             }
         }
@@ -335,16 +335,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmw;
+                return _paczkaGabarytowaCsp;
             }
             set
             {
-                if (bmw == value)
+                if (_paczkaGabarytowaCsp == value)
                 {
                     return;
                 }
 
-                bmw = value;
+                _paczkaGabarytowaCsp = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.PaczkaGabarytowaCsp);
             }
         }
@@ -352,16 +352,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmx;
+                return _opisPrzesylki;
             }
             set
             {
-                if (string.Equals(bmx, value, StringComparison.Ordinal))
+                if (string.Equals(_opisPrzesylki, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bmx = value;
+                _opisPrzesylki = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.OpisPrzesylki);
             }
         }
@@ -369,16 +369,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmy;
+                return _numerReferencyjny;
             }
             set
             {
-                if (string.Equals(bmy, value, StringComparison.Ordinal))
+                if (string.Equals(_numerReferencyjny, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bmy = value;
+                _numerReferencyjny = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.NumerReferencyjny);
             }
         }
@@ -386,16 +386,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bmz;
+                return _idOlza;
             }
             set
             {
-                if (string.Equals(bmz, value, StringComparison.Ordinal))
+                if (string.Equals(_idOlza, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bmz = value;
+                _idOlza = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.IdOlza);
             }
         }
@@ -403,16 +403,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bna;
+                return _idPrzewoznika;
             }
             set
             {
-                if (string.Equals(bna, value, StringComparison.Ordinal))
+                if (string.Equals(_idPrzewoznika, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bna = value;
+                _idPrzewoznika = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.IdPrzewoznika);
             }
         }
@@ -693,32 +693,32 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
     [Serializable]
     public class NadawcaOlza : INotifyPropertyChanged
     {
-        private string bnb;
-        private string bnc;
-        private string bnd;
-        private string bne;
-        private string bnf;
-        private string bng;
-        private string bnh;
-        private string bni;
-        private string bnj;
-        private string bnk;
-        private string bnl;
+        private string _idNadawcy;
+        private string _nazwa;
+        private string _adres;
+        private string _miasto;
+        private string _kodPocztowy;
+        private string _osobaKontaktowa;
+        private string _email;
+        private string _telefon;
+        private string _region;
+        private string _kodPunktu;
+        private string _kodKraju;
 
         public string IdNadawcy
         {
             get
             {
-                return bnb;
+                return _idNadawcy;
             }
             set
             {
-                if (string.Equals(bnb, value, StringComparison.Ordinal))
+                if (string.Equals(_idNadawcy, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bnb = value;
+                _idNadawcy = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.IdNadawcy);
             }
         }
@@ -726,16 +726,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bnc;
+                return _nazwa;
             }
             set
             {
-                if (string.Equals(bnc, value, StringComparison.Ordinal))
+                if (string.Equals(_nazwa, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bnc = value;
+                _nazwa = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Nazwa);
             }
         }
@@ -743,16 +743,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bnd;
+                return _adres;
             }
             set
             {
-                if (string.Equals(bnd, value, StringComparison.Ordinal))
+                if (string.Equals(_adres, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bnd = value;
+                _adres = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Adres);
             }
         }
@@ -760,16 +760,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bne;
+                return _miasto;
             }
             set
             {
-                if (string.Equals(bne, value, StringComparison.Ordinal))
+                if (string.Equals(_miasto, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bne = value;
+                _miasto = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Miasto);
             }
         }
@@ -777,16 +777,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bnf;
+                return _kodPocztowy;
             }
             set
             {
-                if (string.Equals(bnf, value, StringComparison.Ordinal))
+                if (string.Equals(_kodPocztowy, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bnf = value;
+                _kodPocztowy = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.KodPocztowy);
             }
         }
@@ -794,16 +794,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bng;
+                return _osobaKontaktowa;
             }
             set
             {
-                if (string.Equals(bng, value, StringComparison.Ordinal))
+                if (string.Equals(_osobaKontaktowa, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bng = value;
+                _osobaKontaktowa = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.OsobaKontaktowa);
             }
         }
@@ -811,16 +811,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bnh;
+                return _email;
             }
             set
             {
-                if (string.Equals(bnh, value, StringComparison.Ordinal))
+                if (string.Equals(_email, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bnh = value;
+                _email = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Email);
             }
         }
@@ -828,16 +828,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bni;
+                return _telefon;
             }
             set
             {
-                if (string.Equals(bni, value, StringComparison.Ordinal))
+                if (string.Equals(_telefon, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bni = value;
+                _telefon = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Telefon);
             }
         }
@@ -845,16 +845,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bnj;
+                return _region;
             }
             set
             {
-                if (string.Equals(bnj, value, StringComparison.Ordinal))
+                if (string.Equals(_region, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bnj = value;
+                _region = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.Region);
             }
         }
@@ -862,16 +862,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bnk;
+                return _kodPunktu;
             }
             set
             {
-                if (string.Equals(bnk, value, StringComparison.Ordinal))
+                if (string.Equals(_kodPunktu, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bnk = value;
+                _kodPunktu = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.KodPunktu);
             }
         }
@@ -879,16 +879,16 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.OLZA
         {
             get
             {
-                return bnl;
+                return _kodKraju;
             }
             set
             {
-                if (string.Equals(bnl, value, StringComparison.Ordinal))
+                if (string.Equals(_kodKraju, value, StringComparison.Ordinal))
                 {
                     return;
                 }
 
-                bnl = value;
+                _kodKraju = value;
                 OnPropertyChanged(ArgumentyZmianyWlasciwosci.KodKraju);
             }
         }
