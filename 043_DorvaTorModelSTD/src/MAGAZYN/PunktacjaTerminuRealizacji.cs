@@ -35,7 +35,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
                 // keeps this rule.
                 if (dniOd == value) return;
                 dniOd = value;
-                RaisePropertyChanged(ig.DniOd);
+                RaisePropertyChanged(ArgumentyZmian.DniOd);
             }
         }
         // ----------------------------------------------------------------------
@@ -49,7 +49,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (dniDo == value) return;
                 dniDo = value;
-                RaisePropertyChanged(ig.DniDo);
+                RaisePropertyChanged(ArgumentyZmian.DniDo);
             }
         }
         // ----------------------------------------------------------------------
@@ -63,7 +63,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (punkty == value) return;
                 punkty = value;
-                RaisePropertyChanged(ig.Punkty);
+                RaisePropertyChanged(ArgumentyZmian.Punkty);
             }
         }
         #region INotify

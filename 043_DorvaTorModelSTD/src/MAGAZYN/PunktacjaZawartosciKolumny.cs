@@ -45,7 +45,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (czyAktywne == value) return;
                 czyAktywne = value;
-                RaisePropertyChanged(ig.CzyAktywne);
+                RaisePropertyChanged(ArgumentyZmian.CzyAktywne);
             }
         }
         // ----------------------------------------------------------------------
@@ -62,7 +62,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
                 // only in Kind therefore raises no event.
                 if (DateTime.Equals(godzinaOd, value)) return;
                 godzinaOd = value;
-                RaisePropertyChanged(ig.GodzinaOd); 
+                RaisePropertyChanged(ArgumentyZmian.GodzinaOd); 
             }
         }
         public DateTime GodzinaDo
@@ -72,7 +72,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (DateTime.Equals(godzinaDo, value)) return;
                 godzinaDo = value;
-                RaisePropertyChanged(ig.GodzinaDo); 
+                RaisePropertyChanged(ArgumentyZmian.GodzinaDo); 
             }
         }
         // ----------------------------------------------------------------------
@@ -88,7 +88,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
                 // Null equals null, but null and an empty string differ.
                 if (string.Equals(nazwaKolumny, value, StringComparison.Ordinal)) return;
                 nazwaKolumny = value;
-                RaisePropertyChanged(ig.NazwaKolumny); 
+                RaisePropertyChanged(ArgumentyZmian.NazwaKolumny); 
             }
         }
         // ----------------------------------------------------------------------
@@ -99,7 +99,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (sposobPorownania == value) return;
                 sposobPorownania = value;
-                RaisePropertyChanged(ig.SposobPorownania);
+                RaisePropertyChanged(ArgumentyZmian.SposobPorownania);
             }
         }
         // ----------------------------------------------------------------------
@@ -110,7 +110,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (zwiekszajZnaki == value) return;
                 zwiekszajZnaki = value;
-                RaisePropertyChanged(ig.ZwiekszajZnaki);
+                RaisePropertyChanged(ArgumentyZmian.ZwiekszajZnaki);
             }
         }
         // ----------------------------------------------------------------------
@@ -126,7 +126,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (string.Equals(wartosc, value, StringComparison.Ordinal)) return;
                 wartosc = value;
-                RaisePropertyChanged(ig.OczekiwanaWartosc);
+                RaisePropertyChanged(ArgumentyZmian.OczekiwanaWartosc);
             }
         }
         // ----------------------------------------------------------------------
@@ -141,7 +141,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (liczbaPunktow == value) return;
                 liczbaPunktow = value;
-                RaisePropertyChanged(ig.LiczbaPunktow);
+                RaisePropertyChanged(ArgumentyZmian.LiczbaPunktow);
             }
         }
         #region INotify

@@ -31,7 +31,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
                 // Null and an empty string count as different values.
                 if (string.Equals(pole, value, StringComparison.Ordinal)) return;
                 pole = value;
-                RaisePropertyChanged(ig.Pole);
+                RaisePropertyChanged(ArgumentyZmian.Pole);
             }
         }
         public string WartoscPoprzednia
@@ -41,7 +41,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (string.Equals(wartoscPoprzednia, value, StringComparison.Ordinal)) return;
                 wartoscPoprzednia = value;
-                RaisePropertyChanged(ig.WartoscPoprzednia);
+                RaisePropertyChanged(ArgumentyZmian.WartoscPoprzednia);
             }
         }
         public string WartoscObecna
@@ -51,7 +51,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (string.Equals(wartoscObecna, value, StringComparison.Ordinal)) return;
                 wartoscObecna = value;
-                RaisePropertyChanged(ig.WartoscObecna);
+                RaisePropertyChanged(ArgumentyZmian.WartoscObecna);
             }
         }
         #region INotify

@@ -29,7 +29,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
             {
                 if (idPozycji == value) return;
                 idPozycji = value;
-                RaisePropertyChanged(ig.IdPozycji);
+                RaisePropertyChanged(ArgumentyZmian.IdPozycji);
             }
         }
         // ----------------------------------------------------------------------
@@ -42,7 +42,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN
                 // the event, while items added through Dodaj never do.
                 if (Equals(rozbieznosci, value)) return;
                 rozbieznosci = value;
-                RaisePropertyChanged(ig.Rozbieznosci);
+                RaisePropertyChanged(ArgumentyZmian.Rozbieznosci);
             }
         }
         // ----------------------------------------------------------------------

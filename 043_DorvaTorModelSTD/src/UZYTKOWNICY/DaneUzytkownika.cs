@@ -33,7 +33,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (_id == value) return;
                 _id = value;
-                OnPropertyChanged(ig.ID);
+                OnPropertyChanged(ArgumentyZmian.ID);
             }
         }
 
@@ -44,7 +44,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (string.Equals(_login, value)) return;
                 _login = value;
-                OnPropertyChanged(ig.Login);
+                OnPropertyChanged(ArgumentyZmian.Login);
             }
         }
 
@@ -55,7 +55,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (string.Equals(_imie, value)) return;
                 _imie = value;
-                OnPropertyChanged(ig.Imie);
+                OnPropertyChanged(ArgumentyZmian.Imie);
             }
         }
 
@@ -66,7 +66,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (string.Equals(_nazwisko, value)) return;
                 _nazwisko = value;
-                OnPropertyChanged(ig.Nazwisko);
+                OnPropertyChanged(ArgumentyZmian.Nazwisko);
             }
         }
 

@@ -45,7 +45,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 if (_id == value) return;
 
                 _id = value;
-                OnPropertyChanged(ig.Id);
+                OnPropertyChanged(ArgumentyZmian.Id);
             }
         }
 
@@ -58,7 +58,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 if (string.Equals(_nazwaUprawnienia, value)) return;
 
                 _nazwaUprawnienia = value;
-                OnPropertyChanged(ig.NazwaUprawnienia);
+                OnPropertyChanged(ArgumentyZmian.NazwaUprawnienia);
             }
         }
 
@@ -71,7 +71,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 if (string.Equals(_nazwamodulu, value)) return;
 
                 _nazwamodulu = value;
-                OnPropertyChanged(ig.Nazwamodulu);
+                OnPropertyChanged(ArgumentyZmian.Nazwamodulu);
             }
         }
 
@@ -84,7 +84,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 if (string.Equals(_nazwa, value)) return;
 
                 _nazwa = value;
-                OnPropertyChanged(ig.Nazwa);
+                OnPropertyChanged(ArgumentyZmian.Nazwa);
             }
         }
 
@@ -96,7 +96,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 if (string.Equals(_opis, value)) return;
 
                 _opis = value;
-                OnPropertyChanged(ig.Opis);
+                OnPropertyChanged(ArgumentyZmian.Opis);
             }
         }
 
@@ -110,7 +110,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 if (_czyAktywna == value)
                     return;
                 _czyAktywna = value;
-                OnPropertyChanged(ig.CzyAktywny);
+                OnPropertyChanged(ArgumentyZmian.CzyAktywny);
             }
         }
         /// <summary>

@@ -28,7 +28,7 @@ namespace DorvaTor.ModelSTD.WYDANIA
                 if ((this._id != value))
                 {
                     this._id = value;
-                    this.OnPropertyChanged(ig.Id);
+                    this.OnPropertyChanged(ArgumentyZmian.Id);
                 }
             }
         }
@@ -44,7 +44,7 @@ namespace DorvaTor.ModelSTD.WYDANIA
                 if ((this._idUzytkownika != value))
                 {
                     this._idUzytkownika = value;
-                    this.OnPropertyChanged(ig.IdUzytkownika);
+                    this.OnPropertyChanged(ArgumentyZmian.IdUzytkownika);
                 }
             }
         }
@@ -62,7 +62,7 @@ namespace DorvaTor.ModelSTD.WYDANIA
                 if (((string.Equals(this._klucz, value, System.StringComparison.Ordinal) == false)))
                 {
                     this._klucz = value;
-                    this.OnPropertyChanged(ig.Klucz);
+                    this.OnPropertyChanged(ArgumentyZmian.Klucz);
                 }
             }
         }
@@ -78,7 +78,7 @@ namespace DorvaTor.ModelSTD.WYDANIA
                 if (((string.Equals(this._identyfikatorUrzadzenia, value, System.StringComparison.Ordinal) == false)))
                 {
                     this._identyfikatorUrzadzenia = value;
-                    this.OnPropertyChanged(ig.IdentyfikatorUrzadzenia);
+                    this.OnPropertyChanged(ArgumentyZmian.IdentyfikatorUrzadzenia);
                 }
             }
         }
@@ -96,7 +96,7 @@ namespace DorvaTor.ModelSTD.WYDANIA
                 if ((this._dataZalogowania.Equals(value) == false))
                 {
                     this._dataZalogowania = value;
-                    this.OnPropertyChanged(ig.DataZalogowania);
+                    this.OnPropertyChanged(ArgumentyZmian.DataZalogowania);
                 }
             }
         }

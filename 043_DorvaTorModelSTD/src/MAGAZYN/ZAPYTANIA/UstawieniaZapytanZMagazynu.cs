@@ -33,7 +33,7 @@ namespace DorvaTor.ModelSTD.MAGAZYN.ZAPYTANIA
                 // items to the current list does not.
                 if (Equals(zapytania, value)) return;
                 zapytania = value;
-                RaisePropertyChanged(ig.Zapytania);
+                RaisePropertyChanged(ArgumentyZmian.Zapytania);
             }
         }
         // ----------------------------------------------------------------------

@@ -47,7 +47,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 nazwa = value;
-                OnPropertyChanged(ig.Nazwa);
+                OnPropertyChanged(ArgumentyZmian.Nazwa);
             }
         }
 
@@ -61,7 +61,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 kodKraju = value;
-                OnPropertyChanged(ig.KodKraju);
+                OnPropertyChanged(ArgumentyZmian.KodKraju);
             }
         }
 
@@ -75,7 +75,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 kodPocztowy = value;
-                OnPropertyChanged(ig.KodPocztowy);
+                OnPropertyChanged(ArgumentyZmian.KodPocztowy);
             }
         }
 
@@ -89,7 +89,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 miasto = value;
-                OnPropertyChanged(ig.Miasto);
+                OnPropertyChanged(ArgumentyZmian.Miasto);
             }
         }
 
@@ -103,7 +103,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 ulica = value;
-                OnPropertyChanged(ig.Ulica);
+                OnPropertyChanged(ArgumentyZmian.Ulica);
             }
         }
 
@@ -117,7 +117,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 numerDomu = value;
-                OnPropertyChanged(ig.NumerDomu);
+                OnPropertyChanged(ArgumentyZmian.NumerDomu);
             }
         }
 
@@ -131,7 +131,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 numerLokalu = value;
-                OnPropertyChanged(ig.NumerLokalu);
+                OnPropertyChanged(ArgumentyZmian.NumerLokalu);
             }
         }
 
@@ -145,7 +145,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 email = value;
-                OnPropertyChanged(ig.Email);
+                OnPropertyChanged(ArgumentyZmian.Email);
             }
         }
 
@@ -159,7 +159,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 telefon = value;
-                OnPropertyChanged(ig.Telefon);
+                OnPropertyChanged(ArgumentyZmian.Telefon);
             }
         }
 
@@ -173,7 +173,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 nazwisko = value;
-                OnPropertyChanged(ig.Nazwisko);
+                OnPropertyChanged(ArgumentyZmian.Nazwisko);
             }
         }
 

@@ -18,7 +18,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
     /// </summary>
     public class ListZwrotnyDhl : RekordNadaniaBase, IZapytanieHistorii
     {
-        private void dqt(System.ComponentModel.PropertyChangedEventArgs eventArgs)
+        private void ZglosZmiane(System.ComponentModel.PropertyChangedEventArgs eventArgs)
         {
             OnPropertyChanged(eventArgs);
         }
@@ -64,7 +64,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 nadawca = value;
-                dqt(ig.Nadawca);
+                ZglosZmiane(ArgumentyZmian.Nadawca);
             }
         }
 
@@ -78,7 +78,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 odbiorca = value;
-                dqt(ig.Odbiorca);
+                ZglosZmiane(ArgumentyZmian.Odbiorca);
             }
         }
 
@@ -92,7 +92,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 zamowienieKuriera = value;
-                dqt(ig.ZamowienieKuriera);
+                ZglosZmiane(ArgumentyZmian.ZamowienieKuriera);
             }
         }
 
@@ -106,7 +106,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 typUslugi = value;
-                dqt(ig.TypUslugi);
+                ZglosZmiane(ArgumentyZmian.TypUslugi);
             }
         }
 
@@ -122,7 +122,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 komentarz = value;
-                dqt(ig.Komentarz);
+                ZglosZmiane(ArgumentyZmian.Komentarz);
             }
         }
 
@@ -136,7 +136,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 formatEtykiety = value;
-                dqt(ig.FormatEtykiety);
+                ZglosZmiane(ArgumentyZmian.FormatEtykiety);
             }
         }
 
@@ -150,7 +150,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 zawartosc = value;
-                dqt(ig.Zawartosc);
+                ZglosZmiane(ArgumentyZmian.Zawartosc);
             }
         }
 
@@ -166,7 +166,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 podpaczki = value;
-                dqt(ig.Podpaczki);
+                ZglosZmiane(ArgumentyZmian.Podpaczki);
             }
         }
 
@@ -180,7 +180,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 numerListuPierwotnego = value;
-                dqt(ig.NumerListuPierwotnego);
+                ZglosZmiane(ArgumentyZmian.NumerListuPierwotnego);
             }
         }
 
@@ -194,7 +194,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 numerReferencyjny = value;
-                dqt(ig.NumerReferencyjny);
+                ZglosZmiane(ArgumentyZmian.NumerReferencyjny);
             }
         }
 
@@ -208,7 +208,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 mpk = value;
-                dqt(ig.Mpk);
+                ZglosZmiane(ArgumentyZmian.Mpk);
             }
         }
 
@@ -224,7 +224,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 dataWygasniecia = value;
-                dqt(ig.DataWygasniecia);
+                ZglosZmiane(ArgumentyZmian.DataWygasniecia);
             }
         }
 

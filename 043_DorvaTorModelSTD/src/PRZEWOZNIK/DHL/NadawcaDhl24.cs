@@ -45,7 +45,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 nazwa = value;
-                OnPropertyChanged(ig.Nazwa);
+                OnPropertyChanged(ArgumentyZmian.Nazwa);
             }
         }
 
@@ -59,7 +59,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 kodPocztowy = value;
-                OnPropertyChanged(ig.KodPocztowy);
+                OnPropertyChanged(ArgumentyZmian.KodPocztowy);
             }
         }
 
@@ -73,7 +73,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 miasto = value;
-                OnPropertyChanged(ig.Miasto);
+                OnPropertyChanged(ArgumentyZmian.Miasto);
             }
         }
 
@@ -87,7 +87,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 ulica = value;
-                OnPropertyChanged(ig.Ulica);
+                OnPropertyChanged(ArgumentyZmian.Ulica);
             }
         }
 
@@ -101,7 +101,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 numerDomu = value;
-                OnPropertyChanged(ig.NumerDomu);
+                OnPropertyChanged(ArgumentyZmian.NumerDomu);
             }
         }
 
@@ -115,7 +115,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 numerLokalu = value;
-                OnPropertyChanged(ig.NumerLokalu);
+                OnPropertyChanged(ArgumentyZmian.NumerLokalu);
             }
         }
 
@@ -129,7 +129,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 nazwisko = value;
-                OnPropertyChanged(ig.Nazwisko);
+                OnPropertyChanged(ArgumentyZmian.Nazwisko);
             }
         }
 
@@ -143,7 +143,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 email = value;
-                OnPropertyChanged(ig.Email);
+                OnPropertyChanged(ArgumentyZmian.Email);
             }
         }
 
@@ -157,7 +157,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.DHL
                     return;
                 }
                 telefon = value;
-                OnPropertyChanged(ig.Telefon);
+                OnPropertyChanged(ArgumentyZmian.Telefon);
             }
         }
 

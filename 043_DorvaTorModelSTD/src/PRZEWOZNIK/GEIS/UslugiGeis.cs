@@ -29,7 +29,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 // The field is assigned before notifying, so a handler that reads the property
                 // sees the new value.
                 _skanPod = value;
-                OnPropertyChanged(ig.SkanPod);
+                OnPropertyChanged(ArgumentyZmian.SkanPod);
             }
         }
 
@@ -49,7 +49,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 // property here.
                 if (string.Equals(_skanPodEmail, value)) return;
                 _skanPodEmail = value;
-                OnPropertyChanged(ig.SkanPodEmail);
+                OnPropertyChanged(ArgumentyZmian.SkanPodEmail);
             }
         }
 
@@ -63,7 +63,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_potwierdzenieDostawy == value) return;
                 _potwierdzenieDostawy = value;
-                OnPropertyChanged(ig.PotwierdzenieDostawy);
+                OnPropertyChanged(ArgumentyZmian.PotwierdzenieDostawy);
             }
         }
 
@@ -80,7 +80,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_potwierdzenieDostawyTelEmail, value)) return;
                 _potwierdzenieDostawyTelEmail = value;
-                OnPropertyChanged(ig.PotwierdzenieDostawyTelEmail);
+                OnPropertyChanged(ArgumentyZmian.PotwierdzenieDostawyTelEmail);
             }
         }
 
@@ -94,7 +94,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_awizacjaUszkodzenia == value) return;
                 _awizacjaUszkodzenia = value;
-                OnPropertyChanged(ig.AwizacjaUszkodzenia);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaUszkodzenia);
             }
         }
 
@@ -107,7 +107,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_awizacjaUszkodzeniaTelEmail, value)) return;
                 _awizacjaUszkodzeniaTelEmail = value;
-                OnPropertyChanged(ig.AwizacjaUszkodzeniaTelEmail);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaUszkodzeniaTelEmail);
             }
         }
 
@@ -121,7 +121,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_awizacjaOpoznienia == value) return;
                 _awizacjaOpoznienia = value;
-                OnPropertyChanged(ig.AwizacjaOpoznienia);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaOpoznienia);
             }
         }
 
@@ -134,7 +134,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_awizacjaOpoznieniaTelEmail, value)) return;
                 _awizacjaOpoznieniaTelEmail = value;
-                OnPropertyChanged(ig.AwizacjaOpoznieniaTelEmail);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaOpoznieniaTelEmail);
             }
         }
 
@@ -148,7 +148,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_adresPrywatnyB2C == value) return;
                 _adresPrywatnyB2C = value;
-                OnPropertyChanged(ig.AdresPrywatnyB2C);
+                OnPropertyChanged(ArgumentyZmian.AdresPrywatnyB2C);
             }
         }
 
@@ -161,7 +161,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_adresPrywatnyB2CTel, value)) return;
                 _adresPrywatnyB2CTel = value;
-                OnPropertyChanged(ig.AdresPrywatnyB2CTel);
+                OnPropertyChanged(ArgumentyZmian.AdresPrywatnyB2CTel);
             }
         }
 
@@ -181,7 +181,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 // returns early, so no event is raised and the stored value keeps its old scale.
                 if (_kwotaPobrania == value) return;
                 _kwotaPobrania = value;
-                OnPropertyChanged(ig.KwotaPobrania);
+                OnPropertyChanged(ArgumentyZmian.KwotaPobrania);
             }
         }
 
@@ -198,7 +198,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_walutaPobrania, value)) return;
                 _walutaPobrania = value;
-                OnPropertyChanged(ig.WalutaPobrania);
+                OnPropertyChanged(ArgumentyZmian.WalutaPobrania);
             }
         }
 
@@ -211,7 +211,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_kodIdentyfikacyjnyPlatnosci, value)) return;
                 _kodIdentyfikacyjnyPlatnosci = value;
-                OnPropertyChanged(ig.KodIdentyfikacyjnyPlatnosci);
+                OnPropertyChanged(ArgumentyZmian.KodIdentyfikacyjnyPlatnosci);
             }
         }
 
@@ -224,7 +224,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_numerRachunkuBankowego, value)) return;
                 _numerRachunkuBankowego = value;
-                OnPropertyChanged(ig.NumerRachunkuBankowego);
+                OnPropertyChanged(ArgumentyZmian.NumerRachunkuBankowego);
             }
         }
 
@@ -237,7 +237,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_numerBic, value)) return;
                 _numerBic = value;
-                OnPropertyChanged(ig.NumerBic);
+                OnPropertyChanged(ArgumentyZmian.NumerBic);
             }
         }
 
@@ -251,7 +251,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_pobranieExpres == value) return;
                 _pobranieExpres = value;
-                OnPropertyChanged(ig.PobranieExpres);
+                OnPropertyChanged(ArgumentyZmian.PobranieExpres);
             }
         }
 
@@ -269,7 +269,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_kwotaUbezpieczenia == value) return;
                 _kwotaUbezpieczenia = value;
-                OnPropertyChanged(ig.KwotaUbezpieczenia);
+                OnPropertyChanged(ArgumentyZmian.KwotaUbezpieczenia);
             }
         }
 
@@ -285,7 +285,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_walutaUbezpieczenia, value)) return;
                 _walutaUbezpieczenia = value;
-                OnPropertyChanged(ig.WalutaUbezpieczenia);
+                OnPropertyChanged(ArgumentyZmian.WalutaUbezpieczenia);
             }
         }
 
@@ -303,7 +303,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_awizacjaTelefonicznaDostawy == value) return;
                 _awizacjaTelefonicznaDostawy = value;
-                OnPropertyChanged(ig.AwizacjaTelefonicznaDostawy);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaTelefonicznaDostawy);
             }
         }
 
@@ -316,7 +316,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_awizacjaTelefonicznaDostawyTel, value)) return;
                 _awizacjaTelefonicznaDostawyTel = value;
-                OnPropertyChanged(ig.AwizacjaTelefonicznaDostawyTel);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaTelefonicznaDostawyTel);
             }
         }
 
@@ -329,7 +329,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_awizacjaSmsDostawy == value) return;
                 _awizacjaSmsDostawy = value;
-                OnPropertyChanged(ig.AwizacjaSmsDostawy);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaSmsDostawy);
             }
         }
 
@@ -342,7 +342,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_awizacjaSmsDostawyTel, value)) return;
                 _awizacjaSmsDostawyTel = value;
-                OnPropertyChanged(ig.AwizacjaSmsDostawyTel);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaSmsDostawyTel);
             }
         }
 
@@ -358,7 +358,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_kodPunktuOdbioru, value)) return;
                 _kodPunktuOdbioru = value;
-                OnPropertyChanged(ig.KodPunktuOdbioru);
+                OnPropertyChanged(ArgumentyZmian.KodPunktuOdbioru);
             }
         }
 
@@ -371,7 +371,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_gwarantowanaDostawa == value) return;
                 _gwarantowanaDostawa = value;
-                OnPropertyChanged(ig.GwarantowanaDostawa);
+                OnPropertyChanged(ArgumentyZmian.GwarantowanaDostawa);
             }
         }
 
@@ -384,7 +384,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_gwarantowanaDostawaTelEmail, value)) return;
                 _gwarantowanaDostawaTelEmail = value;
-                OnPropertyChanged(ig.GwarantowanaDostawaTelEmail);
+                OnPropertyChanged(ArgumentyZmian.GwarantowanaDostawaTelEmail);
             }
         }
 
@@ -400,7 +400,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_dostawaDo12 == value) return;
                 _dostawaDo12 = value;
-                OnPropertyChanged(ig.DostawaDo12);
+                OnPropertyChanged(ArgumentyZmian.DostawaDo12);
             }
         }
 
@@ -413,7 +413,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_niestandard == value) return;
                 _niestandard = value;
-                OnPropertyChanged(ig.Niestandard);
+                OnPropertyChanged(ArgumentyZmian.Niestandard);
             }
         }
 
@@ -426,7 +426,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_vdl == value) return;
                 _vdl = value;
-                OnPropertyChanged(ig.Vdl);
+                OnPropertyChanged(ArgumentyZmian.Vdl);
             }
         }
 
@@ -439,7 +439,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_wniesienieB2CB2P == value) return;
                 _wniesienieB2CB2P = value;
-                OnPropertyChanged(ig.WniesienieB2CB2p);
+                OnPropertyChanged(ArgumentyZmian.WniesienieB2CB2p);
             }
         }
 
@@ -452,7 +452,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_usuwanieUrzadzenB2CB2S == value) return;
                 _usuwanieUrzadzenB2CB2S = value;
-                OnPropertyChanged(ig.UsuwanieUrzadzenB2CB2S);
+                OnPropertyChanged(ArgumentyZmian.UsuwanieUrzadzenB2CB2S);
             }
         }
 
@@ -465,7 +465,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_gwarantowaneDostawyDGR == value) return;
                 _gwarantowaneDostawyDGR = value;
-                OnPropertyChanged(ig.GwarantowaneDostawyDGR);
+                OnPropertyChanged(ArgumentyZmian.GwarantowaneDostawyDGR);
             }
         }
 
@@ -478,7 +478,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_telefonPrzyProblemieDPC == value) return;
                 _telefonPrzyProblemieDPC = value;
-                OnPropertyChanged(ig.TelefonPrzyProblemieDPC);
+                OnPropertyChanged(ArgumentyZmian.TelefonPrzyProblemieDPC);
             }
         }
 
@@ -491,7 +491,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_terminDostawyDTR == value) return;
                 _terminDostawyDTR = value;
-                OnPropertyChanged(ig.TerminDostawyDTR);
+                OnPropertyChanged(ArgumentyZmian.TerminDostawyDTR);
             }
         }
 
@@ -504,7 +504,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_dokumentyElektroniczneEDL == value) return;
                 _dokumentyElektroniczneEDL = value;
-                OnPropertyChanged(ig.DokumentyElektroniczneEDL);
+                OnPropertyChanged(ArgumentyZmian.DokumentyElektroniczneEDL);
             }
         }
 
@@ -517,7 +517,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_emailOdbiorcyEMA == value) return;
                 _emailOdbiorcyEMA = value;
-                OnPropertyChanged(ig.EmailOdbiorcyEMA);
+                OnPropertyChanged(ArgumentyZmian.EmailOdbiorcyEMA);
             }
         }
 
@@ -530,7 +530,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_placiOdbiorcaEXW == value) return;
                 _placiOdbiorcaEXW = value;
-                OnPropertyChanged(ig.PlaciOdbiorcaEXW);
+                OnPropertyChanged(ArgumentyZmian.PlaciOdbiorcaEXW);
             }
         }
 
@@ -543,7 +543,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_ustalonyTerminFIX == value) return;
                 _ustalonyTerminFIX = value;
-                OnPropertyChanged(ig.UstalonyTerminFIX);
+                OnPropertyChanged(ArgumentyZmian.UstalonyTerminFIX);
             }
         }
 
@@ -556,7 +556,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_instalacjaINS == value) return;
                 _instalacjaINS = value;
-                OnPropertyChanged(ig.InstalacjaINS);
+                OnPropertyChanged(ArgumentyZmian.InstalacjaINS);
             }
         }
 
@@ -569,7 +569,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_osobnyOdbiorOSO == value) return;
                 _osobnyOdbiorOSO = value;
-                OnPropertyChanged(ig.OsobnyOdbiorOSO);
+                OnPropertyChanged(ArgumentyZmian.OsobnyOdbiorOSO);
             }
         }
 
@@ -582,7 +582,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_awizacjaTelefonicznaPHO == value) return;
                 _awizacjaTelefonicznaPHO = value;
-                OnPropertyChanged(ig.AwizacjaTelefonicznaPHO);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaTelefonicznaPHO);
             }
         }
 
@@ -599,7 +599,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_awizacjaTelefonicznaPHOTelefon, value)) return;
                 _awizacjaTelefonicznaPHOTelefon = value;
-                OnPropertyChanged(ig.AwizacjaTelefonicznaPHOTelefon);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaTelefonicznaPHOTelefon);
             }
         }
 
@@ -612,7 +612,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_rezerwacjaOknaCzasowegoRCO == value) return;
                 _rezerwacjaOknaCzasowegoRCO = value;
-                OnPropertyChanged(ig.RezerwacjaOknaCzasowegoRCO);
+                OnPropertyChanged(ArgumentyZmian.RezerwacjaOknaCzasowegoRCO);
             }
         }
 
@@ -625,7 +625,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_ponownaDostawaRDL == value) return;
                 _ponownaDostawaRDL = value;
-                OnPropertyChanged(ig.PonownaDostawaRDL);
+                OnPropertyChanged(ArgumentyZmian.PonownaDostawaRDL);
             }
         }
 
@@ -638,7 +638,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_dostawaVip == value) return;
                 _dostawaVip = value;
-                OnPropertyChanged(ig.DostawaVIP);
+                OnPropertyChanged(ArgumentyZmian.DostawaVIP);
             }
         }
 
@@ -651,7 +651,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_umowaZPowrotemVsm == value) return;
                 _umowaZPowrotemVsm = value;
-                OnPropertyChanged(ig.UmowaZPowrotemVSM);
+                OnPropertyChanged(ArgumentyZmian.UmowaZPowrotemVSM);
             }
         }
 
@@ -668,7 +668,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_homeDeliveryStandardHds == value) return;
                 _homeDeliveryStandardHds = value;
-                OnPropertyChanged(ig.HomeDeliveryStandardHDS);
+                OnPropertyChanged(ArgumentyZmian.HomeDeliveryStandardHDS);
             }
         }
 
@@ -681,7 +681,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_homeDeliveryStandardHdsTel, value)) return;
                 _homeDeliveryStandardHdsTel = value;
-                OnPropertyChanged(ig.HomeDeliveryStandardHDSTel);
+                OnPropertyChanged(ArgumentyZmian.HomeDeliveryStandardHDSTel);
             }
         }
 
@@ -694,7 +694,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_homeDeliveryPremiumHdp == value) return;
                 _homeDeliveryPremiumHdp = value;
-                OnPropertyChanged(ig.HomeDeliveryPremiumHDP);
+                OnPropertyChanged(ArgumentyZmian.HomeDeliveryPremiumHDP);
             }
         }
 
@@ -707,7 +707,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (string.Equals(_homeDeliveryPremiumHdpTel, value)) return;
                 _homeDeliveryPremiumHdpTel = value;
-                OnPropertyChanged(ig.HomeDeliveryPremiumHDPTel);
+                OnPropertyChanged(ArgumentyZmian.HomeDeliveryPremiumHDPTel);
             }
         }
 
@@ -723,7 +723,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (_awizacjaTelefonicznaODostawieTylkoDlaOdbiorcy == value) return;
                 _awizacjaTelefonicznaODostawieTylkoDlaOdbiorcy = value;
-                OnPropertyChanged(ig.AwizacjaTelefonicznaODostawieTylkoDlaOdbiorcy);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaTelefonicznaODostawieTylkoDlaOdbiorcy);
             }
         }
 

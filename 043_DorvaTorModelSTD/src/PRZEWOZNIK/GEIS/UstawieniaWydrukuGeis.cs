@@ -36,7 +36,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (this.rozdzielczoscEtykiety == value) return;
                 this.rozdzielczoscEtykiety = value;
-                OnPropertyChanged(ig.RozdzielczoscEtykiety);
+                OnPropertyChanged(ArgumentyZmian.RozdzielczoscEtykiety);
             }
         }
 
@@ -49,7 +49,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (this.formatEtykiety == value) return;
                 this.formatEtykiety = value;
-                OnPropertyChanged(ig.FormatEtykiety);
+                OnPropertyChanged(ArgumentyZmian.FormatEtykiety);
             }
         }
 
@@ -62,7 +62,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
             {
                 if (this.pozycjaEtykiety == value) return;
                 this.pozycjaEtykiety = value;
-                OnPropertyChanged(ig.PozycjaEtykiety);
+                OnPropertyChanged(ArgumentyZmian.PozycjaEtykiety);
             }
         }
 

@@ -19,7 +19,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
                     return;
 
                 login = value;
-                OnPropertyChanged(ig.Login);
+                OnPropertyChanged(ArgumentyZmian.Login);
             }
         }
 
@@ -39,7 +39,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
                     return;
 
                 haslo = value;
-                OnPropertyChanged(ig.Haslo);
+                OnPropertyChanged(ArgumentyZmian.Haslo);
             }
         }
 
@@ -63,7 +63,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
                     return;
 
                 daneNadawcy = value;
-                OnPropertyChanged(ig.DaneNadawcy);
+                OnPropertyChanged(ArgumentyZmian.DaneNadawcy);
             }
         }
 

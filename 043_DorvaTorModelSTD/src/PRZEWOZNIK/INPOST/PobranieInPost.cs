@@ -20,7 +20,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
                 // raises no notification.
                 if (decimal.Equals(_kwota, value)) return;
                 _kwota = value;
-                OnPropertyChanged(ig.Kwota);
+                OnPropertyChanged(ArgumentyZmian.Kwota);
             }
         }
 
@@ -32,7 +32,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (decimal.Equals(_numerKonta, value)) return;
                 _numerKonta = value;
-                OnPropertyChanged(ig.NumerKonta);
+                OnPropertyChanged(ArgumentyZmian.NumerKonta);
             }
         }
         public PobranieInPost() { }

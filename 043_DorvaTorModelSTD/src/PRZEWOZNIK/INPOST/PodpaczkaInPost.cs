@@ -22,7 +22,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
                 // and raise a notification.
                 if (string.Equals(_numer, value, StringComparison.Ordinal)) return;
                 _numer = value;
-                OnPropertyChanged(ig.Numer);
+                OnPropertyChanged(ArgumentyZmian.Numer);
             }
         }
 
@@ -35,7 +35,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_rodzaj == value) return;
                 _rodzaj = value;
-                OnPropertyChanged(ig.Rodzaj);
+                OnPropertyChanged(ArgumentyZmian.Rodzaj);
             }
         }
 
@@ -48,7 +48,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (decimal.Equals(_waga, value)) return;
                 _waga = value;
-                OnPropertyChanged(ig.Waga);
+                OnPropertyChanged(ArgumentyZmian.Waga);
             }
         }
 
@@ -60,7 +60,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (decimal.Equals(_dlugosc, value)) return;
                 _dlugosc = value;
-                OnPropertyChanged(ig.Dlugosc);
+                OnPropertyChanged(ArgumentyZmian.Dlugosc);
             }
         }
 
@@ -72,7 +72,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (decimal.Equals(_szerokosc, value)) return;
                 _szerokosc = value;
-                OnPropertyChanged(ig.Szerokosc);
+                OnPropertyChanged(ArgumentyZmian.Szerokosc);
             }
         }
 
@@ -84,7 +84,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (decimal.Equals(_wysokosc, value)) return;
                 _wysokosc = value;
-                OnPropertyChanged(ig.Wysokosc);
+                OnPropertyChanged(ArgumentyZmian.Wysokosc);
             }
         }
 
@@ -96,7 +96,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_czyNst == value) return;
                 _czyNst = value;
-                OnPropertyChanged(ig.CzyNiestandardowa);
+                OnPropertyChanged(ArgumentyZmian.CzyNiestandardowa);
             }
         }
 
@@ -108,7 +108,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_id == value) return;
                 _id = value;
-                OnPropertyChanged(ig.ID);
+                OnPropertyChanged(ArgumentyZmian.ID);
             }
         }
 
@@ -120,7 +120,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_idListu == value) return;
                 _idListu = value;
-                OnPropertyChanged(ig.IdListu);
+                OnPropertyChanged(ArgumentyZmian.IdListu);
             }
         }
 
@@ -132,7 +132,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_idHist == value) return;
                 _idHist = value;
-                OnPropertyChanged(ig.IdHistorii);
+                OnPropertyChanged(ArgumentyZmian.IdHistorii);
             }
         }
 

@@ -18,7 +18,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
                 if (_typ == value) return;
 
                 _typ = value;
-                OnPropertyChanged(ig.Typ);
+                OnPropertyChanged(ArgumentyZmian.Typ);
             }
         }
 

@@ -18,7 +18,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_id == value) return;
                 _id = value;
-                OnPropertyChanged(ig.ID);
+                OnPropertyChanged(ArgumentyZmian.ID);
             }
         }
 
@@ -32,7 +32,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
                 // notification.
                 if (string.Equals(_nazwa, value)) return;
                 _nazwa = value;
-                OnPropertyChanged(ig.Nazwa);
+                OnPropertyChanged(ArgumentyZmian.Nazwa);
             }
         }
 

@@ -19,7 +19,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
                 // reassigning the same flag does not refresh bindings.
                 if (_doreczenieNSobote == value) return;
                 _doreczenieNSobote = value;
-                OnPropertyChanged(ig.DoreczenieNaSobote);
+                OnPropertyChanged(ArgumentyZmian.DoreczenieNaSobote);
             }
         }
 
@@ -31,7 +31,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_serwisEmail == value) return;
                 _serwisEmail = value;
-                OnPropertyChanged(ig.SerwisEmail);
+                OnPropertyChanged(ArgumentyZmian.SerwisEmail);
             }
         }
 
@@ -43,7 +43,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_serwisSms == value) return;
                 _serwisSms = value;
-                OnPropertyChanged(ig.SerwisSms);
+                OnPropertyChanged(ArgumentyZmian.SerwisSms);
             }
         }
 
@@ -55,7 +55,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_zwrotDokuementow == value) return;
                 _zwrotDokuementow = value;
-                OnPropertyChanged(ig.ZwrotDokumentow);
+                OnPropertyChanged(ArgumentyZmian.ZwrotDokumentow);
             }
         }
 

@@ -27,8 +27,8 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
                 if (Object.Equals(_konta, value)) return;
                 _konta = value;
                 // IloscKont is derived from Konta, so it is announced with it.
-                OnPropertyChanged(ig.IloscKont);
-                OnPropertyChanged(ig.Konta);
+                OnPropertyChanged(ArgumentyZmian.IloscKont);
+                OnPropertyChanged(ArgumentyZmian.Konta);
             }
         }
 

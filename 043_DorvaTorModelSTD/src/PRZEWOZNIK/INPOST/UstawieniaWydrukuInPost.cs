@@ -27,7 +27,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_wysylajNaDrukarkeDPP == value) return;
                 _wysylajNaDrukarkeDPP = value;
-                OnPropertyChanged(ig.WysylajDppNaDrukarke);
+                OnPropertyChanged(ArgumentyZmian.WysylajDppNaDrukarke);
             }
         }
         private string _drukarkaDPP;
@@ -40,7 +40,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
                 // raises a notification.
                 if (string.Equals(_drukarkaDPP, value)) return;
                 _drukarkaDPP = value;
-                OnPropertyChanged(ig.DrukarkaDpp);
+                OnPropertyChanged(ArgumentyZmian.DrukarkaDpp);
             }
         }
         /// <summary>
@@ -54,7 +54,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_liczbaKopiiDPP == value) return;
                 _liczbaKopiiDPP = value;
-                OnPropertyChanged(ig.LiczbaKopiiDpp);
+                OnPropertyChanged(ArgumentyZmian.LiczbaKopiiDpp);
             }
         }
 
@@ -66,7 +66,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_drukujEtykietyPrzyEksporcie == value) return;
                 _drukujEtykietyPrzyEksporcie = value;
-                OnPropertyChanged(ig.DrukujEtykietyPrzyEksporcie);
+                OnPropertyChanged(ArgumentyZmian.DrukujEtykietyPrzyEksporcie);
             }
         }
         /// <summary>
@@ -81,7 +81,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_drukujEtykietyWJadnymPliku == value) return;
                 _drukujEtykietyWJadnymPliku = value;
-                OnPropertyChanged(ig.DrukujEtykietyWJadnymPliku);
+                OnPropertyChanged(ArgumentyZmian.DrukujEtykietyWJadnymPliku);
             }
         }
 
@@ -93,7 +93,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_wysylajEtykieteNaDrukarke == value) return;
                 _wysylajEtykieteNaDrukarke = value;
-                OnPropertyChanged(ig.WysylajEtykieteNaDrukarke);
+                OnPropertyChanged(ArgumentyZmian.WysylajEtykieteNaDrukarke);
             }
         }
         private string _drukarkaEtykiet;
@@ -104,7 +104,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (string.Equals(_drukarkaEtykiet, value)) return;
                 _drukarkaEtykiet = value;
-                OnPropertyChanged(ig.DrukarkaEtykiet);
+                OnPropertyChanged(ArgumentyZmian.DrukarkaEtykiet);
             }
         }
 
@@ -120,7 +120,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (string.Equals(_drukarkaEtykietZbiorczych, value)) return;
                 _drukarkaEtykietZbiorczych = value;
-                OnPropertyChanged(ig.DrukarkaEtykietZbiorczych);
+                OnPropertyChanged(ArgumentyZmian.DrukarkaEtykietZbiorczych);
             }
         }
 
@@ -132,7 +132,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.INPOST
             {
                 if (_wysylajEtykietyZbiorczeNaDrukarke == value) return;
                 _wysylajEtykietyZbiorczeNaDrukarke = value;
-                OnPropertyChanged(ig.WysylajEtykietyZbiorczeNaDrukarke);
+                OnPropertyChanged(ArgumentyZmian.WysylajEtykietyZbiorczeNaDrukarke);
             }
         }
 

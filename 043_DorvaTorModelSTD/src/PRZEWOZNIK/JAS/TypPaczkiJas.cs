@@ -24,7 +24,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                     return;
 
                 this.id = value;
-                OnPropertyChanged(ig.Id);
+                OnPropertyChanged(ArgumentyZmian.Id);
             }
         }
 
@@ -43,7 +43,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                 if (string.Equals(nazwa, value, System.StringComparison.Ordinal))
                     return;
                 this.nazwa = value;
-                OnPropertyChanged(ig.Nazwa);
+                OnPropertyChanged(ArgumentyZmian.Nazwa);
             }
         }
 

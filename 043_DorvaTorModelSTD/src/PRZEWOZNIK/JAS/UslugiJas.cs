@@ -21,7 +21,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                 if (awizacjaDostawy == value)
                     return;
                 awizacjaDostawy = value;
-                OnPropertyChanged(ig.AwizacjaDostawy);
+                OnPropertyChanged(ArgumentyZmian.AwizacjaDostawy);
             }
         }
 
@@ -38,7 +38,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                 if (powiadomieniaEmail == value)
                     return;
                 powiadomieniaEmail = value;
-                OnPropertyChanged(ig.PowiadomieniaEmail);
+                OnPropertyChanged(ArgumentyZmian.PowiadomieniaEmail);
             }
         }
 
@@ -55,7 +55,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                 if (powiadomienieSms == value)
                     return;
                 powiadomienieSms = value;
-                OnPropertyChanged(ig.PowiadomienieSms);
+                OnPropertyChanged(ArgumentyZmian.PowiadomienieSms);
             }
         }
 
@@ -75,7 +75,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                 if (liczbaPaletDoZwrotu == value)
                     return;
                 liczbaPaletDoZwrotu = value;
-                OnPropertyChanged(ig.LiczbaPaletDoZwrotu);
+                OnPropertyChanged(ArgumentyZmian.LiczbaPaletDoZwrotu);
             }
         }
 
@@ -92,7 +92,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                 if (zwrotPotwierdzonegoListu == value)
                     return;
                 zwrotPotwierdzonegoListu = value;
-                OnPropertyChanged(ig.ZwrotPotwierdzonegoListu);
+                OnPropertyChanged(ArgumentyZmian.ZwrotPotwierdzonegoListu);
 
             }
         }
@@ -114,7 +114,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                     return;
 
                 zwrotDokumentow = value;
-                OnPropertyChanged(ig.ZwrotDokumentow);
+                OnPropertyChanged(ArgumentyZmian.ZwrotDokumentow);
             }
         }
 

@@ -43,7 +43,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                     return;
 
                 formatEtykiety = value;
-                OnPropertyChanged(ig.FormatEtykiety);
+                OnPropertyChanged(ArgumentyZmian.FormatEtykiety);
             }
         }
 
@@ -63,7 +63,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                     return;
 
                 drukujEtykiete2 = value;
-                OnPropertyChanged(ig.DrukujEtykiete2);
+                OnPropertyChanged(ArgumentyZmian.DrukujEtykiete2);
             }
         }
 
@@ -81,7 +81,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                     return;
 
                 formatEtykiety2 = value;
-                OnPropertyChanged(ig.FormatEtykiety2);
+                OnPropertyChanged(ArgumentyZmian.FormatEtykiety2);
             }
         }
 
@@ -98,7 +98,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                     return;
 
                 wysylajEtykiete2DoDrukarki = value;
-                OnPropertyChanged(ig.WysylajEtykiete2DoDrukarki);
+                OnPropertyChanged(ArgumentyZmian.WysylajEtykiete2DoDrukarki);
             }
         }
 
@@ -118,7 +118,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                     return;
                 nazwaDrukarkiEtykiety2 = value;
 
-                OnPropertyChanged(ig.NazwaDrukarkiEtykiety2);
+                OnPropertyChanged(ArgumentyZmian.NazwaDrukarkiEtykiety2);
             }
         }
 

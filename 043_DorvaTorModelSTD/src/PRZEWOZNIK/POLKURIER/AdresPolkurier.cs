@@ -31,7 +31,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
                 // change of case, or between null and an empty string, does notify.
                 if (string.Equals(_nazwaFirmy, value, StringComparison.Ordinal)) return;
                 _nazwaFirmy = value;
-                OnPropertyChanged(ig.NazwaFirmy);
+                OnPropertyChanged(ArgumentyZmian.NazwaFirmy);
             }
         }
 
@@ -42,7 +42,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             {
                 if (string.Equals(_osoba, value, StringComparison.Ordinal)) return;
                 _osoba = value;
-                OnPropertyChanged(ig.Osoba);
+                OnPropertyChanged(ArgumentyZmian.Osoba);
             }
         }
 
@@ -53,7 +53,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             {
                 if (string.Equals(_ulica, value, StringComparison.Ordinal)) return;
                 _ulica = value;
-                OnPropertyChanged(ig.Ulica);
+                OnPropertyChanged(ArgumentyZmian.Ulica);
             }
         }
 
@@ -64,7 +64,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             {
                 if (string.Equals(_numerDomu, value, StringComparison.Ordinal)) return;
                 _numerDomu = value;
-                OnPropertyChanged(ig.NumerDomu);
+                OnPropertyChanged(ArgumentyZmian.NumerDomu);
             }
         }
 
@@ -75,7 +75,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             {
                 if (string.Equals(_numerLokalu, value, StringComparison.Ordinal)) return;
                 _numerLokalu = value;
-                OnPropertyChanged(ig.NumerLokalu);
+                OnPropertyChanged(ArgumentyZmian.NumerLokalu);
             }
         }
 
@@ -86,7 +86,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             {
                 if (string.Equals(_kodPocztowy, value, StringComparison.Ordinal)) return;
                 _kodPocztowy = value;
-                OnPropertyChanged(ig.KodPocztowy);
+                OnPropertyChanged(ArgumentyZmian.KodPocztowy);
             }
         }
 
@@ -97,7 +97,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             {
                 if (string.Equals(_miasto, value, StringComparison.Ordinal)) return;
                 _miasto = value;
-                OnPropertyChanged(ig.Miasto);
+                OnPropertyChanged(ArgumentyZmian.Miasto);
             }
         }
 
@@ -108,7 +108,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             {
                 if (string.Equals(_email, value, StringComparison.Ordinal)) return;
                 _email = value;
-                OnPropertyChanged(ig.Email);
+                OnPropertyChanged(ArgumentyZmian.Email);
             }
         }
 
@@ -119,7 +119,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             {
                 if (string.Equals(_telefon, value, StringComparison.Ordinal)) return;
                 _telefon = value;
-                OnPropertyChanged(ig.Telefon);
+                OnPropertyChanged(ArgumentyZmian.Telefon);
             }
         }
 
@@ -130,7 +130,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             {
                 if (string.Equals(_kodKraju, value, StringComparison.Ordinal)) return;
                 _kodKraju = value;
-                OnPropertyChanged(ig.KodKraju);
+                OnPropertyChanged(ArgumentyZmian.KodKraju);
             }
         }
 
@@ -141,7 +141,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.POLKURIER
             {
                 if (string.Equals(_kodPunktu, value, StringComparison.Ordinal)) return;
                 _kodPunktu = value;
-                OnPropertyChanged(ig.KodPunktu);
+                OnPropertyChanged(ArgumentyZmian.KodPunktu);
             }
         }
 

@@ -29,7 +29,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (Equals(konta, value))
                     return;
                 konta = value;
-                OnPropertyChanged(ig.Konta);
+                OnPropertyChanged(ArgumentyZmian.Konta);
             }
         }
         /// <summary>

@@ -40,7 +40,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(nazwaSkrocona, value, StringComparison.Ordinal))
                     return;
                 nazwaSkrocona = value;
-                OnPropertyChanged(ig.NazwaSkrocona);
+                OnPropertyChanged(ArgumentyZmian.NazwaSkrocona);
             }
         }
         public string Nazwa
@@ -55,7 +55,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(nazwa, value, StringComparison.Ordinal))
                     return;
                 nazwa = value;
-                OnPropertyChanged(ig.Nazwa);
+                OnPropertyChanged(ArgumentyZmian.Nazwa);
             }
         }
 
@@ -71,7 +71,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(kodKraju, value, StringComparison.Ordinal))
                     return;
                 kodKraju = value;
-                OnPropertyChanged(ig.KodKraju);
+                OnPropertyChanged(ArgumentyZmian.KodKraju);
             }
         }
 
@@ -87,7 +87,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(miasto, value, StringComparison.Ordinal))
                     return;
                 miasto = value;
-                OnPropertyChanged(ig.Miasto);
+                OnPropertyChanged(ArgumentyZmian.Miasto);
             }
         }
 
@@ -103,7 +103,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(kodPocztowy, value, StringComparison.Ordinal))
                     return;
                 kodPocztowy = value;
-                OnPropertyChanged(ig.KodPocztowy);
+                OnPropertyChanged(ArgumentyZmian.KodPocztowy);
             }
         }
 
@@ -119,7 +119,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(adres, value, StringComparison.Ordinal))
                     return;
                 adres = value;
-                OnPropertyChanged(ig.Adres);
+                OnPropertyChanged(ArgumentyZmian.Adres);
             }
         }
 
@@ -135,7 +135,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(osobaKontaktowa, value, StringComparison.Ordinal))
                     return;
                 osobaKontaktowa = value;
-                OnPropertyChanged(ig.OsobaKontaktowa);
+                OnPropertyChanged(ArgumentyZmian.OsobaKontaktowa);
             }
         }
 
@@ -151,7 +151,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(email, value, StringComparison.Ordinal))
                     return;
                 email = value;
-                OnPropertyChanged(ig.Email);
+                OnPropertyChanged(ArgumentyZmian.Email);
             }
         }
 
@@ -167,7 +167,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(telefon, value, StringComparison.Ordinal))
                     return;
                 telefon = value;
-                OnPropertyChanged(ig.Telefon);
+                OnPropertyChanged(ArgumentyZmian.Telefon);
             }
         }
 

@@ -58,7 +58,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (id == value)
                     return;
                 id = value;
-                OnPropertyChanged(ig.Id);
+                OnPropertyChanged(ArgumentyZmian.Id);
             }
         }
         public long IdHistorii
@@ -73,7 +73,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (idHistorii == value)
                     return;
                 idHistorii = value;
-                OnPropertyChanged(ig.IdHistorii);
+                OnPropertyChanged(ArgumentyZmian.IdHistorii);
             }
         }
         public int IdListu
@@ -88,7 +88,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (idListu == value)
                     return;
                 idListu = value;
-                OnPropertyChanged(ig.IdListu);
+                OnPropertyChanged(ArgumentyZmian.IdListu);
             }
         }
         public decimal Waga
@@ -103,7 +103,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (decimal.Equals(waga, value))
                     return;
                 waga = value;
-                OnPropertyChanged(ig.Waga);
+                OnPropertyChanged(ArgumentyZmian.Waga);
             }
         }
         public decimal Dlugosc
@@ -120,8 +120,8 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 dlugosc = value;
                 // Objetosc has no backing field, so every dimension setter announces it. That
                 // event fires before the dimension's own one, after the field is already updated.
-                OnPropertyChanged(ig.Objetosc);
-                OnPropertyChanged(ig.Dlugosc);
+                OnPropertyChanged(ArgumentyZmian.Objetosc);
+                OnPropertyChanged(ArgumentyZmian.Dlugosc);
             }
         }
         public decimal Szerokosc
@@ -136,8 +136,8 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (decimal.Equals(szerokosc, value))
                     return;
                 szerokosc = value;
-                OnPropertyChanged(ig.Objetosc);
-                OnPropertyChanged(ig.Szerokosc);
+                OnPropertyChanged(ArgumentyZmian.Objetosc);
+                OnPropertyChanged(ArgumentyZmian.Szerokosc);
             }
         }
         public decimal Wysokosc
@@ -152,8 +152,8 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (decimal.Equals(wysokosc, value))
                     return;
                 wysokosc = value;
-                OnPropertyChanged(ig.Objetosc);
-                OnPropertyChanged(ig.Wysokosc);
+                OnPropertyChanged(ArgumentyZmian.Objetosc);
+                OnPropertyChanged(ArgumentyZmian.Wysokosc);
             }
         }
         public string Opis
@@ -168,7 +168,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(opis, value, StringComparison.Ordinal))
                     return;
                 opis = value;
-                OnPropertyChanged(ig.Opis);
+                OnPropertyChanged(ArgumentyZmian.Opis);
             }
         }
 
@@ -189,7 +189,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (decimal.Equals(miejscPaletowych, value))
                     return;
                 miejscPaletowych = value;
-                OnPropertyChanged(ig.MiejscPaletowych);
+                OnPropertyChanged(ArgumentyZmian.MiejscPaletowych);
             }
         }
         public string WartoscWaluta
@@ -204,7 +204,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(wartoscWaluta, value, StringComparison.Ordinal))
                     return;
                 wartoscWaluta = value;
-                OnPropertyChanged(ig.WartoscWaluta);
+                OnPropertyChanged(ArgumentyZmian.WartoscWaluta);
             }
         }
         public decimal Wartosc
@@ -219,7 +219,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (decimal.Equals(wartosc, value))
                     return;
                 wartosc = value;
-                OnPropertyChanged(ig.Wartosc);
+                OnPropertyChanged(ArgumentyZmian.Wartosc);
             }
         }
         public int LiczbaOpakowan
@@ -234,7 +234,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (liczbaOpakowan == value)
                     return;
                 liczbaOpakowan = value;
-                OnPropertyChanged(ig.LiczbaOpakowan);
+                OnPropertyChanged(ArgumentyZmian.LiczbaOpakowan);
             }
         }
         public int LiczbaOpakowanZwrotnych
@@ -249,7 +249,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (liczbaOpakowanZwrotnych == value)
                     return;
                 liczbaOpakowanZwrotnych = value;
-                OnPropertyChanged(ig.LiczbaOpakowanZwrotnych);
+                OnPropertyChanged(ArgumentyZmian.LiczbaOpakowanZwrotnych);
             }
         }
         public string KodOpakowania
@@ -263,7 +263,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(kodOpakowania, value, StringComparison.Ordinal))
                     return;
                 kodOpakowania = value;
-                OnPropertyChanged(ig.KodOpakowania);
+                OnPropertyChanged(ArgumentyZmian.KodOpakowania);
             }
         }
         public int LiczbaJednostekTransportowych
@@ -277,7 +277,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (liczbaJednostekTransportowych == value)
                     return;
                 liczbaJednostekTransportowych = value;
-                OnPropertyChanged(ig.LiczbaJednostekTransportowych);
+                OnPropertyChanged(ArgumentyZmian.LiczbaJednostekTransportowych);
             }
         }
 
@@ -292,7 +292,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(typTowaru, value, StringComparison.Ordinal))
                     return;
                 typTowaru = value;
-                OnPropertyChanged(ig.TypTowaru);
+                OnPropertyChanged(ArgumentyZmian.TypTowaru);
             }
         }
         /// <summary>

@@ -32,7 +32,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(kodOpakowania, value, StringComparison.Ordinal))
                     return;
                 kodOpakowania = value;
-                OnPropertyChanged(ig.KodOpakowania);
+                OnPropertyChanged(ArgumentyZmian.KodOpakowania);
             }
         }
         public string OpisOpakowania
@@ -47,7 +47,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(opisOpakowania, value, StringComparison.Ordinal))
                     return;
                 opisOpakowania = value;
-                OnPropertyChanged(ig.OpisOpakowania);
+                OnPropertyChanged(ArgumentyZmian.OpisOpakowania);
             }
         }
         /// <summary>

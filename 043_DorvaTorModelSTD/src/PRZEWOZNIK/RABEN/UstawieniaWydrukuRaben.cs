@@ -41,7 +41,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (drukujEtykiete == value)
                     return;
                 drukujEtykiete = value;
-                OnPropertyChanged(ig.DrukujEtykiete);
+                OnPropertyChanged(ArgumentyZmian.DrukujEtykiete);
             }
         }
         public bool DrukujListPrzewozowy
@@ -56,7 +56,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (drukujListPrzewozowy == value)
                     return;
                 drukujListPrzewozowy = value;
-                OnPropertyChanged(ig.DrukujListPrzewozowy);
+                OnPropertyChanged(ArgumentyZmian.DrukujListPrzewozowy);
             }
         }
         public FormatEtykietyRaben FormatListu
@@ -71,7 +71,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (formatListu == value)
                     return;
                 formatListu = value;
-                OnPropertyChanged(ig.FormatListu);
+                OnPropertyChanged(ArgumentyZmian.FormatListu);
             }
         }
         public bool WysylajListDoDrukarki
@@ -86,7 +86,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (wysylajListDoDrukarki == value)
                     return;
                 wysylajListDoDrukarki = value;
-                OnPropertyChanged(ig.WysylajListDoDrukarki);
+                OnPropertyChanged(ArgumentyZmian.WysylajListDoDrukarki);
             }
         }
         public string NazwaDrukarkiList
@@ -101,7 +101,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 if (string.Equals(nazwaDrukarkiList, value, StringComparison.Ordinal))
                     return;
                 nazwaDrukarkiList = value;
-                OnPropertyChanged(ig.NazwaDrukarkiList);
+                OnPropertyChanged(ArgumentyZmian.NazwaDrukarkiList);
             }
         }
 

@@ -66,7 +66,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 // and notify. Switching between null and an empty string also notifies.
                 if (string.Equals(_identyfikatorKomunikatu, value, StringComparison.Ordinal)) return;
                 _identyfikatorKomunikatu = value;
-                NotifyPropertyChanged(ig.IdentyfikatorKomunikatu);
+                NotifyPropertyChanged(ArgumentyZmian.IdentyfikatorKomunikatu);
             }
         }
 
@@ -77,7 +77,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (string.Equals(_numerFaktury, value, StringComparison.Ordinal)) return;
                 _numerFaktury = value;
-                NotifyPropertyChanged(ig.NumerFaktury);
+                NotifyPropertyChanged(ArgumentyZmian.NumerFaktury);
             }
         }
 
@@ -88,7 +88,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (string.Equals(_referencjaPrzesylki, value, StringComparison.Ordinal)) return;
                 _referencjaPrzesylki = value;
-                NotifyPropertyChanged(ig.ReferencjaPrzesylkii);
+                NotifyPropertyChanged(ArgumentyZmian.ReferencjaPrzesylkii);
             }
         }
 
@@ -99,7 +99,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (string.Equals(_incoterms, value, StringComparison.Ordinal)) return;
                 _incoterms = value;
-                NotifyPropertyChanged(ig.Incoterms);
+                NotifyPropertyChanged(ArgumentyZmian.Incoterms);
             }
         }
 
@@ -110,7 +110,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (string.Equals(_numerWZ, value, StringComparison.Ordinal)) return;
                 _numerWZ = value;
-                NotifyPropertyChanged(ig.NumerWZ);
+                NotifyPropertyChanged(ArgumentyZmian.NumerWZ);
             }
         }
 
@@ -121,7 +121,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (string.Equals(_numerZamowieniaOdbiorcy, value, StringComparison.Ordinal)) return;
                 _numerZamowieniaOdbiorcy = value;
-                NotifyPropertyChanged(ig.NumerZamowieniaOdbiorcy);
+                NotifyPropertyChanged(ArgumentyZmian.NumerZamowieniaOdbiorcy);
             }
         }
 
@@ -134,7 +134,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 // again raises nothing.
                 if (_rodzajPrzesylki == value) return;
                 _rodzajPrzesylki = value;
-                NotifyPropertyChanged(ig.RodzajPrzesylki);
+                NotifyPropertyChanged(ArgumentyZmian.RodzajPrzesylki);
             }
         }
 
@@ -145,7 +145,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (_typProduktu == value) return;
                 _typProduktu = value;
-                NotifyPropertyChanged(ig.TypProduktu);
+                NotifyPropertyChanged(ArgumentyZmian.TypProduktu);
             }
         }
 
@@ -156,7 +156,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (string.Equals(_instrukcjaTransportu, value, StringComparison.Ordinal)) return;
                 _instrukcjaTransportu = value;
-                NotifyPropertyChanged(ig.InstrukcjaTransportu);
+                NotifyPropertyChanged(ArgumentyZmian.InstrukcjaTransportu);
             }
         }
 
@@ -167,7 +167,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (string.Equals(_instrukcjePodjecia, value, StringComparison.Ordinal)) return;
                 _instrukcjePodjecia = value;
-                NotifyPropertyChanged(ig.InstrukcjePodjecia);
+                NotifyPropertyChanged(ArgumentyZmian.InstrukcjePodjecia);
             }
         }
 
@@ -178,7 +178,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (string.Equals(_rodzajZabezpieczen, value, StringComparison.Ordinal)) return;
                 _rodzajZabezpieczen = value;
-                NotifyPropertyChanged(ig.RodzajZabezpieczen);
+                NotifyPropertyChanged(ArgumentyZmian.RodzajZabezpieczen);
             }
         }
 
@@ -189,7 +189,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (string.Equals(_identyfikatorPlatnika, value, StringComparison.Ordinal)) return;
                 _identyfikatorPlatnika = value;
-                NotifyPropertyChanged(ig.IdentyfikatorPlatnika);
+                NotifyPropertyChanged(ArgumentyZmian.IdentyfikatorPlatnika);
             }
         }
 
@@ -203,7 +203,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 // notifies. Changing fields inside the current instance raises nothing here.
                 if (Equals(_nadawca, value)) return;
                 _nadawca = value;
-                NotifyPropertyChanged(ig.Nadawca);
+                NotifyPropertyChanged(ArgumentyZmian.Nadawca);
             }
         }
 
@@ -214,7 +214,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (Equals(_adresZaladunku, value)) return;
                 _adresZaladunku = value;
-                NotifyPropertyChanged(ig.AdresZaladunku);
+                NotifyPropertyChanged(ArgumentyZmian.AdresZaladunku);
             }
         }
 
@@ -225,7 +225,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (Equals(_odbiorca, value)) return;
                 _odbiorca = value;
-                NotifyPropertyChanged(ig.Odbiorca);
+                NotifyPropertyChanged(ArgumentyZmian.Odbiorca);
             }
         }
 
@@ -236,7 +236,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (Equals(_adresRozladunku, value)) return;
                 _adresRozladunku = value;
-                NotifyPropertyChanged(ig.AdresRozladunku);
+                NotifyPropertyChanged(ArgumentyZmian.AdresRozladunku);
             }
         }
 
@@ -249,7 +249,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 // and a different Kind does not count as a change.
                 if (Equals(_planowanePodjecieStart, value)) return;
                 _planowanePodjecieStart = value;
-                NotifyPropertyChanged(ig.PlanowanePodjecieStart);
+                NotifyPropertyChanged(ArgumentyZmian.PlanowanePodjecieStart);
             }
         }
 
@@ -260,7 +260,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (Equals(_planowanePodjecieKoniec, value)) return;
                 _planowanePodjecieKoniec = value;
-                NotifyPropertyChanged(ig.PlanowanePodjecieKoniec);
+                NotifyPropertyChanged(ArgumentyZmian.PlanowanePodjecieKoniec);
             }
         }
 
@@ -271,7 +271,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (Equals(_planowaneDoreczenieStart, value)) return;
                 _planowaneDoreczenieStart = value;
-                NotifyPropertyChanged(ig.PlanowaneDoreczenieStart);
+                NotifyPropertyChanged(ArgumentyZmian.PlanowaneDoreczenieStart);
             }
         }
 
@@ -282,7 +282,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (Equals(_planowaneDoreczenieKoniec, value)) return;
                 _planowaneDoreczenieKoniec = value;
-                NotifyPropertyChanged(ig.PlanowaneDoreczenieKoniec);
+                NotifyPropertyChanged(ArgumentyZmian.PlanowaneDoreczenieKoniec);
             }
         }
 
@@ -293,7 +293,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (Equals(_obliczonaDataDoreczeniaStart, value)) return;
                 _obliczonaDataDoreczeniaStart = value;
-                NotifyPropertyChanged(ig.ObliczonaDataDoreczeniaStart);
+                NotifyPropertyChanged(ArgumentyZmian.ObliczonaDataDoreczeniaStart);
             }
         }
 
@@ -304,7 +304,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (Equals(_obliczonaDataDoreczeniaKoniec, value)) return;
                 _obliczonaDataDoreczeniaKoniec = value;
-                NotifyPropertyChanged(ig.ObliczonaDataDoreczeniaKoniec);
+                NotifyPropertyChanged(ArgumentyZmian.ObliczonaDataDoreczeniaKoniec);
             }
         }
 
@@ -317,7 +317,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
                 // inside the current services object raise no notification from this class.
                 if (Equals(_uslugi, value)) return;
                 _uslugi = value;
-                NotifyPropertyChanged(ig.Uslugi);
+                NotifyPropertyChanged(ArgumentyZmian.Uslugi);
             }
         }
 
@@ -328,7 +328,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (_liczbaJednostek == value) return;
                 _liczbaJednostek = value;
-                NotifyPropertyChanged(ig.LiczbaJednostek);
+                NotifyPropertyChanged(ArgumentyZmian.LiczbaJednostek);
             }
         }
 
@@ -339,7 +339,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.RABEN
             {
                 if (string.Equals(_opis, value, StringComparison.Ordinal)) return;
                 _opis = value;
-                NotifyPropertyChanged(ig.Opis);
+                NotifyPropertyChanged(ArgumentyZmian.Opis);
             }
         }
 

@@ -83,7 +83,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                     // property see the new value.
                     if (czyWniesienie == value) return;
                     czyWniesienie = value;
-                    OnPropertyChanged(ig.CzyWniesienie);
+                    OnPropertyChanged(ArgumentyZmian.CzyWniesienie);
                 }
             }
 
@@ -95,7 +95,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyWyladunek == value) return;
                     czyWyladunek = value;
-                    OnPropertyChanged(ig.CzyWyladunek);
+                    OnPropertyChanged(ArgumentyZmian.CzyWyladunek);
                 }
             }
 
@@ -107,7 +107,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyObrotPaletami == value) return;
                     czyObrotPaletami = value;
-                    OnPropertyChanged(ig.CzyObrotPaletami);
+                    OnPropertyChanged(ArgumentyZmian.CzyObrotPaletami);
                 }
             }
 
@@ -121,7 +121,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                     // stored and announced.
                     if (liczbaPaletZwrotnych == value) return;
                     liczbaPaletZwrotnych = value;
-                    OnPropertyChanged(ig.LiczbaPaletZwrotnych);
+                    OnPropertyChanged(ArgumentyZmian.LiczbaPaletZwrotnych);
                 }
             }
 
@@ -136,7 +136,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                     // value keeps its one-decimal scale.
                     if (kwotaPobrania == value) return;
                     kwotaPobrania = value;
-                    OnPropertyChanged(ig.KwotaPobrania);
+                    OnPropertyChanged(ArgumentyZmian.KwotaPobrania);
                 }
             }
 
@@ -148,7 +148,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyAwizacjaDoSieci == value) return;
                     czyAwizacjaDoSieci = value;
-                    OnPropertyChanged(ig.CzyAwizacjaDoSieci);
+                    OnPropertyChanged(ArgumentyZmian.CzyAwizacjaDoSieci);
                 }
             }
 
@@ -160,7 +160,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyScedowanieKosztu == value) return;
                     czyScedowanieKosztu = value;
-                    OnPropertyChanged(ig.CzyScedowanieKosztu);
+                    OnPropertyChanged(ArgumentyZmian.CzyScedowanieKosztu);
                 }
             }
 
@@ -174,7 +174,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                     // This flag and the DokumentyZwrotne object are independent. Turning the flag
                     // off neither clears nor replaces the documents object.
                     czyDokumentyZwrotne = value;
-                    OnPropertyChanged(ig.CzyDokumentyZwrotne);
+                    OnPropertyChanged(ArgumentyZmian.CzyDokumentyZwrotne);
                 }
             }
 
@@ -189,7 +189,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                     // instance then raises nothing here; only assigning a different instance does.
                     if (Equals(dokumentyZwrotne, value)) return;
                     dokumentyZwrotne = value;
-                    OnPropertyChanged(ig.DokumentyZwrotne);
+                    OnPropertyChanged(ArgumentyZmian.DokumentyZwrotne);
                 }
             }
 
@@ -244,7 +244,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                     // from being set at once or clears the others when one is switched on.
                     if (czyDostawaDo10 == value) return;
                     czyDostawaDo10 = value;
-                    OnPropertyChanged(ig.CzyDostawaDo10);
+                    OnPropertyChanged(ArgumentyZmian.CzyDostawaDo10);
                 }
             }
 
@@ -256,7 +256,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyDostawaNadzien == value) return;
                     czyDostawaNadzien = value;
-                    OnPropertyChanged(ig.CzyDostawaNadzien);
+                    OnPropertyChanged(ArgumentyZmian.CzyDostawaNadzien);
                 }
             }
 
@@ -268,7 +268,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyDostawaDo13 == value) return;
                     czyDostawaDo13 = value;
-                    OnPropertyChanged(ig.CzyDostawaDo13);
+                    OnPropertyChanged(ArgumentyZmian.CzyDostawaDo13);
                 }
             }
 
@@ -280,7 +280,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyDostawaUzgadniana == value) return;
                     czyDostawaUzgadniana = value;
-                    OnPropertyChanged(ig.CzyDostawaUzgadniana);
+                    OnPropertyChanged(ArgumentyZmian.CzyDostawaUzgadniana);
                 }
             }
 
@@ -292,7 +292,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyDostawaPo16 == value) return;
                     czyDostawaPo16 = value;
-                    OnPropertyChanged(ig.CzyDostawaPo16);
+                    OnPropertyChanged(ArgumentyZmian.CzyDostawaPo16);
                 }
             }
 
@@ -304,7 +304,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyDostawaDo10Premium == value) return;
                     czyDostawaDo10Premium = value;
-                    OnPropertyChanged(ig.CzyDostawaDo10Premium);
+                    OnPropertyChanged(ArgumentyZmian.CzyDostawaDo10Premium);
                 }
             }
 
@@ -316,7 +316,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyDostawaDo13Premium == value) return;
                     czyDostawaDo13Premium = value;
-                    OnPropertyChanged(ig.CzyDostawaDo13Premium);
+                    OnPropertyChanged(ArgumentyZmian.CzyDostawaDo13Premium);
                 }
             }
 
@@ -328,7 +328,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czySystemPaletowy11 == value) return;
                     czySystemPaletowy11 = value;
-                    OnPropertyChanged(ig.CzySystemPaletowy11);
+                    OnPropertyChanged(ArgumentyZmian.CzySystemPaletowy11);
                 }
             }
 
@@ -341,7 +341,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                     // range-checked, and it is kept whether or not CzySystemPaletowy11 is set.
                     if (liczbaPaletZwrotnych11 == value) return;
                     liczbaPaletZwrotnych11 = value;
-                    OnPropertyChanged(ig.LiczbaPaletZwrotnych11);
+                    OnPropertyChanged(ArgumentyZmian.LiczbaPaletZwrotnych11);
                 }
             }
 
@@ -353,7 +353,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyPolecenieOdbioru == value) return;
                     czyPolecenieOdbioru = value;
-                    OnPropertyChanged(ig.CzyPolecenieOdbioru);
+                    OnPropertyChanged(ArgumentyZmian.CzyPolecenieOdbioru);
                 }
             }
 
@@ -368,7 +368,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                     // whatever was entered.
                     if (czyAwizacjaEmailOdbiorcy == value) return;
                     czyAwizacjaEmailOdbiorcy = value;
-                    OnPropertyChanged(ig.CzyAwizacjaEmailOdbiorcy);
+                    OnPropertyChanged(ArgumentyZmian.CzyAwizacjaEmailOdbiorcy);
                 }
             }
 
@@ -383,7 +383,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                     // format check is made on the value.
                     if (String.Equals(emailDoAwizacjiOdbiorcy, value, StringComparison.Ordinal)) return;
                     emailDoAwizacjiOdbiorcy = value;
-                    OnPropertyChanged(ig.EmailDoAwizacjiOdbiorcy);
+                    OnPropertyChanged(ArgumentyZmian.EmailDoAwizacjiOdbiorcy);
                 }
             }
 
@@ -395,7 +395,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyAwizacjaSmsOdbiorcy == value) return;
                     czyAwizacjaSmsOdbiorcy = value;
-                    OnPropertyChanged(ig.CzyAwizacjaSmsOdbiorcy);
+                    OnPropertyChanged(ArgumentyZmian.CzyAwizacjaSmsOdbiorcy);
                 }
             }
 
@@ -407,7 +407,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (String.Equals(telefonDoAwizacjiSmsOdbiorcy, value, StringComparison.Ordinal)) return;
                     telefonDoAwizacjiSmsOdbiorcy = value;
-                    OnPropertyChanged(ig.TelefonDoAwizacjiSmsOdbiorcy);
+                    OnPropertyChanged(ArgumentyZmian.TelefonDoAwizacjiSmsOdbiorcy);
                 }
             }
 
@@ -419,7 +419,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyAwizacjaTelefonicznaOdbiorcy == value) return;
                     czyAwizacjaTelefonicznaOdbiorcy = value;
-                    OnPropertyChanged(ig.CzyAwizacjaTelefonicznaOdbiorcy);
+                    OnPropertyChanged(ArgumentyZmian.CzyAwizacjaTelefonicznaOdbiorcy);
                 }
             }
 
@@ -431,7 +431,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (String.Equals(telefonDoAwizacjiTelefonicznejOdbiorcy, value, StringComparison.Ordinal)) return;
                     telefonDoAwizacjiTelefonicznejOdbiorcy = value;
-                    OnPropertyChanged(ig.TelefonDoAwizacjiTelefonicznejOdbiorcy);
+                    OnPropertyChanged(ArgumentyZmian.TelefonDoAwizacjiTelefonicznejOdbiorcy);
                 }
             }
 
@@ -443,7 +443,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyOdbiorWDniuZlecenia == value) return;
                     czyOdbiorWDniuZlecenia = value;
-                    OnPropertyChanged(ig.CzyOdbiorWDniuZlecenia);
+                    OnPropertyChanged(ArgumentyZmian.CzyOdbiorWDniuZlecenia);
                 }
             }
 
@@ -455,7 +455,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyAwizacjaEmailNadawcy == value) return;
                     czyAwizacjaEmailNadawcy = value;
-                    OnPropertyChanged(ig.CzyAwizacjaEmailNadawcy);
+                    OnPropertyChanged(ArgumentyZmian.CzyAwizacjaEmailNadawcy);
                 }
             }
 
@@ -467,7 +467,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (String.Equals(emailDoAwizacjiNadawcy, value, StringComparison.Ordinal)) return;
                     emailDoAwizacjiNadawcy = value;
-                    OnPropertyChanged(ig.EmailDoAwizacjiNadawcy);
+                    OnPropertyChanged(ArgumentyZmian.EmailDoAwizacjiNadawcy);
                 }
             }
 
@@ -479,7 +479,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyAwizacjaSmsNadawcy == value) return;
                     czyAwizacjaSmsNadawcy = value;
-                    OnPropertyChanged(ig.CzyAwizacjaSmsNadawcy);
+                    OnPropertyChanged(ArgumentyZmian.CzyAwizacjaSmsNadawcy);
                 }
             }
 
@@ -491,7 +491,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (String.Equals(telefonDoAwizacjiSmsNadawcy, value, StringComparison.Ordinal)) return;
                     telefonDoAwizacjiSmsNadawcy = value;
-                    OnPropertyChanged(ig.TelefonDoAwizacjiSmsNadawcy);
+                    OnPropertyChanged(ArgumentyZmian.TelefonDoAwizacjiSmsNadawcy);
                 }
             }
 
@@ -503,7 +503,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyAwizacjaTelefonicznaNadawcy == value) return;
                     czyAwizacjaTelefonicznaNadawcy = value;
-                    OnPropertyChanged(ig.CzyAwizacjaTelefonicznaNadawcy);
+                    OnPropertyChanged(ArgumentyZmian.CzyAwizacjaTelefonicznaNadawcy);
                 }
             }
 
@@ -515,7 +515,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (String.Equals(telefonDoAwizacjiTelefonicznejNadawcy, value, StringComparison.Ordinal)) return;
                     telefonDoAwizacjiTelefonicznejNadawcy = value;
-                    OnPropertyChanged(ig.TelefonDoAwizacjiTelefonicznejNadawcy);
+                    OnPropertyChanged(ArgumentyZmian.TelefonDoAwizacjiTelefonicznejNadawcy);
                 }
             }
 
@@ -527,7 +527,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyOdbiorNaDzien == value) return;
                     czyOdbiorNaDzien = value;
-                    OnPropertyChanged(ig.CzyOdbiorNaDzien);
+                    OnPropertyChanged(ArgumentyZmian.CzyOdbiorNaDzien);
                 }
             }
 
@@ -539,7 +539,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyOdbiorPoranek == value) return;
                     czyOdbiorPoranek = value;
-                    OnPropertyChanged(ig.CzyOdbiorPoranek);
+                    OnPropertyChanged(ArgumentyZmian.CzyOdbiorPoranek);
                 }
             }
 
@@ -551,7 +551,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyOdbiorPopoludnie == value) return;
                     czyOdbiorPopoludnie = value;
-                    OnPropertyChanged(ig.CzyOdbiorPopoludnie);
+                    OnPropertyChanged(ArgumentyZmian.CzyOdbiorPopoludnie);
                 }
             }
 
@@ -563,7 +563,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyDostawaPoranek == value) return;
                     czyDostawaPoranek = value;
-                    OnPropertyChanged(ig.CzyDostawaPoranek);
+                    OnPropertyChanged(ArgumentyZmian.CzyDostawaPoranek);
                 }
             }
 
@@ -575,7 +575,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyDostawaPopoludnie == value) return;
                     czyDostawaPopoludnie = value;
-                    OnPropertyChanged(ig.CzyDostawaPopoludnie);
+                    OnPropertyChanged(ArgumentyZmian.CzyDostawaPopoludnie);
                 }
             }
 
@@ -587,7 +587,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyWindaPrzyOdbiorze == value) return;
                     czyWindaPrzyOdbiorze = value;
-                    OnPropertyChanged(ig.CzyWindaPrzyOdbiorze);
+                    OnPropertyChanged(ArgumentyZmian.CzyWindaPrzyOdbiorze);
                 }
             }
 
@@ -599,7 +599,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyWindaPrzyDostawie == value) return;
                     czyWindaPrzyDostawie = value;
-                    OnPropertyChanged(ig.CzyWindaPrzyDostawie);
+                    OnPropertyChanged(ArgumentyZmian.CzyWindaPrzyDostawie);
                 }
             }
 
@@ -611,7 +611,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyBrak24TOdbior == value) return;
                     czyBrak24TOdbior = value;
-                    OnPropertyChanged(ig.CzyBrak24TOdbior);
+                    OnPropertyChanged(ArgumentyZmian.CzyBrak24TOdbior);
                 }
             }
 
@@ -623,7 +623,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 {
                     if (czyBrak24TDostawa == value) return;
                     czyBrak24TDostawa = value;
-                    OnPropertyChanged(ig.CzyBrak24TDostawa);
+                    OnPropertyChanged(ArgumentyZmian.CzyBrak24TDostawa);
                 }
             }
             /// <summary>

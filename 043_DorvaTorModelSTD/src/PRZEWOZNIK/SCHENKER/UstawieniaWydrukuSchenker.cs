@@ -38,7 +38,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
             {
                 if (przesylkiPaczkowe == value) return;
                 przesylkiPaczkowe = value;
-                OnPropertyChanged(ig.PrzesylkiPaczkowe);
+                OnPropertyChanged(ArgumentyZmian.PrzesylkiPaczkowe);
             }
         }
 
@@ -49,7 +49,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
             {
                 if (przesylkiSystemowe == value) return;
                 przesylkiSystemowe = value;
-                OnPropertyChanged(ig.PrzesylkiSystemowe);
+                OnPropertyChanged(ArgumentyZmian.PrzesylkiSystemowe);
             }
         }
 
@@ -60,7 +60,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
             {
                 if (String.Equals(nazwaDrukarkiLP, value, StringComparison.Ordinal)) return;
                 nazwaDrukarkiLP = value;
-                OnPropertyChanged(ig.NazwaDrukarkiLP);
+                OnPropertyChanged(ArgumentyZmian.NazwaDrukarkiLP);
             }
         }
 

@@ -30,7 +30,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
                 // of these setters.
                 if (ostrzezenie == value) return;
                 ostrzezenie = value;
-                OnPropertyChanged(ig.Ostrzezenie);
+                OnPropertyChanged(ArgumentyZmian.Ostrzezenie);
             }
         }
 
@@ -41,7 +41,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
             {
                 if (maksymalna == value) return;
                 maksymalna = value;
-                OnPropertyChanged(ig.Maksymalna);
+                OnPropertyChanged(ArgumentyZmian.Maksymalna);
             }
         }
 
@@ -52,7 +52,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
             {
                 if (minimalna == value) return;
                 minimalna = value;
-                OnPropertyChanged(ig.Minimalna);
+                OnPropertyChanged(ArgumentyZmian.Minimalna);
             }
         }
 
@@ -63,7 +63,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER
             {
                 if (domyslna == value) return;
                 domyslna = value;
-                OnPropertyChanged(ig.Domyslna);
+                OnPropertyChanged(ArgumentyZmian.Domyslna);
             }
         }
 

@@ -43,7 +43,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 guid = value;
-                ZglosZmiane(ig.Guid);
+                ZglosZmiane(ArgumentyZmian.Guid);
             }
         }
 
@@ -56,7 +56,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 idAllegro = value;
-                ZglosZmiane(ig.IdAllegro);
+                ZglosZmiane(ArgumentyZmian.IdAllegro);
             }
         }
 
@@ -69,7 +69,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 idUslugi = value;
-                ZglosZmiane(ig.IdUslugi);
+                ZglosZmiane(ArgumentyZmian.IdUslugi);
             }
         }
 
@@ -82,7 +82,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 nazwaUslugi = value;
-                ZglosZmiane(ig.NazwaUslugi);
+                ZglosZmiane(ArgumentyZmian.NazwaUslugi);
             }
         }
 
@@ -96,7 +96,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 idPrzewoznika = value;
-                ZglosZmiane(ig.IdPrzewoznika);
+                ZglosZmiane(ArgumentyZmian.IdPrzewoznika);
             }
         }
 
@@ -113,7 +113,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 statusAllegro = value;
-                ZglosZmiane(ig.StatusAllegro);
+                ZglosZmiane(ArgumentyZmian.StatusAllegro);
             }
         }
         public KontrahentWza Odbiorca
@@ -130,7 +130,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 odbiorca = value;
-                ZglosZmiane(ig.Odbiorca);
+                ZglosZmiane(ArgumentyZmian.Odbiorca);
             }
         }
 
@@ -146,7 +146,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 miejscePodjecia = value;
-                ZglosZmiane(ig.MiejscePodjecia);
+                ZglosZmiane(ArgumentyZmian.MiejscePodjecia);
             }
         }
 
@@ -162,7 +162,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 nadawca = value;
-                ZglosZmiane(ig.Nadawca);
+                ZglosZmiane(ArgumentyZmian.Nadawca);
             }
         }
 
@@ -175,7 +175,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 referencja = value;
-                ZglosZmiane(ig.Referencja);
+                ZglosZmiane(ArgumentyZmian.Referencja);
             }
         }
         public PobranieWza Pobranie
@@ -190,7 +190,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 pobranie = value;
-                ZglosZmiane(ig.Pobranie);
+                ZglosZmiane(ArgumentyZmian.Pobranie);
             }
         }
 
@@ -208,7 +208,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 uslugiDodatkowe = value;
-                ZglosZmiane(ig.UslugiDodatkowe);
+                ZglosZmiane(ArgumentyZmian.UslugiDodatkowe);
             }
         }
         public List<PaczkaWza> Paczki
@@ -225,7 +225,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 paczkiWSaquSztuki = value;
-                ZglosZmiane(ig.Paczki);
+                ZglosZmiane(ArgumentyZmian.Paczki);
             }
         }
 
@@ -238,7 +238,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 guidAnulowania = value;
-                ZglosZmiane(ig.GuidAnulowania);
+                ZglosZmiane(ArgumentyZmian.GuidAnulowania);
             }
         }
 
@@ -251,7 +251,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 opisPrzesylki = value;
-                ZglosZmiane(ig.OpisPrzesylki);
+                ZglosZmiane(ArgumentyZmian.OpisPrzesylki);
             }
         }
 
@@ -263,7 +263,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 ubezpieczenie = value;
-                ZglosZmiane(ig.Ubezpieczenie);
+                ZglosZmiane(ArgumentyZmian.Ubezpieczenie);
             }
         }
 

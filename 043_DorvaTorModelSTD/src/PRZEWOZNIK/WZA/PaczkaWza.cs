@@ -27,7 +27,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 id = value;
-                ZglosZmiane(ig.Id);
+                ZglosZmiane(ArgumentyZmian.Id);
             }
         }
         public int IdListu
@@ -42,7 +42,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 idListu = value;
-                ZglosZmiane(ig.IdListu);
+                ZglosZmiane(ArgumentyZmian.IdListu);
             }
         }
 
@@ -62,7 +62,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
 
                 idHistorii = value;
-                ZglosZmiane(ig.IdHistorii);
+                ZglosZmiane(ArgumentyZmian.IdHistorii);
             }
         }
 

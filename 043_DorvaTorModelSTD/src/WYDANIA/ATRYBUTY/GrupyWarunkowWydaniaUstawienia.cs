@@ -28,7 +28,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
                 if (Equals(_grupy, value)) return;
 
                 _grupy = value;
-                OnPropertyChanged(ig.Grupy);
+                OnPropertyChanged(ArgumentyZmian.Grupy);
             }
         }
 

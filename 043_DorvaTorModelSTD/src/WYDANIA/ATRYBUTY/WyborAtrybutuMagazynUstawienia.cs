@@ -32,7 +32,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
                 if (_nieWybieraj == value) return;
 
                 _nieWybieraj = value;
-                OnPropertyChanged(ig.NieWybieraj);
+                OnPropertyChanged(ArgumentyZmian.NieWybieraj);
             }
         }
 
@@ -46,7 +46,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
                 if (_wybierajZawsze == value) return;
 
                 _wybierajZawsze = value;
-                OnPropertyChanged(ig.WybierajZawsze);
+                OnPropertyChanged(ArgumentyZmian.WybierajZawsze);
             }
         }
 
@@ -60,7 +60,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
                 if (_wybierajGdy == value) return;
 
                 _wybierajGdy = value;
-                OnPropertyChanged(ig.WybierajGdy);
+                OnPropertyChanged(ArgumentyZmian.WybierajGdy);
             }
         }
 
@@ -77,7 +77,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
                 if (Equals(_wybierajGdyAtrybuty, value)) return;
 
                 _wybierajGdyAtrybuty = value;
-                OnPropertyChanged(ig.WybierajGdyAtrybuty);
+                OnPropertyChanged(ArgumentyZmian.WybierajGdyAtrybuty);
             }
         }
 
@@ -93,7 +93,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
                 if (string.Equals(_wybierajGdyWartoscPorownawcza, value)) return;
 
                 _wybierajGdyWartoscPorownawcza = value;
-                OnPropertyChanged(ig.WybierajGdyWartoscPorownawcza);
+                OnPropertyChanged(ArgumentyZmian.WybierajGdyWartoscPorownawcza);
             }
         }
 
@@ -107,7 +107,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
                 if (_wybierajGdyRodzajPorownania == value) return;
 
                 _wybierajGdyRodzajPorownania = value;
-                OnPropertyChanged(ig.WybierajGdyRodzajPorownania);
+                OnPropertyChanged(ArgumentyZmian.WybierajGdyRodzajPorownania);
             }
         }
 
@@ -121,7 +121,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.ATRYBUTY
                 if (Equals(_atrybuty, value)) return;
 
                 _atrybuty = value;
-                OnPropertyChanged(ig.Atrybuty);
+                OnPropertyChanged(ArgumentyZmian.Atrybuty);
             }
         }
 

@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class ig
+    internal static class ArgumentyZmian
     {
         public static readonly PropertyChangedEventArgs Adres = new PropertyChangedEventArgs("Adres");
         public static readonly PropertyChangedEventArgs AdresPrywatnyB2C = new PropertyChangedEventArgs("AdresPrywatnyB2C");
