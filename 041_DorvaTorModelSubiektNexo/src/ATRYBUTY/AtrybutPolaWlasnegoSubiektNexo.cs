@@ -25,7 +25,7 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
       }
 
       private PoleWlasne2Nexo pole;
-      public PoleWlasne2Nexo Pole { get { return this.pole; } set { if (!object.Equals(this.pole, value)) { this.pole = value; OnPropertyChanged(ae.Pole); } } }
+      public PoleWlasne2Nexo Pole { get { return this.pole; } set { if (!object.Equals(this.pole, value)) { this.pole = value; OnPropertyChanged(ArgumentyZmian.Pole); } } }
 
       public override string GetNazwa()
       {

@@ -36,10 +36,10 @@ namespace DorvaTor.Model.SubiektNexo.ATRYBUTY
       /// only assigning another list notifies. NazwyAtrybutow is notified too because it is
       /// computed from Atrybuty.
       /// </summary>
-      public List<AtrybutSubiektNexoBase> Atrybuty { get { return atrybuty; } set { if (!object.Equals(this.atrybuty, value)) { this.atrybuty = value; OnPropertyChanged(ae.NazwyAtrybutow); OnPropertyChanged(ae.Atrybuty); } } }
+      public List<AtrybutSubiektNexoBase> Atrybuty { get { return atrybuty; } set { if (!object.Equals(this.atrybuty, value)) { this.atrybuty = value; OnPropertyChanged(ArgumentyZmian.NazwyAtrybutow); OnPropertyChanged(ArgumentyZmian.Atrybuty); } } }
       public string NazwyAtrybutow { get { return ListaAtrybutowSubiektNexoKonwerter.GetNazwy(Atrybuty); } }
       private WarunekAtrybutu warunek;
-      public WarunekAtrybutu Warunek { get { return this.warunek; } set { if (!object.Equals(this.warunek, value)) { this.warunek = value; OnPropertyChanged(ae.Warunek); } } }
+      public WarunekAtrybutu Warunek { get { return this.warunek; } set { if (!object.Equals(this.warunek, value)) { this.warunek = value; OnPropertyChanged(ArgumentyZmian.Warunek); } } }
 
 
       /// <summary>

@@ -16,37 +16,37 @@ namespace DorvaTor.Model.SubiektNexo.DOKUMENTY
       #region From Nexo
 
       private long id;
-      public long Id { get { return this.id; } set { if (this.id != value) { this.id = value; OnPropertyChanged(ae.Id); } } }
+      public long Id { get { return this.id; } set { if (this.id != value) { this.id = value; OnPropertyChanged(ArgumentyZmian.Id); } } }
       private long idAdresu;
-      public long IdAdresu { get { return this.idAdresu; } set { if (this.idAdresu != value) { this.idAdresu = value; OnPropertyChanged(ae.IdAdresu); } } }
+      public long IdAdresu { get { return this.idAdresu; } set { if (this.idAdresu != value) { this.idAdresu = value; OnPropertyChanged(ArgumentyZmian.IdAdresu); } } }
       private string nazwa;
       /// <summary>
       /// The static string.Equals compares ordinally and accepts null on either side, so null to
       /// null raises no event but null to "" does.
       /// </summary>
-      public string Nazwa { get { return this.nazwa; } set { if (!string.Equals(this.nazwa, value)) { this.nazwa = value; OnPropertyChanged(ae.Nazwa); } } }
+      public string Nazwa { get { return this.nazwa; } set { if (!string.Equals(this.nazwa, value)) { this.nazwa = value; OnPropertyChanged(ArgumentyZmian.Nazwa); } } }
       private string nazwaPelna;
-      public string NazwaPelna { get { return this.nazwaPelna; } set { if (!string.Equals(this.nazwaPelna, value)) { this.nazwaPelna = value; OnPropertyChanged(ae.NazwaPelna); } } }
+      public string NazwaPelna { get { return this.nazwaPelna; } set { if (!string.Equals(this.nazwaPelna, value)) { this.nazwaPelna = value; OnPropertyChanged(ArgumentyZmian.NazwaPelna); } } }
       private string sygnatura;
-      public string Sygnatura { get { return this.sygnatura; } set { if (!string.Equals(this.sygnatura, value)) { this.sygnatura = value; OnPropertyChanged(ae.Sygnatura); } } }
+      public string Sygnatura { get { return this.sygnatura; } set { if (!string.Equals(this.sygnatura, value)) { this.sygnatura = value; OnPropertyChanged(ArgumentyZmian.Sygnatura); } } }
       private string email;
-      public string Email { get { return this.email; } set { if (!string.Equals(this.email, value)) { this.email = value; OnPropertyChanged(ae.Email); } } }
+      public string Email { get { return this.email; } set { if (!string.Equals(this.email, value)) { this.email = value; OnPropertyChanged(ArgumentyZmian.Email); } } }
       private string telefon;
-      public string Telefon { get { return this.telefon; } set { if (!string.Equals(this.telefon, value)) { this.telefon = value; OnPropertyChanged(ae.Telefon); } } }
+      public string Telefon { get { return this.telefon; } set { if (!string.Equals(this.telefon, value)) { this.telefon = value; OnPropertyChanged(ArgumentyZmian.Telefon); } } }
       private string kodPanstwa;
-      public string KodPanstwa { get { return this.kodPanstwa; } set { if (!string.Equals(this.kodPanstwa, value)) { this.kodPanstwa = value; OnPropertyChanged(ae.KodPanstwa); } } }
+      public string KodPanstwa { get { return this.kodPanstwa; } set { if (!string.Equals(this.kodPanstwa, value)) { this.kodPanstwa = value; OnPropertyChanged(ArgumentyZmian.KodPanstwa); } } }
       private string nazwaPanstwa;
-      public string NazwaPanstwa { get { return this.nazwaPanstwa; } set { if (!string.Equals(this.nazwaPanstwa, value)) { this.nazwaPanstwa = value; OnPropertyChanged(ae.NazwaPanstwa); } } }
+      public string NazwaPanstwa { get { return this.nazwaPanstwa; } set { if (!string.Equals(this.nazwaPanstwa, value)) { this.nazwaPanstwa = value; OnPropertyChanged(ArgumentyZmian.NazwaPanstwa); } } }
       private string kodPocztowy;
-      public string KodPocztowy { get { return this.kodPocztowy; } set { if (!string.Equals(this.kodPocztowy, value)) { this.kodPocztowy = value; OnPropertyChanged(ae.KodPocztowy); } } }
+      public string KodPocztowy { get { return this.kodPocztowy; } set { if (!string.Equals(this.kodPocztowy, value)) { this.kodPocztowy = value; OnPropertyChanged(ArgumentyZmian.KodPocztowy); } } }
       private string miejscowosc;
-      public string Miejscowosc { get { return this.miejscowosc; } set { if (!string.Equals(this.miejscowosc, value)) { this.miejscowosc = value; OnPropertyChanged(ae.Miejscowosc); } } }
+      public string Miejscowosc { get { return this.miejscowosc; } set { if (!string.Equals(this.miejscowosc, value)) { this.miejscowosc = value; OnPropertyChanged(ArgumentyZmian.Miejscowosc); } } }
       private string ulica;
-      public string Ulica { get { return this.ulica; } set { if (!string.Equals(this.ulica, value)) { this.ulica = value; OnPropertyChanged(ae.Ulica); } } }
+      public string Ulica { get { return this.ulica; } set { if (!string.Equals(this.ulica, value)) { this.ulica = value; OnPropertyChanged(ArgumentyZmian.Ulica); } } }
       private string numerDomu;
-      public string NumerDomu { get { return this.numerDomu; } set { if (!string.Equals(this.numerDomu, value)) { this.numerDomu = value; OnPropertyChanged(ae.NumerDomu); } } }
+      public string NumerDomu { get { return this.numerDomu; } set { if (!string.Equals(this.numerDomu, value)) { this.numerDomu = value; OnPropertyChanged(ArgumentyZmian.NumerDomu); } } }
       private string numerLokalu;
-      public string NumerLokalu { get { return this.numerLokalu; } set { if (!string.Equals(this.numerLokalu, value)) { this.numerLokalu = value; OnPropertyChanged(ae.NumerLokalu); } } }
+      public string NumerLokalu { get { return this.numerLokalu; } set { if (!string.Equals(this.numerLokalu, value)) { this.numerLokalu = value; OnPropertyChanged(ArgumentyZmian.NumerLokalu); } } }
       #endregion
 
       /// <summary>

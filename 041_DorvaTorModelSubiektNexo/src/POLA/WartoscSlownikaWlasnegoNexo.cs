@@ -31,7 +31,7 @@ namespace DorvaTor.Model.SubiektNexo.POLA
                 if (this._id != value)
                 {
                     this._id = value;
-                    this.OnPropertyChanged(v.Id);
+                    this.OnPropertyChanged(ArgumentyZmianPol.Id);
                 }
             }
         }
@@ -50,7 +50,7 @@ namespace DorvaTor.Model.SubiektNexo.POLA
                 if (!string.Equals(this._wartosc, value, StringComparison.Ordinal))
                 {
                     this._wartosc = value;
-                    this.OnPropertyChanged(v.Wartosc);
+                    this.OnPropertyChanged(ArgumentyZmianPol.Wartosc);
                 }
             }
         }

@@ -6,7 +6,7 @@ namespace DorvaTor.Model.SubiektNexo
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class ae
+    internal static class ArgumentyZmian
     {
         public static readonly PropertyChangedEventArgs Atrybuty = new PropertyChangedEventArgs("Atrybuty");
         public static readonly PropertyChangedEventArgs Email = new PropertyChangedEventArgs("Email");
