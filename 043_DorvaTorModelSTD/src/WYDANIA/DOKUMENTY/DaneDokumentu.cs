@@ -59,7 +59,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 id = value;
-                OnPropertyChanged(eArgs.Id);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Id);
             }
         }
 
@@ -74,7 +74,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 idZrodla = value;
-                OnPropertyChanged(eArgs.IdZrodla);
+                OnPropertyChanged(ArgumentyZmianDokumentow.IdZrodla);
             }
         }
 
@@ -87,7 +87,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 rodzaj = value;
-                OnPropertyChanged(eArgs.Rodzaj);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Rodzaj);
             }
         }
 
@@ -100,7 +100,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 idDokumentuZrodla = value;
-                OnPropertyChanged(eArgs.IdDokumentuZrodla);
+                OnPropertyChanged(ArgumentyZmianDokumentow.IdDokumentuZrodla);
             }
         }
 
@@ -113,7 +113,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 numerDokumentuZrodla = value;
-                OnPropertyChanged(eArgs.NumerDokumentuZrodla);
+                OnPropertyChanged(ArgumentyZmianDokumentow.NumerDokumentuZrodla);
             }
         }
 
@@ -126,7 +126,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 priorytet = value;
-                OnPropertyChanged(eArgs.Priorytet);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Priorytet);
             }
         }
 
@@ -139,7 +139,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 stan = value;
-                OnPropertyChanged(eArgs.Stan);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Stan);
             }
         }
 
@@ -152,7 +152,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 magazyn = value;
-                OnPropertyChanged(eArgs.Magazyn);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Magazyn);
             }
         }
 
@@ -165,7 +165,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 kategoria = value;
-                OnPropertyChanged(eArgs.Kategoria);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Kategoria);
             }
         }
 
@@ -178,7 +178,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 sposobDostawy = value;
-                OnPropertyChanged(eArgs.SposobDostawy);
+                OnPropertyChanged(ArgumentyZmianDokumentow.SposobDostawy);
             }
         }
 
@@ -193,7 +193,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 dataWystawienia = value;
-                OnPropertyChanged(eArgs.DataWystawienia);
+                OnPropertyChanged(ArgumentyZmianDokumentow.DataWystawienia);
             }
         }
 
@@ -208,7 +208,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 dataRealizacji = value;
-                OnPropertyChanged(eArgs.DataRealizacji);
+                OnPropertyChanged(ArgumentyZmianDokumentow.DataRealizacji);
             }
         }
 
@@ -221,7 +221,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 kontrahent = value;
-                OnPropertyChanged(eArgs.Kontrahent);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Kontrahent);
             }
         }
 
@@ -237,7 +237,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 waga = value;
-                OnPropertyChanged(eArgs.Waga);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Waga);
             }
         }
 
@@ -250,7 +250,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 idScenariusza = value;
-                OnPropertyChanged(eArgs.IdScenariusza);
+                OnPropertyChanged(ArgumentyZmianDokumentow.IdScenariusza);
             }
         }
 
@@ -263,7 +263,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 liczbaPozycji = value;
-                OnPropertyChanged(eArgs.LiczbaPozycji);
+                OnPropertyChanged(ArgumentyZmianDokumentow.LiczbaPozycji);
             }
         }
 
@@ -276,7 +276,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 iloscTowaru = value;
-                OnPropertyChanged(eArgs.IloscTowaru);
+                OnPropertyChanged(ArgumentyZmianDokumentow.IloscTowaru);
             }
         }
 
@@ -289,7 +289,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 strefy = value;
-                OnPropertyChanged(eArgs.Strefy);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Strefy);
             }
         }
 
@@ -302,7 +302,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 liczbaStref = value;
-                OnPropertyChanged(eArgs.LiczbaStref);
+                OnPropertyChanged(ArgumentyZmianDokumentow.LiczbaStref);
             }
         }
 
@@ -315,7 +315,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 idPrzypisanegoOperatora = value;
-                OnPropertyChanged(eArgs.IdPrzypisanegoOperatora);
+                OnPropertyChanged(ArgumentyZmianDokumentow.IdPrzypisanegoOperatora);
             }
         }
 
@@ -328,7 +328,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 referencja = value;
-                OnPropertyChanged(eArgs.Referencja);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Referencja);
             }
         }
 
@@ -341,7 +341,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 uwagi = value;
-                OnPropertyChanged(eArgs.Uwagi);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Uwagi);
             }
         }
 
@@ -354,7 +354,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 kwotaPobrania = value;
-                OnPropertyChanged(eArgs.KwotaPobrania);
+                OnPropertyChanged(ArgumentyZmianDokumentow.KwotaPobrania);
             }
         }
 
@@ -367,7 +367,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 wartoscBrutto = value;
-                OnPropertyChanged(eArgs.WartoscBrutto);
+                OnPropertyChanged(ArgumentyZmianDokumentow.WartoscBrutto);
             }
         }
 
@@ -380,7 +380,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 waluta = value;
-                OnPropertyChanged(eArgs.Waluta);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Waluta);
             }
         }
 
@@ -393,7 +393,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 punktOdbioru = value;
-                OnPropertyChanged(eArgs.PunktOdbioru);
+                OnPropertyChanged(ArgumentyZmianDokumentow.PunktOdbioru);
             }
         }
 
@@ -409,7 +409,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 odbiorca = value;
-                OnPropertyChanged(eArgs.Odbiorca);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Odbiorca);
             }
         }
 
@@ -424,7 +424,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 polaDodatkowe = value;
-                OnPropertyChanged(eArgs.PolaDodatkowe);
+                OnPropertyChanged(ArgumentyZmianDokumentow.PolaDodatkowe);
             }
         }
 

@@ -38,7 +38,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 id = value;
-                OnPropertyChanged(eArgs.Id);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Id);
             }
         }
 
@@ -54,7 +54,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 idDokumentu = value;
-                OnPropertyChanged(eArgs.IdDokumentu);
+                OnPropertyChanged(ArgumentyZmianDokumentow.IdDokumentu);
             }
         }
 
@@ -67,7 +67,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.idDokumentuZrodla = value;
-                OnPropertyChanged(eArgs.IdDokumentuZrodla);
+                OnPropertyChanged(ArgumentyZmianDokumentow.IdDokumentuZrodla);
             }
         }
 
@@ -80,7 +80,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.idPozycjiZrodla = value;
-                OnPropertyChanged(eArgs.IdPozycjiZrodla);
+                OnPropertyChanged(ArgumentyZmianDokumentow.IdPozycjiZrodla);
             }
         }
 
@@ -93,7 +93,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.idTowaruZrodla = value;
-                OnPropertyChanged(eArgs.IdTowaruZrodla);
+                OnPropertyChanged(ArgumentyZmianDokumentow.IdTowaruZrodla);
             }
         }
 
@@ -106,7 +106,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.nazwaTowaru = value;
-                OnPropertyChanged(eArgs.NazwaTowaru);
+                OnPropertyChanged(ArgumentyZmianDokumentow.NazwaTowaru);
             }
         }
 
@@ -119,7 +119,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.symbolTowaru = value;
-                OnPropertyChanged(eArgs.SymbolTowaru);
+                OnPropertyChanged(ArgumentyZmianDokumentow.SymbolTowaru);
             }
         }
 
@@ -132,7 +132,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.opis = value;
-                OnPropertyChanged(eArgs.Opis);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Opis);
             }
         }
 
@@ -149,7 +149,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.ilosc = value;
-                OnPropertyChanged(eArgs.Ilosc);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Ilosc);
             }
         }
 
@@ -162,7 +162,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.jednostkaMiary = value;
-                OnPropertyChanged(eArgs.JednostkaMiary);
+                OnPropertyChanged(ArgumentyZmianDokumentow.JednostkaMiary);
             }
         }
 
@@ -175,7 +175,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.iloscPodstawowa = value;
-                OnPropertyChanged(eArgs.IloscPodstawowa);
+                OnPropertyChanged(ArgumentyZmianDokumentow.IloscPodstawowa);
             }
         }
 
@@ -188,7 +188,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.jednostkaMiaryPodstawowa = value;
-                OnPropertyChanged(eArgs.JednostkaMiaryPodstawowa);
+                OnPropertyChanged(ArgumentyZmianDokumentow.JednostkaMiaryPodstawowa);
             }
         }
 
@@ -201,7 +201,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.wagaJednostkowa = value;
-                OnPropertyChanged(eArgs.WagaJednostkowa);
+                OnPropertyChanged(ArgumentyZmianDokumentow.WagaJednostkowa);
             }
         }
 
@@ -214,7 +214,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.lokalizacja = value;
-                OnPropertyChanged(eArgs.Lokalizacja);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Lokalizacja);
             }
         }
 
@@ -227,7 +227,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
                     return;
 
                 this.strefa = value;
-                OnPropertyChanged(eArgs.Strefa);
+                OnPropertyChanged(ArgumentyZmianDokumentow.Strefa);
             }
         }
 

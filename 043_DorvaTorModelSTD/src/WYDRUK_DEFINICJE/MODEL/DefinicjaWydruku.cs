@@ -22,7 +22,7 @@ namespace DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL
                     return;
 
                 id = value;
-                OnPropertyChanged(eventArgsCache.Id);
+                OnPropertyChanged(ArgumentyZmianDefinicjiWydruku.Id);
             }
         }
 

@@ -28,7 +28,7 @@ namespace DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL
                     return;
 
                 zrodlo = value;
-                OnPropertyChanged(eventArgsCache.Zrodlo);
+                OnPropertyChanged(ArgumentyZmianDefinicjiWydruku.Zrodlo);
             }
         }
 
@@ -41,7 +41,7 @@ namespace DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL
                     return;
 
                 rodzaj = value;
-                OnPropertyChanged(eventArgsCache.Rodzaj);
+                OnPropertyChanged(ArgumentyZmianDefinicjiWydruku.Rodzaj);
             }
         }
 
@@ -55,7 +55,7 @@ namespace DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL
                     return;
 
                 format = value;
-                OnPropertyChanged(eventArgsCache.Format);
+                OnPropertyChanged(ArgumentyZmianDefinicjiWydruku.Format);
             }
         }
 
@@ -71,7 +71,7 @@ namespace DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL
                     return;
 
                 opis = value;
-                OnPropertyChanged(eventArgsCache.Opis);
+                OnPropertyChanged(ArgumentyZmianDefinicjiWydruku.Opis);
             }
         }
 
@@ -87,7 +87,7 @@ namespace DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL
                     return;
 
                 raport = value;
-                OnPropertyChanged(eventArgsCache.Raport);
+                OnPropertyChanged(ArgumentyZmianDefinicjiWydruku.Raport);
             }
         }
 

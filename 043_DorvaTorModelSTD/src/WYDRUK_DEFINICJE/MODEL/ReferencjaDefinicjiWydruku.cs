@@ -26,7 +26,7 @@ namespace DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL
                     return;
 
                 idRaportu = value;
-                OnPropertyChanged(eventArgsCache.IdRaportu);
+                OnPropertyChanged(ArgumentyZmianDefinicjiWydruku.IdRaportu);
             }
         }
 
@@ -39,7 +39,7 @@ namespace DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL
                     return;
 
                 nazwa = value;
-                OnPropertyChanged(eventArgsCache.Nazwa);
+                OnPropertyChanged(ArgumentyZmianDefinicjiWydruku.Nazwa);
             }
         }
 
@@ -52,7 +52,7 @@ namespace DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL
                     return;
 
                 kontekst = value;
-                OnPropertyChanged(eventArgsCache.Kontekst);
+                OnPropertyChanged(ArgumentyZmianDefinicjiWydruku.Kontekst);
             }
         }
 

@@ -5,7 +5,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.DOKUMENTY
     /// <summary>
     /// Argumenty PropertyChanged współdzielone przez dane dokumentów i pozycji, tworzone raz.
     /// </summary>
-    internal static class eArgs
+    internal static class ArgumentyZmianDokumentow
     {
         internal static readonly PropertyChangedEventArgs DataRealizacji = new PropertyChangedEventArgs("DataRealizacji");
         internal static readonly PropertyChangedEventArgs DataWystawienia = new PropertyChangedEventArgs("DataWystawienia");

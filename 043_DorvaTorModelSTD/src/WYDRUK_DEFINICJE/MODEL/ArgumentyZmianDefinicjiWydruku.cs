@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD.WYDRUK_DEFINICJE.MODEL
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class eventArgsCache
+    internal static class ArgumentyZmianDefinicjiWydruku
     {
         public static readonly PropertyChangedEventArgs Format = new PropertyChangedEventArgs("Format");
         public static readonly PropertyChangedEventArgs Id = new PropertyChangedEventArgs("Id");
