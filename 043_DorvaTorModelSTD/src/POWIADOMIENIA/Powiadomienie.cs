@@ -57,7 +57,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_id == value)
                     return;
                 _id = value;
-                OnPropertyChanged(KeyWord.ID);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.ID);
             }
         }
 
@@ -72,7 +72,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (Equals(_audyt, value))
                     return;
                 _audyt = value;
-                OnPropertyChanged(KeyWord.Audyt);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Audyt);
             }
         }
 
@@ -87,7 +87,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_rodzajObiektuZrodlowego == value)
                     return;
                 _rodzajObiektuZrodlowego = value;
-                OnPropertyChanged(KeyWord.RodzajObiektuZrodlowego);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.RodzajObiektuZrodlowego);
             }
         }
 
@@ -102,7 +102,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_idObiektuZrodlowego, value, StringComparison.Ordinal))
                     return;
                 _idObiektuZrodlowego = value;
-                OnPropertyChanged(KeyWord.IdObiektuZrodlowego);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.IdObiektuZrodlowego);
             }
         }
 
@@ -117,7 +117,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_numerObiektuZrodlowego, value, StringComparison.Ordinal))
                     return;
                 _numerObiektuZrodlowego = value;
-                OnPropertyChanged(KeyWord.NumerObiektuZrodlowego);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.NumerObiektuZrodlowego);
             }
         }
 
@@ -132,7 +132,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_akcjaWywolujaca == value)
                     return;
                 _akcjaWywolujaca = value;
-                OnPropertyChanged(KeyWord.AkcjaWywolujaca);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.AkcjaWywolujaca);
             }
         }
 
@@ -147,7 +147,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_typ == value)
                     return;
                 _typ = value;
-                OnPropertyChanged(KeyWord.Typ);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Typ);
             }
         }
 
@@ -162,7 +162,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_odbiorca, value, StringComparison.Ordinal))
                     return;
                 _odbiorca = value;
-                OnPropertyChanged(KeyWord.Odbiorca);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Odbiorca);
             }
         }
 
@@ -177,7 +177,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_czyWyslane == value)
                     return;
                 _czyWyslane = value;
-                OnPropertyChanged(KeyWord.CzyWyslane);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.CzyWyslane);
             }
         }
 
@@ -192,7 +192,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (DateTime.Equals(_dataWyslania, value))
                     return;
                 _dataWyslania = value;
-                OnPropertyChanged(KeyWord.DataWyslania);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.DataWyslania);
             }
         }
 
@@ -207,7 +207,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (DateTime.Equals(_ostatniaProba, value))
                     return;
                 _ostatniaProba = value;
-                OnPropertyChanged(KeyWord.DataOstatniejProby);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.DataOstatniejProby);
             }
         }
 
@@ -222,7 +222,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_bledy, value, StringComparison.Ordinal))
                     return;
                 _bledy = value;
-                OnPropertyChanged(KeyWord.Bledy);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Bledy);
             }
         }
 
@@ -237,7 +237,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_guidUstawien, value, StringComparison.Ordinal))
                     return;
                 _guidUstawien = value;
-                OnPropertyChanged(KeyWord.GuidUstawien);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.GuidUstawien);
             }
         }
 

@@ -28,7 +28,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (Equals(_danePowiadomienia, value))
                     return;
                 _danePowiadomienia = value;
-                OnPropertyChanged(KeyWord.DanePowiadomienia);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.DanePowiadomienia);
             }
         }
 
@@ -43,7 +43,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_id == value)
                     return;
                 _id = value;
-                OnPropertyChanged(KeyWord.Id);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Id);
             }
         }
 
@@ -58,7 +58,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_idPowiadomienia == value)
                     return;
                 _idPowiadomienia = value;
-                OnPropertyChanged(KeyWord.IdPowiadomienia);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.IdPowiadomienia);
             }
         }
 

@@ -22,8 +22,8 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 _serwerSmtp = value;
                 // CzyUzupelniony is computed from SerwerSmtp, Uzytkownik, Haslo and Port, so each
                 // of their setters also announces a change to it.
-                OnPropertyChanged(KeyWord.CzyUzupelniony);
-                OnPropertyChanged(KeyWord.SerwerSmtp);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.CzyUzupelniony);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.SerwerSmtp);
             }
         }
 
@@ -38,8 +38,8 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_uzytkownik, value, StringComparison.Ordinal))
                     return;
                 _uzytkownik = value;
-                OnPropertyChanged(KeyWord.CzyUzupelniony);
-                OnPropertyChanged(KeyWord.Uzytkownik);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.CzyUzupelniony);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Uzytkownik);
             }
         }
 
@@ -54,8 +54,8 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_haslo, value, StringComparison.Ordinal))
                     return;
                 _haslo = value;
-                OnPropertyChanged(KeyWord.CzyUzupelniony);
-                OnPropertyChanged(KeyWord.Haslo);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.CzyUzupelniony);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Haslo);
             }
         }
 
@@ -70,8 +70,8 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_port == value)
                     return;
                 _port = value;
-                OnPropertyChanged(KeyWord.CzyUzupelniony);
-                OnPropertyChanged(KeyWord.Port);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.CzyUzupelniony);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Port);
             }
         }
 
@@ -88,7 +88,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 _czyBezSzyfrowania = value;
                 // Nothing here keeps CzyBezSzyfrowania, CzySSL and CzySslBezTls mutually
                 // exclusive; any combination can be set.
-                OnPropertyChanged(KeyWord.CzyBezSzyfrowania);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.CzyBezSzyfrowania);
             }
         }
 
@@ -103,7 +103,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_czySSl == value)
                     return;
                 _czySSl = value;
-                OnPropertyChanged(KeyWord.CzySSL);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.CzySSL);
             }
         }
 
@@ -118,7 +118,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_czySslBezTls == value)
                     return;
                 _czySslBezTls = value;
-                OnPropertyChanged(KeyWord.CzySslBezTls);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.CzySslBezTls);
             }
         }
 
@@ -133,7 +133,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_timeout == value)
                     return;
                 _timeout = value;
-                OnPropertyChanged(KeyWord.Timeout);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Timeout);
             }
         }
 

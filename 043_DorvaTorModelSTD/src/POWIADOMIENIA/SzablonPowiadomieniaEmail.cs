@@ -34,7 +34,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_temat, value, StringComparison.Ordinal))
                     return;
                 _temat = value;
-                OnPropertyChanged(KeyWord.Temat);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Temat);
             }
         }
 
@@ -49,7 +49,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_tresc, value, StringComparison.Ordinal))
                     return;
                 _tresc = value;
-                OnPropertyChanged(KeyWord.Tresc);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Tresc);
             }
         }
 
@@ -64,7 +64,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (_czyTrescHtml == value)
                     return;
                 _czyTrescHtml = value;
-                OnPropertyChanged(KeyWord.CzyTrescHtml);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.CzyTrescHtml);
             }
         }
 
@@ -79,7 +79,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_do, value, StringComparison.Ordinal))
                     return;
                 _do = value;
-                OnPropertyChanged(KeyWord.Do);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Do);
             }
         }
 
@@ -94,7 +94,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_dw, value, StringComparison.Ordinal))
                     return;
                 _dw = value;
-                OnPropertyChanged(KeyWord.Dw);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Dw);
             }
         }
 
@@ -109,7 +109,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
                 if (String.Equals(_udw, value, StringComparison.Ordinal))
                     return;
                 _udw = value;
-                OnPropertyChanged(KeyWord.Udw);
+                OnPropertyChanged(ArgumentyZmianPowiadomien.Udw);
             }
         }
 

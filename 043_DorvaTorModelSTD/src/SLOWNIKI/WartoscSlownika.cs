@@ -40,7 +40,7 @@ namespace DorvaTor.ModelSTD.SLOWNIKI
                 }
                 daneAudytowe = value;
 
-                OnPropertyChanged(IGArgumentyEvent.Audyt);
+                OnPropertyChanged(ArgumentyZmianSlownikow.Audyt);
             }
         }
 

@@ -31,7 +31,7 @@ namespace DorvaTor.ModelSTD.SLOWNIKI
                     return;
                 }
                 id = value;
-                OnPropertyChanged(COMMON.IGArgumentyEvent.ID);
+                OnPropertyChanged(COMMON.ArgumentyZmianSlownikow.ID);
             }
         }
 
@@ -47,7 +47,7 @@ namespace DorvaTor.ModelSTD.SLOWNIKI
                     return;
                 }
                 nazwa = value;
-                OnPropertyChanged(COMMON.IGArgumentyEvent.Nazwa);
+                OnPropertyChanged(COMMON.ArgumentyZmianSlownikow.Nazwa);
             }
         }
 

@@ -29,7 +29,7 @@ namespace DorvaTor.ModelSTD.SLOWNIKI
                     return;
                 }
                 opis = value;
-                OnPropertyChanged(COMMON.IGArgumentyEvent.Opis);
+                OnPropertyChanged(COMMON.ArgumentyZmianSlownikow.Opis);
             }
         }
 

@@ -21,7 +21,7 @@ namespace DorvaTor.ModelSTD.SLOWNIKI
                     return;
                 }
                 idSlownika = value;
-                OnPropertyChanged(COMMON.IGArgumentyEvent.IdSlownika);
+                OnPropertyChanged(COMMON.ArgumentyZmianSlownikow.IdSlownika);
             }
         }
     }

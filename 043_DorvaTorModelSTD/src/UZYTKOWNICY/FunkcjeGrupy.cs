@@ -30,7 +30,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (Equals(_daneGrupy, value)) return;
                 _daneGrupy = value;
-                OnPropertyChanged(IG.DaneGrupy);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.DaneGrupy);
             }
         }
 
@@ -41,7 +41,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (Equals(_Funkcje, value)) return;
                 _Funkcje = value;
-                OnPropertyChanged(IG.Funkcje);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.Funkcje);
             }
         }
 

@@ -36,7 +36,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 {
                     if (_id == value) return;
                     _id = value;
-                    OnPropertyChanged(IG.ID);
+                    OnPropertyChanged(ArgumentyZmianUzytkownikow.ID);
                 }
             }
 
@@ -48,7 +48,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 {
                     if (Equals(_audyt, value)) return;
                     _audyt = value;
-                    OnPropertyChanged(IG.Audyt);
+                    OnPropertyChanged(ArgumentyZmianUzytkownikow.Audyt);
                 }
             }
 
@@ -60,7 +60,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                     // Ordinal comparison, so a change in letter case alone still notifies.
                     if (string.Equals(_nazwa, value, StringComparison.Ordinal)) return;
                     _nazwa = value;
-                    OnPropertyChanged(IG.Nazwa);
+                    OnPropertyChanged(ArgumentyZmianUzytkownikow.Nazwa);
                 }
             }
 
@@ -71,7 +71,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 {
                     if (string.Equals(_opis, value, StringComparison.Ordinal)) return;
                     _opis = value;
-                    OnPropertyChanged(IG.Opis);
+                    OnPropertyChanged(ArgumentyZmianUzytkownikow.Opis);
                 }
             }
 

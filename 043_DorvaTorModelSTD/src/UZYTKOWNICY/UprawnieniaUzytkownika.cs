@@ -32,7 +32,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (Equals(_daneUzytkownika, value)) return;
                 _daneUzytkownika = value;
-                OnPropertyChanged(IG.DaneUzytkownika);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.DaneUzytkownika);
             }
         }
 
@@ -45,8 +45,8 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 _grupy = value;
                 // GrupyUzytkownika is built from Grupy, so replacing the list notifies both.
                 // Adding to or removing from the list notifies neither.
-                OnPropertyChanged(IG.GrupyUzytkownika);
-                OnPropertyChanged(IG.Grupy);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.GrupyUzytkownika);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.Grupy);
             }
         }
 
@@ -57,7 +57,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (Equals(_Funkcje, value)) return;
                 _Funkcje = value;
-                OnPropertyChanged(IG.Funkcje);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.Funkcje);
             }
         }
 

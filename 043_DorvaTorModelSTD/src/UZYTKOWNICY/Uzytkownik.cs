@@ -32,7 +32,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (Equals(_audyt, value)) return;
                 _audyt = value;
-                OnPropertyChanged(IG.Audyt);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.Audyt);
             }
         }
 
@@ -46,7 +46,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (_czyAdministrator == value) return;
                 _czyAdministrator = value;
-                OnPropertyChanged(IG.CzyAdministrator);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.CzyAdministrator);
             }
         }
 
@@ -58,7 +58,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
                 // Ordinal comparison, so passwords that differ only in case count as different.
                 if (string.Equals(_haslo, value, StringComparison.Ordinal)) return;
                 _haslo = value;
-                OnPropertyChanged(IG.Haslo);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.Haslo);
             }
         }
 
@@ -73,7 +73,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (_pin == value) return;
                 _pin = value;
-                OnPropertyChanged(IG.Pin);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.Pin);
             }
         }
 
@@ -84,7 +84,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
             {
                 if (string.Equals(_kod, value, StringComparison.Ordinal)) return;
                 _kod = value;
-                OnPropertyChanged(IG.Kod);
+                OnPropertyChanged(ArgumentyZmianUzytkownikow.Kod);
             }
         }
 

@@ -48,7 +48,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 guidKonta = value;
-                OnPropertyChanged(Ig.GuidKonta);
+                OnPropertyChanged(ArgumentyZmianNadan.GuidKonta);
             }
         }
 
@@ -64,7 +64,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 nazwaKonta = value;
-                OnPropertyChanged(Ig.NazwaKonta);
+                OnPropertyChanged(ArgumentyZmianNadan.NazwaKonta);
             }
         }
 
@@ -80,7 +80,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 id = value;
-                OnPropertyChanged(Ig.ID);
+                OnPropertyChanged(ArgumentyZmianNadan.ID);
             }
         }
 
@@ -96,7 +96,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 idPms = value;
-                OnPropertyChanged(Ig.IdPms);
+                OnPropertyChanged(ArgumentyZmianNadan.IdPms);
             }
         }
 
@@ -112,7 +112,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 pms = value;
-                OnPropertyChanged(Ig.Pms);
+                OnPropertyChanged(ArgumentyZmianNadan.Pms);
             }
         }
 
@@ -128,7 +128,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 numerPms = value;
-                OnPropertyChanged(Ig.NumerPms);
+                OnPropertyChanged(ArgumentyZmianNadan.NumerPms);
             }
         }
 
@@ -144,7 +144,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 nazwaBazy = value;
-                OnPropertyChanged(Ig.NazwaBazy);
+                OnPropertyChanged(ArgumentyZmianNadan.NazwaBazy);
             }
         }
 
@@ -160,7 +160,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 numerListu = value;
-                OnPropertyChanged(Ig.NumerListu);
+                OnPropertyChanged(ArgumentyZmianNadan.NumerListu);
             }
         }
 
@@ -176,7 +176,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 numerZamkniecia = value;
-                OnPropertyChanged(Ig.NumerZamkniecia);
+                OnPropertyChanged(ArgumentyZmianNadan.NumerZamkniecia);
             }
         }
 
@@ -194,7 +194,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 dataEksportu = value;
-                OnPropertyChanged(Ig.DataEksportu);
+                OnPropertyChanged(ArgumentyZmianNadan.DataEksportu);
             }
         }
 
@@ -210,7 +210,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 dataImportu = value;
-                OnPropertyChanged(Ig.DataImportu);
+                OnPropertyChanged(ArgumentyZmianNadan.DataImportu);
             }
         }
 
@@ -226,7 +226,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 dataZamkniecia = value;
-                OnPropertyChanged(Ig.DataZamkniecia);
+                OnPropertyChanged(ArgumentyZmianNadan.DataZamkniecia);
             }
         }
 
@@ -242,7 +242,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 metodaEksportu = value;
-                OnPropertyChanged(Ig.MetodaEksportu);
+                OnPropertyChanged(ArgumentyZmianNadan.MetodaEksportu);
             }
         }
 
@@ -260,7 +260,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 cenaNetto = value;
-                OnPropertyChanged(Ig.CenaNetto);
+                OnPropertyChanged(ArgumentyZmianNadan.CenaNetto);
             }
         }
 
@@ -276,7 +276,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 cenaNettoWaluta = value;
-                OnPropertyChanged(Ig.CenaNettoWaluta);
+                OnPropertyChanged(ArgumentyZmianNadan.CenaNettoWaluta);
             }
         }
 
@@ -292,7 +292,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 urlTrackingu = value;
-                OnPropertyChanged(Ig.UrlTrackingu);
+                OnPropertyChanged(ArgumentyZmianNadan.UrlTrackingu);
             }
         }
 
@@ -310,7 +310,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 status = value;
-                OnPropertyChanged(Ig.Status);
+                OnPropertyChanged(ArgumentyZmianNadan.Status);
             }
         }
 

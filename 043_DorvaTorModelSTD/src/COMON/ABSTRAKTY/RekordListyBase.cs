@@ -54,7 +54,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 lP = value;
-                OnPropertyChanged(Ig.LP);
+                OnPropertyChanged(ArgumentyZmianNadan.LP);
             }
         }
 
@@ -70,7 +70,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 zaznaczony = value;
-                OnPropertyChanged(Ig.Zaznaczony);
+                OnPropertyChanged(ArgumentyZmianNadan.Zaznaczony);
             }
         }
     }

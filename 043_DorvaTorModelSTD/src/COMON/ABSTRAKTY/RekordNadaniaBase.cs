@@ -44,7 +44,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 dodatkowoPowiazaneRekordyZrodla = value;
-                OnPropertyChanged(Ig.DodatkowoPowiazaneRekordyZrodla);
+                OnPropertyChanged(ArgumentyZmianNadan.DodatkowoPowiazaneRekordyZrodla);
             }
         }
 
@@ -60,7 +60,7 @@ namespace DorvaTor.ModelSTD.COMON.ABSTRAKTY
                 }
 
                 emailDoPowiadomien = value;
-                OnPropertyChanged(Ig.EmailDoPowiadomien);
+                OnPropertyChanged(ArgumentyZmianNadan.EmailDoPowiadomien);
             }
         }
 

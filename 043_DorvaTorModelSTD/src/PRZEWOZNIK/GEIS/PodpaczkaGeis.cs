@@ -39,7 +39,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 if (id != value)
                 {
                     id = value;
-                    OnPropertyChanged(Ig.Id);
+                    OnPropertyChanged(ArgumentyZmianNadan.Id);
                 }
             }
         }
@@ -56,7 +56,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 if (idListu != value)
                 {
                     idListu = value;
-                    OnPropertyChanged(Ig.IdListu);
+                    OnPropertyChanged(ArgumentyZmianNadan.IdListu);
                 }
             }
         }
@@ -74,7 +74,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 if (idHistorii != value)
                 {
                     idHistorii = value;
-                    OnPropertyChanged(Ig.IdHistorii);
+                    OnPropertyChanged(ArgumentyZmianNadan.IdHistorii);
                 }
             }
         }
@@ -96,7 +96,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                         if (!String.Equals(numerPodpaczki, value, StringComparison.Ordinal))
                         {
                             numerPodpaczki = value;
-                            OnPropertyChanged(Ig.NumerPodpaczki);
+                            OnPropertyChanged(ArgumentyZmianNadan.NumerPodpaczki);
                         }
 
                     }
@@ -115,7 +115,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 if (liczbaSztuk != value)
                 {
                     liczbaSztuk = value;
-                    OnPropertyChanged(Ig.LiczbaSztuk);
+                    OnPropertyChanged(ArgumentyZmianNadan.LiczbaSztuk);
                 }
             }
         }
@@ -135,7 +135,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                     if (!String.Equals(opis, value, StringComparison.Ordinal))
                     {
                         opis = value;
-                        OnPropertyChanged(Ig.Opis);
+                        OnPropertyChanged(ArgumentyZmianNadan.Opis);
                     }
 
                 }
@@ -157,7 +157,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                     if (!String.Equals(kodJednostkiManipulacyjnej, value, StringComparison.Ordinal))
                     {
                         kodJednostkiManipulacyjnej = value;
-                        OnPropertyChanged(Ig.KodJednostkiManipulacyjnej);
+                        OnPropertyChanged(ArgumentyZmianNadan.KodJednostkiManipulacyjnej);
                     }
 
                 }
@@ -179,7 +179,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                     if (!String.Equals(numerReferencyjny, value, StringComparison.Ordinal))
                     {
                         numerReferencyjny = value;
-                        OnPropertyChanged(Ig.NumerReferencyjny);
+                        OnPropertyChanged(ArgumentyZmianNadan.NumerReferencyjny);
                     }
 
                 }
@@ -199,7 +199,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 if (!Decimal.Equals(waga, value))
                 {
                     waga = value;
-                    OnPropertyChanged(Ig.Waga);
+                    OnPropertyChanged(ArgumentyZmianNadan.Waga);
                 }
             }
         }
@@ -216,7 +216,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 if (!Decimal.Equals(objetosc, value))
                 {
                     objetosc = value;
-                    OnPropertyChanged(Ig.Objetosc);
+                    OnPropertyChanged(ArgumentyZmianNadan.Objetosc);
                 }
             }
         }
@@ -233,7 +233,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 if (!Decimal.Equals(wysokosc, value))
                 {
                     wysokosc = value;
-                    OnPropertyChanged(Ig.Wysokosc);
+                    OnPropertyChanged(ArgumentyZmianNadan.Wysokosc);
                 }
             }
         }
@@ -250,7 +250,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 if (!Decimal.Equals(szerokosc, value))
                 {
                     szerokosc = value;
-                    OnPropertyChanged(Ig.Szerokosc);
+                    OnPropertyChanged(ArgumentyZmianNadan.Szerokosc);
                 }
             }
         }
@@ -267,7 +267,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 if (!Decimal.Equals(dlugosc, value))
                 {
                     dlugosc = value;
-                    OnPropertyChanged(Ig.Dlugosc);
+                    OnPropertyChanged(ArgumentyZmianNadan.Dlugosc);
                 }
             }
         }

@@ -34,7 +34,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                     if (!String.Equals(kodJednostkiManipulacyjnej, value, StringComparison.Ordinal))
                     {
                         kodJednostkiManipulacyjnej = value;
-                        OnPropertyChanged(Ig.KodJednostkiManipulacyjnej);
+                        OnPropertyChanged(ArgumentyZmianNadan.KodJednostkiManipulacyjnej);
                     }
 
                 }
@@ -53,7 +53,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.GEIS
                 if (idWartosciSlownika != value)
                 {
                     idWartosciSlownika = value;
-                    OnPropertyChanged(Ig.IdWartosciSlownika);
+                    OnPropertyChanged(ArgumentyZmianNadan.IdWartosciSlownika);
                 }
             }
         }

@@ -56,7 +56,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (_idOperatora == value) return;
                 _idOperatora = value;
-                OnPropertyChanged(ListyInfo.IdOperatora);
+                OnPropertyChanged(ArgumentyZmianJas.IdOperatora);
             }
         }
 
@@ -71,7 +71,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (Equals(_paczki, value)) return;
                 _paczki = value;
-                OnPropertyChanged(ListyInfo.Paczki);
+                OnPropertyChanged(ArgumentyZmianJas.Paczki);
             }
         }
 
@@ -82,7 +82,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (Equals(_miejsceZaladunku, value)) return;
                 _miejsceZaladunku = value;
-                OnPropertyChanged(ListyInfo.MiejsceZaladunku);
+                OnPropertyChanged(ArgumentyZmianJas.MiejsceZaladunku);
             }
         }
 
@@ -93,7 +93,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (Equals(_odbiorca, value)) return;
                 _odbiorca = value;
-                OnPropertyChanged(ListyInfo.Odbiorca);
+                OnPropertyChanged(ArgumentyZmianJas.Odbiorca);
             }
         }
 
@@ -104,7 +104,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (Equals(_miejsceRozladunku, value)) return;
                 _miejsceRozladunku = value;
-                OnPropertyChanged(ListyInfo.MiejsceRozladunku);
+                OnPropertyChanged(ArgumentyZmianJas.MiejsceRozladunku);
             }
         }
 
@@ -115,7 +115,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (Equals(_uslugi, value)) return;
                 _uslugi = value;
-                OnPropertyChanged(ListyInfo.Uslugi);
+                OnPropertyChanged(ArgumentyZmianJas.Uslugi);
             }
         }
 
@@ -126,7 +126,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (_frachtOplaca == value) return;
                 _frachtOplaca = value;
-                OnPropertyChanged(ListyInfo.FrachtOplaca);
+                OnPropertyChanged(ArgumentyZmianJas.FrachtOplaca);
             }
         }
 
@@ -139,7 +139,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                 // counts as unchanged and raises no notification.
                 if (DateTime.Equals(_dataNadania, value)) return;
                 _dataNadania = value;
-                OnPropertyChanged(ListyInfo.DataNadania);
+                OnPropertyChanged(ArgumentyZmianJas.DataNadania);
             }
         }
 
@@ -152,7 +152,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
                 // "09:00" count as different values.
                 if (string.Equals(_godzinaNadania, value, StringComparison.Ordinal)) return;
                 _godzinaNadania = value;
-                OnPropertyChanged(ListyInfo.GodzinaNadania);
+                OnPropertyChanged(ArgumentyZmianJas.GodzinaNadania);
             }
         }
 
@@ -163,7 +163,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (DateTime.Equals(_dataDoreczenia, value)) return;
                 _dataDoreczenia = value;
-                OnPropertyChanged(ListyInfo.DataDoreczenia);
+                OnPropertyChanged(ArgumentyZmianJas.DataDoreczenia);
             }
         }
 
@@ -174,7 +174,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (string.Equals(_godzinaDoreczenia, value, StringComparison.Ordinal)) return;
                 _godzinaDoreczenia = value;
-                OnPropertyChanged(ListyInfo.GodzinaDoreczenia);
+                OnPropertyChanged(ArgumentyZmianJas.GodzinaDoreczenia);
             }
         }
 
@@ -185,7 +185,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (string.Equals(_rodzajTowarow, value, StringComparison.Ordinal)) return;
                 _rodzajTowarow = value;
-                OnPropertyChanged(ListyInfo.RodzajTowarow);
+                OnPropertyChanged(ArgumentyZmianJas.RodzajTowarow);
             }
         }
 
@@ -196,7 +196,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (Equals(_pobranie, value)) return;
                 _pobranie = value;
-                OnPropertyChanged(ListyInfo.Pobranie);
+                OnPropertyChanged(ArgumentyZmianJas.Pobranie);
             }
         }
 
@@ -207,7 +207,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (decimal.Equals(_deklarowanaWartosc, value)) return;
                 _deklarowanaWartosc = value;
-                OnPropertyChanged(ListyInfo.DeklarowanaWartosc);
+                OnPropertyChanged(ArgumentyZmianJas.DeklarowanaWartosc);
             }
         }
 
@@ -218,7 +218,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (string.Equals(_uwagi, value, StringComparison.Ordinal)) return;
                 _uwagi = value;
-                OnPropertyChanged(ListyInfo.Uwagi);
+                OnPropertyChanged(ArgumentyZmianJas.Uwagi);
             }
         }
 
@@ -229,7 +229,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
             {
                 if (Equals(_dokumentyZwrotne, value)) return;
                 _dokumentyZwrotne = value;
-                OnPropertyChanged(ListyInfo.DokumentyZwrotne);
+                OnPropertyChanged(ArgumentyZmianJas.DokumentyZwrotne);
             }
         }
 

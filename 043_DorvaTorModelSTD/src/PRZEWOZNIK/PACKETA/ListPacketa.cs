@@ -95,7 +95,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (_idPaczki == value) return;
                 _idPaczki = value;
-                NotifyPropertyChanged(QueryListPacketa.IdPaczki);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.IdPaczki);
             }
         }
 
@@ -106,7 +106,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (string.Equals(_numerZamowienia, value)) return;
                 _numerZamowienia = value;
-                NotifyPropertyChanged(QueryListPacketa.NumerZamowienia);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.NumerZamowienia);
             }
         }
 
@@ -119,7 +119,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
                 // assigning a different instance with the same data still notifies.
                 if (Equals(_odbiorca, value)) return;
                 _odbiorca = value;
-                NotifyPropertyChanged(QueryListPacketa.Odbiorca);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.Odbiorca);
             }
         }
 
@@ -130,7 +130,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (string.Equals(_waluta, value)) return;
                 _waluta = value;
-                NotifyPropertyChanged(QueryListPacketa.Waluta);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.Waluta);
             }
         }
 
@@ -143,7 +143,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
                 // notification.
                 if (decimal.Equals(_kwotaPobrania, value)) return;
                 _kwotaPobrania = value;
-                NotifyPropertyChanged(QueryListPacketa.KwotaPobrania);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.KwotaPobrania);
             }
         }
 
@@ -154,7 +154,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (decimal.Equals(_wartosc, value)) return;
                 _wartosc = value;
-                NotifyPropertyChanged(QueryListPacketa.Wartosc);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.Wartosc);
             }
         }
 
@@ -165,7 +165,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (decimal.Equals(_waga, value)) return;
                 _waga = value;
-                NotifyPropertyChanged(QueryListPacketa.Waga);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.Waga);
             }
         }
 
@@ -176,7 +176,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (_czyPlanowaneDoreczenie == value) return;
                 _czyPlanowaneDoreczenie = value;
-                NotifyPropertyChanged(QueryListPacketa.CzyPlanowaneDoreczenie);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.CzyPlanowaneDoreczenie);
             }
         }
 
@@ -189,7 +189,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
                 // equal.
                 if (DateTime.Equals(_planowaneDoreczenie, value)) return;
                 _planowaneDoreczenie = value;
-                NotifyPropertyChanged(QueryListPacketa.PlanowaneDoreczenie);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.PlanowaneDoreczenie);
             }
         }
 
@@ -200,7 +200,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (string.Equals(_nazwaSklepu, value)) return;
                 _nazwaSklepu = value;
-                NotifyPropertyChanged(QueryListPacketa.NazwaSklepu);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.NazwaSklepu);
             }
         }
 
@@ -211,7 +211,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (_czyDlaDoroslych == value) return;
                 _czyDlaDoroslych = value;
-                NotifyPropertyChanged(QueryListPacketa.CzyDlaDoroslych);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.CzyDlaDoroslych);
             }
         }
 
@@ -222,7 +222,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (string.Equals(_uwagi, value)) return;
                 _uwagi = value;
-                NotifyPropertyChanged(QueryListPacketa.Uwagi);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.Uwagi);
             }
         }
 
@@ -233,7 +233,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (string.Equals(_uslugiDodatkowe, value)) return;
                 _uslugiDodatkowe = value;
-                NotifyPropertyChanged(QueryListPacketa.UslugiDodatkowe);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.UslugiDodatkowe);
             }
         }
 
@@ -244,7 +244,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (string.Equals(_kodKreskowyKlienta, value)) return;
                 _kodKreskowyKlienta = value;
-                NotifyPropertyChanged(QueryListPacketa.KodKreskowyKlienta);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.KodKreskowyKlienta);
             }
         }
 
@@ -255,7 +255,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (string.Equals(_kodPunktuOdbioru, value)) return;
                 _kodPunktuOdbioru = value;
-                NotifyPropertyChanged(QueryListPacketa.KodPunktuOdbioru);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.KodPunktuOdbioru);
             }
         }
 
@@ -266,7 +266,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (Equals(_wymiary, value)) return;
                 _wymiary = value;
-                NotifyPropertyChanged(QueryListPacketa.Wymiary);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.Wymiary);
             }
         }
 
@@ -277,7 +277,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (decimal.Equals(_atrybutKosztDostawy, value)) return;
                 _atrybutKosztDostawy = value;
-                NotifyPropertyChanged(QueryListPacketa.AtrybutKosztDostawy);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.AtrybutKosztDostawy);
             }
         }
 
@@ -288,7 +288,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (decimal.Equals(_atrybutKoszDostawyEUR, value)) return;
                 _atrybutKoszDostawyEUR = value;
-                NotifyPropertyChanged(QueryListPacketa.AtrybutKoszDostawyEUR);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.AtrybutKoszDostawyEUR);
             }
         }
 
@@ -301,7 +301,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
                 // not.
                 if (Equals(_towary, value)) return;
                 _towary = value;
-                NotifyPropertyChanged(QueryListPacketa.Towary);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.Towary);
             }
         }
 
@@ -312,7 +312,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (string.Equals(_numerTrackingu, value)) return;
                 _numerTrackingu = value;
-                NotifyPropertyChanged(QueryListPacketa.NumerTrackingu);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.NumerTrackingu);
             }
         }
 
@@ -323,7 +323,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
             {
                 if (string.Equals(_idZewnetrznegoKuriera, value)) return;
                 _idZewnetrznegoKuriera = value;
-                NotifyPropertyChanged(QueryListPacketa.IdZewnetrznegoKuriera);
+                NotifyPropertyChanged(ArgumentyZmianPacketa.IdZewnetrznegoKuriera);
             }
         }
 

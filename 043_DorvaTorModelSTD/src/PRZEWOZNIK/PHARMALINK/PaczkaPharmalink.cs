@@ -27,7 +27,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 id = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Id);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Id);
             }
         }
 
@@ -44,7 +44,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 idHistorii = value;
 
-                OnPropertyChanged(PropertyChangedGratis.IdHistorii);
+                OnPropertyChanged(ArgumentyZmianPharmalink.IdHistorii);
             }
         }
 
@@ -61,7 +61,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 idListu = value;
 
-                OnPropertyChanged(PropertyChangedGratis.IdListu);
+                OnPropertyChanged(ArgumentyZmianPharmalink.IdListu);
             }
         }
 
@@ -78,7 +78,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 _typ = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Typ);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Typ);
                 // The Typ event fires before Kategoria is recomputed, so its handlers still see
                 // the old category. A Kategoria set by hand is overwritten at the next Typ or Waga
                 // change.
@@ -99,7 +99,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 kategoria = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Kategoria);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Kategoria);
             }
         }
 
@@ -118,7 +118,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 _waga = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Waga);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Waga);
                 OdswiezKategorie();
             }
         }
@@ -225,7 +225,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 _typ = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Typ);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Typ);
             }
         }
 
@@ -282,7 +282,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 _formatEtykiety = value;
 
-                OnPropertyChanged(PropertyChangedGratis.FormatEtykiety);
+                OnPropertyChanged(ArgumentyZmianPharmalink.FormatEtykiety);
             }
         }
 
@@ -297,7 +297,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 _drukujListPrzewozowy = value;
 
-                OnPropertyChanged(PropertyChangedGratis.DrukujListPrzewozowy);
+                OnPropertyChanged(ArgumentyZmianPharmalink.DrukujListPrzewozowy);
             }
         }
 
@@ -312,7 +312,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 _formatListuPrzewozowego = value;
 
-                OnPropertyChanged(PropertyChangedGratis.FormatListuPrzewozowego);
+                OnPropertyChanged(ArgumentyZmianPharmalink.FormatListuPrzewozowego);
             }
         }
 
@@ -327,7 +327,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 _wysylajListPrzewozowyDoDrukarki = value;
 
-                OnPropertyChanged(PropertyChangedGratis.WysylajListPrzewozowyDoDrukarki);
+                OnPropertyChanged(ArgumentyZmianPharmalink.WysylajListPrzewozowyDoDrukarki);
             }
         }
 
@@ -344,7 +344,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 _nazwaDrukarkiListuPrzewozowego = value;
 
-                OnPropertyChanged(PropertyChangedGratis.NazwaDrukarkiListuPrzewozowego);
+                OnPropertyChanged(ArgumentyZmianPharmalink.NazwaDrukarkiListuPrzewozowego);
             }
         }
 

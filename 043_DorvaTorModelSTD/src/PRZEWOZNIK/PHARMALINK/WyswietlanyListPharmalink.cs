@@ -7,7 +7,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
     /// <summary>
     /// Shipment record shown to the user. Every setter returns early when the value is unchanged
     /// and raises PropertyChanged otherwise. The event argument is a member of
-    /// PropertyChangedGratis, not derived from the property name, so a renamed property has to be
+    /// ArgumentyZmianPharmalink, not derived from the property name, so a renamed property has to be
     /// matched there by hand. Setters do no range or format checks. Negative counts and amounts,
     /// empty strings and null are stored as given.
     /// </summary>
@@ -26,7 +26,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 wlnk = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Wlnk);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Wlnk);
             }
         }
 
@@ -43,7 +43,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 typ = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Typ);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Typ);
             }
         }
 
@@ -60,7 +60,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 temperaturaPrzewozu = value;
 
-                OnPropertyChanged(PropertyChangedGratis.TemperaturaPrzewozu);
+                OnPropertyChanged(ArgumentyZmianPharmalink.TemperaturaPrzewozu);
             }
         }
 
@@ -79,7 +79,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 numerListuKlienta = value;
 
-                OnPropertyChanged(PropertyChangedGratis.NumerListuKlienta);
+                OnPropertyChanged(ArgumentyZmianPharmalink.NumerListuKlienta);
             }
         }
 
@@ -99,7 +99,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 nadawca = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Nadawca);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Nadawca);
             }
         }
 
@@ -116,7 +116,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 odbiorca = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Odbiorca);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Odbiorca);
             }
         }
 
@@ -133,7 +133,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 platnik = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Platnik);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Platnik);
             }
         }
 
@@ -153,7 +153,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 _paczki = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Paczki);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Paczki);
             }
         }
 
@@ -172,7 +172,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 dataNadania = value;
 
-                OnPropertyChanged(PropertyChangedGratis.DataNadania);
+                OnPropertyChanged(ArgumentyZmianPharmalink.DataNadania);
             }
         }
 
@@ -192,7 +192,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 godzinaDostawy = value;
 
-                OnPropertyChanged(PropertyChangedGratis.GodzinaDostawy);
+                OnPropertyChanged(ArgumentyZmianPharmalink.GodzinaDostawy);
             }
         }
 
@@ -209,7 +209,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 towar = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Towar);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Towar);
             }
         }
 
@@ -226,7 +226,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 uwagi = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Uwagi);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Uwagi);
             }
         }
 
@@ -243,7 +243,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 uwagiDostawa = value;
 
-                OnPropertyChanged(PropertyChangedGratis.UwagiDostawa);
+                OnPropertyChanged(ArgumentyZmianPharmalink.UwagiDostawa);
             }
         }
 
@@ -260,7 +260,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 uwagiNaEtykiecie = value;
 
-                OnPropertyChanged(PropertyChangedGratis.UwagiNaEtykiecie);
+                OnPropertyChanged(ArgumentyZmianPharmalink.UwagiNaEtykiecie);
             }
         }
 
@@ -277,7 +277,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 dokumenty = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Dokumenty);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Dokumenty);
             }
         }
 
@@ -294,7 +294,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 mpk = value;
 
-                OnPropertyChanged(PropertyChangedGratis.MPK);
+                OnPropertyChanged(ArgumentyZmianPharmalink.MPK);
             }
         }
 
@@ -311,7 +311,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 idRejestratoraTemperatury = value;
 
-                OnPropertyChanged(PropertyChangedGratis.IdRejestratoraTemperatury);
+                OnPropertyChanged(ArgumentyZmianPharmalink.IdRejestratoraTemperatury);
             }
         }
 
@@ -328,7 +328,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 pojemniki = value;
 
-                OnPropertyChanged(PropertyChangedGratis.Pojemniki);
+                OnPropertyChanged(ArgumentyZmianPharmalink.Pojemniki);
             }
         }
 
@@ -347,7 +347,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 kwotaPobrania = value;
 
-                OnPropertyChanged(PropertyChangedGratis.KwotaPobrania);
+                OnPropertyChanged(ArgumentyZmianPharmalink.KwotaPobrania);
             }
         }
 
@@ -364,7 +364,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 czyUbezpieczenie = value;
 
-                OnPropertyChanged(PropertyChangedGratis.CzyUbezpieczenie);
+                OnPropertyChanged(ArgumentyZmianPharmalink.CzyUbezpieczenie);
             }
         }
 
@@ -385,7 +385,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 deklarowanaWartosc = value;
 
-                OnPropertyChanged(PropertyChangedGratis.DeklarowanaWartosc);
+                OnPropertyChanged(ArgumentyZmianPharmalink.DeklarowanaWartosc);
             }
         }
 
@@ -402,7 +402,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 zwrotDokumentow = value;
 
-                OnPropertyChanged(PropertyChangedGratis.ZwrotDokumentow);
+                OnPropertyChanged(ArgumentyZmianPharmalink.ZwrotDokumentow);
             }
         }
 
@@ -423,7 +423,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 iloscDokumentowDoZwrotu = value;
 
-                OnPropertyChanged(PropertyChangedGratis.IloscDokumentowDoZwrotu);
+                OnPropertyChanged(ArgumentyZmianPharmalink.IloscDokumentowDoZwrotu);
             }
         }
 
@@ -440,7 +440,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 preawizacjaEmail = value;
 
-                OnPropertyChanged(PropertyChangedGratis.PreawizacjaEmail);
+                OnPropertyChanged(ArgumentyZmianPharmalink.PreawizacjaEmail);
             }
         }
 
@@ -457,7 +457,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 preawizacjaTelefon = value;
 
-                OnPropertyChanged(PropertyChangedGratis.PreawizacjaTelefon);
+                OnPropertyChanged(ArgumentyZmianPharmalink.PreawizacjaTelefon);
             }
         }
 
@@ -474,7 +474,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 godzinyDostawyEmail = value;
 
-                OnPropertyChanged(PropertyChangedGratis.GodzinyDostawyEmail);
+                OnPropertyChanged(ArgumentyZmianPharmalink.GodzinyDostawyEmail);
             }
         }
 
@@ -495,7 +495,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 paletDoZwrotu = value;
 
-                OnPropertyChanged(PropertyChangedGratis.PaletDoZwrotu);
+                OnPropertyChanged(ArgumentyZmianPharmalink.PaletDoZwrotu);
             }
         }
 
@@ -512,7 +512,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 paletEuroDoZwrotu = value;
 
-                OnPropertyChanged(PropertyChangedGratis.PaletEuroDoZwrotu);
+                OnPropertyChanged(ArgumentyZmianPharmalink.PaletEuroDoZwrotu);
             }
         }
 
@@ -533,7 +533,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 potwierdzeniePinem = value;
 
-                OnPropertyChanged(PropertyChangedGratis.PotwierdzeniePinem);
+                OnPropertyChanged(ArgumentyZmianPharmalink.PotwierdzeniePinem);
             }
         }
 
@@ -550,7 +550,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 telefonDoPrzeslaniaPin = value;
 
-                OnPropertyChanged(PropertyChangedGratis.TelefonDoPrzeslaniaPin);
+                OnPropertyChanged(ArgumentyZmianPharmalink.TelefonDoPrzeslaniaPin);
             }
         }
 
@@ -567,7 +567,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 emailDoPrzeslaniaPin = value;
 
-                OnPropertyChanged(PropertyChangedGratis.EmailDoPrzeslaniaPin);
+                OnPropertyChanged(ArgumentyZmianPharmalink.EmailDoPrzeslaniaPin);
             }
         }
 
@@ -584,7 +584,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 emaillStatus = value;
 
-                OnPropertyChanged(PropertyChangedGratis.EmaillStatus);
+                OnPropertyChanged(ArgumentyZmianPharmalink.EmaillStatus);
             }
         }
 
@@ -601,7 +601,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 emailPotwierdzeniaWplaty = value;
 
-                OnPropertyChanged(PropertyChangedGratis.EmailPotwierdzeniaWplaty);
+                OnPropertyChanged(ArgumentyZmianPharmalink.EmailPotwierdzeniaWplaty);
             }
         }
 
@@ -618,7 +618,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
                 }
                 wyznaczonaTrasa = value;
 
-                OnPropertyChanged(PropertyChangedGratis.WyznaczonaTrasa);
+                OnPropertyChanged(ArgumentyZmianPharmalink.WyznaczonaTrasa);
             }
         }
     }

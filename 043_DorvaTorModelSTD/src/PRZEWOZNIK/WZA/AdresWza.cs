@@ -36,7 +36,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
                 }
                 ulica = value;
-                OnPropertyChanged(COMMON.IGArgumentyEvent.Ulica);
+                OnPropertyChanged(COMMON.ArgumentyZmianAdresu.Ulica);
             }
         }
 
@@ -50,7 +50,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
                 }
                 miasto = value;
-                OnPropertyChanged(COMMON.IGArgumentyEvent.Miasto);
+                OnPropertyChanged(COMMON.ArgumentyZmianAdresu.Miasto);
             }
         }
 
@@ -64,7 +64,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
                 }
                 kodPocztowy = value;
-                OnPropertyChanged(COMMON.IGArgumentyEvent.KodPocztowy);
+                OnPropertyChanged(COMMON.ArgumentyZmianAdresu.KodPocztowy);
             }
         }
 
@@ -78,7 +78,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
                 }
                 kodKraju = value;
-                OnPropertyChanged(COMMON.IGArgumentyEvent.KodKraju);
+                OnPropertyChanged(COMMON.ArgumentyZmianAdresu.KodKraju);
             }
         }
 
@@ -92,7 +92,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
                 }
                 stan = value;
-                OnPropertyChanged(COMMON.IGArgumentyEvent.Stan);
+                OnPropertyChanged(COMMON.ArgumentyZmianAdresu.Stan);
             }
         }
 
@@ -106,7 +106,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                     return;
                 }
                 numerUlicy = value;
-                OnPropertyChanged(COMMON.IGArgumentyEvent.NumerUlicy);
+                OnPropertyChanged(COMMON.ArgumentyZmianAdresu.NumerUlicy);
             }
         }
 

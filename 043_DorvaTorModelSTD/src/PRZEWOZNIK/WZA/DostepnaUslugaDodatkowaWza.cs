@@ -14,7 +14,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
             // Ordinal comparison, so only a change in the exact characters raises PropertyChanged.
             // Setting the same text again, or null over null, is silent.
             set { if (string.Equals(nazwa, value, System.StringComparison.Ordinal)) return; nazwa = value; 
-                OnPropertyChanged(PropertyWrapper.Nazwa); }
+                OnPropertyChanged(ArgumentyZmianWza.Nazwa); }
         }
 
         string opis;
@@ -22,7 +22,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
         {
             get { return opis; }
             set { if (string.Equals(opis, value, System.StringComparison.Ordinal)) return; opis = value; 
-                OnPropertyChanged(PropertyWrapper.Opis); }
+                OnPropertyChanged(ArgumentyZmianWza.Opis); }
         }
 
 

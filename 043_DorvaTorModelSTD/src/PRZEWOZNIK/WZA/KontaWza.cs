@@ -20,8 +20,8 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
                 konta = value;
                 // IloscKont is computed from Konta, so it is notified as well to keep bound counts
                 // current.
-                OnPropertyChanged(PropertyWrapper.IloscKont);
-                OnPropertyChanged(PropertyWrapper.Konta);
+                OnPropertyChanged(ArgumentyZmianWza.IloscKont);
+                OnPropertyChanged(ArgumentyZmianWza.Konta);
             }
         }
 

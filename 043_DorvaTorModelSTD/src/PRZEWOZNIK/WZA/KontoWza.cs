@@ -16,7 +16,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
         public int IdKontaAllegro
         {
             get { return idKontaAllegro; }
-            set { if (idKontaAllegro == value) return; idKontaAllegro = value; OnPropertyChanged(PropertyWrapper.IdKontaAllegro); }
+            set { if (idKontaAllegro == value) return; idKontaAllegro = value; OnPropertyChanged(ArgumentyZmianWza.IdKontaAllegro); }
         }
 
         KontrahentWza miejscePodjecia;
@@ -25,14 +25,14 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
             get { return miejscePodjecia; }
             // KontrahentWza does not override Equals, so assigning a different instance always
             // notifies, even with identical contents.
-            set { if (Equals(miejscePodjecia, value)) return; miejscePodjecia = value; OnPropertyChanged(PropertyWrapper.MiejscePodjecia); }
+            set { if (Equals(miejscePodjecia, value)) return; miejscePodjecia = value; OnPropertyChanged(ArgumentyZmianWza.MiejscePodjecia); }
         }
 
         KontrahentWza nadawca;
         public KontrahentWza Nadawca
         {
             get { return nadawca; }
-            set { if (Equals(nadawca, value)) return; nadawca = value; OnPropertyChanged(PropertyWrapper.Nadawca); }
+            set { if (Equals(nadawca, value)) return; nadawca = value; OnPropertyChanged(ArgumentyZmianWza.Nadawca); }
         }
 
 
@@ -40,35 +40,35 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
         public List<UslugaDostawyWza> DostepneUslugi
         {
             get { return dostepneUslugi; }
-            set { if (Equals(dostepneUslugi, value)) return; dostepneUslugi = value; OnPropertyChanged(PropertyWrapper.DostepneUslugi); }
+            set { if (Equals(dostepneUslugi, value)) return; dostepneUslugi = value; OnPropertyChanged(ArgumentyZmianWza.DostepneUslugi); }
         }
 
         int czasOczekiwania;
         public int CzasOczekiwania
         {
             get { return czasOczekiwania; }
-            set { if (czasOczekiwania == value) return; czasOczekiwania = value; OnPropertyChanged(PropertyWrapper.CzasOczekiwania); }
+            set { if (czasOczekiwania == value) return; czasOczekiwania = value; OnPropertyChanged(ArgumentyZmianWza.CzasOczekiwania); }
         }
 
         int liczbaProb;
         public int LiczbaProb
         {
             get { return liczbaProb; }
-            set { if (liczbaProb == value) return; liczbaProb = value; OnPropertyChanged(PropertyWrapper.LiczbaProb); }
+            set { if (liczbaProb == value) return; liczbaProb = value; OnPropertyChanged(ArgumentyZmianWza.LiczbaProb); }
         }
 
         bool czyOczyszczacNumerTelefonu;
         public bool CzyOczyszczacNumerTelefonu
         {
             get { return czyOczyszczacNumerTelefonu; }
-            set { if (czyOczyszczacNumerTelefonu == value) return; czyOczyszczacNumerTelefonu = value; OnPropertyChanged(PropertyWrapper.CzyOczyszczacNumerTelefonu); }
+            set { if (czyOczyszczacNumerTelefonu == value) return; czyOczyszczacNumerTelefonu = value; OnPropertyChanged(ArgumentyZmianWza.CzyOczyszczacNumerTelefonu); }
         }
 
         bool czyNoweAPI;
         public bool CzyNoweAPI
         {
             get { return czyNoweAPI; }
-            set { if (czyNoweAPI == value) return; czyNoweAPI = value; OnPropertyChanged(PropertyWrapper.CzyNoweAPI); }
+            set { if (czyNoweAPI == value) return; czyNoweAPI = value; OnPropertyChanged(ArgumentyZmianWza.CzyNoweAPI); }
         }
 
         /// <summary>

@@ -13,42 +13,42 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
             get { return adres; }
             // AdresWza is compared with Equals, so replacing it with an equal object raises no
             // change.
-            set { if (Equals(adres, value)) return; adres = value; OnPropertyChanged(PropertyWrapper.Adres); }
+            set { if (Equals(adres, value)) return; adres = value; OnPropertyChanged(ArgumentyZmianWza.Adres); }
         }
 
         string nazwaFirmy;
         public string NazwaFirmy
         {
             get { return nazwaFirmy; }
-            set { if (string.Equals(nazwaFirmy, value, System.StringComparison.Ordinal)) return; nazwaFirmy = value; OnPropertyChanged(PropertyWrapper.NazwaFirmy); }
+            set { if (string.Equals(nazwaFirmy, value, System.StringComparison.Ordinal)) return; nazwaFirmy = value; OnPropertyChanged(ArgumentyZmianWza.NazwaFirmy); }
         }
 
         string nazwisko;
         public string Nazwisko
         {
             get { return nazwisko; }
-            set { if (string.Equals(nazwisko, value, System.StringComparison.Ordinal)) return; nazwisko = value; OnPropertyChanged(PropertyWrapper.Nazwisko); }
+            set { if (string.Equals(nazwisko, value, System.StringComparison.Ordinal)) return; nazwisko = value; OnPropertyChanged(ArgumentyZmianWza.Nazwisko); }
         }
 
         string email;
         public string Email
         {
             get { return email; }
-            set { if (string.Equals(email, value, System.StringComparison.Ordinal)) return; email = value; OnPropertyChanged(PropertyWrapper.Email); }
+            set { if (string.Equals(email, value, System.StringComparison.Ordinal)) return; email = value; OnPropertyChanged(ArgumentyZmianWza.Email); }
         }
 
         string telefon;
         public string Telefon
         {
             get { return telefon; }
-            set { if (string.Equals(telefon, value, System.StringComparison.Ordinal)) return; telefon = value; OnPropertyChanged(PropertyWrapper.Telefon); }
+            set { if (string.Equals(telefon, value, System.StringComparison.Ordinal)) return; telefon = value; OnPropertyChanged(ArgumentyZmianWza.Telefon); }
         }
 
         string idPunktuOdbioru;
         public string IdPunktuOdbioru
         {
             get { return idPunktuOdbioru; }
-            set { if (string.Equals(idPunktuOdbioru, value, System.StringComparison.Ordinal)) return; idPunktuOdbioru = value; OnPropertyChanged(PropertyWrapper.IdPunktuOdbioru); }
+            set { if (string.Equals(idPunktuOdbioru, value, System.StringComparison.Ordinal)) return; idPunktuOdbioru = value; OnPropertyChanged(ArgumentyZmianWza.IdPunktuOdbioru); }
         }
 
 

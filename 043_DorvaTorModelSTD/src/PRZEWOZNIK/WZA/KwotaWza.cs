@@ -13,7 +13,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
             get { return wartosc; }
             // decimal.Equals compares numeric value, so changing 1.0m to 1.00m raises no
             // notification even though the scale differs.
-            set { if (decimal.Equals(wartosc, value)) return; wartosc = value; OnPropertyChanged(PropertyWrapper.Wartosc); }
+            set { if (decimal.Equals(wartosc, value)) return; wartosc = value; OnPropertyChanged(ArgumentyZmianWza.Wartosc); }
         }
 
         string waluta;
@@ -22,7 +22,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
             get { return waluta; }
             // Ordinal comparison, so a change in letter case only, such as "pln" to "PLN", still
             // notifies.
-            set { if (string.Equals(waluta, value, System.StringComparison.Ordinal)) return; waluta = value; OnPropertyChanged(PropertyWrapper.Waluta); }
+            set { if (string.Equals(waluta, value, System.StringComparison.Ordinal)) return; waluta = value; OnPropertyChanged(ArgumentyZmianWza.Waluta); }
         }
 
         [field: NonSerialized]

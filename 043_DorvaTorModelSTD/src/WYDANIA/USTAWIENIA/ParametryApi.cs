@@ -21,7 +21,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.USTAWIENIA
                 if (this.blokujWydanieValrelioBrakTowaruWLokalizacjach != value)
                 {
                     this.blokujWydanieValrelioBrakTowaruWLokalizacjach = value;
-                    this.SendPropertyChanged(PrzyrostkiUstawien.BlokujWydanieValrelioBrakTowaruWLokalizacjach);
+                    this.SendPropertyChanged(ArgumentyZmianUstawien.BlokujWydanieValrelioBrakTowaruWLokalizacjach);
                 }
             }
         }
@@ -36,7 +36,7 @@ namespace DorvaTor.ModelSTD.WYDANIA.USTAWIENIA
                 if (this.pomijajDokumentyZBrakamiNaPozycjachPrzyPodejmowaniu != value)
                 {
                     this.pomijajDokumentyZBrakamiNaPozycjachPrzyPodejmowaniu = value;
-                    this.SendPropertyChanged(PrzyrostkiUstawien.PomijajDokumentyZBrakamiNaPozycjachPrzyPodejmowaniu);
+                    this.SendPropertyChanged(ArgumentyZmianUstawien.PomijajDokumentyZBrakamiNaPozycjachPrzyPodejmowaniu);
                 }
             }
         }

@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PHARMALINK
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class PropertyChangedGratis
+    internal static class ArgumentyZmianPharmalink
     {
         public static readonly PropertyChangedEventArgs CzyUbezpieczenie = new PropertyChangedEventArgs("CzyUbezpieczenie");
         public static readonly PropertyChangedEventArgs DataNadania = new PropertyChangedEventArgs("DataNadania");

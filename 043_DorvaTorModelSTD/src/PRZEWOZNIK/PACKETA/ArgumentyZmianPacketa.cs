@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class QueryListPacketa
+    internal static class ArgumentyZmianPacketa
     {
         public static readonly PropertyChangedEventArgs AtrybutKoszDostawyEUR = new PropertyChangedEventArgs("AtrybutKoszDostawyEUR");
         public static readonly PropertyChangedEventArgs AtrybutKosztDostawy = new PropertyChangedEventArgs("AtrybutKosztDostawy");

@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD.POWIADOMIENIA
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class KeyWord
+    internal static class ArgumentyZmianPowiadomien
     {
         public static readonly PropertyChangedEventArgs AkcjaWywolujaca = new PropertyChangedEventArgs("AkcjaWywolujaca");
         public static readonly PropertyChangedEventArgs Audyt = new PropertyChangedEventArgs("Audyt");

@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD.COMMON
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class IGArgumentyEvent
+    internal static class ArgumentyZmianSlownikow
     {
         public static readonly PropertyChangedEventArgs Audyt = new PropertyChangedEventArgs("Audyt");
         public static readonly PropertyChangedEventArgs ID = new PropertyChangedEventArgs("ID");

@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class Ig
+    internal static class ArgumentyZmianNadan
     {
         public static readonly PropertyChangedEventArgs CenaNetto = new PropertyChangedEventArgs("CenaNetto");
         public static readonly PropertyChangedEventArgs CenaNettoWaluta = new PropertyChangedEventArgs("CenaNettoWaluta");

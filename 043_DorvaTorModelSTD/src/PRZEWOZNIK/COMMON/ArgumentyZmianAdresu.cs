@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.COMMON
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class IGArgumentyEvent
+    internal static class ArgumentyZmianAdresu
     {
         public static readonly PropertyChangedEventArgs KodKraju = new PropertyChangedEventArgs("KodKraju");
         public static readonly PropertyChangedEventArgs KodPocztowy = new PropertyChangedEventArgs("KodPocztowy");

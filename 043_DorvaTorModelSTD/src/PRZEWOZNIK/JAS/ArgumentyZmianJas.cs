@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.JAS
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class ListyInfo
+    internal static class ArgumentyZmianJas
     {
         public static readonly PropertyChangedEventArgs DataDoreczenia = new PropertyChangedEventArgs("DataDoreczenia");
         public static readonly PropertyChangedEventArgs DataNadania = new PropertyChangedEventArgs("DataNadania");

@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD.UZYTKOWNICY
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class IG
+    internal static class ArgumentyZmianUzytkownikow
     {
         public static readonly PropertyChangedEventArgs Audyt = new PropertyChangedEventArgs("Audyt");
         public static readonly PropertyChangedEventArgs CzyAdministrator = new PropertyChangedEventArgs("CzyAdministrator");

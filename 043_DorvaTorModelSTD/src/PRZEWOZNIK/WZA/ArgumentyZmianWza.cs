@@ -6,7 +6,7 @@ namespace DorvaTor.ModelSTD.PRZEWOZNIK.WZA
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class PropertyWrapper
+    internal static class ArgumentyZmianWza
     {
         public static readonly PropertyChangedEventArgs Adres = new PropertyChangedEventArgs("Adres");
         public static readonly PropertyChangedEventArgs CzasOczekiwania = new PropertyChangedEventArgs("CzasOczekiwania");
