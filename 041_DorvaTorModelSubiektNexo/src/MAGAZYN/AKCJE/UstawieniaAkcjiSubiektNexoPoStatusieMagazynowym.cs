@@ -29,7 +29,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN.AKCJE
                 // An equal value returns early, so no change notice is raised.
                 if (_statusMagazynowy == value) return;
                 _statusMagazynowy = value;
-                OnPropertyChanged(_enUstwieniaAkcjiSubiektNexoPoStatusieMagazynowym.StatusMagazynowy);
+                OnPropertyChanged(ArgumentyZmianUstawienAkcjiPoStatusie.StatusMagazynowy);
             }
         }
 
@@ -51,7 +51,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN.AKCJE
             {
                 if (Equals(_ustawieniaAkcji, value)) return;
                 _ustawieniaAkcji = value;
-                OnPropertyChanged(_enUstwieniaAkcjiSubiektNexoPoStatusieMagazynowym.UstawieniaAkcji);
+                OnPropertyChanged(ArgumentyZmianUstawienAkcjiPoStatusie.UstawieniaAkcji);
             }
         }
 

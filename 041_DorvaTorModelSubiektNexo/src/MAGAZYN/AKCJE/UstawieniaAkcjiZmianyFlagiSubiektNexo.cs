@@ -27,7 +27,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN.AKCJE
                 // returns early without a notice.
                 if (Equals(_flagaDocelowa, value)) return;
                 _flagaDocelowa = value;
-                OnPropertyChanged(_enUstwieniaAkcjiZmianyFlagiSubiektNexo.FlagaDocelowa);
+                OnPropertyChanged(ArgumentyZmianUstawienAkcjiZmianyFlagi.FlagaDocelowa);
             }
         }
 

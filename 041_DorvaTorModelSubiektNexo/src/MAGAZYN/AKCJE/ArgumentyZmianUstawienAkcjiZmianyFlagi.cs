@@ -6,7 +6,7 @@ namespace DorvaTor.Model.SubiektNexo.MAGAZYN.AKCJE
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
     /// właściwości.
     /// </summary>
-    internal static class _enUstwieniaAkcjiZmianyFlagiSubiektNexo
+    internal static class ArgumentyZmianUstawienAkcjiZmianyFlagi
     {
         public static readonly PropertyChangedEventArgs FlagaDocelowa = new PropertyChangedEventArgs("FlagaDocelowa");
     }
