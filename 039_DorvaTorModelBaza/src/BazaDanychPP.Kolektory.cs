@@ -248,10 +248,10 @@ namespace DorvaTor.Model.Baza
         {
             using (FbDbContext ctx = new FbDbContext(_connString))
             {
-                // Only dispatches in state 10 are counted. The query is grouped by scenario in the
-                // database, so each returned row is one scenario with its count; for example,
-                // three state-10 dispatches in scenario 5 give one row with key 5 and count 3.
-                var grupa = ctx.MagWydania.Where(b => b.Stan == 10)
+                // Only dispatches in state GotoweDoWydania are counted. The query is grouped by
+                // scenario in the database, so each returned row is one scenario with its count; for
+                // example, three such dispatches in scenario 5 give one row with key 5 and count 3.
+                var grupa = ctx.MagWydania.Where(b => b.Stan == (short)StanDokumentu.GotoweDoWydania)
                     .GroupBy(b => b.IdScenariusza, b => b.Id)
                     .Select(g => new { Key = g.Key, Products = g.Count() });
 
