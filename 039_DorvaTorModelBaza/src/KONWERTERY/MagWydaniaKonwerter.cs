@@ -141,7 +141,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
             zwracany.IdUzytMod = idUzytkownika;
             zwracany.IdZrodla = idZrodla;
             zwracany.IdDokExt = dokument.Id;
-            zwracany.Stan = 0;
+            zwracany.Stan = (short)StanDokumentu.Brak;
             zwracany.PrzypOperator = 0;
             zwracany.SynchPms = FirebirdBool.TRUE;
             zwracany.Wersja = 1;
