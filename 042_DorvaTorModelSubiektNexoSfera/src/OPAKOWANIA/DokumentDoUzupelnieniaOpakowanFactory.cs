@@ -27,8 +27,8 @@ namespace DorvaTor.Model.SubiektNexo.Sfera.OPAKOWANIA
         {
             var dokumentySprzedazy = _sfera.PodajObiektTypu<IWydaniaZewnetrzne>();
             //for db entity
-            var dane_ = dokumentySprzedazy.Dane.Wszystkie().FirstOrDefault(x => x.Id == idDokumentu);
-            _dokument = dokumentySprzedazy.Znajdz(dane_);
+            var daneDokumentu = dokumentySprzedazy.Dane.Wszystkie().FirstOrDefault(x => x.Id == idDokumentu);
+            _dokument = dokumentySprzedazy.Znajdz(daneDokumentu);
         }
 
 
@@ -75,8 +75,8 @@ namespace DorvaTor.Model.SubiektNexo.Sfera.OPAKOWANIA
         {
             var dokumentySprzedazy = _sfera.PodajObiektTypu<IZamowieniaOdKlientow>();
             //for db entity
-            var dane_ = dokumentySprzedazy.Dane.Wszystkie().FirstOrDefault(x => x.Id == idDokumentu);
-            _dokument = dokumentySprzedazy.Znajdz(dane_);
+            var daneDokumentu = dokumentySprzedazy.Dane.Wszystkie().FirstOrDefault(x => x.Id == idDokumentu);
+            _dokument = dokumentySprzedazy.Znajdz(daneDokumentu);
         }
 
 
@@ -151,8 +151,8 @@ namespace DorvaTor.Model.SubiektNexo.Sfera.OPAKOWANIA
         {
             var dokumentySprzedazy = _sfera.PodajObiektTypu<IDokumentySprzedazy>();
             //for db entity
-            var dane_ = dokumentySprzedazy.Dane.Wszystkie().FirstOrDefault(x => x.Id == idDokumentu);
-            _dokument = dokumentySprzedazy.Znajdz(dane_);
+            var daneDokumentu = dokumentySprzedazy.Dane.Wszystkie().FirstOrDefault(x => x.Id == idDokumentu);
+            _dokument = dokumentySprzedazy.Znajdz(daneDokumentu);
         }
 
 
@@ -193,8 +193,8 @@ namespace DorvaTor.Model.SubiektNexo.Sfera.OPAKOWANIA
         {
             var rozchody = _sfera.PodajObiektTypu<IRozchodyWewnetrzne>();
             //for db entity
-            var dane_ = rozchody.Dane.Wszystkie().FirstOrDefault(x => x.Id == idDokumentu);
-            _dokument = rozchody.Znajdz(dane_);
+            var daneDokumentu = rozchody.Dane.Wszystkie().FirstOrDefault(x => x.Id == idDokumentu);
+            _dokument = rozchody.Znajdz(daneDokumentu);
         }
 
 
