@@ -15,7 +15,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
         public static ListOlza ZBazy(OlzaList rekord)
         {
             var result = new ListOlza();
-            UzupeljnijWspolne(result, rekord);
+            UzupelnijWspolne(result, rekord);
             return result;
         }
 
@@ -23,7 +23,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
         /// Writes through the shared interface so ZBazy and ZWyszukiwania fill identical fields
         /// from the same code.
         /// </summary>
-        private static void UzupeljnijWspolne(IWspolneDaneOlza list, OlzaList rekord)
+        private static void UzupelnijWspolne(IWspolneDaneOlza list, OlzaList rekord)
         {
             // The stored type number is cast straight to the enum; unknown numbers pass through as
             // unnamed enum values.
@@ -109,7 +109,7 @@ namespace DorvaTor.Model.Baza.KONWERTERY
         public static WyswietlanyListOlza ZWyszukiwania(List lp, OlzaList olza)
         {
             var result = new WyswietlanyListOlza();
-            UzupeljnijWspolne(result, olza);
+            UzupelnijWspolne(result, olza);
             // The result is passed through a DaneNadania variable because a ref argument must be a
             // variable of exactly the parameter type; Uzupelnij then fills the export and closing
             // data onto the same object.
