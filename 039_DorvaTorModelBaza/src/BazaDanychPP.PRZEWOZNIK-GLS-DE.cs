@@ -131,27 +131,27 @@ namespace DorvaTor.Model.Baza
                         pacz.IdTrackingu = paczka.TrackId;
                         pacz.Location = paczka.Location;
 
-                        var p = new UslugiGlsDe();
-                        p.KwotaPobrania = paczka.Pobranie ?? 0;
-                        p.ReferencjaPobrania = paczka.PobranieRef;
+                        var uslugiPaczki = new UslugiGlsDe();
+                        uslugiPaczki.KwotaPobrania = paczka.Pobranie ?? 0;
+                        uslugiPaczki.ReferencjaPobrania = paczka.PobranieRef;
                         // Service flags are stored as text; only exactly "1" counts as set, so
                         // null, "0", "T" or " 1" all read as false.
-                        p.DoreczenieDoSklepu = paczka.DorSklepDirect == "1";
-                        p.DoreczenieDoParcelShop = paczka.DorParcelshop == "1";
-                        p.ParcelShopId = paczka.ParcelshopId;
-                        p.AddOnliability = paczka.Ubezpieczenie ?? 0;
-                        p.Guaranteed24 = paczka.Guarante24 == "1";
-                        p.FlexDelivery = paczka.FlexDelivery == "1";
-                        p.ThinkGreen = paczka.ThinkGreen == "1";
-                        p.DocumentReturn = paczka.DocReturn == "1";
-                        p.Proof = paczka.Proof == "1";
-                        p.PrivateDelivery = paczka.PrivateDelivery == "1";
-                        p.ExWorks = paczka.ExWork == "1";
-                        p.Exchange = paczka.Exchange == "1";
+                        uslugiPaczki.DoreczenieDoSklepu = paczka.DorSklepDirect == "1";
+                        uslugiPaczki.DoreczenieDoParcelShop = paczka.DorParcelshop == "1";
+                        uslugiPaczki.ParcelShopId = paczka.ParcelshopId;
+                        uslugiPaczki.AddOnliability = paczka.Ubezpieczenie ?? 0;
+                        uslugiPaczki.Guaranteed24 = paczka.Guarante24 == "1";
+                        uslugiPaczki.FlexDelivery = paczka.FlexDelivery == "1";
+                        uslugiPaczki.ThinkGreen = paczka.ThinkGreen == "1";
+                        uslugiPaczki.DocumentReturn = paczka.DocReturn == "1";
+                        uslugiPaczki.Proof = paczka.Proof == "1";
+                        uslugiPaczki.PrivateDelivery = paczka.PrivateDelivery == "1";
+                        uslugiPaczki.ExWorks = paczka.ExWork == "1";
+                        uslugiPaczki.Exchange = paczka.Exchange == "1";
                         // A missing express value maps to enum value 0.
-                        p.Express = (UlsugaExpressGlsDe)(paczka.Express ?? 0);
-                        p.ExpressHour = paczka.ExpressHour;
-                        pacz.Uslugi = p;
+                        uslugiPaczki.Express = (UlsugaExpressGlsDe)(paczka.Express ?? 0);
+                        uslugiPaczki.ExpressHour = paczka.ExpressHour;
+                        pacz.Uslugi = uslugiPaczki;
                         listG.Paczki.Add(pacz);
                     }
                     else if (paczka.Typ == 1)
@@ -178,24 +178,24 @@ namespace DorvaTor.Model.Baza
 
                 // Shipment-level services come from the shipment row and are applied through
                 // SetUslugi, separately from the per-parcel services built above.
-                var ups = new UslugiGlsDe();
-                ups.KwotaPobrania = list.Pobranie ?? 0;
-                ups.ReferencjaPobrania = list.PobranieRef;
-                ups.DoreczenieDoSklepu = list.DorSklepDirect == "1";
-                ups.DoreczenieDoParcelShop = list.DorParcelshop == "1";
-                ups.ParcelShopId = list.ParcelshopId;
-                ups.AddOnliability = list.Ubezpieczenie ?? 0;
-                ups.Guaranteed24 = list.Guarante24 == "1";
-                ups.FlexDelivery = list.FlexDelivery == "1";
-                ups.ThinkGreen = list.ThinkGreen == "1";
-                ups.DocumentReturn = list.DocReturn == "1";
-                ups.Proof = list.Proof == "1";
-                ups.PrivateDelivery = list.PrivateDelivery == "1";
-                ups.ExWorks = list.ExWork == "1";
-                ups.Exchange = list.Exchange == "1";
-                ups.Express = (UlsugaExpressGlsDe)(list.Express ?? 0);
-                ups.ExpressHour = list.ExpressHour;
-                listG.SetUslugi(ups);
+                var uslugi = new UslugiGlsDe();
+                uslugi.KwotaPobrania = list.Pobranie ?? 0;
+                uslugi.ReferencjaPobrania = list.PobranieRef;
+                uslugi.DoreczenieDoSklepu = list.DorSklepDirect == "1";
+                uslugi.DoreczenieDoParcelShop = list.DorParcelshop == "1";
+                uslugi.ParcelShopId = list.ParcelshopId;
+                uslugi.AddOnliability = list.Ubezpieczenie ?? 0;
+                uslugi.Guaranteed24 = list.Guarante24 == "1";
+                uslugi.FlexDelivery = list.FlexDelivery == "1";
+                uslugi.ThinkGreen = list.ThinkGreen == "1";
+                uslugi.DocumentReturn = list.DocReturn == "1";
+                uslugi.Proof = list.Proof == "1";
+                uslugi.PrivateDelivery = list.PrivateDelivery == "1";
+                uslugi.ExWorks = list.ExWork == "1";
+                uslugi.Exchange = list.Exchange == "1";
+                uslugi.Express = (UlsugaExpressGlsDe)(list.Express ?? 0);
+                uslugi.ExpressHour = list.ExpressHour;
+                listG.SetUslugi(uslugi);
 
                 return listG;
             }
