@@ -20,11 +20,11 @@ namespace DevExpress.Xpf.Bars
         protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
         {
             base.PrepareContainerForItemOverride(element, item);
-            if (element is MenuItem pozycja && item is BarItem element2)
+            if (element is MenuItem pozycja && item is BarItem barItem)
             {
-                pozycja.Header = element2.Content;
-                pozycja.IsEnabled = element2.IsEnabled;
-                pozycja.Click += (s, e) => element2.Kliknij(pozycja);
+                pozycja.Header = barItem.Content;
+                pozycja.IsEnabled = barItem.IsEnabled;
+                pozycja.Click += (s, e) => barItem.Kliknij(pozycja);
             }
         }
     }

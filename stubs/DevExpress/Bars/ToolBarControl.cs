@@ -20,11 +20,11 @@ namespace DevExpress.Xpf.Bars
         protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
         {
             base.PrepareContainerForItemOverride(element, item);
-            if (element is Button przycisk && item is BarItem element2)
+            if (element is Button przycisk && item is BarItem barItem)
             {
-                przycisk.Content = element2.Content;
-                przycisk.IsEnabled = element2.IsEnabled;
-                przycisk.Click += (s, e) => element2.Kliknij(przycisk);
+                przycisk.Content = barItem.Content;
+                przycisk.IsEnabled = barItem.IsEnabled;
+                przycisk.Click += (s, e) => barItem.Kliknij(przycisk);
             }
         }
     }
