@@ -13,7 +13,7 @@ namespace DevExpress.Xpf.Core
 
         public object PopupContent
         {
-            get { return (object)GetValue(PopupContentProperty); }
+            get { return GetValue(PopupContentProperty); }
             set { SetValue(PopupContentProperty, value); }
         }
 

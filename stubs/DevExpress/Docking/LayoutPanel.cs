@@ -21,7 +21,7 @@ namespace DevExpress.Xpf.Docking
 
         public object Caption
         {
-            get { return (object)GetValue(CaptionProperty); }
+            get { return GetValue(CaptionProperty); }
             set { SetValue(CaptionProperty, value); }
         }
 

@@ -15,7 +15,7 @@ namespace DevExpress.Xpf.Editors
 
         public object EditValue
         {
-            get { return (object)GetValue(EditValueProperty); }
+            get { return GetValue(EditValueProperty); }
             set { SetValue(EditValueProperty, value); }
         }
 

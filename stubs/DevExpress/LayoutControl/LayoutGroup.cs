@@ -12,7 +12,7 @@ namespace DevExpress.Xpf.LayoutControl
 
         public object Header
         {
-            get { return (object)GetValue(HeaderProperty); }
+            get { return GetValue(HeaderProperty); }
             set { SetValue(HeaderProperty, value); }
         }
 

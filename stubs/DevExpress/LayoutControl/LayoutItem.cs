@@ -13,7 +13,7 @@ namespace DevExpress.Xpf.LayoutControl
 
         public object Label
         {
-            get { return (object)GetValue(LabelProperty); }
+            get { return GetValue(LabelProperty); }
             set { SetValue(LabelProperty, value); }
         }
 
