@@ -115,8 +115,7 @@ namespace DorvaTor.Model.Etykietator.Automat {
             return _ustawieniaWydrukuEtykietyWlasnej?.DrukujEtykietyWlasne ?? false;
         }
         private static ParametryWywolania GetParametryWywolania(PretendentDoOperacji pretendent) {
-            var parametry = new ParametryWywolania {IdObiektu = pretendent.Id};
-            return parametry;
+            return new ParametryWywolania {IdObiektu = pretendent.Id};
         }
 
         public StatusOperacji PrzygotujEtykieteWlasna(PretendentDoOperacji pretendent) {

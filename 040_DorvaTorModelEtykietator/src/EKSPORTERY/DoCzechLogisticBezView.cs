@@ -33,9 +33,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             // A new client is created per call from the given account, so each request uses that
             // account's settings.
             CzechLogisticApiService api = new CzechLogisticApiService(kontoPelne);
-            StanPrzygotowaniaListu stan = api.ZapiszList(list);
-
-            return stan;
+            return api.ZapiszList(list);
         }
 
         public StanOdpowiedziPobraniaPliku PobierzEtykiete(string numerListu, KontoCzechLogistic kontoPelne)

@@ -33,9 +33,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             CzechLogisticApiService api = new CzechLogisticApiService(kontoPelne);
             // eMag shipments go through the separate eMag send call; labels are fetched the same
             // way as for standard shipments.
-            StanPrzygotowaniaListu stan = api.ZapiszListEMag(list);
-
-            return stan;
+            return api.ZapiszListEMag(list);
         }
 
         public StanOdpowiedziPobraniaPliku PobierzEtykiete(string numerListu, KontoCzechLogistic kontoPelne)

@@ -26,8 +26,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 return StanPrzygotowaniaListu.DlaBledowKonwersji(bledyPrzetwarzania);
             }
 
-            var resultStan = new DpdWebApiService(konto).ZapiszList(list);
-            return resultStan;
+            return new DpdWebApiService(konto).ZapiszList(list);
         }
     }
 }

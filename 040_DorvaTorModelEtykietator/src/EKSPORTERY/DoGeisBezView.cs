@@ -47,9 +47,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 				return StanPrzygotowaniaListuZEtykieta.DlaBledowKonwersji(bledyPrzetwarzania.GetList());
 			}
 
-			StanPrzygotowaniaListu przygotowanieList = new GeisApiService(konto).PrzygotujList(list);
-			
-			return przygotowanieList;
+			return new GeisApiService(konto).PrzygotujList(list);
 		}
 
 
@@ -66,9 +64,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
 			// Label options are fixed: Parcel channel, PDF, 200 dpi, top-left position;
 			// changing them changes every Geis label.
-			StanOdpowiedziPobraniaPlikow wydrukEtykiety = new GeisApiService(konto).DrukujEtykiete(KanalDystrybucjiGeis.Parcel, numerListu, FormatEtykietyGeis.Pdf, RozdzielczoscEtykietyGeis.Dpi200, PozycjaEtykietyGeis.LewaGora);
-
-			return wydrukEtykiety;
+			return new GeisApiService(konto).DrukujEtykiete(KanalDystrybucjiGeis.Parcel, numerListu, FormatEtykietyGeis.Pdf, RozdzielczoscEtykietyGeis.Dpi200, PozycjaEtykietyGeis.LewaGora);
 		}
 	}
 }

@@ -43,9 +43,7 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
 
             var api = new InPostApiShipXService(konto, komunikacjaShipX, dirWys);
 
-            var obsluga = api.ZapiszList(list);
-
-            return obsluga;
+            return api.ZapiszList(list);
         }
 
         public StanOdpowiedziPobraniaPliku PobierzEtykiete(String idShipX, String numerListu, KontoInPostShipX konto, FormatEtykietyShipXEnum formatEtykiety, RodzajEtykietyShipXEnum rodzajEtykiety)

@@ -177,8 +177,7 @@ namespace DorvaTor.Model.Etykietator.POLA
         /// </summary>
         private static List<DefinicjaPolaPrzewoznika> GetPacketa(MetodaEksportuEnum metoda)
         {
-            var definicje = new List<DefinicjaPolaPrzewoznika>();
-            return definicje;
+            return new List<DefinicjaPolaPrzewoznika>();
         }
 
         private static List<DefinicjaPolaPrzewoznika> GetCzechLogistic()

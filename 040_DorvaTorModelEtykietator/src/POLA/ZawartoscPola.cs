@@ -116,9 +116,7 @@ namespace DorvaTor.Model.Etykietator.POLA
 
         private static DefinicjaPolaPrzewoznika WyszukajDefinicjePola(MetodaEksportuEnum metoda, IdPolaPrzewoznika idPola)
         {
-            DefinicjaPolaPrzewoznika definicja = DefinicjePolPrzewoznika.Get().FirstOrDefault(x => x.Pole == idPola && x.Metoda == metoda);
-
-            return definicja;
+            return DefinicjePolPrzewoznika.Get().FirstOrDefault(x => x.Pole == idPola && x.Metoda == metoda);
         }
 
         private WartoscPolaPrzewoznika ZnajdzZdefiniowanePole(MetodaEksportuEnum metoda, IdPolaPrzewoznika idPola, string guidUstandaryzowane)

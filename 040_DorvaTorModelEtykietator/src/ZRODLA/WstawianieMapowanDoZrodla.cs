@@ -65,9 +65,7 @@ namespace DorvaTor.Model.Etykietator.ZRODLA
 			if (pelnaMetoda == null)
 				throw new ArgumentNullException(nameof(pelnaMetoda));
 
-			var values = $"INSERT INTO SLO_MAPOWANIA_PRZEWOZNIKOW (DATA, SPOSOB_DOSTAWY, METODA_EKSPORTU, NAZWA_METODY)\r\n VALUES (\r\ncast('Now' as timestamp), -- *DATA,  \r\n'{Literal(mapowanie.Wartosc)}', -- SPOSOB_DOSTAWY \r\n'{Literal(mapowanie.Metoda.ToString())}', -- METODA_EKSPORTU, \r\n'{Literal(pelnaMetoda.Nazwa)}' -- NAZWA_METODY\r\n)";
-
-			return values;
+			return $"INSERT INTO SLO_MAPOWANIA_PRZEWOZNIKOW (DATA, SPOSOB_DOSTAWY, METODA_EKSPORTU, NAZWA_METODY)\r\n VALUES (\r\ncast('Now' as timestamp), -- *DATA,  \r\n'{Literal(mapowanie.Wartosc)}', -- SPOSOB_DOSTAWY \r\n'{Literal(mapowanie.Metoda.ToString())}', -- METODA_EKSPORTU, \r\n'{Literal(pelnaMetoda.Nazwa)}' -- NAZWA_METODY\r\n)";
 		}
 
 		static string Literal(string wartosc)
