@@ -58,10 +58,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             // nothing is sent to the API.
             if (!_obslugaBledowPrzetwarzania.CzyKontynuowac(bledyPrzetwarzania))
             {
-                var odpowiedzPrzerwanie =
-                    StanPrzygotowaniaListuZEtykieta.DlaBledowKonwersji(bledyPrzetwarzania.GetList());
-
-                return odpowiedzPrzerwanie;
+                return StanPrzygotowaniaListuZEtykieta.DlaBledowKonwersji(bledyPrzetwarzania.GetList());
             }
 
             if (bledyPrzetwarzania.Any())

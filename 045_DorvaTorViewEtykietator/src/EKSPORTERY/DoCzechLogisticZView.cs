@@ -69,10 +69,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
             // returned and nothing is sent.
             if (!_obslugaBledowPrzetwarzania.CzyKontynuowac(bledyPrzetwarzania))
             {
-                var odpowiedzPrzerwanie =
-                    StanPrzygotowaniaListuZEtykieta.DlaBledowKonwersji(bledyPrzetwarzania.GetList());
-
-                return odpowiedzPrzerwanie;
+                return StanPrzygotowaniaListuZEtykieta.DlaBledowKonwersji(bledyPrzetwarzania.GetList());
             }
 
             // Any remaining conversion errors force the form to open before the first send, with

@@ -123,8 +123,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
         /// </summary>
         public StanOdpowiedziPobraniaPliku PobierzWydruk(string numerListu, KontoPWR konto)
         {
-            var odpowiedz = new RuchApiService(konto, _lokacjeZBazy).PobierzWydrukZOczekiwaniem(numerListu);
-            return odpowiedz;
+            return new RuchApiService(konto, _lokacjeZBazy).PobierzWydrukZOczekiwaniem(numerListu);
         }
     }
 }

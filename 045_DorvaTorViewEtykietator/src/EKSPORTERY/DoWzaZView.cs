@@ -253,8 +253,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 
             var nadawcaWza = WzaApiFactory.Get(kontoAllegro, _zapisTokenuAllegro, konto.CzyNoweAPI);
 
-            var wynikApi = nadawcaWza.PobierzEtykiete(list.IdAllegro, format);
-            return wynikApi;
+            return nadawcaWza.PobierzEtykiete(list.IdAllegro, format);
         }
 
         /// <summary>
