@@ -40,9 +40,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCPWU.MODEL
             // Midnight today minus LiczbaDniWstecz days. For example, 7 gives midnight seven days
             // ago and 0 gives today's midnight. A negative value moves the bound into the future.
             DateTime dataOd = DateTime.Today.AddDays(-1*_ustawienia.ParametryImportu.LiczbaDniWstecz);
-            List<TransakcjaSello> transakcje = sello.PobierzTransakcje(parametry, dataOd);
-
-            return transakcje;
+            return sello.PobierzTransakcje(parametry, dataOd);
         }
         public void Synchronizuj(TransakcjaSello transakcja, DokumentNaPodstawieSello dokument,
             ISubiektGtZapisWUwagach zapisDoUwag, ISubiektGtAktualizacjaWartosciPolaWlasnego zapisDoPola,

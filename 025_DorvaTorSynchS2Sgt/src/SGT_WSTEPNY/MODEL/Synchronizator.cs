@@ -112,8 +112,7 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
             // Passing null makes AkcjiDoWykonania 0 for a skipped transaction.
             var zapis = GetDaneTransakcji(transakcja, null);
             zapis.Stan = StanSynchronizacji.Pominieta;
-            var idZapisanego = zapisTransakcji.ZapiszTransakcje(zapis);
-            return idZapisanego;
+            return zapisTransakcji.ZapiszTransakcje(zapis);
         }
 
         /// <summary>
