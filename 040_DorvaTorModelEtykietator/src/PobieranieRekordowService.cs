@@ -53,8 +53,8 @@ namespace DorvaTor.Model.Etykietator
 			//pobieranie danych towarów
 			if (!string.IsNullOrWhiteSpace(_konfiguracja.SelectRekordowTowarow))
 			{
-				string select2 = KodyParametrowZapytaniaEtykietatora.Zamien(_konfiguracja.SelectRekordowTowarow, dummyData, dummyData, idObiektu, string.Empty);
-				pobrane.PobraneRekordyTowarow = _zrodlo.PobierzRekordy(select2);
+				string selectTowarow = KodyParametrowZapytaniaEtykietatora.Zamien(_konfiguracja.SelectRekordowTowarow, dummyData, dummyData, idObiektu, string.Empty);
+				pobrane.PobraneRekordyTowarow = _zrodlo.PobierzRekordy(selectTowarow);
 				if (pobrane.PobraneRekordyTowarow != null)
 					pobrane.PobraneRekordyTowarow.TableName = "TOWARY";
 			}
@@ -91,8 +91,8 @@ namespace DorvaTor.Model.Etykietator
 			//pobieranie danych towarów
 			if (!string.IsNullOrWhiteSpace(_konfiguracja.SelectRekordowTowarow))
 			{
-				string select2 = KodyParametrowZapytaniaEtykietatora.Zamien(_konfiguracja.SelectRekordowTowarow, dummyData, dummyData, "", numerObiektu);
-				pobrane.PobraneRekordyTowarow = _zrodlo.PobierzRekordy(select2);
+				string selectTowarow = KodyParametrowZapytaniaEtykietatora.Zamien(_konfiguracja.SelectRekordowTowarow, dummyData, dummyData, "", numerObiektu);
+				pobrane.PobraneRekordyTowarow = _zrodlo.PobierzRekordy(selectTowarow);
 				if (pobrane.PobraneRekordyTowarow != null)
 					pobrane.PobraneRekordyTowarow.TableName = NazwyTabelEtykietatora.Towary;
 			}

@@ -30,9 +30,9 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             IBazaUstawien ustawienia, IHistoriaDodajList historiaListow, IHistoriaSlownikKrajow sloKrajow, IPocztaZEtykietatora api,IWyborKonta wyborKonta,
             IZawartoscPola pola,IPunktyOdbioruV2 wyszukiwarkaPlacowekOdbioru, IBledyPrzetwarzaniaKontener bledyPrzetwarzania, IZapisywanieDanychListu zapisywarka,IBazaUstawienPlikowych bazaUstawienPlikowych)
         {
-            var ustawienia2 = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta);
+            var kontaPocztyPolskiej = ustawienia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta);
 
-            var konto = wyborKonta.Wybierz(ustawienia2, guidPrzewoznika);
+            var konto = wyborKonta.Wybierz(kontaPocztyPolskiej, guidPrzewoznika);
 
             if (konto==null)
             {

@@ -142,14 +142,14 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             // The second printout is off unless the field is set, because the default is false.
             if (spr.WezBool(IdPolaPrzewoznika.PharmalinkCzyWydrukListu))
             {
-                var format2 = spr.WezEnum<FormatEtykietyPharmalink>(IdPolaPrzewoznika.PharmalinkFormatDrugiegoListu);
-                var odp2 = _api.PobierzWydruk(numerListu, kontoPelne, format2);
+                var formatDrugiegoListu = spr.WezEnum<FormatEtykietyPharmalink>(IdPolaPrzewoznika.PharmalinkFormatDrugiegoListu);
+                var odpDrugiegoListu = _api.PobierzWydruk(numerListu, kontoPelne, formatDrugiegoListu);
 
-                wynik.DodajCzesciowa(odp2);
+                wynik.DodajCzesciowa(odpDrugiegoListu);
 
-                if (odp2.CzyPobrano())
+                if (odpDrugiegoListu.CzyPobrano())
                 {
-                    _zapisywarka.ZapiszEtykiete(idListu, odp2.Plik);
+                    _zapisywarka.ZapiszEtykiete(idListu, odpDrugiegoListu.Plik);
                 }
             }
 

@@ -152,14 +152,14 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
             // The second label is off unless the field is set, because the default is false.
             if (sprawdz.WezBool(IdPolaPrzewoznika.RabenCzyWydrukDrugiejEtykiety))
             {
-                var format2 = sprawdz.WezEnum<ModelSTD.PRZEWOZNIK.RABEN.ENUMS.FormatEtykietyRaben>(IdPolaPrzewoznika.RabenFormatDrugiejEtykiety);
-                var wydruk2 = _api.Drukuj(numerListu, kontoPelne, format2);
+                var formatDrugiejEtykiety = sprawdz.WezEnum<ModelSTD.PRZEWOZNIK.RABEN.ENUMS.FormatEtykietyRaben>(IdPolaPrzewoznika.RabenFormatDrugiejEtykiety);
+                var wydrukDrugiejEtykiety = _api.Drukuj(numerListu, kontoPelne, formatDrugiejEtykiety);
 
-                wynik.DodajCzesciowa(wydruk2);
+                wynik.DodajCzesciowa(wydrukDrugiejEtykiety);
 
-                if (wydruk2.CzyPobrano())
+                if (wydrukDrugiejEtykiety.CzyPobrano())
                 {
-                    _zapisywarka.ZapiszEtykiete(idListu, wydruk2.Plik);
+                    _zapisywarka.ZapiszEtykiete(idListu, wydrukDrugiejEtykiety.Plik);
                 }
             }
 

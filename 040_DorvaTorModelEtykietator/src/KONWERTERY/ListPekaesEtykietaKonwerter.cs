@@ -125,53 +125,53 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             UslugiPekaes eksport = new UslugiPekaes();
 
             bool powiadomienieEmailOPrzyjeciu = sprawdz.WezBool(IdPolaPrzewoznika.PekaesPowiadomienieEmailOPrzyjeciu,0);
-            string email = sprawdz.GetTekst(IdPolaPrzewoznika.PekaesEmailPowiadomieniaOPrzyjeciu,0);
+            string emailOPrzyjeciu = sprawdz.GetTekst(IdPolaPrzewoznika.PekaesEmailPowiadomieniaOPrzyjeciu,0);
             if(powiadomienieEmailOPrzyjeciu)
             {
                 eksport.PowiadomienieEmail = true;
                 eksport.Powiadomienia.Add(new PowiadomieniePekaes
                 {
                     Typ = TypPowiadomieniaPekaes.EMAIL,
-                    Wartosc = email,
+                    Wartosc = emailOPrzyjeciu,
                     PowiadomienieOPrzyjeciu = true
                 });
             }
 
             bool powiadomienieEmailOWydaniu = sprawdz.WezBool(IdPolaPrzewoznika.PekaesPowiadomienieEmailOWydaniu,0);
-            string email2 = sprawdz.GetTekst(IdPolaPrzewoznika.PekaesEmailPowiadomieniaOWydaniu,0);
+            string emailOWydaniu = sprawdz.GetTekst(IdPolaPrzewoznika.PekaesEmailPowiadomieniaOWydaniu,0);
             if (powiadomienieEmailOWydaniu)
             {
                 eksport.PowiadomienieEmail = true;
                 eksport.Powiadomienia.Add(new PowiadomieniePekaes
                 {
                     Typ = TypPowiadomieniaPekaes.EMAIL,
-                    Wartosc = email2,
+                    Wartosc = emailOWydaniu,
                     PowiadomienieOWydaniu = true
                 });
             }
 
             bool powiadomienieSmsOPrzyjeciu = sprawdz.WezBool(IdPolaPrzewoznika.PekaesCzyPowiadomienieSmsOPrzyjeciu,0);
-            string telefon1 = sprawdz.GetTekst(IdPolaPrzewoznika.PekaesTelefonPowiadomieniaSmsOPrzyjeciu,0);
+            string telefonOPrzyjeciu = sprawdz.GetTekst(IdPolaPrzewoznika.PekaesTelefonPowiadomieniaSmsOPrzyjeciu,0);
             if(powiadomienieSmsOPrzyjeciu)
             {
                 eksport.PowiadomienieSms = true;
                 eksport.Powiadomienia.Add(new PowiadomieniePekaes
                 {
                     Typ = TypPowiadomieniaPekaes.SMS,
-                    Wartosc = telefon1,
+                    Wartosc = telefonOPrzyjeciu,
                     PowiadomienieOPrzyjeciu = true
                 });
             }
 
             bool powiadomnienieSmsOWydaniu = sprawdz.WezBool(IdPolaPrzewoznika.PekaesCzyPowiadomienieSmsOWydaniu,0);
-            string telefon2 = sprawdz.GetTekst(IdPolaPrzewoznika.PekaesTelefonPowiadomieniaSmsOWydaniu,0);
+            string telefonOWydaniu = sprawdz.GetTekst(IdPolaPrzewoznika.PekaesTelefonPowiadomieniaSmsOWydaniu,0);
             if(powiadomnienieSmsOWydaniu)
             {
                 eksport.PowiadomienieSms = true;
                 eksport.Powiadomienia.Add(new PowiadomieniePekaes
                 {
                     Typ = TypPowiadomieniaPekaes.SMS,
-                    Wartosc = telefon2,
+                    Wartosc = telefonOWydaniu,
                     PowiadomienieOWydaniu = true
                 });
             }

@@ -100,7 +100,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
             var placowkaOdbioruId = sprawdz.WezInt(IdPolaPrzewoznika.AllegroValroviaKurier48PunktOdbioruId, 0);
             var placowkaOdbioruNazwa = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroValroviaKurier48PunktOdbioruNazwa);
-            var placowkaOdbioruKod2 = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroValroviaKurier48PunktOdbioruKodPocztowy);
+            var placowkaOdbioruKodPocztowy = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroValroviaKurier48PunktOdbioruKodPocztowy);
             var placowkaOdbioruMiasto = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroValroviaKurier48PunktOdbioruMiasto);
             var placowkaOdbioruUlica = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroValroviaKurier48PunktOdbioruUlica);
             // A pickup point is looked up only when an id above zero or a non-blank name is given;
@@ -125,12 +125,12 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         BledyPrzetwarzania.Add($"Na liście punktów odbioru Poczty Polskiej nie ma placówki o id: {placowkaOdbioruId}");
                     }
                 }
-                else if (!string.IsNullOrWhiteSpace(placowkaOdbioruNazwa) && !string.IsNullOrWhiteSpace(placowkaOdbioruKod2))
+                else if (!string.IsNullOrWhiteSpace(placowkaOdbioruNazwa) && !string.IsNullOrWhiteSpace(placowkaOdbioruKodPocztowy))
                 {
                     // The combined text is name, street, then postal code and city, on separate
                     // lines; a blank street or city still leaves its separator in place.
-                    var idPunktu = placowkaOdbioruNazwa + Environment.NewLine + placowkaOdbioruUlica + Environment.NewLine + placowkaOdbioruKod2 + " " + placowkaOdbioruMiasto;
-                    var placowka = _wyszukiwarkaPlacowekOdbioru.WybierzPlacowke(placowkaOdbioruNazwa, placowkaOdbioruKod2, placowkaOdbioruUlica, idPunktu);
+                    var idPunktu = placowkaOdbioruNazwa + Environment.NewLine + placowkaOdbioruUlica + Environment.NewLine + placowkaOdbioruKodPocztowy + " " + placowkaOdbioruMiasto;
+                    var placowka = _wyszukiwarkaPlacowekOdbioru.WybierzPlacowke(placowkaOdbioruNazwa, placowkaOdbioruKodPocztowy, placowkaOdbioruUlica, idPunktu);
                     if (placowka != null)
                     {
                         daneObj.Items = new object[] { new UrzadWydaniaEPrzesylkiType(placowka.Placowka) };
@@ -138,7 +138,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                     }
                     else
                     {
-                        BledyPrzetwarzania.Add("Na liście punktów odbioru Poczty Polskiej nie ma placówki o nazwie: " + placowkaOdbioruNazwa + " i kodzie pocztowym: " + placowkaOdbioruKod2);
+                        BledyPrzetwarzania.Add("Na liście punktów odbioru Poczty Polskiej nie ma placówki o nazwie: " + placowkaOdbioruNazwa + " i kodzie pocztowym: " + placowkaOdbioruKodPocztowy);
                     }
                 }
                 else
@@ -188,7 +188,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
             var placowkaOdbioruId = sprawdz.WezInt(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruId, 0);
             var placowkaOdbioruNazwa = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruNazwa);
-            var placowkaOdbioruKod2 = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruKodPocztowy);
+            var placowkaOdbioruKodPocztowy = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruKodPocztowy);
             var placowkaOdbioruMiasto = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruMiasto);
             var placowkaOdbioruUlica = sprawdz.GetTekst(IdPolaPrzewoznika.AllegroOdbiorWPunkciePunktOdbioruUlica);
             // The point lookup follows the same rules as the Valrovia Kurier 48 marketplace
@@ -210,10 +210,10 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         BledyPrzetwarzania.Add($"Na liście punktów odbioru Poczty Polskiej nie ma placówki o id: {placowkaOdbioruId}");
                     }
                 }
-                else if (!string.IsNullOrWhiteSpace(placowkaOdbioruNazwa) && !string.IsNullOrWhiteSpace(placowkaOdbioruKod2))
+                else if (!string.IsNullOrWhiteSpace(placowkaOdbioruNazwa) && !string.IsNullOrWhiteSpace(placowkaOdbioruKodPocztowy))
                 {
-                    var idPunktu = placowkaOdbioruNazwa + Environment.NewLine + placowkaOdbioruUlica + Environment.NewLine + placowkaOdbioruKod2 + " " + placowkaOdbioruMiasto;
-                    var placowka = _wyszukiwarkaPlacowekOdbioru.WybierzPlacowke(placowkaOdbioruNazwa, placowkaOdbioruKod2, placowkaOdbioruUlica, idPunktu);
+                    var idPunktu = placowkaOdbioruNazwa + Environment.NewLine + placowkaOdbioruUlica + Environment.NewLine + placowkaOdbioruKodPocztowy + " " + placowkaOdbioruMiasto;
+                    var placowka = _wyszukiwarkaPlacowekOdbioru.WybierzPlacowke(placowkaOdbioruNazwa, placowkaOdbioruKodPocztowy, placowkaOdbioruUlica, idPunktu);
                     if (placowka != null)
                     {
                         daneObj.Items = new object[] { new UrzadWydaniaEPrzesylkiType(placowka.Placowka) };
@@ -221,7 +221,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                     }
                     else
                     {
-                        BledyPrzetwarzania.Add("Na liście punktów odbioru Poczty Polskiej nie ma placówki o nazwie: " + placowkaOdbioruNazwa + " i kodzie pocztowym: " + placowkaOdbioruKod2);
+                        BledyPrzetwarzania.Add("Na liście punktów odbioru Poczty Polskiej nie ma placówki o nazwie: " + placowkaOdbioruNazwa + " i kodzie pocztowym: " + placowkaOdbioruKodPocztowy);
                     }
                 }
                 else
@@ -429,7 +429,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 
             var placowkaOdbioruId = sprawdz.WezInt(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruId, 0);
             var placowkaOdbioruNazwa = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruNazwa);
-            var placowkaOdbioruKod2 = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruKodPocztowy);
+            var placowkaOdbioruKodPocztowy = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruKodPocztowy);
             var placowkaOdbioruMiasto = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruMiasto);
             var placowkaOdbioruUlica = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaValroviaKurier2021PunktOdbioruUlica);
             // The pickup point follows the same precedence: id, then name with postal code, and
@@ -449,17 +449,17 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         BledyPrzetwarzania.Add($"Na liście punktów odbioru Poczty Polskiej nie ma placówki o id: {placowkaOdbioruId}");
                     }
                 }
-                else if (!string.IsNullOrWhiteSpace(placowkaOdbioruNazwa) && !string.IsNullOrWhiteSpace(placowkaOdbioruKod2))
+                else if (!string.IsNullOrWhiteSpace(placowkaOdbioruNazwa) && !string.IsNullOrWhiteSpace(placowkaOdbioruKodPocztowy))
                 {
-                    var idPunktu = placowkaOdbioruNazwa + Environment.NewLine + placowkaOdbioruUlica + Environment.NewLine + placowkaOdbioruKod2 + " " + placowkaOdbioruMiasto;
-                    var placowka = _wyszukiwarkaPlacowekOdbioru.WybierzPlacowke(placowkaOdbioruNazwa, placowkaOdbioruKod2, placowkaOdbioruUlica, idPunktu);
+                    var idPunktu = placowkaOdbioruNazwa + Environment.NewLine + placowkaOdbioruUlica + Environment.NewLine + placowkaOdbioruKodPocztowy + " " + placowkaOdbioruMiasto;
+                    var placowka = _wyszukiwarkaPlacowekOdbioru.WybierzPlacowke(placowkaOdbioruNazwa, placowkaOdbioruKodPocztowy, placowkaOdbioruUlica, idPunktu);
                     if (placowka != null)
                     {
                         daneObj.PunktOdbioru = new PunktOdbioruType(placowka.Placowka);                        
                     }
                     else
                     {
-                        BledyPrzetwarzania.Add("Na liście punktów odbioru Poczty Polskiej nie ma placówki o nazwie: " + placowkaOdbioruNazwa + " i kodzie pocztowym: " + placowkaOdbioruKod2);
+                        BledyPrzetwarzania.Add("Na liście punktów odbioru Poczty Polskiej nie ma placówki o nazwie: " + placowkaOdbioruNazwa + " i kodzie pocztowym: " + placowkaOdbioruKodPocztowy);
                     }
                 }
                 else
@@ -597,7 +597,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
           
             var placowkaOdbioruId = sprawdz.WezInt(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruId, 0);
             var placowkaOdbioruNazwa = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruNazwa);
-            var placowkaOdbioruKod2 = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruKodPocztowy);
+            var placowkaOdbioruKodPocztowy = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruKodPocztowy);
             var placowkaOdbioruMiasto = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruMiasto);
             var placowkaOdbioruUlica = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaPrzesylkaBiznesowaPunktOdbioruUlica);
 
@@ -626,17 +626,17 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         BledyPrzetwarzania.Add($"Na liście punktów odbioru Poczty Polskiej nie ma placówki o id: {placowkaOdbioruId}");
                     }
                 }
-                else if (!string.IsNullOrWhiteSpace(placowkaOdbioruNazwa) && !string.IsNullOrWhiteSpace(placowkaOdbioruKod2))
+                else if (!string.IsNullOrWhiteSpace(placowkaOdbioruNazwa) && !string.IsNullOrWhiteSpace(placowkaOdbioruKodPocztowy))
                 {
-                    var idPunktu = placowkaOdbioruNazwa + Environment.NewLine + placowkaOdbioruUlica + Environment.NewLine + placowkaOdbioruKod2 + " " + placowkaOdbioruMiasto;
-                    var placowka = _wyszukiwarkaPlacowekOdbioru.WybierzPlacowke(placowkaOdbioruNazwa, placowkaOdbioruKod2, placowkaOdbioruUlica, idPunktu);
+                    var idPunktu = placowkaOdbioruNazwa + Environment.NewLine + placowkaOdbioruUlica + Environment.NewLine + placowkaOdbioruKodPocztowy + " " + placowkaOdbioruMiasto;
+                    var placowka = _wyszukiwarkaPlacowekOdbioru.WybierzPlacowke(placowkaOdbioruNazwa, placowkaOdbioruKodPocztowy, placowkaOdbioruUlica, idPunktu);
                     if (placowka != null)
                     {
                         daneObj.Items = new object[] { new UrzadWydaniaEPrzesylkiType(placowka.Placowka) };
                     }
                     else
                     {
-                        BledyPrzetwarzania.Add("Na liście punktów odbioru Poczty Polskiej nie ma placówki o nazwie: " + placowkaOdbioruNazwa + " i kodzie pocztowym: " + placowkaOdbioruKod2);
+                        BledyPrzetwarzania.Add("Na liście punktów odbioru Poczty Polskiej nie ma placówki o nazwie: " + placowkaOdbioruNazwa + " i kodzie pocztowym: " + placowkaOdbioruKodPocztowy);
                     }
                 }
                 else
@@ -686,7 +686,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             daneObj.masaSpecified = paczki[0].masaSpecified;
             var placowkaOdbioruId = sprawdz.WezInt(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruId, 0);
             var placowkaOdbioruNazwa = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruNazwa);
-            var placowkaOdbioruKod2 = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruKodPocztowy);
+            var placowkaOdbioruKodPocztowy = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruKodPocztowy);
             var placowkaOdbioruMiasto = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruMiasto);
             var placowkaOdbioruUlica = sprawdz.GetTekst(IdPolaPrzewoznika.PocztaValroviaPunktOdbioruUlica);
 
@@ -714,17 +714,17 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                         BledyPrzetwarzania.Add($"Na liście punktów odbioru Poczty Polskiej nie ma placówki o id: {placowkaOdbioruId}");
                     }
                 }
-                else if (!string.IsNullOrWhiteSpace(placowkaOdbioruNazwa) && !string.IsNullOrWhiteSpace(placowkaOdbioruKod2))
+                else if (!string.IsNullOrWhiteSpace(placowkaOdbioruNazwa) && !string.IsNullOrWhiteSpace(placowkaOdbioruKodPocztowy))
                 {
-                    var idPunktu = placowkaOdbioruNazwa + Environment.NewLine + placowkaOdbioruUlica + Environment.NewLine + placowkaOdbioruKod2 + " " + placowkaOdbioruMiasto;
-                    var placowka = _wyszukiwarkaPlacowekOdbioru.WybierzPlacowke(placowkaOdbioruNazwa, placowkaOdbioruKod2, placowkaOdbioruUlica, idPunktu);
+                    var idPunktu = placowkaOdbioruNazwa + Environment.NewLine + placowkaOdbioruUlica + Environment.NewLine + placowkaOdbioruKodPocztowy + " " + placowkaOdbioruMiasto;
+                    var placowka = _wyszukiwarkaPlacowekOdbioru.WybierzPlacowke(placowkaOdbioruNazwa, placowkaOdbioruKodPocztowy, placowkaOdbioruUlica, idPunktu);
                     if (placowka != null)
                     {
                         daneObj.Items = new object[] { new UrzadWydaniaEPrzesylkiType(placowka.Placowka) };
                     }
                     else
                     {
-                        BledyPrzetwarzania.Add("Na liście punktów odbioru Poczty Polskiej nie ma placówki o nazwie: " + placowkaOdbioruNazwa + " i kodzie pocztowym: " + placowkaOdbioruKod2);
+                        BledyPrzetwarzania.Add("Na liście punktów odbioru Poczty Polskiej nie ma placówki o nazwie: " + placowkaOdbioruNazwa + " i kodzie pocztowym: " + placowkaOdbioruKodPocztowy);
                     }
                 }
                 else

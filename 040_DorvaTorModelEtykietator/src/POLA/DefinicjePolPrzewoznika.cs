@@ -475,14 +475,14 @@ namespace DorvaTor.Model.Etykietator.POLA
 
 
             #region Pole 'PaczkomatySymbolPaczkomatu'
-            var metoda1 = new DefinicjaPolaPrzewoznika();
-            metoda1.Metoda = MetodaEksportuEnum.Paczkomaty;
-            metoda1.Pole = IdPolaPrzewoznika.PaczkomatySymbolPaczkomatu;
+            var poleSymbolPaczkomatu = new DefinicjaPolaPrzewoznika();
+            poleSymbolPaczkomatu.Metoda = MetodaEksportuEnum.Paczkomaty;
+            poleSymbolPaczkomatu.Pole = IdPolaPrzewoznika.PaczkomatySymbolPaczkomatu;
             // The name is read from the enum description of the field ID, so it follows any change
             // to that description.
-            metoda1.Nazwa = EnumExtension.GetOpis(metoda1.Pole);
-            metoda1.Opis = "";
-            lista.Add(metoda1);
+            poleSymbolPaczkomatu.Nazwa = EnumExtension.GetOpis(poleSymbolPaczkomatu.Pole);
+            poleSymbolPaczkomatu.Opis = "";
+            lista.Add(poleSymbolPaczkomatu);
             #endregion
 
             
@@ -498,40 +498,40 @@ namespace DorvaTor.Model.Etykietator.POLA
             var lista = new List<DefinicjaPolaPrzewoznika>();
 
             #region Pole 'PaczkaWRuchNumerZewnetrzny'
-            var metoda1 = new DefinicjaPolaPrzewoznika();
-            metoda1.Metoda = MetodaEksportuEnum.PaczkaWRuch;
-            metoda1.Pole = IdPolaPrzewoznika.PaczkaWRuchNumerZewnetrzny;
-            metoda1.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.PaczkaWRuchNumerZewnetrzny);
-            metoda1.Opis = "Numer zewnętrzny przesyłki";
-            lista.Add(metoda1);
+            var poleNumerZewnetrzny = new DefinicjaPolaPrzewoznika();
+            poleNumerZewnetrzny.Metoda = MetodaEksportuEnum.PaczkaWRuch;
+            poleNumerZewnetrzny.Pole = IdPolaPrzewoznika.PaczkaWRuchNumerZewnetrzny;
+            poleNumerZewnetrzny.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.PaczkaWRuchNumerZewnetrzny);
+            poleNumerZewnetrzny.Opis = "Numer zewnętrzny przesyłki";
+            lista.Add(poleNumerZewnetrzny);
             #endregion
 
             #region Pole 'PaczkaWRuchKodPoper'
-            var metoda2 = new DefinicjaPolaPrzewoznika();
-            metoda2.Metoda = MetodaEksportuEnum.PaczkaWRuch;
-            metoda2.Pole = IdPolaPrzewoznika.PaczkaWRuchKodPoper;
-            metoda2.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.PaczkaWRuchKodPoper);
-            metoda2.Opis = "Kod placówki do której ma być doręczona przesyłka";
-            lista.Add(metoda2);
+            var poleKodPoper = new DefinicjaPolaPrzewoznika();
+            poleKodPoper.Metoda = MetodaEksportuEnum.PaczkaWRuch;
+            poleKodPoper.Pole = IdPolaPrzewoznika.PaczkaWRuchKodPoper;
+            poleKodPoper.Nazwa = EnumExtension.GetOpis(IdPolaPrzewoznika.PaczkaWRuchKodPoper);
+            poleKodPoper.Opis = "Kod placówki do której ma być doręczona przesyłka";
+            lista.Add(poleKodPoper);
             #endregion
 
             #region Pole 'PaczkaWRuchTytulPrzelewu'
-            var metoda3 = new DefinicjaPolaPrzewoznika();
-            metoda3.Metoda = MetodaEksportuEnum.PaczkaWRuch;
-            metoda3.Pole = IdPolaPrzewoznika.PaczkaWRuchTytulPrzelewu;
-            metoda3.Nazwa = EnumExtension.GetOpis(metoda3.Pole);
-            metoda3.Opis = "Tutuł przelewu ze zwrotem pobrania";
-            lista.Add(metoda3);
+            var poleTytulPrzelewu = new DefinicjaPolaPrzewoznika();
+            poleTytulPrzelewu.Metoda = MetodaEksportuEnum.PaczkaWRuch;
+            poleTytulPrzelewu.Pole = IdPolaPrzewoznika.PaczkaWRuchTytulPrzelewu;
+            poleTytulPrzelewu.Nazwa = EnumExtension.GetOpis(poleTytulPrzelewu.Pole);
+            poleTytulPrzelewu.Opis = "Tutuł przelewu ze zwrotem pobrania";
+            lista.Add(poleTytulPrzelewu);
             #endregion
 
             #region Pole 'PaczkaWRuchTypPrzesylki'
-            var metoda4 = new DefinicjaPolaPrzewoznika();
-            metoda4.Metoda = MetodaEksportuEnum.PaczkaWRuch;
-            metoda4.Pole = IdPolaPrzewoznika.PaczkaWRuchTypPrzesylki;
-            metoda4.Nazwa = EnumExtension.GetOpis(metoda4.Pole);
-            metoda4.Opis = "Typ przesyłki";
-            metoda4.DopuszczalneWartosci = EnumExtension.GetListString<Model.PRZEWOZNIK.RUCH.ENUMS.TypPaczkiPWR>();
-            lista.Add(metoda4);
+            var poleTypPrzesylki = new DefinicjaPolaPrzewoznika();
+            poleTypPrzesylki.Metoda = MetodaEksportuEnum.PaczkaWRuch;
+            poleTypPrzesylki.Pole = IdPolaPrzewoznika.PaczkaWRuchTypPrzesylki;
+            poleTypPrzesylki.Nazwa = EnumExtension.GetOpis(poleTypPrzesylki.Pole);
+            poleTypPrzesylki.Opis = "Typ przesyłki";
+            poleTypPrzesylki.DopuszczalneWartosci = EnumExtension.GetListString<Model.PRZEWOZNIK.RUCH.ENUMS.TypPaczkiPWR>();
+            lista.Add(poleTypPrzesylki);
             #endregion
 
 
