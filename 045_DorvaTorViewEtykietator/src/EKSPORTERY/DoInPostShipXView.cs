@@ -95,7 +95,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                         _wyborOpakowan,
                         ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
 
-                string nazwaFormularza2 = NazwaFormularza.Get(list.MetodaEksportu, konto);
+                string nazwaFormularza = NazwaFormularza.Get(list.MetodaEksportu, konto);
 
                 // A height of zero or less means no height is known yet, so 880 is the starting
                 // size; afterwards the height returned by the resized window is reused for the
@@ -105,7 +105,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                     tmpWysMod = 880;
                 }
 
-                tmpWysMod = _windowService.ShowWindowResize(listForm, nazwaFormularza2, tmpWysMod);
+                tmpWysMod = _windowService.ShowWindowResize(listForm, nazwaFormularza, tmpWysMod);
                 // Skipping the form ends the whole method with a cancelled status; nothing has
                 // been sent at this point.
                 if (listForm.CzyPominiety)

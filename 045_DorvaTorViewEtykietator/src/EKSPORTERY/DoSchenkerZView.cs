@@ -123,19 +123,19 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				}
 				// The courier's error messages are joined one per line and shown in the form, so
 				// the user can see why the shipment was rejected.
-				string komunikat2 = Laczenie.ZlaczStringi(((StanOdpowiedziBase)stanPrzygotowaniaListu).Bledy, Environment.NewLine);
+				string bledyKuriera = Laczenie.ZlaczStringi(((StanOdpowiedziBase)stanPrzygotowaniaListu).Bledy, Environment.NewLine);
 				// The form gets the rejected response, not a new state object, so a skip marks
 				// that response as cancelled.
-				FormularzListuSchenkerViewModel formularzListuSchenkerViewModel2 = new FormularzListuSchenkerViewModel(list, komunikat2, czyTrybPodgladu: false, _sloPaczek, stp, _windowService, _messageService, null, _slownikOpakowan, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowanieRodzajuPaczek);
-				string nazwaFormularza2 = NazwaFormularza.Get(((DaneNadania)list).MetodaEksportu, konto);
-				height = _windowService.ShowWindowResize(formularzListuSchenkerViewModel2, nazwaFormularza2, height);
-				if (formularzListuSchenkerViewModel2.CzyPominiety)
+				FormularzListuSchenkerViewModel formularzPoprawki = new FormularzListuSchenkerViewModel(list, bledyKuriera, czyTrybPodgladu: false, _sloPaczek, stp, _windowService, _messageService, null, _slownikOpakowan, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowanieRodzajuPaczek);
+				string nazwaFormularzaPoprawki = NazwaFormularza.Get(((DaneNadania)list).MetodaEksportu, konto);
+				height = _windowService.ShowWindowResize(formularzPoprawki, nazwaFormularzaPoprawki, height);
+				if (formularzPoprawki.CzyPominiety)
 				{
 					stanPrzygotowaniaListu.UstawAnulowanie();
 					return stanPrzygotowaniaListu;
 				}
 				// The next send uses the shipment as corrected in this form.
-				list = formularzListuSchenkerViewModel2.WyswietlonyList;
+				list = formularzPoprawki.WyswietlonyList;
 			}
 			return stanPrzygotowaniaListu;
 		}

@@ -116,18 +116,18 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				}
 				// The courier's errors are joined one per line and shown in the form for
 				// correction.
-				string komunikat2 = Laczenie.ZlaczStringi(((StanOdpowiedziBase)stanPrzygotowaniaListu).Bledy, Environment.NewLine);
+				string bledyKuriera = Laczenie.ZlaczStringi(((StanOdpowiedziBase)stanPrzygotowaniaListu).Bledy, Environment.NewLine);
 				// The rejected response is passed to the form, so a skip marks that response as
 				// cancelled.
-				FormularzListuSuusViewModel formularzListuSuusViewModel2 = new FormularzListuSuusViewModel(list, komunikat2, _sloPaczek, stp, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
-				string nazwaFormularza2 = NazwaFormularza.Get(((DaneNadania)list).MetodaEksportu, konto);
-				height = _windowService.ShowWindowResize(formularzListuSuusViewModel2, nazwaFormularza2, height);
-				if (formularzListuSuusViewModel2.CzyPominiety)
+				FormularzListuSuusViewModel formularzPoprawki = new FormularzListuSuusViewModel(list, bledyKuriera, _sloPaczek, stp, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
+				string nazwaFormularzaPoprawki = NazwaFormularza.Get(((DaneNadania)list).MetodaEksportu, konto);
+				height = _windowService.ShowWindowResize(formularzPoprawki, nazwaFormularzaPoprawki, height);
+				if (formularzPoprawki.CzyPominiety)
 				{
 					stanPrzygotowaniaListu.UstawAnulowanie();
 					return stanPrzygotowaniaListu;
 				}
-				list = formularzListuSuusViewModel2.List;
+				list = formularzPoprawki.List;
 			}
 			return stanPrzygotowaniaListu;
 		}

@@ -160,9 +160,9 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			// exporter.
 			if (metoda.Interfejs == InterfejsPrzewoznika.ElektronicznyNadawca)
 			{
-				IPocztaZEtykietatora zapytanie = new DoENadawcyView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _punktyPoczty, _ustawienia, _wyborOpakowan);
+				IPocztaZEtykietatora doENadawcyView = new DoENadawcyView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _punktyPoczty, _ustawienia, _wyborOpakowan);
 				IPunktyOdbioruV2 punktyInformacje = new PunktyOdbioruZBazy(_punktyPoczty, _windowService, _messageService);
-				return DoENadawcy.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, _sloKrajow, zapytanie, wyborKonta, pola, punktyInformacje, bledyKontener, _zapisywarka, _bazaUstawienPlikowychEtykietatora);
+				return DoENadawcy.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, _sloKrajow, doENadawcyView, wyborKonta, pola, punktyInformacje, bledyKontener, _zapisywarka, _bazaUstawienPlikowychEtykietatora);
 			}
 			// Dispatch by interface instead of by enum sends every method whose data names this
 			// interface here. EMag gets its own dialog and exporter. Every other method of the
@@ -172,16 +172,16 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			{
 				if (docelowaMetodaEksportu == MetodaEksportuEnum.CzechLogisticEMag)
 				{
-					DoCzechLogisticEMagZView parametrGwarana = new DoCzechLogisticEMagZView(_windowService, _messageService, obslugaBledowKonwersji, _czyEdycjaPrzedEksportem);
-					return new DoCzechLogisticEMag(_ustawienia, _historiaListow, parametrGwarana, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
+					DoCzechLogisticEMagZView doCzechLogisticEMagZView = new DoCzechLogisticEMagZView(_windowService, _messageService, obslugaBledowKonwersji, _czyEdycjaPrzedEksportem);
+					return new DoCzechLogisticEMag(_ustawienia, _historiaListow, doCzechLogisticEMagZView, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
 				}
-				ICzechLogisticZEtykietatora zapytanie2 = new DoCzechLogisticZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
-				return new DoCzechLogistic(_ustawienia, _historiaListow, zapytanie2, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, wyznaczone.IdSposobuDostawyPrzewoznika, doceloweGuidKontaPrzewoznika);
+				ICzechLogisticZEtykietatora doCzechLogisticZView = new DoCzechLogisticZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
+				return new DoCzechLogistic(_ustawienia, _historiaListow, doCzechLogisticZView, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, wyznaczone.IdSposobuDostawyPrzewoznika, doceloweGuidKontaPrzewoznika);
 			}
 			if (metoda.Interfejs == InterfejsPrzewoznika.OlzaLogistic)
 			{
-				IOlzaLogisticZEtykietatora zapytanie3 = new DoOlzaLogisticZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
-				return new DoOlzaLogistic(_ustawienia, _historiaListow, zapytanie3, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, wyznaczone.IdSposobuDostawyPrzewoznika, doceloweGuidKontaPrzewoznika);
+				IOlzaLogisticZEtykietatora doOlzaLogisticZView = new DoOlzaLogisticZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
+				return new DoOlzaLogistic(_ustawienia, _historiaListow, doOlzaLogisticZView, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, wyznaczone.IdSposobuDostawyPrzewoznika, doceloweGuidKontaPrzewoznika);
 			}
 			if (metoda.Interfejs == InterfejsPrzewoznika.Dhl)
 			{
@@ -190,55 +190,55 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			}
 			if (metoda.Interfejs == InterfejsPrzewoznika.Dpd)
 			{
-				IDpd przywozna = new DoDpdView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
-				return DoDpdWebApi.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, przywozna, wyborKonta, _sloKrajow, bledyKontener, pola, _zapisywarka);
+				IDpd doDpdView = new DoDpdView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
+				return DoDpdWebApi.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, doDpdView, wyborKonta, _sloKrajow, bledyKontener, pola, _zapisywarka);
 			}
 			if (metoda.Interfejs == InterfejsPrzewoznika.Eurohermes)
 			{
-				IEurohermesZEtykietatora parametry2 = new DoEurohermesView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
-				return DoEurohermes.Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry2, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, bledyKontener, _zapisywarka);
+				IEurohermesZEtykietatora doEurohermesView = new DoEurohermesView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
+				return DoEurohermes.Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, doEurohermesView, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, bledyKontener, _zapisywarka);
 			}
 			if (docelowaMetodaEksportu == MetodaEksportuEnum.FedEx)
 			{
-				IFedexZEtykietatora parametry3 = new DoFedExZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
-				return DoFedEx.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, parametry3, wyborKonta, _sloKrajow, bledyKontener, _zapisywarka);
+				IFedexZEtykietatora doFedExZView = new DoFedExZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
+				return DoFedEx.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, doFedExZView, wyborKonta, _sloKrajow, bledyKontener, _zapisywarka);
 			}
 			if (docelowaMetodaEksportu == MetodaEksportuEnum.Geis)
 			{
 				// Every value in this dictionary is cast to WartoscSlownikaNazwa. A value of
 				// another type throws InvalidCastException before the dialog opens.
-				List<WartoscSlownikaNazwa> dothiNazwisko = (from x in _historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.KodyJednManipulacyjnychGeis)
+				List<WartoscSlownikaNazwa> kodyJednostekManipulacyjnych = (from x in _historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.KodyJednManipulacyjnychGeis)
 					select (WartoscSlownikaNazwa)x).ToList();
-				IGeisZEtykietatora parametry4 = new DoGeisZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, dothiNazwisko);
-				return new DoGeis(_ustawienia, _historiaListow, pola, parametry4, wyborKonta, _sloKrajow, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+				IGeisZEtykietatora doGeisZView = new DoGeisZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, kodyJednostekManipulacyjnych);
+				return new DoGeis(_ustawienia, _historiaListow, pola, doGeisZView, wyborKonta, _sloKrajow, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 			}
 			if (metoda.Interfejs == InterfejsPrzewoznika.Gls)
 			{
-				IGlsZEtykietatora parametry5 = new DoGlsView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia);
-				return DoGlsPl.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry5, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
+				IGlsZEtykietatora doGlsView = new DoGlsView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia);
+				return DoGlsPl.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, doGlsView, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
 			}
 			if (metoda.Interfejs == InterfejsPrzewoznika.GlsHuMyGls)
 			{
-				DoGlsHuZView zapytanie4 = new DoGlsHuZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia);
-				return new DoGlsHu(_ustawienia, _historiaListow, zapytanie4, wyborKonta, _sloKrajow, pola, bledyKontener, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
+				DoGlsHuZView doGlsHuZView = new DoGlsHuZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia);
+				return new DoGlsHu(_ustawienia, _historiaListow, doGlsHuZView, wyborKonta, _sloKrajow, pola, bledyKontener, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
 			}
 			if (docelowaMetodaEksportu == MetodaEksportuEnum.GlsDe)
 			{
-				DoGlsDeZView zapytanie5 = new DoGlsDeZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
-				return new DoGlsDe(_ustawienia, _historiaListow, zapytanie5, wyborKonta, _sloKrajow, pola, bledyKontener, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
+				DoGlsDeZView doGlsDeZView = new DoGlsDeZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
+				return new DoGlsDe(_ustawienia, _historiaListow, doGlsDeZView, wyborKonta, _sloKrajow, pola, bledyKontener, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika);
 			}
 			if (metoda.Interfejs == InterfejsPrzewoznika.InPostWebTrucker)
 			{
-				IWebTruckerZEtykietatora opcji = new DoWebTruckerView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService);
-				return DoInPost.DoInPostWebTrucker(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, opcji, wyborKonta, _sloKrajow, _zapisywarka);
+				IWebTruckerZEtykietatora doWebTruckerView = new DoWebTruckerView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService);
+				return DoInPost.DoInPostWebTrucker(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, doWebTruckerView, wyborKonta, _sloKrajow, _zapisywarka);
 			}
 			if (metoda.Interfejs == InterfejsPrzewoznika.Packetery)
 			{
 				// The print settings are read from the label tool's settings file on every export.
 				// Changes saved between exports are picked up without a restart.
-				global::DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA.UstawieniaWydrukuPacketa polecenie = _bazaUstawienPlikowychEtykietatora.ZPliku<UstawieniaWydrukuPacketa>(UstawieniaWydrukuPacketa.NAZWA_PLIKU);
-				IPacketaZEtykietatora zapytanie6 = new DoPacketaZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, polecenie, _wyborOpakowan, _ustawienia);
-				return new DoPacketa(_ustawienia, _historiaListow, zapytanie6, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+				global::DorvaTor.ModelSTD.PRZEWOZNIK.PACKETA.UstawieniaWydrukuPacketa ustawieniaWydruku = _bazaUstawienPlikowychEtykietatora.ZPliku<UstawieniaWydrukuPacketa>(UstawieniaWydrukuPacketa.NAZWA_PLIKU);
+				IPacketaZEtykietatora doPacketaZView = new DoPacketaZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, ustawieniaWydruku, _wyborOpakowan, _ustawienia);
+				return new DoPacketa(_ustawienia, _historiaListow, doPacketaZView, wyborKonta, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka).Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 			}
 			// This is a negative test. The methods of the InPost Paczkomaty (InPost Manager)
 			// interface skip the whole block and fall through to DoInPostManger at the end. Every
@@ -248,8 +248,8 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			{
 				if (metoda.Interfejs == InterfejsPrzewoznika.Ruch)
 				{
-					IRuchZEtykietatora parametry6 = new DoRuchPwrView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _lokacjeRuchZBazy);
-					return DoRuchPwr.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, parametry6, wyborKonta, _sloKrajow, bledyKontener, _zapisywarka);
+					IRuchZEtykietatora doRuchPwrView = new DoRuchPwrView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _lokacjeRuchZBazy);
+					return DoRuchPwr.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, doRuchPwrView, wyborKonta, _sloKrajow, bledyKontener, _zapisywarka);
 				}
 				if (metoda.Interfejs == InterfejsPrzewoznika.InPostShipX)
 				{
@@ -258,76 +258,76 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				}
 				if (docelowaMetodaEksportu == MetodaEksportuEnum.Pekaes)
 				{
-					List<WartoscSlownika> x2 = _historiaSlowniki.PobierzWartosciSlownikowe();
+					List<WartoscSlownika> wartosciSlownikowe = _historiaSlowniki.PobierzWartosciSlownikowe();
 					// Both lists are filtered out of one full dictionary read. The cast assumes
 					// every value returned is a WartoscSlownikaNazwaOpisId, so a value of any
-					// other type throws InvalidCastException. Only the additional services are
+					// other type throws InvalidCastException. Only the dispatch locations are
 					// also filtered to active entries.
-					List<WartoscSlownika> dostepneUslugi = (from x in x2
+					List<WartoscSlownika> rodzajeOpakowan = (from x in wartosciSlownikowe
 						where ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 117
 						select x).ToList();
-					List<WartoscSlownika> dostepneDodatkoweUslugi = (from x in x2
+					List<WartoscSlownika> lokalizacjeNadania = (from x in wartosciSlownikowe
 						where ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 118 && x.Audyt.CzyAktywny
 						select x).ToList();
-					IPekaesZEtykietatora operatorWeThermostat = new DoPekaesZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, dostepneUslugi, dostepneDodatkoweUslugi, _wyborOpakowan, _ustawienia);
-					return DoPekaes.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, operatorWeThermostat, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
+					IPekaesZEtykietatora doPekaesZView = new DoPekaesZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, rodzajeOpakowan, lokalizacjeNadania, _wyborOpakowan, _ustawienia);
+					return DoPekaes.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, doPekaesZView, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
 				}
 				if (docelowaMetodaEksportu == MetodaEksportuEnum.Pharmalink)
 				{
-					IPharmalinkZEtykietatora opcji2 = new DoPharmalinkZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
-					return new DoPharmalink(_ustawienia, _historiaListow, pola, opcji2, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+					IPharmalinkZEtykietatora doPharmalinkZView = new DoPharmalinkZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
+					return new DoPharmalink(_ustawienia, _historiaListow, pola, doPharmalinkZView, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
 				if (metoda.Interfejs == InterfejsPrzewoznika.PostInternational)
 				{
-					IPostIntZEtykietatora opcji3 = new DoPostIntZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
-					return DoPostInt.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, opcji3, wyborKonta, _sloKrajow, bledyKontener, _bazaUstawienPlikowychPp, _zapisywarka);
+					IPostIntZEtykietatora doPostIntZView = new DoPostIntZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia);
+					return DoPostInt.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, doPostIntZView, wyborKonta, _sloKrajow, bledyKontener, _bazaUstawienPlikowychPp, _zapisywarka);
 				}
 				if (metoda.Interfejs == InterfejsPrzewoznika.Raben)
 				{
 					global::DorvaTor.ModelSTD.SLOWNIKI.SlownikOpakowanRaben dostepneOpakowaniaRaben = _ustawienia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.ModelSTD.SLOWNIKI.SlownikOpakowanRaben>(RodzajUstawienia.RabenSlownikOpakowan);
-					List<WartoscSlownikaNazwaOpis> nazwiskaOpakowan = SlownikiHelpers.GetNazwaOpis(_historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.IncotermsRaben));
-					List<WartoscSlownikaNazwaOpis> nazwiskaDodatkowychUslug = SlownikiHelpers.GetNazwaOpis(_historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.TypTowaruRaben));
+					List<WartoscSlownikaNazwaOpis> kodyIncoterms = SlownikiHelpers.GetNazwaOpis(_historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.IncotermsRaben));
+					List<WartoscSlownikaNazwaOpis> typyTowaru = SlownikiHelpers.GetNazwaOpis(_historiaSlowniki.PobierzWartosciSlownikowe(SlownikDefionowany.TypTowaruRaben));
 					// The exporter gets a mapping built from the current settings and dictionaries
 					// at call time. The dialog gets the mapping injected into this class. Both are
 					// kept as they are, because each is handed to a different consumer.
 					MapowanieRodzajuOpakowaniaService aktualneMapowanie = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _historiaSlowniki);
-					IRabenZEtykietatora przewoznik2 = new DoRabenZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, dostepneOpakowaniaRaben, nazwiskaOpakowan, nazwiskaDodatkowychUslug);
-					return new DoRaben(_ustawienia, _historiaListow, pola, przewoznik2, wyborKonta, _sloKrajow, _zapisywarka, aktualneMapowanie, dostepneOpakowaniaRaben, nazwiskaOpakowan, nazwiskaDodatkowychUslug).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+					IRabenZEtykietatora doRabenZView = new DoRabenZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, dostepneOpakowaniaRaben, kodyIncoterms, typyTowaru);
+					return new DoRaben(_ustawienia, _historiaListow, pola, doRabenZView, wyborKonta, _sloKrajow, _zapisywarka, aktualneMapowanie, dostepneOpakowaniaRaben, kodyIncoterms, typyTowaru).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
 				if (metoda.Interfejs == InterfejsPrzewoznika.SkyLogistic)
 				{
-					ISkyLogisticZEtykietatora parametry7 = new DoSkyLogisticView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
+					ISkyLogisticZEtykietatora doSkyLogisticView = new DoSkyLogisticView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji);
 					// This reads from the second settings store, not the label tool's store used
 					// for Packeta and GLS.
 					UstawieniaWydrukuSkyLogistic skyLogisticUstawieniaWydruku = _bazaUstawienPlikowychPp.ZPliku<UstawieniaWydrukuSkyLogistic>("sky_logistic_ustawienia_wydruku.xml");
 					// A missing settings file or an empty DomyslnyTypWydruku becomes an empty
 					// list. The exporter therefore never receives null for the print types.
 					List<DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.ENUMS.TypListuSkyLogistic> typWydruku = skyLogisticUstawieniaWydruku?.DomyslnyTypWydruku ?? new List<DorvaTor.Model.PRZEWOZNIK.SKYLOGISTIC.ENUMS.TypListuSkyLogistic>();
-					return DoSkyLogistic.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, parametry7, wyborKonta, typWydruku, _sloKrajow, bledyKontener, _zapisywarka);
+					return DoSkyLogistic.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, doSkyLogisticView, wyborKonta, typWydruku, _sloKrajow, bledyKontener, _zapisywarka);
 				}
 				if (metoda.Interfejs == InterfejsPrzewoznika.Schenker)
 				{
 					// The saved Schenker packages come from the current profile and are handed to
 					// the dialog as the list of choices.
-					global::DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ZapisaneOpakowaniaSchenker podWarunkiem = _ustawienia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania);
-					List<OpakowanieSchenker> zapisaneUslugi = podWarunkiem.Opakowania;
-					ISchenkerZEtykietatora parametry8 = new DoSchenkerZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, zapisaneUslugi);
-					return new DoSchenker(_ustawienia, _historiaListow, pola, parametry8, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+					global::DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ZapisaneOpakowaniaSchenker zapisaneOpakowania = _ustawienia.PobierzUstawienieAktualnegoProfilu<global::DorvaTor.ModelSTD.PRZEWOZNIK.SCHENKER.ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania);
+					List<OpakowanieSchenker> opakowania = zapisaneOpakowania.Opakowania;
+					ISchenkerZEtykietatora doSchenkerZView = new DoSchenkerZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek, opakowania);
+					return new DoSchenker(_ustawienia, _historiaListow, pola, doSchenkerZView, wyborKonta, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
 				if (docelowaMetodaEksportu == MetodaEksportuEnum.Suus)
 				{
-					ISuusZEtykietatora parametry9 = new DoSuusZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
-					return new DoSuus(_ustawienia, _historiaListow, pola, parametry9, wyborKonta, _sloKrajow, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+					ISuusZEtykietatora doSuusZView = new DoSuusZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _ustawienia, _wyborOpakowan, _mapowanieRodzajuPaczek);
+					return new DoSuus(_ustawienia, _historiaListow, pola, doSuusZView, wyborKonta, _sloKrajow, _zapisywarka).Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
 				if (metoda.Interfejs == InterfejsPrzewoznika.SwiatPrzesylek)
 				{
-					ISwiatPrzesylek parametry10 = new DoSwiatPrzesylekView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService);
-					return DoSwiatPrzesylek.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry10, wyborKonta, _sloKrajow, _zapisywarka);
+					ISwiatPrzesylek doSwiatPrzesylekView = new DoSwiatPrzesylekView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService);
+					return DoSwiatPrzesylek.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, doSwiatPrzesylekView, wyborKonta, _sloKrajow, _zapisywarka);
 				}
 				if (docelowaMetodaEksportu == MetodaEksportuEnum.Ups)
 				{
-					IUpsZEtykietatora parametry11 = new DoUpsView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia, obslugaBledowKonwersji, _bazaTokenowUps, _mapowanieRodzajuPaczek);
-					return DoUps.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, parametry11, wyborKonta, _zapisywarka, pola, bledyKontener, _mapowanieRodzajuPaczek);
+					IUpsZEtykietatora doUpsView = new DoUpsView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, _wyborOpakowan, _ustawienia, obslugaBledowKonwersji, _bazaTokenowUps, _mapowanieRodzajuPaczek);
+					return DoUps.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, doUpsView, wyborKonta, _zapisywarka, pola, bledyKontener, _mapowanieRodzajuPaczek);
 				}
 				// This test comes after all the enum tests, so any Allegro-interface method that
 				// is not matched earlier lands here.
@@ -336,8 +336,8 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 					HistoriaAllegro historiaAllegro = new HistoriaAllegro(_historiaOgolna);
 					// The same HistoriaAllegro instance fills two constructor parameters. Both
 					// roles therefore share one history object for the export.
-					IWzaZEtykietatora parametry12 = new DoWzaZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia, historiaAllegro, historiaAllegro, _mapowanieRodzajuPaczek);
-					return new DoWza(_ustawienia, _historiaListow, parametry12, wyborKonta, pola, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
+					IWzaZEtykietatora doWzaZView = new DoWzaZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, _wyborOpakowan, _ustawienia, historiaAllegro, historiaAllegro, _mapowanieRodzajuPaczek);
+					return new DoWza(_ustawienia, _historiaListow, doWzaZView, wyborKonta, pola, _sloKrajow, _zapisywarka, _mapowanieRodzajuPaczek).Przygotuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, bledyKontener);
 				}
 				// This is reached by any method not matched above, including one added to the enum
 				// without a branch. The caller gets a generic Exception here, not a
@@ -346,8 +346,8 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			}
 			// Only the InPost Paczkomaty methods excluded at the negative test
 			// above reach this point.
-			IPaczkomatyZEtykietatora opcji4 = new DoPaczkomatyView(_czyEdycjaPrzedEksportem, _windowService, _messageService);
-			return DoInPost.DoInPostManger(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, bledyKontener, opcji4, wyborKonta);
+			IPaczkomatyZEtykietatora doPaczkomatyView = new DoPaczkomatyView(_czyEdycjaPrzedEksportem, _windowService, _messageService);
+			return DoInPost.DoInPostManger(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, pola, bledyKontener, doPaczkomatyView, wyborKonta);
 		}
 	}
 }

@@ -288,8 +288,8 @@ namespace DorvaTor.View.Etykietator.POLACZENIE
 			}
 			case RodzajSerwera.MsSql:
 			{
-				DorvaTor.Model.BAZY.MSSQL.KonfiguracjaPolaczeniaMsSql item = (Ustawienia.KonfiguracjaMsSql != null) ? Serializacja.KlonujSerializujac(Ustawienia.KonfiguracjaMsSql) : new DorvaTor.Model.BAZY.MSSQL.KonfiguracjaPolaczeniaMsSql();
-				View.POLACZENIA.KonfiguracjaPolaczeniaMsSqlViewModel konfiguracjaPolaczeniaMsSqlViewModel = new View.POLACZENIA.KonfiguracjaPolaczeniaMsSqlViewModel(item);
+				DorvaTor.Model.BAZY.MSSQL.KonfiguracjaPolaczeniaMsSql konfiguracjaPolaczeniaMsSql = (Ustawienia.KonfiguracjaMsSql != null) ? Serializacja.KlonujSerializujac(Ustawienia.KonfiguracjaMsSql) : new DorvaTor.Model.BAZY.MSSQL.KonfiguracjaPolaczeniaMsSql();
+				View.POLACZENIA.KonfiguracjaPolaczeniaMsSqlViewModel konfiguracjaPolaczeniaMsSqlViewModel = new View.POLACZENIA.KonfiguracjaPolaczeniaMsSqlViewModel(konfiguracjaPolaczeniaMsSql);
 				View.POLACZENIA.KonfiguracjaPolaczeniaMsSqlView konfiguracjaPolaczeniaMsSqlView = new View.POLACZENIA.KonfiguracjaPolaczeniaMsSqlView(konfiguracjaPolaczeniaMsSqlViewModel);
 				konfiguracjaPolaczeniaMsSqlView.ShowDialog();
 				if (konfiguracjaPolaczeniaMsSqlViewModel.CzyZapisany)
@@ -300,8 +300,8 @@ namespace DorvaTor.View.Etykietator.POLACZENIE
 			}
 			case RodzajSerwera.MySql:
 			{
-				DorvaTor.Model.BAZY.MYSQL.KonfiguracjaPolaczeniaMySql item2 = (Ustawienia.KonfiguracjaMySql != null) ? Serializacja.KlonujSerializujac(Ustawienia.KonfiguracjaMySql) : new DorvaTor.Model.BAZY.MYSQL.KonfiguracjaPolaczeniaMySql();
-				View.POLACZENIA.KonfiguracjaPolaczeniaMySqlViewModel konfiguracjaPolaczeniaMySqlViewModel = new View.POLACZENIA.KonfiguracjaPolaczeniaMySqlViewModel(item2);
+				DorvaTor.Model.BAZY.MYSQL.KonfiguracjaPolaczeniaMySql konfiguracjaPolaczeniaMySql = (Ustawienia.KonfiguracjaMySql != null) ? Serializacja.KlonujSerializujac(Ustawienia.KonfiguracjaMySql) : new DorvaTor.Model.BAZY.MYSQL.KonfiguracjaPolaczeniaMySql();
+				View.POLACZENIA.KonfiguracjaPolaczeniaMySqlViewModel konfiguracjaPolaczeniaMySqlViewModel = new View.POLACZENIA.KonfiguracjaPolaczeniaMySqlViewModel(konfiguracjaPolaczeniaMySql);
 				View.POLACZENIA.KonfiguracjaPolaczeniaMySqlView konfiguracjaPolaczeniaMySqlView = new View.POLACZENIA.KonfiguracjaPolaczeniaMySqlView(konfiguracjaPolaczeniaMySqlViewModel);
 				konfiguracjaPolaczeniaMySqlView.ShowDialog();
 				if (konfiguracjaPolaczeniaMySqlViewModel.CzyZapisany)
@@ -312,8 +312,8 @@ namespace DorvaTor.View.Etykietator.POLACZENIE
 			}
 			case RodzajSerwera.Oracle:
 			{
-				DorvaTor.Model.BAZY.ORACLE.KonfiguracjaPolaczeniaOracle item3 = (Ustawienia.KonfiguracjaOracle != null) ? Serializacja.KlonujSerializujac(Ustawienia.KonfiguracjaOracle) : new DorvaTor.Model.BAZY.ORACLE.KonfiguracjaPolaczeniaOracle();
-				View.POLACZENIA.KonfiguracjaPolaczeniaOracleViewModel konfiguracjaPolaczeniaOracleViewModel = new View.POLACZENIA.KonfiguracjaPolaczeniaOracleViewModel(item3);
+				DorvaTor.Model.BAZY.ORACLE.KonfiguracjaPolaczeniaOracle konfiguracjaPolaczeniaOracle = (Ustawienia.KonfiguracjaOracle != null) ? Serializacja.KlonujSerializujac(Ustawienia.KonfiguracjaOracle) : new DorvaTor.Model.BAZY.ORACLE.KonfiguracjaPolaczeniaOracle();
+				View.POLACZENIA.KonfiguracjaPolaczeniaOracleViewModel konfiguracjaPolaczeniaOracleViewModel = new View.POLACZENIA.KonfiguracjaPolaczeniaOracleViewModel(konfiguracjaPolaczeniaOracle);
 				// Oracle opens through the window service instead of its own view. CzyZapisany is
 				// read as soon as ShowWindow returns.
 				_windowService.ShowWindow(konfiguracjaPolaczeniaOracleViewModel, "Konf. Oracle");

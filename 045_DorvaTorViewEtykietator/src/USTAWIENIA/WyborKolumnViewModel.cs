@@ -25,23 +25,23 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
              // Work on a copy so the caller's list is not shrunk while matched names are crossed
              // off; whatever is left after the loop is the set of saved names with no matching
              // column.
-             List<string> wybraneKolumny2 = wybraneKolumny.GetRange(0, wybraneKolumny.Count);
+             List<string> niedopasowaneKolumny = wybraneKolumny.GetRange(0, wybraneKolumny.Count);
 
             WyswietloneKolumny = new ObservableCollection<KolumnaDoWyboru>();
-            foreach (DataColumn wszystkieKolumnymColumn   in wszystkieKolumny)
+            foreach (DataColumn kolumna   in wszystkieKolumny)
             {
                 var k = new KolumnaDoWyboru()
                 {
-                    Kolumna = wszystkieKolumnymColumn   ,
-                    Nazwa = wszystkieKolumnymColumn.ColumnName,
-                    TypDanych = wszystkieKolumnymColumn.DataType.Name
+                    Kolumna = kolumna   ,
+                    Nazwa = kolumna.ColumnName,
+                    TypDanych = kolumna.DataType.Name
                 };
                 // Only the first occurrence is removed, so a name saved twice leaves one copy
                 // behind and is then reported as unavailable as well.
-                if (wybraneKolumny2.Contains(wszystkieKolumnymColumn.ColumnName))
+                if (niedopasowaneKolumny.Contains(kolumna.ColumnName))
                 {
                     k.CzyWybrana = true;
-                    wybraneKolumny2.Remove(wszystkieKolumnymColumn.ColumnName);
+                    niedopasowaneKolumny.Remove(kolumna.ColumnName);
                 }
                 WyswietloneKolumny.Add(k);
             }
@@ -49,11 +49,11 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
             // Saved names missing from the data are listed to the user and then added as selected,
             // unavailable rows, so they stay visible and can be unticked instead of being dropped
             // silently.
-            if (wybraneKolumny2.Any())
+            if (niedopasowaneKolumny.Any())
             {
-                var zlaczone = Laczenie.ZlaczStringi(wybraneKolumny2, Environment.NewLine);
+                var zlaczone = Laczenie.ZlaczStringi(niedopasowaneKolumny, Environment.NewLine);
                 _messageService.Show($"Część z zapisanych kolumn nie jest dostępna w zbiorze dostępnych kolumn:{Environment.NewLine}{zlaczone}", "Wyświetlanie", MessageBoxButton.OK, MessageBoxImage.Asterisk);
-                foreach (string wybraneKolumny2Elem in wybraneKolumny2)
+                foreach (string nazwaKolumny in niedopasowaneKolumny)
                 {
                     // These rows have no Kolumna; any code reading Kolumna must filter them out
                     // first.
@@ -61,7 +61,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                     {
                         CzyWybrana = true,
                         CzyNiedostepna = true,
-                        Nazwa = wybraneKolumny2Elem,
+                        Nazwa = nazwaKolumny,
                         TypDanych = "nieznany"
                     };
                     WyswietloneKolumny.Add(k);
