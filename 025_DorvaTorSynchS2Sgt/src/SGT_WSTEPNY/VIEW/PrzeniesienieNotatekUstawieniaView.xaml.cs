@@ -15,16 +15,16 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEW
 
             // Each instance gets its own GUID group so copies of this view do not uncheck each
             // other's buttons.
-            string uniqueGroupName = System.Guid.NewGuid().ToString("N");
-            rbFiltr1.GroupName = uniqueGroupName;
-            rbFiltr2.GroupName = uniqueGroupName;
-            rbFiltr3.GroupName = uniqueGroupName;
+            string filtrGroupName = System.Guid.NewGuid().ToString("N");
+            rbFiltr1.GroupName = filtrGroupName;
+            rbFiltr2.GroupName = filtrGroupName;
+            rbFiltr3.GroupName = filtrGroupName;
 
             // The place buttons get a separate group, so choosing a place does not clear the
             // filter choice.
-            string uniqueGroupName2 = System.Guid.NewGuid().ToString("N");
-            rbMiejsce1.GroupName = uniqueGroupName2;
-            rbMiejsce2.GroupName = uniqueGroupName2;
+            string miejsceGroupName = System.Guid.NewGuid().ToString("N");
+            rbMiejsce1.GroupName = miejsceGroupName;
+            rbMiejsce2.GroupName = miejsceGroupName;
 
             DataContext = vm;
         }

@@ -61,63 +61,63 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEW
                 switch (definicjaAkcji.Typ)
                 {
                     case TypAkcjiSynchronizacji.SkopiowanieNotatek:
-                        PrzeniesienieNotatekUstawienia p = ((PrzeniesienieNotatekUstawieniaViewModel)((PrzeniesienieNotatekUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.SkopiowanieNotatek, p);
+                        PrzeniesienieNotatekUstawienia przeniesienieNotatekUstawienia = ((PrzeniesienieNotatekUstawieniaViewModel)((PrzeniesienieNotatekUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.SkopiowanieNotatek, przeniesienieNotatekUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji:
-                        PrzeniesienieDanychTransakcjiUstawienia p1 = ((PrzeniesienieDanychTransakcjiUstawieniaViewModel)((PrzeniesienieDanychTransakcjiUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji, p1);
+                        PrzeniesienieDanychTransakcjiUstawienia przeniesienieDanychTransakcjiUstawienia = ((PrzeniesienieDanychTransakcjiUstawieniaViewModel)((PrzeniesienieDanychTransakcjiUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji, przeniesienieDanychTransakcjiUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.UstalenieSposobuDostawy:
-                        UstalenieSposobuDostawyUstawienia p2 = ((UstalenieSposobuDostawyUstawieniaViewModel)((UstalenieSposobuDostawyUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.UstalenieSposobuDostawy, p2);
+                        UstalenieSposobuDostawyUstawienia ustalenieSposobuDostawyUstawienia = ((UstalenieSposobuDostawyUstawieniaViewModel)((UstalenieSposobuDostawyUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.UstalenieSposobuDostawy, ustalenieSposobuDostawyUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.ZmianaKategorii:
-                        ZmianaKategoriiUstawienia p3 = ((ZmianaKategoriiUstawieniaViewModel)((ZmianaKategoriiUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.ZmianaKategorii, p3);
+                        ZmianaKategoriiUstawienia zmianaKategoriiUstawienia = ((ZmianaKategoriiUstawieniaViewModel)((ZmianaKategoriiUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.ZmianaKategorii, zmianaKategoriiUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.ZmianaKategoriiDlaWiadomosci:
-                        ZmianaKategoriiDlaWiadomosciUstawienia p4 = ((ZmianaKategoriiDlaWiadomosciUstawieniaViewModel)((ZmianaKategoriiDlaWiadomosciUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.ZmianaKategoriiDlaWiadomosci, p4);
+                        ZmianaKategoriiDlaWiadomosciUstawienia zmianaKategoriiDlaWiadomosciUstawienia = ((ZmianaKategoriiDlaWiadomosciUstawieniaViewModel)((ZmianaKategoriiDlaWiadomosciUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.ZmianaKategoriiDlaWiadomosci, zmianaKategoriiDlaWiadomosciUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.ZmianaKategoriiValrelioBlad:
-                        ZmianaKategoriiValrelioBladUstawienia p5 = ((ZmianaKategoriiValrelioBladUstawieniaViewModel)((ZmianaKategoriiValrelioBladUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.ZmianaKategoriiValrelioBlad, p5);
+                        ZmianaKategoriiValrelioBladUstawienia zmianaKategoriiValrelioBladUstawienia = ((ZmianaKategoriiValrelioBladUstawieniaViewModel)((ZmianaKategoriiValrelioBladUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.ZmianaKategoriiValrelioBlad, zmianaKategoriiValrelioBladUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowego:
-                        WyznaczenieTypuDokumentuKoncowegoUstawienia p6 = ((WyznaczenieTypuDokumentuKoncowegoUstawieniaViewModel)((WyznaczenieTypuDokumentuKoncowegoUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowego, p6);
+                        WyznaczenieTypuDokumentuKoncowegoUstawienia wyznaczenieTypuDokumentuKoncowegoUstawienia = ((WyznaczenieTypuDokumentuKoncowegoUstawieniaViewModel)((WyznaczenieTypuDokumentuKoncowegoUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowego, wyznaczenieTypuDokumentuKoncowegoUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowegoTekst:
-                        WyznaczenieTypuDokumentuKoncowegoTekstUstawienia p7 = ((WyznaczenieTypuDokumentuKoncowegoTekstUstawieniaViewModel)((WyznaczenieTypuDokumentuKoncowegoTekstUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowegoTekst, p7);
+                        WyznaczenieTypuDokumentuKoncowegoTekstUstawienia wyznaczenieTypuDokumentuKoncowegoTekstUstawienia = ((WyznaczenieTypuDokumentuKoncowegoTekstUstawieniaViewModel)((WyznaczenieTypuDokumentuKoncowegoTekstUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowegoTekst, wyznaczenieTypuDokumentuKoncowegoTekstUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.PrzeniesieniePlatnosci:
-                        PrzeniesieniePlatnosciUstawienia p8 = ((PrzeniesieniePlatnosciUstawieniaViewModel)((PrzeniesieniePlatnosciUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.PrzeniesieniePlatnosci, p8);
+                        PrzeniesieniePlatnosciUstawienia przeniesieniePlatnosciUstawienia = ((PrzeniesieniePlatnosciUstawieniaViewModel)((PrzeniesieniePlatnosciUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.PrzeniesieniePlatnosci, przeniesieniePlatnosciUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.UstawienieTerminuRealizacji:
-                        UstawienieTerminuRealizacjUstawienia p9 = ((UstawienieTerminuRealizacjUstawieniaViewModel)((UstawienieTerminuRealizacjUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.UstawienieTerminuRealizacji, p9);
+                        UstawienieTerminuRealizacjUstawienia ustawienieTerminuRealizacjUstawienia = ((UstawienieTerminuRealizacjUstawieniaViewModel)((UstawienieTerminuRealizacjUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.UstawienieTerminuRealizacji, ustawienieTerminuRealizacjUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.SprawdzStanMontuj:
-                        SprawdzStanMontujUstawienia p10 = ((SprawdzStanMontujUstawieniaViewModel)((SprawdzStanMontujUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.SprawdzStanMontuj, p10);
+                        SprawdzStanMontujUstawienia sprawdzStanMontujUstawienia = ((SprawdzStanMontujUstawieniaViewModel)((SprawdzStanMontujUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.SprawdzStanMontuj, sprawdzStanMontujUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
                     case TypAkcjiSynchronizacji.WydrukDokumentu:
-                        WydrukDokumentuUstawienia p11 = ((WydrukDokumentuUstawieniaViewModel)((WydrukDokumentuUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
-                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.WydrukDokumentu, p11);
+                        WydrukDokumentuUstawienia wydrukDokumentuUstawienia = ((WydrukDokumentuUstawieniaViewModel)((WydrukDokumentuUstawieniaView)(stcPanelUstawien.Children[0])).DataContext).Ustawienia;
+                        vm.Ustawienia.AktualizujUstawienie(TypAkcjiSynchronizacji.WydrukDokumentu, wydrukDokumentuUstawienia);
                         stcPanelUstawien.Children.Clear();
                         break;
 
