@@ -264,10 +264,10 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 					// other type throws InvalidCastException. Only the dispatch locations are
 					// also filtered to active entries.
 					List<WartoscSlownika> rodzajeOpakowan = (from x in wartosciSlownikowe
-						where ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 117
+						where ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikDefionowany.RodzajOpakowaniaPekaes
 						select x).ToList();
 					List<WartoscSlownika> lokalizacjeNadania = (from x in wartosciSlownikowe
-						where ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 118 && x.Audyt.CzyAktywny
+						where ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikDefionowany.SymbolLokalizacjiPekaes && x.Audyt.CzyAktywny
 						select x).ToList();
 					IPekaesZEtykietatora doPekaesZView = new DoPekaesZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, rodzajeOpakowan, lokalizacjeNadania, _wyborOpakowan, _ustawienia);
 					return DoPekaes.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, doPekaesZView, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
