@@ -154,7 +154,8 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
                 }
                 list = formularz.WyswietlonyList;
             }
-            //  while (true) because -> #1655: Etykietator: rozszerzenie wynikowego komunikatu nadania listu przy braku, błędnych danych od kuriera
+            // Resends until the carrier accepts the shipment or the user skips it; each rejection
+            // opens the form again with the carrier's errors.
             while (true)
             {
                 stanFormularza = api.ZapiszList(list);
