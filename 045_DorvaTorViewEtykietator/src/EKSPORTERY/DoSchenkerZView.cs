@@ -101,7 +101,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				// The form fills the shared state object, so a skip is recorded on the same
 				// instance that this method returns.
 				FormularzListuSchenkerViewModel formularzListuSchenkerViewModel = new FormularzListuSchenkerViewModel(list, komunikat, czyTrybPodgladu: false, _sloPaczek, stanPrzygotowaniaListu, _windowService, _messageService, null, _slownikOpakowan, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowanieRodzajuPaczek);
-				string nazwaFormularza = NazwaFormularza.Get(((DaneNadania)list).MetodaEksportu, konto);
+				string nazwaFormularza = NazwaFormularza.Get(list.MetodaEksportu, konto);
 				height = _windowService.ShowWindowResize(formularzListuSchenkerViewModel, nazwaFormularza, height);
 				if (formularzListuSchenkerViewModel.CzyPominiety)
 				{
@@ -123,11 +123,11 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				}
 				// The courier's error messages are joined one per line and shown in the form, so
 				// the user can see why the shipment was rejected.
-				string bledyKuriera = Laczenie.ZlaczStringi(((StanOdpowiedziBase)stanPrzygotowaniaListu).Bledy, Environment.NewLine);
+				string bledyKuriera = Laczenie.ZlaczStringi(stanPrzygotowaniaListu.Bledy, Environment.NewLine);
 				// The form gets the rejected response, not a new state object, so a skip marks
 				// that response as cancelled.
 				FormularzListuSchenkerViewModel formularzPoprawki = new FormularzListuSchenkerViewModel(list, bledyKuriera, czyTrybPodgladu: false, _sloPaczek, stp, _windowService, _messageService, null, _slownikOpakowan, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien, _mapowanieRodzajuPaczek);
-				string nazwaFormularzaPoprawki = NazwaFormularza.Get(((DaneNadania)list).MetodaEksportu, konto);
+				string nazwaFormularzaPoprawki = NazwaFormularza.Get(list.MetodaEksportu, konto);
 				height = _windowService.ShowWindowResize(formularzPoprawki, nazwaFormularzaPoprawki, height);
 				if (formularzPoprawki.CzyPominiety)
 				{

@@ -94,7 +94,7 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 			if (_czyEdycja)
 			{
 				FormularzListuSuusViewModel formularzListuSuusViewModel = new FormularzListuSuusViewModel(list, komunikat, _sloPaczek, stanPrzygotowaniaListu, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
-				string nazwaFormularza = NazwaFormularza.Get(((DaneNadania)list).MetodaEksportu, konto);
+				string nazwaFormularza = NazwaFormularza.Get(list.MetodaEksportu, konto);
 				height = _windowService.ShowWindowResize(formularzListuSuusViewModel, nazwaFormularza, height);
 				if (formularzListuSuusViewModel.CzyPominiety)
 				{
@@ -116,11 +116,11 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				}
 				// The courier's errors are joined one per line and shown in the form for
 				// correction.
-				string bledyKuriera = Laczenie.ZlaczStringi(((StanOdpowiedziBase)stanPrzygotowaniaListu).Bledy, Environment.NewLine);
+				string bledyKuriera = Laczenie.ZlaczStringi(stanPrzygotowaniaListu.Bledy, Environment.NewLine);
 				// The rejected response is passed to the form, so a skip marks that response as
 				// cancelled.
 				FormularzListuSuusViewModel formularzPoprawki = new FormularzListuSuusViewModel(list, bledyKuriera, _sloPaczek, stp, _windowService, _messageService, null, _wyborOpakowan, ParametryEtykietatora.Instance.Licencje.FunkcjeWWersjach, _bazaUstawien);
-				string nazwaFormularzaPoprawki = NazwaFormularza.Get(((DaneNadania)list).MetodaEksportu, konto);
+				string nazwaFormularzaPoprawki = NazwaFormularza.Get(list.MetodaEksportu, konto);
 				height = _windowService.ShowWindowResize(formularzPoprawki, nazwaFormularzaPoprawki, height);
 				if (formularzPoprawki.CzyPominiety)
 				{
