@@ -152,15 +152,15 @@ namespace DorvaTor.Model.Etykietator
                 // exporter and does pass IdSposobuDostawyPrzewoznika.
                 if (metoda == MetodaEksportuEnum.CzechLogisticEMag)
                 {
-                    var tmpA = new DoCzechLogisticEMagBezView(services);
-                    var tmpB = new DoCzechLogisticEMag(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
-                    return tmpB.Eksportuj(parametry, metoda, guid);
+                    var doCzechLogisticEMagBezView = new DoCzechLogisticEMagBezView(services);
+                    var doCzechLogisticEMag = new DoCzechLogisticEMag(_ustawienia, _historiaListow, doCzechLogisticEMagBezView, wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
+                    return doCzechLogisticEMag.Eksportuj(parametry, metoda, guid);
                 }
                 else
                 {
-                    var tmpA = new DoCzechLogisticBezView(services);
-                    var tmpB = new DoCzechLogistic(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
-                    return tmpB.Eksportuj(parametry, metoda, wyznaczone.IdSposobuDostawyPrzewoznika, guid);
+                    var doCzechLogisticBezView = new DoCzechLogisticBezView(services);
+                    var doCzechLogistic = new DoCzechLogistic(_ustawienia, _historiaListow, doCzechLogisticBezView, wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
+                    return doCzechLogistic.Eksportuj(parametry, metoda, wyznaczone.IdSposobuDostawyPrzewoznika, guid);
                 }
             }
 
@@ -168,9 +168,9 @@ namespace DorvaTor.Model.Etykietator
             {
                 // Olza, like standard Czech Logistic, also needs the carrier's delivery-method id
                 // from the resolved parameters.
-                var tmpA = new DoOlzaLogisticBezView(services);
-                var tmpB = new DoOlzaLogistic(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
-                return tmpB.Eksportuj(parametry, metoda, wyznaczone.IdSposobuDostawyPrzewoznika, guid);
+                var doOlzaLogisticBezView = new DoOlzaLogisticBezView(services);
+                var doOlzaLogistic = new DoOlzaLogistic(_ustawienia, _historiaListow, doOlzaLogisticBezView, wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
+                return doOlzaLogistic.Eksportuj(parametry, metoda, wyznaczone.IdSposobuDostawyPrzewoznika, guid);
             }
 
             if (method.Interfejs == InterfejsPrzewoznika.Dhl)
@@ -185,66 +185,66 @@ namespace DorvaTor.Model.Etykietator
 
             if (method.Interfejs == InterfejsPrzewoznika.Dpd)
             {
-                IDpd tmpA = new DoDpdApiBezView(services);
+                IDpd doDpdApiBezView = new DoDpdApiBezView(services);
                 return
-                    DoDpdWebApi.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, bledy, pola,
+                    DoDpdWebApi.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, doDpdApiBezView, wybiorca, _sloKrajow, bledy, pola,
                         _zapisywarka);
             }
             if (method.Interfejs == InterfejsPrzewoznika.Eurohermes)
             {
-                IEurohermesZEtykietatora tmpA = new DoEurohermesBezView(services);
-                return DoEurohermes.Przygotuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, pola,
+                IEurohermesZEtykietatora doEurohermesBezView = new DoEurohermesBezView(services);
+                return DoEurohermes.Przygotuj(parametry, metoda, guid, _ustawienia, _historiaListow, doEurohermesBezView, wybiorca, pola,
                     _sloKrajow, _bazaUstawienPlikowychEtykietatora, bledy, _zapisywarka);
             }
             if (method.Interfejs == InterfejsPrzewoznika.FedEx)
             {
-                IFedexZEtykietatora tmpA = new DoFedExBezView(services);
-                return DoFedEx.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola, tmpA, wybiorca,
+                IFedexZEtykietatora doFedExBezView = new DoFedExBezView(services);
+                return DoFedEx.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola, doFedExBezView, wybiorca,
                     _sloKrajow, bledy, _zapisywarka);
             }
             if (metoda == MetodaEksportuEnum.Geis)
             {
-                IGeisZEtykietatora tmpA = new DoGeisBezView(services);
-                return new DoGeis(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka).Eksportuj(parametry,
+                IGeisZEtykietatora doGeisBezView = new DoGeisBezView(services);
+                return new DoGeis(_ustawienia, _historiaListow, pola, doGeisBezView, wybiorca, _sloKrajow, _zapisywarka).Eksportuj(parametry,
                     metoda,
                     guid, bledy);
             }
             if (method.Interfejs == InterfejsPrzewoznika.Gls)
             {
                 // Unlike most branches, this helper is built without the conversion-error service.
-                IGlsZEtykietatora tmpA = new DoGlsPlBezView();
-                return DoGlsPl.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola,
+                IGlsZEtykietatora doGlsPlBezView = new DoGlsPlBezView();
+                return DoGlsPl.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, doGlsPlBezView, wybiorca, _sloKrajow, pola,
                     bledy, _zapisywarka);
             }
             // The GLS HU methods (Hungary, Romania, Slovakia) share one exporter, which receives the
             // metoda and decides how to treat each one.
             if (method.Interfejs == InterfejsPrzewoznika.GlsHuMyGls)
             {
-                var tmpA = new DoGlsHuBezView();
-                return new DoGlsHu(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _bazaUstawienPlikowychEtykietatora,
+                var doGlsHuBezView = new DoGlsHuBezView();
+                return new DoGlsHu(_ustawienia, _historiaListow, doGlsHuBezView, wybiorca, _sloKrajow, pola, bledy, _bazaUstawienPlikowychEtykietatora,
                     _zapisywarka).Eksportuj(parametry, metoda, guid);
             }
             if (method.Interfejs == InterfejsPrzewoznika.GlsDe)
             {
-                var tmpA = new DoGlsDeBezView(services);
-                return new DoGlsDe(_ustawienia, _historiaListow, tmpA, wybiorca, _sloKrajow, pola, bledy, _bazaUstawienPlikowychEtykietatora,
+                var doGlsDeBezView = new DoGlsDeBezView(services);
+                return new DoGlsDe(_ustawienia, _historiaListow, doGlsDeBezView, wybiorca, _sloKrajow, pola, bledy, _bazaUstawienPlikowychEtykietatora,
                     _zapisywarka).Eksportuj(parametry, metoda, guid);
             }
 
             if (method.Interfejs == InterfejsPrzewoznika.InPostWebTrucker)
             {
-                IWebTruckerZEtykietatora tmpA = new DoInPostWebTruckerBezView();
+                IWebTruckerZEtykietatora doInPostWebTruckerBezView = new DoInPostWebTruckerBezView();
                 // WebTrucker receives neither the field contents nor the error container, so
                 // errors are not gathered in bledy on this path.
                 return DoInPost.DoInPostWebTrucker(parametry, metoda, guid, _ustawienia, _historiaListow,
-                    tmpA, wybiorca, _sloKrajow, _zapisywarka);
+                    doInPostWebTruckerBezView, wybiorca, _sloKrajow, _zapisywarka);
             }
             if (method.Interfejs == InterfejsPrzewoznika.InPostPaczkomaty)
             {
-                IPaczkomatyZEtykietatora tmpA = new DoInPostManagerBezView();
+                IPaczkomatyZEtykietatora doInPostManagerBezView = new DoInPostManagerBezView();
                 // The InPost manager path gets no country dictionary and no data-saving service.
                 return DoInPost.DoInPostManger(parametry, metoda, guid, _ustawienia, _historiaListow,
-                    pola, bledy, tmpA, wybiorca);
+                    pola, bledy, doInPostManagerBezView, wybiorca);
             }
             if (method.Interfejs == InterfejsPrzewoznika.Packetery)
             {
@@ -257,36 +257,36 @@ namespace DorvaTor.Model.Etykietator
             }
             if (method.Interfejs == InterfejsPrzewoznika.Ruch)
             {
-                PRZEWOZNIK.RUCH.IRuchZEtykietatora tmpA = new DoRuchPwrBezView(services, _lokalizacjeRuch);
-                return DoRuchPwr.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola, tmpA,
+                PRZEWOZNIK.RUCH.IRuchZEtykietatora doRuchPwrBezView = new DoRuchPwrBezView(services, _lokalizacjeRuch);
+                return DoRuchPwr.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola, doRuchPwrBezView,
                     wybiorca, _sloKrajow, bledy, _zapisywarka);
             }
             // Every ShipX variant (locker or courier, Allegro or not) goes to one
             // exporter. The exporter receives the metoda to tell the variants apart.
             if (method.Interfejs == InterfejsPrzewoznika.InPostShipX)
             {
-                IInPostShipXZEtykietatora tmpA = new DoInPostShipXBezView(services);
-                return new DoInPostShipX(_ustawienia, _historiaListow, tmpA, wybiorca, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka)
+                IInPostShipXZEtykietatora doInPostShipXBezView = new DoInPostShipXBezView(services);
+                return new DoInPostShipX(_ustawienia, _historiaListow, doInPostShipXBezView, wybiorca, pola, _sloKrajow, _bazaUstawienPlikowychEtykietatora, _zapisywarka)
                     .DoShipX(parametry, metoda, guid, bledy);
             }
             if (method.Interfejs == InterfejsPrzewoznika.Pekaes)
             {
-                IPekaesZEtykietatora tmpA = new DoPekaesBezView(services);
-                return DoPekaes.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA,
+                IPekaesZEtykietatora doPekaesBezView = new DoPekaesBezView(services);
+                return DoPekaes.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, doPekaesBezView,
                     wybiorca, _sloKrajow, pola, bledy, _zapisywarka);
             }
             if (method.Interfejs == InterfejsPrzewoznika.Pharmalink)
             {
-                IPharmalinkZEtykietatora tmpA = new DoPharmalinkBezView(services);
+                IPharmalinkZEtykietatora doPharmalinkBezView = new DoPharmalinkBezView(services);
                 var mapowanieRodzajuOpakowania = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
-                return new DoPharmalink(_ustawienia,_historiaListow,pola,tmpA,wybiorca,_sloKrajow,_zapisywarka,mapowanieRodzajuOpakowania).Eksportuj(parametry,metoda,guid,bledy);
+                return new DoPharmalink(_ustawienia,_historiaListow,pola,doPharmalinkBezView,wybiorca,_sloKrajow,_zapisywarka,mapowanieRodzajuOpakowania).Eksportuj(parametry,metoda,guid,bledy);
             }
             // The six Post International methods share one exporter.
             if (method.Interfejs == InterfejsPrzewoznika.PostInternational)
             {
-                IPostIntZEtykietatora tmpA = new DoPostIntBezView(services);
+                IPostIntZEtykietatora doPostIntBezView = new DoPostIntBezView(services);
                 return DoPostInt.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, pola,
-                    tmpA, wybiorca, _sloKrajow, bledy, _bazaUstawienPlikowychPP, _zapisywarka);
+                    doPostIntBezView, wybiorca, _sloKrajow, bledy, _bazaUstawienPlikowychPP, _zapisywarka);
             }
             if (method.Interfejs == InterfejsPrzewoznika.Raben)
             {
@@ -298,8 +298,8 @@ namespace DorvaTor.Model.Etykietator
                 var typyTowaruRaben = SlownikiHelpers.GetNazwaOpis(_slowniki.PobierzWartosciSlownikowe(SlownikDefionowany.TypTowaruRaben));
 
                 var mapowanieRodzajuOpakowania = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
-                var tmpA = new DoRabenBezView(services);
-                return new DoRaben(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowania, opakowaniaRaben, kodyIncotermsRaben, typyTowaruRaben).Eksportuj(parametry, metoda, guid, bledy);
+                var doRabenBezView = new DoRabenBezView(services);
+                return new DoRaben(_ustawienia, _historiaListow, pola, doRabenBezView, wybiorca, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowania, opakowaniaRaben, kodyIncotermsRaben, typyTowaruRaben).Eksportuj(parametry, metoda, guid, bledy);
             }
             if (method.Interfejs == InterfejsPrzewoznika.Schenker)
             {
@@ -308,13 +308,13 @@ namespace DorvaTor.Model.Etykietator
                 var opakowaniaSchenker = _ustawienia.PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania).Opakowania;
                 var mapowanieRodzajuOpakowania = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
 
-                ISchenkerZEtykietatora tmpA = new DoSchenkerBezView(services, opakowaniaSchenker);
-                return new DoSchenker(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowania).Eksportuj(parametry, metoda, guid, bledy);
+                ISchenkerZEtykietatora doSchenkerBezView = new DoSchenkerBezView(services, opakowaniaSchenker);
+                return new DoSchenker(_ustawienia, _historiaListow, pola, doSchenkerBezView, wybiorca, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowania).Eksportuj(parametry, metoda, guid, bledy);
             }
             if (metoda == MetodaEksportuEnum.Suus)
             {
-                ISuusZEtykietatora tmpA = new DoSuusBezView(services);
-                return new DoSuus(_ustawienia, _historiaListow, pola, tmpA, wybiorca, _sloKrajow, _zapisywarka).Eksportuj(parametry, metoda, guid, bledy);
+                ISuusZEtykietatora doSuusBezView = new DoSuusBezView(services);
+                return new DoSuus(_ustawienia, _historiaListow, pola, doSuusBezView, wybiorca, _sloKrajow, _zapisywarka).Eksportuj(parametry, metoda, guid, bledy);
             }
             if (method.Interfejs == InterfejsPrzewoznika.SwiatPrzesylek)
             {
@@ -327,20 +327,20 @@ namespace DorvaTor.Model.Etykietator
             if (metoda == MetodaEksportuEnum.Ups)
             {
                 // The UPS helper also gets the token store, which only this branch uses.
-                IUpsZEtykietatora tmpA = new DoUpsBezView(services, _bazaTokenowUps);
+                IUpsZEtykietatora doUpsBezView = new DoUpsBezView(services, _bazaTokenowUps);
                 var mapowanieRodzajuOpakowaniaService = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
-                return DoUps.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, tmpA, wybiorca, _zapisywarka, pola, bledy, mapowanieRodzajuOpakowaniaService);
+                return DoUps.Eksportuj(parametry, metoda, guid, _ustawienia, _historiaListow, doUpsBezView, wybiorca, _zapisywarka, pola, bledy, mapowanieRodzajuOpakowaniaService);
             }
             // This branch is matched by interface and is the last one. Any method whose metoda was
             // already handled above never gets here.
             if (method.Interfejs == InterfejsPrzewoznika.WysylamZAllegro)
             {
-                var allHis = new HistoriaAllegro(_historiaOgolna);
+                var historiaAllegro = new HistoriaAllegro(_historiaOgolna);
                 // A single HistoriaAllegro instance is passed for both history parameters, so both
                 // roles share the same state.
-                var tmpA = new DoWzaBezView(services, allHis, allHis);
+                var doWzaBezView = new DoWzaBezView(services, historiaAllegro, historiaAllegro);
                 var mapowanieRodzajuOpakowaniaService = MapowanieRodzajuOpakowaniaFactory.Get(_ustawienia, _slowniki);
-                return new DoWza(_ustawienia, _historiaListow, tmpA, wybiorca, pola, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowaniaService).Przygotuj(parametry, metoda, guid,
+                return new DoWza(_ustawienia, _historiaListow, doWzaBezView, wybiorca, pola, _sloKrajow, _zapisywarka, mapowanieRodzajuOpakowaniaService).Przygotuj(parametry, metoda, guid,
                     bledy);
             }
 

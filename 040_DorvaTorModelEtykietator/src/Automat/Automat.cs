@@ -278,16 +278,16 @@ namespace DorvaTor.Model.Etykietator.Automat
         /// </summary>
         private void UsunNieprawidloweRekordy(ref System.Collections.Generic.List<PretendentDoOperacji> pretendenci)
         {
-            System.Collections.Generic.List<PretendentDoOperacji> bez =
+            System.Collections.Generic.List<PretendentDoOperacji> bezOperacji =
                 pretendenci.Where(x => x.Operacja == RodzajOperacjiDoWykonania.Brak).ToList();
-            if (bez.Any())
+            if (bezOperacji.Any())
             {
-                Loger.Instance.ZalogujInformacje($"Pretendenci bez przypisanej operacji: {bez.Count}");
-                foreach (PretendentDoOperacji pretendent in bez)
+                Loger.Instance.ZalogujInformacje($"Pretendenci bez przypisanej operacji: {bezOperacji.Count}");
+                foreach (PretendentDoOperacji pretendent in bezOperacji)
                 {
                     pretendenci.Remove(pretendent);
                 }
-                ZaraportujLog($"Zignorowano {bez.Count} pretendentów bez przypisanej operacji.");
+                ZaraportujLog($"Zignorowano {bezOperacji.Count} pretendentów bez przypisanej operacji.");
             }
 
             if (!_zrodloAutomatu.CzyWlaczoneEtykietyWlasne())

@@ -105,13 +105,13 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                     {
                         // A failed download turns the whole result into Blad, even though the
                         // shipment is already registered and in history.
-                        var stanB = new StanPrzygotowaniaListuZEtykietami(stanPrzygotowaniaListu) { Status = StatusPrzygotowaniaListu.Blad };
-                        stanB.Bledy.AddRange(stanOdpowiedziPobraniaPliku.Bledy);
+                        var stanBledu = new StanPrzygotowaniaListuZEtykietami(stanPrzygotowaniaListu) { Status = StatusPrzygotowaniaListu.Blad };
+                        stanBledu.Bledy.AddRange(stanOdpowiedziPobraniaPliku.Bledy);
                         // The file is added even on failure, so Pliki may hold whatever the
                         // download returned, including null.
-                        stanB.Pliki.Add(stanOdpowiedziPobraniaPliku.Plik);
-                        stanB.ZapiszRequestResponse(stanOdpowiedziPobraniaPliku.Request, stanOdpowiedziPobraniaPliku.Response);
-                        return stanB;
+                        stanBledu.Pliki.Add(stanOdpowiedziPobraniaPliku.Plik);
+                        stanBledu.ZapiszRequestResponse(stanOdpowiedziPobraniaPliku.Request, stanOdpowiedziPobraniaPliku.Response);
+                        return stanBledu;
                     }
                 }
                 else

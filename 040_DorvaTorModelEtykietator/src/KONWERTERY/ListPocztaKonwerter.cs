@@ -649,13 +649,13 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             // point set above is lost; the error added earlier flags this combination.
             if (paczki.Count > 1)
             {
-                List<object> zmiennaWymagajacaPrzepisania = new List<object>();
+                List<object> dodatkowePaczki = new List<object>();
                 // Starts at index 1 because parcel 0 is already the main shipment.
                 for (int i = 1; i < paczki.Count; i++)
                 {
-                    zmiennaWymagajacaPrzepisania.Add(paczki[i]);
+                    dodatkowePaczki.Add(paczki[i]);
                 }
-                daneObj.Items = zmiennaWymagajacaPrzepisania.ToArray();
+                daneObj.Items = dodatkowePaczki.ToArray();
             }
 
             return daneObj;
@@ -781,7 +781,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
             var ustawienia = _bazaUstawienPlikowych.ZPliku<UstawieniaBiznesowa>(UstawieniaBiznesowa.NAZWA_PLIKU);
             // This value is shared across parcels and passed by ref; it is used only when Sprawdz
             // succeeds.
-            GabarytBiznesowaType wSztylceRodzaj = default(GabarytBiznesowaType);
+            GabarytBiznesowaType gabaryt = default(GabarytBiznesowaType);
 
             foreach (var paczka in parametry)
             {
@@ -793,10 +793,10 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                     if (ustawienia.WyznaczajFormatZMaksymalnychParametrow)
                     {
                         var wyznaczanieFormatu = new MaksymalneWymiaryBiznesowaService(ustawienia.MaksymalneParametry);
-                        var PocztaWyznaczonaWielkoscPaczki = wyznaczanieFormatu.Sprawdz(paczka.Waga, paczka.Dlugosc, paczka.Szerokosc, paczka.Wysokosc, out wSztylceRodzaj);
+                        var PocztaWyznaczonaWielkoscPaczki = wyznaczanieFormatu.Sprawdz(paczka.Waga, paczka.Dlugosc, paczka.Szerokosc, paczka.Wysokosc, out gabaryt);
                         if (PocztaWyznaczonaWielkoscPaczki)
                         {
-                            subUslugaObj.gabaryt = wSztylceRodzaj;
+                            subUslugaObj.gabaryt = gabaryt;
                         }
                         else
                         {
