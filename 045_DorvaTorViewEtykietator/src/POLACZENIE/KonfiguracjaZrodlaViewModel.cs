@@ -468,8 +468,8 @@ namespace DorvaTor.View.Etykietator.POLACZENIE
 		{
 			// Lists the output parameter codes with their descriptions, which can be used as
 			// substitutes in transaction text.
-			List<string> insWykape = KodyParametrowWyjsciowychEtykietatora.GetWszystkieZOpisami();
-            WyswietlOknoZTekstem(insWykape, "Zamienniki");
+			List<string> kodyZOpisami = KodyParametrowWyjsciowychEtykietatora.GetWszystkieZOpisami();
+            WyswietlOknoZTekstem(kodyZOpisami, "Zamienniki");
 		}
 
 		public ICommand KonfigurujTransakcjePozytywne => new RelayCommand(KonfigurujTransakcjePozytywneExecute, CanKonfigurujTransakcjePozytywneExecute);

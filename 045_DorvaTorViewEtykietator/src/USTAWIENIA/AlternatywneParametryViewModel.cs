@@ -25,8 +25,8 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
     /// </summary>
     public class AlternatywneParametryViewModel : UstawieniaViewModelBase
     {
-        IBazaUstawienPlikowych _bazaUstawien;
-        readonly IBazaUstawien _bbazaUstawien;
+        IBazaUstawienPlikowych _bazaUstawienPlikowych;
+        readonly IBazaUstawien _bazaUstawien;
         IOknoWyboruFolderu _wyborFolderu;
 
         private List<MetodaEksportu> _dostepneMetody;
@@ -42,11 +42,11 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
                                               IWindowService windowService,
                                               IBazaUstawien bbazaUstawien)
         {
-            _bazaUstawien = bazaUstawien ?? throw new ArgumentNullException(nameof(bazaUstawien));
+            _bazaUstawienPlikowych = bazaUstawien ?? throw new ArgumentNullException(nameof(bazaUstawien));
 
             // Loaded before the remaining dependencies are checked, so a null folder picker or
             // message service throws only after the file has already been read.
-            Ustawienia = _bazaUstawien.ZPliku<ParametryAlternatywneEtykietatora>(ParametryAlternatywneEtykietatora.NAZWA_PLIKU);
+            Ustawienia = _bazaUstawienPlikowych.ZPliku<ParametryAlternatywneEtykietatora>(ParametryAlternatywneEtykietatora.NAZWA_PLIKU);
 
             _wyborFolderu = wyborFolderu ?? throw new ArgumentNullException(nameof(wyborFolderu));
             _dostepneMetody = dostepneMetody;
@@ -55,22 +55,22 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
             // Not null-checked, unlike its neighbours, so opening the carrier mappings window
             // fails later if no window service was supplied.
             _windowService = windowService;
-            _bbazaUstawien = bbazaUstawien ?? throw new ArgumentNullException(nameof(bbazaUstawien));
+            _bazaUstawien = bbazaUstawien ?? throw new ArgumentNullException(nameof(bbazaUstawien));
         }
 
-        ParametryAlternatywneEtykietatora bu;
+        ParametryAlternatywneEtykietatora ustawienia;
 
         public ParametryAlternatywneEtykietatora Ustawienia
         {
-            get { return bu; }
+            get { return ustawienia; }
             set
             {
                 // Reference or Equals comparison; assigning the same object again raises no
                 // notifications.
-                if (object.Equals(bu, value))
+                if (object.Equals(ustawienia, value))
                     return;
 
-                bu = value;
+                ustawienia = value;
 
                 // The commands are rebuilt on every read, so notifying them makes bindings fetch
                 // fresh commands whose can-execute state reflects the new settings.
@@ -137,9 +137,9 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
             // The editor works on a serialized deep copy, so cancelling the window leaves the live
             // mappings untouched.
             var kopiaMapowan = Ustawienia.MapowaniaPrzewoznikow.MapowaniaV2.KlonujSerializujac();
-            var komunikdostawyo = new SposobyDostawyFactory(_bbazaUstawien);
+            var sposobyDostawyFactory = new SposobyDostawyFactory(_bazaUstawien);
 
-            var mapowaniaVm = new MapowaniaPrzewoznikaViewModel(kopiaMapowan, _dostepneMetody, _messageService, komunikdostawyo, _windowService);
+            var mapowaniaVm = new MapowaniaPrzewoznikaViewModel(kopiaMapowan, _dostepneMetody, _messageService, sposobyDostawyFactory, _windowService);
 
             // Returns only after the window closes, which is why CzyZapisany can be read straight
             // afterwards.
@@ -186,7 +186,7 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
         /// </summary>
         public override bool PrzedZapisem()
         {
-            _bazaUstawien.DoPliku(Ustawienia);
+            _bazaUstawienPlikowych.DoPliku(Ustawienia);
             return true;
         }
     }
