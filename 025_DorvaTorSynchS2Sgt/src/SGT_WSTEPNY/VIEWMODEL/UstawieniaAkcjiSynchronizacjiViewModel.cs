@@ -375,9 +375,9 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
 
                 case TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji:
 
-                    var definicjePolWlasnychTransakcji_2 = PolaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.ZK, TypPolaWlasnegoSubiektGT.Tekstowe);
+                    var definicjePolWlasnychDlaDanychTransakcji = PolaWlasne.PobierzDefinicjePolWlasnych(TypDokumentuSubiektGT.ZK, TypPolaWlasnegoSubiektGT.Tekstowe);
 
-                    var ustawieniaTransakcjiViewModel = new PrzeniesienieDanychTransakcjiUstawieniaViewModel(Ustawienia.Get<PrzeniesienieDanychTransakcjiUstawienia>(definicja), definicjePolWlasnychTransakcji_2);
+                    var ustawieniaTransakcjiViewModel = new PrzeniesienieDanychTransakcjiUstawieniaViewModel(Ustawienia.Get<PrzeniesienieDanychTransakcjiUstawienia>(definicja), definicjePolWlasnychDlaDanychTransakcji);
 
                     return new PrzeniesienieDanychTransakcjiUstawieniaView(ustawieniaTransakcjiViewModel);
 
