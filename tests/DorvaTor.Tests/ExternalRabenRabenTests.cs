@@ -127,11 +127,11 @@ namespace DorvaTor.Tests
             Assert.Equal("dosvlg:LP9", wydruk.transportDocumentRequestShipment.additionalShipmentIdentification.Select(a => a.additionalShipmentIdentificationTypeCode + ":" + a.Value).Single());
             Assert.Equal(TransportDocumentInformationEnumerationType.LABELS, ListRabenKonwerter.UtworzRequestWydruk("LP9", "P", FormatEtykietyRaben.Etykieta).transportDocumentInformationCode);
 
-            var a1 = ListRabenKonwerter.UtworzRequestStatus(Konto(), "LP9").Single();
-            var a2 = ListRabenKonwerter.UtworzRequestStatus(Konto(), "LP9").Single();
-            Assert.Equal("LP9", a1.transportStatusRequestShipment.additionalShipmentIdentification[0].Value);
-            Assert.Equal(TransportStatusInformationEnumerationType.STATUS_ONLY, a1.transportStatusInformationCode);
-            Assert.NotEqual(a1.transportStatusRequestIdentification.entityIdentification, a2.transportStatusRequestIdentification.entityIdentification);
+            var zapytanieStatusu = ListRabenKonwerter.UtworzRequestStatus(Konto(), "LP9").Single();
+            var kolejneZapytanieStatusu = ListRabenKonwerter.UtworzRequestStatus(Konto(), "LP9").Single();
+            Assert.Equal("LP9", zapytanieStatusu.transportStatusRequestShipment.additionalShipmentIdentification[0].Value);
+            Assert.Equal(TransportStatusInformationEnumerationType.STATUS_ONLY, zapytanieStatusu.transportStatusInformationCode);
+            Assert.NotEqual(zapytanieStatusu.transportStatusRequestIdentification.entityIdentification, kolejneZapytanieStatusu.transportStatusRequestIdentification.entityIdentification);
         }
 
         [Fact]

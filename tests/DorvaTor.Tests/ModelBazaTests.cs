@@ -176,11 +176,11 @@ namespace DorvaTor.Tests
 
             var idA = baza.ZapiszTokenUps("konto-a", new DorvaTor.Model.PRZEWOZNIK.UPS.TokenUps { Token = new string('t', 1200), RefreshToken = "r1", WaznyDo = waznyDo });
             var idB = baza.ZapiszTokenUps("konto-b", new DorvaTor.Model.PRZEWOZNIK.UPS.TokenUps { Token = "b", RefreshToken = "rb", WaznyDo = waznyDo });
-            var idA2 = baza.ZapiszTokenUps("konto-a", new DorvaTor.Model.PRZEWOZNIK.UPS.TokenUps { Token = "a2", RefreshToken = "r2", WaznyDo = waznyDo });
+            var idANadpisany = baza.ZapiszTokenUps("konto-a", new DorvaTor.Model.PRZEWOZNIK.UPS.TokenUps { Token = "a2", RefreshToken = "r2", WaznyDo = waznyDo });
 
             Assert.True(idA > 0);
             Assert.Equal(idA + 1, idB);
-            Assert.Equal(idA, idA2);
+            Assert.Equal(idA, idANadpisany);
             var token = baza.PobierzTokenUps("konto-a");
             Assert.Equal("a2", token.Token);
             Assert.Equal(waznyDo, token.WaznyDo);

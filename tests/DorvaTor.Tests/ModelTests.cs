@@ -252,13 +252,13 @@ namespace DorvaTor.Tests
         {
             const string haslo = "Hasło: zażółć gęślą jaźń 123";
 
-            var szyfr1 = Szyfrowanie.Szyfruj(haslo);
-            var szyfr2 = Szyfrowanie.Szyfruj(haslo);
+            var pierwszySzyfr = Szyfrowanie.Szyfruj(haslo);
+            var drugiSzyfr = Szyfrowanie.Szyfruj(haslo);
 
-            Assert.DoesNotContain("zażółć", szyfr1);
-            Assert.NotEqual(szyfr1, szyfr2);
-            Assert.Equal(haslo, Szyfrowanie.Odszyfruj(szyfr1));
-            Assert.Equal(haslo, Szyfrowanie.Odszyfruj(szyfr2));
+            Assert.DoesNotContain("zażółć", pierwszySzyfr);
+            Assert.NotEqual(pierwszySzyfr, drugiSzyfr);
+            Assert.Equal(haslo, Szyfrowanie.Odszyfruj(pierwszySzyfr));
+            Assert.Equal(haslo, Szyfrowanie.Odszyfruj(drugiSzyfr));
         }
 
         [Theory]
