@@ -80,11 +80,11 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCOWY.MODEL
         /// </summary>
         public void UsunAkcje(DefinicjaAkcjiSynchronizacji akcjaDoUsuniecia)
         {
-            var temp = DefinicjeAkcji.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+            var definicja = DefinicjeAkcji.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
 
-            if(temp != null)
+            if(definicja != null)
             {
-                DefinicjeAkcji.Remove(temp);
+                DefinicjeAkcji.Remove(definicja);
                 return;
             }
 
@@ -112,9 +112,9 @@ namespace DorvaTor.Synch.S2Sgt.SGT_KONCOWY.MODEL
 
             if (typ == TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji)
             {
-                var a = new PrzeniesienieDanychTransakcjiSgtKoncowyUstawienia();
-                a.Guid = nowa.Guid;
-                DaneTransakcji.Add(a);
+                var ustawienia = new PrzeniesienieDanychTransakcjiSgtKoncowyUstawienia();
+                ustawienia.Guid = nowa.Guid;
+                DaneTransakcji.Add(ustawienia);
             }
             else
             {

@@ -147,65 +147,65 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
         {
             // The definition is matched by Guid, not by reference, so a copy of the definition
             // with the same Guid still removes the stored one.
-            var inst = DefinicjeAkcji.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-            if (inst != null)
-                DefinicjeAkcji.Remove(inst);
+            var definicja = DefinicjeAkcji.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+            if (definicja != null)
+                DefinicjeAkcji.Remove(definicja);
 
             // The definition is removed before the switch. For an unsupported Typ the exception is
             // thrown after it is already gone from DefinicjeAkcji.
             switch (akcjaDoUsuniecia.Typ)
             {
                 case TypAkcjiSynchronizacji.SkopiowanieNotatek:
-                    var i = Notatki.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    var przeniesienieNotatekUstawienia = Notatki.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
                     // FirstOrDefault gives null when no settings carry this Guid, and
                     // List.Remove(null) then just returns false. A definition without settings is
                     // therefore removed without error. Only the first match is removed if a Guid
                     // appears twice.
-                    Notatki.Remove(i);
+                    Notatki.Remove(przeniesienieNotatekUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji:
-                    var j = DaneTransakcji.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    DaneTransakcji.Remove(j);
+                    var przeniesienieDanychTransakcjiUstawienia = DaneTransakcji.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    DaneTransakcji.Remove(przeniesienieDanychTransakcjiUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.UstalenieSposobuDostawy:
-                    var k = UstalanieSposobuDostawy.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    UstalanieSposobuDostawy.Remove(k);
+                    var ustalenieSposobuDostawyUstawienia = UstalanieSposobuDostawy.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    UstalanieSposobuDostawy.Remove(ustalenieSposobuDostawyUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.ZmianaKategorii:
-                    var l = ZmianyKategorii.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    ZmianyKategorii.Remove(l);
+                    var zmianaKategoriiUstawienia = ZmianyKategorii.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    ZmianyKategorii.Remove(zmianaKategoriiUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.ZmianaKategoriiDlaWiadomosci:
-                    var m = ZmianaKategoriiDlaWiadomosci.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    ZmianaKategoriiDlaWiadomosci.Remove(m);
+                    var zmianaKategoriiDlaWiadomosciUstawienia = ZmianaKategoriiDlaWiadomosci.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    ZmianaKategoriiDlaWiadomosci.Remove(zmianaKategoriiDlaWiadomosciUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.ZmianaKategoriiValrelioBlad:
-                    var n = ZmianaKategoriiValrelioBlad.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    ZmianaKategoriiValrelioBlad.Remove(n);
+                    var zmianaKategoriiValrelioBladUstawienia = ZmianaKategoriiValrelioBlad.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    ZmianaKategoriiValrelioBlad.Remove(zmianaKategoriiValrelioBladUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowego:
-                    var o = WyznaczanieDokKoncowego.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    WyznaczanieDokKoncowego.Remove(o);
+                    var wyznaczenieTypuDokumentuKoncowegoUstawienia = WyznaczanieDokKoncowego.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    WyznaczanieDokKoncowego.Remove(wyznaczenieTypuDokumentuKoncowegoUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowegoTekst:
-                    var p = WyznaczanieDokKoncowegoTekst.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    WyznaczanieDokKoncowegoTekst.Remove(p);
+                    var wyznaczenieTypuDokumentuKoncowegoTekstUstawienia = WyznaczanieDokKoncowegoTekst.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    WyznaczanieDokKoncowegoTekst.Remove(wyznaczenieTypuDokumentuKoncowegoTekstUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.PrzeniesieniePlatnosci:
-                    var q = PrzenoszeniePlatnosci.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    PrzenoszeniePlatnosci.Remove(q);
+                    var przeniesieniePlatnosciUstawienia = PrzenoszeniePlatnosci.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    PrzenoszeniePlatnosci.Remove(przeniesieniePlatnosciUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.UstawienieTerminuRealizacji:
-                    var r = TerminRealizacji.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    TerminRealizacji.Remove(r);
+                    var ustawienieTerminuRealizacjUstawienia = TerminRealizacji.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    TerminRealizacji.Remove(ustawienieTerminuRealizacjUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.SprawdzStanMontuj:
-                    var s = SprawdzStanMontuj.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    SprawdzStanMontuj.Remove(s);
+                    var sprawdzStanMontujUstawienia = SprawdzStanMontuj.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    SprawdzStanMontuj.Remove(sprawdzStanMontujUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.WydrukDokumentu:
-                    var t = WydrukDokumentu.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
-                    WydrukDokumentu.Remove(t);
+                    var wydrukDokumentuUstawienia = WydrukDokumentu.FirstOrDefault(x => x.Guid == akcjaDoUsuniecia.Guid);
+                    WydrukDokumentu.Remove(wydrukDokumentuUstawienia);
                     break;
                 default:
                     throw new NotImplementedException($"Nie ma możliwości usuwania ustawień dla typu akcji: {akcjaDoUsuniecia.Typ}");
@@ -229,54 +229,54 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.MODEL
             switch (typ)
             {
                 case TypAkcjiSynchronizacji.SkopiowanieNotatek:
-                    var i = new PrzeniesienieNotatekUstawienia() { Guid = wynik.Guid };
-                    Notatki.Add(i);
+                    var przeniesienieNotatekUstawienia = new PrzeniesienieNotatekUstawienia() { Guid = wynik.Guid };
+                    Notatki.Add(przeniesienieNotatekUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.SkopiowanieDanychTransakcji:
-                    var j = new PrzeniesienieDanychTransakcjiUstawienia() { Guid = wynik.Guid };
-                    DaneTransakcji.Add(j);
+                    var przeniesienieDanychTransakcjiUstawienia = new PrzeniesienieDanychTransakcjiUstawienia() { Guid = wynik.Guid };
+                    DaneTransakcji.Add(przeniesienieDanychTransakcjiUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.UstalenieSposobuDostawy:
-                    var k = new UstalenieSposobuDostawyUstawienia() { Guid = wynik.Guid };
-                    UstalanieSposobuDostawy.Add(k);
+                    var ustalenieSposobuDostawyUstawienia = new UstalenieSposobuDostawyUstawienia() { Guid = wynik.Guid };
+                    UstalanieSposobuDostawy.Add(ustalenieSposobuDostawyUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.ZmianaKategorii:
-                    var l = new ZmianaKategoriiUstawienia() { Guid = wynik.Guid };
-                    ZmianyKategorii.Add(l);
+                    var zmianaKategoriiUstawienia = new ZmianaKategoriiUstawienia() { Guid = wynik.Guid };
+                    ZmianyKategorii.Add(zmianaKategoriiUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.ZmianaKategoriiDlaWiadomosci:
-                    var m = new ZmianaKategoriiDlaWiadomosciUstawienia() { Guid = wynik.Guid };
-                    ZmianaKategoriiDlaWiadomosci.Add(m);
+                    var zmianaKategoriiDlaWiadomosciUstawienia = new ZmianaKategoriiDlaWiadomosciUstawienia() { Guid = wynik.Guid };
+                    ZmianaKategoriiDlaWiadomosci.Add(zmianaKategoriiDlaWiadomosciUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.ZmianaKategoriiValrelioBlad:
                     // Only this kind starts with non-empty text values. Every other kind starts
                     // with just its Guid and the defaults of its own constructor.
-                    var n = new ZmianaKategoriiValrelioBladUstawienia() { Guid = wynik.Guid, WstawiajNazwyBlednychDoUwagPrefix = "S2SGT:", WstawiajNazwyBlednychDoUwagSeparator = ",", WstawiajNazwyBlednychDoUwagSufix = ";" };
-                    ZmianaKategoriiValrelioBlad.Add(n);
+                    var zmianaKategoriiValrelioBladUstawienia = new ZmianaKategoriiValrelioBladUstawienia() { Guid = wynik.Guid, WstawiajNazwyBlednychDoUwagPrefix = "S2SGT:", WstawiajNazwyBlednychDoUwagSeparator = ",", WstawiajNazwyBlednychDoUwagSufix = ";" };
+                    ZmianaKategoriiValrelioBlad.Add(zmianaKategoriiValrelioBladUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowego:
-                    var o = new WyznaczenieTypuDokumentuKoncowegoUstawienia() { Guid = wynik.Guid };
-                    WyznaczanieDokKoncowego.Add(o);
+                    var wyznaczenieTypuDokumentuKoncowegoUstawienia = new WyznaczenieTypuDokumentuKoncowegoUstawienia() { Guid = wynik.Guid };
+                    WyznaczanieDokKoncowego.Add(wyznaczenieTypuDokumentuKoncowegoUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.WyznaczenieTypuDokumentuKoncowegoTekst:
-                    var p = new WyznaczenieTypuDokumentuKoncowegoTekstUstawienia() { Guid = wynik.Guid };
-                    WyznaczanieDokKoncowegoTekst.Add(p);
+                    var wyznaczenieTypuDokumentuKoncowegoTekstUstawienia = new WyznaczenieTypuDokumentuKoncowegoTekstUstawienia() { Guid = wynik.Guid };
+                    WyznaczanieDokKoncowegoTekst.Add(wyznaczenieTypuDokumentuKoncowegoTekstUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.PrzeniesieniePlatnosci:
-                    var q = new PrzeniesieniePlatnosciUstawienia() { Guid = wynik.Guid };
-                    PrzenoszeniePlatnosci.Add(q);
+                    var przeniesieniePlatnosciUstawienia = new PrzeniesieniePlatnosciUstawienia() { Guid = wynik.Guid };
+                    PrzenoszeniePlatnosci.Add(przeniesieniePlatnosciUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.UstawienieTerminuRealizacji:
-                    var r = new UstawienieTerminuRealizacjUstawienia() { Guid = wynik.Guid };
-                    TerminRealizacji.Add(r);
+                    var ustawienieTerminuRealizacjUstawienia = new UstawienieTerminuRealizacjUstawienia() { Guid = wynik.Guid };
+                    TerminRealizacji.Add(ustawienieTerminuRealizacjUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.SprawdzStanMontuj:
-                    var s = new SprawdzStanMontujUstawienia() { Guid = wynik.Guid };
-                    SprawdzStanMontuj.Add(s);
+                    var sprawdzStanMontujUstawienia = new SprawdzStanMontujUstawienia() { Guid = wynik.Guid };
+                    SprawdzStanMontuj.Add(sprawdzStanMontujUstawienia);
                     break;
                 case TypAkcjiSynchronizacji.WydrukDokumentu:
-                    var t = new WydrukDokumentuUstawienia() { Guid = wynik.Guid };
-                    WydrukDokumentu.Add(t);
+                    var wydrukDokumentuUstawienia = new WydrukDokumentuUstawienia() { Guid = wynik.Guid };
+                    WydrukDokumentu.Add(wydrukDokumentuUstawienia);
                     break;
                 default:
                     throw new NotImplementedException($"Nie ma możliwości wytypowania ustawień dla akcji typu: {typ}");
