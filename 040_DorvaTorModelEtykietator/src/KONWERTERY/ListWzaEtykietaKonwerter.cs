@@ -310,16 +310,16 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                 // three entries, and a count of zero or less gives none.
                 for (int k = 0; k < paczka.Liczba; k++)
                 {
-                    var nasza = new PaczkaWza();
+                    var paczkaWza = new PaczkaWza();
 
                     // The index passed to per-parcel fields is the source entry index, not the
                     // expanded parcel index, so copies of one entry read the same field values.
-                    nasza.Typ = GetTypPaczki(paczka, i);
-                    nasza.Waga = paczka.Waga;
+                    paczkaWza.Typ = GetTypPaczki(paczka, i);
+                    paczkaWza.Waga = paczka.Waga;
                     // Dimensions are rounded up to whole numbers, so 10.2 becomes 11.
-                    nasza.Dlugosc = Zaokraglanie.WGoreDoCalkowitej(paczka.Dlugosc);
-                    nasza.Szerokosc = Zaokraglanie.WGoreDoCalkowitej(paczka.Szerokosc);
-                    nasza.Wysokosc = Zaokraglanie.WGoreDoCalkowitej(paczka.Wysokosc);
+                    paczkaWza.Dlugosc = Zaokraglanie.WGoreDoCalkowitej(paczka.Dlugosc);
+                    paczkaWza.Szerokosc = Zaokraglanie.WGoreDoCalkowitej(paczka.Szerokosc);
+                    paczkaWza.Wysokosc = Zaokraglanie.WGoreDoCalkowitej(paczka.Wysokosc);
 
                     // Per-parcel value and description apply only to the old API; the new API
                     // takes insurance and description for the whole shipment instead.
@@ -327,15 +327,15 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
                     {
                         //gdy używamy dawnego 
                         //starego api
-                        nasza.Wartosc.Wartosc = _sprawdz.WezDecimal(IdPolaPrzewoznika.WzaPaczkaWartosc, i);
+                        paczkaWza.Wartosc.Wartosc = _sprawdz.WezDecimal(IdPolaPrzewoznika.WzaPaczkaWartosc, i);
                         var waluta = _sprawdz.GetTekst(IdPolaPrzewoznika.WzaPaczkaWartoscWaluta, i);
                         // An empty per-parcel currency falls back to the document currency.
-                        nasza.Wartosc.Waluta = !string.IsNullOrEmpty(waluta) ? waluta : parametry.Parametry.Waluta;
-                        nasza.Opis = _sprawdz.GetTekst(IdPolaPrzewoznika.WzaPaczkaOpis, i);
+                        paczkaWza.Wartosc.Waluta = !string.IsNullOrEmpty(waluta) ? waluta : parametry.Parametry.Waluta;
+                        paczkaWza.Opis = _sprawdz.GetTekst(IdPolaPrzewoznika.WzaPaczkaOpis, i);
                     }
 
 
-                    list.Add(nasza);
+                    list.Add(paczkaWza);
                 }
             }
             return list;

@@ -71,15 +71,15 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
                 return string.Empty;
             }
 
-            var najdrzej = new List<string>();
+            var escapowaneSciezki = new List<string>();
 
             foreach (var item in sciezkiEtykiet)
             {
                 var escape = zrodlo.Escape(item);
-                najdrzej.Add(escape);
+                escapowaneSciezki.Add(escape);
             }
 
-            return najdrzej.ZlaczStringi(System.Environment.NewLine);
+            return escapowaneSciezki.ZlaczStringi(System.Environment.NewLine);
         }
 
         /// <summary>
