@@ -45,10 +45,10 @@ namespace DorvaTor.View.Etykietator.POLA
         {
             // Collects the underlying values rather than the display rows, so repair edits the
             // objects the rows already show.
-            var certainFields = ZdefiniowanePola.Select(x => x.Wartosc).Where(x => x.Metoda == MetodaEksportuEnum.Brak).ToList();
-            if (!certainFields.Any()) return;
-            if (_messageService.ShowQuestion($"Niektóre ze zdefiniowanych pól ({certainFields.Count}) nie posiadają przypisanej metody. Czy spróbować przypisać metodę automatycznie?", "Naprawianie") != System.Windows.MessageBoxResult.Yes) return;
-            new WyznaczanieMetodDlaPola(_konfiguracja).Napraw(certainFields);
+            var polaBezMetody = ZdefiniowanePola.Select(x => x.Wartosc).Where(x => x.Metoda == MetodaEksportuEnum.Brak).ToList();
+            if (!polaBezMetody.Any()) return;
+            if (_messageService.ShowQuestion($"Niektóre ze zdefiniowanych pól ({polaBezMetody.Count}) nie posiadają przypisanej metody. Czy spróbować przypisać metodę automatycznie?", "Naprawianie") != System.Windows.MessageBoxResult.Yes) return;
+            new WyznaczanieMetodDlaPola(_konfiguracja).Napraw(polaBezMetody);
             // Repair only changes objects in memory; nothing is persisted until the user saves.
             _messageService.ShowInformation("Zakończono ustawianie metod. Zapisz aby zachować zmiany.","Naprawianie");
         }
