@@ -123,10 +123,10 @@ namespace DorvaTor.Model.Etykietator
 
             // Only methods offered for the Etykietator source are looked up. A method that exists
             // elsewhere but is not listed for this source is treated as unavailable.
-            var ms = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.Etykietator);
+            var dostepneMetody = MetodyEksportu.Instance.GetDostepneMetody(Zrodlo.Etykietator);
             // FirstOrDefault takes the first entry with this metoda. If the list holds duplicates,
             // only the first entry's Interfejs decides the branch.
-            var method = ms.FirstOrDefault(x => x.Metoda == metoda);
+            var method = dostepneMetody.FirstOrDefault(x => x.Metoda == metoda);
 
             // An unknown or unavailable method stops here, before any exporter or settings are
             // touched.

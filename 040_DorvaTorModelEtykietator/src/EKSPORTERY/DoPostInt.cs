@@ -39,8 +39,8 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
         {
             // Accounts here are resolved per export method, not from one fixed settings kind as
             // for the other carriers.
-            var msPost = new KontaPrzewoznikaService(ustawienia, MetodyEksportu.Instance);
-            var ustawieniaUzytkownika = (KontaPostInt)msPost.Pobierz(metoda);
+            var kontaPrzewoznika = new KontaPrzewoznikaService(ustawienia, MetodyEksportu.Instance);
+            var ustawieniaUzytkownika = (KontaPostInt)kontaPrzewoznika.Pobierz(metoda);
             var kontoWybrane = wyborKonta.Wybierz(ustawieniaUzytkownika, guidPrzewoznika);
 
             if (kontoWybrane != null)

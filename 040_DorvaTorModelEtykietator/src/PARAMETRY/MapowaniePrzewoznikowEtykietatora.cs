@@ -121,8 +121,8 @@ namespace DorvaTor.Model.Etykietator.PARAMETRY
             // ToList materialises the copies before Clear runs below; a lazy query would be empty
             // by the time it was read. Entries are appended after existing new mappings, and
             // duplicates are not checked.
-            var migr = this.Mapowania.Select(x => new PRZEWOZNIK.COMMON.MapowaniePrzewoznika(x.Wartosc, x.Metoda)).ToList();
-            this.MapowaniaV2.AddRange(migr);
+            var zmigrowane = this.Mapowania.Select(x => new PRZEWOZNIK.COMMON.MapowaniePrzewoznika(x.Wartosc, x.Metoda)).ToList();
+            this.MapowaniaV2.AddRange(zmigrowane);
             // Clear changes the list in place, so no PropertyChanged is raised for either list.
             this.Mapowania.Clear();
         }
