@@ -59,8 +59,8 @@ namespace DorvaTor.View.Etykietator.USTAWIENIA
             DostepniOperatorzy = new ObservableCollection<string>();
             // The leading empty entry lets the operator pick no printer from the list.
             DostepneDrukarki = new ObservableCollection<string> { string.Empty };
-            var ss = DrukarkiService.GetZainstalowaneZPustym().ToObservableCollection();
-            DostepneDrukarki.AddRange(ss);
+            var zainstalowaneDrukarki = DrukarkiService.GetZainstalowaneZPustym().ToObservableCollection();
+            DostepneDrukarki.AddRange(zainstalowaneDrukarki);
         }
 
         public ParametryAlternatywneEtykietatora Ustawienia
