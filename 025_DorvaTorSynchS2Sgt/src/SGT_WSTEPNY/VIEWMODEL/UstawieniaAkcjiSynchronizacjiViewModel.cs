@@ -387,18 +387,18 @@ namespace DorvaTor.Synch.S2Sgt.SGT_WSTEPNY.VIEWMODEL
 
                     // Lookup data such as Sello suppliers and categories is fetched again each
                     // time a panel opens, so a panel reflects the current source data.
-                    var Dostawcy = _dostawcySello.PobierzDostawcow();
+                    var rekordyDostawcow = _dostawcySello.PobierzDostawcow();
 
-                    var ustawieniaUstalenieSposobuDostawyViewModel = new UstalenieSposobuDostawyUstawieniaViewModel(ustawieniaUstalenieSposobuDostawy, PolaWlasne, Dostawcy);
+                    var ustawieniaUstalenieSposobuDostawyViewModel = new UstalenieSposobuDostawyUstawieniaViewModel(ustawieniaUstalenieSposobuDostawy, PolaWlasne, rekordyDostawcow);
 
                     return new UstalenieSposobuDostawyUstawieniaView(ustawieniaUstalenieSposobuDostawyViewModel);
                 case TypAkcjiSynchronizacji.ZmianaKategorii:
 
                     var ustawieniaZmianyKategorii = Ustawienia.Get<ZmianaKategoriiUstawienia>(definicja);
 
-                    var ZmianaKat = _pobieranieKategorii.PobierzKategorie();
+                    var kategorie = _pobieranieKategorii.PobierzKategorie();
 
-                    var ustawieniaZmianaKatViewModel = new ZmianaKategoriiUstawieniaViewModel(ustawieniaZmianyKategorii, ZmianaKat);
+                    var ustawieniaZmianaKatViewModel = new ZmianaKategoriiUstawieniaViewModel(ustawieniaZmianyKategorii, kategorie);
 
                     return new ZmianaKategoriiUstawieniaView(ustawieniaZmianaKatViewModel);
 
