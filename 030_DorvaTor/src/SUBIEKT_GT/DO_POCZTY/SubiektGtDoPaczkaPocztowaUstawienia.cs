@@ -386,7 +386,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
             // and the call cannot cause a NullReferenceException.
             var propertyChanged = this.PropertyChanged;
             if (propertyChanged != null)
-                propertyChanged((object)this, eventArgs);
+                propertyChanged(this, eventArgs);
         }
     }
 }

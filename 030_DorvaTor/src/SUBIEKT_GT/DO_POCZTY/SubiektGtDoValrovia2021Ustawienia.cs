@@ -77,7 +77,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
             set
             {
-                if (object.Equals((object)this._waga, (object)value))
+                if (object.Equals(this._waga, value))
                 {
                     return;
                 }
@@ -95,7 +95,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
             set
             {
-                if (object.Equals((object)this._zawartosc, (object)value))
+                if (object.Equals(this._zawartosc, value))
                 {
                     return;
                 }
@@ -113,7 +113,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
             set
             {
-                if (object.Equals((object)this._opis, (object)value))
+                if (object.Equals(this._opis, value))
                 {
                     return;
                 }
@@ -131,7 +131,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
             set
             {
-                if (object.Equals((object)this._numerReferencyjny, (object)value))
+                if (object.Equals(this._numerReferencyjny, value))
                 {
                     return;
                 }
@@ -149,7 +149,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
             set
             {
-                if (object.Equals((object)this._tytulPobrania, (object)value))
+                if (object.Equals(this._tytulPobrania, value))
                 {
                     return;
                 }
@@ -167,7 +167,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
             set
             {
-                if (object.Equals((object)this._ubezpieczenie, (object)value))
+                if (object.Equals(this._ubezpieczenie, value))
                 {
                     return;
                 }
@@ -185,7 +185,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
             set
             {
-                if (object.Equals((object)this._wartosc, (object)value))
+                if (object.Equals(this._wartosc, value))
                 {
                     return;
                 }
@@ -204,7 +204,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
             set
             {
-                if (object.Equals((object)this._punktOdbioru, (object)value))
+                if (object.Equals(this._punktOdbioru, value))
                 {
                     return;
                 }
@@ -223,7 +223,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
             set
             {
-                if (object.Equals((object)this._wspolne, (object)value))
+                if (object.Equals(this._wspolne, value))
                 {
                     return;
                 }
@@ -322,7 +322,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
         {
             var propertyChanged = this.PropertyChanged;
             if (propertyChanged != null)
-                propertyChanged((object)this, eventArgs);
+                propertyChanged(this, eventArgs);
         }
     }
 }

@@ -172,7 +172,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_SCHENKER
                         // The mapped kind's package code overrides the default package code only
                         // when the definition names a kind. A blank kind keeps the default from
                         // settings.
-                        RodzajPaczkiInterfejsuSchenker rodzaj = (RodzajPaczkiInterfejsuSchenker)(object)mapowanieRodzajuPaczek
+                        RodzajPaczkiInterfejsuSchenker rodzaj = (RodzajPaczkiInterfejsuSchenker)mapowanieRodzajuPaczek
                             .GetTyp<RodzajPaczkiInterfejsuSchenker>(podpaczka.Rodzaj, DorvaTor.ModelSTD.COMON.ENUMS.InterfejsPrzewoznika.Schenker);
 
                         paczka.KodOpakowania = rodzaj.Opakowanie.Kod;

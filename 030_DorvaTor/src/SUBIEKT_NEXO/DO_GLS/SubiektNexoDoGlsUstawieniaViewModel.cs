@@ -35,7 +35,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
       // Older flat fields are moved into the Uwagi and Referencja builders once, then cleared, so
       // the next save writes only the new form. Each flag only turns a builder option on and never
       // turns one off.
-      if (!string.IsNullOrWhiteSpace((string) this.Ustawienia.StaleUwagi))
+      if (!string.IsNullOrWhiteSpace(this.Ustawienia.StaleUwagi))
       {
         this.Ustawienia.Uwagi.StalyTekst = this.Ustawienia.StaleUwagi;
         this.Ustawienia.StaleUwagi = string.Empty;
@@ -92,7 +92,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
       {
         // Replacing the settings object also raises change events for the three commands, so
         // bindings that capture Ustawienia pick up the new instance.
-        if (object.Equals((object) this._ustawienia, (object) value))
+        if (object.Equals(this._ustawienia, value))
           return;
         this._ustawienia = value;
         this.OnPropertyChanged(nameof (KonfiguracjaReferencja));

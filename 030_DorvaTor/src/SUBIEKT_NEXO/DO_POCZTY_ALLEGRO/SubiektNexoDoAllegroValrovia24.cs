@@ -107,7 +107,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             // Compares in grosze: with 50.00 insured and 120.00 cash on delivery (12000), 5000 <
             // 12000, so the amount rises to 120.00.
             if (set.ZwiekszajUbezpieczenieDoPobrania && (int)(kwota * 100) < kwotaPobrania)
-                kwota = (decimal)(kwotaPobrania / (decimal)100);
+                kwota = kwotaPobrania / (decimal)100;
 
             if (kwota > 0)
             {

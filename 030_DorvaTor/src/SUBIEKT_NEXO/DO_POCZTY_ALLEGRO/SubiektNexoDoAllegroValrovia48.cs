@@ -114,7 +114,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             // Both sides are in grosze; the amount is raised to the cash-on-delivery amount only
             // when it is lower.
             if (set.ZwiekszajUbezpieczenieDoPobrania && (int)(kwota * 100) < kwotaPobrania)
-                kwota = (decimal)(kwotaPobrania / (decimal)100);
+                kwota = kwotaPobrania / (decimal)100;
 
             // Zero or less gives no insurance at all, not insurance worth zero.
             if (kwota > 0)
