@@ -20,10 +20,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
 
 		public UstawieniaDokumentSnDoUslugaKurierska()
 		{
-			// The default delivery time comes from the raw enum value 9. It follows whichever
-			// TerminKurierskaType member carries that number, so renumbering the enum changes this
-			// default.
-			DomyslnyTermin = (TerminKurierskaType)9;
+			// The default delivery time is the domestic one.
+			DomyslnyTermin = TerminKurierskaType.KRAJOWY;
 			// Starts as an empty list rather than null, so a fresh instance can take delivery
 			// methods without a null check.
 			SposobyDostawyZPunktemOdbioru = new List<string>();
