@@ -212,15 +212,15 @@ namespace DorvaTor.SUBIEKT_GT
                         }
                         dokumenty[i].Adresy = adresy;
 
-                        foreach (var adres2 in dokumenty[i].Adresy)
+                        foreach (var adresDokumentu in dokumenty[i].Adresy)
                         {
-                            if (string.IsNullOrWhiteSpace(adres2.KodKraju) && !string.IsNullOrWhiteSpace(adres2.NazwaKraju))
+                            if (string.IsNullOrWhiteSpace(adresDokumentu.KodKraju) && !string.IsNullOrWhiteSpace(adresDokumentu.NazwaKraju))
                             {
-                                adres2.KodKraju = kodyKrajow.SzukajKodu(adres2.NazwaKraju);
+                                adresDokumentu.KodKraju = kodyKrajow.SzukajKodu(adresDokumentu.NazwaKraju);
                             }
-                            if (!string.IsNullOrWhiteSpace(adres2.KodKraju) && string.IsNullOrWhiteSpace(adres2.NazwaKraju))
+                            if (!string.IsNullOrWhiteSpace(adresDokumentu.KodKraju) && string.IsNullOrWhiteSpace(adresDokumentu.NazwaKraju))
                             {
-                                adres2.NazwaKraju = kodyKrajow.SzukaNazwy(adres2.KodKraju);
+                                adresDokumentu.NazwaKraju = kodyKrajow.SzukaNazwy(adresDokumentu.KodKraju);
                             }
 
                         }

@@ -304,7 +304,7 @@ WHERE nzf.nzf_Typ = 39
     AND nzf.nzf_Wartosc > 0
     AND nzf.nzf_Data >= @dataOd
     AND nzf.nzf_Data < @dataDo");
-            List<SqlParameter> parametry1 = new List<SqlParameter>
+            List<SqlParameter> parametrySql = new List<SqlParameter>
             {
                 new SqlParameter("@dataOd", dataOd.Date),
                 new SqlParameter("@dataDo", dataDo.Date.AddDays(1))
@@ -312,11 +312,11 @@ WHERE nzf.nzf_Typ = 39
             if (parametry != null && parametry.IdMagazynu > 0)
             {
                 sql.Append(" AND dok.dok_MagId = @idMagazynu");
-                parametry1.Add(new SqlParameter("@idMagazynu", parametry.IdMagazynu));
+                parametrySql.Add(new SqlParameter("@idMagazynu", parametry.IdMagazynu));
             }
             sql.Append(" ORDER BY nzf.nzf_Data, nzf.nzf_Id");
 
-            DataTable dt = _baza.UruchomQuery(sql.ToString(), parametry1.ToArray());
+            DataTable dt = _baza.UruchomQuery(sql.ToString(), parametrySql.ToArray());
             return dt.Rows.Cast<DataRow>().Select(r => RozrachunekSubiektGtKonwerter.Konwertuj(r, FORMAT_DATY_ROZRACHUNKU)).ToList();
         }
 

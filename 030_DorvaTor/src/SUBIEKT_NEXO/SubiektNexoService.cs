@@ -2143,7 +2143,7 @@ OR dd.DokumentyRealizujace_Id = {1}", idDokumentu, idDokumentu);
 			idDokumentow = idDokumentow.Distinct().ToList();
 			idDokumentow.Remove(idDokumentu);
 
-			var query2 = @"select 
+			var queryDanych = @"select 
 	dok.Id AS ID
 	,dok.Symbol AS SYMBOL
 	,dok.NumerWewnetrzny_PelnaSygnatura AS NR
@@ -2153,15 +2153,15 @@ FROM ModelDanychContainer.Dokumenty dok
 WHERE dok.Id IN (" + Laczenie.ZlaczKlauzuleIN(idDokumentow) + @")
 ORDER BY 1 DESC";
 
-			var wyniki2 = this.Baza.UruchomQuery(query2);
+			var wynikiDanych = this.Baza.UruchomQuery(queryDanych);
 
-			if (wyniki2 == null || wyniki2.Rows.Count == 0)
+			if (wynikiDanych == null || wynikiDanych.Rows.Count == 0)
 			{
 				return new List<DaneDokumentuNexo>();
 			}
 
 			var zwrot = new List<DaneDokumentuNexo>();
-			foreach (DataRow wiersz in wyniki2.Rows)
+			foreach (DataRow wiersz in wynikiDanych.Rows)
 			{
 				var dokument = new DaneDokumentuNexo();
 
@@ -2206,7 +2206,7 @@ WHERE dd.DokumentyRealizowane_Id = {0}", idDokumentu);
 			idDokumentow = idDokumentow.Distinct().ToList();
 			idDokumentow.Remove(idDokumentu);
 
-			var query2 = @"select 
+			var queryDanych = @"select 
 	dok.Id AS ID
 	,dok.Symbol AS SYMBOL
 	,dok.NumerWewnetrzny_PelnaSygnatura AS NR
@@ -2216,15 +2216,15 @@ FROM ModelDanychContainer.Dokumenty dok
 WHERE dok.Id IN (" + Laczenie.ZlaczKlauzuleIN(idDokumentow) + @")
 ORDER BY 1 DESC";
 
-			var wyniki2 = this.Baza.UruchomQuery(query2);
+			var wynikiDanych = this.Baza.UruchomQuery(queryDanych);
 
-			if (wyniki2 == null || wyniki2.Rows.Count == 0)
+			if (wynikiDanych == null || wynikiDanych.Rows.Count == 0)
 			{
 				return new List<DaneDokumentuNexo>();
 			}
 
 			var zwrot = new List<DaneDokumentuNexo>();
-			foreach (DataRow wiersz in wyniki2.Rows)
+			foreach (DataRow wiersz in wynikiDanych.Rows)
 			{
 				var dokument = new DaneDokumentuNexo();
 
@@ -2253,14 +2253,14 @@ ORDER BY 1 DESC";
 FROM ModelDanychContainer.Dokumenty dok
 WHERE dok.Id =  {0}", idDokumentu);
 
-			var wyniki2 = this.Baza.UruchomQuery(query);
+			var wyniki = this.Baza.UruchomQuery(query);
 
-			if (wyniki2 == null || wyniki2.Rows.Count == 0)
+			if (wyniki == null || wyniki.Rows.Count == 0)
 			{
 				return null;
 			}
 
-			var dok = wyniki2.Rows[0];
+			var dok = wyniki.Rows[0];
 
 			var dokument = new DaneDokumentuNexo();
 			dokument.Id = Convert.ToInt32(dok["ID"]);

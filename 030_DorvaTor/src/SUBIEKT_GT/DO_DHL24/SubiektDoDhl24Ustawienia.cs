@@ -823,10 +823,10 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
                 {
                     propertyChangedEventHandler = propertyChanged;
 
-                    var value2 =
+                    var newHandler =
                         (PropertyChangedEventHandler) Delegate.Combine(propertyChangedEventHandler, value);
 
-                    propertyChanged = Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler);
+                    propertyChanged = Interlocked.CompareExchange(ref propertyChangedHandler, newHandler, propertyChangedEventHandler);
                 } while (propertyChanged != propertyChangedEventHandler);
             }
             remove
@@ -842,10 +842,10 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
                 {
                     propertyChangedEventHandler = propertyChanged;
 
-                    var value2 =
+                    var newHandler =
                         (PropertyChangedEventHandler) Delegate.Remove(propertyChangedEventHandler, value);
 
-                    propertyChanged = Interlocked.CompareExchange(ref propertyChangedHandler, value2, propertyChangedEventHandler);
+                    propertyChanged = Interlocked.CompareExchange(ref propertyChangedHandler, newHandler, propertyChangedEventHandler);
                 } while (propertyChanged != propertyChangedEventHandler);
             }
         }

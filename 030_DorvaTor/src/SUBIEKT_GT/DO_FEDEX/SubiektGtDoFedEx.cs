@@ -148,8 +148,8 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
         private static List<RekordPaczkiFedEx> GetPaczkiZDefinicji(DokumentSubiektGT dokument, SubiektGtDoFedExUstawienia set, IZwracajacyPozycjeDokumentuSubiektGt pozycje, TEMP.DefinicjePaczekSubiektGtUstawienia ustawieniaDefinicji, MapowanieRodzajuOpakowaniaService mapowanieService)
         {
             var list = new List<RekordPaczkiFedEx>();
-            var pozycje2 = new TEMP.DefinicjePaczekSubiektGtService(ustawieniaDefinicji);
-            var podpaczki = pozycje2.GetPodpaczki(dokument, pozycje);
+            var definicjePaczek = new TEMP.DefinicjePaczekSubiektGtService(ustawieniaDefinicji);
+            var podpaczki = definicjePaczek.GetPodpaczki(dokument, pozycje);
 
             foreach (var podpaczka in podpaczki)
             {

@@ -87,24 +87,24 @@ namespace DorvaTor.SUBIEKT_GT.DO_JAS
 			add
 			{
 				var handler = _propertyChanged;
-				PropertyChangedEventHandler tmp;
+				PropertyChangedEventHandler previous;
 				do
 				{
-					tmp = handler;
-					var tmp2 = (PropertyChangedEventHandler) Delegate.Combine(tmp, value);
-					handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, tmp2, tmp);
-				} while (handler != tmp);
+					previous = handler;
+					var newHandler = (PropertyChangedEventHandler) Delegate.Combine(previous, value);
+					handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, newHandler, previous);
+				} while (handler != previous);
 			}
 			remove
 			{
 				var handler = _propertyChanged;
-				PropertyChangedEventHandler tmp;
+				PropertyChangedEventHandler previous;
 				do
 				{
-					tmp = handler;
-					var tmp2 = (PropertyChangedEventHandler) Delegate.Remove(tmp, value);
-					handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, tmp2, tmp);
-				} while (handler != tmp);
+					previous = handler;
+					var newHandler = (PropertyChangedEventHandler) Delegate.Remove(previous, value);
+					handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, newHandler, previous);
+				} while (handler != previous);
 			}
 		}
 

@@ -45,51 +45,51 @@ namespace DorvaTor.SUBIEKT_GT.DO_WZA
             // and empty.
             if (ustawienia is SubiektGtDoWzaAllegroPunktyUstawienia)
             {
-                var ustawienia2 = ustawienia as SubiektGtDoWzaAllegroPunktyUstawienia;
+                var ustawieniaZPunktem = ustawienia as SubiektGtDoWzaAllegroPunktyUstawienia;
                 this.CzyPunktOdbioru = true;
-                this.PunktOdbioru = ustawienia2.PunktOdbioru;
+                this.PunktOdbioru = ustawieniaZPunktem.PunktOdbioru;
             }
             else
             if (ustawienia is SubiektGtDoWzaAllegroOneUpsUstawienia)
             {
-                var ustawienia2 = ustawienia as SubiektGtDoWzaAllegroOneUpsUstawienia;
+                var ustawieniaZPunktem = ustawienia as SubiektGtDoWzaAllegroOneUpsUstawienia;
                 this.CzyPunktOdbioru = true;
-                this.PunktOdbioru = ustawienia2.PunktOdbioru;
+                this.PunktOdbioru = ustawieniaZPunktem.PunktOdbioru;
             }
             else
             if (ustawienia is SubiektGtDoWzaAllegroOneBoxOneKurierUstawienia)
             {
-                var ustawienia2 = ustawienia as SubiektGtDoWzaAllegroOneBoxOneKurierUstawienia;
+                var ustawieniaZPunktem = ustawienia as SubiektGtDoWzaAllegroOneBoxOneKurierUstawienia;
                 this.CzyPunktOdbioru = true;
-                this.PunktOdbioru = ustawienia2.PunktOdbioru;
+                this.PunktOdbioru = ustawieniaZPunktem.PunktOdbioru;
             }
             else
             if (ustawienia is SubiektGtDoWzaAllegroOnePunktOneKurierUstawienia)
             {
-                var ustawienia2 = ustawienia as SubiektGtDoWzaAllegroOnePunktOneKurierUstawienia;
+                var ustawieniaZPunktem = ustawienia as SubiektGtDoWzaAllegroOnePunktOneKurierUstawienia;
                 this.CzyPunktOdbioru = true;
-                this.PunktOdbioru = ustawienia2.PunktOdbioru;
+                this.PunktOdbioru = ustawieniaZPunktem.PunktOdbioru;
             }
             else
             if (ustawienia is SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia)
             {
-                var ustawienia2 = ustawienia as SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia;
+                var ustawieniaZPunktem = ustawienia as SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia;
                 this.CzyPunktOdbioru = true;
-                this.PunktOdbioru = ustawienia2.PunktOdbioru;
+                this.PunktOdbioru = ustawieniaZPunktem.PunktOdbioru;
             }
             else
             if (ustawienia is SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia)
             {
-                var ustawienia2 = ustawienia as SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia;
+                var ustawieniaZPunktem = ustawienia as SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia;
                 this.CzyPunktOdbioru = true;
-                this.PunktOdbioru = ustawienia2.PunktOdbioru;
+                this.PunktOdbioru = ustawieniaZPunktem.PunktOdbioru;
             }
             else
             if (ustawienia is SubiektGtDoWzaPunktyUstawienia)
             {
-                var ustawienia2 = ustawienia as SubiektGtDoWzaPunktyUstawienia;
+                var ustawieniaZPunktem = ustawienia as SubiektGtDoWzaPunktyUstawienia;
                 this.CzyPunktOdbioru = true;
-                this.PunktOdbioru = ustawienia2.PunktOdbioru;
+                this.PunktOdbioru = ustawieniaZPunktem.PunktOdbioru;
             }
         }
 

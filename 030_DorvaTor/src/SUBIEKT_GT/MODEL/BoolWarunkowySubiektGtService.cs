@@ -122,11 +122,11 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                     // pattern.
                     if(string.IsNullOrWhiteSpace(_ustawienia.GdyWPoluWlasnymRegex) == false)
                     {
-                        var result2 = Regex.Match(pobraneZPole, _ustawienia.GdyWPoluWlasnymRegex);
+                        var dopasowanie = Regex.Match(pobraneZPole, _ustawienia.GdyWPoluWlasnymRegex);
 
-                        if(result2.Success)
+                        if(dopasowanie.Success)
                         {
-                            pobraneZPole = result2.Value;
+                            pobraneZPole = dopasowanie.Value;
                         }
                         else
                         {

@@ -1181,17 +1181,17 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
 
                 case MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie:
 
-                    var ustawienia2 = bazaUstawien.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia>(SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia.NAZWA_PLIKU);
-                    var convert2 = new SubiektGtDoAllegroOdbiorWPunkcieUps(_windowService);
-                    var wza2 = convert2.Konwertuj(_dokument, ustawienia2, (KontoWza)konto);
+                    var ustawieniaOdbiorUps = bazaUstawien.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia>(SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia.NAZWA_PLIKU);
+                    var convertOdbiorUps = new SubiektGtDoAllegroOdbiorWPunkcieUps(_windowService);
+                    var wzaOdbiorUps = convertOdbiorUps.Konwertuj(_dokument, ustawieniaOdbiorUps, (KontoWza)konto);
 
-                    var zrodla2 = GetDanePowiazanychZrodel();
-                    if (zrodla2.Any())
+                    var zrodlaOdbiorUps = GetDanePowiazanychZrodel();
+                    if (zrodlaOdbiorUps.Any())
                     {
-                        wza2.DodatkowoPowiazaneRekordyZrodla = zrodla2;
+                        wzaOdbiorUps.DodatkowoPowiazaneRekordyZrodla = zrodlaOdbiorUps;
                     }
 
-                    return wza2;
+                    return wzaOdbiorUps;
 
                 case MetodaEksportuEnum.WzaPaxyCzechy:
                 case MetodaEksportuEnum.WzaPaxySlowacja:

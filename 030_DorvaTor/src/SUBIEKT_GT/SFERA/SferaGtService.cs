@@ -1496,9 +1496,9 @@ namespace DorvaTor.SUBIEKT_GT.SFERA
 				{
 					wplata.Zapisz();
 				}
-				catch ( Exception ex2 )
+				catch ( Exception bladZapisu )
 				{
-					Loger.Instance.ZalogujBlad( $"Przy rozliczeniu rozracunku ({idRozrachunku}) {rachunek.NumerPelny} w rachunku ({idRachunku}) na kwotę {kwota} wystąpiły błędy", ex2 );
+					Loger.Instance.ZalogujBlad( $"Przy rozliczeniu rozracunku ({idRozrachunku}) {rachunek.NumerPelny} w rachunku ({idRachunku}) na kwotę {kwota} wystąpiły błędy", bladZapisu );
 					wplata.Wyswietl( false );
 				}
 

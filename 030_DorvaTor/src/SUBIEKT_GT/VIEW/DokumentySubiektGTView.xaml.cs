@@ -524,8 +524,8 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             {
                 return;
             }
-            var obj = (DokumentSubiektGT)context;
-            obj.Zaznaczony = !obj.Zaznaczony;
+            var dokument = (DokumentSubiektGT)context;
+            dokument.Zaznaczony = !dokument.Zaznaczony;
         }
 
         private void TxtNumerDokumentu_OnKeyUp(object sender, KeyEventArgs e)

@@ -861,12 +861,12 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			KonfiguracjaBazySubiektGT konfiguracjaBazySubiektGT = KonfiguracjaBazySubiektGT.Odczytaj();
 			if (!konfiguracjaBazySubiektGT.WeryfikujWypelnienei())
 			{
-				string text = "C:\\ProgramData\\InsERT\\InsERT GT\\Subiekt.xml";
-				if (File.Exists(text))
+				string sciezkaPlikuKonfiguracji = "C:\\ProgramData\\InsERT\\InsERT GT\\Subiekt.xml";
+				if (File.Exists(sciezkaPlikuKonfiguracji))
 				{
 					try
 					{
-						PlikCfgSubiektaGt plikCfgSubiektaGt = SerializacjaXml.DeSerializeObjectFromString<PlikCfgSubiektaGt>(File.ReadAllText(text));
+						PlikCfgSubiektaGt plikCfgSubiektaGt = SerializacjaXml.DeSerializeObjectFromString<PlikCfgSubiektaGt>(File.ReadAllText(sciezkaPlikuKonfiguracji));
 						// The file's values replace the stored ones only after the user says Yes.
 						// Declining keeps the incomplete configuration for the dialog.
 						if (_messageService.Show("Odczytano dane połączenia z pliku konfiguracyjnego Subiekta GT. Czy załadować?", "Konfiguracja", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)

@@ -98,8 +98,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
     private static List<PodpaczkaGls> GetPaczki(DokumentSubiektNexo dokument, SubiektNexoDoGlsUstawienia ustawienia)
     {
       PodpaczkaGls podpaczkaGls = new PodpaczkaGls();
-      string str = OpisNexoService.Get((IDaneDoOpisuNexo) dokument, ustawienia.Referencja);
-      podpaczkaGls.Referencja = str;
+      string referencja = OpisNexoService.Get((IDaneDoOpisuNexo) dokument, ustawienia.Referencja);
+      podpaczkaGls.Referencja = referencja;
       if (ustawienia.WagaZDokumentu)
         podpaczkaGls.Waga = dokument.MasaCalkowita;
       // If both flags are set, the default weight wins because it is assigned last. If neither is

@@ -166,7 +166,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     }
                     else
                     {
-                        var komunikat2 = new KomunikatZOpisemException("Wyrażenie regularne nie zostało uzupełnione!",
+                        var komunikat = new KomunikatZOpisemException("Wyrażenie regularne nie zostało uzupełnione!",
                             new List<string>()
                             {
                                 "Przejdź do SUBIEKT NEXO -> zębatka -> POCZTA POLSKA -> ALLEGRO ODBIÓR W PUNKCIE -> PUNKT ODBIORU",
@@ -174,7 +174,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                                 "Zapisz zmiany"
                             });
 
-                        throw komunikat2;
+                        throw komunikat;
                     }
                 }
             }

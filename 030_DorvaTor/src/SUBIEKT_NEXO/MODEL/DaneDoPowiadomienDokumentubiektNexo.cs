@@ -157,29 +157,29 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             add
             {
                 PropertyChangedEventHandler handler = _propertyChanged;
-                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler previous;
                 // Lock-free subscribe: delegates are immutable, so a new combined delegate is
                 // built and published only if no other thread replaced the field in the meantime;
                 // otherwise the loop retries.
                 do
                 {
-                    handler2 = handler;
-                    object obj = handler2;
-                    handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, (PropertyChangedEventHandler)obj + value, handler2);
+                    previous = handler;
+                    object obj = previous;
+                    handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, (PropertyChangedEventHandler)obj + value, previous);
                 }
-                while (handler != handler2);
+                while (handler != previous);
             }
             remove
             {
                 PropertyChangedEventHandler handler = _propertyChanged;
-                PropertyChangedEventHandler handler2;
+                PropertyChangedEventHandler previous;
                 do
                 {
-                    handler2 = handler;
-                    object obj = handler2;
-                    handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, (PropertyChangedEventHandler)obj - value, handler2);
+                    previous = handler;
+                    object obj = previous;
+                    handler = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, (PropertyChangedEventHandler)obj - value, previous);
                 }
-                while (handler != handler2);
+                while (handler != previous);
             }
         }
 

@@ -107,7 +107,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 List<KodKreskowyPrzelicznikSubiektNexo> kodyZPrzelicznikami = this._subiekt.PobierzKodyZPrzelicznikiem(idAsortymentu);
                 // Przeliczenie ilosci na jednostke podstawowa, oraz przeliczenie kodu kreskowego
                 List<KodKreskowyPrzelicznikSubiektNexo> noweKody = KodKreskowyPrzelicznikSubiektNexoKonwerter.NaJednostkiPodstawowe(kodyZPrzelicznikami, miaryAsortymentow, przeliczniki);
-                List<PrzelicznikOpakowaniaZbiorczego> przeliczniki2 = new List<PrzelicznikOpakowaniaZbiorczego>();
+                List<PrzelicznikOpakowaniaZbiorczego> przelicznikiOpakowan = new List<PrzelicznikOpakowaniaZbiorczego>();
                 //-------------------\\Dane pomocnicze
                 //Przeliczenie na jednostki podstawowe w wydaniu
                 if (_setKompletacja.PrzeliczNaJmPodstawowe)
@@ -138,13 +138,13 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 
                     // Pack converters are built only when quantities were converted to base units;
                     // otherwise the view model gets an empty list.
-                    przeliczniki2 = KodKreskowyPrzelicznikSubiektNexoKonwerter.NaPrzelicznikOpakowan(noweKody);
+                    przelicznikiOpakowan = KodKreskowyPrzelicznikSubiektNexoKonwerter.NaPrzelicznikOpakowan(noweKody);
                 }
                 //Konwersja pozycji dokumentu na pozycje kompletacji
-                List<IPozycjaDoKompletacji> pozycje2 = KonwertujNaPozycjeKompletacji(pozycje, kodyZPrzelicznikami, _setKompletacja.PrzeliczNaJmPodstawowe);
+                List<IPozycjaDoKompletacji> pozycjeDoKompletacji = KonwertujNaPozycjeKompletacji(pozycje, kodyZPrzelicznikami, _setKompletacja.PrzeliczNaJmPodstawowe);
                 // An empty list here usually means the kind filter removed every line, so the
                 // message points the user to the kinds configured for picking.
-                if (pozycje2 is null || !pozycje2.Any()) throw new DorvaTor.ModelSTD.WYJATKI.KomunikatZOpisemException(
+                if (pozycjeDoKompletacji is null || !pozycjeDoKompletacji.Any()) throw new DorvaTor.ModelSTD.WYJATKI.KomunikatZOpisemException(
                 "Brak produktów do kompletacji",
                 new List<string>
                 {
@@ -157,7 +157,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 {
                     List<MediaSubiektNexo> galeria = _subiekt.PobierzGalerieAsortymentow(idAsortymentu, true);
 
-                    foreach (var pozycja in pozycje2)
+                    foreach (var pozycja in pozycjeDoKompletacji)
                     {
                         // Goods ids are compared as text because the picking item keeps its id as
                         // a string; only the first image found for each item is used.
@@ -182,7 +182,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 
                 KompletacjaViewModel viewModel = new KompletacjaViewModel(
                     _subiekt,
-                    pozycje2,
+                    pozycjeDoKompletacji,
                     _historia,
                     _historiaStany,
                     dokument,
@@ -197,7 +197,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                     _setKompletacja.DomyslnaAkcjaPoKompletacji,
                     _kontrolaUprawnienia,
                     _windowService,
-                    przeliczniki2,
+                    przelicznikiOpakowan,
                     editIlosc,
                     kompletujWszystko,
                     AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoKompletacjaPrzerwanie,
@@ -237,13 +237,13 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 
         private System.Collections.Generic.List<DorvaTor.Model.INTERFEJSY.IPozycjaDoKompletacji> KonwertujNaPozycjeKompletacji(System.Collections.Generic.List<DorvaTor.Model.SubiektNexo.POZYCJE.PozycjaDokumentuSubiektNexo> pozycje, System.Collections.Generic.List<DorvaTor.Model.SubiektNexo.TOWARY.KodKreskowyPrzelicznikSubiektNexo> kody, bool czyPrzeliczoneNaJmPodstawowe)
         {
-            System.Collections.Generic.List<DorvaTor.Model.INTERFEJSY.IPozycjaDoKompletacji> pozycje2 = new System.Collections.Generic.List<DorvaTor.Model.INTERFEJSY.IPozycjaDoKompletacji>();
+            System.Collections.Generic.List<DorvaTor.Model.INTERFEJSY.IPozycjaDoKompletacji> pozycjeDoKompletacji = new System.Collections.Generic.List<DorvaTor.Model.INTERFEJSY.IPozycjaDoKompletacji>();
             foreach (DorvaTor.Model.SubiektNexo.POZYCJE.PozycjaDokumentuSubiektNexo x in pozycje)
             {
                 DorvaTor.Model.INTERFEJSY.IPozycjaDoKompletacji c = DorvaTor.SUBIEKT_NEXO.KONWERTERY.PozycjaDokumentuSubiektNexoKonwerter.NaPozycjeKompletacji(x, _setKompletacja.GrupujWybraneRodzajeTowarow, _setKompletacja.RodzajeTowarowDoGrupowania, kody, czyPrzeliczoneNaJmPodstawowe);
-                pozycje2.Add(c);
+                pozycjeDoKompletacji.Add(c);
             }
-            return pozycje2;
+            return pozycjeDoKompletacji;
         }
 
         /// <summary>

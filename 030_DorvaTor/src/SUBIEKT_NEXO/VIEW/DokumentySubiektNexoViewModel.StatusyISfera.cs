@@ -33,8 +33,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 		{
 			// The interval setting is in seconds; the timer takes milliseconds, so 30 becomes
 			// 30000.
-			int num = FiltryAplikacji.SubiektNexoAutomatyczneOdswiezanieInterwal * 1000;
-			_automatycznePobieranieDokumentowTimer = new Timer((double)num);
+			int interval = FiltryAplikacji.SubiektNexoAutomatyczneOdswiezanieInterwal * 1000;
+			_automatycznePobieranieDokumentowTimer = new Timer((double)interval);
 			_automatycznePobieranieDokumentowTimer.Elapsed += AutomatycznePobieranieDokumentow_Elapsed;
 			// One-shot timer: the handler restarts it itself, so a slow refresh never overlaps the
 			// next one.
@@ -238,9 +238,9 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			{
 				WyswietlenieBleduService.Wyswietl(ex);
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				WyswietlenieBleduService.Wyswietl(ex2);
+				WyswietlenieBleduService.Wyswietl(ex);
 			}
 			_ = CzyWlaczonaSfera;
 		}
@@ -318,54 +318,54 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowanieFormaDostawy)
 			{
 				// Delivery method must match the mapping text exactly, including case.
-				List<MapowanieTekstuNaMetodeEnum> list = _sterowanieSposobemDostawy.Mapowania.Where((MapowanieTekstuNaMetodeEnum x) => x.Wartosc == dokument.SposobDostawy).ToList();
-				if (list.Count == 1)
+				List<MapowanieTekstuNaMetodeEnum> mapowania = _sterowanieSposobemDostawy.Mapowania.Where((MapowanieTekstuNaMetodeEnum x) => x.Wartosc == dokument.SposobDostawy).ToList();
+				if (mapowania.Count == 1)
 				{
-					return list[0].Metoda;
+					return mapowania[0].Metoda;
 				}
 				// Several mappings for one delivery method let the user choose among only those
 				// methods.
-				if (list.Count > 1)
+				if (mapowania.Count > 1)
 				{
-					List<MetodaEksportuEnum> metody = list.Select((MapowanieTekstuNaMetodeEnum x) => x.Metoda).ToList();
-					WybierzMetodeEksportuViewModel wybierzMetodeEksportuViewModel2 = new WybierzMetodeEksportuViewModel(MetodyEksportu.Instance.Metody.Where((MetodaEksportu x) => metody.Contains(x.Metoda)).ToList(), wiadomosc);
-					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel2).ShowDialog();
-					if (wybierzMetodeEksportuViewModel2.WybranaMetodaEksportu == null)
+					List<MetodaEksportuEnum> metody = mapowania.Select((MapowanieTekstuNaMetodeEnum x) => x.Metoda).ToList();
+					WybierzMetodeEksportuViewModel wybierzMetodeEksportuViewModel = new WybierzMetodeEksportuViewModel(MetodyEksportu.Instance.Metody.Where((MetodaEksportu x) => metody.Contains(x.Metoda)).ToList(), wiadomosc);
+					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel).ShowDialog();
+					if (wybierzMetodeEksportuViewModel.WybranaMetodaEksportu == null)
 					{
 						return MetodaEksportuEnum.Brak;
 					}
-					return wybierzMetodeEksportuViewModel2.WybranaMetodaEksportu.Metoda;
+					return wybierzMetodeEksportuViewModel.WybranaMetodaEksportu.Metoda;
 				}
 				throw KomunikatZOpisemExceptionFactory.SubiektNexoBrakMetodySterowaniaSposobemDostawy(dokument.SposobDostawy);
 			}
 			if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowanieUwagami)
 			{
-				List<MetodaEksportuEnum> list2 = new List<MetodaEksportuEnum>();
+				List<MetodaEksportuEnum> metody = new List<MetodaEksportuEnum>();
 				foreach (MapowanieTekstuNaMetodeEnum mapowanie in _sterowanieUwagami.Mapowania)
 				{
 					// Case-insensitive substring match: a mapping "KURIER" matches remarks "paczka
 					// kurier pilna".
 					if (dokument.Uwagi.ToUpper().Contains(mapowanie.Wartosc.ToUpper()))
 					{
-						list2.Add(mapowanie.Metoda);
+						metody.Add(mapowanie.Metoda);
 					}
 				}
-				if (list2.Any())
+				if (metody.Any())
 				{
 					// Duplicates are removed so two texts mapping to one method do not open the
 					// dialog.
-					list2 = list2.Distinct().ToList();
-					if (list2.Count == 1)
+					metody = metody.Distinct().ToList();
+					if (metody.Count == 1)
 					{
-						return list2[0];
+						return metody[0];
 					}
-					WybierzMetodeEksportuViewModel wybierzMetodeEksportuViewModel3 = new WybierzMetodeEksportuViewModel(MetodyEksportu.Instance.Metody.Where((MetodaEksportu x) => list2.Contains(x.Metoda)).ToList(), wiadomosc);
-					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel3).ShowDialog();
-					if (wybierzMetodeEksportuViewModel3.WybranaMetodaEksportu == null)
+					WybierzMetodeEksportuViewModel wybierzMetodeEksportuViewModel = new WybierzMetodeEksportuViewModel(MetodyEksportu.Instance.Metody.Where((MetodaEksportu x) => metody.Contains(x.Metoda)).ToList(), wiadomosc);
+					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel).ShowDialog();
+					if (wybierzMetodeEksportuViewModel.WybranaMetodaEksportu == null)
 					{
 						return MetodaEksportuEnum.Brak;
 					}
-					return wybierzMetodeEksportuViewModel3.WybranaMetodaEksportu.Metoda;
+					return wybierzMetodeEksportuViewModel.WybranaMetodaEksportu.Metoda;
 				}
 			}
 			else if (FiltryAplikacji.SubiektNexoWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowaniePolamiWlasnymi)
@@ -380,21 +380,21 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 				string idPozycji = dokument.PolaWlasne.GetWartosc(_ustSterowaniaSlownikiem.Pola, dokument.Symbol);
 				// Entry ids are compared as strings against the field value; an empty or missing
 				// value matches no mapping.
-				List<MetodaEksportuEnum> list3 = (from x in _ustSterowaniaSlownikiem.Mapowania.Where((SlownikNaMetode x) => x.RekordSlownika.Id.ToString() == idPozycji)
+				List<MetodaEksportuEnum> metody = (from x in _ustSterowaniaSlownikiem.Mapowania.Where((SlownikNaMetode x) => x.RekordSlownika.Id.ToString() == idPozycji)
 					select x.Metoda).Distinct().ToList();
-				if (list3.Any())
+				if (metody.Any())
 				{
-					if (list3.Count == 1)
+					if (metody.Count == 1)
 					{
-						return list3[0];
+						return metody[0];
 					}
-					WybierzMetodeEksportuViewModel wybierzMetodeEksportuViewModel4 = new WybierzMetodeEksportuViewModel(MetodyEksportu.Instance.Metody.Where((MetodaEksportu x) => list3.Contains(x.Metoda)).ToList(), wiadomosc);
-					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel4).ShowDialog();
-					if (wybierzMetodeEksportuViewModel4.WybranaMetodaEksportu == null)
+					WybierzMetodeEksportuViewModel wybierzMetodeEksportuViewModel = new WybierzMetodeEksportuViewModel(MetodyEksportu.Instance.Metody.Where((MetodaEksportu x) => metody.Contains(x.Metoda)).ToList(), wiadomosc);
+					new WybierzMetodeEksportuView(wybierzMetodeEksportuViewModel).ShowDialog();
+					if (wybierzMetodeEksportuViewModel.WybranaMetodaEksportu == null)
 					{
 						return MetodaEksportuEnum.Brak;
 					}
-					return wybierzMetodeEksportuViewModel4.WybranaMetodaEksportu.Metoda;
+					return wybierzMetodeEksportuViewModel.WybranaMetodaEksportu.Metoda;
 				}
 			}
 			// Reached when the remarks or dictionary rules find no method, or the launch mode is

@@ -57,23 +57,23 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.DSV
         /// </summary>
         private static List<ReferencjaDsv> GetReferencje(DokumentSubiektNexo dokument, SubiektNexoDoDsvUstawienia ustawienia)
         {
-            var r = new List<ReferencjaDsv>();
+            var referencje = new List<ReferencjaDsv>();
 
-            var s = new OpisNexoService(ustawienia.ReferencjaFaktury);
-            var referencjaFaktury = s.Get(dokument);
+            var opis = new OpisNexoService(ustawienia.ReferencjaFaktury);
+            var referencjaFaktury = opis.Get(dokument);
             if (!string.IsNullOrWhiteSpace(referencjaFaktury))
             {
-                r.Add(new ReferencjaDsv() { Numer = referencjaFaktury, Typ = TypReferencjiDsvEnum.SHIPPER_REFERENCE });
+                referencje.Add(new ReferencjaDsv() { Numer = referencjaFaktury, Typ = TypReferencjiDsvEnum.SHIPPER_REFERENCE });
             }
 
-            s = new OpisNexoService(ustawienia.ReferencjaZamowienia);
-            var referencjaZamowienia = s.Get(dokument);
+            opis = new OpisNexoService(ustawienia.ReferencjaZamowienia);
+            var referencjaZamowienia = opis.Get(dokument);
             if (!string.IsNullOrWhiteSpace(referencjaZamowienia))
             {
-                r.Add(new ReferencjaDsv() { Numer = referencjaZamowienia, Typ = TypReferencjiDsvEnum.CONSIGNEE_REFERENCE });
+                referencje.Add(new ReferencjaDsv() { Numer = referencjaZamowienia, Typ = TypReferencjiDsvEnum.CONSIGNEE_REFERENCE });
             }
 
-            return r;
+            return referencje;
         }
 
 
