@@ -149,10 +149,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_ALLEGRO_INPOST
             if (ustawienia.SymbolPaczkomatuZNazwy)
             {
                 var adres = dokument.AdresDostawy;
-                string txt = adres.Nazwa + ", " + adres.KodPocztowy + " "
+                return adres.Nazwa + ", " + adres.KodPocztowy + " "
                              + adres.Miasto + ", "
                              + StringUtils.GetUlicaZNumerem(adres.Ulica, adres.NumerDomu, adres.NumerLokalu);
-                return txt;
             }
 
             return string.Empty;

@@ -103,9 +103,8 @@ namespace DorvaTor.SUBIEKT_GT.DO_OMNISELL
 		/// </summary>
 		public static SubiektDoOmnisellUstawienia Odczytaj()
 		{
-			var ret = Serializacja.DeSerializeObject<SubiektDoOmnisellUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia)
+			return Serializacja.DeSerializeObject<SubiektDoOmnisellUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia)
 			          ?? new SubiektDoOmnisellUstawienia();
-			return ret;
 		}
 
 		/// <summary>

@@ -193,8 +193,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 var match = Regex.Match(dokument.Uwaga, ust.RegexDoPobraniaSymboluZUwagDokumentu);
                 if (match.Success)
                 {
-                    var paczkomat = match.Value;
-                    return paczkomat;
+                    return match.Value;
                 }
                 return string.Empty;
             }
@@ -225,8 +224,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                         var match = Regex.Match(opisZPolaWlasnego, ust.RegexDoPobraniaSymboluZPolaWlasnego);
                         if (match.Success)
                         {
-                            var martchGroupVal = match.Value;
-                            return martchGroupVal;
+                            return match.Value;
                         }
 
                         return string.Empty;

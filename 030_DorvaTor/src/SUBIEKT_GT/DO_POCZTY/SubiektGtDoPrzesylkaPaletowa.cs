@@ -75,7 +75,7 @@ internal static class SubiektGtDoPrzesylkaPaletowa
         // 12.345 becomes 1234 (in hundredths, truncated).
         if (paczka.KwotaPobrania > decimal.Zero)
         {
-            var pobranie = new PobranieType
+            return new PobranieType
             {
                 kwotaPobrania = (int)(paczka.KwotaPobrania * 100m),
                 nrb = !string.IsNullOrWhiteSpace(ustawienia.NumerKontaBankowego)
@@ -85,7 +85,6 @@ internal static class SubiektGtDoPrzesylkaPaletowa
                 sprawdzenieZawartosciPrzesylkiPrzezOdbiorce = ustawienia.SprawdzanieZawartosciPrzezOdbiorce,
                 tytulem = GetTytulPobrania(paczka, ustawienia)
             };
-            return pobranie;
         }
 
         return null;
@@ -103,14 +102,13 @@ internal static class SubiektGtDoPrzesylkaPaletowa
 
     private static PaletaType GetPaleta(SubiektGtDoPrzesylkaPaletowaUstawienia ustawienia)
     {
-        var paleta = new PaletaType
+        return new PaletaType
         {
             rodzajPalety = ustawienia.DomyslnyRodzajPalety,
             dlugosc = ustawienia.DomyslnaDlugosc.ToString(),
             szerokosc = ustawienia.DomyslnaSzerokosc,
             wysokosc = ustawienia.DomyslnaWysokosc.ToString()
         };
-        return paleta;
     }
 
     /// <summary>

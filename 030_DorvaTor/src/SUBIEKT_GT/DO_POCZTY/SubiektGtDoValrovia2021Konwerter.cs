@@ -97,14 +97,13 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 			// Cash-on-delivery data is always built. The amount is in hundredths and truncated:
 			// 99.999 becomes 9999. A NumerKonta that is null, empty or whitespace falls back to
 			// the account's number, so konto must not be null in that case.
-			var pobranie = new PobranieType
+			return new PobranieType
 			{
 				kwotaPobrania = (int)(dokument.KwotaPobrania * 100),
 				nrb = !string.IsNullOrWhiteSpace(set.NumerKonta) ? set.NumerKonta : konto.NumerRachunkuBankowego,
 				tytulem = _atrybuty.GetTekst(dokument, set.TytulPobrania),
 				sposobPobrania = SposobPobraniaType.RACHUNEK_BANKOWY
 			};
-			return pobranie;
 		}
 	}
 }

@@ -94,12 +94,11 @@ namespace DorvaTor.SUBIEKT_GT.DO_POLKURIER
         /// </summary>
         private PobraniePolkurier GetPobranie(DokumentSubiektGT dokument, KontoPolkurier konto)
         {
-            var pobranie = new PobraniePolkurier()
+            return new PobraniePolkurier()
             {
                 Kwota = dokument.KwotaPobrania,
                 NumerKonta = konto.NumerKontaBankowego
             };
-            return pobranie;
         }
 
         private AdresPolkurier GetOdbiorca(DokumentSubiektGT dokument)

@@ -614,8 +614,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
             // get null and a missing file yields the constructor defaults. The file name and
             // location must stay the same as in Zapisz, or previously saved settings would no
             // longer be found.
-            var konfiguracja = Serializacja.DeSerializeObject<SubiektGtDoUpsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoUpsUstawienia();
-            return konfiguracja;
+            return Serializacja.DeSerializeObject<SubiektGtDoUpsUstawienia>(NAZWA_PLIKU, MiejsceZapisu.Ustawienia) ?? new SubiektGtDoUpsUstawienia();
         }
 
         public void Zapisz()

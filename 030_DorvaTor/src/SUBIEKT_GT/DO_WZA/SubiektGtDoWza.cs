@@ -21,8 +21,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_WZA
             KontoWza konto, MetodaEksportuEnum metoda)
         {
             var atrybutService = new AtrybutySubiektGtService();
-            var ret = base.Konwertuj(dokument, ustawienia, konto, metoda);
-            return ret;
+            return base.Konwertuj(dokument, ustawienia, konto, metoda);
         }
     }
 }

@@ -49,8 +49,7 @@ namespace DorvaTor.SUBIEKT_GT.INTERFEJSY
                : DateTime.MinValue;
 
             PunktacjaSubiektGt punktacja = new PunktacjaSubiektGt(ustawienia);
-            int ilePunktow = punktacja.Nalicz(dataZakonczeniaDokum, flaga);
-            return ilePunktow;
+            return punktacja.Nalicz(dataZakonczeniaDokum, flaga);
         }
     }
 }

@@ -295,24 +295,21 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 // marketplace-post address settings, because the converter takes both.
                 var ustawieniaPolecony = bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPoleconaUstawienia>(SubiektGtDoAllegroPoleconaUstawienia.NAZWA_PLIKU);
                 var ustawieniaAdresoweAllegroPocz = bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPocztaUstawienia>(SubiektGtDoAllegroPocztaUstawienia.NAZWA_PLIKU);
-                var przesylka = SubiektGtDoAllegroPolecona.Go(_dokument, ustawieniaPolecony, ustawieniaAdresoweAllegroPocz);
-                return przesylka;
+                return SubiektGtDoAllegroPolecona.Go(_dokument, ustawieniaPolecony, ustawieniaAdresoweAllegroPocz);
             }
 
             if (metoda == MetodaEksportuEnum.AllegroValroviaKurier48)
             {
                 var ustawieniaValrovia48 = bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroValrovia48Ustawienia>(SubiektGtDoAllegroValrovia48Ustawienia.NAZWA_PLIKU);
                 var ustawieniaAdresoweAllegroPoczta = bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPocztaUstawienia>(SubiektGtDoAllegroPocztaUstawienia.NAZWA_PLIKU);
-                var przesylka = SubiektGtDoAllegroValrovia48.Konwertuj(_dokument, ustawieniaValrovia48, ustawieniaAdresoweAllegroPoczta, punktyOdbioru, konto);
-                return przesylka;
+                return SubiektGtDoAllegroValrovia48.Konwertuj(_dokument, ustawieniaValrovia48, ustawieniaAdresoweAllegroPoczta, punktyOdbioru, konto);
             }
 
             if (metoda == MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie)
             {
                 var ustawieniaOdbiorWPlacowceAll = bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPocztaOdbiorWPunkcieUstawienia>(SubiektGtDoAllegroPocztaOdbiorWPunkcieUstawienia.NAZWA_PLIKU);
                 var ustawieniaAdresoweAllegroPoczty = bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPocztaUstawienia>(SubiektGtDoAllegroPocztaUstawienia.NAZWA_PLIKU);
-                var przesylka = SubiektGtDoAllegroPocztaOdbiorWPunkcie.Konwertuj(_dokument, ustawieniaOdbiorWPlacowceAll, ustawieniaAdresoweAllegroPoczty, punktyOdbioru, konto);
-                return przesylka;
+                return SubiektGtDoAllegroPocztaOdbiorWPunkcie.Konwertuj(_dokument, ustawieniaOdbiorWPlacowceAll, ustawieniaAdresoweAllegroPoczty, punktyOdbioru, konto);
             }
 
             // Economy and priority ordinary letters share one converter and one settings file; the
@@ -320,14 +317,12 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             if (metoda == MetodaEksportuEnum.PocztaZwyklyEkonomiczny)
             {
                 var ustawienia = SubiektGtDoListZwyklyUstawienia.Odczytaj();
-                var list = SubiektGtDoListZwykly.Konwertuj(_dokument, ustawienia, false);
-                return list;
+                return SubiektGtDoListZwykly.Konwertuj(_dokument, ustawienia, false);
             }
             if (metoda == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)
             {
                 var ustawienia = SubiektGtDoListZwyklyUstawienia.Odczytaj();
-                var list = SubiektGtDoListZwykly.Konwertuj(_dokument, ustawienia, true);
-                return list;
+                return SubiektGtDoListZwykly.Konwertuj(_dokument, ustawienia, true);
             }
 
             // Economy and priority unregistered domestic mail share one settings file, and the bool
@@ -350,41 +345,35 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
             {
                 var ustawienia = SubiektGtDoKurieska48Ustawienia.Odczytaj();
-                var list = SubiektGtDoKurieska48.Konwertuj(_dokument, ustawienia, punktyOdbioru, konto);
-                return list;
+                return SubiektGtDoKurieska48.Konwertuj(_dokument, ustawienia, punktyOdbioru, konto);
             }
             if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
             {
                 var ustawienia = SubiektGtDoPoleconaUstawienia.Odczytaj();
                 // The flag selects priority (true) or economy (false), as the converter's
                 // czyPriorytetowa; the company variants below do the same with their own settings.
-                var list = SubiektGtDoPolecona.Go(_dokument, ustawienia, true);
-                return list;
+                return SubiektGtDoPolecona.Go(_dokument, ustawienia, true);
             }
             if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
             {
                 var ustawienia = SubiektGtDoPoleconaUstawienia.Odczytaj();
-                var list = SubiektGtDoPolecona.Go(_dokument, ustawienia, false);
-                return list;
+                return SubiektGtDoPolecona.Go(_dokument, ustawienia, false);
             }
             if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa)
             {
                 var ustawienia = SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj();
-                var list = SubiektGtDoFirmowaPolecona.Go(_dokument, ustawienia, true);
-                return list;
+                return SubiektGtDoFirmowaPolecona.Go(_dokument, ustawienia, true);
             }
             if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna)
             {
                 var ustawienia = SubiektGtDoFirmowaPoleconaUstawienia.Odczytaj();
-                var list = SubiektGtDoFirmowaPolecona.Go(_dokument, ustawienia, false);
-                return list;
+                return SubiektGtDoFirmowaPolecona.Go(_dokument, ustawienia, false);
             }
 
             if (metoda == MetodaEksportuEnum.PocztaValrovia)
             {
                 var ustawienia = SubiektGtDoUslugaKurierskaUstawienia.Odczytaj();
-                var list = SubiektGtDoUslugaKurierska.Go(_dokument, ustawienia, punktyOdbioru, konto);
-                return list;
+                return SubiektGtDoUslugaKurierska.Go(_dokument, ustawienia, punktyOdbioru, konto);
             }
             if (metoda == MetodaEksportuEnum.PocztaValroviaKurier2021)
             {
@@ -400,47 +389,40 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             if (metoda == MetodaEksportuEnum.PocztaZagranicznaPolecona)
             {
                 var ustawienia = bazaUstawienPlikowych.ZPliku<SubiektGtDoZagranicznaPoleconaUstawienia>(SubiektGtDoZagranicznaPoleconaUstawienia.NAZWA_PLIKU);
-                var list = SubiektGtDoZagranicznaPolecona.Go(_dokument, ustawienia);
-                return list;
+                return SubiektGtDoZagranicznaPolecona.Go(_dokument, ustawienia);
             }
             if (metoda == MetodaEksportuEnum.PocztaPaczka24)
             {
                 var ustawienia = SubiektGtDoUslugaPaczkowaUstawienia.Odczytaj();
                 // The flag selects Paczka24 (true) or Paczka48 (false).
-                var list = SubiektGtDoUslugaPaczkowa.Go(_dokument, ustawienia, true, konto);
-                return list;
+                return SubiektGtDoUslugaPaczkowa.Go(_dokument, ustawienia, true, konto);
             }
             if (metoda == MetodaEksportuEnum.PocztaPaczka48)
             {
                 var ustawienia = SubiektGtDoUslugaPaczkowaUstawienia.Odczytaj();
-                var list = SubiektGtDoUslugaPaczkowa.Go(_dokument, ustawienia, false, konto);
-                return list;
+                return SubiektGtDoUslugaPaczkowa.Go(_dokument, ustawienia, false, konto);
             }
             if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna)
             {
                 var ustawienia = SubiektGtDoPaczkaPocztowaUstawienia.Odczytaj();
-                var list = SubiektGtDoPaczkaPocztowa.Konwertuj(_dokument, ustawienia, false);
-                return list;
+                return SubiektGtDoPaczkaPocztowa.Konwertuj(_dokument, ustawienia, false);
             }
 
             if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa)
             {
                 var ustawienia = SubiektGtDoPaczkaPocztowaUstawienia.Odczytaj();
-                var list = SubiektGtDoPaczkaPocztowa.Konwertuj(_dokument, ustawienia, true);
-                return list;
+                return SubiektGtDoPaczkaPocztowa.Konwertuj(_dokument, ustawienia, true);
             }
             if (metoda == MetodaEksportuEnum.PocztaGlobalExpres)
             {
                 var ustawienia = SubiektGtDoGlobalExpresUstawienia.Odczytaj();
-                var list = SubiektGtDoGlobalExpres.Konwertuj(_dokument, ustawienia);
-                return list;
+                return SubiektGtDoGlobalExpres.Konwertuj(_dokument, ustawienia);
             }
 
             if (metoda == MetodaEksportuEnum.PocztaPrzesylkaPaletowa)
             {
                 var ustawienia = SubiektGtDoPrzesylkaPaletowaUstawienia.Odczytaj();
-                var list = SubiektGtDoPrzesylkaPaletowa.Konwertuj(_dokument, ustawienia, konto);
-                return list;
+                return SubiektGtDoPrzesylkaPaletowa.Konwertuj(_dokument, ustawienia, konto);
             }
 
             throw new NotImplementedException();

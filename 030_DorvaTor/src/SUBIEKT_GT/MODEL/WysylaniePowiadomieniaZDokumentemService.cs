@@ -97,8 +97,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             // Special characters and spaces in the number become underscores so the number can be
             // used as a file name.
             string nazwaDocelowa = StringUtilsStd.ZamienSpecjalneISpacjeNaPodloge(numerPelny) + ".pdf";
-            string sciezkaDocelowa = Path.Combine(_katalogDocelowy, nazwaDocelowa);
-            return sciezkaDocelowa;
+            return Path.Combine(_katalogDocelowy, nazwaDocelowa);
         }
     }
 }

@@ -357,8 +357,7 @@ namespace DorvaTor.SUBIEKT_GT.SFERA
 		{
 			// Single quotes are doubled so the number can be embedded in the SQL literal.
 			var query = _baza.UruchomQueryProste( "select dok.dok_MagId from dbo.dok__Dokument dok where dok.dok_NrPelny = '" + numerDokumentu?.Replace( "'", "''" ) + "'" );
-			int idMagazynu = Convert.ToInt32( query );
-			return idMagazynu;
+			return Convert.ToInt32( query );
 		}
 
 		private int PobierzIdMagazynu( long idDokumentu )
@@ -366,8 +365,7 @@ namespace DorvaTor.SUBIEKT_GT.SFERA
 			// Reads the warehouse of the document from the database so printing can run in that
 			// warehouse's context.
 			var query = _baza.UruchomQueryProste( $"select dok.dok_MagId from dbo.dok__Dokument dok where dok.dok_Id = {idDokumentu}" );
-			int idMagazynu = Convert.ToInt32( query );
-			return idMagazynu;
+			return Convert.ToInt32( query );
 		}
 
 		public void UruchomWydrukDokumentuWNowejInstancji( long idDokumentu, int idMagazynu, bool czyPokazacOkno )

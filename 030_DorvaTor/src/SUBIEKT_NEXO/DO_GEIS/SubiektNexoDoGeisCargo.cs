@@ -130,13 +130,12 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
 
         private static KontaktGeis GetKontaktOdbiorcy(DokumentSubiektNexo dokument)
         {
-            KontaktGeis kontakt = new KontaktGeis
+            return new KontaktGeis
             {
                 Nazwa = dokument.AdresDoWysylki.Nazwa,
                 Email = dokument.AdresDoWysylki.Email,
                 Telefon = TelefonGeis.OczyscIDodaj48(dokument.AdresDoWysylki.Telefon)
             };
-            return kontakt;
         }
 
         /// <summary>

@@ -105,12 +105,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
                 string ulica = dokument.AdresDoWysylki.Ulica;
                 string kodPocztowy = dokument.AdresDoWysylki.KodPocztowy;
 
-                var punkt = new PunktyOdbioruZBazy(placowki)
+                return new PunktyOdbioruZBazy(placowki)
                     .WybierzPlacowke(nazwaOdbiorcy,
                         kodPocztowy,
                         ulica,
                         dokument.AdresDoWysylki.GetString())?.Placowka;
-                return punkt;
             }
             else if (set.PunktOdbioruZUwag && string.IsNullOrWhiteSpace(dokument.Uwagi) == false)
             {

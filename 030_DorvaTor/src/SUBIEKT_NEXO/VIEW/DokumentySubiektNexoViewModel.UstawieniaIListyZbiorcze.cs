@@ -116,9 +116,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             // list is passed, meaning no status filter.
             var statusy = this._parametryImportu.PobierajTylkoZeStatusami && DorvaTor.Model.COMON.AdminPrefs.Instance.FunkcjeWWersjach.SubiektNexoFiltrowanieStatusow
                 ? this._parametryImportu.PobierajTylkoZeStatusamiStatusy.Select(x => x.Id).ToList() : new List<int>();
-            ParametryWyszukiwaniaSubiektNexo par = new ParametryWyszukiwaniaSubiektNexo
+            return new ParametryWyszukiwaniaSubiektNexo
                 { TypyDokumentow = typyDokumentow, IdStatusow = statusy };
-            return par;
         }
 
         #region Widoczność pól

@@ -491,8 +491,7 @@ namespace DorvaTor.SUBIEKT_NEXO.WYDANIA
         ///<inheritdoc/>
         public List<string> PobierzIdTowarow()
         {
-            var wynik = _subiekt.PobierzIdWszystkichTowarow().Select(x => x.ToString()).ToList();
-            return wynik;
+            return _subiekt.PobierzIdWszystkichTowarow().Select(x => x.ToString()).ToList();
         }
 
         #endregion SFERA

@@ -57,8 +57,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.ATRYBUTY
             // The document text is built from the condition's own attribute list, and only that
             // text is checked against the condition.
             String tekstDoSprawdzenia = _atrybutyService.GetTekst(dokument, atrybut.Atrybuty);
-            Boolean result = new SprawdzenieWarunkuService().CzySpelniony(atrybut.Warunek, tekstDoSprawdzenia);
-            return result;
+            return new SprawdzenieWarunkuService().CzySpelniony(atrybut.Warunek, tekstDoSprawdzenia);
         }
 
         

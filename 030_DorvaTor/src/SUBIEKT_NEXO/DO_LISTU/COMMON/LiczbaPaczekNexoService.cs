@@ -121,8 +121,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
             {
                 // Weight is divided by the divisor and rounded up, e.g. 25 / 10 = 2.5 gives 3
                 // parcels.
-                int zaokraglonePaczki = Zaokraglanie.WGoreDoCalkowitej(dokument.MasaCalkowita / this._ustawienia.DzielonaZWagiDzielnik);
-                return zaokraglonePaczki;
+                return Zaokraglanie.WGoreDoCalkowitej(dokument.MasaCalkowita / this._ustawienia.DzielonaZWagiDzielnik);
             }
 
             // Returns 0 when no source applies, including when weight splitting is enabled but the
