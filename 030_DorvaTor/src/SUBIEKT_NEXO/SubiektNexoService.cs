@@ -429,7 +429,7 @@ LEFT OUTER JOIN ModelDanychContainer.Waluty waluty WITH (NOLOCK) ON (dok.Dokumen
 
 				foreach (DataRow wiersz in wyniki.Rows)
 				{
-					var rekord = DataRowDoRekordDokumenłtu.Go(wiersz);
+					var rekord = DataRowDoRekordDokumentu.Go(wiersz);
 					rekord.AdresDoWysylki = AdresDoWysylkiSubiektNexoService.Wyznacz(rekord, ustawieniaAdresow.RegexKodowPocztowych);
 					rekord.LP = lp;
 					rekord.DataImportu = dataImportu;

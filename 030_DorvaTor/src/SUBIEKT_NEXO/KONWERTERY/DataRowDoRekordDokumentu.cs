@@ -11,7 +11,7 @@ namespace DorvaTor.SUBIEKT_NEXO.KONWERTERY
     /// exist in the row's table, or the DataRow indexer throws ArgumentException, so a column
     /// renamed in the query must be renamed here too.
     /// </summary>
-    internal class DataRowDoRekordDokumenłtu
+    internal class DataRowDoRekordDokumentu
     {
         /// <summary>
         /// Builds a new document and new nested party, address and delivery place objects on each
