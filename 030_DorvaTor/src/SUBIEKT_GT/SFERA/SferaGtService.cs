@@ -240,33 +240,33 @@ namespace DorvaTor.SUBIEKT_GT.SFERA
 			{
 				// Logs the connection settings with password lengths only, never the passwords
 				// themselves; a known COM error is then replaced by a described exception.
-				StringBuilder sb1 = new StringBuilder();
-				sb1.AppendLine( "Serwer: " + _baza.GetSerwer() ); // Nazwa serwera
-				sb1.AppendLine( string.Format( "Autentykacja Sfery: {0}", AutentykacjaEnum.gtaAutentykacjaMieszana ) );  // Tryb uwierzytelniania
-				sb1.AppendLine( string.Format( "Autentykacja Subiekta: {0}", _baza.GetAutoryzacjaWindows() ) );  // Tryb uwierzytelniania
-				sb1.AppendLine( "Użytkownik: " + _baza.GetUzytkownik() ); // Nazwa użytkownika
-				sb1.AppendLine( string.Format( "Hasło: {0} znaków", _baza.GetHaslo()?.Length ?? 0 ) );
-				sb1.AppendLine( "Baza danych: " + _baza.GetBazaDanych() ); // Nazwa bazy firmowej
-				sb1.AppendLine( "Użytkownik Subiekta: " + _uzytkownikSubiekta ); // Nazwa operatora
-				sb1.AppendLine( string.Format( "Hasło uży. subiekta: {0} znaków", _hasloUzytkownikaSubiekta?.Length ?? 0 ) );
+				StringBuilder opisPolaczenia = new StringBuilder();
+				opisPolaczenia.AppendLine( "Serwer: " + _baza.GetSerwer() ); // Nazwa serwera
+				opisPolaczenia.AppendLine( string.Format( "Autentykacja Sfery: {0}", AutentykacjaEnum.gtaAutentykacjaMieszana ) );  // Tryb uwierzytelniania
+				opisPolaczenia.AppendLine( string.Format( "Autentykacja Subiekta: {0}", _baza.GetAutoryzacjaWindows() ) );  // Tryb uwierzytelniania
+				opisPolaczenia.AppendLine( "Użytkownik: " + _baza.GetUzytkownik() ); // Nazwa użytkownika
+				opisPolaczenia.AppendLine( string.Format( "Hasło: {0} znaków", _baza.GetHaslo()?.Length ?? 0 ) );
+				opisPolaczenia.AppendLine( "Baza danych: " + _baza.GetBazaDanych() ); // Nazwa bazy firmowej
+				opisPolaczenia.AppendLine( "Użytkownik Subiekta: " + _uzytkownikSubiekta ); // Nazwa operatora
+				opisPolaczenia.AppendLine( string.Format( "Hasło uży. subiekta: {0} znaków", _hasloUzytkownikaSubiekta?.Length ?? 0 ) );
 
-				Loger.Instance.ZalogujBlad( sb1.ToString(), cex );
+				Loger.Instance.ZalogujBlad( opisPolaczenia.ToString(), cex );
 				SprawdzCzyZnanyBlad( cex );
 				throw;
 			}
 			catch ( Exception ex )
 			{
-				StringBuilder sb1 = new StringBuilder();
-				sb1.AppendLine( "Serwer: " + _baza.GetSerwer() ); // Nazwa serwera
-				sb1.AppendLine( string.Format( "Autentykacja Sfery: {0}", AutentykacjaEnum.gtaAutentykacjaMieszana ) );  // Tryb uwierzytelniania
-				sb1.AppendLine( string.Format( "Autentykacja Subiekta: {0}", _baza.GetAutoryzacjaWindows() ) );  // Tryb uwierzytelniania
-				sb1.AppendLine( "Użytkownik: " + _baza.GetUzytkownik() ); // Nazwa użytkownika
-				sb1.AppendLine( string.Format( "Hasło: {0} znaków", _baza.GetHaslo()?.Length ?? 0 ) );
-				sb1.AppendLine( "Baza danych: " + _baza.GetBazaDanych() ); // Nazwa bazy firmowej
-				sb1.AppendLine( "Użytkownik Subiekta: " + _uzytkownikSubiekta ); // Nazwa operatora
-				sb1.AppendLine( string.Format( "Hasło uży. subiekta: {0} znaków", _hasloUzytkownikaSubiekta?.Length ?? 0 ) );
+				StringBuilder opisPolaczenia = new StringBuilder();
+				opisPolaczenia.AppendLine( "Serwer: " + _baza.GetSerwer() ); // Nazwa serwera
+				opisPolaczenia.AppendLine( string.Format( "Autentykacja Sfery: {0}", AutentykacjaEnum.gtaAutentykacjaMieszana ) );  // Tryb uwierzytelniania
+				opisPolaczenia.AppendLine( string.Format( "Autentykacja Subiekta: {0}", _baza.GetAutoryzacjaWindows() ) );  // Tryb uwierzytelniania
+				opisPolaczenia.AppendLine( "Użytkownik: " + _baza.GetUzytkownik() ); // Nazwa użytkownika
+				opisPolaczenia.AppendLine( string.Format( "Hasło: {0} znaków", _baza.GetHaslo()?.Length ?? 0 ) );
+				opisPolaczenia.AppendLine( "Baza danych: " + _baza.GetBazaDanych() ); // Nazwa bazy firmowej
+				opisPolaczenia.AppendLine( "Użytkownik Subiekta: " + _uzytkownikSubiekta ); // Nazwa operatora
+				opisPolaczenia.AppendLine( string.Format( "Hasło uży. subiekta: {0} znaków", _hasloUzytkownikaSubiekta?.Length ?? 0 ) );
 
-				Loger.Instance.ZalogujBlad( sb1.ToString(), ex );
+				Loger.Instance.ZalogujBlad( opisPolaczenia.ToString(), ex );
 				throw;
 			}
 
