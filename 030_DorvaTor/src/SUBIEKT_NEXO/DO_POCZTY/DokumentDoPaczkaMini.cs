@@ -13,7 +13,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         {
             var paczkaMiniFinał = new PaczkaMiniType()
             {
-                Adres = KonwerteryPocztyłCommon.GetAdres(paczka),
+                Adres = KonwerteryPocztyCommon.GetAdres(paczka),
                 NumerNadawczy = string.Empty,
                 DeklarowanaWartosc = 100,
                 OplaconeUbezpieczenie = false,

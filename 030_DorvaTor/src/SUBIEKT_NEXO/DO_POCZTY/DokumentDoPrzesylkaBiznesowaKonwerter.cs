@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
 
             // The address comes from the document first; it is replaced only when a pickup point
             // is set and AdresOdbiorcyZAdresuGlownegoKontrahenta is on.
-            p.adres = KonwerteryPocztyłCommon.GetAdres(dokument); // pobieram adres istniejący na dokumencie
+            p.adres = KonwerteryPocztyCommon.GetAdres(dokument); // pobieram adres istniejący na dokumencie
 
             if (set.UstawiajGabaryt)
                 p.gabaryt = set.DomyslnyGabaryt;
@@ -102,7 +102,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
                 if (set.AdresOdbiorcyZAdresuGlownegoKontrahenta)
                 {
                     KontrahentSubiektNexo k = WyborAdresu.GlownyKontrahenta(dokument);
-                    p.adres = KonwerteryPocztyłCommon.GetAdres(k);
+                    p.adres = KonwerteryPocztyCommon.GetAdres(k);
                 }
             }
 

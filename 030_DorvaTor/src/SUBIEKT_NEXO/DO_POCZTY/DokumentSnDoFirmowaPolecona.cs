@@ -11,7 +11,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         {
             var finał = new PrzesylkaFirmowaPoleconaType();
 
-            finał.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            finał.adres = KonwerteryPocztyCommon.GetAdres(dokument);
 
             finał.masaSpecified = true;
 

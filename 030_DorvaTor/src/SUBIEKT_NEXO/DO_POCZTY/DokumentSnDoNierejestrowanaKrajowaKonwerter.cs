@@ -15,7 +15,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         public static PrzesylkaNierejestrowanaKrajowaType Go(DokumentSubiektNexo dokument, DokumentSnDoNierejestrowanaKrajowaUstawienia ustawienia, bool czyPriorytetowa)
         {
             var paczkaPocztowa = new PrzesylkaNierejestrowanaKrajowaType();
-            paczkaPocztowa.Adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            paczkaPocztowa.Adres = KonwerteryPocztyCommon.GetAdres(dokument);
             // A 32 character upper-case hex id with no dashes.
             paczkaPocztowa.guid = Guid.NewGuid().ToString().ToUpper().Replace("-", "");
             paczkaPocztowa.ilosc = 1;

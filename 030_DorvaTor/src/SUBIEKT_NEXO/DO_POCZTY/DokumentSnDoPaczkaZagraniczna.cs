@@ -17,7 +17,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         public static PaczkaZagranicznaType Konwertuj(DokumentSubiektNexo dokument, UstawieniaDokumentSnDoPaczkaZagraniczna ustawienia, MetodaEksportuEnum metoda)
         {
             var przesylka = new PaczkaZagranicznaType();
-            przesylka.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            przesylka.adres = KonwerteryPocztyCommon.GetAdres(dokument);
            
             // Any other export method leaves the category unset.
             if (metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio)

@@ -23,7 +23,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             przesylka.platnik = new PlatnikType { Item = UiszczaOplateType.NADAWCA };
             przesylka.powiadomienieNadawcy = ustawienia.DomyslnePowiadomienieNadawcy;
             przesylka.powiadomienieOdbiorcy = ustawienia.DomyslnePowiadomienieOdbiorcy;
-            przesylka.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            przesylka.adres = KonwerteryPocztyCommon.GetAdres(dokument);
 
             // The GSM number is copied first, so with both options on the mobile number ends up in
             // both fields.

@@ -14,7 +14,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         public static PrzesylkaPoleconaKrajowaType Go(DokumentSubiektNexo dokument, UstawieniaDokumentSnDoPolecona set, bool czyPriorytetowa)
         {
             PrzesylkaPoleconaKrajowaType pp = new PrzesylkaPoleconaKrajowaType();
-            pp.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            pp.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             pp.dlaOciemnialych = set.WstawiajDlaOciemnialych;
             pp.egzemplarzBiblioteczny = set.WstawiajEgzemplarzBiblioteczny;
             pp.gabaryt = set.DomyslnyGabaryt;

@@ -29,7 +29,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         )
         {
             UslugaKurierskaType usluga = new UslugaKurierskaType();
-            usluga.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            usluga.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             usluga.guid = Guid.NewGuid().ToString();
             usluga.doreczenie = new DoreczenieUslugaKurierskaType();
             usluga.doreczenie.doRakWlasnych = set.ZaznaczajDoreczenieDoRakWlasnych;
@@ -125,7 +125,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
                 if (set.AdresOdbiorcyZAdresuGlownegoKontrahenta)
                 {
                     KontrahentSubiektNexo kontrahent = WyborAdresu.GlownyKontrahenta(dokument);
-                    usluga.adres = KonwerteryPocztyłCommon.GetAdres(kontrahent);
+                    usluga.adres = KonwerteryPocztyCommon.GetAdres(kontrahent);
                 }
             }
             return usluga;

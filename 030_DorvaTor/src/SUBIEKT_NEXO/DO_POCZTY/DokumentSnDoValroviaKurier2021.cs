@@ -16,7 +16,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         internal static Valrovia2021KurierType Go(DokumentSubiektNexo dokument, DokumentSnDoValroviaKurier2021Ustawienia ustawienia, IPocztaWyszukiwaniePlacowek placowki, KontoPocztyPolskiej konto)
         {
             var przesylka = new Valrovia2021KurierType();
-            przesylka.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            przesylka.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             // Every conversion gets a new identifier, so converting the same document twice yields
             // two shipments.
             przesylka.guid = Guid.NewGuid().ToString();
@@ -47,14 +47,14 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
 
             // When a pickup point is set, the recipient address may be swapped for the main
             // contractor address, replacing the one taken from the document.
-            if (KonwerteryPocztyłCommon.CzyUstawiacPunkt(dokument, ustawienia.PunktOdbioru))
+            if (KonwerteryPocztyCommon.CzyUstawiacPunkt(dokument, ustawienia.PunktOdbioru))
             {
-                var placowka = KonwerteryPocztyłCommon.PobierzPlacowkeZDokumentu(dokument, ustawienia.PunktOdbioru, placowki);
+                var placowka = KonwerteryPocztyCommon.PobierzPlacowkeZDokumentu(dokument, ustawienia.PunktOdbioru, placowki);
                 przesylka.PunktOdbioru = new PunktOdbioruType(placowka);
                 if (ustawienia.PunktOdbioru.AdresOdbiorcyZAdresuGlownegoKontrahenta)
                 {
                     var kontrahent = SUBIEKT_NEXO.MODEL.WyborAdresu.GlownyKontrahenta(dokument);
-                    przesylka.adres = KonwerteryPocztyłCommon.GetAdres(kontrahent);
+                    przesylka.adres = KonwerteryPocztyCommon.GetAdres(kontrahent);
                 }
             }
 

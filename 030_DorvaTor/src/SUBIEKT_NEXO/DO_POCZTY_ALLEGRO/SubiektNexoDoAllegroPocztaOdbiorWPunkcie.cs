@@ -27,7 +27,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
         {
             var wynik = new PrzesylkaBiznesowaType();
 
-            wynik.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            wynik.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             wynik.relatedToAllegro = SubiektNexoDoAllegroPoczta.Konwertuj(dokument, setAllegro);
             if (set.UstawiajGabaryt)
                 wynik.gabaryt = set.DomyslnyGabaryt;
@@ -58,7 +58,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                 if (set.AdresOdbiorcyZAdresuGlownegoKontrahenta)
                 {
                     var kontrahent = WyborAdresu.GlownyKontrahenta(dokument);
-                    wynik.adres = KonwerteryPocztyłCommon.GetAdres(kontrahent);
+                    wynik.adres = KonwerteryPocztyCommon.GetAdres(kontrahent);
                 }
 
                 if (set.PunktOdbioruZAdresuDoWysylki)

@@ -20,7 +20,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
         {
             var paczka = new PrzesylkaFirmowaPoleconaType();
 
-            paczka.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            paczka.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             paczka.relatedToAllegro = SubiektNexoDoAllegroPoczta.Konwertuj(dokument, setAllegro);
             // Mass is marked as given first and cleared only when the settings say not to send it.
             // If no weight option is set, the flag stays true with the default mass.

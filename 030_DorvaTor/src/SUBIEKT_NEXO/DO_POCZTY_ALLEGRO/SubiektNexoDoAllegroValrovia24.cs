@@ -28,7 +28,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
         {
             var paczka = new UslugaKurierskaType();
 
-            paczka.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            paczka.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             paczka.relatedToAllegro = SubiektNexoDoAllegroPoczta.Konwertuj(dokument, ustAllegro);
             // Each shipment gets a new GUID, so two runs on the same document give different ids.
             paczka.guid = Guid.NewGuid().ToString();
@@ -83,7 +83,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                 if (set.AdresOdbiorcyZAdresuGlownegoKontrahenta)
                 {
                     var kontrahent = WyborAdresu.GlownyKontrahenta(dokument);
-                    paczka.adres = KonwerteryPocztyłCommon.GetAdres(kontrahent);
+                    paczka.adres = KonwerteryPocztyCommon.GetAdres(kontrahent);
                 }
             }
 

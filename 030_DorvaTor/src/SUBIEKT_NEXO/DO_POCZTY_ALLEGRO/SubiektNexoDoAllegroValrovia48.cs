@@ -27,7 +27,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
         {
             var paczka = new PrzesylkaBiznesowaType();
 
-            paczka.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            paczka.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             paczka.relatedToAllegro = SubiektNexoDoAllegroPoczta.Konwertuj(dokument, setAllegro);
 
             // With size setting off, the parcel's size is left as the type's default.
@@ -67,7 +67,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                 if (set.AdresOdbiorcyZAdresuGlownegoKontrahenta)
                 {
                     var kontrahent = WyborAdresu.GlownyKontrahenta(dokument);
-                    paczka.adres = KonwerteryPocztyłCommon.GetAdres(kontrahent);
+                    paczka.adres = KonwerteryPocztyCommon.GetAdres(kontrahent);
                 }
             }
 

@@ -14,7 +14,7 @@ using HistoriaBaza=DorvaTor.Model.HISTORIA;
 
 namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
 {
-    class KonwerteryPocztyłCommon
+    class KonwerteryPocztyCommon
     {
         /// <summary>
         /// Recipient address from the document's shipping address; the phone is cleaned and stored
