@@ -10,7 +10,7 @@ using DorvaTor.ModelSTD.UTILS;
 using DorvaTor.SUBIEKT_GT.INTERFEJSY;
 using DorvaTor.SUBIEKT_GT.MODEL;
 using DorvaTor.SUBIEKT_GT.ENUMS;
-using TEMP = DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
+using PACZKI = DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
 
 // ReSharper disable InconsistentNaming
 
@@ -18,7 +18,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
 {
     public static class SubiektGtDoFedEx
     {
-        public static RekordListuFedEx Go(DokumentSubiektGT dokument, SubiektGtDoFedExUstawienia set, KontoFedEx konto, IZwracajacyPozycjeDokumentuSubiektGt pozycje, TEMP.DefinicjePaczekSubiektGtUstawienia ustawieniaDefinicji, MapowanieRodzajuOpakowaniaService mapowanieService)
+        public static RekordListuFedEx Go(DokumentSubiektGT dokument, SubiektGtDoFedExUstawienia set, KontoFedEx konto, IZwracajacyPozycjeDokumentuSubiektGt pozycje, PACZKI.DefinicjePaczekSubiektGtUstawienia ustawieniaDefinicji, MapowanieRodzajuOpakowaniaService mapowanieService)
         {
             var rekord = new RekordListuFedEx();
 
@@ -145,10 +145,10 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
             return Laczenie.ZlaczStringi(list, "; ");
         }
 
-        private static List<RekordPaczkiFedEx> GetPaczkiZDefinicji(DokumentSubiektGT dokument, SubiektGtDoFedExUstawienia set, IZwracajacyPozycjeDokumentuSubiektGt pozycje, TEMP.DefinicjePaczekSubiektGtUstawienia ustawieniaDefinicji, MapowanieRodzajuOpakowaniaService mapowanieService)
+        private static List<RekordPaczkiFedEx> GetPaczkiZDefinicji(DokumentSubiektGT dokument, SubiektGtDoFedExUstawienia set, IZwracajacyPozycjeDokumentuSubiektGt pozycje, PACZKI.DefinicjePaczekSubiektGtUstawienia ustawieniaDefinicji, MapowanieRodzajuOpakowaniaService mapowanieService)
         {
             var list = new List<RekordPaczkiFedEx>();
-            var definicjePaczek = new TEMP.DefinicjePaczekSubiektGtService(ustawieniaDefinicji);
+            var definicjePaczek = new PACZKI.DefinicjePaczekSubiektGtService(ustawieniaDefinicji);
             var podpaczki = definicjePaczek.GetPodpaczki(dokument, pozycje);
 
             foreach (var podpaczka in podpaczki)
