@@ -129,8 +129,8 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     var subiektGtDoDpdPickUpUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoDpdPickUpUstawienia>(SubiektGtDoDpdPickUpUstawienia.NAZWA_PLIKU);
                     // The DPD PickUp view model gets both the storage and the settings object
                     // already loaded. Saving is left to the view model.
-                    var subiektGtDoSUUSUstawieniaViewModel = new SubiektGtDoDpdPickUpUstawieniaViewModel(_bazaUstawienPlikowych, _subiekt, _windowService, _messageService, subiektGtDoDpdPickUpUstawienia);
-                    _windowService.ShowWindow(subiektGtDoSUUSUstawieniaViewModel, "Subiekt GT -> DPD PickUp");
+                    var subiektGtDoDpdPickUpUstawieniaViewModel = new SubiektGtDoDpdPickUpUstawieniaViewModel(_bazaUstawienPlikowych, _subiekt, _windowService, _messageService, subiektGtDoDpdPickUpUstawienia);
+                    _windowService.ShowWindow(subiektGtDoDpdPickUpUstawieniaViewModel, "Subiekt GT -> DPD PickUp");
                     break;
                 }
                 case MetodaEksportuEnum.Dsv: {
@@ -179,13 +179,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     var subiektGtDoPwrUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoPwrUstawienia>(SubiektGtDoPwrUstawienia.NAZWA_PLIKU);
                     // PWR and PWR_ALLEGRO share one view and view model type. Only the settings
                     // type, and with it the file, tells them apart.
-                    var subiektGtDopWRView = new SubiektGtDoPwrView(new SubiektGtDoPwrUstawieniaViewModel(_subiekt, subiektGtDoPwrUstawienia, _bazaUstawienPlikowych));
-                    subiektGtDopWRView.ShowDialog();
+                    var subiektGtDoPwrView = new SubiektGtDoPwrView(new SubiektGtDoPwrUstawieniaViewModel(_subiekt, subiektGtDoPwrUstawienia, _bazaUstawienPlikowych));
+                    subiektGtDoPwrView.ShowDialog();
                     break;
                 case MetodaEksportuEnum.PaczkaWRuchAllegro:
                     var subiektGtDoAllegroPwrUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroPwrUstawienia>(SubiektGtDoAllegroPwrUstawienia.NAZWA_PLIKU);
-                    var subiektGtDopWRAllegroView = new SubiektGtDoPwrView(new SubiektGtDoPwrUstawieniaViewModel(_subiekt, subiektGtDoAllegroPwrUstawienia, _bazaUstawienPlikowych));
-                    subiektGtDopWRAllegroView.ShowDialog();
+                    var subiektGtDoAllegroPwrView = new SubiektGtDoPwrView(new SubiektGtDoPwrUstawieniaViewModel(_subiekt, subiektGtDoAllegroPwrUstawienia, _bazaUstawienPlikowych));
+                    subiektGtDoAllegroPwrView.ShowDialog();
                     break;
                 // INPOST and INPOSTKURIER open the same dialog, so the two methods edit one common
                 // set of settings.
@@ -203,8 +203,8 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                 case MetodaEksportuEnum.UpsAccessPoint: {
                     // The UPS method opens the Access Point settings view model, which gets only
                     // the storage object.
-                    var subiektGtDoUpsUstawieniaViewModel = new SubiektGtDoUpsAccessPointUstawieniaViewModel(_bazaUstawienPlikowych);
-                    _windowService.ShowWindow(subiektGtDoUpsUstawieniaViewModel, "Subiekt GT -> UPS AP");
+                    var subiektGtDoUpsAccessPointUstawieniaViewModel = new SubiektGtDoUpsAccessPointUstawieniaViewModel(_bazaUstawienPlikowych);
+                    _windowService.ShowWindow(subiektGtDoUpsAccessPointUstawieniaViewModel, "Subiekt GT -> UPS AP");
                     break;
                 }
                 case MetodaEksportuEnum.JasFbg: {
@@ -220,10 +220,10 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // tmpEnum is also passed to the view model.
                     var slownikOpakowan = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania);
                     var wczytaneOpakowania = new SlownikOpakowanSchenker(slownikOpakowan).GetDlaMetody(tmpEnum);
-                    var subiektGtDoFbgUstawieniaViewModel = new SubiektGtDoSchenkerUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, wczytaneOpakowania, tmpEnum);
+                    var subiektGtDoSchenkerUstawieniaViewModel = new SubiektGtDoSchenkerUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, wczytaneOpakowania, tmpEnum);
                     // The window title comes from the method model, so both pallet methods get
                     // their own title.
-                    _windowService.ShowWindow(subiektGtDoFbgUstawieniaViewModel, metodaEksportuModel.Nazwa);
+                    _windowService.ShowWindow(subiektGtDoSchenkerUstawieniaViewModel, metodaEksportuModel.Nazwa);
                     break;
                 }
                 case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
@@ -268,9 +268,9 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoWzaAllegroOneKurierXpressViewModel, "SGT - Allegro One KURIER");
                     break;
                 case MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie: {
-                    var subiektGtDoWzaViewModel = _bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia>(SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia.NAZWA_PLIKU);
-                    var subiektGtDoWzaViewModel2 = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoWzaViewModel);
-                    _windowService.ShowWindow(subiektGtDoWzaViewModel2, "SGT - Allegro odbiór w punkcie DPD");
+                    var subiektGtDoAllegroOdbiorWPunkcieDpdUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia>(SubiektGtDoAllegroOdbiorWPunkcieDpdUstawienia.NAZWA_PLIKU);
+                    var subiektGtDoWzaViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoAllegroOdbiorWPunkcieDpdUstawienia);
+                    _windowService.ShowWindow(subiektGtDoWzaViewModel, "SGT - Allegro odbiór w punkcie DPD");
                     break;
                 }
                 case MetodaEksportuEnum.WzaPaxyCzechy:
@@ -299,10 +299,10 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // Same pattern as the branch above, but with SubiektGtDoWzaUstawienia. The
                     // name is looked up twice and has to be the same both times, because it is
                     // used for the read and also stored for the later save.
-                    var subiektGtDoWzaUstawienia2 = _bazaUstawienPlikowych.ZPliku<SubiektGtDoWzaUstawienia>(NazwyUstawienWza.GetNazwa(tmpEnum));
-                    subiektGtDoWzaUstawienia2.NazwaPliku = NazwyUstawienWza.GetNazwa(tmpEnum);
-                    var subiektGtDoWzaUstawienia2ViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoWzaUstawienia2);
-                    _windowService.ShowWindow(subiektGtDoWzaUstawienia2ViewModel, "SGT - " + metodaEksportuModel.Nazwa);
+                    var subiektGtDoWzaAllegroUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoWzaUstawienia>(NazwyUstawienWza.GetNazwa(tmpEnum));
+                    subiektGtDoWzaAllegroUstawienia.NazwaPliku = NazwyUstawienWza.GetNazwa(tmpEnum);
+                    var subiektGtDoWzaAllegroViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtDoWzaAllegroUstawienia);
+                    _windowService.ShowWindow(subiektGtDoWzaAllegroViewModel, "SGT - " + metodaEksportuModel.Nazwa);
                     break;
                 case MetodaEksportuEnum.Suus: {
                     var subiektGtDoSuusUstawieniaViewModel = new SubiektGtDoSuusUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych);
@@ -324,13 +324,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // cast to IBazaUstawien, so the object assigned to _historia has to implement
                     // that interface, or the cast throws InvalidCastException.
                     var data = SposobyDostawyCzechLogisticFactory.Get((IBazaUstawien)_historia);
-                    var subiektGtDoWzaUstawieniaViewModel = new SubiektGtDoCzechLogisticWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, data.SposobyDostawy);
-                    _windowService.ShowWindow(subiektGtDoWzaUstawieniaViewModel, "SGT - " + metodaEksportuModel.Nazwa);
+                    var subiektGtDoCzechLogisticWyborUslugiUstawieniaViewModel = new SubiektGtDoCzechLogisticWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, data.SposobyDostawy);
+                    _windowService.ShowWindow(subiektGtDoCzechLogisticWyborUslugiUstawieniaViewModel, "SGT - " + metodaEksportuModel.Nazwa);
                     break;
                 }
                 case MetodaEksportuEnum.CzechLogisticEMag: {
-                    var subiektGtDoWzaUstawieniaViewModel2 = new SubiektGtDoCzechLogisticEMagUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych);
-                    _windowService.ShowWindow(subiektGtDoWzaUstawieniaViewModel2, "SGT - " + metodaEksportuModel.Nazwa);
+                    var subiektGtDoCzechLogisticEMagUstawieniaViewModel = new SubiektGtDoCzechLogisticEMagUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych);
+                    _windowService.ShowWindow(subiektGtDoCzechLogisticEMagUstawieniaViewModel, "SGT - " + metodaEksportuModel.Nazwa);
                     break;
                 }
                 case MetodaEksportuEnum.Polkurier: {
@@ -338,8 +338,8 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // Only unique carrier code and name pairs from the current profile's Polkurier
                     // accounts are offered, so a carrier used by several accounts shows up once.
                     var dostepneUslugi = d.GetUnikalneKodNazwaPrzewoznikow();
-                    var subiektGtDoPolkurierUstawieniaViewModel2 = new SubiektGtDoPolkurierWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, dostepneUslugi);
-                    _windowService.ShowWindow(subiektGtDoPolkurierUstawieniaViewModel2, "SGT - " + metodaEksportuModel.Nazwa);
+                    var subiektGtDoPolkurierWyborUslugiUstawieniaViewModel = new SubiektGtDoPolkurierWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, dostepneUslugi);
+                    _windowService.ShowWindow(subiektGtDoPolkurierWyborUslugiUstawieniaViewModel, "SGT - " + metodaEksportuModel.Nazwa);
                     break;
                 }
 				case MetodaEksportuEnum.PocztaValroviaKurier2021:
