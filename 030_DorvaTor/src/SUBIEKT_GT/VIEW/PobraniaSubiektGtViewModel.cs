@@ -278,12 +278,12 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
             // Only positive identifiers are collected. The same receivable may carry both a trade
             // and a source document, and both are used to find shipments.
-            var id1 = wyniki.Where(x => x.IdDokumentuHandlowego > 0).Select(x => x.IdDokumentuHandlowego.ToString()).ToList();
-            var id2 = wyniki.Where(x => x.IdDokumentuZrodlowego > 0).Select(x => x.IdDokumentuZrodlowego.ToString()).ToList();
+            var idHandlowych = wyniki.Where(x => x.IdDokumentuHandlowego > 0).Select(x => x.IdDokumentuHandlowego.ToString()).ToList();
+            var idZrodlowych = wyniki.Where(x => x.IdDokumentuZrodlowego > 0).Select(x => x.IdDokumentuZrodlowego.ToString()).ToList();
 
             // Nie powinno tu być duplikatów. ale dla pewności
-            listyID.AddRange(id1);
-            listyID.AddRange(id2);
+            listyID.AddRange(idHandlowych);
+            listyID.AddRange(idZrodlowych);
             listyID = listyID.Distinct().ToList();
 
             var listy = _historia.GetDaneRozliczenia(idBazy, listyID);
