@@ -66,13 +66,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
             // method needs its own case here before its settings can be edited.
             switch (tmpEnum) {
                 case MetodaEksportuEnum.PocztaPrzesylkaBiznesowa: {
-                    var bloader = new SubiektGtDoKurieska48UstawieniaView(new SubiektGtDoKurieska48UstawieniaViewModel(_subiekt, _windowService, _messageService));
-                    bloader.ShowDialog();
+                    var view = new SubiektGtDoKurieska48UstawieniaView(new SubiektGtDoKurieska48UstawieniaViewModel(_subiekt, _windowService, _messageService));
+                    view.ShowDialog();
                     break;
                 }
                 case MetodaEksportuEnum.PocztaValrovia: {
-                    var bloader = new SubiektGtDoUslugaKurierskaView(new SubiektGtDoUslugaKurierskaViewModel(_subiekt, _windowService, _messageService));
-                    bloader.ShowDialog();
+                    var view = new SubiektGtDoUslugaKurierskaView(new SubiektGtDoUslugaKurierskaViewModel(_subiekt, _windowService, _messageService));
+                    view.ShowDialog();
                     break;
                 }
                 case MetodaEksportuEnum.PocztaZagranicznaPolecona:
@@ -84,13 +84,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoZagranicznaPoleconaUstawieniaViewModel, "SGT - Zagraniczna polecona");
                     break;
                 case MetodaEksportuEnum.PocztaGlobalExpres: {
-                    var bloader = new SubiektGtDoGlobalExpresUstawieniaView();
-                    bloader.ShowDialog();
+                    var view = new SubiektGtDoGlobalExpresUstawieniaView();
+                    view.ShowDialog();
                     break;
                 }
                 case MetodaEksportuEnum.DeltaKurier: {
-                    var bloader = new SubiektGtDoDeltaUstawieniaView();
-                    bloader.ShowDialog();
+                    var view = new SubiektGtDoDeltaUstawieniaView();
+                    view.ShowDialog();
                     break;
                 }
                 case MetodaEksportuEnum.DhlParcelShop:
@@ -164,8 +164,8 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // Same query as in the GEIS_CARGO branch. Keep both branches in step.
                     var wartosciSlounikowe = ((HistoriaPp)_historia).WartosciSlownikowe
                         .Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 119 && x.Audyt.CzyAktywny).Select(x => ((WartoscSlownikaNazwa)x).Nazwa).ToList();
-                    var bloader = new SubiektGtDoGeisUstawieniaView(new SubiektGtDoGeisUstawieniaViewModel(wartosciSlounikowe));
-                    bloader.ShowDialog();
+                    var view = new SubiektGtDoGeisUstawieniaView(new SubiektGtDoGeisUstawieniaViewModel(wartosciSlounikowe));
+                    view.ShowDialog();
                     break;
                 }
                 case MetodaEksportuEnum.GlsDe: {
@@ -191,13 +191,13 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                 // set of settings.
                 case MetodaEksportuEnum.InPostShipXKurier:
                 case MetodaEksportuEnum.InPostKurier: {
-                    var bloader = new SubiektGtDoInPostKurierUstawieniaView(new SubiektGtDoInPostKurierUstawieniaViewModel(_bazaUstawienPlikowych, _subiekt, _messageService, _windowService));
-                    bloader.ShowDialog();
+                    var view = new SubiektGtDoInPostKurierUstawieniaView(new SubiektGtDoInPostKurierUstawieniaViewModel(_bazaUstawienPlikowych, _subiekt, _messageService, _windowService));
+                    view.ShowDialog();
                     break;
                 }
                 case MetodaEksportuEnum.InPostAllegroPaczkomaty: {
-                    var bloader = new SubiektGtDoAllegroInPostUstawieniaView(new SubiektGtDoAllegroInPostUstawieniaViewModel(_subiekt, _windowService, _messageService));
-                    bloader.ShowDialog();
+                    var view = new SubiektGtDoAllegroInPostUstawieniaView(new SubiektGtDoAllegroInPostUstawieniaViewModel(_subiekt, _windowService, _messageService));
+                    view.ShowDialog();
                     break;
                 }
                 case MetodaEksportuEnum.UpsAccessPoint: {
@@ -228,8 +228,8 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                 }
                 case MetodaEksportuEnum.SwiatPrzesylekNonRouting:
                 case MetodaEksportuEnum.SwiatPrzesylekPreRouting: {
-                    var bloader = new SubiektGtDoSwiatPrzesylekUstawieniaView();
-                    bloader.ShowDialog();
+                    var view = new SubiektGtDoSwiatPrzesylekUstawieniaView();
+                    view.ShowDialog();
                     break;
                 }
                 case MetodaEksportuEnum.WzaAllegroPunkty:
@@ -241,8 +241,8 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     _windowService.ShowWindow(subiektGtDoWzaPunktyViewModel, "SGT - Allegro One");
                     break;
                 case MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie: {
-                    var subiektGtWzaDpdUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia>(SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia.NAZWA_PLIKU);
-                    var subiektGtDoWzaViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtWzaDpdUstawienia);
+                    var subiektGtWzaUpsUstawienia = _bazaUstawienPlikowych.ZPliku<SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia>(SubiektGtDoAllegroOdbiorWPunkcieUpsUstawienia.NAZWA_PLIKU);
+                    var subiektGtDoWzaViewModel = new SubiektGtDoWzaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, subiektGtWzaUpsUstawienia);
                     _windowService.ShowWindow(subiektGtDoWzaViewModel, "SGT - Allegro odbiór w punkcie UPS");
                     break;
                 }

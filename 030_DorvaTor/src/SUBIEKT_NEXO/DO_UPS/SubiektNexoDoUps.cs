@@ -21,26 +21,26 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_UPS
     {
         public static ListUps Konwertuj(DokumentSubiektNexo dokument, SubiektNexoDoUpsUstawienia ustawienia, KontoUps adresNadawcy)
         {
-            ListUps listDhl = new ListUps();
+            ListUps listUps = new ListUps();
             // Keeps the source document data and import date on the shipment together with the
             // sender account.
-            listDhl.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), adresNadawcy);
-            listDhl.MetodaEksportu = MetodaEksportuEnum.Ups;
-            listDhl.WylaczWalidacjeAdresu = ustawienia.WylaczajWalidacjeAdresu;
-            listDhl.KodUslugi = ustawienia.DomyslnyKodUslugi;
-            listDhl.Nadawca = adresNadawcy.DaneNadawcy;
-            listDhl.Odbiorca = GetOdbiorca(dokument, ustawienia);
-            listDhl.Podpaczki = GetPaczki(dokument, ustawienia);
+            listUps.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), adresNadawcy);
+            listUps.MetodaEksportu = MetodaEksportuEnum.Ups;
+            listUps.WylaczWalidacjeAdresu = ustawienia.WylaczajWalidacjeAdresu;
+            listUps.KodUslugi = ustawienia.DomyslnyKodUslugi;
+            listUps.Nadawca = adresNadawcy.DaneNadawcy;
+            listUps.Odbiorca = GetOdbiorca(dokument, ustawienia);
+            listUps.Podpaczki = GetPaczki(dokument, ustawienia);
 
             // References and the content description come from OpisNexoService using the setting
             // chosen for each field.
-            listDhl.Referencja1 = OpisNexoService.Get(dokument, ustawienia.Referencja1);
-            listDhl.Referencja2 = OpisNexoService.Get(dokument, ustawienia.Referencja2);
-            listDhl.Opis = OpisNexoService.Get(dokument, ustawienia.OpisZawartosci);
+            listUps.Referencja1 = OpisNexoService.Get(dokument, ustawienia.Referencja1);
+            listUps.Referencja2 = OpisNexoService.Get(dokument, ustawienia.Referencja2);
+            listUps.Opis = OpisNexoService.Get(dokument, ustawienia.OpisZawartosci);
 
-            listDhl.Uslugi = GetUslugi(dokument, ustawienia);
+            listUps.Uslugi = GetUslugi(dokument, ustawienia);
 
-            return listDhl;
+            return listUps;
         }
 
         private static string GetRef1(DokumentSubiektNexo dokument, SubiektNexoDoUpsUstawienia ustawienia)
