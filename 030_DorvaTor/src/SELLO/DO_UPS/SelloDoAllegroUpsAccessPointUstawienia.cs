@@ -715,8 +715,8 @@ namespace DorvaTor.SELLO.DO_UPS
                     prev = handler;
                     // Combining with a null list yields just the new handler, so the first
                     // subscription needs no special case.
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Combine(prev, value);
-                    handler = Interlocked.CompareExchange(ref propertyChangedEvent, value2, prev);
+                    PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Combine(prev, value);
+                    handler = Interlocked.CompareExchange(ref propertyChangedEvent, newValue, prev);
                 }
                 while (handler != prev);
             }
@@ -730,8 +730,8 @@ namespace DorvaTor.SELLO.DO_UPS
                     // Removing a handler that was never added returns the same list, so the
                     // exchange succeeds at once. Removing the last handler yields null, which
                     // OnPropertyChanged treats as having no listeners.
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Remove(prev, value);
-                    handler = Interlocked.CompareExchange(ref propertyChangedEvent, value2, prev);
+                    PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Remove(prev, value);
+                    handler = Interlocked.CompareExchange(ref propertyChangedEvent, newValue, prev);
                 }
                 while (handler != prev);
             }

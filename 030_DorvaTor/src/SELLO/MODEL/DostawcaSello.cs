@@ -48,30 +48,30 @@ namespace DorvaTor.SELLO.MODEL
         {
             add
             {
-                PropertyChangedEventHandler propertyChanged2 = propertyChanged;
-                PropertyChangedEventHandler propertyChangedEventHandler;
+                PropertyChangedEventHandler handler = propertyChanged;
+                PropertyChangedEventHandler assumed;
                 // Lock-free subscribe. If another thread replaced the delegate between the read
                 // and the compare-exchange, the combine is redone on the newer delegate, so no
                 // handler is lost.
                 do
                 {
-                    propertyChangedEventHandler = propertyChanged2;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Combine(propertyChangedEventHandler, value);
-                    propertyChanged2 = System.Threading.Interlocked.CompareExchange(ref propertyChanged, value2, propertyChangedEventHandler);
+                    assumed = handler;
+                    PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Combine(assumed, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref propertyChanged, newValue, assumed);
                 }
-                while (propertyChanged2 != propertyChangedEventHandler);
+                while (handler != assumed);
             }
             remove
             {
-                PropertyChangedEventHandler propertyChanged2 = propertyChanged;
-                PropertyChangedEventHandler propertyChangedEventHandler;
+                PropertyChangedEventHandler handler = propertyChanged;
+                PropertyChangedEventHandler assumed;
                 do
                 {
-                    propertyChangedEventHandler = propertyChanged2;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Remove(propertyChangedEventHandler, value);
-                    propertyChanged2 = System.Threading.Interlocked.CompareExchange(ref propertyChanged, value2, propertyChangedEventHandler);
+                    assumed = handler;
+                    PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Remove(assumed, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref propertyChanged, newValue, assumed);
                 }
-                while (propertyChanged2 != propertyChangedEventHandler);
+                while (handler != assumed);
             }
         }
         protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)

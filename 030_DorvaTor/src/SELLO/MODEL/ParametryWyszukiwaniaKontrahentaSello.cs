@@ -103,31 +103,31 @@ namespace DorvaTor.SELLO.MODEL
         {
             add
             {
-                PropertyChangedEventHandler propertyChanged2 = propertyChanged;
-                PropertyChangedEventHandler propertyChangedEventHandler;
+                PropertyChangedEventHandler handler = propertyChanged;
+                PropertyChangedEventHandler assumed;
                 // Compare-exchange loop. If another thread swapped the handler list meanwhile, the
                 // combine is repeated on the newer list until the exchange succeeds.
                 do
                 {
-                    propertyChangedEventHandler = propertyChanged2;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Combine(propertyChangedEventHandler, value);
-                    propertyChanged2 = System.Threading.Interlocked.CompareExchange(ref propertyChanged, value2, propertyChangedEventHandler);
+                    assumed = handler;
+                    PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Combine(assumed, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref propertyChanged, newValue, assumed);
                 }
-                while (propertyChanged2 != propertyChangedEventHandler);
+                while (handler != assumed);
             }
             remove
             {
-                PropertyChangedEventHandler propertyChanged2 = propertyChanged;
-                PropertyChangedEventHandler propertyChangedEventHandler;
+                PropertyChangedEventHandler handler = propertyChanged;
+                PropertyChangedEventHandler assumed;
                 // Same retry as subscribe. Removing a handler that was never added leaves the list
                 // unchanged.
                 do
                 {
-                    propertyChangedEventHandler = propertyChanged2;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Remove(propertyChangedEventHandler, value);
-                    propertyChanged2 = System.Threading.Interlocked.CompareExchange(ref propertyChanged, value2, propertyChangedEventHandler);
+                    assumed = handler;
+                    PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Remove(assumed, value);
+                    handler = System.Threading.Interlocked.CompareExchange(ref propertyChanged, newValue, assumed);
                 }
-                while (propertyChanged2 != propertyChangedEventHandler);
+                while (handler != assumed);
             }
         }
         protected void OnPropertyChanged(PropertyChangedEventArgs eventArgs)
