@@ -435,9 +435,9 @@ namespace DorvaTor
 
                         this.StcNowosci.Children.Add(wiadok);
                     }
-                    catch (Exception e1)
+                    catch (Exception ex)
                     {
-                        ModelSTD.LOGER.Loger.Instance.ZalogujBlad(e1);
+                        ModelSTD.LOGER.Loger.Instance.ZalogujBlad(ex);
                         this.StcNowosci.Children.Add(GetKomunikatNiedostepnosciWebView());
                     }
 

@@ -392,21 +392,21 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 
 	public void SkonfigurujMetodyEksortu()
 	{
-		List<RekordZrolaDoWyboru> list = DostepneZrodla.Where((RekordZrolaDoWyboru x) => x.Zaznaczone).ToList();
-		List<MetodaEksportu> list2 = DostepneMetodyEksportu.Where((MetodaEksportuDoWyboru x) => x.Zaznaczone).Select((MetodaEksportuDoWyboru x) => x.Metoda).ToList();
-		if (list.Any())
+		List<RekordZrolaDoWyboru> wybraneZrodla = DostepneZrodla.Where((RekordZrolaDoWyboru x) => x.Zaznaczone).ToList();
+		List<MetodaEksportu> wybraneMetody = DostepneMetodyEksportu.Where((MetodaEksportuDoWyboru x) => x.Zaznaczone).Select((MetodaEksportuDoWyboru x) => x.Metoda).ToList();
+		if (wybraneZrodla.Any())
 		{
-			foreach (RekordZrolaDoWyboru item in list)
+			foreach (RekordZrolaDoWyboru item in wybraneZrodla)
 			{
-				List<BrakujacaKombinacjaMetodyEksportu> list3 = SkonfigurujZrodlo(item.RodzajZrodla, list2);
-				if (list3.Any())
+				List<BrakujacaKombinacjaMetodyEksportu> brakiZrodla = SkonfigurujZrodlo(item.RodzajZrodla, wybraneMetody);
+				if (brakiZrodla.Any())
 				{
-					BrakujaceKombinacje.AddRange(list3);
+					BrakujaceKombinacje.AddRange(brakiZrodla);
 				}
 			}
 		}
-		WlaczZakladkiZrodel(list.Select((RekordZrolaDoWyboru x) => x.RodzajZrodla).ToList());
-		WlaczZakladkiKurierow(list2.Select((MetodaEksportu x) => x.Metoda).ToList());
+		WlaczZakladkiZrodel(wybraneZrodla.Select((RekordZrolaDoWyboru x) => x.RodzajZrodla).ToList());
+		WlaczZakladkiKurierow(wybraneMetody.Select((MetodaEksportu x) => x.Metoda).ToList());
 		WlaczZakladkiWlasne();
 		// Missing combinations are added to BrakujaceKombinacje and never removed here.
 		CzySaBrakujaceKombinacje = BrakujaceKombinacje.Any();
@@ -418,10 +418,10 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 		}
 		// The checklist reads the tab flags from AdminPrefs, so it has to be built after
 		// WlaczZakladkiZrodel, WlaczZakladkiKurierow and WlaczZakladkiWlasne have set them.
-		List<InformacjaOKolejnychKrokach> list4 = PrzygotujInforamcjaONastepnychKrokach();
-		if (list4.Any())
+		List<InformacjaOKolejnychKrokach> kolejneKroki = PrzygotujInforamcjaONastepnychKrokach();
+		if (kolejneKroki.Any())
 		{
-			UruchomListeKontrolna(list4);
+			UruchomListeKontrolna(kolejneKroki);
 		}
 		CzyZakonczonoKonfiguracje = true;
 	}
@@ -452,9 +452,9 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 	private string KonwertujBraskujaceKombinacjeNaTekst(ObservableCollection<BrakujacaKombinacjaMetodyEksportu> braki)
 	{
 		StringBuilder stringBuilder = new StringBuilder();
-		foreach (BrakujacaKombinacjaMetodyEksportu braki2 in braki)
+		foreach (BrakujacaKombinacjaMetodyEksportu brak in braki)
 		{
-			stringBuilder.AppendLine($"{braki2.Modul} -> {braki2.Metoda.NazwaPelna} ({braki2.Metoda.Metoda})");
+			stringBuilder.AppendLine($"{brak.Modul} -> {brak.Metoda.NazwaPelna} ({brak.Metoda.Metoda})");
 		}
 		return stringBuilder.ToString();
 	}
@@ -470,18 +470,18 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 		// The file is read fresh on every call and written back at the end. Each source processed
 		// in SkonfigurujMetodyEksortu therefore starts from what the previous source saved.
 		KonfiguracjaMetod konfiguracjaMetod = _bazaUstawienPlikowych.ZPliku<KonfiguracjaMetod>(KonfiguracjaMetod.NAZWA_PLIKU);
-		List<Zrodlo> list = new List<Zrodlo>
+		List<Zrodlo> zrodlaMagazynowe = new List<Zrodlo>
 		{
 			Zrodlo.Magazyn,
 			Zrodlo.NexoMagazyn
 		};
-		List<RekordKonfiguracjiMetody> list2 = new List<RekordKonfiguracjiMetody>();
-		List<BrakujacaKombinacjaMetodyEksportu> list3 = new List<BrakujacaKombinacjaMetodyEksportu>();
+		List<RekordKonfiguracjiMetody> konfiguracje = new List<RekordKonfiguracjiMetody>();
+		List<BrakujacaKombinacjaMetodyEksportu> braki = new List<BrakujacaKombinacjaMetodyEksportu>();
 		foreach (MetodaEksportu wybranaMetoda in wybraneMetody)
 		{
 			if (wybranaMetoda.DostepneDla.Contains(zrodloDoKonfiguracji))
 			{
-				list2.Add(new RekordKonfiguracjiMetody
+				konfiguracje.Add(new RekordKonfiguracjiMetody
 				{
 					Metoda = wybranaMetoda.Metoda,
 					Modul = zrodloDoKonfiguracji,
@@ -491,15 +491,15 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 					WlaczonaWMenuKontekstowymEdycja = true
 				});
 			}
-			else if (!list.Contains(zrodloDoKonfiguracji))
+			else if (!zrodlaMagazynowe.Contains(zrodloDoKonfiguracji))
 			{
-				list3.Add(new BrakujacaKombinacjaMetodyEksportu(zrodloDoKonfiguracji, wybranaMetoda));
+				braki.Add(new BrakujacaKombinacjaMetodyEksportu(zrodloDoKonfiguracji, wybranaMetoda));
 			}
 		}
 		// Runs even when no chosen method fits this source, and then passes an empty list.
-		konfiguracjaMetod.SetKonfiguracjeDlaModulu(list2);
+		konfiguracjaMetod.SetKonfiguracjeDlaModulu(konfiguracje);
 		_bazaUstawienPlikowych.DoPliku(konfiguracjaMetod);
-		return list3;
+		return braki;
 	}
 
 	private static void WlaczZakladkiZrodel(List<Zrodlo> wybraneZrodla)
@@ -825,21 +825,21 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 		if (BrakujaceKombinacje.Any())
 		{
 			// %0d%0A is a percent-encoded CR LF, which the mailto body needs for line breaks.
-			string text = "%0d%0A";
-			string text2 = "Witam" + text;
-			text2 = text2 + "Potrzebuję następujących sposobów przygotowania listów:" + text + text;
-			string text3 = string.Empty;
+			string nowaLinia = "%0d%0A";
+			string tresc = "Witam" + nowaLinia;
+			tresc = tresc + "Potrzebuję następujących sposobów przygotowania listów:" + nowaLinia + nowaLinia;
+			string brakiWgZrodel = string.Empty;
 			// Groups the missing pairs by source, one heading per source, listing each method name
 			// once under it.
 			foreach (Zrodlo item in (from x in BrakujaceKombinacje.Select((BrakujacaKombinacjaMetodyEksportu x) => x.Modul).Distinct()
 				select x).ToList())
 			{
-				string text4 = Laczenie.ZlaczStringi((from x in BrakujaceKombinacje.Where((BrakujacaKombinacjaMetodyEksportu x) => x.Modul == item).Select((BrakujacaKombinacjaMetodyEksportu x) => x.Metoda.Nazwa).Distinct()
-					select "- " + x).ToList(), text);
-				text3 = text3 + ((Enum)item).GetOpisAlboWartosc() + ": " + text + " " + text4 + text + text;
+				string metody = Laczenie.ZlaczStringi((from x in BrakujaceKombinacje.Where((BrakujacaKombinacjaMetodyEksportu x) => x.Modul == item).Select((BrakujacaKombinacjaMetodyEksportu x) => x.Metoda.Nazwa).Distinct()
+					select "- " + x).ToList(), nowaLinia);
+				brakiWgZrodel = brakiWgZrodel + ((Enum)item).GetOpisAlboWartosc() + ": " + nowaLinia + " " + metody + nowaLinia + nowaLinia;
 			}
-			text2 += text3;
-			Process.Start("mailto:office@vendor.example?subject=Prośba o implementację&body=" + text2);
+			tresc += brakiWgZrodel;
+			Process.Start("mailto:office@vendor.example?subject=Prośba o implementację&body=" + tresc);
 		}
 	}
 

@@ -101,11 +101,11 @@ namespace DorvaTor.SELLO.MODEL
             }
             else if (adres.NazwiskoImie.Contains("aczkomat "))
             {
-                var punkt2 = "(?<=aczkomat ).*?(?=\\r|\\n|\\r\\n|$| |\\()";
-                var punktMatch2 = Regex.Match(adres.NazwiskoImie, punkt2);
-                if (punktMatch2.Success)
+                var regexPaczkomatu = "(?<=aczkomat ).*?(?=\\r|\\n|\\r\\n|$| |\\()";
+                var paczkomatMatch = Regex.Match(adres.NazwiskoImie, regexPaczkomatu);
+                if (paczkomatMatch.Success)
                 {
-                    symulowanyAdresPunktu.Id = punktMatch2.Value;
+                    symulowanyAdresPunktu.Id = paczkomatMatch.Value;
                 }
             }
 

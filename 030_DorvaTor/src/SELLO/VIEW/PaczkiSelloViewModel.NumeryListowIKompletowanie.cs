@@ -106,19 +106,19 @@ namespace DorvaTor.SELLO.VIEW
 				{
 					// For a grouped parcel, the group is looked up by the parcel's transaction id.
 					// An empty group result sends nothing and shows no message.
-					List<ZgrupowanieTransakcjiSello> list = sello.PobierzZgrupowane(wyeksportowanaPaczka.IdTransakci);
-					bool flag = list.Any<ZgrupowanieTransakcjiSello>();
-					if (flag)
+					List<ZgrupowanieTransakcjiSello> zgrupowania = sello.PobierzZgrupowane(wyeksportowanaPaczka.IdTransakci);
+					bool czySaZgrupowania = zgrupowania.Any<ZgrupowanieTransakcjiSello>();
+					if (czySaZgrupowania)
 					{
 						// Distinct keeps an order that appears in several group rows from getting
 						// the same tracking number more than once. Example: rows for orders A, A,
 						// B give two calls, one for A and one for B.
-						foreach (string idZamowienia in (from x in list
+						foreach (string idZamowienia in (from x in zgrupowania
 						select x.IdTransakcji).Distinct<string>().ToList<string>())
 						{
 							// The first row for each order supplies the Allegro user id. Rows
 							// after it for the same order are not consulted.
-							ZgrupowanieTransakcjiSello zgrupowanieTransakcjiSello = list.FirstOrDefault((ZgrupowanieTransakcjiSello x) => x.IdTransakcji == idZamowienia);
+							ZgrupowanieTransakcjiSello zgrupowanieTransakcjiSello = zgrupowania.FirstOrDefault((ZgrupowanieTransakcjiSello x) => x.IdTransakcji == idZamowienia);
 							PaczkiSelloViewModel.WstawNumerListuDoTransakcjiAllegroRest(zgrupowanieTransakcjiSello.IdTransakcji, zgrupowanieTransakcjiSello.IdUzytkownikaAllegro, nadanie, messageService, historia, ignorujKomunikatONieWstawieniu);
 						}
 					}
@@ -156,8 +156,8 @@ namespace DorvaTor.SELLO.VIEW
 				InfoODodanejPrzesylceAllegroRest info = ModulAllegroRest.DodajNrLpDoTransakcjiAllegroSprzedawcy(idTransakcji, idUzytkonwika.ToString(), new ListDoWstawienia(nadanie), konta, zapiszLogPrzekazanaListu, rest);
 				// When ignorujKomunikatONieWstawieniu is set, per-item errors reported in info are
 				// dropped silently. Exceptions are still logged and shown regardless.
-				bool flag = !ignorujKomunikatONieWstawieniu && info.CzySaBledy();
-				if (flag)
+				bool czyPokazacBledy = !ignorujKomunikatONieWstawieniu && info.CzySaBledy();
+				if (czyPokazacBledy)
 				{
 					messageService.Show("Przy dodawaniu numeru listu do transakcji w serwisie Allegro.pl wystąpiły błędy" + Environment.NewLine + string.Format("Nr LP: {0}, metoda: {1}", nadanie.NumerListu, nadanie.MetodaEksportu) + Environment.NewLine + info.GetListaNiedodanych(), "Numer LP do Allegro", MessageBoxButton.OK, MessageBoxImage.Hand);
 				}
@@ -185,20 +185,20 @@ namespace DorvaTor.SELLO.VIEW
 			}
 			else
 			{
-				bool flag = this._setKompletacja.KompletujDokumentKoncowy && AdminPrefs.Instance.FunkcjeWWersjach.SelloKompletacjaDokumentuKoncowegoSubiektGt;
-				if (flag)
+				bool czyKompletowacDokumentGt = this._setKompletacja.KompletujDokumentKoncowy && AdminPrefs.Instance.FunkcjeWWersjach.SelloKompletacjaDokumentuKoncowegoSubiektGt;
+				if (czyKompletowacDokumentGt)
 				{
 					// A non-positive final-document id skips GT picking with no message. The nexo
 					// branch below reports the same case as an error.
-					bool flag2 = paczka.IdParagonu > 0L;
-					if (flag2)
+					bool czyJestDokumentKoncowy = paczka.IdParagonu > 0L;
+					if (czyJestDokumentKoncowy)
 					{
 						KonfiguracjaBazySubiektGT konfiguracja = KonfiguracjaBazySubiektGT.Odczytaj();
 						SubiektGTService subiektService = new SubiektGTService(konfiguracja);
 						SferaGtService sferaService = new SferaGtService(new BazaSybiektGT(konfiguracja));
 						DokumentSubiektGT dokument = subiektService.PobierzDokument(paczka.IdParagonu, new ListaKrajow(((HistoriaPp)this._historia).Kraje));
-						bool flag3 = dokument != null;
-						if (flag3)
+						bool czyZnalezionoDokument = dokument != null;
+						if (czyZnalezionoDokument)
 						{
 							// The GT services and the history object are each passed to several
 							// interface parameters of KompletacjaSubiektGt.
@@ -208,8 +208,8 @@ namespace DorvaTor.SELLO.VIEW
 							// DaneWykonanejKompletacji can be null, and then nothing goes to
 							// history and the parcel's completeness status is not updated. The
 							// action returned by the picking is still passed back.
-							bool flag4 = dane != null;
-							if (flag4)
+							bool czySaDaneKompletacji = dane != null;
+							if (czySaDaneKompletacji)
 							{
 								// The picking record is attributed to the parcel rather than to
 								// the document. Any additional sources are cleared before it is
@@ -235,22 +235,22 @@ namespace DorvaTor.SELLO.VIEW
 				}
 				else
 				{
-					bool flag5 = this._setKompletacja.KompletujDokumentKoncowySubiektaNexo && AdminPrefs.Instance.FunkcjeWWersjach.SelloKompletacjaDokumentuKoncowegoSubiektNexo;
-					if (flag5)
+					bool czyKompletowacDokumentNexo = this._setKompletacja.KompletujDokumentKoncowySubiektaNexo && AdminPrefs.Instance.FunkcjeWWersjach.SelloKompletacjaDokumentuKoncowegoSubiektNexo;
+					if (czyKompletowacDokumentNexo)
 					{
-						bool flag6 = paczka.IdParagonu <= 0L;
-						if (flag6)
+						bool brakDokumentuKoncowego = paczka.IdParagonu <= 0L;
+						if (brakDokumentuKoncowego)
 						{
 							this._messageService.ShowError("Nie można uruchomić kompletacji paczki " + paczka.SymbolPaczki + " - brak numeru dokumentu kkońcowego", null);
 							result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
 						}
 						else
 						{
-							KonfiguracjaPolaczeniaDoSubiektNexo konfiguracja2 = KonfiguracjaPolaczeniaDoSubiektNexo.Odczytaj();
-							SubiektNexoService subiektService2 = new SubiektNexoService(konfiguracja2);
-							DokumentSubiektNexo dokument2 = subiektService2.PobierzDokument(paczka.IdParagonu, true, new UstawieniaWyboruAdresuSubiektNexo());
-							bool flag7 = dokument2 == null;
-							if (flag7)
+							KonfiguracjaPolaczeniaDoSubiektNexo konfiguracjaNexo = KonfiguracjaPolaczeniaDoSubiektNexo.Odczytaj();
+							SubiektNexoService subiektNexoService = new SubiektNexoService(konfiguracjaNexo);
+							DokumentSubiektNexo dokumentNexo = subiektNexoService.PobierzDokument(paczka.IdParagonu, true, new UstawieniaWyboruAdresuSubiektNexo());
+							bool brakDokumentu = dokumentNexo == null;
+							if (brakDokumentu)
 							{
 								this._messageService.ShowError(string.Format("Nie znaleziono dokumentu o id {0} w bazie danych Subiekta nexo", paczka.IdParagonu), "Sello - kompletacja");
 								result = AkcjaPoZakonczeniuKompletacji.NieNieRob;
@@ -258,19 +258,19 @@ namespace DorvaTor.SELLO.VIEW
 							else
 							{
 								UstawieniaKompletacjiSubiektNexo ustawienia = this._bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSubiektNexo>(RodzajUstawienia.SubiektNexoKompletacja);
-								KompletacjaSubiektNexo kompletacja2 = new KompletacjaSubiektNexo(subiektService2, ustawienia, this._messageService, this._historia, this._kontrolaUzytkownika, this._windowService, this._historia);
-								AkcjaPoZakonczeniuKompletacji wykonanaAkcja2 = kompletacja2.Kompletuj(dokument2, AdminPrefs.Instance.GetUzytkownikaZalogowanego());
-								DaneKompletacji dane2 = kompletacja2.DaneWykonanejKompletacji;
-								bool flag8 = dane2 != null;
-								if (flag8)
+								KompletacjaSubiektNexo kompletacjaNexo = new KompletacjaSubiektNexo(subiektNexoService, ustawienia, this._messageService, this._historia, this._kontrolaUzytkownika, this._windowService, this._historia);
+								AkcjaPoZakonczeniuKompletacji wykonanaAkcjaNexo = kompletacjaNexo.Kompletuj(dokumentNexo, AdminPrefs.Instance.GetUzytkownikaZalogowanego());
+								DaneKompletacji daneNexo = kompletacjaNexo.DaneWykonanejKompletacji;
+								bool czySaDaneKompletacjiNexo = daneNexo != null;
+								if (czySaDaneKompletacjiNexo)
 								{
-									dane2.Zrodlo = paczka.GetDaneZrodla();
-									dane2.DodatkoweZrodla = null;
-									new HistoriaKompletacji(this._historia, this._historia).DodajKompletacje(dane2);
-									StanWeryfikacjiKompletnosci statusKompletnosciDokumentu2 = StanWeryfikacjiKompletnosci.ZDanychKompletacji(dane2);
-									paczka.AktualizujInfoOKompletacji(statusKompletnosciDokumentu2);
+									daneNexo.Zrodlo = paczka.GetDaneZrodla();
+									daneNexo.DodatkoweZrodla = null;
+									new HistoriaKompletacji(this._historia, this._historia).DodajKompletacje(daneNexo);
+									StanWeryfikacjiKompletnosci statusKompletnosciDokumentuNexo = StanWeryfikacjiKompletnosci.ZDanychKompletacji(daneNexo);
+									paczka.AktualizujInfoOKompletacji(statusKompletnosciDokumentuNexo);
 								}
-								result = wykonanaAkcja2;
+								result = wykonanaAkcjaNexo;
 							}
 						}
 					}
@@ -295,8 +295,8 @@ namespace DorvaTor.SELLO.VIEW
 			Loger.Instance.ZalogujInformacje("Uruchomiono kompletację paczki: " + paczka.SymbolDostawcy);
 			// Falls back to default picking settings if none are loaded. The code below
 			// dereferences these settings many times.
-			bool flag = this._setKompletacja == null;
-			if (flag)
+			bool brakUstawienKompletacji = this._setKompletacja == null;
+			if (brakUstawienKompletacji)
 			{
 				this._setKompletacja = new UstawieniaKompletacjiSello();
 			}
@@ -354,15 +354,15 @@ namespace DorvaTor.SELLO.VIEW
 				}), "Kompletacja", MessageBoxButton.YesNoCancel, MessageBoxImage.Question);
 				// Yes returns the action used with editing, No returns the action without editing,
 				// and Cancel or closing the box returns BrakAkcji.
-				bool flag2 = dr == MessageBoxResult.Yes;
-				if (flag2)
+				bool czyZEdycja = dr == MessageBoxResult.Yes;
+				if (czyZEdycja)
 				{
 					result = AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja;
 				}
 				else
 				{
-					bool flag3 = dr == MessageBoxResult.No;
-					if (flag3)
+					bool czyBezEdycji = dr == MessageBoxResult.No;
+					if (czyBezEdycji)
 					{
 						result = AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy;
 					}
@@ -382,13 +382,13 @@ namespace DorvaTor.SELLO.VIEW
 		/// </summary>
 		private void WykonajKrokiPoKompletacjI(AkcjaPoZakonczeniuKompletacji akcja, RekordPaczkiSello paczka)
 		{
-			bool flag = akcja == AkcjaPoZakonczeniuKompletacji.NieNieRob;
-			if (flag)
+			bool brakAkcji = akcja == AkcjaPoZakonczeniuKompletacji.NieNieRob;
+			if (brakAkcji)
 			{
 				akcja = this._setKompletacja.DomyslnaAkcjaPoKompletacji;
 			}
-			bool flag2 = akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy;
-			if (flag2)
+			bool czyWystawicList = akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowy;
+			if (czyWystawicList)
 			{
 				MetodaEksportuEnum metoda = this.WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + paczka.SymbolPaczki, paczka.SymbolDostawcy, paczka.SposobWysylki);
 				// The third argument is false for the export without editing. The branch below
@@ -397,11 +397,11 @@ namespace DorvaTor.SELLO.VIEW
 			}
 			else
 			{
-				bool flag3 = akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja;
-				if (flag3)
+				bool czyWystawicListZEdycja = akcja == AkcjaPoZakonczeniuKompletacji.WystawListPrzewozowyZEdycja;
+				if (czyWystawicListZEdycja)
 				{
-					MetodaEksportuEnum metoda2 = this.WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + paczka.SymbolPaczki, paczka.SymbolDostawcy, paczka.SposobWysylki);
-					this.Eksportuj(metoda2, paczka, true, false);
+					MetodaEksportuEnum metodaZEdycja = this.WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + paczka.SymbolPaczki, paczka.SymbolDostawcy, paczka.SposobWysylki);
+					this.Eksportuj(metodaZEdycja, paczka, true, false);
 				}
 			}
 		}
@@ -416,24 +416,24 @@ namespace DorvaTor.SELLO.VIEW
 			List<SystemZewnetrznySello> dostepneSystemy = this.GetDaneSystemowZewnetrznych();
 			foreach (RekordPaczkiSello rekord in paczki)
 			{
-				List<DaneZrodla> list = new List<DaneZrodla>();
+				List<DaneZrodla> zrodla = new List<DaneZrodla>();
 				DaneZrodla daneZamowienia = rekord.GetDaneZamowienia(dostepneSystemy);
 				// An empty id or the string "0" means no source, so it is not added as a link.
-				bool flag = !string.IsNullOrEmpty(daneZamowienia.Id) && daneZamowienia.Id != "0";
-				if (flag)
+				bool czyJestZamowienie = !string.IsNullOrEmpty(daneZamowienia.Id) && daneZamowienia.Id != "0";
+				if (czyJestZamowienie)
 				{
-					list.Add(daneZamowienia);
+					zrodla.Add(daneZamowienia);
 				}
 				DaneZrodla daneDokumentuKoncowego = rekord.GetDaneDokumentuKoncowego(dostepneSystemy);
-				bool flag2 = !string.IsNullOrEmpty(daneDokumentuKoncowego.Id) && daneDokumentuKoncowego.Id != "0";
-				if (flag2)
+				bool czyJestDokumentKoncowy = !string.IsNullOrEmpty(daneDokumentuKoncowego.Id) && daneDokumentuKoncowego.Id != "0";
+				if (czyJestDokumentKoncowy)
 				{
-					list.Add(daneDokumentuKoncowego);
+					zrodla.Add(daneDokumentuKoncowego);
 				}
-				bool flag3 = list != null && list.Any<DaneZrodla>();
-				if (flag3)
+				bool czySaZrodla = zrodla != null && zrodla.Any<DaneZrodla>();
+				if (czySaZrodla)
 				{
-					dialogPowiazania.UzupelnijBrakujace(rekord.GetDaneZrodla(), list);
+					dialogPowiazania.UzupelnijBrakujace(rekord.GetDaneZrodla(), zrodla);
 				}
 			}
 		}

@@ -781,28 +781,28 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			add
 			{
-				PropertyChangedEventHandler propertyChangedEventHandler = this._propertyChanged;
-				PropertyChangedEventHandler propertyChangedEventHandler2;
+				PropertyChangedEventHandler handler = this._propertyChanged;
+				PropertyChangedEventHandler assumed;
 				do
 				{
-					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Combine(propertyChangedEventHandler2, value);
-					propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, value2, propertyChangedEventHandler2);
+					assumed = handler;
+					PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Combine(assumed, value);
+					handler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, newValue, assumed);
 				}
-				while (propertyChangedEventHandler != propertyChangedEventHandler2);
+				while (handler != assumed);
 			}
 			// Same retry loop as add, so a concurrent add or remove is not overwritten.
 			remove
 			{
-				PropertyChangedEventHandler propertyChangedEventHandler = this._propertyChanged;
-				PropertyChangedEventHandler propertyChangedEventHandler2;
+				PropertyChangedEventHandler handler = this._propertyChanged;
+				PropertyChangedEventHandler assumed;
 				do
 				{
-					propertyChangedEventHandler2 = propertyChangedEventHandler;
-					PropertyChangedEventHandler value2 = (PropertyChangedEventHandler)Delegate.Remove(propertyChangedEventHandler2, value);
-					propertyChangedEventHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, value2, propertyChangedEventHandler2);
+					assumed = handler;
+					PropertyChangedEventHandler newValue = (PropertyChangedEventHandler)Delegate.Remove(assumed, value);
+					handler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref this._propertyChanged, newValue, assumed);
 				}
-				while (propertyChangedEventHandler != propertyChangedEventHandler2);
+				while (handler != assumed);
 			}
 		}
 
@@ -1220,8 +1220,8 @@ namespace DorvaTor.WFMAG.VIEW
 			}
 			else if (result == MetodaEksportuEnum.JasFbg)
 			{
-				WfMagDoJasUstawieniaViewModel vm2 = new WfMagDoJasUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawien, this._bazaUstawienPlikowych);
-				_windowService.ShowWindow(vm2, "WAPRO - JAS-FBG");
+				WfMagDoJasUstawieniaViewModel vm = new WfMagDoJasUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawien, this._bazaUstawienPlikowych);
+				_windowService.ShowWindow(vm, "WAPRO - JAS-FBG");
 			}
 			else if (result == MetodaEksportuEnum.PaczkaWRuch)
 			{
@@ -1231,19 +1231,19 @@ namespace DorvaTor.WFMAG.VIEW
 			else if (result == MetodaEksportuEnum.Raben)
 			{
 				SlownikOpakowanRaben slownikOpakowanRaben = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<SlownikOpakowanRaben>(RodzajUstawienia.RabenSlownikOpakowan);
-				WfMagDoRabenUstawieniaViewModel vm3 = new WfMagDoRabenUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawienPlikowych, this._historia.WartosciSlownikowe, slownikOpakowanRaben);
-				_windowService.ShowWindow(vm3, "WAPRO - RABEN");
+				WfMagDoRabenUstawieniaViewModel vm = new WfMagDoRabenUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawienPlikowych, this._historia.WartosciSlownikowe, slownikOpakowanRaben);
+				_windowService.ShowWindow(vm, "WAPRO - RABEN");
 			}
 			else if (result == MetodaEksportuEnum.Suus)
 			{
-				WfMagDoSuusUstawieniaViewModel vm4 = new WfMagDoSuusUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawienPlikowych);
-				_windowService.ShowWindow(vm4, "WAPRO - SUUS");
+				WfMagDoSuusUstawieniaViewModel vm = new WfMagDoSuusUstawieniaViewModel(this._windowService, this._messageService, this._bazaUstawienPlikowych);
+				_windowService.ShowWindow(vm, "WAPRO - SUUS");
 			}
 			else if (result == MetodaEksportuEnum.WzaAllegroPunkty)
 			{
 				WfMagDoWzaAllegroPunktyUstawienia punktyUstawienia = _bazaUstawienPlikowych.ZPliku<WfMagDoWzaAllegroPunktyUstawienia>(WfMagDoWzaAllegroPunktyUstawienia.NAZWA_PLIKU);
-				WfMagDoWzaUstawieniaViewModel vm5 = new WfMagDoWzaUstawieniaViewModel(_bazaUstawienPlikowych, punktyUstawienia, _windowService, _messageService);
-				_windowService.ShowWindow(vm5, "WAPRO - Allegro One");
+				WfMagDoWzaUstawieniaViewModel vm = new WfMagDoWzaUstawieniaViewModel(_bazaUstawienPlikowych, punktyUstawienia, _windowService, _messageService);
+				_windowService.ShowWindow(vm, "WAPRO - Allegro One");
 			}
 			else if (result == MetodaEksportuEnum.WzaAllegroDpdOdbiorWPunkcie || result == MetodaEksportuEnum.WzaAllegroOneUps || result == MetodaEksportuEnum.WzaAllegroOneBoxOneKurier || result == MetodaEksportuEnum.WzaAllegroOnePunktOneKurier || result == MetodaEksportuEnum.WzaAllegroUpsOdbiorWPunkcie || result == MetodaEksportuEnum.WzaAllegroPaczkomaty || result == MetodaEksportuEnum.WzaAllegroOdbiorWPunkcieValrovia || result == MetodaEksportuEnum.WzaAllegroAutomatValrovia || result == MetodaEksportuEnum.WzaAllegroOneBox || result == MetodaEksportuEnum.WzaAllegroOnePunkt || result == MetodaEksportuEnum.WzaAllegroOneBoxOneKurierDzis)
 			{
@@ -1253,25 +1253,25 @@ namespace DorvaTor.WFMAG.VIEW
 				string nazwaPliku = WfMagDoWzaNazwyUstawien.GetNazwa(result);
 				WfMagDoWzaPunktyUstawienia wzaUstawienia = _bazaUstawienPlikowych.ZPliku<WfMagDoWzaPunktyUstawienia>(nazwaPliku);
 				wzaUstawienia.UstawNazwaPliku(nazwaPliku);
-				WfMagDoWzaUstawieniaViewModel vm6 = new WfMagDoWzaUstawieniaViewModel(_bazaUstawienPlikowych, wzaUstawienia, _windowService, _messageService);
+				WfMagDoWzaUstawieniaViewModel vm = new WfMagDoWzaUstawieniaViewModel(_bazaUstawienPlikowych, wzaUstawienia, _windowService, _messageService);
 				MetodaEksportu wzaMetody = MetodyEksportu.Instance.GetMetoda(result);
-				_windowService.ShowWindow(vm6, "WAPRO - " + wzaMetody.Nazwa);
+				_windowService.ShowWindow(vm, "WAPRO - " + wzaMetody.Nazwa);
 			}
 			else if (result == MetodaEksportuEnum.WzAAllegroUpsDo10 || result == MetodaEksportuEnum.WzaUps || result == MetodaEksportuEnum.WzaAllegroDpd || result == MetodaEksportuEnum.WzaDpd || result == MetodaEksportuEnum.WzaFedex || result == MetodaEksportuEnum.WzaAllegroDpdZaGranice || result == MetodaEksportuEnum.WzaAllegroOneKurierXpress || result == MetodaEksportuEnum.WzaAllegroOneKurierJutro || result == MetodaEksportuEnum.WzaAllegroOneKurierDzis || result == MetodaEksportuEnum.WzaAllegroKurierValrovia || result == MetodaEksportuEnum.WzaAllegroKurierDhl || result == MetodaEksportuEnum.WzaAllegro)
 			{
 				// Same per-method file rule as the group above, with the other settings type.
-				string nazwaPliku2 = WfMagDoWzaNazwyUstawien.GetNazwa(result);
-				WfMagDoWzaUstawienia wzaUstawienia2 = _bazaUstawienPlikowych.ZPliku<WfMagDoWzaUstawienia>(nazwaPliku2);
-				wzaUstawienia2.UstawNazwaPliku(nazwaPliku2);
-				WfMagDoWzaUstawieniaViewModel vm7 = new WfMagDoWzaUstawieniaViewModel(_bazaUstawienPlikowych, wzaUstawienia2, _windowService, _messageService);
-				MetodaEksportu wzaMetody2 = MetodyEksportu.Instance.GetMetoda(result);
-				_windowService.ShowWindow(vm7, "WAPRO - " + wzaMetody2.Nazwa);
+				string nazwaPliku = WfMagDoWzaNazwyUstawien.GetNazwa(result);
+				WfMagDoWzaUstawienia wzaUstawienia = _bazaUstawienPlikowych.ZPliku<WfMagDoWzaUstawienia>(nazwaPliku);
+				wzaUstawienia.UstawNazwaPliku(nazwaPliku);
+				WfMagDoWzaUstawieniaViewModel vm = new WfMagDoWzaUstawieniaViewModel(_bazaUstawienPlikowych, wzaUstawienia, _windowService, _messageService);
+				MetodaEksportu wzaMetody = MetodyEksportu.Instance.GetMetoda(result);
+				_windowService.ShowWindow(vm, "WAPRO - " + wzaMetody.Nazwa);
 			}
 			else if (result == MetodaEksportuEnum.WysylamZAllegro)
 			{
 				List<ReferencjaUslugiDostawyWza> uslugiZeWszystkichKont = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta).GetUslugiZeWszystkichKont();
-				WfMagDoWzaWyborUslugiUstawieniaViewModel vm8 = new WfMagDoWzaWyborUslugiUstawieniaViewModel(_windowService, _messageService, _bazaUstawienPlikowych, uslugiZeWszystkichKont);
-				_windowService.ShowWindow(vm8, "WAPRO Mag- " + nazwa);
+				WfMagDoWzaWyborUslugiUstawieniaViewModel vm = new WfMagDoWzaWyborUslugiUstawieniaViewModel(_windowService, _messageService, _bazaUstawienPlikowych, uslugiZeWszystkichKont);
+				_windowService.ShowWindow(vm, "WAPRO Mag- " + nazwa);
 			}
 		}
 
@@ -1473,8 +1473,8 @@ namespace DorvaTor.WFMAG.VIEW
 		{
 			// Only documents shown in the grid count, so items hidden by the state filter are
 			// never exported even if marked.
-			List<DokumentWfMag> list = WyswietlaneDokumenty.Where((DokumentWfMag p) => p.Zaznaczony).ToList();
-			if (!list.Any())
+			List<DokumentWfMag> zaznaczone = WyswietlaneDokumenty.Where((DokumentWfMag p) => p.Zaznaczony).ToList();
+			if (!zaznaczone.Any())
 			{
 				DXMessageBox.Show("Najpierw zaznacz paczki.", "Przygotowanie listów", MessageBoxButton.OK, MessageBoxImage.Hand);
 				return;
@@ -1484,14 +1484,14 @@ namespace DorvaTor.WFMAG.VIEW
 			// the loop.
 			if (FiltryAplikacji.WfMagWybranyRodzajUruchomienia == RodzajUruchomieniaEksportu.SterowanieOperatoremPrzesylki)
 			{
-				List<DokumentWfMag> list2 = list.Where((DokumentWfMag x) => x.Zrodlo == Zrodlo.WfMagZam).ToList();
-				foreach (DokumentWfMag item in list2)
+				List<DokumentWfMag> zamowienia = zaznaczone.Where((DokumentWfMag x) => x.Zrodlo == Zrodlo.WfMagZam).ToList();
+				foreach (DokumentWfMag dokument in zamowienia)
 				{
 					// Eksportuj throws when no method is resolved. That stops the loop and leaves
 					// the remaining orders unexported.
-					Eksportuj(item, string.Empty);
+					Eksportuj(dokument, string.Empty);
 				}
-				if (list.Count > list2.Count)
+				if (zaznaczone.Count > zamowienia.Count)
 				{
 					DXMessageBox.Show("W trybie sterowania operatorem przesyłki można przygotować tylko zamówienia", "Przygotowanie listów", MessageBoxButton.OK, MessageBoxImage.Hand);
 				}
@@ -1499,12 +1499,12 @@ namespace DorvaTor.WFMAG.VIEW
 			}
 			// One method is resolved from the first selected document only and then applied to
 			// every selected document, including ones that would map to another carrier.
-			MetodaEksportuEnum metodaEksportuEnum = WfMagStatyczne.WyznaczenieMetodyEksportu($"Eksport zbiorczy. Ilość: {list.Count}", list[0], FiltryAplikacji, _wlaczoneMetodyDlaModulu, DostepneMetodyEksportuWyborReczny.ToList(), _ustMapowaniaOperatoraPrzesylki, _ustMapowaniaFormaDostawy, this._ustMapowaniaTekstuNaPrzewoznika);
+			MetodaEksportuEnum metodaEksportuEnum = WfMagStatyczne.WyznaczenieMetodyEksportu($"Eksport zbiorczy. Ilość: {zaznaczone.Count}", zaznaczone[0], FiltryAplikacji, _wlaczoneMetodyDlaModulu, DostepneMetodyEksportuWyborReczny.ToList(), _ustMapowaniaOperatoraPrzesylki, _ustMapowaniaFormaDostawy, this._ustMapowaniaTekstuNaPrzewoznika);
 			if (metodaEksportuEnum != MetodaEksportuEnum.Brak)
 			{
-				foreach (DokumentWfMag item2 in list)
+				foreach (DokumentWfMag dokument in zaznaczone)
 				{
-					WfMagStatyczne.Eksportuj(item2, czyEdycjaPrzedEksportem: false, _wfmag, _historia, metodaEksportuEnum, _poEksporcie, this._messageService, this._windowService, this._powiadomienia, this._eksportService, this._ustMapowaniaOperatoraPrzesylki, _ustawieniaKompletacji, false, _kontrolaUzytkownika, this._bazaUstawienPlikowych);
+					WfMagStatyczne.Eksportuj(dokument, czyEdycjaPrzedEksportem: false, _wfmag, _historia, metodaEksportuEnum, _poEksporcie, this._messageService, this._windowService, this._powiadomienia, this._eksportService, this._ustMapowaniaOperatoraPrzesylki, _ustawieniaKompletacji, false, _kontrolaUzytkownika, this._bazaUstawienPlikowych);
 				}
 			}
 			else
