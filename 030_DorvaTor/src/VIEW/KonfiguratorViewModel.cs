@@ -836,7 +836,7 @@ public class KonfiguratorViewModel : INotifyPropertyChanged
 			{
 				string metody = Laczenie.ZlaczStringi((from x in BrakujaceKombinacje.Where((BrakujacaKombinacjaMetodyEksportu x) => x.Modul == item).Select((BrakujacaKombinacjaMetodyEksportu x) => x.Metoda.Nazwa).Distinct()
 					select "- " + x).ToList(), nowaLinia);
-				brakiWgZrodel = brakiWgZrodel + ((Enum)item).GetOpisAlboWartosc() + ": " + nowaLinia + " " + metody + nowaLinia + nowaLinia;
+				brakiWgZrodel = brakiWgZrodel + item.GetOpisAlboWartosc() + ": " + nowaLinia + " " + metody + nowaLinia + nowaLinia;
 			}
 			tresc += brakiWgZrodel;
 			Process.Start("mailto:office@vendor.example?subject=Prośba o implementację&body=" + tresc);

@@ -44,9 +44,9 @@ namespace DorvaTor.SELLO.DO_POCZTY
             {
                 if (ustawienia.UstawiajWageDomyslna)
                 {
-                    // The default weight goes in as it is, without the kilogram-to-gram factor,
-                    // and any fraction is dropped.
-                    przesylka.masa = (int)(ustawienia.DomyslnaWaga );
+                    // The default weight, a whole number, goes in as it is, without the kilogram-to-gram
+                    // factor.
+                    przesylka.masa = ustawienia.DomyslnaWaga;
                     przesylka.masaSpecified = true;
                 }
                 else
