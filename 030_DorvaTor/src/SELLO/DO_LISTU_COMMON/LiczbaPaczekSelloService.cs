@@ -35,8 +35,7 @@ namespace DorvaTor.SELLO.DO_LISTU_COMMON
                     throw new InvalidOperationException("Limit wagi w ustawieniach liczby paczek nie może być równy zeru!");
                 }
                 // Rounds up, so 7.5 kg with a 3 kg limit gives 2.5, which becomes 3 parcels.
-                int liczbaPaczek = Zaokraglanie.WGoreDoCalkowitej(paczka.WagaTowaru / _ustawienia.LimitWagi);
-                return liczbaPaczek;
+                return Zaokraglanie.WGoreDoCalkowitej(paczka.WagaTowaru / _ustawienia.LimitWagi);
             }
             return 0;
            

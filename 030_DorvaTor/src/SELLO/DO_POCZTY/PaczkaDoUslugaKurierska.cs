@@ -216,8 +216,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     wartoscPaczki = paczka.KwotaPobrania;
                 }
             }
-            var wartoscUslugi = (int)(wartoscPaczki * 100);
-            return wartoscUslugi;
+            return (int)(wartoscPaczki * 100);
         }
 
         private static string GetTytulPobrania(RekordPaczkiSello paczka, UstawieniaSelloDoUslugaKurierska set)

@@ -112,8 +112,7 @@ namespace DorvaTor.WFMAG.DO_TBA
 
         private static PlatnikTba GetPlatnik()
         {
-            PlatnikTba platnik = new PlatnikTba(string.Empty, string.Empty);
-            return platnik;
+            return new PlatnikTba(string.Empty, string.Empty);
         }
 
         /// <summary>
@@ -167,8 +166,7 @@ namespace DorvaTor.WFMAG.DO_TBA
 
         private static NadawcaTba GetNadawca(DaneNadawcyTba daneNadawcy)
         {
-            NadawcaTba nadawca = new NadawcaTba(daneNadawcy.Email, daneNadawcy.Imie, daneNadawcy.NazwaFirmy, daneNadawcy.Nazwisko, daneNadawcy.NumerKlienta, daneNadawcy.Telefon);
-            return nadawca;
+            return new NadawcaTba(daneNadawcy.Email, daneNadawcy.Imie, daneNadawcy.NazwaFirmy, daneNadawcy.Nazwisko, daneNadawcy.NumerKlienta, daneNadawcy.Telefon);
         }
     }
 }

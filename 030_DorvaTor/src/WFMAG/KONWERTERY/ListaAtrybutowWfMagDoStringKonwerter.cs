@@ -19,8 +19,7 @@ namespace DorvaTor.WFMAG.KONWERTERY
 
             // Any value that is not this exact list type throws an invalid-cast error.
             var lista = (List<AtrybutWfMagBase>)value;
-            string ret = ListaAtrybutowWfMagKonwerter.GetNazwy(lista);
-            return ret;
+            return ListaAtrybutowWfMagKonwerter.GetNazwy(lista);
         }
 
         /// <summary>

@@ -544,8 +544,7 @@ namespace DorvaTor.WFMAG.MODEL.DOKUMENTY
                 case ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.TBA:
                     {
                         var ustawienia = UstawieniaWfMagDoTba.Odczytaj();
-                        var lista = DokumentDoListTba.Konwertruj(this, ustawienia, DorvaTor.Model.PRZEWOZNIK.TBA.UstawieniaTba.Odczytaj());
-                        return lista;
+                        return DokumentDoListTba.Konwertruj(this, ustawienia, DorvaTor.Model.PRZEWOZNIK.TBA.UstawieniaTba.Odczytaj());
                     }
             }
             throw new InvalidCastException($"Brak możliwości przygotowania listu dla metody {metoda}");
@@ -615,8 +614,7 @@ namespace DorvaTor.WFMAG.MODEL.DOKUMENTY
         /// </summary>
         public ListDelta GetListDeltaKurier(MetodaEksportuEnum meoda, Model.PRZEWOZNIK.DELTA_KURIER.KontoDelta konto)
         {
-            var lista = WfMagDoDelta.Konwertuj(this, WfMagDoDeltaUstawienia.Odczytaj(),konto);
-            return lista;
+            return WfMagDoDelta.Konwertuj(this, WfMagDoDeltaUstawienia.Odczytaj(),konto);
         }
 
         /// <summary>
