@@ -10,15 +10,15 @@ namespace DorvaTor.SELLO.DO_GLS
             Ustawienia = SelloDoGlsUstawienia.Odczytaj();
         }
 
-        private SelloDoGlsUstawienia mvo;
+        private SelloDoGlsUstawienia _ustawienia;
         public SelloDoGlsUstawienia Ustawienia
         {
-            get { return mvo; }
+            get { return _ustawienia; }
             set
             {
                 // Skips the change notification when the same settings object is assigned again.
-                if (Equals(mvo, value)) return;
-                mvo = value;
+                if (Equals(_ustawienia, value)) return;
+                _ustawienia = value;
                 OnPropertyChanged(px.Ustawienia);
             }
         }

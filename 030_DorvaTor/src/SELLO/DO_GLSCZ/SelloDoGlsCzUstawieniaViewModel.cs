@@ -5,7 +5,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
 {
     public class SelloDoGlsCzUstawieniaViewModel : UstawieniaViewModelBase
     {
-        private PaczkaDoGlsCzUstawienia mww;
+        private PaczkaDoGlsCzUstawienia _ustawienia;
 
         /// <summary>
         /// Settings are read once when the view model is built, so the window starts with the
@@ -20,17 +20,17 @@ namespace DorvaTor.SELLO.DO_GLSCZ
         {
             get
             {
-                return this.mww;
+                return this._ustawienia;
             }
             set
             {
                 // An equal instance is ignored, so no change notification fires and bindings are
                 // not refreshed.
-                if (object.Equals(this.mww, value))
+                if (object.Equals(this._ustawienia, value))
                 {
                     return;
                 }
-                this.mww = value;
+                this._ustawienia = value;
                 this.OnPropertyChanged(() => Ustawienia);
             }
         }

@@ -10,7 +10,7 @@ namespace DorvaTor.SELLO.DO_LISTU_COMMON
     /// </summary>
     public class OpisSelloUstawieniaViewModel : UstawieniaViewModelBase
     {
-        private OpisSelloUstawienia msl;
+        private OpisSelloUstawienia _ustawienia;
 
         public OpisSelloUstawieniaViewModel(OpisSelloUstawienia ustawienia)
         {
@@ -27,17 +27,17 @@ namespace DorvaTor.SELLO.DO_LISTU_COMMON
         {
             get
             {
-                return this.msl;
+                return this._ustawienia;
             }
 
             set
             {
-                if (Equals(this.msl, value))
+                if (Equals(this._ustawienia, value))
                 {
                     return;
                 }
 
-                this.msl = value;
+                this._ustawienia = value;
                 this.OnPropertyChanged(px.Ustawienia);
             }
         }

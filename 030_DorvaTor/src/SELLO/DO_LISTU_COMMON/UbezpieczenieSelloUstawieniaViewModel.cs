@@ -9,7 +9,7 @@ namespace DorvaTor.SELLO.DO_LISTU_COMMON
     /// </summary>
     public class UbezpieczenieSelloUstawieniaViewModel : UstawieniaViewModelBase
     {
-        private UbezpieczenieSelloUstawienia mss;
+        private UbezpieczenieSelloUstawienia _ustawienia;
 
         public UbezpieczenieSelloUstawieniaViewModel(UbezpieczenieSelloUstawienia ustawienia)
         {
@@ -26,17 +26,17 @@ namespace DorvaTor.SELLO.DO_LISTU_COMMON
         {
             get
             {
-                return this.mss;
+                return this._ustawienia;
             }
 
             set
             {
-                if (Equals(this.mss, value))
+                if (Equals(this._ustawienia, value))
                 {
                     return;
                 }
 
-                this.mss = value;
+                this._ustawienia = value;
                 this.OnPropertyChanged(px.Ustawienia);
             }
         }

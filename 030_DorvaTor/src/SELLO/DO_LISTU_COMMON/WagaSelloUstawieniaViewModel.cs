@@ -12,7 +12,7 @@ namespace DorvaTor.SELLO.DO_LISTU_COMMON
     /// </summary>
     public class WagaSelloUstawieniaViewModel : UstawieniaViewModelBase
     {
-        private WagaSelloUstawienia mta;
+        private WagaSelloUstawienia _ustawienia;
 
         /// <summary>
         /// Lists every RodzajZaokraglania value so the dialog can offer all rounding modes.
@@ -35,17 +35,17 @@ namespace DorvaTor.SELLO.DO_LISTU_COMMON
         {
             get
             {
-                return this.mta;
+                return this._ustawienia;
             }
 
             set
             {
-                if (Equals(this.mta, value))
+                if (Equals(this._ustawienia, value))
                 {
                     return;
                 }
 
-                this.mta = value;
+                this._ustawienia = value;
                 this.OnPropertyChanged(px.Ustawienia);
             }
         }

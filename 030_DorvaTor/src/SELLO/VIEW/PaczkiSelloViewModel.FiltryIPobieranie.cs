@@ -26,13 +26,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public string SymbolTowaru
         {
-            get { return kmw; }
+            get { return _symbolTowaru; }
             set
             {
-                if (string.Equals(kmw, value, StringComparison.Ordinal))
+                if (string.Equals(_symbolTowaru, value, StringComparison.Ordinal))
                     return;
 
-                kmw = value;
+                _symbolTowaru = value;
                 Metody.PobierzPaczki.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokWstepnyWyswietl.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokKoncowywyWyswietl.ZglosZmiane();
@@ -52,13 +52,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public string NumerZamowienia
         {
-            get { return kmx; }
+            get { return _numerZamowienia; }
             set
             {
-                if (string.Equals(kmx, value, StringComparison.Ordinal))
+                if (string.Equals(_numerZamowienia, value, StringComparison.Ordinal))
                     return;
 
-                kmx = value;
+                _numerZamowienia = value;
                 Metody.PobierzPaczki.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokWstepnyWyswietl.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokKoncowywyWyswietl.ZglosZmiane();
@@ -77,13 +77,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public string NumerKoncowy
         {
-            get { return kmy; }
+            get { return _numerKoncowy; }
             set
             {
-                if (string.Equals(kmy, value, StringComparison.Ordinal))
+                if (string.Equals(_numerKoncowy, value, StringComparison.Ordinal))
                     return;
 
-                kmy = value;
+                _numerKoncowy = value;
                 Metody.PobierzPaczki.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokWstepnyWyswietl.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokKoncowywyWyswietl.ZglosZmiane();
@@ -103,13 +103,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public string NumerListyMagazynowejWstepny
         {
-            get { return kmz; }
+            get { return _numerListyMagazynowejWstepny; }
             set
             {
-                if (string.Equals(kmz, value, StringComparison.Ordinal))
+                if (string.Equals(_numerListyMagazynowejWstepny, value, StringComparison.Ordinal))
                     return;
 
-                kmz = value;
+                _numerListyMagazynowejWstepny = value;
                 Metody.PobierzInformacjeOLiscieMagazynowejDokWstepny.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokWstepnyWyswietl.ZglosZmiane();
 
@@ -119,13 +119,13 @@ namespace DorvaTor.SELLO.VIEW
 
         public int NumerListyMagazynowejWstepnyLiczbaWczytanych
         {
-            get { return kna; }
+            get { return _numerListyMagazynowejWstepnyLiczbaWczytanych; }
             set
             {
-                if (kna == value)
+                if (_numerListyMagazynowejWstepnyLiczbaWczytanych == value)
                     return;
 
-                kna = value;
+                _numerListyMagazynowejWstepnyLiczbaWczytanych = value;
                 Metody.NumerListyMagazynowejWstepnyLiczbaWczytanych.ZglosZmiane();
             }
         }
@@ -135,13 +135,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public string NumerListyMagazynowejKoncowy
         {
-            get { return knb; }
+            get { return _numerListyMagazynowejKoncowy; }
             set
             {
-                if (string.Equals(knb, value, StringComparison.Ordinal))
+                if (string.Equals(_numerListyMagazynowejKoncowy, value, StringComparison.Ordinal))
                     return;
 
-                knb = value;
+                _numerListyMagazynowejKoncowy = value;
                 Metody.PobierzInformacjeOLiscieMagazynowejDokKoncowy.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokKoncowywyWyswietl.ZglosZmiane();
                 Metody.NumerListyMagazynowejKoncowy.ZglosZmiane();
@@ -150,13 +150,13 @@ namespace DorvaTor.SELLO.VIEW
 
         public int NumerListyMagazynowejKoncowyLiczbaWczytanych
         {
-            get { return knc; }
+            get { return _numerListyMagazynowejKoncowyLiczbaWczytanych; }
             set
             {
-                if (knc == value)
+                if (_numerListyMagazynowejKoncowyLiczbaWczytanych == value)
                     return;
 
-                knc = value;
+                _numerListyMagazynowejKoncowyLiczbaWczytanych = value;
 
                 Metody.NumerListyMagazynowejKoncowyLiczbaWczytanych.ZglosZmiane();
             }
@@ -167,13 +167,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public string KodNosnikaDokumentKoncowy
         {
-            get { return knd; }
+            get { return _kodNosnikaDokumentKoncowy; }
             set
             {
-                if (string.Equals(knd, value, StringComparison.Ordinal))
+                if (string.Equals(_kodNosnikaDokumentKoncowy, value, StringComparison.Ordinal))
                     return;
 
-                knd = value;
+                _kodNosnikaDokumentKoncowy = value;
                 Metody.PobierzInformacjeONosnikuDokKoncowy.ZglosZmiane();
                 Metody.PobierzInformacjeONosnikuDokKoncowyWyswietl.ZglosZmiane();
                 Metody.WyczyscNosnik.ZglosZmiane();
@@ -183,13 +183,13 @@ namespace DorvaTor.SELLO.VIEW
 
         public int KodNosnikaDokumentKoncowyLiczbaWczytanych
         {
-            get { return kne; }
+            get { return _kodNosnikaDokumentKoncowyLiczbaWczytanych; }
             set
             {
-                if (kne == value)
+                if (_kodNosnikaDokumentKoncowyLiczbaWczytanych == value)
                     return;
 
-                kne = value;
+                _kodNosnikaDokumentKoncowyLiczbaWczytanych = value;
 
                 Metody.KodNosnikaDokumentKoncowyLiczbaWczytanych.ZglosZmiane();
             }
@@ -201,13 +201,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public int NumerPaczkiOd
         {
-            get { return knf; }
+            get { return _numerPaczkiOd; }
             set
             {
-                if (knf == value)
+                if (_numerPaczkiOd == value)
                     return;
 
-                knf = value;
+                _numerPaczkiOd = value;
                 Metody.PobierzPaczki.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokWstepnyWyswietl.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokKoncowywyWyswietl.ZglosZmiane();
@@ -223,13 +223,13 @@ namespace DorvaTor.SELLO.VIEW
 
         public int NumerPaczkiDo
         {
-            get { return kng; }
+            get { return _numerPaczkiDo; }
             set
             {
-                if (kng == value)
+                if (_numerPaczkiDo == value)
                     return;
 
-                kng = value;
+                _numerPaczkiDo = value;
                 Metody.PobierzPaczki.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokWstepnyWyswietl.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokKoncowywyWyswietl.ZglosZmiane();
@@ -249,13 +249,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         internal int IdPaczki
         {
-            get { return knh; }
+            get { return _idPaczki; }
             private set
             {
-                if (knh == value)
+                if (_idPaczki == value)
                     return;
 
-                knh = value;
+                _idPaczki = value;
                 Metody.PobierzPaczki.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokWstepnyWyswietl.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokKoncowywyWyswietl.ZglosZmiane();
@@ -271,13 +271,13 @@ namespace DorvaTor.SELLO.VIEW
 
         internal int IdTransakcji
         {
-            get { return kni; }
+            get { return _idTransakcji; }
             private set
             {
-                if (kni == value)
+                if (_idTransakcji == value)
                     return;
 
-                kni = value;
+                _idTransakcji = value;
                 Metody.PobierzPaczki.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokWstepnyWyswietl.ZglosZmiane();
                 Metody.PobierzInformacjeOLiscieMagazynowejDokKoncowywyWyswietl.ZglosZmiane();
@@ -293,26 +293,26 @@ namespace DorvaTor.SELLO.VIEW
 
         public ObservableCollection<string> ListaDostawcow
         {
-            get { return knj; }
+            get { return _listaDostawcow; }
             set
             {
-                if (Equals(knj, value))
+                if (Equals(_listaDostawcow, value))
                     return;
 
-                knj = value;
+                _listaDostawcow = value;
                 Metody.ListaDostawcow.ZglosZmiane();
             }
         }
 
         public ObservableCollection<string> ListaSposobowWysylki
         {
-            get { return knk; }
+            get { return _listaSposobowWysylki; }
             set
             {
-                if (Equals(knk, value))
+                if (Equals(_listaSposobowWysylki, value))
                     return;
 
-                knk = value;
+                _listaSposobowWysylki = value;
                 Metody.ListaSposobowWysylki.ZglosZmiane();
             }
         }
@@ -325,13 +325,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public ObservableCollection<MetodaEksportu> DostepneMetodyEksportu
         {
-            get { return knl; }
+            get { return _dostepneMetodyEksportu; }
             set
             {
-                if (Equals(knl, value))
+                if (Equals(_dostepneMetodyEksportu, value))
                     return;
 
-                knl = value;
+                _dostepneMetodyEksportu = value;
                 Metody.EksportPaczkiPoSymbolu.ZglosZmiane();
                 Metody.EksportujPaczkiZListyWysylkowej.ZglosZmiane();
                 Metody.MapowanieSposoboWysylki.ZglosZmiane();
@@ -381,13 +381,13 @@ namespace DorvaTor.SELLO.VIEW
         }
         public ObservableCollection<string> RodzajeUruchomienEksportu
         {
-            get { return knm; }
+            get { return _rodzajeUruchomienEksportu; }
             set
             {
-                if (Equals(knm, value))
+                if (Equals(_rodzajeUruchomienEksportu, value))
                     return;
 
-                knm = value;
+                _rodzajeUruchomienEksportu = value;
                 Metody.RodzajeUruchomienEksportu.ZglosZmiane();
             }
         }
@@ -397,13 +397,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public string SymbolPaczkiDoKompletacji
         {
-            get { return knn; }
+            get { return _symbolPaczkiDoKompletacji; }
             set
             {
-                if (string.Equals(knn, value, StringComparison.Ordinal))
+                if (string.Equals(_symbolPaczkiDoKompletacji, value, StringComparison.Ordinal))
                     return;
 
-                knn = value;
+                _symbolPaczkiDoKompletacji = value;
                 Metody.UruchomKompletacjeZeSkanuSymbolu.ZglosZmiane();
                 Metody.SymbolPaczkiDoKompletacji.ZglosZmiane();
             }
@@ -415,13 +415,13 @@ namespace DorvaTor.SELLO.VIEW
         /// </summary>
         public string NumerListuDoKompletacji
         {
-            get { return kno; }
+            get { return _numerListuDoKompletacji; }
             set
             {
-                if (string.Equals(kno, value, StringComparison.Ordinal))
+                if (string.Equals(_numerListuDoKompletacji, value, StringComparison.Ordinal))
                     return;
 
-                kno = value;
+                _numerListuDoKompletacji = value;
                 Metody.UruchomKompletacjeZeSkanuNrListu.ZglosZmiane();
                 Metody.NumerListuDoKompletacji.ZglosZmiane();
             }
@@ -429,26 +429,26 @@ namespace DorvaTor.SELLO.VIEW
 
         public string WiadomoscDoKompletacji
         {
-            get { return knp; }
+            get { return _wiadomoscDoKompletacji; }
             set
             {
-                if (string.Equals(knp, value, StringComparison.Ordinal))
+                if (string.Equals(_wiadomoscDoKompletacji, value, StringComparison.Ordinal))
                     return;
 
-                knp = value;
+                _wiadomoscDoKompletacji = value;
                 Metody.WiadomoscDoKompletacji.ZglosZmiane();
             }
         }
 
         public MetodyMenuKontekstowego MetodyMenuKontekstowego
         {
-            get { return knq; }
+            get { return _metodyMenuKontekstowego; }
             set
             {
-                if (Equals(knq, value))
+                if (Equals(_metodyMenuKontekstowego, value))
                     return;
 
-                knq = value;
+                _metodyMenuKontekstowego = value;
                 Metody.MetodyMenuKontekstowego.ZglosZmiane();
             }
         }

@@ -22,47 +22,47 @@ namespace DorvaTor.SELLO.VIEW
         #region Pola właściwości filtrów i list
 
         /// <summary>Backing field of SymbolTowaru.</summary>
-        private string kmw;
+        private string _symbolTowaru;
         /// <summary>Backing field of NumerZamowienia.</summary>
-        private string kmx;
+        private string _numerZamowienia;
         /// <summary>Backing field of NumerKoncowy.</summary>
-        private string kmy;
+        private string _numerKoncowy;
         /// <summary>Backing field of NumerListyMagazynowejWstepny.</summary>
-        private string kmz;
+        private string _numerListyMagazynowejWstepny;
         /// <summary>Backing field of NumerListyMagazynowejWstepnyLiczbaWczytanych.</summary>
-        private int kna;
+        private int _numerListyMagazynowejWstepnyLiczbaWczytanych;
         /// <summary>Backing field of NumerListyMagazynowejKoncowy.</summary>
-        private string knb;
+        private string _numerListyMagazynowejKoncowy;
         /// <summary>Backing field of NumerListyMagazynowejKoncowyLiczbaWczytanych.</summary>
-        private int knc;
+        private int _numerListyMagazynowejKoncowyLiczbaWczytanych;
         /// <summary>Backing field of KodNosnikaDokumentKoncowy.</summary>
-        private string knd;
+        private string _kodNosnikaDokumentKoncowy;
         /// <summary>Backing field of KodNosnikaDokumentKoncowyLiczbaWczytanych.</summary>
-        private int kne;
+        private int _kodNosnikaDokumentKoncowyLiczbaWczytanych;
         /// <summary>Backing field of NumerPaczkiOd.</summary>
-        private int knf;
+        private int _numerPaczkiOd;
         /// <summary>Backing field of NumerPaczkiDo.</summary>
-        private int kng;
+        private int _numerPaczkiDo;
         /// <summary>Backing field of IdPaczki.</summary>
-        private int knh;
+        private int _idPaczki;
         /// <summary>Backing field of IdTransakcji.</summary>
-        private int kni;
+        private int _idTransakcji;
         /// <summary>Backing field of ListaDostawcow.</summary>
-        private ObservableCollection<string> knj;
+        private ObservableCollection<string> _listaDostawcow;
         /// <summary>Backing field of ListaSposobowWysylki.</summary>
-        private ObservableCollection<string> knk;
+        private ObservableCollection<string> _listaSposobowWysylki;
         /// <summary>Backing field of DostepneMetodyEksportu.</summary>
-        private ObservableCollection<MetodaEksportu> knl;
+        private ObservableCollection<MetodaEksportu> _dostepneMetodyEksportu;
         /// <summary>Backing field of RodzajeUruchomienEksportu.</summary>
-        private ObservableCollection<string> knm;
+        private ObservableCollection<string> _rodzajeUruchomienEksportu;
         /// <summary>Backing field of SymbolPaczkiDoKompletacji.</summary>
-        private string knn;
+        private string _symbolPaczkiDoKompletacji;
         /// <summary>Backing field of NumerListuDoKompletacji.</summary>
-        private string kno;
+        private string _numerListuDoKompletacji;
         /// <summary>Backing field of WiadomoscDoKompletacji.</summary>
-        private string knp;
+        private string _wiadomoscDoKompletacji;
         /// <summary>Backing field of MetodyMenuKontekstowego.</summary>
-        private MetodyMenuKontekstowego knq;
+        private MetodyMenuKontekstowego _metodyMenuKontekstowego;
 
         #endregion
 

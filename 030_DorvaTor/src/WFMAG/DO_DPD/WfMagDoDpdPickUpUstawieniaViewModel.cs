@@ -25,16 +25,16 @@ namespace DorvaTor.WFMAG.DO_DPD
             Ustawienia = _bazaUstawienPlikowych.ZPliku<WfMagDoDpdPickUpUstawienia>(WfMagDoDpdPickUpUstawienia.NAZWA_PLIKU);
         }
 
-        private WfMagDoDpdPickUpUstawienia biv;
+        private WfMagDoDpdPickUpUstawienia _ustawienia;
         public WfMagDoDpdPickUpUstawienia Ustawienia
         {
-            get { return biv; }
+            get { return _ustawienia; }
             set
             {
                 // Skips notifications when the same instance is assigned again.
-                if (Equals(biv, value))
+                if (Equals(_ustawienia, value))
                     return;
-                biv = value;
+                _ustawienia = value;
                 // Every command property is re-announced because each command closes over the
                 // current Ustawienia, so bindings must fetch fresh instances after a swap.
                 OnPropertyChanged(nameof(UstawieniaNumerReferencyjny1));
