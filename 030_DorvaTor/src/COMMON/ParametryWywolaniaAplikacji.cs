@@ -28,7 +28,7 @@ namespace DorvaTor.COMMON
             if (args.Length == 0)
                 throw new ArgumentException("Nie podano listy argumentów", nameof(args));
 
-            ParametryWywolaniaAplikacji obj = new ParametryWywolaniaAplikacji();
+            ParametryWywolaniaAplikacji parametry = new ParametryWywolaniaAplikacji();
 
             ENUMS.Zrodlo zrodlo = 0;
             // Enum.TryParse also accepts numeric strings, including numbers with no named member,
@@ -39,38 +39,38 @@ namespace DorvaTor.COMMON
             if (zrodlo == 0 || zrodlo == ENUMS.Zrodlo.Nieznane)
                 throw new ModelSTD.WYJATKI.KomunikatException($"Nieprawidłowe źródło: {zrodlo}");
 
-            obj.Zrodlo = zrodlo;
+            parametry.Zrodlo = zrodlo;
 
             WFMAG.ENUMS.KontekstWywolania kontekstWywolania = WFMAG.ENUMS.KontekstWywolania.Brak;
             // Unlike the source, any context value that parses is accepted, including Brak.
             if (!Enum.TryParse(args[1], out kontekstWywolania))
                 throw new ModelSTD.WYJATKI.KomunikatException("Kontekst " + args[1] + " nie jest obsługiwany");
 
-            obj.Kontekst = kontekstWywolania;
+            parametry.Kontekst = kontekstWywolania;
 
             ENUMS.MetodaEksportuEnum metodaEksportu = 0;
             if (!Enum.TryParse(args[2], out metodaEksportu))
                 throw new ModelSTD.WYJATKI.KomunikatException("Nie ma takiej metody valrelio " + args[2]);
 
-            obj.Metoda = metodaEksportu;
+            parametry.Metoda = metodaEksportu;
 
             int idObiektu = 0;
             // Parsed with the current culture; no range check, so zero or negative ids pass.
             if (!int.TryParse(args[3], out idObiektu))
                 throw new ModelSTD.WYJATKI.KomunikatException("ID " + args[3] + " nie jest poprawną liczbą całkowitą");
 
-            obj.IdObiektu = idObiektu;
+            parametry.IdObiektu = idObiektu;
             // Taken as is, with no validation; may be empty.
-            obj.NrObiektu = args[4];
+            parametry.NrObiektu = args[4];
 
             string wywolajEdycje = args[5];
             // Only the exact strings "1" and "0" are accepted; "true" or " 1" are rejected.
             if (wywolajEdycje != "1" && wywolajEdycje != "0")
                 throw new ModelSTD.WYJATKI.KomunikatException("Niepradiwłowy parametr edycji: " + wywolajEdycje);
 
-            obj.WywolajOknoEdycji = wywolajEdycje == "1";
+            parametry.WywolajOknoEdycji = wywolajEdycje == "1";
 
-            return obj;
+            return parametry;
         }
     }
 }

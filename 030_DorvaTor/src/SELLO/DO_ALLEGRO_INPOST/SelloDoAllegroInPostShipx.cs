@@ -213,45 +213,45 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
         /// </summary>
         static List<PodpaczkaInPostShipX> GetPodpaczki(RekordPaczkiSello paczka, SelloDoAllegroInPostUstawienia ustawienia, MetodaEksportuEnum metoda)
         {
-            var list = new PodpaczkaInPostShipX();
+            var podpaczka = new PodpaczkaInPostShipX();
             if (ustawienia.WagaZPozycjiDokumentu)
             {
-                list.Waga = paczka.WagaTowaru;
+                podpaczka.Waga = paczka.WagaTowaru;
             }
             else if (ustawienia.WagaWpisywanaPrzezOperatora && AdminPrefs.Instance.FunkcjeWWersjach.SelloWpisywanieWagiPrzesylkiPrzezOperatora)
             {
                 var view = WpisanieWagiPrzesylkiFactory.Get();
-                list.Waga = view.Wpisz();
+                podpaczka.Waga = view.Wpisz();
             }
             else
             {
                 // Plain else on purpose, so the weight always gets a value, even when no weight
                 // option is chosen.
-                list.Waga = ustawienia.DomyslnaWagaPaczki; //celowo nie z if
+                podpaczka.Waga = ustawienia.DomyslnaWagaPaczki; //celowo nie z if
             }
             // If no dimension option applies, the dimensions stay at their defaults.
             if (ustawienia.WstawiajDomyslneWymiary)
             {
-                list.Dlugosc = ustawienia.DomyslnaDlugosc;
-                list.Wysokosc = ustawienia.DomyslnaWysokosc;
-                list.Szerokosc = ustawienia.DomyslnaSzerokosc;
+                podpaczka.Dlugosc = ustawienia.DomyslnaDlugosc;
+                podpaczka.Wysokosc = ustawienia.DomyslnaWysokosc;
+                podpaczka.Szerokosc = ustawienia.DomyslnaSzerokosc;
             }
             else if (ustawienia.WymiaryPobieranezSelloKurier)
             {
-                list.Dlugosc = paczka.Dlugosc;
-                list.Wysokosc = paczka.Wysokosc;
-                list.Szerokosc = paczka.Szerokosc;
+                podpaczka.Dlugosc = paczka.Dlugosc;
+                podpaczka.Wysokosc = paczka.Wysokosc;
+                podpaczka.Szerokosc = paczka.Szerokosc;
             }
             else if (ustawienia.WymiaryWpisywanePrzezOperatora && AdminPrefs.Instance.FunkcjeWWersjach.SelloWpisaniewWymiarowPrzezOperatora)
             {
                 var view = WpisanieWymiarowPaczkiFactory.Get();
                 WymiaryPaczki result = view.Wpisz();
-                list.Dlugosc = result.Dlugosc;
-                list.Wysokosc = result.Wysokosc;
-                list.Szerokosc = result.Szerokosc;
+                podpaczka.Dlugosc = result.Dlugosc;
+                podpaczka.Wysokosc = result.Wysokosc;
+                podpaczka.Szerokosc = result.Szerokosc;
             }
 
-            return new List<PodpaczkaInPostShipX>() { list };
+            return new List<PodpaczkaInPostShipX>() { podpaczka };
         }
 
         /// <summary>
@@ -260,42 +260,42 @@ namespace DorvaTor.SELLO.DO_ALLEGRO_INPOST
         /// </summary>
         static List<PodpaczkaInPostShipX> GetPodpaczkiMini(RekordPaczkiSello paczka, SelloDoAllegroInPostUstawienia ustawienia, MetodaEksportuEnum metoda)
         {
-            var list = new PodpaczkaInPostShipX();
+            var podpaczka = new PodpaczkaInPostShipX();
             if (ustawienia.WagaZPozycjiDokumentuMini)
             {
-                list.Waga = paczka.WagaTowaru;
+                podpaczka.Waga = paczka.WagaTowaru;
             }
             else if (ustawienia.WagaWpisywanaPrzezOperatoraMini && AdminPrefs.Instance.FunkcjeWWersjach.SelloWpisywanieWagiPrzesylkiPrzezOperatora)
             {
                 var view = WpisanieWagiPrzesylkiFactory.Get();
-                list.Waga = view.Wpisz();
+                podpaczka.Waga = view.Wpisz();
             }
             else if (ustawienia.WstawiajWageDomyslnaMini)
             {
-                list.Waga = ustawienia.DomyslnaWagaPaczkiMini;
+                podpaczka.Waga = ustawienia.DomyslnaWagaPaczkiMini;
             }
             if (ustawienia.WstawiajDomyslneWymiaryMini)
             {
-                list.Dlugosc = ustawienia.DomyslnaDlugoscMini;
-                list.Wysokosc = ustawienia.DomyslnaWysokoscMini;
-                list.Szerokosc = ustawienia.DomyslnaSzerokoscMini;
+                podpaczka.Dlugosc = ustawienia.DomyslnaDlugoscMini;
+                podpaczka.Wysokosc = ustawienia.DomyslnaWysokoscMini;
+                podpaczka.Szerokosc = ustawienia.DomyslnaSzerokoscMini;
             }
             else if (ustawienia.WymiaryPobieranezSelloMini)
             {
-                list.Dlugosc = paczka.Dlugosc;
-                list.Wysokosc = paczka.Wysokosc;
-                list.Szerokosc = paczka.Szerokosc;
+                podpaczka.Dlugosc = paczka.Dlugosc;
+                podpaczka.Wysokosc = paczka.Wysokosc;
+                podpaczka.Szerokosc = paczka.Szerokosc;
             }
             else if (ustawienia.WymiaryWpisywanePrzezOperatoraMini && AdminPrefs.Instance.FunkcjeWWersjach.SelloWpisaniewWymiarowPrzezOperatora)
             {
                 var view = WpisanieWymiarowPaczkiFactory.Get();
                 WymiaryPaczki result = view.Wpisz();
-                list.Dlugosc = result.Dlugosc;
-                list.Wysokosc = result.Wysokosc;
-                list.Szerokosc = result.Szerokosc;
+                podpaczka.Dlugosc = result.Dlugosc;
+                podpaczka.Wysokosc = result.Wysokosc;
+                podpaczka.Szerokosc = result.Szerokosc;
             }
 
-            return new List<PodpaczkaInPostShipX>() { list };
+            return new List<PodpaczkaInPostShipX>() { podpaczka };
         }
 
         /// <summary>

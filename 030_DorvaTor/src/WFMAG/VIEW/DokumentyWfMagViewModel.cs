@@ -1286,8 +1286,8 @@ namespace DorvaTor.WFMAG.VIEW
 			{
 				return;
 			}
-			string value = WfMagDoApaczkaUstawienia.UstalNazwaPliku(metodaEksportu.Metoda);
-			_bazaUstawienPlikowych.ZPliku<WfMagDoApaczkaUstawienia>(value).NazwaPliku = value;
+			string nazwaPliku = WfMagDoApaczkaUstawienia.UstalNazwaPliku(metodaEksportu.Metoda);
+			_bazaUstawienPlikowych.ZPliku<WfMagDoApaczkaUstawienia>(nazwaPliku).NazwaPliku = nazwaPliku;
 			WfMagDoApaczkaUstawieniaViewModel vm = new WfMagDoApaczkaUstawieniaViewModel(_windowService, _messageService, metodaEksportu.Metoda, _bazaUstawienPlikowych);
 			_windowService.ShowWindow(vm, "WAPRO - " + metodaEksportu.Nazwa);
 		}
