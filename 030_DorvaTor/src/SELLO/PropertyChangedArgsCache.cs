@@ -8,7 +8,7 @@ namespace DorvaTor.SELLO
     /// Shared PropertyChangedEventArgs, one per notified property name (the field name is the
     /// property name), as the classes of this part raise them.
     /// </summary>
-    internal static class px
+    internal static class PropertyChangedArgsCache
     {
         internal static readonly PropertyChangedEventArgs CzyMoznaNadacZwrot = new PropertyChangedEventArgs("CzyMoznaNadacZwrot");
         internal static readonly PropertyChangedEventArgs CzyUbezpieczenie = new PropertyChangedEventArgs("CzyUbezpieczenie");

@@ -65,7 +65,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kps = value;
-                PostPropertyChanged(px.DomyslnyNumerDomu);
+                PostPropertyChanged(PropertyChangedArgsCache.DomyslnyNumerDomu);
             }
         }
 
@@ -81,7 +81,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kpt = value;
-                PostPropertyChanged(px.ZaznaczajKsztalt);
+                PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajKsztalt);
             }
         }
 
@@ -98,7 +98,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kpu = value;
-                PostPropertyChanged(px.DomyslnaSzerokosc);
+                PostPropertyChanged(PropertyChangedArgsCache.DomyslnaSzerokosc);
             }
         }
 
@@ -112,7 +112,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kpv = value;
-                PostPropertyChanged(px.DomyslnaWysokosc);
+                PostPropertyChanged(PropertyChangedArgsCache.DomyslnaWysokosc);
             }
         }
 
@@ -126,7 +126,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kpw = value;
-                PostPropertyChanged(px.DomyslnaDlugosc);
+                PostPropertyChanged(PropertyChangedArgsCache.DomyslnaDlugosc);
             }
         }
 
@@ -140,7 +140,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kpx = value;
-                PostPropertyChanged(px.DomyslnyRodzajPaczki);
+                PostPropertyChanged(PropertyChangedArgsCache.DomyslnyRodzajPaczki);
             }
         }
 
@@ -158,7 +158,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kpy = value;
-                PostPropertyChanged(px.WstawiajWageZSello);
+                PostPropertyChanged(PropertyChangedArgsCache.WstawiajWageZSello);
             }
         }
 
@@ -172,7 +172,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kpz = value;
-                PostPropertyChanged(px.WstawiajWageDomyslna);
+                PostPropertyChanged(PropertyChangedArgsCache.WstawiajWageDomyslna);
             }
         }
 
@@ -188,7 +188,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqa = value;
-                PostPropertyChanged(px.DomyslnaWaga);
+                PostPropertyChanged(PropertyChangedArgsCache.DomyslnaWaga);
             }
         }
         #endregion
@@ -209,7 +209,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqb = value;
-                PostPropertyChanged(px.DodajSybolPaczkiDoNrZewn);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajSybolPaczkiDoNrZewn);
             }
         }
 
@@ -223,7 +223,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqc = value;
-                PostPropertyChanged(px.DodajNrParagonuDoNrZewn);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajNrParagonuDoNrZewn);
             }
         }
 
@@ -237,7 +237,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqd = value;
-                PostPropertyChanged(px.DodajNickKupujacegoDoNrZewn);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajNickKupujacegoDoNrZewn);
             }
         }
 
@@ -251,7 +251,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqe = value;
-                PostPropertyChanged(px.DodajNumerAukcjiDoNrZewn);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoNrZewn);
             }
         }
 
@@ -265,7 +265,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqf = value;
-                PostPropertyChanged(px.DodajTytulAukcjiDoNrZewn);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoNrZewn);
             }
         }
         #endregion
@@ -282,7 +282,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqg = value;
-                PostPropertyChanged(px.StaleMpk);
+                PostPropertyChanged(PropertyChangedArgsCache.StaleMpk);
             }
         }
 
@@ -296,7 +296,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqh = value;
-                PostPropertyChanged(px.DodajSybolPaczkiDoMpk);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajSybolPaczkiDoMpk);
             }
         }
 
@@ -310,7 +310,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqi = value;
-                PostPropertyChanged(px.DodajNrParagonuDoMpk);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajNrParagonuDoMpk);
             }
         }
 
@@ -324,7 +324,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqj = value;
-                PostPropertyChanged(px.DodajNickKupujacegoDoMpk);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajNickKupujacegoDoMpk);
             }
         }
 
@@ -338,7 +338,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqk = value;
-                PostPropertyChanged(px.DodajNumerAukcjiDoMpk);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoMpk);
             }
         }
 
@@ -352,7 +352,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kql = value;
-                PostPropertyChanged(px.DodajTytulAukcjiDoMpk);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoMpk);
             }
         }
 
@@ -366,7 +366,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqm = value;
-                PostPropertyChanged(px.StalyOpisZawartosci);
+                PostPropertyChanged(PropertyChangedArgsCache.StalyOpisZawartosci);
             }
         }
         #endregion
@@ -383,7 +383,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqn = value;
-                PostPropertyChanged(px.DodajSybolPaczkiDoOpisuZawartosci);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajSybolPaczkiDoOpisuZawartosci);
             }
         }
 
@@ -397,7 +397,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqo = value;
-                PostPropertyChanged(px.DodajNrParagonuDoOpisuZawartosci);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajNrParagonuDoOpisuZawartosci);
             }
         }
 
@@ -411,7 +411,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqp = value;
-                PostPropertyChanged(px.DodajNickKupujacegoDoOpisuZawartosci);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajNickKupujacegoDoOpisuZawartosci);
             }
         }
         
@@ -425,7 +425,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqq = value;
-                PostPropertyChanged(px.DodajNumerAukcjiDoOpisuZawartosci);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoOpisuZawartosci);
             }
         }
         
@@ -439,7 +439,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqr = value;
-                PostPropertyChanged(px.DodajTytulAukcjiDoOpisuZawartosci);
+                PostPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoOpisuZawartosci);
             }
         }
         #endregion
@@ -455,7 +455,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqs = value;
-                PostPropertyChanged(px.NumerRachunkuBankowego);
+                PostPropertyChanged(PropertyChangedArgsCache.NumerRachunkuBankowego);
             }
         }
 
@@ -471,7 +471,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqt = value;
-                PostPropertyChanged(px.UbezpieczenieZSello);
+                PostPropertyChanged(PropertyChangedArgsCache.UbezpieczenieZSello);
             }
         }
 
@@ -485,7 +485,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqu = value;
-                PostPropertyChanged(px.WstawiajUbezpieczenieDomyslne);
+                PostPropertyChanged(PropertyChangedArgsCache.WstawiajUbezpieczenieDomyslne);
             }
         }
 
@@ -503,7 +503,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqv = value;
-                PostPropertyChanged(px.DomyslnaKwotaUbezpieczenia);
+                PostPropertyChanged(PropertyChangedArgsCache.DomyslnaKwotaUbezpieczenia);
             }
         }
 
@@ -517,7 +517,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqw = value;
-                PostPropertyChanged(px.ZwiekszajUbezpieczenieDoKwotyPobrania);
+                PostPropertyChanged(PropertyChangedArgsCache.ZwiekszajUbezpieczenieDoKwotyPobrania);
             }
         }
         #endregion
@@ -533,7 +533,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqx = value;
-                PostPropertyChanged(px.ZaznaczajDoreczenieDoSieciHandlowych);
+                PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajDoreczenieDoSieciHandlowych);
             }
         }
 
@@ -550,7 +550,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqy = value;
-                PostPropertyChanged(px.ZaznaczajDoreczenieNaAdresPrywatny);
+                PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajDoreczenieNaAdresPrywatny);
             }
         }
         
@@ -564,7 +564,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kqz = value;
-                PostPropertyChanged(px.ZaznaczajPotwierdzenieDorNaEmail);
+                PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajPotwierdzenieDorNaEmail);
             }
         }
         
@@ -578,7 +578,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 kra = value;
-                PostPropertyChanged(px.ZaznaczajPotwierdzeneiNadNaEmail);
+                PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajPotwierdzeneiNadNaEmail);
             }
         }
 
@@ -592,7 +592,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 krb = value;
-                PostPropertyChanged(px.ZaznaczajZwrotDokumentow);
+                PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajZwrotDokumentow);
             }
         }
 
@@ -606,7 +606,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 krc = value;
-                PostPropertyChanged(px.ZaznaczajZwrotKopiiListu);
+                PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajZwrotKopiiListu);
             }
         }
         #endregion USLUGI DODATKOWE

@@ -42,7 +42,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 _ustawienia = value;
-                OnPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(PropertyChangedArgsCache.Ustawienia);
             }
         }
 
@@ -56,7 +56,7 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
                     return;
 
                 _dostepneRodzajePaczki = value;
-                OnPropertyChanged(px.DostepneRodzajePaczki);
+                OnPropertyChanged(PropertyChangedArgsCache.DostepneRodzajePaczki);
             }
         }
 

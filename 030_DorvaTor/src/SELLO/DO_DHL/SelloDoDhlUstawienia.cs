@@ -122,7 +122,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (!string.Equals(domyslnyKodKraju, value, StringComparison.Ordinal))
 				{
 					domyslnyKodKraju = value;
-					OnPropertyChanged(px.DomyslnyKodKraju);
+					OnPropertyChanged(PropertyChangedArgsCache.DomyslnyKodKraju);
 				}
 			}
 		}
@@ -138,7 +138,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (ubezpieczenieZSello != value)
 				{
 					ubezpieczenieZSello = value;
-					OnPropertyChanged(px.UbezpieczenieZSello);
+					OnPropertyChanged(PropertyChangedArgsCache.UbezpieczenieZSello);
 				}
 			}
 		}
@@ -154,7 +154,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (wstawiajUbezpieczenieDomyslne != value)
 				{
 					wstawiajUbezpieczenieDomyslne = value;
-					OnPropertyChanged(px.WstawiajUbezpieczenieDomyslne);
+					OnPropertyChanged(PropertyChangedArgsCache.WstawiajUbezpieczenieDomyslne);
 				}
 			}
 		}
@@ -172,7 +172,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (!decimal.Equals(domyslnaKwotaUbezpieczenia, value))
 				{
 					domyslnaKwotaUbezpieczenia = value;
-					OnPropertyChanged(px.DomyslnaKwotaUbezpieczenia);
+					OnPropertyChanged(PropertyChangedArgsCache.DomyslnaKwotaUbezpieczenia);
 				}
 			}
 		}
@@ -188,7 +188,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (zwiekszajUbezpieczenieDoKwotyPobrania != value)
 				{
 					zwiekszajUbezpieczenieDoKwotyPobrania = value;
-					OnPropertyChanged(px.ZwiekszajUbezpieczenieDoKwotyPobrania);
+					OnPropertyChanged(PropertyChangedArgsCache.ZwiekszajUbezpieczenieDoKwotyPobrania);
 				}
 			}
 		}
@@ -204,7 +204,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (domyslnyTypUslugi != value)
 				{
 					domyslnyTypUslugi = value;
-					OnPropertyChanged(px.DomyslnyTypUslugi);
+					OnPropertyChanged(PropertyChangedArgsCache.DomyslnyTypUslugi);
 				}
 			}
 		}
@@ -220,7 +220,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (potwierdzeniePrzyDoreczeniu != value)
 				{
 					potwierdzeniePrzyDoreczeniu = value;
-					OnPropertyChanged(px.PotwierdzeniePrzyDoreczeniu);
+					OnPropertyChanged(PropertyChangedArgsCache.PotwierdzeniePrzyDoreczeniu);
 				}
 			}
 		}
@@ -236,7 +236,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (informacjaPrzedDoreczeniem != value)
 				{
 					informacjaPrzedDoreczeniem = value;
-					OnPropertyChanged(px.InformacjaPrzedDoreczeniem);
+					OnPropertyChanged(PropertyChangedArgsCache.InformacjaPrzedDoreczeniem);
 				}
 			}
 		}
@@ -252,7 +252,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (preawizacja != value)
 				{
 					preawizacja = value;
-					OnPropertyChanged(px.Preawizacja);
+					OnPropertyChanged(PropertyChangedArgsCache.Preawizacja);
 				}
 			}
 		}
@@ -268,7 +268,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (domyslnyTypPaczki != value)
 				{
 					domyslnyTypPaczki = value;
-					OnPropertyChanged(px.DomyslnyTypPaczki);
+					OnPropertyChanged(PropertyChangedArgsCache.DomyslnyTypPaczki);
 				}
 			}
 		}
@@ -284,7 +284,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (wagaZSello != value)
 				{
 					wagaZSello = value;
-					OnPropertyChanged(px.WagaZSello);
+					OnPropertyChanged(PropertyChangedArgsCache.WagaZSello);
 				}
 			}
 		}
@@ -300,7 +300,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (wstawiajWageDomyslna != value)
 				{
 					wstawiajWageDomyslna = value;
-					OnPropertyChanged(px.WstawiajWageDomyslna);
+					OnPropertyChanged(PropertyChangedArgsCache.WstawiajWageDomyslna);
 				}
 			}
 		}
@@ -318,7 +318,7 @@ namespace DorvaTor.SELLO.DO_DHL
 					// No range is enforced here. Zero and negative values are stored as given, and
 					// the same holds for the dimensions and the package count below.
 					domyslnaWagaPaczki = value;
-					OnPropertyChanged(px.DomyslnaWagaPaczki);
+					OnPropertyChanged(PropertyChangedArgsCache.DomyslnaWagaPaczki);
 				}
 			}
 		}
@@ -334,7 +334,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (domyslnaDlugosc != value)
 				{
 					domyslnaDlugosc = value;
-					OnPropertyChanged(px.DomyslnaDlugosc);
+					OnPropertyChanged(PropertyChangedArgsCache.DomyslnaDlugosc);
 				}
 			}
 		}
@@ -350,7 +350,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (domyslnaSzerokosc != value)
 				{
 					domyslnaSzerokosc = value;
-					OnPropertyChanged(px.DomyslnaSzerokosc);
+					OnPropertyChanged(PropertyChangedArgsCache.DomyslnaSzerokosc);
 				}
 			}
 		}
@@ -366,7 +366,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (domyslnaWysokosc != value)
 				{
 					domyslnaWysokosc = value;
-					OnPropertyChanged(px.DomyslnaWysokosc);
+					OnPropertyChanged(PropertyChangedArgsCache.DomyslnaWysokosc);
 				}
 			}
 		}
@@ -382,7 +382,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (domyslnyNiestandard != value)
 				{
 					domyslnyNiestandard = value;
-					OnPropertyChanged(px.DomyslnyNiestandard);
+					OnPropertyChanged(PropertyChangedArgsCache.DomyslnyNiestandard);
 				}
 			}
 		}
@@ -398,7 +398,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (domyslnaLiczbaOpakowan != value)
 				{
 					domyslnaLiczbaOpakowan = value;
-					OnPropertyChanged(px.DomyslnaLiczbaOpakowan);
+					OnPropertyChanged(PropertyChangedArgsCache.DomyslnaLiczbaOpakowan);
 				}
 			}
 		}
@@ -414,7 +414,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (!string.Equals(stalyOpisZawartosci, value, StringComparison.Ordinal))
 				{
 					stalyOpisZawartosci = value;
-					OnPropertyChanged(px.StalyOpisZawartosci);
+					OnPropertyChanged(PropertyChangedArgsCache.StalyOpisZawartosci);
 				}
 			}
 		}
@@ -430,7 +430,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNumerPaczkiDoOpisuZawartosci != value)
 				{
 					dodajNumerPaczkiDoOpisuZawartosci = value;
-					OnPropertyChanged(px.DodajNumerPaczkiDoOpisuZawartosci);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNumerPaczkiDoOpisuZawartosci);
 				}
 			}
 		}
@@ -446,7 +446,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNumerParagonuDoOpisuZawartosci != value)
 				{
 					dodajNumerParagonuDoOpisuZawartosci = value;
-					OnPropertyChanged(px.DodajNumerParagonuDoOpisuZawartosci);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNumerParagonuDoOpisuZawartosci);
 				}
 			}
 		}
@@ -462,7 +462,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNickDoOpisuZawartosci != value)
 				{
 					dodajNickDoOpisuZawartosci = value;
-					OnPropertyChanged(px.DodajNickDoOpisuZawartosci);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNickDoOpisuZawartosci);
 				}
 			}
 		}
@@ -478,7 +478,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNumerAukcjiDoOpisuZawartosci != value)
 				{
 					dodajNumerAukcjiDoOpisuZawartosci = value;
-					OnPropertyChanged(px.DodajNumerAukcjiDoOpisuZawartosci);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoOpisuZawartosci);
 				}
 			}
 		}
@@ -494,7 +494,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajTytulAukcjiDoOpisuZawartosc != value)
 				{
 					dodajTytulAukcjiDoOpisuZawartosc = value;
-					OnPropertyChanged(px.DodajTytulAukcjiDoOpisuZawartosc);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoOpisuZawartosc);
 				}
 			}
 		}
@@ -510,7 +510,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajSymboleTowarowDoOpisu != value)
 				{
 					dodajSymboleTowarowDoOpisu = value;
-					OnPropertyChanged(px.DodajSymboleTowarowDoOpisu);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajSymboleTowarowDoOpisu);
 				}
 			}
 		}
@@ -526,7 +526,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (!string.Equals(stalyKomentarz, value, StringComparison.Ordinal))
 				{
 					stalyKomentarz = value;
-					OnPropertyChanged(px.StalyKomentarz);
+					OnPropertyChanged(PropertyChangedArgsCache.StalyKomentarz);
 				}
 			}
 		}
@@ -542,7 +542,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNumerPaczkiDoKomentarza != value)
 				{
 					dodajNumerPaczkiDoKomentarza = value;
-					OnPropertyChanged(px.DodajNumerPaczkiDoKomentarza);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNumerPaczkiDoKomentarza);
 				}
 			}
 		}
@@ -558,7 +558,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNumerParagonuDoKomentarza != value)
 				{
 					dodajNumerParagonuDoKomentarza = value;
-					OnPropertyChanged(px.DodajNumerParagonuDoKomentarza);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNumerParagonuDoKomentarza);
 				}
 			}
 		}
@@ -574,7 +574,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNickDoKomentarza != value)
 				{
 					dodajNickDoKomentarza = value;
-					OnPropertyChanged(px.DodajNickDoKomentarza);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNickDoKomentarza);
 				}
 			}
 		}
@@ -590,7 +590,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNumerAukcjiDoKomentarza != value)
 				{
 					dodajNumerAukcjiDoKomentarza = value;
-					OnPropertyChanged(px.DodajNumerAukcjiDoKomentarza);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoKomentarza);
 				}
 			}
 		}
@@ -606,7 +606,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajTytulAukcjiDoKomentarza != value)
 				{
 					dodajTytulAukcjiDoKomentarza = value;
-					OnPropertyChanged(px.DodajTytulAukcjiDoKomentarza);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoKomentarza);
 				}
 			}
 		}
@@ -622,7 +622,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajSymboleTowarowDoKomentarza != value)
 				{
 					dodajSymboleTowarowDoKomentarza = value;
-					OnPropertyChanged(px.DodajSymboleTowarowDoKomentarza);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajSymboleTowarowDoKomentarza);
 				}
 			}
 		}
@@ -638,7 +638,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNumerPaczkiDoMpk != value)
 				{
 					dodajNumerPaczkiDoMpk = value;
-					OnPropertyChanged(px.DodajNumerPaczkiDoMpk);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNumerPaczkiDoMpk);
 				}
 			}
 		}
@@ -654,7 +654,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNumerParagonuDoMpk != value)
 				{
 					dodajNumerParagonuDoMpk = value;
-					OnPropertyChanged(px.DodajNumerParagonuDoMpk);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNumerParagonuDoMpk);
 				}
 			}
 		}
@@ -670,7 +670,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNickDoMpk != value)
 				{
 					dodajNickDoMpk = value;
-					OnPropertyChanged(px.DodajNickDoMpk);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNickDoMpk);
 				}
 			}
 		}
@@ -686,7 +686,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (danePodpaczekZDefinicji != value)
 				{
 					danePodpaczekZDefinicji = value;
-					OnPropertyChanged(px.DanePodpaczekZDefinicji);
+					OnPropertyChanged(PropertyChangedArgsCache.DanePodpaczekZDefinicji);
 				}
 			}
 		}
@@ -702,7 +702,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNumerPaczkiDoReferencji != value)
 				{
 					dodajNumerPaczkiDoReferencji = value;
-					OnPropertyChanged(px.DodajNumerPaczkiDoReferencji);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNumerPaczkiDoReferencji);
 				}
 			}
 		}
@@ -718,7 +718,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNumerParagonuDoReferencji != value)
 				{
 					dodajNumerParagonuDoReferencji = value;
-					OnPropertyChanged(px.DodajNumerParagonuDoReferencji);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNumerParagonuDoReferencji);
 				}
 			}
 		}
@@ -734,7 +734,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (dodajNickDoMpkReferencji != value)
 				{
 					dodajNickDoMpkReferencji = value;
-					OnPropertyChanged(px.DodajNickDoMpkReferencji);
+					OnPropertyChanged(PropertyChangedArgsCache.DodajNickDoMpkReferencji);
 				}
 			}
 		}
@@ -752,7 +752,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (!string.Equals(poczatekZakresuOdbioru, value, StringComparison.Ordinal))
 				{
 					poczatekZakresuOdbioru = value;
-					OnPropertyChanged(px.PoczatekZakresuOdbioru);
+					OnPropertyChanged(PropertyChangedArgsCache.PoczatekZakresuOdbioru);
 				}
 			}
 		}
@@ -768,7 +768,7 @@ namespace DorvaTor.SELLO.DO_DHL
 				if (!string.Equals(koniecZakresuOdbioru, value, StringComparison.Ordinal))
 				{
 					koniecZakresuOdbioru = value;
-					OnPropertyChanged(px.KoniecZakresuOdbioru);
+					OnPropertyChanged(PropertyChangedArgsCache.KoniecZakresuOdbioru);
 				}
 			}
 		}

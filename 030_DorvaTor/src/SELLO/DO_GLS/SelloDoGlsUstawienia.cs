@@ -41,7 +41,7 @@ namespace DorvaTor.SELLO.DO_GLS
                 // and raises the event; null compared with null does not.
                 if (string.Equals(_staleUwagi, value, StringComparison.Ordinal)) return;
                 _staleUwagi = value;
-                OnPropertyChanged(px.StaleUwagi);
+                OnPropertyChanged(PropertyChangedArgsCache.StaleUwagi);
             }
         }
 
@@ -53,7 +53,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (_dodajNickKupujacegoDoUwag == value) return;
                 _dodajNickKupujacegoDoUwag = value;
-                OnPropertyChanged(px.DodajNickKupujacegoDoUwag);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajNickKupujacegoDoUwag);
             }
         }
 
@@ -65,7 +65,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (_dodajNrParagonuDoUwag == value) return;
                 _dodajNrParagonuDoUwag = value;
-                OnPropertyChanged(px.DodajNrParagonuDoUwag);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajNrParagonuDoUwag);
             }
         }
 
@@ -77,7 +77,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (_dodajNumerAukcjiDoUwag == value) return;
                 _dodajNumerAukcjiDoUwag = value;
-                OnPropertyChanged(px.DodajNumerAukcjiDoUwag);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoUwag);
             }
         }
 
@@ -89,7 +89,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (_dodajSybolPaczkiDoUwag == value) return;
                 _dodajSybolPaczkiDoUwag = value;
-                OnPropertyChanged(px.DodajSybolPaczkiDoUwag);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajSybolPaczkiDoUwag);
             }
         }
 
@@ -101,7 +101,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (_dodajTytulAukcjiDoUwag == value) return;
                 _dodajTytulAukcjiDoUwag = value;
-                OnPropertyChanged(px.DodajTytulAukcjiDoUwag);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoUwag);
             }
         }
 
@@ -113,7 +113,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (string.Equals(_domyslnaWalutaPobrania, value, StringComparison.Ordinal)) return;
                 _domyslnaWalutaPobrania = value;
-                OnPropertyChanged(px.DomyslnaWalutaPobrania);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslnaWalutaPobrania);
             }
         }
 
@@ -127,7 +127,7 @@ namespace DorvaTor.SELLO.DO_GLS
                 // is stored returns here, keeps 1.0 and raises no event.
                 if (Equals(_domyslnaWaga, value)) return;
                 _domyslnaWaga = value;
-                OnPropertyChanged(px.DomyslnaWaga);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslnaWaga);
             }
         }
 
@@ -139,7 +139,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (string.Equals(_domyslneMpk, value, StringComparison.Ordinal)) return;
                 _domyslneMpk = value;
-                OnPropertyChanged(px.DomyslneMpk);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslneMpk);
             }
         }
 
@@ -151,7 +151,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (_wagaZSello == value) return;
                 _wagaZSello = value;
-                OnPropertyChanged(px.WagaZSello);
+                OnPropertyChanged(PropertyChangedArgsCache.WagaZSello);
             }
         }
 
@@ -163,7 +163,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (_zaznaczajDorDo10 == value) return;
                 _zaznaczajDorDo10 = value;
-                OnPropertyChanged(px.ZaznaczajDorDo10);
+                OnPropertyChanged(PropertyChangedArgsCache.ZaznaczajDorDo10);
             }
         }
 
@@ -175,7 +175,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (_zaznaczajDorDo12 == value) return;
                 _zaznaczajDorDo12 = value;
-                OnPropertyChanged(px.ZaznaczajDorDo12);
+                OnPropertyChanged(PropertyChangedArgsCache.ZaznaczajDorDo12);
             }
         }
 
@@ -187,7 +187,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (_zaznaczajDostWSobote == value) return;
                 _zaznaczajDostWSobote = value;
-                OnPropertyChanged(px.ZaznaczajDostWSobote);
+                OnPropertyChanged(PropertyChangedArgsCache.ZaznaczajDostWSobote);
             }
         }
 
@@ -199,7 +199,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (string.Equals(_domyslnyKodKraju, value, StringComparison.Ordinal)) return;
                 _domyslnyKodKraju = value;
-                OnPropertyChanged(px.DomyslnyKodKraju);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslnyKodKraju);
             }
         }
 
@@ -211,7 +211,7 @@ namespace DorvaTor.SELLO.DO_GLS
             {
                 if (_danePodpaczekZDefinicji == value) return;
                 _danePodpaczekZDefinicji = value;
-                OnPropertyChanged(px.DanePodpaczekZDefinicji);
+                OnPropertyChanged(PropertyChangedArgsCache.DanePodpaczekZDefinicji);
             }
         }
 

@@ -19,7 +19,7 @@ namespace DorvaTor.SELLO.DO_GLS
                 // Skips the change notification when the same settings object is assigned again.
                 if (Equals(_ustawienia, value)) return;
                 _ustawienia = value;
-                OnPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(PropertyChangedArgsCache.Ustawienia);
             }
         }
 

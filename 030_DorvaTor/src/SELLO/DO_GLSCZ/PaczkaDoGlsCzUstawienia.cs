@@ -73,7 +73,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 ubezpieczenieZSello = value;
-                a.OnPropertyChanged(px.UbezpieczenieZSello);
+                a.OnPropertyChanged(PropertyChangedArgsCache.UbezpieczenieZSello);
             }
         }
 
@@ -94,7 +94,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 domyslneUbezpieczenie = value;
-                a.OnPropertyChanged(px.DomyslneUbezpieczenie);
+                a.OnPropertyChanged(PropertyChangedArgsCache.DomyslneUbezpieczenie);
             }
         }
 
@@ -113,7 +113,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 preawizacja = value;
-                a.OnPropertyChanged(px.Preawizacja);
+                a.OnPropertyChanged(PropertyChangedArgsCache.Preawizacja);
             }
         }
 
@@ -132,7 +132,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 ekspres = value;
-                a.OnPropertyChanged(px.Ekspres);
+                a.OnPropertyChanged(PropertyChangedArgsCache.Ekspres);
             }
         }
 
@@ -151,7 +151,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 doreczenieWSobote = value;
-                a.OnPropertyChanged(px.DoreczenieWSobote);
+                a.OnPropertyChanged(PropertyChangedArgsCache.DoreczenieWSobote);
             }
         }
 
@@ -173,7 +173,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 stalyOpisZawartosci = value;
-                a.OnPropertyChanged(px.StalyOpisZawartosci);
+                a.OnPropertyChanged(PropertyChangedArgsCache.StalyOpisZawartosci);
             }
         }
 
@@ -192,7 +192,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 dodajNumerPaczkiDoOpisuZawartosci = value;
-                a.OnPropertyChanged(px.DodajNumerPaczkiDoOpisuZawartosci);
+                a.OnPropertyChanged(PropertyChangedArgsCache.DodajNumerPaczkiDoOpisuZawartosci);
             }
         }
 
@@ -211,7 +211,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 dodajNumerParagonuDoOpisuZawartosci = value;
-                a.OnPropertyChanged(px.DodajNumerParagonuDoOpisuZawartosci);
+                a.OnPropertyChanged(PropertyChangedArgsCache.DodajNumerParagonuDoOpisuZawartosci);
             }
         }
 
@@ -230,7 +230,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 dodajNickDoOpisuZawartosci = value;
-                a.OnPropertyChanged(px.DodajNickDoOpisuZawartosci);
+                a.OnPropertyChanged(PropertyChangedArgsCache.DodajNickDoOpisuZawartosci);
             }
         }
 
@@ -249,7 +249,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 dodajNumerAukcjiDoOpisuZawartosci = value;
-                a.OnPropertyChanged(px.DodajNumerAukcjiDoOpisuZawartosci);
+                a.OnPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoOpisuZawartosci);
             }
         }
 
@@ -268,7 +268,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 dodajTytulAukcjiDoOpisuZawartosc = value;
-                a.OnPropertyChanged(px.DodajTytulAukcjiDoOpisuZawartosc);
+                a.OnPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoOpisuZawartosc);
             }
         }
 
@@ -287,7 +287,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 dodajSymbolPaczkiDoRef = value;
-                a.OnPropertyChanged(px.DodajSymbolPaczkiDoRef);
+                a.OnPropertyChanged(PropertyChangedArgsCache.DodajSymbolPaczkiDoRef);
             }
         }
 
@@ -306,7 +306,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 dodajNumerAukcjiDoRef = value;
-                a.OnPropertyChanged(px.DodajNumerAukcjiDoRef);
+                a.OnPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoRef);
             }
         }
 
@@ -325,7 +325,7 @@ namespace DorvaTor.SELLO.DO_GLSCZ
                 }
 
                 dodajNumerParagonuDoRef = value;
-                a.OnPropertyChanged(px.DodajNumerParagonuDoRef);
+                a.OnPropertyChanged(PropertyChangedArgsCache.DodajNumerParagonuDoRef);
             }
         }
 

@@ -37,7 +37,7 @@ namespace DorvaTor.SELLO.DO_LISTU_COMMON
                 }
 
                 this._ustawienia = value;
-                this.OnPropertyChanged(px.Ustawienia);
+                this.OnPropertyChanged(PropertyChangedArgsCache.Ustawienia);
             }
         }
 

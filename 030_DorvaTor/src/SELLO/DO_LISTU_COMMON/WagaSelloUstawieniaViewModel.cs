@@ -46,7 +46,7 @@ namespace DorvaTor.SELLO.DO_LISTU_COMMON
                 }
 
                 this._ustawienia = value;
-                this.OnPropertyChanged(px.Ustawienia);
+                this.OnPropertyChanged(PropertyChangedArgsCache.Ustawienia);
             }
         }
 

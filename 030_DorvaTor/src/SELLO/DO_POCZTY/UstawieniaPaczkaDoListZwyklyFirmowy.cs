@@ -28,7 +28,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _ZaznaczPosteRestante = value;
-                RaisePropertyChanged(px.ZaznaczPosteRestante);
+                RaisePropertyChanged(PropertyChangedArgsCache.ZaznaczPosteRestante);
             }
         }
 
@@ -45,7 +45,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _StalyOpisZawartosci = value;
-                RaisePropertyChanged(px.StalyOpisZawartosci);
+                RaisePropertyChanged(PropertyChangedArgsCache.StalyOpisZawartosci);
             }
         }
 
@@ -60,7 +60,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajSymbolPaczkiDoOpisu = value;
-                RaisePropertyChanged(px.DodajSymbolPaczkiDoOpisu);
+                RaisePropertyChanged(PropertyChangedArgsCache.DodajSymbolPaczkiDoOpisu);
             }
         }
 
@@ -75,7 +75,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajNumerParagonuDoOpisu = value;
-                RaisePropertyChanged(px.DodajNumerParagonuDoOpisu);
+                RaisePropertyChanged(PropertyChangedArgsCache.DodajNumerParagonuDoOpisu);
             }
         }
 
@@ -90,7 +90,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajNickKupujacegoDoOpisu = value;
-                RaisePropertyChanged(px.DodajNickKupujacegoDoOpisu);
+                RaisePropertyChanged(PropertyChangedArgsCache.DodajNickKupujacegoDoOpisu);
             }
         }
 
@@ -105,7 +105,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajNumerAukcjiDoOpisu = value;
-                RaisePropertyChanged(px.DodajNumerAukcjiDoOpisu);
+                RaisePropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoOpisu);
             }
         }
 
@@ -120,7 +120,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajNazweAukcjiDoOpisu = value;
-                RaisePropertyChanged(px.DodajNazweAukcjiDoOpisu);
+                RaisePropertyChanged(PropertyChangedArgsCache.DodajNazweAukcjiDoOpisu);
             }
         }
 
@@ -135,7 +135,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajSymboleTowarow = value;
-                RaisePropertyChanged(px.DodajSymboleTowarow);
+                RaisePropertyChanged(PropertyChangedArgsCache.DodajSymboleTowarow);
             }
         }
 
@@ -150,7 +150,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _WstawiajWageZSello = value;
-                RaisePropertyChanged(px.WstawiajWageZSello);
+                RaisePropertyChanged(PropertyChangedArgsCache.WstawiajWageZSello);
             }
         }
 
@@ -165,7 +165,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _UstawiajWageDomyslna = value;
-                RaisePropertyChanged(px.UstawiajWageDomyslna);
+                RaisePropertyChanged(PropertyChangedArgsCache.UstawiajWageDomyslna);
             }
         }
 
@@ -180,7 +180,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DomyslnaWaga = value;
-                RaisePropertyChanged(px.DomyslnaWaga);
+                RaisePropertyChanged(PropertyChangedArgsCache.DomyslnaWaga);
             }
         }
 
@@ -195,7 +195,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DomyslnyGabaryt = value;
-                RaisePropertyChanged(px.DomyslnyGabaryt);
+                RaisePropertyChanged(PropertyChangedArgsCache.DomyslnyGabaryt);
             }
         }
 

@@ -33,33 +33,33 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// Every setter returns early on an unchanged value, so PropertyChanged fires only on a
         /// real change.
         /// </summary>
-        public bool WstawmaseZSello { get => _czywstawacMase; set { if (_czywstawacMase == value) return; _czywstawacMase = value; PropertyChange(px.WstawmaseZSello); } }
+        public bool WstawmaseZSello { get => _czywstawacMase; set { if (_czywstawacMase == value) return; _czywstawacMase = value; PropertyChange(PropertyChangedArgsCache.WstawmaseZSello); } }
 
-        public bool WstawiajMaseDomyslna { get => _wstawiajMaseDomyslna; set { if (_wstawiajMaseDomyslna == value) return; _wstawiajMaseDomyslna = value; PropertyChange(px.WstawiajMaseDomyslna); } }
+        public bool WstawiajMaseDomyslna { get => _wstawiajMaseDomyslna; set { if (_wstawiajMaseDomyslna == value) return; _wstawiajMaseDomyslna = value; PropertyChange(PropertyChangedArgsCache.WstawiajMaseDomyslna); } }
 
         /// <summary>
         /// No range check, so zero and negative values are stored as given.
         /// </summary>
-        public int DomyslnaWagaPaczki { get => _domyslnaWagaPaczki; set { if (_domyslnaWagaPaczki == value) return; _domyslnaWagaPaczki = value; PropertyChange(px.DomyslnaWagaPaczki); } }
+        public int DomyslnaWagaPaczki { get => _domyslnaWagaPaczki; set { if (_domyslnaWagaPaczki == value) return; _domyslnaWagaPaczki = value; PropertyChange(PropertyChangedArgsCache.DomyslnaWagaPaczki); } }
         /// <summary>
         /// WstawmaseZSello, WstawiajMaseDomyslna and NieWstawiajMasy are independent flags, and
         /// this class does not stop more than one being true.
         /// </summary>
-        public bool NieWstawiajMasy { get => _nieWstawiajMasy; set { if (_nieWstawiajMasy == value) return; _nieWstawiajMasy = value; PropertyChange(px.NieWstawiajMasy); } }
-        public KategoriaType DomyslnaKategoria { get => _domyslnaKategoria; set { if (_domyslnaKategoria == value) return; _domyslnaKategoria = value; PropertyChange(px.DomyslnaKategoria); } }
-        public bool ZaznaczajPosteRestante { get => _zaznaczajPosteRestante; set { if (_zaznaczajPosteRestante == value) return; _zaznaczajPosteRestante = value; PropertyChange(px.ZaznaczajPosteRestante); } }
+        public bool NieWstawiajMasy { get => _nieWstawiajMasy; set { if (_nieWstawiajMasy == value) return; _nieWstawiajMasy = value; PropertyChange(PropertyChangedArgsCache.NieWstawiajMasy); } }
+        public KategoriaType DomyslnaKategoria { get => _domyslnaKategoria; set { if (_domyslnaKategoria == value) return; _domyslnaKategoria = value; PropertyChange(PropertyChangedArgsCache.DomyslnaKategoria); } }
+        public bool ZaznaczajPosteRestante { get => _zaznaczajPosteRestante; set { if (_zaznaczajPosteRestante == value) return; _zaznaczajPosteRestante = value; PropertyChange(PropertyChangedArgsCache.ZaznaczajPosteRestante); } }
         /// <summary>
         /// Ordinal comparison: a case-only edit counts as a change and raises the event, while null
         /// to null does not.
         /// </summary>
-        public string StalyOpisZawartosci { get => _stalyOpisZawartosci; set { if (string.Equals(_stalyOpisZawartosci, value, StringComparison.Ordinal)) return; _stalyOpisZawartosci = value; PropertyChange(px.StalyOpisZawartosci); } }
+        public string StalyOpisZawartosci { get => _stalyOpisZawartosci; set { if (string.Equals(_stalyOpisZawartosci, value, StringComparison.Ordinal)) return; _stalyOpisZawartosci = value; PropertyChange(PropertyChangedArgsCache.StalyOpisZawartosci); } }
 
-        public bool DodajSymbolPaczkiDoOpisu { get => _dodajSymbolPaczkiDoOpisu; set { if (_dodajSymbolPaczkiDoOpisu == value) return; _dodajSymbolPaczkiDoOpisu = value; PropertyChange(px.DodajSymbolPaczkiDoOpisu); } }
-        public bool DodajNumerKoncowyDoOpisu { get => _dodajNumerPaczkiDoOpisu; set { if (_dodajNumerPaczkiDoOpisu == value) return; _dodajNumerPaczkiDoOpisu = value; PropertyChange(px.DodajNumerKoncowyDoOpisu); } }
-        public bool DodajNickKupujacegoDoOpisu { get => _dodajNickKupujacegoDoOpisu; set { if (_dodajNickKupujacegoDoOpisu == value) return; _dodajNickKupujacegoDoOpisu = value; PropertyChange(px.DodajNickKupujacegoDoOpisu); } }
-        public bool DodajNumerAukcjiDoOpisu { get => _dodajNumerAukcjiDoOpisu; set { if (_dodajNumerAukcjiDoOpisu == value) return; _dodajNumerAukcjiDoOpisu = value; PropertyChange(px.DodajNumerAukcjiDoOpisu); } }
-        public bool DodajNazweAukcjiDoOpisu { get => _dodajNazweAukcjiDoOpisu; set { if (_dodajNazweAukcjiDoOpisu == value) return; _dodajNazweAukcjiDoOpisu = value; PropertyChange(px.DodajNazweAukcjiDoOpisu); } }
-        public bool DodajSymboleTowarow { get => _dodajSymboleTowarow; set { if (_dodajSymboleTowarow == value) return; _dodajSymboleTowarow = value; PropertyChange(px.DodajSymboleTowarow); } }
+        public bool DodajSymbolPaczkiDoOpisu { get => _dodajSymbolPaczkiDoOpisu; set { if (_dodajSymbolPaczkiDoOpisu == value) return; _dodajSymbolPaczkiDoOpisu = value; PropertyChange(PropertyChangedArgsCache.DodajSymbolPaczkiDoOpisu); } }
+        public bool DodajNumerKoncowyDoOpisu { get => _dodajNumerPaczkiDoOpisu; set { if (_dodajNumerPaczkiDoOpisu == value) return; _dodajNumerPaczkiDoOpisu = value; PropertyChange(PropertyChangedArgsCache.DodajNumerKoncowyDoOpisu); } }
+        public bool DodajNickKupujacegoDoOpisu { get => _dodajNickKupujacegoDoOpisu; set { if (_dodajNickKupujacegoDoOpisu == value) return; _dodajNickKupujacegoDoOpisu = value; PropertyChange(PropertyChangedArgsCache.DodajNickKupujacegoDoOpisu); } }
+        public bool DodajNumerAukcjiDoOpisu { get => _dodajNumerAukcjiDoOpisu; set { if (_dodajNumerAukcjiDoOpisu == value) return; _dodajNumerAukcjiDoOpisu = value; PropertyChange(PropertyChangedArgsCache.DodajNumerAukcjiDoOpisu); } }
+        public bool DodajNazweAukcjiDoOpisu { get => _dodajNazweAukcjiDoOpisu; set { if (_dodajNazweAukcjiDoOpisu == value) return; _dodajNazweAukcjiDoOpisu = value; PropertyChange(PropertyChangedArgsCache.DodajNazweAukcjiDoOpisu); } }
+        public bool DodajSymboleTowarow { get => _dodajSymboleTowarow; set { if (_dodajSymboleTowarow == value) return; _dodajSymboleTowarow = value; PropertyChange(PropertyChangedArgsCache.DodajSymboleTowarow); } }
 
 
 

@@ -30,30 +30,30 @@ namespace DorvaTor.SELLO.DO_POCZTY
         /// Like every setter here, it returns early on an unchanged value, so PropertyChanged fires
         /// only on a real change.
         /// </summary>
-        public bool ZaznaczDlaOciemnialych { get => _zaznaczDlaOciemnialych; set { if (_zaznaczDlaOciemnialych == value) return; _zaznaczDlaOciemnialych = value; PropertyChange(px.ZaznaczDlaOciemnialych); } }
-        public bool ZaznaczEgzemplarzBiblioteczny { get => _zaznaczEgzemplarzBiblioteczny; set { if (_zaznaczEgzemplarzBiblioteczny == value) return; _zaznaczEgzemplarzBiblioteczny = value; PropertyChange(px.ZaznaczEgzemplarzBiblioteczny); } }
-        public GabarytType DomyslnyGabaryt { get => _domyslnyGabaryt; set { if (_domyslnyGabaryt == value) return; _domyslnyGabaryt = value; PropertyChange(px.DomyslnyGabaryt); } }
-        public FormatType DomyslnyFormat { get => _domyslnyFormat; set { if (_domyslnyFormat == value) return; _domyslnyFormat = value; PropertyChange(px.DomyslnyFormat); } }
+        public bool ZaznaczDlaOciemnialych { get => _zaznaczDlaOciemnialych; set { if (_zaznaczDlaOciemnialych == value) return; _zaznaczDlaOciemnialych = value; PropertyChange(PropertyChangedArgsCache.ZaznaczDlaOciemnialych); } }
+        public bool ZaznaczEgzemplarzBiblioteczny { get => _zaznaczEgzemplarzBiblioteczny; set { if (_zaznaczEgzemplarzBiblioteczny == value) return; _zaznaczEgzemplarzBiblioteczny = value; PropertyChange(PropertyChangedArgsCache.ZaznaczEgzemplarzBiblioteczny); } }
+        public GabarytType DomyslnyGabaryt { get => _domyslnyGabaryt; set { if (_domyslnyGabaryt == value) return; _domyslnyGabaryt = value; PropertyChange(PropertyChangedArgsCache.DomyslnyGabaryt); } }
+        public FormatType DomyslnyFormat { get => _domyslnyFormat; set { if (_domyslnyFormat == value) return; _domyslnyFormat = value; PropertyChange(PropertyChangedArgsCache.DomyslnyFormat); } }
         /// <summary>
         /// WstawiajWageZSello and UstawiajWageDomyslna are independent flags, and both may be true
         /// at once.
         /// </summary>
-        public bool WstawiajWageZSello { get => _wstawiajWageZSello; set { if (_wstawiajWageZSello == value) return; _wstawiajWageZSello = value; PropertyChange(px.WstawiajWageZSello); } }
-        public bool UstawiajWageDomyslna { get => _wstawiajWageDomyslna; set { if (_wstawiajWageDomyslna == value) return; _wstawiajWageDomyslna = value; PropertyChange(px.UstawiajWageDomyslna); } }
+        public bool WstawiajWageZSello { get => _wstawiajWageZSello; set { if (_wstawiajWageZSello == value) return; _wstawiajWageZSello = value; PropertyChange(PropertyChangedArgsCache.WstawiajWageZSello); } }
+        public bool UstawiajWageDomyslna { get => _wstawiajWageDomyslna; set { if (_wstawiajWageDomyslna == value) return; _wstawiajWageDomyslna = value; PropertyChange(PropertyChangedArgsCache.UstawiajWageDomyslna); } }
         /// <summary>
         /// No range check, so zero and negative values are stored as given.
         /// </summary>
-        public int DomyslnaWaga { get => _domyslnaWaga; set { if (_domyslnaWaga == value) return; _domyslnaWaga = value; PropertyChange(px.DomyslnaWaga); } }
-        public bool DodajSymbolPaczkiDoOpisu { get => _dodajSymbolPaczkiDoOpisu; set { if (_dodajSymbolPaczkiDoOpisu == value) return; _dodajSymbolPaczkiDoOpisu = value; PropertyChange(px.DodajSymbolPaczkiDoOpisu); } }
-        public bool DodajNumerParagonuDoOpisu { get => _dodajNumerParagonuDoOpisu; set { if (_dodajNumerParagonuDoOpisu == value) return; _dodajNumerParagonuDoOpisu = value; PropertyChange(px.DodajNumerParagonuDoOpisu); } }
-        public bool DodajNickKupujacegoDoOpisu { get => _dodajNickKupujacegoDoOpisu; set { if (_dodajNickKupujacegoDoOpisu == value) return; _dodajNickKupujacegoDoOpisu = value; PropertyChange(px.DodajNickKupujacegoDoOpisu); } }
-        public bool DodajNumerAukcjiDoOpisu { get => _dodajNumerAukcjiDoOpisu; set { if (_dodajNumerAukcjiDoOpisu == value) return; _dodajNumerAukcjiDoOpisu = value; PropertyChange(px.DodajNumerAukcjiDoOpisu); } }
-        public bool DodajNazweAukcjiDoOpisu { get => _dodajNazweAukcjiDoOpisu; set { if (_dodajNazweAukcjiDoOpisu == value) return; _dodajNazweAukcjiDoOpisu = value; PropertyChange(px.DodajNazweAukcjiDoOpisu); } }
-        public bool DodajSymboleTowarow { get => _dodajSymboleTowarow; set { if (_dodajSymboleTowarow == value) return; _dodajSymboleTowarow = value; PropertyChange(px.DodajSymboleTowarow); } }
+        public int DomyslnaWaga { get => _domyslnaWaga; set { if (_domyslnaWaga == value) return; _domyslnaWaga = value; PropertyChange(PropertyChangedArgsCache.DomyslnaWaga); } }
+        public bool DodajSymbolPaczkiDoOpisu { get => _dodajSymbolPaczkiDoOpisu; set { if (_dodajSymbolPaczkiDoOpisu == value) return; _dodajSymbolPaczkiDoOpisu = value; PropertyChange(PropertyChangedArgsCache.DodajSymbolPaczkiDoOpisu); } }
+        public bool DodajNumerParagonuDoOpisu { get => _dodajNumerParagonuDoOpisu; set { if (_dodajNumerParagonuDoOpisu == value) return; _dodajNumerParagonuDoOpisu = value; PropertyChange(PropertyChangedArgsCache.DodajNumerParagonuDoOpisu); } }
+        public bool DodajNickKupujacegoDoOpisu { get => _dodajNickKupujacegoDoOpisu; set { if (_dodajNickKupujacegoDoOpisu == value) return; _dodajNickKupujacegoDoOpisu = value; PropertyChange(PropertyChangedArgsCache.DodajNickKupujacegoDoOpisu); } }
+        public bool DodajNumerAukcjiDoOpisu { get => _dodajNumerAukcjiDoOpisu; set { if (_dodajNumerAukcjiDoOpisu == value) return; _dodajNumerAukcjiDoOpisu = value; PropertyChange(PropertyChangedArgsCache.DodajNumerAukcjiDoOpisu); } }
+        public bool DodajNazweAukcjiDoOpisu { get => _dodajNazweAukcjiDoOpisu; set { if (_dodajNazweAukcjiDoOpisu == value) return; _dodajNazweAukcjiDoOpisu = value; PropertyChange(PropertyChangedArgsCache.DodajNazweAukcjiDoOpisu); } }
+        public bool DodajSymboleTowarow { get => _dodajSymboleTowarow; set { if (_dodajSymboleTowarow == value) return; _dodajSymboleTowarow = value; PropertyChange(PropertyChangedArgsCache.DodajSymboleTowarow); } }
         /// <summary>
         /// Ordinal comparison: case-only edits raise the event, while null to null does not.
         /// </summary>
-        public string StalyOpisZawartosci { get => _stalyOpisZawartosci; set { if (string.Equals(_stalyOpisZawartosci, value, StringComparison.Ordinal)) return; _stalyOpisZawartosci = value; PropertyChange(px.StalyOpisZawartosci); } }
+        public string StalyOpisZawartosci { get => _stalyOpisZawartosci; set { if (string.Equals(_stalyOpisZawartosci, value, StringComparison.Ordinal)) return; _stalyOpisZawartosci = value; PropertyChange(PropertyChangedArgsCache.StalyOpisZawartosci); } }
 
         bool _zaznaczDlaOciemnialych;
         bool _zaznaczEgzemplarzBiblioteczny;

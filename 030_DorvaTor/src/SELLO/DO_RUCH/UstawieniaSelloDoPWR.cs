@@ -61,7 +61,7 @@ namespace DorvaTor.SELLO.DO_RUCH
                 // raises the notification.
                 if (string.Equals(_stalyOpisZawartosci, value, StringComparison.Ordinal)) return;
                 _stalyOpisZawartosci = value;
-                OnPropertyChanged(px.StalyOpisZawartosci);
+                OnPropertyChanged(PropertyChangedArgsCache.StalyOpisZawartosci);
             }
         }
 
@@ -72,7 +72,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_dodajNumerPaczkiDoOpisuZawartosci == value) return;
                 _dodajNumerPaczkiDoOpisuZawartosci = value;
-                OnPropertyChanged(px.DodajNumerPaczkiDoOpisuZawartosci);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajNumerPaczkiDoOpisuZawartosci);
             }
         }
 
@@ -83,7 +83,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_dodajNumerParagonuDoOpisuZawartosci == value) return;
                 _dodajNumerParagonuDoOpisuZawartosci = value;
-                OnPropertyChanged(px.DodajNumerParagonuDoOpisuZawartosci);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajNumerParagonuDoOpisuZawartosci);
             }
         }
 
@@ -94,7 +94,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_dodajNickDoOpisuZawartosci == value) return;
                 _dodajNickDoOpisuZawartosci = value;
-                OnPropertyChanged(px.DodajNickDoOpisuZawartosci);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajNickDoOpisuZawartosci);
             }
         }
 
@@ -105,7 +105,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_dodajNumerAukcjiDoOpisuZawartosci == value) return;
                 _dodajNumerAukcjiDoOpisuZawartosci = value;
-                OnPropertyChanged(px.DodajNumerAukcjiDoOpisuZawartosci);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoOpisuZawartosci);
             }
         }
 
@@ -116,7 +116,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_dodajTytulAukcjiDoOpisuZawartosc == value) return;
                 _dodajTytulAukcjiDoOpisuZawartosc = value;
-                OnPropertyChanged(px.DodajTytulAukcjiDoOpisuZawartosc);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoOpisuZawartosc);
             }
         }
 
@@ -127,7 +127,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_dodajSymboleTowarowDoZawartosci == value) return;
                 _dodajSymboleTowarowDoZawartosci = value;
-                OnPropertyChanged(px.DodajSymboleTowarowDoZawartosci);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajSymboleTowarowDoZawartosci);
             }
         }
 
@@ -140,7 +140,7 @@ namespace DorvaTor.SELLO.DO_RUCH
                 // of these three does not clear the others.
                 if (_nieUstawiajWartosci == value) return;
                 _nieUstawiajWartosci = value;
-                OnPropertyChanged(px.NieUstawiajWartosci);
+                OnPropertyChanged(PropertyChangedArgsCache.NieUstawiajWartosci);
             }
         }
 
@@ -151,7 +151,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_wartoscZTransakcji == value) return;
                 _wartoscZTransakcji = value;
-                OnPropertyChanged(px.WartoscZTransakcji);
+                OnPropertyChanged(PropertyChangedArgsCache.WartoscZTransakcji);
             }
         }
 
@@ -162,7 +162,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_wartoscZUbezpieczenia == value) return;
                 _wartoscZUbezpieczenia = value;
-                OnPropertyChanged(px.WartoscZUbezpieczenia);
+                OnPropertyChanged(PropertyChangedArgsCache.WartoscZUbezpieczenia);
             }
         }
 
@@ -173,7 +173,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_czyUbezpieczenie == value) return;
                 _czyUbezpieczenie = value;
-                OnPropertyChanged(px.CzyUbezpieczenie);
+                OnPropertyChanged(PropertyChangedArgsCache.CzyUbezpieczenie);
             }
         }
         public bool CzyMoznaNadacZwrot
@@ -183,7 +183,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_czyMoznaNadacZwrot == value) return;
                 _czyMoznaNadacZwrot = value;
-                OnPropertyChanged(px.CzyMoznaNadacZwrot);
+                OnPropertyChanged(PropertyChangedArgsCache.CzyMoznaNadacZwrot);
             }
         }
 
@@ -197,7 +197,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_domyslnyAdresDoZwrotu == value) return;
                 _domyslnyAdresDoZwrotu = value;
-                OnPropertyChanged(px.DomyslnyAdresDoZwrotu);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslnyAdresDoZwrotu);
             }
         }
 
@@ -208,7 +208,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (string.Equals(_identyfikatorNotatki, value, StringComparison.Ordinal)) return;
                 _identyfikatorNotatki = value;
-                OnPropertyChanged(px.IdentyfikatorNotatki);
+                OnPropertyChanged(PropertyChangedArgsCache.IdentyfikatorNotatki);
             }
         }
 
@@ -222,7 +222,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_ustawiajDomyslnyTypPaczki == value) return;
                 _ustawiajDomyslnyTypPaczki = value;
-                OnPropertyChanged(px.UstawiajDomyslnyTypPaczki);
+                OnPropertyChanged(PropertyChangedArgsCache.UstawiajDomyslnyTypPaczki);
             }
         }
 
@@ -233,7 +233,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_domyslnyTypPaczki == value) return;
                 _domyslnyTypPaczki = value;
-                OnPropertyChanged(px.DomyslnyTypPaczki);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslnyTypPaczki);
             }
         }
 
@@ -244,7 +244,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (_ustawiajTypPaczkiNaPodstawieWagi == value) return;
                 _ustawiajTypPaczkiNaPodstawieWagi = value;
-                OnPropertyChanged(px.UstawiajTypPaczkiNaPodstawieWagi);
+                OnPropertyChanged(PropertyChangedArgsCache.UstawiajTypPaczkiNaPodstawieWagi);
             }
         }
 
@@ -257,7 +257,7 @@ namespace DorvaTor.SELLO.DO_RUCH
                 // and raise nothing.
                 if (decimal.Equals(_maksymalnaWagaDlaUslugiMini, value)) return;
                 _maksymalnaWagaDlaUslugiMini = value;
-                OnPropertyChanged(px.MaksymalnaWagaDlaUslugiMini);
+                OnPropertyChanged(PropertyChangedArgsCache.MaksymalnaWagaDlaUslugiMini);
             }
         }
 

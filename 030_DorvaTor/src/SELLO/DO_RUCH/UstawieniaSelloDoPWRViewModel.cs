@@ -36,8 +36,8 @@ namespace DorvaTor.SELLO.DO_RUCH
                 _ustawienia = value;
                 // The Zapisz getter builds a new command on each read, so its change is raised
                 // with a new settings object.
-                OnPropertyChanged(px.Zapisz);
-                OnPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(PropertyChangedArgsCache.Zapisz);
+                OnPropertyChanged(PropertyChangedArgsCache.Ustawienia);
             }
         }
 
@@ -48,7 +48,7 @@ namespace DorvaTor.SELLO.DO_RUCH
             {
                 if (object.Equals(_dostepneTypyPaczki, value)) return;
                 _dostepneTypyPaczki = value;
-                OnPropertyChanged(px.DostepneTypyPaczki);
+                OnPropertyChanged(PropertyChangedArgsCache.DostepneTypyPaczki);
             }
         }
 

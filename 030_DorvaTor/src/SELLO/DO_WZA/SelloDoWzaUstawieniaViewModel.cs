@@ -55,14 +55,14 @@ namespace DorvaTor.SELLO.DO_WZA
                 }
 
                 this.ustawienia = value;
-                this.OnPropertyChanged(px.UstawieniaWagi);
-                this.OnPropertyChanged(px.UstawieniaLiczbyPaczek);
-                this.OnPropertyChanged(px.UstawieniaWymiarow);
-                this.OnPropertyChanged(px.UstawieniaWartosciPaczki);
-                this.OnPropertyChanged(px.UstawieniaWalutyWartosciPaczki);
-                this.OnPropertyChanged(px.UstawieniaOpisu);
-                this.OnPropertyChanged(px.UstawieniaReferencji);
-                this.OnPropertyChanged(px.Ustawienia);
+                this.OnPropertyChanged(PropertyChangedArgsCache.UstawieniaWagi);
+                this.OnPropertyChanged(PropertyChangedArgsCache.UstawieniaLiczbyPaczek);
+                this.OnPropertyChanged(PropertyChangedArgsCache.UstawieniaWymiarow);
+                this.OnPropertyChanged(PropertyChangedArgsCache.UstawieniaWartosciPaczki);
+                this.OnPropertyChanged(PropertyChangedArgsCache.UstawieniaWalutyWartosciPaczki);
+                this.OnPropertyChanged(PropertyChangedArgsCache.UstawieniaOpisu);
+                this.OnPropertyChanged(PropertyChangedArgsCache.UstawieniaReferencji);
+                this.OnPropertyChanged(PropertyChangedArgsCache.Ustawienia);
             }
         }
 
@@ -81,7 +81,7 @@ namespace DorvaTor.SELLO.DO_WZA
                 }
 
                 this.dostepneTypyPaczek = value;
-                this.OnPropertyChanged(px.DostepneTypyPaczek);
+                this.OnPropertyChanged(PropertyChangedArgsCache.DostepneTypyPaczek);
             }
         }
 
@@ -100,7 +100,7 @@ namespace DorvaTor.SELLO.DO_WZA
                 }
 
                 this.czyUstawieniaPunktuWidoczne = value;
-                this.OnPropertyChanged(px.CzyUstawieniaPunktuWidoczne);
+                this.OnPropertyChanged(PropertyChangedArgsCache.CzyUstawieniaPunktuWidoczne);
             }
         }
 

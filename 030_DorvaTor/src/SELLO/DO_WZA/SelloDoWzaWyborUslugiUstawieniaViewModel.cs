@@ -53,9 +53,9 @@ namespace DorvaTor.SELLO.DO_WZA
                 }
 
                 this.ustawienia = value;
-                this.OnPropertyChanged(px.KonfiguracjaMapowania);
-                this.OnPropertyChanged(px.KonfigurujUstawieniaPrzetwarzania);
-                this.OnPropertyChanged(px.Ustawienia);
+                this.OnPropertyChanged(PropertyChangedArgsCache.KonfiguracjaMapowania);
+                this.OnPropertyChanged(PropertyChangedArgsCache.KonfigurujUstawieniaPrzetwarzania);
+                this.OnPropertyChanged(PropertyChangedArgsCache.Ustawienia);
             }
         }
 

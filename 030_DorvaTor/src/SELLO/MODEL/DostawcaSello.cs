@@ -25,7 +25,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (id == value)
                     return;
                 id = value;
-                OnPropertyChanged(px.Id);
+                OnPropertyChanged(PropertyChangedArgsCache.Id);
             }
         }
         public string Nazwa
@@ -38,7 +38,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (string.Equals(nazwa, value, StringComparison.Ordinal))
                     return;
                 nazwa = value;
-                OnPropertyChanged(px.Nazwa);
+                OnPropertyChanged(PropertyChangedArgsCache.Nazwa);
             }
         }
 

@@ -4,7 +4,7 @@ namespace DorvaTor.SELLO.MODEL
     using System.ComponentModel;
 
     /// <summary>
-    /// Search filters. Each setter raises PropertyChanged with the matching px member as arguments,
+    /// Search filters. Each setter raises PropertyChanged with the matching PropertyChangedArgsCache member as arguments,
     /// and only when the new text differs from the old by ordinal comparison.
     /// </summary>
     [Serializable]
@@ -27,7 +27,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (string.Equals(nick, value, StringComparison.Ordinal))
                     return;
                 nick = value;
-                OnPropertyChanged(px.Nick);
+                OnPropertyChanged(PropertyChangedArgsCache.Nick);
             }
         }
         string nazwa;
@@ -39,7 +39,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (string.Equals(nazwa, value, StringComparison.Ordinal))
                     return;
                 nazwa = value;
-                OnPropertyChanged(px.Nazwa);
+                OnPropertyChanged(PropertyChangedArgsCache.Nazwa);
             }
         }
         string email;
@@ -51,7 +51,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (string.Equals(email, value, StringComparison.Ordinal))
                     return;
                 email = value;
-                OnPropertyChanged(px.Email);
+                OnPropertyChanged(PropertyChangedArgsCache.Email);
             }
         }
         string telefon;
@@ -63,7 +63,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (string.Equals(telefon, value, StringComparison.Ordinal))
                     return;
                 telefon = value;
-                OnPropertyChanged(px.Telefon);
+                OnPropertyChanged(PropertyChangedArgsCache.Telefon);
             }
         }
         string kodPocztowy;
@@ -75,7 +75,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (string.Equals(kodPocztowy, value, StringComparison.Ordinal))
                     return;
                 kodPocztowy = value;
-                OnPropertyChanged(px.KodPocztowy);
+                OnPropertyChanged(PropertyChangedArgsCache.KodPocztowy);
             }
         }
         string miejscowosc;
@@ -87,7 +87,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (string.Equals(miejscowosc, value, StringComparison.Ordinal))
                     return;
                 miejscowosc = value;
-                OnPropertyChanged(px.Miejscowosc);
+                OnPropertyChanged(PropertyChangedArgsCache.Miejscowosc);
             }
         }
 

@@ -22,7 +22,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (zDokumentemWstepnym == value)
                     return;
                 zDokumentemWstepnym = value;
-                OnPropertyChanged(px.ZDokumentemWstepnym);
+                OnPropertyChanged(PropertyChangedArgsCache.ZDokumentemWstepnym);
             }
         }
         long zZamowieniemWiekszymOd;
@@ -35,7 +35,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (zZamowieniemWiekszymOd == value)
                     return;
                 zZamowieniemWiekszymOd = value;
-                OnPropertyChanged(px.ZZamowieniemWiekszymOd);
+                OnPropertyChanged(PropertyChangedArgsCache.ZZamowieniemWiekszymOd);
             }
         }
         long zTransakcjaOId;
@@ -47,7 +47,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (zTransakcjaOId == value)
                     return;
                 zTransakcjaOId = value;
-                OnPropertyChanged(px.ZTransakcjaOId);
+                OnPropertyChanged(PropertyChangedArgsCache.ZTransakcjaOId);
             }
         }
         List<long> zDokumentamiWstepnymiOId;
@@ -62,7 +62,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (Object.Equals(zDokumentamiWstepnymiOId, value))
                     return;
                 zDokumentamiWstepnymiOId = value;
-                OnPropertyChanged(px.ZDokumentamiWstepnymiOId);
+                OnPropertyChanged(PropertyChangedArgsCache.ZDokumentamiWstepnymiOId);
             }
         }
         string zZamowieniemONumerze;
@@ -76,7 +76,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (string.Equals(zZamowieniemONumerze, value, StringComparison.Ordinal))
                     return;
                 zZamowieniemONumerze = value;
-                OnPropertyChanged(px.ZZamowieniemONumerze);
+                OnPropertyChanged(PropertyChangedArgsCache.ZZamowieniemONumerze);
             }
         }
         string zDokumentemKoncowymONumerze;
@@ -88,7 +88,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (string.Equals(zDokumentemKoncowymONumerze, value, StringComparison.Ordinal))
                     return;
                 zDokumentemKoncowymONumerze = value;
-                OnPropertyChanged(px.ZDokumentemKoncowymONumerze);
+                OnPropertyChanged(PropertyChangedArgsCache.ZDokumentemKoncowymONumerze);
             }
         }
         long zDokumentemKoncowymWiekszymOd;
@@ -100,7 +100,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (zDokumentemKoncowymWiekszymOd == value)
                     return;
                 zDokumentemKoncowymWiekszymOd = value;
-                OnPropertyChanged(px.ZDokumentemKoncowymWiekszymOd);
+                OnPropertyChanged(PropertyChangedArgsCache.ZDokumentemKoncowymWiekszymOd);
             }
         }
         bool zDokumentemKoncowym;
@@ -112,7 +112,7 @@ namespace DorvaTor.SELLO.MODEL
                 if (zDokumentemKoncowym == value)
                     return;
                 zDokumentemKoncowym = value;
-                OnPropertyChanged(px.ZDokumentemKoncowym);
+                OnPropertyChanged(PropertyChangedArgsCache.ZDokumentemKoncowym);
             }
         }
 

@@ -6,7 +6,7 @@ namespace DorvaTor.SELLO.MODEL
     /// Shared PropertyChangedEventArgs, one per notified property name (the field name is the
     /// property name), as the classes of this part raise them.
     /// </summary>
-    internal static class px
+    internal static class PropertyChangedArgsCache
     {
         internal static readonly PropertyChangedEventArgs CzyDopasowaneiNrZamowienia = new PropertyChangedEventArgs("CzyDopasowaneiNrZamowienia");
         internal static readonly PropertyChangedEventArgs CzyDopasowanieNrKoncowy = new PropertyChangedEventArgs("CzyDopasowanieNrKoncowy");

@@ -33,7 +33,7 @@ public class RekordSposobuDostawy : INotifyPropertyChanged
                 return;
             }
             this.idField = value;
-            this.RaisePropertyChanged(px.Id);
+            this.RaisePropertyChanged(PropertyChangedArgsCache.Id);
         }
     }
 
@@ -52,7 +52,7 @@ public class RekordSposobuDostawy : INotifyPropertyChanged
                 return;
             }
             this.nazwaField = value;
-            this.RaisePropertyChanged(px.Nazwa);
+            this.RaisePropertyChanged(PropertyChangedArgsCache.Nazwa);
         }
     }
 
@@ -69,7 +69,7 @@ public class RekordSposobuDostawy : INotifyPropertyChanged
                 return;
             }
             this.operatorField = value;
-            this.RaisePropertyChanged(px.Operator);
+            this.RaisePropertyChanged(PropertyChangedArgsCache.Operator);
         }
     }
 

@@ -66,7 +66,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.drukujDokumentKoncowySubiektaPoEksporcieField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.DrukujDokumentKoncowySubiektaPoEksporcie);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.DrukujDokumentKoncowySubiektaPoEksporcie);
         }
     }
     
@@ -83,7 +83,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.drukujDokumentKoncowySubiektaBezUruchamianiaPoEksporcieField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.DrukujDokumentKoncowySubiektaBezUruchamianiaPoEksporcie);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.DrukujDokumentKoncowySubiektaBezUruchamianiaPoEksporcie);
         }
     }
 
@@ -100,7 +100,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.drukujDokumentKoncowySubiektaBezUruchamianiaPoEksporcieSzukajFsdField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.DrukujDokumentKoncowySubiektaBezUruchamianiaPoEksporcieSzukajFsd);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.DrukujDokumentKoncowySubiektaBezUruchamianiaPoEksporcieSzukajFsd);
         }
     }
 
@@ -117,7 +117,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.cxDrukujDokumentKoncowySubiektaNaDrukarcePoEksporcieField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.DrukujDokumentKoncowySubiektaNaDrukarcePoEksporcie);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.DrukujDokumentKoncowySubiektaNaDrukarcePoEksporcie);
         }
     }
 
@@ -134,7 +134,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.drukujDokumentWNowejInstancjiBezWyswieetlanaOkna = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.DrukujDokumentWNowejInstancjiBezWyswieetlanaOkna);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.DrukujDokumentWNowejInstancjiBezWyswieetlanaOkna);
         }
     }
 
@@ -153,7 +153,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.nazwaDrukarkiDokumentuKoncowegoField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.NazwaDrukarkiDokumentuKoncowego);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.NazwaDrukarkiDokumentuKoncowego);
         }
     }
 
@@ -170,7 +170,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.zapisujDateNadaniaDoSelloField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.ZapisujDateNadaniaDoSello);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.ZapisujDateNadaniaDoSello);
         }
     }
 
@@ -187,7 +187,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.otworzDokumentKoncowySubiektaPoEksporcieField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.OtworzDokumentKoncowySubiektaPoEksporcie);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.OtworzDokumentKoncowySubiektaPoEksporcie);
         }
     }
 
@@ -204,7 +204,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.zapisujNumerNadawczyWSubiekcieGTField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.ZapisujNumerNadawczyWSubiekcieGt);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.ZapisujNumerNadawczyWSubiekcieGt);
         }
     }
 
@@ -221,7 +221,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.zapisujNumerNadawczyWZamowieniuSubiekcieGTField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.ZapisujNumerNadawczyWZamowieniuSubiekcieGt);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.ZapisujNumerNadawczyWZamowieniuSubiekcieGt);
         }
     }
 
@@ -238,7 +238,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.zapisNumeruListuWZamowieniuSubiektaNexoField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.ZapisNumeruListuWZamowieniuSubiektaNexo);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.ZapisNumeruListuWZamowieniuSubiektaNexo);
         }
     }
 
@@ -255,7 +255,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.zapisNumeruListuWDokumencieKoncowymSubiektaNexoField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.ZapisNumeruListuWDokumencieKoncowymSubiektaNexo);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.ZapisNumeruListuWDokumencieKoncowymSubiektaNexo);
         }
     }
 
@@ -272,7 +272,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.zapiszNumerListuWAllegroField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.ZapiszNumerListuWAllegro);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.ZapiszNumerListuWAllegro);
         }
     }
 
@@ -289,7 +289,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.ignorujKomunikatyZAllegroONieWstawieniuNumeruListuField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.IgnorujKomunikatyZAllegroONieWstawieniuNumeruListu);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.IgnorujKomunikatyZAllegroONieWstawieniuNumeruListu);
         }
     }
 
@@ -306,7 +306,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.sortowanieWydrukuZbiorczegoField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.SortowanieWydrukuZbiorczego);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.SortowanieWydrukuZbiorczego);
         }
     }
 
@@ -327,7 +327,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.posortowanaListaSposobowDostawyField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.PosortowanaListaSposobowDostawy);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.PosortowanaListaSposobowDostawy);
         }
     }
 
@@ -344,7 +344,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.dodajPowiazanieZZamowieniemField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.DodajPowiazanieZZamowieniem);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.DodajPowiazanieZZamowieniem);
         }
     }
 
@@ -361,7 +361,7 @@ public class UstawieniaEksportuSello : INotifyPropertyChanged
                 return;
             }
             this.dodajPowiazanieZDokKoncowymField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.DodajPowiazanieZDokKoncowym);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.DodajPowiazanieZDokKoncowym);
         }
     }
 

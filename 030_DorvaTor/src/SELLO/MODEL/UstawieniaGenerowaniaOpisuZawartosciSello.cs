@@ -26,7 +26,7 @@ public class UstawieniaGenerowaniaOpisuZawartosciSello : INotifyPropertyChanged
                 return;
             }
             this.szablonOpisu = value;
-            this.RaisePropertyChanged(px.SzablonOpisu);
+            this.RaisePropertyChanged(PropertyChangedArgsCache.SzablonOpisu);
         }
     }
 

@@ -57,7 +57,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.pobierajZablokowaneField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.PobierajZablokowane);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.PobierajZablokowane);
         }
     }
 
@@ -74,7 +74,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.pomijajWyslaneField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.PomijajWyslane);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.PomijajWyslane);
         }
     }
 
@@ -91,7 +91,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.zapisujNumerNadawczyField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.ZapisujNumerNadawczy);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.ZapisujNumerNadawczy);
         }
     }
 
@@ -108,7 +108,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.zapisujNumerNadawczyZeZmianaStatusuField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.ZapisujNumerNadawczyZeZmianaStatusu);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.ZapisujNumerNadawczyZeZmianaStatusu);
         }
     }
 
@@ -125,7 +125,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.mieniajNumerNadawczyField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.NadpisujNumerNadawczy);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.NadpisujNumerNadawczy);
         }
     }
 
@@ -145,7 +145,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.mapowaniaSpDostawyField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.MapowaniaSpDostawy);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.MapowaniaSpDostawy);
         }
     }
 
@@ -162,7 +162,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.wyszukujTowarPoSymboluField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.WyszukujTowarPoSymbolu);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.WyszukujTowarPoSymbolu);
         }
     }
 
@@ -179,7 +179,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.wyszukujTowarPoEanField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.WyszukujTowarPoEan);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.WyszukujTowarPoEan);
         }
     }
 
@@ -196,7 +196,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.czyDopasowaneiNrZamowieniaField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.CzyDopasowaneiNrZamowienia);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.CzyDopasowaneiNrZamowienia);
         }
     }
 
@@ -213,7 +213,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.czyDopasowanieNrKoncowyField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.CzyDopasowanieNrKoncowy);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.CzyDopasowanieNrKoncowy);
         }
     }
 
@@ -230,7 +230,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.wybranaKolejnoscWybieraniaTelefonuField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.WybranaKolejnoscWybieraniaTelefonu);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.WybranaKolejnoscWybieraniaTelefonu);
         }
     }
 
@@ -247,7 +247,7 @@ public class UstawieniaImportuZSello : INotifyPropertyChanged
                 return;
             }
             this.pobierajDokKoncowyZSubiektaValrelioNieMaWSelloField = value;
-            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.px.PobierajDokKoncowyZSubiektaValrelioNieMaWSello);
+            this.RaisePropertyChanged(DorvaTor.SELLO.MODEL.PropertyChangedArgsCache.PobierajDokKoncowyZSubiektaValrelioNieMaWSello);
         }
     }
 

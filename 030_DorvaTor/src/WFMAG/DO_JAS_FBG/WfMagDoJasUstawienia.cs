@@ -33,7 +33,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._awizacjaDostawy = value;
-				this.RaisePropertyChanged(px.AwizacjaDostawy);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.AwizacjaDostawy);
 			}
 		}
 
@@ -47,7 +47,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._powiadomieniaEmail = value;
-				this.RaisePropertyChanged(px.PowiadomieniaEmail);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.PowiadomieniaEmail);
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._powiadomienieSms = value;
-				this.RaisePropertyChanged(px.PowiadomienieSms);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.PowiadomienieSms);
 			}
 		}
 
@@ -75,7 +75,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._zwrotPotwierdzonegoListu = value;
-				this.RaisePropertyChanged(px.ZwrotPotwierdzonegoListu);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.ZwrotPotwierdzonegoListu);
 			}
 		}
 
@@ -92,7 +92,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._liczbaPaletDoZwrotu = value;
-				this.RaisePropertyChanged(px.LiczbaPaletDoZwrotu);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.LiczbaPaletDoZwrotu);
 			}
 		}
 
@@ -108,7 +108,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._godzinaNadania = value;
-				this.RaisePropertyChanged(px.GodzinaNadania);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.GodzinaNadania);
 			}
 		}
 
@@ -122,7 +122,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._dniNaDostawe = value;
-				this.RaisePropertyChanged(px.DniNaDostawe);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.DniNaDostawe);
 			}
 		}
 
@@ -136,7 +136,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._godzinaDoreczenia = value;
-				this.RaisePropertyChanged(px.GodzinaDoreczenia);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.GodzinaDoreczenia);
 			}
 		}
 
@@ -152,7 +152,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._uwagi = value;
-				this.RaisePropertyChanged(px.Uwagi);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.Uwagi);
 			}
 		}
 
@@ -166,7 +166,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._rodzajTowarow = value;
-				this.RaisePropertyChanged(px.RodzajTowarow);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.RodzajTowarow);
 			}
 		}
 
@@ -180,7 +180,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._typPaczki = value;
-				this.RaisePropertyChanged(px.TypPaczki);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.TypPaczki);
 			}
 		}
 
@@ -194,7 +194,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._liczbaOpakowan = value;
-				this.RaisePropertyChanged(px.LiczbaOpakowan);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.LiczbaOpakowan);
 			}
 		}
 
@@ -208,7 +208,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._waga = value;
-				this.RaisePropertyChanged(px.Waga);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.Waga);
 			}
 		}
 
@@ -222,7 +222,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._dlugosc = value;
-				this.RaisePropertyChanged(px.Dlugosc);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.Dlugosc);
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._szerokosc = value;
-				this.RaisePropertyChanged(px.Szerokosc);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.Szerokosc);
 			}
 		}
 
@@ -250,7 +250,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._wysokosc = value;
-				this.RaisePropertyChanged(px.Wysokosc);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.Wysokosc);
 			}
 		}
 
@@ -264,7 +264,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._nazwaBanku = value;
-				this.RaisePropertyChanged(px.NazwaBanku);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.NazwaBanku);
 			}
 		}
 
@@ -278,7 +278,7 @@ namespace DorvaTor.WFMAG.DO_JAS_FBG {
 				}
 
 				this._numerKonta = value;
-				this.RaisePropertyChanged(px.NumerKonta);
+				this.RaisePropertyChanged(PropertyChangedArgsCache.NumerKonta);
 			}
 		}
 		

@@ -60,7 +60,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                 // raises the notification. Assigning the same text raises nothing.
                 if (String.Equals(_numerRachunku, value, StringComparison.Ordinal)) return;
                 _numerRachunku = value;
-                OnPropertyChanged(px.NumerRachunku);
+                OnPropertyChanged(PropertyChangedArgsCache.NumerRachunku);
             }
         }
 
@@ -70,7 +70,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             set {
                 if (String.Equals(_wlascicielKonta, value, StringComparison.Ordinal)) return;
                 _wlascicielKonta = value;
-                OnPropertyChanged(px.WlascicielKonta);
+                OnPropertyChanged(PropertyChangedArgsCache.WlascicielKonta);
             }
         }
 
@@ -80,7 +80,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             set {
                 if (_dodajNumerDoReferencji == value) return;
                 _dodajNumerDoReferencji = value;
-                OnPropertyChanged(px.DodajNumerDoReferencji);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajNumerDoReferencji);
             }
         }
 
@@ -90,7 +90,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             set {
                 if (String.Equals(_stalyOpisZawartosci, value, StringComparison.Ordinal)) return;
                 _stalyOpisZawartosci = value;
-                OnPropertyChanged(px.StalyOpisZawartosci);
+                OnPropertyChanged(PropertyChangedArgsCache.StalyOpisZawartosci);
             }
         }
 
@@ -102,7 +102,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_dodajNrDokumentuDoOpisu == value) return;
                 _dodajNrDokumentuDoOpisu = value;
-                OnPropertyChanged(px.DodajNrDokumentuDoOpisu);
+                OnPropertyChanged(PropertyChangedArgsCache.DodajNrDokumentuDoOpisu);
             }
         }
 
@@ -114,7 +114,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_domyslnyTypPaczki == value) return;
                 _domyslnyTypPaczki = value;
-                OnPropertyChanged(px.DomyslnyTypPaczki);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslnyTypPaczki);
             }
         }
 
@@ -130,7 +130,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_wagaZPozycjiDokumentu == value) return;
                 _wagaZPozycjiDokumentu = value;
-                OnPropertyChanged(px.WagaZPozycjiDokumentu);
+                OnPropertyChanged(PropertyChangedArgsCache.WagaZPozycjiDokumentu);
             }
         }
 
@@ -142,7 +142,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_czyDomyslnaWagaPaczki == value) return;
                 _czyDomyslnaWagaPaczki = value;
-                OnPropertyChanged(px.CzyDomyslnaWagaPaczki);
+                OnPropertyChanged(PropertyChangedArgsCache.CzyDomyslnaWagaPaczki);
             }
         }
 
@@ -156,7 +156,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                 // 1.00 is treated as no change, so 1.0 is kept and nothing is raised.
                 if (decimal.Equals(_domyslnaWagaPaczki, value)) return;
                 _domyslnaWagaPaczki = value;
-                OnPropertyChanged(px.DomyslnaWagaPaczki);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslnaWagaPaczki);
             }
         }
 
@@ -168,7 +168,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_zaokraglanieWagi == value) return;
                 _zaokraglanieWagi = value;
-                OnPropertyChanged(px.ZaokraglanieWagi);
+                OnPropertyChanged(PropertyChangedArgsCache.ZaokraglanieWagi);
             }
         }
 
@@ -184,7 +184,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_domyslnaDlugosc == value) return;
                 _domyslnaDlugosc = value;
-                OnPropertyChanged(px.DomyslnaDlugosc);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslnaDlugosc);
             }
         }
 
@@ -196,7 +196,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_domyslnaWysokosc == value) return;
                 _domyslnaWysokosc = value;
-                OnPropertyChanged(px.DomyslnaWysokosc);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslnaWysokosc);
             }
         }
 
@@ -208,7 +208,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_domyslnaSzerokosc == value) return;
                 _domyslnaSzerokosc = value;
-                OnPropertyChanged(px.DomyslnaSzerokosc);
+                OnPropertyChanged(PropertyChangedArgsCache.DomyslnaSzerokosc);
             }
         }
 
@@ -220,7 +220,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_wartoscZWartosciDokumentu == value) return;
                 _wartoscZWartosciDokumentu = value;
-                OnPropertyChanged(px.WartoscZWartosciDokumentu);
+                OnPropertyChanged(PropertyChangedArgsCache.WartoscZWartosciDokumentu);
             }
         }
 
@@ -236,7 +236,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_wartoscDomyslna == value) return;
                 _wartoscDomyslna = value;
-                OnPropertyChanged(px.WartoscDomyslna);
+                OnPropertyChanged(PropertyChangedArgsCache.WartoscDomyslna);
             }
         }
 
@@ -248,7 +248,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (decimal.Equals(_wartoscDomyslnaKwota, value)) return;
                 _wartoscDomyslnaKwota = value;
-                OnPropertyChanged(px.WartoscDomyslnaKwota);
+                OnPropertyChanged(PropertyChangedArgsCache.WartoscDomyslnaKwota);
             }
         }
 
@@ -260,7 +260,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (_czyWartoscZAtrybutow == value) return;
                 _czyWartoscZAtrybutow = value;
-                OnPropertyChanged(px.CzyWartoscZAtrybutow);
+                OnPropertyChanged(PropertyChangedArgsCache.CzyWartoscZAtrybutow);
             }
         }
 
@@ -275,7 +275,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                 // all.
                 if (Equals(_wartoscZAtrybutow, value)) return;
                 _wartoscZAtrybutow = value;
-                OnPropertyChanged(px.WartoscZAtrybutow);
+                OnPropertyChanged(PropertyChangedArgsCache.WartoscZAtrybutow);
             }
         }
 
@@ -288,7 +288,7 @@ namespace DorvaTor.WFMAG.DO_WZA
             {
                 if (Equals(_walutaWartosciZAtrybutow, value)) return;
                 _walutaWartosciZAtrybutow = value;
-                OnPropertyChanged(px.WalutaWartosciZAtrybutow);
+                OnPropertyChanged(PropertyChangedArgsCache.WalutaWartosciZAtrybutow);
             }
         }
 

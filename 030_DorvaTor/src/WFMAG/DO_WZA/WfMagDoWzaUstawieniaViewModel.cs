@@ -53,9 +53,9 @@ namespace DorvaTor.WFMAG.DO_WZA
                 _ustawienia = value;
                 // Both commands are rebuilt on every read, so they are re-announced here to bind
                 // to the new settings object.
-                OnPropertyChanged(px.UstawieniaWartosci);
-                OnPropertyChanged(px.UstawieniaWalutyWartosci);
-                OnPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(PropertyChangedArgsCache.UstawieniaWartosci);
+                OnPropertyChanged(PropertyChangedArgsCache.UstawieniaWalutyWartosci);
+                OnPropertyChanged(PropertyChangedArgsCache.Ustawienia);
             }
         }
 
@@ -72,7 +72,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                 }
 
                 _czyKonfiguracjaPunktu = value;
-                OnPropertyChanged(px.CzyKonfiguracjaPunktu);
+                OnPropertyChanged(PropertyChangedArgsCache.CzyKonfiguracjaPunktu);
             }
         }
 
@@ -89,7 +89,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                 }
 
                 _punktOdbioru = value;
-                OnPropertyChanged(px.PunktOdbioru);
+                OnPropertyChanged(PropertyChangedArgsCache.PunktOdbioru);
             }
         }
 
@@ -105,7 +105,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                 }
 
                 _dostepneTypyPaczek = value;
-                OnPropertyChanged(px.DostepneTypyPaczek);
+                OnPropertyChanged(PropertyChangedArgsCache.DostepneTypyPaczek);
             }
         }
 

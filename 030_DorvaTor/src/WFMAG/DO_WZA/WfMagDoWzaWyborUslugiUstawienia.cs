@@ -37,7 +37,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                 // list raises no notification, and adding or removing items never notifies.
                 if (object.Equals(_SposobDostawy, value)) return;
                 _SposobDostawy = value;
-                _this.NotifyPropertyChanged(px.SposobDostawy);
+                _this.NotifyPropertyChanged(PropertyChangedArgsCache.SposobDostawy);
             }
         }
 
@@ -54,7 +54,7 @@ namespace DorvaTor.WFMAG.DO_WZA
                 WfMagDoWzaWyborUslugiUstawienia _this = this;
                 if (object.Equals(_Mapowania, value)) return;
                 _Mapowania = value;
-                _this.NotifyPropertyChanged(px.Mapowania);
+                _this.NotifyPropertyChanged(PropertyChangedArgsCache.Mapowania);
             }
         }
 
