@@ -258,7 +258,7 @@ namespace DorvaTor.SELLO
     /// <summary>
     /// Property names taken from an expression (() => Wlasciwosc) and the change arguments for them.
     /// </summary>
-    internal static class Px
+    internal static class PropertyNameProvider
     {
         internal static string Get<T>(Expression<Func<T>> wlasciwosc)
         {

@@ -44,7 +44,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DomyslnieOplaconeUbezpieczenie = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DomyslnieOplaconeUbezpieczenie)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DomyslnieOplaconeUbezpieczenie)));
             }
         }
         public bool DomyslneUbezpieczenie
@@ -60,7 +60,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DomyslneUbezpieczenie = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DomyslneUbezpieczenie)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DomyslneUbezpieczenie)));
             }
         }
 
@@ -77,7 +77,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _WartoscZDokumentu = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => WartoscZDokumentu)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => WartoscZDokumentu)));
             }
         }
         public bool WstawiajDomyslnaWartosc
@@ -93,7 +93,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _WstawiajDomyslnaWartosc = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => WstawiajDomyslnaWartosc)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => WstawiajDomyslnaWartosc)));
             }
         }
 
@@ -114,7 +114,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DomyslnaDeklarowanaWartosc = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DomyslnaDeklarowanaWartosc)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DomyslnaDeklarowanaWartosc)));
             }
         }
         public string StalyOpisZawartosci
@@ -130,7 +130,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _StalyOpisZawartosci = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => StalyOpisZawartosci)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => StalyOpisZawartosci)));
             }
         }
 
@@ -147,7 +147,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajSymbolPaczkiDoOpisu = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajSymbolPaczkiDoOpisu)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DodajSymbolPaczkiDoOpisu)));
             }
         }
         public bool DodajNrKoncowy
@@ -163,7 +163,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajNrKoncowy = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajNrKoncowy)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DodajNrKoncowy)));
             }
         }
         public bool DodajNumerZamowieniaDoOpisu
@@ -179,7 +179,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajNumerZamowieniaDoOpisu = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajNumerZamowieniaDoOpisu)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DodajNumerZamowieniaDoOpisu)));
             }
         }
         public bool DodajNickKupujacegoDoOpisu
@@ -195,7 +195,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajNickKupujacegoDoOpisu = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajNickKupujacegoDoOpisu)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DodajNickKupujacegoDoOpisu)));
             }
         }
         public bool DodajNumerAukcjiDoOpisu
@@ -211,7 +211,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajNumerAukcjiDoOpisu = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajNumerAukcjiDoOpisu)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DodajNumerAukcjiDoOpisu)));
             }
         }
 
@@ -228,7 +228,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajNazweAukcjiDoOpisu = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajNazweAukcjiDoOpisu)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DodajNazweAukcjiDoOpisu)));
             }
         }
         public bool DodajSymboleTowarow
@@ -244,7 +244,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DodajSymboleTowarow = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DodajSymboleTowarow)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DodajSymboleTowarow)));
             }
         }
         /// <summary>
@@ -264,7 +264,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DomyslnyRodzajZawartosci = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DomyslnyRodzajZawartosci)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DomyslnyRodzajZawartosci)));
             }
         }
         
@@ -284,7 +284,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DomyslnyKraj = value;
-                OnPropertyChanged(Px.PropertyEventArgs(this, Px.Get(() => DomyslnyKraj)));
+                OnPropertyChanged(PropertyNameProvider.PropertyEventArgs(this, PropertyNameProvider.Get(() => DomyslnyKraj)));
             }
         }
 

@@ -37,7 +37,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _Ustawienia = value;
-                OnPropertyChanged(Px.Get(() => Ustawienia));
+                OnPropertyChanged(PropertyNameProvider.Get(() => Ustawienia));
             }
         }
         public ObservableCollection<DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.PaczkaMiniZawartosc> DostepneRodzajeZawartosci
@@ -53,7 +53,7 @@ namespace DorvaTor.SELLO.DO_POCZTY
                     return;
                 }
                 _DostepneRodzajeZawartosci = value;
-                OnPropertyChanged(Px.Get(() => DostepneRodzajeZawartosci));
+                OnPropertyChanged(PropertyNameProvider.Get(() => DostepneRodzajeZawartosci));
             }
         }
         PaczkaDoPaczkaMiniUstawienia _Ustawienia;
