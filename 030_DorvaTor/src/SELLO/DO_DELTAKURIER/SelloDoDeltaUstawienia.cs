@@ -52,94 +52,94 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
 
         #region OGOLNE
 
-        private string kps;
+        private string _domyslnyNumerDomu;
         public string DomyslnyNumerDomu
         {
-            get => kps;
+            get => _domyslnyNumerDomu;
             set
             {
                 // The comparison is ordinal, so a change of letter case counts as a change and
                 // notifies, while null to null does not. The other string settings follow the same
                 // rule.
-                if (string.Equals(kps, value, StringComparison.Ordinal))
+                if (string.Equals(_domyslnyNumerDomu, value, StringComparison.Ordinal))
                     return;
 
-                kps = value;
+                _domyslnyNumerDomu = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DomyslnyNumerDomu);
             }
         }
 
-        private bool kpt;
+        private bool _zaznaczajKsztalt;
         public bool ZaznaczajKsztalt
         {
-            get => kpt;
+            get => _zaznaczajKsztalt;
             set
             {
                 // Every setter returns early on an equal value. A binding that writes back the
                 // value it already holds then raises no PropertyChanged.
-                if (kpt == value)
+                if (_zaznaczajKsztalt == value)
                     return;
 
-                kpt = value;
+                _zaznaczajKsztalt = value;
                 PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajKsztalt);
             }
         }
 
-        private int kpu;
+        private int _domyslnaSzerokosc;
         /// <summary>
         /// Dimensions are stored as given; zero or negative values are not rejected here.
         /// </summary>
         public int DomyslnaSzerokosc
         {
-            get => kpu;
+            get => _domyslnaSzerokosc;
             set
             {
-                if (kpu == value)
+                if (_domyslnaSzerokosc == value)
                     return;
 
-                kpu = value;
+                _domyslnaSzerokosc = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DomyslnaSzerokosc);
             }
         }
 
-        private int kpv;
+        private int _domyslnaWysokosc;
         public int DomyslnaWysokosc
         {
-            get => kpv;
+            get => _domyslnaWysokosc;
             set
             {
-                if (kpv == value)
+                if (_domyslnaWysokosc == value)
                     return;
 
-                kpv = value;
+                _domyslnaWysokosc = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DomyslnaWysokosc);
             }
         }
 
-        private int kpw;
+        private int _domyslnaDlugosc;
         public int DomyslnaDlugosc
         {
-            get => kpw;
+            get => _domyslnaDlugosc;
             set
             {
-                if (kpw == value)
+                if (_domyslnaDlugosc == value)
                     return;
 
-                kpw = value;
+                _domyslnaDlugosc = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DomyslnaDlugosc);
             }
         }
 
-        private RodzajPaczkiDelta kpx;
+        private RodzajPaczkiDelta _domyslnyRodzajPaczki;
         public RodzajPaczkiDelta DomyslnyRodzajPaczki
         {
-            get => kpx;
+            get => _domyslnyRodzajPaczki;
             set
             {
-                if (kpx == value)
+                if (_domyslnyRodzajPaczki == value)
                     return;
 
-                kpx = value;
+                _domyslnyRodzajPaczki = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DomyslnyRodzajPaczki);
             }
         }
@@ -148,46 +148,46 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
         /// This flag is independent of WstawiajWageDomyslna, and this class does not stop both
         /// being true. Any precedence between them lies with the code that reads them.
         /// </summary>
-        private bool kpy;
+        private bool _wstawiajWageZSello;
         public bool WstawiajWageZSello
         {
-            get => kpy;
+            get => _wstawiajWageZSello;
             set
             {
-                if (kpy == value)
+                if (_wstawiajWageZSello == value)
                     return;
 
-                kpy = value;
+                _wstawiajWageZSello = value;
                 PostPropertyChanged(PropertyChangedArgsCache.WstawiajWageZSello);
             }
         }
 
-        private bool kpz;
+        private bool _wstawiajWageDomyslna;
         public bool WstawiajWageDomyslna
         {
-            get => kpz;
+            get => _wstawiajWageDomyslna;
             set
             {
-                if (kpz == value)
+                if (_wstawiajWageDomyslna == value)
                     return;
 
-                kpz = value;
+                _wstawiajWageDomyslna = value;
                 PostPropertyChanged(PropertyChangedArgsCache.WstawiajWageDomyslna);
             }
         }
 
-        private decimal kqa;
+        private decimal _domyslnaWaga;
         public decimal DomyslnaWaga
         {
-            get => kqa;
+            get => _domyslnaWaga;
             set
             {
                 // Decimal equality ignores scale. Going from 1.0 to 1.00 counts as equal, raises
                 // no notification and keeps the stored 1.0.
-                if (kqa == value)
+                if (_domyslnaWaga == value)
                     return;
 
-                kqa = value;
+                _domyslnaWaga = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DomyslnaWaga);
             }
         }
@@ -199,72 +199,72 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
         /// The external-number, MPK and contents groups each have their own flags, so the same
         /// order detail can go into several fields at once.
         /// </summary>
-        private bool kqb;
+        private bool _dodajSybolPaczkiDoNrZewn;
         public bool DodajSybolPaczkiDoNrZewn
         {
-            get => kqb;
+            get => _dodajSybolPaczkiDoNrZewn;
             set
             {
-                if (kqb == value)
+                if (_dodajSybolPaczkiDoNrZewn == value)
                     return;
 
-                kqb = value;
+                _dodajSybolPaczkiDoNrZewn = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajSybolPaczkiDoNrZewn);
             }
         }
 
-        private bool kqc;
+        private bool _dodajNrParagonuDoNrZewn;
         public bool DodajNrParagonuDoNrZewn
         {
-            get => kqc;
+            get => _dodajNrParagonuDoNrZewn;
             set
             {
-                if (kqc == value)
+                if (_dodajNrParagonuDoNrZewn == value)
                     return;
 
-                kqc = value;
+                _dodajNrParagonuDoNrZewn = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajNrParagonuDoNrZewn);
             }
         }
 
-        private bool kqd;
+        private bool _dodajNickKupujacegoDoNrZewn;
         public bool DodajNickKupujacegoDoNrZewn
         {
-            get => kqd;
+            get => _dodajNickKupujacegoDoNrZewn;
             set
             {
-                if (kqd == value)
+                if (_dodajNickKupujacegoDoNrZewn == value)
                     return;
 
-                kqd = value;
+                _dodajNickKupujacegoDoNrZewn = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajNickKupujacegoDoNrZewn);
             }
         }
 
-        private bool kqe;
+        private bool _dodajNumerAukcjiDoNrZewn;
         public bool DodajNumerAukcjiDoNrZewn
         {
-            get => kqe;
+            get => _dodajNumerAukcjiDoNrZewn;
             set
             {
-                if (kqe == value)
+                if (_dodajNumerAukcjiDoNrZewn == value)
                     return;
 
-                kqe = value;
+                _dodajNumerAukcjiDoNrZewn = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoNrZewn);
             }
         }
 
-        private bool kqf;
+        private bool _dodajTytulAukcjiDoNrZewn;
         public bool DodajTytulAukcjiDoNrZewn
         {
-            get => kqf;
+            get => _dodajTytulAukcjiDoNrZewn;
             set
             {
-                if (kqf == value)
+                if (_dodajTytulAukcjiDoNrZewn == value)
                     return;
 
-                kqf = value;
+                _dodajTytulAukcjiDoNrZewn = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoNrZewn);
             }
         }
@@ -272,100 +272,100 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
 
         #region MPK
 
-        private string kqg;
+        private string _staleMpk;
         public string StaleMpk
         {
-            get => kqg;
+            get => _staleMpk;
             set
             {
-                if (string.Equals(kqg, value, StringComparison.Ordinal))
+                if (string.Equals(_staleMpk, value, StringComparison.Ordinal))
                     return;
 
-                kqg = value;
+                _staleMpk = value;
                 PostPropertyChanged(PropertyChangedArgsCache.StaleMpk);
             }
         }
 
-        private bool kqh;
+        private bool _dodajSybolPaczkiDoMpk;
         public bool DodajSybolPaczkiDoMpk
         {
-            get => kqh;
+            get => _dodajSybolPaczkiDoMpk;
             set
             {
-                if (kqh == value)
+                if (_dodajSybolPaczkiDoMpk == value)
                     return;
 
-                kqh = value;
+                _dodajSybolPaczkiDoMpk = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajSybolPaczkiDoMpk);
             }
         }
 
-        private bool kqi;
+        private bool _dodajNrParagonuDoMpk;
         public bool DodajNrParagonuDoMpk
         {
-            get => kqi;
+            get => _dodajNrParagonuDoMpk;
             set
             {
-                if (kqi == value)
+                if (_dodajNrParagonuDoMpk == value)
                     return;
 
-                kqi = value;
+                _dodajNrParagonuDoMpk = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajNrParagonuDoMpk);
             }
         }
 
-        private bool kqj;
+        private bool _dodajNickKupujacegoDoMpk;
         public bool DodajNickKupujacegoDoMpk
         {
-            get => kqj;
+            get => _dodajNickKupujacegoDoMpk;
             set
             {
-                if (kqj == value)
+                if (_dodajNickKupujacegoDoMpk == value)
                     return;
 
-                kqj = value;
+                _dodajNickKupujacegoDoMpk = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajNickKupujacegoDoMpk);
             }
         }
 
-        private bool kqk;
+        private bool _dodajNumerAukcjiDoMpk;
         public bool DodajNumerAukcjiDoMpk
         {
-            get => kqk;
+            get => _dodajNumerAukcjiDoMpk;
             set
             {
-                if (kqk == value)
+                if (_dodajNumerAukcjiDoMpk == value)
                     return;
 
-                kqk = value;
+                _dodajNumerAukcjiDoMpk = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoMpk);
             }
         }
 
-        private bool kql;
+        private bool _dodajTytulAukcjiDoMpk;
         public bool DodajTytulAukcjiDoMpk
         {
-            get => kql;
+            get => _dodajTytulAukcjiDoMpk;
             set
             {
-                if (kql == value)
+                if (_dodajTytulAukcjiDoMpk == value)
                     return;
 
-                kql = value;
+                _dodajTytulAukcjiDoMpk = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoMpk);
             }
         }
 
-        private string kqm;
+        private string _stalyOpisZawartosci;
         public string StalyOpisZawartosci
         {
-            get => kqm;
+            get => _stalyOpisZawartosci;
             set
             {
-                if (string.Equals(kqm, value, StringComparison.Ordinal))
+                if (string.Equals(_stalyOpisZawartosci, value, StringComparison.Ordinal))
                     return;
 
-                kqm = value;
+                _stalyOpisZawartosci = value;
                 PostPropertyChanged(PropertyChangedArgsCache.StalyOpisZawartosci);
             }
         }
@@ -373,118 +373,118 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
 
         #region OPIS ZAWARTOSCI
 
-        private bool kqn;
+        private bool _dodajSybolPaczkiDoOpisuZawartosci;
         public bool DodajSybolPaczkiDoOpisuZawartosci
         {
-            get => kqn;
+            get => _dodajSybolPaczkiDoOpisuZawartosci;
             set
             {
-                if (kqn == value)
+                if (_dodajSybolPaczkiDoOpisuZawartosci == value)
                     return;
 
-                kqn = value;
+                _dodajSybolPaczkiDoOpisuZawartosci = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajSybolPaczkiDoOpisuZawartosci);
             }
         }
 
-        private bool kqo;
+        private bool _dodajNrParagonuDoOpisuZawartosci;
         public bool DodajNrParagonuDoOpisuZawartosci
         {
-            get => kqo;
+            get => _dodajNrParagonuDoOpisuZawartosci;
             set
             {
-                if (kqo == value)
+                if (_dodajNrParagonuDoOpisuZawartosci == value)
                     return;
 
-                kqo = value;
+                _dodajNrParagonuDoOpisuZawartosci = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajNrParagonuDoOpisuZawartosci);
             }
         }
 
-        private bool kqp;
+        private bool _dodajNickKupujacegoDoOpisuZawartosci;
         public bool DodajNickKupujacegoDoOpisuZawartosci
         {
-            get => kqp;
+            get => _dodajNickKupujacegoDoOpisuZawartosci;
             set
             {
-                if (kqp == value)
+                if (_dodajNickKupujacegoDoOpisuZawartosci == value)
                     return;
 
-                kqp = value;
+                _dodajNickKupujacegoDoOpisuZawartosci = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajNickKupujacegoDoOpisuZawartosci);
             }
         }
         
-        private bool kqq;
+        private bool _dodajNumerAukcjiDoOpisuZawartosci;
         public bool DodajNumerAukcjiDoOpisuZawartosci
         {
-            get => kqq;
+            get => _dodajNumerAukcjiDoOpisuZawartosci;
             set
             {
-                if (kqq == value)
+                if (_dodajNumerAukcjiDoOpisuZawartosci == value)
                     return;
 
-                kqq = value;
+                _dodajNumerAukcjiDoOpisuZawartosci = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajNumerAukcjiDoOpisuZawartosci);
             }
         }
         
-        private bool kqr;
+        private bool _dodajTytulAukcjiDoOpisuZawartosci;
         public bool DodajTytulAukcjiDoOpisuZawartosci
         {
-            get => kqr;
+            get => _dodajTytulAukcjiDoOpisuZawartosci;
             set
             {
-                if (kqr == value)
+                if (_dodajTytulAukcjiDoOpisuZawartosci == value)
                     return;
 
-                kqr = value;
+                _dodajTytulAukcjiDoOpisuZawartosci = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DodajTytulAukcjiDoOpisuZawartosci);
             }
         }
         #endregion
 
-        private string kqs;
+        private string _numerRachunkuBankowego;
         public string NumerRachunkuBankowego
         {
-            get => kqs;
+            get => _numerRachunkuBankowego;
             set
             {
                 // The account number is stored as entered, with no format check here.
-                if (string.Equals(kqs, value, StringComparison.Ordinal))
+                if (string.Equals(_numerRachunkuBankowego, value, StringComparison.Ordinal))
                     return;
 
-                kqs = value;
+                _numerRachunkuBankowego = value;
                 PostPropertyChanged(PropertyChangedArgsCache.NumerRachunkuBankowego);
             }
         }
 
         #region UBEZPIECZENIA, POWIADWOMIENIA, 
 
-        private bool kqt;
+        private bool _ubezpieczenieZSello;
         public bool UbezpieczenieZSello
         {
-            get => kqt;
+            get => _ubezpieczenieZSello;
             set
             {
-                if (kqt == value)
+                if (_ubezpieczenieZSello == value)
                     return;
 
-                kqt = value;
+                _ubezpieczenieZSello = value;
                 PostPropertyChanged(PropertyChangedArgsCache.UbezpieczenieZSello);
             }
         }
 
-        private bool kqu;
+        private bool _wstawiajUbezpieczenieDomyslne;
         public bool WstawiajUbezpieczenieDomyslne
         {
-            get => kqu;
+            get => _wstawiajUbezpieczenieDomyslne;
             set
             {
-                if (kqu == value)
+                if (_wstawiajUbezpieczenieDomyslne == value)
                     return;
 
-                kqu = value;
+                _wstawiajUbezpieczenieDomyslne = value;
                 PostPropertyChanged(PropertyChangedArgsCache.WstawiajUbezpieczenieDomyslne);
             }
         }
@@ -493,119 +493,119 @@ namespace DorvaTor.SELLO.DO_DELTAKURIER
         /// This amount starts at 0 in a new object, even though WstawiajUbezpieczenieDomyslne
         /// starts true.
         /// </summary>
-        private decimal kqv;
+        private decimal _domyslnaKwotaUbezpieczenia;
         public decimal DomyslnaKwotaUbezpieczenia
         {
-            get => kqv;
+            get => _domyslnaKwotaUbezpieczenia;
             set
             {
-                if (kqv == value)
+                if (_domyslnaKwotaUbezpieczenia == value)
                     return;
 
-                kqv = value;
+                _domyslnaKwotaUbezpieczenia = value;
                 PostPropertyChanged(PropertyChangedArgsCache.DomyslnaKwotaUbezpieczenia);
             }
         }
 
-        private bool kqw;
+        private bool _zwiekszajUbezpieczenieDoKwotyPobrania;
         public bool ZwiekszajUbezpieczenieDoKwotyPobrania
         {
-            get => kqw;
+            get => _zwiekszajUbezpieczenieDoKwotyPobrania;
             set
             {
-                if (kqw == value)
+                if (_zwiekszajUbezpieczenieDoKwotyPobrania == value)
                     return;
 
-                kqw = value;
+                _zwiekszajUbezpieczenieDoKwotyPobrania = value;
                 PostPropertyChanged(PropertyChangedArgsCache.ZwiekszajUbezpieczenieDoKwotyPobrania);
             }
         }
         #endregion
 
         #region USLUGI DODATKOWE
-        private bool kqx;
+        private bool _zaznaczajDoreczenieDoSieciHandlowych;
         public bool ZaznaczajDoreczenieDoSieciHandlowych
         {
-            get => kqx;
+            get => _zaznaczajDoreczenieDoSieciHandlowych;
             set
             {
-                if (kqx == value)
+                if (_zaznaczajDoreczenieDoSieciHandlowych == value)
                     return;
 
-                kqx = value;
+                _zaznaczajDoreczenieDoSieciHandlowych = value;
                 PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajDoreczenieDoSieciHandlowych);
             }
         }
 
-        private bool kqy;
+        private bool _zaznaczajDoreczenieNaAdresPrywatny;
         /// <summary>
         /// Check usługe jesli paczka jest na prywatny adres
         /// </summary>
         public bool ZaznaczajDoreczenieNaAdresPrywatny
         {
-            get => kqy;
+            get => _zaznaczajDoreczenieNaAdresPrywatny;
             set
             {
-                if (kqy == value)
+                if (_zaznaczajDoreczenieNaAdresPrywatny == value)
                     return;
 
-                kqy = value;
+                _zaznaczajDoreczenieNaAdresPrywatny = value;
                 PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajDoreczenieNaAdresPrywatny);
             }
         }
         
-        private bool kqz;
+        private bool _zaznaczajPotwierdzenieDorNaEmail;
         public bool ZaznaczajPotwierdzenieDorNaEmail
         {
-            get => kqz;
+            get => _zaznaczajPotwierdzenieDorNaEmail;
             set
             {
-                if (kqz == value)
+                if (_zaznaczajPotwierdzenieDorNaEmail == value)
                     return;
 
-                kqz = value;
+                _zaznaczajPotwierdzenieDorNaEmail = value;
                 PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajPotwierdzenieDorNaEmail);
             }
         }
         
-        private bool kra;
+        private bool _zaznaczajPotwierdzeneiNadNaEmail;
         public bool ZaznaczajPotwierdzeneiNadNaEmail
         {
-            get => kra;
+            get => _zaznaczajPotwierdzeneiNadNaEmail;
             set
             {
-                if (kra == value)
+                if (_zaznaczajPotwierdzeneiNadNaEmail == value)
                     return;
 
-                kra = value;
+                _zaznaczajPotwierdzeneiNadNaEmail = value;
                 PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajPotwierdzeneiNadNaEmail);
             }
         }
 
-        private bool krb;
+        private bool _zaznaczajZwrotDokumentow;
         public bool ZaznaczajZwrotDokumentow
         {
-            get => krb;
+            get => _zaznaczajZwrotDokumentow;
             set
             {
-                if (krb == value)
+                if (_zaznaczajZwrotDokumentow == value)
                     return;
 
-                krb = value;
+                _zaznaczajZwrotDokumentow = value;
                 PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajZwrotDokumentow);
             }
         }
 
-        private bool krc;
+        private bool _zaznaczajZwrotKopiiListu;
         public bool ZaznaczajZwrotKopiiListu
         {
-            get => krc;
+            get => _zaznaczajZwrotKopiiListu;
             set
             {
-                if (krc == value)
+                if (_zaznaczajZwrotKopiiListu == value)
                     return;
 
-                krc = value;
+                _zaznaczajZwrotKopiiListu = value;
                 PostPropertyChanged(PropertyChangedArgsCache.ZaznaczajZwrotKopiiListu);
             }
         }

@@ -21,18 +21,18 @@ namespace DorvaTor.SELLO.DO_DPD
             _bazaUstawienPlikowych = bazaUstawienPlikowych;
         }
 
-        private SelloDoDpdUstawienia mzk;
+        private SelloDoDpdUstawienia _ustawienia;
 
         public SelloDoDpdUstawienia Ustawienia
         {
-            get { return mzk; }
+            get { return _ustawienia; }
             set
             {
                 // An equal value raises no notifications. Otherwise every command property is
                 // re-announced, so bound buttons pick up new instances whose can-execute reads the
                 // new settings object.
-                if (Equals(mzk, value)) return;
-                mzk = value;
+                if (Equals(_ustawienia, value)) return;
+                _ustawienia = value;
                 OnPropertyChanged(nameof(UstawieniaWagi));
                 OnPropertyChanged(nameof(UstawieniaLiczbyPaczek));
                 OnPropertyChanged(nameof(UstawieniaWymiarow));
