@@ -7,18 +7,18 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 {
   public partial class FormularzListuPocztyViewModel:DorvaTor.View.PRZEWOZNIK.COMON.FormularzListuViewModelBase
     {
-        Model.PRZEWOZNIK.POCZTAPOLSKA.RelatedToAllegroType akn;
-        System.Collections.ObjectModel.ObservableCollection<Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType> ako;
+        Model.PRZEWOZNIK.POCZTAPOLSKA.RelatedToAllegroType powiazanieAllegro;
+        System.Collections.ObjectModel.ObservableCollection<Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType> dostepneKanalyAllegro;
         public Model.PRZEWOZNIK.POCZTAPOLSKA.RelatedToAllegroType PowiazanieAllegro
         {
-            get => akn;
+            get => powiazanieAllegro;
             set
             {
                 // Equals skips the change notification when the same value is assigned again, so
                 // bindings are not refreshed needlessly.
-                if (Equals(akn, value)) return;
+                if (Equals(powiazanieAllegro, value)) return;
 
-                akn = value;
+                powiazanieAllegro = value;
 
                 RaisePropertyChanged(nameof(PowiazanieAllegro));
             }
@@ -26,12 +26,12 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public System.Collections.ObjectModel.ObservableCollection<Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.RelatedToAllegroChannelType> DostepneKanalyAllegro
         {
-            get => ako;
+            get => dostepneKanalyAllegro;
             set
             {
-                if (Equals(ako, value)) return;
+                if (Equals(dostepneKanalyAllegro, value)) return;
 
-                ako = value;
+                dostepneKanalyAllegro = value;
 
                 RaisePropertyChanged(nameof(DostepneKanalyAllegro));
             }

@@ -12,76 +12,76 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 {
     public partial class FormularzListuPocztyViewModel : FormularzListuViewModelBase
     {
-        bool ahv;
-        bool ahw;
-        string ahx;
-        PaczkaMiniZawartosc ahy;
-        ObservableCollection<string> ahz;
-        bool aia;
-        bool aib;
-        bool aic;
-        bool aid;
-        bool aie;
-        string aif;
-        bool aig;
-        bool aih;
-        bool aii;
-        bool aij;
-        bool aik;
-        bool ail;
-        string aim;
-        int ain;
-        ObservableCollection<PlacowkaOdbioruPrzesylkiPoczty> aio;
-        PlacowkaOdbioruPrzesylkiPoczty aip;
-        PlacowkiOdbioruPrzesylek aiq;
-        bool air;
-        RodzajPaletyType ais;
-        ObservableCollection<RodzajPaletyType> ait;
-        ObservableCollection<string> aiu;
-        bool aiv;
-        int aiw;
-        bool aix;
-        int aiy;
-        bool aiz;
-        int aja;
-        bool ajb;
-        DateTime ajc;
-        bool ajd;
-        bool aje;
-        DateTime ajf;
-        bool ajg;
-        bool ajh;
-        int aji;
-        bool ajj;
-        string ajk;
-        string ajl;
-        string ajm;
-        bool ajn;
-        string ajo;
-        string ajp;
-        string ajq;
-        bool ajr;
-        bool ajs;
-        string ajt;
-        ESposobPowiadomieniaType aju;
-        bool ajv;
-        bool ajw;
-        ObservableCollection<ESposobPowiadomieniaType> ajx;
-        bool ajy;
-        ObservableCollection<RodzajeEpoPoczty> ajz;
-        RodzajeEpoPoczty aka;
-        string akb;
-        bool akc;
-        SposobZwrotuType akd;
-        ObservableCollection<SposobZwrotuType> ake;
-        bool akf;
-        int akg;
-        bool akh;
-        bool aki;
-        bool akj;
-        bool akk;
-        bool akl;
-        bool akm;
+        bool nowaPodpaczkaPonadgabaryt;
+        bool nowaPodpaczkaOstroznie;
+        string nowaPodpaczkaOpis;
+        PaczkaMiniZawartosc rodzajZawartosci;
+        ObservableCollection<string> rodzajeZawartosci;
+        bool czyRodzajZawartosciWlaczony;
+        bool ubezpieczenieBool;
+        bool czyUbezpieczenieBoolWlaczone;
+        bool oplaconeUbezpieczenie;
+        bool czyOplaconeUbezpieczenieWlaczone;
+        string numerNadawczy;
+        bool czyNumerNadawczyWlaczony;
+        bool numerNadawczyFocus;
+        bool czyNiestandardWlaczony;
+        bool niestandard;
+        bool czyOdbiorWPunkcieWlaczny;
+        bool odbiorWPunkcie;
+        string szukanyPunktOdbioru;
+        int znalezionychPunktowOdbioru;
+        ObservableCollection<PlacowkaOdbioruPrzesylkiPoczty> znalezionePunktyOdbioru;
+        PlacowkaOdbioruPrzesylkiPoczty wybranyPunktOdbioru;
+        PlacowkiOdbioruPrzesylek wszystkiePunktyOdbioru;
+        bool czyRodzajPaletyWlaczony;
+        RodzajPaletyType rodzajPalety;
+        ObservableCollection<RodzajPaletyType> dostepneRodzajePalety;
+        ObservableCollection<string> dostepneRodzajeSubPalety;
+        bool czyDlugoscWlaczona;
+        int dlugosc;
+        bool czySzerokoscWlaczona;
+        int szerokosc;
+        bool czyWysokoscWlaczona;
+        int wysokosc;
+        bool czyDataDostawyWlaczona;
+        DateTime dataDostawy;
+        bool dataDostawyAktywna;
+        bool czyDataZaladunkuWlaczona;
+        DateTime dataZaladunku;
+        bool dataZaladunkuAktywna;
+        bool czyLiczbaZwracanychPaletWlaczona;
+        int liczbaZwracanychPalet;
+        bool czyZalaczoneDokumentyWlaczone;
+        string zalaczonaFv;
+        string zalaczonaWz;
+        string zalaczonyInnyDokument;
+        bool czyZwracaneDokumentyWlaczone;
+        string zwracanyFv;
+        string zwracanyWz;
+        string zwracanyInnyDokument;
+        bool czySubPaletyWlaczone;
+        bool czyKontaktPowiadomieniaODoreczeniuWlaczony;
+        string kontaktPowiadomieniaODoreczeniu;
+        ESposobPowiadomieniaType rodzajPowiadomieniaOdbiorcy;
+        bool powiadomienieOdbiorcy;
+        bool czyPowiadomienieOdbiorcyWlaczone;
+        ObservableCollection<ESposobPowiadomieniaType> dostepneRodzajePowiadomieniaOdbiorcy;
+        bool czyRodzajEpoWlaczone;
+        ObservableCollection<RodzajeEpoPoczty> dostepneRodzajeEpo;
+        RodzajeEpoPoczty rodzajEpo;
+        string numerReferencyjny;
+        bool czyNumerReferencyjnywlaczony;
+        SposobZwrotuType zwrotSposob;
+        ObservableCollection<SposobZwrotuType> dostepneSposobyZwrotu;
+        bool zwortTraktujValrelioPorzucona;
+        int zwrotPoLiczbieDni;
+        bool czyZwortWlaczony;
+        bool ekspres;
+        bool czyEkspresWlaczony;
+        bool utrudniaManipulacje;
+        bool czyUturdniaManipulacjeWlaczone;
+        bool czyPowiazanieZAllegroWlaczone;
         #region DOSTĘPNOŚĆ USŁUG
 
         /// <summary>
@@ -91,11 +91,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public bool NowaPodpaczkaPonadgabaryt
         {
-            get { return ahv; }
+            get { return nowaPodpaczkaPonadgabaryt; }
             set
             {
-                if (ahv == value) return;
-                ahv = value;
+                if (nowaPodpaczkaPonadgabaryt == value) return;
+                nowaPodpaczkaPonadgabaryt = value;
                 // DodajNowaPodpaczke is notified before the property itself because its state
                 // depends on the new sub-parcel fields; dropping this notification would leave the
                 // add command's bound state stale after the flag changes.
@@ -106,11 +106,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool NowaPodpaczkaOstroznie
         {
-            get { return ahw; }
+            get { return nowaPodpaczkaOstroznie; }
             set
             {
-                if (ahw == value) return;
-                ahw = value;
+                if (nowaPodpaczkaOstroznie == value) return;
+                nowaPodpaczkaOstroznie = value;
                 // Same dependency as the oversize flag: the add command is re-notified whenever
                 // this flag changes.
                 OnPropertyChanged(() => DodajNowaPodpaczke);
@@ -120,13 +120,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public string NowaPodpaczkaOpis
         {
-            get { return ahx; }
+            get { return nowaPodpaczkaOpis; }
             set
             {
                 // Ordinal comparison means a change in letter case counts as a new value and is
                 // notified; null and empty are treated as different values.
-                if (string.Equals(ahx, value, StringComparison.Ordinal)) return;
-                ahx = value;
+                if (string.Equals(nowaPodpaczkaOpis, value, StringComparison.Ordinal)) return;
+                nowaPodpaczkaOpis = value;
                 // The add command is re-notified on every description change, so any rule it has
                 // about the description sees the current text.
                 OnPropertyChanged(() => DodajNowaPodpaczke);
@@ -141,25 +141,25 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public PaczkaMiniZawartosc RodzajZawartosci
         {
-            get { return ahy; }
+            get { return rodzajZawartosci; }
             set
             {
-                if (ahy == value) return;
-                ahy = value;
+                if (rodzajZawartosci == value) return;
+                rodzajZawartosci = value;
                 OnPropertyChanged(() => RodzajZawartosci);
             }
         }
 
         public ObservableCollection<string> RodzajeZawartosci
         {
-            get { return ahz; }
+            get { return rodzajeZawartosci; }
             set
             {
                 // Equals on collections compares references, so a new collection with identical
                 // items still raises PropertyChanged, while changes made inside the existing
                 // collection are reported only by the collection itself.
-                if (Equals(ahz, value)) return;
-                ahz = value;
+                if (Equals(rodzajeZawartosci, value)) return;
+                rodzajeZawartosci = value;
                 OnPropertyChanged(() => RodzajeZawartosci);
             }
         }
@@ -173,22 +173,22 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             get
             {
-                return aia;
+                return czyRodzajZawartosciWlaczony;
             }
             set
             {
-                if (aia == value) return;
-                aia = value;
+                if (czyRodzajZawartosciWlaczony == value) return;
+                czyRodzajZawartosciWlaczony = value;
                 OnPropertyChanged(() => CzyRodzajZawartosciWlaczony);
             }
         }
         public bool UbezpieczenieBool
         {
-            get { return aib; }
+            get { return ubezpieczenieBool; }
             set
             {
-                if (aib == value) return;
-                aib = value;
+                if (ubezpieczenieBool == value) return;
+                ubezpieczenieBool = value;
                 OnPropertyChanged(() => UbezpieczenieBool);
             }
         }
@@ -197,22 +197,22 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             get
             {
-                return aic;
+                return czyUbezpieczenieBoolWlaczone;
             }
             set
             {
-                if (aic == value) return;
-                aic = value;
+                if (czyUbezpieczenieBoolWlaczone == value) return;
+                czyUbezpieczenieBoolWlaczone = value;
                 OnPropertyChanged(() => CzyUbezpieczenieBoolWlaczone);
             }
         }
         public bool OplaconeUbezpieczenie
         {
-            get { return aid; }
+            get { return oplaconeUbezpieczenie; }
             set
             {
-                if (aid == value) return;
-                aid = value;
+                if (oplaconeUbezpieczenie == value) return;
+                oplaconeUbezpieczenie = value;
                 OnPropertyChanged(() => OplaconeUbezpieczenie);
             }
         }
@@ -221,33 +221,33 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         {
             get
             {
-                return aie;
+                return czyOplaconeUbezpieczenieWlaczone;
             }
             set
             {
-                if (aie == value) return;
-                aie = value;
+                if (czyOplaconeUbezpieczenieWlaczone == value) return;
+                czyOplaconeUbezpieczenieWlaczone = value;
                 OnPropertyChanged(() => CzyOplaconeUbezpieczenieWlaczone);
             }
         }
         public string NumerNadawczy
         {
-            get { return aif; }
+            get { return numerNadawczy; }
             set
             {
-                if (string.Equals(aif, value, StringComparison.Ordinal)) return;
-                aif = value;
+                if (string.Equals(numerNadawczy, value, StringComparison.Ordinal)) return;
+                numerNadawczy = value;
                 OnPropertyChanged(() => NumerNadawczy);
             }
         }
 
         public bool CzyNumerNadawczyWlaczony
         {
-            get { return aig; }
+            get { return czyNumerNadawczyWlaczony; }
             set
             {
-                if (aig == value) return;
-                aig = value;
+                if (czyNumerNadawczyWlaczony == value) return;
+                czyNumerNadawczyWlaczony = value;
                 OnPropertyChanged(() => CzyNumerNadawczyWlaczony);
             }
         }
@@ -258,33 +258,33 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public bool NumerNadawczyFocus
         {
-            get { return aih; }
+            get { return numerNadawczyFocus; }
             set
             {
-                if (aih == value) return;
-                aih = value;
+                if (numerNadawczyFocus == value) return;
+                numerNadawczyFocus = value;
                 OnPropertyChanged(() => NumerNadawczyFocus);
             }
         }
 
         public bool CzyNiestandardWlaczony
         {
-            get { return aii; }
+            get { return czyNiestandardWlaczony; }
             set
             {
-                if (aii == value) return;
-                aii = value;
+                if (czyNiestandardWlaczony == value) return;
+                czyNiestandardWlaczony = value;
                 OnPropertyChanged(() => CzyNiestandardWlaczony);
             }
         }
 
         public bool Niestandard
         {
-            get { return aij; }
+            get { return niestandard; }
             set
             {
-                if (aij == value) return;
-                aij = value;
+                if (niestandard == value) return;
+                niestandard = value;
                 OnPropertyChanged(() => Niestandard);
             }
         }
@@ -295,11 +295,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public bool CzyOdbiorWPunkcieWlaczny
         {
-            get { return aik; }
+            get { return czyOdbiorWPunkcieWlaczny; }
             set
             {
-                if (aik == value) return;
-                aik = value;
+                if (czyOdbiorWPunkcieWlaczny == value) return;
+                czyOdbiorWPunkcieWlaczny = value;
                 // Keep this notification; without it, views bound to WybranoPunktOdbioru would not
                 // refresh when pickup is switched on or off.
                 OnPropertyChanged(() => WybranoPunktOdbioru);
@@ -309,22 +309,22 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool OdbiorWPunkcie
         {
-            get { return ail; }
+            get { return odbiorWPunkcie; }
             set
             {
-                if (ail == value) return;
-                ail = value;
+                if (odbiorWPunkcie == value) return;
+                odbiorWPunkcie = value;
                 OnPropertyChanged(() => OdbiorWPunkcie);
             }
         }
 
         public string SzukanyPunktOdbioru
         {
-            get { return aim; }
+            get { return szukanyPunktOdbioru; }
             set
             {
-                if (string.Equals(aim, value, StringComparison.Ordinal)) return;
-                aim = value;
+                if (string.Equals(szukanyPunktOdbioru, value, StringComparison.Ordinal)) return;
+                szukanyPunktOdbioru = value;
                 // The search command is re-notified on every change to the search text, so the
                 // command's availability follows what the user types.
                 OnPropertyChanged(() => WyszukajPunktyOdbioru);
@@ -338,36 +338,36 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public int ZnalezionychPunktowOdbioru
         {
-            get { return ain; }
+            get { return znalezionychPunktowOdbioru; }
             set
             {
-                if (ain == value) return;
-                ain = value;
+                if (znalezionychPunktowOdbioru == value) return;
+                znalezionychPunktowOdbioru = value;
                 OnPropertyChanged(() => ZnalezionychPunktowOdbioru);
             }
         }
 
         public ObservableCollection<PlacowkaOdbioruPrzesylkiPoczty> ZnalezionePunktyOdbioru
         {
-            get { return aio; }
+            get { return znalezionePunktyOdbioru; }
             set
             {
-                if (Equals(aio, value)) return;
-                aio = value;
+                if (Equals(znalezionePunktyOdbioru, value)) return;
+                znalezionePunktyOdbioru = value;
                 OnPropertyChanged(() => ZnalezionePunktyOdbioru);
             }
         }
 
         public PlacowkaOdbioruPrzesylkiPoczty WybranyPunktOdbioru
         {
-            get { return aip; }
+            get { return wybranyPunktOdbioru; }
             set
             {
                 // Equals uses the type's own equality; if PlacowkaOdbioruPrzesylkiPoczty does not
                 // override it, choosing a different instance with the same data still counts as a
                 // change.
-                if (Equals(aip, value)) return;
-                aip = value;
+                if (Equals(wybranyPunktOdbioru, value)) return;
+                wybranyPunktOdbioru = value;
                 // WybranoPunktOdbioru depends on the chosen point, so it is notified together with
                 // it.
                 OnPropertyChanged(() => WybranoPunktOdbioru);
@@ -381,11 +381,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         private PlacowkiOdbioruPrzesylek WszystkiePunktyOdbioru
         {
-            get { return aiq; }
+            get { return wszystkiePunktyOdbioru; }
             set
             {
-                if (Equals(aiq, value)) return;
-                aiq = value;
+                if (Equals(wszystkiePunktyOdbioru, value)) return;
+                wszystkiePunktyOdbioru = value;
                 OnPropertyChanged(() => WyszukajPunktyOdbioru);
                 OnPropertyChanged(() => WszystkiePunktyOdbioru);
             }
@@ -393,33 +393,33 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyRodzajPaletyWlaczony
         {
-            get { return air; }
+            get { return czyRodzajPaletyWlaczony; }
             set
             {
-                if (air == value) return;
-                air = value;
+                if (czyRodzajPaletyWlaczony == value) return;
+                czyRodzajPaletyWlaczony = value;
                 OnPropertyChanged(() => CzyRodzajPaletyWlaczony);
             }
         }
 
         public RodzajPaletyType RodzajPalety
         {
-            get { return ais; }
+            get { return rodzajPalety; }
             set
             {
-                if (ais == value) return;
-                ais = value;
+                if (rodzajPalety == value) return;
+                rodzajPalety = value;
                 OnPropertyChanged(() => RodzajPalety);
             }
         }
 
         public ObservableCollection<RodzajPaletyType> DostepneRodzajePalety
         {
-            get { return ait; }
+            get { return dostepneRodzajePalety; }
             set
             {
-                if (Equals(ait, value)) return;
-                ait = value;
+                if (Equals(dostepneRodzajePalety, value)) return;
+                dostepneRodzajePalety = value;
                 OnPropertyChanged(() => DostepneRodzajePalety);
             }
         }
@@ -429,22 +429,22 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public ObservableCollection<string> DostepneRodzajeSubPalety
         {
-            get { return aiu; }
+            get { return dostepneRodzajeSubPalety; }
             set
             {
-                if (Equals(aiu, value)) return;
-                aiu = value;
+                if (Equals(dostepneRodzajeSubPalety, value)) return;
+                dostepneRodzajeSubPalety = value;
                 OnPropertyChanged(() => DostepneRodzajeSubPalety);
             }
         }
 
         public bool CzyDlugoscWlaczona
         {
-            get { return aiv; }
+            get { return czyDlugoscWlaczona; }
             set
             {
-                if (aiv == value) return;
-                aiv = value;
+                if (czyDlugoscWlaczona == value) return;
+                czyDlugoscWlaczona = value;
                 OnPropertyChanged(() => CzyDlugoscWlaczona);
             }
         }
@@ -455,66 +455,66 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public int Dlugosc
         {
-            get { return aiw; }
+            get { return dlugosc; }
             set
             {
-                if (aiw == value) return;
-                aiw = value;
+                if (dlugosc == value) return;
+                dlugosc = value;
                 OnPropertyChanged(() => Dlugosc);
             }
         }
 
         public bool CzySzerokoscWlaczona
         {
-            get { return aix; }
+            get { return czySzerokoscWlaczona; }
             set
             {
-                if (aix == value) return;
-                aix = value;
+                if (czySzerokoscWlaczona == value) return;
+                czySzerokoscWlaczona = value;
                 OnPropertyChanged(() => CzySzerokoscWlaczona);
             }
         }
 
         public int Szerokosc
         {
-            get { return aiy; }
+            get { return szerokosc; }
             set
             {
-                if (aiy == value) return;
-                aiy = value;
+                if (szerokosc == value) return;
+                szerokosc = value;
                 OnPropertyChanged(() => Szerokosc);
             }
         }
 
         public bool CzyWysokoscWlaczona
         {
-            get { return aiz; }
+            get { return czyWysokoscWlaczona; }
             set
             {
-                if (aiz == value) return;
-                aiz = value;
+                if (czyWysokoscWlaczona == value) return;
+                czyWysokoscWlaczona = value;
                 OnPropertyChanged(() => CzyWysokoscWlaczona);
             }
         }
 
         public int Wysokosc
         {
-            get { return aja; }
+            get { return wysokosc; }
             set
             {
-                if (aja == value) return;
-                aja = value;
+                if (wysokosc == value) return;
+                wysokosc = value;
                 OnPropertyChanged(() => Wysokosc);
             }
         }
 
         public bool CzyDataDostawyWlaczona
         {
-            get { return ajb; }
+            get { return czyDataDostawyWlaczona; }
             set
             {
-                if (ajb == value) return;
-                ajb = value;
+                if (czyDataDostawyWlaczona == value) return;
+                czyDataDostawyWlaczona = value;
                 OnPropertyChanged(() => CzyDataDostawyWlaczona);
             }
         }
@@ -525,11 +525,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public DateTime DataDostawy
         {
-            get { return ajc; }
+            get { return dataDostawy; }
             set
             {
-                if (DateTime.Equals(ajc, value)) return;
-                ajc = value;
+                if (DateTime.Equals(dataDostawy, value)) return;
+                dataDostawy = value;
                 OnPropertyChanged(() => DataDostawy);
             }
         }
@@ -540,55 +540,55 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public bool DataDostawyAktywna
         {
-            get { return ajd; }
+            get { return dataDostawyAktywna; }
             set
             {
-                if (ajd == value) return;
-                ajd = value;
+                if (dataDostawyAktywna == value) return;
+                dataDostawyAktywna = value;
                 OnPropertyChanged(() => DataDostawyAktywna);
             }
         }
 
         public bool CzyDataZaladunkuWlaczona
         {
-            get { return aje; }
+            get { return czyDataZaladunkuWlaczona; }
             set
             {
-                if (aje == value) return;
-                aje = value;
+                if (czyDataZaladunkuWlaczona == value) return;
+                czyDataZaladunkuWlaczona = value;
                 OnPropertyChanged(() => CzyDataZaladunkuWlaczona);
             }
         }
 
         public DateTime DataZaladunku
         {
-            get { return ajf; }
+            get { return dataZaladunku; }
             set
             {
-                if (DateTime.Equals(ajf, value)) return;
-                ajf = value;
+                if (DateTime.Equals(dataZaladunku, value)) return;
+                dataZaladunku = value;
                 OnPropertyChanged(() => DataZaladunku);
             }
         }
 
         public bool DataZaladunkuAktywna
         {
-            get { return ajg; }
+            get { return dataZaladunkuAktywna; }
             set
             {
-                if (ajg == value) return;
-                ajg = value;
+                if (dataZaladunkuAktywna == value) return;
+                dataZaladunkuAktywna = value;
                 OnPropertyChanged(() => DataZaladunkuAktywna);
             }
         }
 
         public bool CzyLiczbaZwracanychPaletWlaczona
         {
-            get { return ajh; }
+            get { return czyLiczbaZwracanychPaletWlaczona; }
             set
             {
-                if (ajh == value) return;
-                ajh = value;
+                if (czyLiczbaZwracanychPaletWlaczona == value) return;
+                czyLiczbaZwracanychPaletWlaczona = value;
                 OnPropertyChanged(() => CzyLiczbaZwracanychPaletWlaczona);
             }
         }
@@ -599,22 +599,22 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public int LiczbaZwracanychPalet
         {
-            get { return aji; }
+            get { return liczbaZwracanychPalet; }
             set
             {
-                if (aji == value) return;
-                aji = value;
+                if (liczbaZwracanychPalet == value) return;
+                liczbaZwracanychPalet = value;
                 OnPropertyChanged(() => LiczbaZwracanychPalet);
             }
         }
 
         public bool CzyZalaczoneDokumentyWlaczone
         {
-            get { return ajj; }
+            get { return czyZalaczoneDokumentyWlaczone; }
             set
             {
-                if (ajj == value) return;
-                ajj = value;
+                if (czyZalaczoneDokumentyWlaczone == value) return;
+                czyZalaczoneDokumentyWlaczone = value;
                 OnPropertyChanged(() => CzyZalaczoneDokumentyWlaczone);
             }
         }
@@ -625,99 +625,99 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public string ZalaczonaFv
         {
-            get { return ajk; }
+            get { return zalaczonaFv; }
             set
             {
-                if (string.Equals(ajk, value, StringComparison.Ordinal)) return;
-                ajk = value;
+                if (string.Equals(zalaczonaFv, value, StringComparison.Ordinal)) return;
+                zalaczonaFv = value;
                 OnPropertyChanged(() => ZalaczonaFv);
             }
         }
 
         public string ZalaczonaWz
         {
-            get { return ajl; }
+            get { return zalaczonaWz; }
             set
             {
-                if (string.Equals(ajl, value, StringComparison.Ordinal)) return;
-                ajl = value;
+                if (string.Equals(zalaczonaWz, value, StringComparison.Ordinal)) return;
+                zalaczonaWz = value;
                 OnPropertyChanged(() => ZalaczonaWz);
             }
         }
 
         public string ZalaczonyInnyDokument
         {
-            get { return ajm; }
+            get { return zalaczonyInnyDokument; }
             set
             {
-                if (string.Equals(ajm, value, StringComparison.Ordinal)) return;
-                ajm = value;
+                if (string.Equals(zalaczonyInnyDokument, value, StringComparison.Ordinal)) return;
+                zalaczonyInnyDokument = value;
                 OnPropertyChanged(() => ZalaczonyInnyDokument);
             }
         }
 
         public bool CzyZwracaneDokumentyWlaczone
         {
-            get { return ajn; }
+            get { return czyZwracaneDokumentyWlaczone; }
             set
             {
-                if (ajn == value) return;
-                ajn = value;
+                if (czyZwracaneDokumentyWlaczone == value) return;
+                czyZwracaneDokumentyWlaczone = value;
                 OnPropertyChanged(() => CzyZwracaneDokumentyWlaczone);
             }
         }
 
         public string ZwracanyFv
         {
-            get { return ajo; }
+            get { return zwracanyFv; }
             set
             {
-                if (string.Equals(ajo, value, StringComparison.Ordinal)) return;
-                ajo = value;
+                if (string.Equals(zwracanyFv, value, StringComparison.Ordinal)) return;
+                zwracanyFv = value;
                 OnPropertyChanged(() => ZwracanyFv);
             }
         }
 
         public string ZwracanyWz
         {
-            get { return ajp; }
+            get { return zwracanyWz; }
             set
             {
-                if (string.Equals(ajp, value, StringComparison.Ordinal)) return;
-                ajp = value;
+                if (string.Equals(zwracanyWz, value, StringComparison.Ordinal)) return;
+                zwracanyWz = value;
                 OnPropertyChanged(() => ZwracanyWz);
             }
         }
 
         public string ZwracanyInnyDokument
         {
-            get { return ajq; }
+            get { return zwracanyInnyDokument; }
             set
             {
-                if (string.Equals(ajq, value, StringComparison.Ordinal)) return;
-                ajq = value;
+                if (string.Equals(zwracanyInnyDokument, value, StringComparison.Ordinal)) return;
+                zwracanyInnyDokument = value;
                 OnPropertyChanged(() => ZwracanyInnyDokument);
             }
         }
 
         public bool CzySubPaletyWlaczone
         {
-            get { return ajr; }
+            get { return czySubPaletyWlaczone; }
             set
             {
-                if (ajr == value) return;
-                ajr = value;
+                if (czySubPaletyWlaczone == value) return;
+                czySubPaletyWlaczone = value;
                 OnPropertyChanged(() => CzySubPaletyWlaczone);
             }
         }
 
         public bool CzyKontaktPowiadomieniaODoreczeniuWlaczony
         {
-            get { return ajs; }
+            get { return czyKontaktPowiadomieniaODoreczeniuWlaczony; }
             set
             {
-                if (ajs == value) return;
-                ajs = value;
+                if (czyKontaktPowiadomieniaODoreczeniuWlaczony == value) return;
+                czyKontaktPowiadomieniaODoreczeniuWlaczony = value;
                 OnPropertyChanged(() => CzyKontaktPowiadomieniaODoreczeniuWlaczony);
             }
         }
@@ -728,132 +728,132 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public string KontaktPowiadomieniaODoreczeniu
         {
-            get { return ajt; }
+            get { return kontaktPowiadomieniaODoreczeniu; }
             set
             {
-                if (string.Equals(ajt, value, StringComparison.Ordinal)) return;
-                ajt = value;
+                if (string.Equals(kontaktPowiadomieniaODoreczeniu, value, StringComparison.Ordinal)) return;
+                kontaktPowiadomieniaODoreczeniu = value;
                 OnPropertyChanged(() => KontaktPowiadomieniaODoreczeniu);
             }
         }
 
         public ESposobPowiadomieniaType RodzajPowiadomieniaOdbiorcy
         {
-            get { return aju; }
+            get { return rodzajPowiadomieniaOdbiorcy; }
             set
             {
-                if (aju == value) return;
-                aju = value;
+                if (rodzajPowiadomieniaOdbiorcy == value) return;
+                rodzajPowiadomieniaOdbiorcy = value;
                 OnPropertyChanged(() => RodzajPowiadomieniaOdbiorcy);
             }
         }
 
         public bool PowiadomienieOdbiorcy
         {
-            get { return ajv; }
+            get { return powiadomienieOdbiorcy; }
             set
             {
-                if (ajv == value) return;
-                ajv = value;
+                if (powiadomienieOdbiorcy == value) return;
+                powiadomienieOdbiorcy = value;
                 OnPropertyChanged(() => PowiadomienieOdbiorcy);
             }
         }
 
         public bool CzyPowiadomienieOdbiorcyWlaczone
         {
-            get { return ajw; }
+            get { return czyPowiadomienieOdbiorcyWlaczone; }
             set
             {
-                if (ajw == value) return;
-                ajw = value;
+                if (czyPowiadomienieOdbiorcyWlaczone == value) return;
+                czyPowiadomienieOdbiorcyWlaczone = value;
                 OnPropertyChanged(() => CzyPowiadomienieOdbiorcyWlaczone);
             }
         }
 
         public ObservableCollection<ESposobPowiadomieniaType> DostepneRodzajePowiadomieniaOdbiorcy
         {
-            get { return ajx; }
+            get { return dostepneRodzajePowiadomieniaOdbiorcy; }
             set
             {
-                if (Equals(ajx, value)) return;
-                ajx = value;
+                if (Equals(dostepneRodzajePowiadomieniaOdbiorcy, value)) return;
+                dostepneRodzajePowiadomieniaOdbiorcy = value;
                 OnPropertyChanged(() => DostepneRodzajePowiadomieniaOdbiorcy);
             }
         }
 
         public bool CzyRodzajEpoWlaczone
         {
-            get { return ajy; }
+            get { return czyRodzajEpoWlaczone; }
             set
             {
-                if (ajy == value) return;
-                ajy = value;
+                if (czyRodzajEpoWlaczone == value) return;
+                czyRodzajEpoWlaczone = value;
                 OnPropertyChanged(() => CzyRodzajEpoWlaczone);
             }
         }
 
         public ObservableCollection<RodzajeEpoPoczty> DostepneRodzajeEpo
         {
-            get { return ajz; }
+            get { return dostepneRodzajeEpo; }
             set
             {
-                if (Equals(ajz, value)) return;
-                ajz = value;
+                if (Equals(dostepneRodzajeEpo, value)) return;
+                dostepneRodzajeEpo = value;
                 OnPropertyChanged(() => DostepneRodzajeEpo);
             }
         }
 
         public RodzajeEpoPoczty RodzajEpo
         {
-            get { return aka; }
+            get { return rodzajEpo; }
             set
             {
-                if (aka == value) return;
-                aka = value;
+                if (rodzajEpo == value) return;
+                rodzajEpo = value;
                 OnPropertyChanged(() => RodzajEpo);
             }
         }
 
         public string NumerReferencyjny
         {
-            get { return akb; }
+            get { return numerReferencyjny; }
             set
             {
-                if (string.Equals(akb, value, StringComparison.Ordinal)) return;
-                akb = value;
+                if (string.Equals(numerReferencyjny, value, StringComparison.Ordinal)) return;
+                numerReferencyjny = value;
                 OnPropertyChanged(() => NumerReferencyjny);
             }
         }
 
         public bool CzyNumerReferencyjnywlaczony
         {
-            get { return akc; }
+            get { return czyNumerReferencyjnywlaczony; }
             set
             {
-                if (akc == value) return;
-                akc = value;
+                if (czyNumerReferencyjnywlaczony == value) return;
+                czyNumerReferencyjnywlaczony = value;
                 OnPropertyChanged(() => CzyNumerReferencyjnywlaczony);
             }
         }
 
         public SposobZwrotuType ZwrotSposob
         {
-            get { return akd; }
+            get { return zwrotSposob; }
             set
             {
-                if (akd == value) return;
-                akd = value;
+                if (zwrotSposob == value) return;
+                zwrotSposob = value;
                 OnPropertyChanged(() => ZwrotSposob);
             }
         }
 
         public ObservableCollection<SposobZwrotuType> DostepneSposobyZwrotu
         {
-            get { return ake; }
+            get { return dostepneSposobyZwrotu; }
             set
             {
-                if (Equals(ake, value)) return;
-                ake = value;
+                if (Equals(dostepneSposobyZwrotu, value)) return;
+                dostepneSposobyZwrotu = value;
                 OnPropertyChanged(() => DostepneSposobyZwrotu);
             }
         }
@@ -864,11 +864,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public bool ZwortTraktujValrelioPorzucona
         {
-            get { return akf; }
+            get { return zwortTraktujValrelioPorzucona; }
             set
             {
-                if (akf == value) return;
-                akf = value;
+                if (zwortTraktujValrelioPorzucona == value) return;
+                zwortTraktujValrelioPorzucona = value;
                 OnPropertyChanged(() => ZwortTraktujValrelioPorzucona);
             }
         }
@@ -879,77 +879,77 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public int ZwrotPoLiczbieDni
         {
-            get { return akg; }
+            get { return zwrotPoLiczbieDni; }
             set
             {
-                if (akg == value) return;
-                akg = value;
+                if (zwrotPoLiczbieDni == value) return;
+                zwrotPoLiczbieDni = value;
                 OnPropertyChanged(() => ZwrotPoLiczbieDni);
             }
         }
 
         public bool CzyZwortWlaczony
         {
-            get { return akh; }
+            get { return czyZwortWlaczony; }
             set
             {
-                if (akh == value) return;
-                akh = value;
+                if (czyZwortWlaczony == value) return;
+                czyZwortWlaczony = value;
                 OnPropertyChanged(() => CzyZwortWlaczony);
             }
         }
 
         public bool Ekspres
         {
-            get { return aki; }
+            get { return ekspres; }
             set
             {
-                if (aki == value) return;
-                aki = value;
+                if (ekspres == value) return;
+                ekspres = value;
                 OnPropertyChanged(() => Ekspres);
             }
         }
 
         public bool CzyEkspresWlaczony
         {
-            get { return akj; }
+            get { return czyEkspresWlaczony; }
             set
             {
-                if (akj == value) return;
-                akj = value;
+                if (czyEkspresWlaczony == value) return;
+                czyEkspresWlaczony = value;
                 OnPropertyChanged(() => CzyEkspresWlaczony);
             }
         }
 
         public bool UtrudniaManipulacje
         {
-            get { return akk; }
+            get { return utrudniaManipulacje; }
             set
             {
-                if (akk == value) return;
-                akk = value;
+                if (utrudniaManipulacje == value) return;
+                utrudniaManipulacje = value;
                 OnPropertyChanged(() => UtrudniaManipulacje);
             }
         }
 
         public bool CzyUturdniaManipulacjeWlaczone
         {
-            get { return akl; }
+            get { return czyUturdniaManipulacjeWlaczone; }
             set
             {
-                if (akl == value) return;
-                akl = value;
+                if (czyUturdniaManipulacjeWlaczone == value) return;
+                czyUturdniaManipulacjeWlaczone = value;
                 OnPropertyChanged(() => CzyUturdniaManipulacjeWlaczone);
             }
         }
 
         public bool CzyPowiazanieZAllegroWlaczone
         {
-            get { return akm; }
+            get { return czyPowiazanieZAllegroWlaczone; }
             set
             {
-                if (akm == value) return;
-                akm = value;
+                if (czyPowiazanieZAllegroWlaczone == value) return;
+                czyPowiazanieZAllegroWlaczone = value;
                 OnPropertyChanged(() => CzyPowiazanieZAllegroWlaczone);
             }
         }

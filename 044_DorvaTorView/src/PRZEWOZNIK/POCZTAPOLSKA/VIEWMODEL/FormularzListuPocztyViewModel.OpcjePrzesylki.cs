@@ -8,77 +8,77 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 {
     public partial class FormularzListuPocztyViewModel : FormularzListuViewModelBase
     {
-        PrzesylkaType afc;
-        KontoPocztyPolskiej afd;
-        bool afe;
-        string aff;
-        bool afg;
-        int afh;
-        bool afi;
-        decimal afj;
-        RodzajUbezpieczeniaType afk;
-        ObservableCollection<String> afl;
-        bool afm;
-        bool afn;
-        bool afo;
-        int afp;
-        bool afq;
-        GabarytBiznesowaType afr;
-        ObservableCollection<String> afs;
-        bool aft;
-        String afu;
-        ObservableCollection<SposobPobraniaType> afv;
-        SposobPobraniaType afw;
-        string afx;
-        int afy;
-        bool afz;
-        bool aga;
-        AdresPoczty agb;
-        KategoriaType agc;
-        bool agd;
-        ObservableCollection<String> age;
-        GabarytType agf;
-        ObservableCollection<String> agg;
-        bool agh;
-        bool agi;
-        ObservableCollection<FormatType> agj;
-        FormatType agk;
-        bool agl;
-        bool agm;
-        bool agn;
-        bool ago;
-        bool agp;
-        bool agq;
-        bool agr;
-        bool ags;
-        bool agt;
-        bool agu;
-        bool agv;
-        bool agw;
-        bool agx;
-        bool agy;
-        bool agz;
-        bool aha;
-        bool ahb;
-        bool ahc;
-        bool ahd;
-        bool ahe;
-        ObservableCollection<TerminKurierskaType> ahf;
-        TerminKurierskaType ahg;
-        bool ahh;
-        ObservableCollection<TerminPaczkowaType> ahi;
-        bool ahj;
-        TerminPaczkowaType ahk;
-        bool ahl;
-        bool ahm;
-        bool ahn;
-        string aho;
-        ObservableCollection<PodpaczkaPoczty> ahp;
-        bool ahq;
-        PodpaczkaPoczty ahr;
-        decimal ahs;
-        decimal aht;
-        decimal ahu;
+        PrzesylkaType przesylka;
+        KontoPocztyPolskiej wybraneKontoPoczty;
+        bool czyOpisWlaczony;
+        string opis;
+        bool czyWartoscWlaczona;
+        int wartosc;
+        bool czyUbezpieczenieWlaczone;
+        decimal kwotaUbezpieczenia;
+        RodzajUbezpieczeniaType rodzajUbezpieczenia;
+        ObservableCollection<String> rodzajeUbezpieczenia;
+        bool czyOstroznieWlaczone;
+        bool ostroznie;
+        bool czyMasaWlaczona;
+        int masa;
+        bool czyGabarytBiznesowyWlaczony;
+        GabarytBiznesowaType gabarytBiznesowy;
+        ObservableCollection<String> rodzajeGabarytowBiznesowych;
+        bool czyPobranieWlaczone;
+        String tytulPrzelewu;
+        ObservableCollection<SposobPobraniaType> dostepneSposobyZwrotuPobrania;
+        SposobPobraniaType sposobZwrotuPobrania;
+        string numerKonta;
+        int kwotaPobrania;
+        bool sprawdzenieZawartosci;
+        bool czyAdresOdbiorcyWlaczony;
+        AdresPoczty adres;
+        KategoriaType kategoria;
+        bool czyKategoriaWlaczona;
+        ObservableCollection<String> rodzajeKategorii;
+        GabarytType gabaryt;
+        ObservableCollection<String> rodzajeGabarytow;
+        bool czyGabarytWlaczony;
+        bool czyFormatWlaczony;
+        ObservableCollection<FormatType> dostepneFormaty;
+        FormatType format;
+        bool posteRestante;
+        bool czyPosteRestanteWlaczone;
+        bool egzemplarzBiblioteczny;
+        bool czyEgzemplarzBibliotecznyWlaczony;
+        bool dlaOciemnialych;
+        bool czyDlaOciemnialychWlaczone;
+        bool czyPonadGabarytWlaczony;
+        bool ponadGabaryt;
+        bool czyDoreczenieWSoboteWlaczone;
+        bool doreczenieWSobote;
+        bool czyDoreczenieWNiedzieleLubSwietoWlaczone;
+        bool doreczenieWNiedzieleLubSwieto;
+        bool czyDoreczenieWGodz20Do7Wlaczone;
+        bool doreczenieWGodz20Do7;
+        bool czyDoreczenieW90MinutWlaczone;
+        bool doreczenieW90Minut;
+        bool czyDoreczeniePo17Wlaczone;
+        bool doreczeniePo17;
+        bool czyDoreczenieDoRakWlasnychWlaczone;
+        bool doreczenieDoRakWlasnych;
+        ObservableCollection<TerminKurierskaType> rodzajeTerminow;
+        TerminKurierskaType termin;
+        bool czyTerminWlaczony;
+        ObservableCollection<TerminPaczkowaType> dostepneTerminyPaczkowa;
+        bool czyTerminPaczkowaWlaczony;
+        TerminPaczkowaType terminPaczkowa;
+        bool czyMiejscowaWlaczona;
+        bool miejscowa;
+        bool czyZawartoscWlaczony;
+        string zawartosc;
+        ObservableCollection<PodpaczkaPoczty> podpaczki;
+        bool czyPodpaczkiWlaczone;
+        PodpaczkaPoczty wybranaPodpaczka;
+        decimal nowaPodpaczkaMasa;
+        decimal nowaPodpaczkaWartosc;
+        decimal nowaPodpaczkaUbezpieczenie;
         #region Przesyłka
 
         /// <summary>
@@ -88,13 +88,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public PrzesylkaType Przesylka
         {
-            get { return afc; }
+            get { return przesylka; }
             private set
             {
-                if (object.Equals(afc, value))
+                if (object.Equals(przesylka, value))
                     return;
 
-                afc = value;
+                przesylka = value;
 
                 // WybranoPunktOdbioru is raised before Przesylka itself. Anything bound to the
                 // pickup-point state is refreshed in the same change, so the two never disagree on
@@ -112,13 +112,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public KontoPocztyPolskiej WybraneKontoPoczty
         {
-            get { return afd; }
+            get { return wybraneKontoPoczty; }
             set
             {
-                if (object.Equals(afd, value))
+                if (object.Equals(wybraneKontoPoczty, value))
                     return;
 
-                afd = value;
+                wybraneKontoPoczty = value;
                 OnPropertyChanged(nameof(WybraneKontoPoczty));
             }
         }
@@ -132,13 +132,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public bool CzyOpisWlaczony
         {
-            get { return afe; }
+            get { return czyOpisWlaczony; }
             set
             {
-                if (afe == value)
+                if (czyOpisWlaczony == value)
                     return;
 
-                afe = value;
+                czyOpisWlaczony = value;
                 OnPropertyChanged(nameof(CzyOpisWlaczony));
             }
         }
@@ -149,16 +149,16 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public string Opis
         {
-            get { return aff; }
+            get { return opis; }
             set
             {
                 // String.Equals is ordinal and case-sensitive, and two nulls count as equal.
                 // Changing only the letter case still notifies, but a null replaced by null does
                 // not.
-                if (String.Equals(aff, value))
+                if (String.Equals(opis, value))
                     return;
 
-                aff = value;
+                opis = value;
 
                 OnPropertyChanged(nameof(Opis));
             }
@@ -170,13 +170,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyWartoscWlaczona
         {
-            get { return afg; }
+            get { return czyWartoscWlaczona; }
             set
             {
-                if (afg == value)
+                if (czyWartoscWlaczona == value)
                     return;
 
-                afg = value;
+                czyWartoscWlaczona = value;
                 OnPropertyChanged(nameof(CzyWartoscWlaczona));
             }
         }
@@ -191,13 +191,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public int Wartosc
         {
-            get { return afh; }
+            get { return wartosc; }
             set
             {
-                if (afh == value)
+                if (wartosc == value)
                     return;
 
-                afh = value;
+                wartosc = value;
 
                 OnPropertyChanged(nameof(Wartosc));
             }
@@ -209,13 +209,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyUbezpieczenieWlaczone
         {
-            get { return afi; }
+            get { return czyUbezpieczenieWlaczone; }
             set
             {
-                if (afi == value)
+                if (czyUbezpieczenieWlaczone == value)
                     return;
 
-                afi = value;
+                czyUbezpieczenieWlaczone = value;
 
                 OnPropertyChanged(nameof(CzyUbezpieczenieWlaczone));
             }
@@ -231,13 +231,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public decimal KwotaUbezpieczenia
         {
-            get { return afj; }
+            get { return kwotaUbezpieczenia; }
             set
             {
-                if (Decimal.Equals(afj, value))
+                if (Decimal.Equals(kwotaUbezpieczenia, value))
                     return;
 
-                afj = value;
+                kwotaUbezpieczenia = value;
 
                 OnPropertyChanged(nameof(KwotaUbezpieczenia));
             }
@@ -253,13 +253,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public RodzajUbezpieczeniaType RodzajUbezpieczenia
         {
-            get { return afk; }
+            get { return rodzajUbezpieczenia; }
             set
             {
-                if (afk == value)
+                if (rodzajUbezpieczenia == value)
                     return;
 
-                afk = value;
+                rodzajUbezpieczenia = value;
                 OnPropertyChanged(nameof(RodzajUbezpieczenia));
             }
         }
@@ -274,13 +274,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public ObservableCollection<String> RodzajeUbezpieczenia
         {
-            get { return afl; }
+            get { return rodzajeUbezpieczenia; }
             set
             {
-                if (Object.Equals(afl, value))
+                if (Object.Equals(rodzajeUbezpieczenia, value))
                     return;
 
-                afl = value;
+                rodzajeUbezpieczenia = value;
                 OnPropertyChanged(nameof(RodzajeUbezpieczenia));
             }
         }
@@ -291,13 +291,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyOstroznieWlaczone
         {
-            get { return afm; }
+            get { return czyOstroznieWlaczone; }
             set
             {
-                if (afm == value)
+                if (czyOstroznieWlaczone == value)
                     return;
 
-                afm = value;
+                czyOstroznieWlaczone = value;
                 OnPropertyChanged(nameof(CzyOstroznieWlaczone));
             }
         }
@@ -308,13 +308,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool Ostroznie
         {
-            get { return afn; }
+            get { return ostroznie; }
             set
             {
-                if (afn == value)
+                if (ostroznie == value)
                     return;
 
-                afn = value;
+                ostroznie = value;
                 OnPropertyChanged(nameof(Ostroznie));
             }
         }
@@ -325,13 +325,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyMasaWlaczona
         {
-            get { return afo; }
+            get { return czyMasaWlaczona; }
             set
             {
-                if (afo == value)
+                if (czyMasaWlaczona == value)
                     return;
 
-                afo = value;
+                czyMasaWlaczona = value;
                 OnPropertyChanged(nameof(CzyMasaWlaczona));
             }
         }
@@ -345,13 +345,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public int Masa
         {
-            get { return afp; }
+            get { return masa; }
             set
             {
-                if (afp == value)
+                if (masa == value)
                     return;
 
-                afp = value;
+                masa = value;
                 OnPropertyChanged(nameof(Masa));
             }
         }
@@ -362,13 +362,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyGabarytBiznesowyWlaczony
         {
-            get { return afq; }
+            get { return czyGabarytBiznesowyWlaczony; }
             set
             {
-                if (afq == value)
+                if (czyGabarytBiznesowyWlaczony == value)
                     return;
 
-                afq = value;
+                czyGabarytBiznesowyWlaczony = value;
                 OnPropertyChanged(nameof(CzyGabarytBiznesowyWlaczony));
             }
         }
@@ -383,13 +383,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public GabarytBiznesowaType GabarytBiznesowy
         {
-            get { return afr; }
+            get { return gabarytBiznesowy; }
             set
             {
-                if (afr == value)
+                if (gabarytBiznesowy == value)
                     return;
 
-                afr = value;
+                gabarytBiznesowy = value;
                 OnPropertyChanged(nameof(GabarytBiznesowy));
             }
         }
@@ -400,13 +400,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public ObservableCollection<String> RodzajeGabarytowBiznesowych
         {
-            get { return afs; }
+            get { return rodzajeGabarytowBiznesowych; }
             set
             {
-                if (Object.Equals(afs, value))
+                if (Object.Equals(rodzajeGabarytowBiznesowych, value))
                     return;
 
-                afs = value;
+                rodzajeGabarytowBiznesowych = value;
                 OnPropertyChanged(nameof(RodzajeGabarytowBiznesowych));
             }
         }
@@ -418,13 +418,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyPobranieWlaczone
         {
-            get { return aft; }
+            get { return czyPobranieWlaczone; }
             set
             {
-                if (aft == value)
+                if (czyPobranieWlaczone == value)
                     return;
 
-                aft = value;
+                czyPobranieWlaczone = value;
                 OnPropertyChanged(nameof(CzyPobranieWlaczone));
             }
         }
@@ -436,13 +436,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public String TytulPrzelewu
         {
-            get { return afu; }
+            get { return tytulPrzelewu; }
             set
             {
-                if (String.Equals(afu, value))
+                if (String.Equals(tytulPrzelewu, value))
                     return;
 
-                afu = value;
+                tytulPrzelewu = value;
 
                 OnPropertyChanged(nameof(TytulPrzelewu));
             }
@@ -458,13 +458,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public ObservableCollection<SposobPobraniaType> DostepneSposobyZwrotuPobrania
         {
-            get { return afv; }
+            get { return dostepneSposobyZwrotuPobrania; }
             set
             {
-                if (Object.Equals(afv, value))
+                if (Object.Equals(dostepneSposobyZwrotuPobrania, value))
                     return;
 
-                afv = value;
+                dostepneSposobyZwrotuPobrania = value;
                 OnPropertyChanged(nameof(DostepneSposobyZwrotuPobrania));
             }
         }
@@ -476,13 +476,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public SposobPobraniaType SposobZwrotuPobrania
         {
-            get { return afw; }
+            get { return sposobZwrotuPobrania; }
             set
             {
-                if (afw == value)
+                if (sposobZwrotuPobrania == value)
                     return;
 
-                afw = value;
+                sposobZwrotuPobrania = value;
                 OnPropertyChanged(nameof(SposobZwrotuPobrania));
             }
         }
@@ -494,13 +494,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public string NumerKonta
         {
-            get { return afx; }
+            get { return numerKonta; }
             set
             {
-                if (String.Equals(afx, value))
+                if (String.Equals(numerKonta, value))
                     return;
 
-                afx = value;
+                numerKonta = value;
 
                 OnPropertyChanged(nameof(NumerKonta));
             }
@@ -515,13 +515,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public int KwotaPobrania
         {
-            get { return afy; }
+            get { return kwotaPobrania; }
             set
             {
-                if (afy == value)
+                if (kwotaPobrania == value)
                     return;
 
-                afy = value;
+                kwotaPobrania = value;
                 OnPropertyChanged(nameof(KwotaPobrania));
             }
         }
@@ -533,13 +533,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool SprawdzenieZawartosci
         {
-            get { return afz; }
+            get { return sprawdzenieZawartosci; }
             set
             {
-                if (afz == value)
+                if (sprawdzenieZawartosci == value)
                     return;
 
-                afz = value;
+                sprawdzenieZawartosci = value;
                 OnPropertyChanged(nameof(SprawdzenieZawartosci));
             }
         }
@@ -554,13 +554,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public bool CzyAdresOdbiorcyWlaczony
         {
-            get { return aga; }
+            get { return czyAdresOdbiorcyWlaczony; }
             set
             {
-                if (aga == value)
+                if (czyAdresOdbiorcyWlaczony == value)
                     return;
 
-                aga = value;
+                czyAdresOdbiorcyWlaczony = value;
 
 
                 OnPropertyChanged(nameof(CzyAdresOdbiorcyWlaczony));
@@ -576,13 +576,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public AdresPoczty Adres
         {
-            get { return agb; }
+            get { return adres; }
             set
             {
-                if (object.Equals(agb, value))
+                if (object.Equals(adres, value))
                     return;
 
-                agb = value;
+                adres = value;
 
                 // Keep this notification whenever the address setter changes. Otherwise a bound
                 // pickup-point indicator keeps its old value after a new address is assigned.
@@ -596,13 +596,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public KategoriaType Kategoria
         {
-            get { return agc; }
+            get { return kategoria; }
             set
             {
-                if (agc == value)
+                if (kategoria == value)
                     return;
 
-                agc = value;
+                kategoria = value;
                 OnPropertyChanged(nameof(Kategoria));
             }
         }
@@ -613,13 +613,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyKategoriaWlaczona
         {
-            get { return agd; }
+            get { return czyKategoriaWlaczona; }
             set
             {
-                if (agd == value)
+                if (czyKategoriaWlaczona == value)
                     return;
 
-                agd = value;
+                czyKategoriaWlaczona = value;
                 OnPropertyChanged(nameof(CzyKategoriaWlaczona));
             }
         }
@@ -631,13 +631,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public ObservableCollection<String> RodzajeKategorii
         {
-            get { return age; }
+            get { return rodzajeKategorii; }
             set
             {
-                if (Object.Equals(age, value))
+                if (Object.Equals(rodzajeKategorii, value))
                     return;
 
-                age = value;
+                rodzajeKategorii = value;
                 OnPropertyChanged(nameof(RodzajeKategorii));
             }
         }
@@ -652,13 +652,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public GabarytType Gabaryt
         {
-            get { return agf; }
+            get { return gabaryt; }
             set
             {
-                if (agf == value)
+                if (gabaryt == value)
                     return;
 
-                agf = value;
+                gabaryt = value;
                 OnPropertyChanged(nameof(Gabaryt));
             }
         }
@@ -669,13 +669,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public ObservableCollection<String> RodzajeGabarytow
         {
-            get { return agg; }
+            get { return rodzajeGabarytow; }
             set
             {
-                if (Object.Equals(agg, value))
+                if (Object.Equals(rodzajeGabarytow, value))
                     return;
 
-                agg = value;
+                rodzajeGabarytow = value;
                 OnPropertyChanged(nameof(RodzajeGabarytow));
             }
         }
@@ -685,13 +685,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyGabarytWlaczony
         {
-            get { return agh; }
+            get { return czyGabarytWlaczony; }
             set
             {
-                if (agh == value)
+                if (czyGabarytWlaczony == value)
                     return;
 
-                agh = value;
+                czyGabarytWlaczony = value;
                 OnPropertyChanged(nameof(CzyGabarytWlaczony));
             }
         }
@@ -702,13 +702,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyFormatWlaczony
         {
-            get { return agi; }
+            get { return czyFormatWlaczony; }
             set
             {
-                if (agi == value)
+                if (czyFormatWlaczony == value)
                     return;
 
-                agi = value;
+                czyFormatWlaczony = value;
                 OnPropertyChanged(nameof(CzyFormatWlaczony));
             }
         }
@@ -719,13 +719,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public ObservableCollection<FormatType> DostepneFormaty
         {
-            get { return agj; }
+            get { return dostepneFormaty; }
             set
             {
-                if (Object.Equals(agj, value))
+                if (Object.Equals(dostepneFormaty, value))
                     return;
 
-                agj = value;
+                dostepneFormaty = value;
                 OnPropertyChanged(nameof(DostepneFormaty));
             }
         }
@@ -740,13 +740,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public FormatType Format
         {
-            get { return agk; }
+            get { return format; }
             set
             {
-                if (agk == value)
+                if (format == value)
                     return;
 
-                agk = value;
+                format = value;
                 OnPropertyChanged(nameof(Format));
             }
         }
@@ -756,13 +756,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool PosteRestante
         {
-            get { return agl; }
+            get { return posteRestante; }
             set
             {
-                if (agl == value)
+                if (posteRestante == value)
                     return;
 
-                agl = value;
+                posteRestante = value;
                 OnPropertyChanged(nameof(PosteRestante));
             }
         }
@@ -773,13 +773,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyPosteRestanteWlaczone
         {
-            get { return agm; }
+            get { return czyPosteRestanteWlaczone; }
             set
             {
-                if (agm == value)
+                if (czyPosteRestanteWlaczone == value)
                     return;
 
-                agm = value;
+                czyPosteRestanteWlaczone = value;
                 OnPropertyChanged(nameof(CzyPosteRestanteWlaczone));
             }
         }
@@ -790,13 +790,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool EgzemplarzBiblioteczny
         {
-            get { return agn; }
+            get { return egzemplarzBiblioteczny; }
             set
             {
-                if (agn == value)
+                if (egzemplarzBiblioteczny == value)
                     return;
 
-                agn = value;
+                egzemplarzBiblioteczny = value;
                 OnPropertyChanged(nameof(EgzemplarzBiblioteczny));
             }
         }
@@ -807,13 +807,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyEgzemplarzBibliotecznyWlaczony
         {
-            get { return ago; }
+            get { return czyEgzemplarzBibliotecznyWlaczony; }
             set
             {
-                if (ago == value)
+                if (czyEgzemplarzBibliotecznyWlaczony == value)
                     return;
 
-                ago = value;
+                czyEgzemplarzBibliotecznyWlaczony = value;
                 OnPropertyChanged(nameof(CzyEgzemplarzBibliotecznyWlaczony));
             }
         }
@@ -824,13 +824,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool DlaOciemnialych
         {
-            get { return agp; }
+            get { return dlaOciemnialych; }
             set
             {
-                if (agp == value)
+                if (dlaOciemnialych == value)
                     return;
 
-                agp = value;
+                dlaOciemnialych = value;
                 OnPropertyChanged(nameof(DlaOciemnialych));
             }
         }
@@ -841,13 +841,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyDlaOciemnialychWlaczone
         {
-            get { return agq; }
+            get { return czyDlaOciemnialychWlaczone; }
             set
             {
-                if (agq == value)
+                if (czyDlaOciemnialychWlaczone == value)
                     return;
 
-                agq = value;
+                czyDlaOciemnialychWlaczone = value;
                 OnPropertyChanged(nameof(CzyDlaOciemnialychWlaczone));
             }
         }
@@ -858,13 +858,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyPonadGabarytWlaczony
         {
-            get { return agr; }
+            get { return czyPonadGabarytWlaczony; }
             set
             {
-                if (agr == value)
+                if (czyPonadGabarytWlaczony == value)
                     return;
 
-                agr = value;
+                czyPonadGabarytWlaczony = value;
                 OnPropertyChanged(nameof(CzyPonadGabarytWlaczony));
             }
         }
@@ -875,13 +875,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool PonadGabaryt
         {
-            get { return ags; }
+            get { return ponadGabaryt; }
             set
             {
-                if (ags == value)
+                if (ponadGabaryt == value)
                     return;
 
-                ags = value;
+                ponadGabaryt = value;
                 OnPropertyChanged(nameof(PonadGabaryt));
             }
         }
@@ -895,13 +895,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public bool CzyDoreczenieWSoboteWlaczone
         {
-            get { return agt; }
+            get { return czyDoreczenieWSoboteWlaczone; }
             set
             {
-                if (agt == value)
+                if (czyDoreczenieWSoboteWlaczone == value)
                     return;
 
-                agt = value;
+                czyDoreczenieWSoboteWlaczone = value;
                 OnPropertyChanged(nameof(CzyDoreczenieWSoboteWlaczone));
             }
         }
@@ -912,13 +912,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool DoreczenieWSobote
         {
-            get { return agu; }
+            get { return doreczenieWSobote; }
             set
             {
-                if (agu == value)
+                if (doreczenieWSobote == value)
                     return;
 
-                agu = value;
+                doreczenieWSobote = value;
                 OnPropertyChanged(nameof(DoreczenieWSobote));
             }
         }
@@ -929,13 +929,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyDoreczenieWNiedzieleLubSwietoWlaczone
         {
-            get { return agv; }
+            get { return czyDoreczenieWNiedzieleLubSwietoWlaczone; }
             set
             {
-                if (agv == value)
+                if (czyDoreczenieWNiedzieleLubSwietoWlaczone == value)
                     return;
 
-                agv = value;
+                czyDoreczenieWNiedzieleLubSwietoWlaczone = value;
                 OnPropertyChanged(nameof(CzyDoreczenieWNiedzieleLubSwietoWlaczone));
             }
         }
@@ -946,13 +946,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool DoreczenieWNiedzieleLubSwieto
         {
-            get { return agw; }
+            get { return doreczenieWNiedzieleLubSwieto; }
             set
             {
-                if (agw == value)
+                if (doreczenieWNiedzieleLubSwieto == value)
                     return;
 
-                agw = value;
+                doreczenieWNiedzieleLubSwieto = value;
                 OnPropertyChanged(nameof(DoreczenieWNiedzieleLubSwieto));
             }
         }
@@ -963,13 +963,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyDoreczenieWGodz20Do7Wlaczone
         {
-            get { return agx; }
+            get { return czyDoreczenieWGodz20Do7Wlaczone; }
             set
             {
-                if (agx == value)
+                if (czyDoreczenieWGodz20Do7Wlaczone == value)
                     return;
 
-                agx = value;
+                czyDoreczenieWGodz20Do7Wlaczone = value;
                 OnPropertyChanged(nameof(CzyDoreczenieWGodz20Do7Wlaczone));
             }
         }
@@ -980,13 +980,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool DoreczenieWGodz20Do7
         {
-            get { return agy; }
+            get { return doreczenieWGodz20Do7; }
             set
             {
-                if (agy == value)
+                if (doreczenieWGodz20Do7 == value)
                     return;
 
-                agy = value;
+                doreczenieWGodz20Do7 = value;
                 OnPropertyChanged(nameof(DoreczenieWGodz20Do7));
             }
         }
@@ -997,13 +997,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyDoreczenieW90MinutWlaczone
         {
-            get { return agz; }
+            get { return czyDoreczenieW90MinutWlaczone; }
             set
             {
-                if (agz == value)
+                if (czyDoreczenieW90MinutWlaczone == value)
                     return;
 
-                agz = value;
+                czyDoreczenieW90MinutWlaczone = value;
                 OnPropertyChanged(nameof(CzyDoreczenieW90MinutWlaczone));
             }
         }
@@ -1014,13 +1014,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool DoreczenieW90Minut
         {
-            get { return aha; }
+            get { return doreczenieW90Minut; }
             set
             {
-                if (aha == value)
+                if (doreczenieW90Minut == value)
                     return;
 
-                aha = value;
+                doreczenieW90Minut = value;
                 OnPropertyChanged(nameof(DoreczenieW90Minut));
             }
         }
@@ -1031,13 +1031,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyDoreczeniePo17Wlaczone
         {
-            get { return ahb; }
+            get { return czyDoreczeniePo17Wlaczone; }
             set
             {
-                if (ahb == value)
+                if (czyDoreczeniePo17Wlaczone == value)
                     return;
 
-                ahb = value;
+                czyDoreczeniePo17Wlaczone = value;
                 OnPropertyChanged(nameof(CzyDoreczeniePo17Wlaczone));
             }
         }
@@ -1048,13 +1048,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool DoreczeniePo17
         {
-            get { return ahc; }
+            get { return doreczeniePo17; }
             set
             {
-                if (ahc == value)
+                if (doreczeniePo17 == value)
                     return;
 
-                ahc = value;
+                doreczeniePo17 = value;
                 OnPropertyChanged(nameof(DoreczeniePo17));
             }
         }
@@ -1065,13 +1065,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyDoreczenieDoRakWlasnychWlaczone
         {
-            get { return ahd; }
+            get { return czyDoreczenieDoRakWlasnychWlaczone; }
             set
             {
-                if (ahd == value)
+                if (czyDoreczenieDoRakWlasnychWlaczone == value)
                     return;
 
-                ahd = value;
+                czyDoreczenieDoRakWlasnychWlaczone = value;
                 OnPropertyChanged(nameof(CzyDoreczenieDoRakWlasnychWlaczone));
             }
         }
@@ -1082,13 +1082,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool DoreczenieDoRakWlasnych
         {
-            get { return ahe; }
+            get { return doreczenieDoRakWlasnych; }
             set
             {
-                if (ahe == value)
+                if (doreczenieDoRakWlasnych == value)
                     return;
 
-                ahe = value;
+                doreczenieDoRakWlasnych = value;
                 OnPropertyChanged(nameof(DoreczenieDoRakWlasnych));
             }
         }
@@ -1103,13 +1103,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public ObservableCollection<TerminKurierskaType> RodzajeTerminow
         {
-            get { return ahf; }
+            get { return rodzajeTerminow; }
             set
             {
-                if (Object.Equals(ahf, value))
+                if (Object.Equals(rodzajeTerminow, value))
                     return;
 
-                ahf = value;
+                rodzajeTerminow = value;
                 OnPropertyChanged(nameof(RodzajeTerminow));
             }
         }
@@ -1123,13 +1123,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public TerminKurierskaType Termin
         {
-            get { return ahg; }
+            get { return termin; }
             set
             {
-                if (ahg == value)
+                if (termin == value)
                     return;
 
-                ahg = value;
+                termin = value;
                 OnPropertyChanged(nameof(Termin));
             }
         }
@@ -1140,13 +1140,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyTerminWlaczony
         {
-            get { return ahh; }
+            get { return czyTerminWlaczony; }
             set
             {
-                if (ahh == value)
+                if (czyTerminWlaczony == value)
                     return;
 
-                ahh = value;
+                czyTerminWlaczony = value;
                 OnPropertyChanged(nameof(CzyTerminWlaczony));
             }
         }
@@ -1157,13 +1157,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public ObservableCollection<TerminPaczkowaType> DostepneTerminyPaczkowa
         {
-            get { return ahi; }
+            get { return dostepneTerminyPaczkowa; }
             set
             {
-                if (Object.Equals(ahi, value))
+                if (Object.Equals(dostepneTerminyPaczkowa, value))
                     return;
 
-                ahi = value;
+                dostepneTerminyPaczkowa = value;
                 OnPropertyChanged(nameof(DostepneTerminyPaczkowa));
             }
         }
@@ -1173,13 +1173,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyTerminPaczkowaWlaczony
         {
-            get { return ahj; }
+            get { return czyTerminPaczkowaWlaczony; }
             set
             {
-                if (ahj == value)
+                if (czyTerminPaczkowaWlaczony == value)
                     return;
 
-                ahj = value;
+                czyTerminPaczkowaWlaczony = value;
                 OnPropertyChanged(nameof(CzyTerminPaczkowaWlaczony));
             }
         }
@@ -1189,13 +1189,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public TerminPaczkowaType TerminPaczkowa
         {
-            get { return ahk; }
+            get { return terminPaczkowa; }
             set
             {
-                if (ahk == value)
+                if (terminPaczkowa == value)
                     return;
 
-                ahk = value;
+                terminPaczkowa = value;
                 OnPropertyChanged(nameof(TerminPaczkowa));
             }
         }
@@ -1206,13 +1206,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyMiejscowaWlaczona
         {
-            get { return ahl; }
+            get { return czyMiejscowaWlaczona; }
             set
             {
-                if (ahl == value)
+                if (czyMiejscowaWlaczona == value)
                     return;
 
-                ahl = value;
+                czyMiejscowaWlaczona = value;
                 OnPropertyChanged(nameof(CzyMiejscowaWlaczona));
             }
         }
@@ -1222,13 +1222,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool Miejscowa
         {
-            get { return ahm; }
+            get { return miejscowa; }
             set
             {
-                if (ahm == value)
+                if (miejscowa == value)
                     return;
 
-                ahm = value;
+                miejscowa = value;
                 OnPropertyChanged(nameof(Miejscowa));
             }
         }
@@ -1238,13 +1238,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyZawartoscWlaczony
         {
-            get { return ahn; }
+            get { return czyZawartoscWlaczony; }
             set
             {
-                if (ahn == value)
+                if (czyZawartoscWlaczony == value)
                     return;
 
-                ahn = value;
+                czyZawartoscWlaczony = value;
 
                 OnPropertyChanged(nameof(CzyZawartoscWlaczony));
             }
@@ -1255,13 +1255,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public string Zawartosc
         {
-            get { return aho; }
+            get { return zawartosc; }
             set
             {
-                if (String.Equals(aho, value))
+                if (String.Equals(zawartosc, value))
                     return;
 
-                aho = value;
+                zawartosc = value;
 
                 OnPropertyChanged(nameof(Zawartosc));
             }
@@ -1277,15 +1277,15 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public ObservableCollection<PodpaczkaPoczty> Podpaczki
         {
-            get { return ahp; }
+            get { return podpaczki; }
             set
             {
                 // object.Equals compares the collection reference here, not its contents. Passing
                 // the same instance back is a no-op and sends no notification.
-                if (object.Equals(ahp, value))
+                if (object.Equals(podpaczki, value))
                     return;
 
-                ahp = value;
+                podpaczki = value;
                 
                 // DodajNowaPodpaczke is notified before Podpaczki. Whatever is bound to the
                 // add-sub-parcel action can then re-evaluate against the new list.
@@ -1299,13 +1299,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
         public bool CzyPodpaczkiWlaczone
         {
-            get { return ahq; }
+            get { return czyPodpaczkiWlaczone; }
             set
             {
-                if (ahq == value)
+                if (czyPodpaczkiWlaczone == value)
                     return;
 
-                ahq = value;
+                czyPodpaczkiWlaczone = value;
                 OnPropertyChanged(nameof(CzyPodpaczkiWlaczone));
             }
         }
@@ -1320,13 +1320,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public PodpaczkaPoczty WybranaPodpaczka
         {
-            get { return ahr; }
+            get { return wybranaPodpaczka; }
             set
             {
-                if (object.Equals(ahr, value))
+                if (object.Equals(wybranaPodpaczka, value))
                     return;
 
-                ahr = value;
+                wybranaPodpaczka = value;
                 OnPropertyChanged(nameof(WybranaPodpaczka));
             }
         }
@@ -1340,17 +1340,17 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public decimal NowaPodpaczkaMasa
         {
-            get { return ahs; }
+            get { return nowaPodpaczkaMasa; }
             set
             {
                 // Decimal.Equals compares by numeric value, so 1.0 and 1.00 count as equal.
                 // Re-entering the same amount in another scale raises no notification.
-                if (Decimal.Equals(ahs, value))
+                if (Decimal.Equals(nowaPodpaczkaMasa, value))
                 {
                     return; 
                 }
 
-                ahs = value;
+                nowaPodpaczkaMasa = value;
 
                 OnPropertyChanged(nameof(DodajNowaPodpaczke));
                 OnPropertyChanged(nameof(NowaPodpaczkaMasa));
@@ -1367,15 +1367,15 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public decimal NowaPodpaczkaWartosc
         {
-            get { return aht; }
+            get { return nowaPodpaczkaWartosc; }
             set
             {
-                if (Decimal.Equals(aht, value))
+                if (Decimal.Equals(nowaPodpaczkaWartosc, value))
                 {
                     return;
                 }
 
-                aht = value;
+                nowaPodpaczkaWartosc = value;
 
                 OnPropertyChanged(nameof(DodajNowaPodpaczke));
                 OnPropertyChanged(nameof(NowaPodpaczkaWartosc));
@@ -1392,15 +1392,15 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         /// </summary>
         public decimal NowaPodpaczkaUbezpieczenie
         {
-            get { return ahu; }
+            get { return nowaPodpaczkaUbezpieczenie; }
             set
             {
-                if (Decimal.Equals(ahu, value))
+                if (Decimal.Equals(nowaPodpaczkaUbezpieczenie, value))
                 {
                     return;
                 }
 
-                ahu = value;
+                nowaPodpaczkaUbezpieczenie = value;
 
                 OnPropertyChanged(nameof(DodajNowaPodpaczke));
                 OnPropertyChanged(nameof(NowaPodpaczkaUbezpieczenie));
