@@ -67,7 +67,7 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
             WybraneZapisaneWplaty = new ObservableCollection<WplataPobraniaDoWyswietlenia>();
         }
 
-        FiltryAplikacji cfp;
+        FiltryAplikacji filtry;
         /// <summary>
         /// This hides the base class's Filtry with its own backing field and change notification.
         /// </summary>
@@ -75,33 +75,33 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
         {
             get
             {
-                return cfp;
+                return filtry;
             }
             set
             {
-                if (object.Equals(this.cfp, value))
+                if (object.Equals(this.filtry, value))
                 {
                     return;
                 }
-                this.cfp = value;
+                this.filtry = value;
                 this.OnPropertyChanged(nameof(this.Filtry));
             }
         }
 
-        ObservableCollection<WplataPobraniaDoRozliczenia> cfq;
+        ObservableCollection<WplataPobraniaDoRozliczenia> wyswietloneWplatyZPliku;
         public ObservableCollection<WplataPobraniaDoRozliczenia> WyswietloneWplatyZPliku
         {
             get
             {
-                return cfq;
+                return wyswietloneWplatyZPliku;
             }
             set
             {
-                if (object.Equals(this.cfq, value))
+                if (object.Equals(this.wyswietloneWplatyZPliku, value))
                 {
                     return;
                 }
-                this.cfq = value;
+                this.wyswietloneWplatyZPliku = value;
                 // Each command getter builds a new RelayCommand. Raising a change for a command's
                 // name makes the binding fetch it again and re-query its CanExecute.
                 this.OnPropertyChanged(nameof(this.OtworzPlikZWplatami));
@@ -110,20 +110,20 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
             }
         }
 
-        WplataPobraniaDoRozliczenia cfr;
+        WplataPobraniaDoRozliczenia wybranaWplataZPliku;
         public WplataPobraniaDoRozliczenia WybranaWplataZPliku
         {
             get
             {
-                return cfr;
+                return wybranaWplataZPliku;
             }
             set
             {
-                if (object.Equals(this.cfr, value))
+                if (object.Equals(this.wybranaWplataZPliku, value))
                 {
                     return;
                 }
-                this.cfr = value;
+                this.wybranaWplataZPliku = value;
                 // Re-fetching ZarejestrujWybranaWplate here lets its button enable or disable as
                 // the row selection goes from null to non-null.
                 this.OnPropertyChanged(nameof(this.ZarejestrujWybranaWplate));
@@ -131,39 +131,39 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
             }
         }
 
-        ObservableCollection<WplataPobraniaDoWyswietlenia> cfs;
+        ObservableCollection<WplataPobraniaDoWyswietlenia> wyswietloneZapisaneWplaty;
         public ObservableCollection<WplataPobraniaDoWyswietlenia> WyswietloneZapisaneWplaty
         {
             get
             {
-                return cfs;
+                return wyswietloneZapisaneWplaty;
             }
             set
             {
-                if (object.Equals(this.cfs, value))
+                if (object.Equals(this.wyswietloneZapisaneWplaty, value))
                 {
                     return;
                 }
-                this.cfs = value;
+                this.wyswietloneZapisaneWplaty = value;
                 this.OnPropertyChanged(nameof(this.UsunZapisanaWplate));
                 this.OnPropertyChanged(nameof(this.WyswietloneZapisaneWplaty));
             }
         }
 
-        WplataPobraniaDoWyswietlenia cft;
+        WplataPobraniaDoWyswietlenia wybranaZapisanaWplata;
         public WplataPobraniaDoWyswietlenia WybranaZapisanaWplata
         {
             get
             {
-                return cft;
+                return wybranaZapisanaWplata;
             }
             set
             {
-                if (object.Equals(this.cft, value))
+                if (object.Equals(this.wybranaZapisanaWplata, value))
                 {
                     return;
                 }
-                this.cft = value;
+                this.wybranaZapisanaWplata = value;
                 // Refreshes UsunZapisanaWplate so its CanExecute, which requires a selected row,
                 // is evaluated again.
                 this.OnPropertyChanged(nameof(this.UsunZapisanaWplate));
@@ -171,20 +171,20 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
             }
         }
 
-        ObservableCollection<WplataPobraniaDoWyswietlenia> cfu;
+        ObservableCollection<WplataPobraniaDoWyswietlenia> wybraneZapisaneWplaty;
         public ObservableCollection<WplataPobraniaDoWyswietlenia> WybraneZapisaneWplaty
         {
             get
             {
-                return cfu;
+                return wybraneZapisaneWplaty;
             }
             set
             {
-                if (object.Equals(this.cfu, value))
+                if (object.Equals(this.wybraneZapisaneWplaty, value))
                 {
                     return;
                 }
-                this.cfu = value;
+                this.wybraneZapisaneWplaty = value;
                 // Only replacing the whole collection notifies here. Adding or removing selected
                 // items in place does not, which is why UsunZarejestrowaneWplaty checks for an
                 // empty selection inside Execute.
@@ -193,115 +193,115 @@ namespace DorvaTor.View.POBRANIA.VIEWMODEL
             }
         }
 
-        DateTime cfv;
+        DateTime dataWplatyOd;
         public DateTime DataWplatyOd
         {
             get
             {
-                return cfv;
+                return dataWplatyOd;
             }
             set
             {
-                if (DateTime.Equals(this.cfv, value))
+                if (DateTime.Equals(this.dataWplatyOd, value))
                 {
                     return;
                 }
-                this.cfv = value;
+                this.dataWplatyOd = value;
                 this.OnPropertyChanged(nameof(this.WyswietlZarejestrowaneWplaty));
                 this.OnPropertyChanged(nameof(this.DataWplatyOd));
             }
         }
 
-        bool cfw;
+        bool czyDataWplatyOd;
         public bool CzyDataWplatyOd
         {
             get
             {
-                return cfw;
+                return czyDataWplatyOd;
             }
             set
             {
-                if (this.cfw == value)
+                if (this.czyDataWplatyOd == value)
                 {
                     return;
                 }
-                this.cfw = value;
+                this.czyDataWplatyOd = value;
                 this.OnPropertyChanged(nameof(this.WyswietlZarejestrowaneWplaty));
                 this.OnPropertyChanged(nameof(this.CzyDataWplatyOd));
             }
         }
 
-        DateTime cfx;
+        DateTime dataWplatyDo;
         public DateTime DataWplatyDo
         {
             get
             {
-                return cfx;
+                return dataWplatyDo;
             }
             set
             {
-                if (DateTime.Equals(this.cfx, value))
+                if (DateTime.Equals(this.dataWplatyDo, value))
                 {
                     return;
                 }
-                this.cfx = value;
+                this.dataWplatyDo = value;
                 this.OnPropertyChanged(nameof(this.WyswietlZarejestrowaneWplaty));
                 this.OnPropertyChanged(nameof(this.DataWplatyDo));
             }
         }
 
-        bool cfy;
+        bool czyDataWplatyDo;
         public bool CzyDataWplatyDo
         {
             get
             {
-                return cfy;
+                return czyDataWplatyDo;
             }
             set
             {
-                if (this.cfy == value)
+                if (this.czyDataWplatyDo == value)
                 {
                     return;
                 }
-                this.cfy = value;
+                this.czyDataWplatyDo = value;
                 this.OnPropertyChanged(nameof(this.WyswietlZarejestrowaneWplaty));
                 this.OnPropertyChanged(nameof(this.CzyDataWplatyDo));
             }
         }       
 
-        ObservableCollection<UstawieniaImportuWplat> cfz;
+        ObservableCollection<UstawieniaImportuWplat> dostepneUstawieniaImportu;
         public ObservableCollection<UstawieniaImportuWplat> DostepneUstawieniaImportu
         {
             get
             {
-                return cfz;
+                return dostepneUstawieniaImportu;
             }
             set
             {
-                if (object.Equals(this.cfz, value))
+                if (object.Equals(this.dostepneUstawieniaImportu, value))
                 {
                     return;
                 }
-                this.cfz = value;
+                this.dostepneUstawieniaImportu = value;
                 this.OnPropertyChanged(nameof(this.ZarzadzajSzablonami));
                 this.OnPropertyChanged(nameof(this.DostepneUstawieniaImportu));
             }
         }
 
-        UstawieniaImportuWplat cga;
+        UstawieniaImportuWplat wybraneUstawieniaImportu;
         public UstawieniaImportuWplat WybraneUstawieniaImportu
         {
             get
             {
-                return cga;
+                return wybraneUstawieniaImportu;
             }
             set
             {
-                if (object.Equals(this.cga, value))
+                if (object.Equals(this.wybraneUstawieniaImportu, value))
                 {
                     return;
                 }
-                this.cga = value;
+                this.wybraneUstawieniaImportu = value;
                 this.OnPropertyChanged(nameof(this.OtworzPlikZWplatami));
                 this.OnPropertyChanged(nameof(this.WybraneUstawieniaImportu));
             }
