@@ -143,14 +143,14 @@ namespace DorvaTor.View.ALLEGRO
                 // One HistoriaAllegro object supplies three roles: account lookup, token storage
                 // and the log of transferred letters.
                 var h = new HistoriaAllegro(histoira);
-                IHIstoriaAllegroZarzadzanieKontami h2 = h;
-                IHisotoriaAllegroZapiszToken h3 = h;
-                IHistoriaAllegroZapiszLogPrzekazanaListu h4 = h;
+                IHIstoriaAllegroZarzadzanieKontami zarzadzanieKontami = h;
+                IHisotoriaAllegroZapiszToken zapisTokenu = h;
+                IHistoriaAllegroZapiszLogPrzekazanaListu logPrzekazanychListow = h;
 
-                IApiDodajPrzesylkiDoTransakcji api = new ApiDodajPrzesylkiDoTransakcji(h3);
+                IApiDodajPrzesylkiDoTransakcji api = new ApiDodajPrzesylkiDoTransakcji(zapisTokenu);
 
                 // The call takes a list, but here it always gets one shipment.
-                var wynik = ModulAllegro.DodajNrLpDoTransakcjiAllegroSprzedawcy(idTransakcji, idUzytkonwika, new List<RekordHistoriiSkrocony>() { nadanie }, h2, api, h4);
+                var wynik = ModulAllegro.DodajNrLpDoTransakcjiAllegroSprzedawcy(idTransakcji, idUzytkonwika, new List<RekordHistoriiSkrocony>() { nadanie }, zarzadzanieKontami, api, logPrzekazanychListow);
 
                 // Failures reported in the result are not exceptions. The shipments that were not
                 // added are listed in the message.

@@ -158,16 +158,16 @@ namespace DorvaTor.View.ALLEGRO
             try
             {
                 var h = new HistoriaAllegro(histoira);
-                IHIstoriaAllegroZarzadzanieKontami h2 = h;
-                IHisotoriaAllegroZapiszToken h3 = h;
-                IHistoriaAllegroZapiszLogPrzekazanaListu h4 = h;
+                IHIstoriaAllegroZarzadzanieKontami zarzadzanieKontami = h;
+                IHisotoriaAllegroZapiszToken zapisTokenu = h;
+                IHistoriaAllegroZapiszLogPrzekazanaListu logPrzekazanychListow = h;
                 // Unlike the older variant, this one uses the REST API object. The same
                 // HistoriaAllegro serves account lookup, token storage and the transfer log.
-                IApiDodajPrzesylkiDoTransakcjiRest api = new ApiDodajPrzesylkiDoTransakcjiRest(h3);
+                IApiDodajPrzesylkiDoTransakcjiRest api = new ApiDodajPrzesylkiDoTransakcjiRest(zapisTokenu);
 
                 // The account id goes to the REST module as a string. One shipment is sent, not a
                 // list.
-                var wynik = ModulAllegroRest.DodajNrLpDoTransakcjiAllegroSprzedawcy(idTransakcji, idUzytkonwika.ToString(), new ListDoWstawienia(nadanie), h2, h4, api);
+                var wynik = ModulAllegroRest.DodajNrLpDoTransakcjiAllegroSprzedawcy(idTransakcji, idUzytkonwika.ToString(), new ListDoWstawienia(nadanie), zarzadzanieKontami, logPrzekazanychListow, api);
 
                 // Success is judged only by a non-empty Id in the result. On failure no
                 // per-shipment details are shown.
@@ -204,15 +204,15 @@ namespace DorvaTor.View.ALLEGRO
             {
                 // The explicit cast to IHistoriaOgolna throws if historia is not one. That happens
                 // inside the try, so it is shown like any other error.
-                HistoriaAllegro h2 = new HistoriaAllegro((IHistoriaOgolna)historia);
+                HistoriaAllegro historiaAllegro = new HistoriaAllegro((IHistoriaOgolna)historia);
 
 
-                IHIstoriaAllegroZarzadzanieKontami h3 = h2;
-                IApiZmienStatusZamowienia api = new ApiZmienStatusZamowienia((IHisotoriaAllegroZapiszToken)h2);
+                IHIstoriaAllegroZarzadzanieKontami zarzadzanieKontami = historiaAllegro;
+                IApiZmienStatusZamowienia api = new ApiZmienStatusZamowienia((IHisotoriaAllegroZapiszToken)historiaAllegro);
 
                 // No result is checked, so the caller gets no sign of success. Only an exception
                 // is reported.
-                ModulAllegroRest.ZmienStatusZamowienia(idTransakcji, idSprzedajacego.ToString(), h3, api, statusDocelowy, statusWysylki);
+                ModulAllegroRest.ZmienStatusZamowienia(idTransakcji, idSprzedajacego.ToString(), zarzadzanieKontami, api, statusDocelowy, statusWysylki);
             }
             catch (Exception ex)
             {

@@ -54,17 +54,17 @@ namespace DorvaTor.View.COMMON
             BindingOperations.SetBinding(input.EditCore, AutomationProperties.LabeledByProperty, binding);
 
             //Powiązanie nazwy textboxa
-            var binding2 = new Binding
+            var nameBinding = new Binding
             {
                 Source = input,
                 Path = new PropertyPath(AutomationProperties.NameProperty)
             };
             // A one-way binding from the outer control, so later changes to Name on the editor
             // still reach the focused element.
-            BindingOperations.SetBinding(input.EditCore, AutomationProperties.NameProperty, binding2);
+            BindingOperations.SetBinding(input.EditCore, AutomationProperties.NameProperty, nameBinding);
 
             //Powiązanie komunikatu z tooltipem
-            var binding3 = new MultiBinding();
+            var helpTextMultiBinding = new MultiBinding();
 
             var helpTextBinding = new Binding
             {
@@ -77,16 +77,16 @@ namespace DorvaTor.View.COMMON
                 Path = new PropertyPath("ToolTip")
             };
 
-            binding3.Bindings.Add(helpTextBinding);
-            binding3.Bindings.Add(tooltipTextBinding);
+            helpTextMultiBinding.Bindings.Add(helpTextBinding);
+            helpTextMultiBinding.Bindings.Add(tooltipTextBinding);
             // The converter gets HelpText first and ToolTip second, in the order the bindings were
             // added. Swapping the two Add calls changes which value the converter sees at each
             // position.
-            binding3.Converter = new KONWERTERY.HelpTextConverter();
+            helpTextMultiBinding.Converter = new KONWERTERY.HelpTextConverter();
 
             // This replaces any HelpText set directly on EditCore. Set it on the outer editor
             // instead.
-            BindingOperations.SetBinding(input.EditCore, AutomationProperties.HelpTextProperty, binding3);
+            BindingOperations.SetBinding(input.EditCore, AutomationProperties.HelpTextProperty, helpTextMultiBinding);
         }
         /// <summary>
         /// Dododanie obsługi dla wszystkich DX Datepickerów
@@ -110,15 +110,15 @@ namespace DorvaTor.View.COMMON
             BindingOperations.SetBinding(input.EditCore, AutomationProperties.LabeledByProperty, binding);
 
             //Powiązanie nazwy datepickera
-            var binding2 = new Binding
+            var nameBinding = new Binding
             {
                 Source = input,
                 Path = new PropertyPath(AutomationProperties.NameProperty)
             };
-            BindingOperations.SetBinding(input.EditCore, AutomationProperties.NameProperty, binding2);
+            BindingOperations.SetBinding(input.EditCore, AutomationProperties.NameProperty, nameBinding);
 
             //Powiązanie komunikatu z tooltipem
-            var binding3 = new MultiBinding();
+            var helpTextMultiBinding = new MultiBinding();
 
             var helpTextBinding = new Binding
             {
@@ -131,11 +131,11 @@ namespace DorvaTor.View.COMMON
                 Path = new PropertyPath("ToolTip")
             };
 
-            binding3.Bindings.Add(helpTextBinding);
-            binding3.Bindings.Add(tooltipTextBinding);
-            binding3.Converter = new KONWERTERY.HelpTextConverter();
+            helpTextMultiBinding.Bindings.Add(helpTextBinding);
+            helpTextMultiBinding.Bindings.Add(tooltipTextBinding);
+            helpTextMultiBinding.Converter = new KONWERTERY.HelpTextConverter();
 
-            BindingOperations.SetBinding(input.EditCore, AutomationProperties.HelpTextProperty, binding3);
+            BindingOperations.SetBinding(input.EditCore, AutomationProperties.HelpTextProperty, helpTextMultiBinding);
         }
         /// <summary>
         /// Dododanie obsługi dla wszystkich DX spinedit
@@ -158,15 +158,15 @@ namespace DorvaTor.View.COMMON
             BindingOperations.SetBinding(input.EditCore, AutomationProperties.LabeledByProperty, binding);
 
             //Powiązanie nazwy spinedita
-            var binding2 = new Binding
+            var nameBinding = new Binding
             {
                 Source = input,
                 Path = new PropertyPath(AutomationProperties.NameProperty)
             };
-            BindingOperations.SetBinding(input.EditCore, AutomationProperties.NameProperty, binding2);
+            BindingOperations.SetBinding(input.EditCore, AutomationProperties.NameProperty, nameBinding);
 
             //Powiązanie komunikatu z tooltipem
-            var binding3 = new MultiBinding();
+            var helpTextMultiBinding = new MultiBinding();
 
             var helpTextBinding = new Binding
             {
@@ -179,11 +179,11 @@ namespace DorvaTor.View.COMMON
                 Path = new PropertyPath("ToolTip")
             };
 
-            binding3.Bindings.Add(helpTextBinding);
-            binding3.Bindings.Add(tooltipTextBinding);
-            binding3.Converter = new KONWERTERY.HelpTextConverter();
+            helpTextMultiBinding.Bindings.Add(helpTextBinding);
+            helpTextMultiBinding.Bindings.Add(tooltipTextBinding);
+            helpTextMultiBinding.Converter = new KONWERTERY.HelpTextConverter();
 
-            BindingOperations.SetBinding(input.EditCore, AutomationProperties.HelpTextProperty, binding3);
+            BindingOperations.SetBinding(input.EditCore, AutomationProperties.HelpTextProperty, helpTextMultiBinding);
         }
         /// <summary>
         /// Dododanie obsługi dla wszystkich DX combobox
@@ -206,15 +206,15 @@ namespace DorvaTor.View.COMMON
             BindingOperations.SetBinding(input.EditCore, AutomationProperties.LabeledByProperty, binding);
 
             //Powiązanie nazwy comboboxa
-            var binding2 = new Binding
+            var nameBinding = new Binding
             {
                 Source = input,
                 Path = new PropertyPath(AutomationProperties.NameProperty)
             };
-            BindingOperations.SetBinding(input.EditCore, AutomationProperties.NameProperty, binding2);
+            BindingOperations.SetBinding(input.EditCore, AutomationProperties.NameProperty, nameBinding);
 
             //Powiązanie komunikatu z tooltipem
-            var binding3 = new MultiBinding();
+            var helpTextMultiBinding = new MultiBinding();
 
             var helpTextBinding = new Binding
             {
@@ -227,11 +227,11 @@ namespace DorvaTor.View.COMMON
                 Path = new PropertyPath("ToolTip")
             };
 
-            binding3.Bindings.Add(helpTextBinding);
-            binding3.Bindings.Add(tooltipTextBinding);
-            binding3.Converter = new KONWERTERY.HelpTextConverter();
+            helpTextMultiBinding.Bindings.Add(helpTextBinding);
+            helpTextMultiBinding.Bindings.Add(tooltipTextBinding);
+            helpTextMultiBinding.Converter = new KONWERTERY.HelpTextConverter();
 
-            BindingOperations.SetBinding(input.EditCore, AutomationProperties.HelpTextProperty, binding3);
+            BindingOperations.SetBinding(input.EditCore, AutomationProperties.HelpTextProperty, helpTextMultiBinding);
         }
     }
 

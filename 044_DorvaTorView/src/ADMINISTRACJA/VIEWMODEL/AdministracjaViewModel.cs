@@ -1254,13 +1254,13 @@ namespace DorvaTor.View.ADMINISTRACJA.VIEWMODEL
                 return;
             }
 
-            var srr = new SaveFileDialog();
-            srr.DefaultExt = ".GBK";
-            srr.Filter = "Pliki Firebird Backup (*.GBK)|*.GBK";
+            var oknoZapisu = new SaveFileDialog();
+            oknoZapisu.DefaultExt = ".GBK";
+            oknoZapisu.Filter = "Pliki Firebird Backup (*.GBK)|*.GBK";
             // The default name has the form PP_DB_yyyy_MM_dd_HH_mm_ss.GBK, using the local time.
-            srr.FileName = "PP_DB_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss")  + ".GBK";
-            if (srr.ShowDialog() == true)
-                _historia.ZapiszKopieZapasowa(srr.FileName);
+            oknoZapisu.FileName = "PP_DB_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss")  + ".GBK";
+            if (oknoZapisu.ShowDialog() == true)
+                _historia.ZapiszKopieZapasowa(oknoZapisu.FileName);
         }
 
         public ICommand BackupBazyHistoriiNaSerwerze => new RelayCommand(BackupBazyHistoriiNaSerwerzeExecute, CanBackupBazyHistoriiNaSerwerzeExecute);

@@ -627,8 +627,8 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
 
             foreach (TransakcjaDoWyswietleniaRest transakcja in pobrane)
             {
-                RekordTransakcjiAllegroRest tra = new RekordTransakcjiAllegroRest();
-                tra.Transakcja = transakcja;
+                RekordTransakcjiAllegroRest rekordTransakcji = new RekordTransakcjiAllegroRest();
+                rekordTransakcji.Transakcja = transakcja;
 
                 // A row counts as shipped only by a state of this order that is awaiting
                 // confirmation and has a shipment id above zero. When several match, the one with
@@ -641,11 +641,11 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                     .OrderByDescending(t => t.Nadanie.DataEksportu).FirstOrDefault();
 
                 if (stanRekordu != null)
-                    tra.SetNadanie(stanRekordu.Nadanie);
+                    rekordTransakcji.SetNadanie(stanRekordu.Nadanie);
 
                 // stanRekordu may be null here, and Wyznacz then gets no shipment.
-                tra.Wyznaczone = WyznaczanieDanychTransakcji.Wyznacz(transakcja, stanRekordu?.Nadanie);
-                WyswietloneTransakcje.Add(tra);
+                rekordTransakcji.Wyznaczone = WyznaczanieDanychTransakcji.Wyznacz(transakcja, stanRekordu?.Nadanie);
+                WyswietloneTransakcje.Add(rekordTransakcji);
             }
         }
 

@@ -13,12 +13,12 @@ namespace DorvaTor.View.COMMON.KONWERTERY
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            decimal asd = (decimal)value;
-            if (asd % 1 != 0)
-                return string.Format("{0:0.00}", asd).TrimEnd('0');
+            decimal wartosc = (decimal)value;
+            if (wartosc % 1 != 0)
+                return string.Format("{0:0.00}", wartosc).TrimEnd('0');
             // Whole numbers also lose the separator, for example 10.00 becomes "10". The separator
             // stops the zero trim, so the integer digits stay intact.
-            return string.Format("{0:0.00}", asd).TrimEnd('0').TrimEnd(',').TrimEnd('.');
+            return string.Format("{0:0.00}", wartosc).TrimEnd('0').TrimEnd(',').TrimEnd('.');
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -11,9 +11,9 @@ namespace DorvaTor.View.COMMON.KONWERTERY
         {
             // The value goes through ToString and Parse, so any value whose text parses as a
             // decimal is accepted. Both steps use the current culture, not the culture argument.
-            decimal asd = decimal.Parse(value.ToString());
+            decimal wartosc = decimal.Parse(value.ToString());
             // Always two decimals, for example 3 becomes "3.00" or "3,00".
-            return string.Format("{0:0.00}", asd);
+            return string.Format("{0:0.00}", wartosc);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

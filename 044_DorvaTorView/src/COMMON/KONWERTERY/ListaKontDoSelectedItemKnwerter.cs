@@ -30,17 +30,17 @@ namespace DorvaTor.View.COMMON.KONWERTERY
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             List<object> konta = (List<object>)value;
-            List<IKontoDostepowe> konta2 = new List<IKontoDostepowe>();
+            List<IKontoDostepowe> wybraneKonta = new List<IKontoDostepowe>();
 
             if (konta != null && konta.Any())
             {
                 foreach (var item in konta)
                 {
-                    konta2.Add((IKontoDostepowe)item);
+                    wybraneKonta.Add((IKontoDostepowe)item);
                 }
             }
 
-            return konta2;
+            return wybraneKonta;
         }
     }
 }

@@ -35,17 +35,17 @@ namespace DorvaTor.View.COMMON.KONWERTERY
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             List<object> konta = (List<object>)value;
-            List<string> konta2 = new List<string>();
+            List<string> teksty = new List<string>();
 
             if (konta != null && konta.Any())
             {
                 foreach (var item in konta)
                 {
-                    konta2.Add((string)item);
+                    teksty.Add((string)item);
                 }
             }
 
-            return konta2;
+            return teksty;
         }
     }
 }

@@ -520,16 +520,16 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
 
             Filtry = filtryAplikacji;
 
-            var tmp = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuDostawy).ToList();
-            DostepneStatusyDostawy = new ObservableCollection<WartoscSlownika>(tmp);
+            var statusyDostawy = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuDostawy).ToList();
+            DostepneStatusyDostawy = new ObservableCollection<WartoscSlownika>(statusyDostawy);
 
-            var tmp1 = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajDostawy).ToList();
+            var rodzajeDostaw = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajDostawy).ToList();
             // A "Brak" entry with ID 0 is appended after the real types to give an explicit
             // no-type choice. It exists only in this list.
-            tmp1.Add(new WartoscSlownika() { ID = 0, Nazwa = "Brak" });
+            rodzajeDostaw.Add(new WartoscSlownika() { ID = 0, Nazwa = "Brak" });
             // The filter does not check CzyAktywny, so inactive types appear here. A new delivery
             // still defaults only to an active type.
-            RodzajeDostaw.AddRange(tmp1);
+            RodzajeDostaw.AddRange(rodzajeDostaw);
 
         }
         /// <summary>

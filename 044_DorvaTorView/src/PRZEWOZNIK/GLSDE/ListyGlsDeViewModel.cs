@@ -305,12 +305,12 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
             {
                 WyswietlenieBleduService.Wyswietl(ex);
 
-                var result2 = _messageService.Show(
+                var odpowiedzUsunZBazy = _messageService.Show(
                     "Nie udało się anulować przesyłki w systemie GLS. Czy chcesz usunąć list z bazy PrineNo?",
                     "Usuwanie listu",
                     MessageBoxButton.YesNo,
                     MessageBoxImage.Question);
-                if (result2 == MessageBoxResult.Yes)
+                if (odpowiedzUsunZBazy == MessageBoxResult.Yes)
                 {
                     if (_usuwanieListu.UsunList(WybranyList.ID, AdminPrefs.Instance.GetIdZalogowanego()))
                     {

@@ -161,10 +161,10 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA
 					czasOczekiwania = sprobujZa;        			// czekaj co najwyżej zadaną liczbę sekund, a valrelio Wysyłam z Allegro mówi, że ma za wcześnie, to czekaj tyle ile mówi
 				}
 				System.Threading.Thread.Sleep(czasOczekiwania * 1000);              // dostposobienie do tego co tam mogą zdążyć zrobić od zapytania do odpowiedzi
-				var stanWzy2 = api.SprawdzCzyJestJuzList(list.Guid);			// informacja o zapisie szczegółów odpowiedzi jest przechowywana w stanie  w zależności od etapu !!!
-				stan.ZapiszRequestResponse(stanWzy2.Request, stanWzy2.Response);         	// informacja o zapisie szczegółów odpowiedzi jest przechowywana w stanie  w zależności od etapu !!!
-				stan.IdListuOperator = stanWzy2.IdListuAllegro;
-				list.ZaktualizujStan(stanWzy2);
+				var stanPoOczekiwaniu = api.SprawdzCzyJestJuzList(list.Guid);			// informacja o zapisie szczegółów odpowiedzi jest przechowywana w stanie  w zależności od etapu !!!
+				stan.ZapiszRequestResponse(stanPoOczekiwaniu.Request, stanPoOczekiwaniu.Response);         	// informacja o zapisie szczegółów odpowiedzi jest przechowywana w stanie  w zależności od etapu !!!
+				stan.IdListuOperator = stanPoOczekiwaniu.IdListuAllegro;
+				list.ZaktualizujStan(stanPoOczekiwaniu);
 			}
 
 			// A ready list has an id but no parcel numbers yet; fetching parcel details is what

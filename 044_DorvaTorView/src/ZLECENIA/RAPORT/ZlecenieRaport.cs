@@ -131,38 +131,38 @@ namespace DorvaTor.View.ZLECENIA.RAPORT {
             podsumowanie.Borders = BorderSide.Top;
             podsumowanie.BeginInit();
 
-            var komorka = new XRTableCell();
+            var komorkaPozycji = new XRTableCell();
             // The first cell spans Nr, Symbol, Nazwa and Ilość. This puts the net total directly
             // under the Netto column.
-            komorka.Width = pozNr.Width + pozSymbol.Width + pozNazwa.Width + pozIlosc.Width;
+            komorkaPozycji.Width = pozNr.Width + pozSymbol.Width + pozNazwa.Width + pozIlosc.Width;
             // The label counts total quantity, not the number of rows. For example, items with
             // Ilosc 2 and 3 give "Wszystkich pozycji: 5".
-            var suma = Pozycje.Select(p => p.Ilosc).Sum();
-            komorka.Text = string.Format("Wszystkich pozycji: {0}", suma);
-            komorka.TextAlignment = TextAlignment.MiddleRight;
-            var komorka2 = new XRTableCell();
-            var suma2 = Pozycje.Select(p => p.CenaNetto).Sum();
-            komorka2.Width = pozNetto.Width;
-            komorka2.Text = suma2.ToString(System.Globalization.CultureInfo.CurrentCulture);
-            komorka2.TextAlignment = TextAlignment.MiddleRight;
+            var sumaIlosci = Pozycje.Select(p => p.Ilosc).Sum();
+            komorkaPozycji.Text = string.Format("Wszystkich pozycji: {0}", sumaIlosci);
+            komorkaPozycji.TextAlignment = TextAlignment.MiddleRight;
+            var komorkaNetto = new XRTableCell();
+            var sumaNetto = Pozycje.Select(p => p.CenaNetto).Sum();
+            komorkaNetto.Width = pozNetto.Width;
+            komorkaNetto.Text = sumaNetto.ToString(System.Globalization.CultureInfo.CurrentCulture);
+            komorkaNetto.TextAlignment = TextAlignment.MiddleRight;
             // The VAT column stays blank in the totals because rates are not summed. The cell is
             // still needed to keep Brutto and Waga aligned.
-            var komorka3 = new XRTableCell();
-            komorka3.Width = pozVAT.Width;
+            var komorkaVat = new XRTableCell();
+            komorkaVat.Width = pozVAT.Width;
 
-            var komorka4 = new XRTableCell();
-            var suma4 = Pozycje.Select(p => p.CenaBrutto).Sum();
-            komorka4.Width = pozBrutto.Width;
-            komorka4.Text = suma4.ToString(System.Globalization.CultureInfo.CurrentCulture);
-            komorka4.TextAlignment = TextAlignment.MiddleRight;
-            var komorka5 = new XRTableCell();
-            var suma5 = Pozycje.Select(p => p.Waga).Sum();
-            komorka5.Width = pozWaga.Width;
-            komorka5.Text = suma5.ToString(System.Globalization.CultureInfo.CurrentCulture);
-            komorka5.TextAlignment = TextAlignment.MiddleRight;
+            var komorkaBrutto = new XRTableCell();
+            var sumaBrutto = Pozycje.Select(p => p.CenaBrutto).Sum();
+            komorkaBrutto.Width = pozBrutto.Width;
+            komorkaBrutto.Text = sumaBrutto.ToString(System.Globalization.CultureInfo.CurrentCulture);
+            komorkaBrutto.TextAlignment = TextAlignment.MiddleRight;
+            var komorkaWaga = new XRTableCell();
+            var sumaWag = Pozycje.Select(p => p.Waga).Sum();
+            komorkaWaga.Width = pozWaga.Width;
+            komorkaWaga.Text = sumaWag.ToString(System.Globalization.CultureInfo.CurrentCulture);
+            komorkaWaga.TextAlignment = TextAlignment.MiddleRight;
 
             var wiersz = new XRTableRow();
-            wiersz.Cells.AddRange(new XRControl[] { komorka, komorka2, komorka3, komorka4, komorka5 });
+            wiersz.Cells.AddRange(new XRControl[] { komorkaPozycji, komorkaNetto, komorkaVat, komorkaBrutto, komorkaWaga });
             podsumowanie.Rows.Add(wiersz);
             podsumowanie.EndInit();
         }
@@ -179,53 +179,53 @@ namespace DorvaTor.View.ZLECENIA.RAPORT {
             {
                 var p = Pozycje[i];
 
-                var komorka = new XRTableCell();
+                var komorkaNr = new XRTableCell();
                 // Row numbers are 1-based list positions, not item identifiers.
-                komorka.Text = (i + 1).ToString();
-                komorka.TextAlignment = TextAlignment.MiddleCenter;
-                komorka.Width = pozNr.Width;
+                komorkaNr.Text = (i + 1).ToString();
+                komorkaNr.TextAlignment = TextAlignment.MiddleCenter;
+                komorkaNr.Width = pozNr.Width;
 
-                var komorka1 = new XRTableCell();
-                komorka1.Text = p.Symbol;
-                komorka1.Width = pozSymbol.Width;
+                var komorkaSymbol = new XRTableCell();
+                komorkaSymbol.Text = p.Symbol;
+                komorkaSymbol.Width = pozSymbol.Width;
                 // Symbol and name wrap, so long text makes the row taller instead of widening the
                 // table.
-                komorka1.WordWrap = true;
+                komorkaSymbol.WordWrap = true;
 
-                var komorka2 = new XRTableCell();
-                komorka2.Text = p.Nazwa;
-                komorka2.Width = pozNazwa.Width;
-                komorka2.WordWrap = true;
+                var komorkaNazwa = new XRTableCell();
+                komorkaNazwa.Text = p.Nazwa;
+                komorkaNazwa.Width = pozNazwa.Width;
+                komorkaNazwa.WordWrap = true;
 
-                var komorka3 = new XRTableCell();
-                komorka3.Text = p.Ilosc.ToString();
-                komorka3.TextAlignment = TextAlignment.MiddleRight;
-                komorka3.Width = pozIlosc.Width;
+                var komorkaIlosc = new XRTableCell();
+                komorkaIlosc.Text = p.Ilosc.ToString();
+                komorkaIlosc.TextAlignment = TextAlignment.MiddleRight;
+                komorkaIlosc.Width = pozIlosc.Width;
 
-                var komorka4 = new XRTableCell();
+                var komorkaNetto = new XRTableCell();
                 // Money and weight use the current culture, the same as the totals, so decimal
                 // separators match between rows and sums.
-                komorka4.Text = p.CenaNetto.ToString(System.Globalization.CultureInfo.CurrentCulture);
-                komorka4.TextAlignment = TextAlignment.MiddleRight;
-                komorka4.Width = pozNetto.Width;
+                komorkaNetto.Text = p.CenaNetto.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                komorkaNetto.TextAlignment = TextAlignment.MiddleRight;
+                komorkaNetto.Width = pozNetto.Width;
 
-                var komorka5 = new XRTableCell();
-                komorka5.Text = p.StawkaVAT.Nazwa;
-                komorka5.TextAlignment = TextAlignment.MiddleRight;
-                komorka5.Width = pozVAT.Width;
+                var komorkaVat = new XRTableCell();
+                komorkaVat.Text = p.StawkaVAT.Nazwa;
+                komorkaVat.TextAlignment = TextAlignment.MiddleRight;
+                komorkaVat.Width = pozVAT.Width;
 
-                var komorka6 = new XRTableCell();
-                komorka6.Text = p.CenaBrutto.ToString(System.Globalization.CultureInfo.CurrentCulture);
-                komorka6.TextAlignment = TextAlignment.MiddleRight;
-                komorka6.Width = pozBrutto.Width;
+                var komorkaBrutto = new XRTableCell();
+                komorkaBrutto.Text = p.CenaBrutto.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                komorkaBrutto.TextAlignment = TextAlignment.MiddleRight;
+                komorkaBrutto.Width = pozBrutto.Width;
 
-                var komorka7 = new XRTableCell();
-                komorka7.Text = p.Waga.ToString(System.Globalization.CultureInfo.CurrentCulture);
-                komorka7.TextAlignment = TextAlignment.MiddleRight;
-                komorka7.Width = pozWaga.Width; 
+                var komorkaWaga = new XRTableCell();
+                komorkaWaga.Text = p.Waga.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                komorkaWaga.TextAlignment = TextAlignment.MiddleRight;
+                komorkaWaga.Width = pozWaga.Width; 
 
                 var wiersz = new XRTableRow();
-                wiersz.Cells.AddRange(new XRControl[] { komorka, komorka1, komorka2, komorka3, komorka4, komorka5, komorka6, komorka7 });
+                wiersz.Cells.AddRange(new XRControl[] { komorkaNr, komorkaSymbol, komorkaNazwa, komorkaIlosc, komorkaNetto, komorkaVat, komorkaBrutto, komorkaWaga });
                 pozycjeWartosci.Rows.Add(wiersz);
             }
             pozycjeWartosci.EndInit();

@@ -134,24 +134,24 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			if (CzyJestPolaczenieZHistoria)
 			{
 				StawkiVATDoWyszukiwania = new ObservableCollection<StawkaPodatku>(((HistoriaPp)(object)_historia).StawkiVAT);
-				List<WartoscSlownika> list = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == 100).ToList();
+				List<WartoscSlownika> rodzajeZlecenia = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == 100).ToList();
 				// Each filter list starts with the empty placeholder, followed by the dictionary
 				// entries whose IdSlownika matches. Here 100 feeds order types, 103 statuses, 101
 				// payments, 102 remarks and 107 priorities.
 				RodzajeZleceniaDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
-				Extensions.AddRange((IList<WartoscSlownika>)RodzajeZleceniaDoWyszukiwania, (IEnumerable<WartoscSlownika>)list);
-				List<WartoscSlownika> list2 = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == 103).ToList();
+				Extensions.AddRange((IList<WartoscSlownika>)RodzajeZleceniaDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajeZlecenia);
+				List<WartoscSlownika> rodzajeStatusu = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == 103).ToList();
 				RodzajeStatusuDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
-				Extensions.AddRange((IList<WartoscSlownika>)RodzajeStatusuDoWyszukiwania, (IEnumerable<WartoscSlownika>)list2);
-				List<WartoscSlownika> list3 = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == 101).ToList();
+				Extensions.AddRange((IList<WartoscSlownika>)RodzajeStatusuDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajeStatusu);
+				List<WartoscSlownika> rodzajePlatnosci = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == 101).ToList();
 				RodzajePlatnosciDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
-				Extensions.AddRange((IList<WartoscSlownika>)RodzajePlatnosciDoWyszukiwania, (IEnumerable<WartoscSlownika>)list3);
-				List<WartoscSlownika> list4 = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == 102).ToList();
+				Extensions.AddRange((IList<WartoscSlownika>)RodzajePlatnosciDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajePlatnosci);
+				List<WartoscSlownika> rodzajeUwagi = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == 102).ToList();
 				RodzajeUwagiDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
-				Extensions.AddRange((IList<WartoscSlownika>)RodzajeUwagiDoWyszukiwania, (IEnumerable<WartoscSlownika>)list4);
-				List<WartoscSlownika> list5 = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika p) => p.IdSlownika == 107).ToList();
+				Extensions.AddRange((IList<WartoscSlownika>)RodzajeUwagiDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajeUwagi);
+				List<WartoscSlownika> rodzajePriorytetow = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika p) => p.IdSlownika == 107).ToList();
 				RodzajePriorytetowDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
-				Extensions.AddRange((IList<WartoscSlownika>)RodzajePriorytetowDoWyszukiwania, (IEnumerable<WartoscSlownika>)list5);
+				Extensions.AddRange((IList<WartoscSlownika>)RodzajePriorytetowDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajePriorytetow);
 				// The default range covers the last seven days. DataOd keeps the time of day while
 				// DataDo is midnight: run at 14:30 on day D, the range starts at D−7 14:30 and
 				// ends at D 00:00.
@@ -681,13 +681,13 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 					try
 					{
 						List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-						ZleceniePelne zlecenie2 = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
-						_powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.DodanieZlecenia, (IDaneDoPowiadomien)(object)zlecenie2, AdminPrefs.Instance.GetIdZalogowanego());
+						ZleceniePelne zapisaneZlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
+						_powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.DodanieZlecenia, (IDaneDoPowiadomien)(object)zapisaneZlecenie, AdminPrefs.Instance.GetIdZalogowanego());
 					}
-					catch (Exception ex2)
+					catch (Exception exPowiadomienia)
 					{
-						Loger.Instance.ZalogujBlad(ex2);
-						new BladViev(new BladVievModel(ex2, "Przy dodawaniu powiadomienia dla dokumentu " + zlecenie.NumerPelny + " - " + zlecenie.NumerZewnetrzny + " wystąpił błąd")).ShowDialog();
+						Loger.Instance.ZalogujBlad(exPowiadomienia);
+						new BladViev(new BladVievModel(exPowiadomienia, "Przy dodawaniu powiadomienia dla dokumentu " + zlecenie.NumerPelny + " - " + zlecenie.NumerZewnetrzny + " wystąpił błąd")).ShowDialog();
 					}
 				}
 				else
@@ -729,34 +729,34 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			List<Zlecenie> list = Enumerable.ToList(Enumerable.Where(Zlecenia, (Zlecenie x) => ((RekordListyBase)x).Zaznaczony));
 			if (list != null && list.Any())
 			{
-				List<ZlecenieRaport> list2 = new List<ZlecenieRaport>();
+				List<ZlecenieRaport> raporty = new List<ZlecenieRaport>();
 				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 				foreach (Zlecenie zlecenie in list)
 				{
-					ZleceniePelne zlecenie2 = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
+					ZleceniePelne zleceniePelne = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
 					Assembly executingAssembly = Assembly.GetExecutingAssembly();
-					ZlecenieRaport item = new ZlecenieRaport(zlecenie2, executingAssembly.GetName().Name + " v" + executingAssembly.GetName().Version);
-					list2.Add(item);
+					ZlecenieRaport item = new ZlecenieRaport(zleceniePelne, executingAssembly.GetName().Name + " v" + executingAssembly.GetName().Version);
+					raporty.Add(item);
 				}
 				// The first report is printed through the print dialog. The rest print only after
 				// that dialog returns true, so cancelling prints none of them.
-				ZlecenieRaport report = Enumerable.FirstOrDefault(list2);
-				list2.Remove(report);
+				ZlecenieRaport report = Enumerable.FirstOrDefault(raporty);
+				raporty.Remove(report);
 				ReportPrintTool val = new ReportPrintTool((IReport)(object)report, false);
 				val.PrintingSystem.StartPrint += new PrintDocumentEventHandler(PrintingSystem_StartPrint);
-				foreach (ZlecenieRaport item2 in list2)
+				foreach (ZlecenieRaport raport in raporty)
 				{
-					new ReportPrintTool((IReport)(object)item2, false).PrintingSystem.StartPrint += new PrintDocumentEventHandler(reportsStartPrintEventHandler);
+					new ReportPrintTool((IReport)(object)raport, false).PrintingSystem.StartPrint += new PrintDocumentEventHandler(reportsStartPrintEventHandler);
 				}
 				bool? nullable = ((PrintTool)val).PrintDialog();
 				bool? flag = nullable;
 				if (flag.GetValueOrDefault() == true && flag.HasValue)
 				{
-					foreach (ZlecenieRaport item3 in list2)
+					foreach (ZlecenieRaport raport in raporty)
 					{
-						ReportPrintTool val3 = new ReportPrintTool((IReport)(object)item3, false);
-						val3.PrintingSystem.StartPrint += new PrintDocumentEventHandler(reportsStartPrintEventHandler);
-						val3.Print();
+						ReportPrintTool wydruk = new ReportPrintTool((IReport)(object)raport, false);
+						wydruk.PrintingSystem.StartPrint += new PrintDocumentEventHandler(reportsStartPrintEventHandler);
+						wydruk.Print();
 					}
 				}
 			}
@@ -951,17 +951,17 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			List<Zlecenie> list = Enumerable.ToList(Enumerable.Where(Zlecenia, (Zlecenie x) => ((RekordListyBase)x).Zaznaczony));
 			if (list != null && list.Any())
 			{
-				List<ZleceniePelne> list2 = new List<ZleceniePelne>();
+				List<ZleceniePelne> zleceniaPelne = new List<ZleceniePelne>();
 				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 				foreach (Zlecenie item in list)
 				{
-					ZleceniePelne item2 = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)item).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
-					list2.Add(item2);
+					ZleceniePelne zleceniePelne = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)item).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
+					zleceniaPelne.Add(zleceniePelne);
 				}
 				// All ticked orders are loaded in full before the method is asked for, and the
 				// message shows their count, e.g. "dla 3 pozycji:".
 				MetodaEksportuEnum metoda = WyznaczenieMetodyEksportu($"Wybierz metodę eksportu dla {list.Count} pozycji:");
-				Eksportuj(metoda, list2, zEdycja: false);
+				Eksportuj(metoda, zleceniaPelne, zEdycja: false);
 			}
 			else
 			{

@@ -425,9 +425,9 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
                 }
                 else
                 {
-                    var wynik2 = _messageService.Show("Nie udało się usunąć listu z ADE. Czy chcesz go usunąć z CYVATRO?",
+                    var odpowiedzUsunZBazy = _messageService.Show("Nie udało się usunąć listu z ADE. Czy chcesz go usunąć z CYVATRO?",
                         "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question);
-                    if (wynik2 == MessageBoxResult.Yes)
+                    if (odpowiedzUsunZBazy == MessageBoxResult.Yes)
                     {
                         usunzPP = true;
                     }

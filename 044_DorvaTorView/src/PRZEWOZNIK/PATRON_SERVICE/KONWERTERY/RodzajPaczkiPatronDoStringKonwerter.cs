@@ -23,8 +23,8 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE.KONWERTERY
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            var s1 = value.ToString();
-            return (RodzajPaczkiPatron)Enum.Parse(typeof(RodzajPaczkiPatron), s1);
+            var nazwa = value.ToString();
+            return (RodzajPaczkiPatron)Enum.Parse(typeof(RodzajPaczkiPatron), nazwa);
         }
     }
 

@@ -186,21 +186,21 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             // The option lists are built only after the display method has run. Anything that
             // method put into these collections is replaced by new instances here. The items are
             // enum member names as strings, in declaration order.
-            string[] val = System.Enum.GetNames(typeof(RodzajUbezpieczeniaType));
+            string[] nazwyUbezpieczen = System.Enum.GetNames(typeof(RodzajUbezpieczeniaType));
 
-            RodzajeUbezpieczenia = new ObservableCollection<string>(val);
+            RodzajeUbezpieczenia = new ObservableCollection<string>(nazwyUbezpieczen);
             #endregion
             #region Rodzaje Gabarytów Biznesowych
             // Business sizes come from GabarytBiznesowaType and are kept separate from the general
             // GabarytType sizes below. The two enums are listed independently.
-            string[] val2 = System.Enum.GetNames(typeof(GabarytBiznesowaType));
+            string[] nazwyGabarytowBiznesowych = System.Enum.GetNames(typeof(GabarytBiznesowaType));
 
-            RodzajeGabarytowBiznesowych = new ObservableCollection<string>(val2);
+            RodzajeGabarytowBiznesowych = new ObservableCollection<string>(nazwyGabarytowBiznesowych);
             #endregion
             #region Rodzaje Gabarytów
-            string[] val3 = System.Enum.GetNames(typeof(GabarytType));
+            string[] nazwyGabarytow = System.Enum.GetNames(typeof(GabarytType));
 
-            RodzajeGabarytow = new ObservableCollection<string>(val3);
+            RodzajeGabarytow = new ObservableCollection<string>(nazwyGabarytow);
             #endregion
             #region Rodzaje Formatów
             // Formats are offered as typed enum values rather than as name strings. This differs
@@ -208,9 +208,9 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             DostepneFormaty = EnumExtension.GetObservableCollection<FormatType>();
             #endregion
             #region Rodzaje Kategorii
-            string[] val4 = System.Enum.GetNames(typeof(KategoriaType));
+            string[] nazwyKategorii = System.Enum.GetNames(typeof(KategoriaType));
 
-            RodzajeKategorii = new ObservableCollection<string>(val4);
+            RodzajeKategorii = new ObservableCollection<string>(nazwyKategorii);
             #endregion
             #region Rodzaje Terminów
             // Only these two delivery terms are offered, not every member of TerminKurierskaType.

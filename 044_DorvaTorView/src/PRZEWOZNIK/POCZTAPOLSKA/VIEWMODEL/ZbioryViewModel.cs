@@ -378,15 +378,15 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     public void PobierzPrzesylkiExecute()
     {
       List<PocztaPrzesylki> pocztaPrzesylkiList = this._usluga.PobierzListyZBufora(this.WybranyZbior.idBufor);
-      List<string> list1 = pocztaPrzesylkiList.Select<PocztaPrzesylki, string>((Func<PocztaPrzesylki, string>) (g => g.guid)).ToList<string>();
+      List<string> guidy = pocztaPrzesylkiList.Select<PocztaPrzesylki, string>((Func<PocztaPrzesylki, string>) (g => g.guid)).ToList<string>();
       // History is fetched in one call for all guids, then matched in memory, to avoid one query
       // per parcel.
-      List<RekordListuPoczty> list2 = this._historia.GetPrzesylkiPoczty(list1);
+      List<RekordListuPoczty> rekordyHistorii = this._historia.GetPrzesylkiPoczty(guidy);
       this.PrzesylkiZeZbioru = new ObservableCollection<PrzesylkaZeZbioru>();
       for (int index = 0; index < pocztaPrzesylkiList.Count; ++index)
       {
         PocztaPrzesylki przesylka = pocztaPrzesylkiList[index];
-        RekordListuPoczty rekordListuPoczty = list2.Where<RekordListuPoczty>((Func<RekordListuPoczty, bool>) (list => list.NumerGuid == przesylka.guid)).FirstOrDefault<RekordListuPoczty>();
+        RekordListuPoczty rekordListuPoczty = rekordyHistorii.Where<RekordListuPoczty>((Func<RekordListuPoczty, bool>) (list => list.NumerGuid == przesylka.guid)).FirstOrDefault<RekordListuPoczty>();
         PrzesylkaZeZbioru przesylkaZeZbioru = new PrzesylkaZeZbioru();
         przesylkaZeZbioru.ZeZbioru = przesylka;
         przesylkaZeZbioru.ZHistorii = rekordListuPoczty;
@@ -625,23 +625,23 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // Every ticked guid starts in the batch list, and ordinary letters are then taken out. A
       // parcel with no history record always stays in the batch, because its method cannot be
       // checked.
-      List<string> list1 = listyDoWydurku.Select<PrzesylkaZeZbioru, string>((Func<PrzesylkaZeZbioru, string>) (x => x.ZeZbioru.guid)).ToList<string>();
+      List<string> guidyDoWydruku = listyDoWydurku.Select<PrzesylkaZeZbioru, string>((Func<PrzesylkaZeZbioru, string>) (x => x.ZeZbioru.guid)).ToList<string>();
       foreach (PrzesylkaZeZbioru przesylkaZeZbioru in listyDoWydurku)
       {
         if (przesylkaZeZbioru.ZHistorii != null && (przesylkaZeZbioru.ZHistorii.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || przesylkaZeZbioru.ZHistorii.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyPriorytetowy))
-          list1.Remove(przesylkaZeZbioru.ZeZbioru.guid);
+          guidyDoWydruku.Remove(przesylkaZeZbioru.ZeZbioru.guid);
       }
-      if (list1.Any<string>())
-        this._usluga.DrukujListyZbiorczoZBufora(list1, false, string.Empty);
+      if (guidyDoWydruku.Any<string>())
+        this._usluga.DrukujListyZbiorczoZBufora(guidyDoWydruku, false, string.Empty);
       // Ordinary letters (economy or priority) are printed as the program's own labels, not
       // through the service batch. For example, 5 ticked parcels with 2 ordinary letters send 3
       // guids to the service and 2 records to the own-label print.
-      List<RekordListuPoczty> list2 = listyDoWydurku.Where<PrzesylkaZeZbioru>((Func<PrzesylkaZeZbioru, bool>) (x => x.ZHistorii != null)).Select<PrzesylkaZeZbioru, RekordListuPoczty>((Func<PrzesylkaZeZbioru, RekordListuPoczty>) (x => x.ZHistorii)).Where<RekordListuPoczty>((Func<RekordListuPoczty, bool>) (x => x.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || x.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)).ToList<RekordListuPoczty>();
-      if (!list2.Any<RekordListuPoczty>())
+      List<RekordListuPoczty> listyZwykle = listyDoWydurku.Where<PrzesylkaZeZbioru>((Func<PrzesylkaZeZbioru, bool>) (x => x.ZHistorii != null)).Select<PrzesylkaZeZbioru, RekordListuPoczty>((Func<PrzesylkaZeZbioru, RekordListuPoczty>) (x => x.ZHistorii)).Where<RekordListuPoczty>((Func<RekordListuPoczty, bool>) (x => x.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || x.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)).ToList<RekordListuPoczty>();
+      if (!listyZwykle.Any<RekordListuPoczty>())
         return;
       // Own labels take the set's planned posting date and the sender and contract data from the
       // print settings.
-      this._usluga.DrukujZbiorczoEtykietyListuZwyklego(list2, this.WybranyZbior.dataNadania, this._setWydruki.DaneNadawcyNaEtykietyWlasne, this._setWydruki.DaneUmowyNaEtykietyWlasne);
+      this._usluga.DrukujZbiorczoEtykietyListuZwyklego(listyZwykle, this.WybranyZbior.dataNadania, this._setWydruki.DaneNadawcyNaEtykietyWlasne, this._setWydruki.DaneUmowyNaEtykietyWlasne);
     }
 
     public ICommand UsunPozycjeZBufora => (ICommand) new RelayCommand((Action) (() => this.UsunPozycjeZBuforaExecute()), (Func<bool>) (() => this.CanUsunPozycjeZBuforaExecute()));

@@ -307,8 +307,8 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
 			{
 				return;
 			}
-			System.Collections.Generic.List<DostepnaUslugaDodatkowaWza> list = new System.Collections.Generic.List<DostepnaUslugaDodatkowaWza>();
-			System.Collections.Generic.List<DostepnaUslugaDodatkowaWza> list2 = new System.Collections.Generic.List<DostepnaUslugaDodatkowaWza>();
+			System.Collections.Generic.List<DostepnaUslugaDodatkowaWza> utraconeUslugi = new System.Collections.Generic.List<DostepnaUslugaDodatkowaWza>();
+			System.Collections.Generic.List<DostepnaUslugaDodatkowaWza> zachowaneUslugi = new System.Collections.Generic.List<DostepnaUslugaDodatkowaWza>();
 			using (System.Collections.Generic.IEnumerator<DostepnaUslugaDodatkowaWza> enumerator = WybraneUslugiDodatkowe.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
@@ -318,25 +318,25 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
 					// service counts as still offered.
 					if (WybranaUsluga.UslugiDodatkowe.FirstOrDefault((DostepnaUslugaDodatkowaWza x) => x.Nazwa == wybrana.Nazwa) == null)
 					{
-						list.Add(wybrana);
+						utraconeUslugi.Add(wybrana);
 					}
 					else
 					{
-						list2.Add(wybrana);
+						zachowaneUslugi.Add(wybrana);
 					}
 				}
 			}
 			// The information box appears only when at least one chosen extra is lost; an empty
 			// selection never shows it.
-			if (list.Any())
+			if (utraconeUslugi.Any())
 			{
-				string arg = Laczenie.ZlaczStringi(list.Select((DostepnaUslugaDodatkowaWza x) => x.Nazwa).ToList(), Environment.NewLine);
+				string arg = Laczenie.ZlaczStringi(utraconeUslugi.Select((DostepnaUslugaDodatkowaWza x) => x.Nazwa).ToList(), Environment.NewLine);
 				MESSAGE_SERVICE.ShowInformation("Poniższe usługi dodatkowe nie będą dostępne  dla  '" + WybranaUsluga.NazwaUslugi + "':" + Environment.NewLine + arg, "Usługi");
 			}
 			// Available extras are replaced before the selection, so the kept selection is always
 			// a subset of what the list now offers.
 			DostepneUslugiDodatkowe = WybranaUsluga.UslugiDodatkowe.ToObservableCollection();
-			WybraneUslugiDodatkowe = list2.ToObservableCollection();
+			WybraneUslugiDodatkowe = zachowaneUslugi.ToObservableCollection();
 			// Cash on delivery is only warned about, not cleared; the amount on the note stays and
 			// is written back on approval.
 			if (!WybranaUsluga.CzyPobranie && WyswietlonyList.Pobranie.Kwota.Wartosc > 0M)
@@ -374,8 +374,8 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
 			}
 			foreach (Opakowanie item in opakowania)
 			{
-				PaczkaWza item2 = PaczkaWzaKonwerter.Konwertuj(item, _mapowaniaRodzajowPaczek);
-				WyswietlonePaczki.Add(item2);
+				PaczkaWza paczka = PaczkaWzaKonwerter.Konwertuj(item, _mapowaniaRodzajowPaczek);
+				WyswietlonePaczki.Add(paczka);
 			}
 		}
 

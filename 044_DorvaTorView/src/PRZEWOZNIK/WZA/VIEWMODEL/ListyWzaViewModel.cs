@@ -489,10 +489,10 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
             }
             // These lists already have a closing number. The user must confirm before they go into
             // another manifest. Declining skips the whole manifest, not just these lists.
-            List<WyswietlanyListWza> zlePozycje2 = listy.Where(z => !string.IsNullOrWhiteSpace(z.NumerZamkniecia)).ToList();
-            if (zlePozycje2.Any())
+            List<WyswietlanyListWza> zamknietePozycje = listy.Where(z => !string.IsNullOrWhiteSpace(z.NumerZamkniecia)).ToList();
+            if (zamknietePozycje.Any())
             {
-                if (MessageService.ShowQuestion($"Zaznaczono pozycje ({zlePozycje2.Count}) do których był już generowany manifest. Kontynuować?", "Manifest") == MessageBoxResult.Yes)
+                if (MessageService.ShowQuestion($"Zaznaczono pozycje ({zamknietePozycje.Count}) do których był już generowany manifest. Kontynuować?", "Manifest") == MessageBoxResult.Yes)
                 {
                     PrzygotujWydrukDpp(listy);
                 }
