@@ -37,7 +37,7 @@ namespace DorvaTor.View.ASORTYMENT
             CzyPodglad = czyPodglad;
             StawkiVAT = new ObservableCollection<StawkaPodatku>(stawkiVAT);    
             // Only entries with IdSlownika 104 are offered as kinds.
-            List<WartoscSlownika> rodzajeAsortymentu = wartosci.Where(w => w.IdSlownika == 104).ToList();
+            List<WartoscSlownika> rodzajeAsortymentu = wartosci.Where(w => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajAsortymentu).ToList();
             RodzajeAsortymentu = new ObservableCollection<WartoscSlownika>(rodzajeAsortymentu);
             WyswietlanyAsortyment = asortyment;
             // Rodzaj and StawkaVAT are replaced on the passed object itself with the matching list

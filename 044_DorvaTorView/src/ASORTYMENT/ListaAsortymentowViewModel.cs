@@ -44,7 +44,7 @@ namespace DorvaTor.View.ASORTYMENT
             _historiaZlecenia = new HistoriaZlecenia(historia, historia);
             // Set before the first search, because CanWyszukajExecute reads this flag.
             CzyJestPolaczenieZHistoria = _historia.CzyPolaczeniePrawidlowe;
-            List<WartoscSlownika> rodzajeAsortymentu = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == 104).ToList();
+            List<WartoscSlownika> rodzajeAsortymentu = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajAsortymentu).ToList();
             RodzajeAsortymentu = new ObservableCollection<WartoscSlownika>(rodzajeAsortymentu);
 
             // The list fills itself on opening, but only when the connection is valid.

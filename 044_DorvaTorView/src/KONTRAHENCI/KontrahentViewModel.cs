@@ -179,7 +179,7 @@ namespace DorvaTor.View.KONTRAHENCI
             ListaKrajow = new ObservableCollection<Kraj>(kraje);
             CzyPodglad = czyPodglad;
             // Only entries of dictionary 105 are offered as partner types.
-            var rodzajeKontrahenta = _wartosci.Where(w => w.IdSlownika == 105).ToList();
+            var rodzajeKontrahenta = _wartosci.Where(w => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajKontrahenta).ToList();
             RodzajeKontrahenta = new ObservableCollection<WartoscSlownika>(rodzajeKontrahenta);
 
             WyswietlonyKontrahent = kontrahent;

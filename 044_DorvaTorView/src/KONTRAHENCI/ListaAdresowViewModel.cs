@@ -50,7 +50,7 @@ namespace DorvaTor.View.KONTRAHENCI
             ListaAdresow = new ObservableCollection<Adres>(adresy);
             // Only values of dictionary 106 become address kinds; other values in wartosci are
             // dropped.
-            var wartosciAdresy = wartosci.Where(w => w.IdSlownika == 106).ToList();
+            var wartosciAdresy = wartosci.Where(w => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajAdresu).ToList();
             RodzajeAdresow = new ObservableCollection<WartoscSlownika>(wartosciAdresy);
             ListaKrajow = new ObservableCollection<Kraj>(kraje);
         }

@@ -208,7 +208,7 @@ namespace DorvaTor.View.KONTRAHENCI
         public void DodajKontrahentaExecute()
         {
             var kontrahentZlecanite = new KontrahentPelny();
-            kontrahentZlecanite.Rodzaj = _historia.WartosciSlownikowe.FirstOrDefault(x => x.IdSlownika == 105);
+            kontrahentZlecanite.Rodzaj = _historia.WartosciSlownikowe.FirstOrDefault(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajKontrahenta);
             kontrahentZlecanite.Audyt = new DaneAudytowe(1);
             kontrahentZlecanite.AdresSiedziby = new Adres();
             kontrahentZlecanite.AdresSiedziby.Kraj = _historia.Kraje.FirstOrDefault(x => x.Audyt.CzyAktywny);

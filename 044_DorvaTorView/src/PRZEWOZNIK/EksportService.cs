@@ -602,7 +602,7 @@ namespace DorvaTor.View.PRZEWOZNIK
 
                 OmnisellService omnisellService = new OmnisellService(konfigOminisell, Serializacja.GetKatalogAplikacji(ModelSTD.COMMON.ENUMS.MiejsceZapisu.Glowny), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
                 // Only dictionary values with IdSlownika 116 are passed to Omnisell.
-                if (omnisellService.ZapiszList(paczka, _historia, zEdycja, UstawieniaWydrukuOmnisell.Odczytaj(), _slownikPaczek, _historia.WartosciSlownikowe.Where(x => x.IdSlownika == 116).ToList(), _slownikKrajow))
+                if (omnisellService.ZapiszList(paczka, _historia, zEdycja, UstawieniaWydrukuOmnisell.Odczytaj(), _slownikPaczek, _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.OmnisellRodzajPaczki).ToList(), _slownikKrajow))
                 {
                     wyeksportowana = paczka;
                 }

@@ -347,9 +347,9 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
             _wartosci = wartosci;
             // Dictionary 111 supplies the status kinds and dictionary 110 the delivery kinds;
             // values from other dictionaries are ignored.
-            _rodzajeStatusu = _wartosci.Where(x => x.IdSlownika == 111).ToList();
+            _rodzajeStatusu = _wartosci.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuDostawy).ToList();
 
-            var rodzajeDostawy = _wartosci.Where(x => x.IdSlownika == 110).ToList();
+            var rodzajeDostawy = _wartosci.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajDostawy).ToList();
             RodzajeDostawy = new ObservableCollection<WartoscSlownika>(rodzajeDostawy);
 
             // Preview mode is set before the data so that the command notifications raised by the

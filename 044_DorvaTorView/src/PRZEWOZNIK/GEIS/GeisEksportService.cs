@@ -81,7 +81,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS
             listGeis.NazwaKonta = _konto.Nazwa;
             var statusPrzygList = new StanPrzygotowaniaListu();
             // Active entries of dictionary 119 are passed to the form as the country choices.
-            var listKrajow = historia.WartosciSlownikowe.Where(x => x.IdSlownika == 119 && x.Audyt.CzyAktywny).Select(x => x.Nazwa).ToList();
+            var listKrajow = historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.KodyJednManipulacyjnychGeis && x.Audyt.CzyAktywny).Select(x => x.Nazwa).ToList();
 
             if (czyEdycjaPrzedEksportem)
             {

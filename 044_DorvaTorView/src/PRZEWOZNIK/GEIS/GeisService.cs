@@ -77,7 +77,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS
             // Only active entries of dictionary 119 are offered as countries in the form.
             List<string> slownikKrajow =
             (from s in ((HistoriaPp) historia).WartosciSlownikowe
-                where s.IdSlownika == 119 && s.Audyt.CzyAktywny
+                where s.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.KodyJednManipulacyjnychGeis && s.Audyt.CzyAktywny
                 select s.Nazwa).ToList();
             // Optional edit before the first send; skipping the form here abandons the consignment
             // without saving anything.

@@ -51,9 +51,9 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK
 
             // Dictionary ids 120, 121 and 122 hold the country, service and kind lists offered on
             // the form.
-            var kraje = historia.WartosciSlownikowe.Where(x => x.IdSlownika == 120).ToList();
-            var usluga = historia.WartosciSlownikowe.Where(x => x.IdSlownika == 121).ToList();
-            var rodzaje = historia.WartosciSlownikowe.Where(x => x.IdSlownika == 122).ToList();
+            var kraje = historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.InnyPrzewoznicy).ToList();
+            var usluga = historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPrzesylkiInnegoPrzewoznika).ToList();
+            var rodzaje = historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPodpaczkiInnegoPrzewoznika).ToList();
 
             if (czyEdycjaPrzedEksportem)
             {

@@ -57,9 +57,9 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK
             string komunikat = string.Empty;
             // Dictionary ids 120, 121 and 122 fill the form's lists of carriers, shipment types
             // and parcel types.
-            var przewoznicy = historia.WartosciSlownikowe.Where(x => x.IdSlownika == 120).ToList();
-            var rodzajePrzesylach = historia.WartosciSlownikowe.Where(x => x.IdSlownika == 121).ToList();
-            var rodzajePodpaczki = historia.WartosciSlownikowe.Where(x => x.IdSlownika == 122).ToList();
+            var przewoznicy = historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.InnyPrzewoznicy).ToList();
+            var rodzajePrzesylach = historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPrzesylkiInnegoPrzewoznika).ToList();
+            var rodzajePodpaczki = historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPodpaczkiInnegoPrzewoznika).ToList();
 
             if (czyEdycjaPrzedEksportem)
             {

@@ -75,8 +75,8 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
             StanPrzygotowaniaListu stanPrzyg = new StanPrzygotowaniaListu();
             // Active values of dictionaries 117 and 118 are read once and reused by every form
             // shown in the loop below.
-            var slownikPaczek = historia.WartosciSlownikowe.Where(x => x.IdSlownika == 117 && x.Audyt.CzyAktywny).ToList();
-            var slownikPrzesylek = historia.WartosciSlownikowe.Where(x => x.IdSlownika == 118 && x.Audyt.CzyAktywny).ToList();
+            var slownikPaczek = historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajOpakowaniaPekaes && x.Audyt.CzyAktywny).ToList();
+            var slownikPrzesylek = historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.SymbolLokalizacjiPekaes && x.Audyt.CzyAktywny).ToList();
             if (czyEdycjaPrzedEksportem)
             {
                 var vm = new FormularzListuPekaesViewModel(listPekaes, string.Empty, historia, slownikPaczek, slownikPrzesylek, stanPrzyg, windowService, messageService, wyszukiwarkaKontrahentow, _wyborOpakowan, AdminPrefs.Instance.FunkcjeWWersjach, _bazaUstawien);

@@ -74,7 +74,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			_powiadomienia = powiadomienia;
 			// The same setting kind 74 is read again after the accounts window saves, so both
 			// places must stay in step.
-			_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontaJas>((DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia)74);
+			_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontaJas>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.JasFbgKonta);
 			DostepneKonta = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas>(_konta.Konta);
 			// An account without a default resolves through an empty Id, so WybraneKonto may start
 			// as null and every command guarded by CanX stays disabled.
@@ -256,7 +256,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 
 		public void OtowrzUstawieniaDostepuExecute()
 		{
-			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj((DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji)4903);
+			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.JasUstawieniaKonta);
 
 			KontaJasViewModel kontaModel = new KontaJasViewModel(_bazaUstawien);
 			_windowService.ShowWindow(kontaModel, "JAS FBG Konta");
@@ -264,7 +264,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			{
 				// Reloaded from storage so that the accounts list and default account reflect what
 				// the accounts window saved.
-				_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontaJas>((DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia)74);
+				_konta = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontaJas>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.JasFbgKonta);
 				DostepneKonta = new System.Collections.ObjectModel.ObservableCollection<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontoJas>(_konta.Konta);
 				if (WybraneKonto != null)
 				{
@@ -285,7 +285,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 
 		public void OtworzUstawieniaWydrukuExecute()
 		{
-			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj((DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji)4904);
+			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.JasUstawieniaWydruku);
 			DorvaTor.ModelSTD.PRZEWOZNIK.JAS.UstawieniaWydrukuJas ustawieniaWydruku = _bazaUstawienPlikowych.ZPliku<DorvaTor.ModelSTD.PRZEWOZNIK.JAS.UstawieniaWydrukuJas>(DorvaTor.ModelSTD.PRZEWOZNIK.JAS.UstawieniaWydrukuJas.NAZWA_PLIKU);
 			UstawieniaWydrukuJasViewModel ustawienia = new UstawieniaWydrukuJasViewModel(ustawieniaWydruku);
 			_windowService.ShowWindow(ustawienia, "JAS FBG - wydruki");
@@ -355,7 +355,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 		{
 			// The permission check comes before the confirmation, so a user without rights is
 			// never asked.
-			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj((DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji)4901);
+			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.JasUsuwanieListu);
 			System.Windows.MessageBoxResult result = _messageService.Show("Czy na pewno chcesz usunąć list " + WybranyList.NumerListu + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question);
 			if (MessageBoxResult.Yes == result)
 			{
@@ -380,14 +380,14 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 
 		public void DodajListRecznyExecute()
 		{
-			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj((DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji)4902);
+			DorvaTor.Model.UZYTKOWNICY.KontrolaUprawnieniaUzytkownika.Kontroluj(DorvaTor.ModelSTD.COMMON.ENUMS.FunkcjaAplikacji.JasDodawanieRecznego);
 			DorvaTor.ModelSTD.COMMON.DaneZrodla dane = DorvaTor.ModelSTD.COMMON.DaneZrodla.Reczne();
 			DorvaTor.Model.INTERFEJSY.IZapisywanieDanychListu dodawanie = DorvaTor.Model.PRZEWOZNIK.COMMON.ZapisywanieDanychListuFactory.GetDlaPP(_bazaUstawien, _historiaDodajDaneListu);
 			DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJas list = new DorvaTor.ModelSTD.PRZEWOZNIK.JAS.ListJas();
 			list.ZapiszDaneZrodla(dane, System.DateTime.Now, WybraneKonto);
 			// Export method 86 and the empty recipient and unloading objects give the manual form
 			// a blank consignment bound to the selected account.
-			list.MetodaEksportu = (DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum)86;
+			list.MetodaEksportu = DorvaTor.ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.JasFbg;
 			list.MiejsceZaladunku = WybraneKonto.MiejsceZaladunku;
 			list.MiejsceRozladunku = new DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontrahentJas();
 			list.Odbiorca = new DorvaTor.ModelSTD.PRZEWOZNIK.JAS.KontrahentJas();
@@ -432,7 +432,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 			string nazwaZestawienia = string.Empty;
 			// nazwaZestawienia is filled by Generuj and then stamped on every consignment as its
 			// manifest name.
-			string plikZestawienia = DorvaTor.Model.WYDRUKI.ZestawienieService.Generuj(pozycje, nrZestawienia, out nazwaZestawienia, WybraneKonto.MiejsceZaladunku.Nazwa, string.Empty, "DorvaTor2", DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji((DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu)2));
+			string plikZestawienia = DorvaTor.Model.WYDRUKI.ZestawienieService.Generuj(pozycje, nrZestawienia, out nazwaZestawienia, WybraneKonto.MiejsceZaladunku.Nazwa, string.Empty, "DorvaTor2", DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.Wydruki));
 			// One timestamp is shared by all consignments on this manifest, so their closing dates
 			// match exactly.
 			System.DateTime dataZamkniecia = System.DateTime.Now;
@@ -442,7 +442,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 				// closure without reloading.
 				listJas.SetZamkniecie(nazwaZestawienia, dataZamkniecia);
 				// Status 2 is written as its enum name string, not as a number.
-				_zamykanie.SetStatusZamkniecia(listJas.ID, ((DorvaTor.ModelSTD.COMON.ENUMS.StatusAplikacji)2).ToString(), dataZamkniecia, nazwaZestawienia);
+				_zamykanie.SetStatusZamkniecia(listJas.ID, DorvaTor.ModelSTD.COMON.ENUMS.StatusAplikacji.PP_PLP.ToString(), dataZamkniecia, nazwaZestawienia);
 			}
 
 			System.Collections.Generic.List<int> identyfikatoryListowJas = listyDoWydruku.Select(x => x.ID).ToList();

@@ -19,10 +19,10 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.KONWERTERY
         {
             StanListuOmnisell stan = (StanListuOmnisell)value;
 
-            if (stan == (StanListuOmnisell)0) return Przygotowany;
-            if (stan == (StanListuOmnisell)1) return Zamowiony;
-            if (stan == (StanListuOmnisell)2) return Anulowany;
-            if (stan == (StanListuOmnisell)3) return Usuniety;
+            if (stan == StanListuOmnisell.PrzygotowanyWOmnisell) return Przygotowany;
+            if (stan == StanListuOmnisell.ZamowionaEtykieta) return Zamowiony;
+            if (stan == StanListuOmnisell.AnulowanyUKuriera) return Anulowany;
+            if (stan == StanListuOmnisell.UsunietyZOmnisell) return Usuniety;
 
             // Values outside 0 to 3 leave the bound target unchanged rather than showing a number.
             return Binding.DoNothing;
@@ -34,10 +34,10 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.KONWERTERY
             // the source unchanged.
             string status = value.ToString();
 
-            if (status == Przygotowany) return (StanListuOmnisell)0;
-            if (status == Zamowiony) return (StanListuOmnisell)1;
-            if (status == Anulowany) return (StanListuOmnisell)2;
-            if (status == Usuniety) return (StanListuOmnisell)3;
+            if (status == Przygotowany) return StanListuOmnisell.PrzygotowanyWOmnisell;
+            if (status == Zamowiony) return StanListuOmnisell.ZamowionaEtykieta;
+            if (status == Anulowany) return StanListuOmnisell.AnulowanyUKuriera;
+            if (status == Usuniety) return StanListuOmnisell.UsunietyZOmnisell;
 
             return System.Windows.Data.Binding.DoNothing;
         }

@@ -17,7 +17,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.KONWERTERY
         {
             TypPaczkiOmnisell typ = (TypPaczkiOmnisell)value;
 
-            if (typ == (TypPaczkiOmnisell)0) return Paczka;
+            if (typ == TypPaczkiOmnisell.Paczka) return Paczka;
 
             return System.Windows.Data.Binding.DoNothing;
         }
@@ -27,7 +27,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.KONWERTERY
             // A null value throws here; only the exact text "Paczka" converts back.
             string typ = value.ToString();
 
-            if (typ == Paczka) return (TypPaczkiOmnisell)0;
+            if (typ == Paczka) return TypPaczkiOmnisell.Paczka;
 
             return System.Windows.Data.Binding.DoNothing;
         }   

@@ -371,7 +371,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL.VIEWMODEL
             // _omnisellService.
             var ser = new OmnisellService(WybraneKonto, Serializacja.GetKatalogAplikacji(MiejsceZapisu.DanePrywatne), _windowService, _messageService, _wyszukiwarkaKontrahentow, _zapisywarkaDanychListu);
             // Only dictionary values with IdSlownika 116 are passed on.
-            ser.ZapiszList(list, _historia.HistoriaOgolna, true, _ustWydruku, _historia.HistoriaOgolna, _historia.HistoriaOgolna.WartosciSlownikowe.Where(x => x.IdSlownika == 116).ToList());
+            ser.ZapiszList(list, _historia.HistoriaOgolna, true, _ustWydruku, _historia.HistoriaOgolna, _historia.HistoriaOgolna.WartosciSlownikowe.Where(x => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.OmnisellRodzajPaczki).ToList());
         }
     }
 }
