@@ -81,7 +81,7 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
 
             set
             {
-                if (object.Equals((object)this._filtry, (object)value))
+                if (object.Equals(this._filtry, value))
                     return;
                 this._filtry = value;
                 this.OnPropertyChanged(nameof(Filtry));
@@ -206,7 +206,7 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
             get { return _listaDostaw; }
             set
             {
-                if (object.Equals((object)this._listaDostaw, (object)value))
+                if (object.Equals(this._listaDostaw, value))
                     return;
                 this._listaDostaw = value;
                 // A new list instance may no longer contain the selected delivery, so deletion
@@ -225,7 +225,7 @@ namespace DorvaTor.View.DOSTAWY.VIEWMODEL
             get { return _wybranaDostawa; }
             set
             {
-                if (object.Equals((object)this._wybranaDostawa, (object)value))
+                if (object.Equals(this._wybranaDostawa, value))
                     return;
                 this._wybranaDostawa = value;
                 // Edit, preview, delete and add-status all depend on a selection, so all four are

@@ -94,7 +94,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
         /// Parametry wyświetlenia filtrów w pasku filtrów
         /// </summary>
         private FiltryAplikacji _filtry;
-        public FiltryAplikacji Filtry { get => this._filtry; set { if (Equals((object)this._filtry, (object)value)) return; this._filtry = value; this.Changed(nameof (Filtry)); } }
+        public FiltryAplikacji Filtry { get => this._filtry; set { if (Equals(this._filtry, value)) return; this._filtry = value; this.Changed(nameof (Filtry)); } }
 
         /// <summary>
         /// Wyświetlane powiadomienia
@@ -723,7 +723,7 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
             PropertyChangedEventHandler local = this.PropertyChanged;
             if (local != null)
             {
-                local((object)this, eventArgs);
+                local(this, eventArgs);
             }
         }
 

@@ -50,7 +50,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             set
             {
                 FormularzListuEurohermesViewModel eurohermesViewModel = this;
-                if (object.Equals((object)this._dostepneTypyPaczki, (object)value))
+                if (object.Equals(this._dostepneTypyPaczki, value))
                     return;
                 this._dostepneTypyPaczki = value;
                 eurohermesViewModel.OnPropertyChanged(nameof(DostepneTypyPaczki));
@@ -66,7 +66,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             set
             {
                 FormularzListuEurohermesViewModel eurohermesViewModel = this;
-                if (object.Equals((object)this._wyswietlonyList, (object)value))
+                if (object.Equals(this._wyswietlonyList, value))
                     return;
                 this._wyswietlonyList = value;
                 // The search command is re-announced along with the list so bindings read it
@@ -85,7 +85,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             set
             {
                 FormularzListuEurohermesViewModel eurohermesViewModel = this;
-                if (object.Equals((object)this._dostepneTypyKontrahenta, (object)value))
+                if (object.Equals(this._dostepneTypyKontrahenta, value))
                     return;
                 this._dostepneTypyKontrahenta = value;
                 eurohermesViewModel.OnPropertyChanged(nameof(DostepneTypyKontrahenta));

@@ -51,7 +51,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             set
             {
                 KontaEurohermesViewModel eurohermesViewModel = this;
-                if (object.Equals((object)this._wyswietloneKonta, (object)value))
+                if (object.Equals(this._wyswietloneKonta, value))
                     return;
                 this._wyswietloneKonta = value;
                 // The commands are re-announced whenever the list or the selection changes, so
@@ -72,7 +72,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             set
             {
                 KontaEurohermesViewModel eurohermesViewModel = this;
-                if (object.Equals((object)this._wybraneKonto, (object)value))
+                if (object.Equals(this._wybraneKonto, value))
                     return;
                 this._wybraneKonto = value;
                 eurohermesViewModel.OnPropertyChanged(nameof(UstawDomyslne));
@@ -90,7 +90,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             set
             {
                 KontaEurohermesViewModel eurohermesViewModel = this;
-                if (object.Equals((object)this._ustawienia, (object)value))
+                if (object.Equals(this._ustawienia, value))
                     return;
                 this._ustawienia = value;
                 eurohermesViewModel.OnPropertyChanged(nameof(Ustawienia));
@@ -106,7 +106,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             set
             {
                 KontaEurohermesViewModel eurohermesViewModel = this;
-                if (object.Equals((object)this._dostepniNadawcy, (object)value))
+                if (object.Equals(this._dostepniNadawcy, value))
                     return;
                 this._dostepniNadawcy = value;
                 eurohermesViewModel.OnPropertyChanged(nameof(DostepniNadawcy));

@@ -16,7 +16,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
             Adres = adres;
         }
 
-        public AdresGlsDe Adres { get => adres; set { if (object.Equals((object)adres, (object)value)) { return; } adres = value; OnPropertyChanged(nameof(Adres)); } }
+        public AdresGlsDe Adres { get => adres; set { if (object.Equals(adres, value)) { return; } adres = value; OnPropertyChanged(nameof(Adres)); } }
 
         /// <summary>
         /// No checks apply; the save always proceeds.

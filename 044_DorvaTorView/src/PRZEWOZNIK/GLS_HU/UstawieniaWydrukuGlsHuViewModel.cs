@@ -35,9 +35,9 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
         /// Setters raise change notification only when the new value differs, so rebinding the same
         /// object does not refresh the view.
         /// </summary>
-        public UstawieniaWydrukuGlsHuBase Ustawienia { get => _ustawienia; set { if (object.Equals((object)_ustawienia, (object)value)) { return; } _ustawienia = value; OnPropertyChanged(nameof(Ustawienia)); } }
-        public ObservableCollection<FormatEtykietyGlsHu> FormatyEtykiet { get => _formatyEtykiet; set { if (object.Equals((object)_formatyEtykiet, (object)value)) { return; } _formatyEtykiet = value; OnPropertyChanged(nameof(FormatyEtykiet)); } }
-        public ObservableCollection<string> ZainstalowaneDrukarki { get => _zainstalowaneDrukarki; set { if (object.Equals((object)_zainstalowaneDrukarki, (object)value)) { return; } _zainstalowaneDrukarki = value; OnPropertyChanged(nameof(ZainstalowaneDrukarki)); } }
+        public UstawieniaWydrukuGlsHuBase Ustawienia { get => _ustawienia; set { if (object.Equals(_ustawienia, value)) { return; } _ustawienia = value; OnPropertyChanged(nameof(Ustawienia)); } }
+        public ObservableCollection<FormatEtykietyGlsHu> FormatyEtykiet { get => _formatyEtykiet; set { if (object.Equals(_formatyEtykiet, value)) { return; } _formatyEtykiet = value; OnPropertyChanged(nameof(FormatyEtykiet)); } }
+        public ObservableCollection<string> ZainstalowaneDrukarki { get => _zainstalowaneDrukarki; set { if (object.Equals(_zainstalowaneDrukarki, value)) { return; } _zainstalowaneDrukarki = value; OnPropertyChanged(nameof(ZainstalowaneDrukarki)); } }
         /// <summary>
         /// Persists the settings before the base save proceeds; returning true never blocks the
         /// save.

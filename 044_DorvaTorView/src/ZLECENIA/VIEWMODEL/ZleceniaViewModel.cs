@@ -127,29 +127,29 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			_historia = historia;
 			_historiaZlecenia = new HistoriaZlecenia(_historia, _historia);
 			_powiadomienia = powiadomienia;
-			CzyJestPolaczenieZHistoria = ((HistoriaPp)(object)_historia).CzyPolaczeniePrawidlowe;
+			CzyJestPolaczenieZHistoria = ((HistoriaPp)_historia).CzyPolaczeniePrawidlowe;
 			Filtry = filtry;
 			_konfiguracjaMetod = metody;
 			OdswiezenieMetod();
 			if (CzyJestPolaczenieZHistoria)
 			{
-				StawkiVATDoWyszukiwania = new ObservableCollection<StawkaPodatku>(((HistoriaPp)(object)_historia).StawkiVAT);
-				List<WartoscSlownika> rodzajeZlecenia = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList();
+				StawkiVATDoWyszukiwania = new ObservableCollection<StawkaPodatku>(((HistoriaPp)_historia).StawkiVAT);
+				List<WartoscSlownika> rodzajeZlecenia = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList();
 				// Each filter list starts with the empty placeholder, followed by the dictionary
 				// entries whose IdSlownika matches. Here 100 feeds order types, 103 statuses, 101
 				// payments, 102 remarks and 107 priorities.
 				RodzajeZleceniaDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
 				Extensions.AddRange((IList<WartoscSlownika>)RodzajeZleceniaDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajeZlecenia);
-				List<WartoscSlownika> rodzajeStatusu = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList();
+				List<WartoscSlownika> rodzajeStatusu = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList();
 				RodzajeStatusuDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
 				Extensions.AddRange((IList<WartoscSlownika>)RodzajeStatusuDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajeStatusu);
-				List<WartoscSlownika> rodzajePlatnosci = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList();
+				List<WartoscSlownika> rodzajePlatnosci = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList();
 				RodzajePlatnosciDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
 				Extensions.AddRange((IList<WartoscSlownika>)RodzajePlatnosciDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajePlatnosci);
-				List<WartoscSlownika> rodzajeUwagi = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList();
+				List<WartoscSlownika> rodzajeUwagi = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList();
 				RodzajeUwagiDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
 				Extensions.AddRange((IList<WartoscSlownika>)RodzajeUwagiDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajeUwagi);
-				List<WartoscSlownika> rodzajePriorytetow = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika p) => p.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList();
+				List<WartoscSlownika> rodzajePriorytetow = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika p) => p.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList();
 				RodzajePriorytetowDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
 				Extensions.AddRange((IList<WartoscSlownika>)RodzajePriorytetowDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajePriorytetow);
 				// The default range covers the last seven days. DataOd keeps the time of day while
@@ -183,8 +183,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			RodzajUruchomieniaEksportuDoStringKonwerter rodzajUruchomieniaEksportuDoStringKonwerter = new RodzajUruchomieniaEksportuDoStringKonwerter();
 			// Only two launch modes are offered, in this order. ZewnetrznePrzezWS is left out, and
 			// WyznaczenieMetodyEksportu throws for it.
-			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert((object)RodzajUruchomieniaEksportu.WyborZListy, (Type)null, (object)null, (CultureInfo)null));
-			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert((object)RodzajUruchomieniaEksportu.WyborPrzyEksporcie, (Type)null, (object)null, (CultureInfo)null));
+			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WyborZListy, (Type)null, null, (CultureInfo)null));
+			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WyborPrzyEksporcie, (Type)null, null, (CultureInfo)null));
 		}
 
 		private void OdswiezenieMetod()
@@ -612,7 +612,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => x.ID).ToList();
 			HistoriaZlecenia historiaZlecenia = new HistoriaZlecenia(_historia, _historia);
 			// A disabled date filter is sent as DateTime.MinValue.
-			List<Zlecenie> list = historiaZlecenia.WyszukajZlecenie(Parametry, DataOdWlaczona ? DataOd : DateTime.MinValue, DataDoWlaczona ? DataDo : DateTime.MinValue, DataRealizacjiWlaczona ? DataRealizacji : DateTime.MinValue, DataPrzyjeciaWlaczona ? DataPrzyjecia : DateTime.MinValue, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
+			List<Zlecenie> list = historiaZlecenia.WyszukajZlecenie(Parametry, DataOdWlaczona ? DataOd : DateTime.MinValue, DataDoWlaczona ? DataDo : DateTime.MinValue, DataRealizacjiWlaczona ? DataRealizacji : DateTime.MinValue, DataPrzyjeciaWlaczona ? DataPrzyjecia : DateTime.MinValue, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
 			List<long> idsDoSzukaniaParagonow;
 			if (list != null && list.Any())
 			{
@@ -653,7 +653,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			zlecenie.Audyt = new DaneAudytowe(1L);
 			// The first entry of dictionary 107 becomes the default priority; it is null when that
 			// dictionary has no entries.
-			zlecenie.Priorytet = ((IEnumerable<WartoscSlownika>)((HistoriaPp)(object)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).FirstOrDefault();
+			zlecenie.Priorytet = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).FirstOrDefault();
 			zlecenie.Zrodlo = Zrodlo.Reczny;
 			zlecenie.DataPrzyjecia = DateTime.Today;
 			zlecenie.DataSpodziewanejRealizacji = DateTime.Today;
@@ -663,7 +663,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			// again with everything typed in.
 			do
 			{
-				ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyPodlad: false, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry);
+				ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyPodlad: false, _historia, ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), ((HistoriaPp)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry);
 				new ZlecenieView(zlecenieViewModel).ShowDialog();
 				if (zlecenieViewModel.CzyZapisane)
 				{
@@ -681,8 +681,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 					try
 					{
 						List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-						ZleceniePelne zapisaneZlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
-						_powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.DodanieZlecenia, (IDaneDoPowiadomien)(object)zapisaneZlecenie, AdminPrefs.Instance.GetIdZalogowanego());
+						ZleceniePelne zapisaneZlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
+						_powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.DodanieZlecenia, (IDaneDoPowiadomien)zapisaneZlecenie, AdminPrefs.Instance.GetIdZalogowanego());
 					}
 					catch (Exception exPowiadomienia)
 					{
@@ -708,11 +708,11 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		public void DrukujZlecenieExecute()
 		{
 			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
+			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
 			// The report subtitle is the executing assembly name, then " v" and its four-part
 			// version.
-			ReportPrintTool val = new ReportPrintTool((IReport)(object)new ZlecenieRaport(zlecenie, executingAssembly.GetName().Name + " v" + executingAssembly.GetName().Version), false);
+			ReportPrintTool val = new ReportPrintTool((IReport)new ZlecenieRaport(zlecenie, executingAssembly.GetName().Name + " v" + executingAssembly.GetName().Version), false);
 			((PrintTool)val).PrintDialog();
 		}
 
@@ -733,7 +733,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 				foreach (Zlecenie zlecenie in list)
 				{
-					ZleceniePelne zleceniePelne = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
+					ZleceniePelne zleceniePelne = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
 					Assembly executingAssembly = Assembly.GetExecutingAssembly();
 					ZlecenieRaport item = new ZlecenieRaport(zleceniePelne, executingAssembly.GetName().Name + " v" + executingAssembly.GetName().Version);
 					raporty.Add(item);
@@ -742,11 +742,11 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				// that dialog returns true, so cancelling prints none of them.
 				ZlecenieRaport report = Enumerable.FirstOrDefault(raporty);
 				raporty.Remove(report);
-				ReportPrintTool val = new ReportPrintTool((IReport)(object)report, false);
+				ReportPrintTool val = new ReportPrintTool((IReport)report, false);
 				val.PrintingSystem.StartPrint += new PrintDocumentEventHandler(PrintingSystem_StartPrint);
 				foreach (ZlecenieRaport raport in raporty)
 				{
-					new ReportPrintTool((IReport)(object)raport, false).PrintingSystem.StartPrint += new PrintDocumentEventHandler(reportsStartPrintEventHandler);
+					new ReportPrintTool((IReport)raport, false).PrintingSystem.StartPrint += new PrintDocumentEventHandler(reportsStartPrintEventHandler);
 				}
 				bool? nullable = ((PrintTool)val).PrintDialog();
 				bool? flag = nullable;
@@ -754,7 +754,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				{
 					foreach (ZlecenieRaport raport in raporty)
 					{
-						ReportPrintTool wydruk = new ReportPrintTool((IReport)(object)raport, false);
+						ReportPrintTool wydruk = new ReportPrintTool((IReport)raport, false);
 						wydruk.PrintingSystem.StartPrint += new PrintDocumentEventHandler(reportsStartPrintEventHandler);
 						wydruk.Print();
 					}
@@ -795,7 +795,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		public void PodgladZleceniaExecute()
 		{
 			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-			new ZlecenieView(new ZlecenieViewModel(_historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych), czyPodlad: true, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).Kraje, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry)).ShowDialog();
+			new ZlecenieView(new ZlecenieViewModel(_historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych), czyPodlad: true, _historia, ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).Kraje, ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry)).ShowDialog();
 		}
 
 		public ICommand EdycjaZlecenia => new RelayCommand(EdycjaZleceniaExecute, CanEdycjaZleceniaExecute);
@@ -809,8 +809,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		{
 			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ZleceniaEdycjaZamowienia);
 			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
-			ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyPodlad: false, _historia, ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), ((HistoriaPp)(object)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)(object)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry);
+			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
+			ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyPodlad: false, _historia, ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), ((HistoriaPp)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry);
 			// Saved changes are written with AktualizujZlecenie; the row in Zlecenia keeps its old
 			// values until the next search.
 			new ZlecenieView(zlecenieViewModel).ShowDialog();
@@ -893,11 +893,11 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		private void Eksportuj(Zlecenie wybraneZlecenie, string parametr, bool czyEdycja)
 		{
 			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
+			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
 			MetodaEksportuEnum parametr2 = MetodaEksportuEnum.Brak;
 			// The command parameter is read as an enum name; Enum.TryParse also accepts numeric
 			// text. Any other text falls back to the launch mode chosen in Filtry.
-			if (Enum.TryParse<MetodaEksportuEnum>(((object)parametr).ToString(), out parametr2))
+			if (Enum.TryParse<MetodaEksportuEnum>((parametr).ToString(), out parametr2))
 			{
 				Eksportuj(parametr2, zlecenie, czyEdycja);
 				return;
@@ -955,7 +955,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 				foreach (Zlecenie item in list)
 				{
-					ZleceniePelne zleceniePelne = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)item).ID, ((HistoriaPp)(object)_historia).WartosciSlownikowe, ((HistoriaPp)(object)_historia).StawkiVAT, ((HistoriaPp)(object)_historia).Kraje, idPozycjiPobraniowych);
+					ZleceniePelne zleceniePelne = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)item).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
 					zleceniaPelne.Add(zleceniePelne);
 				}
 				// All ticked orders are loaded in full before the method is asked for, and the

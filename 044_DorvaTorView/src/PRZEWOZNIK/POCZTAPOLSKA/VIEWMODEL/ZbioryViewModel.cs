@@ -417,7 +417,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // Summary example: "(12) Zbiór A, data nadania: <short date>". When no set is active, "Brak"
       // is shown.
       if (this.WybraneKonto.AktywnyZbior != null)
-        this.DaneAktywnegoZbioru = string.Format("({0}) {1}, data nadania: {2}", (object) this.WybraneKonto.AktywnyZbior.idBufor, (object) this.WybraneKonto.AktywnyZbior.opis, (object) this.WybraneKonto.AktywnyZbior.dataNadania.ToShortDateString());
+        this.DaneAktywnegoZbioru = string.Format("({0}) {1}, data nadania: {2}", this.WybraneKonto.AktywnyZbior.idBufor, this.WybraneKonto.AktywnyZbior.opis, this.WybraneKonto.AktywnyZbior.dataNadania.ToShortDateString());
       else
         this.DaneAktywnegoZbioru = "Brak";
     }
@@ -466,7 +466,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // The default set name is today's date, then "/PP2/", then the current number of sets. For
       // example, with 3 sets loaded it ends in "/PP2/3". The first office in the list is
       // preselected and is null when the list is empty.
-      DaneBuforaViewModel viewModel = new DaneBuforaViewModel(string.Format("{0:yyyy-MM-dd}/PP2/{1}", (object) DateTime.Today, (object) (this.Zbiory?.Count ?? 1)), DateTime.Today, this.UrzedyNadania, this.UrzedyNadania.FirstOrDefault<UrzadNadaniaZAdresem>(), string.Empty);
+      DaneBuforaViewModel viewModel = new DaneBuforaViewModel(string.Format("{0:yyyy-MM-dd}/PP2/{1}", DateTime.Today, (this.Zbiory?.Count ?? 1)), DateTime.Today, this.UrzedyNadania, this.UrzedyNadania.FirstOrDefault<UrzadNadaniaZAdresem>(), string.Empty);
       new DaneBuforaView(viewModel).ShowDialog();
       // Nothing is created unless the dialog reports the data saved.
       if (!viewModel.CzyZapisany)
@@ -539,7 +539,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         // Only parcels with a stored history record (ID > 0) get the closed status. The note has
         // the form "(id) description", e.g. "(345) Zbiór A" for set 345.
         if (przesylkaZeZbioru.ZHistorii != null && przesylkaZeZbioru.ZHistorii.ID > 0L)
-          this._historia.SetStatusZamkniecia(przesylkaZeZbioru.ZHistorii.ID, StatusAplikacji.PP_PMA.ToString(), DateTime.Now, string.Format("({0}) {1}", (object) idZbioru, (object) this.WybranyZbior.opis));
+          this._historia.SetStatusZamkniecia(przesylkaZeZbioru.ZHistorii.ID, StatusAplikacji.PP_PMA.ToString(), DateTime.Now, string.Format("({0}) {1}", idZbioru, this.WybranyZbior.opis));
       }
       // The same history IDs go to the manifest preparation notice, so parcels without history are
       // left out of it too.
@@ -573,7 +573,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PocztaUsuwanieZbioru);
       // The confirmation shows the number of loaded parcels. This is the count for the set only
       // after its parcels were fetched.
-      if (MessageBoxResult.Yes != DXMessageBox.Show(string.Format("Czy na pewno chcesz usunąć zbiór {0} ze wszystkimi przesyłkami: {1}", (object) this.WybranyZbior.opis, (object) this.PrzesylkiZeZbioru.Count), "Usuwanie zbioru", MessageBoxButton.YesNo, MessageBoxImage.Question))
+      if (MessageBoxResult.Yes != DXMessageBox.Show(string.Format("Czy na pewno chcesz usunąć zbiór {0} ze wszystkimi przesyłkami: {1}", this.WybranyZbior.opis, this.PrzesylkiZeZbioru.Count), "Usuwanie zbioru", MessageBoxButton.YesNo, MessageBoxImage.Question))
         return;
       // History records are deleted only after the service confirms that the whole set was
       // deleted. If the service fails, local history is kept.
@@ -616,7 +616,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // ordinary letters go to the service batch as well.
       if (list.Any<PrzesylkaZeZbioru>())
         this.DrukujZbiorczoListy(list);
-      else if (MessageBoxResult.Yes == DXMessageBox.Show(string.Format("Czy chcesz wydrukować etykiety dla wszystkich listów ze zbioru? {0} sztuk.", (object) this.PrzesylkiZeZbioru.Count), "Wydruk zbiorczy", MessageBoxButton.YesNo, MessageBoxImage.Question))
+      else if (MessageBoxResult.Yes == DXMessageBox.Show(string.Format("Czy chcesz wydrukować etykiety dla wszystkich listów ze zbioru? {0} sztuk.", this.PrzesylkiZeZbioru.Count), "Wydruk zbiorczy", MessageBoxButton.YesNo, MessageBoxImage.Question))
         this._usluga.DrukujListyZbiorczoZBufora(this.PrzesylkiZeZbioru.Select<PrzesylkaZeZbioru, string>((Func<PrzesylkaZeZbioru, string>) (x => x.ZeZbioru.guid)).ToList<string>(), false, string.Empty);
     }
 
@@ -653,7 +653,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       List<PrzesylkaZeZbioru> przesylkaZeZbioruList = this.PrzesylkiZeZbioru.Where<PrzesylkaZeZbioru>((Func<PrzesylkaZeZbioru, bool>) (x => x.Zaznaczony)).ToList<PrzesylkaZeZbioru>();
       // One message covers two cases: nothing is ticked, or the user answers anything but Yes to
       // the confirmation. No parcel is removed in either case.
-      if (!przesylkaZeZbioruList.Any<PrzesylkaZeZbioru>() || MessageBoxResult.Yes != DXMessageBox.Show(string.Format("Czy na peno chcesz usunąc {0} listy?", (object) przesylkaZeZbioruList.Count), "Usuwanie listów", MessageBoxButton.YesNo, MessageBoxImage.Question))
+      if (!przesylkaZeZbioruList.Any<PrzesylkaZeZbioru>() || MessageBoxResult.Yes != DXMessageBox.Show(string.Format("Czy na peno chcesz usunąc {0} listy?", przesylkaZeZbioruList.Count), "Usuwanie listów", MessageBoxButton.YesNo, MessageBoxImage.Question))
       {
         DXMessageBox.Show("Zaznacz przynajmniej jedną etykietę", "Usuwanie listów", MessageBoxButton.OK, MessageBoxImage.Hand);
       }
@@ -693,7 +693,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // WyszukajPlacowkePoczty looks when offices are loaded.
       odbioruPrzesylek.Zapisz();
       this._historia.ZapiszPlacowkiPoczty(placowkaOdbioruPrzesylkiPocztyList);
-      this._messageService.Show(string.Format("Pobrano placówek: {0}", (object) odbioruPrzesylek.Placowki.Count), "Pobieranie placówek odbioru", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+      this._messageService.Show(string.Format("Pobrano placówek: {0}", odbioruPrzesylek.Placowki.Count), "Pobieranie placówek odbioru", MessageBoxButton.OK, MessageBoxImage.Asterisk);
     }
 
     public ICommand OdswiezPrzekazaneZbiory => (ICommand) new RelayCommand((Action) (() => this.OdswiezPrzekazaneZbioryExecute()), (Func<bool>) (() => this.CanOdswiezPrzekazaneZbioryExecute()));
@@ -807,7 +807,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         // Only after the set is created are the sent records marked closed, with the note "(id)
         // set name".
         foreach (RekordListuPoczty rekordListuPoczty in list)
-          this._historia.SetStatusZamkniecia(rekordListuPoczty.ID, StatusAplikacji.PP_PMA.ToString(), DateTime.Now, string.Format("({0}) {1}", (object) idNadawcaIwd, (object) this.NazwaZbioruIwd));
+          this._historia.SetStatusZamkniecia(rekordListuPoczty.ID, StatusAplikacji.PP_PMA.ToString(), DateTime.Now, string.Format("({0}) {1}", idNadawcaIwd, this.NazwaZbioruIwd));
         new POCZTAPOLSKA.VIEW.PrzesylkiZeZbioruView(new PrzesylkiZeZbioruViewModel(idNadawcaIwd, this._usluga, this._historia)).ShowDialog();
       }
     }
@@ -1073,7 +1073,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         // A business shipment linked to Allegro carries one handover office item by default.
         przesylkaBiznesowaType.Items = new object[1]
         {
-                    (object) new UrzadWydaniaEPrzesylkiType()
+                    new UrzadWydaniaEPrzesylkiType()
         };
         przesylkaBiznesowaType.Metoda = metoda;
         return (PocztaPrzesylki) przesylkaBiznesowaType;
@@ -1089,7 +1089,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           relatedToAllegro = new RelatedToAllegroType(),
           Metoda = metoda
         };
-      throw new KomunikatException(string.Format("Nie ma możliwości dodania listu ręcznego dla metody: {0}", (object) metoda));
+      throw new KomunikatException(string.Format("Nie ma możliwości dodania listu ręcznego dla metody: {0}", metoda));
     }
   }
 }
