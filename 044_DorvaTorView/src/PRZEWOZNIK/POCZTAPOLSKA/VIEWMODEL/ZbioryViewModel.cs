@@ -187,17 +187,17 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.DataOdWyszukiwaniaPrzekazanychZbiorow = DateTime.Today.AddDays(-3.0);
     }
 
-    public ICommand WybierzKonto => (ICommand) new RelayCommand((Action) (() => this.WybierzKontoExecute()), (Func<bool>) (() => this.CanWybierzKontoExecute()));
+    public ICommand WybierzKonto => (ICommand) new RelayCommand(() => this.WybierzKontoExecute(), () => this.CanWybierzKontoExecute());
 
     public bool CanWybierzKontoExecute() => true;
 
     public void WybierzKontoExecute()
     {
-      WybierzKontoViewModel vm = new WybierzKontoViewModel(this._set.Konta.Select<KontoPocztyPolskiej, IKontoDostepowe>((Func<KontoPocztyPolskiej, IKontoDostepowe>) (k => (IKontoDostepowe) k)).ToList<IKontoDostepowe>(), "Wybór konto do obsługi zbiorów");
+      WybierzKontoViewModel vm = new WybierzKontoViewModel(this._set.Konta.Select<KontoPocztyPolskiej, IKontoDostepowe>(k => (IKontoDostepowe) k).ToList<IKontoDostepowe>(), "Wybór konto do obsługi zbiorów");
       new WybierzKontoView(vm).ShowDialog();
       if (vm.WybraneKonto == null)
         return;
-      this.WybraneKonto = this._set.Konta.Where<KontoPocztyPolskiej>((Func<KontoPocztyPolskiej, bool>) (k => k.Id == vm.WybraneKonto.Id)).FirstOrDefault<KontoPocztyPolskiej>();
+      this.WybraneKonto = this._set.Konta.Where<KontoPocztyPolskiej>(k => k.Id == vm.WybraneKonto.Id).FirstOrDefault<KontoPocztyPolskiej>();
       this.WybranoKonto();
     }
 
@@ -216,7 +216,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           List<KartaType> karties = this._usluga.GetKarty();
           this.KartyDlaKonta = new ObservableCollection<KartaType>((IEnumerable<KartaType>) karties);
           // The first active card is preselected. It is null when no card is active.
-          this.WybranaKartaDlaKonta = this.KartyDlaKonta.Where<KartaType>((Func<KartaType, bool>) (k => k.aktywna)).FirstOrDefault<KartaType>();
+          this.WybranaKartaDlaKonta = this.KartyDlaKonta.Where<KartaType>(k => k.aktywna).FirstOrDefault<KartaType>();
           this.OdswiezDaneKarty();
         }
         else
@@ -245,7 +245,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // the freshly loaded office list and is null if it is missing.
       if (this.Filtry.PocztaIwdUrzadNadania <= 0)
         return;
-      this.WybranyUrzadNadaniaIwd = this.UrzedyNadania.FirstOrDefault<UrzadNadaniaZAdresem>((Func<UrzadNadaniaZAdresem, bool>) (u => u.Id == this.Filtry.PocztaIwdUrzadNadania));
+      this.WybranyUrzadNadaniaIwd = this.UrzedyNadania.FirstOrDefault<UrzadNadaniaZAdresem>(u => u.Id == this.Filtry.PocztaIwdUrzadNadania);
     }
 
     private void WorkerSprawdzenieKontaPrzyUruchomieniuOnDoWork(
@@ -255,7 +255,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.WybranoKonto();
     }
 
-    public ICommand WybranoKarte => (ICommand) new RelayCommand((Action) (() => this.WybranoKarteExecute()), (Func<bool>) (() => this.CanWybranoKarteExecute()));
+    public ICommand WybranoKarte => (ICommand) new RelayCommand(() => this.WybranoKarteExecute(), () => this.CanWybranoKarteExecute());
 
     public bool CanWybranoKarteExecute() => this.WybranaKartaDlaKonta != null;
 
@@ -267,7 +267,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswiezDaneKarty();
     }
 
-    public ICommand UstawKarteJakoAktywna => (ICommand) new RelayCommand((Action) (() => this.UstawKarteJakoAktywnaExecute()), (Func<bool>) (() => this.CanUstawKarteJakoAktywnaExecute()));
+    public ICommand UstawKarteJakoAktywna => (ICommand) new RelayCommand(() => this.UstawKarteJakoAktywnaExecute(), () => this.CanUstawKarteJakoAktywnaExecute());
 
     public bool CanUstawKarteJakoAktywnaExecute() => this.WybranaKartaDlaKonta != null;
 
@@ -275,7 +275,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     {
     }
 
-    public ICommand OdswierzListeZbiorow => (ICommand) new RelayCommand((Action) (() => this.OdswierzListeZbiorowExecute()), (Func<bool>) (() => this.CanOdswierzListeZbiorowExecute()));
+    public ICommand OdswierzListeZbiorow => (ICommand) new RelayCommand(() => this.OdswierzListeZbiorowExecute(), () => this.CanOdswierzListeZbiorowExecute());
 
     public bool CanOdswierzListeZbiorowExecute() => true;
 
@@ -288,7 +288,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.PrzesylkiZeZbioru = new ObservableCollection<PrzesylkaZeZbioru>();
     }
 
-    public ICommand PobierzUrzedyNadania => (ICommand) new RelayCommand((Action) (() => this.PobierzUrzedyNadaniaExecute()), (Func<bool>) (() => this.CanPobierzUrzedyNadaniaExecute()));
+    public ICommand PobierzUrzedyNadania => (ICommand) new RelayCommand(() => this.PobierzUrzedyNadaniaExecute(), () => this.CanPobierzUrzedyNadaniaExecute());
 
     public bool CanPobierzUrzedyNadaniaExecute()
     {
@@ -314,19 +314,19 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     {
       // Offices read from the file get no pickup point. The filtered list is rebuilt right away,
       // because the IWD picker binds to it.
-      this.UrzedyNadania = new ObservableCollection<UrzadNadaniaZAdresem>(((IEnumerable<UrzadNadaniaFullType>) PlacowkaPocztyType.Odczytaj()).Select<UrzadNadaniaFullType, UrzadNadaniaZAdresem>((Func<UrzadNadaniaFullType, UrzadNadaniaZAdresem>) (u => new UrzadNadaniaZAdresem(u))).ToList<UrzadNadaniaZAdresem>());
+      this.UrzedyNadania = new ObservableCollection<UrzadNadaniaZAdresem>(((IEnumerable<UrzadNadaniaFullType>) PlacowkaPocztyType.Odczytaj()).Select<UrzadNadaniaFullType, UrzadNadaniaZAdresem>(u => new UrzadNadaniaZAdresem(u)).ToList<UrzadNadaniaZAdresem>());
       if (!this.CanFiltrujUrzedyNadaniaExecute())
         return;
       this.FiltrujUrzedyNadaniaExecute();
     }
 
-    public ICommand WybranoZbior => (ICommand) new RelayCommand((Action) (() => this.WybranoZbiorExecute()), (Func<bool>) (() => this.CanWybranoZbiorExecute()));
+    public ICommand WybranoZbior => (ICommand) new RelayCommand(() => this.WybranoZbiorExecute(), () => this.CanWybranoZbiorExecute());
 
     public bool CanWybranoZbiorExecute() => this.WybranyZbior != null;
 
     public void WybranoZbiorExecute() => this.PobierzPrzesylkiExecute();
 
-    public ICommand OtworzUstawieniaENadawcy => (ICommand) new RelayCommand((Action) (() => this.OtworzUstawieniaENadawcyExecute()), (Func<bool>) (() => this.CanOtworzUstawieniaENadawcyExecute()));
+    public ICommand OtworzUstawieniaENadawcy => (ICommand) new RelayCommand(() => this.OtworzUstawieniaENadawcyExecute(), () => this.CanOtworzUstawieniaENadawcyExecute());
 
     public bool CanOtworzUstawieniaENadawcyExecute() => true;
 
@@ -346,7 +346,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         if (this._set.Konta.Count == 1)
           this.WybraneKonto = this._set.Konta.FirstOrDefault<KontoPocztyPolskiej>();
         else if (this._set.Konta.Count > 1)
-          this.WybraneKonto = this.WybraneKonto != null ? this._set.Konta.FirstOrDefault<KontoPocztyPolskiej>((Func<KontoPocztyPolskiej, bool>) (x => x.Id == this.WybraneKonto.Id)) : this._set.Konta.FirstOrDefault<KontoPocztyPolskiej>((Func<KontoPocztyPolskiej, bool>) (x => x.CzyDomyslne));
+          this.WybraneKonto = this.WybraneKonto != null ? this._set.Konta.FirstOrDefault<KontoPocztyPolskiej>(x => x.Id == this.WybraneKonto.Id) : this._set.Konta.FirstOrDefault<KontoPocztyPolskiej>(x => x.CzyDomyslne);
       }
       else
         this.WybraneKonto = (KontoPocztyPolskiej) null;
@@ -355,7 +355,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this._usluga = new ElektronicznyNadawcaEksportService(this.WybraneKonto, this._setWydruki, this._windowService, this._messageService, this._wyszukiwarkaKontrahentow, this._historia, this._zapisywarka);
     }
 
-    public ICommand OtworzUstawieniaWdyrukowPoczty => (ICommand) new RelayCommand((Action) (() => this.OtworzUstawieniaWdyrukowPocztyExecute()), (Func<bool>) (() => true));
+    public ICommand OtworzUstawieniaWdyrukowPoczty => (ICommand) new RelayCommand(() => this.OtworzUstawieniaWdyrukowPocztyExecute(), () => true);
 
     public void OtworzUstawieniaWdyrukowPocztyExecute()
     {
@@ -367,7 +367,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this._usluga.AktualizujUstawieniaWydruku(this._setWydruki);
     }
 
-    public ICommand PobierzPrzesylki => (ICommand) new RelayCommand((Action) (() => this.PobierzPrzesylkiExecute()), (Func<bool>) (() => this.CanPobierzPrzesylkiExecute()));
+    public ICommand PobierzPrzesylki => (ICommand) new RelayCommand(() => this.PobierzPrzesylkiExecute(), () => this.CanPobierzPrzesylkiExecute());
 
     public bool CanPobierzPrzesylkiExecute() => this.WybranyZbior != null;
 
@@ -378,7 +378,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     public void PobierzPrzesylkiExecute()
     {
       List<PocztaPrzesylki> pocztaPrzesylkiList = this._usluga.PobierzListyZBufora(this.WybranyZbior.idBufor);
-      List<string> guidy = pocztaPrzesylkiList.Select<PocztaPrzesylki, string>((Func<PocztaPrzesylki, string>) (g => g.guid)).ToList<string>();
+      List<string> guidy = pocztaPrzesylkiList.Select<PocztaPrzesylki, string>(g => g.guid).ToList<string>();
       // History is fetched in one call for all guids, then matched in memory, to avoid one query
       // per parcel.
       List<RekordListuPoczty> rekordyHistorii = this._historia.GetPrzesylkiPoczty(guidy);
@@ -386,7 +386,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       for (int index = 0; index < pocztaPrzesylkiList.Count; ++index)
       {
         PocztaPrzesylki przesylka = pocztaPrzesylkiList[index];
-        RekordListuPoczty rekordListuPoczty = rekordyHistorii.Where<RekordListuPoczty>((Func<RekordListuPoczty, bool>) (list => list.NumerGuid == przesylka.guid)).FirstOrDefault<RekordListuPoczty>();
+        RekordListuPoczty rekordListuPoczty = rekordyHistorii.Where<RekordListuPoczty>(list => list.NumerGuid == przesylka.guid).FirstOrDefault<RekordListuPoczty>();
         PrzesylkaZeZbioru przesylkaZeZbioru = new PrzesylkaZeZbioru();
         przesylkaZeZbioru.ZeZbioru = przesylka;
         przesylkaZeZbioru.ZHistorii = rekordListuPoczty;
@@ -397,7 +397,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand UstawZbiorJakoAktywny => (ICommand) new RelayCommand((Action) (() => this.UstawZbiorJakoAktywnyExecute()), (Func<bool>) (() => this.CanUstawZbiorJakoAktywnyExecute()));
+    public ICommand UstawZbiorJakoAktywny => (ICommand) new RelayCommand(() => this.UstawZbiorJakoAktywnyExecute(), () => this.CanUstawZbiorJakoAktywnyExecute());
 
     public bool CanUstawZbiorJakoAktywnyExecute() => this.WybranyZbior != null;
 
@@ -406,7 +406,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // The account is updated in two places. WybraneKonto may be a different instance from the
       // entry in _set, and only _set is serialized into the profile.
       this.WybraneKonto.AktywnyZbior = this.WybranyZbior;
-      this._set.Konta.Where<KontoPocztyPolskiej>((Func<KontoPocztyPolskiej, bool>) (x => x.Id == this.WybraneKonto.Id)).FirstOrDefault<KontoPocztyPolskiej>().AktywnyZbior = this.WybranyZbior;
+      this._set.Konta.Where<KontoPocztyPolskiej>(x => x.Id == this.WybraneKonto.Id).FirstOrDefault<KontoPocztyPolskiej>().AktywnyZbior = this.WybranyZbior;
       // The whole account list is written back, so other accounts' settings must be kept in _set.
       this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PocztaPolskaKonta, Serializacja.SerializeObjectToString<KontaPocztyPolskiej>(this._set));
       this.OdswiezAktuwnyZbior();
@@ -422,7 +422,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         this.DaneAktywnegoZbioru = "Brak";
     }
 
-    public ICommand WyczyscWykorzystywanieBufora => (ICommand) new RelayCommand((Action) (() => this.WyczyscWykorzystywanieBuforaExecute()), (Func<bool>) (() => this.CanWyczyscWykorzystywanieBuforaExecute()));
+    public ICommand WyczyscWykorzystywanieBufora => (ICommand) new RelayCommand(() => this.WyczyscWykorzystywanieBuforaExecute(), () => this.CanWyczyscWykorzystywanieBuforaExecute());
 
     public bool CanWyczyscWykorzystywanieBuforaExecute() => this.WybraneKonto != null && this.WybraneKonto.AktywnyZbior != null;
 
@@ -432,12 +432,12 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // The settings are read again from the profile, and this copy is what gets saved. Changes
       // held only in _set are not written by this step.
       KontaPocztyPolskiej pocztyPolskiej = this._historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta);
-      pocztyPolskiej.Konta.Where<KontoPocztyPolskiej>((Func<KontoPocztyPolskiej, bool>) (x => x.Id == this.WybraneKonto.Id)).FirstOrDefault<KontoPocztyPolskiej>().AktywnyZbior = (BuforType) null;
+      pocztyPolskiej.Konta.Where<KontoPocztyPolskiej>(x => x.Id == this.WybraneKonto.Id).FirstOrDefault<KontoPocztyPolskiej>().AktywnyZbior = (BuforType) null;
       this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PocztaPolskaKonta, Serializacja.SerializeObjectToString<KontaPocztyPolskiej>(pocztyPolskiej));
       this.OdswiezAktuwnyZbior();
     }
 
-    public ICommand AktualizujDaneZbioru => (ICommand) new RelayCommand((Action) (() => this.AktualizujDaneZbioruExecute()), (Func<bool>) (() => this.CanAktualizujDaneZbioruExecute()));
+    public ICommand AktualizujDaneZbioru => (ICommand) new RelayCommand(() => this.AktualizujDaneZbioruExecute(), () => this.CanAktualizujDaneZbioruExecute());
 
     public bool CanAktualizujDaneZbioruExecute() => this.WybranyZbior != null;
 
@@ -457,7 +457,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswierzListeZbiorowExecute();
     }
 
-    public ICommand DodajNowyZbior => (ICommand) new RelayCommand((Action) (() => this.DodajNowyZbiorExecute()), (Func<bool>) (() => this.CanDodajNowyZbiorExecute()));
+    public ICommand DodajNowyZbior => (ICommand) new RelayCommand(() => this.DodajNowyZbiorExecute(), () => this.CanDodajNowyZbiorExecute());
 
     public bool CanDodajNowyZbiorExecute() => true;
 
@@ -477,7 +477,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswierzListeZbiorowExecute();
     }
 
-    public ICommand UsunPrzesylkeZeZbioru => (ICommand) new RelayCommand((Action) (() => this.UsunPrzesylkeZeZbioruExecute()), (Func<bool>) (() => this.CanUsunPrzesylkeZeZbioruExecute()));
+    public ICommand UsunPrzesylkeZeZbioru => (ICommand) new RelayCommand(() => this.UsunPrzesylkeZeZbioruExecute(), () => this.CanUsunPrzesylkeZeZbioruExecute());
 
     public bool CanUsunPrzesylkeZeZbioruExecute() => this.WybranaPrzesylkaZeZbioru != null;
 
@@ -495,25 +495,25 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.PobierzPrzesylkiExecute();
     }
 
-    public ICommand DrkujListPrzewozowy => (ICommand) new RelayCommand((Action) (() => this.DrkujListPrzewozowyExecute()), (Func<bool>) (() => this.CanDrkujListPrzewozowyExecute()));
+    public ICommand DrkujListPrzewozowy => (ICommand) new RelayCommand(() => this.DrkujListPrzewozowyExecute(), () => this.CanDrkujListPrzewozowyExecute());
 
     public bool CanDrkujListPrzewozowyExecute() => this.WybranaPrzesylkaZeZbioru != null && this.WybranaPrzesylkaZeZbioru.ZHistorii != null;
 
     public void DrkujListPrzewozowyExecute() => this._usluga.DrukujListZBufora(this.WybranaPrzesylkaZeZbioru.ZHistorii, this.WybranyZbior.idBufor);
 
-    public ICommand DrukujBlankietPobrania => (ICommand) new RelayCommand((Action) (() => this.DrukujBlankietPobraniaExecute()), (Func<bool>) (() => this.CanDrukujBlankietPobraniaExecute()));
+    public ICommand DrukujBlankietPobrania => (ICommand) new RelayCommand(() => this.DrukujBlankietPobraniaExecute(), () => this.CanDrukujBlankietPobraniaExecute());
 
     public bool CanDrukujBlankietPobraniaExecute() => this.WybranaPrzesylkaZeZbioru != null && this.WybranaPrzesylkaZeZbioru.ZHistorii != null && this.WybranaPrzesylkaZeZbioru.ZHistorii.KwotaPobrania != 0;
 
     public void DrukujBlankietPobraniaExecute() => this._usluga.DrukujBlankietPobraniaZBufora(this.WybranaPrzesylkaZeZbioru.ZHistorii, this.WybranyZbior.idBufor);
 
-    public ICommand PobierzIOtworzEtykiete => (ICommand) new RelayCommand((Action) (() => this.PobierzIOtworzEtykieteExecute()), (Func<bool>) (() => this.CanPobierzIOtworzEtykieteExecute()));
+    public ICommand PobierzIOtworzEtykiete => (ICommand) new RelayCommand(() => this.PobierzIOtworzEtykieteExecute(), () => this.CanPobierzIOtworzEtykieteExecute());
 
     public bool CanPobierzIOtworzEtykieteExecute() => this.WybranaPrzesylkaZeZbioru != null;
 
     public void PobierzIOtworzEtykieteExecute() => this._usluga.PobierzIOtworzEtykiete(this.WybranaPrzesylkaZeZbioru.ZeZbioru.guid, this.WybranyZbior.idBufor);
 
-    public ICommand ZamknijZbior => (ICommand) new RelayCommand((Action) (() => this.ZamknijZbiorExecute()), (Func<bool>) (() => this.CanZamknijZbiorExecute()));
+    public ICommand ZamknijZbior => (ICommand) new RelayCommand(() => this.ZamknijZbiorExecute(), () => this.CanZamknijZbiorExecute());
 
     /// <summary>
     /// Closing needs a selected set with its parcels already loaded, because the statuses are set
@@ -543,7 +543,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
       // The same history IDs go to the manifest preparation notice, so parcels without history are
       // left out of it too.
-      List<int> list = this.PrzesylkiZeZbioru.Where<PrzesylkaZeZbioru>((Func<PrzesylkaZeZbioru, bool>) (x => x.ZHistorii != null && x.ZHistorii.ID > 0L)).Select<PrzesylkaZeZbioru, int>((Func<PrzesylkaZeZbioru, int>) (x => x.ZHistorii.ID)).ToList<int>();
+      List<int> list = this.PrzesylkiZeZbioru.Where<PrzesylkaZeZbioru>(x => x.ZHistorii != null && x.ZHistorii.ID > 0L).Select<PrzesylkaZeZbioru, int>(x => x.ZHistorii.ID).ToList<int>();
 
       this._powiadomienia.DodajNowePrzygotowanieManifestu(list, AdminPrefs.Instance.GetIdZalogowanego());
 
@@ -564,7 +564,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswierzListeZbiorowExecute();
     }
 
-    public ICommand UsunZbior => (ICommand) new RelayCommand((Action) (() => this.UsunZbiorExecute()), (Func<bool>) (() => this.CanUsunZbiorExecute()));
+    public ICommand UsunZbior => (ICommand) new RelayCommand(() => this.UsunZbiorExecute(), () => this.CanUsunZbiorExecute());
 
     public bool CanUsunZbiorExecute() => this.WybranyZbior != null;
 
@@ -590,7 +590,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswierzListeZbiorowExecute();
     }
 
-    public ICommand WydrukujEtykietyZBufora => (ICommand) new RelayCommand((Action) (() => this.WydrukujEtykietyZBuforaExecute()), (Func<bool>) (() => this.CanWydrukujEtykietyZBuforaExecute()));
+    public ICommand WydrukujEtykietyZBufora => (ICommand) new RelayCommand(() => this.WydrukujEtykietyZBuforaExecute(), () => this.CanWydrukujEtykietyZBuforaExecute());
 
     public bool CanWydrukujEtykietyZBuforaExecute() => this.WybranyZbior != null;
 
@@ -598,26 +598,26 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     {
       // Only ticked rows are printed. A ticked row without a history record passes a null entry to
       // the service.
-      List<PrzesylkaZeZbioru> list = this.PrzesylkiZeZbioru.Where<PrzesylkaZeZbioru>((Func<PrzesylkaZeZbioru, bool>) (x => x.Zaznaczony)).ToList<PrzesylkaZeZbioru>();
+      List<PrzesylkaZeZbioru> list = this.PrzesylkiZeZbioru.Where<PrzesylkaZeZbioru>(x => x.Zaznaczony).ToList<PrzesylkaZeZbioru>();
       if (list.Any<PrzesylkaZeZbioru>())
-        this._usluga.DrukujListy(list.Select<PrzesylkaZeZbioru, RekordListuPoczty>((Func<PrzesylkaZeZbioru, RekordListuPoczty>) (x => x.ZHistorii)).ToList<RekordListuPoczty>(), this.WybranyZbior.idBufor, true);
+        this._usluga.DrukujListy(list.Select<PrzesylkaZeZbioru, RekordListuPoczty>(x => x.ZHistorii).ToList<RekordListuPoczty>(), this.WybranyZbior.idBufor, true);
       else
         DXMessageBox.Show("Zaznacz przynajmniej jedną etykietę", "Wydruk etykiet", MessageBoxButton.OK, MessageBoxImage.Hand);
     }
 
-    public ICommand WydrukujZbiorczoEtykietyZBufora => (ICommand) new RelayCommand((Action) (() => this.WydrukujZbiorczoEtykietyZBuforaExecute()), (Func<bool>) (() => this.CanWydrukujZbiorczoEtykietyZBuforaExecute()));
+    public ICommand WydrukujZbiorczoEtykietyZBufora => (ICommand) new RelayCommand(() => this.WydrukujZbiorczoEtykietyZBuforaExecute(), () => this.CanWydrukujZbiorczoEtykietyZBuforaExecute());
 
     public bool CanWydrukujZbiorczoEtykietyZBuforaExecute() => this.WybranyZbior != null;
 
     public void WydrukujZbiorczoEtykietyZBuforaExecute()
     {
-      List<PrzesylkaZeZbioru> list = this.PrzesylkiZeZbioru.Where<PrzesylkaZeZbioru>((Func<PrzesylkaZeZbioru, bool>) (x => x.Zaznaczony)).ToList<PrzesylkaZeZbioru>();
+      List<PrzesylkaZeZbioru> list = this.PrzesylkiZeZbioru.Where<PrzesylkaZeZbioru>(x => x.Zaznaczony).ToList<PrzesylkaZeZbioru>();
       // If nothing is ticked, the user may print the whole set after confirming. In that path
       // ordinary letters go to the service batch as well.
       if (list.Any<PrzesylkaZeZbioru>())
         this.DrukujZbiorczoListy(list);
       else if (MessageBoxResult.Yes == DXMessageBox.Show(string.Format("Czy chcesz wydrukować etykiety dla wszystkich listów ze zbioru? {0} sztuk.", this.PrzesylkiZeZbioru.Count), "Wydruk zbiorczy", MessageBoxButton.YesNo, MessageBoxImage.Question))
-        this._usluga.DrukujListyZbiorczoZBufora(this.PrzesylkiZeZbioru.Select<PrzesylkaZeZbioru, string>((Func<PrzesylkaZeZbioru, string>) (x => x.ZeZbioru.guid)).ToList<string>(), false, string.Empty);
+        this._usluga.DrukujListyZbiorczoZBufora(this.PrzesylkiZeZbioru.Select<PrzesylkaZeZbioru, string>(x => x.ZeZbioru.guid).ToList<string>(), false, string.Empty);
     }
 
     private void DrukujZbiorczoListy(List<PrzesylkaZeZbioru> listyDoWydurku)
@@ -625,7 +625,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // Every ticked guid starts in the batch list, and ordinary letters are then taken out. A
       // parcel with no history record always stays in the batch, because its method cannot be
       // checked.
-      List<string> guidyDoWydruku = listyDoWydurku.Select<PrzesylkaZeZbioru, string>((Func<PrzesylkaZeZbioru, string>) (x => x.ZeZbioru.guid)).ToList<string>();
+      List<string> guidyDoWydruku = listyDoWydurku.Select<PrzesylkaZeZbioru, string>(x => x.ZeZbioru.guid).ToList<string>();
       foreach (PrzesylkaZeZbioru przesylkaZeZbioru in listyDoWydurku)
       {
         if (przesylkaZeZbioru.ZHistorii != null && (przesylkaZeZbioru.ZHistorii.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || przesylkaZeZbioru.ZHistorii.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyPriorytetowy))
@@ -636,7 +636,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       // Ordinary letters (economy or priority) are printed as the program's own labels, not
       // through the service batch. For example, 5 ticked parcels with 2 ordinary letters send 3
       // guids to the service and 2 records to the own-label print.
-      List<RekordListuPoczty> listyZwykle = listyDoWydurku.Where<PrzesylkaZeZbioru>((Func<PrzesylkaZeZbioru, bool>) (x => x.ZHistorii != null)).Select<PrzesylkaZeZbioru, RekordListuPoczty>((Func<PrzesylkaZeZbioru, RekordListuPoczty>) (x => x.ZHistorii)).Where<RekordListuPoczty>((Func<RekordListuPoczty, bool>) (x => x.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || x.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)).ToList<RekordListuPoczty>();
+      List<RekordListuPoczty> listyZwykle = listyDoWydurku.Where<PrzesylkaZeZbioru>(x => x.ZHistorii != null).Select<PrzesylkaZeZbioru, RekordListuPoczty>(x => x.ZHistorii).Where<RekordListuPoczty>(x => x.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyEkonomiczny || x.MetodaEksportu == MetodaEksportuEnum.PocztaZwyklyPriorytetowy).ToList<RekordListuPoczty>();
       if (!listyZwykle.Any<RekordListuPoczty>())
         return;
       // Own labels take the set's planned posting date and the sender and contract data from the
@@ -644,13 +644,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this._usluga.DrukujZbiorczoEtykietyListuZwyklego(listyZwykle, this.WybranyZbior.dataNadania, this._setWydruki.DaneNadawcyNaEtykietyWlasne, this._setWydruki.DaneUmowyNaEtykietyWlasne);
     }
 
-    public ICommand UsunPozycjeZBufora => (ICommand) new RelayCommand((Action) (() => this.UsunPozycjeZBuforaExecute()), (Func<bool>) (() => this.CanUsunPozycjeZBuforaExecute()));
+    public ICommand UsunPozycjeZBufora => (ICommand) new RelayCommand(() => this.UsunPozycjeZBuforaExecute(), () => this.CanUsunPozycjeZBuforaExecute());
 
     public bool CanUsunPozycjeZBuforaExecute() => this.WybranyZbior != null;
 
     public void UsunPozycjeZBuforaExecute()
     {
-      List<PrzesylkaZeZbioru> przesylkaZeZbioruList = this.PrzesylkiZeZbioru.Where<PrzesylkaZeZbioru>((Func<PrzesylkaZeZbioru, bool>) (x => x.Zaznaczony)).ToList<PrzesylkaZeZbioru>();
+      List<PrzesylkaZeZbioru> przesylkaZeZbioruList = this.PrzesylkiZeZbioru.Where<PrzesylkaZeZbioru>(x => x.Zaznaczony).ToList<PrzesylkaZeZbioru>();
       // One message covers two cases: nothing is ticked, or the user answers anything but Yes to
       // the confirmation. No parcel is removed in either case.
       if (!przesylkaZeZbioruList.Any<PrzesylkaZeZbioru>() || MessageBoxResult.Yes != DXMessageBox.Show(string.Format("Czy na peno chcesz usunąc {0} listy?", przesylkaZeZbioruList.Count), "Usuwanie listów", MessageBoxButton.YesNo, MessageBoxImage.Question))
@@ -669,7 +669,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand PobierzPlacowkiOdbioru => (ICommand) new RelayCommand((Action) (() => this.PobierzPlacowkiOdbioruExecute()), (Func<bool>) (() => this.CanPobierzPlacowkiOdbioruExecute()));
+    public ICommand PobierzPlacowkiOdbioru => (ICommand) new RelayCommand(() => this.PobierzPlacowkiOdbioruExecute(), () => this.CanPobierzPlacowkiOdbioruExecute());
 
     public bool CanPobierzPlacowkiOdbioruExecute() => true;
 
@@ -696,7 +696,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this._messageService.Show(string.Format("Pobrano placówek: {0}", odbioruPrzesylek.Placowki.Count), "Pobieranie placówek odbioru", MessageBoxButton.OK, MessageBoxImage.Asterisk);
     }
 
-    public ICommand OdswiezPrzekazaneZbiory => (ICommand) new RelayCommand((Action) (() => this.OdswiezPrzekazaneZbioryExecute()), (Func<bool>) (() => this.CanOdswiezPrzekazaneZbioryExecute()));
+    public ICommand OdswiezPrzekazaneZbiory => (ICommand) new RelayCommand(() => this.OdswiezPrzekazaneZbioryExecute(), () => this.CanOdswiezPrzekazaneZbioryExecute());
 
     public bool CanOdswiezPrzekazaneZbioryExecute() => this.WybraneKonto != null;
 
@@ -709,19 +709,19 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.WybranyPrzekazanyZbior = this.DostepnePrzekazaneZbiory.FirstOrDefault<EnvelopeInfoType>();
     }
 
-    public ICommand UruchomPodgladPrzekazanegoZbioru => (ICommand) new RelayCommand((Action) (() => this.UruchomPodgladPrzekazanegoZbioruExecute()), (Func<bool>) (() => this.CanUruchomPodgladPrzekazanegoZbioruExecute()));
+    public ICommand UruchomPodgladPrzekazanegoZbioru => (ICommand) new RelayCommand(() => this.UruchomPodgladPrzekazanegoZbioruExecute(), () => this.CanUruchomPodgladPrzekazanegoZbioruExecute());
 
     public bool CanUruchomPodgladPrzekazanegoZbioruExecute() => this.WybranyPrzekazanyZbior != null;
 
     public void UruchomPodgladPrzekazanegoZbioruExecute() => new POCZTAPOLSKA.VIEW.PrzesylkiZeZbioruView(new PrzesylkiZeZbioruViewModel(this.WybranyPrzekazanyZbior.idEnvelope, this._usluga, this._historia)).ShowDialog();
 
-    public ICommand ZmienionoTrybPracy => (ICommand) new RelayCommand((Action) (() => this.ZmienionoTrybPracyExecute()), (Func<bool>) (() => this.CanZmienionoTrybPracyExecute()));
+    public ICommand ZmienionoTrybPracy => (ICommand) new RelayCommand(() => this.ZmienionoTrybPracyExecute(), () => this.CanZmienionoTrybPracyExecute());
 
     public bool CanZmienionoTrybPracyExecute() => true;
 
     public void ZmienionoTrybPracyExecute() => this.Filtry.PocztaCzyTrybIwdWlaczony = this.CzyTrybIwd;
 
-    public ICommand FiltrujUrzedyNadania => (ICommand) new RelayCommand((Action) (() => this.FiltrujUrzedyNadaniaExecute()), (Func<bool>) (() => this.CanFiltrujUrzedyNadaniaExecute()));
+    public ICommand FiltrujUrzedyNadania => (ICommand) new RelayCommand(() => this.FiltrujUrzedyNadaniaExecute(), () => this.CanFiltrujUrzedyNadaniaExecute());
 
     public bool CanFiltrujUrzedyNadaniaExecute() => true;
 
@@ -736,7 +736,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         if (!string.IsNullOrWhiteSpace(this.FiltrUrzeduNadaniaIwd))
         {
           // Filtering is a case-insensitive substring match on the office description.
-          List<UrzadNadaniaZAdresem> list = this.UrzedyNadania.Where<UrzadNadaniaZAdresem>((Func<UrzadNadaniaZAdresem, bool>) (u => u.UrzadNadania.opis.ToUpper().Contains(this.FiltrUrzeduNadaniaIwd.ToUpper()))).ToList<UrzadNadaniaZAdresem>();
+          List<UrzadNadaniaZAdresem> list = this.UrzedyNadania.Where<UrzadNadaniaZAdresem>(u => u.UrzadNadania.opis.ToUpper().Contains(this.FiltrUrzeduNadaniaIwd.ToUpper())).ToList<UrzadNadaniaZAdresem>();
           this.UrzedyNadaniaPrzefiltrowane = new ObservableCollection<UrzadNadaniaZAdresem>((IEnumerable<UrzadNadaniaZAdresem>) list);
         }
         else
@@ -744,7 +744,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand WybranoUrzadNadaniaIwd => (ICommand) new RelayCommand((Action) (() => this.WybranoUrzadNadaniaIwdExecute()), (Func<bool>) (() => this.CanWybranoUrzadNadaniaIwdExecute()));
+    public ICommand WybranoUrzadNadaniaIwd => (ICommand) new RelayCommand(() => this.WybranoUrzadNadaniaIwdExecute(), () => this.CanWybranoUrzadNadaniaIwdExecute());
 
     public bool CanWybranoUrzadNadaniaIwdExecute() => this.WybranyUrzadNadaniaIwd != null;
 
@@ -754,7 +754,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     /// </summary>
     public void WybranoUrzadNadaniaIwdExecute() => this.Filtry.PocztaIwdUrzadNadania = this.WybranyUrzadNadaniaIwd.Id;
 
-    public ICommand WyswietlPrzesylkiIwd => (ICommand) new RelayCommand((Action) (() => this.WyswietlPrzesylkiIwdExecute()), (Func<bool>) (() => this.CanWyswietlPrzesylkiIwdExecute()));
+    public ICommand WyswietlPrzesylkiIwd => (ICommand) new RelayCommand(() => this.WyswietlPrzesylkiIwdExecute(), () => this.CanWyswietlPrzesylkiIwdExecute());
 
     public bool CanWyswietlPrzesylkiIwdExecute() => true;
 
@@ -766,7 +766,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.WyswietloneRekordyIwd = new ObservableCollection<RekordListuPoczty>((IEnumerable<RekordListuPoczty>) pocztyPrzesylkiIwd);
     }
 
-    public ICommand UsunPrzesylkeIwd => (ICommand) new RelayCommand((Action) (() => this.UsunPrzesylkeIwdExecute()), (Func<bool>) (() => this.CanUsunPrzesylkeIwdExecute()));
+    public ICommand UsunPrzesylkeIwd => (ICommand) new RelayCommand(() => this.UsunPrzesylkeIwdExecute(), () => this.CanUsunPrzesylkeIwdExecute());
 
     public bool CanUsunPrzesylkeIwdExecute() => this.WybranyRekordIwd != null;
 
@@ -778,7 +778,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.WyswietloneRekordyIwd.Remove(this.WybranyRekordIwd);
     }
 
-    public ICommand DrkujListPrzewozowyIwd => (ICommand) new RelayCommand((Action) (() => this.DrkujListPrzewozowyIwdExecute()), (Func<bool>) (() => this.CanDrkujListPrzewozowyIwdExecute()));
+    public ICommand DrkujListPrzewozowyIwd => (ICommand) new RelayCommand(() => this.DrkujListPrzewozowyIwdExecute(), () => this.CanDrkujListPrzewozowyIwdExecute());
 
     public bool CanDrkujListPrzewozowyIwdExecute() => this.WybranyRekordIwd != null && !string.IsNullOrWhiteSpace(this.WybranyRekordIwd.NumerZamkniecia);
 
@@ -786,13 +786,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     {
     }
 
-    public ICommand PrzeslijZbiorIwd => (ICommand) new RelayCommand((Action) (() => this.PrzeslijZbiorIwdExecute()), (Func<bool>) (() => this.CanPrzeslijZbiorIwdExecute()));
+    public ICommand PrzeslijZbiorIwd => (ICommand) new RelayCommand(() => this.PrzeslijZbiorIwdExecute(), () => this.CanPrzeslijZbiorIwdExecute());
 
     public bool CanPrzeslijZbiorIwdExecute() => true;
 
     public void PrzeslijZbiorIwdExecute()
     {
-      List<RekordListuPoczty> list = this.WyswietloneRekordyIwd.Where<RekordListuPoczty>((Func<RekordListuPoczty, bool>) (w => w.Zaznaczony)).ToList<RekordListuPoczty>();
+      List<RekordListuPoczty> list = this.WyswietloneRekordyIwd.Where<RekordListuPoczty>(w => w.Zaznaczony).ToList<RekordListuPoczty>();
       if (!list.Any<RekordListuPoczty>())
         return;
       // With no office chosen, 0 is sent as the office id. A returned id of 0 or less means the
@@ -812,13 +812,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand ZapiszZbiorJakoXml => (ICommand) new RelayCommand((Action) (() => this.ZapiszZbiorJakoXmlExecute()), (Func<bool>) (() => this.CanZapiszZbiorJakoXmlExecuteExecute()));
+    public ICommand ZapiszZbiorJakoXml => (ICommand) new RelayCommand(() => this.ZapiszZbiorJakoXmlExecute(), () => this.CanZapiszZbiorJakoXmlExecuteExecute());
 
     public bool CanZapiszZbiorJakoXmlExecuteExecute() => true;
 
     public void ZapiszZbiorJakoXmlExecute()
     {
-      List<RekordListuPoczty> list = this.WyswietloneRekordyIwd.Where<RekordListuPoczty>((Func<RekordListuPoczty, bool>) (w => w.Zaznaczony)).ToList<RekordListuPoczty>();
+      List<RekordListuPoczty> list = this.WyswietloneRekordyIwd.Where<RekordListuPoczty>(w => w.Zaznaczony).ToList<RekordListuPoczty>();
       if (!list.Any<RekordListuPoczty>())
       {
         DXMessageBox.Show("Zaznacz rekordy które mają być przekazane jako zbiór", "Przekazywanie zbioru IWD", MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -840,7 +840,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand OtworzPodlgadZbioru => (ICommand) new RelayCommand((Action) (() => this.OtworzPodlgadZbioruExecute()), (Func<bool>) (() => this.CanOtworzPodlgadZbioruExecute()));
+    public ICommand OtworzPodlgadZbioru => (ICommand) new RelayCommand(() => this.OtworzPodlgadZbioruExecute(), () => this.CanOtworzPodlgadZbioruExecute());
 
     public bool CanOtworzPodlgadZbioruExecute() => this.WybranyRekordIwd != null && !string.IsNullOrWhiteSpace(this.WybranyRekordIwd.NumerZamkniecia);
 
@@ -859,7 +859,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand DodajListReczny => (ICommand) new RelayCommand((Action) (() => this.DodajListRecznyExecute()), (Func<bool>) (() => this.CanDodajListRecznyExecute()));
+    public ICommand DodajListReczny => (ICommand) new RelayCommand(() => this.DodajListRecznyExecute(), () => this.CanDodajListRecznyExecute());
 
     public bool CanDodajListRecznyExecute() => this.WybranyZbior != null;
 
@@ -867,7 +867,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     {
       KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.PocztaDodanieRecznego);
       // Only export methods that use the electronic sender interface can be chosen.
-      WybierzMetodeEksportuViewModel viewModel = new WybierzMetodeEksportuViewModel(MetodyEksportu.Instance.Metody.Where<MetodaEksportu>((Func<MetodaEksportu, bool>) (x => x.Interfejs == InterfejsPrzewoznika.ElektronicznyNadawca)).ToList<MetodaEksportu>(), "List nie powiązany z dokumentem");
+      WybierzMetodeEksportuViewModel viewModel = new WybierzMetodeEksportuViewModel(MetodyEksportu.Instance.Metody.Where<MetodaEksportu>(x => x.Interfejs == InterfejsPrzewoznika.ElektronicznyNadawca).ToList<MetodaEksportu>(), "List nie powiązany z dokumentem");
       new WybierzMetodeEksportuView(viewModel).ShowDialog();
       if (viewModel.WybranaMetodaEksportu == null)
         return;
