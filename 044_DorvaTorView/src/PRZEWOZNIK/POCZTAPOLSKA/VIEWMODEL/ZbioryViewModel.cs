@@ -349,7 +349,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           this.WybraneKonto = this.WybraneKonto != null ? this._set.Konta.FirstOrDefault<KontoPocztyPolskiej>(x => x.Id == this.WybraneKonto.Id) : this._set.Konta.FirstOrDefault<KontoPocztyPolskiej>(x => x.CzyDomyslne);
       }
       else
-        this.WybraneKonto = (KontoPocztyPolskiej) null;
+        this.WybraneKonto = null;
       // The service is rebuilt here, even when no account remains, so it does not keep old
       // credentials.
       this._usluga = new ElektronicznyNadawcaEksportService(this.WybraneKonto, this._setWydruki, this._windowService, this._messageService, this._wyszukiwarkaKontrahentow, this._historia, this._zapisywarka);
@@ -428,11 +428,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
 
     public void WyczyscWykorzystywanieBuforaExecute()
     {
-      this.WybraneKonto.AktywnyZbior = (BuforType) null;
+      this.WybraneKonto.AktywnyZbior = null;
       // The settings are read again from the profile, and this copy is what gets saved. Changes
       // held only in _set are not written by this step.
       KontaPocztyPolskiej pocztyPolskiej = this._historia.PobierzUstawienieAktualnegoProfilu<KontaPocztyPolskiej>(RodzajUstawienia.PocztaPolskaKonta);
-      pocztyPolskiej.Konta.Where<KontoPocztyPolskiej>(x => x.Id == this.WybraneKonto.Id).FirstOrDefault<KontoPocztyPolskiej>().AktywnyZbior = (BuforType) null;
+      pocztyPolskiej.Konta.Where<KontoPocztyPolskiej>(x => x.Id == this.WybraneKonto.Id).FirstOrDefault<KontoPocztyPolskiej>().AktywnyZbior = null;
       this._historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.PocztaPolskaKonta, Serializacja.SerializeObjectToString<KontaPocztyPolskiej>(pocztyPolskiej));
       this.OdswiezAktuwnyZbior();
     }
@@ -557,7 +557,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         this._usluga.DrukujPocztaFirmowa(idZbioru);
       // The closed set can no longer be the active set, so the account drops it and the summary
       // line shows "Brak".
-      this.WybraneKonto.AktywnyZbior = (BuforType) null;
+      this.WybraneKonto.AktywnyZbior = null;
       this.OdswiezAktuwnyZbior();
       if (!this.CanOdswierzListeZbiorowExecute())
         return;
@@ -892,7 +892,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       KontoPocztyPolskiej wybraneKonto)
     {
       if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaEkonomiczna)
-        return (PocztaPrzesylki) new PaczkaPocztowaType()
+        return new PaczkaPocztowaType()
         {
           adres = new AdresPoczty()
           {
@@ -902,7 +902,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           kategoria = KategoriaType.EKONOMICZNA
         };
       if (metoda == MetodaEksportuEnum.PocztaPaczkaPocztowa || metoda == MetodaEksportuEnum.PocztaPaczkaPocztowaPriorytetowa)
-        return (PocztaPrzesylki) new PaczkaPocztowaType()
+        return new PaczkaPocztowaType()
         {
           adres = new AdresPoczty()
           {
@@ -912,7 +912,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           kategoria = KategoriaType.PRIORYTETOWA
         };
       if (metoda == MetodaEksportuEnum.PocztaValrovia || metoda == MetodaEksportuEnum.PocztaValroviaKurier2021 || metoda == MetodaEksportuEnum.PocztaValroviaKurierNaDzis)
-        return (PocztaPrzesylki) new UslugaKurierskaType()
+        return new UslugaKurierskaType()
         {
           adres = new AdresPoczty()
           {
@@ -921,7 +921,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           termin = TerminKurierskaType.KURIERSKA48
         };
       if (metoda == MetodaEksportuEnum.PocztaPoleconyEkonomiczny)
-        return (PocztaPrzesylki) new PrzesylkaPoleconaKrajowaType()
+        return new PrzesylkaPoleconaKrajowaType()
         {
           adres = new AdresPoczty()
           {
@@ -932,7 +932,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           kategoria = KategoriaType.EKONOMICZNA
         };
       if (metoda == MetodaEksportuEnum.PocztaPoleconyPriorytetowy)
-        return (PocztaPrzesylki) new PrzesylkaPoleconaKrajowaType()
+        return new PrzesylkaPoleconaKrajowaType()
         {
           adres = new AdresPoczty()
           {
@@ -943,7 +943,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           kategoria = KategoriaType.PRIORYTETOWA
         };
       if (metoda == MetodaEksportuEnum.PocztaPrzesylkaBiznesowa)
-        return (PocztaPrzesylki) new PrzesylkaBiznesowaType()
+        return new PrzesylkaBiznesowaType()
         {
           adres = new AdresPoczty()
           {
@@ -952,7 +952,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           gabaryt = GabarytBiznesowaType.GABARYT_A
         };
       if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPolecona || metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaEkonomiczna)
-        return (PocztaPrzesylki) new PrzesylkaFirmowaPoleconaType()
+        return new PrzesylkaFirmowaPoleconaType()
         {
           adres = new AdresPoczty()
           {
@@ -961,7 +961,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           kategoria = KategoriaType.EKONOMICZNA
         };
       if (metoda == MetodaEksportuEnum.PocztaPrzesylkaFirmowaPoleconaPriorytetowa)
-        return (PocztaPrzesylki) new PrzesylkaFirmowaPoleconaType()
+        return new PrzesylkaFirmowaPoleconaType()
         {
           adres = new AdresPoczty()
           {
@@ -970,7 +970,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           kategoria = KategoriaType.PRIORYTETOWA
         };
       if (metoda == MetodaEksportuEnum.PocztaZagranicznaPolecona)
-        return (PocztaPrzesylki) new PrzesylkaPoleconaZagranicznaType()
+        return new PrzesylkaPoleconaZagranicznaType()
         {
           // The country is left empty for foreign registered mail, so the user must enter it.
           adres = new AdresPoczty()
@@ -979,13 +979,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           }
         };
       if (metoda == MetodaEksportuEnum.PocztaZwyklyEkonomiczny)
-        return (PocztaPrzesylki) new ListZwyklyType()
+        return new ListZwyklyType()
         {
           Adres = new AdresPoczty(),
           kategoria = KategoriaType.EKONOMICZNA
         };
       if (metoda == MetodaEksportuEnum.PocztaZwyklyPriorytetowy)
-        return (PocztaPrzesylki) new ListZwyklyType()
+        return new ListZwyklyType()
         {
           Adres = new AdresPoczty()
           {
@@ -994,31 +994,31 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           kategoria = KategoriaType.PRIORYTETOWA
         };
       if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaEkonomiczna)
-        return (PocztaPrzesylki) new PrzesylkaNierejestrowanaKrajowaType()
+        return new PrzesylkaNierejestrowanaKrajowaType()
         {
           Adres = new AdresPoczty(),
           kategoria = KategoriaType.EKONOMICZNA
         };
       if (metoda == MetodaEksportuEnum.PocztaNierejestrowanaKrajowaPriorytetowa)
-        return (PocztaPrzesylki) new PrzesylkaNierejestrowanaKrajowaType()
+        return new PrzesylkaNierejestrowanaKrajowaType()
         {
           Adres = new AdresPoczty(),
           kategoria = KategoriaType.PRIORYTETOWA
         };
       if (metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyEkonomiczny)
-        return (PocztaPrzesylki) new ListZwyklyFirmowyType()
+        return new ListZwyklyFirmowyType()
         {
           adres = new AdresPoczty(),
           kategoria = KategoriaType.EKONOMICZNA
         };
       if (metoda == MetodaEksportuEnum.PocztaZwyklyFirmowyPriorytetowy)
-        return (PocztaPrzesylki) new ListZwyklyFirmowyType()
+        return new ListZwyklyFirmowyType()
         {
           adres = new AdresPoczty(),
           kategoria = KategoriaType.EKONOMICZNA
         };
       if (metoda == MetodaEksportuEnum.PocztaPaczka24 || metoda == MetodaEksportuEnum.PocztaPaczka48)
-        return (PocztaPrzesylki) new UslugaPaczkowaType()
+        return new UslugaPaczkowaType()
         {
           adres = new AdresPoczty()
           {
@@ -1026,7 +1026,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           }
         };
       if (metoda == MetodaEksportuEnum.PocztaPrzesylkaPaletowa)
-        return (PocztaPrzesylki) new PrzesylkaPaletowaType()
+        return new PrzesylkaPaletowaType()
         {
           adres = new AdresPoczty()
           {
@@ -1040,18 +1040,18 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
           dataZaladunku = DateTime.Today
         };
       if (metoda == MetodaEksportuEnum.PocztaGlobalExpres)
-        return (PocztaPrzesylki) new GlobalExpresType()
+        return new GlobalExpresType()
         {
           adres = new AdresPoczty()
         };
       if (metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiEkon || metoda == MetodaEksportuEnum.PocztaPaczkaZagranicznaDoUniiPrio)
-        return (PocztaPrzesylki) new PaczkaZagranicznaType()
+        return new PaczkaZagranicznaType()
         {
           adres = new AdresPoczty(),
           Zwrot = new ZwrotType()
         };
       if (metoda == MetodaEksportuEnum.AllegroPrzesylkaPolecona)
-        return (PocztaPrzesylki) new PrzesylkaFirmowaPoleconaType()
+        return new PrzesylkaFirmowaPoleconaType()
         {
           adres = new AdresPoczty()
           {
@@ -1076,10 +1076,10 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
                     new UrzadWydaniaEPrzesylkiType()
         };
         przesylkaBiznesowaType.Metoda = metoda;
-        return (PocztaPrzesylki) przesylkaBiznesowaType;
+        return przesylkaBiznesowaType;
       }
       if (metoda == MetodaEksportuEnum.AllegroValroviaKurier48)
-        return (PocztaPrzesylki) new PrzesylkaBiznesowaType()
+        return new PrzesylkaBiznesowaType()
         {
           adres = new AdresPoczty()
           {
