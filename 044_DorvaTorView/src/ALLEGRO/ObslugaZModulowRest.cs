@@ -140,8 +140,7 @@ namespace DorvaTor.View.ALLEGRO
             }
 
             // At this point exactly one account matched.
-            long idUzytkownika = konta[0].IdUzytkownika;
-            return idUzytkownika;
+            return konta[0].IdUzytkownika;
         }
 
 

@@ -26,8 +26,7 @@ namespace DorvaTor.View.COMMON.KONWERTERY
                 }
             }
             // Removes the separator left after the last item.
-            string ret = sb.ToString().Trim(';');
-            return ret;
+            return sb.ToString().Trim(';');
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

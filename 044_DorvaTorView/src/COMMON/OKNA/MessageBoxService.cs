@@ -33,8 +33,7 @@ namespace DorvaTor.View.COMMON.OKNA
 
         public MessageBoxResult Show(string tresc, string tytul, MessageBoxButton przyciski, MessageBoxImage ikona)
         {
-            var res = DXMessageBox.Show(tresc, tytul, przyciski, ikona);
-            return res;
+            return DXMessageBox.Show(tresc, tytul, przyciski, ikona);
         }
         /// <summary>
         /// zaznaczony is passed as the default result, so it is the preselected button.
@@ -42,8 +41,7 @@ namespace DorvaTor.View.COMMON.OKNA
         public MessageBoxResult Show(string tresc, string tytul, MessageBoxButton przyciski,
             MessageBoxImage ikona, MessageBoxResult zaznaczony)
         {
-            var res = DXMessageBox.Show(tresc, tytul, przyciski, ikona, zaznaczony);
-            return res;
+            return DXMessageBox.Show(tresc, tytul, przyciski, ikona, zaznaczony);
         }
 
         public void ShowInformation(string tresc)

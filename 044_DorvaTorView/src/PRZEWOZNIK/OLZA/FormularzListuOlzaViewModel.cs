@@ -122,8 +122,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OLZA
          }
          // A direct cast, so a contact search returning any type other than OdbiorcaOlza throws
          // InvalidCastException instead of yielding null.
-         var wynik = (OdbiorcaOlza)kontrahent;
-         return wynik;
+         return (OdbiorcaOlza)kontrahent;
       }
 
       #region WYMAGANE METODY DO NADPISANIA

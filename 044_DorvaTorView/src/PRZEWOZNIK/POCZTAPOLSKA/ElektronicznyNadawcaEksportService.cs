@@ -362,8 +362,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         /// </summary>
         internal bool WyczyscBufor(int idZbioru)
         {
-            var ok = _client.WyczyscBufor(idZbioru);
-            return ok;
+            return _client.WyczyscBufor(idZbioru);
         }
 
         internal bool AktualizujDaneBuforu(BuforType bufor)
@@ -380,8 +379,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         /// <param name="idBufora">ID bufora z którego przesyłkę należy usunąć. Brak tej wartości trzeba uzupełnić używając funkcji <see cref="PobierzListyZBufora(int)"/></param>
         internal bool UsunPozycjeZBufora(string guidDoUsuniecia, int idBufora)
         {
-            var ok = _client.UsunPozycjeZBufora(guidDoUsuniecia, idBufora);
-            return ok;
+            return _client.UsunPozycjeZBufora(guidDoUsuniecia, idBufora);
         }
 
         /// <summary>
@@ -414,8 +412,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         /// </summary>
         internal List<BuforType> PobierzZbioryWbuforze()
         {
-            var bufory = _client.PobierzZbioryWbuforze();
-            return bufory;
+            return _client.PobierzZbioryWbuforze();
         }
 
         /// <summary>
@@ -426,8 +423,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         /// <param name="dataNadania">Data nadania która będzie nadana identyfikatorowi</param>
         internal BuforType DodajZbiorDoBufora(int idUrzedu, DateTime dataNadania, string opis)
         {
-            var nowyBufor = _client.DodajZbiorDoBufora(idUrzedu, dataNadania, opis);
-            return nowyBufor;
+            return _client.DodajZbiorDoBufora(idUrzedu, dataNadania, opis);
         }
 
         /// <summary>
@@ -1264,8 +1260,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
         /// </summary>
         public List<KartaType> GetKarty()
         {
-            var karty = _client.PobierzKarty();
-            return karty;
+            return _client.PobierzKarty();
         }
 
         /// <summary>
@@ -1280,14 +1275,12 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA
 
         public int PrzeslijZbiorIwd(int idUrzeduNadania, string xml)
         {
-            int resp = _client.PrzeslijZbiorIwd(idUrzeduNadania, xml);
-            return resp;
+            return _client.PrzeslijZbiorIwd(idUrzeduNadania, xml);
         }
 
         public List<PlacowkaOdbioruPrzesylkiPoczty> GetPlacowkiPocztowe()
         {
-            var listaPlacowek = this._client.GetPlacowkiPocztowe();
-            return listaPlacowek;
+            return this._client.GetPlacowkiPocztowe();
         }
 
         public void AktualizujUstawieniaWydruku(UstawieniaWydrukuPoczty setWydruki)

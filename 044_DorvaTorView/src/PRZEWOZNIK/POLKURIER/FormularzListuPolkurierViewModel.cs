@@ -230,8 +230,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POLKURIER
         {
             get
             {
-                var pierwszaQuerka = new RelayCommand(WyszukajOdbiorceExecute, () => true);
-                return pierwszaQuerka;
+                return new RelayCommand(WyszukajOdbiorceExecute, () => true);
             }
         }
 

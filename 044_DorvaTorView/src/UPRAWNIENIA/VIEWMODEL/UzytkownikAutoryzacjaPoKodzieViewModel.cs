@@ -98,8 +98,7 @@ namespace DorvaTor.View.UPRAWNIENIA.VIEWMODEL
 
         public bool CanWeryfikujKodExecute()
         {
-            bool canExecute = !string.IsNullOrWhiteSpace(WpisanyKod);
-            return canExecute;
+            return !string.IsNullOrWhiteSpace(WpisanyKod);
         }
 
         public void WeryfikujKodExecute()

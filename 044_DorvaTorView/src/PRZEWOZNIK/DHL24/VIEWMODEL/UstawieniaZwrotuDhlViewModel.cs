@@ -48,8 +48,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
         {
             // Stores the whole settings object serialized to a string. The save proceeds only if
             // the database reports success.
-            var zapisanoUstawienia = Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DhlZwroty, Serializacja.SerializeObjectToString(Ustawienia));
-            return zapisanoUstawienia;
+            return Baza.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.DhlZwroty, Serializacja.SerializeObjectToString(Ustawienia));
         }
         #endregion
     }

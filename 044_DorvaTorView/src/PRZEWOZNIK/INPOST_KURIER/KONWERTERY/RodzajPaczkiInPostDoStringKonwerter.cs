@@ -24,8 +24,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER.KONWERTERY
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             var pole = value.ToString();
-            var bezpiecznisat = (Paczka)Enum.Parse(typeof(Paczka), pole);
-            return bezpiecznisat;
+            return (Paczka)Enum.Parse(typeof(Paczka), pole);
         }
     }
 }

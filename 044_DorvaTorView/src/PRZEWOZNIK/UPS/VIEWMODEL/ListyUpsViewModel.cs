@@ -501,8 +501,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
 
         private KontaUps PobierzKonta()
         {
-            KontaUps ustawienia = BazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaUps>(RodzajUstawienia.UpsKonta);
-            return ustawienia;
+            return BazaUstawien.PobierzUstawienieAktualnegoProfilu<KontaUps>(RodzajUstawienia.UpsKonta);
         }
 
         public ICommand DodajListReczny
