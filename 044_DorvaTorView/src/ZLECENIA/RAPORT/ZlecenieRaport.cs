@@ -80,27 +80,27 @@ namespace DorvaTor.View.ZLECENIA.RAPORT {
             // BeginInit/EndInit batch the row insert so the table lays out once after all three
             // cells exist.
             kontrahenci.BeginInit();
-            var cell1 = new XRTableCell();
+            var komorkaZleceniodawcy = new XRTableCell();
             // A null party prints an empty cell rather than failing.
-            cell1.Text = zlecenie.Zleceniodawca?.DaneAdresowe ?? "";
-            cell1.Multiline = true;
-            cell1.TextAlignment = TextAlignment.MiddleLeft;
+            komorkaZleceniodawcy.Text = zlecenie.Zleceniodawca?.DaneAdresowe ?? "";
+            komorkaZleceniodawcy.Multiline = true;
+            komorkaZleceniodawcy.TextAlignment = TextAlignment.MiddleLeft;
             // Widths are copied from the designer header cells so each address sits under its
             // heading.
-            cell1.Width = kohZleceniodawca.Width;
-            var cell2 = new XRTableCell();
-            cell2.Text = zlecenie.Odbiorca?.DaneAdresowe ?? "";
-            cell2.Multiline = true;
-            cell2.TextAlignment = TextAlignment.MiddleLeft;
-            cell2.Width = kohOdbiorca.Width;
-            var cell3 = new XRTableCell();
-            cell3.Text = zlecenie.MiejsceDostawy?.DaneAdresowe ?? "";
-            cell3.Multiline = true;
-            cell3.TextAlignment = TextAlignment.MiddleLeft;
-            cell3.Width = kohMiejsceDostawy.Width;
+            komorkaZleceniodawcy.Width = kohZleceniodawca.Width;
+            var komorkaOdbiorcy = new XRTableCell();
+            komorkaOdbiorcy.Text = zlecenie.Odbiorca?.DaneAdresowe ?? "";
+            komorkaOdbiorcy.Multiline = true;
+            komorkaOdbiorcy.TextAlignment = TextAlignment.MiddleLeft;
+            komorkaOdbiorcy.Width = kohOdbiorca.Width;
+            var komorkaMiejscaDostawy = new XRTableCell();
+            komorkaMiejscaDostawy.Text = zlecenie.MiejsceDostawy?.DaneAdresowe ?? "";
+            komorkaMiejscaDostawy.Multiline = true;
+            komorkaMiejscaDostawy.TextAlignment = TextAlignment.MiddleLeft;
+            komorkaMiejscaDostawy.Width = kohMiejsceDostawy.Width;
 
             var wiersz = new XRTableRow();
-            wiersz.Cells.AddRange(new XRControl[] { cell1, cell2, cell3 });
+            wiersz.Cells.AddRange(new XRControl[] { komorkaZleceniodawcy, komorkaOdbiorcy, komorkaMiejscaDostawy });
             kontrahenci.Rows.Add(wiersz);
             kontrahenci.EndInit();
 

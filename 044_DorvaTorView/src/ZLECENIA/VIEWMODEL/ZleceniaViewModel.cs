@@ -894,18 +894,18 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		{
 			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
 			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
-			MetodaEksportuEnum parametr2 = MetodaEksportuEnum.Brak;
+			MetodaEksportuEnum metoda = MetodaEksportuEnum.Brak;
 			// The command parameter is read as an enum name; Enum.TryParse also accepts numeric
 			// text. Any other text falls back to the launch mode chosen in Filtry.
-			if (Enum.TryParse<MetodaEksportuEnum>((parametr).ToString(), out parametr2))
+			if (Enum.TryParse<MetodaEksportuEnum>((parametr).ToString(), out metoda))
 			{
-				Eksportuj(parametr2, zlecenie, czyEdycja);
+				Eksportuj(metoda, zlecenie, czyEdycja);
 				return;
 			}
-			parametr2 = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + zlecenie.NumerPelny);
-			if (parametr2 != MetodaEksportuEnum.Brak)
+			metoda = WyznaczenieMetodyEksportu("Wybierz metodę eksportu dokumentu " + zlecenie.NumerPelny);
+			if (metoda != MetodaEksportuEnum.Brak)
 			{
-				Eksportuj(parametr2, zlecenie, czyEdycja);
+				Eksportuj(metoda, zlecenie, czyEdycja);
 				return;
 			}
 			// When no method comes back, the export stops with a message instead of running.
