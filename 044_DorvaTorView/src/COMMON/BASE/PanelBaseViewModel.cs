@@ -28,7 +28,7 @@ namespace DorvaTor.View.COMMON.BASE
                     return;
 
                 idPomocy = value;
-                OnPropertyChanged(hb.IdPomocy);
+                OnPropertyChanged(ArgumentyPropertyChanged.IdPomocy);
             }
         }
 
@@ -42,7 +42,7 @@ namespace DorvaTor.View.COMMON.BASE
                     return;
 
                 czyUstawioneIdPomocy = value;
-                OnPropertyChanged(hb.CzyUstawioneIdPomocy);
+                OnPropertyChanged(ArgumentyPropertyChanged.CzyUstawioneIdPomocy);
             }
         }
         /// <summary>

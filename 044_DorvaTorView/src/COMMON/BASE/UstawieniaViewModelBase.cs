@@ -29,7 +29,7 @@ namespace DorvaTor.View.COMMON.BASE
                     return;
 
                 czyZapisany = value;
-                OnPropertyChanged(hb.CzyZapisany);
+                OnPropertyChanged(ArgumentyPropertyChanged.CzyZapisany);
             }
         }
         private string idPomocy;
@@ -45,8 +45,8 @@ namespace DorvaTor.View.COMMON.BASE
                     return;
 
                 idPomocy = value;
-                OnPropertyChanged(hb.OtworzPomoc);
-                OnPropertyChanged(hb.IdPomocy);
+                OnPropertyChanged(ArgumentyPropertyChanged.OtworzPomoc);
+                OnPropertyChanged(ArgumentyPropertyChanged.IdPomocy);
             }
         }
         
@@ -60,8 +60,8 @@ namespace DorvaTor.View.COMMON.BASE
                     return;
 
                 czyIdPomocy = value;
-                OnPropertyChanged(hb.OtworzPomoc);
-                OnPropertyChanged(hb.CzyIdPomocy);
+                OnPropertyChanged(ArgumentyPropertyChanged.OtworzPomoc);
+                OnPropertyChanged(ArgumentyPropertyChanged.CzyIdPomocy);
             }
         }
         public void UstawIdPomocy(string idPomocy)

@@ -45,7 +45,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                     return;
                 }
                 _zainstalowaneDrukarki = value;
-                ustawieniaWydrukuEurohermesViewModel.OnPropertyChanged(hb.ZainstalowaneDrukarki);
+                ustawieniaWydrukuEurohermesViewModel.OnPropertyChanged(ArgumentyPropertyChanged.ZainstalowaneDrukarki);
             }
         }
 
@@ -63,7 +63,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
                     return;
                 }
                 _ustawienia = value;
-                ustawieniaWydrukuEurohermesViewModel.OnPropertyChanged(hb.Ustawienia);
+                ustawieniaWydrukuEurohermesViewModel.OnPropertyChanged(ArgumentyPropertyChanged.Ustawienia);
             }
         }
 

@@ -5,7 +5,7 @@ namespace DorvaTor.View
     /// <summary>
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą właściwości.
     /// </summary>
-    internal static class hb
+    internal static class ArgumentyPropertyChanged
     {
         internal static readonly PropertyChangedEventArgs CzyIdPomocy = new PropertyChangedEventArgs("CzyIdPomocy");
         internal static readonly PropertyChangedEventArgs CzyJestPolaczenieZHistoria = new PropertyChangedEventArgs("CzyJestPolaczenieZHistoria");
