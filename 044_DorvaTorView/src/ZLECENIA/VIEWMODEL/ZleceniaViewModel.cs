@@ -183,8 +183,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			RodzajUruchomieniaEksportuDoStringKonwerter rodzajUruchomieniaEksportuDoStringKonwerter = new RodzajUruchomieniaEksportuDoStringKonwerter();
 			// Only two launch modes are offered, in this order. ZewnetrznePrzezWS is left out, and
 			// WyznaczenieMetodyEksportu throws for it.
-			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WyborZListy, (Type)null, null, (CultureInfo)null));
-			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WyborPrzyEksporcie, (Type)null, null, (CultureInfo)null));
+			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WyborZListy, null, null, null));
+			RodzajeUruchomienEksportu.Add((string)rodzajUruchomieniaEksportuDoStringKonwerter.Convert(RodzajUruchomieniaEksportu.WyborPrzyEksporcie, null, null, null));
 		}
 
 		private void OdswiezenieMetod()
