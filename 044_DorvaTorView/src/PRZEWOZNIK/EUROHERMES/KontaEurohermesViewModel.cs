@@ -119,7 +119,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
         {
             get
             {
-                return (ICommand)new View.COMMON.RelayCommand(new Action(this.UstawDomyslneExecute), new Func<bool>(this.CanUstawDomyslneExecute));
+                return new View.COMMON.RelayCommand(new Action(this.UstawDomyslneExecute), new Func<bool>(this.CanUstawDomyslneExecute));
             }
         }
 
@@ -142,7 +142,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
         {
             get
             {
-                return (ICommand)new View.COMMON.RelayCommand(new Action(this.DodajNoweKontoExecute), new Func<bool>(this.CanDodajNoweKontoExecute));
+                return new View.COMMON.RelayCommand(new Action(this.DodajNoweKontoExecute), new Func<bool>(this.CanDodajNoweKontoExecute));
             }
         }
 
@@ -168,7 +168,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
         {
             get
             {
-                return (ICommand)new View.COMMON.RelayCommand(new Action(this.UsunKontoExecute), new Func<bool>(this.CanUsunKontoExecute));
+                return new View.COMMON.RelayCommand(new Action(this.UsunKontoExecute), new Func<bool>(this.CanUsunKontoExecute));
             }
         }
 
@@ -200,7 +200,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
         {
             get
             {
-                return (ICommand)new View.COMMON.RelayCommand(new Action(this.PobierzNadawcowExecute), new Func<bool>(this.CanPobierzNadawcowExecute));
+                return new View.COMMON.RelayCommand(new Action(this.PobierzNadawcowExecute), new Func<bool>(this.CanPobierzNadawcowExecute));
             }
         }
 

@@ -187,7 +187,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.DataOdWyszukiwaniaPrzekazanychZbiorow = DateTime.Today.AddDays(-3.0);
     }
 
-    public ICommand WybierzKonto => (ICommand) new RelayCommand(() => this.WybierzKontoExecute(), () => this.CanWybierzKontoExecute());
+    public ICommand WybierzKonto => new RelayCommand(() => this.WybierzKontoExecute(), () => this.CanWybierzKontoExecute());
 
     public bool CanWybierzKontoExecute() => true;
 
@@ -255,7 +255,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.WybranoKonto();
     }
 
-    public ICommand WybranoKarte => (ICommand) new RelayCommand(() => this.WybranoKarteExecute(), () => this.CanWybranoKarteExecute());
+    public ICommand WybranoKarte => new RelayCommand(() => this.WybranoKarteExecute(), () => this.CanWybranoKarteExecute());
 
     public bool CanWybranoKarteExecute() => this.WybranaKartaDlaKonta != null;
 
@@ -267,7 +267,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswiezDaneKarty();
     }
 
-    public ICommand UstawKarteJakoAktywna => (ICommand) new RelayCommand(() => this.UstawKarteJakoAktywnaExecute(), () => this.CanUstawKarteJakoAktywnaExecute());
+    public ICommand UstawKarteJakoAktywna => new RelayCommand(() => this.UstawKarteJakoAktywnaExecute(), () => this.CanUstawKarteJakoAktywnaExecute());
 
     public bool CanUstawKarteJakoAktywnaExecute() => this.WybranaKartaDlaKonta != null;
 
@@ -275,7 +275,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     {
     }
 
-    public ICommand OdswierzListeZbiorow => (ICommand) new RelayCommand(() => this.OdswierzListeZbiorowExecute(), () => this.CanOdswierzListeZbiorowExecute());
+    public ICommand OdswierzListeZbiorow => new RelayCommand(() => this.OdswierzListeZbiorowExecute(), () => this.CanOdswierzListeZbiorowExecute());
 
     public bool CanOdswierzListeZbiorowExecute() => true;
 
@@ -288,7 +288,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.PrzesylkiZeZbioru = new ObservableCollection<PrzesylkaZeZbioru>();
     }
 
-    public ICommand PobierzUrzedyNadania => (ICommand) new RelayCommand(() => this.PobierzUrzedyNadaniaExecute(), () => this.CanPobierzUrzedyNadaniaExecute());
+    public ICommand PobierzUrzedyNadania => new RelayCommand(() => this.PobierzUrzedyNadaniaExecute(), () => this.CanPobierzUrzedyNadaniaExecute());
 
     public bool CanPobierzUrzedyNadaniaExecute()
     {
@@ -320,13 +320,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.FiltrujUrzedyNadaniaExecute();
     }
 
-    public ICommand WybranoZbior => (ICommand) new RelayCommand(() => this.WybranoZbiorExecute(), () => this.CanWybranoZbiorExecute());
+    public ICommand WybranoZbior => new RelayCommand(() => this.WybranoZbiorExecute(), () => this.CanWybranoZbiorExecute());
 
     public bool CanWybranoZbiorExecute() => this.WybranyZbior != null;
 
     public void WybranoZbiorExecute() => this.PobierzPrzesylkiExecute();
 
-    public ICommand OtworzUstawieniaENadawcy => (ICommand) new RelayCommand(() => this.OtworzUstawieniaENadawcyExecute(), () => this.CanOtworzUstawieniaENadawcyExecute());
+    public ICommand OtworzUstawieniaENadawcy => new RelayCommand(() => this.OtworzUstawieniaENadawcyExecute(), () => this.CanOtworzUstawieniaENadawcyExecute());
 
     public bool CanOtworzUstawieniaENadawcyExecute() => true;
 
@@ -355,7 +355,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this._usluga = new ElektronicznyNadawcaEksportService(this.WybraneKonto, this._setWydruki, this._windowService, this._messageService, this._wyszukiwarkaKontrahentow, this._historia, this._zapisywarka);
     }
 
-    public ICommand OtworzUstawieniaWdyrukowPoczty => (ICommand) new RelayCommand(() => this.OtworzUstawieniaWdyrukowPocztyExecute(), () => true);
+    public ICommand OtworzUstawieniaWdyrukowPoczty => new RelayCommand(() => this.OtworzUstawieniaWdyrukowPocztyExecute(), () => true);
 
     public void OtworzUstawieniaWdyrukowPocztyExecute()
     {
@@ -367,7 +367,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this._usluga.AktualizujUstawieniaWydruku(this._setWydruki);
     }
 
-    public ICommand PobierzPrzesylki => (ICommand) new RelayCommand(() => this.PobierzPrzesylkiExecute(), () => this.CanPobierzPrzesylkiExecute());
+    public ICommand PobierzPrzesylki => new RelayCommand(() => this.PobierzPrzesylkiExecute(), () => this.CanPobierzPrzesylkiExecute());
 
     public bool CanPobierzPrzesylkiExecute() => this.WybranyZbior != null;
 
@@ -397,7 +397,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand UstawZbiorJakoAktywny => (ICommand) new RelayCommand(() => this.UstawZbiorJakoAktywnyExecute(), () => this.CanUstawZbiorJakoAktywnyExecute());
+    public ICommand UstawZbiorJakoAktywny => new RelayCommand(() => this.UstawZbiorJakoAktywnyExecute(), () => this.CanUstawZbiorJakoAktywnyExecute());
 
     public bool CanUstawZbiorJakoAktywnyExecute() => this.WybranyZbior != null;
 
@@ -422,7 +422,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         this.DaneAktywnegoZbioru = "Brak";
     }
 
-    public ICommand WyczyscWykorzystywanieBufora => (ICommand) new RelayCommand(() => this.WyczyscWykorzystywanieBuforaExecute(), () => this.CanWyczyscWykorzystywanieBuforaExecute());
+    public ICommand WyczyscWykorzystywanieBufora => new RelayCommand(() => this.WyczyscWykorzystywanieBuforaExecute(), () => this.CanWyczyscWykorzystywanieBuforaExecute());
 
     public bool CanWyczyscWykorzystywanieBuforaExecute() => this.WybraneKonto != null && this.WybraneKonto.AktywnyZbior != null;
 
@@ -437,7 +437,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswiezAktuwnyZbior();
     }
 
-    public ICommand AktualizujDaneZbioru => (ICommand) new RelayCommand(() => this.AktualizujDaneZbioruExecute(), () => this.CanAktualizujDaneZbioruExecute());
+    public ICommand AktualizujDaneZbioru => new RelayCommand(() => this.AktualizujDaneZbioruExecute(), () => this.CanAktualizujDaneZbioruExecute());
 
     public bool CanAktualizujDaneZbioruExecute() => this.WybranyZbior != null;
 
@@ -457,7 +457,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswierzListeZbiorowExecute();
     }
 
-    public ICommand DodajNowyZbior => (ICommand) new RelayCommand(() => this.DodajNowyZbiorExecute(), () => this.CanDodajNowyZbiorExecute());
+    public ICommand DodajNowyZbior => new RelayCommand(() => this.DodajNowyZbiorExecute(), () => this.CanDodajNowyZbiorExecute());
 
     public bool CanDodajNowyZbiorExecute() => true;
 
@@ -477,7 +477,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswierzListeZbiorowExecute();
     }
 
-    public ICommand UsunPrzesylkeZeZbioru => (ICommand) new RelayCommand(() => this.UsunPrzesylkeZeZbioruExecute(), () => this.CanUsunPrzesylkeZeZbioruExecute());
+    public ICommand UsunPrzesylkeZeZbioru => new RelayCommand(() => this.UsunPrzesylkeZeZbioruExecute(), () => this.CanUsunPrzesylkeZeZbioruExecute());
 
     public bool CanUsunPrzesylkeZeZbioruExecute() => this.WybranaPrzesylkaZeZbioru != null;
 
@@ -495,25 +495,25 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.PobierzPrzesylkiExecute();
     }
 
-    public ICommand DrkujListPrzewozowy => (ICommand) new RelayCommand(() => this.DrkujListPrzewozowyExecute(), () => this.CanDrkujListPrzewozowyExecute());
+    public ICommand DrkujListPrzewozowy => new RelayCommand(() => this.DrkujListPrzewozowyExecute(), () => this.CanDrkujListPrzewozowyExecute());
 
     public bool CanDrkujListPrzewozowyExecute() => this.WybranaPrzesylkaZeZbioru != null && this.WybranaPrzesylkaZeZbioru.ZHistorii != null;
 
     public void DrkujListPrzewozowyExecute() => this._usluga.DrukujListZBufora(this.WybranaPrzesylkaZeZbioru.ZHistorii, this.WybranyZbior.idBufor);
 
-    public ICommand DrukujBlankietPobrania => (ICommand) new RelayCommand(() => this.DrukujBlankietPobraniaExecute(), () => this.CanDrukujBlankietPobraniaExecute());
+    public ICommand DrukujBlankietPobrania => new RelayCommand(() => this.DrukujBlankietPobraniaExecute(), () => this.CanDrukujBlankietPobraniaExecute());
 
     public bool CanDrukujBlankietPobraniaExecute() => this.WybranaPrzesylkaZeZbioru != null && this.WybranaPrzesylkaZeZbioru.ZHistorii != null && this.WybranaPrzesylkaZeZbioru.ZHistorii.KwotaPobrania != 0;
 
     public void DrukujBlankietPobraniaExecute() => this._usluga.DrukujBlankietPobraniaZBufora(this.WybranaPrzesylkaZeZbioru.ZHistorii, this.WybranyZbior.idBufor);
 
-    public ICommand PobierzIOtworzEtykiete => (ICommand) new RelayCommand(() => this.PobierzIOtworzEtykieteExecute(), () => this.CanPobierzIOtworzEtykieteExecute());
+    public ICommand PobierzIOtworzEtykiete => new RelayCommand(() => this.PobierzIOtworzEtykieteExecute(), () => this.CanPobierzIOtworzEtykieteExecute());
 
     public bool CanPobierzIOtworzEtykieteExecute() => this.WybranaPrzesylkaZeZbioru != null;
 
     public void PobierzIOtworzEtykieteExecute() => this._usluga.PobierzIOtworzEtykiete(this.WybranaPrzesylkaZeZbioru.ZeZbioru.guid, this.WybranyZbior.idBufor);
 
-    public ICommand ZamknijZbior => (ICommand) new RelayCommand(() => this.ZamknijZbiorExecute(), () => this.CanZamknijZbiorExecute());
+    public ICommand ZamknijZbior => new RelayCommand(() => this.ZamknijZbiorExecute(), () => this.CanZamknijZbiorExecute());
 
     /// <summary>
     /// Closing needs a selected set with its parcels already loaded, because the statuses are set
@@ -564,7 +564,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswierzListeZbiorowExecute();
     }
 
-    public ICommand UsunZbior => (ICommand) new RelayCommand(() => this.UsunZbiorExecute(), () => this.CanUsunZbiorExecute());
+    public ICommand UsunZbior => new RelayCommand(() => this.UsunZbiorExecute(), () => this.CanUsunZbiorExecute());
 
     public bool CanUsunZbiorExecute() => this.WybranyZbior != null;
 
@@ -590,7 +590,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.OdswierzListeZbiorowExecute();
     }
 
-    public ICommand WydrukujEtykietyZBufora => (ICommand) new RelayCommand(() => this.WydrukujEtykietyZBuforaExecute(), () => this.CanWydrukujEtykietyZBuforaExecute());
+    public ICommand WydrukujEtykietyZBufora => new RelayCommand(() => this.WydrukujEtykietyZBuforaExecute(), () => this.CanWydrukujEtykietyZBuforaExecute());
 
     public bool CanWydrukujEtykietyZBuforaExecute() => this.WybranyZbior != null;
 
@@ -605,7 +605,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         DXMessageBox.Show("Zaznacz przynajmniej jedną etykietę", "Wydruk etykiet", MessageBoxButton.OK, MessageBoxImage.Hand);
     }
 
-    public ICommand WydrukujZbiorczoEtykietyZBufora => (ICommand) new RelayCommand(() => this.WydrukujZbiorczoEtykietyZBuforaExecute(), () => this.CanWydrukujZbiorczoEtykietyZBuforaExecute());
+    public ICommand WydrukujZbiorczoEtykietyZBufora => new RelayCommand(() => this.WydrukujZbiorczoEtykietyZBuforaExecute(), () => this.CanWydrukujZbiorczoEtykietyZBuforaExecute());
 
     public bool CanWydrukujZbiorczoEtykietyZBuforaExecute() => this.WybranyZbior != null;
 
@@ -644,7 +644,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this._usluga.DrukujZbiorczoEtykietyListuZwyklego(listyZwykle, this.WybranyZbior.dataNadania, this._setWydruki.DaneNadawcyNaEtykietyWlasne, this._setWydruki.DaneUmowyNaEtykietyWlasne);
     }
 
-    public ICommand UsunPozycjeZBufora => (ICommand) new RelayCommand(() => this.UsunPozycjeZBuforaExecute(), () => this.CanUsunPozycjeZBuforaExecute());
+    public ICommand UsunPozycjeZBufora => new RelayCommand(() => this.UsunPozycjeZBuforaExecute(), () => this.CanUsunPozycjeZBuforaExecute());
 
     public bool CanUsunPozycjeZBuforaExecute() => this.WybranyZbior != null;
 
@@ -669,7 +669,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand PobierzPlacowkiOdbioru => (ICommand) new RelayCommand(() => this.PobierzPlacowkiOdbioruExecute(), () => this.CanPobierzPlacowkiOdbioruExecute());
+    public ICommand PobierzPlacowkiOdbioru => new RelayCommand(() => this.PobierzPlacowkiOdbioruExecute(), () => this.CanPobierzPlacowkiOdbioruExecute());
 
     public bool CanPobierzPlacowkiOdbioruExecute() => true;
 
@@ -696,7 +696,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this._messageService.Show(string.Format("Pobrano placówek: {0}", odbioruPrzesylek.Placowki.Count), "Pobieranie placówek odbioru", MessageBoxButton.OK, MessageBoxImage.Asterisk);
     }
 
-    public ICommand OdswiezPrzekazaneZbiory => (ICommand) new RelayCommand(() => this.OdswiezPrzekazaneZbioryExecute(), () => this.CanOdswiezPrzekazaneZbioryExecute());
+    public ICommand OdswiezPrzekazaneZbiory => new RelayCommand(() => this.OdswiezPrzekazaneZbioryExecute(), () => this.CanOdswiezPrzekazaneZbioryExecute());
 
     public bool CanOdswiezPrzekazaneZbioryExecute() => this.WybraneKonto != null;
 
@@ -709,19 +709,19 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.WybranyPrzekazanyZbior = this.DostepnePrzekazaneZbiory.FirstOrDefault<EnvelopeInfoType>();
     }
 
-    public ICommand UruchomPodgladPrzekazanegoZbioru => (ICommand) new RelayCommand(() => this.UruchomPodgladPrzekazanegoZbioruExecute(), () => this.CanUruchomPodgladPrzekazanegoZbioruExecute());
+    public ICommand UruchomPodgladPrzekazanegoZbioru => new RelayCommand(() => this.UruchomPodgladPrzekazanegoZbioruExecute(), () => this.CanUruchomPodgladPrzekazanegoZbioruExecute());
 
     public bool CanUruchomPodgladPrzekazanegoZbioruExecute() => this.WybranyPrzekazanyZbior != null;
 
     public void UruchomPodgladPrzekazanegoZbioruExecute() => new POCZTAPOLSKA.VIEW.PrzesylkiZeZbioruView(new PrzesylkiZeZbioruViewModel(this.WybranyPrzekazanyZbior.idEnvelope, this._usluga, this._historia)).ShowDialog();
 
-    public ICommand ZmienionoTrybPracy => (ICommand) new RelayCommand(() => this.ZmienionoTrybPracyExecute(), () => this.CanZmienionoTrybPracyExecute());
+    public ICommand ZmienionoTrybPracy => new RelayCommand(() => this.ZmienionoTrybPracyExecute(), () => this.CanZmienionoTrybPracyExecute());
 
     public bool CanZmienionoTrybPracyExecute() => true;
 
     public void ZmienionoTrybPracyExecute() => this.Filtry.PocztaCzyTrybIwdWlaczony = this.CzyTrybIwd;
 
-    public ICommand FiltrujUrzedyNadania => (ICommand) new RelayCommand(() => this.FiltrujUrzedyNadaniaExecute(), () => this.CanFiltrujUrzedyNadaniaExecute());
+    public ICommand FiltrujUrzedyNadania => new RelayCommand(() => this.FiltrujUrzedyNadaniaExecute(), () => this.CanFiltrujUrzedyNadaniaExecute());
 
     public bool CanFiltrujUrzedyNadaniaExecute() => true;
 
@@ -744,7 +744,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand WybranoUrzadNadaniaIwd => (ICommand) new RelayCommand(() => this.WybranoUrzadNadaniaIwdExecute(), () => this.CanWybranoUrzadNadaniaIwdExecute());
+    public ICommand WybranoUrzadNadaniaIwd => new RelayCommand(() => this.WybranoUrzadNadaniaIwdExecute(), () => this.CanWybranoUrzadNadaniaIwdExecute());
 
     public bool CanWybranoUrzadNadaniaIwdExecute() => this.WybranyUrzadNadaniaIwd != null;
 
@@ -754,7 +754,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     /// </summary>
     public void WybranoUrzadNadaniaIwdExecute() => this.Filtry.PocztaIwdUrzadNadania = this.WybranyUrzadNadaniaIwd.Id;
 
-    public ICommand WyswietlPrzesylkiIwd => (ICommand) new RelayCommand(() => this.WyswietlPrzesylkiIwdExecute(), () => this.CanWyswietlPrzesylkiIwdExecute());
+    public ICommand WyswietlPrzesylkiIwd => new RelayCommand(() => this.WyswietlPrzesylkiIwdExecute(), () => this.CanWyswietlPrzesylkiIwdExecute());
 
     public bool CanWyswietlPrzesylkiIwdExecute() => true;
 
@@ -766,7 +766,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.WyswietloneRekordyIwd = new ObservableCollection<RekordListuPoczty>((IEnumerable<RekordListuPoczty>) pocztyPrzesylkiIwd);
     }
 
-    public ICommand UsunPrzesylkeIwd => (ICommand) new RelayCommand(() => this.UsunPrzesylkeIwdExecute(), () => this.CanUsunPrzesylkeIwdExecute());
+    public ICommand UsunPrzesylkeIwd => new RelayCommand(() => this.UsunPrzesylkeIwdExecute(), () => this.CanUsunPrzesylkeIwdExecute());
 
     public bool CanUsunPrzesylkeIwdExecute() => this.WybranyRekordIwd != null;
 
@@ -778,7 +778,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       this.WyswietloneRekordyIwd.Remove(this.WybranyRekordIwd);
     }
 
-    public ICommand DrkujListPrzewozowyIwd => (ICommand) new RelayCommand(() => this.DrkujListPrzewozowyIwdExecute(), () => this.CanDrkujListPrzewozowyIwdExecute());
+    public ICommand DrkujListPrzewozowyIwd => new RelayCommand(() => this.DrkujListPrzewozowyIwdExecute(), () => this.CanDrkujListPrzewozowyIwdExecute());
 
     public bool CanDrkujListPrzewozowyIwdExecute() => this.WybranyRekordIwd != null && !string.IsNullOrWhiteSpace(this.WybranyRekordIwd.NumerZamkniecia);
 
@@ -786,7 +786,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
     {
     }
 
-    public ICommand PrzeslijZbiorIwd => (ICommand) new RelayCommand(() => this.PrzeslijZbiorIwdExecute(), () => this.CanPrzeslijZbiorIwdExecute());
+    public ICommand PrzeslijZbiorIwd => new RelayCommand(() => this.PrzeslijZbiorIwdExecute(), () => this.CanPrzeslijZbiorIwdExecute());
 
     public bool CanPrzeslijZbiorIwdExecute() => true;
 
@@ -812,7 +812,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand ZapiszZbiorJakoXml => (ICommand) new RelayCommand(() => this.ZapiszZbiorJakoXmlExecute(), () => this.CanZapiszZbiorJakoXmlExecuteExecute());
+    public ICommand ZapiszZbiorJakoXml => new RelayCommand(() => this.ZapiszZbiorJakoXmlExecute(), () => this.CanZapiszZbiorJakoXmlExecuteExecute());
 
     public bool CanZapiszZbiorJakoXmlExecuteExecute() => true;
 
@@ -840,7 +840,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand OtworzPodlgadZbioru => (ICommand) new RelayCommand(() => this.OtworzPodlgadZbioruExecute(), () => this.CanOtworzPodlgadZbioruExecute());
+    public ICommand OtworzPodlgadZbioru => new RelayCommand(() => this.OtworzPodlgadZbioruExecute(), () => this.CanOtworzPodlgadZbioruExecute());
 
     public bool CanOtworzPodlgadZbioruExecute() => this.WybranyRekordIwd != null && !string.IsNullOrWhiteSpace(this.WybranyRekordIwd.NumerZamkniecia);
 
@@ -859,7 +859,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
       }
     }
 
-    public ICommand DodajListReczny => (ICommand) new RelayCommand(() => this.DodajListRecznyExecute(), () => this.CanDodajListRecznyExecute());
+    public ICommand DodajListReczny => new RelayCommand(() => this.DodajListRecznyExecute(), () => this.CanDodajListRecznyExecute());
 
     public bool CanDodajListRecznyExecute() => this.WybranyZbior != null;
 
