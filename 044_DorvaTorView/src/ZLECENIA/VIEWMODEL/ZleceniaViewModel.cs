@@ -712,8 +712,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
 			// The report subtitle is the executing assembly name, then " v" and its four-part
 			// version.
-			ReportPrintTool val = new ReportPrintTool((IReport)new ZlecenieRaport(zlecenie, executingAssembly.GetName().Name + " v" + executingAssembly.GetName().Version), false);
-			((PrintTool)val).PrintDialog();
+			ReportPrintTool wydruk = new ReportPrintTool((IReport)new ZlecenieRaport(zlecenie, executingAssembly.GetName().Name + " v" + executingAssembly.GetName().Version), false);
+			((PrintTool)wydruk).PrintDialog();
 		}
 
 		public ICommand DrukujZbiorczoZlecenia => new RelayCommand(DrukujZbiorczoZleceniaExecute, CanDrukujZbiorczoZleceniaExecute);
@@ -742,15 +742,15 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				// that dialog returns true, so cancelling prints none of them.
 				ZlecenieRaport report = Enumerable.FirstOrDefault(raporty);
 				raporty.Remove(report);
-				ReportPrintTool val = new ReportPrintTool((IReport)report, false);
-				val.PrintingSystem.StartPrint += new PrintDocumentEventHandler(PrintingSystem_StartPrint);
+				ReportPrintTool pierwszyWydruk = new ReportPrintTool((IReport)report, false);
+				pierwszyWydruk.PrintingSystem.StartPrint += new PrintDocumentEventHandler(PrintingSystem_StartPrint);
 				foreach (ZlecenieRaport raport in raporty)
 				{
 					new ReportPrintTool((IReport)raport, false).PrintingSystem.StartPrint += new PrintDocumentEventHandler(reportsStartPrintEventHandler);
 				}
-				bool? nullable = ((PrintTool)val).PrintDialog();
-				bool? flag = nullable;
-				if (flag.GetValueOrDefault() == true && flag.HasValue)
+				bool? wynikDialogu = ((PrintTool)pierwszyWydruk).PrintDialog();
+				bool? potwierdzono = wynikDialogu;
+				if (potwierdzono.GetValueOrDefault() == true && potwierdzono.HasValue)
 				{
 					foreach (ZlecenieRaport raport in raporty)
 					{

@@ -830,11 +830,11 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
         saveFileDialog.FileName = this.NazwaZbioruIwd;
         saveFileDialog.DefaultExt = ".xml";
         saveFileDialog.Filter = "Dokumenty XML (.xml)|*.xml";
-        bool? nullable = saveFileDialog.ShowDialog();
-        bool flag = true;
+        bool? wynikDialogu = saveFileDialog.ShowDialog();
+        bool oczekiwanyWynik = true;
         // The file is written only when the dialog returns true. Cancel, or closing the dialog,
         // returns false or null.
-        if (!(nullable.GetValueOrDefault() == flag & nullable.HasValue))
+        if (!(wynikDialogu.GetValueOrDefault() == oczekiwanyWynik & wynikDialogu.HasValue))
           return;
         File.WriteAllText(saveFileDialog.FileName, content);
       }
