@@ -720,10 +720,10 @@ namespace DorvaTor.View.POWIADOMIENIA.VIEWMODEL
         {
             // The handler is copied to a local variable, so an unsubscription between the null
             // check and the call cannot cause a null invocation.
-            PropertyChangedEventHandler local = this.PropertyChanged;
-            if (local != null)
+            PropertyChangedEventHandler handler = this.PropertyChanged;
+            if (handler != null)
             {
-                local(this, eventArgs);
+                handler(this, eventArgs);
             }
         }
 

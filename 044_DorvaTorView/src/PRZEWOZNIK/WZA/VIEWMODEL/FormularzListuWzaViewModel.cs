@@ -288,10 +288,10 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
 
 		private void WyszukajOdbiorceExecute()
 		{
-			object obj = WyszukajKontrahenta(((DaneNadania)WyswietlonyList).MetodaEksportu);
-			if (obj != null)
+			object znaleziony = WyszukajKontrahenta(((DaneNadania)WyswietlonyList).MetodaEksportu);
+			if (znaleziony != null)
 			{
-				KontrahentWza kontrahentWza = (KontrahentWza)obj;
+				KontrahentWza kontrahentWza = (KontrahentWza)znaleziony;
 				WyswietlonyList.Odbiorca = (kontrahentWza);
 			}
 		}
