@@ -24,7 +24,7 @@ namespace DorvaTor.View.ALLEGRO.VIEW
             _redirectUrl = redirectUrl;
             _messageService = messageService;
             webBrowser.Navigating += this.ZmianaAdresu;
-            webBrowser.LoadCompleted += this.ZmianaAdresu2;
+            webBrowser.LoadCompleted += this.ZaladowanoStrone;
             txtUrl.Text=url;
             webBrowser.Navigate(url);
         }
@@ -33,7 +33,7 @@ namespace DorvaTor.View.ALLEGRO.VIEW
         /// Reaching the logged-out landing page is the last step of the flow, so the window hosting
         /// this control is closed here.
         /// </summary>
-        private void ZmianaAdresu2(object sender, System.Windows.Navigation.NavigationEventArgs e)
+        private void ZaladowanoStrone(object sender, System.Windows.Navigation.NavigationEventArgs e)
         {
             var url = e.Uri.OriginalString;
             txtUrl.Text = url;
