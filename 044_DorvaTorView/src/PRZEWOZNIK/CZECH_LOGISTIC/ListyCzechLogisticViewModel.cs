@@ -416,7 +416,7 @@ namespace DorvaTor.View.PRZEWOZNIK.CZECH_LOGISTIC
             var okno = new WybierzMetodeEksportu(WindowService);
             var metoda = okno.Wybierz(metody, "List ręczny");
             // A null choice or a method value of 0 means the dialog was cancelled.
-            if (metoda == null || metoda.Metoda == 0)
+            if (metoda == null || metoda.Metoda == ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.Brak)
                 return;
             ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.ListCzechLogistic listReczny = new ModelSTD.PRZEWOZNIK.CZECH_LOGISTIC.ListCzechLogistic();
             listReczny.ZapiszDaneRecznego(WybraneKonto);
