@@ -18,8 +18,8 @@ namespace DorvaTor.View.COMMON.KONWERTERY
 
             if (value!=null)
             {
-                List<string> konta = (List<string>)value;
-                foreach (var item in konta)
+                List<string> teksty = (List<string>)value;
+                foreach (var item in teksty)
                 {
                     res.Add(item);
                 }
@@ -34,12 +34,12 @@ namespace DorvaTor.View.COMMON.KONWERTERY
         /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            List<object> konta = (List<object>)value;
+            List<object> elementy = (List<object>)value;
             List<string> teksty = new List<string>();
 
-            if (konta != null && konta.Any())
+            if (elementy != null && elementy.Any())
             {
-                foreach (var item in konta)
+                foreach (var item in elementy)
                 {
                     teksty.Add((string)item);
                 }
