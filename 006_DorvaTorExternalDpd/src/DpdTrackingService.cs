@@ -4,7 +4,6 @@ using DorvaTor.Model.INTERFEJSY;
 using DorvaTor.Model.PRZEWOZNIK.DPD;
 using DorvaTor.ModelSTD.COMMON;
 using DorvaTor.ModelSTD.COMON;
-using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.LOGER;
 using DorvaTor.ModelSTD.USTAWIENIA;
 using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
@@ -69,10 +68,10 @@ namespace DorvaTor.External.Dpd
             }
             // Both Ids are parsed as Guids, so the match ignores letter case and braces, and a
             // value that is not a valid Guid throws FormatException here, outside the try block.
-            KontoDPD ustawieniaKont = _kontaDpd.FirstOrDefault(x => new Guid(x.Id).Equals(new Guid(((DaneNadania)list).GuidKonta)));
+            KontoDPD ustawieniaKont = _kontaDpd.FirstOrDefault(x => new Guid(x.Id).Equals(new Guid(list.GuidKonta)));
             if (ustawieniaKont == null)
             {
-                Loger.Instance.ZalogujWaznaInformacje(string.Format("List {0} - {1} - nie znaleziono ustawień o guid: {2}", ((DaneNadania)list).ID, ((DaneNadania)list).NumerListu, ((DaneNadania)list).GuidKonta));
+                Loger.Instance.ZalogujWaznaInformacje(string.Format("List {0} - {1} - nie znaleziono ustawień o guid: {2}", list.ID, list.NumerListu, list.GuidKonta));
                 return null;
             }
             authDataV1 autorization = new authDataV1
@@ -82,7 +81,7 @@ namespace DorvaTor.External.Dpd
             };
             try
             {
-                customerEventsResponseV3 odpowiedz = _dpd.getEventsForWaybillV1(((DaneNadania)list).NumerListu, eventsSelectTypeEnum.ONLY_LAST, "PL", autorization);
+                customerEventsResponseV3 odpowiedz = _dpd.getEventsForWaybillV1(list.NumerListu, eventsSelectTypeEnum.ONLY_LAST, "PL", autorization);
                 if (odpowiedz != null && odpowiedz.eventsList != null && odpowiedz.eventsList.Length != 0)
                 {
                     // With ONLY_LAST the service is asked for just the latest event, so only the
@@ -103,7 +102,7 @@ namespace DorvaTor.External.Dpd
             }
             catch (FaultException faultException)
             {
-                Loger.Instance.ZalogujBlad(string.Format("List {0}-{1}: {2}", ((DaneNadania)list).ID, ((DaneNadania)list).NumerListu, faultException.Message));
+                Loger.Instance.ZalogujBlad(string.Format("List {0}-{1}: {2}", list.ID, list.NumerListu, faultException.Message));
             }
             // A response with no events gives null here, the same result as a fault.
             return null;
@@ -120,10 +119,10 @@ namespace DorvaTor.External.Dpd
             // This lookup compares the Id strings exactly, so an account that the Guid comparison
             // in SprawdzOstatni would find can be missed here when the text differs only in case
             // or format.
-            KontoDPD ustawieniaKont = _kontaDpd.FirstOrDefault((KontoDPD x) => x.Id == ((DaneNadania)list).GuidKonta);
+            KontoDPD ustawieniaKont = _kontaDpd.FirstOrDefault((KontoDPD x) => x.Id == list.GuidKonta);
             if (ustawieniaKont == null)
             {
-                Loger.Instance.ZalogujWaznaInformacje(string.Format("List {0} - {1} - nie znaleziono ustawień o guid: {2}", ((DaneNadania)list).ID, ((DaneNadania)list).NumerListu, ((DaneNadania)list).GuidKonta));
+                Loger.Instance.ZalogujWaznaInformacje(string.Format("List {0} - {1} - nie znaleziono ustawień o guid: {2}", list.ID, list.NumerListu, list.GuidKonta));
                 return null;
             }
             authDataV1 autorization = new authDataV1
@@ -133,7 +132,7 @@ namespace DorvaTor.External.Dpd
             };
             // This call has no try block, so a FaultException from the service reaches the caller,
             // whereas SprawdzOstatni logs it and returns null.
-            customerEventsResponseV3 odpowiedz = _dpd.getEventsForWaybillV1(((DaneNadania)list).NumerListu, eventsSelectTypeEnum.ALL, "PL", autorization);
+            customerEventsResponseV3 odpowiedz = _dpd.getEventsForWaybillV1(list.NumerListu, eventsSelectTypeEnum.ALL, "PL", autorization);
             List<RekordStatusu> statusy = new List<RekordStatusu>();
             if (odpowiedz != null && odpowiedz.eventsList != null && odpowiedz.eventsList.Length != 0)
             {
