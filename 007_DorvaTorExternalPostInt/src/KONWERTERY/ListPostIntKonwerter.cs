@@ -3,7 +3,6 @@ using DorvaTor.External.PostInt.MODEL.ENUMS;
 using DorvaTor.Model.PRZEWOZNIK.POST_INT;
 using DorvaTor.Model.PRZEWOZNIK.POST_INT.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 using DorvaTor.ModelSTD.ROZSZEZENIA;
 using DorvaTor.ModelSTD.UTILS;
 using System;
@@ -49,7 +48,7 @@ namespace DorvaTor.External.PostInt.KONWERTERY
                 SenderBranch = list.Nadawca.Adres.Oddzial,
                 SenderBranchNumber = list.Nadawca.Adres.OddzialNumer,
                 SenderAddressNameFull = GetPelnyAdres(list.Nadawca.Adres),
-                CourierServiceId = GetPrzewoznik(((DaneNadania)list).MetodaEksportu),
+                CourierServiceId = GetPrzewoznik(list.MetodaEksportu),
                 SendType = KonwertujTypDostawy(list.TypDostawy),
                 Receiver = list.Odbiorca.Nazwa,
                 ReceiverBranchId = list.Odbiorca.Adres.OoddzialId,
