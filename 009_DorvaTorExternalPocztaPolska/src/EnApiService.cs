@@ -124,7 +124,7 @@ namespace DorvaTor.External.PocztaPolska
             // the service to choose the target buffer.
             if (idBufora > 0)
             {
-                identyfikatorBufora = (int)idBufora;
+                identyfikatorBufora = idBufora;
                 czyBuforPodany = true;
             }
 

@@ -45,76 +45,76 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
 
             if (t == typeof(Externals.ListZwyklyType))
             {
-                return ListZwyklyTypeKonwerter.Konwertuj((Externals.ListZwyklyType)(object)przesylka);
+                return ListZwyklyTypeKonwerter.Konwertuj((Externals.ListZwyklyType)przesylka);
             }
 
             if (t == typeof(Externals.PrzesylkaNierejestrowanaKrajowaType))
             {
-                return PrzesylkaNierejestrowanaKrajowaTypeKonwerter.Konwertuj((Externals.PrzesylkaNierejestrowanaKrajowaType)(object)przesylka);
+                return PrzesylkaNierejestrowanaKrajowaTypeKonwerter.Konwertuj((Externals.PrzesylkaNierejestrowanaKrajowaType)przesylka);
             }
 
             if (t == typeof(Externals.PrzesylkaPoleconaKrajowaType))
             {
-                return PrzesylkaPoleconaKrajowaTypeKonwerter.Konwertuj((Externals.PrzesylkaPoleconaKrajowaType)(object)przesylka);
+                return PrzesylkaPoleconaKrajowaTypeKonwerter.Konwertuj((Externals.PrzesylkaPoleconaKrajowaType)przesylka);
             }
 
             if (t == typeof(Externals.PrzesylkaPoleconaZagranicznaType))
             {
-                return PrzesylkaPoleconaZagranicznaTypeKonwerter.Konwerteruj((Externals.PrzesylkaPoleconaZagranicznaType)(object)przesylka);
+                return PrzesylkaPoleconaZagranicznaTypeKonwerter.Konwerteruj((Externals.PrzesylkaPoleconaZagranicznaType)przesylka);
             }
 
             if (t == typeof(Externals.ListZwyklyFirmowyType))
             {
-                return ListZwyklyFirmowyTypeKonwerter.Konwertuj((Externals.ListZwyklyFirmowyType)(object)przesylka);
+                return ListZwyklyFirmowyTypeKonwerter.Konwertuj((Externals.ListZwyklyFirmowyType)przesylka);
             }
 
             if (t == typeof(Externals.PrzesylkaFirmowaPoleconaType))
             {
-                return PrzesylkaFirmowaPoleconaTypeKonwerter.Konwertuj((Externals.PrzesylkaFirmowaPoleconaType)(object)przesylka);
+                return PrzesylkaFirmowaPoleconaTypeKonwerter.Konwertuj((Externals.PrzesylkaFirmowaPoleconaType)przesylka);
             }
 
             if (t == typeof(Externals.UslugaPaczkowaType))
             {
-                return UslugaPaczkowaTypeKonwerter.Konwertuj((Externals.UslugaPaczkowaType)(object)przesylka);
+                return UslugaPaczkowaTypeKonwerter.Konwertuj((Externals.UslugaPaczkowaType)przesylka);
             }
 
             if (t == typeof(Externals.PaczkaPocztowaType))
             {
-                return PaczkaPocztowaTypeKonwerter.Konwertuj((Externals.PaczkaPocztowaType)(object)przesylka);
+                return PaczkaPocztowaTypeKonwerter.Konwertuj((Externals.PaczkaPocztowaType)przesylka);
             }
 
             if (t == typeof(Externals.PrzesylkaBiznesowaType))
             {
-                return PrzesylkaBiznesowaTypeKonwerter.Konwertuj((Externals.PrzesylkaBiznesowaType)(object)przesylka);
+                return PrzesylkaBiznesowaTypeKonwerter.Konwertuj((Externals.PrzesylkaBiznesowaType)przesylka);
             }
 
             if (t == typeof(Externals.UslugaKurierskaType))
             {
-                return UslugaKurierskaTypeKonwerter.Konwertuj((Externals.UslugaKurierskaType)(object)przesylka);
+                return UslugaKurierskaTypeKonwerter.Konwertuj((Externals.UslugaKurierskaType)przesylka);
             }
 
             if (t == typeof(Externals.PrzesylkaPaletowaType))
             {
-                return PrzesylkaPaletowaTypeKonwerter.Konwertuj((Externals.PrzesylkaPaletowaType)(object)przesylka);
+                return PrzesylkaPaletowaTypeKonwerter.Konwertuj((Externals.PrzesylkaPaletowaType)przesylka);
             }
             if (t == typeof(Externals.GlobalExpresType))
             {
-                return GlobalExpresTypeKonwerter.Konwertuj((Externals.GlobalExpresType)(object)przesylka);
+                return GlobalExpresTypeKonwerter.Konwertuj((Externals.GlobalExpresType)przesylka);
             }
 
             if (t == typeof(Externals.PaczkaZagranicznaType))
             {
-                return PaczkaZagranicznaTypeKonwerter.Konwertuj((Externals.PaczkaZagranicznaType)(object)przesylka);
+                return PaczkaZagranicznaTypeKonwerter.Konwertuj((Externals.PaczkaZagranicznaType)przesylka);
             }
             if (t == typeof(Externals.Valrovia2021KurierType))
             {
                 // Both Valrovia 2021 kinds go through one converter class, but through different
                 // methods.
-                return Valrovia2021TypeKonwerter.NaKuriera((Externals.Valrovia2021KurierType)(object)przesylka);
+                return Valrovia2021TypeKonwerter.NaKuriera((Externals.Valrovia2021KurierType)przesylka);
             }
             if (t == typeof(Externals.Valrovia2021NaDzisType))
             {
-                return Valrovia2021TypeKonwerter.NaDzis((Externals.Valrovia2021NaDzisType)(object)przesylka);
+                return Valrovia2021TypeKonwerter.NaDzis((Externals.Valrovia2021NaDzisType)przesylka);
             }
             #endregion
 

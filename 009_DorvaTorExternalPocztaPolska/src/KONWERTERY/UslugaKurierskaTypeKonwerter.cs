@@ -27,21 +27,21 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
                 nadawca = AdresTypeKonwerter.Konwetuj(przesylka.nadawca),
                 wartosc = przesylka.wartosc,
                 wartoscSpecified = przesylka.wartosc > 0,
-                opis = ((PrzesylkaType)przesylka).opis,
+                opis = przesylka.opis,
                 epo = EpoTypeKonwerter.Konwertuj(przesylka.epo),
                 masa = przesylka.masa,
                 masaSpecified = przesylka.masaSpecified,
-                rodzaj = ((PrzesylkaRejestrowanaType)przesylka).rodzaj,
+                rodzaj = przesylka.rodzaj,
                 pobranie = PobranieTypeKonwerter.Konwertuj(przesylka.pobranie),
                 opakowanie = OpakowanieKurierskaTypeKonwerter.Konwertuj(przesylka.opakowanie),
                 opakowanieSpecified = przesylka.opakowanie != default,
-                opakowanieGuid = ((PrzesylkaType)przesylka).opakowanieGuid,
+                opakowanieGuid = przesylka.opakowanieGuid,
                 zasadySpecjalne = zasadySpecjalneEnum.ADMINISTRACYJNA,
                 zasadySpecjalneSpecified = false,
-                guid = ((PrzesylkaType)przesylka).guid,
-                pakietGuid = ((PrzesylkaType)przesylka).pakietGuid,
-                numerNadania = ((PrzesylkaRejestrowanaType)przesylka).numerNadania,
-                sygnatura = ((PrzesylkaRejestrowanaType)przesylka).sygnatura,
+                guid = przesylka.guid,
+                pakietGuid = przesylka.pakietGuid,
+                numerNadania = przesylka.numerNadania,
+                sygnatura = przesylka.sygnatura,
                 terminSprawy = string.Empty,
                 doreczenie = DoreczenieUslugaKurierskaTypeKonwerter.Konwertuj(przesylka.doreczenie),
                 numerPrzesylkiKlienta = przesylka.numerPrzesylkiKlienta,
@@ -90,8 +90,8 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
 
             // The marketplace block is converted only when the source has one, so shipments
             // without it leave relatedToAllegro null.
-            if (((PrzesylkaRejestrowanaType)przesylka).relatedToAllegro != null) {
-                czescWsplona.relatedToAllegro = RelatedToAllegroKonwerter.Konwertuj(((PrzesylkaRejestrowanaType)przesylka).relatedToAllegro);
+            if (przesylka.relatedToAllegro != null) {
+                czescWsplona.relatedToAllegro = RelatedToAllegroKonwerter.Konwertuj(przesylka.relatedToAllegro);
             }
 
             // A delivery method already set in the converted block is kept. It is derived from the
@@ -99,7 +99,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
             if (czescWsplona.relatedToAllegro!=null) {
                 if (string.IsNullOrWhiteSpace(czescWsplona.relatedToAllegro?.deliveryMethod)) {
                     // The derived code can itself be empty when the shipping method has no match.
-                    czescWsplona.relatedToAllegro.deliveryMethod = ZgadywaczDeliveryMethos.Zgadnij(((PrzesylkaType)przesylka).Metoda, przesylka.pobranie, ((PrzesylkaRejestrowanaType)przesylka).relatedToAllegro.channel);
+                    czescWsplona.relatedToAllegro.deliveryMethod = ZgadywaczDeliveryMethos.Zgadnij(przesylka.Metoda, przesylka.pobranie, przesylka.relatedToAllegro.channel);
                 }
             }
             return czescWsplona;
