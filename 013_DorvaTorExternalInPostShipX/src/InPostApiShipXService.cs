@@ -104,7 +104,7 @@ namespace DorvaTor.External.InPost.ShipX
                 for (int i = 0; i < _liczbaProb; i++)
                 {
                     System.Threading.Thread.Sleep(_czasMiedzyProbami);
-                    SprawdzStatusPrzygotowaniaListu((long)response.UtworzonyList.id, ref stan, list.service);
+                    SprawdzStatusPrzygotowaniaListu(response.UtworzonyList.id, ref stan, list.service);
                     if (stan.Status == ModelSTD.PRZEWOZNIK.COMMON.ENUMS.StatusPrzygotowaniaListu.PrzygotowanoList)
                     {
                         return stan;
