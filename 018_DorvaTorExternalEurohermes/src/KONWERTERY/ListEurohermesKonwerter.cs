@@ -1,6 +1,5 @@
 using DorvaTor.External.Eurohermes.MODEL;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
-using DorvaTor.ModelSTD.COMON.ABSTRAKTY;
 
 namespace DorvaTor.External.Eurohermes.KONWERTERY
 {
@@ -16,9 +15,7 @@ namespace DorvaTor.External.Eurohermes.KONWERTERY
 
             // Only the sender's Id is sent, not the whole sender record.
             request.shipperId = list.Nadawca.Id;
-            // The cast reads MetodaEksportu from DaneNadania. It throws InvalidCastException if
-            // the list is not a DaneNadania.
-            request.provider = ProviderKonwerter.Konwertuj(((DaneNadania)list).MetodaEksportu);
+            request.provider = ProviderKonwerter.Konwertuj(list.MetodaEksportu);
             request.receiver = OdbiorcaEurohermesKonwerter.Konwertuj(list.Odbiorca);
             request.item = PaczkaEurohermesKonwerter.Konwertuj(list.Paczka);
 
