@@ -466,7 +466,7 @@ namespace DorvaTor.External.Jas
                 {
                     stan.Status = StanPobraniaStatusuEnum.Blad;
                     var status = ZwrocStanZBledem(stan, idSesji, "Przy logowaniu użytkownika wystąpił błąd");
-                    throw new KomunikatZOpisemException(string.Empty, (StanOdpowiedziBase)status);
+                    throw new KomunikatZOpisemException(string.Empty, status);
                 }
 
                 _inspector.WyczyscKomunikaty();
@@ -481,7 +481,7 @@ namespace DorvaTor.External.Jas
                 {
                     stan.Status = StanPobraniaStatusuEnum.Blad;
                     var status = ZwrocStanZBledem(stan, pobranyStatus.Status_Kod, "Przy pobieraniu statuus wystąpił błąd");
-                    throw new KomunikatZOpisemException(string.Empty, (StanOdpowiedziBase)status);
+                    throw new KomunikatZOpisemException(string.Empty, status);
                 }
 
                 return pobranyStatus;
