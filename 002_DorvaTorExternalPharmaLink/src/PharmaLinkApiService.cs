@@ -303,9 +303,7 @@ namespace DorvaTor.External.PharmaLink
 
                 // If the response holds no recognized elements, the array can be null.
                 // FirstOrDefault then throws, and that error ends up in the general catch.
-                p_status status = statusy.system_sledzenia.FirstOrDefault();
-
-                return status;
+                return statusy.system_sledzenia.FirstOrDefault();
             }
             catch (KomunikatZOpisemException exo)
             {
