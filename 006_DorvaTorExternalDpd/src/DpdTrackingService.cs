@@ -87,7 +87,7 @@ namespace DorvaTor.External.Dpd
                     // With ONLY_LAST the service is asked for just the latest event, so only the
                     // first entry is read and any further entries are ignored.
                     customerEventV3 ev = odpowiedz.eventsList[0];
-                    RekordStatusu status = new RekordStatusu
+                    return new RekordStatusu
                     {
                         DataStatusu = DateTime.Parse(ev.eventTime),
                         OpisStatusu = ev.description,
@@ -97,7 +97,6 @@ namespace DorvaTor.External.Dpd
                         NumerPaczki = ev.parcelReference,
                         CzyKonczacy = SprawdzCzyKonczacy(ev.businessCode)
                     };
-                    return status;
                 }
             }
             catch (FaultException faultException)
