@@ -30,8 +30,7 @@ namespace DorvaTor.External.PostInt
                 using (Stream webStream = request.GetResponse().GetResponseStream())
                 using (StreamReader responseReader = new StreamReader(webStream, Encoding.UTF8))
                 {
-                    string response = responseReader.ReadToEnd();
-                    return response;
+                    return responseReader.ReadToEnd();
                 }
             }
             catch (WebException wex)
@@ -144,8 +143,7 @@ namespace DorvaTor.External.PostInt
                 using (Stream responseStream = response.GetResponseStream())
                 using (StreamReader responseReader = new StreamReader(responseStream, Encoding.UTF8))
                 {
-                    string responseString = responseReader.ReadToEnd();
-                    return responseString;
+                    return responseReader.ReadToEnd();
                 }
             }
             catch (WebException wex)
@@ -256,8 +254,7 @@ namespace DorvaTor.External.PostInt
                 using (Stream webStream = request.GetResponse().GetResponseStream())
                 using (StreamReader responseReader = new StreamReader(webStream, Encoding.UTF8))
                 {
-                    string response = responseReader.ReadToEnd();
-                    return response;
+                    return responseReader.ReadToEnd();
                 }
             }
             catch (WebException wex)

@@ -101,7 +101,7 @@ namespace DorvaTor.External.PostInt.KONWERTERY
         {
             if (pozycja == null)
                 return null;
-            ParcelContent content = new ParcelContent()
+            return new ParcelContent()
             {
                 Quantity = pozycja.Liczba,
                 Item = pozycja.Nazwa,
@@ -111,7 +111,6 @@ namespace DorvaTor.External.PostInt.KONWERTERY
                 ValueCurrency = pozycja.WartoscWaluta,
                 Weight = pozycja.Waga
             };
-            return content;
         }
 
         /// <summary>
