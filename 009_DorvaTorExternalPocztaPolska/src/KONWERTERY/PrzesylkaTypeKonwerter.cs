@@ -21,15 +21,13 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             
             #endregion
 
-            Externals.PrzesylkaType result = new Externals.PrzesylkaType()
+            return new Externals.PrzesylkaType()
             {
                 opis = przesylka.opis,
                 guid = przesylka.guid,
                 opakowanieGuid = przesylka.opakowanieGuid,
                 pakietGuid = przesylka.pakietGuid
             };
-
-            return result;
         }
 
         /// <summary>
@@ -130,15 +128,13 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         {
             // The description joins the dispatch number, dispatch date and that amount with ", ".
             // The package identifiers are set to empty strings.
-            Externals.PrzesylkaType result = new Externals.PrzesylkaType()
+            return new Externals.PrzesylkaType()
             {                
                 opis = string.Format("{0}, {1}, {2}", przesylka.numerNadania, przesylka.dataNadania, ((decimal)przesylka.pobranie) / 100),
                 guid = przesylka.guid,
                 opakowanieGuid = string.Empty,
                 pakietGuid = string.Empty
             };
-
-            return result;
         }
     }
 }

@@ -21,12 +21,10 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
                 return null;
             }
 
-            PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktNadaniaType result = new PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktNadaniaType
+            return new PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktNadaniaType
             {
                 id = input.Placowka.id
             };
-
-            return result;
         }
     }
 }

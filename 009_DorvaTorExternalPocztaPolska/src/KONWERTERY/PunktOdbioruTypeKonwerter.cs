@@ -18,12 +18,10 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             }
             
 
-            PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktOdbioruType result = new PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktOdbioruType
+            return new PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktOdbioruType
             {
                 id = input.Placowka.id                
             };
-
-            return result;
         }
     }
 }
