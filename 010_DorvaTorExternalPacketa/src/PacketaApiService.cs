@@ -316,9 +316,7 @@ namespace DorvaTor.External.Packeta
             {
                 // Only the first courier entry is used. Any exception, including a null reply, is
                 // logged and turned into null, so callers cannot tell a failure from absent data.
-                var wynik = _client.packetInfo(_konto.Haslo, idPaczki).courierInfo?.FirstOrDefault();
-
-                return wynik;
+                return _client.packetInfo(_konto.Haslo, idPaczki).courierInfo?.FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -553,9 +551,7 @@ namespace DorvaTor.External.Packeta
 
             try
             {
-                var wynik = _client.packetStatus(_konto.Haslo, idPaczki);
-
-                return wynik;
+                return _client.packetStatus(_konto.Haslo, idPaczki);
             }
             catch (Exception ex)
             {
