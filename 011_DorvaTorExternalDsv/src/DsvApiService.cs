@@ -239,9 +239,7 @@ namespace DorvaTor.External.Dsv
                 if (czyWiadomoscBledu == false)
                 {
 
-                    var wynik = JsonConvert.DeserializeObject<ShipmentDto>(result);
-
-                    return wynik;
+                    return JsonConvert.DeserializeObject<ShipmentDto>(result);
 
 
                 }
@@ -285,7 +283,7 @@ namespace DorvaTor.External.Dsv
             if (ostatniEvent == null)
                 return null;
 
-            var r = new RekordStatusu()
+            return new RekordStatusu()
             {
                 DataStatusu = ostatniEvent.date,
                 DataAktualizacji = DateTime.Now,
@@ -294,10 +292,6 @@ namespace DorvaTor.External.Dsv
                 SymbolStatusu = ostatniEvent.code,
                 CzyKonczacy = dane.status == MODEL.ENUMS.ShipmentStatusEnum.COMPLETED
             };
-
-
-
-            return r;
         }
         public List<RekordStatusu> PobierzWszystkie(string numerListu)
         {

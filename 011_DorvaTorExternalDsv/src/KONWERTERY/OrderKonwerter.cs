@@ -12,7 +12,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         public static OrderDto Go(ListDsv list)
         {
             // Services are always sent as an empty array, never null, whatever the order holds.
-            var result = new OrderDto
+            return new OrderDto
             {
                 templateName = list.Szablon,
                 autobook = list.AutomatycznaRezerwacja,
@@ -25,8 +25,6 @@ namespace DorvaTor.External.Dsv.KONWERTERY
                 services = new ServiceDto[] { },
                 settings = SettingsKonwerter.Go( list.Ustawienia)
             };
-
-            return result;
         }       
     }
 }

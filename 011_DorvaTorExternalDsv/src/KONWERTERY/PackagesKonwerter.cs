@@ -38,7 +38,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             // Temperatures are sent only as a pair: if either bound is 0 both become null, e.g.
             // min -5 and max 0 sends neither, while min -5 and max 8 sends both.
-            var result = new PackageDto
+            return new PackageDto
             {
                 containerNo = paczka.NumerKontenera == 0 ? null : (int?)paczka.NumerKontenera,
                 isDangerous = paczka.CzyNiebezpieczna,
@@ -59,8 +59,6 @@ namespace DorvaTor.External.Dsv.KONWERTERY
                 temperatureMax = paczka.TemperaturaMin == 0 || paczka.TemperaturaMax == 0 ? null : (int?)paczka.TemperaturaMax,
                 palletSpace = paczka.MiejscPaletowych == 0 ? null : (int?)paczka.MiejscPaletowych,
             };
-
-            return result;
         }
 
         /// <summary>

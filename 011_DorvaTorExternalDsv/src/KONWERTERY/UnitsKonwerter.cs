@@ -15,7 +15,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
     {
         public static Units Go(JednostkiDsv ustawienia)
         {
-            var jednostki = new Units()
+            return new Units()
             {
                 dimension = Konwertuj1(ustawienia.WymiaryJednostka).ToString(),
                 loadingSpace = Konwertuj2(ustawienia.MiejscePaletoweJednostka).ToString(),
@@ -23,7 +23,6 @@ namespace DorvaTor.External.Dsv.KONWERTERY
                 volume = Konwertuj4(ustawienia.ObjetoscJednostka).ToString(),
                 weight = Konwertuj5(ustawienia.WagaJednostka).ToString()
             };
-            return jednostki;
         }
 
         private static WeightEnum Konwertuj5(WagaJmDsv jm)
