@@ -12,10 +12,8 @@ namespace DorvaTor.External.Fedex
         internal static RekordStatusu Konwertuj(paczkaStatus pobranyStatus)
         {
             // Convert.ToDateTime uses the current culture, so the date text must match it.
-            var rekord = new RekordStatusu(Convert.ToDateTime(pobranyStatus.dataS), pobranyStatus.nrP.ToString(),
+            return new RekordStatusu(Convert.ToDateTime(pobranyStatus.dataS), pobranyStatus.nrP.ToString(),
                 pobranyStatus.oddSymbol, pobranyStatus.opis, pobranyStatus.skrot, false);
-
-            return rekord;
         }
     }
 }
