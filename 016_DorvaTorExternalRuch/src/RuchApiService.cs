@@ -490,8 +490,7 @@ namespace DorvaTor.External.Ruch
                     throw new InvalidOperationException("Serwer Paczki w RUCHu nie zwrócił żadnych placówek.");
                 }
 
-                List<LokacjaRuch> listaPoper = LokacjaRuchKonwerter.KonwertujListe(locations.GiveMeAllRUCHWithFilledResult.Data);
-                return listaPoper;
+                return LokacjaRuchKonwerter.KonwertujListe(locations.GiveMeAllRUCHWithFilledResult.Data);
 
             }
             catch (Exception ex)
