@@ -241,8 +241,7 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
                 {
                     using (var stream = responseResult.GetResponseStream())
                     {
-                        var result = new System.IO.StreamReader(stream, System.Text.Encoding.UTF8).ReadToEnd();
-                        return result;
+                        return new System.IO.StreamReader(stream, System.Text.Encoding.UTF8).ReadToEnd();
                     }
                 }
             }
