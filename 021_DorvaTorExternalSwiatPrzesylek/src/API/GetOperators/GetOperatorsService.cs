@@ -29,9 +29,7 @@ namespace DorvaTor.External.SwiatPrzesylek.API.GetOperators
             Loger.Instance.ZalogujKomunikat(UrlMetody, returnedJsonObj);
             // An empty details array is removed before deserializing, as in the label service.
             returnedJsonObj = returnedJsonObj.Replace(",\"details\":[]", "");
-            var retVal = Serializacja.DeSerializeObjectFromJsonString<GetOperatorsResponse>(returnedJsonObj);
-
-            return retVal;
+            return Serializacja.DeSerializeObjectFromJsonString<GetOperatorsResponse>(returnedJsonObj);
         }
     }
 }

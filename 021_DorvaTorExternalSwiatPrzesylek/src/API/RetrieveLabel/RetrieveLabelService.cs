@@ -30,9 +30,7 @@ namespace DorvaTor.External.SwiatPrzesylek.API.RetrieveLabel
             // An empty details array is removed from the text before deserializing, so the error
             // object is read without it.
             returnedJsonObj = returnedJsonObj.Replace(",\"details\":[]", "");
-            var retVal = Serializacja.DeSerializeObjectFromJsonString<RetrieveLabelResponse>(returnedJsonObj);
-
-            return retVal;
+            return Serializacja.DeSerializeObjectFromJsonString<RetrieveLabelResponse>(returnedJsonObj);
         }
     }
 }
