@@ -1180,12 +1180,12 @@ namespace DorvaTor.External.PocztaPolska
 
             // The XML is sent as UTF-8 bytes; the service receives the content, not a file path.
             byte[] wyslxml = Encoding.UTF8.GetBytes(xml);
-            string TEST = Encoding.UTF8.GetString(wyslxml);
+            string tekstWyslanegoXml = Encoding.UTF8.GetString(wyslxml);
 
             int nowyEnvelope = 0;
             String nazwaPliku = String.Empty;
             envelopeStatusType statusPliku = new envelopeStatusType();
-            errorType[] bleY = null;
+            errorType[] bledy = null;
 
             uploadIWDContent parametry = new uploadIWDContent();
             parametry.IWDContent = wyslxml;
@@ -1195,19 +1195,19 @@ namespace DorvaTor.External.PocztaPolska
             
             try
             {
-                sendEnvelopeResponseType odpYWoS = _client.uploadIWDContent(parametry);
+                sendEnvelopeResponseType odpowiedz = _client.uploadIWDContent(parametry);
                 Loger.Instance.ZalogujKomunikat(EnApiService.Url, _inspector.LastRequestXml);
                 Loger.Instance.ZalogujKomunikat(EnApiService.Url, _inspector.LastResponseXml);
 
-                nowyEnvelope = odpYWoS.idEnvelope;
-                Boolean czySpecified = odpYWoS.idEnvelopeSpecified;
-                nazwaPliku = odpYWoS.envelopeFilename;
-                statusPliku = odpYWoS.envelopeStatus;
-                Boolean czySpec = odpYWoS.envelopeStatusSpecified;
-                bleY = odpYWoS.error;
-                if (bleY != null && bleY.Length != 0)
+                nowyEnvelope = odpowiedz.idEnvelope;
+                Boolean czySpecified = odpowiedz.idEnvelopeSpecified;
+                nazwaPliku = odpowiedz.envelopeFilename;
+                statusPliku = odpowiedz.envelopeStatus;
+                Boolean czySpec = odpowiedz.envelopeStatusSpecified;
+                bledy = odpowiedz.error;
+                if (bledy != null && bledy.Length != 0)
                 {
-                    PrzekazBlad(bleY, String.Format("W trakcie przekazywania zbioru IWD wystąpiły błędy (status: {0})", statusPliku));
+                    PrzekazBlad(bledy, String.Format("W trakcie przekazywania zbioru IWD wystąpiły błędy (status: {0})", statusPliku));
                 }
 
                 return nowyEnvelope;

@@ -1,4 +1,4 @@
-using PrzewozPrzesylkadOkPocztaPolskaEnvadaService=DorvaTor.External.PocztaPolska.ENadawcaService;
+using ENADAWCA=DorvaTor.External.PocztaPolska.ENadawcaService;
 using Externals=DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using Externals_ENUMS=DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 
@@ -10,7 +10,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Maps the model's domestic registered shipment onto the service type. A null input gives
         /// null.
         /// </summary>
-        public static PrzewozPrzesylkadOkPocztaPolskaEnvadaService.przesylkaPoleconaKrajowaType Konwertuj(Externals.PrzesylkaPoleconaKrajowaType przesylka)
+        public static ENADAWCA.przesylkaPoleconaKrajowaType Konwertuj(Externals.PrzesylkaPoleconaKrajowaType przesylka)
         {
             #region walidacja
 
@@ -23,8 +23,8 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
 
             #region konwertuj fixy
 
-            PrzewozPrzesylkadOkPocztaPolskaEnvadaService.przesylkaPoleconaKrajowaType result
-                = new PrzewozPrzesylkadOkPocztaPolskaEnvadaService.przesylkaPoleconaKrajowaType
+            ENADAWCA.przesylkaPoleconaKrajowaType result
+                = new ENADAWCA.przesylkaPoleconaKrajowaType
                 {
                     adres = AdresTypeKonwerter.Konwetuj(przesylka.adres),
                     epo = EpoTypeKonwerter.Konwertuj(przesylka.epo),

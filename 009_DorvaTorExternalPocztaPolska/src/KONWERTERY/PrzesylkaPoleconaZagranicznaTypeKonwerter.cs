@@ -5,10 +5,9 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
     internal class PrzesylkaPoleconaZagranicznaTypeKonwerter
     {
         /// <summary>
-        /// Maps a foreign registered shipment. A null input gives null. The method name is spelled
-        /// Konwerteruj, and the dispatcher calls it by that name.
+        /// Maps a foreign registered shipment. A null input gives null.
         /// </summary>
-        public static ENadawcaService.przesylkaPoleconaZagranicznaType Konwerteruj(PrzesylkaPoleconaZagranicznaType przesylka)
+        public static ENadawcaService.przesylkaPoleconaZagranicznaType Konwertuj(PrzesylkaPoleconaZagranicznaType przesylka)
         {
             #region walidacja
 

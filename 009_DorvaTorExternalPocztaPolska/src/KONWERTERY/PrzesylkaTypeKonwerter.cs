@@ -1,6 +1,6 @@
 using Externals = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using Externals_ENUMS = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
-using PrzewozPrzesylkadOkPocztaPolskaEnvadaService = DorvaTor.External.PocztaPolska.ENadawcaService;
+using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
 {
@@ -10,7 +10,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Reverse direction: only the description and the three identifiers are copied back into
         /// the model. A null input gives null.
         /// </summary>
-        public static Externals.PrzesylkaType Konwertuj(PrzewozPrzesylkadOkPocztaPolskaEnvadaService.przesylkaType przesylka)
+        public static Externals.PrzesylkaType Konwertuj(ENADAWCA.przesylkaType przesylka)
         {
             #region walidacja
 
@@ -35,7 +35,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// reach the exception at the end. A null input throws from GetType. A new shipment kind
         /// needs its own branch here.
         /// </summary>
-        public static PrzewozPrzesylkadOkPocztaPolskaEnvadaService.przesylkaType Konwertuj(Externals.PrzesylkaType przesylka)
+        public static ENADAWCA.przesylkaType Konwertuj(Externals.PrzesylkaType przesylka)
         {
             #region walidacja
 
@@ -58,7 +58,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
 
             if (t == typeof(Externals.PrzesylkaPoleconaZagranicznaType))
             {
-                return PrzesylkaPoleconaZagranicznaTypeKonwerter.Konwerteruj((Externals.PrzesylkaPoleconaZagranicznaType)przesylka);
+                return PrzesylkaPoleconaZagranicznaTypeKonwerter.Konwertuj((Externals.PrzesylkaPoleconaZagranicznaType)przesylka);
             }
 
             if (t == typeof(Externals.ListZwyklyFirmowyType))
@@ -124,7 +124,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Builds a model item from the short list entry. The cash-on-delivery amount is divided by
         /// 100 as a decimal, e.g. 12345 becomes 123.45 in the description. Does not check for null.
         /// </summary>
-        public static Externals.PrzesylkaType Konwertuj(PrzewozPrzesylkadOkPocztaPolskaEnvadaService.przesylkaShortType przesylka)
+        public static Externals.PrzesylkaType Konwertuj(ENADAWCA.przesylkaShortType przesylka)
         {
             // The description joins the dispatch number, dispatch date and that amount with ", ".
             // The package identifiers are set to empty strings.

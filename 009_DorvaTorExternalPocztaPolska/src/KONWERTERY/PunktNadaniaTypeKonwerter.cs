@@ -1,5 +1,5 @@
 using Externals = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
-using PrzewozPrzesylkadOkPocztaPolskaEnvadaService = DorvaTor.External.PocztaPolska.ENadawcaService;
+using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
 {
@@ -11,7 +11,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// <summary>
         /// Zodnie z logiką Poczty zakres może być tylko albo placówką albo kurierem
         /// </summary>
-        public static PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktNadaniaType Konwertuj(Externals.PunktNadaniaType input)
+        public static ENADAWCA.punktNadaniaType Konwertuj(Externals.PunktNadaniaType input)
         {
             // An unset point gives null, so the request has no dispatch point. Only Placowka.id is
             // sent, so a set point is expected to carry a post office.
@@ -21,7 +21,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
                 return null;
             }
 
-            return new PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktNadaniaType
+            return new ENADAWCA.punktNadaniaType
             {
                 id = input.Placowka.id
             };

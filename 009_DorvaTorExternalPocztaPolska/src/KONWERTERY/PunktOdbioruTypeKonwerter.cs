@@ -1,5 +1,5 @@
 using Externals = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
-using PrzewozPrzesylkadOkPocztaPolskaEnvadaService = DorvaTor.External.PocztaPolska.ENadawcaService;
+using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
 {
@@ -9,7 +9,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Mirrors the dispatch point rule: null or unset gives null, otherwise only the post
         /// office id is sent.
         /// </summary>
-        public static PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktOdbioruType Konwertuj(Externals.PunktOdbioruType input)
+        public static ENADAWCA.punktOdbioruType Konwertuj(Externals.PunktOdbioruType input)
         {
             if (input == null ||
                 !input.CzyUstawiony())
@@ -18,7 +18,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             }
             
 
-            return new PrzewozPrzesylkadOkPocztaPolskaEnvadaService.punktOdbioruType
+            return new ENADAWCA.punktOdbioruType
             {
                 id = input.Placowka.id                
             };

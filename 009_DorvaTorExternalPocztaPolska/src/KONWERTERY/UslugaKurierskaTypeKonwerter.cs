@@ -72,9 +72,9 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
                 // Only the first element decides how the whole array is treated, so the array is
                 // assumed to hold a single kind of entry.
                 if (przesylka.Items[0].GetType() == typeof(UrzadWydaniaEPrzesylkiType)) {
-                    var mY = (UrzadWydaniaEPrzesylkiType)przesylka.Items[0];
+                    var urzadWydania = (UrzadWydaniaEPrzesylkiType)przesylka.Items[0];
                     // Only the office id is copied into the new issuing-office object.
-                    czescWsplona.Items = new object[] { new urzadWydaniaEPrzesylkiType() { id = mY.id } };
+                    czescWsplona.Items = new object[] { new urzadWydaniaEPrzesylkiType() { id = urzadWydania.id } };
                 } else if (przesylka.Items[0].GetType() == typeof(SubUslugaKurierskaType)) {
                     List<object> itemyList = new List<object>();
                     foreach (var item in przesylka.Items) {

@@ -68,8 +68,8 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY {
                 // Only the first element is inspected and copied, so any further entries are
                 // dropped.
                 if (przesylka.Items[0].GetType() == typeof(UrzadWydaniaEPrzesylkiType)) {
-                    var mY = (UrzadWydaniaEPrzesylkiType)przesylka.Items[0];
-                    paczka.Items = new object[] { new urzadWydaniaEPrzesylkiType() { id = mY.id } };
+                    var urzadWydania = (UrzadWydaniaEPrzesylkiType)przesylka.Items[0];
+                    paczka.Items = new object[] { new urzadWydaniaEPrzesylkiType() { id = urzadWydania.id } };
                 } else {
                     throw new InvalidOperationException($"Nie obsługiwana konwersja obiektu typu: {przesylka.Items[0].GetType()}");
                 }
