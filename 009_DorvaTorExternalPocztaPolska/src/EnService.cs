@@ -1258,11 +1258,11 @@ namespace DorvaTor.External.PocztaPolska
             _inspector.WyczyscKomunikaty();
             WymusTls();
             // An empty id array is sent to ask for the contract cards without filtering by id.
-            var odp1 = _client.getKarty(new int[0]);
+            var odpowiedz = _client.getKarty(new int[0]);
             var karty = new List<KartaType>();
-            if (odp1 != null && odp1.karta != null)
+            if (odpowiedz != null && odpowiedz.karta != null)
             {
-                foreach (var elem in odp1.karta)
+                foreach (var elem in odpowiedz.karta)
                 {
                     var nowaKarta = KartaTypeKonwerter.Konwertuj(elem);
                     karty.Add(nowaKarta);
@@ -1275,11 +1275,11 @@ namespace DorvaTor.External.PocztaPolska
         {
             _inspector.WyczyscKomunikaty();
             WymusTls();
-            var odp1 = new setAktywnaKarta();
-            odp1.idKarta = idKarty;
+            var zapytanie = new setAktywnaKarta();
+            zapytanie.idKarta = idKarty;
 
             // The service returns an error array; null or empty means the card was activated.
-            var bledy = _client.setAktywnaKarta(odp1);
+            var bledy = _client.setAktywnaKarta(zapytanie);
 
             if (bledy != null && bledy.Any())
             {
