@@ -124,10 +124,10 @@ namespace DorvaTor.External.Packeta
                             string idKuriera;
                             // False with no errors means the number is not assigned yet. False
                             // with errors means the lookup call threw.
-                            var result2 = PobierzIdKuriera(list.IdPaczki, out bledy, out idKuriera);
+                            var czyPobranoIdKuriera = PobierzIdKuriera(list.IdPaczki, out bledy, out idKuriera);
                             stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml, Endpoint);
 
-                            if (!result2)
+                            if (!czyPobranoIdKuriera)
                             {
                                 //tu mamy fatalne error, tylko dla kuriera - w takim przypadku kasujemy dane
                                 if (bledy == null || !bledy.Any())
