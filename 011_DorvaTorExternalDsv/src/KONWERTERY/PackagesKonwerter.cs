@@ -42,7 +42,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
             {
                 containerNo = paczka.NumerKontenera == 0 ? null : (int?)paczka.NumerKontenera,
                 isDangerous = paczka.CzyNiebezpieczna,
-                dangerous = Konwertuj2( paczka.TowarNiebezpieczny),
+                dangerous = KonwertujTowaryNiebezpieczne( paczka.TowarNiebezpieczny),
                 description = paczka.Opis,
                 height = paczka.Wysokosc,
                 length = paczka.Dlugosc,
@@ -51,7 +51,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
                 netWeight = paczka.WagaNetto,
                 totalVolume = paczka.ObjetoscCalkowita,
                 totalWeight = paczka.WagaCalkowita,
-                packageType = Konwertuj3( paczka.TypPaczki),
+                packageType = KonwertujTypPaczki( paczka.TypPaczki),
                 quantity = paczka.Liczba,
                 shippingMark = paczka.Oznaczenie,
                 stackable = paczka.Pietrowanie,
@@ -64,7 +64,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// <summary>
         /// Package type codes map one to one by name; an unlisted value throws.
         /// </summary>
-        private static PackageTypeEnum Konwertuj3(Model.PRZEWOZNIK.DSV.ENUMS.TypPaczkiDsvEnum typ)
+        private static PackageTypeEnum KonwertujTypPaczki(Model.PRZEWOZNIK.DSV.ENUMS.TypPaczkiDsvEnum typ)
         {
             switch (typ)
             {
@@ -112,7 +112,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// Returns an empty array for a null or empty dangerous-goods list, so a non-dangerous
         /// package still gets an array, not null.
         /// </summary>
-        private static DangerousGoodsDto[] Konwertuj2(List<AdrDsv> towaryNiebezpieczne)
+        private static DangerousGoodsDto[] KonwertujTowaryNiebezpieczne(List<AdrDsv> towaryNiebezpieczne)
         {
             if (towaryNiebezpieczne is null || !towaryNiebezpieczne.Any())
             {
@@ -126,7 +126,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
                 // Null dangerous-goods entries are skipped.
                 if (t != null)
                 {
-                    DangerousGoodsDto toward = Konwertuj4(t);
+                    DangerousGoodsDto toward = KonwertujTowarNiebezpieczny(t);
                     goods.Add(toward);
                 }
             }
@@ -138,28 +138,28 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// Gross and net units are converted separately, so each must hold a mapped unit even if
         /// the quantity is unused.
         /// </summary>
-        private static DangerousGoodsDto Konwertuj4(AdrDsv towar)
+        private static DangerousGoodsDto KonwertujTowarNiebezpieczny(AdrDsv towar)
         {
             return new DangerousGoodsDto
             {
                 className = towar.Klasa,
                 flashPoint = towar.TemperaturaZaplonu,
                 grossQuantity = towar.WagaBrutto,
-                grossQuantityUnit =Konwertuj7( towar.WagaBruttoJednostka),
+                grossQuantityUnit =KonwertujJednostkeWagiAdr( towar.WagaBruttoJednostka),
                 limitedQuantity = towar.LimitIlosci,
                 marinePollutant = towar.ZanieczyszczeniaMorskie,
                 netQuantity = towar.WagaNetto,
-                netQuantityUnit = Konwertuj7( towar.WagaNettoJednostka),
+                netQuantityUnit = KonwertujJednostkeWagiAdr( towar.WagaNettoJednostka),
                 packagesCount = towar.LiczbaPaczek,
                 packingGroup = towar.GrupaOpakowan,
-                packingKind = Konwertuj6( towar.RodzajPaczki),
+                packingKind = KonwertujRodzajPaczkiAdr( towar.RodzajPaczki),
                 properShippingName = towar.NazwaPrzewozowa,
                 subRisk = towar.Ryzyko,
                 technicalNam = towar.NazwaTechniczna,
                 temperatureFrom = towar.TemperaturaOd,
                 temperatureTo = towar.TemperaturaDo,
                 tunnelCode = towar.KodTunelu,
-                type = Konwertuj5( towar.Typ),
+                type = KonwertujTypAdr( towar.Typ),
                 unCode = towar.KodUn,
             };
         }
@@ -167,7 +167,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// <summary>
         /// Only KG and LTR are accepted; any other unit throws.
         /// </summary>
-        private static WeightUnitEnum Konwertuj7(Model.PRZEWOZNIK.DSV.ENUMS.WagaAdrJmDsv jm)
+        private static WeightUnitEnum KonwertujJednostkeWagiAdr(Model.PRZEWOZNIK.DSV.ENUMS.WagaAdrJmDsv jm)
         {
             switch (jm)
             {
@@ -183,7 +183,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// <summary>
         /// Only ADR, IMDG and IATA regulation types are mapped; anything else throws.
         /// </summary>
-        private static DangerrousTypeEnum Konwertuj5(Model.PRZEWOZNIK.DSV.ENUMS.TypAdrDsvEnum typ)
+        private static DangerrousTypeEnum KonwertujTypAdr(Model.PRZEWOZNIK.DSV.ENUMS.TypAdrDsvEnum typ)
         {
             switch (typ)
             {
@@ -201,7 +201,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// <summary>
         /// Packing kind must be one of the six listed values or the conversion throws.
         /// </summary>
-        private static DangerrousKindEnum Konwertuj6(Model.PRZEWOZNIK.DSV.ENUMS.RodzajPaczkiAdrDsvEnum rodzaj)
+        private static DangerrousKindEnum KonwertujRodzajPaczkiAdr(Model.PRZEWOZNIK.DSV.ENUMS.RodzajPaczkiAdrDsvEnum rodzaj)
         {
             switch (rodzaj)
             {

@@ -34,9 +34,9 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             return new PartyDto
             {
-                type = Konwertuj1(podmiot.Typ),
-                address = Konwertuj2(podmiot),
-                contact = Konwertruj3(podmiot)
+                type = KonwertujTypPodmiotu(podmiot.Typ),
+                address = KonwertujAdres(podmiot),
+                contact = KonwertujOsobeKontaktowa(podmiot)
             };
         }
 
@@ -44,7 +44,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// The phone number is copied only when it has non-whitespace text, with all spaces
         /// removed, e.g. "601 234 567" becomes "601234567"; otherwise telephone stays unset.
         /// </summary>
-        private static ContactPersonDto Konwertruj3(PodmiotDsv podmiot)
+        private static ContactPersonDto KonwertujOsobeKontaktowa(PodmiotDsv podmiot)
         {
             var c = new ContactPersonDto
             {
@@ -61,7 +61,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
             return c;
         }
 
-        private static AddressDto Konwertuj2(PodmiotDsv podmiot)
+        private static AddressDto KonwertujAdres(PodmiotDsv podmiot)
         {
             return new AddressDto
             {
@@ -81,7 +81,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// <summary>
         /// Every party role must have a case here; an unmapped role throws.
         /// </summary>
-        private static PartyTypeEnum Konwertuj1(Model.PRZEWOZNIK.DSV.ENUMS.TypPodmiotuDsvEnum typ)
+        private static PartyTypeEnum KonwertujTypPodmiotu(Model.PRZEWOZNIK.DSV.ENUMS.TypPodmiotuDsvEnum typ)
         {
             switch (typ)
             {

@@ -20,11 +20,11 @@ namespace DorvaTor.External.Dsv.KONWERTERY
             // later unit is checked.
             return new MODEL.SettingsDto()
                    {
-                            dimension = Konwertuj1(jm : ustawienia.WymiaryJednostka),
-                            loadingSpace = Konwertuj2(jm : ustawienia.MiejscePaletoweJednostka),
-                            temperature = Konwertuj3(jm : ustawienia.TemperaturaJednostka),
-                            volume = Konwertuj4(jm : ustawienia.ObjetoscJednostka),
-                            weight = Konwertuj5(jm : ustawienia.WagaJednostka)
+                            dimension = KonwertujJednostkeWymiarow(jm : ustawienia.WymiaryJednostka),
+                            loadingSpace = KonwertujJednostkeMiejscaPaletowego(jm : ustawienia.MiejscePaletoweJednostka),
+                            temperature = KonwertujJednostkeTemperatury(jm : ustawienia.TemperaturaJednostka),
+                            volume = KonwertujJednostkeObjetosci(jm : ustawienia.ObjetoscJednostka),
+                            weight = KonwertujJednostkeWagi(jm : ustawienia.WagaJednostka)
 
                    };
         }
@@ -33,7 +33,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// Each mapping lists its cases by name, so adding a member to either enum needs a new case
         /// here or that value ends in the exception.
         /// </summary>
-        private static MODEL.ENUMS.WeightEnum Konwertuj5(MODEL_DSV_ENUM.WagaJmDsv jm)
+        private static MODEL.ENUMS.WeightEnum KonwertujJednostkeWagi(MODEL_DSV_ENUM.WagaJmDsv jm)
         {
             switch (jm)
             {
@@ -46,7 +46,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
             }
         }
 
-        private static MODEL.ENUMS.VolumeEnum Konwertuj4(MODEL_DSV_ENUM.ObjetoscJmDsv jm)
+        private static MODEL.ENUMS.VolumeEnum KonwertujJednostkeObjetosci(MODEL_DSV_ENUM.ObjetoscJmDsv jm)
         {
             switch (jm)
             {
@@ -62,7 +62,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
             }
         }
 
-        private static MODEL.ENUMS.TemperatureEnum Konwertuj3(MODEL_DSV_ENUM.TemperaturaJmDsv jm)
+        private static MODEL.ENUMS.TemperatureEnum KonwertujJednostkeTemperatury(MODEL_DSV_ENUM.TemperaturaJmDsv jm)
         {
             switch (jm)
             {
@@ -75,7 +75,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
             }
         }
 
-        private static MODEL.ENUMS.LoadingSpaceEnum Konwertuj2(MODEL_DSV_ENUM.MiejscePaletoweJmDsv jm)
+        private static MODEL.ENUMS.LoadingSpaceEnum KonwertujJednostkeMiejscaPaletowego(MODEL_DSV_ENUM.MiejscePaletoweJmDsv jm)
         {
             // Loading metres are the only loading space unit the carrier enum offers, so every
             // other value is rejected.
@@ -84,7 +84,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
             throw new InvalidOperationException($"Brak metody konwersji jednostki miejsca paletowego: {jm}");
         }
 
-        private static MODEL.ENUMS.DimensionEnum Konwertuj1(MODEL_DSV_ENUM.WymiaryJmDsvEnum jm)
+        private static MODEL.ENUMS.DimensionEnum KonwertujJednostkeWymiarow(MODEL_DSV_ENUM.WymiaryJmDsvEnum jm)
         {
             switch (jm)
             {

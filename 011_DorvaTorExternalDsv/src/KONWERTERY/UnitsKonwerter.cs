@@ -17,15 +17,15 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         {
             return new Units()
             {
-                dimension = Konwertuj1(ustawienia.WymiaryJednostka).ToString(),
-                loadingSpace = Konwertuj2(ustawienia.MiejscePaletoweJednostka).ToString(),
-                temperature = Konwertuj3(ustawienia.TemperaturaJednostka).ToString(),
-                volume = Konwertuj4(ustawienia.ObjetoscJednostka).ToString(),
-                weight = Konwertuj5(ustawienia.WagaJednostka).ToString()
+                dimension = KonwertujJednostkeWymiarow(ustawienia.WymiaryJednostka).ToString(),
+                loadingSpace = KonwertujJednostkeMiejscaPaletowego(ustawienia.MiejscePaletoweJednostka).ToString(),
+                temperature = KonwertujJednostkeTemperatury(ustawienia.TemperaturaJednostka).ToString(),
+                volume = KonwertujJednostkeObjetosci(ustawienia.ObjetoscJednostka).ToString(),
+                weight = KonwertujJednostkeWagi(ustawienia.WagaJednostka).ToString()
             };
         }
 
-        private static WeightEnum Konwertuj5(WagaJmDsv jm)
+        private static WeightEnum KonwertujJednostkeWagi(WagaJmDsv jm)
         {
             switch (jm)
             {
@@ -38,7 +38,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// <summary>
         /// Unlike its siblings, this throws NotImplementedException.
         /// </summary>
-        private static VolumeEnum Konwertuj4(ObjetoscJmDsv jm)
+        private static VolumeEnum KonwertujJednostkeObjetosci(ObjetoscJmDsv jm)
         {
             switch (jm)
             {
@@ -48,7 +48,7 @@ namespace DorvaTor.External.Dsv.KONWERTERY
             throw new NotImplementedException($"Brak metody konwersji jednostki objętosći: {jm}");
         }
 
-        private static TemperatureEnum Konwertuj3(TemperaturaJmDsv jm)
+        private static TemperatureEnum KonwertujJednostkeTemperatury(TemperaturaJmDsv jm)
         {
             switch (jm)
             {
@@ -61,14 +61,14 @@ namespace DorvaTor.External.Dsv.KONWERTERY
         /// <summary>
         /// Only LM maps; any other loading-space unit, for example EP, throws.
         /// </summary>
-        private static LoadingSpaceEnum Konwertuj2(MiejscePaletoweJmDsv jm)
+        private static LoadingSpaceEnum KonwertujJednostkeMiejscaPaletowego(MiejscePaletoweJmDsv jm)
         {
             if (jm == MiejscePaletoweJmDsv.LM)
                 return LoadingSpaceEnum.LM;
             throw new InvalidOperationException($"Brak metody konwersji jednostki miejsca paletowego: {jm}");
         }
 
-        private static DimensionEnum Konwertuj1(WymiaryJmDsvEnum jm)
+        private static DimensionEnum KonwertujJednostkeWymiarow(WymiaryJmDsvEnum jm)
         {
             switch (jm)
             {
