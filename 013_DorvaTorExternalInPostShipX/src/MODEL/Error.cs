@@ -36,26 +36,26 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
                 // held in details, adds no lines.
                 if (details.GetType() == typeof(Dictionary<string, string[]>))
                 {
-                    var dictionary1 = (Dictionary<string, string[]>)details;
-                    var lista1 = OpisyZeSlownika(dictionary1);
-                    lista.AddRange(lista1);
+                    var slownik = (Dictionary<string, string[]>)details;
+                    var opisy = OpisyZeSlownika(slownik);
+                    lista.AddRange(opisy);
                 }
                 else if (details.GetType() == typeof(object[]))
                 {
-                    var lista1 = OpisyZObiektu(details);
-                    lista.AddRange(lista1);
+                    var opisy = OpisyZObiektu(details);
+                    lista.AddRange(opisy);
                 }
                 else if (details.GetType() == typeof(Dictionary<string, object[]>))
                 {
-                    var dictionary2 = (Dictionary<string, object[]>)details;
-                    var lista1 = OpisyZeSlownika(dictionary2);
-                    lista.AddRange(lista1);
+                    var slownik = (Dictionary<string, object[]>)details;
+                    var opisy = OpisyZeSlownika(slownik);
+                    lista.AddRange(opisy);
                 }
                 else if (details.GetType() == typeof(Dictionary<string, object>))
                 {
-                    Dictionary<string, object> dictionary3 = (Dictionary<string, object>)details;
-                    var lista1 = OpisyZeSlownika(dictionary3);
-                    lista.AddRange(lista1);
+                    Dictionary<string, object> slownik = (Dictionary<string, object>)details;
+                    var opisy = OpisyZeSlownika(slownik);
+                    lista.AddRange(opisy);
                 }
             }
             return lista;
@@ -73,9 +73,9 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
                 }
                 else if (rzecz.GetType() == typeof(Dictionary<string, object>))
                 {
-                    Dictionary<string, object> dictionary = (Dictionary<string, object>)rzecz;
-                    var lista1 = OpisyZeSlownika(dictionary);
-                    lista.AddRange(lista1);
+                    Dictionary<string, object> slownik = (Dictionary<string, object>)rzecz;
+                    var opisy = OpisyZeSlownika(slownik);
+                    lista.AddRange(opisy);
                 }
             }
             return lista;
@@ -99,20 +99,20 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
                     object[] dictObjects = (object[])rzecz;
                     // Items of the array get the key prefix here, because OpisyZObiektu itself
                     // knows no key.
-                    var lista1 = OpisyZObiektu(dictObjects).Select(x => key +" - "+ x).ToList();
-                    lista.AddRange(lista1);
+                    var opisy = OpisyZObiektu(dictObjects).Select(x => key +" - "+ x).ToList();
+                    lista.AddRange(opisy);
                 }
                 else if (rzecz.GetType() == typeof(Dictionary<string, object[]>))
                 {
-                    var dictionary11 = (Dictionary<string, object[]>)rzecz;
-                    var lista1 = OpisyZeSlownika(dictionary11).Select(x => key + " - " + x).ToList();
-                    lista.AddRange(lista1);
+                    var zagniezdzonySlownik = (Dictionary<string, object[]>)rzecz;
+                    var opisy = OpisyZeSlownika(zagniezdzonySlownik).Select(x => key + " - " + x).ToList();
+                    lista.AddRange(opisy);
                 }
                 else if (rzecz.GetType() == typeof(Dictionary<string, object>))
                 {
-                    var dictionary1 = (Dictionary<string, object>)rzecz;
-                    var lista1 = OpisyZeSlownika(dictionary1).Select(x => key + " - " + x).ToList();
-                    lista.AddRange(lista1);
+                    var zagniezdzonySlownik = (Dictionary<string, object>)rzecz;
+                    var opisy = OpisyZeSlownika(zagniezdzonySlownik).Select(x => key + " - " + x).ToList();
+                    lista.AddRange(opisy);
                 }
             }
             return lista;
@@ -133,11 +133,11 @@ namespace DorvaTor.External.InPost.ShipX.MODEL
                         }
                         else if (rzecz.GetType() == typeof(Dictionary<string, object[]>))
                         {
-                            var dictionary11 = (Dictionary<string, object[]>)rzecz;
+                            var zagniezdzonySlownik = (Dictionary<string, object[]>)rzecz;
                             // Unlike the object-valued overload, lines from this nested dictionary
                             // are added without the outer key k in front.
-                            var lista1 = OpisyZeSlownika(dictionary11);
-                            lista.AddRange(lista1);
+                            var opisy = OpisyZeSlownika(zagniezdzonySlownik);
+                            lista.AddRange(opisy);
                         }
                     }
             }
