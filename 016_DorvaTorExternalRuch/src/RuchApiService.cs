@@ -444,9 +444,9 @@ namespace DorvaTor.External.Ruch
                 //sprawdzenie czy nie zwrócono błędów
                 if (locationsTable.Columns.Contains("Err"))
                 {
-                    var xx = locationsTable.AsEnumerable().Select(x => string.Format("{0} - {1}", x["Err"], x["ErrDes"])).ToList();
+                    var bledy = locationsTable.AsEnumerable().Select(x => string.Format("{0} - {1}", x["Err"], x["ErrDes"])).ToList();
                     throw new KomunikatZOpisemException("Przy pobieraniu placówek serwer RUCH zwrócił błędy:" +
-                                                        Environment.NewLine + Laczenie.ZlaczStringi(xx, Environment.NewLine),
+                                                        Environment.NewLine + Laczenie.ZlaczStringi(bledy, Environment.NewLine),
                                                         this._inspector.LastRequestXml, this._inspector.LastResponseXml, null
                         );
                 }
