@@ -15,15 +15,15 @@ namespace DorvaTor.External.InPost.Manager.API
         /// </summary>
         public CreateParcelResponse(XDocument res)
         {
-            var mike = res.Root.Element("pack");
+            var pack = res.Root.Element("pack");
 
-            if (mike != null && mike.HasElements)
+            if (pack != null && pack.HasElements)
             {
 
-                var id = mike.Element("id");
-                var packcode = mike.Element("packcode");
-                var customerdeliveringcode = mike.Element("customerdeliveringcode");
-                var error = mike.Element("error");
+                var id = pack.Element("id");
+                var packcode = pack.Element("packcode");
+                var customerdeliveringcode = pack.Element("customerdeliveringcode");
+                var error = pack.Element("error");
                 this.id = id != null ? id.Value : String.Empty;
                 this.customerdeliveringcode = customerdeliveringcode != null ? customerdeliveringcode.Value : String.Empty;
                 this.packcode = packcode != null ? packcode.Value : String.Empty;
