@@ -1,5 +1,5 @@
 using PPE = DorvaTor.External.PocztaPolska;
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
@@ -10,7 +10,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Copies the address field by field into the service's adresType. Null in gives null out,
         /// so an unset sender or recipient passes through as null.
         /// </summary>
-        public static adresType Konwetuj(PP_ADRES.AdresPoczty adresPoczty)
+        public static adresType Konwetuj(PP_MODEL.AdresPoczty adresPoczty)
         {
             if (adresPoczty == null)
                 return null;

@@ -1,4 +1,4 @@
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
@@ -8,12 +8,12 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// <summary>
         /// Reads a dispatch buffer returned by the service. Null gives null.
         /// </summary>
-        public static PP_ADRES.BuforType Konwertuj(ENADAWCA.buforType bufor)
+        public static PP_MODEL.BuforType Konwertuj(ENADAWCA.buforType bufor)
         {
             if (bufor == null)
                 return null;
 
-            return new PP_ADRES.BuforType()
+            return new PP_MODEL.BuforType()
             {
                 idBufor = bufor.idBufor,
                 opis = bufor.opis,
@@ -26,7 +26,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// <summary>
         /// bufor must not be null. The date and posting office are always flagged as present.
         /// </summary>
-        public static ENADAWCA.buforType Konwertuj(PP_ADRES.BuforType bufor)
+        public static ENADAWCA.buforType Konwertuj(PP_MODEL.BuforType bufor)
         {
             return new ENADAWCA.buforType()
             {

@@ -1,5 +1,5 @@
 using EB = DorvaTor.External.PocztaPolska.KONWERTERY;
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
@@ -11,7 +11,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// true, so options that are off are left out of the request rather than sent as false.
         /// Null gives null.
         /// </summary>
-        public static ENADAWCA.doreczenieUslugaKurierskaType Konwertuj(PP_ADRES.DoreczenieUslugaKurierskaType doreczenie)
+        public static ENADAWCA.doreczenieUslugaKurierskaType Konwertuj(PP_MODEL.DoreczenieUslugaKurierskaType doreczenie)
         {
             if (doreczenie == null)
                 return null;
@@ -23,7 +23,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
                 doRakWlasnych = doreczenie.doRakWlasnych,
                 doRakWlasnychSpecified = doreczenie.doRakWlasnych,
                 oczekiwanaGodzinaDoreczenia = EB.OczekiwanaGodzinaDoreczeniaUslugiTypeKonwerter.Konwertuj(doreczenie.oczekiwanaGodzinaDoreczenia),
-                oczekiwanaGodzinaDoreczeniaSpecified = doreczenie.oczekiwanaGodzinaDoreczenia != PP_ADRES.ENUMS.OczekiwanaGodzinaDoreczeniaUslugiType.Brak,
+                oczekiwanaGodzinaDoreczeniaSpecified = doreczenie.oczekiwanaGodzinaDoreczenia != PP_MODEL.ENUMS.OczekiwanaGodzinaDoreczeniaUslugiType.Brak,
                 oczekiwanyTerminDoreczenia = doreczenie.oczekiwanyTerminDoreczenia,
                 oczekiwanyTerminDoreczeniaSpecified = doreczenie.oczekiwanyTerminDoreczeniaSpecified,
                 po17 = doreczenie.po17,

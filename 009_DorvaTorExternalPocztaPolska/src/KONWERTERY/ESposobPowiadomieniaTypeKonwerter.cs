@@ -1,4 +1,4 @@
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
@@ -8,11 +8,11 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// <summary>
         /// SMS and Email map directly. Any other value falls back to SMS instead of throwing.
         /// </summary>
-        public static ENADAWCA.eSposobPowiadomieniaType Konwertuj(PP_ADRES.ENUMS.ESposobPowiadomieniaType sposob)
+        public static ENADAWCA.eSposobPowiadomieniaType Konwertuj(PP_MODEL.ENUMS.ESposobPowiadomieniaType sposob)
         {
-            if (sposob == PP_ADRES.ENUMS.ESposobPowiadomieniaType.SMS)
+            if (sposob == PP_MODEL.ENUMS.ESposobPowiadomieniaType.SMS)
                 return ENADAWCA.eSposobPowiadomieniaType.SMS;
-            else if (sposob == PP_ADRES.ENUMS.ESposobPowiadomieniaType.EMAIL)
+            else if (sposob == PP_MODEL.ENUMS.ESposobPowiadomieniaType.EMAIL)
                 return ENADAWCA.eSposobPowiadomieniaType.EMAIL;
 
             return ENADAWCA.eSposobPowiadomieniaType.SMS;

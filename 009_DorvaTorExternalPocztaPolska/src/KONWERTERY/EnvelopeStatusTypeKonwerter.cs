@@ -1,4 +1,4 @@
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 using System;
 
@@ -13,15 +13,15 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         public static DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.EnvelopeStatusType Konwertuj(ENADAWCA.envelopeStatusType status)
         {
             if (status == ENADAWCA.envelopeStatusType.BRAK)
-                return PP_ADRES.ENUMS.EnvelopeStatusType.NIEZNANY;
+                return PP_MODEL.ENUMS.EnvelopeStatusType.NIEZNANY;
             else if (status == ENADAWCA.envelopeStatusType.DOSTARCZONY)
-                return PP_ADRES.ENUMS.EnvelopeStatusType.DOSTARCZONY;
+                return PP_MODEL.ENUMS.EnvelopeStatusType.DOSTARCZONY;
             else if (status == ENADAWCA.envelopeStatusType.PRZYJETY)
-                return PP_ADRES.ENUMS.EnvelopeStatusType.PRZYJETY;
+                return PP_MODEL.ENUMS.EnvelopeStatusType.PRZYJETY;
             else if (status == ENADAWCA.envelopeStatusType.WALIDOWANY)
-                return PP_ADRES.ENUMS.EnvelopeStatusType.WALIDOWANY;
+                return PP_MODEL.ENUMS.EnvelopeStatusType.WALIDOWANY;
             else if (status == ENADAWCA.envelopeStatusType.BLEDNY)
-                return PP_ADRES.ENUMS.EnvelopeStatusType.BLEDNY;
+                return PP_MODEL.ENUMS.EnvelopeStatusType.BLEDNY;
             throw new NotImplementedException(string.Format("Brak metody konwersji statusu: {0}", status));
         }
     }

@@ -1,4 +1,4 @@
-using ExternalENUMS = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
+using PP_ENUMS = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
 {
@@ -8,19 +8,19 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Brak means no confirmation and gives null. SuperEkspres maps to the extended type and
         /// ZwyklyEkspres to the simple one. Other values throw.
         /// </summary>
-        public static ENadawcaService.EPOType Konwertuj(ExternalENUMS.RodzajeEpoPoczty epo)
+        public static ENadawcaService.EPOType Konwertuj(PP_ENUMS.RodzajeEpoPoczty epo)
         {
-            if (epo== ExternalENUMS.RodzajeEpoPoczty.Brak)
+            if (epo== PP_ENUMS.RodzajeEpoPoczty.Brak)
             {
                 return null;
             }
 
-            if (epo== ExternalENUMS.RodzajeEpoPoczty.Rozszerzone)
+            if (epo== PP_ENUMS.RodzajeEpoPoczty.Rozszerzone)
             {
                 return new ENadawcaService.EPOExtendedType();                
             }
 
-            if (epo== ExternalENUMS.RodzajeEpoPoczty.Uproszczone)
+            if (epo== PP_ENUMS.RodzajeEpoPoczty.Uproszczone)
             {
                 return new ENadawcaService.EPOSimpleType();
             }

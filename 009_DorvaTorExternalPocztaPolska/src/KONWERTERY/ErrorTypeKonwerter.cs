@@ -1,4 +1,4 @@
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,9 +11,9 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Never returns null: a null or empty array gives an empty list. Elements must not be
         /// null, because the single-error overload does not check.
         /// </summary>
-        public static List<PP_ADRES.ErrorType> Konwertuj(ENADAWCA.errorType[] errors)
+        public static List<PP_MODEL.ErrorType> Konwertuj(ENADAWCA.errorType[] errors)
         {
-            List<PP_ADRES.ErrorType> bledy = new List<PP_ADRES.ErrorType>();
+            List<PP_MODEL.ErrorType> bledy = new List<PP_MODEL.ErrorType>();
 
             if (errors != null && errors.Length > 0)
             {
@@ -30,9 +30,9 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// <summary>
         /// error must not be null. Copies guid, number and description unchanged.
         /// </summary>
-        public static PP_ADRES.ErrorType Konwertuj(ENADAWCA.errorType error)
+        public static PP_MODEL.ErrorType Konwertuj(ENADAWCA.errorType error)
         {
-            return new PP_ADRES.ErrorType()
+            return new PP_MODEL.ErrorType()
             {
                 guid = error.guid,
                 errorDesc = error.errorDesc,

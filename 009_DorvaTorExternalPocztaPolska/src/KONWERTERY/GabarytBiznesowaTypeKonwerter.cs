@@ -1,4 +1,4 @@
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 using System;
 
@@ -12,17 +12,17 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// </summary>
         public static ENADAWCA.gabarytBiznesowaType Konwertuj(DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.GabarytBiznesowaType gabaryt)
         {
-            if (gabaryt == PP_ADRES.ENUMS.GabarytBiznesowaType.XS)
+            if (gabaryt == PP_MODEL.ENUMS.GabarytBiznesowaType.XS)
                 return ENADAWCA.gabarytBiznesowaType.XS;
-            else if (gabaryt == PP_ADRES.ENUMS.GabarytBiznesowaType.S)
+            else if (gabaryt == PP_MODEL.ENUMS.GabarytBiznesowaType.S)
                 return ENADAWCA.gabarytBiznesowaType.S;
-            else if (gabaryt == PP_ADRES.ENUMS.GabarytBiznesowaType.M)
+            else if (gabaryt == PP_MODEL.ENUMS.GabarytBiznesowaType.M)
                 return ENADAWCA.gabarytBiznesowaType.M;
-            else if (gabaryt == PP_ADRES.ENUMS.GabarytBiznesowaType.L)
+            else if (gabaryt == PP_MODEL.ENUMS.GabarytBiznesowaType.L)
                 return ENADAWCA.gabarytBiznesowaType.L;
-            else if (gabaryt == PP_ADRES.ENUMS.GabarytBiznesowaType.XL)
+            else if (gabaryt == PP_MODEL.ENUMS.GabarytBiznesowaType.XL)
                 return ENADAWCA.gabarytBiznesowaType.XL;
-            else if (gabaryt == PP_ADRES.ENUMS.GabarytBiznesowaType.XXL)
+            else if (gabaryt == PP_MODEL.ENUMS.GabarytBiznesowaType.XXL)
                 return ENADAWCA.gabarytBiznesowaType.XXL;
             throw new NotImplementedException(string.Format("Brak konwersji typu: {0}", gabaryt));
         }

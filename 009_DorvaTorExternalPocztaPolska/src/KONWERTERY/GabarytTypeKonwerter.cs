@@ -1,4 +1,4 @@
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
@@ -9,11 +9,11 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Only GabarytA and GabarytB convert. Anything else, including Brak, throws, so callers
         /// must handle Brak before calling.
         /// </summary>
-        public static ENADAWCA.gabarytType Konwertuj(PP_ADRES.ENUMS.GabarytType gabaryt)
+        public static ENADAWCA.gabarytType Konwertuj(PP_MODEL.ENUMS.GabarytType gabaryt)
         {
-            if (gabaryt == PP_ADRES.ENUMS.GabarytType.GABARYT_A)
+            if (gabaryt == PP_MODEL.ENUMS.GabarytType.GABARYT_A)
                 return ENADAWCA.gabarytType.GABARYT_A;
-            else if (gabaryt == PP_ADRES.ENUMS.GabarytType.GABARYT_B)
+            else if (gabaryt == PP_MODEL.ENUMS.GabarytType.GABARYT_B)
                 return ENADAWCA.gabarytType.GABARYT_B;
             throw new System.NotImplementedException(string.Format("Brak metody konwersji gabarytu: {0}", gabaryt));
         }

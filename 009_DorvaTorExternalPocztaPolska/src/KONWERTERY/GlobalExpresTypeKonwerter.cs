@@ -1,5 +1,5 @@
 using PPE = DorvaTor.External.PocztaPolska;
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
@@ -9,7 +9,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// <summary>
         /// paczka must not be null. The address and sender may be null and stay null.
         /// </summary>
-        public static ENADAWCA.globalExpresType Konwertuj(PP_ADRES.GlobalExpresType paczka)
+        public static ENADAWCA.globalExpresType Konwertuj(PP_MODEL.GlobalExpresType paczka)
         {
             return new ENADAWCA.globalExpresType()
             {

@@ -1,5 +1,5 @@
 using PPE = DorvaTor.External.PocztaPolska;
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
@@ -10,7 +10,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// gabaryt must be GabarytA or GabarytB, because it is always converted and flagged; Brak
         /// throws here. Null gives null.
         /// </summary>
-        public static ENADAWCA.listZwyklyFirmowyType Konwertuj(PP_ADRES.ListZwyklyFirmowyType przesylka)
+        public static ENADAWCA.listZwyklyFirmowyType Konwertuj(PP_MODEL.ListZwyklyFirmowyType przesylka)
         {
             if (przesylka == null)
                 return null;

@@ -1,12 +1,12 @@
 using PPE = DorvaTor.External.PocztaPolska;
-using PP_ADRES = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
 {
     public static class ListZwyklyTypeKonwerter
     {
-        public static ENADAWCA.listZwyklyType Konwertuj(PP_ADRES.ListZwyklyType list)
+        public static ENADAWCA.listZwyklyType Konwertuj(PP_MODEL.ListZwyklyType list)
         {
             if (list == null)
                 return null;
@@ -36,7 +36,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
 
             // Brak means no size. The element is left out rather than passed to
             // GabarytTypeKonwerter, which throws on Brak.
-            if (list.gabaryt != PP_ADRES.ENUMS.GabarytType.Brak)
+            if (list.gabaryt != PP_MODEL.ENUMS.GabarytType.Brak)
             {
                 result.gabaryt = GabarytTypeKonwerter.Konwertuj(list.gabaryt);
                 result.gabarytSpecified = true;

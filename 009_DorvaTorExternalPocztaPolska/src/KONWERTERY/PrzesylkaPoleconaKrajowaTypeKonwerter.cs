@@ -1,6 +1,6 @@
 using ENADAWCA=DorvaTor.External.PocztaPolska.ENadawcaService;
-using Externals=DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
-using Externals_ENUMS=DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
+using PP_MODEL=DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_ENUMS=DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
 {    
@@ -10,7 +10,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Maps the model's domestic registered shipment onto the service type. A null input gives
         /// null.
         /// </summary>
-        public static ENADAWCA.przesylkaPoleconaKrajowaType Konwertuj(Externals.PrzesylkaPoleconaKrajowaType przesylka)
+        public static ENADAWCA.przesylkaPoleconaKrajowaType Konwertuj(PP_MODEL.PrzesylkaPoleconaKrajowaType przesylka)
         {
             #region walidacja
 
@@ -59,7 +59,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
 
             // Brak marks "not chosen". Only a real size is converted and marked as specified, so
             // the converter is never called with Brak.
-            if (przesylka.gabaryt != Externals_ENUMS.GabarytType.Brak)
+            if (przesylka.gabaryt != PP_ENUMS.GabarytType.Brak)
             {
                 result.gabaryt = GabarytTypeKonwerter.Konwertuj(przesylka.gabaryt);
                 result.gabarytSpecified = true;
@@ -70,7 +70,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             }
 
             // Format follows the same rule as gabaryt: Brak leaves the element out.
-            if (przesylka.Format != Externals_ENUMS.FormatType.Brak)
+            if (przesylka.Format != PP_ENUMS.FormatType.Brak)
             {
                 result.format = FormatTypeKonwerter.Konwertuj(przesylka.Format);
                 result.formatSpecified = true;

@@ -1,5 +1,5 @@
-using Externals = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
-using Externals_ENUMS = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_ENUMS = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
@@ -10,7 +10,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Reverse direction: only the description and the three identifiers are copied back into
         /// the model. A null input gives null.
         /// </summary>
-        public static Externals.PrzesylkaType Konwertuj(ENADAWCA.przesylkaType przesylka)
+        public static PP_MODEL.PrzesylkaType Konwertuj(ENADAWCA.przesylkaType przesylka)
         {
             #region walidacja
 
@@ -21,7 +21,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             
             #endregion
 
-            return new Externals.PrzesylkaType()
+            return new PP_MODEL.PrzesylkaType()
             {
                 opis = przesylka.opis,
                 guid = przesylka.guid,
@@ -35,84 +35,84 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// reach the exception at the end. A null input throws from GetType. A new shipment kind
         /// needs its own branch here.
         /// </summary>
-        public static ENADAWCA.przesylkaType Konwertuj(Externals.PrzesylkaType przesylka)
+        public static ENADAWCA.przesylkaType Konwertuj(PP_MODEL.PrzesylkaType przesylka)
         {
             #region walidacja
 
             System.Type t = przesylka.GetType();                        
 
-            if (t == typeof(Externals.ListZwyklyType))
+            if (t == typeof(PP_MODEL.ListZwyklyType))
             {
-                return ListZwyklyTypeKonwerter.Konwertuj((Externals.ListZwyklyType)przesylka);
+                return ListZwyklyTypeKonwerter.Konwertuj((PP_MODEL.ListZwyklyType)przesylka);
             }
 
-            if (t == typeof(Externals.PrzesylkaNierejestrowanaKrajowaType))
+            if (t == typeof(PP_MODEL.PrzesylkaNierejestrowanaKrajowaType))
             {
-                return PrzesylkaNierejestrowanaKrajowaTypeKonwerter.Konwertuj((Externals.PrzesylkaNierejestrowanaKrajowaType)przesylka);
+                return PrzesylkaNierejestrowanaKrajowaTypeKonwerter.Konwertuj((PP_MODEL.PrzesylkaNierejestrowanaKrajowaType)przesylka);
             }
 
-            if (t == typeof(Externals.PrzesylkaPoleconaKrajowaType))
+            if (t == typeof(PP_MODEL.PrzesylkaPoleconaKrajowaType))
             {
-                return PrzesylkaPoleconaKrajowaTypeKonwerter.Konwertuj((Externals.PrzesylkaPoleconaKrajowaType)przesylka);
+                return PrzesylkaPoleconaKrajowaTypeKonwerter.Konwertuj((PP_MODEL.PrzesylkaPoleconaKrajowaType)przesylka);
             }
 
-            if (t == typeof(Externals.PrzesylkaPoleconaZagranicznaType))
+            if (t == typeof(PP_MODEL.PrzesylkaPoleconaZagranicznaType))
             {
-                return PrzesylkaPoleconaZagranicznaTypeKonwerter.Konwertuj((Externals.PrzesylkaPoleconaZagranicznaType)przesylka);
+                return PrzesylkaPoleconaZagranicznaTypeKonwerter.Konwertuj((PP_MODEL.PrzesylkaPoleconaZagranicznaType)przesylka);
             }
 
-            if (t == typeof(Externals.ListZwyklyFirmowyType))
+            if (t == typeof(PP_MODEL.ListZwyklyFirmowyType))
             {
-                return ListZwyklyFirmowyTypeKonwerter.Konwertuj((Externals.ListZwyklyFirmowyType)przesylka);
+                return ListZwyklyFirmowyTypeKonwerter.Konwertuj((PP_MODEL.ListZwyklyFirmowyType)przesylka);
             }
 
-            if (t == typeof(Externals.PrzesylkaFirmowaPoleconaType))
+            if (t == typeof(PP_MODEL.PrzesylkaFirmowaPoleconaType))
             {
-                return PrzesylkaFirmowaPoleconaTypeKonwerter.Konwertuj((Externals.PrzesylkaFirmowaPoleconaType)przesylka);
+                return PrzesylkaFirmowaPoleconaTypeKonwerter.Konwertuj((PP_MODEL.PrzesylkaFirmowaPoleconaType)przesylka);
             }
 
-            if (t == typeof(Externals.UslugaPaczkowaType))
+            if (t == typeof(PP_MODEL.UslugaPaczkowaType))
             {
-                return UslugaPaczkowaTypeKonwerter.Konwertuj((Externals.UslugaPaczkowaType)przesylka);
+                return UslugaPaczkowaTypeKonwerter.Konwertuj((PP_MODEL.UslugaPaczkowaType)przesylka);
             }
 
-            if (t == typeof(Externals.PaczkaPocztowaType))
+            if (t == typeof(PP_MODEL.PaczkaPocztowaType))
             {
-                return PaczkaPocztowaTypeKonwerter.Konwertuj((Externals.PaczkaPocztowaType)przesylka);
+                return PaczkaPocztowaTypeKonwerter.Konwertuj((PP_MODEL.PaczkaPocztowaType)przesylka);
             }
 
-            if (t == typeof(Externals.PrzesylkaBiznesowaType))
+            if (t == typeof(PP_MODEL.PrzesylkaBiznesowaType))
             {
-                return PrzesylkaBiznesowaTypeKonwerter.Konwertuj((Externals.PrzesylkaBiznesowaType)przesylka);
+                return PrzesylkaBiznesowaTypeKonwerter.Konwertuj((PP_MODEL.PrzesylkaBiznesowaType)przesylka);
             }
 
-            if (t == typeof(Externals.UslugaKurierskaType))
+            if (t == typeof(PP_MODEL.UslugaKurierskaType))
             {
-                return UslugaKurierskaTypeKonwerter.Konwertuj((Externals.UslugaKurierskaType)przesylka);
+                return UslugaKurierskaTypeKonwerter.Konwertuj((PP_MODEL.UslugaKurierskaType)przesylka);
             }
 
-            if (t == typeof(Externals.PrzesylkaPaletowaType))
+            if (t == typeof(PP_MODEL.PrzesylkaPaletowaType))
             {
-                return PrzesylkaPaletowaTypeKonwerter.Konwertuj((Externals.PrzesylkaPaletowaType)przesylka);
+                return PrzesylkaPaletowaTypeKonwerter.Konwertuj((PP_MODEL.PrzesylkaPaletowaType)przesylka);
             }
-            if (t == typeof(Externals.GlobalExpresType))
+            if (t == typeof(PP_MODEL.GlobalExpresType))
             {
-                return GlobalExpresTypeKonwerter.Konwertuj((Externals.GlobalExpresType)przesylka);
+                return GlobalExpresTypeKonwerter.Konwertuj((PP_MODEL.GlobalExpresType)przesylka);
             }
 
-            if (t == typeof(Externals.PaczkaZagranicznaType))
+            if (t == typeof(PP_MODEL.PaczkaZagranicznaType))
             {
-                return PaczkaZagranicznaTypeKonwerter.Konwertuj((Externals.PaczkaZagranicznaType)przesylka);
+                return PaczkaZagranicznaTypeKonwerter.Konwertuj((PP_MODEL.PaczkaZagranicznaType)przesylka);
             }
-            if (t == typeof(Externals.Valrovia2021KurierType))
+            if (t == typeof(PP_MODEL.Valrovia2021KurierType))
             {
                 // Both Valrovia 2021 kinds go through one converter class, but through different
                 // methods.
-                return Valrovia2021TypeKonwerter.NaKuriera((Externals.Valrovia2021KurierType)przesylka);
+                return Valrovia2021TypeKonwerter.NaKuriera((PP_MODEL.Valrovia2021KurierType)przesylka);
             }
-            if (t == typeof(Externals.Valrovia2021NaDzisType))
+            if (t == typeof(PP_MODEL.Valrovia2021NaDzisType))
             {
-                return Valrovia2021TypeKonwerter.NaDzis((Externals.Valrovia2021NaDzisType)przesylka);
+                return Valrovia2021TypeKonwerter.NaDzis((PP_MODEL.Valrovia2021NaDzisType)przesylka);
             }
             #endregion
 
@@ -124,11 +124,11 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Builds a model item from the short list entry. The cash-on-delivery amount is divided by
         /// 100 as a decimal, e.g. 12345 becomes 123.45 in the description. Does not check for null.
         /// </summary>
-        public static Externals.PrzesylkaType Konwertuj(ENADAWCA.przesylkaShortType przesylka)
+        public static PP_MODEL.PrzesylkaType Konwertuj(ENADAWCA.przesylkaShortType przesylka)
         {
             // The description joins the dispatch number, dispatch date and that amount with ", ".
             // The package identifiers are set to empty strings.
-            return new Externals.PrzesylkaType()
+            return new PP_MODEL.PrzesylkaType()
             {                
                 opis = string.Format("{0}, {1}, {2}", przesylka.numerNadania, przesylka.dataNadania, ((decimal)przesylka.pobranie) / 100),
                 guid = przesylka.guid,

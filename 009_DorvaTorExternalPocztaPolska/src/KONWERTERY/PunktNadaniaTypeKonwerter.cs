@@ -1,4 +1,4 @@
-using Externals = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
@@ -11,7 +11,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// <summary>
         /// Zodnie z logiką Poczty zakres może być tylko albo placówką albo kurierem
         /// </summary>
-        public static ENADAWCA.punktNadaniaType Konwertuj(Externals.PunktNadaniaType input)
+        public static ENADAWCA.punktNadaniaType Konwertuj(PP_MODEL.PunktNadaniaType input)
         {
             // An unset point gives null, so the request has no dispatch point. Only Placowka.id is
             // sent, so a set point is expected to carry a post office.

@@ -1,4 +1,4 @@
-using Externals = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
+using PP_MODEL = DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using ENADAWCA = DorvaTor.External.PocztaPolska.ENadawcaService;
 
 namespace DorvaTor.External.PocztaPolska.KONWERTERY
@@ -9,7 +9,7 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
         /// Mirrors the dispatch point rule: null or unset gives null, otherwise only the post
         /// office id is sent.
         /// </summary>
-        public static ENADAWCA.punktOdbioruType Konwertuj(Externals.PunktOdbioruType input)
+        public static ENADAWCA.punktOdbioruType Konwertuj(PP_MODEL.PunktOdbioruType input)
         {
             if (input == null ||
                 !input.CzyUstawiony())
