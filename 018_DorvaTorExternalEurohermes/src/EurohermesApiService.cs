@@ -117,11 +117,11 @@ namespace DorvaTor.External.Eurohermes
 			{
 				// The shipment already exists at the carrier at this point, so the invalid address
 				// branch must cancel it.
-				ShipmentResponse kurwa = przetworzonaOdpowiedz.data.shipments[0].shipment;
+				ShipmentResponse przesylka = przetworzonaOdpowiedz.data.shipments[0].shipment;
 				// Skoro wszystko jest ok to sprawdzam czy adres nie jest nieprawidłowy
 				// Skoro Eurohermes odrzucił adres jako nieprawidłowy to muszę odwołać cały list
-				if (kurwa.isIncorrectAddress == "1" && list.OdrzucajNieprawidloweAdresy == true
-					&& UsunList(kurwa.id))
+				if (przesylka.isIncorrectAddress == "1" && list.OdrzucajNieprawidloweAdresy == true
+					&& UsunList(przesylka.id))
 				{
 					// If the cancellation fails, UsunList throws and this status is never set.
 					wynik.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
@@ -131,13 +131,13 @@ namespace DorvaTor.External.Eurohermes
 				{
 					// Valrelio nie oznaczony jako nieprawidłowy to mogę się pobawić ciąg dalszy
 					wynik.Status = StatusPrzygotowaniaListu.PrzygotowanoList;
-					wynik.NumerListu = kurwa.trackingNumber;
-					wynik.IdListuOperator = kurwa.id.ToString();
+					wynik.NumerListu = przesylka.trackingNumber;
+					wynik.IdListuOperator = przesylka.id.ToString();
 					// The carrier identifiers are written back into the passed list object so that
 					// later cancel and label calls can use them.
-					list.IdEurohermes = kurwa.id;
-					list.RetoureIdc = kurwa.retoureIdc;
-					list.CzyAdresNieprawidlowy = kurwa.isIncorrectAddress;
+					list.IdEurohermes = przesylka.id;
+					list.RetoureIdc = przesylka.retoureIdc;
+					list.CzyAdresNieprawidlowy = przesylka.isIncorrectAddress;
 					list.Nadawca = NadawcaEurohermesKonwerter.Konwertuj(przetworzonaOdpowiedz.data.shipments[0].shipment.shipper);
 				}
 			}
@@ -232,15 +232,15 @@ namespace DorvaTor.External.Eurohermes
 			Loger.Instance.ZalogujKomunikat(endpoint, string.Empty);
 
 			bool bladKomunikacji;
-			string odpoweidz = _komunikacja.GET(endpoint, out bladKomunikacji);
+			string odpowiedz = _komunikacja.GET(endpoint, out bladKomunikacji);
 
-			Loger.Instance.ZalogujKomunikat(endpoint, odpoweidz);
-			wynik.ZapiszRequestResponse(endpoint, odpoweidz);
+			Loger.Instance.ZalogujKomunikat(endpoint, odpowiedz);
+			wynik.ZapiszRequestResponse(endpoint, odpowiedz);
 
 			GetLabelResponse przetworzonaOdpowiedz = null;
 			try
 			{
-				przetworzonaOdpowiedz = Serializacja.DeSerializeObjectFromJsonString<GetLabelResponse>(odpoweidz);
+				przetworzonaOdpowiedz = Serializacja.DeSerializeObjectFromJsonString<GetLabelResponse>(odpowiedz);
 			}
 			catch (Exception ex)
 			{
@@ -263,20 +263,20 @@ namespace DorvaTor.External.Eurohermes
 				// Istnieje możliwość przesyłania pliku base64 na 2 sposoby +/ lub -_
 				// Dlatego to sprawdzenie
 
-				string ewentualnaFunkcjaSkurwysyna = przetworzonaOdpowiedz.data.@file;
+				string plikBase64 = przetworzonaOdpowiedz.data.@file;
 				// The reply may be base64url, so the characters are mapped back to standard
 				// base64.
-				ewentualnaFunkcjaSkurwysyna = ewentualnaFunkcjaSkurwysyna.Replace('-', '+');
-				ewentualnaFunkcjaSkurwysyna = ewentualnaFunkcjaSkurwysyna.Replace('_', '/');
+				plikBase64 = plikBase64.Replace('-', '+');
+				plikBase64 = plikBase64.Replace('_', '/');
 				// Padding is restored from the length; for example 10 characters gives remainder 2
 				// and adds "==". A remainder of 1 is not valid base64 and makes the decode throw.
-				switch (ewentualnaFunkcjaSkurwysyna.Length % 4)
+				switch (plikBase64.Length % 4)
 				{
-					case 2: ewentualnaFunkcjaSkurwysyna += "=="; break;
-					case 3: ewentualnaFunkcjaSkurwysyna += "="; break;
+					case 2: plikBase64 += "=="; break;
+					case 3: plikBase64 += "="; break;
 				}
 
-				wynik.Plik.Zawartosc = Convert.FromBase64String(ewentualnaFunkcjaSkurwysyna);
+				wynik.Plik.Zawartosc = Convert.FromBase64String(plikBase64);
 				wynik.Plik.NumerPaczki = przetworzonaOdpowiedz.data.name;
 				wynik.Plik.IdentyfikatorPaczki = idEurohermes;
 			}
@@ -288,7 +288,7 @@ namespace DorvaTor.External.Eurohermes
 			else
 			{
 				wynik.Status = StatusPobraniaEtykiety.Blad;
-				wynik.Bledy.Add("Przy pobieraniu etykiety dla zamówienia o id " + idEurohermes + " otrzymano niezrozumiałą odpowiedź serwera: " + odpoweidz);
+				wynik.Bledy.Add("Przy pobieraniu etykiety dla zamówienia o id " + idEurohermes + " otrzymano niezrozumiałą odpowiedź serwera: " + odpowiedz);
 			}
 			return wynik;
 		}
