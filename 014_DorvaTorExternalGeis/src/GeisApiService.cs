@@ -300,30 +300,30 @@ namespace DorvaTor.External.Geis
                 }
                 else
                 {
-                    StringBuilder bolalo = new StringBuilder();
-                    bolalo.AppendLine("Przy wydruku manifestu GEIS nie zrwóricła danych dokumentu.");
-                    bolalo.AppendLine(response.ErrorCode + ": " + response.ErrorMessage);
+                    StringBuilder opisBledu = new StringBuilder();
+                    opisBledu.AppendLine("Przy wydruku manifestu GEIS nie zrwóricła danych dokumentu.");
+                    opisBledu.AppendLine(response.ErrorCode + ": " + response.ErrorMessage);
                     // This exception is not a FaultException, so the catch below does not handle
                     // it. It reaches the caller unchanged, as do transport errors.
-                    throw new Exception(bolalo.ToString());
+                    throw new Exception(opisBledu.ToString());
                 }
             }
             catch (FaultException ex)
             {
-                StringBuilder bolalo = new StringBuilder();
-                bolalo.AppendLine("Action: " + ex.Action);
-                bolalo.AppendLine("Code: " + ex.Code?.ToString());
-                bolalo.AppendLine("Data: " + ex.Data?.ToString());
+                StringBuilder opisBledu = new StringBuilder();
+                opisBledu.AppendLine("Action: " + ex.Action);
+                opisBledu.AppendLine("Code: " + ex.Code?.ToString());
+                opisBledu.AppendLine("Data: " + ex.Data?.ToString());
                 if (ex.InnerException != null)
                 {
-                    bolalo.AppendLine("InnerException: " + ex.InnerException.Message);
+                    opisBledu.AppendLine("InnerException: " + ex.InnerException.Message);
                 }
-                bolalo.AppendLine("Message: " + ex.Message);
-                bolalo.AppendLine("-----------WYWOŁNIE------------");
+                opisBledu.AppendLine("Message: " + ex.Message);
+                opisBledu.AppendLine("-----------WYWOŁNIE------------");
                 // The serialized request includes the shared header with the password, so it is
                 // masked before it goes into the exception text.
-                bolalo.AppendLine(UkryjHaslo(Model.COMON.Serializacja.SerializeObjectToString(request)));
-                throw new Exception(bolalo.ToString(), ex);
+                opisBledu.AppendLine(UkryjHaslo(Model.COMON.Serializacja.SerializeObjectToString(request)));
+                throw new Exception(opisBledu.ToString(), ex);
             }
             return resp;
         }
@@ -362,26 +362,26 @@ namespace DorvaTor.External.Geis
                 }
                 else
                 {
-                    StringBuilder bolalo = new StringBuilder();
-                    bolalo.AppendLine("Przy wydruku manifestu GEIS nie zrwóricła danych dokumentu.");
-                    bolalo.AppendLine(response.ErrorCode + ": " + response.ErrorMessage);
-                    komunikaty = bolalo.ToString();
+                    StringBuilder opisBledu = new StringBuilder();
+                    opisBledu.AppendLine("Przy wydruku manifestu GEIS nie zrwóricła danych dokumentu.");
+                    opisBledu.AppendLine(response.ErrorCode + ": " + response.ErrorMessage);
+                    komunikaty = opisBledu.ToString();
                 }
             }
             catch (FaultException ex)
             {
-                StringBuilder bolalo = new StringBuilder();
-                bolalo.AppendLine("Action: " + ex.Action);
-                bolalo.AppendLine("Code: " + ex.Code?.ToString());
-                bolalo.AppendLine("Data: " + ex.Data?.ToString());
+                StringBuilder opisBledu = new StringBuilder();
+                opisBledu.AppendLine("Action: " + ex.Action);
+                opisBledu.AppendLine("Code: " + ex.Code?.ToString());
+                opisBledu.AppendLine("Data: " + ex.Data?.ToString());
                 if (ex.InnerException != null)
                 {
-                    bolalo.AppendLine("InnerException: " + ex.InnerException.Message);
+                    opisBledu.AppendLine("InnerException: " + ex.InnerException.Message);
                 }
-                bolalo.AppendLine("Message: " + ex.Message);
-                bolalo.AppendLine("-----------WYWOŁNIE------------");
-                bolalo.AppendLine(UkryjHaslo(Model.COMON.Serializacja.SerializeObjectToString(request)));
-                komunikaty = bolalo.ToString();
+                opisBledu.AppendLine("Message: " + ex.Message);
+                opisBledu.AppendLine("-----------WYWOŁNIE------------");
+                opisBledu.AppendLine(UkryjHaslo(Model.COMON.Serializacja.SerializeObjectToString(request)));
+                komunikaty = opisBledu.ToString();
             }
             return wynik;
         }
