@@ -227,12 +227,12 @@ namespace DorvaTor.External.InPost.ShipX
                     // catch block.
                     for (int i = 0; i < pobrany.parcels.Count; i++)
                     {
-                        MODEL.Parcel melplecz = pobrany.parcels[i];
+                        MODEL.Parcel parcel = pobrany.parcels[i];
                         stan.Podpaczki.Add(new ModelSTD.PRZEWOZNIK.COMMON.PrzygotowaniaPodpaczka()
                         {
-                            Identyfikator = melplecz.id.ToString(),
-                            IdentyfikatorOperatora = melplecz.id.ToString(),
-                            NumerPodpaczki = melplecz.tracking_number
+                            Identyfikator = parcel.id.ToString(),
+                            IdentyfikatorOperatora = parcel.id.ToString(),
+                            NumerPodpaczki = parcel.tracking_number
                         });
                     }
                     return stan;
@@ -281,12 +281,12 @@ namespace DorvaTor.External.InPost.ShipX
                 {
                     if (wybranaOferta.unavailability_reasons != null && wybranaOferta.unavailability_reasons.Any())
                     {
-                        foreach (Dictionary<string, string> di in wybranaOferta.unavailability_reasons)
+                        foreach (Dictionary<string, string> powody in wybranaOferta.unavailability_reasons)
                         {
-                            foreach (string key in di.Keys)
+                            foreach (string key in powody.Keys)
                             {
-                                string veludo = di[key];
-                                bledy.Add($"{key} - {veludo}");
+                                string opisPowodu = powody[key];
+                                bledy.Add($"{key} - {opisPowodu}");
                             }
                         }
                     }
@@ -517,19 +517,19 @@ namespace DorvaTor.External.InPost.ShipX
             else if (typ == "ZIP")
             {
                 using (MemoryStream stream = new MemoryStream(zawartosc))
-                using (ZipArchive zipa = new ZipArchive(stream, ZipArchiveMode.Read))
+                using (ZipArchive archiwum = new ZipArchive(stream, ZipArchiveMode.Read))
                 {
-                    foreach (ZipArchiveEntry entry in zipa.Entries)
+                    foreach (ZipArchiveEntry entry in archiwum.Entries)
                     {
                         // Each entry is copied into its own buffer because the entry streams close
                         // together with the archive.
                         using (Stream strumien = entry.Open())
                         {
                             byte[] tablica;
-                            using (MemoryStream stre = new MemoryStream())
+                            using (MemoryStream pamiec = new MemoryStream())
                             {
-                                strumien.CopyTo(stre);
-                                tablica = stre.ToArray();
+                                strumien.CopyTo(pamiec);
+                                tablica = pamiec.ToArray();
                             }
                             ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta plik = new ModelSTD.PRZEWOZNIK.COMMON.ZwroconaEtykieta();
                             plik.Zawartosc = tablica;
