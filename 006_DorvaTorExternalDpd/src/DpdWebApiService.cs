@@ -73,8 +73,8 @@ namespace DorvaTor.External.Dpd
             }
             List<string> bledy;
             // A currency check failure also returns before any service call.
-            bool walizy = list.CzyUstawioneWaluty(out bledy);
-            if(walizy == false)
+            bool czyUstawioneWaluty = list.CzyUstawioneWaluty(out bledy);
+            if(czyUstawioneWaluty == false)
             {
                 return StanPrzygotowaniaListu.DlaBledowWeryfikacji(bledy);
             }
