@@ -211,10 +211,10 @@ namespace DorvaTor.External.Ruch
             if (this._konto.WeryfikujCzyEmailZAllegro && list.MetodaEksportu == MetodaEksportuEnum.PaczkaWRuchAllegro)
             {
                 //sprawdzenie adresu email
-                var maill = new MailAllegroService();
-                if (!maill.Weryfikuj(list.Odbiorca.Email))
+                var weryfikacjaMaila = new MailAllegroService();
+                if (!weryfikacjaMaila.Weryfikuj(list.Odbiorca.Email))
                 {
-                    stan.Bledy.AddRange(maill.Bledy);
+                    stan.Bledy.AddRange(weryfikacjaMaila.Bledy);
                     stan.Status = StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna;
                     return stan;
                 }
@@ -433,7 +433,7 @@ namespace DorvaTor.External.Ruch
             request.PartnerKey = this._konto.KluczPartnera;
             GiveMeAllRUCHLocationResponse locations = this._client.GiveMeAllRUCHLocation(request);
 
-            List<LokacjaRuch> listaPoper = new List<LokacjaRuch>();
+            List<LokacjaRuch> lokacje = new List<LokacjaRuch>();
 
             // Tables[0] assumes the result holds at least one table. This method has no try/catch,
             // so any exception reaches the caller.
@@ -456,11 +456,11 @@ namespace DorvaTor.External.Ruch
                 foreach (var paczkomat in locationsTable.Rows)
                 {
                     var paczkomatKonwertowany = LokacjaRuchKonwerter.Konwertuj((DataRow)paczkomat);
-                    listaPoper.Add(paczkomatKonwertowany);
+                    lokacje.Add(paczkomatKonwertowany);
                 }
             }
 
-            return listaPoper;
+            return lokacje;
         }
 
         public List<LokacjaRuch> GetListaPOPeROrlen()
