@@ -652,17 +652,17 @@ namespace DorvaTor.External.PocztaPolska
             _inspector.WyczyscKomunikaty();
             this.WymusTls();
 
-            String prbaTekstu = "ABC";
+            String probaTekstu = "ABC";
 
             try
             {
                 hello parametry = new hello();
-                parametry.@in = prbaTekstu;
+                parametry.@in = probaTekstu;
 
                 var odpowiedz = _client.hello(parametry);
 
                 // For example, input "ABC" must come back exactly as "Hello ABC".
-                if (odpowiedz.@out == "Hello " + prbaTekstu)
+                if (odpowiedz.@out == "Hello " + probaTekstu)
                 {
                     return String.Empty;
                 }

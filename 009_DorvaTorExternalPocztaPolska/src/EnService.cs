@@ -82,11 +82,11 @@ namespace DorvaTor.External.PocztaPolska
             binding.MaxReceivedMessageSize = Int32.MaxValue;
 
 
-            var adreEndPoint = new EndpointAddress(Url);
+            var adresEndpointu = new EndpointAddress(Url);
             // TimeSpan(long) takes ticks, not milliseconds or seconds; a Timeout of 10000 gives
             // one millisecond, and 0 gives a zero receive timeout.
             binding.ReceiveTimeout = new TimeSpan(_konto.Timeout);
-            _client = new ElektronicznyNadawcaClient(binding, adreEndPoint);
+            _client = new ElektronicznyNadawcaClient(binding, adresEndpointu);
 
 
             _inspector = new InspectorBehavior();
@@ -321,16 +321,16 @@ namespace DorvaTor.External.PocztaPolska
                 // service.
                 zapytanie.idBuforSpecified = idBufor > 0;
 
-                var enadawaRezulatat = _client.getEnvelopeBufor(zapytanie);
+                var odpowiedzBufora = _client.getEnvelopeBufor(zapytanie);
 
-                var bledyOdpowiedzi = enadawaRezulatat.error;
-                var odpowiedzLisciePolski = enadawaRezulatat.przesylka;
+                var bledyOdpowiedzi = odpowiedzBufora.error;
+                var przesylkiBufora = odpowiedzBufora.przesylka;
 
-                if (odpowiedzLisciePolski != null && odpowiedzLisciePolski.Any())
+                if (przesylkiBufora != null && przesylkiBufora.Any())
                 {
-                    foreach (var przesyl in odpowiedzLisciePolski)
+                    foreach (var przesylka in przesylkiBufora)
                     {
-                        przesylki.Add(PrzesylkaTypeKonwerter.Konwertuj(przesyl));
+                        przesylki.Add(PrzesylkaTypeKonwerter.Konwertuj(przesylka));
                     }
                 }
 
@@ -409,11 +409,11 @@ namespace DorvaTor.External.PocztaPolska
             WymusTls();
             var sukces = false;
 
-            var buferPP = BuforTypeKonwerter.Konwertuj(bufor);
+            var buforDoWyslania = BuforTypeKonwerter.Konwertuj(bufor);
 
             // The service returns an array of errors; null or empty means the update succeeded,
             // anything else is thrown.
-            var odpowiedźPP = _client.updateEnvelopeBufor(new buforType[] { buferPP });
+            var odpowiedźPP = _client.updateEnvelopeBufor(new buforType[] { buforDoWyslania });
 
             if (odpowiedźPP != null && odpowiedźPP.Length > 0)
             {
@@ -550,7 +550,7 @@ namespace DorvaTor.External.PocztaPolska
                 //znajdź wszystkie wcześniej utworzone bufory należy do wskazanego urzędu nadawczego
                 var odpowiedzEnadawczy = _client.getEnvelopeBuforList(zapytanie);
                 var bledyOperacji = odpowiedzEnadawczy.error;
-                var odpowiedzLisciePolski = odpowiedzEnadawczy.bufor;
+                var bufory = odpowiedzEnadawczy.bufor;
 
                 // Errors throw before any returned buffers are converted, so a partial result is
                 // never returned.
@@ -560,9 +560,9 @@ namespace DorvaTor.External.PocztaPolska
                 }
 
                 var zbiory = new List<BuforType>();
-                if (odpowiedzLisciePolski != null && odpowiedzLisciePolski.Any())
+                if (bufory != null && bufory.Any())
                 {
-                    foreach (var zbior in odpowiedzLisciePolski)
+                    foreach (var zbior in bufory)
                     {
                         zbiory.Add(BuforTypeKonwerter.Konwertuj(zbior));
                     }
@@ -679,9 +679,9 @@ namespace DorvaTor.External.PocztaPolska
             if (przesylki != null && przesylki.Length > 0)
             {
 
-                foreach (var przesylk in przesylki)
+                foreach (var przesylka in przesylki)
                 {
-                    var p = PrzesylkaTypeKonwerter.Konwertuj(przesylk);
+                    var p = PrzesylkaTypeKonwerter.Konwertuj(przesylka);
                     przerobione.Add(p);
                 }
 
@@ -716,9 +716,9 @@ namespace DorvaTor.External.PocztaPolska
                 parameters.idBuforSpecified = true;
                 // clearEnvelope empties the buffer with this id, the same operation used by
                 // WyczyscBufor.
-                var odpowied = _client.clearEnvelope(parameters);
-                zachowanie = odpowied.retval;
-                bledyOperacji = odpowied.error;
+                var odpowiedz = _client.clearEnvelope(parameters);
+                zachowanie = odpowiedz.retval;
+                bledyOperacji = odpowiedz.error;
             }
             catch (WebException webex)
             {
@@ -797,7 +797,7 @@ namespace DorvaTor.External.PocztaPolska
             try
             {
                 var odp = _client.getUrzedyNadania(new getUrzedyNadania());
-                var urzdy = new List<UrzadNadaniaFullType>();
+                var urzedy = new List<UrzadNadaniaFullType>();
 
                 // A null response yields an empty list rather than an exception.
                 if (odp != null)
@@ -806,11 +806,11 @@ namespace DorvaTor.External.PocztaPolska
                     {
                         var el = urzadNadaniaFullTypeKonwerter.Konwertuj(elem);
 
-                        urzdy.Add(el);
+                        urzedy.Add(el);
                     }
                 }
 
-                return urzdy;
+                return urzedy;
             }
             catch (WebException webex)
             {
@@ -858,7 +858,7 @@ namespace DorvaTor.External.PocztaPolska
             var odpowiedz = new StanOdpowiedziPobraniaPlikow();
             // The set's shipments are fetched first because labels are requested by guid; this
             // call's own exchange is saved before the label request overwrites the inspector.
-            var lisciWZbiorze = PobierzPrzesylkiZeZbioru(idZbioru);
+            var przesylkiWZbiorze = PobierzPrzesylkiZeZbioru(idZbioru);
 
             odpowiedz.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
             #region Wszystkie zlecenia otrzymane zostały w odpowiedzi z połączenia do bazy przygotowano kartki A6 z etykietami do przyklejenia na paczki
@@ -868,7 +868,7 @@ namespace DorvaTor.External.PocztaPolska
             zapytanie.type.kind = PrintKindEnum.ADDRESS_LABEL;
             zapytanie.type.method = PrintMethodEnum.EACH_PARCEL_SEPARATELY;
             //wszystkie guidy do plucha
-            zapytanie.guid = lisciWZbiorze.Select(X => X.guid).ToArray();
+            zapytanie.guid = przesylkiWZbiorze.Select(X => X.guid).ToArray();
 
             // EACH_PARCEL_SEPARATELY returns one PDF per parcel, each tagged with its guid.
             var odpowiedzServera = _client.getPrintForParcel(zapytanie);
@@ -879,14 +879,14 @@ namespace DorvaTor.External.PocztaPolska
 
             #region Niestety w odpowiedzi otrzymano komunikat o błędzie
 
-            var blediPocztowe = odpowiedzServera.error;
+            var bledyPocztowe = odpowiedzServera.error;
 
             // Errors do not stop processing: they are stored and the status is decided only by
             // whether any print was returned.
-            if (blediPocztowe != null)
+            if (bledyPocztowe != null)
             {
                 //przygotuj blędy do postaci string i wrzuc do odpwoeidzi
-                odpowiedz.Bledy = ErrorTypeKonwerter.KonwertujNaString(blediPocztowe.ToList());
+                odpowiedz.Bledy = ErrorTypeKonwerter.KonwertujNaString(bledyPocztowe.ToList());
             }
 
 
@@ -950,12 +950,12 @@ namespace DorvaTor.External.PocztaPolska
 
             #region Niestety w odpowiedzi otrzymano komunikat o błędzie
 
-            var blediPocztowe = odp.error;
+            var bledyPocztowe = odp.error;
 
-            if (blediPocztowe != null)
+            if (bledyPocztowe != null)
             {
                 //przygotuj blędy do postaci string i wrzuc do odpwoeidzi
-                odpowiedz.Bledy = ErrorTypeKonwerter.KonwertujNaString(blediPocztowe.ToList());
+                odpowiedz.Bledy = ErrorTypeKonwerter.KonwertujNaString(bledyPocztowe.ToList());
             }
 
 
@@ -1314,8 +1314,8 @@ namespace DorvaTor.External.PocztaPolska
 
             // Encoded to UTF-8 bytes because the operation takes a byte array; the decoded string
             // below is not used.
-            var nowyXmlKodowanine = Encoding.UTF8.GetBytes(xml);
-            var lastEncoding = Encoding.UTF8.GetString(nowyXmlKodowanine);
+            var bajtyXml = Encoding.UTF8.GetBytes(xml);
+            var lastEncoding = Encoding.UTF8.GetString(bajtyXml);
             var idZbioru = 0;
 
             //przy poprawnym zamknięciu i przekazaniu zbioru paczek (zbioru zleceń nadawczych) atrybuty zwracane przez funkcję sendEnvelopeResponse będą miały w polu 
@@ -1325,7 +1325,7 @@ namespace DorvaTor.External.PocztaPolska
 
 
             var parametry = new uploadIWDContent();
-            parametry.IWDContent = nowyXmlKodowanine;
+            parametry.IWDContent = bajtyXml;
             parametry.urzadNadania = idUrzeduNadania;
             // A posting office id of 0 or less is omitted from the request.
             parametry.urzadNadaniaSpecified = idUrzeduNadania > 0;

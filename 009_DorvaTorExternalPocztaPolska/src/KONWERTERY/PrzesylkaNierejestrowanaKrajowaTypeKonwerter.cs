@@ -21,32 +21,32 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             }
 
 
-            var przesylka_ziomowa = new przesylkaNierejestrowanaKrajowaType();
-            przesylka_ziomowa.opis = list.opis;
-            przesylka_ziomowa.guid = list.guid;
-            przesylka_ziomowa.kategoria = KategoriaTypeKonwerter.Konwertuj(list.kategoria);
-            przesylka_ziomowa.kategoriaSpecified = true;
-            przesylka_ziomowa.opakowanieGuid = list.opakowanieGuid;
-            przesylka_ziomowa.pakietGuid = list.pakietGuid;
+            var przesylka = new przesylkaNierejestrowanaKrajowaType();
+            przesylka.opis = list.opis;
+            przesylka.guid = list.guid;
+            przesylka.kategoria = KategoriaTypeKonwerter.Konwertuj(list.kategoria);
+            przesylka.kategoriaSpecified = true;
+            przesylka.opakowanieGuid = list.opakowanieGuid;
+            przesylka.pakietGuid = list.pakietGuid;
             // Every letter is registered as a single item with count 1, whatever the input says.
-            przesylka_ziomowa.ilosc = 1;
-            przesylka_ziomowa.iloscSpecified = true;
-            przesylka_ziomowa.masa = list.masa;
+            przesylka.ilosc = 1;
+            przesylka.iloscSpecified = true;
+            przesylka.masa = list.masa;
             // Mass of 0 or less is omitted.
-            przesylka_ziomowa.masaSpecified = list.masa > 0;
+            przesylka.masaSpecified = list.masa > 0;
             // An undefined format leaves the format out of the request instead of sending a
             // default.
             if (list.format != DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS.FormatType.Brak)
             {
-                przesylka_ziomowa.format = FormatTypeKonwerter.Konwertuj(list.format);
-                przesylka_ziomowa.formatSpecified = true;
+                przesylka.format = FormatTypeKonwerter.Konwertuj(list.format);
+                przesylka.formatSpecified = true;
             }
             else
             {
-                przesylka_ziomowa.formatSpecified = false;
+                przesylka.formatSpecified = false;
             }
 
-            return przesylka_ziomowa;
+            return przesylka;
         }
     }
 }

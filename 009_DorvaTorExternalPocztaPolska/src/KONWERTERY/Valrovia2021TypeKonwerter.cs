@@ -79,14 +79,14 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             var subprzesylki = new System.Collections.Generic.List<ENadawcaService.subValrovia2021KurierType>();
             // Throws if SubPrzesylki is null; an empty list yields an empty subPrzesylka array
             // rather than null.
-            foreach (var px2021tKurierVar in input.SubPrzesylki)
+            foreach (var podprzesylka in input.SubPrzesylki)
             {
-                var podrzednasPaczka = new DorvaTor.External.PocztaPolska.ENadawcaService.subValrovia2021KurierType();
+                var podrzednaPaczka = new DorvaTor.External.PocztaPolska.ENadawcaService.subValrovia2021KurierType();
                 // The shared base-type view lets one helper fill sub-parcels for any valrovia2021
                 // parent; the cast keeps the same object, so filling it fills the list entry.
-                var podrzednasPaczka_SUPER =podrzednasPaczka as DorvaTor.External.PocztaPolska.ENadawcaService.subValrovia2021Type;
-                UzupelnijDanePaczki(ref podrzednasPaczka_SUPER, px2021tKurierVar.Paczka);
-                subprzesylki.Add(podrzednasPaczka);
+                var podrzednaPaczkaBazowa =podrzednaPaczka as DorvaTor.External.PocztaPolska.ENadawcaService.subValrovia2021Type;
+                UzupelnijDanePaczki(ref podrzednaPaczkaBazowa, podprzesylka.Paczka);
+                subprzesylki.Add(podrzednaPaczka);
             }
 
             result.subPrzesylka = subprzesylki.ToArray();
