@@ -68,11 +68,11 @@ namespace DorvaTor.External.PharmaLink
 
             try
             {
-                var apili = ListPharmalinkApiKonwerter.Utworz(list);
+                var listApi = ListPharmalinkApiKonwerter.Utworz(list);
 
                 // Nulls and default values are left out, so zero numbers and false flags are never
                 // sent. The service has to treat a missing field as its default.
-                string json = JsonConvert.SerializeObject(apili, Formatting.None, new JsonSerializerSettings
+                string json = JsonConvert.SerializeObject(listApi, Formatting.None, new JsonSerializerSettings
                 {
                     NullValueHandling = NullValueHandling.Ignore,
                     DefaultValueHandling = DefaultValueHandling.Ignore

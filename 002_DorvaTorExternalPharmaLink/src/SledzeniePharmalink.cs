@@ -38,17 +38,17 @@ namespace DorvaTor.External.PharmaLink
                     return null;
                 }
 
-                RekordStatusu stid = new RekordStatusu();
-                stid.CzyKonczacy = status.CzyKonczacy();
+                RekordStatusu rekord = new RekordStatusu();
+                rekord.CzyKonczacy = status.CzyKonczacy();
                 // This is the local time the check was made, while DataStatusu is the carrier's
                 // own time for the event.
-                stid.DataAktualizacji = DateTime.Now;
-                stid.NumerPaczki = numerListu;
-                stid.DataStatusu = status.GetData();
-                stid.SymbolStatusu = status.status;
-                stid.OpisStatusu = status.lokalizacja;
+                rekord.DataAktualizacji = DateTime.Now;
+                rekord.NumerPaczki = numerListu;
+                rekord.DataStatusu = status.GetData();
+                rekord.SymbolStatusu = status.status;
+                rekord.OpisStatusu = status.lokalizacja;
 
-                return stid;
+                return rekord;
             }
             catch (Exception exc)
             {
