@@ -34,18 +34,18 @@ namespace DorvaTor.External.PostInt
                 }
                 else
                 {
-                    var ostatninaUdanaData = wynik.StatusHistory[0];
+                    var ostatniStatus = wynik.StatusHistory[0];
                     var rekord = new RekordStatusu();
-                    rekord.SymbolStatusu = ostatninaUdanaData.OrderStatusID;
-                    if (!string.IsNullOrWhiteSpace(ostatninaUdanaData.OrderStatusEn))
+                    rekord.SymbolStatusu = ostatniStatus.OrderStatusID;
+                    if (!string.IsNullOrWhiteSpace(ostatniStatus.OrderStatusEn))
                     {
-                        rekord.OpisStatusu = ostatninaUdanaData.OrderStatusEn + " / " + ostatninaUdanaData.OrderStatus;
+                        rekord.OpisStatusu = ostatniStatus.OrderStatusEn + " / " + ostatniStatus.OrderStatus;
                     }
                     else
                     {
-                        rekord.OpisStatusu = ostatninaUdanaData.OrderStatus;
+                        rekord.OpisStatusu = ostatniStatus.OrderStatus;
                     }
-                    rekord.DataStatusu = DateTime.ParseExact(ostatninaUdanaData.ChangeDate, "dd.MM.yyyy HH:mm:ss",null);
+                    rekord.DataStatusu = DateTime.ParseExact(ostatniStatus.ChangeDate, "dd.MM.yyyy HH:mm:ss",null);
                     return rekord;
                 }
             }
