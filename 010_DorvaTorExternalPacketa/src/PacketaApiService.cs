@@ -80,11 +80,11 @@ namespace DorvaTor.External.Packeta
                     return stan;
                 }
 
-                var znadania = KONWERTERY.ListPacketaKonwerter.Get(list);
+                var atrybutyPaczki = KONWERTERY.ListPacketaKonwerter.Get(list);
                 // Set after conversion so the mapped carrier id is the one sent.
-                znadania.addressId = kurier.Id;
+                atrybutyPaczki.addressId = kurier.Id;
 
-                var result = _client.createPacket(_konto.Haslo, znadania);
+                var result = _client.createPacket(_konto.Haslo, atrybutyPaczki);
 
                 //uwaga - komunikacja już przebiegła pomyślnie, zapisujemy więc raport komunikacji
                 stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
