@@ -102,9 +102,9 @@ namespace DorvaTor.External.Fedex
             {
                 foreach (var pobranystatus in pobraneStatusy)
                 {
-                    var statu = StatusFedexKonwerter.Konwertuj(pobranystatus);
-                    statu.CzyKonczacy = SprawdzCzyKonczacy(pobranystatus.skrot);
-                    zwracane.Add(statu);
+                    var rekord = StatusFedexKonwerter.Konwertuj(pobranystatus);
+                    rekord.CzyKonczacy = SprawdzCzyKonczacy(pobranystatus.skrot);
+                    zwracane.Add(rekord);
                 }
 
                 // Newest first, whatever order the service used.
