@@ -138,14 +138,14 @@ namespace DorvaTor.External.Dhl.KONWERTERY
             // at all.
             if (list.KwotaPobrania > 0)
             {
-                Service usuga = new Service
+                Service usluga = new Service
                 {
                     serviceType = "COD",
                     serviceValue = (float)list.KwotaPobrania,
                     collectOnDeliveryForm = "BANK_TRANSFER"
                 };
 
-                lista.Add(usuga);
+                lista.Add(usluga);
             }
 
             // Only a positive insured amount adds insurance, so a value of zero means no
@@ -154,13 +154,13 @@ namespace DorvaTor.External.Dhl.KONWERTERY
             {
 
 
-                Service usuga = new Service
+                Service usluga = new Service
                 {
                     serviceType = "UBEZP",
                     serviceValue = (float)list.KwotaUbezpieczenia
                 };
 
-                lista.Add(usuga);
+                lista.Add(usluga);
             }
 
             if (list.Uslugi.InformacjaPrzedDoreczeniem)

@@ -51,7 +51,7 @@ namespace DorvaTor.External.Dhl.KONWERTERY
             shipment.shipmentInfo.billing.costsCenter = list.Mpk;
             shipment.shipmentInfo.billing.shippingPaymentType = "SHIPPER";
 
-            var pomolicaUslugiDodatkowych = new List<ServiceStructure>();
+            var uslugiDodatkowe = new List<ServiceStructure>();
             // Amounts go out as strings with two decimals and a dot, e.g. 1234.5 becomes "1234.50"
             // under any culture; only positive values add a service.
             if(list.KwotaUbezpieczenia > 0)
@@ -59,7 +59,7 @@ namespace DorvaTor.External.Dhl.KONWERTERY
                 ServiceStructure usluga = new ServiceStructure();
                 usluga.serviceType = "UBEZP";
                 usluga.serviceValue = list.KwotaUbezpieczenia.ToString("0.00", CultureInfo.InvariantCulture);
-                pomolicaUslugiDodatkowych.Add(usluga);
+                uslugiDodatkowe.Add(usluga);
             }
             if (list.KwotaPobrania > 0)
             {
@@ -67,11 +67,11 @@ namespace DorvaTor.External.Dhl.KONWERTERY
                 usluga.serviceType = "COD";
                 usluga.serviceValue = list.KwotaPobrania.ToString("0.00", CultureInfo.InvariantCulture); ;
                 usluga.collectOnDeliveryForm = "BANK_TRANSFER";
-                pomolicaUslugiDodatkowych.Add(usluga);
+                uslugiDodatkowe.Add(usluga);
             }
 
             // With no insurance and no cash on delivery this is an empty array, not null.
-            shipment.shipmentInfo.specialServices = pomolicaUslugiDodatkowych.ToArray();
+            shipment.shipmentInfo.specialServices = uslugiDodatkowe.ToArray();
 
 
             shipment.pieceList = GetPodpaczki(list.Podpaczki);
