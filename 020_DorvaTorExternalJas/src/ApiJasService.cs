@@ -589,7 +589,7 @@ namespace DorvaTor.External.Jas
         private int ZapiszKontrahenta(NewContractorV2RequestBody newcontractorV2, StanPrzygotowaniaListu stan)
         {
             _inspector.WyczyscKomunikaty();
-            var idKontraktahenta = _client.NewContractorV2(
+            var idKontrahenta = _client.NewContractorV2(
                 newcontractorV2.userID,
                 newcontractorV2.name,
                 newcontractorV2.NIP,
@@ -606,7 +606,7 @@ namespace DorvaTor.External.Jas
 
             stan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
             _inspector.WyczyscKomunikaty();
-            return idKontraktahenta;
+            return idKontrahenta;
         }
         #endregion
         #endregion
