@@ -88,11 +88,11 @@ namespace DorvaTor.External.SwiatPrzesylek
                             // package with two labels adds two of each.
                             foreach (string etykietaBase64 in paczkaResponse.labels)
                             {
-                                var etB2 = Convert.FromBase64String(etykietaBase64);
+                                var zawartoscEtykiety = Convert.FromBase64String(etykietaBase64);
                                 var etykieta = new ZwroconaEtykieta()
                                 {
                                     Rodzaj = RodzajPlikuEtykiety.Pdf,
-                                    Zawartosc = etB2,
+                                    Zawartosc = zawartoscEtykiety,
                                     NumerPaczki = paczkaResponse.external_id,
                                     IdentyfikatorPaczki = paczkaResponse.package_id
                                 };
