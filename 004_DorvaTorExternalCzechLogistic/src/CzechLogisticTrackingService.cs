@@ -21,18 +21,18 @@ namespace DorvaTor.External.CzechLogistic
         public RekordStatusu SprawdzOstatni(string numerListu)
         {
             // A new API service is built from the account on every check.
-            CzechLogisticApiService cl = new CzechLogisticApiService(_konto);
-            TrackingInfo cls = cl.PobierzStatus(numerListu);
+            CzechLogisticApiService serwis = new CzechLogisticApiService(_konto);
+            TrackingInfo sledzenie = serwis.PobierzStatus(numerListu);
             // Returns null when the service gives no tracking info, so callers must handle a
             // missing status.
-            if (cls == null)
+            if (sledzenie == null)
                 return null;
             // DataAktualizacji is the local time of this check, not the time of the service event.
             return new RekordStatusu
             {
-                SymbolStatusu = cls.statusCode,
-                OpisStatusu = cls.status,
-                CzyKonczacy = CzyKonczacy(cls),
+                SymbolStatusu = sledzenie.statusCode,
+                OpisStatusu = sledzenie.status,
+                CzyKonczacy = CzyKonczacy(sledzenie),
                 DataAktualizacji = DateTime.Now,
                 NumerPaczki = numerListu
             };
