@@ -98,12 +98,12 @@ namespace DorvaTor.External.Gls
                         stan.Plik = etykieta.Plik;
 
                         // trzeba pobrać  numer sledzenia !!
-                        int iD = System.Convert.ToInt32(stan.IdListuOperator);
+                        int idPrzesylki = System.Convert.ToInt32(stan.IdListuOperator);
                         // The insert returns only the holding-area id, so the consignment is read
                         // back to learn the parcel numbers the courier assigned.
-                        cConsign wGLS = this.GetList(sesja, iD);
+                        cConsign przesylkaGls = this.GetList(sesja, idPrzesylki);
                         // The first parcel's number doubles as the shipment's tracking number.
-                        stan.NumerListu = wGLS.parcels[0].number;
+                        stan.NumerListu = przesylkaGls.parcels[0].number;
 
                         // Parcels are matched to the local sub-packages by position, so this
                         // relies on the courier returning them in the order they were sent; fewer
@@ -111,8 +111,8 @@ namespace DorvaTor.External.Gls
                         // reports it as a data error.
                         for (int i = 0; i < listGls.Podpaczki.Count; i++)
                         {
-                            listGls.Podpaczki[i].Numer = wGLS.parcels[i].number;
-                            stan.Podpaczki.Add(new PrzygotowaniaPodpaczka() { NumerPodpaczki = wGLS.parcels[i].number });
+                            listGls.Podpaczki[i].Numer = przesylkaGls.parcels[i].number;
+                            stan.Podpaczki.Add(new PrzygotowaniaPodpaczka() { NumerPodpaczki = przesylkaGls.parcels[i].number });
                         }
                     }
                     else
