@@ -270,15 +270,15 @@ namespace DorvaTor.External.PocztaPolska
                     }
                 }
             }
-            catch (SoapException sex)
+            catch (SoapException soapEx)
             {
                 // The raw exchange is saved before returning so the failed SOAP request can be
                 // inspected; a SoapException is a data error, not a retry case.
                 nowyStan.ZapiszRequestResponse(_inspector.LastRequestXml, _inspector.LastResponseXml);
-                Loger.Instance.ZalogujBlad(sex);
+                Loger.Instance.ZalogujBlad(soapEx);
 
                 nowyStan.Status = StatusPrzygotowaniaListu.BladLogikiBiznesowej;
-                nowyStan.Bledy.Add(sex.Detail?.ToString() ?? String.Empty);
+                nowyStan.Bledy.Add(soapEx.Detail?.ToString() ?? String.Empty);
                 return nowyStan;
             }
             catch (Exception ex)
@@ -413,11 +413,11 @@ namespace DorvaTor.External.PocztaPolska
 
             // The service returns an array of errors; null or empty means the update succeeded,
             // anything else is thrown.
-            var odpowiedźPP = _client.updateEnvelopeBufor(new buforType[] { buforDoWyslania });
+            var bledy = _client.updateEnvelopeBufor(new buforType[] { buforDoWyslania });
 
-            if (odpowiedźPP != null && odpowiedźPP.Length > 0)
+            if (bledy != null && bledy.Length > 0)
             {
-                PrzekazBlad(odpowiedźPP, "Wystąpił błąd podcas aktualizacji danych zbioru:");
+                PrzekazBlad(bledy, "Wystąpił błąd podcas aktualizacji danych zbioru:");
             }
             else
             {

@@ -19,8 +19,8 @@ namespace DorvaTor.External.PocztaPolska.KONWERTERY
             {
                 foreach (ENADAWCA.errorType e in errors)
                 {
-                    var bEnadawca = Konwertuj(e);
-                    bledy.Add(bEnadawca);
+                    var blad = Konwertuj(e);
+                    bledy.Add(blad);
                 }
             }
 
