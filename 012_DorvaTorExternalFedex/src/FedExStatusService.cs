@@ -82,21 +82,21 @@ namespace DorvaTor.External.Fedex
 
             UstawwProtokol.WszystkieTls();
 
-            pobierzStatusyPrzesylkiRequest knf = new pobierzStatusyPrzesylkiRequest();
+            pobierzStatusyPrzesylkiRequest zapytanie = new pobierzStatusyPrzesylkiRequest();
 
             // 0 asks for the full history rather than only the latest entry.
-            knf.czyOstatni = 0;
-            knf.numerPrzesylki = numerListu;
+            zapytanie.czyOstatni = 0;
+            zapytanie.numerPrzesylki = numerListu;
 
             // The request is written to a temp file before the access code is set, so the saved
             // copy holds no key.
-            DorvaTor.Model.COMON.Serializacja.SerializeObject(knf, "ws_pobierzStatusyPrzesylkiRequest.xml",
+            DorvaTor.Model.COMON.Serializacja.SerializeObject(zapytanie, "ws_pobierzStatusyPrzesylkiRequest.xml",
                 ModelSTD.COMMON.ENUMS.MiejsceZapisu.ZadaniaOdpowiedzi);
 
-            knf.kodDostepu = _konto.KluczApi;
+            zapytanie.kodDostepu = _konto.KluczApi;
 
             // Unlike the single-status check, errors here are not caught and reach the caller.
-            var pobraneStatusy = _client.pobierzStatusyPrzesylki(knf.kodDostepu, knf.numerPrzesylki, knf.czyOstatni);
+            var pobraneStatusy = _client.pobierzStatusyPrzesylki(zapytanie.kodDostepu, zapytanie.numerPrzesylki, zapytanie.czyOstatni);
 
             if (pobraneStatusy != null && pobraneStatusy.Any())
             {
