@@ -49,7 +49,7 @@ namespace DorvaTor.External.InPost.Manager.API
         public string GetXML()
         {
             // Booleans are written as "1" or "0", since Convert.ToInt16(true) is 1.
-            var sfera = new XElement("paczkomaty", new XElement("autoLabels" , Convert.ToInt16(autoLabels).ToString()),
+            var paczkomaty = new XElement("paczkomaty", new XElement("autoLabels" , Convert.ToInt16(autoLabels).ToString()),
                 new XElement("selfSend", Convert.ToInt16(nadanieWPaczkomacie).ToString()),
                 new XElement("pack", new XElement("id", id), new XElement("adreseeEmail", adreseeEmail),
                     new XElement("senderEmail", senderEmail), new XElement("phoneNum", phoneNum),
@@ -59,7 +59,7 @@ namespace DorvaTor.External.InPost.Manager.API
                     new XElement("insuranceAmount", insuranceAmount), new XElement("onDeliveryAmount", onDeliveryAmount),
                     new XElement("customerRef", customerRef)));
 
-            XDocument xml = new XDocument(sfera);
+            XDocument xml = new XDocument(paczkomaty);
             xml.Declaration = new XDeclaration("1.0", "utf-8", null);
 
             System.IO.StringWriter writer = new Utf8StringWriter();
