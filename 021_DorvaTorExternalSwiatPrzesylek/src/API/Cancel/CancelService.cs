@@ -18,10 +18,10 @@ namespace DorvaTor.External.SwiatPrzesylek.API.Cancel
 
         public CancelResponse Cancel(CancelRequest request)
         {
-            var hhRequest = Serializacja.SerializeObjectToJsonString(request);
-            Loger.Instance.ZalogujKomunikat(UrlMetody, hhRequest);
+            var zapytanieJson = Serializacja.SerializeObjectToJsonString(request);
+            Loger.Instance.ZalogujKomunikat(UrlMetody, zapytanieJson);
 
-            var returnedJsonObj = _komunikacja.POST(UrlMetody, hhRequest);
+            var returnedJsonObj = _komunikacja.POST(UrlMetody, zapytanieJson);
             Loger.Instance.ZalogujKomunikat(UrlMetody, returnedJsonObj);
             returnedJsonObj = returnedJsonObj.Replace(",\"details\":[]", "");
             return Serializacja.DeSerializeObjectFromJsonString<CancelResponse>(returnedJsonObj);

@@ -22,10 +22,10 @@ namespace DorvaTor.External.SwiatPrzesylek.API.GetOperators
 
         public GetOperatorsResponse GetOperators(GetOperatorsRequest request)
         {
-            var hhRequest = Serializacja.SerializeObjectToJsonString(request);
-            Loger.Instance.ZalogujKomunikat(UrlMetody,hhRequest);
+            var zapytanieJson = Serializacja.SerializeObjectToJsonString(request);
+            Loger.Instance.ZalogujKomunikat(UrlMetody,zapytanieJson);
 
-            var returnedJsonObj = _komunikacja.POST(UrlMetody, hhRequest);
+            var returnedJsonObj = _komunikacja.POST(UrlMetody, zapytanieJson);
             Loger.Instance.ZalogujKomunikat(UrlMetody, returnedJsonObj);
             // An empty details array is removed before deserializing, as in the label service.
             returnedJsonObj = returnedJsonObj.Replace(",\"details\":[]", "");

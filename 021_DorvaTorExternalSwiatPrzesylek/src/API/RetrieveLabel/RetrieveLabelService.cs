@@ -22,10 +22,10 @@ namespace DorvaTor.External.SwiatPrzesylek.API.RetrieveLabel
 
         public RetrieveLabelResponse Retrieve(RetrieveLabelRequest request)
         {
-            var hhRequest = Serializacja.SerializeObjectToJsonString(request);
-            Loger.Instance.ZalogujKomunikat(UrlMetody,hhRequest);
+            var zapytanieJson = Serializacja.SerializeObjectToJsonString(request);
+            Loger.Instance.ZalogujKomunikat(UrlMetody,zapytanieJson);
 
-            var returnedJsonObj = _komunikacja.POST(UrlMetody, hhRequest);
+            var returnedJsonObj = _komunikacja.POST(UrlMetody, zapytanieJson);
             Loger.Instance.ZalogujKomunikat(UrlMetody, returnedJsonObj);
             // An empty details array is removed from the text before deserializing, so the error
             // object is read without it.
