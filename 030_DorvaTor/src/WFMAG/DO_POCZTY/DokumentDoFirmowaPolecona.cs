@@ -12,7 +12,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         internal static PrzesylkaFirmowaPoleconaType Go(DokumentWfMag dokument, UstawieniaDokumentDoFirmowaPolecona set, bool czyPriorytet)
         {
             var konwersja = new PrzesylkaFirmowaPoleconaType();
-            konwersja.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            konwersja.adres = KonwerteryPocztyCommon.GetAdres(dokument);
 
             konwersja.masaSpecified = true;
             if (set.WstawiajMaseZDokumentu)

@@ -21,7 +21,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         internal static PrzesylkaBiznesowaType Go(DokumentWfMag dokument, UstawieniaDokumentDoBiznsowa set, IPocztaWyszukiwaniePlacowek placowki, KontoPocztyPolskiej konto)
         {
             var konwersja = new PrzesylkaBiznesowaType();
-            konwersja.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            konwersja.adres = KonwerteryPocztyCommon.GetAdres(dokument);
 
             if (set.UstawiajGabaryt)
             {

@@ -16,7 +16,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
         {
             var konwersja = new PrzesylkaPoleconaKrajowaType();
 
-            konwersja.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            konwersja.adres = KonwerteryPocztyCommon.GetAdres(dokument);
 
             konwersja.dlaOciemnialych = set.WstawiajDlaOciemnialych;
             konwersja.egzemplarzBiblioteczny = set.WstawiajEgzemplarzBiblioteczny;

@@ -16,7 +16,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
             // Every shipment gets a new GUID, so converting the same document twice yields two
             // distinct shipments.
             UslugaKurierskaType przesylka = new UslugaKurierskaType();
-            przesylka.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            przesylka.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             przesylka.guid = System.Guid.NewGuid().ToString();
             
             przesylka.doreczenie = new DoreczenieUslugaKurierskaType();

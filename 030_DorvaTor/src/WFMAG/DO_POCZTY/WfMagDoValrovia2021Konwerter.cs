@@ -22,7 +22,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
 		{
 			var przesylka = new Valrovia2021KurierType();
 
-			przesylka.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+			przesylka.adres = KonwerteryPocztyCommon.GetAdres(dokument);
 			// Each conversion gets a fresh identifier, so converting the same document twice
 			// yields two distinct shipments.
 			przesylka.guid = Guid.NewGuid().ToString();
@@ -58,7 +58,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
 			// A pickup point is set only when the configured condition holds for this document.
 			if (_atrybuty.CzyWarunekSpelniony(dokument, set.PunktOdbioru))
 			{
-				var info = KonwerteryPocztyłCommon.PobierzPlacowkeZDokumentu(dokument, set.PunktOdbioru, _placowki, _atrybuty);
+				var info = KonwerteryPocztyCommon.PobierzPlacowkeZDokumentu(dokument, set.PunktOdbioru, _placowki, _atrybuty);
 
 				przesylka.PunktOdbioru = new PunktOdbioruType(info);
 			}

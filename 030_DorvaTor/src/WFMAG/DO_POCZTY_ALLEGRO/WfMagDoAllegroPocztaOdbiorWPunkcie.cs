@@ -34,7 +34,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
 
             // The recipient address starts as the document address; the pickup-point branches
             // below may replace it completely.
-            result.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            result.adres = KonwerteryPocztyCommon.GetAdres(dokument);
 
             if (set.UstawiajGabaryt == true)
             {

@@ -16,7 +16,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
         {
             PrzesylkaBiznesowaType result = new PrzesylkaBiznesowaType();
 
-            result.adres = DO_POCZTY.KonwerteryPocztyłCommon.GetAdres(dokument);
+            result.adres = DO_POCZTY.KonwerteryPocztyCommon.GetAdres(dokument);
 
             if (set.UstawiajGabaryt == true)
             {

@@ -11,7 +11,7 @@ namespace DorvaTor.View.INNE_ZRODLO.DO_POCZTY
         public static PrzesylkaBiznesowaType Konwertuj(RekordInnegoZrodla dokument)
         {
             PrzesylkaBiznesowaType list = new PrzesylkaBiznesowaType();
-            list.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            list.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             list.gabaryt = GabarytBiznesowaType.XL;
             // Mass is flagged as present only for a positive weight. Waga times 1000, truncated:
             // 1.25 becomes 1250, and 0.0004 becomes 0.

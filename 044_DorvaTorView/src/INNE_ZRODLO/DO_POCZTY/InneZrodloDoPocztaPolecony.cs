@@ -12,7 +12,7 @@ namespace DorvaTor.View.INNE_ZRODLO.DO_POCZTY
         public static PrzesylkaPoleconaKrajowaType Konwertuj(RekordInnegoZrodla dokument, bool czyPriorytetowa)
         {
             PrzesylkaPoleconaKrajowaType list = new PrzesylkaPoleconaKrajowaType();
-            list.adres = KonwerteryPocztyłCommon.GetAdres(dokument);
+            list.adres = KonwerteryPocztyCommon.GetAdres(dokument);
             list.dlaOciemnialych = false;
             list.egzemplarzBiblioteczny = false;
             list.gabaryt = GabarytType.GABARYT_A;
@@ -36,7 +36,7 @@ namespace DorvaTor.View.INNE_ZRODLO.DO_POCZTY
     /// Address mapping shared by both converters. mobile and nazwa2 are always empty,
     /// osobaKontaktowa takes the surname and nazwa takes the company name.
     /// </summary>
-    public static class KonwerteryPocztyłCommon
+    public static class KonwerteryPocztyCommon
     {
         public static AdresPoczty GetAdres(RekordInnegoZrodla dokument)
         {

@@ -12,7 +12,7 @@ namespace DorvaTor.WFMAG.DO_POCZTY
     /// Shared helpers for every postal converter; each shipment type takes its recipient address
     /// from here.
     /// </summary>
-    internal static class KonwerteryPocztyłCommon
+    internal static class KonwerteryPocztyCommon
     {
         internal static AdresPoczty GetAdres(DokumentWfMag dokument)
         {
