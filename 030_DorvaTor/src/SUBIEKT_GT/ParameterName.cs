@@ -3,8 +3,8 @@ using System.ComponentModel;
 namespace DorvaTor.SUBIEKT_GT
 {
     /// <summary>
-    /// Ready PropertyChanged arguments, one per property; the field name is the property name (as px in
-    /// DorvaTor and ae in DorvaTor.Model.SubiektNexo).
+    /// Ready PropertyChanged arguments, one per property; the field name is the property name (as ArgumentyZmian in
+    /// DorvaTor and ArgumentyZmian in DorvaTor.Model.SubiektNexo).
     /// </summary>
     internal static class ParameterName
     {

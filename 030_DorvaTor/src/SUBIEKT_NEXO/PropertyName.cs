@@ -4,7 +4,7 @@ namespace DorvaTor.SUBIEKT_NEXO
 {
     /// <summary>
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
-    /// właściwości (jak px w DorvaTor).
+    /// właściwości (jak ArgumentyZmian w DorvaTor).
     /// </summary>
     internal static class PropertyName
     {

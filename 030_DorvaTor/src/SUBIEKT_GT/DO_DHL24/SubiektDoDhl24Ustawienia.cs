@@ -67,7 +67,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
                 // already see the new value.
                 domyslnyTypUslugi = value;
 
-                OnPropertyChanged(px.DomyslnyTypUslugi);
+                OnPropertyChanged(ArgumentyZmian.DomyslnyTypUslugi);
             }
         }
 
@@ -82,7 +82,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 domyslnyTypUslugiZagranicznej = value;
 
-                OnPropertyChanged(px.DomyslnyTypUslugiZagranicznej);
+                OnPropertyChanged(ArgumentyZmian.DomyslnyTypUslugiZagranicznej);
             }
         }
 
@@ -97,7 +97,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 potwierdzeniePrzyDoreczeniu = value;
 
-                OnPropertyChanged(px.PotwierdzeniePrzyDoreczeniu);
+                OnPropertyChanged(ArgumentyZmian.PotwierdzeniePrzyDoreczeniu);
             }
         }
 
@@ -112,7 +112,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 informacjaPrzedDoreczeniem = value;
 
-                OnPropertyChanged(px.InformacjaPrzedDoreczeniem);
+                OnPropertyChanged(ArgumentyZmian.InformacjaPrzedDoreczeniem);
             }
         }
 
@@ -127,7 +127,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 informacjaPrzedDoreczeniemTylkoDlaUslugiKrajowej = value;
 
-                OnPropertyChanged(px.InformacjaPrzedDoreczeniemTylkoDlaUslugiKrajowej);
+                OnPropertyChanged(ArgumentyZmian.InformacjaPrzedDoreczeniemTylkoDlaUslugiKrajowej);
             }
         }
 
@@ -142,7 +142,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 preawizacja = value;
 
-                OnPropertyChanged(px.Preawizacja);
+                OnPropertyChanged(ArgumentyZmian.Preawizacja);
             }
         }
 
@@ -160,7 +160,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 stalyOpisZawartosci = value;
 
-                OnPropertyChanged(px.StalyOpisZawartosci);
+                OnPropertyChanged(ArgumentyZmian.StalyOpisZawartosci);
             }
         }
 
@@ -175,7 +175,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerDokumentuDoOpisuZawartosci = value;
 
-                OnPropertyChanged(px.DodajNumerDokumentuDoOpisuZawartosci);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerDokumentuDoOpisuZawartosci);
             }
         }
 
@@ -190,7 +190,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerZrodlowyDoOpisuZawartosci = value;
 
-                OnPropertyChanged(px.DodajNumerZrodlowyDoOpisuZawartosci);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerZrodlowyDoOpisuZawartosci);
             }
         }
 
@@ -205,7 +205,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerKoncowyDoOpisuZawartosci = value;
 
-                OnPropertyChanged(px.DodajNumerKoncowyDoOpisuZawartosci);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerKoncowyDoOpisuZawartosci);
             }
         }
 
@@ -220,7 +220,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerOryginaluDoOpisuZawartosci = value;
 
-                OnPropertyChanged(px.DodajNumerOryginaluDoOpisuZawartosci);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerOryginaluDoOpisuZawartosci);
             }
         }
 
@@ -235,7 +235,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 stalyKomentarz = value;
 
-                OnPropertyChanged(px.StalyKomentarz);
+                OnPropertyChanged(ArgumentyZmian.StalyKomentarz);
             }
         }
 
@@ -250,7 +250,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerDokumentuDoKomentarza = value;
 
-                OnPropertyChanged(px.DodajNumerDokumentuDoKomentarza);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerDokumentuDoKomentarza);
             }
         }
 
@@ -265,7 +265,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerZrodlowyDoKomentarza = value;
 
-                OnPropertyChanged(px.DodajNumerZrodlowyDoKomentarza);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerZrodlowyDoKomentarza);
             }
         }
 
@@ -280,7 +280,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerKoncowyDoKomentarza = value;
 
-                OnPropertyChanged(px.DodajNumerKoncowyDoKomentarza);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerKoncowyDoKomentarza);
             }
         }
 
@@ -295,7 +295,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerOryginaluDoKomentarza = value;
 
-                OnPropertyChanged(px.DodajNumerOryginaluDoKomentarza);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerOryginaluDoKomentarza);
             }
         }
 
@@ -310,7 +310,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerDokumentuDoReferencji = value;
 
-                OnPropertyChanged(px.DodajNumerDokumentuDoReferencji);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerDokumentuDoReferencji);
             }
         }
 
@@ -325,7 +325,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerZrodlowyDoReferencji = value;
 
-                OnPropertyChanged(px.DodajNumerZrodlowyDoReferencji);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerZrodlowyDoReferencji);
             }
         }
 
@@ -340,7 +340,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerFinalnyDoReferencji = value;
 
-                OnPropertyChanged(px.DodajNumerFinalnyDoReferencji);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerFinalnyDoReferencji);
             }
         }
 
@@ -355,7 +355,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerOryginaluDoReferencji = value;
 
-                OnPropertyChanged(px.DodajNumerOryginaluDoReferencji);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerOryginaluDoReferencji);
             }
         }
 
@@ -370,7 +370,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 stalaReferencja = value;
 
-                OnPropertyChanged(px.StalaReferencja);
+                OnPropertyChanged(ArgumentyZmian.StalaReferencja);
             }
         }
 
@@ -385,7 +385,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 poczatekZakresuOdbioru = value;
 
-                OnPropertyChanged(px.PoczatekZakresuOdbioru);
+                OnPropertyChanged(ArgumentyZmian.PoczatekZakresuOdbioru);
             }
         }
 
@@ -400,7 +400,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 koniecZakresuOdbioru = value;
 
-                OnPropertyChanged(px.KoniecZakresuOdbioru);
+                OnPropertyChanged(ArgumentyZmian.KoniecZakresuOdbioru);
             }
         }
 
@@ -415,7 +415,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 wagaZDokumentu = value;
 
-                OnPropertyChanged(px.WagaZDokumentu);
+                OnPropertyChanged(ArgumentyZmian.WagaZDokumentu);
             }
         }
 
@@ -430,7 +430,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 domyslnaWagaPaczki = value;
 
-                OnPropertyChanged(px.DomyslnaWagaPaczki);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaWagaPaczki);
             }
         }
 
@@ -445,7 +445,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 domyslnyTypPaczki = value;
 
-                OnPropertyChanged(px.DomyslnyTypPaczki);
+                OnPropertyChanged(ArgumentyZmian.DomyslnyTypPaczki);
             }
         }
 
@@ -460,7 +460,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 domyslnaDlugosc = value;
 
-                OnPropertyChanged(px.DomyslnaDlugosc);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaDlugosc);
             }
         }
 
@@ -475,7 +475,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 domyslnaSzerokosc = value;
 
-                OnPropertyChanged(px.DomyslnaSzerokosc);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaSzerokosc);
             }
         }
 
@@ -490,7 +490,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 domyslnaWysokosc = value;
 
-                OnPropertyChanged(px.DomyslnaWysokosc);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaWysokosc);
             }
         }
 
@@ -505,7 +505,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 domyslnyNiestandard = value;
 
-                OnPropertyChanged(px.DomyslnyNiestandard);
+                OnPropertyChanged(ArgumentyZmian.DomyslnyNiestandard);
             }
         }
 
@@ -520,7 +520,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 domyslnaLiczbaOpakowan = value;
 
-                OnPropertyChanged(px.DomyslnaLiczbaOpakowan);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaLiczbaOpakowan);
             }
         }
 
@@ -537,7 +537,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 domyslnaKwotaUbezpieczenia = value;
 
-                OnPropertyChanged(px.DomyslnaKwotaUbezpieczenia);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaKwotaUbezpieczenia);
             }
         }
 
@@ -552,7 +552,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 ubezpieczenieZWartosci = value;
 
-                OnPropertyChanged(px.UbezpieczenieZWartosci);
+                OnPropertyChanged(ArgumentyZmian.UbezpieczenieZWartosci);
             }
         }
 
@@ -567,7 +567,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 zwiekszajUbezpieczenieDoKwotyPobrania = value;
 
-                OnPropertyChanged(px.ZwiekszajUbezpieczenieDoKwotyPobrania);
+                OnPropertyChanged(ArgumentyZmian.ZwiekszajUbezpieczenieDoKwotyPobrania);
             }
         }
 
@@ -586,7 +586,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 domyslnyKodKraju = value;
 
-                OnPropertyChanged(px.DomyslnyKodKraju);
+                OnPropertyChanged(ArgumentyZmian.DomyslnyKodKraju);
             }
         }
 
@@ -601,7 +601,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 stalyMpk = value;
 
-                OnPropertyChanged(px.StalyMpk);
+                OnPropertyChanged(ArgumentyZmian.StalyMpk);
             }
         }
 
@@ -616,7 +616,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerDokumentuDoMpk = value;
 
-                OnPropertyChanged(px.DodajNumerDokumentuDoMpk);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerDokumentuDoMpk);
             }
         }
 
@@ -631,7 +631,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerZrodlowyDoMpk = value;
 
-                OnPropertyChanged(px.DodajNumerZrodlowyDoMpk);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerZrodlowyDoMpk);
             }
         }
 
@@ -646,7 +646,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 dodajNumerFinalnyDoMpk = value;
 
-                OnPropertyChanged(px.DodajNumerFinalnyDoMpk);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerFinalnyDoMpk);
             }
         }
 
@@ -664,7 +664,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 polaWlasneWstawianeDoOpisu = value;
 
-                OnPropertyChanged(px.PolaWlasneWstawianeDoOpisu);
+                OnPropertyChanged(ArgumentyZmian.PolaWlasneWstawianeDoOpisu);
             }
         }
 
@@ -679,7 +679,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 atrybutyDoKomentarza = value;
 
-                OnPropertyChanged(px.AtrybutyDoKomentarza);
+                OnPropertyChanged(ArgumentyZmian.AtrybutyDoKomentarza);
             }
         }
 
@@ -694,7 +694,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 atrybutyDoReferencji = value;
 
-                OnPropertyChanged(px.AtrybutyDoReferencji);
+                OnPropertyChanged(ArgumentyZmian.AtrybutyDoReferencji);
             }
         }
 
@@ -709,7 +709,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 atrybutyDoMpk = value;
 
-                OnPropertyChanged(px.AtrybutyDoMpk);
+                OnPropertyChanged(ArgumentyZmian.AtrybutyDoMpk);
             }
         }
 
@@ -724,7 +724,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL24
 
                 atrybutyDoZawartosci = value;
 
-                OnPropertyChanged(px.AtrybutyDoZawartosci);
+                OnPropertyChanged(ArgumentyZmian.AtrybutyDoZawartosci);
             }
         }
 

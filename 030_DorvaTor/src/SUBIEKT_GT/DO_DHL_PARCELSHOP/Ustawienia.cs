@@ -4,7 +4,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_DHL_PARCELSHOP
 {
     /// <summary>
     /// Ready PropertyChanged arguments for SubiektGtDoDhlParcelShopUstawienia, one per property; the field name is the
-    /// property name (as px in DorvaTor).
+    /// property name (as ArgumentyZmian in DorvaTor).
     /// </summary>
     internal static class Ustawienia
     {

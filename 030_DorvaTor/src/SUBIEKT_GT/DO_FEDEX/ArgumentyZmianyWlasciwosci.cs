@@ -4,7 +4,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_FEDEX
 {
     /// <summary>
     /// Ready PropertyChanged arguments for SubiektGtDoFedExUstawienia, one per property; the field name is the
-    /// property name (as px in DorvaTor).
+    /// property name (as ArgumentyZmian in DorvaTor).
     /// </summary>
     internal static class ArgumentyZmianyWlasciwosci
     {

@@ -36,33 +36,33 @@ namespace DorvaTor.SUBIEKT_GT.DO_JAS
 		private               int                              _wysokosc;
 		private               string                           _nazwaBanku;
 		private               string                           _numerKonta;
-		public                bool                             AwizacjaDostawy              { get => _awizacjaDostawy;  set { if (_awizacjaDostawy == value)                   return; _awizacjaDostawy          = value; OnPropertyChanged(px.AwizacjaDostawy); } }
-		public                bool                             PowiadomieniaEmail           { get => _powiadomieniaEmail;  set { if (_powiadomieniaEmail == value)             return; _powiadomieniaEmail       = value; OnPropertyChanged(px.PowiadomieniaEmail); } }
-		public                bool                             PowiadomienieSms             { get => _powiadomienieSms;  set { if (_powiadomienieSms == value)                 return; _powiadomienieSms         = value; OnPropertyChanged(px.PowiadomienieSms); } }
-		public                bool                             ZwrotPotwierdzonegoListu     { get => _zwrotPotwierdzonegoListu;  set { if (_zwrotPotwierdzonegoListu == value) return; _zwrotPotwierdzonegoListu = value; OnPropertyChanged(px.ZwrotPotwierdzonegoListu); } }
-		public                int                              LiczbaPaletDoZwrotu          { get => _liczbaPaletDoZwrotu;  set { if (_liczbaPaletDoZwrotu == value)           return; _liczbaPaletDoZwrotu      = value; OnPropertyChanged(px.LiczbaPaletDoZwrotu); } }
+		public                bool                             AwizacjaDostawy              { get => _awizacjaDostawy;  set { if (_awizacjaDostawy == value)                   return; _awizacjaDostawy          = value; OnPropertyChanged(ArgumentyZmian.AwizacjaDostawy); } }
+		public                bool                             PowiadomieniaEmail           { get => _powiadomieniaEmail;  set { if (_powiadomieniaEmail == value)             return; _powiadomieniaEmail       = value; OnPropertyChanged(ArgumentyZmian.PowiadomieniaEmail); } }
+		public                bool                             PowiadomienieSms             { get => _powiadomienieSms;  set { if (_powiadomienieSms == value)                 return; _powiadomienieSms         = value; OnPropertyChanged(ArgumentyZmian.PowiadomienieSms); } }
+		public                bool                             ZwrotPotwierdzonegoListu     { get => _zwrotPotwierdzonegoListu;  set { if (_zwrotPotwierdzonegoListu == value) return; _zwrotPotwierdzonegoListu = value; OnPropertyChanged(ArgumentyZmian.ZwrotPotwierdzonegoListu); } }
+		public                int                              LiczbaPaletDoZwrotu          { get => _liczbaPaletDoZwrotu;  set { if (_liczbaPaletDoZwrotu == value)           return; _liczbaPaletDoZwrotu      = value; OnPropertyChanged(ArgumentyZmian.LiczbaPaletDoZwrotu); } }
 		/// <summary>
 		/// Ordinal comparison is case- and character-exact. "08:00" and "8:00" count as different,
 		/// and so do null and "", so each of those changes raises the event.
 		/// </summary>
-		public                string                           GodzinaNadania               { get => _godzinaNadania;  set { if (string.Equals(_godzinaNadania, value, StringComparison.Ordinal)) return; _godzinaNadania  = value; OnPropertyChanged(px.GodzinaNadania); } }
-		public                int                              DniNaDostawe                 { get => _dniNaDostawe;  set { if (_dniNaDostawe == value)                         return; _dniNaDostawe             = value; OnPropertyChanged(px.DniNaDostawe); } }
-		public                string                           GodzinaDoreczenia            { get => _godzinaDoreczenia;  set { if (string.Equals(_godzinaDoreczenia, value, StringComparison.Ordinal)) return; _godzinaDoreczenia  = value; OnPropertyChanged(px.GodzinaDoreczenia); } }
+		public                string                           GodzinaNadania               { get => _godzinaNadania;  set { if (string.Equals(_godzinaNadania, value, StringComparison.Ordinal)) return; _godzinaNadania  = value; OnPropertyChanged(ArgumentyZmian.GodzinaNadania); } }
+		public                int                              DniNaDostawe                 { get => _dniNaDostawe;  set { if (_dniNaDostawe == value)                         return; _dniNaDostawe             = value; OnPropertyChanged(ArgumentyZmian.DniNaDostawe); } }
+		public                string                           GodzinaDoreczenia            { get => _godzinaDoreczenia;  set { if (string.Equals(_godzinaDoreczenia, value, StringComparison.Ordinal)) return; _godzinaDoreczenia  = value; OnPropertyChanged(ArgumentyZmian.GodzinaDoreczenia); } }
 		/// <summary>
 		/// Lists compare by reference here. Assigning a new list with identical contents still
 		/// raises the event, while adding to or removing from the current list in place raises
 		/// nothing.
 		/// </summary>
-		public                List<AtrybutSubiektGtBase>       Uwagi                        { get => _uwagi; set { if (Equals(_uwagi,         value))                          return; _uwagi                    = value; OnPropertyChanged(px.Uwagi); } }
-		public                List<AtrybutSubiektGtBase>       RodzajTowarow                { get => _rodzajTowarow; set { if (Equals(_rodzajTowarow,         value))          return; _rodzajTowarow            = value; OnPropertyChanged(px.RodzajTowarow); } }
-		public                TypPaczkiJas                     TypPaczki                    { get => _typPaczki; set { if (Equals(_typPaczki, value))                          return; _typPaczki                = value; OnPropertyChanged(px.TypPaczki); } }
-		public                List<AtrybutSubiektGtBase>       LiczbaOpakowan               { get => _liczbaOpakowan; set { if (Equals(_liczbaOpakowan,     value))            return; _liczbaOpakowan           = value; OnPropertyChanged(px.LiczbaOpakowan); } }
-		public                List<AtrybutSubiektGtBase>       Waga                         { get => _waga; set { if (Equals(_waga,     value))                                return; _waga                     = value; OnPropertyChanged(px.Waga); } }
-		public                int                              Dlugosc                      { get => _dlugosc; set { if (_dlugosc == value)                                    return; _dlugosc                  = value; OnPropertyChanged(px.Dlugosc); } }
-		public                int                              Szerokosc                    { get => _szerokosc; set { if (_szerokosc == value)                                return; _szerokosc                = value; OnPropertyChanged(px.Szerokosc); } }
-		public                int                              Wysokosc                     { get => _wysokosc; set { if (_wysokosc == value)                                  return; _wysokosc                 = value; OnPropertyChanged(px.Wysokosc); } }
-		public                string                           NazwaBanku                   { get => _nazwaBanku; set { if (string.Equals(_nazwaBanku, value, StringComparison.Ordinal)) return; _nazwaBanku  = value; OnPropertyChanged(px.NazwaBanku); } }
-		public                string                           NumerKonta                   { get => _numerKonta; set { if (string.Equals(_numerKonta, value, StringComparison.Ordinal)) return; _numerKonta  = value; OnPropertyChanged(px.NumerKonta); } }
+		public                List<AtrybutSubiektGtBase>       Uwagi                        { get => _uwagi; set { if (Equals(_uwagi,         value))                          return; _uwagi                    = value; OnPropertyChanged(ArgumentyZmian.Uwagi); } }
+		public                List<AtrybutSubiektGtBase>       RodzajTowarow                { get => _rodzajTowarow; set { if (Equals(_rodzajTowarow,         value))          return; _rodzajTowarow            = value; OnPropertyChanged(ArgumentyZmian.RodzajTowarow); } }
+		public                TypPaczkiJas                     TypPaczki                    { get => _typPaczki; set { if (Equals(_typPaczki, value))                          return; _typPaczki                = value; OnPropertyChanged(ArgumentyZmian.TypPaczki); } }
+		public                List<AtrybutSubiektGtBase>       LiczbaOpakowan               { get => _liczbaOpakowan; set { if (Equals(_liczbaOpakowan,     value))            return; _liczbaOpakowan           = value; OnPropertyChanged(ArgumentyZmian.LiczbaOpakowan); } }
+		public                List<AtrybutSubiektGtBase>       Waga                         { get => _waga; set { if (Equals(_waga,     value))                                return; _waga                     = value; OnPropertyChanged(ArgumentyZmian.Waga); } }
+		public                int                              Dlugosc                      { get => _dlugosc; set { if (_dlugosc == value)                                    return; _dlugosc                  = value; OnPropertyChanged(ArgumentyZmian.Dlugosc); } }
+		public                int                              Szerokosc                    { get => _szerokosc; set { if (_szerokosc == value)                                return; _szerokosc                = value; OnPropertyChanged(ArgumentyZmian.Szerokosc); } }
+		public                int                              Wysokosc                     { get => _wysokosc; set { if (_wysokosc == value)                                  return; _wysokosc                 = value; OnPropertyChanged(ArgumentyZmian.Wysokosc); } }
+		public                string                           NazwaBanku                   { get => _nazwaBanku; set { if (string.Equals(_nazwaBanku, value, StringComparison.Ordinal)) return; _nazwaBanku  = value; OnPropertyChanged(ArgumentyZmian.NazwaBanku); } }
+		public                string                           NumerKonta                   { get => _numerKonta; set { if (string.Equals(_numerKonta, value, StringComparison.Ordinal)) return; _numerKonta  = value; OnPropertyChanged(ArgumentyZmian.NumerKonta); } }
 		[NonSerialized] private       PropertyChangedEventHandler      _propertyChanged;
 
 		/// <summary>

@@ -25,20 +25,20 @@ namespace DorvaTor.SUBIEKT_GT.DO_OMNISELL
 		private               decimal _domyslnaSzerokosc;
 		private               decimal _domyslnaWysookosc;
 		private               bool   _domysllnieNadgabaryt;
-		public                bool   DodajNumerDokumentuDoRef                             { get => _dodajNumerDokumentuDoRef; set { if (_dodajNumerDokumentuDoRef == value)   return; _dodajNumerDokumentuDoRef  = value; OnPropertyChanged(px.DodajNumerDokumentuDoRef); } }
-		public                bool   DodajNumerZrodlowyDoRef                              { get => _dodajNumerZrodlowyDoRef; set { if (_dodajNumerZrodlowyDoRef == value)     return; _dodajNumerZrodlowyDoRef   = value; OnPropertyChanged(px.DodajNumerZrodlowyDoRef); } }
-		public                bool   DodajNumerKoncowyDoRef                               { get => _dodajNumerKoncowyDoRef; set { if (_dodajNumerKoncowyDoRef == value)       return; _dodajNumerKoncowyDoRef    = value; OnPropertyChanged(px.DodajNumerKoncowyDoRef); } }
-		public                bool   DodajNumerOryginalnyDoRef                            { get => _dodajNumerOryginalnyDoRef; set { if (_dodajNumerOryginalnyDoRef == value) return; _dodajNumerOryginalnyDoRef = value; OnPropertyChanged(px.DodajNumerOryginalnyDoRef); } }
-		public                TypPaczkiOmnisell DomyslnyTypPaczki                         { get => _domyslnyTypPaczki; set { if (_domyslnyTypPaczki == value)                 return; _domyslnyTypPaczki         = value; OnPropertyChanged(px.DomyslnyTypPaczki); } }
-		public                bool   WagaZDokumentu                                       { get => _wagaZDokumentu; set { if (_wagaZDokumentu == value)                       return; _wagaZDokumentu            = value; OnPropertyChanged(px.WagaZDokumentu); } }
+		public                bool   DodajNumerDokumentuDoRef                             { get => _dodajNumerDokumentuDoRef; set { if (_dodajNumerDokumentuDoRef == value)   return; _dodajNumerDokumentuDoRef  = value; OnPropertyChanged(ArgumentyZmian.DodajNumerDokumentuDoRef); } }
+		public                bool   DodajNumerZrodlowyDoRef                              { get => _dodajNumerZrodlowyDoRef; set { if (_dodajNumerZrodlowyDoRef == value)     return; _dodajNumerZrodlowyDoRef   = value; OnPropertyChanged(ArgumentyZmian.DodajNumerZrodlowyDoRef); } }
+		public                bool   DodajNumerKoncowyDoRef                               { get => _dodajNumerKoncowyDoRef; set { if (_dodajNumerKoncowyDoRef == value)       return; _dodajNumerKoncowyDoRef    = value; OnPropertyChanged(ArgumentyZmian.DodajNumerKoncowyDoRef); } }
+		public                bool   DodajNumerOryginalnyDoRef                            { get => _dodajNumerOryginalnyDoRef; set { if (_dodajNumerOryginalnyDoRef == value) return; _dodajNumerOryginalnyDoRef = value; OnPropertyChanged(ArgumentyZmian.DodajNumerOryginalnyDoRef); } }
+		public                TypPaczkiOmnisell DomyslnyTypPaczki                         { get => _domyslnyTypPaczki; set { if (_domyslnyTypPaczki == value)                 return; _domyslnyTypPaczki         = value; OnPropertyChanged(ArgumentyZmian.DomyslnyTypPaczki); } }
+		public                bool   WagaZDokumentu                                       { get => _wagaZDokumentu; set { if (_wagaZDokumentu == value)                       return; _wagaZDokumentu            = value; OnPropertyChanged(ArgumentyZmian.WagaZDokumentu); } }
 		/// <summary>
 		/// decimal.Equals compares by value, so setting 1.00 when 1.0 is stored raises no event.
 		/// </summary>
-		public                decimal DomyslnaWaga                                        { get => _domyslnaWaga; set { if (decimal.Equals(_domyslnaWaga,       value))      return; _domyslnaWaga              = value; OnPropertyChanged(px.DomyslnaWaga); } }
-		public                decimal DomyslnaDlugosc                                     { get => _domyslnaDlugosc; set { if (decimal.Equals(_domyslnaDlugosc,    value))   return; _domyslnaDlugosc           = value; OnPropertyChanged(px.DomyslnaDlugosc); } }
-		public                decimal DomyslnaSzerokosc                                   { get => _domyslnaSzerokosc; set { if (decimal.Equals(_domyslnaSzerokosc,  value)) return; _domyslnaSzerokosc         = value; OnPropertyChanged(px.DomyslnaSzerokosc); } }
-		public                decimal DomyslnaWysookosc                                   { get => _domyslnaWysookosc; set { if (decimal.Equals(_domyslnaWysookosc,  value)) return; _domyslnaWysookosc         = value; OnPropertyChanged(px.DomyslnaWysookosc); } }
-		public                bool   DomysllnieNadgabaryt                                 { get => _domysllnieNadgabaryt; set { if (_domysllnieNadgabaryt == value)           return; _domysllnieNadgabaryt      = value; OnPropertyChanged(px.DomysllnieNadgabaryt); } }
+		public                decimal DomyslnaWaga                                        { get => _domyslnaWaga; set { if (decimal.Equals(_domyslnaWaga,       value))      return; _domyslnaWaga              = value; OnPropertyChanged(ArgumentyZmian.DomyslnaWaga); } }
+		public                decimal DomyslnaDlugosc                                     { get => _domyslnaDlugosc; set { if (decimal.Equals(_domyslnaDlugosc,    value))   return; _domyslnaDlugosc           = value; OnPropertyChanged(ArgumentyZmian.DomyslnaDlugosc); } }
+		public                decimal DomyslnaSzerokosc                                   { get => _domyslnaSzerokosc; set { if (decimal.Equals(_domyslnaSzerokosc,  value)) return; _domyslnaSzerokosc         = value; OnPropertyChanged(ArgumentyZmian.DomyslnaSzerokosc); } }
+		public                decimal DomyslnaWysookosc                                   { get => _domyslnaWysookosc; set { if (decimal.Equals(_domyslnaWysookosc,  value)) return; _domyslnaWysookosc         = value; OnPropertyChanged(ArgumentyZmian.DomyslnaWysookosc); } }
+		public                bool   DomysllnieNadgabaryt                                 { get => _domysllnieNadgabaryt; set { if (_domysllnieNadgabaryt == value)           return; _domysllnieNadgabaryt      = value; OnPropertyChanged(ArgumentyZmian.DomysllnieNadgabaryt); } }
 		/// <summary>
 		/// Kept out of runtime serialization so subscribers are never stored with the settings. A
 		/// deserialized instance starts with no subscribers.

@@ -86,7 +86,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_AutoLabels != value)
                 {
                     _AutoLabels = value;
-                    OnUstawieniePropertyChanged(px.AutoLabels);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.AutoLabels);
                 }
             }
         }
@@ -99,7 +99,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_WstawiajDomyslnyTypPaczki != value)
                 {
                     _WstawiajDomyslnyTypPaczki = value;
-                    OnUstawieniePropertyChanged(px.WstawiajDomyslnyTypPaczki);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.WstawiajDomyslnyTypPaczki);
                 }
             }
         }
@@ -112,7 +112,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_TypPaczki != value)
                 {
                     _TypPaczki = value;
-                    OnUstawieniePropertyChanged(px.TypPaczki);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.TypPaczki);
                 }
             }
         }
@@ -125,7 +125,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_TypPaczkiWpisywanyPrzezOperatora != value)
                 {
                     _TypPaczkiWpisywanyPrzezOperatora = value;
-                    OnUstawieniePropertyChanged(px.TypPaczkiWpisywanyPrzezOperatora);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.TypPaczkiWpisywanyPrzezOperatora);
                 }
             }
         }
@@ -138,7 +138,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_UbezpieczenieZWartosci != value)
                 {
                     _UbezpieczenieZWartosci = value;
-                    OnUstawieniePropertyChanged(px.UbezpieczenieZWartosci);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.UbezpieczenieZWartosci);
                 }
             }
         }
@@ -154,7 +154,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_StalaKwotaUbezpieczenia != value)
                 {
                     _StalaKwotaUbezpieczenia = value;
-                    OnUstawieniePropertyChanged(px.StalaKwotaUbezpieczenia);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.StalaKwotaUbezpieczenia);
                 }
             }
         }
@@ -171,7 +171,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_UbezpieczenieStale != value)
                 {
                     _UbezpieczenieStale = value;
-                    OnUstawieniePropertyChanged(px.UbezpieczenieStale);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.UbezpieczenieStale);
                 }
             }
         }
@@ -186,7 +186,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_StalyOpisZawartosci != value)
                 {
                     _StalyOpisZawartosci = value;
-                    OnUstawieniePropertyChanged(px.StalyOpisZawartosci);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.StalyOpisZawartosci);
                 }
             }
         }
@@ -199,7 +199,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_DodajNumerDoOpisu != value)
                 {
                     _DodajNumerDoOpisu = value;
-                    OnUstawieniePropertyChanged(px.DodajNumerDoOpisu);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.DodajNumerDoOpisu);
                 }
             }
         }
@@ -212,7 +212,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_DodajNumerDokumentuZrodlowego != value)
                 {
                     _DodajNumerDokumentuZrodlowego = value;
-                    OnUstawieniePropertyChanged(px.DodajNumerDokumentuZrodlowego);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.DodajNumerDokumentuZrodlowego);
                 }
             }
         }
@@ -225,7 +225,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_DodajNumerDokumentuFinalnego != value)
                 {
                     _DodajNumerDokumentuFinalnego = value;
-                    OnUstawieniePropertyChanged(px.DodajNumerDokumentuFinalnego);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.DodajNumerDokumentuFinalnego);
                 }
             }
         }
@@ -238,7 +238,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_DodajNumerOryginalu != value)
                 {
                     _DodajNumerOryginalu = value;
-                    OnUstawieniePropertyChanged(px.DodajNumerOryginalu);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.DodajNumerOryginalu);
                 }
             }
         }
@@ -251,7 +251,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_CzySymbolPaczkomatuZOpisu != value)
                 {
                     _CzySymbolPaczkomatuZOpisu = value;
-                    OnUstawieniePropertyChanged(px.CzySymbolPaczkomatuZOpisu);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.CzySymbolPaczkomatuZOpisu);
                 }
             }
         }
@@ -264,7 +264,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_RegexDoPobraniaSymboluZUwagDokumentu != value)
                 {
                     _RegexDoPobraniaSymboluZUwagDokumentu = value;
-                    OnUstawieniePropertyChanged(px.RegexDoPobraniaSymboluZUwagDokumentu);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.RegexDoPobraniaSymboluZUwagDokumentu);
                 }
             }
         }
@@ -277,7 +277,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_CzySymbolPaczkomatuZNazwy != value)
                 {
                     _CzySymbolPaczkomatuZNazwy = value;
-                    OnUstawieniePropertyChanged(px.CzySymbolPaczkomatuZNazwy);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.CzySymbolPaczkomatuZNazwy);
                 }
             }
         }
@@ -290,7 +290,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_WartoscDoUsunieciaZNazwy != value)
                 {
                     _WartoscDoUsunieciaZNazwy = value;
-                    OnUstawieniePropertyChanged(px.WartoscDoUsunieciaZNazwy);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.WartoscDoUsunieciaZNazwy);
                 }
             }
         }
@@ -303,7 +303,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_CzySymbolPaczkomatuZPolaWlasnego != value)
                 {
                     _CzySymbolPaczkomatuZPolaWlasnego = value;
-                    OnUstawieniePropertyChanged(px.CzySymbolPaczkomatuZPolaWlasnego);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.CzySymbolPaczkomatuZPolaWlasnego);
                 }
             }
         }
@@ -322,7 +322,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (!Equals(_PolaWlasneDoSymboluPaczkomatu, value))
                 {
                     _PolaWlasneDoSymboluPaczkomatu = value;
-                    OnUstawieniePropertyChanged(px.PolaWlasneDoSymboluPaczkomatu);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.PolaWlasneDoSymboluPaczkomatu);
                 }
             }
         }
@@ -335,7 +335,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_RegexDoPobraniaSymboluZPolaWlasnego != value)
                 {
                     _RegexDoPobraniaSymboluZPolaWlasnego = value;
-                    OnUstawieniePropertyChanged(px.RegexDoPobraniaSymboluZPolaWlasnego);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.RegexDoPobraniaSymboluZPolaWlasnego);
                 }
             }
         }
@@ -352,7 +352,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (!Equals(_RozpoznanieTypuPaczki, value))
                 {
                     _RozpoznanieTypuPaczki = value;
-                    OnUstawieniePropertyChanged(px.RozpoznanieTypuPaczki);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.RozpoznanieTypuPaczki);
                 }
             }
         }
@@ -365,7 +365,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_TypZWagi != value)
                 {
                     _TypZWagi = value;
-                    OnUstawieniePropertyChanged(px.TypZWagi);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.TypZWagi);
                 }
             }
         }
@@ -382,7 +382,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (!Equals(_TypZWagiZakresy, value))
                 {
                     _TypZWagiZakresy = value;
-                    OnUstawieniePropertyChanged(px.TypZWagiZakresy);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.TypZWagiZakresy);
                 }
             }
         }
@@ -395,7 +395,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_DomyslnaWaluta != value)
                 {
                     _DomyslnaWaluta = value;
-                    OnUstawieniePropertyChanged(px.DomyslnaWaluta);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.DomyslnaWaluta);
                 }
             }
         }
@@ -408,7 +408,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_WstawiajZawartoscPolaWlasnegoDoOpisu != value)
                 {
                     _WstawiajZawartoscPolaWlasnegoDoOpisu = value;
-                    OnUstawieniePropertyChanged(px.WstawiajZawartoscPolaWlasnegoDoOpisu);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.WstawiajZawartoscPolaWlasnegoDoOpisu);
                 }
             }
         }
@@ -421,7 +421,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (!Equals(_PolaWlasneWstawianeDoOpisu, value))
                 {
                     _PolaWlasneWstawianeDoOpisu = value;
-                    OnUstawieniePropertyChanged(px.PolaWlasneWstawianeDoOpisu);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.PolaWlasneWstawianeDoOpisu);
                 }
             }
         }
@@ -437,7 +437,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (!Equals(_WstawAdresGlownyGdy, value))
                 {
                     _WstawAdresGlownyGdy = value;
-                    OnUstawieniePropertyChanged(px.WstawAdresGlownyGdy);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.WstawAdresGlownyGdy);
                 }
             }
         }
@@ -450,7 +450,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_DomyslnySposobNadaniaPrzesylki != value)
                 {
                     _DomyslnySposobNadaniaPrzesylki = value;
-                    OnUstawieniePropertyChanged(px.DomyslnySposobNadaniaPrzesylki);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.DomyslnySposobNadaniaPrzesylki);
                 }
             }
         }
@@ -463,7 +463,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (!Equals(_UstawWeekendGdy, value))
                 {
                     _UstawWeekendGdy = value;
-                    OnUstawieniePropertyChanged(px.UstawWeekendGdy);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.UstawWeekendGdy);
                 }
             }
         }
@@ -476,7 +476,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PACZKOMATY
                 if (_UstawWeekend != value)
                 {
                     _UstawWeekend = value;
-                    OnUstawieniePropertyChanged(px.UstawWeekend);
+                    OnUstawieniePropertyChanged(ArgumentyZmian.UstawWeekend);
                 }
             }
         }

@@ -65,7 +65,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.wylaczajWalidacjeAdresu == value)
                     return;
                 this.wylaczajWalidacjeAdresu = value;
-                this.OnRaisePropertyChanged(px.WylaczajWalidacjeAdresu);
+                this.OnRaisePropertyChanged(ArgumentyZmian.WylaczajWalidacjeAdresu);
             }
         }
         private bool wylaczajWalidacjeAdresu;
@@ -81,7 +81,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.czyDomyslnaUsluga == value)
                     return;
                 this.czyDomyslnaUsluga = value;
-                this.OnRaisePropertyChanged(px.CzyDomyslnaUsluga);
+                this.OnRaisePropertyChanged(ArgumentyZmian.CzyDomyslnaUsluga);
             }
         }
         private bool czyDomyslnaUsluga;
@@ -100,7 +100,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (string.Equals(this.domyslnyKodUslugi, value, StringComparison.Ordinal))
                     return;
                 this.domyslnyKodUslugi = value;
-                this.OnRaisePropertyChanged(px.DomyslnyKodUslugi);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DomyslnyKodUslugi);
             }
         }
         private string domyslnyKodUslugi;
@@ -116,7 +116,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.czyDomyslnaUslugaDlaKraju == value)
                     return;
                 this.czyDomyslnaUslugaDlaKraju = value;
-                this.OnRaisePropertyChanged(px.CzyDomyslnaUslugaDlaKraju);
+                this.OnRaisePropertyChanged(ArgumentyZmian.CzyDomyslnaUslugaDlaKraju);
             }
         }
         private bool czyDomyslnaUslugaDlaKraju;
@@ -132,7 +132,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.domyslnaFormaPobrania == value)
                     return;
                 this.domyslnaFormaPobrania = value;
-                this.OnRaisePropertyChanged(px.DomyslnaFormaPobrania);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DomyslnaFormaPobrania);
             }
         }
         private FormaZwrotuPobraniaUps domyslnaFormaPobrania;
@@ -148,7 +148,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.zaznaczajZwrotDokumentow == value)
                     return;
                 this.zaznaczajZwrotDokumentow = value;
-                this.OnRaisePropertyChanged(px.ZaznaczajZwrotDokumentow);
+                this.OnRaisePropertyChanged(ArgumentyZmian.ZaznaczajZwrotDokumentow);
             }
         }
         private bool zaznaczajZwrotDokumentow;
@@ -164,7 +164,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.zaznaczajDoreczenieWSobote == value)
                     return;
                 this.zaznaczajDoreczenieWSobote = value;
-                this.OnRaisePropertyChanged(px.ZaznaczajDoreczenieWSobote);
+                this.OnRaisePropertyChanged(ArgumentyZmian.ZaznaczajDoreczenieWSobote);
             }
         }
         private bool zaznaczajDoreczenieWSobote;
@@ -182,7 +182,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 // Both weight flags can be true at once, since neither setter clears the other;
                 // WagaZDokumentu starts true and WstawiajWageDomyslna false.
                 this.wagaZDokumentu = value;
-                this.OnRaisePropertyChanged(px.WagaZDokumentu);
+                this.OnRaisePropertyChanged(ArgumentyZmian.WagaZDokumentu);
             }
         }
         private bool wagaZDokumentu;
@@ -198,7 +198,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.wstawiajWageDomyslna == value)
                     return;
                 this.wstawiajWageDomyslna = value;
-                this.OnRaisePropertyChanged(px.WstawiajWageDomyslna);
+                this.OnRaisePropertyChanged(ArgumentyZmian.WstawiajWageDomyslna);
             }
         }
         private bool wstawiajWageDomyslna;
@@ -218,7 +218,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 // No range check is made here: 0, the default, or a negative weight is stored as
                 // given.
                 this.wagaDomyslna = value;
-                this.OnRaisePropertyChanged(px.WagaDomyslna);
+                this.OnRaisePropertyChanged(ArgumentyZmian.WagaDomyslna);
             }
         }
         private decimal wagaDomyslna;
@@ -236,7 +236,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (string.Equals(this.domyslnyKodOpakowania, value, StringComparison.Ordinal))
                     return;
                 this.domyslnyKodOpakowania = value;
-                this.OnRaisePropertyChanged(px.DomyslnyKodOpakowania);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DomyslnyKodOpakowania);
             }
         }
         private string domyslnyKodOpakowania;
@@ -254,7 +254,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 // Sizes are whole numbers with no range check. 0 is the default and is stored like
                 // any other value.
                 this.domyslnaDlugosc = value;
-                this.OnRaisePropertyChanged(px.DomyslnaDlugosc);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DomyslnaDlugosc);
             }
         }
         private int domyslnaDlugosc;
@@ -270,7 +270,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.domyslnaSzerokosc == value)
                     return;
                 this.domyslnaSzerokosc = value;
-                this.OnRaisePropertyChanged(px.DomyslnaSzerokosc);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DomyslnaSzerokosc);
             }
         }
         private int domyslnaSzerokosc;
@@ -286,7 +286,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.domyslnaWysokosc == value)
                     return;
                 this.domyslnaWysokosc = value;
-                this.OnRaisePropertyChanged(px.DomyslnaWysokosc);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DomyslnaWysokosc);
             }
         }
         private int domyslnaWysokosc;
@@ -302,7 +302,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.ustawWartoscZDokumentu == value)
                     return;
                 this.ustawWartoscZDokumentu = value;
-                this.OnRaisePropertyChanged(px.UstawWartoscZDokumentu);
+                this.OnRaisePropertyChanged(ArgumentyZmian.UstawWartoscZDokumentu);
             }
         }
         private bool ustawWartoscZDokumentu;
@@ -319,7 +319,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                     return;
                 // Both value flags can be true at once, since neither setter clears the other.
                 this.ustawDomyslnaWartosc = value;
-                this.OnRaisePropertyChanged(px.UstawDomyslnaWartosc);
+                this.OnRaisePropertyChanged(ArgumentyZmian.UstawDomyslnaWartosc);
             }
         }
         private bool ustawDomyslnaWartosc;
@@ -336,7 +336,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.domyslnaWartosc == value)
                     return;
                 this.domyslnaWartosc = value;
-                this.OnRaisePropertyChanged(px.DomyslnaWartosc);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DomyslnaWartosc);
             }
         }
         private decimal domyslnaWartosc;
@@ -354,7 +354,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (string.Equals(this.staly_opis, value, StringComparison.Ordinal))
                     return;
                 this.staly_opis = value;
-                this.OnRaisePropertyChanged(px.StalyOpis);
+                this.OnRaisePropertyChanged(ArgumentyZmian.StalyOpis);
             }
         }
         private string staly_opis;
@@ -370,7 +370,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerDokumentuDoOpisu == value)
                     return;
                 this.dodajNumerDokumentuDoOpisu = value;
-                this.OnRaisePropertyChanged(px.DodajNumerDokumentuDoOpisu);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerDokumentuDoOpisu);
             }
         }
         private bool dodajNumerDokumentuDoOpisu;
@@ -386,7 +386,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerZrodlowyDoOpis == value)
                     return;
                 this.dodajNumerZrodlowyDoOpis = value;
-                this.OnRaisePropertyChanged(px.DodajNumerZrodlowyDoOpisu);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerZrodlowyDoOpisu);
             }
         }
         private bool dodajNumerZrodlowyDoOpis;
@@ -402,7 +402,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerKoncowyDoOpis == value)
                     return;
                 this.dodajNumerKoncowyDoOpis = value;
-                this.OnRaisePropertyChanged(px.DodajNumerKoncowyDoOpis);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerKoncowyDoOpis);
             }
         }
         private bool dodajNumerKoncowyDoOpis;
@@ -418,7 +418,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerOryginaluDoOpisu == value)
                     return;
                 this.dodajNumerOryginaluDoOpisu = value;
-                this.OnRaisePropertyChanged(px.DodajNumerOryginaluDoOpisu);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerOryginaluDoOpisu);
             }
         }
         private bool dodajNumerOryginaluDoOpisu;
@@ -434,7 +434,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerDokumentuDoRef1 == value)
                     return;
                 this.dodajNumerDokumentuDoRef1 = value;
-                this.OnRaisePropertyChanged(px.DodajNumerDokumentuDoRef1);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerDokumentuDoRef1);
             }
         }
         private bool dodajNumerDokumentuDoRef1;
@@ -450,7 +450,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerZrodlowyDoRef1 == value)
                     return;
                 this.dodajNumerZrodlowyDoRef1 = value;
-                this.OnRaisePropertyChanged(px.DodajNumerZrodlowyDoRef1);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerZrodlowyDoRef1);
             }
         }
         private bool dodajNumerZrodlowyDoRef1;
@@ -466,7 +466,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerKoncowyDoRef1 == value)
                     return;
                 this.dodajNumerKoncowyDoRef1 = value;
-                this.OnRaisePropertyChanged(px.DodajNumerKoncowyDoRef1);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerKoncowyDoRef1);
             }
         }
         private bool dodajNumerKoncowyDoRef1;
@@ -482,7 +482,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerOryginaluDoRef1 == value)
                     return;
                 this.dodajNumerOryginaluDoRef1 = value;
-                this.OnRaisePropertyChanged(px.DodajNumerOryginaluDoRef1);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerOryginaluDoRef1);
             }
         }
         private bool dodajNumerOryginaluDoRef1;
@@ -498,7 +498,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerDokumentuDoRef2 == value)
                     return;
                 this.dodajNumerDokumentuDoRef2 = value;
-                this.OnRaisePropertyChanged(px.DodajNumerDokumentuDoRef2);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerDokumentuDoRef2);
             }
         }
         private bool dodajNumerDokumentuDoRef2;
@@ -514,7 +514,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerZrodlowyDoRef2 == value)
                     return;
                 this.dodajNumerZrodlowyDoRef2 = value;
-                this.OnRaisePropertyChanged(px.DodajNumerZrodlowyDoRef2);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerZrodlowyDoRef2);
             }
         }
         private bool dodajNumerZrodlowyDoRef2;
@@ -530,7 +530,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerKoncowyDoRef2 == value)
                     return;
                 this.dodajNumerKoncowyDoRef2 = value;
-                this.OnRaisePropertyChanged(px.DodajNumerKoncowyDoRef2);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerKoncowyDoRef2);
             }
         }
         private bool dodajNumerKoncowyDoRef2;
@@ -546,7 +546,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.dodajNumerOryginaluDoRef2 == value)
                     return;
                 this.dodajNumerOryginaluDoRef2 = value;
-                this.OnRaisePropertyChanged(px.DodajNumerOryginaluDoRef2);
+                this.OnRaisePropertyChanged(ArgumentyZmian.DodajNumerOryginaluDoRef2);
             }
         }
         private bool dodajNumerOryginaluDoRef2;
@@ -563,7 +563,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                     return;
                 // Stored independently of the shortening flags; both can be on at the same time.
                 this.przepisujZawartoscPolaNazwaDoPolaNazwisko = value;
-                this.OnRaisePropertyChanged(px.PrzepisujZawartoscPolaNazwaDoPolaNazwisko);
+                this.OnRaisePropertyChanged(ArgumentyZmian.PrzepisujZawartoscPolaNazwaDoPolaNazwisko);
             }
         }
         private bool przepisujZawartoscPolaNazwaDoPolaNazwisko;
@@ -579,7 +579,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 if (this.skracajZawartoscPolaNazwisko == value)
                     return;
                 this.skracajZawartoscPolaNazwisko = value;
-                this.OnRaisePropertyChanged(px.SkracajZawartoscPolaNazwisko);
+                this.OnRaisePropertyChanged(ArgumentyZmian.SkracajZawartoscPolaNazwisko);
             }
         }
         private bool skracajZawartoscPolaNazwisko;
@@ -599,7 +599,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_UPS
                 // The count is kept even while shortening is switched off, so re-enabling it
                 // brings back the last limit.
                 this.skracajZawartoscPolaNazwiskoIloscZnakow = value;
-                this.OnRaisePropertyChanged(px.SkracajZawartoscPolaNazwiskoIloscZnakow);
+                this.OnRaisePropertyChanged(ArgumentyZmian.SkracajZawartoscPolaNazwiskoIloscZnakow);
             }
         }
         private int skracajZawartoscPolaNazwiskoIloscZnakow;

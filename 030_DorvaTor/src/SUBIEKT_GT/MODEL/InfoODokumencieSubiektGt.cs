@@ -20,7 +20,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             {
                 if (id == value) return;
                 id = value;
-                OnPropertyChanged(px.Id);
+                OnPropertyChanged(ArgumentyZmian.Id);
             }
         }
 
@@ -31,7 +31,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             {
                 if (idMagazynu == value) return;
                 idMagazynu = value;
-                OnPropertyChanged(px.IdMagazynu);
+                OnPropertyChanged(ArgumentyZmian.IdMagazynu);
             }
         }
 
@@ -42,7 +42,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
             {
                 if (numer == value) return;
                 numer = value;
-                OnPropertyChanged(px.Numer);
+                OnPropertyChanged(ArgumentyZmian.Numer);
             }
         }
 
@@ -54,7 +54,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 // Ordinal comparison; two nulls count as equal, so no notification is raised.
                 if (string.Equals(numerPelny, value, StringComparison.Ordinal)) return;
                 numerPelny = value;
-                OnPropertyChanged(px.NumerPelny);
+                OnPropertyChanged(ArgumentyZmian.NumerPelny);
             }
         }
 
@@ -67,8 +67,8 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
                 typDokumentu = value;
                 // CzyHandlowy has no setter and is computed from TypDokumentu, so bound views are
                 // told it changed here too.
-                OnPropertyChanged(px.CzyHandlowy);
-                OnPropertyChanged(px.TypDokumentu);
+                OnPropertyChanged(ArgumentyZmian.CzyHandlowy);
+                OnPropertyChanged(ArgumentyZmian.TypDokumentu);
             }
         }
 

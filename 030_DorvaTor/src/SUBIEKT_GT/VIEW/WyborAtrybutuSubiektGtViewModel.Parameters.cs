@@ -26,9 +26,9 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                     return;
                 _Ustawienia = value;
                 // The commands are re-announced because they read the settings object when run.
-                NotifyPropertyChanged(px.UstawAtrybuty);
-                NotifyPropertyChanged(px.UstawAtrybutyWarunkowe);
-                NotifyPropertyChanged(px.Ustawienia);
+                NotifyPropertyChanged(ArgumentyZmian.UstawAtrybuty);
+                NotifyPropertyChanged(ArgumentyZmian.UstawAtrybutyWarunkowe);
+                NotifyPropertyChanged(ArgumentyZmian.Ustawienia);
             }
         }
 
@@ -45,7 +45,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 if (object.Equals(_DostepneRodzajePorownania, value))
                     return;
                 _DostepneRodzajePorownania = value;
-                NotifyPropertyChanged(px.DostepneRodzajePorownania);
+                NotifyPropertyChanged(ArgumentyZmian.DostepneRodzajePorownania);
             }
         }
 

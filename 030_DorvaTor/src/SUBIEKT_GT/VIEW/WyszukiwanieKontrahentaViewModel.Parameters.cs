@@ -25,8 +25,8 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 _ParametryWyszukiwania = value;
                 // The search command is re-announced so bindings pick it up after the criteria
                 // object is replaced.
-                NotifyPropertyChanged(px.Wyszukaj);
-                NotifyPropertyChanged(px.ParametryWyszukiwania);
+                NotifyPropertyChanged(ArgumentyZmian.Wyszukaj);
+                NotifyPropertyChanged(ArgumentyZmian.ParametryWyszukiwania);
             }
         }
 
@@ -43,7 +43,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                 if (object.Equals(_WyswietleniKontrahenci, value))
                     return;
                 _WyswietleniKontrahenci = value;
-                NotifyPropertyChanged(px.WyswietleniKontrahenci);
+                NotifyPropertyChanged(ArgumentyZmian.WyswietleniKontrahenci);
             }
         }
 
@@ -60,7 +60,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
                     return;
                 // A null value clears the choice and makes the screen refuse to save again.
                 _WybranyKontrahent = value;
-                NotifyPropertyChanged(px.WybranyKontrahent);
+                NotifyPropertyChanged(ArgumentyZmian.WybranyKontrahent);
             }
         }
     }

@@ -52,7 +52,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_ParametryPobieraniaDokumentowDoWydania, value))
                     return;
                 _ParametryPobieraniaDokumentowDoWydania = value;
-                this.OnPropertyChanged(px.ParametryPobieraniaDokumentowDoWydania);
+                this.OnPropertyChanged(ArgumentyZmian.ParametryPobieraniaDokumentowDoWydania);
             }
         }
 
@@ -69,7 +69,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_ParametryPobieraniaPozycji, value))
                     return;
                 _ParametryPobieraniaPozycji = value;
-                this.OnPropertyChanged(px.ParametryPobieraniaPozycji);
+                this.OnPropertyChanged(ArgumentyZmian.ParametryPobieraniaPozycji);
             }
         }
 
@@ -89,7 +89,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_PolaDodatkoweWydania, value))
                     return;
                 _PolaDodatkoweWydania = value;
-                this.OnPropertyChanged(px.PolaDodatkoweWydania);
+                this.OnPropertyChanged(ArgumentyZmian.PolaDodatkoweWydania);
             }
         }
 
@@ -105,7 +105,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_RozpoznaniePobrania, value))
                     return;
                 _RozpoznaniePobrania = value;
-                this.OnPropertyChanged(px.RozpoznaniePobrania);
+                this.OnPropertyChanged(ArgumentyZmian.RozpoznaniePobrania);
             }
         }
 
@@ -125,7 +125,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_ParametryPobieraniaDokumentowDoPrzyjecia, value))
                     return;
                 _ParametryPobieraniaDokumentowDoPrzyjecia = value;
-                this.OnPropertyChanged(px.ParametryPobieraniaDokumentowDoPrzyjecia);
+                this.OnPropertyChanged(ArgumentyZmian.ParametryPobieraniaDokumentowDoPrzyjecia);
             }
         }
 
@@ -142,7 +142,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_ParametryPobieraniaPozycjiPrzyjecia, value))
                     return;
                 _ParametryPobieraniaPozycjiPrzyjecia = value;
-                this.OnPropertyChanged(px.ParametryPobieraniaPozycjiPrzyjecia);
+                this.OnPropertyChanged(ArgumentyZmian.ParametryPobieraniaPozycjiPrzyjecia);
             }
         }
 
@@ -159,7 +159,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_MiejsceMagazynowe, value))
                     return;
                 _MiejsceMagazynowe = value;
-                this.OnPropertyChanged(px.MiejsceMagazynowe);
+                this.OnPropertyChanged(ArgumentyZmian.MiejsceMagazynowe);
             }
         }
 
@@ -176,7 +176,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_MiejsceMagazynoweSkladowanie, value))
                     return;
                 _MiejsceMagazynoweSkladowanie = value;
-                this.OnPropertyChanged(px.MiejsceMagazynoweSkladowanie);
+                this.OnPropertyChanged(ArgumentyZmian.MiejsceMagazynoweSkladowanie);
             }
         }
 
@@ -193,7 +193,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (_SymbolTowaruJakoKodKreskowy == value)
                     return;
                 _SymbolTowaruJakoKodKreskowy = value;
-                this.OnPropertyChanged(px.SymbolTowaruJakoKodKreskowy);
+                this.OnPropertyChanged(ArgumentyZmian.SymbolTowaruJakoKodKreskowy);
             }
         }
 
@@ -211,7 +211,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_ZapisStatusu, value))
                     return;
                 _ZapisStatusu = value;
-                this.OnPropertyChanged(px.ZapisStatusu);
+                this.OnPropertyChanged(ArgumentyZmian.ZapisStatusu);
             }
         }
 
@@ -227,7 +227,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_ZapisNumeruListu, value))
                     return;
                 _ZapisNumeruListu = value;
-                this.OnPropertyChanged(px.ZapisNumeruListu);
+                this.OnPropertyChanged(ArgumentyZmian.ZapisNumeruListu);
             }
         }
 
@@ -244,7 +244,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_SerwerSfery, value))
                     return;
                 _SerwerSfery = value;
-                this.OnPropertyChanged(px.SerwerSfery);
+                this.OnPropertyChanged(ArgumentyZmian.SerwerSfery);
             }
         }
 

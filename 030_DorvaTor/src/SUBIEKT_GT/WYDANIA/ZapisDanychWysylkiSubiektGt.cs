@@ -24,7 +24,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (_NumerWPoluTekstowym == value)
                     return;
                 _NumerWPoluTekstowym = value;
-                this.OnPropertyChanged(px.NumerWPoluTekstowym);
+                this.OnPropertyChanged(ArgumentyZmian.NumerWPoluTekstowym);
             }
         }
 
@@ -39,7 +39,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (object.Equals(_NumerWPoluTekstowymUstawienia, value))
                     return;
                 _NumerWPoluTekstowymUstawienia = value;
-                this.OnPropertyChanged(px.NumerWPoluTekstowymUstawienia);
+                this.OnPropertyChanged(ArgumentyZmian.NumerWPoluTekstowymUstawienia);
             }
         }
 

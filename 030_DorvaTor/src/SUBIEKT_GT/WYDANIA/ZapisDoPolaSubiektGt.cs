@@ -29,7 +29,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (_TypDokumentu == value)
                     return;
                 _TypDokumentu = value;
-                this.OnPropertyChanged(px.TypDokumentu);
+                this.OnPropertyChanged(ArgumentyZmian.TypDokumentu);
             }
         }
 
@@ -44,7 +44,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (_Pole == value)
                     return;
                 _Pole = value;
-                this.OnPropertyChanged(px.Pole);
+                this.OnPropertyChanged(ArgumentyZmian.Pole);
             }
         }
 
@@ -59,7 +59,7 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
                 if (_Nadpisuj == value)
                     return;
                 _Nadpisuj = value;
-                this.OnPropertyChanged(px.Nadpisuj);
+                this.OnPropertyChanged(ArgumentyZmian.Nadpisuj);
             }
         }
 

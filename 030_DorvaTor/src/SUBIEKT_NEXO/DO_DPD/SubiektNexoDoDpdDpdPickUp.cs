@@ -85,7 +85,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 }
 
                 this._PunktOdbioru = value;
-                ActionOnPropertyChanged(px.PunktOdbioru);
+                ActionOnPropertyChanged(ArgumentyZmian.PunktOdbioru);
             }
         }
 

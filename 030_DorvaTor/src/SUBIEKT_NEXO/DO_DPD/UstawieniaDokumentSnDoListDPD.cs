@@ -51,7 +51,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_odbiorWlasny == value)
                     return;
                 _odbiorWlasny = value;
-                ActionOnPropertyChanged(px.OdbiorWlasny);
+                ActionOnPropertyChanged(ArgumentyZmian.OdbiorWlasny);
             }
         }
 
@@ -64,7 +64,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_doRakWlasnych == value)
                     return;
                 _doRakWlasnych = value;
-                ActionOnPropertyChanged(px.DoRakWlasnych);
+                ActionOnPropertyChanged(ArgumentyZmian.DoRakWlasnych);
             }
         }
 
@@ -77,7 +77,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_zwrotDokumentow == value)
                     return;
                 _zwrotDokumentow = value;
-                ActionOnPropertyChanged(px.ZwrotDokumentow);
+                ActionOnPropertyChanged(ArgumentyZmian.ZwrotDokumentow);
             }
         }
 
@@ -90,7 +90,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_doreczenieDoOsobyFizycznej == value)
                     return;
                 _doreczenieDoOsobyFizycznej = value;
-                ActionOnPropertyChanged(px.DoreczenieDoOsobyFizycznej);
+                ActionOnPropertyChanged(ArgumentyZmian.DoreczenieDoOsobyFizycznej);
             }
         }
 
@@ -103,7 +103,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_paczkaDox == value)
                     return;
                 _paczkaDox = value;
-                ActionOnPropertyChanged(px.PaczkaDox);
+                ActionOnPropertyChanged(ArgumentyZmian.PaczkaDox);
             }
         }
 
@@ -116,7 +116,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_uslugaWniesienia == value)
                     return;
                 _uslugaWniesienia = value;
-                ActionOnPropertyChanged(px.UslugaWniesienia);
+                ActionOnPropertyChanged(ArgumentyZmian.UslugaWniesienia);
             }
         }
 
@@ -129,7 +129,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_ubezpieczenieZKwotyDokumentu == value)
                     return;
                 _ubezpieczenieZKwotyDokumentu = value;
-                ActionOnPropertyChanged(px.UbezpieczenieZKwotyDokumentu);
+                ActionOnPropertyChanged(ArgumentyZmian.UbezpieczenieZKwotyDokumentu);
             }
         }
         private decimal _domyslnaKwotaUbezpieczenia;
@@ -141,7 +141,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_domyslnaKwotaUbezpieczenia == value)
                     return;
                 _domyslnaKwotaUbezpieczenia = value;
-                ActionOnPropertyChanged(px.DomyslnaKwotaUbezpieczenia);
+                ActionOnPropertyChanged(ArgumentyZmian.DomyslnaKwotaUbezpieczenia);
             }
         }
 
@@ -154,7 +154,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_zwiekszajUbezpieczenieDoKwotyPobrania == value)
                     return;
                 _zwiekszajUbezpieczenieDoKwotyPobrania = value;
-                ActionOnPropertyChanged(px.ZwiekszajUbezpieczenieDoKwotyPobrania);
+                ActionOnPropertyChanged(ArgumentyZmian.ZwiekszajUbezpieczenieDoKwotyPobrania);
             }
         }
 
@@ -173,7 +173,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (Equals(_ubezpieczenie, value))
                     return;
                 _ubezpieczenie = value;
-                ActionOnPropertyChanged(px.Ubezpieczenie);
+                ActionOnPropertyChanged(ArgumentyZmian.Ubezpieczenie);
             }
         }
 
@@ -186,7 +186,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (Equals(_liczbaPaczek, value))
                     return;
                 _liczbaPaczek = value;
-                ActionOnPropertyChanged(px.LiczbaPaczek);
+                ActionOnPropertyChanged(ArgumentyZmian.LiczbaPaczek);
             }
         }
 
@@ -199,7 +199,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_domyslnaDlugosc == value)
                     return;
                 _domyslnaDlugosc = value;
-                ActionOnPropertyChanged(px.DomyslnaDlugosc);
+                ActionOnPropertyChanged(ArgumentyZmian.DomyslnaDlugosc);
             }
         }
 
@@ -212,7 +212,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_domyslnaWysokosc == value)
                     return;
                 _domyslnaWysokosc = value;
-                ActionOnPropertyChanged(px.DomyslnaWysokosc);
+                ActionOnPropertyChanged(ArgumentyZmian.DomyslnaWysokosc);
             }
         }
         private int _domyslnaSzerokosc;
@@ -224,7 +224,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_domyslnaSzerokosc == value)
                     return;
                 _domyslnaSzerokosc = value;
-                ActionOnPropertyChanged(px.DomyslnaSzerokosc);
+                ActionOnPropertyChanged(ArgumentyZmian.DomyslnaSzerokosc);
             }
         }
 
@@ -237,7 +237,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_domyslnaWaga == value)
                     return;
                 _domyslnaWaga = value;
-                ActionOnPropertyChanged(px.DomyslnaWaga);
+                ActionOnPropertyChanged(ArgumentyZmian.DomyslnaWaga);
             }
         }
 
@@ -250,7 +250,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_wagaZDokumentu == value)
                     return;
                 _wagaZDokumentu = value;
-                ActionOnPropertyChanged(px.WagaZDokumentu);
+                ActionOnPropertyChanged(ArgumentyZmian.WagaZDokumentu);
             }
         }
 
@@ -266,7 +266,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_ustawiajWageDomyslna == value)
                     return;
                 _ustawiajWageDomyslna = value;
-                ActionOnPropertyChanged(px.UstawiajWageDomyslna);
+                ActionOnPropertyChanged(ArgumentyZmian.UstawiajWageDomyslna);
             }
         }
 
@@ -279,7 +279,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (Equals(_opisReferencja1, value))
                     return;
                 _opisReferencja1 = value;
-                ActionOnPropertyChanged(px.OpisReferencja1);
+                ActionOnPropertyChanged(ArgumentyZmian.OpisReferencja1);
             }
         }
         private OpisNexoUstawienia _opisReferencja2 = new OpisNexoUstawienia();
@@ -291,7 +291,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (Equals(_opisReferencja2, value))
                     return;
                 _opisReferencja2 = value;
-                ActionOnPropertyChanged(px.OpisReferencja2);
+                ActionOnPropertyChanged(ArgumentyZmian.OpisReferencja2);
             }
         }
 
@@ -308,7 +308,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (Equals(_opisReferencja3, value))
                     return;
                 _opisReferencja3 = value;
-                ActionOnPropertyChanged(px.OpisReferencja3);
+                ActionOnPropertyChanged(ArgumentyZmian.OpisReferencja3);
             }
         }
 
@@ -324,7 +324,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (Equals(_opisZawartosci, value))
                     return;
                 _opisZawartosci = value;
-                ActionOnPropertyChanged(px.OpisZawartosci);
+                ActionOnPropertyChanged(ArgumentyZmian.OpisZawartosci);
             }
         }
 
@@ -337,7 +337,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_DPD
                 if (_adresOdbiorcyZAdresuGlownego == value)
                     return;
                 _adresOdbiorcyZAdresuGlownego = value;
-                ActionOnPropertyChanged(px.AdresOdbiorcyZAdresuGlownego);
+                ActionOnPropertyChanged(ArgumentyZmian.AdresOdbiorcyZAdresuGlownego);
             }
         }
 

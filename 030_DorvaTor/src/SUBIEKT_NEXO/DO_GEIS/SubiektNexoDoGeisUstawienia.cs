@@ -32,7 +32,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DomyslneUwagiDlaOdbiorcy = value;
-                Notify(px.DomyslneUwagiDlaOdbiorcy);
+                Notify(ArgumentyZmian.DomyslneUwagiDlaOdbiorcy);
             }
         }
         
@@ -45,7 +45,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DomyslneUwagiDlaKierowcy = value;
-                Notify(px.DomyslneUwagiDlaKierowcy);
+                Notify(ArgumentyZmian.DomyslneUwagiDlaKierowcy);
             }
         }
         
@@ -58,7 +58,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DomyslnaWaluta = value;
-                Notify(px.DomyslnaWaluta);
+                Notify(ArgumentyZmian.DomyslnaWaluta);
             }
         }
 
@@ -71,7 +71,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DomyslnyKodKraju = value;
-                Notify(px.DomyslnyKodKraju);
+                Notify(ArgumentyZmian.DomyslnyKodKraju);
             }
         }
 
@@ -86,7 +86,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DodajNumerDOkumentuDoNrZew = value;
-                Notify(px.DodajNumerDOkumentuDoNrZew);
+                Notify(ArgumentyZmian.DodajNumerDOkumentuDoNrZew);
             }
         }
 
@@ -99,7 +99,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DodajNumerZrodlowyDoNrZew = value;
-                Notify(px.DodajNumerZrodlowyDoNrZew);
+                Notify(ArgumentyZmian.DodajNumerZrodlowyDoNrZew);
             }
         }
 
@@ -112,7 +112,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DodajNumerKoncowyDoNrZew = value;
-                Notify(px.DodajNumerKoncowyDoNrZew);
+                Notify(ArgumentyZmian.DodajNumerKoncowyDoNrZew);
             }
         }
 
@@ -125,7 +125,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DodajNumerOryginaluDoNrZew = value;
-                Notify(px.DodajNumerOryginaluDoNrZew);
+                Notify(ArgumentyZmian.DodajNumerOryginaluDoNrZew);
             }
         }
 
@@ -138,7 +138,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DodajNumerDOkumentuDoNrRef = value;
-                Notify(px.DodajNumerDOkumentuDoNrRef);
+                Notify(ArgumentyZmian.DodajNumerDOkumentuDoNrRef);
             }
         }
 
@@ -151,7 +151,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DodajNumerZrodlowyDoNrRef = value;
-                Notify(px.DodajNumerZrodlowyDoNrRef);
+                Notify(ArgumentyZmian.DodajNumerZrodlowyDoNrRef);
             }
         }
 
@@ -164,7 +164,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DodajNumerKoncowyDoNrRef = value;
-                Notify(px.DodajNumerKoncowyDoNrRef);
+                Notify(ArgumentyZmian.DodajNumerKoncowyDoNrRef);
             }
         }
 
@@ -177,7 +177,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DodajNumerOryginaluDoNrRef = value;
-                Notify(px.DodajNumerOryginaluDoNrRef);
+                Notify(ArgumentyZmian.DodajNumerOryginaluDoNrRef);
             }
         }
 
@@ -190,7 +190,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _WagaZDokumentu = value;
-                Notify(px.WagaZDokumentu);
+                Notify(ArgumentyZmian.WagaZDokumentu);
             }
         }
 
@@ -203,7 +203,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _WsatwiajDomyslnaWage = value;
-                Notify(px.WsatwiajDomyslnaWage);
+                Notify(ArgumentyZmian.WsatwiajDomyslnaWage);
             }
         }
 
@@ -219,7 +219,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DomyslnaWaga = value;
-                Notify(px.DomyslnaWaga);
+                Notify(ArgumentyZmian.DomyslnaWaga);
             }
         }
 
@@ -232,7 +232,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _UstawiajPobranieExpress = value;
-                Notify(px.UstawiajPobranieExpress);
+                Notify(ArgumentyZmian.UstawiajPobranieExpress);
             }
         }
 
@@ -246,7 +246,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _NumerRachunkuBankowego = value;
-                Notify(px.NumerRachunkuBankowego);
+                Notify(ArgumentyZmian.NumerRachunkuBankowego);
             }
         }
 
@@ -259,7 +259,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _UbezpieczenieZWartosci = value;
-                Notify(px.UbezpieczenieZWartosci);
+                Notify(ArgumentyZmian.UbezpieczenieZWartosci);
             }
         }
 
@@ -272,7 +272,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _WstawiajDomyslneUBezpieczenie = value;
-                Notify(px.WstawiajDomyslneUBezpieczenie);
+                Notify(ArgumentyZmian.WstawiajDomyslneUBezpieczenie);
             }
         }
 
@@ -287,7 +287,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _DomyslnaKwotaUbezpieczenie = value;
-                Notify(px.DomyslnaKwotaUbezpieczenie);
+                Notify(ArgumentyZmian.DomyslnaKwotaUbezpieczenie);
             }
         }
 
@@ -300,7 +300,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _ZaznaczAdresPrywatnyB2C = value;
-                Notify(px.ZaznaczAdresPrywatnyB2C);
+                Notify(ArgumentyZmian.ZaznaczAdresPrywatnyB2C);
             }
         }
 
@@ -313,7 +313,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _ZaznaczAwizacjaSmsDostawy = value;
-                Notify(px.ZaznaczAwizacjaSmsDostawy);
+                Notify(ArgumentyZmian.ZaznaczAwizacjaSmsDostawy);
             }
         }
 
@@ -326,7 +326,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _ZaznaczDostawaDo12 = value;
-                Notify(px.ZaznaczDostawaDo12);
+                Notify(ArgumentyZmian.ZaznaczDostawaDo12);
             }
         }
 
@@ -339,7 +339,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _ZaznaczGwarantowanaDostawa = value;
-                Notify(px.ZaznaczGwarantowanaDostawa);
+                Notify(ArgumentyZmian.ZaznaczGwarantowanaDostawa);
             }
         }
 
@@ -352,7 +352,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _ZaznaczPotwierdzenieDostawy = value;
-                Notify(px.ZaznaczPotwierdzenieDostawy);
+                Notify(ArgumentyZmian.ZaznaczPotwierdzenieDostawy);
             }
         }
 
@@ -365,7 +365,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _ZaznaczSkanPOD = value;
-                Notify(px.ZaznaczSkanPOD);
+                Notify(ArgumentyZmian.ZaznaczSkanPOD);
             }
         }
 
@@ -378,7 +378,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _ZaznaczAwizacjaOpoznienia = value;
-                Notify(px.ZaznaczAwizacjaOpoznienia);
+                Notify(ArgumentyZmian.ZaznaczAwizacjaOpoznienia);
             }
         }
 
@@ -391,7 +391,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _ZaznaczAwizacjaDostawyTelefon = value;
-                Notify(px.ZaznaczAwizacjaDostawyTelefon);
+                Notify(ArgumentyZmian.ZaznaczAwizacjaDostawyTelefon);
             }
         }
 
@@ -404,7 +404,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _ZaznaczAwizacjaUszkodzenia = value;
-                Notify(px.ZaznaczAwizacjaUszkodzenia);
+                Notify(ArgumentyZmian.ZaznaczAwizacjaUszkodzenia);
             }
         }
         
@@ -417,7 +417,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                     return;
 
                 _ZaznaczajNiestandard = value;
-                Notify(px.ZaznaczajNiestandard);
+                Notify(ArgumentyZmian.ZaznaczajNiestandard);
             }
         }
 

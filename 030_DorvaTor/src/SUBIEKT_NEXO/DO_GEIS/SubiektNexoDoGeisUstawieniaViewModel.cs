@@ -73,7 +73,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GEIS
                 }
 
                 this._Ustawienia = value;
-                RaisePropertyChanged(px.Ustawienia);
+                RaisePropertyChanged(ArgumentyZmian.Ustawienia);
             }
         }
 

@@ -66,7 +66,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (string.Equals(pFDomyslnaWalutaPobrania, value, StringComparison.Ordinal)) return;
 
                 pFDomyslnaWalutaPobrania = value;
-                OnPropertyChanged(px.DomyslnaWalutaPobrania);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaWalutaPobrania);
             }
         }
 
@@ -78,7 +78,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (pFZaznaczajDorDo10 == value) return;
 
                 pFZaznaczajDorDo10 = value;
-                OnPropertyChanged(px.ZaznaczajDorDo10);
+                OnPropertyChanged(ArgumentyZmian.ZaznaczajDorDo10);
             }
         }
 
@@ -90,7 +90,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (pFZaznaczajDorDo12 == value) return;
 
                 pFZaznaczajDorDo12 = value;
-                OnPropertyChanged(px.ZaznaczajDorDo12);
+                OnPropertyChanged(ArgumentyZmian.ZaznaczajDorDo12);
             }
         }
 
@@ -102,7 +102,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (pFZaznaczajDostWSobote == value) return;
 
                 pFZaznaczajDostWSobote = value;
-                OnPropertyChanged(px.ZaznaczajDostWSobote);
+                OnPropertyChanged(ArgumentyZmian.ZaznaczajDostWSobote);
             }
         }
 
@@ -114,7 +114,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (string.Equals(pFStaleUwagi, value, StringComparison.Ordinal)) return;
 
                 pFStaleUwagi = value;
-                OnPropertyChanged(px.StaleUwagi);
+                OnPropertyChanged(ArgumentyZmian.StaleUwagi);
             }
         }
 
@@ -126,7 +126,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (pFDodajNumerDokumentuDoUwag == value) return;
 
                 pFDodajNumerDokumentuDoUwag = value;
-                OnPropertyChanged(px.DodajNumerDokumentuDoUwag);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerDokumentuDoUwag);
             }
         }
 
@@ -138,7 +138,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (pFDodajNumerOryginaluDoUwag == value) return;
 
                 pFDodajNumerOryginaluDoUwag = value;
-                OnPropertyChanged(px.DodajNumerOryginaluDoUwag);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerOryginaluDoUwag);
             }
         }
 
@@ -152,7 +152,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (Equals(pFUwagi, value)) return;
 
                 pFUwagi = value;
-                OnPropertyChanged(px.Uwagi);
+                OnPropertyChanged(ArgumentyZmian.Uwagi);
             }
         }
 
@@ -164,7 +164,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (pFDodajNumerDokumentuDoRef == value) return;
 
                 pFDodajNumerDokumentuDoRef = value;
-                OnPropertyChanged(px.DodajNumerDokumentuDoRef);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerDokumentuDoRef);
             }
         }
 
@@ -176,7 +176,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (pFDodajNumerOryginaluDoRef == value) return;
 
                 pFDodajNumerOryginaluDoRef = value;
-                OnPropertyChanged(px.DodajNumerOryginaluDoRef);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerOryginaluDoRef);
             }
         }
 
@@ -188,7 +188,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (Equals(pFReferencja, value)) return;
 
                 pFReferencja = value;
-                OnPropertyChanged(px.Referencja);
+                OnPropertyChanged(ArgumentyZmian.Referencja);
             }
         }
 
@@ -200,7 +200,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (pFWagaZDokumentu == value) return;
 
                 pFWagaZDokumentu = value;
-                OnPropertyChanged(px.WagaZDokumentu);
+                OnPropertyChanged(ArgumentyZmian.WagaZDokumentu);
             }
         }
 
@@ -212,7 +212,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (pFWstawiajDomyslnaWage == value) return;
 
                 pFWstawiajDomyslnaWage = value;
-                OnPropertyChanged(px.WstawiajDomyslnaWage);
+                OnPropertyChanged(ArgumentyZmian.WstawiajDomyslnaWage);
             }
         }
 
@@ -226,7 +226,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (decimal.Equals(pFDomyslnaWaga, value)) return;
 
                 pFDomyslnaWaga = value;
-                OnPropertyChanged(px.DomyslnaWaga);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaWaga);
             }
         }
 
@@ -238,7 +238,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (string.Equals(pFDomyslneMpk, value, StringComparison.Ordinal)) return;
 
                 pFDomyslneMpk = value;
-                OnPropertyChanged(px.DomyslneMpk);
+                OnPropertyChanged(ArgumentyZmian.DomyslneMpk);
             }
         }
 
@@ -250,7 +250,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (string.Equals(pFDomyslnyKodKraju, value, StringComparison.Ordinal)) return;
 
                 pFDomyslnyKodKraju = value;
-                OnPropertyChanged(px.DomyslnyKodKraju);
+                OnPropertyChanged(ArgumentyZmian.DomyslnyKodKraju);
             }
         }
 
@@ -265,7 +265,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (Equals(pFKodPunktuOdbioru, value)) return;
 
                 pFKodPunktuOdbioru = value;
-                OnPropertyChanged(px.KodPunktuOdbioru);
+                OnPropertyChanged(ArgumentyZmian.KodPunktuOdbioru);
             }
         }
 
@@ -327,7 +327,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
                 if (string.Equals(pfNazwaPliku, value, StringComparison.Ordinal)) return;
 
                 pfNazwaPliku = value;
-                OnPropertyChanged(px.NazwaPliku);
+                OnPropertyChanged(ArgumentyZmian.NazwaPliku);
             }
         }
 

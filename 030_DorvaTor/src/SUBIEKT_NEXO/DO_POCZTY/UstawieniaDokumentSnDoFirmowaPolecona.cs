@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
                 // keeps two-way bindings from echoing changes back.
                 if (wstawiajMaseZDokumentu == value) return;
 
-                wstawiajMaseZDokumentu = value; OnPropertyChanged(px.WstawiajMaseZDokumentu);
+                wstawiajMaseZDokumentu = value; OnPropertyChanged(ArgumentyZmian.WstawiajMaseZDokumentu);
             }
         }
 
@@ -51,7 +51,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             {
                 if (wstawiajMaseDomyslna == value) return;
 
-                wstawiajMaseDomyslna = value; OnPropertyChanged(px.WstawiajMaseDomyslna);
+                wstawiajMaseDomyslna = value; OnPropertyChanged(ArgumentyZmian.WstawiajMaseDomyslna);
             }
         }
 
@@ -61,43 +61,43 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
         public int DomyslnaWaga { get => domyslnaWaga; set {
                 if (domyslnaWaga == value) return;
 
-                domyslnaWaga = value; OnPropertyChanged(px.DomyslnaWaga);
+                domyslnaWaga = value; OnPropertyChanged(ArgumentyZmian.DomyslnaWaga);
             } }
         public bool NieWstawiajMasy { get => nieWstawiajMasy; set {
                 if (nieWstawiajMasy == value) return;
 
-                nieWstawiajMasy = value; OnPropertyChanged(px.NieWstawiajMasy);
+                nieWstawiajMasy = value; OnPropertyChanged(ArgumentyZmian.NieWstawiajMasy);
             } }
 
         public bool ZaznaczajMiejscowa { get => zaznaczajMiejscowa; set {
                 if (zaznaczajMiejscowa == value) return;
 
-                zaznaczajMiejscowa = value; OnPropertyChanged(px.ZaznaczajMiejscowa);
+                zaznaczajMiejscowa = value; OnPropertyChanged(ArgumentyZmian.ZaznaczajMiejscowa);
             } }
         public bool ZaznaczajPosteRestante { get => zaznaczajPosteRestante; set {
                 if (zaznaczajPosteRestante == value) return;
 
-                zaznaczajPosteRestante = value; OnPropertyChanged(px.ZaznaczajPosteRestante);
+                zaznaczajPosteRestante = value; OnPropertyChanged(ArgumentyZmian.ZaznaczajPosteRestante);
             } }
         public string StalyOpisZawartosci { get => stalyOpisZawartosci; set {
                 // String comparison is by value, and null differs from an empty string, so
                 // switching between them still raises the event.
                 if (stalyOpisZawartosci == value) return;
 
-                stalyOpisZawartosci = value; OnPropertyChanged(px.StalyOpisZawartosci);
+                stalyOpisZawartosci = value; OnPropertyChanged(ArgumentyZmian.StalyOpisZawartosci);
             } }
         public bool WstawiajNumerDokumentuDoOpisu { get => wstawiajNumerDokumentuDoOpisu; set 
             {
                 if (wstawiajNumerDokumentuDoOpisu == value) return;
 
-                wstawiajNumerDokumentuDoOpisu = value; OnPropertyChanged(px.WstawiajNumerDokumentuDoOpisu);
+                wstawiajNumerDokumentuDoOpisu = value; OnPropertyChanged(ArgumentyZmian.WstawiajNumerDokumentuDoOpisu);
             }
         }
 
         public bool DodajNumerOryginaluDoZawartosci { get => dodajNumerOryginaluDoZawartosci; set {
                 if (dodajNumerOryginaluDoZawartosci == value) return;
 
-                dodajNumerOryginaluDoZawartosci = value; OnPropertyChanged(px.DodajNumerOryginaluDoZawartosci);
+                dodajNumerOryginaluDoZawartosci = value; OnPropertyChanged(ArgumentyZmian.DodajNumerOryginaluDoZawartosci);
             } }
 
         public static UstawieniaDokumentSnDoFirmowaPolecona Odczytaj()

@@ -32,7 +32,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             {
                 if (object.Equals(_Ustawienia, value)) return;
                 _Ustawienia = value;
-                OnPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(ArgumentyZmian.Ustawienia);
             }
         }
 
@@ -44,7 +44,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             {
                 if (object.Equals(_DostepneSposobyDostawy, value)) return;
                 _DostepneSposobyDostawy = value;
-                OnPropertyChanged(px.DostepneSposobyDostawy);
+                OnPropertyChanged(ArgumentyZmian.DostepneSposobyDostawy);
             }
         }
 
@@ -56,7 +56,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             {
                 if (object.Equals(_RodzajeUbezpieczen, value)) return;
                 _RodzajeUbezpieczen = value;
-                OnPropertyChanged(px.RodzajeUbezpieczen);
+                OnPropertyChanged(ArgumentyZmian.RodzajeUbezpieczen);
             }
         }
 
@@ -68,7 +68,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY
             {
                 if (object.Equals(_DostepneTerminy, value)) return;
                 _DostepneTerminy = value;
-                OnPropertyChanged(px.DostepneTerminy);
+                OnPropertyChanged(ArgumentyZmian.DostepneTerminy);
             }
         }
 

@@ -72,28 +72,28 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
         public RelatedToAllegroChannelType DomyslnyKanal
         {
             get { return _DomyslnyKanal; }
-            set { RaiseAndSetIfChanged(ref _DomyslnyKanal, value, px.DomyslnyKanal); }
+            set { RaiseAndSetIfChanged(ref _DomyslnyKanal, value, ArgumentyZmian.DomyslnyKanal); }
         }
 
         private bool _IdAktuZakupowegoZUwag;
         public bool IdAktuZakupowegoZUwag
         {
             get { return _IdAktuZakupowegoZUwag; }
-            set { RaiseAndSetIfChanged(ref _IdAktuZakupowegoZUwag, value, px.IdAktuZakupowegoZUwag); }
+            set { RaiseAndSetIfChanged(ref _IdAktuZakupowegoZUwag, value, ArgumentyZmian.IdAktuZakupowegoZUwag); }
         }
 
         private string _IdAktuZakupowegoZUwagRegex;
         public string IdAktuZakupowegoZUwagRegex
         {
             get { return _IdAktuZakupowegoZUwagRegex; }
-            set { RaiseAndSetIfChangedStr(ref _IdAktuZakupowegoZUwagRegex, value, px.IdAktuZakupowegoZUwagRegex); }
+            set { RaiseAndSetIfChangedStr(ref _IdAktuZakupowegoZUwagRegex, value, ArgumentyZmian.IdAktuZakupowegoZUwagRegex); }
         }
 
         private bool _IdAktuZakupowegoZPolaWlasnego;
         public bool IdAktuZakupowegoZPolaWlasnego
         {
             get { return _IdAktuZakupowegoZPolaWlasnego; }
-            set { RaiseAndSetIfChanged(ref _IdAktuZakupowegoZPolaWlasnego, value, px.IdAktuZakupowegoZPolaWlasnego); }
+            set { RaiseAndSetIfChanged(ref _IdAktuZakupowegoZPolaWlasnego, value, ArgumentyZmian.IdAktuZakupowegoZPolaWlasnego); }
         }
 
         private List<PoleWlasneSubiektNexo> _IdAktuZakupowegoZPolaWlasnegoPola;
@@ -104,63 +104,63 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
         public List<PoleWlasneSubiektNexo> IdAktuZakupowegoZPolaWlasnegoPola
         {
             get { return _IdAktuZakupowegoZPolaWlasnegoPola; }
-            set { RaiseAndSetIfChanged(ref _IdAktuZakupowegoZPolaWlasnegoPola, value, px.IdAktuZakupowegoZPolaWlasnegoPola); }
+            set { RaiseAndSetIfChanged(ref _IdAktuZakupowegoZPolaWlasnegoPola, value, ArgumentyZmian.IdAktuZakupowegoZPolaWlasnegoPola); }
         }
 
         private bool _IdAktuZakupowegoZPolaWlasnego2;
         public bool IdAktuZakupowegoZPolaWlasnego2
         {
             get { return _IdAktuZakupowegoZPolaWlasnego2; }
-            set { RaiseAndSetIfChanged(ref _IdAktuZakupowegoZPolaWlasnego2, value, px.IdAktuZakupowegoZPolaWlasnego2); }
+            set { RaiseAndSetIfChanged(ref _IdAktuZakupowegoZPolaWlasnego2, value, ArgumentyZmian.IdAktuZakupowegoZPolaWlasnego2); }
         }
 
         private List<PoleWlasne2Nexo> _IdAktuZakupowegoZPolaWlasnego2Pola;
         public List<PoleWlasne2Nexo> IdAktuZakupowegoZPolaWlasnego2Pola
         {
             get { return _IdAktuZakupowegoZPolaWlasnego2Pola; }
-            set { RaiseAndSetIfChanged(ref _IdAktuZakupowegoZPolaWlasnego2Pola, value, px.IdAktuZakupowegoZPolaWlasnego2Pola); }
+            set { RaiseAndSetIfChanged(ref _IdAktuZakupowegoZPolaWlasnego2Pola, value, ArgumentyZmian.IdAktuZakupowegoZPolaWlasnego2Pola); }
         }
 
         private bool _IdSprzedawcyZUwag;
         public bool IdSprzedawcyZUwag
         {
             get { return _IdSprzedawcyZUwag; }
-            set { RaiseAndSetIfChanged(ref _IdSprzedawcyZUwag, value, px.IdSprzedawcyZUwag); }
+            set { RaiseAndSetIfChanged(ref _IdSprzedawcyZUwag, value, ArgumentyZmian.IdSprzedawcyZUwag); }
         }
 
         private string _IdSprzedawcyZUwagRegex;
         public string IdSprzedawcyZUwagRegex
         {
             get { return _IdSprzedawcyZUwagRegex; }
-            set { RaiseAndSetIfChangedStr(ref _IdSprzedawcyZUwagRegex, value, px.IdSprzedawcyZUwagRegex); }
+            set { RaiseAndSetIfChangedStr(ref _IdSprzedawcyZUwagRegex, value, ArgumentyZmian.IdSprzedawcyZUwagRegex); }
         }
 
         private bool _IdSprzedajacegoZPolaWlasnego;
         public bool IdSprzedajacegoZPolaWlasnego
         {
             get { return _IdSprzedajacegoZPolaWlasnego; }
-            set { RaiseAndSetIfChanged(ref _IdSprzedajacegoZPolaWlasnego, value, px.IdSprzedajacegoZPolaWlasnego); }
+            set { RaiseAndSetIfChanged(ref _IdSprzedajacegoZPolaWlasnego, value, ArgumentyZmian.IdSprzedajacegoZPolaWlasnego); }
         }
 
         private List<PoleWlasneSubiektNexo> _IdSprzedajacegoZPolaWlasnegoPola;
         public List<PoleWlasneSubiektNexo> IdSprzedajacegoZPolaWlasnegoPola
         {
             get { return _IdSprzedajacegoZPolaWlasnegoPola; }
-            set { RaiseAndSetIfChanged(ref _IdSprzedajacegoZPolaWlasnegoPola, value, px.IdSprzedajacegoZPolaWlasnegoPola); }
+            set { RaiseAndSetIfChanged(ref _IdSprzedajacegoZPolaWlasnegoPola, value, ArgumentyZmian.IdSprzedajacegoZPolaWlasnegoPola); }
         }
 
         private bool _IdSprzedajacegoZPolaWlasnego2;
         public bool IdSprzedajacegoZPolaWlasnego2
         {
             get { return _IdSprzedajacegoZPolaWlasnego2; }
-            set { RaiseAndSetIfChanged(ref _IdSprzedajacegoZPolaWlasnego2, value, px.IdSprzedajacegoZPolaWlasnego2); }
+            set { RaiseAndSetIfChanged(ref _IdSprzedajacegoZPolaWlasnego2, value, ArgumentyZmian.IdSprzedajacegoZPolaWlasnego2); }
         }
 
         private List<PoleWlasne2Nexo> _IdSprzedajacegoZPolaWlasnego2Pola;
         public List<PoleWlasne2Nexo> IdSprzedajacegoZPolaWlasnego2Pola
         {
             get { return _IdSprzedajacegoZPolaWlasnego2Pola; }
-            set { RaiseAndSetIfChanged(ref _IdSprzedajacegoZPolaWlasnego2Pola, value, px.IdSprzedajacegoZPolaWlasnego2Pola); }
+            set { RaiseAndSetIfChanged(ref _IdSprzedajacegoZPolaWlasnego2Pola, value, ArgumentyZmian.IdSprzedajacegoZPolaWlasnego2Pola); }
         }
 
     }

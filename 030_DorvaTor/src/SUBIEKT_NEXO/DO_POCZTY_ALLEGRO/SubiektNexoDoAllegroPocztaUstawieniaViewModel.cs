@@ -46,11 +46,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                 // Ustawienia itself is announced.
                 if (object.Equals(_Ustawienia, value)) return;
                 _Ustawienia = value;
-                OnPropertyChanged(px.KonfiguracjaPolaAktuZakupowego);
-                OnPropertyChanged(px.KonfiguracjaPola2AktuZakupowego);
-                OnPropertyChanged(px.KonfiguracjaPolaIdSprzedawcy);
-                OnPropertyChanged(px.KonfiguracjaPola2IdSprzedawcy);
-                OnPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(ArgumentyZmian.KonfiguracjaPolaAktuZakupowego);
+                OnPropertyChanged(ArgumentyZmian.KonfiguracjaPola2AktuZakupowego);
+                OnPropertyChanged(ArgumentyZmian.KonfiguracjaPolaIdSprzedawcy);
+                OnPropertyChanged(ArgumentyZmian.KonfiguracjaPola2IdSprzedawcy);
+                OnPropertyChanged(ArgumentyZmian.Ustawienia);
             }
         }
 
@@ -62,7 +62,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             {
                 if (object.Equals(_DostepneKanaly, value)) return;
                 _DostepneKanaly = value;
-                OnPropertyChanged(px.DostepneKanaly);
+                OnPropertyChanged(ArgumentyZmian.DostepneKanaly);
             }
         }
 

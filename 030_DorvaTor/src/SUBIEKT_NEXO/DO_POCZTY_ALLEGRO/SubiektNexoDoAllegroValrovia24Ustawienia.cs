@@ -34,7 +34,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajMaseZDokumentu = value;
-                OnPropertyChanged(px.WstawiajMaseZDokumentu);
+                OnPropertyChanged(ArgumentyZmian.WstawiajMaseZDokumentu);
             }
         }
 
@@ -49,7 +49,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajMaseDomyslna = value;
-                OnPropertyChanged(px.WstawiajMaseDomyslna);
+                OnPropertyChanged(ArgumentyZmian.WstawiajMaseDomyslna);
             }
         }
 
@@ -67,7 +67,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 domyslnaWaga = value;
-                OnPropertyChanged(px.DomyslnaWaga);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaWaga);
             }
         }
 
@@ -82,7 +82,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 nieWstawiajMasy = value;
-                OnPropertyChanged(px.NieWstawiajMasy);
+                OnPropertyChanged(ArgumentyZmian.NieWstawiajMasy);
             }
         }
 
@@ -104,7 +104,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 numerKontaBankowego = value;
-                OnPropertyChanged(px.NumerKontaBankowego);
+                OnPropertyChanged(ArgumentyZmian.NumerKontaBankowego);
             }
         }
 
@@ -125,7 +125,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajSprawdzenieZawartosci = value;
-                OnPropertyChanged(px.WstawiajSprawdzenieZawartosci);
+                OnPropertyChanged(ArgumentyZmian.WstawiajSprawdzenieZawartosci);
             }
         }
 
@@ -144,7 +144,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 domyslnyTytulPrzelewu = value;
-                OnPropertyChanged(px.DomyslnyTytulPrzelewu);
+                OnPropertyChanged(ArgumentyZmian.DomyslnyTytulPrzelewu);
             }
         }
 
@@ -159,7 +159,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajNumerDokumentuDoTytulu = value;
-                OnPropertyChanged(px.WstawiajNumerDokumentuDoTytulu);
+                OnPropertyChanged(ArgumentyZmian.WstawiajNumerDokumentuDoTytulu);
             }
         }
 
@@ -177,7 +177,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajUbezpieczenieZWartosci = value;
-                OnPropertyChanged(px.WstawiajUbezpieczenieZWartosci);
+                OnPropertyChanged(ArgumentyZmian.WstawiajUbezpieczenieZWartosci);
             }
         }
 
@@ -192,7 +192,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajUbezpieczenieDomyslne = value;
-                OnPropertyChanged(px.WstawiajUbezpieczenieDomyslne);
+                OnPropertyChanged(ArgumentyZmian.WstawiajUbezpieczenieDomyslne);
             }
         }
 
@@ -212,7 +212,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 domyslnaKwotaUbezpieczenia = value;
-                OnPropertyChanged(px.DomyslnaKwotaUbezpieczenia);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaKwotaUbezpieczenia);
             }
         }
 
@@ -227,7 +227,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 zwiekszajUbezpieczenieDoPobrania = value;
-                OnPropertyChanged(px.ZwiekszajUbezpieczenieDoPobrania);
+                OnPropertyChanged(ArgumentyZmian.ZwiekszajUbezpieczenieDoPobrania);
             }
         }
 
@@ -250,7 +250,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 domyslnyRodzajUbezpieczenia = value;
-                OnPropertyChanged(px.DomyslnyRodzajUbezpieczenia);
+                OnPropertyChanged(ArgumentyZmian.DomyslnyRodzajUbezpieczenia);
             }
         }
 
@@ -273,7 +273,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajWartoscZWartosci = value;
-                OnPropertyChanged(px.WstawiajWartoscZWartosci);
+                OnPropertyChanged(ArgumentyZmian.WstawiajWartoscZWartosci);
             }
         }
 
@@ -288,7 +288,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajDomyslna = value;
-                OnPropertyChanged(px.WstawiajDomyslna);
+                OnPropertyChanged(ArgumentyZmian.WstawiajDomyslna);
             }
         }
 
@@ -307,7 +307,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 domyslnaWartosc = value;
-                OnPropertyChanged(px.DomyslnaWartosc);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaWartosc);
             }
         }
 
@@ -322,7 +322,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 nieWstawiajWartosci = value;
-                OnPropertyChanged(px.NieWstawiajWartosci);
+                OnPropertyChanged(ArgumentyZmian.NieWstawiajWartosci);
             }
         }
 
@@ -341,7 +341,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 zaznaczajDoreczenieDoRakWlasnych = value;
-                OnPropertyChanged(px.ZaznaczajDoreczenieDoRakWlasnych);
+                OnPropertyChanged(ArgumentyZmian.ZaznaczajDoreczenieDoRakWlasnych);
             }
         }
 
@@ -356,7 +356,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 zaznaczajDoreczeniePo17 = value;
-                OnPropertyChanged(px.ZaznaczajDoreczeniePo17);
+                OnPropertyChanged(ArgumentyZmian.ZaznaczajDoreczeniePo17);
             }
         }
 
@@ -371,7 +371,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 zaznaczajDoreczenieW90Minut = value;
-                OnPropertyChanged(px.ZaznaczajDoreczenieW90Minut);
+                OnPropertyChanged(ArgumentyZmian.ZaznaczajDoreczenieW90Minut);
             }
         }
 
@@ -386,7 +386,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 zaznaczajDoreczeczenieWGodzOd20Do7 = value;
-                OnPropertyChanged(px.ZaznaczajDoreczeczenieWGodzOd20Do7);
+                OnPropertyChanged(ArgumentyZmian.ZaznaczajDoreczeczenieWGodzOd20Do7);
             }
         }
 
@@ -401,7 +401,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 ustawiajOstroznie = value;
-                OnPropertyChanged(px.UstawiajOstroznie);
+                OnPropertyChanged(ArgumentyZmian.UstawiajOstroznie);
             }
         }
 
@@ -420,7 +420,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 zaznaczajPonadgabary = value;
-                OnPropertyChanged(px.ZaznaczajPonadgabary);
+                OnPropertyChanged(ArgumentyZmian.ZaznaczajPonadgabary);
             }
         }
         #endregion
@@ -438,7 +438,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 stalyOpisZawartosci = value;
-                OnPropertyChanged(px.StalyOpisZawartosci);
+                OnPropertyChanged(ArgumentyZmian.StalyOpisZawartosci);
             }
         }
 
@@ -453,7 +453,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajNumerDokumentuDoOpisu = value;
-                OnPropertyChanged(px.WstawiajNumerDokumentuDoOpisu);
+                OnPropertyChanged(ArgumentyZmian.WstawiajNumerDokumentuDoOpisu);
             }
         }
 
@@ -468,7 +468,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajNumerOryginaluDoOpisu = value;
-                OnPropertyChanged(px.WstawiajNumerOryginaluDoOpisu);
+                OnPropertyChanged(ArgumentyZmian.WstawiajNumerOryginaluDoOpisu);
             }
         }
 
@@ -487,7 +487,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 stalaZawartosc = value;
-                OnPropertyChanged(px.StalaZawartosc);
+                OnPropertyChanged(ArgumentyZmian.StalaZawartosc);
             }
         }
 
@@ -502,7 +502,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 wstawiajNumerDokumentuDoZawartosci = value;
-                OnPropertyChanged(px.WstawiajNumerDokumentuDoZawartosci);
+                OnPropertyChanged(ArgumentyZmian.WstawiajNumerDokumentuDoZawartosci);
             }
         }
 
@@ -517,7 +517,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 dodajNumerOryginaluDoZawartosci = value;
-                OnPropertyChanged(px.DodajNumerOryginaluDoZawartosci);
+                OnPropertyChanged(ArgumentyZmian.DodajNumerOryginaluDoZawartosci);
             }
         }
 
@@ -552,7 +552,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 domyslnyTermin = value;
-                OnPropertyChanged(px.DomyslnyTermin);
+                OnPropertyChanged(ArgumentyZmian.DomyslnyTermin);
             }
         }
 
@@ -575,7 +575,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 nieUstawiajPunktuOdbioru = value;
-                OnPropertyChanged(px.NieUstawiajPunktuOdbioru);
+                OnPropertyChanged(ArgumentyZmian.NieUstawiajPunktuOdbioru);
             }
         }
 
@@ -590,7 +590,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 ustawPunktOdbioruDlaSposobuDostawy = value;
-                OnPropertyChanged(px.UstawPunktOdbioruDlaSposobuDostawy);
+                OnPropertyChanged(ArgumentyZmian.UstawPunktOdbioruDlaSposobuDostawy);
             }
         }
 
@@ -610,7 +610,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 sposobyDostawyZPunktemOdbioru = value;
-                OnPropertyChanged(px.SposobyDostawyZPunktemOdbioru);
+                OnPropertyChanged(ArgumentyZmian.SposobyDostawyZPunktemOdbioru);
             }
         }
 
@@ -625,7 +625,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 punktOdbioruZAdresuDoWysylki = value;
-                OnPropertyChanged(px.PunktOdbioruZAdresuDoWysylki);
+                OnPropertyChanged(ArgumentyZmian.PunktOdbioruZAdresuDoWysylki);
             }
         }
 
@@ -644,7 +644,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                     return;
 
                 adresOdbiorcyZAdresuGlownegoKontrahenta = value;
-                OnPropertyChanged(px.AdresOdbiorcyZAdresuGlownegoKontrahenta);
+                OnPropertyChanged(ArgumentyZmian.AdresOdbiorcyZAdresuGlownegoKontrahenta);
             }
         }
 

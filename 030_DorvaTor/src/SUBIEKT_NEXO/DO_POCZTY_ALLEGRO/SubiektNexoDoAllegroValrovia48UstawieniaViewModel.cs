@@ -40,7 +40,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             {
                 if (object.Equals(_DostepneSposobyDostawy, value)) return;
                 _DostepneSposobyDostawy = value;
-                OnPropertyChanged(px.DostepneSposobyDostawy);
+                OnPropertyChanged(ArgumentyZmian.DostepneSposobyDostawy);
             }
         }
 
@@ -54,7 +54,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
                 // instance.
                 if (object.Equals(_Ustawienia, value)) return;
                 _Ustawienia = value;
-                OnPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(ArgumentyZmian.Ustawienia);
             }
         }
 
@@ -66,7 +66,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             {
                 if (object.Equals(_RodzajeGabarytow, value)) return;
                 _RodzajeGabarytow = value;
-                OnPropertyChanged(px.RodzajeGabarytow);
+                OnPropertyChanged(ArgumentyZmian.RodzajeGabarytow);
             }
         }
 
@@ -78,7 +78,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             {
                 if (object.Equals(_RodzajeUbezpieczen, value)) return;
                 _RodzajeUbezpieczen = value;
-                OnPropertyChanged(px.RodzajeUbezpieczen);
+                OnPropertyChanged(ArgumentyZmian.RodzajeUbezpieczen);
             }
         }
 
@@ -90,7 +90,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             {
                 if (object.Equals(_DostepneFormyPlatnosci, value)) return;
                 _DostepneFormyPlatnosci = value;
-                OnPropertyChanged(px.DostepneFormyPlatnosci);
+                OnPropertyChanged(ArgumentyZmian.DostepneFormyPlatnosci);
             }
         }
 

@@ -43,11 +43,11 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_UPS
 
                 // The configuration commands read Ustawienia when executed, so their bindings are
                 // refreshed together with the settings object.
-                OnPropertyChanged(px.KonfiguracjaReferencja1);
-                OnPropertyChanged(px.KonfiguracjaReferencja2);
-                OnPropertyChanged(px.KonfiguracjaOpisZawartosci);
-                OnPropertyChanged(px.KonfiguracjaLiczbyPaczek);
-                OnPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(ArgumentyZmian.KonfiguracjaReferencja1);
+                OnPropertyChanged(ArgumentyZmian.KonfiguracjaReferencja2);
+                OnPropertyChanged(ArgumentyZmian.KonfiguracjaOpisZawartosci);
+                OnPropertyChanged(ArgumentyZmian.KonfiguracjaLiczbyPaczek);
+                OnPropertyChanged(ArgumentyZmian.Ustawienia);
             }
         }
 
@@ -64,7 +64,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_UPS
                 }
 
                 _dostepneUslugiUps = value;
-                OnPropertyChanged(px.DostepneUslugiUps);
+                OnPropertyChanged(ArgumentyZmian.DostepneUslugiUps);
             }
         }
 
@@ -81,7 +81,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_UPS
                 }
 
                 _dostepneKodyOpakowania = value;
-                OnPropertyChanged(px.DostepneKodyOpakowania);
+                OnPropertyChanged(ArgumentyZmian.DostepneKodyOpakowania);
             }
         }
 
@@ -97,7 +97,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_UPS
                 }
 
                 _dostepneFormyZwrotuPobrania = value;
-                OnPropertyChanged(px.DostepneFormyZwrotuPobrania);
+                OnPropertyChanged(ArgumentyZmian.DostepneFormyZwrotuPobrania);
             }
         }
 

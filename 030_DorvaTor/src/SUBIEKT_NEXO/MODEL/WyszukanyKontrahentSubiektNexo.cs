@@ -53,7 +53,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 // keeps two-way bindings from bouncing the value back and forth.
                 if (idValue == value) return;
                 idValue = value;
-                propertyChanged(px.Id);
+                propertyChanged(ArgumentyZmian.Id);
             }
         }
 
@@ -64,7 +64,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (idHistoriaValue == value) return;
                 idHistoriaValue = value;
-                propertyChanged(px.IdHistoria);
+                propertyChanged(ArgumentyZmian.IdHistoria);
             }
         }
 
@@ -78,7 +78,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 // string count as different values, so switching between them also notifies.
                 if (string.Equals(symbol, value, System.StringComparison.Ordinal)) return;
                 symbol = value;
-                propertyChanged(px.Symbol);
+                propertyChanged(ArgumentyZmian.Symbol);
             }
         }
 
@@ -89,7 +89,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(nazwaSkroconaValue, value, System.StringComparison.Ordinal)) return;
                 nazwaSkroconaValue = value;
-                propertyChanged(px.NazwaSkrocona);
+                propertyChanged(ArgumentyZmian.NazwaSkrocona);
             }
         }
 
@@ -100,7 +100,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(nazwaValue, value, System.StringComparison.Ordinal)) return;
                 nazwaValue = value;
-                propertyChanged(px.Nazwa);
+                propertyChanged(ArgumentyZmian.Nazwa);
             }
         }
 
@@ -111,7 +111,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(nazwiskoValue, value, System.StringComparison.Ordinal)) return;
                 nazwiskoValue = value;
-                propertyChanged(px.Nazwisko);
+                propertyChanged(ArgumentyZmian.Nazwisko);
             }
         }
 
@@ -122,7 +122,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(imieValue, value, System.StringComparison.Ordinal)) return;
                 imieValue = value;
-                propertyChanged(px.Imie);
+                propertyChanged(ArgumentyZmian.Imie);
             }
         }
 
@@ -133,7 +133,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(telefon, value, System.StringComparison.Ordinal)) return;
                 telefon = value;
-                propertyChanged(px.Telefon);
+                propertyChanged(ArgumentyZmian.Telefon);
             }
         }
 
@@ -144,7 +144,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(emailValue, value, System.StringComparison.Ordinal)) return;
                 emailValue = value;
-                propertyChanged(px.Email);
+                propertyChanged(ArgumentyZmian.Email);
             }
         }
 
@@ -155,7 +155,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (idAdresuValue == value) return;
                 idAdresuValue = value;
-                propertyChanged(px.IdAdresu);
+                propertyChanged(ArgumentyZmian.IdAdresu);
             }
         }
 
@@ -166,7 +166,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (idTypuAdresu == value) return;
                 idTypuAdresu = value;
-                propertyChanged(px.IdTypuAdresu);
+                propertyChanged(ArgumentyZmian.IdTypuAdresu);
             }
         }
 
@@ -177,7 +177,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(typAdresuValue, value, System.StringComparison.Ordinal)) return;
                 typAdresuValue = value;
-                propertyChanged(px.TypAdresu);
+                propertyChanged(ArgumentyZmian.TypAdresu);
             }
         }
 
@@ -188,7 +188,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(adresNazwaValue, value, System.StringComparison.Ordinal)) return;
                 adresNazwaValue = value;
-                propertyChanged(px.AdresNazwa);
+                propertyChanged(ArgumentyZmian.AdresNazwa);
             }
         }
 
@@ -199,7 +199,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(kodPanstwaValue, value, System.StringComparison.Ordinal)) return;
                 kodPanstwaValue = value;
-                propertyChanged(px.KodPanstwa);
+                propertyChanged(ArgumentyZmian.KodPanstwa);
             }
         }
 
@@ -210,7 +210,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(panstwoValue, value, System.StringComparison.Ordinal)) return;
                 panstwoValue = value;
-                propertyChanged(px.Panstwo);
+                propertyChanged(ArgumentyZmian.Panstwo);
             }
         }
 
@@ -221,7 +221,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(kodPocztowyValue, value, System.StringComparison.Ordinal)) return;
                 kodPocztowyValue = value;
-                propertyChanged(px.KodPocztowy);
+                propertyChanged(ArgumentyZmian.KodPocztowy);
             }
         }
 
@@ -232,7 +232,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(miejscowoscValue, value, System.StringComparison.Ordinal)) return;
                 miejscowoscValue = value;
-                propertyChanged(px.Miejscowosc);
+                propertyChanged(ArgumentyZmian.Miejscowosc);
             }
         }
 
@@ -243,7 +243,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(ulicaValue, value, System.StringComparison.Ordinal)) return;
                 ulicaValue = value;
-                propertyChanged(px.Ulica);
+                propertyChanged(ArgumentyZmian.Ulica);
             }
         }
 
@@ -254,7 +254,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(numerDomuValue, value, System.StringComparison.Ordinal)) return;
                 numerDomuValue = value;
-                propertyChanged(px.NumerDomu);
+                propertyChanged(ArgumentyZmian.NumerDomu);
             }
         }
 
@@ -265,7 +265,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(numerLokaluValue, value, System.StringComparison.Ordinal)) return;
                 numerLokaluValue = value;
-                propertyChanged(px.NumerLokalu);
+                propertyChanged(ArgumentyZmian.NumerLokalu);
             }
         }
 
@@ -276,7 +276,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 if (string.Equals(nipValue, value, System.StringComparison.Ordinal)) return;
                 nipValue = value;
-                propertyChanged(px.Nip);
+                propertyChanged(ArgumentyZmian.Nip);
             }
         }
 

@@ -41,36 +41,36 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 // The field is stored before any notification, so handlers that read this property
                 // see the new value.
                 this.bvu = value;
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
-                this.OnMetodAsPropertyChanged(px.KonfiguracjaMetod);
-                this.OnMetodAsPropertyChanged(px.UstawieniaPrzetwarzania2);
-                this.OnMetodAsPropertyChanged(px.KonfiguracjaSterowaniaSposobemDostawy);
-                this.OnMetodAsPropertyChanged(px.KonfiguracjaSterowaniaUwagami);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
-                this.OnMetodAsPropertyChanged(px.UstawieniaSterowaniaSlownikiem);
-                this.OnMetodAsPropertyChanged(px.EksportWybranego);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
-                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KonfiguracjaMetod);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.UstawieniaPrzetwarzania2);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KonfiguracjaSterowaniaSposobemDostawy);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KonfiguracjaSterowaniaUwagami);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.UstawieniaSterowaniaSlownikiem);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
                 // The property's own name is raised last, after the dependent members. Keep this
                 // order when adding entries.
-                this.OnMetodAsPropertyChanged(px.DostepneMetodyEksportu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.DostepneMetodyEksportu);
             }
         }
         private DorvaTor.Model.COMON.MetodyMenuKontekstowego bvv;
@@ -91,7 +91,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bvv = value;
-                this.OnMetodAsPropertyChanged(px.MetodyMenuKontekstowego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.MetodyMenuKontekstowego);
             }
         }
         private ObservableCollection<string> bvw;
@@ -113,7 +113,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bvw = value;
-                this.OnMetodAsPropertyChanged(px.FiltryDaty);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.FiltryDaty);
             }
         }
         private DorvaTor.Model.COMON.FiltryAplikacji bvx;
@@ -138,34 +138,34 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.bvx = value;
                 // The fetch member is notified first, so it reflects the new filters before the
                 // export members that follow.
-                this.OnMetodAsPropertyChanged(px.PobierzDokumenty);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranego);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
-                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
-                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
-                this.OnMetodAsPropertyChanged(px.PrzelaczAutomatycznePobieranie);
-                this.OnMetodAsPropertyChanged(px.FiltryAplikacji);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzDokumenty);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzelaczAutomatycznePobieranie);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.FiltryAplikacji);
             }
         }
         private ObservableCollection<string> bvy;
@@ -182,7 +182,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bvy = value;
-                this.OnMetodAsPropertyChanged(px.RodzajeDat);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.RodzajeDat);
             }
         }
         private string bvz;
@@ -208,34 +208,34 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 // change: fetching, carrier and list display, every export, post-export steps,
                 // completion and auto-fetch. Keep this list in step with FiltryAplikacji and
                 // NumerSzukanegoOryginalu.
-                this.OnMetodAsPropertyChanged(px.PobierzDokumenty);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranego);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
-                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
-                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
-                this.OnMetodAsPropertyChanged(px.PrzelaczAutomatycznePobieranie);
-                this.OnMetodAsPropertyChanged(px.NumerSzukanegoDokumentu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzDokumenty);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzelaczAutomatycznePobieranie);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.NumerSzukanegoDokumentu);
             }
         }
         private string bwa;
@@ -256,34 +256,34 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwa = value;
-                this.OnMetodAsPropertyChanged(px.PobierzDokumenty);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranego);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
-                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
-                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
-                this.OnMetodAsPropertyChanged(px.PrzelaczAutomatycznePobieranie);
-                this.OnMetodAsPropertyChanged(px.NumerSzukanegoOryginalu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzDokumenty);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzelaczAutomatycznePobieranie);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.NumerSzukanegoOryginalu);
             }
         }
         private string bwb;
@@ -305,9 +305,9 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwb = value;
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowej);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
-                this.OnMetodAsPropertyChanged(px.NumerListyMagazynowej);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowej);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.NumerListyMagazynowej);
             }
         }
         private int bwc;
@@ -328,7 +328,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwc = value;
-                this.OnMetodAsPropertyChanged(px.NumerListyMagazynowejLiczbaPobranych);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.NumerListyMagazynowejLiczbaPobranych);
             }
         }
         private ObservableCollection<string> bwd;
@@ -345,7 +345,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwd = value;
-                this.OnMetodAsPropertyChanged(px.SposobyDostawy);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.SposobyDostawy);
             }
         }
         private ObservableCollection<string> bwe;
@@ -362,7 +362,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwe = value;
-                this.OnMetodAsPropertyChanged(px.Magazyny);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.Magazyny);
             }
         }
         private string bwf;
@@ -385,35 +385,35 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwf = value;
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosniku);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosniku);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosnikuWyswietl);
                 // WyczyscNosnik is notified only from this setter, so it is re-evaluated only when
                 // the barcode text changes.
-                this.OnMetodAsPropertyChanged(px.WyczyscNosnik);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranego);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
-                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
-                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
-                this.OnMetodAsPropertyChanged(px.KodKreskowyNosnika);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WyczyscNosnik);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KodKreskowyNosnika);
             }
         }
         private int bwg;
@@ -430,7 +430,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwg = value;
-                this.OnMetodAsPropertyChanged(px.KodKreskowyNosnikaLiczbaPobranych);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KodKreskowyNosnikaLiczbaPobranych);
             }
         }
         private string bwh;
@@ -452,8 +452,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwh = value;
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
-                this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoListu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.ZawartoscPolaWlasnegoDoListu);
             }
         }
         private string bwi;
@@ -474,7 +474,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwi = value;
-                this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoListuKomunikat);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.ZawartoscPolaWlasnegoDoListuKomunikat);
             }
         }
         private string bwj;
@@ -491,8 +491,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwj = value;
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
-                this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoKompletacji);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.ZawartoscPolaWlasnegoDoKompletacji);
             }
         }
         private string bwk;
@@ -509,7 +509,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwk = value;
-                this.OnMetodAsPropertyChanged(px.ZawartoscPolaWlasnegoDoKompletacjiKomunikat);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.ZawartoscPolaWlasnegoDoKompletacjiKomunikat);
             }
         }
         private WidocznoscPolSubiektNexo bwl;
@@ -531,8 +531,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwl = value;
-                this.OnMetodAsPropertyChanged(px.OtworzKonfiguracjeUstawienWidocznosci);
-                this.OnMetodAsPropertyChanged(px.UstawieniaWidocznosci);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.OtworzKonfiguracjeUstawienWidocznosci);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.UstawieniaWidocznosci);
             }
         }
         private ObservableCollection<string> bwm;
@@ -549,7 +549,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwm = value;
-                this.OnMetodAsPropertyChanged(px.RodzajeUruchomienEksportu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.RodzajeUruchomienEksportu);
             }
         }
         private ObservableCollection<DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo> bwn;
@@ -571,39 +571,39 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwn = value;
-                this.OnMetodAsPropertyChanged(px.PobierzDokumenty);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranego);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
-                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
-                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
-                this.OnMetodAsPropertyChanged(px.PrzelaczAutomatycznePobieranie);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzDokumenty);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzelaczAutomatycznePobieranie);
                 // The bulk send variants are notified only from this setter, so they track whether
                 // the list instance changes, not the selection.
-                this.OnMetodAsPropertyChanged(px.WyslaniePowiadomienDoDokumentowZbiorczoBezDokumentu);
-                this.OnMetodAsPropertyChanged(px.WyslaniePowiadomienDoDokumentowZbiorczoZDokumentem);
-                this.OnMetodAsPropertyChanged(px.WyslaniePowiadomienDoDokumentowZbiorczoZDokumentemKoncowym);
-                this.OnMetodAsPropertyChanged(px.WyswietloneDokumenty);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WyslaniePowiadomienDoDokumentowZbiorczoBezDokumentu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WyslaniePowiadomienDoDokumentowZbiorczoZDokumentem);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WyslaniePowiadomienDoDokumentowZbiorczoZDokumentemKoncowym);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WyswietloneDokumenty);
             }
         }
         private DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo bwo;
@@ -629,47 +629,47 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
                 }
                 this.bwo = value;
-                this.OnMetodAsPropertyChanged(px.PobierzDokumenty);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeONosnikuWyswietl);
-                this.OnMetodAsPropertyChanged(px.PobierzInformacjeOLiscieMagazynowejWyswietl);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczo);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListyZbiorczoEdycja);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynych);
-                this.OnMetodAsPropertyChanged(px.PrzygotujListDlaPolaczonynychEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoKurierska48Edycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEko);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaEkoEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrio);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoPoleconaPrioEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPolecona);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFirmowaPoleconaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValrovia);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoValroviaEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedEx);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoDoFedExEdycja);
-                this.OnMetodAsPropertyChanged(px.EksportWybranego);
-                this.OnMetodAsPropertyChanged(px.EksportWybranegoEdycja);
-                this.OnMetodAsPropertyChanged(px.WykonajKrokiPoEksporcieDlaWybranego);
-                this.OnMetodAsPropertyChanged(px.KompletujWybranyDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzDokumenty);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosnikuWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowejWyswietl);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynych);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynychEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoKurierska48Edycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEko);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaEkoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrio);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoPoleconaPrioEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPolecona);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFirmowaPoleconaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValrovia);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoValroviaEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedEx);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoDoFedExEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WykonajKrokiPoEksporcieDlaWybranego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujWybranyDokument);
                 // RealizujWybranyDokument and the print, fiscalise, file-export and
                 // single-notification members are notified only from this setter. They are
                 // refreshed on selection change and on nothing else shown here.
-                this.OnMetodAsPropertyChanged(px.RealizujWybranyDokument);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeDokumentu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoNumerzeListu);
-                this.OnMetodAsPropertyChanged(px.KompletujDokumentPoZawartosciPolaWlasnego);
-                this.OnMetodAsPropertyChanged(px.DrukujWybranyDokument);
-                this.OnMetodAsPropertyChanged(px.DrukujDokumentyPowiazane);
-                this.OnMetodAsPropertyChanged(px.FiskalizujDokument);
-                this.OnMetodAsPropertyChanged(px.EksportujWybranyDokumentDoPliku);
-                this.OnMetodAsPropertyChanged(px.PrzelaczAutomatycznePobieranie);
-                this.OnMetodAsPropertyChanged(px.WyslijPowiadomienieBezDokumentu);
-                this.OnMetodAsPropertyChanged(px.WyslijPowiadomienieZDokumentemWybranym);
-                this.OnMetodAsPropertyChanged(px.WyslijPowiadomienieZDokumentemKoncowym);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.RealizujWybranyDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeDokumentu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoNumerzeListu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.DrukujWybranyDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.DrukujDokumentyPowiazane);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.FiskalizujDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.EksportujWybranyDokumentDoPliku);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzelaczAutomatycznePobieranie);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WyslijPowiadomienieBezDokumentu);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WyslijPowiadomienieZDokumentemWybranym);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WyslijPowiadomienieZDokumentemKoncowym);
                 // The selected-document property itself is raised after all dependent members,
                 // matching the other setters.
-                this.OnMetodAsPropertyChanged(px.WybranyDokument);
+                this.OnMetodAsPropertyChanged(ArgumentyZmian.WybranyDokument);
             }
         }
     }

@@ -33,7 +33,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _ustawienia = value;
-                OnPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(ArgumentyZmian.Ustawienia);
             }
         }
         #endregion

@@ -46,7 +46,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _dostepneFlagi = value;
-                OnPropertyChanged(px.DostepneFlagi);
+                OnPropertyChanged(ArgumentyZmian.DostepneFlagi);
             }
         }
         public UstawieniaAkcjiZmianyFlagiSubiektNexo Ustawienia
@@ -58,7 +58,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _ustawienia = value;
-                OnPropertyChanged(px.Ustawienia);
+                OnPropertyChanged(ArgumentyZmian.Ustawienia);
             }
         }
         #endregion

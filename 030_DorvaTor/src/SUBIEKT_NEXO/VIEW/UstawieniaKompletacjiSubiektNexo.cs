@@ -87,7 +87,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_uruchamiajPrzedEksportem == value) return;
 
                 _uruchamiajPrzedEksportem = value;
-                OnPropertyChanged(px.UruchamiajPrzedEksportem);
+                OnPropertyChanged(ArgumentyZmian.UruchamiajPrzedEksportem);
             }
         }
         public bool AutomatycznieZamykajOkno
@@ -101,7 +101,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_automatycznieZamykajOkno == value) return;
 
                 _automatycznieZamykajOkno = value;
-                OnPropertyChanged(px.AutomatycznieZamykajOkno);
+                OnPropertyChanged(ArgumentyZmian.AutomatycznieZamykajOkno);
             }
         }
         public AkcjaPoZakonczeniuKompletacji DomyslnaAkcjaPoKompletacji
@@ -115,7 +115,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_domyslnaAkcjaPoKompletacji == value) return;
 
                 _domyslnaAkcjaPoKompletacji = value;
-                OnPropertyChanged(px.DomyslnaAkcjaPoKompletacji);
+                OnPropertyChanged(ArgumentyZmian.DomyslnaAkcjaPoKompletacji);
             }
         }
         public bool KompletujWybraneRodzaje
@@ -129,7 +129,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_kompletujWybraneRodzaje == value) return;
 
                 _kompletujWybraneRodzaje = value;
-                OnPropertyChanged(px.KompletujWybraneRodzaje);
+                OnPropertyChanged(ArgumentyZmian.KompletujWybraneRodzaje);
             }
         }
         /// <summary>
@@ -146,7 +146,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _rodzajeTowarowDoKompletacji = value;
-                OnPropertyChanged(px.RodzajeTowarowDoKompletacji);
+                OnPropertyChanged(ArgumentyZmian.RodzajeTowarowDoKompletacji);
             }
         }
         public bool DekompletujTowary
@@ -160,7 +160,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_dekompletujTowary == value) return;
 
                 _dekompletujTowary = value;
-                OnPropertyChanged(px.DekompletujTowary);
+                OnPropertyChanged(ArgumentyZmian.DekompletujTowary);
             }
         }
         public bool GrupujWybraneRodzajeTowarow
@@ -174,7 +174,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_grupujWybraneRodzajeTowarow == value) return;
 
                 _grupujWybraneRodzajeTowarow = value;
-                OnPropertyChanged(px.GrupujWybraneRodzajeTowarow);
+                OnPropertyChanged(ArgumentyZmian.GrupujWybraneRodzajeTowarow);
             }
         }
         /// <summary>
@@ -190,7 +190,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _rodzajeTowarowDoGrupowania = value;
-                OnPropertyChanged(px.RodzajeTowarowDoGrupowania);
+                OnPropertyChanged(ArgumentyZmian.RodzajeTowarowDoGrupowania);
             }
         }
         /// <summary>
@@ -209,7 +209,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (string.Equals(_kodZakonczenia, value, StringComparison.Ordinal)) return;
 
                 _kodZakonczenia = value;
-                OnPropertyChanged(px.KodZakonczenia);
+                OnPropertyChanged(ArgumentyZmian.KodZakonczenia);
             }
         }
         public string KodPrzygotowaniaListu
@@ -223,7 +223,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (string.Equals(_kodPrzygotowaniaListu, value, StringComparison.Ordinal)) return;
 
                 _kodPrzygotowaniaListu = value;
-                OnPropertyChanged(px.KodPrzygotowaniaListu);
+                OnPropertyChanged(ArgumentyZmian.KodPrzygotowaniaListu);
             }
         }
         public string KodPrzygotowaniaListuZEdycja
@@ -237,7 +237,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (string.Equals(_kodPrzygotowaniaListuZEdycja, value, StringComparison.Ordinal)) return;
 
                 _kodPrzygotowaniaListuZEdycja = value;
-                OnPropertyChanged(px.KodPrzygotowaniaListuZEdycja);
+                OnPropertyChanged(ArgumentyZmian.KodPrzygotowaniaListuZEdycja);
             }
         }
         public string KodAnulowania
@@ -251,7 +251,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (string.Equals(_kodAnulowania, value, StringComparison.Ordinal)) return;
 
                 _kodAnulowania = value;
-                OnPropertyChanged(px.KodAnulowania);
+                OnPropertyChanged(ArgumentyZmian.KodAnulowania);
             }
         }
         public string KodDodawania
@@ -265,7 +265,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (string.Equals(_kodDodawania, value, StringComparison.Ordinal)) return;
 
                 _kodDodawania = value;
-                OnPropertyChanged(px.KodDodawania);
+                OnPropertyChanged(ArgumentyZmian.KodDodawania);
             }
         }
         public string KodUsuwania
@@ -279,7 +279,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (string.Equals(_kodUsuwania, value, StringComparison.Ordinal)) return;
 
                 _kodUsuwania = value;
-                OnPropertyChanged(px.KodUsuwania);
+                OnPropertyChanged(ArgumentyZmian.KodUsuwania);
             }
         }
         public string KodZmianyIlosci
@@ -293,7 +293,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (string.Equals(_kodZmianyIlosci, value, StringComparison.Ordinal)) return;
 
                 _kodZmianyIlosci = value;
-                OnPropertyChanged(px.KodZmianyIlosci);
+                OnPropertyChanged(ArgumentyZmian.KodZmianyIlosci);
             }
         }
         public string KodKompletacjiWszystkiego
@@ -307,7 +307,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (string.Equals(_kodKompletacjiWszystkiego, value, StringComparison.Ordinal)) return;
 
                 _kodKompletacjiWszystkiego = value;
-                OnPropertyChanged(px.KodKompletacjiWszystkiego);
+                OnPropertyChanged(ArgumentyZmian.KodKompletacjiWszystkiego);
             }
         }
         /// <summary>
@@ -323,7 +323,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _widocznoscDanychDokumentu = value;
-                OnPropertyChanged(px.WidocznoscDanychDokumentu);
+                OnPropertyChanged(ArgumentyZmian.WidocznoscDanychDokumentu);
             }
         }
         public bool ZapiszDateRozpoczecia
@@ -337,7 +337,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_zapiszDateRozpoczecia == value) return;
 
                 _zapiszDateRozpoczecia = value;
-                OnPropertyChanged(px.ZapiszDateRozpoczecia);
+                OnPropertyChanged(ArgumentyZmian.ZapiszDateRozpoczecia);
             }
         }
         public bool ZapiszCzas
@@ -351,7 +351,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_zapiszCzas == value) return;
 
                 _zapiszCzas = value;
-                OnPropertyChanged(px.ZapiszCzas);
+                OnPropertyChanged(ArgumentyZmian.ZapiszCzas);
             }
         }
         public bool ZapiszUzytkownika
@@ -365,7 +365,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_zapiszUzytkownika == value) return;
 
                 _zapiszUzytkownika = value;
-                OnPropertyChanged(px.ZapiszUzytkownika);
+                OnPropertyChanged(ArgumentyZmian.ZapiszUzytkownika);
             }
         }
         public bool ZapiszStanowiskoPracy
@@ -379,7 +379,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_zapiszStanowiskoPracy == value) return;
 
                 _zapiszStanowiskoPracy = value;
-                OnPropertyChanged(px.ZapiszStanowiskoPracy);
+                OnPropertyChanged(ArgumentyZmian.ZapiszStanowiskoPracy);
             }
         }
         public bool ZapiszStanKompletacjiWUwagach
@@ -393,7 +393,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_zapiszStanKompletacjiWUwagach == value) return;
 
                 _zapiszStanKompletacjiWUwagach = value;
-                OnPropertyChanged(px.ZapiszStanKompletacjiWUwagach);
+                OnPropertyChanged(ArgumentyZmian.ZapiszStanKompletacjiWUwagach);
             }
         }
         public bool ZapiszStanKompletacjiWPoluWlasnym
@@ -407,7 +407,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_zapiszStanKompletacjiWPoluWlasnym == value) return;
 
                 _zapiszStanKompletacjiWPoluWlasnym = value;
-                OnPropertyChanged(px.ZapiszStanKompletacjiWPoluWlasnym);
+                OnPropertyChanged(ArgumentyZmian.ZapiszStanKompletacjiWPoluWlasnym);
             }
         }
         /// <summary>
@@ -423,7 +423,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _polaWlasneDoZapisuStanu = value;
-                OnPropertyChanged(px.PolaWlasneDoZapisuStanu);
+                OnPropertyChanged(ArgumentyZmian.PolaWlasneDoZapisuStanu);
             }
         }
         public bool ZapiszStanKompletacjiWPoluWlasnym2
@@ -437,7 +437,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_zapiszStanKompletacjiWPoluWlasnym2 == value) return;
 
                 _zapiszStanKompletacjiWPoluWlasnym2 = value;
-                OnPropertyChanged(px.ZapiszStanKompletacjiWPoluWlasnym2);
+                OnPropertyChanged(ArgumentyZmian.ZapiszStanKompletacjiWPoluWlasnym2);
             }
         }
         public List<PoleWlasne2Nexo> PolaWlasne2DoZapisuStanu
@@ -449,7 +449,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _polaWlasne2DoZapisuStanu = value;
-                OnPropertyChanged(px.PolaWlasne2DoZapisuStanu);
+                OnPropertyChanged(ArgumentyZmian.PolaWlasne2DoZapisuStanu);
             }
         }
         public ZapisywaneInformacjeUstawienia ZaawansowanyzapisWPolach
@@ -461,7 +461,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _zaawansowanyzapisWPolach = value;
-                OnPropertyChanged(px.ZaawansowanyzapisWPolach);
+                OnPropertyChanged(ArgumentyZmian.ZaawansowanyzapisWPolach);
             }
         }
         public ZapisywaneInformacjeUstawienia2 ZaawansowanyzapisWPolach2
@@ -473,7 +473,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _zaawansowanyzapisWPolach2 = value;
-                OnPropertyChanged(px.ZaawansowanyzapisWPolach2);
+                OnPropertyChanged(ArgumentyZmian.ZaawansowanyzapisWPolach2);
             }
         }
         public UstawieniaWprowadzaniaIlosci UstawieniaPytaniaOJednostki
@@ -485,7 +485,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                     return;
 
                 _ustawieniaPytaniaOJednostki = value;
-                OnPropertyChanged(px.UstawieniaPytaniaOJednostki);
+                OnPropertyChanged(ArgumentyZmian.UstawieniaPytaniaOJednostki);
             }
         }
         public bool PytajOUzytkownika
@@ -499,7 +499,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_pytajOUzytkownika == value) return;
 
                 _pytajOUzytkownika = value;
-                OnPropertyChanged(px.PytajOUzytkownika);
+                OnPropertyChanged(ArgumentyZmian.PytajOUzytkownika);
             }
         }
         public bool PokazujMiniaturki
@@ -513,7 +513,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_pokazujMiniaturki == value) return;
 
                 _pokazujMiniaturki = value;
-                OnPropertyChanged(px.PokazujMiniaturki);
+                OnPropertyChanged(ArgumentyZmian.PokazujMiniaturki);
             }
         }
         public bool PrzeliczNaJmPodstawowe
@@ -527,7 +527,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 if (_przeliczNaJmPodstawowe == value) return;
 
                 _przeliczNaJmPodstawowe = value;
-                OnPropertyChanged(px.PrzeliczNaJmPodstawowe);
+                OnPropertyChanged(ArgumentyZmian.PrzeliczNaJmPodstawowe);
             }
         }
         #endregion

@@ -42,7 +42,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     return;
                 }
                 this.flagaDocelowa = value;
-                this.OnPropertyChanged(px.FlagaDocelowa);
+                this.OnPropertyChanged(ArgumentyZmian.FlagaDocelowa);
             }
         }
 
@@ -59,7 +59,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     return;
                 }
                 this.dodajDateDoKomentarza = value;
-                this.OnPropertyChanged(px.DodajDateDoKomentarza);
+                this.OnPropertyChanged(ArgumentyZmian.DodajDateDoKomentarza);
             }
         }
 
@@ -76,7 +76,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     return;
                 }
                 this.dodajInformacjeOBrakach = value;
-                this.OnPropertyChanged(px.DodajInformacjeOBrakach);
+                this.OnPropertyChanged(ArgumentyZmian.DodajInformacjeOBrakach);
             }
         }
 
@@ -93,7 +93,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     return;
                 }
                 this.dodajDaneUzytkownika = value;
-                this.OnPropertyChanged(px.DodajDaneUzytkownika);
+                this.OnPropertyChanged(ArgumentyZmian.DodajDaneUzytkownika);
             }
         }
 

@@ -54,7 +54,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     return;
                 }
                 this.pobieraneDokumenty = value;
-                this.OnPropertyChanged(px.PobieraneDokumenty);
+                this.OnPropertyChanged(ArgumentyZmian.PobieraneDokumenty);
             }
         }
 
@@ -71,7 +71,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     return;
                 }
                 this.aktywneMagazyny = value;
-                this.OnPropertyChanged(px.AktywneMagazyny);
+                this.OnPropertyChanged(ArgumentyZmian.AktywneMagazyny);
             }
         }
 
@@ -88,7 +88,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     return;
                 }
                 this.magazyny = value;
-                this.OnPropertyChanged(px.Magazyny);
+                this.OnPropertyChanged(ArgumentyZmian.Magazyny);
             }
         }
 
@@ -105,7 +105,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     return;
                 }
                 this.aktywneFlagi = value;
-                this.OnPropertyChanged(px.AktywneFlagi);
+                this.OnPropertyChanged(ArgumentyZmian.AktywneFlagi);
             }
         }
 
@@ -122,7 +122,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     return;
                 }
                 this.aktywneKategorie = value;
-                this.OnPropertyChanged(px.AktywneKategorie);
+                this.OnPropertyChanged(ArgumentyZmian.AktywneKategorie);
             }
         }
 
@@ -139,7 +139,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.MAGAZYN
                     return;
                 }
                 this.aktywneStatusyDokumentu = value;
-                this.OnPropertyChanged(px.AktywneStatusyDokumentu);
+                this.OnPropertyChanged(ArgumentyZmian.AktywneStatusyDokumentu);
             }
         }
 

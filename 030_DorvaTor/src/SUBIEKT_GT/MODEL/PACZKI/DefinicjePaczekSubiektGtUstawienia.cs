@@ -43,7 +43,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.PACZKI
                     return;
                 }
                 nieSzukaj = value;
-                OnPropertyChanged(px.NieSzukaj);
+                OnPropertyChanged(ArgumentyZmian.NieSzukaj);
             }
         }
 
@@ -57,7 +57,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.PACZKI
                     return;
                 }
                 czyZTowaru = value;
-                OnPropertyChanged(px.CzyZTowaru);
+                OnPropertyChanged(ArgumentyZmian.CzyZTowaru);
             }
         }
 
@@ -73,7 +73,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.PACZKI
                     return;
                 }
                 czyZTowaruAtrybuty = value;
-                OnPropertyChanged(px.CzyZTowaruAtrybuty);
+                OnPropertyChanged(ArgumentyZmian.CzyZTowaruAtrybuty);
             }
         }
 
@@ -87,7 +87,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.PACZKI
                     return;
                 }
                 czyZTowaruBrakPaczekDlaPustych = value;
-                OnPropertyChanged(px.CzyZTowaruBrakPaczekDlaPustych);
+                OnPropertyChanged(ArgumentyZmian.CzyZTowaruBrakPaczekDlaPustych);
             }
         }
 
@@ -101,7 +101,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.PACZKI
                     return;
                 }
                 czyZTowaruJednaPaczkaDlaPustych = value;
-                OnPropertyChanged(px.CzyZTowaruJednaPaczkaDlaPustych);
+                OnPropertyChanged(ArgumentyZmian.CzyZTowaruJednaPaczkaDlaPustych);
             }
         }
 
@@ -117,7 +117,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.PACZKI
                     return;
                 }
                 czyZTowaruJednaPaczkaDlaPustychDefinicja = value;
-                OnPropertyChanged(px.CzyZTowaruJednaPaczkaDlaPustychDefinicja);
+                OnPropertyChanged(ArgumentyZmian.CzyZTowaruJednaPaczkaDlaPustychDefinicja);
             }
         }
 
@@ -131,7 +131,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.PACZKI
                     return;
                 }
                 czyZDokumentu = value;
-                OnPropertyChanged(px.CzyZDokumentu);
+                OnPropertyChanged(ArgumentyZmian.CzyZDokumentu);
             }
         }
 
@@ -147,7 +147,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.PACZKI
                     return;
                 }
                 czyZDokumentuAtrybuty = value;
-                OnPropertyChanged(px.CzyZDokumentuAtrybuty);
+                OnPropertyChanged(ArgumentyZmian.CzyZDokumentuAtrybuty);
             }
         }
 
@@ -161,7 +161,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.PACZKI
                     return;
                 }
                 parsujWyrazeniamiRegularnymi = value;
-                OnPropertyChanged(px.ParsujWyrazeniamiRegularnymi);
+                OnPropertyChanged(ArgumentyZmian.ParsujWyrazeniamiRegularnymi);
             }
         }
 
@@ -177,7 +177,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.PACZKI
                     return;
                 }
                 ustawieniaParsowania = value;
-                OnPropertyChanged(px.UstawieniaParsowania);
+                OnPropertyChanged(ArgumentyZmian.UstawieniaParsowania);
             }
         }
 

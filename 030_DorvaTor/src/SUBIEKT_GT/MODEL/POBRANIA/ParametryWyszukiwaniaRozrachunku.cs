@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.POBRANIA
 					return;
 				}
 				idMagazynu = value;
-				OnPropertyChanged(px.IdMagazynu);
+				OnPropertyChanged(ArgumentyZmian.IdMagazynu);
 			}
 		}
 

@@ -38,7 +38,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
                 // one its type deems equal, raises no event.
                 if (object.Equals(warunkiWyszukiwania, value)) return;
                 warunkiWyszukiwania = value;
-                OnPropertyChanged(_.WarunkiWyszukiwania);
+                OnPropertyChanged(ArgumentyZmianPrzenoszeniaStatusow.WarunkiWyszukiwania);
             }
         }
 
@@ -50,7 +50,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
             {
                 if (object.Equals(przenoszoneStatusy, value)) return;
                 przenoszoneStatusy = value;
-                OnPropertyChanged(_.PrzenoszoneStatusy);
+                OnPropertyChanged(ArgumentyZmianPrzenoszeniaStatusow.PrzenoszoneStatusy);
             }
         }
 
@@ -63,7 +63,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
             {
                 if (zapisDoPodtytulu == value) return;
                 zapisDoPodtytulu = value;
-                OnPropertyChanged(_.ZapisDoPodtytulu);
+                OnPropertyChanged(ArgumentyZmianPrzenoszeniaStatusow.ZapisDoPodtytulu);
             }
         }
 
@@ -75,7 +75,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
             {
                 if (zapisDoPodtytuluDodawanie == value) return;
                 zapisDoPodtytuluDodawanie = value;
-                OnPropertyChanged(_.ZapisDoPodtytuluDodawanie);
+                OnPropertyChanged(ArgumentyZmianPrzenoszeniaStatusow.ZapisDoPodtytuluDodawanie);
             }
         }
 
@@ -88,7 +88,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
             {
                 if (object.Equals(zapisDoPodtytuluDane, value)) return;
                 zapisDoPodtytuluDane = value;
-                OnPropertyChanged(_.ZapisDoPodtytuluDane);
+                OnPropertyChanged(ArgumentyZmianPrzenoszeniaStatusow.ZapisDoPodtytuluDane);
             }
         }
 
@@ -101,7 +101,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
             {
                 if (zapisDoPol == value) return;
                 zapisDoPol = value;
-                OnPropertyChanged(_.ZapisDoPol);
+                OnPropertyChanged(ArgumentyZmianPrzenoszeniaStatusow.ZapisDoPol);
             }
         }
 
@@ -113,7 +113,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
             {
                 if (zapisDoPolDodawanie == value) return;
                 zapisDoPolDodawanie = value;
-                OnPropertyChanged(_.ZapisDoPolDodawanie);
+                OnPropertyChanged(ArgumentyZmianPrzenoszeniaStatusow.ZapisDoPolDodawanie);
             }
         }
 
@@ -125,7 +125,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
             {
                 if (object.Equals(zapisDoPolDane, value)) return;
                 zapisDoPolDane = value;
-                OnPropertyChanged(_.ZapisDoPolDane);
+                OnPropertyChanged(ArgumentyZmianPrzenoszeniaStatusow.ZapisDoPolDane);
             }
         }
 
@@ -139,7 +139,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
                 // adding or removing items in place raises no notification.
                 if (object.Equals(zapisDoPolPola, value)) return;
                 zapisDoPolPola = value;
-                OnPropertyChanged(_.ZapisDoPolPola);
+                OnPropertyChanged(ArgumentyZmianPrzenoszeniaStatusow.ZapisDoPolPola);
             }
         }
 

@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.nazwaPliku = value;
-                this.RaisePropertyChanged(px.NazwaPliku);
+                this.RaisePropertyChanged(ArgumentyZmian.NazwaPliku);
             }
         }
         
@@ -79,7 +79,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.opis = value;
-                this.RaisePropertyChanged(px.Opis);
+                this.RaisePropertyChanged(ArgumentyZmian.Opis);
             }
         }
 
@@ -94,7 +94,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.ubezpieczenie = value;
-                this.RaisePropertyChanged(px.Ubezpieczenie);
+                this.RaisePropertyChanged(ArgumentyZmian.Ubezpieczenie);
             }
         }
 
@@ -112,7 +112,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 typPrzesylki = value;
-                RaisePropertyChanged(px.TypPrzesylki);
+                RaisePropertyChanged(ArgumentyZmian.TypPrzesylki);
             }
         }
 
@@ -130,7 +130,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 punktOdbioru = value;
-                RaisePropertyChanged(px.PunktOdbioru);
+                RaisePropertyChanged(ArgumentyZmian.PunktOdbioru);
             }
         }
         
@@ -146,7 +146,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.punktNadawczy = value;
-                this.RaisePropertyChanged(px.PunktNadawczy);
+                this.RaisePropertyChanged(ArgumentyZmian.PunktNadawczy);
             }
         }
         
@@ -161,7 +161,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.waga = value;
-                this.RaisePropertyChanged(px.Waga);
+                this.RaisePropertyChanged(ArgumentyZmian.Waga);
             }
         }
         
@@ -176,7 +176,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.liczbaPaczek = value;
-                this.RaisePropertyChanged(px.LiczbaPaczek);
+                this.RaisePropertyChanged(ArgumentyZmian.LiczbaPaczek);
             }
         }
         /// <summary>
@@ -193,7 +193,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 domyslnyTypPaczki = value;
-                this.RaisePropertyChanged(px.DomyslnyTypPaczki);
+                this.RaisePropertyChanged(ArgumentyZmian.DomyslnyTypPaczki);
             }
         }
         
@@ -209,7 +209,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                 }
 
                 this.domyslneWymiary = value;
-                this.RaisePropertyChanged(px.DomyslneWymiary);
+                this.RaisePropertyChanged(ArgumentyZmian.DomyslneWymiary);
             }
         }
         
@@ -228,7 +228,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.czyNadanieWlasne = value;
-                RaisePropertyChanged(px.CzyNadanieWlasne);
+                RaisePropertyChanged(ArgumentyZmian.CzyNadanieWlasne);
             }
         }
 
@@ -247,7 +247,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.godzinaPodjeciaOd = value;
-                this.RaisePropertyChanged(px.GodzinaPodjeciaOd);
+                this.RaisePropertyChanged(ArgumentyZmian.GodzinaPodjeciaOd);
             }
         }
 
@@ -263,7 +263,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.godzinaPodjeciaDo = value;
-                this.RaisePropertyChanged(px.GodzinaPodjeciaDo);
+                this.RaisePropertyChanged(ArgumentyZmian.GodzinaPodjeciaDo);
             }
         }
     }

@@ -51,7 +51,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.sposobDostawy = value;
-                RaisePropertyChanged(px.SposobDostawy);
+                RaisePropertyChanged(ArgumentyZmian.SposobDostawy);
             }
         }
         
@@ -71,7 +71,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.POLKURIER
                     return;
                 }
                 this.mapowania = value;
-                this.RaisePropertyChanged(px.Mapowania);
+                this.RaisePropertyChanged(ArgumentyZmian.Mapowania);
             }
         }
     }

@@ -56,10 +56,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
 					return;
 				}
 				_ustawienia = value;
-				dtf(px.UstawieniaTekst);
-				dtf(px.KonfiguracjaMapowania);
-				dtf(px.KonfigurujUstawieniaPrzetwarzania);
-				dtf(px.Ustawienia);
+				dtf(ArgumentyZmian.UstawieniaTekst);
+				dtf(ArgumentyZmian.KonfiguracjaMapowania);
+				dtf(ArgumentyZmian.KonfigurujUstawieniaPrzetwarzania);
+				dtf(ArgumentyZmian.Ustawienia);
 			}
 		}
 

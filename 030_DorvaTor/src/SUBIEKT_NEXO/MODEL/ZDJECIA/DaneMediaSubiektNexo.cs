@@ -28,7 +28,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
             {
                 if (_idObiektu == value) return;
                 _idObiektu = value;
-                OnPropertyChanged(px.IdObiektu);
+                OnPropertyChanged(ArgumentyZmian.IdObiektu);
             }
         }
 
@@ -41,7 +41,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
                 // instance leaves other instances unchanged.
                 if (_czyZdjecieGlowne == value) return;
                 _czyZdjecieGlowne = value;
-                OnPropertyChanged(px.CzyZdjecieGlowne);
+                OnPropertyChanged(ArgumentyZmian.CzyZdjecieGlowne);
             }
         }
 
@@ -54,7 +54,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
                 // differs from an empty string.
                 if (string.Equals(_idMediaDokument, value, StringComparison.Ordinal)) return;
                 _idMediaDokument = value;
-                OnPropertyChanged(px.IdMediaDokument);
+                OnPropertyChanged(ArgumentyZmian.IdMediaDokument);
             }
         }
 
@@ -65,7 +65,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
             {
                 if (_szerokosc == value) return;
                 _szerokosc = value;
-                OnPropertyChanged(px.Szerokosc);
+                OnPropertyChanged(ArgumentyZmian.Szerokosc);
             }
         }
 
@@ -76,7 +76,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
             {
                 if (_wysokosc == value) return;
                 _wysokosc = value;
-                OnPropertyChanged(px.Wysokosc);
+                OnPropertyChanged(ArgumentyZmian.Wysokosc);
             }
         }
 
@@ -87,7 +87,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
             {
                 if (string.Equals(_link, value, StringComparison.Ordinal)) return;
                 _link = value;
-                OnPropertyChanged(px.Link);
+                OnPropertyChanged(ArgumentyZmian.Link);
             }
         }
 
@@ -98,7 +98,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
             {
                 if (string.Equals(_nazwa, value, StringComparison.Ordinal)) return;
                 _nazwa = value;
-                OnPropertyChanged(px.Nazwa);
+                OnPropertyChanged(ArgumentyZmian.Nazwa);
             }
         }
 
@@ -109,7 +109,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
             {
                 if (_rozmiar == value) return;
                 _rozmiar = value;
-                OnPropertyChanged(px.Rozmiar);
+                OnPropertyChanged(ArgumentyZmian.Rozmiar);
             }
         }
 
@@ -120,7 +120,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
             {
                 if (string.Equals(_typ, value, StringComparison.Ordinal)) return;
                 _typ = value;
-                OnPropertyChanged(px.Typ);
+                OnPropertyChanged(ArgumentyZmian.Typ);
             }
         }
 

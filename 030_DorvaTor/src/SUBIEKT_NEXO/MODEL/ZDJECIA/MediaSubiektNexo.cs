@@ -27,7 +27,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
                 // Screens must listen to Dane itself.
                 if (Equals(_dane, value)) return;
                 _dane = value;
-                OnPropertyChanged(px.Dane);
+                OnPropertyChanged(ArgumentyZmian.Dane);
             }
         }
 
@@ -40,7 +40,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL.ZDJECIA
                 // editing the current array in place notifies nothing.
                 if (Equals(_zawartosc, value)) return;
                 _zawartosc = value;
-                OnPropertyChanged(px.Zawartosc);
+                OnPropertyChanged(ArgumentyZmian.Zawartosc);
             }
         }
 

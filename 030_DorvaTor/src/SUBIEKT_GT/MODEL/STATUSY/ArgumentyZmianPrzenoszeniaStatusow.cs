@@ -4,9 +4,9 @@ namespace DorvaTor.SUBIEKT_GT.MODEL.STATUSY
 {
     /// <summary>
     /// Ready PropertyChanged arguments for UstawieniaPrzenoszeniaStatusowSubiektGt, one per property; the field name is the
-    /// property name (as px in DorvaTor).
+    /// property name (as ArgumentyZmian in DorvaTor).
     /// </summary>
-    internal static class _
+    internal static class ArgumentyZmianPrzenoszeniaStatusow
     {
         public static readonly PropertyChangedEventArgs PrzenoszoneStatusy = new PropertyChangedEventArgs("PrzenoszoneStatusy");
         public static readonly PropertyChangedEventArgs WarunkiWyszukiwania = new PropertyChangedEventArgs("WarunkiWyszukiwania");

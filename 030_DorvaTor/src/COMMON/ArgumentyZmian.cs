@@ -4,9 +4,9 @@ namespace DorvaTor
 {
     /// <summary>
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą
-    /// właściwości (jak ae w DorvaTor.Model.SubiektNexo).
+    /// właściwości (jak ArgumentyZmian w DorvaTor.Model.SubiektNexo).
     /// </summary>
-    internal static class px
+    internal static class ArgumentyZmian
     {
         public static readonly PropertyChangedEventArgs AdresNazwa = new PropertyChangedEventArgs("AdresNazwa");
         public static readonly PropertyChangedEventArgs AdresOdbiorcyZAdresuGlownego = new PropertyChangedEventArgs("AdresOdbiorcyZAdresuGlownego");
