@@ -48,7 +48,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 _ZapisEtykietyWBazie = value;
-                NotifyPropertyChanged(ao.ZapisEtykietyWBazie);
+                NotifyPropertyChanged(ArgumentyZmian.ZapisEtykietyWBazie);
             }
         }
 
@@ -63,7 +63,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 _ZapisKomunikatuWBazie = value;
-                NotifyPropertyChanged(ao.ZapisKomunikatuWBazie);
+                NotifyPropertyChanged(ArgumentyZmian.ZapisKomunikatuWBazie);
             }
         }
 
@@ -80,7 +80,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 _IdWzorcaEtykietyZastepczejWApi = value;
-                NotifyPropertyChanged(ao.IdWzorcaEtykietyZastepczejWApi);
+                NotifyPropertyChanged(ArgumentyZmian.IdWzorcaEtykietyZastepczejWApi);
             }
         }
     }

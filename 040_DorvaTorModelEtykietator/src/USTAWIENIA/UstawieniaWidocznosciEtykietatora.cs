@@ -87,7 +87,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._PoleIdObiektu = value;
-                this.NotifyPropertyChanged(ao.PoleIdObiektu);
+                this.NotifyPropertyChanged(ArgumentyZmian.PoleIdObiektu);
             }
         }
 
@@ -102,7 +102,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._PoleNumeruObiektu = value;
-                this.NotifyPropertyChanged(ao.PoleNumeruObiektu);
+                this.NotifyPropertyChanged(ArgumentyZmian.PoleNumeruObiektu);
             }
         }
 
@@ -117,7 +117,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._PoleNumeruReferencyjnego = value;
-                this.NotifyPropertyChanged(ao.PoleNumeruReferencyjnego);
+                this.NotifyPropertyChanged(ArgumentyZmian.PoleNumeruReferencyjnego);
             }
         }
 
@@ -132,7 +132,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._PoleKompletacjiNrRef = value;
-                this.NotifyPropertyChanged(ao.PoleKompletacjiNrRef);
+                this.NotifyPropertyChanged(ArgumentyZmian.PoleKompletacjiNrRef);
             }
         }
 
@@ -147,7 +147,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._PrzyciksPrzygotujOsobne = value;
-                this.NotifyPropertyChanged(ao.PrzyciksPrzygotujOsobne);
+                this.NotifyPropertyChanged(ArgumentyZmian.PrzyciksPrzygotujOsobne);
             }
         }
 
@@ -162,7 +162,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._PrzyciskPrzygotujZbiorczy = value;
-                this.NotifyPropertyChanged(ao.PrzyciskPrzygotujZbiorczy);
+                this.NotifyPropertyChanged(ArgumentyZmian.PrzyciskPrzygotujZbiorczy);
             }
         }
 
@@ -177,7 +177,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._Ustawienia = value;
-                this.NotifyPropertyChanged(ao.Ustawienia);
+                this.NotifyPropertyChanged(ArgumentyZmian.Ustawienia);
             }
         }
 
@@ -197,7 +197,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._ZapisLayoutuTabeli = value;
-                this.NotifyPropertyChanged(ao.ZapisLayoutuTabeli);
+                this.NotifyPropertyChanged(ArgumentyZmian.ZapisLayoutuTabeli);
             }
         }
 
@@ -216,7 +216,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._MenuKompletacja = value;
-                this.NotifyPropertyChanged(ao.MenuKompletacja);
+                this.NotifyPropertyChanged(ArgumentyZmian.MenuKompletacja);
             }
         }
 
@@ -231,7 +231,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._MenuPrzygotujList = value;
-                this.NotifyPropertyChanged(ao.MenuPrzygotujList);
+                this.NotifyPropertyChanged(ArgumentyZmian.MenuPrzygotujList);
             }
         }
 
@@ -246,7 +246,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._MenuPrzygotujListEdycja = value;
-                this.NotifyPropertyChanged(ao.MenuPrzygotujListEdycja);
+                this.NotifyPropertyChanged(ArgumentyZmian.MenuPrzygotujListEdycja);
             }
         }
 
@@ -261,7 +261,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._MenuZrzucDane = value;
-                this.NotifyPropertyChanged(ao.MenuZrzucDane);
+                this.NotifyPropertyChanged(ArgumentyZmian.MenuZrzucDane);
             }
         }
 
@@ -276,7 +276,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._MenuWstawNrDoAllegro = value;
-                this.NotifyPropertyChanged(ao.MenuWstawNrDoAllegro);
+                this.NotifyPropertyChanged(ArgumentyZmian.MenuWstawNrDoAllegro);
             }
         }
 
@@ -291,7 +291,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._MenuEtykietaWlasnaDrukuj = value;
-                this.NotifyPropertyChanged(ao.MenuEtykietaWlasnaDrukuj);
+                this.NotifyPropertyChanged(ArgumentyZmian.MenuEtykietaWlasnaDrukuj);
             }
         }
 
@@ -306,7 +306,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._MenuEtykietaWlasnaOtworz = value;
-                this.NotifyPropertyChanged(ao.MenuEtykietaWlasnaOtworz);
+                this.NotifyPropertyChanged(ArgumentyZmian.MenuEtykietaWlasnaOtworz);
             }
         }
 #endregion właściwości implementacja

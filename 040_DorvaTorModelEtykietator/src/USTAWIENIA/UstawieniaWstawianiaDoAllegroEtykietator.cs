@@ -42,7 +42,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._WstawiajNumer = value;
-                this.NotifyPropertyChanged(ao.WstawiajNumer);
+                this.NotifyPropertyChanged(ArgumentyZmian.WstawiajNumer);
             }
         }
 
@@ -57,7 +57,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._KolumnaIdSprzedawcy = value;
-                this.NotifyPropertyChanged(ao.KolumnaIdSprzedawcy);
+                this.NotifyPropertyChanged(ArgumentyZmian.KolumnaIdSprzedawcy);
             }
         }
 
@@ -70,7 +70,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA
                     return;
 
                 this._KolumnaIdTransakcji = value;
-                this.NotifyPropertyChanged(ao.KolumnaIdTransakcji);
+                this.NotifyPropertyChanged(ArgumentyZmian.KolumnaIdTransakcji);
             }
         }
 

@@ -32,7 +32,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA.PRZEWOZNIKAk
                     return;
 
                 this._WyznaczajFormatZMaksymalnychParametrow = value;
-                this.NotifyPropertyChanged(ao.WyznaczajFormatZMaksymalnychParametrow);
+                this.NotifyPropertyChanged(ArgumentyZmian.WyznaczajFormatZMaksymalnychParametrow);
             }
         }
 
@@ -49,7 +49,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA.PRZEWOZNIKAk
                     return;
 
                 this._MaksymalneParametry = value;
-                this.NotifyPropertyChanged(ao.MaksymalneParametry);
+                this.NotifyPropertyChanged(ArgumentyZmian.MaksymalneParametry);
             }
         }
 

@@ -169,8 +169,8 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _filtry = value;
-                OnPropertyChanged(EVCE.ZmienWidocznoscFiltraDaty);
-                OnPropertyChanged(EVCE.Filtry);
+                OnPropertyChanged(ArgumentyZmian.ZmienWidocznoscFiltraDaty);
+                OnPropertyChanged(ArgumentyZmian.Filtry);
             }
         }
 
@@ -193,11 +193,11 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 // PropertyChanged under a command's name makes the binding fetch a fresh command
                 // and query its CanExecute again. That is why setters announce command names as
                 // well as their own property.
-                OnPropertyChanged(EVCE.UstawieniaMapowaniaOpakowan);
-                OnPropertyChanged(EVCE.EksportWybranego);
-                OnPropertyChanged(EVCE.EksportWybranegoEdycja);
-                OnPropertyChanged(EVCE.PrzygotujListyZbiorczo);
-                OnPropertyChanged(EVCE.DostepneFunkcjeModulu);
+                OnPropertyChanged(ArgumentyZmian.UstawieniaMapowaniaOpakowan);
+                OnPropertyChanged(ArgumentyZmian.EksportWybranego);
+                OnPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                OnPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                OnPropertyChanged(ArgumentyZmian.DostepneFunkcjeModulu);
             }
         }
 
@@ -216,11 +216,11 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _dostepneKonta = value;
-                OnPropertyChanged(EVCE.PobierzNoweTransakcje);
-                OnPropertyChanged(EVCE.EksportWybranego);
-                OnPropertyChanged(EVCE.EksportWybranegoEdycja);
-                OnPropertyChanged(EVCE.PrzygotujListyZbiorczo);
-                OnPropertyChanged(EVCE.DostepneKonta);
+                OnPropertyChanged(ArgumentyZmian.PobierzNoweTransakcje);
+                OnPropertyChanged(ArgumentyZmian.EksportWybranego);
+                OnPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                OnPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                OnPropertyChanged(ArgumentyZmian.DostepneKonta);
             }
         }
 
@@ -239,7 +239,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _wybraneKonto = value;
-                OnPropertyChanged(EVCE.WybraneKonto);
+                OnPropertyChanged(ArgumentyZmian.WybraneKonto);
             }
         }
         public ObservableCollection<MetodaEksportu> DostepneMetodyEksportu
@@ -257,10 +257,10 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _dostepneMetodyEksportu = value;
-                OnPropertyChanged(EVCE.EksportWybranego);
-                OnPropertyChanged(EVCE.EksportWybranegoEdycja);
-                OnPropertyChanged(EVCE.PrzygotujListyZbiorczo);
-                OnPropertyChanged(EVCE.DostepneMetodyEksportu);
+                OnPropertyChanged(ArgumentyZmian.EksportWybranego);
+                OnPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                OnPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                OnPropertyChanged(ArgumentyZmian.DostepneMetodyEksportu);
             }
         }
 
@@ -279,7 +279,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _metodyMenuKontekstowego = value;
-                OnPropertyChanged(EVCE.MetodyMenuKontekstowego);
+                OnPropertyChanged(ArgumentyZmian.MetodyMenuKontekstowego);
             }
         }
 
@@ -315,7 +315,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _filtryDaty = value;
-                OnPropertyChanged(EVCE.FiltryDaty);
+                OnPropertyChanged(ArgumentyZmian.FiltryDaty);
             }
         }
 
@@ -336,9 +336,9 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _dataOd = value;
-                OnPropertyChanged(EVCE.ZmienWidocznoscFiltraDaty);
-                OnPropertyChanged(EVCE.PobierzZapisaneTransakcje);
-                OnPropertyChanged(EVCE.DataOd);
+                OnPropertyChanged(ArgumentyZmian.ZmienWidocznoscFiltraDaty);
+                OnPropertyChanged(ArgumentyZmian.PobierzZapisaneTransakcje);
+                OnPropertyChanged(ArgumentyZmian.DataOd);
             }
         }
         public DateTime DataDo
@@ -356,9 +356,9 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _dataDo = value;
-                OnPropertyChanged(EVCE.ZmienWidocznoscFiltraDaty);
-                OnPropertyChanged(EVCE.PobierzZapisaneTransakcje);
-                OnPropertyChanged(EVCE.DataDo);
+                OnPropertyChanged(ArgumentyZmian.ZmienWidocznoscFiltraDaty);
+                OnPropertyChanged(ArgumentyZmian.PobierzZapisaneTransakcje);
+                OnPropertyChanged(ArgumentyZmian.DataDo);
             }
         }
 
@@ -377,7 +377,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 this._widocznoscZakresDat = value;
-                OnPropertyChanged(EVCE.WidocznoscZakresDat);
+                OnPropertyChanged(ArgumentyZmian.WidocznoscZakresDat);
             }
         }
 
@@ -489,8 +489,8 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _parametryWyszukiwania = value;
-                OnPropertyChanged(EVCE.PobierzZapisaneTransakcje);
-                OnPropertyChanged(EVCE.ParametryWyszukiwania);
+                OnPropertyChanged(ArgumentyZmian.PobierzZapisaneTransakcje);
+                OnPropertyChanged(ArgumentyZmian.ParametryWyszukiwania);
             }
         }
 
@@ -516,10 +516,10 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _wyswietloneTransakcje = value;
-                OnPropertyChanged(EVCE.PobierzZapisaneTransakcje);
-                OnPropertyChanged(EVCE.OdswiezTransakcje);
-                OnPropertyChanged(EVCE.OdswiezZaznaczoneZamowienia);
-                OnPropertyChanged(EVCE.WyswietloneTransakcje);
+                OnPropertyChanged(ArgumentyZmian.PobierzZapisaneTransakcje);
+                OnPropertyChanged(ArgumentyZmian.OdswiezTransakcje);
+                OnPropertyChanged(ArgumentyZmian.OdswiezZaznaczoneZamowienia);
+                OnPropertyChanged(ArgumentyZmian.WyswietloneTransakcje);
             }
         }
 
@@ -541,10 +541,10 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _zaznaczoneTransakcje = value;
-                OnPropertyChanged(EVCE.PrzygotujListyZbiorczo);
-                OnPropertyChanged(EVCE.OdswiezZaznaczoneZamowienia);
-                OnPropertyChanged(EVCE.ZmienStatusZaznaczonychZamowien);
-                OnPropertyChanged(EVCE.ZaznaczoneTransakcje);
+                OnPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
+                OnPropertyChanged(ArgumentyZmian.OdswiezZaznaczoneZamowienia);
+                OnPropertyChanged(ArgumentyZmian.ZmienStatusZaznaczonychZamowien);
+                OnPropertyChanged(ArgumentyZmian.ZaznaczoneTransakcje);
             }
         }
 
@@ -566,13 +566,13 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
                 }
 
                 _wybranaTransakcja = value;
-                OnPropertyChanged(EVCE.EksportWybranego);
-                OnPropertyChanged(EVCE.EksportWybranegoEdycja);
-                OnPropertyChanged(EVCE.PrzekazInfoOPrzesylkachDoWybranego);
-                OnPropertyChanged(EVCE.OdswiezTransakcje);
-                OnPropertyChanged(EVCE.ZmienStatusWybranegoZamowienia);
-                OnPropertyChanged(EVCE.ZmienStatusZaznaczonychZamowien);
-                OnPropertyChanged(EVCE.WybranaTransakcja);
+                OnPropertyChanged(ArgumentyZmian.EksportWybranego);
+                OnPropertyChanged(ArgumentyZmian.EksportWybranegoEdycja);
+                OnPropertyChanged(ArgumentyZmian.PrzekazInfoOPrzesylkachDoWybranego);
+                OnPropertyChanged(ArgumentyZmian.OdswiezTransakcje);
+                OnPropertyChanged(ArgumentyZmian.ZmienStatusWybranegoZamowienia);
+                OnPropertyChanged(ArgumentyZmian.ZmienStatusZaznaczonychZamowien);
+                OnPropertyChanged(ArgumentyZmian.WybranaTransakcja);
             }
         }
 

@@ -62,7 +62,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _informacja = value;
-                RaisePropertyChanged(Ef.Informacja);
+                RaisePropertyChanged(ArgumentyZmian.Informacja);
             }
         }
 
@@ -80,7 +80,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _wartosc = value;
-                RaisePropertyChanged(Ef.Wartosc);
+                RaisePropertyChanged(ArgumentyZmian.Wartosc);
             }
         }
 
@@ -98,7 +98,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _komunikat = value;
-                RaisePropertyChanged(Ef.Komunikat);
+                RaisePropertyChanged(ArgumentyZmian.Komunikat);
             }
         }
 
@@ -116,7 +116,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _wyrazenie = value;
-                RaisePropertyChanged(Ef._wyrazenieSprawdzajace);
+                RaisePropertyChanged(ArgumentyZmian._wyrazenieSprawdzajace);
             }
         }
 

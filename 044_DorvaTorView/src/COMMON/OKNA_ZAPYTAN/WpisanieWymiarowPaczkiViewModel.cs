@@ -35,7 +35,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _informacja = value;
-                RaisePropertyChanged(Ef.Informacja);
+                RaisePropertyChanged(ArgumentyZmian.Informacja);
             }
         }
 
@@ -53,7 +53,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _komunikat = value;
-                RaisePropertyChanged(Ef.Komunikat);
+                RaisePropertyChanged(ArgumentyZmian.Komunikat);
             }
         }
 
@@ -71,7 +71,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _dlugosc = value;
-                RaisePropertyChanged(Ef.Dlugosc);
+                RaisePropertyChanged(ArgumentyZmian.Dlugosc);
             }
         }
 
@@ -89,7 +89,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _szerokosc = value;
-                RaisePropertyChanged(Ef.Szerokosc);
+                RaisePropertyChanged(ArgumentyZmian.Szerokosc);
             }
         }
 
@@ -107,7 +107,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _wysokosc = value;
-                RaisePropertyChanged(Ef.Wysokosc);
+                RaisePropertyChanged(ArgumentyZmian.Wysokosc);
             }
         }
 

@@ -37,7 +37,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _daneDokumentuZrodlowego = value;
-                RaisePropertyChanged(Ef.DaneDokumentuZrodlowego);
+                RaisePropertyChanged(ArgumentyZmian.DaneDokumentuZrodlowego);
             }
         }
 
@@ -53,7 +53,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _dostepneMetodyEskportu = value;
-                RaisePropertyChanged(Ef.DostepneMetodyEskportu);
+                RaisePropertyChanged(ArgumentyZmian.DostepneMetodyEskportu);
             }
         }
 
@@ -73,8 +73,8 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 // WybierzMetode returns a new command on every read. Raising its change makes the
                 // binding fetch a fresh command, so CanExecute is evaluated again once a method is
                 // selected.
-                RaisePropertyChanged(Ef.WybierzMetode);
-                RaisePropertyChanged(Ef.WybranaMetodaEksportu);
+                RaisePropertyChanged(ArgumentyZmian.WybierzMetode);
+                RaisePropertyChanged(ArgumentyZmian.WybranaMetodaEksportu);
             }
         } 
 

@@ -52,7 +52,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _daneDodatkowe = value;
-                RaisePropertyChanged(Ef.DaneDodatkowe);
+                RaisePropertyChanged(ArgumentyZmian.DaneDodatkowe);
             }
         }
 
@@ -70,7 +70,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _listaWartosci = value;
-                RaisePropertyChanged(Ef.ListaWartosci);
+                RaisePropertyChanged(ArgumentyZmian.ListaWartosci);
             }
         }
 
@@ -88,7 +88,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _wybranaWartosc = value;
-                RaisePropertyChanged(Ef.WybranaWartosc);
+                RaisePropertyChanged(ArgumentyZmian.WybranaWartosc);
             }
         }
 
@@ -106,7 +106,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _czyWybrana = value;
-                RaisePropertyChanged(Ef.CzyWybrana);
+                RaisePropertyChanged(ArgumentyZmian.CzyWybrana);
             }
         }
 

@@ -38,7 +38,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _wybranyOdbiorca = value;
-                RaisePropertyChanged(Ef.WybranyOdbiorca);
+                RaisePropertyChanged(ArgumentyZmian.WybranyOdbiorca);
             }
         }
 
@@ -56,7 +56,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _czyWybranoOdbiorce = value;
-                RaisePropertyChanged(Ef.CzyWybranoOdbiorce);
+                RaisePropertyChanged(ArgumentyZmian.CzyWybranoOdbiorce);
             }
         }
 
@@ -74,7 +74,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
                 }
 
                 _listaOdbiorcow = value;
-                RaisePropertyChanged(Ef.ListaOdbiorcow);
+                RaisePropertyChanged(ArgumentyZmian.ListaOdbiorcow);
             }
         }
 

@@ -32,7 +32,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA.PRZEWOZNIKA.INPOST_SHIPX
                     return;
 
                 this._RozpoznanieTypuPaczkiZRozmiaru = value;
-                this.NotifyPropertyChanged(ao.RozpoznanieTypuPaczkiZRozmiaru);
+                this.NotifyPropertyChanged(ArgumentyZmian.RozpoznanieTypuPaczkiZRozmiaru);
             }
         }
 
@@ -49,7 +49,7 @@ namespace DorvaTor.Model.Etykietator.USTAWIENIA.PRZEWOZNIKA.INPOST_SHIPX
                     return;
 
                 this._MaksymalneWymiaryGabarytow = value;
-                this.NotifyPropertyChanged(ao.MaksymalneWymiaryGabarytow);
+                this.NotifyPropertyChanged(ArgumentyZmian.MaksymalneWymiaryGabarytow);
             }
         }
 

@@ -44,7 +44,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     return;
                 }
                 this._ustawienia = value;
-                this.Jestem(HB.Ustawienia);
+                this.Jestem(ArgumentyZmian.Ustawienia);
             }
         }
 
@@ -68,10 +68,10 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                 this._konta = value;
                 // The command properties are raised together with Konta because each getter
                 // returns a new RelayCommand, so bound buttons pick up a fresh instance.
-                this.Jestem(HB.UstawDomyslne);
-                this.Jestem(HB.DodajNoweKonto);
-                this.Jestem(HB.UsunKonto);
-                this.Jestem(HB.Konta);
+                this.Jestem(ArgumentyZmian.UstawDomyslne);
+                this.Jestem(ArgumentyZmian.DodajNoweKonto);
+                this.Jestem(ArgumentyZmian.UsunKonto);
+                this.Jestem(ArgumentyZmian.Konta);
             }
         }
 
@@ -95,10 +95,10 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                 this._wybraneKonto = value;
                 // CzyWybraneKonto and both selection-dependent commands derive from WybraneKonto,
                 // so they are raised whenever the selection changes.
-                this.Jestem(HB.CzyWybraneKonto);
-                this.Jestem(HB.UstawDomyslne);
-                this.Jestem(HB.UsunKonto);
-                this.Jestem(HB.WybraneKonto);
+                this.Jestem(ArgumentyZmian.CzyWybraneKonto);
+                this.Jestem(ArgumentyZmian.UstawDomyslne);
+                this.Jestem(ArgumentyZmian.UsunKonto);
+                this.Jestem(ArgumentyZmian.WybraneKonto);
             }
         }
 
@@ -128,7 +128,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
                     return;
                 }
                 this._nadanieWPaczkomacie = value;
-                this.Jestem(HB.NadanieWPaczkomacie);
+                this.Jestem(ArgumentyZmian.NadanieWPaczkomacie);
             }
         }
 

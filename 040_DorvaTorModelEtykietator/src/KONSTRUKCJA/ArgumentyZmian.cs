@@ -6,7 +6,7 @@ namespace DorvaTor.Model.Etykietator.KONSTRUKCJA
     /// Shared PropertyChangedEventArgs, one per notified property name, so a notification does not
     /// allocate new event args each time. The field name is the property name.
     /// </summary>
-    internal static class ao
+    internal static class ArgumentyZmian
     {
         public static readonly PropertyChangedEventArgs IdWzorcaEtykietyZastepczejWApi = new PropertyChangedEventArgs("IdWzorcaEtykietyZastepczejWApi");
         public static readonly PropertyChangedEventArgs KolumnaIdSprzedawcy = new PropertyChangedEventArgs("KolumnaIdSprzedawcy");

@@ -5,7 +5,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX.VIEWMODEL
     /// <summary>
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą właściwości.
     /// </summary>
-    internal static class HB
+    internal static class ArgumentyZmian
     {
         internal static readonly PropertyChangedEventArgs CzyWybraneKonto = new PropertyChangedEventArgs("CzyWybraneKonto");
         internal static readonly PropertyChangedEventArgs DodajNoweKonto = new PropertyChangedEventArgs("DodajNoweKonto");

@@ -5,7 +5,7 @@ namespace DorvaTor.View.COMMON.OKNA_ZAPYTAN
     /// <summary>
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą właściwości.
     /// </summary>
-    internal static class Ef
+    internal static class ArgumentyZmian
     {
         internal static readonly PropertyChangedEventArgs CzyWybrana = new PropertyChangedEventArgs("CzyWybrana");
         internal static readonly PropertyChangedEventArgs CzyWybranoOdbiorce = new PropertyChangedEventArgs("CzyWybranoOdbiorce");

@@ -5,7 +5,7 @@ namespace DorvaTor.View.ALLEGRO.VIEWMODEL
     /// <summary>
     /// Gotowe argumenty zdarzenia PropertyChanged, po jednym na właściwość; nazwa pola jest nazwą właściwości.
     /// </summary>
-    internal static class EVCE
+    internal static class ArgumentyZmian
     {
         internal static readonly PropertyChangedEventArgs DataDo = new PropertyChangedEventArgs("DataDo");
         internal static readonly PropertyChangedEventArgs DataOd = new PropertyChangedEventArgs("DataOd");
