@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         /// <summary>
         /// ustawienia konta emag
         /// </summary>
-        private SubiektGtDoCzechLogisticEMagUstawienia kba;
+        private SubiektGtDoCzechLogisticEMagUstawienia _ustawienia;
 
         /// <summary>
         /// konstruktor klasy modelu widoku ustawien subiektGt eMag
@@ -45,14 +45,14 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return kba;
+                return _ustawienia;
             }
             set
             {
                 // Assigning the same instance again raises no notifications and leaves the
                 // bindings untouched.
-                if (Equals(kba, value)) return;
-                kba = value;
+                if (Equals(_ustawienia, value)) return;
+                _ustawienia = value;
                 // The command properties build a new RelayCommand on every read, so they are
                 // re-announced to make bindings fetch commands that act on the new settings
                 // object.

@@ -26,12 +26,12 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         /// <summary>
         /// ustawienia CzechLogistic
         /// </summary>
-        private SubiektGtDoCzechLogisticUstawienia kbw;
+        private SubiektGtDoCzechLogisticUstawienia _ustawienia;
 
         /// <summary>
         /// dostepne typy paczek
         /// </summary>
-        private ObservableCollection<TypPaczkiCzechLogistic> kbx;
+        private ObservableCollection<TypPaczkiCzechLogistic> _dostepneTypyPaczek;
 
         /// <summary>
         /// konstruktor klasy modelu widoku ustawien subiektGt CzechLogistic
@@ -55,14 +55,14 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return kbw;
+                return _ustawienia;
             }
             set
             {
                 // Assigning the same instance again is ignored, so no bindings are refreshed for
                 // nothing.
-                if (Equals(kbw, value)) return;
-                kbw = value;
+                if (Equals(_ustawienia, value)) return;
+                _ustawienia = value;
                 // Each command is built fresh on every read and captures the current settings, so
                 // every command name is re-announced so that buttons bind to the new object.
                 OnPropertyChanged(nameof(UstawieniaNumerZbioru));
@@ -83,12 +83,12 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
         {
             get
             {
-                return kbx;
+                return _dostepneTypyPaczek;
             }
             set
             {
-                if (Equals(kbx, value)) return;
-                kbx = value;
+                if (Equals(_dostepneTypyPaczek, value)) return;
+                _dostepneTypyPaczek = value;
                 OnPropertyChanged(nameof(DostepneTypyPaczek));
             }
         }

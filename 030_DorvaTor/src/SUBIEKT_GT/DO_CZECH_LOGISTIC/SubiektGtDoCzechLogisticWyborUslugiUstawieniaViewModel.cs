@@ -25,7 +25,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
 
         private readonly IBazaUstawienPlikowych _bazaUstawienPlikowych;
         private readonly List<SposobDostawyCzechLogistic> _dostepneUslugi;
-        private SubiektGtDoCzechLogisticWyborUslugiUstawienia kdh;
+        private SubiektGtDoCzechLogisticWyborUslugiUstawienia _ustawienia;
 
         #endregion deklaracje
 
@@ -50,12 +50,12 @@ namespace DorvaTor.SUBIEKT_GT.DO_CZECH_LOGISTIC
 
         public SubiektGtDoCzechLogisticWyborUslugiUstawienia Ustawienia
         {
-            get { return this.kdh; }
+            get { return this._ustawienia; }
             set
             {
                 // Assigning the same instance again raises no notifications.
-                if (object.Equals(kdh, value)) return;
-                this.kdh = value;
+                if (object.Equals(_ustawienia, value)) return;
+                this._ustawienia = value;
                 this.OnPropertyChanged(nameof(UstawieniaTekst));
                 this.OnPropertyChanged(nameof(KonfiguracjaMapowania));
                 this.OnPropertyChanged(nameof(KonfigurujUstawieniaPrzetwarzania));

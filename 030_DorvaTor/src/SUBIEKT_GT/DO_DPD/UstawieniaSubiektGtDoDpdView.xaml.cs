@@ -32,16 +32,16 @@ namespace DorvaTor.SUBIEKT_GT.DO_DPD
         /// Backing field for Ustawienia; every command below reads and writes through it, so it
         /// must be set before any command runs.
         /// </summary>
-        SubiektGTDoDPDUstawienia juh;
+        SubiektGTDoDPDUstawienia _ustawienia;
         public SubiektGTDoDPDUstawienia Ustawienia
         {
-            get { return juh; }
+            get { return _ustawienia; }
             set
             {
                 // Assigning the same object again raises no notifications.
-                if (Object.Equals(juh, value))
+                if (Object.Equals(_ustawienia, value))
                     return;
-                juh = value;
+                _ustawienia = value;
                 // The command properties build a new RelayCommand on every get, so they are raised
                 // here to make bindings fetch commands that target the new settings object.
                 OnPropertyChanged(() => this.BoolWarunkowoPrzesylkaZwrotna);

@@ -22,7 +22,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
     public class SubiektGtDoZagranicznaPoleconaUstawieniaViewModel : UstawieniaSubiektGtViewModelBase
     {
         private readonly IBazaUstawienPlikowych _bazaUstawienPlikowych;
-        private SubiektGtDoZagranicznaPoleconaUstawienia ixx;
+        private SubiektGtDoZagranicznaPoleconaUstawienia _ustawienia;
 
         public SubiektGtDoZagranicznaPoleconaUstawieniaViewModel(IDefinicjePolWlasnychSubiektGt subiekt,
             IWindowService windowService, IMessageBoxService messageService, IBazaUstawienPlikowych bazaUstawienPlikowych)
@@ -37,15 +37,15 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
         public SubiektGtDoZagranicznaPoleconaUstawienia Ustawienia
         {
-            get => ixx;
+            get => _ustawienia;
             set
             {
                 // Assigning an equal object raises no notifications, so bound views are not
                 // refreshed without need.
-                if (object.Equals(ixx, value))
+                if (object.Equals(_ustawienia, value))
                     return;
 
-                ixx = value;
+                _ustawienia = value;
                 // The command properties build a new RelayCommand on every read, so they are
                 // announced with Ustawienia to make bindings pick up commands bound to the new
                 // object.

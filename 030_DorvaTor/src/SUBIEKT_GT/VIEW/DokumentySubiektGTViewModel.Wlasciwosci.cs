@@ -28,44 +28,44 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 	public partial class DokumentySubiektGTViewModel : PanelBaseViewModel
 	{
 		// Backing fields of the properties below.
-		private MetodyMenuKontekstowego fsi;
-		private ObservableCollection<string> fsj;
-		private FiltryAplikacji fsk;
-		private ObservableCollection<DokumentSubiektGT> fsl;
-		private ObservableCollection<DokumentSubiektGT> fsm;
-		private DokumentSubiektGT fsn;
-		private ParametryWyszukiwaniaDokumentu fso;
-		private string fsp;
-		private string fsq;
-		private int fsr;
-		private string fss;
-		private int fst;
-		private WidocznoscPolSubiektGt fsu;
-		private bool fsv;
-		private DateTime fsw;
-		private DateTime fsx;
-		private bool fsy;
-		private string fsz;
-		private string fta;
-		private string ftb;
-		private string ftc;
-		private ObservableCollection<MagazynSubiektGt> ftd;
-		private ObservableCollection<FlagaSubiektGt> fte;
-		private ObservableCollection<KategoriaSubiektGt> ftf;
+		private MetodyMenuKontekstowego _metodyMenuKontekstowego;
+		private ObservableCollection<string> _filtryDaty;
+		private FiltryAplikacji _filtry;
+		private ObservableCollection<DokumentSubiektGT> _wyswietloneDokumenty;
+		private ObservableCollection<DokumentSubiektGT> _zaznaczoneDokumenty;
+		private DokumentSubiektGT _wybranyDokument;
+		private ParametryWyszukiwaniaDokumentu _parametry;
+		private string _filtrKodKreskowyTowaru;
+		private string _numerListyMagazynowej;
+		private int _numerListyMagazynowejLiczbaPobranych;
+		private string _kodKreskowyNosnika;
+		private int _kodKreskowyNosnikaLiczbaPobranych;
+		private WidocznoscPolSubiektGt _ustawieniaWidocznosci;
+		private bool _widocznoscZakresDat;
+		private DateTime _dataOd;
+		private DateTime _dataDo;
+		private bool _czyEdycjaJednorazowa;
+		private string _numerDokumentuDoKompletacji;
+		private string _wiadomoscDoKommpletacji;
+		private string _listDoTowaruKodKreskowy;
+		private string _listDoTowaruWiadomosc;
+		private ObservableCollection<MagazynSubiektGt> _dostepneMagazyny;
+		private ObservableCollection<FlagaSubiektGt> _dostepneFlagi;
+		private ObservableCollection<KategoriaSubiektGt> _dostepneKategorie;
 
 		public MetodyMenuKontekstowego MetodyMenuKontekstowego
 		{
 			get
 			{
-				return this.fsi;
+				return this._metodyMenuKontekstowego;
 			}
 			set
 			{
-				if (object.Equals(this.fsi, value))
+				if (object.Equals(this._metodyMenuKontekstowego, value))
 				{
 					return;
 				}
-				this.fsi = value;
+				this._metodyMenuKontekstowego = value;
 				base.OnPropertyChanged("MetodyMenuKontekstowego");
 			}
 		}
@@ -74,15 +74,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsj;
+				return this._filtryDaty;
 			}
 			set
 			{
-				if (object.Equals(this.fsj, value))
+				if (object.Equals(this._filtryDaty, value))
 				{
 					return;
 				}
-				this.fsj = value;
+				this._filtryDaty = value;
 				base.OnPropertyChanged("FiltryDaty");
 			}
 		}
@@ -96,15 +96,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsk;
+				return this._filtry;
 			}
 			set
 			{
-				if (object.Equals(this.fsk, value))
+				if (object.Equals(this._filtry, value))
 				{
 					return;
 				}
-				this.fsk = value;
+				this._filtry = value;
 				base.OnPropertyChanged("PrzelaczAutomatycznePobieranie");
 				base.OnPropertyChanged("ZmienWidocznoscFiltraDaty");
 				base.OnPropertyChanged("PobierzDokumenty");
@@ -133,15 +133,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsl;
+				return this._wyswietloneDokumenty;
 			}
 			set
 			{
-				if (object.Equals(this.fsl, value))
+				if (object.Equals(this._wyswietloneDokumenty, value))
 				{
 					return;
 				}
-				this.fsl = value;
+				this._wyswietloneDokumenty = value;
 				base.OnPropertyChanged("PrzelaczAutomatycznePobieranie");
 				base.OnPropertyChanged("PobierzDokumenty");
 				base.OnPropertyChanged("PobierzInformacjeOLiscieMagazynowejWyswietl");
@@ -174,15 +174,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsm;
+				return this._zaznaczoneDokumenty;
 			}
 			set
 			{
-				if (object.Equals(this.fsm, value))
+				if (object.Equals(this._zaznaczoneDokumenty, value))
 				{
 					return;
 				}
-				this.fsm = value;
+				this._zaznaczoneDokumenty = value;
 				base.OnPropertyChanged("PrzygotujListyZbiorczo");
 				base.OnPropertyChanged("PolaczZaznaczoneDokumenty");
 				base.OnPropertyChanged("RealizujZamowienieZbiorczo");
@@ -197,15 +197,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsn;
+				return this._wybranyDokument;
 			}
 			set
 			{
-				if (object.Equals(this.fsn, value))
+				if (object.Equals(this._wybranyDokument, value))
 				{
 					return;
 				}
-				this.fsn = value;
+				this._wybranyDokument = value;
 				base.OnPropertyChanged("PrzelaczAutomatycznePobieranie");
 				base.OnPropertyChanged("PobierzDokumenty");
 				base.OnPropertyChanged("PobierzInformacjeOLiscieMagazynowejWyswietl");
@@ -230,15 +230,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fso;
+				return this._parametry;
 			}
 			set
 			{
-				if (object.Equals(this.fso, value))
+				if (object.Equals(this._parametry, value))
 				{
 					return;
 				}
-				this.fso = value;
+				this._parametry = value;
 				base.OnPropertyChanged("PrzelaczAutomatycznePobieranie");
 				base.OnPropertyChanged("PobierzDokumenty");
 				base.OnPropertyChanged("PobierzInformacjeOLiscieMagazynowejWyswietl");
@@ -256,15 +256,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsp;
+				return this._filtrKodKreskowyTowaru;
 			}
 			set
 			{
-				if (string.Equals(this.fsp, value))
+				if (string.Equals(this._filtrKodKreskowyTowaru, value))
 				{
 					return;
 				}
-				this.fsp = value;
+				this._filtrKodKreskowyTowaru = value;
 				base.OnPropertyChanged("PrzelaczAutomatycznePobieranie");
 				base.OnPropertyChanged("PobierzDokumenty");
 				base.OnPropertyChanged("PobierzInformacjeOLiscieMagazynowejWyswietl");
@@ -278,15 +278,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsq;
+				return this._numerListyMagazynowej;
 			}
 			set
 			{
-				if (string.Equals(this.fsq, value))
+				if (string.Equals(this._numerListyMagazynowej, value))
 				{
 					return;
 				}
-				this.fsq = value;
+				this._numerListyMagazynowej = value;
 				base.OnPropertyChanged("PobierzInformacjeOLiscieMagazynowej");
 				base.OnPropertyChanged("PobierzInformacjeOLiscieMagazynowejWyswietl");
 				base.OnPropertyChanged("NumerListyMagazynowej");
@@ -297,15 +297,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsr;
+				return this._numerListyMagazynowejLiczbaPobranych;
 			}
 			set
 			{
-				if (this.fsr == value)
+				if (this._numerListyMagazynowejLiczbaPobranych == value)
 				{
 					return;
 				}
-				this.fsr = value;
+				this._numerListyMagazynowejLiczbaPobranych = value;
 				base.OnPropertyChanged("NumerListyMagazynowejLiczbaPobranych");
 			}
 		}
@@ -318,15 +318,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fss;
+				return this._kodKreskowyNosnika;
 			}
 			set
 			{
-				if (string.Equals(this.fss, value))
+				if (string.Equals(this._kodKreskowyNosnika, value))
 				{
 					return;
 				}
-				this.fss = value;
+				this._kodKreskowyNosnika = value;
 				base.OnPropertyChanged("PobierzInformacjeONosniku");
 				base.OnPropertyChanged("PobierzInformacjeONosnikuWyswietl");
 				base.OnPropertyChanged("WyczyscNosnik");
@@ -349,15 +349,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fst;
+				return this._kodKreskowyNosnikaLiczbaPobranych;
 			}
 			set
 			{
-				if (this.fst == value)
+				if (this._kodKreskowyNosnikaLiczbaPobranych == value)
 				{
 					return;
 				}
-				this.fst = value;
+				this._kodKreskowyNosnikaLiczbaPobranych = value;
 				base.OnPropertyChanged("KodKreskowyNosnikaLiczbaPobranych");
 			}
 		}
@@ -366,15 +366,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsu;
+				return this._ustawieniaWidocznosci;
 			}
 			set
 			{
-				if (object.Equals(this.fsu, value))
+				if (object.Equals(this._ustawieniaWidocznosci, value))
 				{
 					return;
 				}
-				this.fsu = value;
+				this._ustawieniaWidocznosci = value;
 				base.OnPropertyChanged("OtworzKonfiguracjeUstawienWidocznosci");
 				base.OnPropertyChanged("UstawieniaWidocznosci");
 			}
@@ -384,15 +384,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsv;
+				return this._widocznoscZakresDat;
 			}
 			set
 			{
-				if (this.fsv == value)
+				if (this._widocznoscZakresDat == value)
 				{
 					return;
 				}
-				this.fsv = value;
+				this._widocznoscZakresDat = value;
 				base.OnPropertyChanged("WidocznoscZakresDat");
 			}
 		}
@@ -401,15 +401,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsw;
+				return this._dataOd;
 			}
 			set
 			{
-				if (DateTime.Equals(this.fsw, value))
+				if (DateTime.Equals(this._dataOd, value))
 				{
 					return;
 				}
-				this.fsw = value;
+				this._dataOd = value;
 				base.OnPropertyChanged("PrzelaczAutomatycznePobieranie");
 				base.OnPropertyChanged("ZmienWidocznoscFiltraDaty");
 				base.OnPropertyChanged("PobierzDokumenty");
@@ -424,15 +424,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsx;
+				return this._dataDo;
 			}
 			set
 			{
-				if (DateTime.Equals(this.fsx, value))
+				if (DateTime.Equals(this._dataDo, value))
 				{
 					return;
 				}
-				this.fsx = value;
+				this._dataDo = value;
 				base.OnPropertyChanged("PrzelaczAutomatycznePobieranie");
 				base.OnPropertyChanged("ZmienWidocznoscFiltraDaty");
 				base.OnPropertyChanged("PobierzDokumenty");
@@ -451,15 +451,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsy;
+				return this._czyEdycjaJednorazowa;
 			}
 			set
 			{
-				if (this.fsy == value)
+				if (this._czyEdycjaJednorazowa == value)
 				{
 					return;
 				}
-				this.fsy = value;
+				this._czyEdycjaJednorazowa = value;
 				base.OnPropertyChanged("EksportPaczkiPoNumerzePelnym");
 				base.OnPropertyChanged("EksportPaczkiPoNumerzeKolejnym");
 				base.OnPropertyChanged("EksportPaczkiPoNumerzeOryginalu");
@@ -529,15 +529,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fsz;
+				return this._numerDokumentuDoKompletacji;
 			}
 			set
 			{
-				if (string.Equals(this.fsz, value))
+				if (string.Equals(this._numerDokumentuDoKompletacji, value))
 				{
 					return;
 				}
-				this.fsz = value;
+				this._numerDokumentuDoKompletacji = value;
 				base.OnPropertyChanged("UruchomKompletacjeZeSkanu");
 				base.OnPropertyChanged("NumerDokumentuDoKompletacji");
 			}
@@ -547,15 +547,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fta;
+				return this._wiadomoscDoKommpletacji;
 			}
 			set
 			{
-				if (string.Equals(this.fta, value))
+				if (string.Equals(this._wiadomoscDoKommpletacji, value))
 				{
 					return;
 				}
-				this.fta = value;
+				this._wiadomoscDoKommpletacji = value;
 				base.OnPropertyChanged("WiadomoscDoKommpletacji");
 			}
 		}
@@ -564,15 +564,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.ftb;
+				return this._listDoTowaruKodKreskowy;
 			}
 			set
 			{
-				if (string.Equals(this.ftb, value))
+				if (string.Equals(this._listDoTowaruKodKreskowy, value))
 				{
 					return;
 				}
-				this.ftb = value;
+				this._listDoTowaruKodKreskowy = value;
 				base.OnPropertyChanged("UruchomListDoTowaru");
 				base.OnPropertyChanged("ListDoTowaruKodKreskowy");
 			}
@@ -582,15 +582,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.ftc;
+				return this._listDoTowaruWiadomosc;
 			}
 			set
 			{
-				if (string.Equals(this.ftc, value))
+				if (string.Equals(this._listDoTowaruWiadomosc, value))
 				{
 					return;
 				}
-				this.ftc = value;
+				this._listDoTowaruWiadomosc = value;
 				base.OnPropertyChanged("ListDoTowaruWiadomosc");
 			}
 		}
@@ -599,15 +599,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.ftd;
+				return this._dostepneMagazyny;
 			}
 			set
 			{
-				if (object.Equals(this.ftd, value))
+				if (object.Equals(this._dostepneMagazyny, value))
 				{
 					return;
 				}
-				this.ftd = value;
+				this._dostepneMagazyny = value;
 				base.OnPropertyChanged("DostepneMagazyny");
 			}
 		}
@@ -616,15 +616,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.fte;
+				return this._dostepneFlagi;
 			}
 			set
 			{
-				if (object.Equals(this.fte, value))
+				if (object.Equals(this._dostepneFlagi, value))
 				{
 					return;
 				}
-				this.fte = value;
+				this._dostepneFlagi = value;
 				base.OnPropertyChanged("DostepneFlagi");
 			}
 		}
@@ -633,15 +633,15 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 		{
 			get
 			{
-				return this.ftf;
+				return this._dostepneKategorie;
 			}
 			set
 			{
-				if (object.Equals(this.ftf, value))
+				if (object.Equals(this._dostepneKategorie, value))
 				{
 					return;
 				}
-				this.ftf = value;
+				this._dostepneKategorie = value;
 				base.OnPropertyChanged("DostepneKategorie");
 			}
 		}

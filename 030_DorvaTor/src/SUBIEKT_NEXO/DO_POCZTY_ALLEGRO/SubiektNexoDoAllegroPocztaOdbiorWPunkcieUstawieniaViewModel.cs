@@ -44,28 +44,28 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             RodzajeUbezpieczen = EnumExtension.GetObservableCollection<RodzajUbezpieczeniaType>();
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<string> dan;
+        private System.Collections.ObjectModel.ObservableCollection<string> _dostepneSposobyDostawy;
 
         public System.Collections.ObjectModel.ObservableCollection<string> DostepneSposobyDostawy
         {
-            get { return dan; }
+            get { return _dostepneSposobyDostawy; }
             set
             {
-                if (object.Equals(dan, value)) return;
-                dan = value;
+                if (object.Equals(_dostepneSposobyDostawy, value)) return;
+                _dostepneSposobyDostawy = value;
                 OnPropertyChanged(() => this.DostepneSposobyDostawy);
             }
         }
 
-        private SubiektNexoDoAllegroPocztaOdbiorWPunkcieUstawienia dao;
+        private SubiektNexoDoAllegroPocztaOdbiorWPunkcieUstawienia _ustawienia;
 
         public SubiektNexoDoAllegroPocztaOdbiorWPunkcieUstawienia Ustawienia
         {
-            get { return dao; }
+            get { return _ustawienia; }
             set
             {
-                if (object.Equals(dao, value)) return;
-                dao = value;
+                if (object.Equals(_ustawienia, value)) return;
+                _ustawienia = value;
                 // The configure commands depend on the settings object, so they are re-raised
                 // whenever it is replaced; otherwise the buttons keep the state of the old object.
                 OnPropertyChanged(() => this.KonfigurujPoleIdPunktu);
@@ -74,41 +74,41 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_POCZTY_ALLEGRO
             }
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<GabarytBiznesowaType> dap;
+        private System.Collections.ObjectModel.ObservableCollection<GabarytBiznesowaType> _rodzajeGabarytow;
 
         public System.Collections.ObjectModel.ObservableCollection<GabarytBiznesowaType> RodzajeGabarytow
         {
-            get { return dap; }
+            get { return _rodzajeGabarytow; }
             set
             {
-                if (object.Equals(dap, value)) return;
-                dap = value;
+                if (object.Equals(_rodzajeGabarytow, value)) return;
+                _rodzajeGabarytow = value;
                 OnPropertyChanged(() => this.RodzajeGabarytow);
             }
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<RodzajUbezpieczeniaType> daq;
+        private System.Collections.ObjectModel.ObservableCollection<RodzajUbezpieczeniaType> _rodzajeUbezpieczen;
 
         public System.Collections.ObjectModel.ObservableCollection<RodzajUbezpieczeniaType> RodzajeUbezpieczen
         {
-            get { return daq; }
+            get { return _rodzajeUbezpieczen; }
             set
             {
-                if (object.Equals(daq, value)) return;
-                daq = value;
+                if (object.Equals(_rodzajeUbezpieczen, value)) return;
+                _rodzajeUbezpieczen = value;
                 OnPropertyChanged(() => this.RodzajeUbezpieczen);
             }
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<string> dar;
+        private System.Collections.ObjectModel.ObservableCollection<string> _dostepneFormyPlatnosci;
 
         public System.Collections.ObjectModel.ObservableCollection<string> DostepneFormyPlatnosci
         {
-            get { return dar; }
+            get { return _dostepneFormyPlatnosci; }
             set
             {
-                if (object.Equals(dar, value)) return;
-                dar = value;
+                if (object.Equals(_dostepneFormyPlatnosci, value)) return;
+                _dostepneFormyPlatnosci = value;
                 OnPropertyChanged(() => this.DostepneFormyPlatnosci);
             }
         }

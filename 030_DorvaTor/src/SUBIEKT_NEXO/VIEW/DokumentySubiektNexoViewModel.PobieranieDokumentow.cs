@@ -33,18 +33,18 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 {
     public partial class DokumentySubiektNexoViewModel : PanelBaseViewModel
     {
-        private ObservableCollection<DokumentSubiektNexo> bwp;
+        private ObservableCollection<DokumentSubiektNexo> _zaznaczoneDokumenty;
         /// <summary>
         /// The setter notifies every bulk-action property because their availability depends on the
         /// selection.
         /// </summary>
         public ObservableCollection<DokumentSubiektNexo> ZaznaczoneDokumenty
         {
-            get { return bwp; }
+            get { return _zaznaczoneDokumenty; }
             set
             {
-                if (object.Equals(bwp, value)) return;
-                bwp = value;
+                if (object.Equals(_zaznaczoneDokumenty, value)) return;
+                _zaznaczoneDokumenty = value;
                 OnPropertyChanged(() => PrzygotujListyZbiorczo);
                 OnPropertyChanged(() => PrzygotujListyZbiorczoEdycja);
                 OnPropertyChanged(() => PrzygotujListDlaPolaczonynych);
@@ -57,50 +57,50 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         }
 
         #region Przenoszenie statusow
-        private bool bwq;
+        private bool _przenoszenieStatusowAktywne;
         public bool PrzenoszenieStatusowAktywne
         {
-            get { return bwq; }
+            get { return _przenoszenieStatusowAktywne; }
             set
             {
-                if (bwq == value) return;
-                bwq = value;
+                if (_przenoszenieStatusowAktywne == value) return;
+                _przenoszenieStatusowAktywne = value;
                 OnPropertyChanged(() => PrzenoszenieStatusowAktywne);
             }
         }
 
-        private bool bwr;
+        private bool _przenoszenieStatusowWlaczone;
         public bool PrzenoszenieStatusowWlaczone
         {
-            get { return bwr; }
+            get { return _przenoszenieStatusowWlaczone; }
             set
             {
-                if (bwr == value) return;
-                bwr = value;
+                if (_przenoszenieStatusowWlaczone == value) return;
+                _przenoszenieStatusowWlaczone = value;
                 OnPropertyChanged(() => PrzenoszenieStatusowWlaczone);
             }
         }
 
-        private int bws;
+        private int _przenoszenieStatusowIlePrzetworzono;
         public int PrzenoszenieStatusowIlePrzetworzono
         {
-            get { return bws; }
+            get { return _przenoszenieStatusowIlePrzetworzono; }
             set
             {
-                if (bws == value) return;
-                bws = value;
+                if (_przenoszenieStatusowIlePrzetworzono == value) return;
+                _przenoszenieStatusowIlePrzetworzono = value;
                 OnPropertyChanged(() => PrzenoszenieStatusowIlePrzetworzono);
             }
         }
 
-        private int bwt;
+        private int _przenoszenieStatusowIleBledow;
         public int PrzenoszenieStatusowIleBledow
         {
-            get { return bwt; }
+            get { return _przenoszenieStatusowIleBledow; }
             set
             {
-                if (bwt == value) return;
-                bwt = value;
+                if (_przenoszenieStatusowIleBledow == value) return;
+                _przenoszenieStatusowIleBledow = value;
                 OnPropertyChanged(() => PrzenoszenieStatusowIleBledow);
             }
         }

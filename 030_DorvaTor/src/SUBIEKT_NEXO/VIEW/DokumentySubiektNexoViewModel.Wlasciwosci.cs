@@ -17,7 +17,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             OnPropertyChanged(eventArgs);
         }
 
-        private ObservableCollection<DorvaTor.ModelSTD.COMON.MetodaEksportu> bvu;
+        private ObservableCollection<DorvaTor.ModelSTD.COMON.MetodaEksportu> _dostepneMetodyEksportu;
         /// <summary>
         /// Assigning a new collection notifies the label-preparation, export, configuration and
         /// completion members, so anything bound to them is re-read. Adding or removing items in
@@ -27,20 +27,20 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bvu;
+                return this._dostepneMetodyEksportu;
             }
             set
             {
                 // ObservableCollection does not override Equals, so this is a reference check.
                 // Reassigning the same instance is a no-op, while a different instance with
                 // identical items still triggers every notification below.
-                if (Equals(this.bvu, value))
+                if (Equals(this._dostepneMetodyEksportu, value))
                 {
                     return;
                 }
                 // The field is stored before any notification, so handlers that read this property
                 // see the new value.
-                this.bvu = value;
+                this._dostepneMetodyEksportu = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczo);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListyZbiorczoEdycja);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PrzygotujListDlaPolaczonynych);
@@ -73,7 +73,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.DostepneMetodyEksportu);
             }
         }
-        private DorvaTor.Model.COMON.MetodyMenuKontekstowego bvv;
+        private DorvaTor.Model.COMON.MetodyMenuKontekstowego _metodyMenuKontekstowego;
         /// <summary>
         /// The context-menu methods notify only themselves. No command or export member is
         /// re-evaluated when this object is replaced.
@@ -82,19 +82,19 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bvv;
+                return this._metodyMenuKontekstowego;
             }
             set
             {
-                if (Equals(this.bvv, value))
+                if (Equals(this._metodyMenuKontekstowego, value))
                 {
                     return;
                 }
-                this.bvv = value;
+                this._metodyMenuKontekstowego = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.MetodyMenuKontekstowego);
             }
         }
-        private ObservableCollection<string> bvw;
+        private ObservableCollection<string> _filtryDaty;
         /// <summary>
         /// This and the other lookup lists (RodzajeDat, SposobyDostawy, Magazyny,
         /// RodzajeUruchomienEksportu) notify only their own name. Replacing them does not affect
@@ -104,19 +104,19 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bvw;
+                return this._filtryDaty;
             }
             set
             {
-                if (Equals(this.bvw, value))
+                if (Equals(this._filtryDaty, value))
                 {
                     return;
                 }
-                this.bvw = value;
+                this._filtryDaty = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.FiltryDaty);
             }
         }
-        private DorvaTor.Model.COMON.FiltryAplikacji bvx;
+        private DorvaTor.Model.COMON.FiltryAplikacji _filtryAplikacji;
         /// <summary>
         /// Replacing the filter object refreshes fetching, carrier and warehouse-list display, all
         /// export and edit variants, post-export steps, completion and the auto-fetch toggle.
@@ -127,15 +127,15 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bvx;
+                return this._filtryAplikacji;
             }
             set
             {
-                if (Equals(this.bvx, value))
+                if (Equals(this._filtryAplikacji, value))
                 {
                     return;
                 }
-                this.bvx = value;
+                this._filtryAplikacji = value;
                 // The fetch member is notified first, so it reflects the new filters before the
                 // export members that follow.
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzDokumenty);
@@ -168,24 +168,24 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.FiltryAplikacji);
             }
         }
-        private ObservableCollection<string> bvy;
+        private ObservableCollection<string> _rodzajeDat;
         public ObservableCollection<string> RodzajeDat
         {
             get
             {
-                return this.bvy;
+                return this._rodzajeDat;
             }
             set
             {
-                if (Equals(this.bvy, value))
+                if (Equals(this._rodzajeDat, value))
                 {
                     return;
                 }
-                this.bvy = value;
+                this._rodzajeDat = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.RodzajeDat);
             }
         }
-        private string bvz;
+        private string _numerSzukanegoDokumentu;
         /// <summary>
         /// Ordinal comparison is case-sensitive, so "fv 1" and "FV 1" count as different and both
         /// raise the full set of notifications. Null and an empty string also differ here, so
@@ -195,15 +195,15 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bvz;
+                return this._numerSzukanegoDokumentu;
             }
             set
             {
-                if (String.Equals(this.bvz, value, StringComparison.Ordinal))
+                if (String.Equals(this._numerSzukanegoDokumentu, value, StringComparison.Ordinal))
                 {
                     return;
                 }
-                this.bvz = value;
+                this._numerSzukanegoDokumentu = value;
                 // A change to the searched document number affects the same members as a filter
                 // change: fetching, carrier and list display, every export, post-export steps,
                 // completion and auto-fetch. Keep this list in step with FiltryAplikacji and
@@ -238,7 +238,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.NumerSzukanegoDokumentu);
             }
         }
-        private string bwa;
+        private string _numerSzukanegoOryginalu;
         /// <summary>
         /// This mirrors NumerSzukanegoDokumentu member for member, differing only in the final
         /// self-notification. A dependency added to one should be checked against the other.
@@ -247,15 +247,15 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bwa;
+                return this._numerSzukanegoOryginalu;
             }
             set
             {
-                if (String.Equals(this.bwa, value, StringComparison.Ordinal))
+                if (String.Equals(this._numerSzukanegoOryginalu, value, StringComparison.Ordinal))
                 {
                     return;
                 }
-                this.bwa = value;
+                this._numerSzukanegoOryginalu = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzDokumenty);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosnikuWyswietl);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowejWyswietl);
@@ -286,7 +286,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.NumerSzukanegoOryginalu);
             }
         }
-        private string bwb;
+        private string _numerListyMagazynowej;
         /// <summary>
         /// Unlike the document-number searches, the warehouse list number notifies only the two
         /// list-lookup members. Export and completion are left untouched, so their availability
@@ -296,21 +296,21 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bwb;
+                return this._numerListyMagazynowej;
             }
             set
             {
-                if (String.Equals(this.bwb, value, StringComparison.Ordinal))
+                if (String.Equals(this._numerListyMagazynowej, value, StringComparison.Ordinal))
                 {
                     return;
                 }
-                this.bwb = value;
+                this._numerListyMagazynowej = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowej);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowejWyswietl);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.NumerListyMagazynowej);
             }
         }
-        private int bwc;
+        private int _numerListyMagazynowejLiczbaPobranych;
         /// <summary>
         /// The counter notifies only itself and nothing here guards its range. Assigning the value
         /// it already holds, for example 0 to 0, raises nothing.
@@ -319,53 +319,53 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bwc;
+                return this._numerListyMagazynowejLiczbaPobranych;
             }
             set
             {
-                if (this.bwc == value)
+                if (this._numerListyMagazynowejLiczbaPobranych == value)
                 {
                     return;
                 }
-                this.bwc = value;
+                this._numerListyMagazynowejLiczbaPobranych = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.NumerListyMagazynowejLiczbaPobranych);
             }
         }
-        private ObservableCollection<string> bwd;
+        private ObservableCollection<string> _sposobyDostawy;
         public ObservableCollection<string> SposobyDostawy
         {
             get
             {
-                return this.bwd;
+                return this._sposobyDostawy;
             }
             set
             {
-                if (Equals(this.bwd, value))
+                if (Equals(this._sposobyDostawy, value))
                 {
                     return;
                 }
-                this.bwd = value;
+                this._sposobyDostawy = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.SposobyDostawy);
             }
         }
-        private ObservableCollection<string> bwe;
+        private ObservableCollection<string> _magazyny;
         public ObservableCollection<string> Magazyny
         {
             get
             {
-                return this.bwe;
+                return this._magazyny;
             }
             set
             {
-                if (Equals(this.bwe, value))
+                if (Equals(this._magazyny, value))
                 {
                     return;
                 }
-                this.bwe = value;
+                this._magazyny = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.Magazyny);
             }
         }
-        private string bwf;
+        private string _kodKreskowyNosnika;
         /// <summary>
         /// The carrier barcode notifies the clear-carrier member and the carrier lookup, plus
         /// exports and completion. It does not notify PobierzDokumenty,
@@ -376,15 +376,15 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bwf;
+                return this._kodKreskowyNosnika;
             }
             set
             {
-                if (String.Equals(this.bwf, value, StringComparison.Ordinal))
+                if (String.Equals(this._kodKreskowyNosnika, value, StringComparison.Ordinal))
                 {
                     return;
                 }
-                this.bwf = value;
+                this._kodKreskowyNosnika = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosniku);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosnikuWyswietl);
                 // WyczyscNosnik is notified only from this setter, so it is re-evaluated only when
@@ -416,24 +416,24 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.KodKreskowyNosnika);
             }
         }
-        private int bwg;
+        private int _kodKreskowyNosnikaLiczbaPobranych;
         public int KodKreskowyNosnikaLiczbaPobranych
         {
             get
             {
-                return this.bwg;
+                return this._kodKreskowyNosnikaLiczbaPobranych;
             }
             set
             {
-                if (this.bwg == value)
+                if (this._kodKreskowyNosnikaLiczbaPobranych == value)
                 {
                     return;
                 }
-                this.bwg = value;
+                this._kodKreskowyNosnikaLiczbaPobranych = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.KodKreskowyNosnikaLiczbaPobranych);
             }
         }
-        private string bwh;
+        private string _zawartoscPolaWlasnegoDoListu;
         /// <summary>
         /// The label text field and the completion text field below both drive
         /// KompletujDokumentPoZawartosciPolaWlasnego. Changing either one re-evaluates completion
@@ -443,20 +443,20 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bwh;
+                return this._zawartoscPolaWlasnegoDoListu;
             }
             set
             {
-                if (String.Equals(this.bwh, value, StringComparison.Ordinal))
+                if (String.Equals(this._zawartoscPolaWlasnegoDoListu, value, StringComparison.Ordinal))
                 {
                     return;
                 }
-                this.bwh = value;
+                this._zawartoscPolaWlasnegoDoListu = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.ZawartoscPolaWlasnegoDoListu);
             }
         }
-        private string bwi;
+        private string _zawartoscPolaWlasnegoDoListuKomunikat;
         /// <summary>
         /// The message strings for both custom fields notify only themselves. Setting them never
         /// changes command state.
@@ -465,54 +465,54 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bwi;
+                return this._zawartoscPolaWlasnegoDoListuKomunikat;
             }
             set
             {
-                if (String.Equals(this.bwi, value, StringComparison.Ordinal))
+                if (String.Equals(this._zawartoscPolaWlasnegoDoListuKomunikat, value, StringComparison.Ordinal))
                 {
                     return;
                 }
-                this.bwi = value;
+                this._zawartoscPolaWlasnegoDoListuKomunikat = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.ZawartoscPolaWlasnegoDoListuKomunikat);
             }
         }
-        private string bwj;
+        private string _zawartoscPolaWlasnegoDoKompletacji;
         public string ZawartoscPolaWlasnegoDoKompletacji
         {
             get
             {
-                return this.bwj;
+                return this._zawartoscPolaWlasnegoDoKompletacji;
             }
             set
             {
-                if (String.Equals(this.bwj, value, StringComparison.Ordinal))
+                if (String.Equals(this._zawartoscPolaWlasnegoDoKompletacji, value, StringComparison.Ordinal))
                 {
                     return;
                 }
-                this.bwj = value;
+                this._zawartoscPolaWlasnegoDoKompletacji = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.KompletujDokumentPoZawartosciPolaWlasnego);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.ZawartoscPolaWlasnegoDoKompletacji);
             }
         }
-        private string bwk;
+        private string _zawartoscPolaWlasnegoDoKompletacjiKomunikat;
         public string ZawartoscPolaWlasnegoDoKompletacjiKomunikat
         {
             get
             {
-                return this.bwk;
+                return this._zawartoscPolaWlasnegoDoKompletacjiKomunikat;
             }
             set
             {
-                if (String.Equals(this.bwk, value, StringComparison.Ordinal))
+                if (String.Equals(this._zawartoscPolaWlasnegoDoKompletacjiKomunikat, value, StringComparison.Ordinal))
                 {
                     return;
                 }
-                this.bwk = value;
+                this._zawartoscPolaWlasnegoDoKompletacjiKomunikat = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.ZawartoscPolaWlasnegoDoKompletacjiKomunikat);
             }
         }
-        private WidocznoscPolSubiektNexo bwl;
+        private WidocznoscPolSubiektNexo _ustawieniaWidocznosci;
         /// <summary>
         /// Replacing the visibility settings also refreshes the member that opens their
         /// configuration. Editing fields inside the same instance does not, because the check below
@@ -522,37 +522,37 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bwl;
+                return this._ustawieniaWidocznosci;
             }
             set
             {
-                if (Equals(this.bwl, value))
+                if (Equals(this._ustawieniaWidocznosci, value))
                 {
                     return;
                 }
-                this.bwl = value;
+                this._ustawieniaWidocznosci = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.OtworzKonfiguracjeUstawienWidocznosci);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.UstawieniaWidocznosci);
             }
         }
-        private ObservableCollection<string> bwm;
+        private ObservableCollection<string> _rodzajeUruchomienEksportu;
         public ObservableCollection<string> RodzajeUruchomienEksportu
         {
             get
             {
-                return this.bwm;
+                return this._rodzajeUruchomienEksportu;
             }
             set
             {
-                if (Equals(this.bwm, value))
+                if (Equals(this._rodzajeUruchomienEksportu, value))
                 {
                     return;
                 }
-                this.bwm = value;
+                this._rodzajeUruchomienEksportu = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.RodzajeUruchomienEksportu);
             }
         }
-        private ObservableCollection<DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo> bwn;
+        private ObservableCollection<DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo> _wyswietloneDokumenty;
         /// <summary>
         /// Replacing the displayed list adds the three bulk notification members to the common set.
         /// A count change inside the same collection goes through CollectionChanged instead, and
@@ -562,15 +562,15 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bwn;
+                return this._wyswietloneDokumenty;
             }
             set
             {
-                if (Equals(this.bwn, value))
+                if (Equals(this._wyswietloneDokumenty, value))
                 {
                     return;
                 }
-                this.bwn = value;
+                this._wyswietloneDokumenty = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzDokumenty);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosnikuWyswietl);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowejWyswietl);
@@ -606,7 +606,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.WyswietloneDokumenty);
             }
         }
-        private DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo bwo;
+        private DorvaTor.Model.SubiektNexo.DOKUMENTY.DokumentSubiektNexo _wybranyDokument;
         /// <summary>
         /// The selection drives the widest set of members. Besides the common fetch, export and
         /// completion set, it covers realising, printing the document and related documents,
@@ -617,18 +617,18 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
         {
             get
             {
-                return this.bwo;
+                return this._wybranyDokument;
             }
             set
             {
                 // object.Equals first checks references and then uses DokumentSubiektNexo's own
                 // Equals. Reselecting a document that compares equal therefore skips every
                 // notification below.
-                if (Equals(this.bwo, value))
+                if (Equals(this._wybranyDokument, value))
                 {
                     return;
                 }
-                this.bwo = value;
+                this._wybranyDokument = value;
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzDokumenty);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeONosnikuWyswietl);
                 this.OnMetodAsPropertyChanged(ArgumentyZmian.PobierzInformacjeOLiscieMagazynowejWyswietl);
