@@ -29,7 +29,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.COMMON
         {
         }
 
-        protected void dtf(PropertyChangedEventArgs eventArgs)
+        protected void ZglosZmiane(PropertyChangedEventArgs eventArgs)
         {
             OnPropertyChanged(eventArgs);
         }

@@ -32,7 +32,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
 					return;
 				}
 				_punktOdbioru = value;
-				dtf(ArgumentyZmian.PunktOdbioru);
+				ZglosZmiane(ArgumentyZmian.PunktOdbioru);
 			}
 		}
 	}

@@ -57,7 +57,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 
-        protected void dtf(PropertyChangedEventArgs eventArgs)
+        protected void ZglosZmiane(PropertyChangedEventArgs eventArgs)
         {
             PropertyChanged?.Invoke(this, eventArgs);
         }

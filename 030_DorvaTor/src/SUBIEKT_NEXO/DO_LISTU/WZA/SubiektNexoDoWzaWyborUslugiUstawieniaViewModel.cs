@@ -56,10 +56,10 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
 					return;
 				}
 				_ustawienia = value;
-				dtf(ArgumentyZmian.UstawieniaTekst);
-				dtf(ArgumentyZmian.KonfiguracjaMapowania);
-				dtf(ArgumentyZmian.KonfigurujUstawieniaPrzetwarzania);
-				dtf(ArgumentyZmian.Ustawienia);
+				ZglosZmiane(ArgumentyZmian.UstawieniaTekst);
+				ZglosZmiane(ArgumentyZmian.KonfiguracjaMapowania);
+				ZglosZmiane(ArgumentyZmian.KonfigurujUstawieniaPrzetwarzania);
+				ZglosZmiane(ArgumentyZmian.Ustawienia);
 			}
 		}
 
