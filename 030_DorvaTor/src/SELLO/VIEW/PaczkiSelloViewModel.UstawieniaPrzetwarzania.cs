@@ -35,6 +35,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
 
 namespace DorvaTor.SELLO.VIEW
 {
@@ -136,7 +137,7 @@ namespace DorvaTor.SELLO.VIEW
             {
                 // Only the Nazwa values of dictionary entries with id 119 are passed on, so the
                 // window receives plain names, not the dictionary entries.
-                new SelloDoGeisUstawieniaView(_historia.WartosciSlownikowe.Where(x => x.IdSlownika == 119).Select(x => x.Nazwa).ToList()).ShowDialog();
+                new SelloDoGeisUstawieniaView(_historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)SlownikDefionowany.KodyJednManipulacyjnychGeis).Select(x => x.Nazwa).ToList()).ShowDialog();
             }
             
             else if (metodaEksportuEnum == MetodaEksportuEnum.Gls)
@@ -183,7 +184,7 @@ namespace DorvaTor.SELLO.VIEW
             {
                 // Here the whole dictionary entries with id 117 are passed, not just their names.
                 // If no entries match, the list is empty rather than null.
-                List<WartoscSlownika> listaProfiliPekaesCsv = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == 117).ToList();
+                List<WartoscSlownika> listaProfiliPekaesCsv = _historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)SlownikDefionowany.RodzajOpakowaniaPekaes).ToList();
 
                 var selloDoPekaesUstawieniaViewModel = new SelloDoPekaesUstawieniaViewModel(_bazaUstawienPlikowych, listaProfiliPekaesCsv);
                 _windowService.ShowWindow(selloDoPekaesUstawieniaViewModel, "Sello -> GEODIS");

@@ -12,6 +12,7 @@ using DevExpress.Xpf.Core;
 using System.Windows.Input;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.View.KONTRAHENCI;
+using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
 
 namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
 {
@@ -57,7 +58,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
             _historia = historia;
             // Each app list is a filter of the same dictionary values by IdSlownika. The priority
             // list must be built before the default priority is rebound.
-            ListaPriorytetow = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == 107).ToList());
+            ListaPriorytetow = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == (int)SlownikDefionowany.RodzajPriorytetu).ToList());
             // Rebinds the default priority to the matching instance from ListaPriorytetow, so a
             // selector bound to that list finds it by reference. If no ID matches, the default
             // becomes null. If the stored default is null, it stays null.
@@ -69,19 +70,19 @@ namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
             // are discarded.
             MapowanieStawekVAT = new ObservableCollection<MapowanieStawkiVAT>(ustawienia.MapowanieStawekVAT);
             RodzajeDokumentowSubiektGT = new ObservableCollection<string>(rodzajeDokumentowSubiektGT);
-            RodzajeZlecen = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == 100).ToList());
+            RodzajeZlecen = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == (int)SlownikDefionowany.RodzajZlecenia).ToList());
             MapowanieZlecen = new ObservableCollection<MapowanieSlownika>(ustawienia.MapowanieRodzajuZlecenia);
             RodzajeKontrahentaSubiektGT = new ObservableCollection<string>(rodzajeKontrahentaSubiektGT);
-            RodzajeKontrahenta = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == 105).ToList());
+            RodzajeKontrahenta = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == (int)SlownikDefionowany.RodzajKontrahenta).ToList());
             MapowanieKontrahentow = new ObservableCollection<MapowanieSlownika>(ustawienia.MapowanieRodzajuKontrahenta);
             RodzajeAdresuSubiektGT = new ObservableCollection<string>(rodzajeAdresuSubiektGT);
-            RodzajeAdresu = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == 106).ToList());
+            RodzajeAdresu = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == (int)SlownikDefionowany.RodzajAdresu).ToList());
             MapowanieAdresow = new ObservableCollection<MapowanieSlownika>(ustawienia.MapowanieRodzajuAdresow);
             RodzajeTowaruSubiektGT = new ObservableCollection<string>(rodzajeTowaruSubiektGT);
-            RodzajeAsortymentu = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == 104).ToList());
+            RodzajeAsortymentu = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == (int)SlownikDefionowany.RodzajAsortymentu).ToList());
             MapowanieAsortymentu = new ObservableCollection<MapowanieSlownika>(ustawienia.MapowanieAsortymentu);
             RodzajePlatnosciSubiektGT = new ObservableCollection<string>(rodzajePlatnosciSubiektGT);
-            RodzajePlatnosci = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == 101).ToList());
+            RodzajePlatnosci = new ObservableCollection<WartoscSlownika>(wartosci.Where(w => w.IdSlownika == (int)SlownikDefionowany.RodzajPlatnosci).ToList());
             MapowaniePlatnosci = new ObservableCollection<MapowanieSlownika>(ustawienia.MapowaniePlatnosci);
 
         }

@@ -80,6 +80,7 @@ using DorvaTor.SUBIEKT_GT.MODEL.PACZKI;
 using DorvaTor.SUBIEKT_GT.MODEL.POZYCJE;
 using DorvaTor.View.PRZEWOZNIK.COMON;
 using DorvaTor.View.PRZEWOZNIK.WZA;
+using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
 
 namespace DorvaTor.SUBIEKT_GT.MODEL
 {
@@ -682,7 +683,7 @@ namespace DorvaTor.SUBIEKT_GT.MODEL
         public ListGeis GetListGeis(MetodaEksportuEnum metoda, KontoGeis konto)
         {
             var wartosciSlownika = _wartosciSlownikowe
-                .Where(x => x.IdSlownika == 119 && x.Audyt.CzyAktywny)
+                .Where(x => x.IdSlownika == (int)SlownikDefionowany.KodyJednManipulacyjnychGeis && x.Audyt.CzyAktywny)
                 .Select(x => (WartoscSlownikaNazwa)x)
                 .ToList();
 

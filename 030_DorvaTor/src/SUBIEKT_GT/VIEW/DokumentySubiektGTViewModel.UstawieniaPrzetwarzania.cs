@@ -41,6 +41,7 @@ using DorvaTor.Model.SubiektNexo;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using log4net;
 using DorvaTor.SUBIEKT_GT.DO_INPOST_KURIER;
+using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
 
 namespace DorvaTor.SUBIEKT_GT.VIEW {
     public partial class DokumentySubiektGTViewModel : PanelBaseViewModel {
@@ -155,7 +156,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // for GEIS below, so a change to the dictionary id has to be made in both
                     // places.
                     var wartosciSlounikowe = ((HistoriaPp)_historia).WartosciSlownikowe
-                        .Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 119 && x.Audyt.CzyAktywny).Select(x => ((WartoscSlownikaNazwa)x).Nazwa).ToList();
+                        .Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikDefionowany.KodyJednManipulacyjnychGeis && x.Audyt.CzyAktywny).Select(x => ((WartoscSlownikaNazwa)x).Nazwa).ToList();
                     var subiektGtDoGeisCargoUstawieniaViewModel = new SubiektGtDoGeisCargoUstawieniaViewModel(wartosciSlounikowe);
                     _windowService.ShowWindow(subiektGtDoGeisCargoUstawieniaViewModel, "SUBIEKT GT -> GEIS CARGO");
                     break;
@@ -163,7 +164,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                 case MetodaEksportuEnum.Geis: {
                     // Same query as in the GEIS_CARGO branch. Keep both branches in step.
                     var wartosciSlounikowe = ((HistoriaPp)_historia).WartosciSlownikowe
-                        .Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 119 && x.Audyt.CzyAktywny).Select(x => ((WartoscSlownikaNazwa)x).Nazwa).ToList();
+                        .Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikDefionowany.KodyJednManipulacyjnychGeis && x.Audyt.CzyAktywny).Select(x => ((WartoscSlownikaNazwa)x).Nazwa).ToList();
                     var view = new SubiektGtDoGeisUstawieniaView(new SubiektGtDoGeisUstawieniaViewModel(wartosciSlounikowe));
                     view.ShowDialog();
                     break;

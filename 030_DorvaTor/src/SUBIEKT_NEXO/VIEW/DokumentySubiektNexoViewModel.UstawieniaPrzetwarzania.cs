@@ -41,6 +41,7 @@ using DorvaTor.SUBIEKT_NEXO.DO_UPS;
 using DorvaTor.View.COMMON;
 using DorvaTor.View.COMMON.BASE;
 using DorvaTor.View.HISTORIA;
+using DorvaTor.ModelSTD.SLOWNIKI.ENUMS;
 
 namespace DorvaTor.SUBIEKT_NEXO.VIEW
 {
@@ -285,7 +286,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 // Only dictionary values with IdSlownika 117 are passed to this view. The cast
                 // assumes every item in WartosciSlownikowe is a WartoscSlownikaNazwaOpisId. Any
                 // other item type throws InvalidCastException.
-                var vm = new SubiektNexoDoPekaesUstawieniaViewModel(_historia.WartosciSlownikowe.Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == 117).ToList(), _windowService, _messageService, _subiekt, _bazaUstawienPlikowych);
+                var vm = new SubiektNexoDoPekaesUstawieniaViewModel(_historia.WartosciSlownikowe.Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikDefionowany.RodzajOpakowaniaPekaes).ToList(), _windowService, _messageService, _subiekt, _bazaUstawienPlikowych);
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> GEODIS");
             }
 
