@@ -6,7 +6,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
     /// Shared PropertyChangedEventArgs of the FedEx settings' properties (the field name is the
     /// property name).
     /// </summary>
-    internal static class ustawienia
+    internal static class ArgumentyZmianUstawien
     {
         internal static readonly PropertyChangedEventArgs DomyslnaDlugosc = new PropertyChangedEventArgs("DomyslnaDlugosc");
         internal static readonly PropertyChangedEventArgs DomyslnaKwotaUbezpieczenia = new PropertyChangedEventArgs("DomyslnaKwotaUbezpieczenia");

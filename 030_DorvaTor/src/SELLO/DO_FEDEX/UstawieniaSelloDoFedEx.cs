@@ -50,7 +50,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 // the new value. The ustawienia entry passed here must be the one for this
                 // property. A copied setter left with another entry would refresh the wrong field
                 // on screen.
-                OnPropertyChanged(ustawienia.WstawiajNickDoNumeruZewnetrznego);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajNickDoNumeruZewnetrznego);
 
             }
             get { return wstawiajNickDoNumeruZewnetrznego; }
@@ -66,7 +66,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wstawiajSymbolPaczkiDoNumeruZewnetrznego == value) return;
                 wstawiajSymbolPaczkiDoNumeruZewnetrznego = value;
 
-                OnPropertyChanged(ustawienia.WstawiajSymbolPaczkiDoNumeruZewnetrznego);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajSymbolPaczkiDoNumeruZewnetrznego);
 
             }
             get { return wstawiajSymbolPaczkiDoNumeruZewnetrznego; }
@@ -81,7 +81,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wstawiajNumerParagonuDoNumeruZewnetrznego == value) return;
                 wstawiajNumerParagonuDoNumeruZewnetrznego = value;
 
-                OnPropertyChanged(ustawienia.WstawiajNumerParagonuDoNumeruZewnetrznego);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajNumerParagonuDoNumeruZewnetrznego);
 
             }
             get { return wstawiajNumerParagonuDoNumeruZewnetrznego; }
@@ -97,7 +97,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wstawiajNumerAukcjiDoNumeruZewnetrznego == value) return;
                 wstawiajNumerAukcjiDoNumeruZewnetrznego = value;
 
-                OnPropertyChanged(ustawienia.WstawiajNumerAukcjiDoNumeruZewnetrznego);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajNumerAukcjiDoNumeruZewnetrznego);
 
             }
             get { return wstawiajNumerAukcjiDoNumeruZewnetrznego; }
@@ -115,7 +115,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajKsztalt == value) return;
                 zaznaczajKsztalt = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajKsztalt);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajKsztalt);
 
             }
             get { return zaznaczajKsztalt; }
@@ -134,7 +134,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (domyslnaDlugosc == value) return;
                 domyslnaDlugosc = value;
 
-                OnPropertyChanged(ustawienia.DomyslnaDlugosc);
+                OnPropertyChanged(ArgumentyZmianUstawien.DomyslnaDlugosc);
 
             }
             get { return domyslnaDlugosc; }
@@ -147,7 +147,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (domyslnaWysokosc == value) return;
                 domyslnaWysokosc = value;
 
-                OnPropertyChanged(ustawienia.DomyslnaWysokosc);
+                OnPropertyChanged(ArgumentyZmianUstawien.DomyslnaWysokosc);
 
             }
             get { return domyslnaWysokosc; }
@@ -161,7 +161,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (domyslnaSzerokosc == value) return;
                 domyslnaSzerokosc = value;
 
-                OnPropertyChanged(ustawienia.DomyslnaSzerokosc);
+                OnPropertyChanged(ArgumentyZmianUstawien.DomyslnaSzerokosc);
 
             }
             get { return domyslnaSzerokosc; }
@@ -177,7 +177,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (domyslnyRodzajPaczki == value) return;
                 domyslnyRodzajPaczki = value;
 
-                OnPropertyChanged(ustawienia.DomyslnyRodzajPaczki);
+                OnPropertyChanged(ArgumentyZmianUstawien.DomyslnyRodzajPaczki);
 
             }
             get { return domyslnyRodzajPaczki; }
@@ -197,7 +197,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wstawiajWageZSello == value) return;
                 wstawiajWageZSello = value;
 
-                OnPropertyChanged(ustawienia.WstawiajWageZSello);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajWageZSello);
 
             }
             get { return wstawiajWageZSello; }
@@ -211,7 +211,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wstawiajWageDomyslna == value) return;
                 wstawiajWageDomyslna = value;
 
-                OnPropertyChanged(ustawienia.WstawiajWageDomyslna);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajWageDomyslna);
 
             }
             get { return wstawiajWageDomyslna; }
@@ -227,7 +227,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (domyslnaWaga == value) return;
                 domyslnaWaga = value;
 
-                OnPropertyChanged(ustawienia.DomyslnaWaga);
+                OnPropertyChanged(ArgumentyZmianUstawien.DomyslnaWaga);
 
             }
             get { return domyslnaWaga; }
@@ -242,7 +242,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wyliczajPodpaczkiZWagi == value) return;
                 wyliczajPodpaczkiZWagi = value;
 
-                OnPropertyChanged(ustawienia.WyliczajPodpaczkiZWagi);
+                OnPropertyChanged(ArgumentyZmianUstawien.WyliczajPodpaczkiZWagi);
 
             }
             get { return wyliczajPodpaczkiZWagi; }
@@ -260,7 +260,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wyliczajPodpaczkiZWagiWagaPojedynczej == value) return;
                 wyliczajPodpaczkiZWagiWagaPojedynczej = value;
 
-                OnPropertyChanged(ustawienia.WyliczajPodpaczkiZWagiWagaPojedynczej);
+                OnPropertyChanged(ArgumentyZmianUstawien.WyliczajPodpaczkiZWagiWagaPojedynczej);
 
             }
             get { return wyliczajPodpaczkiZWagiWagaPojedynczej; }
@@ -282,7 +282,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (ustawiajUbezpieczenieZSello == value) return;
                 ustawiajUbezpieczenieZSello = value;
 
-                OnPropertyChanged(ustawienia.UstawiajUbezpieczenieZSello);
+                OnPropertyChanged(ArgumentyZmianUstawien.UstawiajUbezpieczenieZSello);
 
             }
             get { return ustawiajUbezpieczenieZSello; }
@@ -295,7 +295,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (ustawiajUbezpieczenieZWartosci == value) return;
                 ustawiajUbezpieczenieZWartosci = value;
 
-                OnPropertyChanged(ustawienia.UstawiajUbezpieczenieZWartosci);
+                OnPropertyChanged(ArgumentyZmianUstawien.UstawiajUbezpieczenieZWartosci);
 
             }
             get { return ustawiajUbezpieczenieZWartosci; }
@@ -309,7 +309,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (ustawiajUbezpieczenieDomyslne == value) return;
                 ustawiajUbezpieczenieDomyslne = value;
 
-                OnPropertyChanged(ustawienia.UstawiajUbezpieczenieDomyslne);
+                OnPropertyChanged(ArgumentyZmianUstawien.UstawiajUbezpieczenieDomyslne);
 
             }
             get { return ustawiajUbezpieczenieDomyslne; }
@@ -323,7 +323,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (domyslnaKwotaUbezpieczenia == value) return;
                 domyslnaKwotaUbezpieczenia = value;
 
-                OnPropertyChanged(ustawienia.DomyslnaKwotaUbezpieczenia);
+                OnPropertyChanged(ArgumentyZmianUstawien.DomyslnaKwotaUbezpieczenia);
 
             }
             get { return domyslnaKwotaUbezpieczenia; }
@@ -337,7 +337,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zwiekszajUbezpieczenieDoKwotyPobrania == value) return;
                 zwiekszajUbezpieczenieDoKwotyPobrania = value;
 
-                OnPropertyChanged(ustawienia.ZwiekszajUbezpieczenieDoKwotyPobrania);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZwiekszajUbezpieczenieDoKwotyPobrania);
 
             }
             get { return zwiekszajUbezpieczenieDoKwotyPobrania; }
@@ -354,7 +354,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (numerRachunkuBankowego == value) return;
                 numerRachunkuBankowego = value;
 
-                OnPropertyChanged(ustawienia.NumerRachunkuBankowego);
+                OnPropertyChanged(ArgumentyZmianUstawien.NumerRachunkuBankowego);
 
             }
             get { return numerRachunkuBankowego; }
@@ -369,7 +369,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (domyslnyOpisZawartosci == value) return;
                 domyslnyOpisZawartosci = value;
 
-                OnPropertyChanged(ustawienia.DomyslnyOpisZawartosci);
+                OnPropertyChanged(ArgumentyZmianUstawien.DomyslnyOpisZawartosci);
 
             }
             get { return domyslnyOpisZawartosci; }
@@ -383,7 +383,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wstawiajSymbolPaczkiDoOpisuZawartosci == value) return;
                 wstawiajSymbolPaczkiDoOpisuZawartosci = value;
 
-                OnPropertyChanged(ustawienia.WstawiajSymbolPaczkiDoOpisuZawartosci);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajSymbolPaczkiDoOpisuZawartosci);
 
             }
             get { return wstawiajSymbolPaczkiDoOpisuZawartosci; }
@@ -397,7 +397,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wstawiajNumerParagonuDoOpisuZawartosci == value) return;
                 wstawiajNumerParagonuDoOpisuZawartosci = value;
 
-                OnPropertyChanged(ustawienia.WstawiajNumerParagonuDoOpisuZawartosci);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajNumerParagonuDoOpisuZawartosci);
 
             }
             get { return wstawiajNumerParagonuDoOpisuZawartosci; }
@@ -412,7 +412,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wstawiajNickDoOpisuZawartosci == value) return;
                 wstawiajNickDoOpisuZawartosci = value;
 
-                OnPropertyChanged(ustawienia.WstawiajNickDoOpisuZawartosci);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajNickDoOpisuZawartosci);
 
             }
             get { return wstawiajNickDoOpisuZawartosci; }
@@ -426,7 +426,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wstawiajNumerAukcjiDoOpisuZawartosci == value) return;
                 wstawiajNumerAukcjiDoOpisuZawartosci = value;
 
-                OnPropertyChanged(ustawienia.WstawiajNumerAukcjiDoOpisuZawartosci);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajNumerAukcjiDoOpisuZawartosci);
 
             }
             get { return wstawiajNumerAukcjiDoOpisuZawartosci; }
@@ -440,7 +440,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wstawiajTytulAukcjiDoOpisuZawartosci == value) return;
                 wstawiajTytulAukcjiDoOpisuZawartosci = value;
 
-                OnPropertyChanged(ustawienia.WstawiajTytulAukcjiDoOpisuZawartosci);
+                OnPropertyChanged(ArgumentyZmianUstawien.WstawiajTytulAukcjiDoOpisuZawartosci);
 
             }
             get { return wstawiajTytulAukcjiDoOpisuZawartosci; }
@@ -457,7 +457,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (staleUwagi == value) return;
                 staleUwagi = value;
 
-                OnPropertyChanged(ustawienia.StaleUwagi);
+                OnPropertyChanged(ArgumentyZmianUstawien.StaleUwagi);
 
             }
             get { return staleUwagi; }
@@ -474,7 +474,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajDoreczenieDoRakWlasnych == value) return;
                 zaznaczajDoreczenieDoRakWlasnych = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajDoreczenieDoRakWlasnych);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajDoreczenieDoRakWlasnych);
 
             }
             get { return zaznaczajDoreczenieDoRakWlasnych; }
@@ -488,7 +488,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajDoreczenieDoSieciHandlowych == value) return;
                 zaznaczajDoreczenieDoSieciHandlowych = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajDoreczenieDoSieciHandlowych);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajDoreczenieDoSieciHandlowych);
 
             }
             get { return zaznaczajDoreczenieDoSieciHandlowych; }
@@ -502,7 +502,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajDoreczenieNaAdresPrywatny == value) return;
                 zaznaczajDoreczenieNaAdresPrywatny = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajDoreczenieNaAdresPrywatny);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajDoreczenieNaAdresPrywatny);
 
             }
             get { return zaznaczajDoreczenieNaAdresPrywatny; }
@@ -516,7 +516,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajPotwierdzenieDorNaEmail == value) return;
                 zaznaczajPotwierdzenieDorNaEmail = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajPotwierdzenieDorNaEmail);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajPotwierdzenieDorNaEmail);
 
             }
             get { return zaznaczajPotwierdzenieDorNaEmail; }
@@ -531,7 +531,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajPotwierdzenieNadNaEmail == value) return;
                 zaznaczajPotwierdzenieNadNaEmail = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajPotwierdzenieNadNaEmail);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajPotwierdzenieNadNaEmail);
 
             }
             get { return zaznaczajPotwierdzenieNadNaEmail; }
@@ -548,7 +548,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajZwrotDokumentow == value) return;
                 zaznaczajZwrotDokumentow = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajZwrotDokumentow);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajZwrotDokumentow);
 
             }
             get { return zaznaczajZwrotDokumentow; }
@@ -562,7 +562,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajZwrotPalet == value) return;
                 zaznaczajZwrotPalet = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajZwrotPalet);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajZwrotPalet);
 
             }
             get { return zaznaczajZwrotPalet; }
@@ -577,7 +577,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajTelefon == value) return;
                 zaznaczajTelefon = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajTelefon);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajTelefon);
 
             }
             get { return zaznaczajTelefon; }
@@ -591,7 +591,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajAlertSms == value) return;
                 zaznaczajAlertSms = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajAlertSms);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajAlertSms);
 
             }
             get { return zaznaczajAlertSms; }
@@ -609,7 +609,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wybranyRodzajPowiadomieniaSms == value) return;
                 wybranyRodzajPowiadomieniaSms = value;
 
-                OnPropertyChanged(ustawienia.WybranyRodzajPowiadomieniaSms);
+                OnPropertyChanged(ArgumentyZmianUstawien.WybranyRodzajPowiadomieniaSms);
 
             }
             get { return wybranyRodzajPowiadomieniaSms; }
@@ -624,7 +624,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (zaznaczajAlertEmail == value) return;
                 zaznaczajAlertEmail = value;
 
-                OnPropertyChanged(ustawienia.ZaznaczajAlertEmail);
+                OnPropertyChanged(ArgumentyZmianUstawien.ZaznaczajAlertEmail);
 
             }
             get { return zaznaczajAlertEmail; }
@@ -638,7 +638,7 @@ namespace DorvaTor.SELLO.DO_FEDEX
                 if (wybranyRodzajPowiadomieniaEmail == value) return;
                 wybranyRodzajPowiadomieniaEmail = value;
 
-                OnPropertyChanged(ustawienia.WybranyRodzajPowiadomieniaEmail);
+                OnPropertyChanged(ArgumentyZmianUstawien.WybranyRodzajPowiadomieniaEmail);
 
             }
             get { return wybranyRodzajPowiadomieniaEmail; }

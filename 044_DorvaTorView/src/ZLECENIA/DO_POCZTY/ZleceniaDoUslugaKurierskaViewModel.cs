@@ -13,13 +13,13 @@ namespace DorvaTor.View.ZLECENIA.DO_POCZTY
     /// View model for the courier service settings dialog. It offers insurance kinds and a fixed
     /// set of delivery deadlines.
     /// </summary>
-    public class ZleceniaDoUslugaKurierskaViewMłodel : INotifyPropertyChanged
+    public class ZleceniaDoUslugaKurierskaViewModel : INotifyPropertyChanged
     {
         private ObservableCollection<string> _rodzajeUbezpieczenia;
         private ObservableCollection<string> _dostepneTerminy;
         private ZlecenieDoUslugaKurierskaUstawienia _ustawienia;
 
-        public ZleceniaDoUslugaKurierskaViewMłodel()
+        public ZleceniaDoUslugaKurierskaViewModel()
         {
             // Loaded before the lists. No one can subscribe during construction, so these
             // notifications are not observed.
