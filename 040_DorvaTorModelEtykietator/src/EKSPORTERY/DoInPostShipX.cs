@@ -90,15 +90,15 @@ namespace DorvaTor.Model.Etykietator.EKSPORTERY
                 _zapisywarka.ZapiszKomunikaty(list.ID, stan.GetStanKomunikacji());
 
                 // Unset fields fall back to the Normal type and Pdf.
-                var formEtykiety = (FormatEtykietyShipXEnum)(
+                var formEtykiety =
                     sprawdz.CzyUstawione(POLA.IdPolaPrzewoznika.InPostShipXFormatEtykiety)
                     ? sprawdz.WezEnum<FormatEtykietyShipXEnum>(POLA.IdPolaPrzewoznika.InPostShipXFormatEtykiety)
-                    : FormatEtykietyShipXEnum.Normal);
+                    : FormatEtykietyShipXEnum.Normal;
 
-                var rodzEtykiety = (RodzajEtykietyShipXEnum)(
+                var rodzEtykiety =
                     sprawdz.CzyUstawione(POLA.IdPolaPrzewoznika.InPostShipXRodzajEtykiety)
                     ? sprawdz.WezEnum<RodzajEtykietyShipXEnum>(POLA.IdPolaPrzewoznika.InPostShipXRodzajEtykiety)
-                    : RodzajEtykietyShipXEnum.Pdf);
+                    : RodzajEtykietyShipXEnum.Pdf;
 
                 // The label is requested by the operator ID and the shipment number, so the
                 // shipment already exists at the carrier.

@@ -21,9 +21,9 @@ namespace DorvaTor.Model.Etykietator.POLA
 
             return new List<DefinicjaPolaPrzewoznika>()
             {
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesReferencjaNumer, metoda, (List<string>)null),
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesReferencjaTyp, metoda, (List<string>)null),
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesDeklarowanaWartosc, metoda, (List<string>)null),
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesReferencjaNumer, metoda, null),
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesReferencjaTyp, metoda, null),
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesDeklarowanaWartosc, metoda, null),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesKategoria, metoda, EnumExtension.GetListString<KategoriaPekaes>()),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesTypPlatnika, metoda, EnumExtension.GetListString<TypPlatnikaPekaes>()),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesCzyDataDoreczenia, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
@@ -36,24 +36,24 @@ namespace DorvaTor.Model.Etykietator.POLA
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesGodzinaPodjeciaDo, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneGodzina()),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesDowozDoTerminala, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesPowiadomienieEmailOPrzyjeciu, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesEmailPowiadomieniaOPrzyjeciu, metoda, (List<string>)null),
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesEmailPowiadomieniaOPrzyjeciu, metoda, null),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesPowiadomienieEmailOWydaniu, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesEmailPowiadomieniaOWydaniu, metoda, (List<string>)null),
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesEmailPowiadomieniaOWydaniu, metoda, null),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesCzyPowiadomienieSmsOPrzyjeciu, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesTelefonPowiadomieniaSmsOPrzyjeciu, metoda, (List<string>)null),
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesTelefonPowiadomieniaSmsOPrzyjeciu, metoda, null),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesCzyPowiadomienieSmsOWydaniu, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesTelefonPowiadomieniaSmsOWydaniu, metoda, (List<string>)null),
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesTelefonPowiadomieniaSmsOWydaniu, metoda, null),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesWniesienie, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesWwiezienie, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesDokumentyZwrotne, metoda, DefinicjaPolaPrzewoznika.GetDozwoloneBool()),
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesUwagi, metoda, (List<string>)null),
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesUwagi, metoda, null),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesPaczkaObjetosc, metoda, null, null, ENUMS.RodzajTabeliEtykietatora.Podpaczki),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesPaczkaLiczbaOpakowanZwrotnych, metoda, null, null, ENUMS.RodzajTabeliEtykietatora.Podpaczki),
                     new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesPaczkaIloscMiejscaPaletowego, metoda, null, null, ENUMS.RodzajTabeliEtykietatora.Podpaczki),
                     DefinicjaPolaPrzewoznikaFactory.GetPaczkiInt(IdPolaPrzewoznika.PekaesPaczkaLiczbaOpakowan, metoda),
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesNumerPlatnika, metoda, (List<string>)null),
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesNazwaPlatnika, metoda, (List<string>)null),
-                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesOdbiorcaSymbol, metoda, (List<string>)null)
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesNumerPlatnika, metoda, null),
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesNazwaPlatnika, metoda, null),
+                    new DefinicjaPolaPrzewoznika(IdPolaPrzewoznika.PekaesOdbiorcaSymbol, metoda, null)
 
             };
         }
