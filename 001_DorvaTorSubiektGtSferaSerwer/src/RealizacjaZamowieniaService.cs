@@ -27,7 +27,7 @@ namespace DorvaTor.SubiektGt.SferaSerwer
 
         public List<ZapisanyDokumentSubiektGt> RealizujZamowienie(int idDokumentu)
         {
-            DokumentSubiektGT dokument = (DokumentSubiektGT)_subiekt.PobierzDokument(idDokumentu, GetListaKrajow());
+            DokumentSubiektGT dokument = _subiekt.PobierzDokument(idDokumentu, GetListaKrajow());
 
             if (!dokument.CzyZamowienieNieZrealizowane())
             {
