@@ -28,8 +28,7 @@ namespace DorvaTor.Automat
             _bazaUstawien = historia;
             _historia = historia;
             _historiaCore = historiaCore;
-            // The cast throws InvalidCastException if the Historia passed in is not a HistoriaPp.
-            _bazaAutomat = new HistoriaAutomat(((HistoriaPp) _historia).Baza.ConnectionString);
+            _bazaAutomat = new HistoriaAutomat(_historia.Baza.ConnectionString);
         }
 
         public void UruchomZparametrow(string[] args)

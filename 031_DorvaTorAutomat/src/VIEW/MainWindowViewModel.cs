@@ -51,9 +51,8 @@ namespace DorvaTor.Automat.VIEW
             _bazaUstawienPlikowych = bazaUstawienPlikowych;
 
             _zadaniaFactory = new ZadanieFactory(_historia, _historiaCore);
-            // The history passed in must be a HistoriaPp, otherwise this cast throws. The task log
-            // uses its database connection string.
-            _historiaAutomat = new HistoriaAutomat(((HistoriaPp)_historia).Baza.ConnectionString);
+            // The task log uses the history's database connection string.
+            _historiaAutomat = new HistoriaAutomat(_historia.Baza.ConnectionString);
 
             // Definitions must be loaded first, because starting the schedules walks
             // WyswietloneGrupy.
