@@ -259,15 +259,13 @@ namespace DorvaTor.View.Etykietator.EKSPORTERY
 				if (docelowaMetodaEksportu == MetodaEksportuEnum.Pekaes)
 				{
 					List<WartoscSlownika> wartosciSlownikowe = _historiaSlowniki.PobierzWartosciSlownikowe();
-					// Both lists are filtered out of one full dictionary read. The cast assumes
-					// every value returned is a WartoscSlownikaNazwaOpisId, so a value of any
-					// other type throws InvalidCastException. Only the dispatch locations are
-					// also filtered to active entries.
+					// Both lists are filtered out of one full dictionary read. Only the dispatch
+					// locations are also filtered to active entries.
 					List<WartoscSlownika> rodzajeOpakowan = (from x in wartosciSlownikowe
-						where ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikDefionowany.RodzajOpakowaniaPekaes
+						where x.IdSlownika == (int)SlownikDefionowany.RodzajOpakowaniaPekaes
 						select x).ToList();
 					List<WartoscSlownika> lokalizacjeNadania = (from x in wartosciSlownikowe
-						where ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikDefionowany.SymbolLokalizacjiPekaes && x.Audyt.CzyAktywny
+						where x.IdSlownika == (int)SlownikDefionowany.SymbolLokalizacjiPekaes && x.Audyt.CzyAktywny
 						select x).ToList();
 					IPekaesZEtykietatora doPekaesZView = new DoPekaesZView(_czyEdycjaPrzedEksportem, _sloPaczek, _windowService, _messageService, obslugaBledowKonwersji, rodzajeOpakowan, lokalizacjeNadania, _wyborOpakowan, _ustawienia);
 					return DoPekaes.Eksportuj(parametry, docelowaMetodaEksportu, doceloweGuidKontaPrzewoznika, _ustawienia, _historiaListow, doPekaesZView, wyborKonta, _sloKrajow, pola, bledyKontener, _zapisywarka);
