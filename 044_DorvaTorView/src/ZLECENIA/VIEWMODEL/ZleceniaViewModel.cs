@@ -121,35 +121,34 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		public ZleceniaViewModel(Historia historia, FiltryAplikacji filtry, KonfiguracjaMetod metody, IPowiadomieniaService powiadomienia)
 		{
 			// Inicjalizacja runs first so every collection and setting is non-null even when the
-			// history connection fails; the lines below then replace them. historia must be a
-			// HistoriaPp, since it is cast to one right away.
+			// history connection fails; the lines below then replace them.
 			Inicjalizacja();
 			_historia = historia;
 			_historiaZlecenia = new HistoriaZlecenia(_historia, _historia);
 			_powiadomienia = powiadomienia;
-			CzyJestPolaczenieZHistoria = ((HistoriaPp)_historia).CzyPolaczeniePrawidlowe;
+			CzyJestPolaczenieZHistoria = _historia.CzyPolaczeniePrawidlowe;
 			Filtry = filtry;
 			_konfiguracjaMetod = metody;
 			OdswiezenieMetod();
 			if (CzyJestPolaczenieZHistoria)
 			{
-				StawkiVATDoWyszukiwania = new ObservableCollection<StawkaPodatku>(((HistoriaPp)_historia).StawkiVAT);
-				List<WartoscSlownika> rodzajeZlecenia = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList();
+				StawkiVATDoWyszukiwania = new ObservableCollection<StawkaPodatku>(_historia.StawkiVAT);
+				List<WartoscSlownika> rodzajeZlecenia = ((IEnumerable<WartoscSlownika>)_historia.WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList();
 				// Each filter list starts with the empty placeholder, followed by the dictionary
 				// entries whose IdSlownika matches. Here 100 feeds order types, 103 statuses, 101
 				// payments, 102 remarks and 107 priorities.
 				RodzajeZleceniaDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
 				Extensions.AddRange((IList<WartoscSlownika>)RodzajeZleceniaDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajeZlecenia);
-				List<WartoscSlownika> rodzajeStatusu = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList();
+				List<WartoscSlownika> rodzajeStatusu = ((IEnumerable<WartoscSlownika>)_historia.WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList();
 				RodzajeStatusuDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
 				Extensions.AddRange((IList<WartoscSlownika>)RodzajeStatusuDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajeStatusu);
-				List<WartoscSlownika> rodzajePlatnosci = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList();
+				List<WartoscSlownika> rodzajePlatnosci = ((IEnumerable<WartoscSlownika>)_historia.WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList();
 				RodzajePlatnosciDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
 				Extensions.AddRange((IList<WartoscSlownika>)RodzajePlatnosciDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajePlatnosci);
-				List<WartoscSlownika> rodzajeUwagi = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList();
+				List<WartoscSlownika> rodzajeUwagi = ((IEnumerable<WartoscSlownika>)_historia.WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList();
 				RodzajeUwagiDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
 				Extensions.AddRange((IList<WartoscSlownika>)RodzajeUwagiDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajeUwagi);
-				List<WartoscSlownika> rodzajePriorytetow = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika p) => p.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList();
+				List<WartoscSlownika> rodzajePriorytetow = ((IEnumerable<WartoscSlownika>)_historia.WartosciSlownikowe).Where((WartoscSlownika p) => p.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList();
 				RodzajePriorytetowDoWyszukiwania = new ObservableCollection<WartoscSlownika> { WartoscSlownika.GetPustaDoFiltrowWyszukiwania() };
 				Extensions.AddRange((IList<WartoscSlownika>)RodzajePriorytetowDoWyszukiwania, (IEnumerable<WartoscSlownika>)rodzajePriorytetow);
 				// The default range covers the last seven days. DataOd keeps the time of day while
@@ -612,7 +611,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => x.ID).ToList();
 			HistoriaZlecenia historiaZlecenia = new HistoriaZlecenia(_historia, _historia);
 			// A disabled date filter is sent as DateTime.MinValue.
-			List<Zlecenie> list = historiaZlecenia.WyszukajZlecenie(Parametry, DataOdWlaczona ? DataOd : DateTime.MinValue, DataDoWlaczona ? DataDo : DateTime.MinValue, DataRealizacjiWlaczona ? DataRealizacji : DateTime.MinValue, DataPrzyjeciaWlaczona ? DataPrzyjecia : DateTime.MinValue, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
+			List<Zlecenie> list = historiaZlecenia.WyszukajZlecenie(Parametry, DataOdWlaczona ? DataOd : DateTime.MinValue, DataDoWlaczona ? DataDo : DateTime.MinValue, DataRealizacjiWlaczona ? DataRealizacji : DateTime.MinValue, DataPrzyjeciaWlaczona ? DataPrzyjecia : DateTime.MinValue, _historia.WartosciSlownikowe, _historia.StawkiVAT, _historia.Kraje, idPozycjiPobraniowych);
 			List<long> idsDoSzukaniaParagonow;
 			if (list != null && list.Any())
 			{
@@ -627,9 +626,9 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 						// the newest DataEksportu wins. An order with no matching record gets
 						// SetNadanie(null).
 						RekordHistorii val = (from h in rekordyHistoryczne.Where((RekordHistorii h) => h.IdPms == list[i].ID.ToString()).ToList()
-							orderby ((DaneNadania)h).DataEksportu descending
+							orderby h.DataEksportu descending
 							select h).FirstOrDefault();
-						((DokumentBase)list[i]).SetNadanie(val);
+						list[i].SetNadanie(val);
 					}
 				}
 			}
@@ -653,7 +652,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			zlecenie.Audyt = new DaneAudytowe(1L);
 			// The first entry of dictionary 107 becomes the default priority; it is null when that
 			// dictionary has no entries.
-			zlecenie.Priorytet = ((IEnumerable<WartoscSlownika>)((HistoriaPp)_historia).WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).FirstOrDefault();
+			zlecenie.Priorytet = ((IEnumerable<WartoscSlownika>)_historia.WartosciSlownikowe).Where((WartoscSlownika w) => w.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).FirstOrDefault();
 			zlecenie.Zrodlo = Zrodlo.Reczny;
 			zlecenie.DataPrzyjecia = DateTime.Today;
 			zlecenie.DataSpodziewanejRealizacji = DateTime.Today;
@@ -663,13 +662,13 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			// again with everything typed in.
 			do
 			{
-				ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyPodlad: false, _historia, ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), ((HistoriaPp)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry);
+				ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyPodlad: false, _historia, _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), _historia.StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), _historia.Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry);
 				new ZlecenieView(zlecenieViewModel).ShowDialog();
 				if (zlecenieViewModel.CzyZapisane)
 				{
 					try
 					{
-						((DokumentBase)zlecenie).ID = _historiaZlecenia.DodajZlecenie(zlecenie);
+						zlecenie.ID = _historiaZlecenia.DodajZlecenie(zlecenie);
 						czyDodanoZlecenie = true;
 					}
 					catch (Exception ex)
@@ -680,8 +679,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 					// fails, the error is logged and shown, but the insert is not undone.
 					try
 					{
-						List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-						ZleceniePelne zapisaneZlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
+						List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => x.ID).ToList();
+						ZleceniePelne zapisaneZlecenie = _historiaZlecenia.PobierzZleceniePelne(zlecenie.ID, _historia.WartosciSlownikowe, _historia.StawkiVAT, _historia.Kraje, idPozycjiPobraniowych);
 						_powiadomienia.DodajNoweDlaListu(AkcjaWywolaniaPowiadomienia.DodanieZlecenia, (IDaneDoPowiadomien)zapisaneZlecenie, AdminPrefs.Instance.GetIdZalogowanego());
 					}
 					catch (Exception exPowiadomienia)
@@ -707,13 +706,13 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public void DrukujZlecenieExecute()
 		{
-			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
+			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => x.ID).ToList();
+			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(WybraneZlecenie.ID, _historia.WartosciSlownikowe, _historia.StawkiVAT, _historia.Kraje, idPozycjiPobraniowych);
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
 			// The report subtitle is the executing assembly name, then " v" and its four-part
 			// version.
 			ReportPrintTool wydruk = new ReportPrintTool((IReport)new ZlecenieRaport(zlecenie, executingAssembly.GetName().Name + " v" + executingAssembly.GetName().Version), false);
-			((PrintTool)wydruk).PrintDialog();
+			wydruk.PrintDialog();
 		}
 
 		public ICommand DrukujZbiorczoZlecenia => new RelayCommand(DrukujZbiorczoZleceniaExecute, CanDrukujZbiorczoZleceniaExecute);
@@ -726,14 +725,14 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		public void DrukujZbiorczoZleceniaExecute()
 		{
 			// Batch printing works on the ticked rows (Zaznaczony), not on WybraneZlecenie.
-			List<Zlecenie> list = Enumerable.ToList(Enumerable.Where(Zlecenia, (Zlecenie x) => ((RekordListyBase)x).Zaznaczony));
+			List<Zlecenie> list = Enumerable.ToList(Enumerable.Where(Zlecenia, (Zlecenie x) => x.Zaznaczony));
 			if (list != null && list.Any())
 			{
 				List<ZlecenieRaport> raporty = new List<ZlecenieRaport>();
-				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
+				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => x.ID).ToList();
 				foreach (Zlecenie zlecenie in list)
 				{
-					ZleceniePelne zleceniePelne = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)zlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
+					ZleceniePelne zleceniePelne = _historiaZlecenia.PobierzZleceniePelne(zlecenie.ID, _historia.WartosciSlownikowe, _historia.StawkiVAT, _historia.Kraje, idPozycjiPobraniowych);
 					Assembly executingAssembly = Assembly.GetExecutingAssembly();
 					ZlecenieRaport item = new ZlecenieRaport(zleceniePelne, executingAssembly.GetName().Name + " v" + executingAssembly.GetName().Version);
 					raporty.Add(item);
@@ -748,7 +747,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 				{
 					new ReportPrintTool((IReport)raport, false).PrintingSystem.StartPrint += new PrintDocumentEventHandler(reportsStartPrintEventHandler);
 				}
-				bool? wynikDialogu = ((PrintTool)pierwszyWydruk).PrintDialog();
+				bool? wynikDialogu = pierwszyWydruk.PrintDialog();
 				bool? potwierdzono = wynikDialogu;
 				if (potwierdzono.GetValueOrDefault() == true && potwierdzono.HasValue)
 				{
@@ -794,8 +793,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public void PodgladZleceniaExecute()
 		{
-			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-			new ZlecenieView(new ZlecenieViewModel(_historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych), czyPodlad: true, _historia, ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).Kraje, ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry)).ShowDialog();
+			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => x.ID).ToList();
+			new ZlecenieView(new ZlecenieViewModel(_historiaZlecenia.PobierzZleceniePelne(WybraneZlecenie.ID, _historia.WartosciSlownikowe, _historia.StawkiVAT, _historia.Kraje, idPozycjiPobraniowych), czyPodlad: true, _historia, _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), _historia.StawkiVAT, _historia.WartosciSlownikowe, _historia.Kraje, _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry)).ShowDialog();
 		}
 
 		public ICommand EdycjaZlecenia => new RelayCommand(EdycjaZleceniaExecute, CanEdycjaZleceniaExecute);
@@ -808,9 +807,9 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 		public void EdycjaZleceniaExecute()
 		{
 			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ZleceniaEdycjaZamowienia);
-			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
-			ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyPodlad: false, _historia, ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), ((HistoriaPp)_historia).StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), ((HistoriaPp)_historia).WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry);
+			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => x.ID).ToList();
+			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(WybraneZlecenie.ID, _historia.WartosciSlownikowe, _historia.StawkiVAT, _historia.Kraje, idPozycjiPobraniowych);
+			ZlecenieViewModel zlecenieViewModel = new ZlecenieViewModel(zlecenie, czyPodlad: false, _historia, _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajZlecenia).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPlatnosci).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajStatusuZlecenia).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajUwagi).ToList(), _historia.StawkiVAT.Where((StawkaPodatku x) => x.Audyt.CzyAktywny).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny).ToList(), _historia.Kraje.Where((Kraj x) => x.Audyt.CzyAktywny).ToList(), _historia.WartosciSlownikowe.Where((WartoscSlownika x) => x.Audyt.CzyAktywny && x.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajPriorytetu).ToList(), Filtry);
 			// Saved changes are written with AktualizujZlecenie; the row in Zlecenia keeps its old
 			// values until the next search.
 			new ZlecenieView(zlecenieViewModel).ShowDialog();
@@ -833,7 +832,7 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 			KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.ZleceniaUsuwanieZamowienia);
 			// The && keeps the order: deletion runs only after Yes, and the row leaves the list
 			// only when UsunZlecenie reports success.
-			if (MessageBoxResult.Yes == DevExpress.Xpf.Core.DXMessageBox.Show("Czy na pewno usunąć zlecenie " + WybraneZlecenie.NumerPelny + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question) && _historiaZlecenia.UsunZlecenie(((DokumentBase)WybraneZlecenie).ID, DateTime.Now, 1))
+			if (MessageBoxResult.Yes == DevExpress.Xpf.Core.DXMessageBox.Show("Czy na pewno usunąć zlecenie " + WybraneZlecenie.NumerPelny + "?", "Usuwanie", MessageBoxButton.YesNo, MessageBoxImage.Question) && _historiaZlecenia.UsunZlecenie(WybraneZlecenie.ID, DateTime.Now, 1))
 			{
 				Zlecenia.Remove(WybraneZlecenie);
 			}
@@ -892,8 +891,8 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		private void Eksportuj(Zlecenie wybraneZlecenie, string parametr, bool czyEdycja)
 		{
-			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
-			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)WybraneZlecenie).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
+			List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => x.ID).ToList();
+			ZleceniePelne zlecenie = _historiaZlecenia.PobierzZleceniePelne(WybraneZlecenie.ID, _historia.WartosciSlownikowe, _historia.StawkiVAT, _historia.Kraje, idPozycjiPobraniowych);
 			MetodaEksportuEnum metoda = MetodaEksportuEnum.Brak;
 			// The command parameter is read as an enum name; Enum.TryParse also accepts numeric
 			// text. Any other text falls back to the launch mode chosen in Filtry.
@@ -948,14 +947,14 @@ namespace DorvaTor.View.ZLECENIA.VIEWMODEL
 
 		public void PrzygotujListyZbiorczoExecute()
 		{
-			List<Zlecenie> list = Enumerable.ToList(Enumerable.Where(Zlecenia, (Zlecenie x) => ((RekordListyBase)x).Zaznaczony));
+			List<Zlecenie> list = Enumerable.ToList(Enumerable.Where(Zlecenia, (Zlecenie x) => x.Zaznaczony));
 			if (list != null && list.Any())
 			{
 				List<ZleceniePelne> zleceniaPelne = new List<ZleceniePelne>();
-				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => ((WartoscSlownikaNazwaOpisId)x).ID).ToList();
+				List<int> idPozycjiPobraniowych = _ustZlecenia.PozycjePobraniowe.Select((WartoscSlownika x) => x.ID).ToList();
 				foreach (Zlecenie item in list)
 				{
-					ZleceniePelne zleceniePelne = _historiaZlecenia.PobierzZleceniePelne(((DokumentBase)item).ID, ((HistoriaPp)_historia).WartosciSlownikowe, ((HistoriaPp)_historia).StawkiVAT, ((HistoriaPp)_historia).Kraje, idPozycjiPobraniowych);
+					ZleceniePelne zleceniePelne = _historiaZlecenia.PobierzZleceniePelne(item.ID, _historia.WartosciSlownikowe, _historia.StawkiVAT, _historia.Kraje, idPozycjiPobraniowych);
 					zleceniaPelne.Add(zleceniePelne);
 				}
 				// All ticked orders are loaded in full before the method is asked for, and the
