@@ -49,9 +49,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA
             bool efekt = ZapiszList(list, metoda, historia, czyEdycjaPrzedEksportem, ustWydruku, windowService, messageService, wyszukiwarkaKontrahentow);
             if (efekt)
             {
-                // The cast assumes the history passed in is a HistoriaPp; any other type throws
-                // here.
-                var slConvert = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                var slConvert = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 dokument.SetNadanie(list.GetRekordHistorii(slConvert));
             }
 
@@ -106,7 +104,7 @@ namespace DorvaTor.View.PRZEWOZNIK.APACZKA
                     listApaczka.IdentyfikatorApaczka = long.Parse(stan.IdListuOperator);
                     // Messages and label are stored under the id returned by the history, so the
                     // record must be added first.
-                    listApaczka.ID = ((HistoriaPp)historia).DodajList(listApaczka);
+                    listApaczka.ID = historia.DodajList(listApaczka);
 
                     _zapisywarka.ZapiszKomunikaty(listApaczka.ID, stan.GetStanKomunikacji());                 
                     efekt = true;

@@ -56,9 +56,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER
             // recorded on the exported item.
             if (! string.IsNullOrWhiteSpace(ZapiszList(list, _kodDostepu, ustawieniaWydruku, czyEdycjaPrzedEksportem, historia)))
             {
-                // The history is cast to HistoriaPp, so any other Historia type throws
-                // InvalidCastException.
-                IHistoriaSlownikKrajow kraje = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                IHistoriaSlownikKrajow kraje = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 doEksportu.SetNadanie(list.GetRekordHistorii(kraje));
                 wyeksportowany = true;
             }
@@ -118,7 +116,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER
             {
                 list.SetNadanie(numerListu, DateTime.Now);
                 list.MetodaEksportu = MetodaEksportuEnum.DeltaKurier;
-                list.ID = ((HistoriaPp)historia).DodajList(list);
+                list.ID = historia.DodajList(list);
                 if (ustawieniaWydruku.DrukujEtykietePrzyEksporcie)
                 {
                     // Printing happens only after the list is stored. Copy path, save mode and

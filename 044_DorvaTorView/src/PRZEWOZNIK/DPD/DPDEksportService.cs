@@ -68,7 +68,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
 
             if (dodanoList)
             {
-                var sloKraje = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                var sloKraje = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 dokument.SetNadanie(list.GetRekordHistorii(sloKraje));
             }
 
@@ -143,9 +143,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
             {
                 lpDpd.SetNadanie(wynikZapisu.NumerListu, DateTime.Now);
 
-                // HistoriaPp is required here; other Historia implementations throw an
-                // InvalidCastException.
-                lpDpd.ID = ((HistoriaPp)historia).DodajList(lpDpd);
+                lpDpd.ID = historia.DodajList(lpDpd);
                 _zapisywarka.ZapiszKomunikaty(lpDpd.ID, wynikZapisu.GetStanKomunikacji());
 
                 dodanoList = true;

@@ -63,9 +63,8 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
 
             if (czyPrzygotowano)
             {
-                // historia must be a HistoriaPp; the record is attached to the document only after
-                // a successful submit.
-                IHistoriaSlownikKrajow Slowniki = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                // The record is attached to the document only after a successful submit.
+                IHistoriaSlownikKrajow Slowniki = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 dokument.SetNadanie(lpDpd.GetRekordHistorii(Slowniki));
             }
 
@@ -136,7 +135,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DPD
                 lpDpd.SetNadanie(stanPrzygotowaniaListu.NumerListu, System.DateTime.Now);
 
                 // The ID from history keys the saved messages and label, so it must be set first.
-                lpDpd.ID = ((HistoriaPp)historia).DodajList(lpDpd);
+                lpDpd.ID = historia.DodajList(lpDpd);
                 _zapisywarka.ZapiszKomunikaty(lpDpd.ID, stanPrzygotowaniaListu.GetStanKomunikacji());
 
                 czyPrzygotowano = true;

@@ -72,9 +72,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             _bazaUstawienPlikowych = bazaUstawienPlikowych;
             _powiadomienia = powiadomienia;
             _historiaDsv = historiaDsv;
-            // The cast means the history passed in must be a HistoriaPp, or construction throws
-            // InvalidCastException.
-            CzyJestPolaczenieZHistoria = ((HistoriaPp)historia).CzyPolaczeniePrawidlowe;
+            CzyJestPolaczenieZHistoria = historia.CzyPolaczeniePrawidlowe;
 
             Filtry = filtry;
             _zapisywarkaDanychListu = ZapisywanieDanychListuFactory.GetDlaPP(_bazaustawien, historia);

@@ -38,9 +38,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
 
             if (dodanoList)
             {
-                // The history is cast to HistoriaPp here, so any other Historia type throws an
-                // InvalidCastException after the list has already been saved.
-                var sloKraje = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                var sloKraje = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 doEksportu.SetNadanie(list.GetRekordHistorii(sloKraje));
             }
 

@@ -40,7 +40,7 @@ namespace DorvaTor.View.PRZEWOZNIK.EUROHERMES
             bool czyZapisano = ZapiszList(wyslaneDane, historia, czyEdycja, wybraneKonto, windowService, messageService, slownikPaczek, bazaUstawienPlikowych, wyszukiwarkaKontrahentow, zapisywarka);
             if (czyZapisano)
             {
-                DorvaTor.ModelSTD.INTERFEJSY.IHistoriaSlownikKrajow slownikKrajow = DorvaTor.Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                DorvaTor.ModelSTD.INTERFEJSY.IHistoriaSlownikKrajow slownikKrajow = DorvaTor.Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 // Only a shipment that was actually created is written back to the source as sent.
                 doEksportu.SetNadanie(wyslaneDane.GetRekordHistorii(slownikKrajow));
             }

@@ -37,11 +37,10 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
             list.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), konto);
             var eksport = EksportujList(list, ustawieniaWydruku, czyEdycjaPrzedEksportem, historia, konto, sloPaczek,
                 windowService, messageService, wyszukiwarkaKontrahentow, zapisywarka);
-            // The shipment is written back to the source only after a successful export. sloKraj
-            // requires historia to be a HistoriaPp.
+            // The shipment is written back to the source only after a successful export.
             if(eksport)
             {
-                IHistoriaSlownikKrajow sloKraj = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                IHistoriaSlownikKrajow sloKraj = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 doEksportu.SetNadanie(list.GetRekordHistorii(sloKraj));
             }
             return eksport;
@@ -108,7 +107,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX
                 list.MetodaEksportu = MetodaEksportuEnum.FedEx;
                 // The history ID must be assigned before the messages and label are stored,
                 // because both are keyed by it.
-                list.ID = ((HistoriaPp)historia).DodajList(list);
+                list.ID = historia.DodajList(list);
                 zapisywarka.ZapiszKomunikaty(list.ID, wynik.GetStanKomunikacji());
                 // The export counts as done once it is in history. A failed label download or
                 // print does not change the result returned.

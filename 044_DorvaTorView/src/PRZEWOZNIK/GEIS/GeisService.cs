@@ -55,7 +55,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS
                 messageBox, slownikPaczek, wyszukiwarkaKontrahentow);
             if (nadanieOk)
             {
-                IHistoriaSlownikKrajow noweWartosciSlownikow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                IHistoriaSlownikKrajow noweWartosciSlownikow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 dokument.SetNadanie(listGeis.GetRekordHistorii(noweWartosciSlownikow));
             }
 
@@ -76,7 +76,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS
 
             // Only active entries of dictionary 119 are offered as countries in the form.
             List<string> slownikKrajow =
-            (from s in ((HistoriaPp) historia).WartosciSlownikowe
+            (from s in historia.WartosciSlownikowe
                 where s.IdSlownika == (int)DorvaTor.ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.KodyJednManipulacyjnychGeis && s.Audyt.CzyAktywny
                 select s.Nazwa).ToList();
             // Optional edit before the first send; skipping the form here abandons the consignment
@@ -121,7 +121,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GEIS
 
                     // The history ID is assigned before messages and labels are saved because both
                     // are keyed by it.
-                    listGeis.ID = ((HistoriaPp) historia).DodajList(listGeis);
+                    listGeis.ID = historia.DodajList(listGeis);
                     _zapisywarka.ZapiszKomunikaty(listGeis.ID, listPrzygotowany.GetStanKomunikacji());
                     zapisanoList = true;
                     czyListPrzyjety = true;

@@ -41,7 +41,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER
             bool zapisany = ZapiszList(list, historia, czyEdycja, ustawienia, wybraneKonto, ustWydruku, windowService, messageService,wyszukiwarkaKontrahentow, zapisywarka);
             if (zapisany)
             {
-                var slownikHistrii = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                var slownikHistrii = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 doEksportu.SetNadanie(list.GetRekordHistorii(slownikHistrii));
             }
             return zapisany;
@@ -104,7 +104,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_KURIER
                 list.SetNadanie(zwrocony.NumerListu, DateTime.Now);
                 // The ID from history is used as the key for the stored messages and labels, so
                 // these steps must stay in this order.
-                list.ID = ((HistoriaPp)historia).DodajList(list);
+                list.ID = historia.DodajList(list);
                 zapisywarka.ZapiszKomunikaty(list.ID, zwrocony.GetStanKomunikacji());
                 zapisywarka.ZapiszEtykiete(list.ID, zwrocony.Pliki);
                 zapisano = true;

@@ -59,7 +59,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INPOST_SHIPX
             if ((stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList) ||
                 (stan != null && stan.Status == StatusPrzygotowaniaListu.ZarejestrowanoListBrakNumeru))
             {
-              var slownikRegionow = DorvaTor.Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+              var slownikRegionow = DorvaTor.Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
 
               // The document record is built from the full form of the shipment, carrying the
               // operator ID and history ID taken from the state.

@@ -50,7 +50,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
             // The state is null when the user skipped the edit form before anything was sent.
             if (stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
-              var slownikRegionow = DorvaTor.Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+              var slownikRegionow = DorvaTor.Model.SLOWNIKI.IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
               doEksportu.SetNadanie(list.GetRekordHistorii(slownikRegionow));
             }
 

@@ -45,7 +45,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS
 
             if (stan != null && stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
-                var slownikKraju = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                var slownikKraju = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 doEksportu.SetNadanie(list.GetRekordHistorii(slownikKraju));
             }
 

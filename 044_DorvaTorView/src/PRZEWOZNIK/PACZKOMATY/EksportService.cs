@@ -31,8 +31,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY
             var wynik = ZapiszList(list, historia, edycjaPrzedEksportem, konto, ustWydruku, metoda, windowService,messageService, wyszukiwarkaKontrahentow, zapisywarka);
             if (wynik)
             {
-                // The history is cast to HistoriaPp, so any other Historia type throws here.
-                var slownik = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                var slownik = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 doEksportu.SetNadanie(list.GetRekordHistorii(slownik));
             }
             return wynik;
@@ -75,7 +74,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACZKOMATY
                     list.MetodaEksportu = metoda;
                     // The history ID must be set before messages and the label are stored, since
                     // both are keyed by it.
-                    list.ID = ((HistoriaPp)historia).DodajList(list);
+                    list.ID = historia.DodajList(list);
 
                     stanOdpowiedzi.IdListuHistoria = list.ID;
                     zapisywarka.ZapiszKomunikaty(list.ID, stanOdpowiedzi.GetStanKomunikacji());

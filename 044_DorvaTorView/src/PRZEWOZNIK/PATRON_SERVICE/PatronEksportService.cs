@@ -32,7 +32,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
             bool czyNadano = ZapiszList(list, historia, czyEdycja, ustawienia, wybraneKonto, windowService, messageService, slownikPaczek, wyszukiwarkaKontrahentow, zapisywarka);
             if (czyNadano)
             {
-                var vsk = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                var vsk = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 doEksportu.SetNadanie(list.GetRekordHistorii(vsk));
             }
             return czyNadano;

@@ -33,7 +33,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
             var zapisany = ZapiszList(list, historia, czyEdycja,  ustawienia,  wybraneKonto,  windowService,  messageService,  slownikPaczek,  wyszukiwarkaKontrahentow,  zapisywarka);
             if (zapisany)
             {
-                var slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                var slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 doEksportu.SetNadanie(list.GetRekordHistorii(slownikKrajow));
             }
             return zapisany;
@@ -103,7 +103,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PATRON_SERVICE
                 list.MetodaEksportu = ModelSTD.COMMON.ENUMS.MetodaEksportuEnum.PatronService;
                 // The shipment is added to history before its messages and labels are saved,
                 // because both are stored under the ID assigned here.
-                list.ID = ((HistoriaPp)historia).DodajList(list);
+                list.ID = historia.DodajList(list);
                 zapisywarka.ZapiszKomunikaty(list.ID, stanListu.GetStanKomunikacji());
                 zapisywarka.ZapiszEtykiete(list.ID, stanListu.Pliki);
                 zapisano = true;

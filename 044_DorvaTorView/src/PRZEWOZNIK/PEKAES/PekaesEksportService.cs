@@ -52,7 +52,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES
             bool nadanieZakonczone = ZapiszList(list, metoda, historia, czyEdycjaPrzedEksportem, ustWydruku, windowService, messageService, wyszukiwarkaKontrahentow);
             if (nadanieZakonczone)
             {
-                var vsk = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                var vsk = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 dokument.SetNadanie(list.GetRekordHistorii(vsk));
             }
             return nadanieZakonczone;

@@ -74,7 +74,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                 sukces = ZapiszList(listPWR, historia, edycjaPrzedEksportem, ustWydruku);
                 if (sukces)
                 {
-                    var slownikDocelowy = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                    var slownikDocelowy = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                     doEksportu.SetNadanie(listPWR.GetRekordHistorii(slownikDocelowy));
                 }
             }else if (metoda == MetodaEksportuEnum.PaczkaWRuchAllegro)
@@ -85,7 +85,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH
                 sukces = ZapiszList(listPWR, historia, edycjaPrzedEksportem, ustWydruku);
                 if (sukces)
                 {
-                    var slownikDocelowy = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                    var slownikDocelowy = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                     doEksportu.SetNadanie(listPWR.GetRekordHistorii(slownikDocelowy));
                 }
             }else

@@ -33,7 +33,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC
 
             if (czyZapisano)
             {
-                var historiaNadaniaSlownik = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia); 
+                var historiaNadaniaSlownik = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia); 
                 doEksportu.SetNadanie(list.GetRekordHistorii(historiaNadaniaSlownik));
             }
 

@@ -41,9 +41,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SUUS
 
             if (czyZapisano)
             {
-                // The history is cast to HistoriaPp, so any other Historia subtype throws here
-                // once the save has succeeded.
-                var historiaNadaniaSlownik = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia); 
+                var historiaNadaniaSlownik = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia); 
                 doEksportu.SetNadanie(list.GetRekordHistorii(historiaNadaniaSlownik));
             }
 

@@ -79,7 +79,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
             // added to history.
             if (zapisanoList)
             {
-                IHistoriaSlownikKrajow slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((HistoriaPp)historia);
+                IHistoriaSlownikKrajow slownikKrajow = IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia);
                 dokument.SetNadanie(listUps.GetRekordHistorii(slownikKrajow));
             }
 
@@ -155,7 +155,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS
                 {
                     listUps.SetNadanie(stanPrzyg.NumerListu, DateTime.Now);
                     listUps.MetodaEksportu = metoda;
-                    listUps.ID = ((HistoriaPp)historia).DodajList(listUps);
+                    listUps.ID = historia.DodajList(listUps);
 
                     _zapisywarka.ZapiszKomunikaty(listUps.ID, stanPrzyg.GetStanKomunikacji());
                     _zapisywarka.ZapiszEtykiete(listUps.ID, stanPrzyg.Pliki);

@@ -244,7 +244,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
             // The dialog may have added or removed accounts, so settings are reloaded from the
             // current profile and the account list rebuilt. The current selection is not reset and
             // may no longer be in the list.
-            _ustawienia = ((HistoriaPp)_historia.HistoriaOgolna).PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsKonta);
+            _ustawienia = _historia.HistoriaOgolna.PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsKonta);
             DostepneKonta = new ObservableCollection<KontoGls>(_ustawienia.Konta);
         }
 
@@ -591,7 +591,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
             // are replaced below.
             Inicjalizacja();
             _historia = new HistoriaGls(historia);
-            _ustawienia = ((HistoriaPp)_historia.HistoriaOgolna).PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsKonta);
+            _ustawienia = _historia.HistoriaOgolna.PobierzUstawienieAktualnegoProfilu<UstawieniaGls>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.GlsKonta);
             Filtry = filtry;
             _windowService = windowService;
             _messageService = messageService;

@@ -58,7 +58,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
       this._wyszukiwarkaKontrahentow = wyszukiwarkaKontrahentow;
       this.Filtry = filtry;
       this._zapisywarka = ZapisywanieDanychListuFactory.GetDlaPP((IBazaUstawien)historia, (IHistoriaDodajDaneListu)historia); ;
-      this.Konta = ((HistoriaPp)this._historia)
+      this.Konta = this._historia
         .PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.PaczkaWRuchKonta); ;
 
       // With no default account, an empty id is looked up; if that yields null, commands that
@@ -349,7 +349,7 @@ namespace DorvaTor.View.PRZEWOZNIK.RUCH.VIEWMODEL
       new KontaPWRView(_historia).ShowDialog();
       // Reloads the accounts after editing. WybraneKonto still holds the old object and may no
       // longer match an entry in Konta.
-      this.Konta = ((HistoriaPp)this._historia)
+      this.Konta = this._historia
         .PobierzUstawienieAktualnegoProfilu<KontaPWR>(RodzajUstawienia.PaczkaWRuchKonta);
     }
 
