@@ -116,9 +116,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
             {
                 error = string.Empty;
 
-                // The cast assumes this service always returns the label-carrying response type.
-                // Any other type throws InvalidCastException.
-                response = (StanPrzygotowaniaListuZEtykietami)api.ZapiszList(list);
+                response = api.ZapiszList(list);
 
                 if (response.Status != StatusPrzygotowaniaListu.PrzygotowanoList)
                 {

@@ -379,23 +379,21 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
             // The goods are copied into a separate observable collection, so grid edits reach the
             // list only in Zatwierdzone.
             WyswietloneTowary = WyswietlonyList.Towary.ToObservableCollection();
-            // The list is cast to DaneNadania to reach the export method; a list not deriving from
-            // it throws InvalidCastException.
-            CzyWyswietlacAtrybutyPaczki = MetodyPacketaHelpers.CzyAtrybutyPaczki(((DaneNadania) list).MetodaEksportu);
-            CzyWyswietlacTowary = MetodyPacketaHelpers.CzyTowary(((DaneNadania) list).MetodaEksportu);
-            CzyTowarKrajPochodzenia = MetodyPacketaHelpers.countryOfOrigin(((DaneNadania) list).MetodaEksportu);
-            CzyTowarWaluta = MetodyPacketaHelpers.currency(((DaneNadania) WyswietlonyList).MetodaEksportu);
-            CzyTowarKodProduktu = MetodyPacketaHelpers.customsCode(((DaneNadania) WyswietlonyList).MetodaEksportu);
-            CzyTowarDataFaktury = MetodyPacketaHelpers.invoiceIssueDate(((DaneNadania) WyswietlonyList).MetodaEksportu);
-            CzyTowarNumerFaktury = MetodyPacketaHelpers.invoiceNumber(((DaneNadania) WyswietlonyList).MetodaEksportu);
-            CzyTowarCzyKsiazkaLubJedzenie = MetodyPacketaHelpers.isFoodBook(((DaneNadania) WyswietlonyList).MetodaEksportu);
-            CzyTowarCzyZwiazekLotny = MetodyPacketaHelpers.isVoc(((DaneNadania) WyswietlonyList).MetodaEksportu);
-            CzyTowarEan = MetodyPacketaHelpers.productEan(((DaneNadania) WyswietlonyList).MetodaEksportu);
-            CzyTowarNazwa = MetodyPacketaHelpers.productName(((DaneNadania) WyswietlonyList).MetodaEksportu);
+            CzyWyswietlacAtrybutyPaczki = MetodyPacketaHelpers.CzyAtrybutyPaczki(list.MetodaEksportu);
+            CzyWyswietlacTowary = MetodyPacketaHelpers.CzyTowary(list.MetodaEksportu);
+            CzyTowarKrajPochodzenia = MetodyPacketaHelpers.countryOfOrigin(list.MetodaEksportu);
+            CzyTowarWaluta = MetodyPacketaHelpers.currency(WyswietlonyList.MetodaEksportu);
+            CzyTowarKodProduktu = MetodyPacketaHelpers.customsCode(WyswietlonyList.MetodaEksportu);
+            CzyTowarDataFaktury = MetodyPacketaHelpers.invoiceIssueDate(WyswietlonyList.MetodaEksportu);
+            CzyTowarNumerFaktury = MetodyPacketaHelpers.invoiceNumber(WyswietlonyList.MetodaEksportu);
+            CzyTowarCzyKsiazkaLubJedzenie = MetodyPacketaHelpers.isFoodBook(WyswietlonyList.MetodaEksportu);
+            CzyTowarCzyZwiazekLotny = MetodyPacketaHelpers.isVoc(WyswietlonyList.MetodaEksportu);
+            CzyTowarEan = MetodyPacketaHelpers.productEan(WyswietlonyList.MetodaEksportu);
+            CzyTowarNazwa = MetodyPacketaHelpers.productName(WyswietlonyList.MetodaEksportu);
             CzyTowarLiczba = MetodyPacketaHelpers.unitsCount(MetodaEksportuEnum.Brak);
-            CzyTowarWartosc = MetodyPacketaHelpers.value(((DaneNadania) WyswietlonyList).MetodaEksportu);
-            CzyTowarWartoscEUR = MetodyPacketaHelpers.valueEur(((DaneNadania) WyswietlonyList).MetodaEksportu);
-            CzyTowarWagaGramy = MetodyPacketaHelpers.weight(((DaneNadania) WyswietlonyList).MetodaEksportu);
+            CzyTowarWartosc = MetodyPacketaHelpers.value(WyswietlonyList.MetodaEksportu);
+            CzyTowarWartoscEUR = MetodyPacketaHelpers.valueEur(WyswietlonyList.MetodaEksportu);
+            CzyTowarWagaGramy = MetodyPacketaHelpers.weight(WyswietlonyList.MetodaEksportu);
         }
         #endregion
 
@@ -415,7 +413,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
         {
             // A found contractor is cast to KontrahentPacketa, so a source returning another type
             // throws InvalidCastException.
-            var odbiorca = WyszukajKontrahenta(((DaneNadania) WyswietlonyList).MetodaEksportu);
+            var odbiorca = WyszukajKontrahenta(WyswietlonyList.MetodaEksportu);
 
             if (odbiorca == null)
             {
@@ -449,7 +447,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
         /// </summary>
         protected override decimal GetWagaPaczekWKg()
         {
-            return (decimal) WyswietlonyList.Waga;
+            return WyswietlonyList.Waga;
         }
 
         /// <summary>

@@ -394,9 +394,8 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
         /// </summary>
         public void WyszukajOdbiorceExecute()
         {
-            // The list is passed as DaneNadania to read its export method. A non-null result is
-            // then treated as KontrahentDhl24.
-            object przesylka = this.WyszukajKontrahenta(((DaneNadania)this.WyswietlonyList).MetodaEksportu);
+            // A non-null result is treated as KontrahentDhl24.
+            object przesylka = this.WyszukajKontrahenta(this.WyswietlonyList.MetodaEksportu);
             if (przesylka != null)
             {
                 KontrahentDhl24 nadawca = (KontrahentDhl24)przesylka;

@@ -236,9 +236,8 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 
         public void WyszukajOdbiorceExecute()
         {
-            // The shipment is cast to its base type to reach the export method that governs the
-            // contractor search.
-            var kontrahent = WyszukajKontrahenta(((DaneNadania)WyswietlonyList).MetodaEksportu);
+            // The shipment's export method governs the contractor search.
+            var kontrahent = WyszukajKontrahenta(WyswietlonyList.MetodaEksportu);
 
             if (kontrahent != null)
             {
@@ -260,7 +259,7 @@ namespace DorvaTor.View.PRZEWOZNIK.JAS.VIEWMODEL
 
         public void WyszukajMiejsceRozladunkuExecute()
         {
-            var kontrahent = WyszukajKontrahenta(((DaneNadania)WyswietlonyList).MetodaEksportu);
+            var kontrahent = WyszukajKontrahenta(WyswietlonyList.MetodaEksportu);
 
             if (kontrahent != null)
             {

@@ -525,7 +525,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
             MetodaEksportuEnum metodaEksportu = (MetodaEksportuEnum)Enum.Parse(typeof(MetodaEksportuEnum), nazwaMetody.ToString());
             ListUps poz = new ListUps() { ID = 0, MetodaEksportu = metodaEksportu, Nadawca = WybraneKonto.DaneNadawcy };
             DaneZrodla daneZrodla = DaneZrodla.Reczne();
-            ((RekordNadaniaBase)poz).ZapiszDaneZrodla(daneZrodla, DateTime.Now, WybraneKonto);
+            poz.ZapiszDaneZrodla(daneZrodla, DateTime.Now, WybraneKonto);
             // Access Point shipments get service code 70 with the ADL notification flag; every
             // other method gets code 11.
             if (metodaEksportu == MetodaEksportuEnum.UpsAccessPoint)

@@ -288,7 +288,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
 
 		private void WyszukajOdbiorceExecute()
 		{
-			object znaleziony = WyszukajKontrahenta(((DaneNadania)WyswietlonyList).MetodaEksportu);
+			object znaleziony = WyszukajKontrahenta(WyswietlonyList.MetodaEksportu);
 			if (znaleziony != null)
 			{
 				KontrahentWza kontrahentWza = (KontrahentWza)znaleziony;
@@ -393,7 +393,7 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
 
 		protected override decimal GetWagaPaczekWKg()
 		{
-			return WyswietlonePaczki?.Sum((PaczkaWza x) => ((PaczkaWzaZwracana)x).Waga) ?? 0m;
+			return WyswietlonePaczki?.Sum((PaczkaWza x) => x.Waga) ?? 0m;
 		}
 
 		protected override void NadpiszPaczkeZeSlwonika(WartoscSlownikaPaczek wartosc)
@@ -402,11 +402,11 @@ namespace DorvaTor.View.PRZEWOZNIK.WZA.VIEWMODEL
 			// dimensions are always overwritten.
 			if (wartosc.Waga > 0M)
 			{
-				((PaczkaWzaZwracana)WybranaPaczka).Waga = wartosc.Waga;
+				WybranaPaczka.Waga = wartosc.Waga;
 			}
-			((PaczkaWzaZwracana)WybranaPaczka).Dlugosc = Zaokraglanie.WGoreDoCalkowitej(wartosc.Dlugosc);
-			((PaczkaWzaZwracana)WybranaPaczka).Szerokosc = Zaokraglanie.WGoreDoCalkowitej(wartosc.Szerokosc);
-			((PaczkaWzaZwracana)WybranaPaczka).Wysokosc = Zaokraglanie.WGoreDoCalkowitej(wartosc.Wysokosc);
+			WybranaPaczka.Dlugosc = Zaokraglanie.WGoreDoCalkowitej(wartosc.Dlugosc);
+			WybranaPaczka.Szerokosc = Zaokraglanie.WGoreDoCalkowitej(wartosc.Szerokosc);
+			WybranaPaczka.Wysokosc = Zaokraglanie.WGoreDoCalkowitej(wartosc.Wysokosc);
 		}
 
 		protected override void DuplikujWybranaPodpaczke()
