@@ -60,7 +60,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS_HU
         private void DgGlsHuListy_OnEndSorting(object sender, RoutedEventArgs e)
         {
             CzyZaznaczoneWszystkie = false;
-            foreach (var item in _vm.WyswietloneListy) ((WyswietlanyListGlsHu)item).Zaznaczony = false;
+            foreach (var item in _vm.WyswietloneListy) item.Zaznaczony = false;
         }
 
         /// <summary>

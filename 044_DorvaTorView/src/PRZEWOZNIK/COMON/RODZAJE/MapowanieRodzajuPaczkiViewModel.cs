@@ -73,7 +73,7 @@ namespace DorvaTor.View.PRZEWOZNIK.COMON.RODZAJE
             // DodajMapowanieExecute gets a value from this same set.
             foreach (var e in _generatorRodzajowPaczek.GetObslugiwaneInterfejsy())
             {
-                DostepneInterfejsy.Add(((Enum)e).GetWartoscZOpisem());
+                DostepneInterfejsy.Add(e.GetWartoscZOpisem());
             }
             // Null when no interface is supported, which keeps DodajMapowanie disabled.
             WybranyInterfejs = DostepneInterfejsy.FirstOrDefault();

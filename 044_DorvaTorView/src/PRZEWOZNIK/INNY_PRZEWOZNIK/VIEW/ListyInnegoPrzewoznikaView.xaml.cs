@@ -66,7 +66,7 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
 
             foreach (var row in _vm.WyswietloneListy)
             {
-                ((ListInnegoPrzewoznika)row).Zaznaczony = false;
+                row.Zaznaczony = false;
             }
         }
     }

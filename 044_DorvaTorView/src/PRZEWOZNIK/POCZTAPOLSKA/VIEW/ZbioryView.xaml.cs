@@ -70,10 +70,8 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEW
         private void DgPrzesylkiZeZbioru_EndSorting(object sender, RoutedEventArgs e)
         {
             CzyZaznaczoneWszystkieZeZbioru = false;
-            // Each item is cast to PrzesylkaZeZbioru, so an item of any other type throws
-            // InvalidCastException.
             foreach (var element in _vm.PrzesylkiZeZbioru)
-                ((PrzesylkaZeZbioru)element).Zaznaczony = false;
+                element.Zaznaczony = false;
         }
         /// <summary>
         /// The helper fills the unbound ordinal-number column row by row as the grid asks for
