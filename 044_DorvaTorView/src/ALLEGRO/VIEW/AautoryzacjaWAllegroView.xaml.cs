@@ -69,7 +69,7 @@ namespace DorvaTor.View.ALLEGRO.VIEW
                     // delete cookies by hand.
                     dynamic doc = this.webBrowser.Document;
 #pragma warning disable CS0618 // Type or member is obsolete
-                    if (((dynamic)doc) != null)
+                    if (doc != null)
                     {
                         doc.ExecCommand("ClearAuthenticationCache", false);
                     }
