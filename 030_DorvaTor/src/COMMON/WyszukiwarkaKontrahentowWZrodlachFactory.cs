@@ -14,13 +14,9 @@ namespace DorvaTor.COMMON
     class WyszukiwarkaKontrahentowWZrodlachFactory
     {
 
-        /// <summary>
-        /// The history must actually be a HistoriaPp, otherwise the cast throws
-        /// InvalidCastException.
-        /// </summary>
         public static IWyszukiwarkaKontrahentowWZrodlach Get(DorvaTor.Model.HISTORIA.Historia historia)
         {
-            return Get(IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania((DorvaTor.Model.HISTORIA.HistoriaPp)historia));
+            return Get(IHistoriaSlownikKrajowFactory.GetSlownikDoWstawieniaNadania(historia));
         }
 
         /// <summary>
