@@ -26,9 +26,8 @@ namespace DorvaTor.SELLO.DO_PEKAES
 
             this.Ustawienia = baza.ZPliku<SelloDoPekaesUstawienia>(SelloDoPekaesUstawienia.NAZWA_PLIKU);
 
-            // Every entry must be a WartoscSlownikaNazwa, otherwise the cast throws; a null list
-            // gives an empty choice list instead of failing.
-            this.DostepneSymboleOpakowan = symboleOpakowan != null ? symboleOpakowan.Select(x => ((WartoscSlownikaNazwa) x).Nazwa).ToList().ToObservableCollection() : new ObservableCollection<string>();
+            // A null list gives an empty choice list instead of failing.
+            this.DostepneSymboleOpakowan = symboleOpakowan != null ? symboleOpakowan.Select(x => x.Nazwa).ToList().ToObservableCollection() : new ObservableCollection<string>();
 
             // Offers every KategoriaPekaes constant, so a new enum value appears in the list
             // without further changes.

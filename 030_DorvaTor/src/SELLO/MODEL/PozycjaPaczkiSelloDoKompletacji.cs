@@ -45,7 +45,7 @@ namespace DorvaTor.SELLO.MODEL
             {
                 // The thumbnail is decoded only when there are bytes to decode. Otherwise
                 // Miniatura is left unset.
-                rekord.Miniatura = (System.Windows.Media.ImageSource)LoadImage(Miniaturka);
+                rekord.Miniatura = LoadImage(Miniaturka);
             }
 
             // If poleKodu matches none of these values, Kod is left unset.

@@ -276,7 +276,7 @@ namespace DorvaTor.SELLO.VIEW
 
             // The picking settings are reloaded after the dialog whatever the user did in it, so a
             // change made there takes effect on the next export.
-            _setKompletacja = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSello>(RodzajUstawienia.SelloKompletacja);
+            _setKompletacja = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiSello>(RodzajUstawienia.SelloKompletacja);
         }
 
         public ICommand UruchomKompletacjeZeSkanuSymbolu => new RelayCommand(UruchomKompletacjeZeSkanuSymboluExecute, CanUruchomKompletacjeZeSkanuSymboluExecute);
@@ -392,7 +392,7 @@ namespace DorvaTor.SELLO.VIEW
 
             // The by-product settings are reloaded after the dialog closes so the next by-symbol
             // export uses them.
-            _eksportPoTowarze = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaEksportuZSelloPoTowarze>(RodzajUstawienia.SelloEksportPoTowarze);
+            _eksportPoTowarze = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaEksportuZSelloPoTowarze>(RodzajUstawienia.SelloEksportPoTowarze);
         }
 
         public ICommand PrzygotujListPoSymboluTowaru => new RelayCommand(PrzygotujListPoSymboluTowaruExecute, CanPrzygotujListPoSymboluTowaruExecute);
@@ -406,7 +406,7 @@ namespace DorvaTor.SELLO.VIEW
             // The by-product settings load lazily in case the settings dialog was never opened.
             if (_eksportPoTowarze == null)
             {
-                _eksportPoTowarze = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaEksportuZSelloPoTowarze>(RodzajUstawienia.SelloEksportPoTowarze);
+                _eksportPoTowarze = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaEksportuZSelloPoTowarze>(RodzajUstawienia.SelloEksportPoTowarze);
             }
 
             // The package list is reloaded first, so filtering works on the current data and not

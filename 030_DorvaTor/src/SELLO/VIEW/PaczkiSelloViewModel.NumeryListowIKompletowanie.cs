@@ -196,7 +196,7 @@ namespace DorvaTor.SELLO.VIEW
 						KonfiguracjaBazySubiektGT konfiguracja = KonfiguracjaBazySubiektGT.Odczytaj();
 						SubiektGTService subiektService = new SubiektGTService(konfiguracja);
 						SferaGtService sferaService = new SferaGtService(new BazaSybiektGT(konfiguracja));
-						DokumentSubiektGT dokument = subiektService.PobierzDokument(paczka.IdParagonu, new ListaKrajow(((HistoriaPp)this._historia).Kraje));
+						DokumentSubiektGT dokument = subiektService.PobierzDokument(paczka.IdParagonu, new ListaKrajow(this._historia.Kraje));
 						bool czyZnalezionoDokument = dokument != null;
 						if (czyZnalezionoDokument)
 						{
