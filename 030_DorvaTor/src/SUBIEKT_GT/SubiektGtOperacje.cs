@@ -32,18 +32,14 @@ namespace DorvaTor.SUBIEKT_GT
     /// </summary>
     static class SubiektGtOperacje
     {
-        /// <summary>
-        /// historia is cast to HistoriaPp throughout, so any other Historia implementation throws
-        /// InvalidCastException before the search runs.
-        /// </summary>
         public static void PrzygotujListZCmd(ParametryWywolaniaAplikacji parametryWywolania, Historia historia)
         {
-            var baza = new BazaDanychPP(((HistoriaPp)historia).Baza.ConnectionString);
+            var baza = new BazaDanychPP(historia.Baza.ConnectionString);
             var subiekt = new SubiektGTService(KonfiguracjaBazySubiektGT.Odczytaj());
             // Uses the country list already held by the history when it has entries; a null or
             // empty list triggers PobierzKraje instead.
-            var kraje = new Model.COMON.ListaKrajow(((HistoriaPp)historia).Kraje?.Any() ?? false
-                ? ((HistoriaPp)historia).Kraje : ((HistoriaPp)historia).PobierzKraje());
+            var kraje = new Model.COMON.ListaKrajow(historia.Kraje?.Any() ?? false
+                ? historia.Kraje : historia.PobierzKraje());
 
             var parametry = new ParametryWyszukiwaniaDokumentu
             {
@@ -63,7 +59,7 @@ namespace DorvaTor.SUBIEKT_GT
 
                 IBazaUstawienPlikowych bazaUstawien = new UstawieniaZPliku(Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia));
                 var historiaBiblioteki = new HistoriaBiblioteki(historia);
-                var biblioteka = new Biblioteka(((HistoriaPp)historia).PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Biblioteka), historiaBiblioteki);
+                var biblioteka = new Biblioteka(historia.PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.Biblioteka), historiaBiblioteki);
                 var zapisaniePliku = new ZapisywaniePliku();
 
                 IPowiadomieniaService powiadomieniaService =

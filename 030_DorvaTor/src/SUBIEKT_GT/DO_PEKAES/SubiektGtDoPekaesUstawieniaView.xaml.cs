@@ -28,7 +28,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PEKAES
         {
             // Loaded once and edited in place through the bindings; written only on Zapisz.
             Ustawienia = SubiektGtDoPekaesUstawienia.Odczytaj();
-            DostepneSymboleOpakowan = opakowania != null ? opakowania.Select(x => ((WartoscSlownikaNazwa)x).Nazwa).ToList().ToObservableCollection() : new ObservableCollection<string>();
+            DostepneSymboleOpakowan = opakowania != null ? opakowania.Select(x => x.Nazwa).ToList().ToObservableCollection() : new ObservableCollection<string>();
         }
 
         public SubiektGtDoPekaesUstawienia Ustawienia { get; }

@@ -78,10 +78,10 @@ namespace DorvaTor.SUBIEKT_GT.DO_ZLECENIE
 
                 // The ordering party is always the configured default, whatever the document's
                 // customer; only the recipient comes from the document.
-                zlecenie.Zleceniodawca = (Kontrahent)model.PobierzKontrahenta(ustawienia.IdDomyslnegoZleceniodawcy, kraje, wartosci);
+                zlecenie.Zleceniodawca = model.PobierzKontrahenta(ustawienia.IdDomyslnegoZleceniodawcy, kraje, wartosci);
 
                 var kontrahentPracowniaZlecen = Synchronizuj.Kontrahenta(model, dokPelny.Dokument, kraje, wartosci, ustawienia.MapowanieRodzajuKontrahenta, ustawienia.MapowanieRodzajuAdresow);
-                zlecenie.Odbiorca = (Kontrahent)kontrahentPracowniaZlecen;
+                zlecenie.Odbiorca = kontrahentPracowniaZlecen;
                 // The delivery address is synchronized against the recipient just created or
                 // found, so it must run after Synchronizuj.Kontrahenta.
                 var adresDostawyPracowniaZlecen = Synchronizuj.AdresDostawy(model, dokPelny.Dokument.AdresDostawy, kontrahentPracowniaZlecen, wartosci, kraje, ustawienia.MapowanieRodzajuAdresow);

@@ -137,7 +137,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 					_subiekt,
 					_definicjePaczek,
 					_mapowanieService,
-					((HistoriaPp)_historia).WartosciSlownikowe,
+					_historia.WartosciSlownikowe,
 					_windowService,
 					_historia);
 				// Links to related documents are saved only when both the user setting and the
@@ -324,7 +324,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			{
 				// The merge settings load lazily from the current profile the first time this is
 				// called.
-				_ustawieniaLaczeniaDokumentow = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektGtLaczenieDokumentow);
+				_ustawieniaLaczeniaDokumentow = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaLaczeniaDokumentowSubiektGt>(ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.SubiektGtLaczenieDokumentow);
 			}
 			DokumentZbiorczySubiektGt dokumentZbiorczy = new DokumentZbiorczySubiektGt(_subiekt, _definicjePaczek, _mapowanieService, _windowService);
 			foreach (DokumentSubiektGT dokument in dokumentyDoPolaczenia)

@@ -226,7 +226,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
             {
                 // Settings are reloaded only when the settings window was saved. After a cancel,
                 // the previous values stay in use.
-                _setListDoTowaru = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<UstawieniaListDoTowaruSubiektGt>(RodzajUstawienia.SubiektGtListDoTowaru);
+                _setListDoTowaru = _historia.PobierzUstawienieAktualnegoProfilu<UstawieniaListDoTowaruSubiektGt>(RodzajUstawienia.SubiektGtListDoTowaru);
             }
         }
 

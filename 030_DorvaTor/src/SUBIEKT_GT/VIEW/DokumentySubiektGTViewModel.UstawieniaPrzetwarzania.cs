@@ -150,21 +150,18 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     break;
                 case MetodaEksportuEnum.GeisCargo: {
                     // The filter keeps only active entries of dictionary 119 and passes their
-                    // names on as plain strings. The casts assume every entry in WartoscSlownikowe
-                    // is a WartoscSlownikaNazwaOpisId and a WartoscSlownikaNazwa; an entry of
-                    // another type throws InvalidCastException here. The same query is repeated
-                    // for GEIS below, so a change to the dictionary id has to be made in both
-                    // places.
-                    var wartosciSlounikowe = ((HistoriaPp)_historia).WartosciSlownikowe
-                        .Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikDefionowany.KodyJednManipulacyjnychGeis && x.Audyt.CzyAktywny).Select(x => ((WartoscSlownikaNazwa)x).Nazwa).ToList();
+                    // names on as plain strings. The same query is repeated for GEIS below, so a
+                    // change to the dictionary id has to be made in both places.
+                    var wartosciSlounikowe = _historia.WartosciSlownikowe
+                        .Where(x => x.IdSlownika == (int)SlownikDefionowany.KodyJednManipulacyjnychGeis && x.Audyt.CzyAktywny).Select(x => x.Nazwa).ToList();
                     var subiektGtDoGeisCargoUstawieniaViewModel = new SubiektGtDoGeisCargoUstawieniaViewModel(wartosciSlounikowe);
                     _windowService.ShowWindow(subiektGtDoGeisCargoUstawieniaViewModel, "SUBIEKT GT -> GEIS CARGO");
                     break;
                 }
                 case MetodaEksportuEnum.Geis: {
                     // Same query as in the GEIS_CARGO branch. Keep both branches in step.
-                    var wartosciSlounikowe = ((HistoriaPp)_historia).WartosciSlownikowe
-                        .Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikDefionowany.KodyJednManipulacyjnychGeis && x.Audyt.CzyAktywny).Select(x => ((WartoscSlownikaNazwa)x).Nazwa).ToList();
+                    var wartosciSlounikowe = _historia.WartosciSlownikowe
+                        .Where(x => x.IdSlownika == (int)SlownikDefionowany.KodyJednManipulacyjnychGeis && x.Audyt.CzyAktywny).Select(x => x.Nazwa).ToList();
                     var view = new SubiektGtDoGeisUstawieniaView(new SubiektGtDoGeisUstawieniaViewModel(wartosciSlounikowe));
                     view.ShowDialog();
                     break;
@@ -219,7 +216,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // keeps only the packaging valid for the chosen method. That is why FBGPALETA
                     // and FBGEUROPALETA share this branch and still see different lists, and why
                     // tmpEnum is also passed to the view model.
-                    var slownikOpakowan = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania);
+                    var slownikOpakowan = _historia.PobierzUstawienieAktualnegoProfilu<ZapisaneOpakowaniaSchenker>(RodzajUstawienia.SchenkerOpakowania);
                     var wczytaneOpakowania = new SlownikOpakowanSchenker(slownikOpakowan).GetDlaMetody(tmpEnum);
                     var subiektGtDoSchenkerUstawieniaViewModel = new SubiektGtDoSchenkerUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, wczytaneOpakowania, tmpEnum);
                     // The window title comes from the method model, so both pallet methods get
@@ -314,7 +311,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     // The list of services is built from every WZA account in the current profile.
                     // Services that appear under several accounts are passed on as
                     // GetUslugiZeWszystkichKont returns them.
-                    var data = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta);
+                    var data = _historia.PobierzUstawienieAktualnegoProfilu<KontaWza>(RodzajUstawienia.WzaKonta);
                     var dostepneUslugi = data.GetUslugiZeWszystkichKont();
                     var subiektGtDoWzaUstawieniaViewModel = new SubiektGtDoWzaWyborUslugiUstawieniaViewModel(_subiekt, _windowService, _messageService, _bazaUstawienPlikowych, dostepneUslugi);
                     _windowService.ShowWindow(subiektGtDoWzaUstawieniaViewModel, "SGT - " + metodaEksportuModel.Nazwa);
@@ -335,7 +332,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW {
                     break;
                 }
                 case MetodaEksportuEnum.Polkurier: {
-                    var d = ((HistoriaPp)_historia).PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.PolkurierKonta);
+                    var d = _historia.PobierzUstawienieAktualnegoProfilu<KontaPolkurier>(RodzajUstawienia.PolkurierKonta);
                     // Only unique carrier code and name pairs from the current profile's Polkurier
                     // accounts are offered, so a carrier used by several accounts shows up once.
                     var dostepneUslugi = d.GetUnikalneKodNazwaPrzewoznikow();

@@ -160,9 +160,8 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
         public void UstawieniaPekaesExecute( )
         {
             // The Pekaes window gets only the dictionary values of the Pekaes service-type
-            // dictionary. The cast assumes every value in WartosciSlownikowe is a
-            // WartoscSlownikaNazwaOpisId, otherwise it throws.
-            new SubiektGtDoPekaesUstawieniaView( _historia.WartosciSlownikowe.Where( x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajOpakowaniaPekaes ).ToList() ).ShowDialog( );
+            // dictionary.
+            new SubiektGtDoPekaesUstawieniaView( _historia.WartosciSlownikowe.Where( x => x.IdSlownika == (int)ModelSTD.SLOWNIKI.ENUMS.SlownikDefionowany.RodzajOpakowaniaPekaes ).ToList() ).ShowDialog( );
         }
 
 

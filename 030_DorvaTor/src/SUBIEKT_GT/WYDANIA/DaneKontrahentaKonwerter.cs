@@ -37,8 +37,8 @@ namespace DorvaTor.SUBIEKT_GT.WYDANIA
             {
                 Nazwa = kontrahent.Adres.Nazwa
             };
-            ((ReferencjaKontrahenta)consignor).Id = kontrahent.Id.ToString();
-            ((ReferencjaKontrahenta)consignor).Symbol = kontrahent.Symbol;
+            consignor.Id = kontrahent.Id.ToString();
+            consignor.Symbol = kontrahent.Symbol;
             consignor.NIP = kontrahent.NIP;
 
             return consignor;
