@@ -25,8 +25,8 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
     {
       AtrybutySubiektNexoService subiektMetody = new AtrybutySubiektNexoService();
       ListGls externalModel = new ListGls();
-      ((RekordNadaniaBase)externalModel).ZapiszDaneZrodla(((DokumentBase)dokument).GetDaneZrodla(), ((DokumentBase)dokument).GetDataImportu(), (IKontoDostepowe)konto);
-      ((DaneNadania)externalModel).MetodaEksportu = metoda;
+      externalModel.ZapiszDaneZrodla(dokument.GetDaneZrodla(), dokument.GetDataImportu(), (IKontoDostepowe)konto);
+      externalModel.MetodaEksportu = metoda;
       AdresZKontaktemGls adresZKontaktemGls = AdresZKontaktemGls.UtworzNaPodstawie(konto.AdresNadawcy);
       externalModel.AdresNadawcy = adresZKontaktemGls;
       AdresZKontaktemGls odbiorca = SubiektNexoDoGls.GetOdbiorca(dokument, ustawienia);

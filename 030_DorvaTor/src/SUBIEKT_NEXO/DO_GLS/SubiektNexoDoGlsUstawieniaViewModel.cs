@@ -107,7 +107,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
       get
       {
         // A new command object is built on each read and can always run.
-        return (ICommand) new RelayCommand(new Action(this.KonfiguracjaReferencjaExecute), (Func<bool>) (() => true));
+        return (ICommand) new RelayCommand(new Action(this.KonfiguracjaReferencjaExecute), () => true);
       }
     }
 
@@ -122,7 +122,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
     {
       get
       {
-        return (ICommand) new RelayCommand(new Action(this.KonfiguracjaUwagiExecute), (Func<bool>) (() => true));
+        return (ICommand) new RelayCommand(new Action(this.KonfiguracjaUwagiExecute), () => true);
       }
     }
 
@@ -135,7 +135,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_GLS
     {
       get
       {
-        return (ICommand) new RelayCommand((Action) (() => this.Ustawienia.KodPunktuOdbioru = this.KonfiguracjaAtrybutowDokumentut(this.Ustawienia.KodPunktuOdbioru, RodzajAtrybutu.Tekst)), (Func<bool>) (() => true));
+        return (ICommand) new RelayCommand(() => this.Ustawienia.KodPunktuOdbioru = this.KonfiguracjaAtrybutowDokumentut(this.Ustawienia.KodPunktuOdbioru, RodzajAtrybutu.Tekst), () => true);
       }
     }
 

@@ -136,7 +136,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
             {
                 MetodaEksportu = MetodaEksportuEnum.Brak,
                 KwotaPobrania = _dokument.KwotaPobrania,
-                IdObiektu = ((DokumentBase)_dokument).ID.ToString(),
+                IdObiektu = _dokument.ID.ToString(),
                 Rodzaj = RodzajObiektu.DokumentZrodlowy,
                 Numer = _dokument.NumerWewnetrznyPelny,
                 Pochodzenie = _dokument.GetZrodlo(),

@@ -129,8 +129,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 
         public string GetNazwaBazy()
         {
-            // Base-class members are called through a cast to DokumentBase.
-            return ((DokumentBase)_dokument).GetNazwaBazy();
+            return _dokument.GetNazwaBazy();
         }
 
         public Zrodlo GetZrodlo()
@@ -140,12 +139,12 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
 
         public DateTime GetDataImportu()
         {
-            return ((DokumentBase)_dokument).GetDataImportu();
+            return _dokument.GetDataImportu();
         }
 
         public DaneZrodla GetDaneZrodla()
         {
-            return ((DokumentBase)_dokument).GetDaneZrodla();
+            return _dokument.GetDaneZrodla();
         }
 
         public List<DaneZrodla> GetDanePowiazanychZrodel()
@@ -176,17 +175,17 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
         /// </summary>
         public void SetNadanie(RekordHistorii getRekordHistorii)
         {
-            ((DokumentBase)_dokument).SetNadanie(getRekordHistorii);
+            _dokument.SetNadanie(getRekordHistorii);
         }
 
         public RekordHistorii GetNadanie()
         {
-            return ((DokumentBase)_dokument).GetNadanie();
+            return _dokument.GetNadanie();
         }
 
         public RekordHistoriiSkrocony GetSkroconeNadanie()
         {
-            return ((DokumentBase)_dokument).GetSkroconeNadanie();
+            return _dokument.GetSkroconeNadanie();
         }
 
         public RekordNadaniaBase GetList(MetodaEksportuEnum metoda, IKontoDostepowe konto, IBazaUstawienPlikowych bazaUstawien)
@@ -200,14 +199,14 @@ namespace DorvaTor.SUBIEKT_NEXO.MODEL
                 case MetodaEksportuEnum.AllegroDpd: //DPD dla aliegro
                     UstawieniaDokumentSnDoListAllegroDpd ustawienieAllegroDpd = bazaUstawien.ZPliku<UstawieniaDokumentSnDoListAllegroDpd>(UstawieniaDokumentSnDoListAllegroDpd.NAZWA_PLIKU);
                     ListDPD doDodania = DokumentSnDoListDPD.Konwertuj(_dokument, ustawienieAllegroDpd, (KontoDPD)konto);
-                    ((DaneNadania)doDodania).MetodaEksportu = MetodaEksportuEnum.AllegroDpd;
+                    doDodania.MetodaEksportu = MetodaEksportuEnum.AllegroDpd;
                     return doDodania;
                 case MetodaEksportuEnum.DPD:
                     UstawieniaDokumentSnDoListDPD ustawienieDpd = bazaUstawien.ZPliku<UstawieniaDokumentSnDoListDPD>(UstawieniaDokumentSnDoListDPD.NAZWA_PLIKU);
                     return DokumentSnDoListDPD.Konwertuj(_dokument, ustawienieDpd, (KontoDPD)konto);
                 case MetodaEksportuEnum.PaczkaWRuch:
                     SubiektNexoDoPwrUstawienia ustawieniaPwr = bazaUstawien.ZPliku<SubiektNexoDoPwrUstawienia>(SubiektNexoDoPwrUstawienia.NAZWA_PLIKU);
-                    return SubiektNexoDoPwr.Konwertuj(_dokument, (SubiektNexoDoPwrUstawieniaBase)ustawieniaPwr, (KontoPWR)konto, metoda);
+                    return SubiektNexoDoPwr.Konwertuj(_dokument, ustawieniaPwr, (KontoPWR)konto, metoda);
                 case MetodaEksportuEnum.Pekaes:
                     SubiektNexoDoPekaesUstawienia pekaesUstawienie = bazaUstawien.ZPliku<SubiektNexoDoPekaesUstawienia>("subiekt_nexo_pekaes_ustawienia.xml");
                     return SubiektNexoDoPekaes.Konwertuj(_dokument, pekaesUstawienie, (KontoPekaes)konto);

@@ -283,10 +283,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
             }
             else if (metodaEnum == MetodaEksportuEnum.Pekaes)
             {
-                // Only dictionary values with IdSlownika 117 are passed to this view. The cast
-                // assumes every item in WartosciSlownikowe is a WartoscSlownikaNazwaOpisId. Any
-                // other item type throws InvalidCastException.
-                var vm = new SubiektNexoDoPekaesUstawieniaViewModel(_historia.WartosciSlownikowe.Where(x => ((WartoscSlownikaNazwaOpisId)x).IdSlownika == (int)SlownikDefionowany.RodzajOpakowaniaPekaes).ToList(), _windowService, _messageService, _subiekt, _bazaUstawienPlikowych);
+                // Only dictionary values with IdSlownika 117 are passed to this view.
+                var vm = new SubiektNexoDoPekaesUstawieniaViewModel(_historia.WartosciSlownikowe.Where(x => x.IdSlownika == (int)SlownikDefionowany.RodzajOpakowaniaPekaes).ToList(), _windowService, _messageService, _subiekt, _bazaUstawienPlikowych);
                 _windowService.ShowWindow(vm, "SUBIEKT NEXO -> GEODIS");
             }
 

@@ -292,7 +292,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 DataRozpoczecia = DateTime.Now.AddMinutes(-4),
                 DataZakonczenia = DateTime.Now
             };
-            ((AktualneDaneKompletacji)daneKompletacji).CzasTrwania = 1434.43;
+            daneKompletacji.CzasTrwania = 1434.43;
 
             DaneUzytkownika daneUzytkownika = new DaneUzytkownika()
             {
@@ -329,7 +329,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
                 DataRozpoczecia = DateTime.Now.AddMinutes(-4),
                 DataZakonczenia = DateTime.Now
             };
-            ((AktualneDaneKompletacji)daneKompletacji).CzasTrwania = 1434.43;
+            daneKompletacji.CzasTrwania = 1434.43;
 
             DaneUzytkownika daneUzytkownika = new DaneUzytkownika()
             {

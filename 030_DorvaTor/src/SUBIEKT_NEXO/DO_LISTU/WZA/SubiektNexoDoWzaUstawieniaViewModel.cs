@@ -26,7 +26,7 @@ namespace DorvaTor.SUBIEKT_NEXO.DO_LISTU.WZA
         private ObservableCollection<TypPaczkiWza> _dostepneTypyPaczek;
 
         public SubiektNexoDoWzaUstawieniaViewModel(IWindowService windowService, IMessageBoxService messageService, ISubiektNexoDefinicjePolWlasnych polaWlasne, IBazaUstawienPlikowych bazaUstawienPlikowych, SubiektNexoDoWzaUstawienia ustawienia)
-            : base(windowService, messageService, polaWlasne, (Ustawienie)null)
+            : base(windowService, messageService, polaWlasne, null)
         {
             // A null settings object is rejected up front because every command and the save path
             // dereference Ustawienia without further checks.
