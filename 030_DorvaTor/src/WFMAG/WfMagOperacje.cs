@@ -85,11 +85,11 @@ namespace DorvaTor.WFMAG
 
             // All settings come from the current profile. They are loaded even for completion,
             // which uses only some of them.
-            UstawieniaKompletacjiWfMag ustawieniaKompletacji = (UstawieniaKompletacjiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
-            UstawieniaMapowaniaOperatoraPrzesylkiWfMag mapowanieOperatora = (UstawieniaMapowaniaOperatoraPrzesylkiWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki);
-            UstawieniaMapowaniaFormyDostawyWfMag mapowanieFormyDostawyWfMag = (UstawieniaMapowaniaFormyDostawyWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.WfMagMapowanieFormyDostawy);
-            UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag mapowaniePrzewoznikuTekstu = (UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika);
-            UstawieniaPoEksporcieWfMag ustawieniaPoEksporcieWfMag = (UstawieniaPoEksporcieWfMag)historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
+            UstawieniaKompletacjiWfMag ustawieniaKompletacji = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaKompletacjiWfMag>(RodzajUstawienia.WfMagKompletacja);
+            UstawieniaMapowaniaOperatoraPrzesylkiWfMag mapowanieOperatora = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaOperatoraPrzesylkiWfMag>(RodzajUstawienia.WfMagMapowanieOperatoraPrzesylki);
+            UstawieniaMapowaniaFormyDostawyWfMag mapowanieFormyDostawyWfMag = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaFormyDostawyWfMag>(RodzajUstawienia.WfMagMapowanieFormyDostawy);
+            UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag mapowaniePrzewoznikuTekstu = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaMapowaniaTekstuNaPrzewoznikaWfMag>(RodzajUstawienia.WfMagMapowanieTekstuNaPrzewoznika);
+            UstawieniaPoEksporcieWfMag ustawieniaPoEksporcieWfMag = historia.PobierzUstawienieAktualnegoProfilu<UstawieniaPoEksporcieWfMag>(RodzajUstawienia.WfMagPoEksporcie);
             
             DorvaTor.Model.BIBLIOTEKA.HistoriaBiblioteki historiaBiblioteki = new DorvaTor.Model.BIBLIOTEKA.HistoriaBiblioteki(historia);
             DorvaTor.Model.BIBLIOTEKA.Biblioteka biblioteka = new DorvaTor.Model.BIBLIOTEKA.Biblioteka(historia.PobierzUstawienieAktualnegoProfilu<UstawieniaBiblioteki>(RodzajUstawienia.Biblioteka), historiaBiblioteki);

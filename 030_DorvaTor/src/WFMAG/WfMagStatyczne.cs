@@ -440,9 +440,7 @@ namespace DorvaTor.WFMAG
         {
             try
             {
-                // The cast assumes the history passed in is the concrete HistoriaPp. Any other
-                // implementation makes this throw, and the catch below reports it.
-                List<PodpaczkaHistorii> podpaczki = ((HistoriaPp)historia).PobierzPodpaczkiDlaListu(nadanie.ID);
+                List<PodpaczkaHistorii> podpaczki = historia.PobierzPodpaczkiDlaListu(nadanie.ID);
                 ZastepnikiListuService zast = new ZastepnikiListuService(ustawienia);
 
                 List<string> zapytania = zast.Przygotuj(nadanie, podpaczki);

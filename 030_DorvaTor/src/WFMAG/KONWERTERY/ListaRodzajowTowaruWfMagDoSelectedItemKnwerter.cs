@@ -19,7 +19,7 @@ namespace DorvaTor.WFMAG.KONWERTERY
             var lista = (List<RodzajTowaruWfMag>)value;
             foreach ( var item in lista)
             {
-                var obj = (RodzajTowaruWfMag)item;
+                var obj = item;
                 wynik.Add(obj); 
             }
 

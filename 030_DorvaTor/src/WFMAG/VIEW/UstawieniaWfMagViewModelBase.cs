@@ -37,7 +37,7 @@ namespace DorvaTor.WFMAG.VIEW
         {
             // Cloning through XML serialization means edits made in the dialog never reach the
             // passed object unless saved.
-            UstawieniaPolDodatkowychWfMagViewModel polaVm = new UstawieniaPolDodatkowychWfMagViewModel((UstawieniaPolDodatkowychWfMag)SerializacjaXml.KlonujSerializujac(ustawienia));
+            UstawieniaPolDodatkowychWfMagViewModel polaVm = new UstawieniaPolDodatkowychWfMagViewModel(SerializacjaXml.KlonujSerializujac(ustawienia));
             WindowService.ShowWindow(polaVm, "Konfiguracja pól");
             if (polaVm.CzyZapisany)
                 return polaVm.Ustawienia;
@@ -48,7 +48,7 @@ namespace DorvaTor.WFMAG.VIEW
         {
             // The clone is cast back per element; any element that is not an AtrybutBase becomes
             // null in the list handed to the manager.
-            var aktualneBaza = ((List<AtrybutWfMagBase>)SerializacjaXml.KlonujSerializujac(aktualne)).Select(x => x as AtrybutBase).ToList();
+            var aktualneBaza = SerializacjaXml.KlonujSerializujac(aktualne).Select(x => x as AtrybutBase).ToList();
             var genartor = new AtrybutyWfMagGenerator();
             ZarzadzanieAtrybutamiViewModel vm =
                 new ZarzadzanieAtrybutamiViewModel(genartor.GetDoDokumentu(), aktualneBaza, WindowService, MessageService,
@@ -61,7 +61,7 @@ namespace DorvaTor.WFMAG.VIEW
 
         private List<AtrybutWfMagBase> KonfiguracjaAtrybutowLiczbaCalkowita(List<AtrybutWfMagBase> aktualne)
         {
-            var aktualneBaza = ((List<AtrybutWfMagBase>)SerializacjaXml.KlonujSerializujac(aktualne)).Select(x => x as AtrybutBase).ToList();
+            var aktualneBaza = SerializacjaXml.KlonujSerializujac(aktualne).Select(x => x as AtrybutBase).ToList();
             var genartor = new AtrybutyWfMagGenerator();
             ZarzadzanieAtrybutamiViewModel vm =
                 new ZarzadzanieAtrybutamiViewModel(genartor.GetDoDokumentu(), aktualneBaza, WindowService, MessageService,
@@ -74,7 +74,7 @@ namespace DorvaTor.WFMAG.VIEW
 
         private List<AtrybutWfMagBase> KonfiguracjaAtrybutowLiczbaRzeczywista(List<AtrybutWfMagBase> aktualne)
         {
-            var aktualneBaza = ((List<AtrybutWfMagBase>)SerializacjaXml.KlonujSerializujac(aktualne)).Select(x => x as AtrybutBase).ToList();
+            var aktualneBaza = SerializacjaXml.KlonujSerializujac(aktualne).Select(x => x as AtrybutBase).ToList();
             var genartor = new AtrybutyWfMagGenerator();
             ZarzadzanieAtrybutamiViewModel vm =
                 new ZarzadzanieAtrybutamiViewModel(genartor.GetDoDokumentu(), aktualneBaza, WindowService, MessageService,
@@ -110,7 +110,7 @@ namespace DorvaTor.WFMAG.VIEW
         /// </summary>
         protected WyborAtrybutuWfMagUstawienia UstawieniaWyboruAtrybutu(WyborAtrybutuWfMagUstawienia ustawienia, RodzajAtrybutu rodzajAtrybutu, string tytul)
         {
-            var kopia = (WyborAtrybutuWfMagUstawienia)SerializacjaXml.KlonujSerializujac(ustawienia);
+            var kopia = SerializacjaXml.KlonujSerializujac(ustawienia);
 
             var vm = new WyborAtrybutuWfMagViewModel(WindowService, MessageService, kopia, rodzajAtrybutu);
             WindowService.ShowWindow(vm, tytul);
@@ -121,7 +121,7 @@ namespace DorvaTor.WFMAG.VIEW
 
         protected WyznaczenieDatyUstawienia KonfiguracjaWyznaczaniaDaty(WyznaczenieDatyUstawienia ustawienia)
         {
-            WyznaczanieDatyViewModel vm = new WyznaczanieDatyViewModel((WyznaczenieDatyUstawienia) SerializacjaXml.KlonujSerializujac(ustawienia));
+            WyznaczanieDatyViewModel vm = new WyznaczanieDatyViewModel(SerializacjaXml.KlonujSerializujac(ustawienia));
             WindowService.ShowWindow(vm, "Wybór daty");
 
             if (vm.CzyZapisany)
