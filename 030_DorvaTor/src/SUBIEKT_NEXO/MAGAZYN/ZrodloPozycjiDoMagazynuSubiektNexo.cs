@@ -697,7 +697,7 @@ namespace DorvaTor.SUBIEKT_NEXO.MAGAZYN
 
             pozycje.DodajZdekompletowane(zdekompletowaneDane);
 
-            var idSkladnikow = WyciagnijDanePozycji.GetIdTowarow(pozycje.Utworzone).Select(x => x).ToList();
+            var idSkladnikow = WyciagnijDanePozycji.GetIdTowarow(pozycje.Utworzone).ToList();
             
             var jednostkiAsortymentu = PobierzJednostkiAsortymentow(idSkladnikow, false);
 
