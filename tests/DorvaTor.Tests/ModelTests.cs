@@ -339,6 +339,29 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
+        public void Pekaes_PaczkaZapisanaWBazieWracaZTymiSamymiSumami()
+        {
+            var list = new Model.PRZEWOZNIK.PEKAES.ListPekaes();
+            list.Podpaczki.Add(new Model.PRZEWOZNIK.PEKAES.PodpaczkaPekaes { NumerPodpaczki = "1", Waga = 2.5m, Objetosc = 0.1m, LiczbaOpakowan = 3, WagaCalkowita = 7.5m, ObjetoscCalkowita = 0.3m });
+
+            using (var baza = new BazaFirebird())
+            using (var polaczenie = new FirebirdSql.Data.FirebirdClient.FbConnection(baza.ConnectionString))
+            {
+                polaczenie.Open();
+                var skrypt = new FirebirdSql.Data.Isql.FbScript(list.GetInsertQueryPodpaczki(1, System.Globalization.CultureInfo.InvariantCulture, "yyyy-MM-dd"));
+                skrypt.Parse();
+                var wykonanie = new FirebirdSql.Data.Isql.FbBatchExecution(polaczenie);
+                wykonanie.AppendSqlStatements(skrypt);
+                wykonanie.Execute(true);
+                var tabela = new System.Data.DataTable();
+                new FirebirdSql.Data.FirebirdClient.FbDataAdapter("SELECT * FROM PEKAES_PACZKA", polaczenie).Fill(tabela);
+
+                var paczka = Model.PRZEWOZNIK.PEKAES.PodpaczkaPekaes.Konwertuj(tabela.Rows[0]);
+                Assert.Equal((3, 7.5m, 0.3m), (paczka.LiczbaOpakowan, paczka.WagaCalkowita, paczka.ObjetoscCalkowita));
+            }
+        }
+
+        [Fact]
         public void Ups_BezMapowaniaKurierskiegoKazdaOferowanaUslugaPrzechodziWeryfikacje()
         {
             var kurierskie = new List<DorvaTor.ModelSTD.USTAWIENIA.UslugaNaKraj>();

@@ -422,7 +422,7 @@ namespace DorvaTor.Model.PRZEWOZNIK.PEKAES
             // string.
             foreach (var z in this.Podpaczki)
             {
-                builder.AppendLine(@"INSERT INTO PEKAES_PACZKA(ID, ID_LIST, NUMER_PP, WAGA, DLUGOSC, SZEROKOSC, WYSOKOSC, OBJETOSC, SYMBOL_OPAK, LI_OPAK_ZWROT, PAL_PLACES, WAGA_CALK, OBJ_CALK, LICZ_OPAK, ID_LIST_PACZKA) VALUES( ");
+                builder.AppendLine(@"INSERT INTO PEKAES_PACZKA(ID, ID_LIST, NUMER_PP, WAGA, DLUGOSC, SZEROKOSC, WYSOKOSC, OBJETOSC, SYMBOL_OPAK, LI_OPAK_ZWROT, PAL_PLACES, LICZ_OPAK, WAGA_CALK, OBJ_CALK, ID_LIST_PACZKA) VALUES( ");
                 // Parcel keys come from the generator, while ID_LIST carries the note id given by
                 // the caller.
                 builder.AppendLine("gen_id(GEN_PEKAES_PACZKA_ID,1),");
