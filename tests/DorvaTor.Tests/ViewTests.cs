@@ -512,5 +512,26 @@ namespace DorvaTor.Tests
             vm.WybraneKonto = new DorvaTor.ModelSTD.PRZEWOZNIK.RABEN.KontoRaben();
             Assert.True(vm.WydrukWybranego.CanExecute(null));
         }
+
+        // ---------- WYDANIA: the import settings open only with the sources right, like the other settings ----------
+
+        [Fact]
+        public void Wydania_UstawieniaImportuBezUprawnieniaToBrakUprawnien()
+        {
+            // the screen without its constructor (it checks the licence on a thread); the settings store must not be reached
+            var vm = (DorvaTor.View.WYDANIA.WydaniaViewModel)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(DorvaTor.View.WYDANIA.WydaniaViewModel));
+            typeof(DorvaTor.View.WYDANIA.DokumentyMagazynoweViewModelBase).GetField("BazaUstawien", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(vm, new Atrapa<IBazaUstawien>((metoda, argumenty) => throw new InvalidOperationException(metoda)).Obiekt);
+            var uzytkownik = new ModelSTD.UZYTKOWNICY.UprawnieniaUzytkownika { DaneUzytkownika = new ModelSTD.UZYTKOWNICY.Uzytkownik { ID = 7, Login = "magazyn" } };
+            AdminPrefs.Instance.UstawTrybPracy(true, uzytkownik, new ModelSTD.UZYTKOWNICY.WszystkieFunkcje().Get(), null);
+            try
+            {
+                Assert.Throws<BrakUprawnienException>(() => vm.KonfiguracjaImportu.Execute(null));
+            }
+            finally
+            {
+                AdminPrefs.Instance.UstawTrybPracy(false, null, null, null);
+            }
+        }
     }
 }

@@ -1318,10 +1318,11 @@ namespace DorvaTor.View.WYDANIA
             }
         }
         /// <summary>
-        /// Unlike the other settings commands, no permission check is made here.
+        /// The import settings have no right of their own and take the sources configuration right.
         /// </summary>
         private void KonfiguracjaImportuExecute()
         {
+            KontrolaUprawnieniaUzytkownika.Kontroluj(FunkcjaAplikacji.WydaniaKonfiguracjaZrodel);
             var ustawienia = BazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaImportu>(RodzajUstawienia.UstawieniaImportuWydan);
             KonfiguracjaPropertyGridZapis(ustawienia, "Ustawienia importu", BazaUstawien, RodzajUstawienia.UstawieniaImportuWydan, MessageService);
         }
