@@ -110,7 +110,7 @@ namespace DorvaTor.SELLO.DO_DHL
                         // read.
                         if (!string.IsNullOrWhiteSpace(def.Rodzaj))
                         {
-                            var rodzaj = (RodzajPaczkiInterfejsuDhl24)mapowanieRodzajowPaczek.GetTyp<RodzajPaczkiInterfejsuDhl24>(def.Rodzaj, InterfejsPrzewoznika.DhlParcelShop);
+                            var rodzaj = (RodzajPaczkiInterfejsuDhl24)mapowanieRodzajowPaczek.GetTyp<RodzajPaczkiInterfejsuDhl24>(def.Rodzaj, InterfejsPrzewoznika.Dhl);
                             paczkaDhl24.Typ = rodzaj.Typ;
                         }
                         result.Add(paczkaDhl24);
