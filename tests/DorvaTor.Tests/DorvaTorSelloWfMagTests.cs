@@ -392,5 +392,24 @@ namespace DorvaTor.Tests
         {
             Assert.Equal(0m, DoKurieraInPost(0m).KwotaUbezpieczenia);
         }
+
+        [Fact]
+        public void Sello_konfiguracja_polaczenia_po_zapisie_trzyma_jawne_haslo()
+        {
+            string plik = System.IO.Path.Combine(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), "sello_Konfiguracja_polaczenia.xml");
+            byte[] dawny = System.IO.File.Exists(plik) ? System.IO.File.ReadAllBytes(plik) : null;
+            try
+            {
+                var konfiguracja = new KonfiguracjaPolaczeniaDoSello { Serwer = "sql", BazaDanych = "sello", Uzytkownik = "sa", Haslo = "Tajne1" };
+                konfiguracja.Zapisz();
+                Assert.Equal("Tajne1", konfiguracja.Haslo);
+                konfiguracja.Zapisz();
+                Assert.Equal("Tajne1", KonfiguracjaPolaczeniaDoSello.Odczytaj().Haslo);
+            }
+            finally
+            {
+                if (dawny != null) System.IO.File.WriteAllBytes(plik, dawny); else System.IO.File.Delete(plik);
+            }
+        }
     }
 }

@@ -70,13 +70,21 @@ namespace DorvaTor.SELLO.MODEL
 
         public void Zapisz()
         {
-            // Encrypts in place, so after saving Haslo holds the encrypted text; calling Zapisz
-            // twice encrypts it twice.
-            if (!string.IsNullOrEmpty(Haslo))
+            // The password is encrypted only while the file is written; the plain one is put back
+            // afterwards, so saving twice does not encrypt it twice.
+            string haslo = Haslo;
+            if (!string.IsNullOrEmpty(haslo))
             {
-                Haslo = Szyfrowanie.Szyfruj(Haslo);
+                Haslo = Szyfrowanie.Szyfruj(haslo);
             }
-            Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
+            try
+            {
+                Serializacja.SerializeObject(this, NAZWA_PLIKU, MiejsceZapisu.Ustawienia);
+            }
+            finally
+            {
+                Haslo = haslo;
+            }
         }
     }
 }
