@@ -194,6 +194,21 @@ namespace DorvaTor.Tests
             }
         }
 
+        [Fact]
+        public void Allegro_SposobDostawyZapisujeCzasDo()
+        {
+            using (var baza = new BazaFirebird())
+            {
+                var historia = new Historia(baza.Konfiguracja);
+                new Model.ALLEGRO.OPERACJE.HistoriaAllegro(historia).ZapiszSposobyDostawy(new List<Model.ALLEGRO.MODEL.SposobDostawyAllegro>
+                {
+                    new Model.ALLEGRO.MODEL.SposobDostawyAllegro { IdAllegro = 5, Nazwa = "Kurier", IdKraju = 1, CzasDostawyOd = 1, CzasDostawyDo = 3 }
+                });
+
+                Assert.Equal(3, historia.Baza.UruchomQueryProste("SELECT CZAS_DO FROM ALLEGRO_SPOSOB_DOSTAWY"));
+            }
+        }
+
         // ---------- PRZEWOZNIK: a carrier list is validated before it is sent ----------
 
         static ListDPD ListDpd()

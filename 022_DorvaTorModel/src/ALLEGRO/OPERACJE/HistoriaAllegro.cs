@@ -884,7 +884,7 @@ namespace DorvaTor.Model.ALLEGRO.OPERACJE
                     sb.AppendLine("'" + _ogolna.Escape(spos.Nazwa ?? string.Empty) + "',");
                     sb.AppendLine($"{(int)spos.TypPlatnosci},");
                     sb.AppendLine($"{spos.CzasDostawyOd},");
-                    sb.AppendLine($"{spos.CzasDostawyOd} );");
+                    sb.AppendLine($"{spos.CzasDostawyDo} );");
                     tekstyQuery.Add(sb.ToString());
                 }
                 rekordyZapisane += _ogolna.Baza.UruchomNonQuery(tekstyQuery);
