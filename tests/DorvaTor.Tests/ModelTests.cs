@@ -209,6 +209,17 @@ namespace DorvaTor.Tests
             }
         }
 
+        [Fact]
+        public void Magazyn_NumerListyPo2024RosnieOdJednego()
+        {
+            using (var baza = new BazaFirebird())
+            {
+                var magazyn = new Model.MAGAZYN.HistoriaMagazyn(new Historia(baza.Konfiguracja));
+
+                Assert.Equal(new[] { 1, 2 }, new[] { magazyn.GetNumerListy(2025), magazyn.GetNumerListy(2025) });
+            }
+        }
+
         // ---------- PRZEWOZNIK: a carrier list is validated before it is sent ----------
 
         static ListDPD ListDpd()

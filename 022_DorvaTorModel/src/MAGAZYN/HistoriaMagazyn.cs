@@ -747,8 +747,8 @@ gen_id(GEN_MAG_LISTA_POZYCJA_ID,1),
         }
 
         /// <summary>
-        /// Each year has its own number generator, so list numbers restart per year. Years without
-        /// a case throw an exception.
+        /// Each year has its own number generator, so list numbers restart per year. Years before
+        /// 2018 throw an exception.
         /// </summary>
         public int GetNumerListy(int rok)
         {
@@ -768,6 +768,13 @@ gen_id(GEN_MAG_LISTA_POZYCJA_ID,1),
                     return _ogolna.Baza.GenerujId("MAG_LISTA_NUMER_2023");
                 case 2024:
                     return _ogolna.Baza.GenerujId("MAG_LISTA_NUMER_2024");
+                case int r when r > 2024:
+                    // The shipped schema holds no generator past 2024, so a later year's own one is
+                    // made at its first list.
+                    var utworz = new FbCommand("EXECUTE BLOCK (NAZWA VARCHAR(63) = @NAZWA) AS BEGIN IF (NOT EXISTS(SELECT 1 FROM RDB$GENERATORS WHERE RDB$GENERATOR_NAME = :NAZWA)) THEN EXECUTE STATEMENT 'CREATE GENERATOR ' || :NAZWA; END");
+                    utworz.Parameters.AddWithValue("NAZWA", "MAG_LISTA_NUMER_" + rok);
+                    _ogolna.Baza.UruchomNonQuery(utworz);
+                    return _ogolna.Baza.GenerujId("MAG_LISTA_NUMER_" + rok);
                 default:
                     throw new NotImplementedException("Brak mehanizmu generowania numeru listy magazynowej na rok większy niż 2019");
             }
