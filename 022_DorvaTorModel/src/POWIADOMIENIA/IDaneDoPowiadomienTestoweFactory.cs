@@ -12,7 +12,7 @@ namespace DorvaTor.Model.POWIADOMIENIA
     {
         public static ModelSTD.INTERFEJSY.IDaneDoPowiadomien Get(KonfiguracjaPowiadomienia konfiguracja)
         {
-            // Status-change previews use a document sample, not a shipment one. Only the last
+            // List-preparation previews use a document sample, not a shipment one. Only the last
             // branch also checks the source object type.
             if (konfiguracja.Akcja == AkcjaWywolaniaPowiadomienia.PrzygotowanieListu)
                 return new TestowyDokument(konfiguracja.EmailNadawcy);
