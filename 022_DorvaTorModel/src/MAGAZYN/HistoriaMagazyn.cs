@@ -776,7 +776,7 @@ gen_id(GEN_MAG_LISTA_POZYCJA_ID,1),
                     _ogolna.Baza.UruchomNonQuery(utworz);
                     return _ogolna.Baza.GenerujId("MAG_LISTA_NUMER_" + rok);
                 default:
-                    throw new NotImplementedException("Brak mehanizmu generowania numeru listy magazynowej na rok większy niż 2019");
+                    throw new NotImplementedException("Brak mehanizmu generowania numeru listy magazynowej na rok wcześniejszy niż 2018");
             }
         }
 
