@@ -191,8 +191,8 @@ namespace DorvaTor.External.GlsDe
                 }
 
                 // Return parcels are matched to PaczkiZwrotne by position in the same way; a
-                // missing returns array throws here.
-                for (int i = 0; i < newShipment.returns.Length; i++)
+                // shipment without returns carries no returns array.
+                for (int i = 0; i < (newShipment.returns?.Length ?? 0); i++)
                 {
                     ReturnResponse returnResponse = newShipment.returns[i];
                     list.PaczkiZwrotne[i].Numer = returnResponse.parcelNumber;

@@ -1,17 +1,24 @@
+using DorvaTor.External.GlsDe;
 using DorvaTor.External.GlsDe.KONWERTERY;
 using DorvaTor.Model.PRZEWOZNIK.GLS_DE;
 using DorvaTor.Model.PRZEWOZNIK.GLS_DE.ENUMS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace DorvaTor.Tests
 {
     /// <summary>
-    /// GLS DE (024): a list turned into the shipment request. The answer is read inside GlsDeApiService
-    /// straight from its own HTTP call, so only the request side is tested here.
+    /// GLS DE (024): a list turned into the shipment request, and a booking answered by a listener on this machine
+    /// that WebRequest hands the service's own https address to.
     /// </summary>
     public class ExternalGlsDeTests
     {
@@ -90,6 +97,51 @@ namespace DorvaTor.Tests
             Assert.Empty(request.parcels[0].services);
             Assert.Equal(new[] { "ZAM/1" }, request.references);
             Assert.Null(request.returns);
+        }
+
+        [Fact]
+        public void ZapiszList_BezZwrotowNadanyZEtykietamiIPaczkami()
+        {
+            var nasluch = new TcpListener(IPAddress.Loopback, 0);
+            nasluch.Start();
+            Przekierowanie.Adres = "http://127.0.0.1:" + ((IPEndPoint)nasluch.LocalEndpoint).Port + "/";
+            WebRequest.RegisterPrefix("https://api.gls-group.eu/", new Przekierowanie());
+            var obsluga = Task.Run(() =>
+            {
+                using (var klient = nasluch.AcceptTcpClient())
+                {
+                    var czytnik = new StreamReader(klient.GetStream(), Encoding.ASCII);
+                    int dlugosc = 0;
+                    for (var linia = czytnik.ReadLine(); !string.IsNullOrEmpty(linia); linia = czytnik.ReadLine())
+                        if (linia.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) dlugosc = int.Parse(linia.Substring(15).Trim());
+                    for (var bufor = new char[dlugosc]; dlugosc > 0; ) dlugosc -= czytnik.Read(bufor, 0, dlugosc);
+                    var json = "{\"consignmentId\":\"C1\",\"labels\":[\"JVBERg==\"],\"parcels\":[{\"parcelNumber\":\"P1\",\"trackId\":\"T1\",\"location\":\"L1\"}]}";
+                    var odpowiedz = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/json\r\nConnection: close\r\nContent-Length: " + json.Length + "\r\n\r\n" + json);
+                    klient.GetStream().Write(odpowiedz, 0, odpowiedz.Length);
+                }
+            });
+            try
+            {
+                var list = List(new UslugiGlsDe());
+
+                var stan = new GlsDeApiService(new KontoGlsDe { Login = "jan", Haslo = "tajne" }).ZapiszList(list);
+
+                Assert.Equal(StatusPrzygotowaniaListu.PrzygotowanoList, stan.Status);
+                Assert.Equal("C1", stan.NumerListu);
+                Assert.Single(stan.Pliki);
+                Assert.Equal(("P1", "T1"), (list.Paczki[0].Numer, list.Paczki[0].IdTrackingu));
+            }
+            finally
+            {
+                nasluch.Stop();
+                obsluga.Wait(5000);
+            }
+        }
+
+        class Przekierowanie : IWebRequestCreate
+        {
+            public static string Adres;
+            public WebRequest Create(Uri uri) => WebRequest.CreateHttp(Adres + uri.PathAndQuery.TrimStart('/'));
         }
     }
 }
