@@ -83,9 +83,8 @@ namespace DorvaTor.External.PocztaPolska
 
 
             var adresEndpointu = new EndpointAddress(Url);
-            // TimeSpan(long) takes ticks, not milliseconds or seconds; a Timeout of 10000 gives
-            // one millisecond, and 0 gives a zero receive timeout.
-            binding.ReceiveTimeout = new TimeSpan(_konto.Timeout);
+            // The account's Timeout is in seconds (60 on a new account).
+            binding.ReceiveTimeout = TimeSpan.FromSeconds(_konto.Timeout);
             _client = new ElektronicznyNadawcaClient(binding, adresEndpointu);
 
 

@@ -159,5 +159,18 @@ namespace DorvaTor.Tests
             var bezListu = new ListZwyklyEtykieta(null, "Sklep", "Umowa", new DateTime(2024, 3, 5));
             Assert.Equal("Adresat:" + nl, bezListu.Bands.SelectMany(b => b.Controls).OfType<XRLabel>().Last().Text);
         }
+
+        // ---------- the account's time limit (Limit czasu, 60 on a new account) is in seconds ----------
+
+        [Fact]
+        public void EnService_LimitCzasuKontaWSekundach()
+        {
+            var serwis = new External.PocztaPolska.EnService(new KontoPocztyPolskiej());
+
+            object wartosc = serwis.GetType().GetField("_client", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(serwis);
+            foreach (var nazwa in new[] { "Endpoint", "Binding", "ReceiveTimeout" })
+                wartosc = wartosc.GetType().GetProperty(nazwa).GetValue(wartosc);
+            Assert.Equal(TimeSpan.FromSeconds(60), wartosc);
+        }
     }
 }
