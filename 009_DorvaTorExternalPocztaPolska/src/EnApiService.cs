@@ -69,7 +69,7 @@ namespace DorvaTor.External.PocztaPolska
 
 
             // Jednorazowe ustawienie inspektora poczty
-            binding.ReceiveTimeout = new TimeSpan(_konto.Timeout);
+            binding.ReceiveTimeout = TimeSpan.FromSeconds(_konto.Timeout);
 
             _client = new ElektronicznyNadawcaClient(binding, enAdres);
             // The inspector captures the last request and response XML that methods store and log.

@@ -162,10 +162,12 @@ namespace DorvaTor.Tests
 
         // ---------- the account's time limit (Limit czasu, 60 on a new account) is in seconds ----------
 
-        [Fact]
-        public void EnService_LimitCzasuKontaWSekundach()
+        [Theory]
+        [InlineData(typeof(External.PocztaPolska.EnService))]
+        [InlineData(typeof(External.PocztaPolska.EnApiService))]
+        public void LimitCzasuKontaWSekundach(Type typ)
         {
-            var serwis = new External.PocztaPolska.EnService(new KontoPocztyPolskiej());
+            var serwis = Activator.CreateInstance(typ, new KontoPocztyPolskiej());
 
             object wartosc = serwis.GetType().GetField("_client", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(serwis);
             foreach (var nazwa in new[] { "Endpoint", "Binding", "ReceiveTimeout" })
