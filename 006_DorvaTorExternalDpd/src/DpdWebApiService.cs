@@ -389,7 +389,7 @@ namespace DorvaTor.External.Dpd
             request.dpdServicesParamsV1.session.sessionType = czyMiedzynarodowe ? sessionTypeDSPEnumV1.INTERNATIONAL : sessionTypeDSPEnumV1.DOMESTIC;
             request.dpdServicesParamsV1.session.sessionTypeSpecified = true;
            
-            // ZebraPrinter alone yields ZPL, and Rodzaj below follows the same rule. Any other
+            // Zpl alone yields ZPL, and Rodzaj below follows the same rule. Any other
             // format value leaves both output fields at their enum defaults.
             if(format == FormatWydrukuDpd.Etykieta)
             {
