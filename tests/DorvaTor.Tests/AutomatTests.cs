@@ -1,6 +1,8 @@
 using DorvaTor.Automat;
 using DorvaTor.Automat.MODEL;
+using DorvaTor.Automat.MODEL.OPERACJE;
 using DorvaTor.Model.Baza;
+using DorvaTor.Model.Baza.DbModels;
 using DorvaTor.Model.COMON;
 using DorvaTor.Model.HISTORIA;
 using DorvaTor.Model.USTAWIENIA;
@@ -8,6 +10,7 @@ using DorvaTor.ModelSTD.USTAWIENIA.ENUMS;
 using DorvaTor.ModelSTD.UTILS;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Xunit;
 
 namespace DorvaTor.Tests
@@ -91,6 +94,28 @@ namespace DorvaTor.Tests
             Assert.Equal("Nie znaleziono definicji grupy zadań o guid: " + grupa.Guid.ToUpperInvariant(), blad.Message);
             Assert.Empty(new HistoriaAutomat(_baza.ConnectionString).PobierzDlaGrupy(grupa.Guid));
             Assert.Empty(new HistoriaAutomat(_baza.ConnectionString).PobierzDlaGrupy(grupa.Guid.ToUpperInvariant()));
+        }
+
+        // The purge with its shipment-details option off leaves the carriers' list details of old shipments in place.
+        [Fact]
+        public void CzyszczenieBazyBezSzczegolowListow_NieUsuwaDanychPrzewoznikow()
+        {
+            var teraz = DateTime.Now;
+            using (var db = new FbDbContext(_baza.ConnectionString))
+            {
+                db.List.Add(new List { Id = 5, Aktywny = "1", DataEksportu = teraz.AddDays(-40), DataImportu = teraz, DataZamkniecia = DateTime.MinValue });
+                db.GlsList.Add(new GlsList { Id = 1, NumerLp = "GLS-1" });
+                db.SaveChanges();
+            }
+            var ustawienia = new CzyszczenieBazyUstawienia { LiczbaDni = 30, SzczegolyListu = false };
+
+            var wynik = new CzyszczenieBazy(new BazaDanychPP(_baza.ConnectionString), ustawienia).Wykonaj("nocna");
+
+            Assert.True(wynik.CzySukces);
+            using (var db = new FbDbContext(_baza.ConnectionString))
+            {
+                Assert.Equal("GLS-1", Assert.Single(db.GlsList.ToList()).NumerLp);
+            }
         }
 
         [Fact]

@@ -38,8 +38,12 @@ namespace DorvaTor.Automat.MODEL.OPERACJE
             {
                 // Cut-off is resolved to a maximum record id first, then records are deleted by
                 // id, so deletion depends on ids increasing with date.
-                int maxId = _baza.UstalMaxIdDoDaty(_ustawienia.LiczbaDni);
-                int usunietoListy = _baza.UsunSzczegolyListow(maxId);
+                int usunietoListy = 0;
+                if (_ustawienia.SzczegolyListu)
+                {
+                    int maxId = _baza.UstalMaxIdDoDaty(_ustawienia.LiczbaDni);
+                    usunietoListy = _baza.UsunSzczegolyListow(maxId);
+                }
                 Loger.Instance.ZalogujInformacje($"{guidWykonania} - usunięto {usunietoListy} rekordów");
                 return WynikZadania.Sukces($"Usunięto {usunietoListy} rekordów");
             }

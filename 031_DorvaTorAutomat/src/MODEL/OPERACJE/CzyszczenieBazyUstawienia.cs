@@ -38,8 +38,7 @@ namespace DorvaTor.Automat.MODEL.OPERACJE
         }
         
         /// <summary>
-        /// Stored and registered, but CzyszczenieBazy deletes detail records without reading this
-        /// flag.
+        /// CzyszczenieBazy deletes detail records only when this flag is set.
         /// </summary>
         [DisplayName("Dane szczegółowe listów")]
         [Description("Dane listów z zakładek przewoźnika")]
