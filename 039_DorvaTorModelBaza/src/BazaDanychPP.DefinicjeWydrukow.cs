@@ -270,13 +270,12 @@ namespace DorvaTor.Model.Baza
 
             if (!(stan.Podpaczki is null) && stan.Podpaczki.Any())
             {
-                // Loads every parcel row of this waybill, and each one takes the number from the
-                // same position in stan.Podpaczki. The query has no ordering, so the pairing
-                // follows whatever order the database returns. If there are more rows than
-                // Podpaczki entries, indexing throws ArgumentOutOfRangeException; extra Podpaczki
-                // entries are ignored.
-                var list_paczki = db.ListPaczka.Where(x => x.IdList == idListu).ToList();
-                for (int i = 0; i < list_paczki.Count; ++i)
+                // Loads every parcel row of this waybill in id order, the order the parcels were
+                // saved and sent in, and each one takes the number from the same position in
+                // stan.Podpaczki. Rows past the end of Podpaczki keep their values; extra
+                // Podpaczki entries are ignored.
+                var list_paczki = db.ListPaczka.Where(x => x.IdList == idListu).OrderBy(x => x.Id).ToList();
+                for (int i = 0; i < list_paczki.Count && i < stan.Podpaczki.Count; ++i)
                 {
                     var paczka = list_paczki[i];
                     paczka.Numer = stan.Podpaczki[i].NumerPodpaczki;

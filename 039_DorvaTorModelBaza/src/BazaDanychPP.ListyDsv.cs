@@ -266,15 +266,13 @@ namespace DorvaTor.Model.Baza
                 // and still updates the shipment number.
                 if (stan.Podpaczki?.Any() == true)
                 {
-                    var paczkiListu = dbContext.InpostShipxPaczka.Where(x=>x.IdList==idListu).ToList();
-                    for (var i = 0; i < paczkiListu.Count; i++)
+                    var paczkiListu = dbContext.InpostShipxPaczka.Where(x=>x.IdList==idListu).OrderBy(x => x.Id).ToList();
+                    for (var i = 0; i < paczkiListu.Count && i < stan.Podpaczki.Count; i++)
                     {
                         var paczkaDb = paczkiListu[i];
-                        // Pairs packages with the sub-packages by position, with no check on count
-                        // or order. The numbers from stan.Podpaczki land on the stored packages in
-                        // the order the query returns them. If stan has fewer sub-packages than
-                        // the database has packages, indexing past its end throws before
-                        // SaveChanges, so nothing is stored.
+                        // Pairs packages with the sub-packages by position, in id order, which is
+                        // the order the packages were saved and sent in. Packages past the end of
+                        // stan.Podpaczki keep their numbers.
                         var paczkaTest = stan.Podpaczki[i];
                         paczkaDb.Numer = paczkaTest.NumerPodpaczki;
                     }

@@ -187,6 +187,37 @@ namespace DorvaTor.Tests
             Assert.Null(baza.PobierzTokenUps("konto-c"));
         }
 
+        // The carrier's parcel numbers go to the waybill's parcels in the order the parcels were saved (their ids), whatever
+        // order the database gives the rows back in.
+        [Fact]
+        public void PrzydzielenieNumeru_NumeryPaczekWKolejnosciZapisuPaczek()
+        {
+            var teraz = DateTime.Now;
+            using (var db = new FbDbContext(_baza.ConnectionString))
+            {
+                db.List.Add(new List { Id = 7, Aktywny = "1", DataEksportu = teraz, DataImportu = teraz, DataZamkniecia = DateTime.MinValue });
+                db.ListPaczka.Add(new ListPaczka { Id = 2, IdList = 7, CzyAktywny = "1", DataUtworzenia = teraz, DataModyfikacji = teraz });
+                db.SaveChanges();
+                db.ListPaczka.Add(new ListPaczka { Id = 1, IdList = 7, CzyAktywny = "1", DataUtworzenia = teraz, DataModyfikacji = teraz });
+                db.SaveChanges();
+            }
+            var stan = new DorvaTor.Model.COMON.StanPrzydzieleniaNumeruListu { NumerListu = "LP-7" };
+            stan.Podpaczki.Add(new DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.PrzygotowaniaPodpaczka { NumerPodpaczki = "P-1", IdentyfikatorOperatora = "O-1" });
+            stan.Podpaczki.Add(new DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.PrzygotowaniaPodpaczka { NumerPodpaczki = "P-2", IdentyfikatorOperatora = "O-2" });
+
+            using (var db = new FbDbContext(_baza.ConnectionString))
+            {
+                new BazaDanychPP(_baza.ConnectionString).AktualizujPrzydzielenieNumeru(db, 7, stan, 3);
+                db.SaveChanges();
+            }
+
+            using (var db = new FbDbContext(_baza.ConnectionString))
+            {
+                var paczki = db.ListPaczka.OrderBy(x => x.Id).ToList().Select(x => x.Id + " " + x.Numer + " " + x.IdOperatora);
+                Assert.Equal(new[] { "1 P-1 O-1", "2 P-2 O-2" }, paczki.ToArray());
+            }
+        }
+
         // Polkurier: the history block takes the list's values as its parameters (quotes and Polish letters as given).
         [Fact]
         public void ListPolkurier_ZapisanyPrzezHistorieZParametramiOdczytujeBazaDanychPP()
