@@ -286,6 +286,15 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
+        public void SlownikOpakowanRabenDomyslny_PaletaModulowaIMaksZnajdowanePoSwoichKodach()
+        {
+            var slownik = new SlownikOpakowanRaben { Pozycje = SlownikOpakowanRabenFactory.GetDomyslneWartosci() };
+
+            Assert.Equal("modular pallet", slownik.ZnajdzLubNull("pm").Opis);
+            Assert.Equal((120m, 1.44m), (slownik.ZnajdzLubNull("mm").Dlugosc, slownik.ZnajdzLubNull("mm").MiejscPaletowych));
+        }
+
+        [Fact]
         public void MaksymalneParametryPaczki_NieustawionyWymiarNieOgranicza()
         {
             var limity = new DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.MaksymalneParametryPaczki { Dlugosc = 0, Szerokosc = 40, Wysokosc = 60 };

@@ -7,7 +7,7 @@ namespace DorvaTor.ModelSTD.SLOWNIKI
         /// <summary>
         /// Builds a new list on every call, so callers may change it without affecting later calls.
         /// Every entry is active and has height 0. Entries with no size (0 x 0) also have 0 pallet
-        /// places. Lookups by Kod meet "pm" twice, and the first match is the max pallet.
+        /// places. Each Kod appears once.
         /// </summary>
         public static List<PozycjaSlownikaOpakowaniaRaben> GetDomyslneWartosci()
         {
@@ -20,7 +20,7 @@ namespace DorvaTor.ModelSTD.SLOWNIKI
                            UtworzPozycje("ct", "carton 30cm x 40cm", 30, 40, 0, 0.12m),
                            UtworzPozycje("cu", "CHEP pallet 80cm x 120cm", 80, 120, 0, 1.0m),
                            UtworzPozycje("pa", "one-way pallet 80cm x 120cm", 80, 120, 0, 1.0m),
-                           UtworzPozycje("pm", "mm\tmax pallet 120cm x 120cm", 120, 120, 0 , 1.44m),
+                           UtworzPozycje("mm", "max pallet 120cm x 120cm", 120, 120, 0 , 1.44m),
                            UtworzPozycje("e2", "plastic container 40cm x 60cm", 40, 60, 0, 0.24m),
                            UtworzPozycje("ep", "Euro pallet 80cm x 120cm", 80, 120, 0, 1.0m),
                            UtworzPozycje("cc", "1/4 CHEP pallet 60cm x 40cm", 60, 40, 0, 0.24m),
