@@ -167,11 +167,10 @@ namespace DorvaTor.Model.Baza
                 // exported before today.
                 var dataGraniczna = DateTime.Today.AddDays(-1 * liczbaDni);
                 Loger.Instance.ZalogujInformacje("Ustalono datę: " + dataGraniczna.ToString());
-                // Max over a non-nullable int throws InvalidOperationException when no shipment
-                // was exported before the cut-off, so an empty or too-recent history fails instead
-                // of returning 0. Rows with no export date never pass the strict comparison, so
-                // unexported shipments are not counted.
-                int najblizszeListyId = db.List.Where(x => x.DataEksportu < dataGraniczna).Max(x => x.Id);
+                // When no shipment was exported before the cut-off the result is 0, which
+                // UsunSzczegolyListow takes as nothing to delete. Rows with no export date never
+                // pass the strict comparison, so unexported shipments are not counted.
+                int najblizszeListyId = db.List.Where(x => x.DataEksportu < dataGraniczna).Max(x => (int?)x.Id) ?? 0;
                 Loger.Instance.ZalogujInformacje($"Ustalono id graniczne: {najblizszeListyId}");
 
                 return najblizszeListyId;

@@ -118,6 +118,24 @@ namespace DorvaTor.Tests
             }
         }
 
+        // With no shipment older than the purge's days there is nothing to delete, and the run succeeds.
+        [Fact]
+        public void CzyszczenieBazyBezStarychListow_KonczySieSukcesem()
+        {
+            var teraz = DateTime.Now;
+            using (var db = new FbDbContext(_baza.ConnectionString))
+            {
+                db.List.Add(new List { Id = 5, Aktywny = "1", DataEksportu = teraz, DataImportu = teraz, DataZamkniecia = DateTime.MinValue });
+                db.SaveChanges();
+            }
+            var ustawienia = new CzyszczenieBazyUstawienia { LiczbaDni = 30, SzczegolyListu = true };
+
+            var wynik = new CzyszczenieBazy(new BazaDanychPP(_baza.ConnectionString), ustawienia).Wykonaj("nocna");
+
+            Assert.True(wynik.CzySukces, wynik.Informacja);
+            Assert.Equal("Usunięto 0 rekordów", wynik.Informacja);
+        }
+
         [Fact]
         public void Harmonogram_StartZaPonadMiesiacOdliczaDoPierwszegoWykonania()
         {
