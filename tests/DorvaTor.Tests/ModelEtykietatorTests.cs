@@ -151,6 +151,27 @@ namespace DorvaTor.Tests
             Assert.Equal(1500, przesylka.masa);
         }
 
+        [Fact]
+        public void Konwersja_PaczkaPharmalinkBezRodzajuBierzeTypZPolaTypuPaczki()
+        {
+            var konto = new ModelSTD.PRZEWOZNIK.PHARMALINK.KontoPharmalink { Id = Guid.NewGuid().ToString() };
+            var zamowienie = Zamowienie(konto.Id);
+            var paczki = Paczki();
+            var parametry = new OdczytywanieParametrowService().Odczytaj(zamowienie.Rows[0], paczki, null, Konfiguracja().GetMapowania());
+            var pola = new ZawartoscPola(new List<WartoscPolaPrzewoznika>
+            {
+                new WartoscPolaPrzewoznika { Metoda = MetodaEksportuEnum.Pharmalink, Pole = Pola.PharmalinkTypPaczki, Wartosc = "Lodowka" }
+            }, new OdczytywanieWartosciKolumny(zamowienie.Rows[0], paczki, null));
+            var bledy = new BledyPrzetwarzaniaKontener();
+
+            var list = new ListPharmalinkEtykietaKonwerter(pola, bledy, MetodaEksportuEnum.Pharmalink, konto,
+                new ModelSTD.OPAKOWANIA.RODZAJ.MapowanieRodzajuOpakowaniaService(null, null)).GetList(parametry);
+
+            Assert.False(bledy.Any());
+            Assert.All(list.Paczki, p => Assert.Equal(ModelSTD.PRZEWOZNIK.PHARMALINK.TypPaczkiPharmalink.Lodowka, p.Typ));
+            Assert.Equal(3, list.Paczki.Count);
+        }
+
         // ---------- EtykietatorCmd + EksportZEtykietatora: the whole request against an in-memory source ----------
 
         /// <summary>

@@ -145,7 +145,7 @@ namespace DorvaTor.Model.Etykietator.KONWERTERY
 				}
 			}
 
-			return _sprawdz.WezEnum<TypPaczkiPharmalink>(IdPolaPrzewoznika.Dhl24Doreczenie1722, index);
+			return _sprawdz.WezEnum<TypPaczkiPharmalink>(IdPolaPrzewoznika.PharmalinkTypPaczki, index);
 		}
 	}
 }
