@@ -17,6 +17,9 @@ using DorvaTor.Model.SubiektNexo.ATRYBUTY.ENUMS;
 using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SUBIEKT_GT.DO_DPD;
 using DorvaTor.SUBIEKT_GT.DO_GLS;
+using DorvaTor.SUBIEKT_GT.DO_GEIS;
+using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
+using DorvaTor.Model.COMON.PODPACZKI;
 using DorvaTor.Model.PRZEWOZNIK.GLS;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA;
 using DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.ENUMS;
@@ -466,6 +469,26 @@ namespace DorvaTor.Tests
             Assert.Equal("5", list.GetAdres().NumerDomu);
             Assert.Equal("2", list.GetAdres().NumerLokalu);
             Assert.Contains("FS 7/2024", list.opis);
+        }
+
+        [Fact]
+        public void PaczkiZDefinicjiTrafiajaDoListuGeisNaKanalParcel()
+        {
+            var dokument = DokumentGt();
+            dokument.Uwaga = "2x1,5:40x30x20:";
+            var definicje = new DefinicjePaczekSubiektGtService(new DefinicjePaczekSubiektGtUstawienia
+            {
+                NieSzukaj = false,
+                CzyZDokumentu = true,
+                CzyZDokumentuAtrybuty = new List<AtrybutSubiektGtBase> { new ProstyAtrybutSubiektGt(RodzajAtrybutuSubiektGt.Uwagi) },
+                UstawieniaParsowania = UstawieniaParsowaniaJezykaPodpaczek.GetDomyslne(),
+            });
+
+            var list = SubiektGtDoGeisCargo.Konwetuj(dokument, new SubiektGtDoGeisCargoUstawienia { CzyPaczkiZDefinicji = true }, new KontoGeis(),
+                MetodaEksportuEnum.Geis, null, definicje, null, new List<WartoscSlownikaNazwa>());
+
+            Assert.Equal(2, list.Podpaczki.Count);
+            Assert.All(list.Podpaczki, p => Assert.Equal((1, 1.5m), (p.LiczbaSztuk, p.Waga)));
         }
     }
 }

@@ -203,8 +203,8 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS
 					podpaczka.Waga = paczka.WagaPojedynczej;
 					podpaczka.Opis = string.Empty;
 
-					// Parcels are only added on the Cargo channel, so on Parcel this method always
-					// returns an empty list whatever the definitions hold.
+					// Unit code and dimensions are only filled on Cargo; a Parcel-channel parcel
+					// carries just the count and weight.
 					if (kanal == KanalDystrybucjiGeis.Cargo)
                     {
 
@@ -238,9 +238,9 @@ namespace DorvaTor.SUBIEKT_GT.DO_GEIS
 						// Volume is always derived from the dimensions just copied, so it cannot
 						// disagree with them.
 						podpaczka.Objetosc = ObliczanieObjetosciGeis.Oblicz(podpaczka.Dlugosc, podpaczka.Szerokosc, podpaczka.Wysokosc);
-
-						lista.Add(podpaczka);
 					}
+
+					lista.Add(podpaczka);
 				}
             }
 
