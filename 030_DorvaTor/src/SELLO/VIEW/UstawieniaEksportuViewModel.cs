@@ -45,11 +45,11 @@ namespace DorvaTor.SELLO.VIEW
         }
 
         /// <summary>
-        /// Without a window service, UruchomUstawieniaKolejnosciSposobowDostawy would throw on
-        /// _windowService when run.
+        /// Opens the delivery-method order window through a new WindowService of its own.
         /// </summary>
         public UstawieniaEksportuViewModel()
         {
+            _windowService = DorvaTor.View.COMMON.OKNA.WindowServiceFactory.DlaFormularzaListu();
             Ustawienia = UstawieniaEksportuSello.Odczytaj();
             RodzajeSortowania = new ObservableCollection<string>()
             {
