@@ -18,6 +18,7 @@ using DorvaTor.SUBIEKT_GT;
 using DorvaTor.SUBIEKT_GT.DO_DPD;
 using DorvaTor.SUBIEKT_GT.DO_GLS;
 using DorvaTor.SUBIEKT_GT.DO_GEIS;
+using DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE;
 using DorvaTor.ModelSTD.PRZEWOZNIK.GEIS;
 using DorvaTor.Model.COMON.PODPACZKI;
 using DorvaTor.Model.PRZEWOZNIK.GLS;
@@ -489,6 +490,22 @@ namespace DorvaTor.Tests
 
             Assert.Equal(2, list.Podpaczki.Count);
             Assert.All(list.Podpaczki, p => Assert.Equal((1, 1.5m), (p.LiczbaSztuk, p.Waga)));
+        }
+
+        [Fact]
+        public void RachunekPatronZapisanyZPrefiksemKrajuISpacjamiTrafiaDoPobrania()
+        {
+#pragma warning disable CS0618
+            foreach (var zapisany in new[] { "PL61 1090 1014 0000 0712 1981 2874", "61109010140000071219812874" })
+            {
+                var ustawienia = DorvaTor.Model.COMON.Serializacja.DeSerializeObjectFromString<SubiektGtDoPatronServiceUstawienia>(
+                    "<SubiektGtDoPatronServiceUstawienia><NumerRachunkuBankowego>" + zapisany + "</NumerRachunkuBankowego></SubiektGtDoPatronServiceUstawienia>");
+
+                var list = SubiektGtDoPatronService.Konwertuj(DokumentGt(), ustawienia, new DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.LokacjaPatron());
+
+                Assert.Equal(61109010140000071219812874m, DorvaTor.External.PatronService.ListPatronKonwerter.Konwertuj(list).COD.RetAccountNo);
+            }
+#pragma warning restore CS0618
         }
     }
 }

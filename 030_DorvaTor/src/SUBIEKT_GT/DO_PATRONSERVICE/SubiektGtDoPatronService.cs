@@ -49,7 +49,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
             rekord.OpisZawartosci = GetOpisZawartosci(dokument, ustawienia);
             rekord.Paczki = GetPaczki(dokument, ustawienia);
             // Cash on delivery object is always created, even when the document amount is zero.
-            rekord.Pobranie = new PobraniePatron(dokument.KwotaPobrania, ustawienia.NumerRachunkuBankowego);
+            rekord.Pobranie = new PobraniePatron(dokument.KwotaPobrania, DorvaTor.SELLO.KONWERTERY.NumerRachunkuBankowego.JakoLiczba(ustawienia.NumerRachunkuBankowego));
 
             // Insurance is raised to at least the cash-on-delivery amount, e.g. insurance 100 with
             // COD 250 becomes 250; it is never lowered.

@@ -27,7 +27,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
         private bool _ubezpieczenieZWartosci;
         private bool _domyslneUbezpieczenie;
         private decimal _domyslnaKwotaUbezpieczenia;
-        private decimal _numerRachunkuBankowego;
+        private string _numerRachunkuBankowego;
         private bool _zwiekszajUbezpieczenieDoWartosciPobrania;
         private bool _dodajNumerDoNrZew;
         private bool _dodajNumerZrodlowyDoNrZew;
@@ -64,7 +64,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
             DodajNumerDOkumentuDoNrZew = true;
             DodajNumerDOkumentuDoOpisu = true;
             // Every other field keeps its type default: false flags, zero amounts, weight and
-            // dimensions, and a null content description.
+            // dimensions, and a null content description and bank account number.
             DomyslnyRodzajPaczki = RodzajPaczkiPatron.Paczka;
         }
 
@@ -114,7 +114,7 @@ namespace DorvaTor.SUBIEKT_GT.DO_PATRONSERVICE
             }
         }
 
-        public decimal NumerRachunkuBankowego
+        public string NumerRachunkuBankowego
         {
             get { return _numerRachunkuBankowego; }
             set
