@@ -64,14 +64,14 @@ namespace DorvaTor.SUBIEKT_GT.DO_POCZTY
 
         private void CommandAction_NadajAtrybutyOpisu()
         {
-            // Only the description accepts text attributes; the weight at line 62 accepts only
-            // whole-number attributes.
+            // Only the description accepts text attributes; the weight accepts real-number
+            // attributes, as the letter reads it in kilograms.
             Ustawienia.Opis = KonfiguracjaAtrybutowDokumentow(Ustawienia.Opis, RodzajAtrybutu.Tekst);
         }
 
         private void CommandAction_NadajAtrybutyWagi()
         {
-            Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.LiczbaCalkowita);
+            Ustawienia.Waga = KonfiguracjaAtrybutowDokumentow(Ustawienia.Waga, RodzajAtrybutu.LiczbaRzeczywista);
         }
 
         /// <summary>
