@@ -1140,14 +1140,14 @@ order by extensionEntities.TableName, extensionProperties.[Name]";
 			}
 			else if (pole.Typ == TypPola2NexoEnum.Guid)
 			{
-				if (wartoscDoZapisania.GetType() != typeof(int))
+				if (wartoscDoZapisania.GetType() != typeof(Guid))
 				{
 					throw new InvalidOperationException(string.Format("Nie można zapisywać do pola {0} wartości o typie: {1}", pole.Typ,
 						wartoscDoZapisania.GetType()));
 				}
 
 				zapytanie = string.Format(@"UPDATE {0} SET 
-    {1} = {2}
+    {1} = '{2}'
     WHERE Id = {3}", pole.NazwaTabeli, pole.NazwaKolumny, wartoscDoZapisania, dokumentId);
 			}
 			else
