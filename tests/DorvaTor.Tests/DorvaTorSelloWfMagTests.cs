@@ -393,6 +393,19 @@ namespace DorvaTor.Tests
             Assert.Equal(0m, DoKurieraInPost(0m).KwotaUbezpieczenia);
         }
 
+        [Theory]
+        [InlineData("61109010140000071219812874")]
+        [InlineData("PL61 1090 1014 0000 0712 1981 2874")]
+        public void WfMag_kurier_InPost_niesie_pobranie_na_rachunek_zapisany_w_ustawieniach(string rachunek)
+        {
+            var ust = DorvaTor.Model.COMON.Serializacja.DeSerializeObjectFromString<DorvaTor.WFMAG.DO_INPOST_KURIER.WfMagDoInPostKurierUstawienia>(
+                "<WfMagDoInPostKurierUstawienia><NumerRachunkuBankowego>" + rachunek + "</NumerRachunkuBankowego></WfMagDoInPostKurierUstawienia>");
+
+            ListInPost list = DorvaTor.WFMAG.DO_INPOST_KURIER.WfMagDoInPostKurier.Konwertuj(DokumentWfMag(), ust, new Lokacja());
+
+            Assert.Equal(61109010140000071219812874m, list.Pobranie.NumerKonta);
+        }
+
         [Fact]
         public void Sello_konfiguracja_polaczenia_po_zapisie_trzyma_jawne_haslo()
         {

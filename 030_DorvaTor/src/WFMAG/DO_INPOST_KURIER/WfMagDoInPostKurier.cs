@@ -63,7 +63,7 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
 
             // A COD entry is always created, even for a zero amount, so the null check below
             // always passes and only the amount decides.
-            list.Pobranie = new PobranieInPost(dokument.KwotaPobrania, ust.NumerRachunkuBankowego);
+            list.Pobranie = new PobranieInPost(dokument.KwotaPobrania, DorvaTor.SELLO.KONWERTERY.NumerRachunkuBankowego.JakoLiczba(ust.NumerRachunkuBankowego));
 
             if (list.Pobranie != null)
             {

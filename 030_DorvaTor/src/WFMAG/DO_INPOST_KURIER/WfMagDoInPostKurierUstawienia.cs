@@ -53,7 +53,7 @@ namespace DorvaTor.WFMAG.DO_INPOST_KURIER
             get;
             set;
         }
-        public decimal NumerRachunkuBankowego
+        public string NumerRachunkuBankowego
         {
             get;
             set;
