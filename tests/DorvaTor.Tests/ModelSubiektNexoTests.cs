@@ -185,5 +185,28 @@ namespace DorvaTor.Tests
             Assert.False(tabele.CzyTabelaDokumentu(tabele.GetPoNazwieZBazy("ModelDanychContainer.Asortymenty_PolaWlasne")));
             Assert.Equal("Zamówienia klienta", tabele.GetTypObiektu(TabelaPolWlasnych2SubiektNexo.Dokumenty_PolaWlasneDokumentZK_Adv2));
         }
+
+        // ---------- USTAWIENIA: the connection settings' file ----------
+
+        [Fact]
+        public void KonfiguracjaPolaczenia_AfterSaving_KeepsPlainPasswords()
+        {
+            string plik = Path.Combine(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(DorvaTor.ModelSTD.COMMON.ENUMS.MiejsceZapisu.TylkoMojeDokumentyUzytkownika), "subiekt_nexo_Konfiguracja_polaczenia.xml");
+            byte[] dawny = File.Exists(plik) ? File.ReadAllBytes(plik) : null;
+            try
+            {
+                var konfiguracja = new KonfiguracjaPolaczeniaDoSubiektNexo { Serwer = "sql", BazaDanych = "nexo", Uzytkownik = "sa", Haslo = "Tajne1",
+                    UzytkownikSfery = new UzytkownikSferyNexo { Login = "Szef", Haslo = "Sfera1" } };
+                konfiguracja.Zapisz();
+                Assert.Equal(("Tajne1", "Sfera1"), (konfiguracja.Haslo, konfiguracja.UzytkownikSfery.Haslo));
+                konfiguracja.Zapisz();
+                var odczytana = KonfiguracjaPolaczeniaDoSubiektNexo.Odczytaj();
+                Assert.Equal(("Tajne1", "Sfera1"), (odczytana.Haslo, odczytana.UzytkownikSfery.Haslo));
+            }
+            finally
+            {
+                if (dawny != null) File.WriteAllBytes(plik, dawny); else File.Delete(plik);
+            }
+        }
     }
 }

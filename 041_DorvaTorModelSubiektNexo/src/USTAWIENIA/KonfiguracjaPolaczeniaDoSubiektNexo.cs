@@ -204,20 +204,30 @@ namespace DorvaTor.Model.SubiektNexo.USTAWIENIA
 
         public void Zapisz()
         {
-            // Encrypts in place before serializing, so after this call both password properties
-            // hold encrypted text and raise PropertyChanged.
+            // Both passwords are encrypted only while the file is written; the plain ones are put
+            // back afterwards, so saving twice does not encrypt them twice.
+            string haslo = Haslo;
             if (!String.IsNullOrEmpty(Haslo))
                 Haslo = Szyfrowanie.Szyfruj(this.Haslo);
 
             //SFERA
+            string hasloSfery = this.UzytkownikSfery?.Haslo;
             if (this.UzytkownikSfery != null && !String.IsNullOrWhiteSpace(UzytkownikSfery.Haslo))
             {
                 UzytkownikSfery.Haslo = Szyfrowanie.Szyfruj(this.UzytkownikSfery.Haslo);
             }
           
-
-            // Serialized last, once both passwords have been replaced with their encrypted form.
-            Serializacja.SerializeObject<KonfiguracjaPolaczeniaDoSubiektNexo>(this, NAZWA_PLIKU, MiejsceZapisu.TylkoMojeDokumentyUzytkownika);
+            try
+            {
+                // Serialized last, once both passwords have been replaced with their encrypted form.
+                Serializacja.SerializeObject<KonfiguracjaPolaczeniaDoSubiektNexo>(this, NAZWA_PLIKU, MiejsceZapisu.TylkoMojeDokumentyUzytkownika);
+            }
+            finally
+            {
+                Haslo = haslo;
+                if (this.UzytkownikSfery != null)
+                    UzytkownikSfery.Haslo = hasloSfery;
+            }
         }
 
 
