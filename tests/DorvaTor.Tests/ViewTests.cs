@@ -533,5 +533,19 @@ namespace DorvaTor.Tests
                 AdminPrefs.Instance.UstawTrybPracy(false, null, null, null);
             }
         }
+
+        // ---------- INNE ŹRÓDŁO: a record sent as a Poczta Polska letter keeps its apartment number ----------
+
+        [Fact]
+        public void InneZrodlo_PoleconyZNumeremLokaluInnymNizNumerDomu()
+        {
+            var rekord = (DorvaTor.View.INNE_ZRODLO.RekordInnegoZrodla)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(DorvaTor.View.INNE_ZRODLO.RekordInnegoZrodla));
+            rekord.NumerDomuOdbiorcy = "12";
+            rekord.NumerLokaluOdbiorcy = "3";
+
+            var adres = DorvaTor.View.INNE_ZRODLO.DO_POCZTY.InneZrodloDoPocztaPolecony.Konwertuj(rekord, false).adres;
+
+            Assert.Equal(("12", "3"), (adres.NumerDomu, adres.NumerLokalu));
+        }
     }
 }

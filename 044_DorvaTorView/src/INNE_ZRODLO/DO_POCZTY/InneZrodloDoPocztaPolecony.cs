@@ -46,7 +46,7 @@ namespace DorvaTor.View.INNE_ZRODLO.DO_POCZTY
                 Kraj = dokument.KodKrajuOdbiorcy,
                 Telefon = dokument.TelefonOdbiorcy,
                 NumerDomu = dokument.NumerDomuOdbiorcy,
-                NumerLokalu = dokument.NumerDomuOdbiorcy,
+                NumerLokalu = dokument.NumerLokaluOdbiorcy,
                 NIP = dokument.NipOdbiorcy,
                 Mobile = string.Empty,
                 OsobaKontaktowa = dokument.NazwiskoOdbiorcy,
