@@ -547,5 +547,42 @@ namespace DorvaTor.Tests
 
             Assert.Equal(("12", "3"), (adres.NumerDomu, adres.NumerLokalu));
         }
+
+        // ---------- OPAKOWANIA: an edited packaging stays on the list with what was saved ----------
+
+        /// <summary>Renames the packaging in the editor and saves it as its Save button does.</summary>
+        class OknoEdycjiOpakowania : IWindowService
+        {
+            public void ShowWindow(object viewModel, string nazwa)
+            {
+                var vm = (DorvaTor.View.OPAKOWANIA.OpakowanieViewModel)viewModel;
+                vm.WyswietloneOpakowanie.Nazwa = "Karton duży";
+                typeof(UstawieniaViewModelBase).GetProperty(nameof(UstawieniaViewModelBase.CzyZapisany)).SetValue(vm, vm.PrzedZapisem());
+            }
+
+            public double ShowWindowResize(object viewModel, string nazwa, double szerokosc) { throw new InvalidOperationException(nazwa); }
+        }
+
+        [Fact]
+        public void Opakowania_EdytowaneOpakowanieZostajeNaLisciePoZapisie()
+        {
+            var nazwa = "Karton";
+            var baza = new Atrapa<ModelSTD.OPAKOWANIA.INTERFEJSY.IBazaOpakowania>((metoda, argumenty) =>
+            {
+                if (metoda == nameof(ModelSTD.OPAKOWANIA.INTERFEJSY.IBazaOpakowania.EdytujOpakowanie))
+                {
+                    nazwa = ((ModelSTD.OPAKOWANIA.OpakowanieZapis)argumenty[0]).Nazwa;
+                    return null;
+                }
+                return new List<ModelSTD.OPAKOWANIA.Opakowanie> { new ModelSTD.OPAKOWANIA.Opakowanie { IdDefinicji = 1, IdRekordu = 1, Nazwa = nazwa } };
+            }).Obiekt;
+            var vm = new DorvaTor.View.OPAKOWANIA.OpakowaniaViewModel(new OknoEdycjiOpakowania(), null, baza, null);
+            vm.WyswietlOpakowaniaExecute();
+            vm.WybraneOpakowanie = vm.WyswietloneOpakowania.Single();
+
+            vm.EdytujOpakowanieExecute();
+
+            Assert.Equal("Karton duży", Assert.Single(vm.WyswietloneOpakowania).Nazwa);
+        }
     }
 }

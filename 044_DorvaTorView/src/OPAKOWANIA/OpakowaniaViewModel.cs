@@ -133,10 +133,10 @@ namespace DorvaTor.View.OPAKOWANIA
                 _windowService.ShowWindow(zawartosc, "Edytuj opakowanie");
 
                 // OpakowanieViewModel edits a serialized clone, so the selected row object is
-                // unchanged. After a save, that row is removed from the displayed list.
+                // unchanged. After a save, the displayed list is read again from the database.
                 if (zawartosc.CzyZapisany)
                 {
-                    WyswietloneOpakowania.Remove(WybraneOpakowanie);
+                    WyswietlOpakowaniaExecute();
                 }
             }
             else if (WybraneOpakowanie.Rodzaj == RodzajOpakowaniaEnum.Zbiorcze)
@@ -156,7 +156,7 @@ namespace DorvaTor.View.OPAKOWANIA
 
                 if (zawartosc.CzyZapisany)
                 {
-                    WyswietloneOpakowania.Remove(WybraneOpakowanie);
+                    WyswietlOpakowaniaExecute();
                 }
             }
         }
