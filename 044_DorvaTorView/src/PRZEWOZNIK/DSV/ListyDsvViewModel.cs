@@ -75,7 +75,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             CzyJestPolaczenieZHistoria = historia.CzyPolaczeniePrawidlowe;
 
             Filtry = filtry;
-            _zapisywarkaDanychListu = ZapisywanieDanychListuFactory.GetDlaPP(_bazaustawien, historia);
+            _zapisywarkaDanychListu = ZapisywanieDanychListuFactory.GetDlaPP(historia, historia);
 
             // Print settings come from a per-user file, while account settings below come from the
             // current profile in history.
