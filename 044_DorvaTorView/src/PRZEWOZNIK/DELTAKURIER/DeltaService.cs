@@ -50,7 +50,8 @@ namespace DorvaTor.View.PRZEWOZNIK.DELTAKURIER
         {
             var wyeksportowany = false;
 
-            ListDelta list = null;
+            ListDelta list = new ListDelta();
+            list.ZapiszDaneZrodla(doEksportu.GetDaneZrodla(), doEksportu.GetDataImportu(), konto);
 
             // A non-empty list number means the export succeeded. Only then is the shipment
             // recorded on the exported item.
