@@ -158,7 +158,7 @@ namespace DorvaTor.View.OPAKOWANIA
                 }
                 else if (opakowanie.Rodzaj == RodzajOpakowaniaEnum.Proste)
                 {
-                    // Only labels are added directly; any other kind gets an error and the rest of
+                    // Plain packagings are added directly; any other kind gets an error and the rest of
                     // the loop still runs.
                     ZeskanowaneOpakowania.Add(opakowanie);
                 }
