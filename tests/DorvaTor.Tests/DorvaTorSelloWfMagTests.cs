@@ -407,6 +407,17 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
+        public void Sello_Patron_niesie_pobranie_na_rachunek_zapisany_z_prefiksem_kraju()
+        {
+            var ust = Serializacja.DeSerializeObjectFromString<DorvaTor.SELLO.DO_PATRON.SelloDoPatronUstawienia>(
+                "<SelloDoPatronUstawienia><NumerRachunkuBankowego>PL61 1090 1014 0000 0712 1981 2874</NumerRachunkuBankowego></SelloDoPatronUstawienia>");
+
+            var list = DorvaTor.SELLO.DO_PATRON.SelloDoPatron.Go(PaczkaSello().GetPaczka(), ust, new DorvaTor.Model.PRZEWOZNIK.PATRON_SERVICE.LokacjaPatron());
+
+            Assert.Equal(61109010140000071219812874m, list.Pobranie.NumerKonta);
+        }
+
+        [Fact]
         public void Sello_konfiguracja_polaczenia_po_zapisie_trzyma_jawne_haslo()
         {
             string plik = System.IO.Path.Combine(DorvaTor.Model.COMON.Serializacja.GetKatalogAplikacji(MiejsceZapisu.Ustawienia), "sello_Konfiguracja_polaczenia.xml");

@@ -34,7 +34,7 @@ namespace DorvaTor.SELLO.DO_PATRON
             list.NumerZewnetrzny = ust.DodajNumerPaczkiDoNumeruZewnetrznego ? paczka.SymbolPaczki : string.Empty;
             list.OpisZawartosci = GetOpisZawartosci(paczka, ust);
             list.Paczki = GetPaczki(paczka, ust);
-            list.Pobranie = new PobraniePatron(paczka.KwotaPobrania, ust.NumerRachunkuBankowego);
+            list.Pobranie = new PobraniePatron(paczka.KwotaPobrania, DorvaTor.SELLO.KONWERTERY.NumerRachunkuBankowego.JakoLiczba(ust.NumerRachunkuBankowego));
             if (list.Pobranie.Kwota > 0 && ust.ZwiekszajUbezpieczenieDoWartosciPobrania && list.KwotaUbezpieczenia < list.Pobranie.Kwota)
             {
                 list.KwotaUbezpieczenia = list.Pobranie.Kwota;

@@ -68,7 +68,7 @@ namespace DorvaTor.SELLO.DO_PATRON
 
 		private string mpk;
 
-		private decimal numerRachunkuBankowego;
+		private string numerRachunkuBankowego;
 
 		private FormatEtykietyPatron formatEtykiety;
 
@@ -538,7 +538,7 @@ namespace DorvaTor.SELLO.DO_PATRON
 			}
 		}
 
-		public decimal NumerRachunkuBankowego
+		public string NumerRachunkuBankowego
 		{
 			get
 			{
