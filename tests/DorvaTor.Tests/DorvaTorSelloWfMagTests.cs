@@ -347,6 +347,20 @@ namespace DorvaTor.Tests
             Assert.Equal(new[] { "alfa", "beta" }, paczki.Select(p => p.NickKupujacego));
         }
 
+        [Fact]
+        public void Sello_WzA_punkt_podjecia_z_ustawien_nie_zostaje_na_koncie()
+        {
+            var konto = new DorvaTor.ModelSTD.PRZEWOZNIK.WZA.KontoWza();
+            var sello = new DorvaTor.SELLO.DO_WZA.SelloDoWzaBase(new BezOkien());
+            RekordPaczkiSello paczka = PaczkaSello().GetPaczka();
+
+            sello.Konwertuj(paczka, new DorvaTor.SELLO.DO_WZA.SelloDoWzaUstawieniaBase { IdPunktuMiejscaPodjecia = "A1" }, konto, MetodaEksportuEnum.WysylamZAllegro, null);
+            var drugi = sello.Konwertuj(paczka, new DorvaTor.SELLO.DO_WZA.SelloDoWzaUstawieniaBase { IdPunktuMiejscaPodjecia = "B2" }, konto, MetodaEksportuEnum.WysylamZAllegro, null);
+
+            Assert.Equal("B2", drugi.MiejscePodjecia.IdPunktuOdbioru);
+            Assert.Null(konto.MiejscePodjecia.IdPunktuOdbioru);
+        }
+
         private static ListInPost DoKurieraInPost(decimal kwotaPobrania)
         {
             var paczka = PaczkaSello().GetPaczka();

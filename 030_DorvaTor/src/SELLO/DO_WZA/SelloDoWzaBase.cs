@@ -33,15 +33,15 @@ namespace DorvaTor.SELLO.DO_WZA
             te.MetodaEksportu = metoda;
             te.Guid = AllegroHelpers.GenerujUuid();
             te.Nadawca = konto.Nadawca;
-            te.MiejscePodjecia = konto.MiejscePodjecia;
+            te.MiejscePodjecia = konto.MiejscePodjecia.KlonujSerializujac();
             // The saved pickup point id is only a fallback: it is written only when the account's
             // pickup place has no point id of its own.
             if (!string.IsNullOrEmpty(ustawienia.IdPunktuMiejscaPodjecia))
             {
                 if (string.IsNullOrEmpty(te.MiejscePodjecia.IdPunktuOdbioru))
                 {
-                    // This writes into the object taken from the account, not a copy made here, so
-                    // the id may persist on the account's pickup place.
+                    // This writes into a copy of the account's pickup place, so the account keeps
+                    // its own empty point id for later orders.
                     te.MiejscePodjecia.IdPunktuOdbioru = ustawienia.IdPunktuMiejscaPodjecia;
                 }
             }
