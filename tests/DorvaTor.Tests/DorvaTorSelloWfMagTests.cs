@@ -153,6 +153,17 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
+        public void WfMag_Allegro_odbior_w_punkcie_bez_punktu_kontrahenta_przerywa_eksport()
+        {
+            var pliki = new UstawieniaWPamieci();
+            var doEksportu = new DokumentWfMagDoEksportu(DokumentWfMag(), new BezOkien(), new BezBazyUstawien(), pliki);
+
+            var blad = Assert.Throws<KomunikatZOpisemException>(() => doEksportu.GetListPoczty(
+                MetodaEksportuEnum.AllegroPocztaPolskaOdbiorWPunkcie, pliki, null, new DorvaTor.Model.PRZEWOZNIK.POCZTAPOLSKA.KontoPocztyPolskiej()));
+            Assert.Contains("punktu odbioru", blad.Message);
+        }
+
+        [Fact]
         public void WfMag_Allegro_DPD_bierze_swoje_ustawienia_i_zapisuje_swoja_metode()
         {
             var pliki = new UstawieniaWPamieci();

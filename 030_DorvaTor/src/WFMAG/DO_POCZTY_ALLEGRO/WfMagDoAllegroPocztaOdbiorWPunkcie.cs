@@ -121,6 +121,16 @@ namespace DorvaTor.WFMAG.DO_POCZTY_ALLEGRO
                     }
 
                 }
+                else
+                {
+                    throw new DorvaTor.ModelSTD.WYJATKI.KomunikatZOpisemException(
+                                "Nie ma zdefiniowanego punktu odbioru w adresach dostawy kontrahenta.",
+                                new List<string> {
+                                "1. W adresach dostawy kontrahenta musi być przynajmniej jeden adres punktu odbioru",
+                                "2. Brany jest ostatnio dodany adres punktu odbioru (o najwyższym id)"
+                                }
+                                );
+                }
             }
             else if (set.PunktOdbioruZAdresuWysylki == true)
             {
