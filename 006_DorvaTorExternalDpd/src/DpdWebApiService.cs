@@ -335,7 +335,7 @@ namespace DorvaTor.External.Dpd
                 company = _konto.NazwaFirmy,
                 address = _konto.Adres,
                 city = _konto.Miasto,
-                postalCode = _konto.KodKraju,
+                postalCode = _konto.KodPocztowy,
                 phone = _konto.NumerTelefonu,
                 email = _konto.Email
             };

@@ -138,5 +138,23 @@ namespace DorvaTor.Tests
             Assert.Equal(new[] { "Nieprawidłowa waluta dla ubezpieczenia" }, stan.Bledy);
             Assert.Null(list.NumerListu);
         }
+
+        [Fact]
+        public void PrzygotujManifest_AdresOdbioruZKodemPocztowymKonta()
+        {
+            var adres = DpdWebApiService.Endpoint;
+            DpdWebApiService.Endpoint = "https://127.0.0.1:1/";
+            try
+            {
+                var stan = new DpdWebApiService(new KontoDPD { KodPocztowy = "90001" }).PrzygotujManifest(new List<ListDPD> { new ListDPD { IdDPD = 5 } }, false);
+
+                Assert.Equal(StatusPobraniaEtykiety.Blad, stan.Status);
+                Assert.Contains("<postalCode>90001</postalCode>", stan.RequestResponse);
+            }
+            finally
+            {
+                DpdWebApiService.Endpoint = adres;
+            }
+        }
     }
 }
