@@ -46,6 +46,13 @@ namespace DorvaTor.External.GlsDe
             var stan = new StanPrzygotowaniaListuZEtykietami();
             try
             {
+                // Only PDF labels are handled; any other format throws before the shipment is
+                // booked, and the outer catch reports it as Blad.
+                if (list.FormatEtykiety != FormatEtykietyGlsDe.PDF)
+                {
+                    throw new InvalidOperationException($"Brak obsługi formatu etykiety GLS DE: {list.FormatEtykiety}");
+                }
+
                 var url = "https://api.gls-group.eu/public/v1/shipments";
 
                 KomunikacjaGlsDe komunikacja = new KomunikacjaGlsDe(_konto.Login, _konto.Haslo);
@@ -151,13 +158,6 @@ namespace DorvaTor.External.GlsDe
                 // Falls back to the first parcel's location when the shipment has none; this
                 // assumes at least one parcel came back.
                 list.Location = !string.IsNullOrWhiteSpace(newShipment.location) ? newShipment.location : newShipment.parcels.FirstOrDefault().location;
-
-                // Only PDF labels are handled; any other format throws after the shipment is
-                // already booked, and the outer catch reports it as Blad.
-                if (list.FormatEtykiety != FormatEtykietyGlsDe.PDF)
-                {
-                    throw new InvalidOperationException($"Brak obsługi formatu etykiety GLS DE: {list.FormatEtykiety}");
-                }
 
                 foreach (var base64Label in newShipment.labels)
                 {

@@ -138,6 +138,24 @@ namespace DorvaTor.Tests
             }
         }
 
+        [Fact]
+        public void ZapiszList_FormatInnyNizPdfOdrzuconyPrzedNadaniem()
+        {
+            var nasluch = new TcpListener(IPAddress.Loopback, 0);
+            nasluch.Start();
+            Przekierowanie.Adres = "http://127.0.0.1:" + ((IPEndPoint)nasluch.LocalEndpoint).Port + "/";
+            nasluch.Stop();
+            WebRequest.RegisterPrefix("https://api.gls-group.eu/", new Przekierowanie());
+            var list = List(new UslugiGlsDe());
+            list.FormatEtykiety = FormatEtykietyGlsDe.PNG;
+
+            var stan = new GlsDeApiService(new KontoGlsDe { Login = "jan", Haslo = "tajne" }).ZapiszList(list);
+
+            Assert.Equal(StatusPrzygotowaniaListu.Blad, stan.Status);
+            Assert.Equal(new[] { "Brak obsługi formatu etykiety GLS DE: PNG" }, stan.Bledy);
+            Assert.Null(stan.Request);
+        }
+
         class Przekierowanie : IWebRequestCreate
         {
             public static string Adres;
