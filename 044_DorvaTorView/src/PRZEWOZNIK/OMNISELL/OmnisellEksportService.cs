@@ -141,7 +141,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
                     _zapisywarkaDanychListu.ZapiszEtykiete(list.ID, stan.Plik);
 
                 // If possible, print qlabele
-                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList && ustWydruku.DrukujEtykietePrzyEksporcie)
+                if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList && ustWydruku.DrukujEtykietePrzyEksporcie && stan.Plik != null)
                 {
                     Drukowanie.WydrukujEtykietePdf(stan.Plik.Zawartosc, stan.NumerListu, ustWydruku.WysylajEtykieteDoDrukarki, ustWydruku.NazwaDrukarkiEtykiet, AdminPrefs.Instance.SciezkaZapisuKopiiEtykiety,
                         AdminPrefs.Instance.SposobZapisuKopiiEtykiety, AdminPrefs.Instance.ProgramDoWydruku);
