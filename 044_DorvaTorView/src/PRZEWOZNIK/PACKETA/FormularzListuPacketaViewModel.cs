@@ -390,7 +390,7 @@ namespace DorvaTor.View.PRZEWOZNIK.PACKETA
             CzyTowarCzyZwiazekLotny = MetodyPacketaHelpers.isVoc(WyswietlonyList.MetodaEksportu);
             CzyTowarEan = MetodyPacketaHelpers.productEan(WyswietlonyList.MetodaEksportu);
             CzyTowarNazwa = MetodyPacketaHelpers.productName(WyswietlonyList.MetodaEksportu);
-            CzyTowarLiczba = MetodyPacketaHelpers.unitsCount(MetodaEksportuEnum.Brak);
+            CzyTowarLiczba = MetodyPacketaHelpers.unitsCount(WyswietlonyList.MetodaEksportu);
             CzyTowarWartosc = MetodyPacketaHelpers.value(WyswietlonyList.MetodaEksportu);
             CzyTowarWartoscEUR = MetodyPacketaHelpers.valueEur(WyswietlonyList.MetodaEksportu);
             CzyTowarWagaGramy = MetodyPacketaHelpers.weight(WyswietlonyList.MetodaEksportu);
