@@ -109,7 +109,7 @@ namespace DorvaTor.View.PRZEWOZNIK.SKYLOGISTIC
             if (stan.Status == StatusPrzygotowaniaListu.PrzygotowanoList)
             {
                 list.SetNadanie(stan.NumerListu, DateTime.Now);
-                list.MetodaEksportu = MetodaEksportuEnum.Reczny;
+                list.MetodaEksportu = MetodaEksportuEnum.SkyLogistic;
 
                 // The history assigns the ID, and the messages and labels saved below are keyed by
                 // it, so this must come first.
