@@ -47,6 +47,7 @@ using DorvaTor.External.Dhl;
 using DorvaTor.External.PatronService;
 using DorvaTor.External.InPost.Manager;
 using DevExpress.Xpf.Core;
+using DorvaTor.View.COMMON.BLEDY;
 
 namespace DorvaTor.View.PRZEWOZNIK.STATUSY
 {
@@ -190,11 +191,16 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
 
         /// <summary>
         /// Runs even after cancellation. The summary then reports only the parcels that were
-        /// actually checked.
+        /// actually checked. A run ended by an exception shows that error instead.
         /// </summary>
         private void AktualizujStatusy_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             Loger.Instance.ZalogujInformacje("Zakończono zadanie aktualizacji");
+            if (e.Error != null)
+            {
+                WyswietlenieBleduService.Wyswietl(e.Error);
+                return;
+            }
             StringBuilder strWyniki = new StringBuilder();
 
             strWyniki.AppendLine("Zakończono aktualizację statusów");
