@@ -301,5 +301,17 @@ namespace DorvaTor.Tests
 
             Assert.True(new DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.MaksymalneParametryPaczkiService(limity).CzySieMiesci(1, 30, 20, 10));
         }
+
+        [Fact]
+        public void KlonujSerializujac_ObiektPodanyJakoObjectZostajeSwojegoTypu()
+        {
+            // the settings dialogs clone the settings they edit as object and cast the saved copy back
+            object ustawienia = new DorvaTor.ModelSTD.WYDANIA.UstawieniaWydaniaNaOperatora { IdGrupyUprawnien = 7 };
+
+            var kopia = Assert.IsType<DorvaTor.ModelSTD.WYDANIA.UstawieniaWydaniaNaOperatora>(DorvaTor.ModelSTD.UTILS.SerializacjaXml.KlonujSerializujac(ustawienia));
+
+            Assert.Equal(7, kopia.IdGrupyUprawnien);
+            Assert.NotSame(ustawienia, kopia);
+        }
     }
 }

@@ -93,7 +93,7 @@ namespace DorvaTor.ModelSTD.UTILS
         public static T KlonujSerializujac<T>(this T obiektDoSklonowania)
         {
             string json = JsonConvert.SerializeObject(obiektDoSklonowania);
-            return JsonConvert.DeserializeObject<T>(json);
+            return (T)JsonConvert.DeserializeObject(json, obiektDoSklonowania?.GetType() ?? typeof(T));
         }
     }
 }
