@@ -584,5 +584,12 @@ namespace DorvaTor.Tests
 
             Assert.Equal("Karton duży", Assert.Single(vm.WyswietloneOpakowania).Nazwa);
         }
+
+        [Fact]
+        public void Omnisell_NieudaneZamowienieEtykietyDajePustyNumer()
+        {
+            // no address of the service is set, so the order fails and no label comes back
+            Assert.Null(new DorvaTor.View.PRZEWOZNIK.OMNISELL.OmnisellService(new Model.PRZEWOZNIK.OMNISELL.KontoOmnisell(), null, null, null, null, null).ZamowEtykiete2("OM-1"));
+        }
     }
 }

@@ -154,7 +154,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
 
     public string ZamowEtykiete2(string identyfikatorListu)
     {
-        return _usluga.ZamowEtykiete(identyfikatorListu).Plik.NumerPaczki;
+        return _usluga.ZamowEtykiete(identyfikatorListu).Plik?.NumerPaczki;
     }
 
     public void DrukujEtykiete(string identyfikatorListu, UstawieniaWydrukuOmnisell ustWydruku)

@@ -164,7 +164,7 @@ namespace DorvaTor.View.PRZEWOZNIK.OMNISELL
 
         public string ZamowEtykiete2(string identyfikatorListu)
         {
-            return _usluga.ZamowEtykiete(identyfikatorListu).Plik.NumerPaczki;
+            return _usluga.ZamowEtykiete(identyfikatorListu).Plik?.NumerPaczki;
         }
 
         /// <summary>
