@@ -304,9 +304,9 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
                 // the rows and in history.
                 SynchronizujNumeryDpp(zaznaczone, this.WybraneKonto.KluczApi);
 
-                // Only the ids of labels with an external number go into the notification, not
-                // every ticked label.
-                var idListow = bezDpp.Select(x => x.ID).ToList();
+                // Every ticked label goes into the notification, as every one was printed and
+                // synced above.
+                var idListow = zaznaczone.Select(x => x.ID).ToList();
                 _powiadomienia.DodajNowePrzygotowanieManifestu(idListow, AdminPrefs.Instance.GetIdZalogowanego());
             }
         }

@@ -335,7 +335,7 @@ namespace DorvaTor.View.PRZEWOZNIK.FEDEX.VIEWMODEL
                 // Runs only after the manifest was produced, so each selected waybill picks up the
                 // manifest number the courier assigned. The count it returns is not used here.
                 SynchronizujNumeryDpp(zaznaczone, this.WybraneKonto.KluczApi);
-                var idDodanych = zPrzyklejonymNumerem.Select(x => x.ID).ToList();
+                var idDodanych = zaznaczone.Select(x => x.ID).ToList();
                 this._powiadomienia.DodajNowePrzygotowanieManifestu(idDodanych, AdminPrefs.Instance.GetIdZalogowanego());
             }
         }
