@@ -501,6 +501,29 @@ namespace DorvaTor.Tests
             Assert.Empty(vm.WyswietloneListy);
         }
 
+        // ---------- INNY PRZEWOŹNIK: the list screen fetches by its own download filter ----------
+
+        [Fact]
+        public void InnyPrzewoznik_PobieranieListNieBierzeFiltraGeis()
+        {
+            var historia = NowaHistoria();
+            var konta = new DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK.KontaInnegoPrzewoznika();
+            konta.Konta.Add(new DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK.KontoInnegoPrzewoznika { Id = Guid.NewGuid().ToString(), Nazwa = "Transport", CzyDomyslne = true });
+            historia.AktualizujUstawieniaAktualnegoProfilu(RodzajUstawienia.InnyPrzewoznikKonta, Serializacja.SerializeObjectToString(konta));
+            var list = new DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK.ListInnegoPrzewoznika { IdPms = string.Empty, Pms = Zrodlo.Reczny, NumerPms = string.Empty, NazwaBazy = string.Empty,
+                GuidKonta = konta.Konta[0].Id, MetodaEksportu = MetodaEksportuEnum.InnyPrzewoznik, Nadawca = konta.Konta[0].DaneNadawcy,
+                Odbiorca = new DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK.OdbiorcaInnegoPrzewoznika() };
+            list.Podpaczki.Add(new DorvaTor.Model.PRZEWOZNIK.INNY_PRZEWOZNIK.PodpaczkaInnegoPrzewoznika());
+            list.SetNadanie("IP-1", DateTime.Now);
+            historia.DodajList(list);
+
+            // "Wszystkie" was picked on the Geis screen; nothing was picked on this one
+            var vm = new DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW.ListyInnegoPrzewoznikaViewModel(historia, new FiltryAplikacji { GeisWybranyFiltrPobierania = "Wszystkie" }, null);
+            vm.PobierzListy.Execute(null);
+
+            Assert.Equal("IP-1", Assert.Single(vm.WyswietloneListy).NumerListu);
+        }
+
         // ---------- RABEN: the list screen prints a label only with an account to fetch it through ----------
 
         [Fact]

@@ -162,9 +162,9 @@ namespace DorvaTor.View.PRZEWOZNIK.INNY_PRZEWOZNIK.VIEW
         private void PobierzListyExecute()
         {
             WyswietloneListy = new ObservableCollection<ListInnegoPrzewoznika>();
-            // Both flags come from the shared download filter: the first asks for consignments
+            // Both flags come from this screen's download filter: the first asks for consignments
             // without a manifest, the second for all of them.
-            var listyIz = _historia.GetListyInnegoPrzewoznika(0, Filtry.GeisWybranyFiltrPobierania == BezManifestu, Filtry.GeisWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
+            var listyIz = _historia.GetListyInnegoPrzewoznika(0, Filtry.InnyPrzewoznikWybranyFiltrPobierania == BezManifestu, Filtry.InnyPrzewoznikWybranyFiltrPobierania == Wszystkie, DataOd, DataDo, WybraneKonto.Id);
             WyswietloneListy = new ObservableCollection<ListInnegoPrzewoznika>(listyIz);
         }
 
