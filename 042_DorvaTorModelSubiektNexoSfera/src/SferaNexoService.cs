@@ -455,7 +455,7 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
             {
                 Loger.Instance.ZalogujBlad(ex);
                 // A kept handle survives the error so later calls can reuse it; an unkept one is
-                // released here. This path does not release the handle after a successful return.
+                // released here, and after a successful return by the finally below.
                 if (!_trzymajSfere && _sfera != null)
                 {
                     _sfera.Dispose();
@@ -465,6 +465,14 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
                 // exception is rethrown unchanged.
                 PrzechwycBledy(ex);
                 throw;
+            }
+            finally
+            {
+                if (!_trzymajSfere && _sfera != null)
+                {
+                    _sfera.Dispose();
+                    _sfera = null;
+                }
             }
 
 
@@ -871,8 +879,8 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
         }
 
         /// <summary>
-        /// Sets a custom flag on a document and returns the ERP's result. On success a handle that
-        /// is not kept is left open.
+        /// Sets a custom flag on a document and returns the ERP's result. A handle that is not kept
+        /// is closed afterwards.
         /// </summary>
         public Boolean ZmienFlage(Int64 idDokumentu, FLAGI.FlagaSubiektNexo flaga)
         {
@@ -890,7 +898,13 @@ namespace DorvaTor.Model.SubiektNexo.Sfera
                 {
                     _sfera = PolaczBezOkna(_konfiguracja, _uzytkownik);
                 }
-                return ZmienFlage(idDokumentu, flaga, komentarz, _sfera);
+                var wynik = ZmienFlage(idDokumentu, flaga, komentarz, _sfera);
+                if (!_trzymajSfere)
+                {
+                    _sfera.Dispose();
+                    _sfera = null;
+                }
+                return wynik;
 
 
             }

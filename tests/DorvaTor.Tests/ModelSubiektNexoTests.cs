@@ -112,6 +112,18 @@ namespace DorvaTor.Tests
         }
 
         [Fact]
+        public void RealizujZamowienieAndZmienFlage_WithoutAKeptHandle_CloseTheHandle()
+        {
+            var konfiguracja = BazaZZamowieniem(out _);
+            var sfera = new SferaNexoService(konfiguracja, konfiguracja.UzytkownikSfery);
+
+            sfera.RealizujZamowienie(10, false);
+            Assert.False(sfera.CzyJestSfera());
+            Assert.True(sfera.ZmienFlage(10, new DorvaTor.Model.SubiektNexo.FLAGI.FlagaSubiektNexo { Id = 3 }));
+            Assert.False(sfera.CzyJestSfera());
+        }
+
+        [Fact]
         public void EksportujDoPdf_WritesTheDocumentsNumberAndPositions()
         {
             var konfiguracja = BazaZZamowieniem(out _);
