@@ -507,5 +507,22 @@ namespace DorvaTor.Tests
             }
 #pragma warning restore CS0618
         }
+
+        [Fact]
+        public void NieudanyZapisWplatyBankowejZwracaBrakRozliczenia()
+        {
+            var sfera = new DorvaTor.SUBIEKT_GT.SFERA.SferaGtService(new BazaSybiektGT(new KonfiguracjaBazySubiektGT
+            {
+                Serwer = "127.0.0.1,1", NazwaBazyDanych = "Rozl_" + Guid.NewGuid().ToString("N"), Uzytkownik = "sa", Haslo2 = "x"
+            }), "Szef", "hasło");
+            var subiekt = sfera.UruchonNowaWTle();
+            var rozrachunek = subiekt.FinManager.DodajOperacjeBankowa(InsERT.DokFinTypEnum.gtaDokFinTypBP, 1);
+            rozrachunek.WartoscPoczatkowaWaluta = 100m;
+            rozrachunek.Zapisz();
+            subiekt.Zakoncz();
+
+            // The first document saved in a new company has id 1; a payment of 0,00 cannot be saved.
+            Assert.False(sfera.RozliczRozrachunekWplataBankowa(1, 1, 0m, DateTime.Today));
+        }
     }
 }

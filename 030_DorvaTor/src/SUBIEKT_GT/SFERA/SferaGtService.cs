@@ -1498,6 +1498,7 @@ namespace DorvaTor.SUBIEKT_GT.SFERA
 				{
 					Loger.Instance.ZalogujBlad( $"Przy rozliczeniu rozracunku ({idRozrachunku}) {rachunek.NumerPelny} w rachunku ({idRachunku}) na kwotę {kwota} wystąpiły błędy", bladZapisu );
 					wplata.Wyswietl( false );
+					throw;
 				}
 
 				rachunek.Zamknij();
