@@ -491,6 +491,8 @@ namespace DorvaTor.View.PRZEWOZNIK.GLS.VIEWMODEL
                     // Rows that already have a manifest are skipped so no shipment ends up on two
                     // manifests; the user was warned above.
                     var listyBezMani = zaznaczonePozycje.Where(x => string.IsNullOrWhiteSpace(x.NumerZamkniecia));
+                    if (!listyBezMani.Any())
+                        return;
                     var idPrzygotowalni = listyBezMani.Select(x => x.IdPrzygotowalni).ToList();
                     // One timestamp is used both for the courier request and for every local
                     // status update, so the stored closing date matches the manifest exactly.
