@@ -523,11 +523,16 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL24.VIEWMODEL
                 if (_ustWydruku == null)
                     _ustWydruku = _bazaUstawienPlikowych.ZPliku<UstawieniaWydrukuDhl24>(UstawieniaWydrukuDhl24.NAZWA_PLIKU);
 
-                // A failed download prints nothing and shows no message, yet the closing question
-                // still follows. In the file name the date is formatted down to seconds, so a
+                // A failed download shows the carrier's errors and ends here, before the closing
+                // question. In the file name the date is formatted down to seconds, so a
                 // midnight date ends in six zeros.
                 if (wynik.Status == StatusPobraniaEtykiety.Pobrano)
                     Drukowanie.WydrukujDpp(wynik.Plik.Zawartosc, $"dhl24_dpp_{DataManifestu:yyyyMMddHHmmss}", _ustWydruku.WysylajDppDoDrukarki, _ustWydruku.NazwaDrukarkiDpp, _ustWydruku.LiczbaKopiiDpp, AdminPrefs.Instance.ProgramDoWydruku);
+                else
+                {
+                    DXMessageBox.Show("Nie udało się pobrać manifestu: " + Environment.NewLine + wynik.Bledy.ZlaczStringi(Environment.NewLine), "Wydruk manifestu", MessageBoxButton.OK, MessageBoxImage.Error);
+                    return;
+                }
 
                 // Only this answer gates closing. Any answer other than Yes exits before history
                 // is touched.
