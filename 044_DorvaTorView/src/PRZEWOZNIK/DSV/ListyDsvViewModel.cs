@@ -216,7 +216,7 @@ namespace DorvaTor.View.PRZEWOZNIK.DSV
             }
         }
 
-        public ICommand GenerujDokumentPrzekazaniaPaczek => new RelayCommand(GenerujDokumentPrzekazaniaPaczekExecute, () => true);
+        public ICommand GenerujDokumentPrzekazaniaPaczek => new RelayCommand(GenerujDokumentPrzekazaniaPaczekExecute, () => WybraneKonto != null);
 
         private void GenerujDokumentPrzekazaniaPaczekExecute()
         {
