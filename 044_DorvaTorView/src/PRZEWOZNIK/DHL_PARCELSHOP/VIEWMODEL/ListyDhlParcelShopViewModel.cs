@@ -492,10 +492,16 @@ namespace DorvaTor.View.PRZEWOZNIK.DHL_PARCELSHOP.VIEWMODEL
                     // normally a whole day, so the time part is usually 000000.
                     Drukowanie.WydrukujDpp(manifest.Plik.Zawartosc, $"dhl24_dpp_{DataManifestu:yyyyMMddHHmmss}", _ustWydruku.WysylajDppDoDrukarki, _ustWydruku.NazwaDrukarkiDpp, _ustWydruku.LiczbaKopiiDpp, AdminPrefs.Instance.ProgramDoWydruku);
                 }
+                else
+                {
+                    _messageBoxService.Show("Nie udało się pobrać manifestu: " + Environment.NewLine + Laczenie.ZlaczStringi(manifest.Bledy, Environment.NewLine),
+                        "Wydruk manifestu", MessageBoxButton.OK, MessageBoxImage.Error);
+                    return;
+                }
 
                 // Closing is a separate, confirmed step from printing: the manifest prints even if
-                // the user declines, and closing runs even if the manifest download failed, since
-                // that failure is not reported here.
+                // the user declines, and a failed manifest download is reported above and closes
+                // nothing.
                 if (MessageBoxResult.Yes == _messageBoxService.Show("Czy zamknąć przesyłki z datą odbioru = " + DataManifestu.ToShortDateString() + "?",
                     "Zamykanie", MessageBoxButton.YesNo, MessageBoxImage.Question))
                 {
