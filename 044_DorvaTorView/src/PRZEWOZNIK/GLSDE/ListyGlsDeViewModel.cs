@@ -363,7 +363,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSDE
         public ICommand PrzygotujManifest => new RelayCommand(PrzygotujManifestExecute, CanPrzygotujManifestExecute);
         public bool CanPrzygotujManifestExecute()
         {
-            return true;
+            return WybraneKonto != null;
         }
 
         public void PrzygotujManifestExecute()
