@@ -246,7 +246,7 @@ namespace DorvaTor.View.PRZEWOZNIK.UPS.VIEWMODEL
 
         private bool CanGenerujDokumentPrzekazaniaPaczekExecute()
         {
-            return (_historia?.CzyPolaczeniePrawidlowe ?? false) && WyswietloneListy.Any();
+            return (_historia?.CzyPolaczeniePrawidlowe ?? false) && WyswietloneListy.Any() && WybraneKonto != null;
         }
 
         private void GenerujDokumentPrzekazaniaPaczekExecute()
