@@ -278,15 +278,19 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
                 // handover documents as PDF byte arrays, and any error comes back as text in
                 // aBlad.
                 List<byte[]> aPlikiDPPzwrocone = _usluga.PrzygotujManifest(aNumeryListow, DataManifestu, out aBlad);
+                if (!string.IsNullOrEmpty(aBlad))
+                {
+                    _messageService.Show("Nie udało się przygotować manifestu." + Environment.NewLine + aBlad, "Przygotowanie manifestu", MessageBoxButton.OK, MessageBoxImage.Error);
+                    return;
+                }
 
-                // Every selected shipment gets the same error text and manifest date.
+                // Every selected shipment gets the same (empty) error text and manifest date.
                 // SetZamkniecie runs before the history write because that write stores
                 // item.NumerZamkniecia.
                 foreach (var item in aListyDoManifestu)
                 {
                     item.SetZamkniecie(aBlad, DataManifestu);
-                    // The history status is always set to Zamkniety for each selected shipment,
-                    // whatever text came back in aBlad.
+                    // The history status is set to Zamkniety for each selected shipment.
                     _historia.SetStatusZamkniecia(item.ID, StatusAplikacji.Zakonczony.ToString(), DataManifestu, item.NumerZamkniecia);
                 }
 
