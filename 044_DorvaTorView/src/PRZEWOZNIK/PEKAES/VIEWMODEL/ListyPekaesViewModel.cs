@@ -521,11 +521,12 @@ namespace DorvaTor.View.PRZEWOZNIK.PEKAES.VIEWMODEL
             _ustawienia = _historia.PobierzUstawienieAktualnegoProfilu<KontaPekaes>(RodzajUstawienia.PekaesKonta);
 
             DostepneKonta = new ObservableCollection<KontoPekaes>(_ustawienia.Konta);
-            // The selection is looked up again by Id so it points at the reloaded instance. If the
-            // account was removed, the selection becomes null and the account-dependent commands
-            // disable.
+            // The selection is looked up again by Id so it points at the reloaded instance, and the
+            // carrier service is rebuilt from it. If the account was removed, the selection becomes
+            // null, the service gets an empty account and the account-dependent commands disable.
             if (WybraneKonto != null)
                 WybraneKonto = DostepneKonta.FirstOrDefault(x => x.Id == WybraneKonto.Id);
+            _usluga = new PekaesApiService(WybraneKonto ?? new KontoPekaes());
         }
 
         public ICommand DodajListReczny
