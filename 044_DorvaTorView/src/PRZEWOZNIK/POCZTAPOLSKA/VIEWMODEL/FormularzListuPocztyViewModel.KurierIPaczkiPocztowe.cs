@@ -281,10 +281,9 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             Adres = paczka.Adres;
 
             CzyWartoscWlaczona = true;
-            // The cast binds before the multiplication, so the declared value is truncated to
-            // whole units before being scaled by 100. For example, 150.75 becomes 15000, not
-            // 15075.
-            Wartosc = (int)paczka.DeklarowanaWartosc * 100;
+            // The declared value is scaled by 100 before the cast, so the grosze are kept. For
+            // example, 150.75 becomes 15075.
+            Wartosc = (int)(paczka.DeklarowanaWartosc * 100);
 
             CzyNumerNadawczyWlaczony = true;
             NumerNadawczy = paczka.NumerNadawczy;
