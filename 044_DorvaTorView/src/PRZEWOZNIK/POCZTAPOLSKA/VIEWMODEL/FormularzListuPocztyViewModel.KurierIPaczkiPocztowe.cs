@@ -402,13 +402,13 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
                 _komunikat.AppendLine("KRAJ40 - Nazwa kraju nie może być dłuższa niż 40 znaków");
             }
             // The postal code is compared without dashes. For example, 00-950 counts as 5
-            // characters and passes. kraj and kodPocztowy are dereferenced without null checks; a
-            // null kraj has already been reported above, but the error is still raised here.
-            if (Adres.Kraj.ToUpper() == "POLSKA" && Adres.KodPocztowy.Replace("-", "").Length > 5)
+            // characters and passes. A null kraj (already reported above) or a null kodPocztowy
+            // adds no message here.
+            if (Adres.Kraj?.ToUpper() == "POLSKA" && Adres.KodPocztowy?.Replace("-", "").Length > 5)
             {
                 _komunikat.AppendLine("KOD5 - Dla kraju POLSKA wymagane jest kod pocztowy w formacie XX-YYY lub XXYYY");
             }
-            else if (Adres.Kraj.ToUpper() != "POLSKA" && Adres.KodPocztowy.Length > 10)
+            else if (Adres.Kraj?.ToUpper() != "POLSKA" && Adres.KodPocztowy?.Length > 10)
             {
                 _komunikat.AppendLine("KOD10 - dla przesyłek zagranicznych kod pocztowy nie może być dłuższy niż 10 znaków");
             }
