@@ -355,7 +355,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             {
                 _komunikat.AppendLine("NR_NAD20 - Numer nadawczy musi mieć 20 znaków.");
             }
-            if (UbezpieczenieBool && Wartosc > 100)
+            if (UbezpieczenieBool && Wartosc > 10000)
             {
                 _komunikat.AppendLine("WAR - Dla przesyłek o wartości >= 100 zł nie można stosować ubezpieczenia.");
             }
@@ -363,7 +363,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             {
                 _komunikat.AppendLine("PP_WAR1 - Wartość przesyłki musi być w zakresie 100,00 - 500 zł.");
             }
-            if (OplaconeUbezpieczenie && Wartosc > 100)
+            if (OplaconeUbezpieczenie && Wartosc > 10000)
             {
                 _komunikat.AppendLine("WAR - Dla Wartości większej niż 100zł zaznaczenie opłacownego ubezpieczenia jest nie dopuszczalne.");
             }
@@ -422,7 +422,7 @@ namespace DorvaTor.View.PRZEWOZNIK.POCZTAPOLSKA.VIEWMODEL
             {
                 _komunikat.AppendLine("E/T - Wymagane jest podanie numeru telefonu komórkowego lub adresu e-mail obiorcy");
             }
-            if (UbezpieczenieBool == false && Wartosc < 100)
+            if (UbezpieczenieBool == false && Wartosc < 10000)
             {
                 _komunikat.AppendLine("USUGI - wymagane jest podanie wartości (min. 100 zł) lub zaznaczenie ubezpieczenia");
             }
