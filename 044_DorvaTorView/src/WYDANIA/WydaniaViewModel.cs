@@ -593,8 +593,8 @@ namespace DorvaTor.View.WYDANIA
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread, not the UI thread, so WyswietlWydaniaExecute replaces the
-        /// bound collections from a background thread when the timer fires.
+        /// Runs on a thread-pool thread, not the UI thread, so WyswietlWydaniaExecute is handed to
+        /// the UI dispatcher and replaces the bound collections there when the timer fires.
         /// </summary>
         private void AutomatycznePobieranieDokumentow_Elapsed(object sender, ElapsedEventArgs e)
         {
@@ -608,7 +608,7 @@ namespace DorvaTor.View.WYDANIA
             // zero or one selected the list is reloaded.
             if (WybraneWydania.Count <= 1 && CanWyswietlWydaniaExecute())
             {
-                WyswietlWydaniaExecute();
+                Application.Current.Dispatcher.Invoke(WyswietlWydaniaExecute);
             }
             // Re-enabled after the refresh, so the next tick is counted from the end of this load.
             // With a 30-second interval and a 5-second load, refreshes start about 35 seconds
