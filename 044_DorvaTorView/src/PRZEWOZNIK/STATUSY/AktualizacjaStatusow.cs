@@ -452,11 +452,8 @@ namespace DorvaTor.View.PRZEWOZNIK.STATUSY
             }
             else if (spedytor == SpedytorEnum.FedEx)
             {
-                if (_serwisStatosowFedEx == null)
-                {
-                    KontoFedEx kontoFedEx = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.FedExKonta).GetKonto(nadanyList.GuidKonta);
-                    _serwisStatosowFedEx = new DorvaTor.External.Fedex.FedExStatusService(kontoFedEx);
-                }
+                KontoFedEx kontoFedEx = _bazaUstawien.PobierzUstawienieAktualnegoProfilu<UstawieniaFedEx>(DorvaTor.ModelSTD.USTAWIENIA.ENUMS.RodzajUstawienia.FedExKonta).GetKonto(nadanyList.GuidKonta);
+                _serwisStatosowFedEx = new DorvaTor.External.Fedex.FedExStatusService(kontoFedEx);
                 status = _serwisStatosowFedEx.PobierzWszystkie(nadanyList.NumerListu);
             }
             else if (spedytor == SpedytorEnum.Tba)
