@@ -114,10 +114,14 @@ namespace DorvaTor.External.Gls
                     // In the history, SymbolStatusu takes the service's status text as it is.
                     // There is no table lookup here, so CzyKonczacy is never set on these records.
                     rekord.SymbolStatusu = status.status;
-                    // Both data and godzina must be present and match the pattern exactly. If one
-                    // is null, the concatenation still runs but ParseExact throws, and a single
-                    // bad entry fails the whole call.
-                    rekord.DataStatusu = DateTime.ParseExact(status.data + " " + status.godzina, "yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
+                    // As in SprawdzOstatni: without a date DataStatusu stays unset, and with only a
+                    // date the status time becomes midnight of that day.
+                    if (!string.IsNullOrWhiteSpace(status.data))
+                    {
+                        rekord.DataStatusu = string.IsNullOrWhiteSpace(status.godzina)
+                            ? DateTime.ParseExact(status.data, "yyyy-MM-dd", CultureInfo.InvariantCulture)
+                            : DateTime.ParseExact(status.data + " " + status.godzina, "yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
+                    }
                     rekord.DataAktualizacji = DateTime.Now;
                     result.Add(rekord);
                 }

@@ -5,7 +5,13 @@ using DorvaTor.Model.PRZEWOZNIK.GLS;
 using DorvaTor.Model.PRZEWOZNIK.GLS.ENUMS;
 using DorvaTor.ModelSTD.COMMON.ENUMS;
 using DorvaTor.ModelSTD.PRZEWOZNIK.COMMON.ENUMS;
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace DorvaTor.Tests
@@ -131,6 +137,41 @@ namespace DorvaTor.Tests
             Assert.Contains("PLN", Assert.Single(stanWaluty.Bledy));
             Assert.Equal(StatusPrzygotowaniaListu.WeryfikacjaWewnetrzna, stanPunktu.Status);
             Assert.Contains("punkt odbioru", Assert.Single(stanPunktu.Bledy));
+        }
+
+        [Fact]
+        public void PobierzWszystkie_WpisBezGodzinyDostajeSamaDate()
+        {
+            var nasluch = new TcpListener(IPAddress.Loopback, 0);
+            nasluch.Start();
+            GlsStatusyService.EndpointWszystkie = "http://127.0.0.1:" + ((IPEndPoint)nasluch.LocalEndpoint).Port + "/";
+            var obsluga = Task.Run(() =>
+            {
+                using (var klient = nasluch.AcceptTcpClient())
+                {
+                    var czytnik = new StreamReader(klient.GetStream(), Encoding.ASCII);
+                    int dlugosc = 0;
+                    for (var linia = czytnik.ReadLine(); !string.IsNullOrEmpty(linia); linia = czytnik.ReadLine())
+                        if (linia.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) dlugosc = int.Parse(linia.Substring(15).Trim());
+                    for (var bufor = new char[dlugosc]; dlugosc > 0; ) dlugosc -= czytnik.Read(bufor, 0, dlugosc);
+                    var xml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><SOAP-ENV:Envelope xmlns:SOAP-ENV=\"http://schemas.xmlsoap.org/soap/envelope/\"><SOAP-ENV:Body><f_StatusyResponse xmlns=\"http://statusy.gls-poland.com.pl\"><return><statusy>"
+                        + "<Status><status>Odbior u nadawcy</status><data>2024-03-01</data><godzina>14:30</godzina></Status><Status><status>Doreczona</status><data>2024-03-02</data><godzina></godzina></Status>"
+                        + "</statusy></return></f_StatusyResponse></SOAP-ENV:Body></SOAP-ENV:Envelope>";
+                    var odpowiedz = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/xml; charset=utf-8\r\nConnection: close\r\nContent-Length: " + xml.Length + "\r\n\r\n" + xml);
+                    klient.GetStream().Write(odpowiedz, 0, odpowiedz.Length);
+                }
+            });
+            try
+            {
+                var statusy = new GlsStatusyService().PobierzWszystkie("123");
+
+                Assert.Equal(new[] { new DateTime(2024, 3, 1, 14, 30, 0), new DateTime(2024, 3, 2) }, new[] { statusy[0].DataStatusu, statusy[1].DataStatusu });
+            }
+            finally
+            {
+                nasluch.Stop();
+                obsluga.Wait(5000);
+            }
         }
     }
 }
