@@ -273,10 +273,9 @@ namespace DorvaTor.View.WYDANIA
             {
                 if (this.CanWyswietlWydaniaExecute() == true)
                 {
-                    // Runs on a System.Timers thread pool thread, not the UI thread. It replaces
-                    // WyswietloneDokumenty and raises property change notifications from that
-                    // thread.
-                    this.WyswietlWydaniaExecute();
+                    // Runs on a System.Timers thread pool thread, not the UI thread, so the refresh
+                    // that replaces WyswietloneDokumenty is handed to the UI dispatcher.
+                    System.Windows.Application.Current.Dispatcher.Invoke(this.WyswietlWydaniaExecute);
                 }
             }
             // Restarts the timer after the refresh finishes, so the interval runs from the end of

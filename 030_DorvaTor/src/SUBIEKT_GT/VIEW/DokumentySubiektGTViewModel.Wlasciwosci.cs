@@ -818,8 +818,9 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 
 		/// <summary>
 		/// Runs on a thread-pool thread, not the UI thread, because System.Timers.Timer raises
-		/// Elapsed there. The timer is stopped for the duration of the fetch so a slow fetch cannot
-		/// overlap the next tick, and it is restarted afterwards. If PobierzDokumentyExecute
+		/// Elapsed there, so the fetch is handed to the UI dispatcher. The timer is stopped for the
+		/// duration of the fetch so a slow fetch cannot overlap the next tick, and it is restarted
+		/// afterwards. If PobierzDokumentyExecute
 		/// throws, the restart below is skipped and automatic fetching stops silently.
 		/// </summary>
 		private void AutomatycznePobieranieDokumentow_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
@@ -828,7 +829,7 @@ namespace DorvaTor.SUBIEKT_GT.VIEW
 			_automatycznePobieranieDokumentowTimer.Enabled = false;
 			if (CanPobierzDokumentyExecute())
 			{
-				PobierzDokumentyExecute();
+				Application.Current.Dispatcher.Invoke(PobierzDokumentyExecute);
 			}
 			_automatycznePobieranieDokumentowTimer.Enabled = true;
 			_automatycznePobieranieDokumentowTimer.Start();

@@ -43,7 +43,8 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 		}
 
 		/// <summary>
-		/// Runs on a thread-pool thread, not the UI thread.
+		/// Runs on a thread-pool thread, not the UI thread, so the refresh is handed to the UI
+		/// dispatcher.
 		/// </summary>
 		private void AutomatycznePobieranieDokumentow_Elapsed(object sender, ElapsedEventArgs e)
 		{
@@ -53,7 +54,7 @@ namespace DorvaTor.SUBIEKT_NEXO.VIEW
 			_automatycznePobieranieDokumentowTimer.Enabled = false;
 			if (CanPobierzDokumentyExecute())
 			{
-				PobierzDokumentyExecute();
+				Application.Current.Dispatcher.Invoke(PobierzDokumentyExecute);
 			}
 			// Restarted after the refresh; if the refresh throws, this line is skipped and
 			// auto-refresh stops.
