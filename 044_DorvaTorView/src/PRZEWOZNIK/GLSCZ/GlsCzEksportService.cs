@@ -57,7 +57,7 @@ namespace DorvaTor.View.PRZEWOZNIK.GLSCZ
                 // A skip here leaves pominieto true, so the loop below never runs and wynik keeps
                 // its initial status.
                 pominieto = formView.CzyPominiety;
-                // The form works on its own copy, which replaces the list used for sending.
+                // The form edits this same list; it is read back from the form for sending.
                 list = formView.WyswietlonyList;
             }
 
